@@ -8,6 +8,7 @@ using RalsaTia.Shell;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -375,9 +376,9 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
 
         private decimal Any2DecimalConverter(string arg)
         {
-            // Parsing uses the current culture, so a decimal separator that does not match the
-            // machine's settings fails or is misread.
-            return decimal.Parse(arg);
+            // Parsing uses the invariant culture, so a dot is the decimal separator whatever the
+            // machine's settings.
+            return decimal.Parse(arg, CultureInfo.InvariantCulture);
         }
 
         private ComboBoxStyle ComboBoxWithTooltipReadOnlyConverter(string arg)
@@ -405,8 +406,9 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
             {
                 var coli = e.ColumnIndex;
                 var rowi = e.RowIndex;
-                // The row index is used as given; CellValueChanged can report a header cell with
-                // index -1, which would make the lookup throw.
+                // CellValueChanged can report a header cell with index -1; such changes are skipped.
+                if (rowi < 0 || coli < 0)
+                    return;
                 if (evh != null)
                     evh(s, new DataGridDataChangedEventArgs(coli, rowi, dgv.Rows[rowi].Cells[coli].Value));
             });
@@ -485,12 +487,11 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
             }
             else if(colorCfg.FirstOrDefault()=='#')
             {
-                // A leading '#' must be followed by hex only; "#FF0000" gives 0x00FF0000, whose
-                // alpha byte is 0, so Color.FromArgb yields a fully transparent color unless all
-                // eight digits such as "#FFFF0000" are supplied. Invalid hex throws
-                // FormatException.
+                // A leading '#' must be followed by hex only; six digits such as "#FF0000" give an
+                // opaque color, while eight digits such as "#FFFF0000" carry their own alpha byte.
+                // Invalid hex throws FormatException.
                 var val = Convert.ToInt32(colorCfg.TrimStart('#'), 16);
-                return Color.FromArgb(val);
+                return colorCfg.TrimStart('#').Length == 6 ? Color.FromArgb(255, Color.FromArgb(val)) : Color.FromArgb(val);
             }
             return Color.Black;
         }
