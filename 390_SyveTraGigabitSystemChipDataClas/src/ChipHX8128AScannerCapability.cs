@@ -23,6 +23,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         // 结果属性
         private int _gclkNumPerScan = 0;
+        private bool _caculateFailed = false;
         private ChipHX8128Caculator _chipCaculator = new ChipHX8128Caculator();
 
         ScanBoardProperty _scanBdProperty;
@@ -76,7 +77,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // Must run after every field above is loaded, because the calculation reads only these
             // fields.
+            _caculateFailed = false;
             CaculateAllParameters(_scanBdProperty.SubFields);
+            if (_caculateFailed)
+            {
+                return false;
+            }
 
             scanBdProp.TotalUnitNum = _totalUnitNumPerSubField;
             // The casts to ushort keep only the low 16 bits if a count is above 65535 or negative.
@@ -145,9 +151,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (_scanCount == 1)
                 {
                     _totalGclkUintNumPerScan = _gclkNumPerScan;
-                    // 125/_gclkUnitCycle is integer division, so a unit cycle of 3 gives 41, not
+                    // 125.0f/_gclkUnitCycle keeps the fraction, so a unit cycle of 3 gives
                     // 41.67; a unit cycle of zero throws and is caught below.
-                    _gclkNumPerRef = Convert.ToInt32((125 / _gclkUnitCycle) * 1000000 / _vsFreq);
+                    _gclkNumPerRef = Convert.ToInt32((125.0f / _gclkUnitCycle) * 1000000 / _vsFreq);
                 }
                 else
                 {
@@ -178,6 +184,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             catch (Exception)
             {
+                _caculateFailed = true;
             }
         }
     }
