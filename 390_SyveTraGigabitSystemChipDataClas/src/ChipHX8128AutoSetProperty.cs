@@ -687,13 +687,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // When a subfield has no more units than the shift length needs, the rest period drops
             // to 1 and the capacity is recomputed at a fixed 60 instead of fieldRate. The total
-            // read above, however, comes from the first update.
+            // is then read again from the recomputed capacity.
             if (totalUnitNumPerSubField <= shiftUnitNum)
             {
                 // 消隐休止周期
                 scanBdProp.RefNumPerVs = 0x01;
 
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
+                totalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
 
             }
             // The chip register holds the scan type as a count minus one, so Scan_128 is stored as
