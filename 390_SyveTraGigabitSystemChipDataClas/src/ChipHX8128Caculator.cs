@@ -31,7 +31,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             // Gray depths other than 13 to 16 keep the default ratio of 64.
             int ratio = 64;
-            switch (scanBdProp.GrayDepth)
+            switch (scanBdProp != null ? (int)scanBdProp.GrayDepth : 0)
             {
                 case 13:
                     ratio = 64;
