@@ -187,7 +187,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             int gray = 64;
             // Gray depths other than 13 to 16 keep the 64 of depth 13.
-            switch (scanBdProp.GrayDepth)
+            switch (scanBdProp != null ? (int)scanBdProp.GrayDepth : 0)
             {
                 case 13:
                     gray = 64;
