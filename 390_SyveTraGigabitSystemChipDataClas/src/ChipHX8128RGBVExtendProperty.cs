@@ -327,7 +327,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 RedProperty.RegisterAddOneArray[0] = UShortOperation.SetBitsValue(RedProperty.RegisterAddOneArray[0], 1, 1, (ushort)(value ? 1 : 0));
                 GreenProperty.RegisterAddOneArray[0] = UShortOperation.SetBitsValue(GreenProperty.RegisterAddOneArray[0], 1, 1, (ushort)(value ? 1 : 0));
                 BlueProperty.RegisterAddOneArray[0] = UShortOperation.SetBitsValue(BlueProperty.RegisterAddOneArray[0], 1, 1, (ushort)(value ? 1 : 0));
-                VRedProperty.RemoveBadPoint = VRedProperty.RemoveBadPoint;
+                VRedProperty.RemoveBadPoint = value;
             }
         }
 
