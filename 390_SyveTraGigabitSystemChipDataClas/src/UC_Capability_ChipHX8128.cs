@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using System.Linq;
+using System.Globalization;
 
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
@@ -238,7 +239,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // k = P / (M * N) from the chip extend property; e.g. P = 10, M = 1, N = 4 gives
                 // 2.5. The shown gray clock is the data clock frequency times k, so 12.5 MHz with
                 // that k shows 31.3.
-                float k = (float)(_scanBdProperty.ChipPropey as ChipHX8128RGBVExtendProperty).P / ((_scanBdProperty.ChipPropey as ChipHX8128RGBVExtendProperty).M * (_scanBdProperty.ChipPropey as ChipHX8128RGBVExtendProperty).N);
+                ChipHX8128RGBVExtendProperty ep = (_scanBdProperty.ChipPropey as ChipHX8128RGBVExtendProperty) ?? extendProp;
+                float k = (float)ep.P / (ep.M * ep.N);
                 // The data clock is rounded to one decimal before k is applied, so the displayed
                 // gray clock matches the data clock shown in the combo box.
                 string gclkfreq = (125.0f / _scanBdProperty.DclkUnitCycle).ToString("f1");
@@ -267,7 +269,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
      private void SaveDateToReg()
         {
             #region 增加刷新率超出规定显示红色字体
-        float k = (float)(_scanBdProperty.ChipPropey as ChipHX8128RGBVExtendProperty).P / ((_scanBdProperty.ChipPropey as ChipHX8128RGBVExtendProperty).M * (_scanBdProperty.ChipPropey as ChipHX8128RGBVExtendProperty).N);
+        ChipHX8128RGBVExtendProperty ep = (_scanBdProperty.ChipPropey as ChipHX8128RGBVExtendProperty) ?? extendProp;
+        float k = (float)ep.P / (ep.M * ep.N);
         // Minimum blanking time per scan in ms, from GCLKRate times blank units per scan times 8,
         // over 1e6.
         float queryTimeMinNeed = (float)(_scanBdProperty.GCLKRate * _scanBdProperty.BlankUnitNumPerScan) * 8 / 1000000;//扫描板允许的刷新率下要求有的消隐时间(不准)//单位ms
@@ -708,7 +711,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             cb_partNumPerRef.Items.Add(64);
             // Items are boxed ints, so IndexOf matches the int SubFields directly; a value other
             // than 32 or 64 leaves no selection.
-            cb_partNumPerRef.SelectedIndex = cb_partNumPerRef.Items.IndexOf(_scanBdProperty.SubFields);
+            if (_scanBdProperty != null)
+            {
+                cb_partNumPerRef.SelectedIndex = cb_partNumPerRef.Items.IndexOf(_scanBdProperty.SubFields);
+            }
         }
         /// <summary>
         /// 更新每场行数界面显示
@@ -760,17 +766,17 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 case 8:
                     // R is matched by its float ToString() against the item text, so "2.25" and
                     // "5" must print exactly as the float does.
-                    pstruct = PMNRStruct8Data.Where(x => x.R.ToString() == cb_RPMN.SelectedItem.ToString()).FirstOrDefault();
+                    pstruct = PMNRStruct8Data.Where(x => x.R.ToString(CultureInfo.InvariantCulture) == cb_RPMN.SelectedItem.ToString()).FirstOrDefault();
                     break;
                 case 16:
-                    pstruct = PMNRStruct16Data.Where(x => x.R.ToString() == cb_RPMN.SelectedItem.ToString()).FirstOrDefault();
+                    pstruct = PMNRStruct16Data.Where(x => x.R.ToString(CultureInfo.InvariantCulture) == cb_RPMN.SelectedItem.ToString()).FirstOrDefault();
                     break;
                 case 24:
-                    pstruct = PMNRStruct24Data.Where(x => x.R.ToString() == cb_RPMN.SelectedItem.ToString()).FirstOrDefault();
+                    pstruct = PMNRStruct24Data.Where(x => x.R.ToString(CultureInfo.InvariantCulture) == cb_RPMN.SelectedItem.ToString()).FirstOrDefault();
                     break;
                 // Any other status, including the initial -1, falls back to the 16-table.
                 default:
-                    pstruct = PMNRStruct16Data.Where(x => x.R.ToString() == cb_RPMN.SelectedItem.ToString()).FirstOrDefault();
+                    pstruct = PMNRStruct16Data.Where(x => x.R.ToString(CultureInfo.InvariantCulture) == cb_RPMN.SelectedItem.ToString()).FirstOrDefault();
                     break;
             }
             if (pstruct != null)
