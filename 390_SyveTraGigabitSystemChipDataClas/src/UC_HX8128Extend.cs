@@ -42,9 +42,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // This works on a clone, so edits in the panel do not reach the caller's
                     // object until the getter copies them back.
                     _extendProperty = tmpPropety.Clone() as ChipHX8128RGBVExtendProperty;
-                    _scanBoardProperty.GclkFreqP = _extendProperty.P;
-                    _scanBoardProperty.GclkFreqM = _extendProperty.M;
-                    _scanBoardProperty.GclkFreqN = _extendProperty.N;
+                    value.GclkFreqP = _extendProperty.P;
+                    value.GclkFreqM = _extendProperty.M;
+                    value.GclkFreqN = _extendProperty.N;
                 }
                 // The value passed in becomes the board property that later reads copy into and
                 // return.
