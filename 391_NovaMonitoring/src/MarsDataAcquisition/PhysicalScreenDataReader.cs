@@ -142,7 +142,7 @@ namespace Nova.Monitoring.MarsDataAcquisition
                 return HWSettingResult.RESULT_SCREEN_NOTFOUND;
             }
 
-            return HWSettingResult.RESULT_SUCCESS;
+            return SmartResult;
         }
 
         /// <summary>
@@ -201,11 +201,11 @@ namespace Nova.Monitoring.MarsDataAcquisition
             }
             catch (Exception e)
             {
-                // Exceptions are logged and swallowed, and the method still returns true.
+                // Exceptions are logged and swallowed, and the method returns false.
                 SystemLogCtrl.Error(e.Message + ":" + e.StackTrace);
             }
 
-            return true;
+            return false;
         }
 
         /// <summary>
