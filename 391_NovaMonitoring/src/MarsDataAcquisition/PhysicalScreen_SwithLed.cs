@@ -116,7 +116,7 @@ namespace Nova.Monitoring.MarsDataAcquisition
                     }
                     catch (Exception ex)
                     {
-                        ex.ToString();
+                        SystemLogCtrl.Error(ex.Message + ":" + ex.StackTrace);
                     }
                     if (haveSwithc) break;
                 }
