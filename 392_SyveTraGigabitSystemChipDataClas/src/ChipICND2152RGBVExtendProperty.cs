@@ -505,10 +505,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // This builds a fresh default table on every read, so a value assigned through the
-                // setter is never returned here. The setter still replaces the table used by
-                // GetDefaultGain, GetStepCurrentGain and GetGainRange.
-                return CreateDefineCurrentGainStepInfo();
+                // This returns the stored table, the same one used by GetDefaultGain,
+                // GetStepCurrentGain and GetGainRange.
+                return _currentGainStepInfo;
             }
             set
             {
