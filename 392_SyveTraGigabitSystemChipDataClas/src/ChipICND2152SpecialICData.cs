@@ -133,9 +133,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     gamaTable = GammaTableInfo.GetGammaTableValue(gammaArray);
                 }
                 //创建色坐标Gamma时会单独调用本方法，需要对RGB三组Gamma赋值,不然创建Gamma文件时为空，默认创建unit文件
-                Array.Copy(gamaTable, scanBoardProp.RedGammaTable, gamaTable.Length); 
-                Array.Copy(gamaTable, scanBoardProp.GreenGammaTable, gamaTable.Length);
-                Array.Copy(gamaTable, scanBoardProp.BlueGammaTable, gamaTable.Length);
+                if (gamaTable != null)
+                {
+                    Array.Copy(gamaTable, scanBoardProp.RedGammaTable, gamaTable.Length); 
+                    Array.Copy(gamaTable, scanBoardProp.GreenGammaTable, gamaTable.Length);
+                    Array.Copy(gamaTable, scanBoardProp.BlueGammaTable, gamaTable.Length);
+                }
             }
             // All three colour files are written even when no new table is generated.
             GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, scanBoardProp.RedGammaTable,true);
