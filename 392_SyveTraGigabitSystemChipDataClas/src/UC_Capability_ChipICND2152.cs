@@ -627,7 +627,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 rtnValue = 50;
             }
-            if (occupy <= 76 && occupy >= 74)
+            if (Math.Abs(occupy - 75) < Math.Abs(occupy - 50))
             {
                 rtnValue = 75;
             }
@@ -635,7 +635,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 rtnValue = 50;
             }
-            else if (occupy <= 26 && occupy >= 24)
+            else if (Math.Abs(occupy - 25) < Math.Abs(occupy - 50))
             {
                 rtnValue = 25;
             }
@@ -757,7 +757,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                     // Clocks shown below 20.8 MHz pass; 125/6 = 20.83 shows "20.8", so counts of 6
                     // and under are flagged, while 125/7 = 17.9 passes.
-                    if (Convert.ToSingle(this.comboBox_ShiftClock.SelectedItem.ToString()) < 20.8)
+                    if (Convert.ToSingle(this.comboBox_ShiftClock.SelectedItem.ToString()) < 20.8f)
                     {
                         SetParametesValid(SBCapNameType.DClockRate, comboBox_ShiftClock, true);
                         // A passing data clock is still checked against the GCLK rate.
@@ -948,7 +948,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // This flag is read by UpdateCapability before it clears the GCLK error.
                     _bGclkValid = true;
-                    SetParametesValid(SBCapNameType.DClockRate, comboBox_ShiftClock, true);
+                    SetParametesValid(SBCapNameType.DClockRate, comboBox_ShiftClock, dclk < 20.8f);
                     SetParametesValid(SBCapNameType.GclkRate, comboBox_gclkFreq, true);
                 }
                 else
