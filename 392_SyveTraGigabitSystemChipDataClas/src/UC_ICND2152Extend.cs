@@ -406,7 +406,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             uC_ChipCurrentGain2.SetCurrentGain(this._extendProperty.RemoveBadPointsRedGain, this._extendProperty.RemoveBadPointsGreenGain, this._extendProperty.RemoveBadPointsBlueGain);
            
             //十字架消除
+            bool isInitUI = _isInitUI;
+            _isInitUI = true;
             this.checkBox_RemoveBadPoint.Checked = this._extendProperty.RemoveBadPointEnable;
+            _isInitUI = isInitUI;
             // The remove button is usable only while removal is enabled.
             this.crystalButton_RemoveBadPoints.Enabled = this.checkBox_RemoveBadPoint.Checked;
         }
@@ -495,13 +498,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         //去坏点控制相关（启用）
         private void checkBox_RemoveBadPoint_CheckedChanged(object sender, EventArgs e)
         {
-            // This handler also fires when UpdateOrdinaryUI sets Checked to a new value. Loading
-            // or switching views can therefore send commands to the hardware without a click.
+            // This handler also fires when UpdateOrdinaryUI sets Checked to a new value. In that
+            // case _isInitUI is set, and no commands are sent to the hardware.
             if (checkBox_RemoveBadPoint.Checked)
             {
                 //开启去坏点使能
                 byte[] enableCmdData = new byte[1] { 0x05 };
-                this.SendRegDataToHW(0x020001A9, enableCmdData, "");
+                if (!_isInitUI)
+                {
+                    this.SendRegDataToHW(0x020001A9, enableCmdData, "");
+                }
            
                 this.crystalButton_RemoveBadPoints.Enabled = true;
                 this._extendProperty.RemoveBadPointEnable = true;
@@ -514,7 +520,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // This runs for both check and uncheck, so the stored group-4 words are sent either
             // way. The 0x05 enable command above is sent only when the box is checked.
-            this.SendRemoveBadPointsEnableData();
+            if (!_isInitUI)
+            {
+                this.SendRemoveBadPointsEnableData();
+            }
         }
         /// <summary>
         /// 发送去坏点控制寄存器
