@@ -119,8 +119,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.IsReverseScanOutput = false;
             // The chip property is built here, after drive type, decode type and pixel size are
             // set, because GetChipExtendProperty reads the decode type from scanBdProp; moving it
-            // earlier would read stale values. PhysicalDataGroupNum is set to 8 only after this
-            // call, so the port phase update inside it sees the value already in scanBdProp.
+            // earlier would read stale values. PhysicalDataGroupNum is set to 8 before this
+            // call, so the port phase update inside it sees the default group count.
+            scanBdProp.PhysicalDataGroupNum = 8;
             scanBdProp.ChipPropey = GetChipExtendProperty(scanBdProp, param);
             // Only an LS9004 extend property carries the scan, subframe and shift values copied
             // below; any other or null property leaves the earlier defaults in place.
