@@ -125,6 +125,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     this.extendProperty = this.scanBoardProperty.ChipPropey as ChipLS9004ExtendProperty;
                 }
+                else
+                {
+                    this.extendProperty = null;
+                }
 
                 this.UpdateParameters();
             }
@@ -219,7 +223,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (this.CapValueChanged != null)
                 {
                     CapValueChanged(this, new EventArgs());
-                    this.extendProperty.ShiftLenth = this.scanBoardProperty.PointNumberPerDriver;
+                    if (this.extendProperty != null)
+                    {
+                        this.extendProperty.ShiftLenth = this.scanBoardProperty.PointNumberPerDriver;
+                    }
                 }
             }
 
