@@ -25,6 +25,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private bool _isChangeValue = false;
 
         /// <summary>
+        /// 本次发送中是否有写入失败
+        /// </summary>
+        private bool _isSendFailed = false;
+
+        /// <summary>
         /// 该类的LangeTable
         /// </summary>
         private Hashtable _hsTable = null;
@@ -414,7 +419,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (this.ServerProxy == null ||
                         this.SelectedPortName == null ||
                         this.extendProperty == null)
+            {
+                ReportSendFault();
                 return;
+            }
+            _isSendFailed = false;
 
             //PM数据
             if (extendProperty.PmData != null)
@@ -503,7 +512,26 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         false, ConstValue.TEMP_BLUE_GAMMA_FILE, 0, null, OnWriteCompleteRequest);
                     this.ServerProxy.SendRequestWriteFile(packageRequestFile);
                 }
+                else
+                {
+                    ReportSendFault();
+                }
             }
+        }
+
+        private void ReportSendFault()
+        {
+            this.BeginInvoke(new MethodInvoker(delegate
+            {
+                string showMsg;
+                if (!CustomTransform.GetLanguageString("SendExtendDataFault", this._hsTable, out showMsg))
+                {
+                    showMsg = "发送失败！";
+                }
+                this.CloseProcessForm();
+                Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this.ParentForm, showMsg, "",
+                                            MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Error);
+            }));
         }
 
         private void OnWriteCompleteRequest(object sender, CompletePackageRequestEventArgs e)
@@ -515,10 +543,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 string showMsg = string.Empty;
                 if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Success && e.Request.PackResult == PackageResults.ok)
                 {
-                    // Of the successful completions, only the red gamma table closes the progress
-                    // form and reports success. Other successful writes pass silently, while any
-                    // failed write closes the form and shows an error.
-                    if (e.Request.Tag == "SetRedGammaTable")
+                    // Of the successful completions, only the blue gamma table, written last,
+                    // closes the progress form and reports success, unless an earlier write failed.
+                    // Other successful writes pass silently, while any failed write closes the
+                    // form and shows an error.
+                    if (e.Request.Tag == "SetBlueGammaTable" && !_isSendFailed)
                     {
                         if (!CustomTransform.GetLanguageString("SendExtendDataSuccessd", this._hsTable, out showMsg))
                         {
@@ -533,6 +562,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 }
                 else
                 {
+                    _isSendFailed = true;
                     if (!CustomTransform.GetLanguageString("SendExtendDataFault", this._hsTable, out showMsg))
                     {
                         showMsg = "发送失败！";
