@@ -235,9 +235,9 @@ namespace Monitor.BLL.BaseService
             if (items != null && items.Count > 0)
             {
                 string findkey = ScreenScanBDInfoCacheItem.GetStartWithKey(addree);
-                // Matching is by prefix, so whichever matching entry the cache enumerates first is
-                // returned; for example "5-1" also matches keys of screen "5-10".
-                var find = items.Where(a => a.Key.StartsWith(findkey)).FirstOrDefault();
+                // Matching is by the entry's own screen key, so whichever entry of this screen the
+                // cache enumerates first is returned.
+                var find = items.Where(a => a.Key.StartsWith(findkey) && a.FixInfo != null && ScreenScanBDInfoCacheItem.GetStartWithKey(a.FixInfo.Address) == findkey).FirstOrDefault();
                 if (find != null)
                 {
                     return find.FixInfo;
@@ -285,9 +285,8 @@ namespace Monitor.BLL.BaseService
             var items = _chipCache.GetItems();
             if (items != null)
             {
-                // Prefix matching can also drop entries of screens whose key begins with the same
-                // text.
-                var needdels = items.Where(a => a.Key.StartsWith(findkey));
+                // Only entries whose own screen key equals this screen's key are dropped.
+                var needdels = items.Where(a => a.Key.StartsWith(findkey) && a.FixInfo != null && ScreenScanBDInfoCacheItem.GetStartWithKey(a.FixInfo.Address) == findkey).ToList();
                 if (needdels != null)
                 {
                     foreach (var n in needdels)
