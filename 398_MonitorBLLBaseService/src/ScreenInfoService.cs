@@ -97,9 +97,8 @@ namespace Monitor.BLL.BaseService
                     Context.Log.Info("开始读原始屏");
                     bool readsucess = true;
                     List<OriginalScreenInfo> screenInfos = _accesser.ReadScreens(out readsucess);
-                    // When the accesser reports failure, nothing is updated and no completion
-                    // event is raised. Listeners then see a start event with no matching
-                    // completion.
+                    // When the accesser reports failure, nothing is updated and the completion
+                    // event reports the read as failed.
                     if (readsucess)
                     {
                         // An empty result is only logged. The update still runs and replaces the
@@ -133,6 +132,10 @@ namespace Monitor.BLL.BaseService
                             NotifyScreenRudeChange(redulist);
                         }
                         Context.Log.Info("完成读取原始屏化");
+                    }
+                    else
+                    {
+                        NotifyScreenReadComplate(false);
                     }
                 }
                 catch (Exception ex)
