@@ -84,6 +84,7 @@ namespace Monitor.BLL.BaseService
             // handlers see the complete screen data.
             this._dataManager.UpDateScanBDMonitor(e.ScanBDMonitors, this._serviceConfig.ReadConfig);
             this.NotifyScreenMonitorComplate(this._dataManager.GetScreenMonitor(this._saddress));
+            this.NotifyOnReadComplate();
         }
 
         /// <summary>
@@ -98,6 +99,7 @@ namespace Monitor.BLL.BaseService
             this._dataManager.ClearALLData();
 
             this._serviceConfig = sconfig;
+            this._saddress = sconfig.Address;
             //发送端监控数据初始化
             List<SenderAddress> saddress = this._screenService.GetSystemSenderInfo(sconfig.Address).SenderAddresses;
             this._senderService.InitReader(saddress,sconfig.ReadTypes);
