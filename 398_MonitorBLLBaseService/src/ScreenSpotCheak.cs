@@ -116,11 +116,13 @@ namespace Monitor.BLL.BaseService
                 Task runtast = new Task(() => { });
                 NotifyScreenCheakStart(_address);
                 var relist = new List<ScanBDSpotCheakResult>();
-                // Handlers are added on every call and never removed, so calling CheakScreen twice
-                // on the same accesser would run both sets of handlers and Start the first task a
-                // second time.
+                bool finished = false;
+                // Handlers are added on every call and never removed; each one returns at once
+                // after its own check has completed.
                 _spotAccesser.OnALLSpotCheckComplate += (object sender, ALLSpotCheckComplateEventArgs e) =>
                 {
+                    if (finished) return;
+                    finished = true;
                     // The complete event is raised before the task starts, so the caller's handler
                     // runs while CheakScreen is still blocked in Wait.
                     NotifyScreenCheakComplate(_address, relist);
@@ -130,6 +132,7 @@ namespace Monitor.BLL.BaseService
                 //点检到一个ICtest头数据时
                 _spotAccesser.OnOneScanBDCheckComplate += (object sender, ScanBDCheckComplateEventArgs e) =>
                 {
+                    if (finished) return;
                     //回调
                      ScanBDSpotCheakResult model = new ScanBDSpotCheakResult
                      {
@@ -227,8 +230,7 @@ namespace Monitor.BLL.BaseService
                         else
                         {
                             data.SpotCheakDataType = SpotCheakDataType.PropertyModleScreen;
-                            // Entries with no error data give null and are still added, so this
-                            // list can contain null items.
+                            // Entries with no error data are left out here.
                             scanBDSpotCheakDatas = GetScanBDHubMonitorSpotCheakDatas(result);
                            
                         }
@@ -260,12 +262,13 @@ namespace Monitor.BLL.BaseService
             }
             else
             {
-                // Pre-sized because it keeps one entry per input result, nulls included.
+                // Pre-sized to the number of input results; entries with no error data are left out.
                 List<ScanBDSpotCheakData> retData = new List<ScanBDSpotCheakData>(result.Count);
 
                 for (int i = 0; i < result.Count; i++)
                 {
                     ScanBDSpotCheakData scanBDSpotCheakData = GetScanBDSpotCheakData(result[i], null);
+                    if (scanBDSpotCheakData != null)
                         retData.Add(scanBDSpotCheakData);
                 }
 
@@ -304,8 +307,8 @@ namespace Monitor.BLL.BaseService
         }
 
         /// <summary>
-        /// Returns null when the result or its error point info is missing; the callers differ in
-        /// whether they keep that null.
+        /// Returns null when the result or its error point info is missing; the callers leave
+        /// that null out.
         /// </summary>
         private ScanBDSpotCheakData GetScanBDSpotCheakData(ScanBDSpotCheakResult scanBDSpotCheakResult, FlashTopology flashPTopology)
         {
