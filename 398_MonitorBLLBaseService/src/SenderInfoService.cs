@@ -334,6 +334,8 @@ namespace Monitor.BLL.BaseService
             }
             if (right)
             {
+                try
+                {
                 Context.Log.Error("SenderrInfoService 发送卡:此次读取");
                 List<SenderInfo>sendrinfos = _accesser.ReadSenderInfos();
                 // Restamped after the read so the next window counts from when this read finished,
@@ -352,6 +354,11 @@ namespace Monitor.BLL.BaseService
                     foreach (var item in senderbaseinfos)
                     {
                         var redustate = GetRedunState(sendrinfos, item.Key);
+                        if (redustate == null)
+                        {
+                            _senderManager.SetSenderWorkStateError(item.Key);
+                            continue;
+                        }
 
 
 
@@ -375,9 +382,13 @@ namespace Monitor.BLL.BaseService
                     }
                 }
 
-                // Cleared only after every monitor is updated, so waiting callers do not proceed
-                // on partially refreshed data.
+                }
+                finally
+                {
+                // Cleared after every monitor is updated, or when the read fails, so waiting callers
+                // do not proceed on partially refreshed data.
                 Interlocked.Exchange(ref _readflag, 0);
+                }
             }
             else
             {
