@@ -180,7 +180,7 @@ namespace Monitor.BLL.BaseService
             else
             {
                 var gp = r.ScanBDReadAddress.Select(a => a.SrcRegionInfo).GroupBy((a) => a.PortIndex);
-                var rgp = r.ScanBDReadAddress.Where(a => a != null && a.ReduRegionInfo != null).Select(a => a.ReduRegionInfo).GroupBy((a) => a.PortIndex);
+                var rgp = r.ScanBDReadAddress.Where(a => a != null && a.IsHasRedundancy && a.ReduRegionInfo != null).Select(a => a.ReduRegionInfo).GroupBy((a) => a.PortIndex);
                 if (gp != null && gp.Count() > 0 || rgp != null && rgp.Count() > 0)
                 {
 
