@@ -144,7 +144,10 @@ namespace Monitor.BLL.BaseService.SmartBright
 
             // Waits at most 10 seconds. If the callback comes later it still stores its sample,
             // just after this method has returned.
-            autoResetEvent.WaitOne(10000);
+            if (autoResetEvent.WaitOne(10000))
+            {
+                autoResetEvent.Dispose();
+            }
         }
 
         private void OutPut(string message)
@@ -331,17 +334,22 @@ namespace Monitor.BLL.BaseService.SmartBright
 
         private List<LightSensorData> _lightSensorDatas = new List<LightSensorData>();
 
+        private readonly object _syncRoot = new object();
+
         public void Updata(LightSensorData lightSensorData)
         {
-            // Equality is used rather than >=, which relies on the list never growing past the
-            // count.
-            if (_lightSensorDatas.Count == _count)
+            lock (_syncRoot)
             {
-                _lightSensorDatas.RemoveAt(0);
-            }
+                // Drops the oldest sample once the count is reached; at least the newest sample
+                // is always kept.
+                if (_lightSensorDatas.Count > 0 && _lightSensorDatas.Count >= _count)
+                {
+                    _lightSensorDatas.RemoveAt(0);
+                }
 
-            _lightSensorDatas.Add(lightSensorData);
-            _lastUpdateTime = DateTime.Now;
+                _lightSensorDatas.Add(lightSensorData);
+                _lastUpdateTime = DateTime.Now;
+            }
         }
 
         /// <summary>
@@ -351,18 +359,21 @@ namespace Monitor.BLL.BaseService.SmartBright
         /// <returns></returns>
         public bool IsNeedReadLightSensor()
         {
-            //1.新上电
-            if (_lightSensorDatas.Count < _count)
+            lock (_syncRoot)
             {
-                return true;
-            }
-            //2.上次更新时间超过调节周期
-            else if (DateTime.Now.Subtract(_lastUpdateTime).TotalSeconds > smartBrightFeatures.AutoAdjustPeriod)
-            {
-                return true;
-            }
+                //1.新上电
+                if (_lightSensorDatas.Count < _count)
+                {
+                    return true;
+                }
+                //2.上次更新时间超过调节周期
+                else if (DateTime.Now.Subtract(_lastUpdateTime).TotalSeconds > smartBrightFeatures.AutoAdjustPeriod)
+                {
+                    return true;
+                }
 
-            return false;
+                return false;
+            }
         }
 
         /// <summary>
@@ -372,14 +383,17 @@ namespace Monitor.BLL.BaseService.SmartBright
         /// </summary>
         public bool GetBrightValue(out double brightPercent)
         {
-            if (_lightSensorDatas == null || _lightSensorDatas.Count == 0)
+            List<LightSensorData> datas;
+            lock (_syncRoot)
             {
-                brightPercent = 0;
-                return false;
-            }
+                if (_lightSensorDatas == null || _lightSensorDatas.Count == 0)
+                {
+                    brightPercent = 0;
+                    return false;
+                }
 
-            List<LightSensorData> datas =
-                _lightSensorDatas.FindAll((w) => w != null && w.IsEnable);
+                datas = _lightSensorDatas.FindAll((w) => w != null && w.IsEnable);
+            }
             // Disabled samples are skipped: the value is the mean of the enabled samples only.
             // Example: 40, disabled, 60 gives 50.
             if (datas == null || datas.Count == 0)
@@ -399,12 +413,15 @@ namespace Monitor.BLL.BaseService.SmartBright
         /// </summary>
         internal bool UpdataFilled()
         {
-            if (_lightSensorDatas.Count == _count)
+            lock (_syncRoot)
             {
-                return true;
-            }
+                if (_lightSensorDatas.Count == _count)
+                {
+                    return true;
+                }
 
-            return false;
+                return false;
+            }
         }
     }
 
