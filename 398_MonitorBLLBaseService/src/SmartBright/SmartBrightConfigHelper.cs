@@ -67,9 +67,13 @@ namespace Monitor.BLL.BaseService.SmartBright
                     output.OneSmartBrightConfigs = oneSmartBrightConfigs.ToList();
                 }
             }
-            // SmartBrightFeatures is left at its defaults. AutoAdjustPeriod, ReadLuxCnt, gradual
-            // and smart flags from the source are not carried into the service model.
+            // SmartBrightFeatures carries AutoAdjustPeriod, ReadLuxCnt, gradual and smart flags
+            // from the source into the service model.
             output.SmartBrightFeatures = new SmartBrightFeatures();
+            output.SmartBrightFeatures.AutoAdjustPeriod = config.AutoAdjustPeriod;
+            output.SmartBrightFeatures.AutoBrightReadLuxCnt = config.AutoBrightReadLuxCnt;
+            output.SmartBrightFeatures.IsBrightGradualEnable = config.IsBrightGradualEnable;
+            output.SmartBrightFeatures.IsSmartEnable = config.IsSmartEnable;
             // address is dereferenced without a check, so a null address throws here after the
             // config has been built.
             output.Key = address.SN;
@@ -129,12 +133,14 @@ namespace Monitor.BLL.BaseService.SmartBright
                     FuncCardIndex = w.FuncCardIndex,
                     SensorIndex = w.SensorIndex
                 }).ToList();
-                // OpticalFailureInfo on the source is read without a null check. A present
-                // AutoBrightSetting with a null failure info throws NullReferenceException. The
-                // reverse conversion below guards this case.
+                // A null failure info leaves a default OpticalProbeFailureInfo in place instead of
+                // throwing, as in the reverse conversion below.
                 output.AutoBrightSetting.OpticalFailureInfo = new OpticalProbeFailureInfo();
-                output.AutoBrightSetting.OpticalFailureInfo.BrightnessValue = displayHardcareConfig.AutoBrightSetting.OpticalFailureInfo.BrightnessValue;
-                output.AutoBrightSetting.OpticalFailureInfo.IsEnable = displayHardcareConfig.AutoBrightSetting.OpticalFailureInfo.IsEnable;
+                if (displayHardcareConfig.AutoBrightSetting.OpticalFailureInfo != null)
+                {
+                    output.AutoBrightSetting.OpticalFailureInfo.BrightnessValue = displayHardcareConfig.AutoBrightSetting.OpticalFailureInfo.BrightnessValue;
+                    output.AutoBrightSetting.OpticalFailureInfo.IsEnable = displayHardcareConfig.AutoBrightSetting.OpticalFailureInfo.IsEnable;
+                }
                 // SetBrightData is not copied; a fresh default instance replaces it.
                 output.AutoBrightSetting.SetBrightData = new SetBrightData();
             }
