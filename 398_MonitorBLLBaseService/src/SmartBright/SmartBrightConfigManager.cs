@@ -129,10 +129,10 @@ namespace Monitor.BLL.BaseService.SmartBright
 
                 else if (_nowConfigNode.SmartBrightConfig.ScheduleType == SmartBrightAdjustType.自动亮度)
                 {
-                    // Math.Abs keeps the check working across midnight, where the time of day
-                    // drops back toward zero. Example: last 86300, now 50 gives a gap of 86250,
-                    // which is over the interval.
-                    if (Math.Abs(timeOfDayTotalSeconds - _nowConfigNode.LastAdjustTime) > _autoAdjustmentInterval)
+                    // Adding a day and taking the remainder keeps the check working across midnight,
+                    // where the time of day drops back toward zero. Example: last 86300, now 50 gives
+                    // a gap of 150.
+                    if ((timeOfDayTotalSeconds - _nowConfigNode.LastAdjustTime + 86400) % 86400 > _autoAdjustmentInterval)
                     { return true; }
                     else { return false; }
                 }
@@ -223,8 +223,10 @@ namespace Monitor.BLL.BaseService.SmartBright
                 {
                     DateTime startTime = configs[i].StartTime;
 
-                    // Two schedules with the same start time produce an empty window for the first
-                    // one, so it never becomes current.
+                    // Two schedules with the same start time leave an empty window for the first
+                    // one, so it is skipped and never becomes current.
+                    if (i + 1 < count && configs[i + 1].StartTime.TimeOfDay == configs[i].StartTime.TimeOfDay)
+                    { continue; }
                     DateTime endTime = (i + 1 < count) ? configs[i + 1].StartTime : configs[0].StartTime;
                     ConfigNode node = new ConfigNode(startTime, endTime, configs[i]);
                     nodes.Add(node);
