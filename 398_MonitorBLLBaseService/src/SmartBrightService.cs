@@ -372,7 +372,7 @@ namespace Monitor.BLL.BaseService
                                                                                           scanBDInfo.ReduRegionInfo.SenderIndex,
                                                                                           scanBDInfo.ReduRegionInfo.PortIndex,
                                                                                           0);
-                    HWAccesserCommon.SmartBright.GlobalBrightHW redundanrBright = ReadBrightValue(scanBDInfo.ReduRegionInfo);
+                    HWAccesserCommon.SmartBright.GlobalBrightHW redundanrBright = ReadBrightValue(redundantScanBDRead);
                     if (redundanrBright != null)
                     {
                         return scanBDInfo.ReduRegionInfo;
@@ -418,10 +418,10 @@ namespace Monitor.BLL.BaseService
             {
                 return;
             }
+            _isWorking = true;
             Task.Run(
               () =>
               {
-                  _isWorking = true;
                   try
                   {
                       SmartBrightStart();
