@@ -7,8 +7,8 @@ namespace Monitor.BLL.Common
         public int Y { get; set; }
 
         /// <summary>
-        /// Matches on SubItemIndex, X and Y only. GetHashCode is not overridden, so equal instances
-        /// can still hash differently in dictionaries and sets.
+        /// Matches on SubItemIndex, X and Y only. GetHashCode uses the same fields, so equal instances
+        /// hash alike in dictionaries and sets.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -32,6 +32,18 @@ namespace Monitor.BLL.Common
                 return false;
             }
 
+        }
+
+        public override int GetHashCode()
+        {
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + SubItemIndex;
+                hash = hash * 31 + X;
+                hash = hash * 31 + Y;
+                return hash;
+            }
         }
     }
 
