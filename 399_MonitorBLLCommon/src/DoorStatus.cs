@@ -69,7 +69,7 @@ namespace Monitor.BLL.Common
         }
 
         /// <summary>
-        /// True only when every fan is at or below speed. Fans at or below speed get warning, the
+        /// True only when every fan is below speed. Fans below speed get warning, the
         /// rest normal. For example, {800, 1200} against 1000 give {Warning, Normal} and return
         /// false. The 1000-rpm rule on FanSpeed uses this operator.
         /// </summary>
@@ -85,7 +85,7 @@ namespace Monitor.BLL.Common
             bool ret = true;
             foreach (int con in v1.FanSpeeds)
             {
-                if (con <= speed)
+                if (con < speed)
                 {
                     v1.AlarmLevels.Add(AlarmConfig.AlarmLevel.Warning);
                     ret = ret && true;
@@ -145,7 +145,7 @@ namespace Monitor.BLL.Common
             bool ret = true;
             foreach (int con in v1.FanSpeeds)
             {
-                if (con <= speed)
+                if (con < speed)
                 {
                     v1.AlarmLevels.Add(AlarmConfig.AlarmLevel.Warning);
                     ret = ret && true;
