@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Monitor.BLL.Common
 {
@@ -72,12 +73,24 @@ namespace Monitor.BLL.Common
                 if (PeriodType == target.PeriodType && RefreshPeriod == target.RefreshPeriod && ErrorReadCount == target.ErrorReadCount)
                 {
                     if (CycleConfigs == target.CycleConfigs) return true;
+                    if (CycleConfigs != null && target.CycleConfigs != null && CycleConfigs.Count == target.CycleConfigs.Count
+                        && CycleConfigs.Zip(target.CycleConfigs, SameCycle).All(same => same)) return true;
 
                     
                 }                
             }
 
             return false;
+        }
+
+        /// <summary>
+        /// Compares two cycles by their stored fields; JobMark follows from Hour and Minute.
+        /// </summary>
+        private static bool SameCycle(CycleConfig a, CycleConfig b)
+        {
+            if (a == null || b == null) return a == b;
+            return a.Cycle == b.Cycle && a.Hour == b.Hour && a.Minute == b.Minute && a.RepeatSecond == b.RepeatSecond
+                && (a.Sign == b.Sign || (a.Sign != null && b.Sign != null && a.Sign.SequenceEqual(b.Sign)));
         }
 
         public override int GetHashCode()
