@@ -61,7 +61,7 @@ namespace Monitor.BLL.Common
             SystemScreenInfo temp = obj as SystemScreenInfo;
             // Address equality rests on SN alone, so screens with other names or COM ports but the
             // same SN pass here. Senders are never compared.
-            if (IsValid==temp.IsValid&&Address.Equals(temp.Address)&&IsCombineDisplay==temp.IsCombineDisplay)
+            if (IsValid==temp.IsValid&&object.Equals(Address, temp.Address)&&IsCombineDisplay==temp.IsCombineDisplay)
             {
                 // Combine data is compared only while combining is on. With it off, differing
                 // CombineDisplayInfos are ignored.
