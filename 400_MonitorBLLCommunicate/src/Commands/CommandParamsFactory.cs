@@ -25,8 +25,8 @@ namespace Monitor.BLL.Communicate.Commands
             var CommonDelegate = new GetCommandParamsDelegate(c => GetCommonCommandParams(c));
             dic.Add(CommandCode.SaveSNInPair, c => GetCommandDetectConfigParams(c));
             dic.Add(CommandCode.ConfigSmartBrightEnable, c => GetCommandSmartBrightEnableParams(c));
-            // Both smart brightness codes share the same "SN|bool" text format.
-            dic.Add(CommandCode.ConfigSmartBright, c => GetCommandSmartBrightEnableParams(c));
+            // Smart brightness configuration uses the "SN~type~json~bool" text format.
+            dic.Add(CommandCode.ConfigSmartBright, c => GetCommandSmartLightConfigInfoParams(c));
             dic.Add(CommandCode.GetBrightAdjustParam, c => GetCommandSmartLightConfigInfoParams(c));
             dic.Add(CommandCode.StopMonitor, CommonDelegate);
             dic.Add(CommandCode.BeginMonitor, CommonDelegate);
