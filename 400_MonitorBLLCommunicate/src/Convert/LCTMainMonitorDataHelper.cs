@@ -264,22 +264,21 @@ namespace Monitor.BLL.Communicate.Convert
             info.SmartModuleStateErrCount = 0;
             if (senderTotals.ContainsKey(SystemMonitorType.Sender))
             {
-                // Find takes only the first total whose level falls in range, so counts at other
-                // in-range levels are not added.
-                var i = senderTotals[SystemMonitorType.Sender].Find(w => w.Level >= levelRange1 && w.Level <= levelRange2);
-                if (i != null)
+                // Every total whose level falls in range is added into the count.
+                var i = senderTotals[SystemMonitorType.Sender].FindAll(w => w.Level >= levelRange1 && w.Level <= levelRange2);
+                if (i.Count != 0)
                 {
                     // The count is cast to ushort, so values above 65535 wrap around.
-                    info.SenderDviExceptionCnt = (ushort)i.Count;
+                    info.SenderDviExceptionCnt = (ushort)i.Sum(w => (long)w.Count);
                 }
             }
             // scanBDTotals is dereferenced without a null check, unlike senderTotals.
             if (scanBDTotals.ContainsKey(SystemMonitorType.ScanCardLinkStatus))
             {
-                var i = scanBDTotals[SystemMonitorType.ScanCardLinkStatus].Find(w => w.Level >= levelRange1 && w.Level <= levelRange2);
-                if (i != null)
+                var i = scanBDTotals[SystemMonitorType.ScanCardLinkStatus].FindAll(w => w.Level >= levelRange1 && w.Level <= levelRange2);
+                if (i.Count != 0)
                 {
-                    info.SBStatusErrCount = (ushort)i.Count;
+                    info.SBStatusErrCount = (ushort)i.Sum(w => (long)w.Count);
                 }
             }
             return info;
