@@ -262,9 +262,9 @@ namespace Monitor.BLL.Service.Alarm
 
             if (monitor.ScanBDMonitors!=null && monitor.ScanBDMonitors.Count!=0)
             {
-                // Every board's ScanBDMonitorTables must be non-null here, because SelectMany
+                // Null boards and boards without ScanBDMonitorTables are skipped, because SelectMany
                 // enumerates each one.
-                var queryTableGroup = monitor.ScanBDMonitors.SelectMany(w => w.ScanBDMonitorTables);
+                var queryTableGroup = monitor.ScanBDMonitors.Where(w => w != null && w.ScanBDMonitorTables != null).SelectMany(w => w.ScanBDMonitorTables);
 
                 if (queryTableGroup!=null)
                 {
@@ -292,9 +292,9 @@ namespace Monitor.BLL.Service.Alarm
                 }
 
 
-                // Every board's SmartModelTotal source, SmartModelMonitorTables, must be non-null
-                // here.
-                var queryModelGroup = monitor.ScanBDMonitors.SelectMany(w => w.SmartModelMonitorTables);
+                // Null boards and boards without SmartModelMonitorTables, the SmartModelTotal source,
+                // are skipped here.
+                var queryModelGroup = monitor.ScanBDMonitors.Where(w => w != null && w.SmartModelMonitorTables != null).SelectMany(w => w.SmartModelMonitorTables);
 
                 if(queryModelGroup!=null)
                 {
@@ -328,8 +328,8 @@ namespace Monitor.BLL.Service.Alarm
 
             if (monitor.SenderMointors != null && monitor.SenderMointors.Count != 0)
             {
-                // Every sender's SenderMonitorTables must be non-null here.
-                var queryTableGroup = monitor.SenderMointors.SelectMany(w => w.SenderMonitorTables);
+                // Senders without SenderMonitorTables are skipped here.
+                var queryTableGroup = monitor.SenderMointors.Where(w => w.SenderMonitorTables != null).SelectMany(w => w.SenderMonitorTables);
 
                 if (queryTableGroup != null)
                 {
