@@ -82,9 +82,15 @@ namespace Monitor.BLL.Service.Config
 
             // A change for a token whose provider was never requested through GetProvider is
             // silently dropped, because triggers are registered only there.
-            if (_triggerMap.ContainsKey(sps[0]))
+            IConfigChangeTrigger trigger;
+            bool found;
+            lock (Locker)
             {
-                _triggerMap[sps[0]].ConfigChange(param);
+                found = _triggerMap.TryGetValue(sps[0], out trigger);
+            }
+            if (found)
+            {
+                trigger.ConfigChange(param);
             }
         }
         /// <summary>
