@@ -54,7 +54,11 @@ namespace Monitor.BLL.Service.CycleEngine
                         }
                     }
 
-                    // If every value in Sign was dropped, the day array passed here is empty.
+                    // If every value in Sign was dropped, there is no day to schedule and null is returned.
+                    if (va.Count == 0)
+                    {
+                        return null;
+                    }
                     return CronScheduleBuilder.AtHourAndMinuteOnGivenDaysOfWeek(oneCycleConfig.Hour, oneCycleConfig.Minute, va.ToArray());
                 }
             }
@@ -73,9 +77,9 @@ namespace Monitor.BLL.Service.CycleEngine
         /// <returns></returns>
         internal static CronExpression SpecificDayOfAMonth(List<int> day, int startHour, int startMinute, int startsecond = 0)
         {
-            // Hour must be 0 to 23 and minute 0 to 59; day values and seconds are not checked
-            // here, so a bad day makes the CronExpression constructor throw.
-            if (day.Count <= 0 || startHour < 0 || startHour > 23 || startMinute < 0 || startMinute > 59)
+            // Hour must be 0 to 23, minute 0 to 59 and each day 1 to 31; seconds are not checked
+            // here.
+            if (day.Count <= 0 || day.Any(d => d < 1 || d > 31) || startHour < 0 || startHour > 23 || startMinute < 0 || startMinute > 59)
             {
 
                 return null;
