@@ -16,11 +16,16 @@ namespace Monitor.BLL.Service.Message
 
        
 
+        private static int errorHandlerAttached;
+
         public EasyMessageHub()
         {
-            // Each new instance adds another handler to the shared hub's error event, so every
-            // error is logged once per created instance.
-            MessageHub.Instance.OnError += Instance_OnError;
+            // Only the first instance adds a handler to the shared hub's error event, so every
+            // error is logged once.
+            if (System.Threading.Interlocked.Exchange(ref errorHandlerAttached, 1) == 0)
+            {
+                MessageHub.Instance.OnError += Instance_OnError;
+            }
         }
 
         private void Instance_OnError(object sender, MessageHubErrorEventArgs e)
@@ -67,9 +72,9 @@ namespace Monitor.BLL.Service.Message
 
             if (HubToken.ContainsKey(action))
             {
-                // Re-registering replaces the stored token without unsubscribing the earlier one,
-                // so the earlier subscription stays on the hub and can no longer be removed
-                // through this class.
+                // Re-registering unsubscribes the earlier subscription before replacing the
+                // stored token.
+                MessageHub.Instance.UnSubscribe(HubToken[action]);
                 HubToken[action] = MessageHub.Instance.Subscribe<TMessage>(action);
             }
             else
