@@ -46,8 +46,8 @@ namespace Monitor.BLL.Service.ScreenMonitor
 
             _periodConfigProvider.OnScreenMonitorConfigChanged -= _periodConfigProvider_OnScreenMonitorConfigChanged;
             _periodConfigProvider.OnScreenMonitorConfigChanged += _periodConfigProvider_OnScreenMonitorConfigChanged;
-            // Only this constructor resolves the read-type getter; the other leaves it null, so
-            // GetMonitorReadTypeConfig throws on that path.
+            // This constructor resolves the read-type getter up front; the other leaves it to be
+            // resolved on first use in GetMonitorReadTypeConfig.
             _readTypeGeter = Ioc.Ioc.Get<IMonitorReadTypeConfigGet>();
 
         }
@@ -153,6 +153,10 @@ namespace Monitor.BLL.Service.ScreenMonitor
 
         public MonitorReadTypeConfig GetMonitorReadTypeConfig(ScreenAddress address)
         {
+            if (_readTypeGeter == null)
+            {
+                _readTypeGeter = Ioc.Ioc.Get<IMonitorReadTypeConfigGet>();
+            }
             return _readTypeGeter.GetMonitorReadTypeConfig(address);
         }
         #endregion
