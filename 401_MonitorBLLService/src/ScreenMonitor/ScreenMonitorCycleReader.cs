@@ -171,8 +171,8 @@ namespace Monitor.BLL.Service.ScreenMonitor
         }
 
         /// <summary>
-        /// Starts true so the first run reads; it is set true again on read completion and on an
-        /// exception.
+        /// Starts true so the first run reads; it is set true again on read completion, on an
+        /// exception and when the reader is stopped.
         /// </summary>
         private bool _isExecuteComplate = true;
         public override void DoException(Exception ex, ref object token)
@@ -198,6 +198,7 @@ namespace Monitor.BLL.Service.ScreenMonitor
                 var scframe = _cycleConfig.ShadowInstance as ScreenMonitorCycleReader;
                 if (scframe._isExecuteComplate)
                 {
+                    scframe._isExecuteComplate = false;
                     LogDebugMessage(string.Format("{0}-{1}", _cycleConfig.Address.SN, "此次读取"));
                     // The brightness read starts after ReadMonitor returns, and uses its own
                     // reader for the same address.
@@ -246,6 +247,8 @@ namespace Monitor.BLL.Service.ScreenMonitor
                 {
                     _reader.StopRead();
                 }
+                // A stopped read never raises OnReadComplate, so the next run may read again.
+                _isExecuteComplate = true;
                 Uninit();
             }
             catch
