@@ -304,7 +304,11 @@ namespace Monitor.BLL.Service.ScreenMonitor
                         ScreenMonitorCycleJobService.Service.TriggerALLCycle();
                     }
                 }
-                catch { }
+                catch
+                {
+                    _manualSwitch = true;
+                    return false;
+                }
                 // The switch is reset on a pool thread after 3000 ms, whether or not the reads
                 // have finished.
                 Task.Factory.StartNew(() =>
