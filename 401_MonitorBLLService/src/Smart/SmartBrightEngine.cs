@@ -99,6 +99,8 @@ namespace Monitor.BLL.Service.Smart
 
             var changeType = e.ChangeType;
 
+            lock (_serviceDicLocker)
+            {
             for (int i = 0; i < e.SmartBrightConfigs.Count; i++)
             {
                 var item = e.SmartBrightConfigs[i];
@@ -115,6 +117,7 @@ namespace Monitor.BLL.Service.Smart
                     break;
                 default:
                     break;
+            }
             }
             }
 
