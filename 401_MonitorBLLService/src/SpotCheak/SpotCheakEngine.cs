@@ -65,6 +65,7 @@ namespace Monitor.BLL.Service.SpotCheak
         }
         public void Dispose()
         {
+            _provider.OnScreenMonitorConfigChanged -= _provider_OnScreenMonitorConfigChanged;
             SpotCheckJobService.Service.DeleteALLCycle();
         }
     }
