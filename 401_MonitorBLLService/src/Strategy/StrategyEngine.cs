@@ -88,12 +88,18 @@ namespace Monitor.BLL.Service.Strategy
 
                 StrategyConfig config = null;
 
-                // Read without the lock while the config-changed handler may be clearing the
+                // Read under the lock because the config-changed handler may be clearing the
                 // dictionary; a miss falls back to asking the provider.
-                if (_configs.ContainsKey(msg.Monitor.Screen))
+                StrategyConfig cached = null;
+                bool found;
+                lock (lockobj)
+                {
+                    found = _configs.TryGetValue(msg.Monitor.Screen, out cached);
+                }
+                if (found)
                 {
 
-                    config = _configs[msg.Monitor.Screen];
+                    config = cached;
                 }
                 else
                 {
@@ -318,10 +324,12 @@ namespace Monitor.BLL.Service.Strategy
                             }
                         }
                         // Average over the valid readings only, e.g. 40, 42 and 44 give 42. If no
-                        // reading is valid the list is empty and Average throws, so the check does
-                        // not complete and the end event is not raised for this message.
-                        datas.AveValue = values.Average();
-                        bejudged = engine.VerifyRule(datas, rules);
+                        // reading is valid the rule is not met.
+                        if (values.Count > 0)
+                        {
+                            datas.AveValue = values.Average();
+                            bejudged = engine.VerifyRule(datas, rules);
+                        }
                     }
                     break;
                 case StrategyRuleType.TemperatureMaxValue:
@@ -338,10 +346,13 @@ namespace Monitor.BLL.Service.Strategy
                                 values.Add(temper.Value.Value);
                             }
                         }
-                        // Same empty-list rule as the average: Max throws when no temperature
-                        // reading is valid.
-                        datas.MaxValue = values.Max();
-                        bejudged = engine.VerifyRule(datas, rules);
+                        // Same empty-list rule as the average: the rule is not met when no
+                        // temperature reading is valid.
+                        if (values.Count > 0)
+                        {
+                            datas.MaxValue = values.Max();
+                            bejudged = engine.VerifyRule(datas, rules);
+                        }
                     }
                     break;
                 case StrategyRuleType.SmokeAlarmValue:
@@ -428,7 +439,7 @@ namespace Monitor.BLL.Service.Strategy
 
         public void Dispose()
         {
-            
+            _provider.OnScreenMonitorConfigChanged -= _provider_OnScreenMonitorConfigChanged;
         }
     }
 
