@@ -73,15 +73,20 @@ namespace Monitor.DB.Sqlite
 
         public TModel GetModel(Expression<Func<TModel, bool>> where)
         {
-            // Reads take no lock, unlike the writes.
-            return sqlite.Table<TModel>().Where(where).FirstOrDefault();
+            // Reads take the same connection lock as the writes.
+            lock (sqlite)
+            {
+                return sqlite.Table<TModel>().Where(where).FirstOrDefault();
+            }
         }
 
         public IEnumerable<TModel> GetModels(Expression<Func<TModel, bool>> where)
         {
-            // Returns a deferred query; it runs against the shared connection only when
-            // enumerated.
-            return sqlite.Table<TModel>().Where(where);
+            // Runs the query against the shared connection under its lock and returns the rows.
+            lock (sqlite)
+            {
+                return sqlite.Table<TModel>().Where(where).ToList();
+            }
         }
 
         public bool RunTransaction(Action action)
