@@ -63,12 +63,16 @@ namespace Monitor.HWAccesser
             Task task = new Task(() =>
             {
             });
+            object sync = new object();
+            bool finished = false;
             FunctionCardFinderAccessor findAccessor = new FunctionCardFinderAccessor(this.Proxy.GetRealProxy() as ILCTServerBaseProxy);
             // Each card listed in the callback's location is copied, narrowing indexes to byte and
             // ushort.
             findAccessor.ReadAllFunctionCardOnPort((FunctionCardLocateInfo location, object token) =>
             {             
-                if (location.UseableFunctionCardList != null && location.UseableFunctionCardList.Count > 0)
+                lock (sync)
+                {
+                if (!finished && location.UseableFunctionCardList != null && location.UseableFunctionCardList.Count > 0)
                 {
                     foreach (var funcloaction in location.UseableFunctionCardList)
                     {
@@ -82,13 +86,18 @@ namespace Monitor.HWAccesser
                         });
                     }
                 }
+                }
                 // Starting the task twice throws, so this relies on the callback running only once
                 // per search.
                 task.Start();
             }, null);
-            // Waits at most 2000 ms; after a timeout the list is returned even if the search has
-            // not finished and may be partial.
+            // Waits at most 2000 ms; after a timeout the list is returned as it is, and a callback
+            // that comes later adds nothing to it.
             task.Wait(2000);
+            lock (sync)
+            {
+                finished = true;
+            }
             return reloction;
         }
     }
