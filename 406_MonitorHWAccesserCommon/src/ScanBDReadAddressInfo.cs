@@ -52,7 +52,14 @@ namespace Monitor.HWAccesser.Common
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = (null == COM) ? 0 : COM.GetHashCode();
+                hash = (hash * 397) ^ SenderIndex;
+                hash = (hash * 397) ^ PortIndex;
+                hash = (hash * 397) ^ ConnectIndex;
+                return hash;
+            }
         }
 
         /// <summary>
@@ -136,7 +143,7 @@ namespace Monitor.HWAccesser.Common
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (null == (object)SrcRegionInfo) ? 0 : SrcRegionInfo.GetHashCode();
         }
 
         public static bool operator ==(ScanBDReadAddressInfo lhs, ScanBDReadAddressInfo rhs)
