@@ -68,7 +68,13 @@ namespace Monitor.HWAccesser.Common
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = null == Com ? 0 : Com.GetHashCode();
+                hash = hash * 31 + SenderIndex;
+                hash = hash * 31 + SlaveModel.GetHashCode();
+                return hash;
+            }
         }
 
         /// <summary>
