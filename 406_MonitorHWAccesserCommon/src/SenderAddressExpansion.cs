@@ -149,6 +149,7 @@ namespace Monitor.HWAccesser.Common
                 // flag is cleared explicitly.
                 var redu = scanBDReadAddressInfo.ReduRegionInfo;
                 retAddressInfo.ReduRegionInfo = new ScanBDReadRegionAddress(redu.COM, redu.SenderIndex, redu.PortIndex, 0xFFFF);
+                retAddressInfo.IsHasRedundancy = true;
             }
             else
             {
