@@ -56,9 +56,9 @@ namespace Monitor.HWAccesser.Common.SmartBright
                 for (int j = 0; j < item.Value.Count; j++)
                 {
                     var send_port = item.Value[j];
-                    // Ports up to 8 set bits in the low mask byte and ports above 8 in the high
+                    // Ports below 8 set bits in the low mask byte and ports from 8 up in the high
                     // byte; for example, port 10 sets bit 2 of the high byte.
-                    if (send_port > 8)
+                    if (send_port >= 8)
                     {
                         writeData[3 + 4 * i + 3] |= (byte)(1 << (send_port - 8));
                     }
