@@ -198,7 +198,7 @@ namespace Monitor.HWAccesser.Common.SmartBright
                 writedata[13] = (byte)AutoAdjustPeriod;
                 writedata[14] = (byte)(AutoAdjustPeriod >> 8);
                 writedata[15] = AutoBrightReadLuxCnt;
-                writedata[16] = 1;
+                writedata[16] = (byte)(IsSmartEnable ? 1 : 0);
 
                 if (IsBrightGradualEnable)
                 {
@@ -565,8 +565,8 @@ namespace Monitor.HWAccesser.Common.SmartBright
             return true;
         }
         /// <summary>
-        /// Parses the layout written by ToArray. It returns false when data is empty, shorter than
-        /// 274 bytes, or has a section offset past the end. Count bytes are not checked against the
+        /// Parses the layout written by ToArray. It returns false when data is empty, too short,
+        /// or has a section offset past the end. Count bytes are not checked against the
         /// data length, so a bad count can index past the array.
         /// </summary>
         public bool FromArray(byte[] data)
@@ -669,14 +669,14 @@ namespace Monitor.HWAccesser.Common.SmartBright
             SetBrightData model = new SetBrightData();
 
             byte[] bleddata = new byte[256];
-            // Needs at least 274 bytes, because a 256-byte slice is copied from offset 18.
-            if (data.Length - 18 < bleddata.Length)
+            // Up to 256 bytes are copied from offset 18; a shorter block leaves the rest zero.
+            if (data.Length <= 18)
             {
                 return false;
             }
             // SetBrightData is parsed from the bytes starting at offset 18, which overlap the
             // night-mode bytes and the sections.
-            Array.Copy(data, 18, bleddata, 0, bleddata.Length);
+            Array.Copy(data, 18, bleddata, 0, Math.Min(bleddata.Length, data.Length - 18));
 
             model.FromBytes(bleddata);
 
@@ -843,13 +843,21 @@ namespace Monitor.HWAccesser.Common.SmartBright
             lengh = data[10] + (data[11] << 8);
 
 
-            // This offset has no length check, unlike the other sections. A count of 0 leaves the
+            // This offset is checked like the other sections. A count of 0 leaves the
             // fallback disabled with brightness 0.
+            if (lengh >= data.Length)
+            {
+                return false;
+            }
             count = data[lengh];
 
             autoBrightData.OpticalFailureInfo = new OpticalProbeFailureInfo();
             if (count > 0)
             {
+                if (lengh + 2 >= data.Length)
+                {
+                    return false;
+                }
                 if (data[lengh + 1] == 0)
                 {
                     autoBrightData.OpticalFailureInfo.IsEnable = false;
