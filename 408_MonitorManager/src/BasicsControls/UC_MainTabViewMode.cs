@@ -139,7 +139,7 @@ namespace Monitor.Manager.BasicsControls
         {
             // The tab leaves the list and its parts are cleared before the saved menu entry is
             // removed. If other tabs remain, the first one becomes selected. If none remain,
-            // SelectControl keeps showing the removed control.
+            // SelectControl is cleared.
             MainItems.Remove((MainItemInfo)obj);
             UpdateCount();
             if (((MainItemInfo)obj).MenuItemMode != null)
@@ -150,6 +150,10 @@ namespace Monitor.Manager.BasicsControls
             if(MainItems?.Count > 0)
             {
                 OnStateBtnClicked(MainItems[0]);
+            }
+            else
+            {
+                SelectControl = null;
             }
         }
 
@@ -346,6 +350,12 @@ namespace Monitor.Manager.BasicsControls
         /// <param name="e"></param>
         private void SystemScreenChangeComplete(object sender, MonitorDBScreenReadComplateEventArgs e)
         {
+            var dispatcher = System.Windows.Application.Current.Dispatcher;
+            if (!dispatcher.CheckAccess())
+            {
+                dispatcher.Invoke(new Action(() => SystemScreenChangeComplete(sender, e)));
+                return;
+            }
             List<SystemScreenInfo> screens = e.Screens;
 
             // First pass: a ScreenPart whose address is missing from the read list, or every part
