@@ -39,13 +39,14 @@ namespace Monitor.Persistance.Core
         public bool InsertScreenMonitorData(ScreenMonitorData dto)
         {
             string findkey = dto.Screen.GetDBKey();
-            // The transaction's result is not checked, so this method always returns true.
+            // Both inserts must store every row, so callers learn whether the data was stored.
+            bool stored = false;
             Context.ScreenSenderMonitor.RunTransaction(() =>
              {
-                 Context.ScreenSenderMonitor.Insert(dto.SenderMointors.Select(m => m.ToModel(findkey)).ToList());
-                 Context.ScreenScanBDMonitor.Insert(dto.ScanBDMonitors.Select(m => m.ToModel(findkey)).ToList());
+                 stored = Context.ScreenSenderMonitor.Insert(dto.SenderMointors.Select(m => m.ToModel(findkey)).ToList())
+                     & Context.ScreenScanBDMonitor.Insert(dto.ScanBDMonitors.Select(m => m.ToModel(findkey)).ToList());
              });
-            return true;
+            return stored;
         }
     }
 }
