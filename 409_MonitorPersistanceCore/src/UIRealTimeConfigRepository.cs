@@ -50,7 +50,7 @@ namespace Monitor.Persistance.Core
         {
             string key = dto.Address.GetDBKey();
 
-            return Context.UIRealTimeConfig.Insert(dto.ToModel(key));
+            return Context.UIRealTimeConfig.Update(dto.ToModel(key));
 
         }
     }
