@@ -1,6 +1,7 @@
 using Microsoft.Practices.Composite.Presentation.Commands;
 using Monitor.Styles.Global;
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows;
@@ -29,14 +30,13 @@ namespace Monitor.Styles.Controls
 
         #region 非数字验证规则
         /// <summary>
-        /// Per-character filter for typed input; the comma in the class is a literal character
-        /// allowed too.
+        /// Per-character filter for typed input; only digits and the dot are allowed.
         /// </summary>
-        private readonly Regex numberCharRegex = new Regex("^[0-9,\\.]$");
+        private readonly Regex numberCharRegex = new Regex("^[0-9\\.]$");
         #endregion
 
         #region 负数正确验证规则
-        private readonly Regex negtiveNumberCharRegex = new Regex("^[0-9,\\.,-]$");
+        private readonly Regex negtiveNumberCharRegex = new Regex("^[0-9\\.-]$");
         #endregion
 
         /// <summary>
@@ -197,15 +197,19 @@ namespace Monitor.Styles.Controls
                     {
                         Wheelstep = 1;
                     }
+                    decimal current;
+                    if (!decimal.TryParse(box.Text, NumberStyles.Number, CultureInfo.InvariantCulture, out current))
+                    {
+                        return;
+                    }
                     if (e.Key == Key.Up)
                     {
-                        // int.Parse throws on decimal text such as "1.5", which the number rule
-                        // accepts; results are not clamped here but by the text-changed handling.
-                        box.Text = (int.Parse(box.Text) + Wheelstep).ToString();
+                        // Results are not clamped here but by the text-changed handling.
+                        box.Text = (current + Wheelstep.Value).ToString(CultureInfo.InvariantCulture);
                     }
                     else if (e.Key == Key.Down)
                     {
-                        box.Text = (int.Parse(box.Text) - Wheelstep).ToString();
+                        box.Text = (current - Wheelstep.Value).ToString(CultureInfo.InvariantCulture);
                     }
                 }
             }
@@ -346,8 +350,8 @@ namespace Monitor.Styles.Controls
                 base.OnTextChanged(e);
                 if (string.IsNullOrWhiteSpace(Text))
                 {
-                    // Emptying the box writes MinValue, which can be negative.
-                    Text = this.MinValue.ToString();
+                    // Emptying the box writes MinValue, kept at zero or above when negatives are not allowed.
+                    Text = (CanNegative ? this.MinValue : Math.Max(this.MinValue, 0D)).ToString();
                 }
 
                 Text = Text.Replace(" ", "");
