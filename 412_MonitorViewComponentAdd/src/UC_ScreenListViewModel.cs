@@ -57,16 +57,20 @@ namespace Monitor.View.ComponentAdd
         void SelectAllCheckbox(object obj)
         {
             if (ScreenList == null) return;
-            // Only a bool true acts. It marks every row selected, disabled rows included, and adds
-            // their names. False or any other argument changes nothing.
-            if (obj is bool isSelected && isSelected)
+            // Only a bool acts. True marks every row selected, disabled rows included, and adds
+            // their names; false clears them. Any other argument changes nothing.
+            if (obj is bool isSelected)
             {
                 ScreenList.ForEach(item =>
                 {
-                    item.IsSelected = true;
-                    if (!SelectedScreenList.Contains(item.Text))
+                    item.IsSelected = isSelected;
+                    if (isSelected && !SelectedScreenList.Contains(item.Text))
                     {
                         SelectedScreenList.Add(item.Text);
+                    }
+                    else if (!isSelected)
+                    {
+                        SelectedScreenList.Remove(item.Text);
                     }
                 });
             }
