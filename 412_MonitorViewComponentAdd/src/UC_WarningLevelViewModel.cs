@@ -17,11 +17,11 @@ namespace Monitor.View.ComponentAdd
             set {
                 SetProperty<bool>(ref _isBreakdown, value);
                 // If this assignment left all three levels false, the field is flipped back to
-                // true directly. That skips SetProperty, so no second change notification is
+                // true through SetProperty, so a second change notification is
                 // raised.
                 if (isAllNoChecked())
                 {
-                    _isBreakdown = !_isBreakdown;
+                    SetProperty<bool>(ref _isBreakdown, !_isBreakdown);
                 }
             }
         }
@@ -38,7 +38,7 @@ namespace Monitor.View.ComponentAdd
                 SetProperty<bool>(ref _isAlarm, value);
                 if (isAllNoChecked())
                 {
-                    _isAlarm = !_isAlarm;
+                    SetProperty<bool>(ref _isAlarm, !_isAlarm);
                 }
             }
         }
@@ -55,7 +55,7 @@ namespace Monitor.View.ComponentAdd
                 SetProperty<bool>(ref _isNormal, value);
                 if (isAllNoChecked())
                 {
-                    _isNormal = !_isNormal;
+                    SetProperty<bool>(ref _isNormal, !_isNormal);
                 }
             }
         }
