@@ -204,8 +204,8 @@ namespace Monitor.View.Configure
         private void InitEvent()
         {
             //监听站点有变化事件
-            monitorDBManagerService.OnSystemScreenReadComplate -= new EventHandler<MonitorDBScreenReadComplateEventArgs>(SystemScreenChangeComplete);
-            monitorDBManagerService.OnSystemScreenReadComplate += new EventHandler<MonitorDBScreenReadComplateEventArgs>(SystemScreenChangeComplete);
+            WeakEventManager<IMonitorDBManagerService, MonitorDBScreenReadComplateEventArgs>.RemoveHandler(monitorDBManagerService, "OnSystemScreenReadComplate", SystemScreenChangeComplete);
+            WeakEventManager<IMonitorDBManagerService, MonitorDBScreenReadComplateEventArgs>.AddHandler(monitorDBManagerService, "OnSystemScreenReadComplate", SystemScreenChangeComplete);
         }
 
         /// <summary>
