@@ -73,7 +73,7 @@ namespace Monitor.View.Configure.UC_Config.Common
             }
         }
 
-        private bool _isNotEdit;
+        private bool _isNotEdit = true;
         public bool IsNotEdit
         {
             get
