@@ -93,7 +93,7 @@ namespace Monitor.View.Configure.UC_Config.Power
         /// </summary>
         public void UpdatePowerList(List<FunctionCardLoction> functionCardLoctions)
         {
-            FunPowerInfoList = new List<FunPowerInfo>();
+            var funPowerInfoList = new List<FunPowerInfo>();
             foreach (var loction in functionCardLoctions)
             {
                 for (int powerIndex = 0; powerIndex < _powerCount; powerIndex++)
@@ -106,9 +106,10 @@ namespace Monitor.View.Configure.UC_Config.Power
                     funPowerInfo.PowerIndex = powerIndex;
                     // Entries start in the Reboot state.
                     funPowerInfo.FunPowerState = PowerManagerOperatorType.Reboot;
-                    FunPowerInfoList.Add(funPowerInfo);
+                    funPowerInfoList.Add(funPowerInfo);
                 }
             }
+            FunPowerInfoList = funPowerInfoList;
         }
     }
 }
