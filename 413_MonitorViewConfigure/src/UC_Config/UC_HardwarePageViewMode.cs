@@ -529,8 +529,8 @@ namespace Monitor.View.Configure.UC_Config
                 IsModuleVoltage = mic.HasModuleVoltage;
                 IsModuleTempurature = mic.HasModuleTempurature;
                 IsMultipPowerBackup = mic.HasMultipPower;
-                // When multiple power backup is off, the backup radio pair and count are left as
-                // they were, so values from the previously shown screen stay visible.
+                // When multiple power backup is off, the backup radio pair and count go back to
+                // their defaults, so values from the previously shown screen do not carry over.
                 if (IsMultipPowerBackup)
                 {
                     if (mic.HasSepMonitorPowerBackup)
@@ -542,6 +542,11 @@ namespace Monitor.View.Configure.UC_Config
                         IsSamePowerBackup = true;
                         PowerBackupCount = mic.PowerBackupCount;
                     }
+                }
+                else
+                {
+                    IsSamePowerBackup = true;
+                    PowerBackupCount = 1;
                 }
                 
 
