@@ -212,7 +212,7 @@ namespace Monitor.View.Configure.UC_Config {
                         NovaMessageBox.Show(Application.Current.Resources["SaveSuccess"].ToString());
                 }
                 else {
-                    if (strategyConvert.SetStrategyInfo(items, ScreenSummaryViewMode.Screen.ScreenAddress))
+                    if (ScreenSummaryViewMode?.Screen?.ScreenAddress != null && strategyConvert.SetStrategyInfo(items, ScreenSummaryViewMode.Screen.ScreenAddress))
                         NovaMessageBox.Show(Application.Current.Resources["SaveSuccess"].ToString());
                 }
 
@@ -348,7 +348,7 @@ namespace Monitor.View.Configure.UC_Config {
                     Application.Current.Resources["Delete"].ToString(),
                     MessageDlgButton.OKCancel)
                 == MessageDlgResult.OK) {
-                MonitorOperList.Clear();
+                MonitorOperList?.Clear();
             }
         }
 
