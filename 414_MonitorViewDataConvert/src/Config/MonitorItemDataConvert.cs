@@ -220,9 +220,8 @@ namespace Monitor.View.DataConvert.Config
         /// </summary>
         private MonitorReadTypeConfig GetMonitorReadTypeConfig(MonitorItemConfig monitorConfig, ScreenAddress screenAddress, bool isCurrentScreen = true)
         {
-            // A null result is not handled and would throw; both public callers catch it and
-            // return false.
-            MonitorReadTypeConfig monitorReadTypeConfig = GetManagerService().GetMonitorReadTypeConfig(screenAddress);
+            // A null result means no stored config yet, so a new one is started.
+            MonitorReadTypeConfig monitorReadTypeConfig = GetManagerService().GetMonitorReadTypeConfig(screenAddress) ?? new MonitorReadTypeConfig();
             monitorReadTypeConfig.Address = screenAddress;
             if (monitorReadTypeConfig.ConfigTable == null)
             {
@@ -271,12 +270,14 @@ namespace Monitor.View.DataConvert.Config
             para = GetParameterConfig(SystemMonitorType.SmokeSensor, monitorReadTypeConfig.ConfigTable);
             para.ReadType = SystemMonitorType.SmokeSensor;
             para.ReadEnable = monitorConfig.HasSmoke;
-            para.ParameterModel = ParameterConfigMode.Other;
+            if (para.ParameterModel != ParameterConfigMode.AdvanceMode)
+                para.ParameterModel = ParameterConfigMode.Other;
 
             para = GetParameterConfig(SystemMonitorType.BoxHumiture, monitorReadTypeConfig.ConfigTable);
             para.ReadType = SystemMonitorType.BoxHumiture;
             para.ReadEnable = monitorConfig.HasBoxHumidity;
-            para.ParameterModel = ParameterConfigMode.Other;
+            if (para.ParameterModel != ParameterConfigMode.AdvanceMode)
+                para.ParameterModel = ParameterConfigMode.Other;
 
             para = GetParameterConfig(SystemMonitorType.FanCount, monitorReadTypeConfig.ConfigTable);
             para.ReadType = SystemMonitorType.FanCount;
@@ -419,8 +420,8 @@ namespace Monitor.View.DataConvert.Config
         /// <returns></returns>
         public bool SetSeniorInfo(List<RectangleItem> rectangleList, ScreenAddress screenAddress, SystemMonitorType type)
         {
-            // Unlike the loader above, this does not check for a null result before using it.
-            MonitorReadTypeConfig monitorReadTypeConfig = GetManagerService().GetMonitorReadTypeConfig(screenAddress);
+            // A null result means no stored config yet, so a new one is started.
+            MonitorReadTypeConfig monitorReadTypeConfig = GetManagerService().GetMonitorReadTypeConfig(screenAddress) ?? new MonitorReadTypeConfig { Address = screenAddress };
             if (monitorReadTypeConfig.ConfigTable == null)
             {
                 monitorReadTypeConfig.ConfigTable = new List<ParameterConfig>();
