@@ -94,7 +94,7 @@ namespace Monitor.View.DataConvert
                     isHasError = true;
                     // Group numbers are shown from 1, so list index 0 is shown as group 1.
                     tmp1.Add($"{GetResource("GroupStr","数据组数")}{i + 1}:");
-                    tmp1.Add($"  {status}{GetResource("GroupStr", "数据组数")}");
+                    tmp1.Add($"  {status}{GetResource("SignalStr", "信号")}");
                 }
 
                 if (isHasError==true)
@@ -307,7 +307,7 @@ namespace Monitor.View.DataConvert
             conveterList.Add(GetResource("TotalGreenErrorCountStr", "绿") + ":" + modelSpot.ScanSpotCheakCount.GreenErrorCount);
             conveterList.Add(GetResource("TotalBlueErrorCountStr", "蓝") + ":" + modelSpot.ScanSpotCheakCount.BlueErrorCount);
             spotCheakDescribe = string.Join(Environment.NewLine, conveterList);
-            return AlarmConfig.AlarmLevel.Alarm;
+            return modelSpot.ScanSpotCheakCount.TotalErrorPointCount == 0 ? AlarmConfig.AlarmLevel.OK : AlarmConfig.AlarmLevel.Alarm;
         }
 
         /// <summary>
