@@ -475,7 +475,7 @@ namespace Monitor.View.DataConvert
                         // The loop starts at Normal, so an empty list gives Normal.
                         level = SetLevel(level, smScanBD.SmartModelMonitorTables[SystemMonitorType.SmartRLine][i].AlarmState.Level);
                     }
-                    scanBoard.LineLevel = level;
+                    scanBoard.LineLevel = SetLevel(scanBoard.LineLevel, level);
                     GetiWarn(ref iWarn, ref iError, level);
                 }
 
@@ -493,9 +493,9 @@ namespace Monitor.View.DataConvert
                     {
                         level = SetLevel(level, smScanBD.SmartModelMonitorTables[SystemMonitorType.ModelCheck][i].AlarmState.Level);
                     }
-                    // Replaced per board like LineLevel, not merged by SetLevel: the last board
-                    // with module data decides ModuleLevel.
-                    scanBoard.ModuleLevel = level;
+                    // Merged per board like LineLevel by SetLevel: the worst board with module data
+                    // decides ModuleLevel.
+                    scanBoard.ModuleLevel = SetLevel(scanBoard.ModuleLevel, level);
                     GetiWarn(ref iWarn, ref iError, level);
                 }
                 //扫描板告警数量计算
