@@ -23,12 +23,12 @@ namespace Monitor.View.DataConvert
             for (int j = 0; j < rcvCards.Count; j++)
             {
                 var oneTopo = rcvCards[j];
-                // Unlike the module lookup, no null check is made on entries or their address; a
-                // null there throws.
+                // As in the module lookup, entries with no address or region are skipped.
                 var spotCheakResult = screenSpotCheakData.CheakResults.Find((ScanBDSpotCheakData w) =>
                 {
                     // The first result at the same sender, port and connect index is used.
-                    return w.Address.SrcRegionInfo.SenderIndex == oneTopo.SenderIndex &&
+                    return w != null && w.Address != null && w.Address.SrcRegionInfo != null &&
+                           w.Address.SrcRegionInfo.SenderIndex == oneTopo.SenderIndex &&
                            w.Address.SrcRegionInfo.PortIndex == oneTopo.PortIndex &&
                            w.Address.SrcRegionInfo.ConnectIndex == oneTopo.ConnectIndex;
                 });
