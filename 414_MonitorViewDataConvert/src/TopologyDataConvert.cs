@@ -33,9 +33,8 @@ namespace Monitor.View.DataConvert
 
         private IMonitorDBManagerService monitorDBManagerService = Monitor.Ioc.Ioc.Get<IMonitorDBManagerService>();
         /// <summary>
-        /// Holds redundancy pairs as "Com-SenderIndex" strings. GetSendingCardList refills it, and
-        /// it is cleared only when new redundancy info exists, so with no info the pairs from the
-        /// previous call are still used.
+        /// Holds redundancy pairs as "Com-SenderIndex" strings. GetSendingCardList clears and
+        /// refills it on every call, so with no redundancy info it stays empty.
         /// </summary>
         private List<SenderRudes> RudeDictionary = new List<SenderRudes>();
         /// <summary>
@@ -49,11 +48,9 @@ namespace Monitor.View.DataConvert
             // rather than an empty list.
             var sdrCards = monitorDBManagerService.GetScreenMonitorData(screenAddress);
             var reduInfos = monitorDBManagerService.GetSystemRudeInfo(screenAddress);
+            RudeDictionary.Clear();
             if (reduInfos?.Count > 0)
             {
-                // Clears only when new redundancy info is present. Otherwise the earlier pairs
-                // stay in place.
-                RudeDictionary.Clear();
                 foreach (var r in reduInfos)
                 {
                     
@@ -376,7 +373,7 @@ namespace Monitor.View.DataConvert
 
                     case SystemMonitorType.ScanBDBackPower:
                         var value14 = (item.ScanBDMonitorTables[key]) as ScanBDBackPowerState;
-                        result = value14.PowerStates;
+                        result = string.Join(",", value14.PowerStates);
                         break;
 
                     case SystemMonitorType.ScanBDSubWorkStatus:
@@ -540,7 +537,7 @@ namespace Monitor.View.DataConvert
             bool alarmed = false;
             // Matches on connect index, Com and port only. The sender index is not compared, so
             // the first topology entry with the same values wins.
-            var curTopo = cacheScreenInfo.Topologys.FirstOrDefault(r => r.ConnectIndex == item.Address.SrcRegionInfo.ConnectIndex
+            var curTopo = cacheScreenInfo?.Topologys.FirstOrDefault(r => r.ConnectIndex == item.Address.SrcRegionInfo.ConnectIndex
                 && r.Com == item.Address.SrcRegionInfo.COM
                 && r.PortIndex == item.Address.SrcRegionInfo.PortIndex);
             if (curTopo != null)
@@ -711,7 +708,7 @@ namespace Monitor.View.DataConvert
             rcvCard.RcvVoltage = GetMonitorData(item, SystemMonitorType.ScanBDWorkVoltage).ToString();
             rcvCard.RcvVoltageAlarm = GetAlarmStatus(item, SystemMonitorType.ScanBDWorkVoltage, ref alarmed);
             rcvCard.RcvRingBackup = GetMonitorData(item, SystemMonitorType.ScanBDSubWorkStatus).ToString();
-            // Gives the list itself, so ToString prints the type name of the list.
+            // Gives the power states joined by commas.
             rcvCard.RcvBackupPower = GetMonitorData(item, SystemMonitorType.ScanBDBackPower).ToString();
 
             //智能模块信息
@@ -767,6 +764,17 @@ namespace Monitor.View.DataConvert
             List<TopologySmartModel> topologySmartModels = new List<TopologySmartModel>();
 
             var monitorItems = GetSmartModelMonitorItemInfo(smartModel);
+
+            if (smartModel != null)
+            {
+                foreach (var list in smartModel.Values)
+                {
+                    if (list != null)
+                    {
+                        alarmed |= list.Any(w => w != null && w.AlarmState.Level > AlarmLevel.AlarmLevel2);
+                    }
+                }
+            }
 
             for (int topologyMouduleCount = 0; topologyMouduleCount < monitorItems.Count; topologyMouduleCount++)
             {
