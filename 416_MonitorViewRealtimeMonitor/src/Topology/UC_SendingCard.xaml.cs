@@ -36,12 +36,11 @@ namespace Monitor.View.RealtimeMonitor.Topology
                     if (mode.BackupDevice != null)
                     {
                     List<SenderRudeInfo> rudesList = GetCurSenderRudeList(mode.BackupDevice, mode.SenderIndex);
-                    // Opens only when some backup entry's master is this sender, but SetPopPorts
-                    // gets the full list. With entries for senders 0 and 1 and SenderIndex 1, both
-                    // are passed.
+                    // Opens only when some backup entry's master is this sender, and SetPopPorts
+                    // gets only those entries.
                     if (rudesList?.Count > 0)
                     {
-                        dcMode.PopPorts = dcMode.SetPopPorts(mode.BackupDevice);
+                        dcMode.PopPorts = dcMode.SetPopPorts(rudesList);
                         popup.Child = pop;
                         popup.IsOpen = true;
                     }
