@@ -743,7 +743,7 @@ namespace Monitor.View.RealtimeMonitor.Topology
                         rectModel.TopologyBoxContext = rectModel.BoxDoorStatus;
                         StatisticsAlarms(GetResource("BoxsDoor", "箱门"));
                     }
-                    else if (BoxHeader.FansStatus)
+                    else if (BoxHeader.FansStatus && !BoxHeader.HumidityStatus)
                     {
                         rectModel.TxtContent = false;
                         rectModel.ListContent = true;
