@@ -45,9 +45,9 @@ namespace Monitor.View.Slider
                 displayDecimal = 0;
             }
             DisplayDecimal = displayDecimal;
-            // The minimum gap is 1 for whole numbers and 1 / (displayDecimal * 10) otherwise, for
-            // example 0.05 with two decimals.
-            ThumbMinGap = displayDecimal == 0 ? 1 : (float)1 / (displayDecimal*10);
+            // The minimum gap is 1 for whole numbers and the smallest displayable step otherwise, for
+            // example 0.01 with two decimals.
+            ThumbMinGap = displayDecimal == 0 ? 1 : Math.Pow(10, -displayDecimal);
             if (thumbs.Length==0)
             {
                 ThumbPoints = new List<double>
