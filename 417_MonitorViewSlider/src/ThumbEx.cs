@@ -22,6 +22,7 @@ namespace Monitor.View.Slider
   
 
         private int index;
+        private double _appliedChange;
         public ThumbEx(MultiSliderViewModel vm,Rectangle leftRect,Rectangle rightRect,int index)
         {
             viewModel=vm;
@@ -43,6 +44,7 @@ namespace Monitor.View.Slider
                 Panel.SetZIndex(thumb, 0);
             });
             Panel.SetZIndex(this, 1);
+            _appliedChange = 0;
         }
 
         public void ThumbEx_DragDelta(object sender, DragDeltaEventArgs e)
@@ -52,6 +54,7 @@ namespace Monitor.View.Slider
             if (_leftRect.Width + e.HorizontalChange < 0 || _rightRect.Width - e.HorizontalChange < 0)
                 return;  
             _leftRect.Width += e.HorizontalChange;
+            _appliedChange += e.HorizontalChange;
             // The right rectangle shrinks by exactly what the left one grows, so the total width
             // stays constant.
             _rightRect.Width += -e.HorizontalChange;
@@ -79,23 +82,32 @@ namespace Monitor.View.Slider
 
         private void ThumbEx_DragCompleted(object sender, DragCompletedEventArgs e)
         {
-            // Converts the total drag in pixels to value units. With Duration 100 and MaxWidth
+            // Converts the applied drag in pixels to value units. With Duration 100 and MaxWidth
             // 360, a 36 pixel drag is 10.
-            double addend = e.HorizontalChange * viewModel.Duration / viewModel.MaxWidth;      
+            double addend = _appliedChange * viewModel.Duration / viewModel.MaxWidth;      
             // Only the first three boundaries are written back to the view model; a drag on a
             // later thumb changes nothing there.
             switch (index)
             {
                 case 0:
-                    viewModel.ThumbFirst += addend;
+                    viewModel.ThumbFirst = ClampValue(viewModel.ThumbFirst + addend);
                     break;
                 case 1:
-                    viewModel.ThumbSecond += addend;
+                    viewModel.ThumbSecond = ClampValue(viewModel.ThumbSecond + addend);
                     break;
                 case 2:
-                    viewModel.ThumbThird += addend;
+                    viewModel.ThumbThird = ClampValue(viewModel.ThumbThird + addend);
                     break;
             }
+        }
+
+        private double ClampValue(double value)
+        {
+            if (value < viewModel.Min)
+                value = viewModel.Min;
+            if (value > viewModel.Max)
+                value = viewModel.Max;
+            return value;
         }
     }
 }
