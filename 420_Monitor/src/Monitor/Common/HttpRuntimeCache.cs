@@ -50,9 +50,8 @@ namespace Monitor.Common
         public List<T> GetItems()
         {
             List<T> cacheItems = new List<T>();
-            // Filters by type name only, so it matches entries from every instance of this T and
-            // from any type whose name starts the same way.
-            string KeyFilter = typeof(T).Name;
+            // Filters by this instance's key prefix, so it matches only entries of this instance.
+            string KeyFilter = KeyAddTonke;
             System.Collections.IDictionaryEnumerator CacheEnum = HttpRuntime.Cache.GetEnumerator();
             while (CacheEnum.MoveNext())
             {
@@ -92,7 +91,7 @@ namespace Monitor.Common
             object o = HttpRuntime.Cache.Get(key);
             if (o != null)
             {
-                HttpRuntime.Cache[key] = item;
+                HttpRuntime.Cache.Insert(key, item, null, DateTime.UtcNow.AddSeconds(timeout), System.Web.Caching.Cache.NoSlidingExpiration, CacheItemPriority.High, null);
             }
             else
             {
@@ -107,9 +106,9 @@ namespace Monitor.Common
 
         public void Clear()
         {
-            // Same type-name prefix match as GetItems, so entries of other instances of this T are
-            // removed too.
-            string KeyFilter = typeof(T).Name;
+            // Same instance key prefix match as GetItems, so only this instance's entries are
+            // removed.
+            string KeyFilter = KeyAddTonke;
             Cache _cache = HttpRuntime.Cache;
             System.Collections.IDictionaryEnumerator CacheEnum = _cache.GetEnumerator();
             while (CacheEnum.MoveNext())
