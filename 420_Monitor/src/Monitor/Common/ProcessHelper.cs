@@ -1,3 +1,5 @@
+using System;
+using System.ComponentModel;
 using System.Diagnostics;
 
 namespace Monitor.Common
@@ -67,7 +69,16 @@ namespace Monitor.Common
                 {
                     // Kills every process with this name; each Kill may throw if the process has
                     // already exited or access is denied.
-                    item.Kill();
+                    try
+                    {
+                        item.Kill();
+                    }
+                    catch (Win32Exception)
+                    {
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
                 }
                 return true;
             }
