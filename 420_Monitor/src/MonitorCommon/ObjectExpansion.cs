@@ -14,14 +14,13 @@ namespace MonitorCommon
         {
             try
             {
-                // On failure the exception message is returned in place of JSON, so callers cannot
-                // tell the two apart by type.
+                // On failure the exception is passed on to the caller rather than returned as text.
                 string ret = JsonConvert.SerializeObject(obj);
                 return ret;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                return e.Message;
+                throw;
             }
         }
 
