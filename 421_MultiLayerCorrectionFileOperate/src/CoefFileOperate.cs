@@ -178,6 +178,8 @@ namespace MultiLayerCorrectionFileOperate
             {
                 var resultOpen = openDataBase(C_DB_PASSWORD, StringToUTF8(dirPath));
                 
+                if (!resultOpen)
+                    return FileOperateResult.OpenDataBaseFail.GetHashCode();
                 int screenWidth = 0, screenHeight = 0, cabinetNum = 0,dbType=0;
                 readScreenInfo(ref screenWidth, ref screenHeight, ref cabinetNum, ref dbType);
                 // A database saved as another coefficient type is rejected before any read, with
@@ -284,6 +286,8 @@ namespace MultiLayerCorrectionFileOperate
                 
 
                 var resultOpen = openDataBase(C_DB_PASSWORD, StringToUTF8(dirPath));
+                if (!resultOpen)
+                    return FileOperateResult.OpenDataBaseFail.GetHashCode();
                 int screenWidth = 0, screenHeight = 0, cabinetNum = 0, dbType = 0;
                 readScreenInfo(ref screenWidth, ref screenHeight, ref cabinetNum, ref dbType);
                 if (getDataBaseCoefSaveType() != (int)DataBaseCoefSaveType.FullGray)
@@ -311,8 +315,10 @@ namespace MultiLayerCorrectionFileOperate
                 // read below.
                 int resultRet= readMultiLayerCoefficients(ref curPixColIdx, ref curPixRowIdx, ref endPixColIdx, ref endPixRowIdx, ref arrayData, ref read_arraydata_len, ref arrayGray, ref read_arraydata_graylen, ref arrayInterval, ref read_arraydata_intervallen);
                    
-                // These copies run whatever the native result is, so the lengths and pointers must
-                // be valid even on a non-zero return.
+                // These copies run only when the native result is 0, since only then are the
+                // lengths and pointers valid.
+                if (resultRet == 0)
+                {
                 coefArrayMultiCorrectionBright = new byte[read_arraydata_len];
                 Marshal.Copy(arrayData, coefArrayMultiCorrectionBright, 0, read_arraydata_len);
                 Marshal.FreeHGlobal(arrayData);
@@ -326,6 +332,7 @@ namespace MultiLayerCorrectionFileOperate
                 grayIntervalList = new byte[read_arraydata_intervallen];
                 Marshal.Copy(arrayInterval, grayIntervalList, 0, read_arraydata_intervallen);
                 Marshal.FreeHGlobal(arrayInterval);
+                }
 
                 //成功读出
                 if (resultRet == 0)
@@ -333,11 +340,14 @@ namespace MultiLayerCorrectionFileOperate
                     //再读逐点系数
                     resultRet = readCoefficients(ref curPixColIdx, ref curPixRowIdx, ref endPixColIdx, ref endPixRowIdx, ref arrayDataCommon, ref read_arraydata_len);
                     
-                    // The per-point array is filled only when the brightness read succeeded.
-                    // Otherwise it stays null.
-                    coefArrayCommonCorrection = new short[read_arraydata_len / 2];
-                    Marshal.Copy(arrayDataCommon, coefArrayCommonCorrection, 0, read_arraydata_len / 2);
-                    Marshal.FreeHGlobal(arrayDataCommon);
+                    // The per-point array is filled only when both the brightness read and the
+                    // per-point read succeeded. Otherwise it stays null.
+                    if (resultRet == 0)
+                    {
+                        coefArrayCommonCorrection = new short[read_arraydata_len / 2];
+                        Marshal.Copy(arrayDataCommon, coefArrayCommonCorrection, 0, read_arraydata_len / 2);
+                        Marshal.FreeHGlobal(arrayDataCommon);
+                    }
                 }
 
                 return resultRet;
