@@ -33,8 +33,11 @@ namespace Nova.Database
             dbcmd.Connection = this._dbconn;
             System.Data.DataSet ds = new System.Data.DataSet();
             OleDbCommandBuilder builder = new OleDbCommandBuilder();
+            OleDbTransaction trans = null;
             try
             {
+                trans = this._dbconn.BeginTransaction();
+                dbcmd.Transaction = trans;
                 dbcmd.CommandText = "delete from CabinetMeasRevise where CabinetName  = ?";
                 dbcmd.Parameters.AddWithValue("@CabinetName", CabinetName);
                 dbcmd.ExecuteNonQuery();
@@ -74,6 +77,7 @@ namespace Nova.Database
                 datarow["BWeight"] = BLed.Weight;
                 ds.Tables[0].Rows.Add(datarow);
                 dbadapter.Update(ds);
+                trans.Commit();
                 datarow = null;
             }
             catch (OleDbException ex)
@@ -97,6 +101,20 @@ namespace Nova.Database
                 ds.Dispose();
                 dbcmd.Dispose();
                 builder.Dispose();
+                if (trans != null && trans.Connection != null)
+                {
+                    try
+                    {
+                        trans.Rollback();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+                if (trans != null)
+                {
+                    trans.Dispose();
+                }
             }
             return CabinetDBOperateResType.DB_SUCCESS;
         }
@@ -237,6 +255,8 @@ namespace Nova.Database
                 }
                 else
                 {
+                    ds.Tables[0].Rows[0]["ModCols"] = ModCols;
+                    ds.Tables[0].Rows[0]["ModRows"] = ModRows;
                     ds.Tables[0].Rows[0][fieldname] = SerializeObject(LumValues);
                 }
                 dbadapter.Update(ds);
@@ -741,18 +761,21 @@ namespace Nova.Database
                 {
                     return CabinetDBOperateResType.DB_DATALACK;
                 }
-                RLed.Cx = Convert.ToDouble(ds.Tables[0].Rows[0]["Cx"].ToString());
-                RLed.Cy = Convert.ToDouble(ds.Tables[0].Rows[0]["Cy"].ToString());
-                RLed.Lum = Convert.ToDouble(ds.Tables[0].Rows[0]["Lum"].ToString());
-                CorrectMode = (CorrectModeType)Enum.Parse(typeof(CorrectModeType), ds.Tables[0].Rows[0]["CorrectMode"].ToString());
+                System.Data.DataRow[] rRows = ds.Tables[0].Select("LedColor = '" + LedColorType.Red.ToString() + "'");
+                System.Data.DataRow[] gRows = ds.Tables[0].Select("LedColor = '" + LedColorType.Green.ToString() + "'");
+                System.Data.DataRow[] bRows = ds.Tables[0].Select("LedColor = '" + LedColorType.Blue.ToString() + "'");
+                RLed.Cx = Convert.ToDouble(rRows[0]["Cx"].ToString());
+                RLed.Cy = Convert.ToDouble(rRows[0]["Cy"].ToString());
+                RLed.Lum = Convert.ToDouble(rRows[0]["Lum"].ToString());
+                CorrectMode = (CorrectModeType)Enum.Parse(typeof(CorrectModeType), rRows[0]["CorrectMode"].ToString());
 
-                GLed.Cx = Convert.ToDouble(ds.Tables[0].Rows[1]["Cx"].ToString());
-                GLed.Cy = Convert.ToDouble(ds.Tables[0].Rows[1]["Cy"].ToString());
-                GLed.Lum = Convert.ToDouble(ds.Tables[0].Rows[1]["Lum"].ToString());
+                GLed.Cx = Convert.ToDouble(gRows[0]["Cx"].ToString());
+                GLed.Cy = Convert.ToDouble(gRows[0]["Cy"].ToString());
+                GLed.Lum = Convert.ToDouble(gRows[0]["Lum"].ToString());
 
-                BLed.Cx = Convert.ToDouble(ds.Tables[0].Rows[2]["Cx"].ToString());
-                BLed.Cy = Convert.ToDouble(ds.Tables[0].Rows[2]["Cy"].ToString());
-                BLed.Lum = Convert.ToDouble(ds.Tables[0].Rows[2]["Lum"].ToString());
+                BLed.Cx = Convert.ToDouble(bRows[0]["Cx"].ToString());
+                BLed.Cy = Convert.ToDouble(bRows[0]["Cy"].ToString());
+                BLed.Lum = Convert.ToDouble(bRows[0]["Lum"].ToString());
             }
             catch (Exception)
             {
@@ -819,8 +842,8 @@ namespace Nova.Database
                 }
                 object JRO = Activator.CreateInstance(Type.GetTypeFromProgID("JRO.JetEngine"));
                 JRO.GetType().InvokeMember("CompactDatabase", System.Reflection.BindingFlags.InvokeMethod, null, JRO, pvars);
-                File.Delete(_filePath);
-                File.Move("C:\\tempdb.mdb", _filePath);
+                File.Copy("C:\\tempdb.mdb", _filePath, true);
+                File.Delete("C:\\tempdb.mdb");
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(JRO);
                 JRO = null;
                 return true;

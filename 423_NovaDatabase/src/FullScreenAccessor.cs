@@ -3313,29 +3313,33 @@ namespace Nova.Database
                     return DBOperationType.DB_NOFOUND_SPECIFIEDDATA;
                 }
 
-                // Exactly 4 rows are expected; they are read positionally as red, green, blue,
-                // white, relying on the order in which WriteTargets inserted them.
+                // Exactly 4 rows are expected; each colour is found by the LEDColor that
+                // WriteTargets stored with it.
                 if (count != 4)
                 {
                     return DBOperationType.DB_DATALACK;
                 }
 
-                RLed.Cx = Convert.ToDouble(dbDataSet.Tables[0].Rows[0]["Cx"].ToString());
-                RLed.Cy = Convert.ToDouble(dbDataSet.Tables[0].Rows[0]["Cy"].ToString());
-                RLed.Lum = Convert.ToDouble(dbDataSet.Tables[0].Rows[0]["Lum"].ToString());
-                CorrectMode = (CorrectModeType)Enum.Parse(typeof(CorrectModeType), dbDataSet.Tables[0].Rows[0]["Correctmode"].ToString());
+                DataRow[] rRows = dbDataSet.Tables[0].Select("LEDColor = '" + LedColorType.Red.ToString() + "'");
+                DataRow[] gRows = dbDataSet.Tables[0].Select("LEDColor = '" + LedColorType.Green.ToString() + "'");
+                DataRow[] bRows = dbDataSet.Tables[0].Select("LEDColor = '" + LedColorType.Blue.ToString() + "'");
+                DataRow[] wRows = dbDataSet.Tables[0].Select("LEDColor = '" + LedColorType.Write.ToString() + "'");
+                RLed.Cx = Convert.ToDouble(rRows[0]["Cx"].ToString());
+                RLed.Cy = Convert.ToDouble(rRows[0]["Cy"].ToString());
+                RLed.Lum = Convert.ToDouble(rRows[0]["Lum"].ToString());
+                CorrectMode = (CorrectModeType)Enum.Parse(typeof(CorrectModeType), rRows[0]["Correctmode"].ToString());
 
-                GLed.Cx = Convert.ToDouble(dbDataSet.Tables[0].Rows[1]["Cx"].ToString());
-                GLed.Cy = Convert.ToDouble(dbDataSet.Tables[0].Rows[1]["Cy"].ToString());
-                GLed.Lum = Convert.ToDouble(dbDataSet.Tables[0].Rows[1]["Lum"].ToString());
+                GLed.Cx = Convert.ToDouble(gRows[0]["Cx"].ToString());
+                GLed.Cy = Convert.ToDouble(gRows[0]["Cy"].ToString());
+                GLed.Lum = Convert.ToDouble(gRows[0]["Lum"].ToString());
 
-                BLed.Cx = Convert.ToDouble(dbDataSet.Tables[0].Rows[2]["Cx"].ToString());
-                BLed.Cy = Convert.ToDouble(dbDataSet.Tables[0].Rows[2]["Cy"].ToString());
-                BLed.Lum = Convert.ToDouble(dbDataSet.Tables[0].Rows[2]["Lum"].ToString());
+                BLed.Cx = Convert.ToDouble(bRows[0]["Cx"].ToString());
+                BLed.Cy = Convert.ToDouble(bRows[0]["Cy"].ToString());
+                BLed.Lum = Convert.ToDouble(bRows[0]["Lum"].ToString());
 
-                WLed.Cx = Convert.ToDouble(dbDataSet.Tables[0].Rows[3]["Cx"].ToString());
-                WLed.Cy = Convert.ToDouble(dbDataSet.Tables[0].Rows[3]["Cy"].ToString());
-                WLed.Lum = Convert.ToDouble(dbDataSet.Tables[0].Rows[3]["Lum"].ToString());
+                WLed.Cx = Convert.ToDouble(wRows[0]["Cx"].ToString());
+                WLed.Cy = Convert.ToDouble(wRows[0]["Cy"].ToString());
+                WLed.Lum = Convert.ToDouble(wRows[0]["Lum"].ToString());
 
                 dbAdapter.Dispose();
                 dbDataSet.Dispose();
@@ -4629,10 +4633,10 @@ namespace Nova.Database
                     objJRO,
                     aa);
 
-                //删除老文件
-                System.IO.File.Delete(_filePath);
-                //变换文件的名字
-                System.IO.File.Move(@"C:\tempdb.mdb", _filePath);
+                //用压缩后的文件覆盖老文件
+                System.IO.File.Copy(@"C:\tempdb.mdb", _filePath, true);
+                //删除临时文件
+                System.IO.File.Delete(@"C:\tempdb.mdb");
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(objJRO);
                 objJRO = null;
 
