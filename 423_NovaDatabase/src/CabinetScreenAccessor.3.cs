@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
+using System.Globalization;
 using System.Windows.Forms;
 using Nova.Correct.Application;
 
@@ -178,10 +179,9 @@ namespace Nova.Database
             {
                 if (i < redCurveCoef.Length)
                 {
-                    // The double is turned into text with the current culture; where the decimal
-                    // separator is a comma, 1.5 becomes "1,5" and shifts every following column in
-                    // the VALUES list.
-                    strcmd1 = strcmd1 + "," + redCurveCoef[i];
+                    // The double is turned into text with the invariant culture, so the decimal
+                    // separator is always a dot and the columns in the VALUES list stay aligned.
+                    strcmd1 = strcmd1 + "," + redCurveCoef[i].ToString(CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -202,7 +202,7 @@ namespace Nova.Database
             {
                 if (i < greenCurveCoef.Length)
                 {
-                    strcmd1 = strcmd1 + "," + greenCurveCoef[i];
+                    strcmd1 = strcmd1 + "," + greenCurveCoef[i].ToString(CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -218,7 +218,7 @@ namespace Nova.Database
             {
                 if (i < blueCurveCoef.Length)
                 {
-                    strcmd1 = strcmd1 + "," + blueCurveCoef[i];
+                    strcmd1 = strcmd1 + "," + blueCurveCoef[i].ToString(CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -281,7 +281,7 @@ namespace Nova.Database
             {
                 if (i < redCurveCoef.Length)
                 {
-                    strcmd1 = strcmd1 + "," + redCurveCoef[i];
+                    strcmd1 = strcmd1 + "," + redCurveCoef[i].ToString(CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -307,7 +307,7 @@ namespace Nova.Database
             {
                 if (i < greenCurveCoef.Length)
                 {
-                    strcmd1 = strcmd1 + "," + greenCurveCoef[i];
+                    strcmd1 = strcmd1 + "," + greenCurveCoef[i].ToString(CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -331,7 +331,7 @@ namespace Nova.Database
             {
                 if (i < blueCurveCoef.Length)
                 {
-                    strcmd1 = strcmd1 + "," + blueCurveCoef[i];
+                    strcmd1 = strcmd1 + "," + blueCurveCoef[i].ToString(CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -389,7 +389,7 @@ namespace Nova.Database
             {
                 if (i < redCurveCoef.Length)
                 {
-                    strcmd1 = strcmd1 + "," + redCurveCoef[i];
+                    strcmd1 = strcmd1 + "," + redCurveCoef[i].ToString(CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -415,7 +415,7 @@ namespace Nova.Database
             {
                 if (i < greenCurveCoef.Length)
                 {
-                    strcmd1 = strcmd1 + "," + greenCurveCoef[i];
+                    strcmd1 = strcmd1 + "," + greenCurveCoef[i].ToString(CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -439,7 +439,7 @@ namespace Nova.Database
             {
                 if (i < blueCurveCoef.Length)
                 {
-                    strcmd1 = strcmd1 + "," + blueCurveCoef[i];
+                    strcmd1 = strcmd1 + "," + blueCurveCoef[i].ToString(CultureInfo.InvariantCulture);
                 }
                 else
                 {
