@@ -366,7 +366,7 @@ namespace Nova.Database
                 }
 
 
-               return CabinetDBOperateResType.DB_SUCCESS;
+               return res;
               
         }
 
