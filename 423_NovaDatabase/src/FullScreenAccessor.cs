@@ -806,11 +806,11 @@ namespace Nova.Database
                     {
                         for (int ColCount = 0; ColCount < intCol; ColCount++)
                         {
-                            // Leaving mid-zone reports success although only part of the zone was
+                            // Leaving mid-zone reports a failure because only part of the zone was
                             // inserted after its old rows were deleted.
                             if (this._bCoefsThreadExit == true)
                             {
-                                return DBOperationType.DB_SUCCESS;
+                                return DBOperationType.DB_OTHERS;
                             }
 
                             // Each pixel occupies 9 consecutive entries in Coefficients, row-major
@@ -840,13 +840,14 @@ namespace Nova.Database
                             cmd.ExecuteNonQuery();
                         }
                     }
+
+                    dboper = DBOperationType.DB_SUCCESS;
                 }
                 catch (System.Exception e)
                 {
                     dboper = DBOperationType.DB_OTHERS;
                 }
 
-                dboper = DBOperationType.DB_SUCCESS;
                 #endregion
 
             }
@@ -940,6 +941,8 @@ namespace Nova.Database
                             cmd.ExecuteNonQuery();
                         }
                     }
+
+                    dboper = DBOperationType.DB_SUCCESS;
                 }
                 catch (System.Exception e)
                 {
@@ -947,7 +950,6 @@ namespace Nova.Database
                     dboper = DBOperationType.DB_OTHERS;
                 }
 
-                dboper = DBOperationType.DB_SUCCESS;
                 #endregion
 
             }
@@ -1072,6 +1074,10 @@ namespace Nova.Database
                 {
                     Monitor.Enter(this._writeCoefsObject, ref bRecordSuccess);
 
+                    // Set when queueing and cleared by the worker when the queue empties, making
+                    // IsDatabaseBusy true in between.
+                    this._bCoefsWriting = true;
+
                     _writeCoefsCommandsList.Add(cZoneInfo);
                 }
                 finally
@@ -1082,20 +1088,14 @@ namespace Nova.Database
                     }
                 }
 
-                // The event is only signalled when the worker is idle; if it is busy it drains the
-                // whole queue in its inner loop anyway.
-                if (this._bCoefsWriting == false)
-                {
-                    this._threadCoefsAutoWaitEvent.Set();
-                }
+                // The event is signalled for every queued write; an extra signal only makes the
+                // worker check an empty queue.
+                this._threadCoefsAutoWaitEvent.Set();
             }
             catch (System.Exception e)
             {
                 return DBOperationType.DB_OTHERS;
             }
-            // Set after queueing and cleared by the worker when the queue empties, making
-            // IsDatabaseBusy true in between.
-            this._bCoefsWriting = true;
             #endregion
 
             return DBOperationType.DB_SUCCESS;
@@ -1408,8 +1408,8 @@ namespace Nova.Database
 
             string strSQLCommand = "select * from AreaCoefficientsTemp where ID = " + ID;
 
-            OleDbCommand dbCommand;
-            OleDbDataReader dbDataReader;
+            OleDbCommand dbCommand = null;
+            OleDbDataReader dbDataReader = null;
             string[] strCoefs;
 
             try
@@ -1443,6 +1443,17 @@ namespace Nova.Database
             catch (System.Exception e)
             {
                 return DBOperationType.DB_OTHERS;
+            }
+            finally
+            {
+                if (dbDataReader != null)
+                {
+                    dbDataReader.Close();
+                }
+                if (dbCommand != null)
+                {
+                    dbCommand.Dispose();
+                }
             }
 
             return DBOperationType.DB_DATALACK;
@@ -1858,6 +1869,13 @@ namespace Nova.Database
             catch (System.Exception e)
             {
                 dbOper = DBOperationType.DB_OTHERS;
+            }
+            finally
+            {
+                if (pixeldr != null && pixeldr.IsClosed == false)
+                {
+                    pixeldr.Close();
+                }
             }
 
             return dbOper;
@@ -2292,7 +2310,7 @@ namespace Nova.Database
         public Dictionary<int, CoefsZoneInfo> ReadAllIDAreaCoef()
         {
             Dictionary<int, CoefsZoneInfo> coefDictionay = new Dictionary<int, CoefsZoneInfo>();
-            OleDbDataReader dbDataReader;
+            OleDbDataReader dbDataReader = null;
             OleDbCommand dbCommand;
 
             CoefsZoneInfo coefZoneInfo;
@@ -2339,6 +2357,13 @@ namespace Nova.Database
             {
                 return null;
             }
+            finally
+            {
+                if (dbDataReader != null)
+                {
+                    dbDataReader.Close();
+                }
+            }
 
             return coefDictionay;
         }
@@ -2349,9 +2374,9 @@ namespace Nova.Database
         public Dictionary<int, CoefsZoneInfo> ReadAllIDAreaCoefIDs()
         {
             Dictionary<int, CoefsZoneInfo> allIDAreaCoefIDs = new Dictionary<int, CoefsZoneInfo>();
+            OleDbDataReader dbDataReader = null;
             try
             {
-                OleDbDataReader dbDataReader = null;
                 OleDbCommand dbCommand = new OleDbCommand("select * from AreaCoefficientsTemp ");
 
                 dbCommand.Connection = _dbconn;
@@ -2366,6 +2391,8 @@ namespace Nova.Database
                     coefZoneInfo.EndPixCol = long.Parse(dbDataReader["StopCol"].ToString());
                     coefZoneInfo.EndPixRow = long.Parse(dbDataReader["StopRow"].ToString());
 
+                    allIDAreaCoefIDs.Add(int.Parse(dbDataReader["ID"].ToString()), coefZoneInfo);
+
                     GC.Collect();
                 }
 
@@ -2373,6 +2400,13 @@ namespace Nova.Database
             catch (Exception e)
             {
                 return null;
+            }
+            finally
+            {
+                if (dbDataReader != null)
+                {
+                    dbDataReader.Close();
+                }
             }
 
             return allIDAreaCoefIDs;
@@ -2401,7 +2435,7 @@ namespace Nova.Database
         public Dictionary<int, CoefsZoneInfo> ReadAllIDCoef()
         {
             Dictionary<int, CoefsZoneInfo> coefDictionay = new Dictionary<int, CoefsZoneInfo>();
-            OleDbDataReader dbDataReader;
+            OleDbDataReader dbDataReader = null;
             OleDbCommand dbCommand;
 
             CoefsZoneInfo coefZoneInfo;
@@ -2447,6 +2481,13 @@ namespace Nova.Database
             catch (Exception e)
             {
                 return null;
+            }
+            finally
+            {
+                if (dbDataReader != null)
+                {
+                    dbDataReader.Close();
+                }
             }
 
             return coefDictionay;
@@ -3167,7 +3208,21 @@ namespace Nova.Database
                     }
                 }
 
-                _readMeasCommandsList.Add(zoneBaseInfo);
+                bool bRecordSuccess = false;
+
+                try
+                {
+                    Monitor.Enter(this._readMeasObject, ref bRecordSuccess);
+
+                    _readMeasCommandsList.Add(zoneBaseInfo);
+                }
+                finally
+                {
+                    if (bRecordSuccess == true)
+                    {
+                        Monitor.Exit(this._readMeasObject);
+                    }
+                }
 
                 this._threadReadMeasAutoWaitEvent.Set();
 
