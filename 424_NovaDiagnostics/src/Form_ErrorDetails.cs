@@ -211,22 +211,25 @@ namespace Nova.Diagnostics
                     string filePath = saveDialog.FileName;
 
                     // FileMode.Create overwrites a file of the same name.
-                    FileStream fileSystem = new FileStream(filePath, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
-                    StreamWriter streamWriter = new StreamWriter(fileSystem);
+                    using (FileStream fileSystem = new FileStream(filePath, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite))
+                    using (StreamWriter streamWriter = new StreamWriter(fileSystem))
+                    {
+                        // Built at save time, so it holds whatever the boxes contain now.
+                        string problem = null;
+                        this.Invoke(new MethodInvoker(delegate() { problem = GetProblemDescription(); }));
 
-                    // Built at save time, so it holds whatever the boxes contain now.
-                    string problem = GetProblemDescription();
+                        streamWriter.WriteLine(problem);
 
-                    streamWriter.WriteLine(problem);
-
-                    streamWriter.Close();
-                    fileSystem.Close();
+                        streamWriter.Close();
+                        fileSystem.Close();
+                    }
                 }
             }
             catch (Exception exce)
             {
-                // Any failure is shown in a message box, and the thread then ends.
-                CustomMessageBox.ShowCustomMessageBox(this, exce.Message, "Error", MessageBoxButtons.OK, MessageBoxIconType.Error);
+                // Any failure is shown in a message box while the form is open, and the thread
+                // then ends.
+                if (!this.IsDisposed) this.Invoke(new MethodInvoker(delegate() { CustomMessageBox.ShowCustomMessageBox(this, exce.Message, "Error", MessageBoxButtons.OK, MessageBoxIconType.Error); }));
             }
 
         }
