@@ -171,14 +171,14 @@ namespace SyveTra.GigabitSystem.UI
         private bool CheckDeviceType(List<SelectDevicePort> devices)
         {
             bool result = true;
-            int moduleId = 0;
+            int? moduleId = null;
             // Ports no longer in EquipmentTable are skipped, and a null or empty list passes. For
             // example, modules 5, 5 and 7 give false at the third port.
             for (int i = 0; i < devices?.Count; i++)
             {
                 if (!_serverProxy.EquipmentTable.ContainsKey(devices[i].Comport))
                     continue;
-                if (i == 0)
+                if (moduleId == null)
                 {
                     moduleId = _serverProxy.EquipmentTable[devices[i].Comport].ModuleID;
                 }
