@@ -125,7 +125,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 // ScannerConfig is an array of entries, and each one pairs a PackagePath with a
                 // ChipSupports list.
-                JObject[] scannerConfig = (config?.ScannerConfig as JToken).ToObject<JObject[]>();
+                JObject[] scannerConfig = (config?.ScannerConfig as JToken)?.ToObject<JObject[]>();
                 if (scannerConfig != null)
                 {
                     foreach (var item in scannerConfig.Select(x => x.Properties().ToDictionary(k => k.Name)))
@@ -160,11 +160,15 @@ namespace SyveTra.GigabitSystem.UI
                     }
                     errorCount++;
                     // This returns false once every entry has failed. An empty list skips the loop
-                    // and falls through to true with an empty path.
+                    // and returns false after it.
                     if (errorCount >= matchResults.Count)
                     {
                         return false;
                     }
+                }
+                if (string.IsNullOrEmpty(path))
+                {
+                    return false;
                 }
                 MatchingChipPath = path;
                 IsMatchingChipProgram = true;
@@ -277,10 +281,13 @@ namespace SyveTra.GigabitSystem.UI
                 if (item.Count() == 1)
                 {
                     // The MatchingChip key must hold a JSON object with ChipType and ChipName.
-                    var chipType = JsonConvert.DeserializeObject(item.FirstOrDefault(x => x.Key == "MatchingChip").Value, new MatchingChip().GetType()) as MatchingChip;
-                    var type = chipType.ChipType;
-                    MatchingChipName = chipType.ChipName;
-                    return type;
+                    var chipType = JsonConvert.DeserializeObject(item.Where(x => x.Key == "MatchingChip").Select(x => x.Value).FirstOrDefault() ?? string.Empty, new MatchingChip().GetType()) as MatchingChip;
+                    if (chipType != null)
+                    {
+                        var type = chipType.ChipType;
+                        MatchingChipName = chipType.ChipName;
+                        return type;
+                    }
                 }
             }
 

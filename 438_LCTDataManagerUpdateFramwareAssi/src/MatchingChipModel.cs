@@ -100,7 +100,7 @@ namespace LCT.DataManager.UpdateFramwareAssist
             if (File.Exists(tempPath))
             {
                 // 存在分组配置文件
-                JObject[] deserializeObject = (((JToken)JsonConvert.DeserializeObject(File.ReadAllText(tempPath, Encoding.UTF8))).ToObject<dynamic>()?.ScannerConfig as JToken).ToObject<JObject[]>(); //拿到Group下的配置包列表-基本信息包
+                JObject[] deserializeObject = (((JToken)JsonConvert.DeserializeObject(File.ReadAllText(tempPath, Encoding.UTF8))).ToObject<dynamic>()?.ScannerConfig as JToken)?.ToObject<JObject[]>(); //拿到Group下的配置包列表-基本信息包
 
                 // 解析分组中的升级芯片类型列表
                 ParseProgramFile(results, deserializeObject);
@@ -131,6 +131,10 @@ namespace LCT.DataManager.UpdateFramwareAssist
                     {
                         return false;
                     }
+                }
+                if (string.IsNullOrEmpty(path))
+                {
+                    return false;
                 }
 
                 // 对应芯片的路径
@@ -288,20 +292,20 @@ namespace LCT.DataManager.UpdateFramwareAssist
             }
 
             IEnumerable<ConfigIni.Item> items = configIni.GetSections(fileNamePath).FirstOrDefault(x => x.Name == section)?.Items ?? Enumerable.Empty<ConfigIni.Item>();
-            // The ChipID section must hold exactly one item, and its key must be "MatchingChip",
-            // otherwise the lookup yields null and throws.
+            // The ChipID section must hold exactly one item, and its key must be "MatchingChip"
+            // with a value, otherwise the error name is set and 0 is returned.
             if (items != null && items.Count() == 1)
             {
-                MatchingChip chip = (MatchingChip)JsonConvert.DeserializeObject(items.FirstOrDefault(item => item.Key == "MatchingChip").Value, new MatchingChip().GetType());
-                int type = chip.ChipType;
-                MatchingChipName = chip.ChipName;
-                return type;
+                MatchingChip chip = (MatchingChip)JsonConvert.DeserializeObject(items.Where(item => item.Key == "MatchingChip").Select(item => item.Value).FirstOrDefault() ?? string.Empty, new MatchingChip().GetType());
+                if (chip != null)
+                {
+                    int type = chip.ChipType;
+                    MatchingChipName = chip.ChipName;
+                    return type;
+                }
             }
-            else
-            {
-                // 处理错误状态
-                MatchingChipName = "获取异常";
-            }
+            // 处理错误状态
+            MatchingChipName = "获取异常";
             return 0;
         }
   
