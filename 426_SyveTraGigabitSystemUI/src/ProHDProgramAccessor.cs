@@ -1139,6 +1139,7 @@ namespace SyveTra.GigabitSystem.UI
                 FileInfo fi1 = new FileInfo(_strScanerFPGAFullName);
                 packCounter.ScanerFPGAPackCount = GetPackCountFromFileLen((int)fi1.Length, MAX_PACK_SIZE);
                 _scanerFPGAFileLength = (int)fi1.Length;
+                packCounter.TotalFileLen += (int)fi1.Length;
             }
 
             if (_isSendMoudelMCUFile)
@@ -1645,7 +1646,12 @@ namespace SyveTra.GigabitSystem.UI
                         _serverProxy.SendRequestWriteData(packageRequest);
                         return;
                     }
-                    if (_isSenderMcuFirst)
+                    if (_isSendScanerMCUFile)
+                    {
+                        SendScanerMCUFirstPackage(packCounter);
+                        return;
+                    }
+                    if (IsSenderFirstMcu())
                     {
                         SenderOldVersionMcuFirstPackage(packCounter);
                         return;
@@ -1658,6 +1664,11 @@ namespace SyveTra.GigabitSystem.UI
                     if (IsExistWebpageFile && _isSenderWebpageFile)
                     {
                         SenderWebFirstPackage(packCounter);
+                        return;
+                    }
+                    if (IsExistWordStockFile && _isSenderWordStockFile)
+                    {
+                        SenderWordStockFirstPackage(packCounter);
                         return;
                     }
                     if (_isChecked5C)
@@ -2135,7 +2146,7 @@ namespace SyveTra.GigabitSystem.UI
                     //发送当前已发送数据文件长度
                     PackageRequestWriteData  packageRequest2 = TGProtocolParser.SetSender_CurSendFileLength(
                         _normalPackageIPAndPort
-                        , 0
+                        , 0xff
                         , CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT
                         , ""
                         , false
@@ -2608,8 +2619,10 @@ namespace SyveTra.GigabitSystem.UI
                     }
                     // When a connection has been made but the wanted port is missing, it waits 2 s
                     // and sets the event itself. The next WaitOne then returns at once and
-                    // rechecks. Only WaitOne timeouts count toward the 60 s limit.
+                    // rechecks. These waits also count toward the 60 s limit.
                     CustomTransform.Delay(WaitTime, 20);
+                    outTime = outTime + WaitTime;
+                    if (outTime > SHANKHANDOUTTIME) break;
                     _connectEvent.Set();
                 }
                 else
@@ -2713,7 +2726,7 @@ namespace SyveTra.GigabitSystem.UI
                 FileInfo fi5C = new FileInfo(xmlProp.ProgramFileList[1].FullFileName);
                 byte[] fileData5C = new byte[fi5C.Length];
                 // Each file is read into memory once per run, with one Read call for the full
-                // length. Errors are only logged. Later acknowledgements reuse the buffer already
+                // length. A read error here fails the run. Later acknowledgements reuse the buffer already
                 // on the counter.
                 try
                 {
@@ -2725,6 +2738,8 @@ namespace SyveTra.GigabitSystem.UI
                 catch (Exception ex)
                 {
                     SystemLogCtrl.Error(ex.ToString());
+                    NotifyCallback(new CompletedLoadProgramResult() { IsSuccssful = false, SendIndex = 1 });
+                    return;
                 }
                 packCounter.FPGA5CData = fileData5C;
                 // The per-file packet index restarts at 0 whenever a new file's data is loaded.
@@ -3362,7 +3377,7 @@ namespace SyveTra.GigabitSystem.UI
                             if (_IsSendModuleMCUFile)
                                 this.ReadModuleConfigInfo(_normalPackageIPAndPort, _byteSendBoMoudel, ++_bytePortMoudel, _byteScanAddrMoudel);
                         }
-                        else if (_isRefreshAll && _byteSendBo < _senderCount - 1 && _IsSendModuleMCUFile)
+                        else if (_isRefreshAll && _byteSendBoMoudel < _senderCount - 1 && _IsSendModuleMCUFile)
                         {
                             _byteScanAddrMoudel = 0;
                             _bytePortMoudel = 0;
@@ -3509,6 +3524,7 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             VersionStatisticalInfo statisticalInfo = new VersionStatisticalInfo();
                             statisticalInfo.VersionDetailInfo = new List<VersionDetailInfo>();
+                            statisticalInfo.CardCount++;
                             VersionDetailInfo detailInfo = new VersionDetailInfo();
                             detailInfo.SenderIndex = e.Request.DesAddr;
                             detailInfo.PortIndex = e.Request.PortAddr;
@@ -3828,10 +3844,10 @@ namespace SyveTra.GigabitSystem.UI
                         this.OnReadHWProstionInfoEventComplete(this, new CardPositionInfo(type, e.Request.DesAddr, e.Request.PortAddr, e.Request.ScanBoardAddr, false));
                     }
 
-                    // The scanner MCU result reuses the FPGA version text together with the latest
+                    // The scanner MCU result uses the scanner MCU version text together with the latest
                     // remark.
-                    _strScanerEditMessage = "V" + _strScanerEdit + " ," + _strRemarks + _strScanerRemark;
-                    this.OnCompletedScanerMCUResultEvent(this, new CompletedScanerMCUResultEventArgs() { StrScanerMCUEditResult = _strScanerEditMessage });
+                    _strScanerMCUEditMessage = "V" + _strScanerMCUEdit + " ," + _strRemarks + _strScanerRemark;
+                    this.OnCompletedScanerMCUResultEvent(this, new CompletedScanerMCUResultEventArgs() { StrScanerMCUEditResult = _strScanerMCUEditMessage });
                     if (_isRefreshAll)
                         this.ReadScanner_MCUProgramVerion(_normalPackageIPAndPort, _byteSendBoMCU, _bytePortMCU, ++_byteScanAddrMCU);
                     else
