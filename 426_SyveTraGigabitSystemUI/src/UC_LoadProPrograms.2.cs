@@ -135,12 +135,12 @@ namespace SyveTra.GigabitSystem.UI
             }
             if (_nSCardType == NSCardType.NS60)
             {
-                // NS60 drops the first two tabs once; the count check prevents removing more tabs
-                // on a repeated call.
+                // NS60 drops the two sender tabs; removing them by reference keeps a repeated call
+                // from removing other tabs.
                 if (tabControl.TabPages.Count > 2)
                 {
-                    tabControl.TabPages.RemoveAt(0);
-                    tabControl.TabPages.RemoveAt(0);
+                    tabControl.TabPages.Remove(tabPage_SenderBoVer);
+                    tabControl.TabPages.Remove(tabPage_SenderFPGAVer);
                 }
                 label_SendBo.Visible = false;
                 numericUpDown_SenderBo.Visible = false;
@@ -1011,22 +1011,17 @@ namespace SyveTra.GigabitSystem.UI
                             {
                                 _currentBaudRate = (ServerComBaudRateType)Enum.Parse(typeof(ServerComBaudRateType), (currentBaudrate + 1).ToString());
 
-                                // The handshake is resent only if the port accepted the rate
-                                // change; if the change fails, no further handshake is sent from
-                                // here and the loop stops until another reply arrives.
-                                if (((LCTServerMessageProxy)_lctServerProxy).SendChangebaudRate(e.Request.PortName, _currentBaudRate))
-                                {
-                                    Send_EncryptHandShake(ver);
-                                }
+                                // The handshake is resent even if the rate change fails, so the
+                                // time-bounded retry loop keeps running until it gives up.
+                                ((LCTServerMessageProxy)_lctServerProxy).SendChangebaudRate(e.Request.PortName, _currentBaudRate);
+                                Send_EncryptHandShake(ver);
                             }
                             else
                             {
                                 // Wrap-around point of the baud-rate cycle.
                                 _currentBaudRate = ServerComBaudRateType.Baudrate_115200;
-                                if (((LCTServerMessageProxy)_lctServerProxy).SendChangebaudRate(e.Request.PortName, _currentBaudRate))
-                                {
-                                    Send_EncryptHandShake(ver);
-                                }
+                                ((LCTServerMessageProxy)_lctServerProxy).SendChangebaudRate(e.Request.PortName, _currentBaudRate);
+                                Send_EncryptHandShake(ver);
                             }
                         }
                         else

@@ -436,23 +436,18 @@ namespace SyveTra.GigabitSystem.UI
                         if (Enum.IsDefined(typeof(ServerComBaudRateType), nCurrentBaudRate + 1))
                         {
                             _currentBaudRate = (ServerComBaudRateType)Enum.Parse(typeof(ServerComBaudRateType), (nCurrentBaudRate + 1).ToString());
-                            // The handshake is resent only if the port accepted the new rate; if
-                            // the change is refused, nothing more is sent from this branch and the
-                            // retry chain stops waiting on no request.
-                            if (((LCTServerMessageProxy)_lctServerProxy).SendChangebaudRate(e.Request.PortName, _currentBaudRate))
-                            {
-                                Send_EncryptHandShake((byte)_sendCount);
-                            }
+                            // The handshake is resent even if the rate change is refused, so the
+                            // time-bounded retry chain keeps running until it gives up.
+                            ((LCTServerMessageProxy)_lctServerProxy).SendChangebaudRate(e.Request.PortName, _currentBaudRate);
+                            Send_EncryptHandShake((byte)_sendCount);
 
                         }
                         else
                         {
                             // 首先重置备选波特率
                             _currentBaudRate = (ServerComBaudRateType)0;
-                            if (((LCTServerMessageProxy)_lctServerProxy).SendChangebaudRate(e.Request.PortName, _currentBaudRate))
-                            {
-                                Send_EncryptHandShake((byte)_sendCount);
-                            }
+                            ((LCTServerMessageProxy)_lctServerProxy).SendChangebaudRate(e.Request.PortName, _currentBaudRate);
+                            Send_EncryptHandShake((byte)_sendCount);
                         }
                     }
                     else
