@@ -171,9 +171,14 @@ namespace SyveTra.GigabitSystem.UI
 
             UpdateSender_McuUpdateProgrammFinishComplete(sender, e);
 
+            if (e.Request.PackResult != PackageResults.Successful || e.Request.CommResult != CommResults.Ok || e.Request.AckCode != 0)
+            {
+                return;
+            }
+
             // Sender-card MCU finish step: reports the result, waits between the MCU and FPGA
-            // stages, then moves to the next sender card. The move happens even when the result
-            // handler has shown a failure, because only the UI part depends on the result.
+            // stages, then moves to the next sender card. The move happens only when the finish
+            // command succeeded.
             CustomTransform.Delay(MCU_FPGAINTERVAL, 50);
 
             GoNextHardwareUpdata(param);
@@ -458,6 +463,11 @@ namespace SyveTra.GigabitSystem.UI
 
         private void Module_MCUBeginRequest(object sender, BeginPackageRequestEventArgs e)
         {
+            if (_bFormColse)
+            {
+                return;
+            }
+
             if (!this.InvokeRequired)
             {
                 string currentAddr = GetLanguageInfo("CurrentAddress");
@@ -485,9 +495,15 @@ namespace SyveTra.GigabitSystem.UI
             else
             {
                 BeginPackageRequestEventHandler beginPackageRequestEvent = new BeginPackageRequestEventHandler(Module_MCUBeginRequest);
-                // Unlike the other handlers, this Invoke is not wrapped in a try/catch. Any
-                // exception here propagates to the caller.
-                this.Invoke(beginPackageRequestEvent, new object[] { sender, e });
+
+                try
+                {
+                    this.Invoke(beginPackageRequestEvent, new object[] { sender, e });
+                }
+                catch
+                {
+
+                }
             }
         }
 
@@ -789,9 +805,9 @@ namespace SyveTra.GigabitSystem.UI
 
                     int devAddr = 0;
 
-                    // The raw tag is compared here, but the parsed tag is used below. A
+                    // The parsed tag is compared here, as below. A
                     // ModuleOperCmd read takes the 255 address offset.
-                    if (e.Request.Tag == "ModuleOperCmd")
+                    if (tag == "ModuleOperCmd")
                     {
                         devAddr = e.Request.DesAddr - 255 + 1;
                     }

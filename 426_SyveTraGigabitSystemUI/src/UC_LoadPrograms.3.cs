@@ -549,8 +549,12 @@ namespace SyveTra.GigabitSystem.UI
         void Sender_McuUpdateProgrammFinishCompleteRequest(object sender, CompletePackageRequestEventArgs e)
         {
             // The UI update is done first so the session is ended and the result logged before the
-            // next card starts; the next card is started even when this result was a failure.
+            // next card starts; the next card is started only when this result was a success.
             UpdateSender_McuUpdateProgrammFinishComplete(sender, e);
+            if (!(e.Request.PackResult == PackageResults.ok && e.Request.CommResult == CommResults.Success && e.Request.AckCode == 0))
+            {
+                return;
+            }
             // Pause between finishing one card's MCU and starting the next card; this runs on the
             // calling thread, not the UI thread, because the UI part above has already returned
             // through Invoke.
