@@ -1650,7 +1650,7 @@ namespace SyveTra.GigabitSystem.VersionInformation
                 for (int j = 0; j < EVERYBUS_MAX_COUNT; j++)        //每条排线最大16个灯板
                 {
                     #region 循环读取每个灯板的MCU解析
-                    if (index > dataMoudeleConfigInfo.Length)
+                    if (index >= dataMoudeleConfigInfo.Length)
                     {
                         break;
                     }

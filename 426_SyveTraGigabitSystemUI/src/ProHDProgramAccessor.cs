@@ -3637,7 +3637,7 @@ namespace SyveTra.GigabitSystem.UI
                                 byte busIndex;
                                 byte m_index;
                                 byte[] moudelMCU;
-                                if (index > resultMoudeleConfigInfo.Length)
+                                if (index >= resultMoudeleConfigInfo.Length)
                                 {
                                     break;
                                 }

@@ -291,11 +291,13 @@ namespace SyveTra.GigabitSystem.UI
                             if (((RecvedPackageRequestEventArgs)e).Request.PortAddr < iSenderPortNumber - 1)
                             {
                                 ReadModuleConfigInfo(Address, (byte)(++PortAdd), 0);
+                                _manualResetEvent.Set();
                                 return;
                             }
                             else if (((RecvedPackageRequestEventArgs)e).Request.DesAddr < this._chipCount - 1)
                             {
                                 ReadModuleConfigInfo((byte)(++Address), 0, 0);
+                                _manualResetEvent.Set();
                                 return;
                             }
 
@@ -304,6 +306,7 @@ namespace SyveTra.GigabitSystem.UI
                             this.EnableCheckBox(true);
                             StateShow(strFinish, Color.Green);
                             UpdateMoudelMcuTreeView();
+                            _manualResetEvent.Set();
                             return;
                         }
                     }
@@ -464,7 +467,7 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             if (_senderFPGAVersionInfo.ContainsKey(_senderFPGANewVer))
                             {
-                                _senderFPGAVersionInfo[_senderFPGANewVer].Remarks = Encoding.UTF8.GetString(byteArrayRemarks).Trim();
+                                _senderFPGAVersionInfo[_senderFPGANewVer].Remarks = Encoding.UTF8.GetString(byteArrayRemarks, 0, iLen).Trim('\0').Trim();
                             }
                         }
                         if (radioButton_RefreshAll.Checked == true)
@@ -505,7 +508,7 @@ namespace SyveTra.GigabitSystem.UI
                             {
                                 for (int j = 0; j < 16; j++)
                                 {
-                                    if (index > data.Length)
+                                    if (index >= data.Length)
                                     {
                                         break;
                                     }
