@@ -77,6 +77,7 @@ namespace SyveTra.GigabitSystem.UI
                     Nova.Windows.Forms.MessageBoxIconType.Warning);
 
                     EnableCheckBox(true);
+                    OnEndUpdateProgram();
                     return;//发送报文错误  
                 }
                 WriteNetInfoToList(strMsg, Color.Green, true);
@@ -131,7 +132,8 @@ namespace SyveTra.GigabitSystem.UI
             if (!this.InvokeRequired)
             {
                  string strCurrentAdd = GetLanguageInfo("CurrentAddress");//"当前控制器第";
-                string strMsg = string.Empty;               
+                string strMsg = strCurrentAdd + (e.Request.DesAddr + 1).ToString() + " " + _protocalLan.GetProtocalParseString(ParseProtocalInterface(e.Request.Tag))
+                    + " " + _protocalLan.GetPackageResultInfo(e.Request);//发送结束
                 if (e.Request.PackResult != Nova.Message.Common.PackageResults.OK ||//发送报文失败 
                     e.Request.CommResult != Nova.IO.Port.CommResults.OK ||//通讯失败
                     e.Request.AckCode != 0)//控制器应答码 
