@@ -70,11 +70,11 @@ namespace SyveTra.GigabitSystem.UI
                     return;
                 }
 
-                // The count label is reset before PortName is overwritten. When the previous port
-                // was the localized "OutOfNothing" entry, the count shows 0 instead of _chipCount.
+                // The count label is reset before PortName is overwritten. When the newly selected
+                // port is the localized "OutOfNothing" entry, the count shows 0 instead of _chipCount.
                 label_Count.Text = _chipCount.ToString();
                 string value = GetLanguageInfo("OutOfNothing");
-                if (PortName == value)
+                if (comboBox_ComPort.Text == value)
                 {
                     label_Count.Text = "0";
                 }
@@ -161,7 +161,7 @@ namespace SyveTra.GigabitSystem.UI
                     e.Request.CommResult != CommResults.OK ||
                     e.Request.AckCode != AckCodes.OK)
                 {
-                    GetLanguageInfo("ReadV900IsInBoot");
+                    SystemLogCtrl.Error(GetLanguageInfo("ReadV900IsInBoot"));
                 }
                 else
                 {
@@ -280,7 +280,6 @@ namespace SyveTra.GigabitSystem.UI
             //以后的程序包加载都走这个分支
             if (!MatchingChipModel.MatchingImgProgramPath(root) && !GetScanBdPath(ref root, out _fileInfoList))
             {
-                ErrorPrompt();
                 return;
             }
             // Folders with a hardware config file are handed to the notification centre instead of
@@ -307,8 +306,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="applyFilePath"></param>
         private bool GetScanBdPath(ref string applyFilePath, out List<HWFileInfo> _fileInfoList)
         {
-            // On failure the error prompt is shown here and the caller also shows it, so the user
-            // sees it twice on this path.
+            // On failure the error prompt is shown here, so the caller does not show it again.
             if (!MatchingChipModel.MatchingChipProgramPath(applyFilePath, out _fileInfoList))
             {
                 ErrorPrompt();
