@@ -64,9 +64,8 @@ namespace SyveTra.GigabitSystem.UI
                 //已经经过刷新窗体方法判断是否存在固件包 此处不影响代码
                 if (Path.GetFileName(file).IndexOf(".img") != -1)
                 {
-                    // The "{0}" placeholder is passed without an argument, so it is logged
-                    // literally.
-                    SystemLogCtrl.Info("VX验证路径设置，升级包【{0}】");
+                    // The "{0}" placeholder is filled with the package file name.
+                    SystemLogCtrl.Info(string.Format("VX验证路径设置，升级包【{0}】", Path.GetFileName(file)));
                     haveImgFile = true;
                     strPackage = file; // 临时方案
                     break;
@@ -82,7 +81,7 @@ namespace SyveTra.GigabitSystem.UI
                     // Replace removes every occurrence of the extension text, not only the suffix.
                     if (Path.GetFileName(file).IndexOf(".json") != -1 && Path.GetFileName(file).Replace(".json", "") == Path.GetFileName(strPackage).Replace(".img", ""))
                     {
-                        SystemLogCtrl.Info("VX升级，配置文件【{0}】");
+                        SystemLogCtrl.Info(string.Format("VX升级，配置文件【{0}】", Path.GetFileName(file)));
                         haveJsonFile = true;
                         strCompare = file; // 临时方案
 
@@ -185,8 +184,9 @@ namespace SyveTra.GigabitSystem.UI
                             {                                
                                 SystemLogCtrl.Info("Image文件不匹配，升级失败!");
                                 // This return only leaves the lambda. The progress form shown
-                                // after BeginInvoke has already been opened, and nothing here
-                                // closes it.
+                                // after BeginInvoke has already been opened, so it is closed
+                                // here first.
+                                CloseProcessForm();
                                 return;                                
                             }                            
                         }
@@ -199,6 +199,7 @@ namespace SyveTra.GigabitSystem.UI
                             if (!ok)
                             {
                                 SystemLogCtrl.Info("Image文件不匹配，升级失败!");
+                                CloseProcessForm();
                                 return; 
                             }
                         }                        
@@ -603,11 +604,13 @@ namespace SyveTra.GigabitSystem.UI
             VisibleProgressBar(true);
             EnableCheckBox(false);
             // The progress bar is shown and the controls are disabled before this server check. If
-            // the check fails, the method returns and leaves both in that state.
+            // the check fails, both are restored before the method returns.
             if ((_lctServerProxy == null) || _bLCTServerProviderExit)
             {
                 string strInfo = GetLanguageInfo(("ServerEixt"));
                 CustomMessageBox.ShowCustomMessageBox(ParentForm, strInfo, "", MessageBoxButtons.OK, MessageBoxIconType.Slogan);
+                VisibleProgressBar(false);
+                EnableCheckBox(true);
                 return;
             }
             // _bReconnect is set before ConnectController, so the connection events it triggers
