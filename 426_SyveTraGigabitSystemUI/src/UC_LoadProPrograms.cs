@@ -391,8 +391,9 @@ namespace SyveTra.GigabitSystem.UI
                                     checkBox_ScanBoardMCU.Checked = false;
                                     label_ScanMCUVer.Visible = false;
                                 }
-                                // The three models are parsed only when the package has no module
-                                // MCU file. That path then returns early, which keeps _versionInfo
+                            }
+                                // The three models are parsed for every package with version
+                                // info. That path then returns early, which keeps _versionInfo
                                 // for the later upgrade steps.
                                 try
                                 {
@@ -425,7 +426,6 @@ namespace SyveTra.GigabitSystem.UI
                                     _senderModle = -1;
                                 }
                                 return;
-                            }
                         }
                         else
                         {
@@ -521,14 +521,15 @@ namespace SyveTra.GigabitSystem.UI
         {
 
             string loadFileOutNothing = GetLanguageInfo("OutOfNothing");
-            _versionInfo = new Files.VersionInfo();
+            if (_versionInfo == null)
+                _versionInfo = new Files.VersionInfo();
 
             // The checkboxes are left alone while the progress bar is showing, so that a running
             // upgrade keeps its selection.
             if (!toolStripProgressBar.Visible)
             {
-                // _versionInfo has just been replaced by an empty instance, so these file name
-                // checks read that new object rather than the loaded package.
+                // _versionInfo holds the loaded package, or an empty instance when none is
+                // loaded, so these file name checks read the loaded package.
                 if (PortName != loadFileOutNothing && _versionInfo.SenderFPGAFileName != "" && _versionInfo.SenderFPGAFileName != null && _chipCount != 0 && Common.CustomTransform.IsSystemController(_nSCardType) &&
                 _nSCardType != HardwareSystem.Protocal.SenderProtocolData.PHOENIXR)
                 {
