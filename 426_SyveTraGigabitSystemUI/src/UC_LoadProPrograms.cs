@@ -158,7 +158,11 @@ namespace SyveTra.GigabitSystem.UI
         {
             PackageRequestReadData requestReadData = TGProtocolParser.ReadSender_McuProgramRemarks(_portName, addr, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                         PROTOCALPREFIX + SEPARATOR + "ReadSender_McuProgramRemarks", ReadBeginRequest, ReadCompleteRequest);
-            _lctServerProxy.SendRequestReadData(requestReadData);
+            if (!_lctServerProxy.SendRequestReadData(requestReadData))
+            {
+                VisibleProgressBar(false);
+                EnableCheckBox(true);
+            }
         }
 
         private void ReadSender_FPGAProgramEdition(byte addr)
@@ -177,7 +181,11 @@ namespace SyveTra.GigabitSystem.UI
         {
             PackageRequestReadData requestReadData = TGProtocolParser.ReadSender_FPGAProgramRemarks(_portName, addr, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                         PROTOCALPREFIX + SEPARATOR + "ReadSender_FPGAProgramRemarks", ReadBeginRequest, ReadCompleteRequest);
-            _lctServerProxy.SendRequestReadData(requestReadData);
+            if (!_lctServerProxy.SendRequestReadData(requestReadData))
+            {
+                VisibleProgressBar(false);
+                EnableCheckBox(true);
+            }
         }
         private void ReadModuleConfigInfo(byte sendAddr, byte portAddr, ushort scanAddr)
         {

@@ -80,8 +80,13 @@ namespace SyveTra.GigabitSystem.UI
                 ReadBeginRequest,
                 ReadCompleteRequest);
 
-            // The return value is not checked here.
-            _lctServerProxy.SendRequestReadData(pkg);
+            // When the request is not accepted, the UI is restored here, so it does not stay
+            // locked.
+            if (!_lctServerProxy.SendRequestReadData(pkg))
+            {
+                VisibleProgressBar(false);
+                EnableCheckBox(true);
+            }
         }
 
 
@@ -121,7 +126,11 @@ namespace SyveTra.GigabitSystem.UI
                 ReadBeginRequest,
                 ReadCompleteRequest);
 
-            _lctServerProxy.SendRequestReadData(pkg);
+            if (!_lctServerProxy.SendRequestReadData(pkg))
+            {
+                VisibleProgressBar(false);
+                EnableCheckBox(true);
+            }
         }
 
 
