@@ -175,8 +175,12 @@ namespace SyveTra.GigabitSystem.UI
 					// The port names are copied into an array before the combo box is filled, so
 					// the combo box is filled from that copy rather than the live key collection.
 					// Choosing index 0 selects the first port when any exist.
-					string[] portNames = new string[_lctServerProxy.EquipmentTable.Keys.Count];
-					this._lctServerProxy.EquipmentTable.Keys.CopyTo(portNames, 0);
+					string[] portNames;
+					lock (_lctServerProxy.EquimentObject)
+					{
+						portNames = new string[_lctServerProxy.EquipmentTable.Keys.Count];
+						this._lctServerProxy.EquipmentTable.Keys.CopyTo(portNames, 0);
+					}
 					for (int i = 0; i < portNames.Length; i++)
 					{
 						this.comboBox_ComPort.Items.Add(portNames[i]);
@@ -406,15 +410,15 @@ namespace SyveTra.GigabitSystem.UI
 		/// <param name="comport"></param>
 		private void GetIsUseSenderModulation(string comport)
 		{
-			_senderModulationInfoList.Clear();
+			_senderModulationInfoList = new List<SenderModulationInfo>();
 			if (_senderModulationDict != null)
 			{
 				// Modulation is treated as enabled only when the port has a non-empty list; a null
 				// dictionary, an unknown port or an empty list all disable it.
 				if (_senderModulationDict.ContainsKey(comport) && _senderModulationDict[comport].Count > 0)
 				{
-					// The stored list itself is assigned here, so the Clear at the top of the next
-					// call empties that port's entry in _senderModulationDict as well.
+					// The stored list itself is assigned here; the next call replaces the reference
+					// rather than clearing it, so that port's entry in _senderModulationDict is kept.
 					_senderModulationInfoList = _senderModulationDict[comport];
 					_isUseSenderModulation = true;
 					return;
