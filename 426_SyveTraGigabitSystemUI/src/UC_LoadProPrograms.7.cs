@@ -691,13 +691,15 @@ using Newtonsoft.Json.Linq;
                             return;
                         }
 
+                        FileStream fs = null;
                         try
                         {
                             // The checksum starts at 0x5555 and adds every byte, wrapping modulo
                             // 65536. For content bytes 01 02 the result is 0x5558. The two
                             // checksum bytes are then written after the last byte of the decrypted
-                            // copy, in the byte order UshortToBytes uses.
-                            FileStream fs = new FileStream(_scanBoardMcuTempFilePath, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                            // copy, in the byte order UshortToBytes uses. A failure here ends the
+                            // load with an error.
+                            fs = new FileStream(_scanBoardMcuTempFilePath, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                             byte[] bContent = new byte[(Int32)fs.Length];
                             fs.Read(bContent, 0, bContent.Length);
                             ushort checksum = 0x5555;
@@ -715,14 +717,18 @@ using Newtonsoft.Json.Linq;
                             // At this point the buffer still holds whatever the previous section
                             // read. The label is corrected by the re-read below.
                             this.label_ScanMCUVer.Text = "V" + Conversion.Hex(bHeadVer[0]) + "." + Conversion.Hex(bHeadVer[1]) + "." + Conversion.Hex(bHeadVer[2]) + "." + Conversion.Hex(bHeadVer[3]);
-                            // This close is skipped if an exception is thrown earlier in the
-                            // block.
-                            if (fs != null) fs.Close();
-
                         }
                         catch (Exception ex)
                         {
                             SystemLogCtrl.Error(ex.ToString());
+                            string infostr = GetLanguageInfo("ParseFilError");
+                            CustomMessageBox.ShowCustomMessageBox(this.ParentForm, infostr, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
+                            EnableCheckBox(true);
+                            return;
+                        }
+                        finally
+                        {
+                            if (fs != null) fs.Close();
                         }
 
                         FileStream fp = null;

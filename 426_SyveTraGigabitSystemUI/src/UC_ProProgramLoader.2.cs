@@ -161,10 +161,11 @@ namespace SyveTra.GigabitSystem.UI
                 if (!_serverProxy.EquipmentTable.ContainsKey(_portName))
                 {
                     // The port can drop out of the equipment table while the dialogs above were
-                    // open, so it is checked again. This path returns without calling
-                    // Update_UI_status(true).
+                    // open, so it is checked again. This path re-enables the UI before it
+                    // returns.
                     string info = GetLanguageInfo("PortConfilError"); 
                     CustomMessageBox.ShowCustomMessageBox(this.ParentForm, info, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
+                    Update_UI_status(true);
                     return;
                 }
 
@@ -243,6 +244,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         string info = GetLanguageInfo("PortConfilError");
                         CustomMessageBox.ShowCustomMessageBox(this.ParentForm, info, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
+                        Update_UI_status(true);
                         return;
                     }
                     NSCardType cardType = CustomTransform.ModelIdToNSCarType((int)_serverProxy.EquipmentTable[_portName].ModuleID);
@@ -470,9 +472,9 @@ namespace SyveTra.GigabitSystem.UI
                     return;
                 }
 
-                // This uses the same temp name as the scan-board MCU branch. If both are checked,
-                // the scan-board branch overwrites this file before the transfer starts.
-                Param.StrMoudelMCUFileFullName = _tempFile + "~tempScanBoardMCU";
+                // This uses its own temp name, so the scan-board MCU branch cannot overwrite this
+                // file when both are checked.
+                Param.StrMoudelMCUFileFullName = _tempFile + "~tempModuleBoardMCU";
 
                 //decrypt file
                 if (!DataFileKeyCodec.DecryptFile(selectedScanModuleFile, Param.StrMoudelMCUFileFullName))
@@ -584,13 +586,14 @@ namespace SyveTra.GigabitSystem.UI
                     return;
                 }
 
+                System.IO.FileStream fs_castCheckSum = null;
                 try
                 {
                     // A 16-bit additive checksum, seeded with 0x5555, is appended to the decrypted
                     // scan-board MCU file, low byte first. For the bytes 01 02 the sum is 0x5558,
                     // so 58 55 is written. The file grows by 2 bytes and its version offset stays
-                    // the same. Failures here are swallowed and the load continues.
-                    System.IO.FileStream fs_castCheckSum = new FileStream(Param.StrScanerMCUFileFullName, FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
+                    // the same. A failure here ends the load with an error.
+                    fs_castCheckSum = new FileStream(Param.StrScanerMCUFileFullName, FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
                     byte[] data = new byte[fs_castCheckSum.Length];
                     fs_castCheckSum.Read(data, 0, data.Length);
 
@@ -613,7 +616,15 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 catch (Exception Ex)
                 {
-                    Ex.ToString();
+                    SystemLogCtrl.Error(Ex.ToString());
+                    string Info = GetLanguageInfo("ParseFilError");
+                    CustomMessageBox.ShowCustomMessageBox(this.ParentForm, Info, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
+                    Update_UI_status(true);
+                    return;
+                }
+                finally
+                {
+                    if (fs_castCheckSum != null) fs_castCheckSum.Close();
                 }
 
 
