@@ -23,9 +23,9 @@ namespace SyveTra.GigabitSystem.UI
 
         //PN
         private PMNRStruct[] PMNRStruct8Data = new PMNRStruct[11] {
-                                                              new PMNRStruct(){ R = (float)1,P = 4,M = 4,N = 4},
+                                                              new PMNRStruct(){ R = (float)1,P = 4,M = 4,N = 1},
                                                               new PMNRStruct(){ R = (float)1.5,P = 6,M = 4,N = 1} ,
-                                                              new PMNRStruct(){ R = (float)2,P =10,M = 4,N = 2 },
+                                                              new PMNRStruct(){ R = (float)2,P =4,M = 2,N = 1 },
                                                               new PMNRStruct(){ R= (float)2.5,P =5,M = 2,N = 1},
                                                               new PMNRStruct(){ R = (float)3.5,P =7,M = 2,N =1},//3.5
                                                               new PMNRStruct(){ R =(float)4,P =8,M = 2,N =1},
@@ -38,7 +38,7 @@ namespace SyveTra.GigabitSystem.UI
 
        /// <summary>
        /// Divider presets for a data clock of 8 MHz or more; R = P/(M*N), e.g. 7/(8*1) = 0.875.
-       /// Same index-matching rule as the table above.
+       /// List items are matched to these entries by R, as for the table above.
        /// </summary>
        private PMNRStruct[] PMNRStruct16Data = new PMNRStruct[10]{
                                                             new PMNRStruct(){ R = (float)0.875,P=7,M=8,N=1},   //0.875
@@ -417,9 +417,9 @@ namespace SyveTra.GigabitSystem.UI
             {
                 SelectIndex = this.comboBox_GrayClockPMN.SelectedIndex;
             }
-            // This overwrites the index read from the combo box, so the selection always comes
-            // from matching the scan board's P, M and N against the table; with no match it falls
-            // back to index 0.
+            // This overwrites the index read from the combo box: the table entry comes from
+            // matching the scan board's P, M and N (entry 0 when none matches), and the list item
+            // with that entry's R is selected below; a ratio the list lacks selects nothing.
             SelectIndex = GetRFromPMN();
 
             if (comboBox_ShiftClock.Items != null && comboBox_ShiftClock.SelectedIndex > -1)
@@ -464,7 +464,10 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 // Assigning SelectedIndex fires the selection handler, which writes P, M and N
                 // back from the table and refreshes the capability.
-                this.comboBox_GrayClockPMN.SelectedIndex = SelectIndex;
+                float selR = float.Parse(this.comboBox_ShiftClock.Text) < 8 ? PMNRStruct8Data[SelectIndex].R : PMNRStruct16Data[SelectIndex].R;
+                int itemIndex = this.comboBox_GrayClockPMN.Items.IndexOf(selR);
+                if (itemIndex > -1)
+                    this.comboBox_GrayClockPMN.SelectedIndex = itemIndex;
             }
         }
         private int GetRFromPMN()
