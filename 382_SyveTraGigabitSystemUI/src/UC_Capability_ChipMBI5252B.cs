@@ -291,11 +291,18 @@ namespace SyveTra.GigabitSystem.UI
         private void UpdateNumberUpDownText()
         {
             // MS Framework的bug，这里强行修正
-            for (int i = 0; i < Controls.Count; i++)
+            UpdateNumberUpDownText(Controls);
+        }
+
+        private void UpdateNumberUpDownText(System.Windows.Forms.Control.ControlCollection controls)
+        {
+            for (int i = 0; i < controls.Count; i++)
             {
-                NumericUpDown nud = Controls[i] as NumericUpDown;
+                NumericUpDown nud = controls[i] as NumericUpDown;
                 if (nud != null)
                     nud.Text = nud.Value.ToString();
+                else
+                    UpdateNumberUpDownText(controls[i].Controls);
             }
         }
         #endregion
@@ -834,7 +841,7 @@ namespace SyveTra.GigabitSystem.UI
                     }
 
                     //重新赋值给相位
-                    int preDclkPhaseIndex1 = comboBox_Phase.SelectedIndex;
+                    int preDclkPhaseIndex1 = comboBox_Phase.SelectedIndex != -1 ? comboBox_Phase.SelectedIndex : _scanBdProperty.DclkPhase;
                     InitPhaseControl();
 
                     if (preDclkPhaseIndex1 >= _scanBdProperty.DclkUnitCycle)
