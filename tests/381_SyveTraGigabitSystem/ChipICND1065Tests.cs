@@ -47,5 +47,30 @@ namespace Tests.ChipICND1065
             Assert.True(sent.FromSpecialGroupBytes(chip.GetSpecialGroupBytes()));
             Assert.Equal(2, sent.GclkFreqN);
         }
+
+        [Fact]
+        public void LowDataClockPageKeepsTheStoredDividerAndStoresRatioTwoAsTwo()
+        {
+            var chip = new ChipICND1065RGBVExtendProperty();
+            chip.SetChipRegisterDefaultValue();
+            chip.GclkFreqP = 5;   // ratio 5 / (2 * 1) = 2.5
+            chip.GclkFreqM = 2;
+            chip.GclkFreqN = 1;
+            var board = new ScanBoardProperty { ChipPropey = chip, DclkUnitCycle = 25 };   // 125 / 25 = 5 MHz
+            var page = new UC_Capability_DriverChipICND1065();
+            using (var form = new Form())
+            {
+                form.Controls.Add(page);
+                form.Show();
+                page.ScanBdProperty = board;
+                var combo = (ComboBox)typeof(UC_Capability_DriverChipICND1065).GetField("comboBox_GrayClockPMN", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+                Assert.Equal(2.5f, combo.SelectedItem);
+                Assert.Equal(new[] { 5, 2, 1 }, new int[] { chip.GclkFreqP, chip.GclkFreqM, chip.GclkFreqN });
+                combo.SelectedItem = 2f;
+                form.Close();
+            }
+
+            Assert.Equal(2f, (float)chip.GclkFreqP / (chip.GclkFreqM * chip.GclkFreqN));
+        }
     }
 }

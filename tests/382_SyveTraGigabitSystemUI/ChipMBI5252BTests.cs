@@ -37,5 +37,28 @@ namespace Tests.ChipMBI5252B
             Assert.Equal(12, chosen.GclkAddedNumer);
             Assert.Equal(12, ((ChipMBI5252BRGBVExtendProperty)chosen.Clone()).GclkAddedNumer);   // kept through the chip's copies
         }
+
+        [Fact]
+        public void DataClockChangeKeepsAStoredPhaseThatThePhaseListLacks()
+        {
+            var chip = new ChipMBI5252BRGBVExtendProperty();
+            chip.SetChipRegisterDefaultValue();
+            var board = new ScanBoardProperty { ChipPropey = chip, DclkUnitCycle = 10, DclkPhase = 12 };
+            board.StandardLedModuleProp.DriverChipType = ChipType.Chip_MBI5252B;
+            var page = new UC_Capability_ChipMBI5252B();
+            using (var form = new Form())
+            {
+                form.Controls.Add(page);
+                form.Show();
+                page.SenderProperty = new SenderProperty { FieldRate = 60 };
+                page.ScanBdProperty = board;
+                var clock = (ComboBox)typeof(UC_Capability_ChipMBI5252B).GetField("comboBox_ShiftClock", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+                clock.SelectedItem = "5.0";   // unit cycle 25, whose phases 0 to 24 hold 12
+                form.Close();
+            }
+
+            Assert.Equal(25, board.DclkUnitCycle);
+            Assert.Equal(12, board.DclkPhase);
+        }
     }
 }

@@ -116,5 +116,21 @@ namespace Tests.ChipCFD304
             Assert.Equal(new byte[1], cmd.ScanParamDataBytes);
             Assert.Equal(1000, cmd.DelayTimeMilllSecond);
         }
+
+        [Fact]
+        public void SymmetricalOutputGivesTheBoardHalfTheShiftUnits()
+        {
+            var normal = new ScanBoardProperty();
+            var symmetrical = new ScanBoardProperty { IsSymmetricalOutputMode = true };
+            foreach (var scan in new[] { normal, symmetrical })
+            {
+                scan.ChipPropey = new ChipCFD304RGBVExtendProperty();
+                scan.StandardLedModuleProp.TotalPointInTable = 64;
+                Assert.True(new ChipCFD304ScannerCapability().UpdateParameters(scan, 60));
+            }
+
+            Assert.True(normal.ShiftUnitNum > 0);
+            Assert.Equal(normal.ShiftUnitNum / 2, symmetrical.ShiftUnitNum);
+        }
     }
 }
