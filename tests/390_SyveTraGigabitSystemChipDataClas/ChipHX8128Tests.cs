@@ -34,5 +34,23 @@ namespace Tests.ChipHX8128
             Assert.True(sent.FromSpecialGroupBytes(write.Data));
             Assert.Equal(2, sent.BlueProperty.VaniaBeginTime);
         }
+
+        [Fact]
+        public void TheChipClockDividersGoToTheBoardGiven()
+        {
+            var chip = new ChipHX8128RGBVExtendProperty { P = 9, M = 2, N = 4 };
+            var board = new ScanBoardProperty { ChipPropey = chip };
+            using (new UC_HX8128Extend { ScanBdProp = board }) { }
+            Assert.Equal(new[] { 9, 2, 4 }, new int[] { board.GclkFreqP, board.GclkFreqM, board.GclkFreqN });
+        }
+
+        [Fact]
+        public void AFailedCalculationLeavesTheBoardTiming()
+        {
+            // The board's chip property is not the HX8128's, so the calculation fails.
+            var board = new ScanBoardProperty { TotalUnitNum = 1560 };
+            Assert.False(new ChipHX8128AScannerCapability().UpdateParameters(board, 60));
+            Assert.Equal(1560, board.TotalUnitNum);
+        }
     }
 }

@@ -77,5 +77,18 @@ namespace Tests.MarsDataAcquisition
             // brightness, two senders, then each sender (0 and 1) with its port mask (port 0)
             Assert.Equal(new byte[] { 0x80, 2, 0, 0, 0, 0x01, 0, 1, 0, 0x01, 0 }, write.Data);
         }
+
+        [Fact]
+        public void BrightnessForAListedScreenNoPortHoldsIsNotReportedSet()
+        {
+            var reader = Reader();
+            LEDDisplayInfoCollection displays;
+            List<PhysicalDisplayInfo> physical;
+            Assert.True(reader.GetPhysicalLedDisplayInfo(true, out displays, out physical));
+            typeof(LCTServerMessageProxy).GetField("_bRegisted", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(reader.ServerProxy, true);
+            reader.DicScreenSn_PhysicalScreenSN.Add("CD34-00", "CD34-00");
+
+            Assert.Equal(HWSettingResult.RESULT_SCREEN_NOTFOUND, reader.SetScreenBright("CD34-00", 0x80));
+        }
     }
 }

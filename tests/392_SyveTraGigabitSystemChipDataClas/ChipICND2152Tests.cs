@@ -1,8 +1,13 @@
+using System.Reflection;
+using System.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass;
+using SyveTra.GigabitSystem.Common;
+using Tests.UINewChip094;
 using Xunit;
 
 namespace Tests.ChipICND2152
 {
+    [Collection("WinForms")]
     public class ChipICND2152Tests
     {
         [Fact]
@@ -35,6 +40,35 @@ namespace Tests.ChipICND2152
             // The unlisted value 2 falls back to 144.
             chip.RedProperty.RegValue[0] = 0x0020;
             Assert.Equal(144, caculator.GetGclkNumPerScan(chip));
+        }
+
+        [Fact]
+        public void OpeningTheExtendPageSendsNothing()
+        {
+            var proxy = new RecordingProxy();
+            var chip = new ChipICND2152RGBVExtendProperty();
+            chip.SetChipRegisterDefaultValue();
+            chip.RemoveBadPointEnable = true;
+            using (var form = new Form())
+            {
+                form.Controls.Add(new UC_ICND2152Extend { ServerProxy = proxy, SelectedPortName = "COM9", ScanBdProp = new ScanBoardProperty { ChipPropey = chip } });
+                form.Show();
+                form.Close();
+            }
+            Assert.Empty(proxy.Writes);
+        }
+
+        [Fact]
+        public void AStoredGclkDutyOf75PercentShowsAs75()
+        {
+            var chip = new ChipICND2152RGBVExtendProperty();
+            chip.SetChipRegisterDefaultValue();
+            // 75 % of a GCLK count of 10 is stored as 8 (80 %).
+            using (var page = new UC_Capability_ChipICND2152 { ScanBdProperty = new ScanBoardProperty { ChipPropey = chip, GCLKRate = 10, GCLKDuty = 8 } })
+            {
+                var box = (ComboBox)page.GetType().GetField("comboBoxWithTooltip_GCLKOccupy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+                Assert.Equal("75", box.Text);
+            }
         }
     }
 }
