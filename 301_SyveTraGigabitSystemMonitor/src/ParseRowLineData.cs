@@ -109,8 +109,8 @@ namespace SyveTra.GigabitSystem.Monitor
             if (!GetModuleStatusRelatedData(moduleStatus, out cascadeDire, out decodeType, out scanMode, out moduleRows, out moduleCols, out dataGroupCount, out rgbCode, out isKillMode, out abcdCode, out rowLineData))
             {
                 // Each decoded field must parse to a defined enum value, and the block needs at
-                // least ModuleStatusDataLength bytes; otherwise this returns false and rowLineInfo
-                // stays null.
+                // least RowLineIndex + RowLineBytesLength bytes; otherwise this returns false and
+                // rowLineInfo stays null.
                 OutputDebugInfoStr(false, "解析模块状态的相关类型数据失败!");
                 return false;
             }
@@ -370,7 +370,8 @@ namespace SyveTra.GigabitSystem.Monitor
             rowLineData = new byte[ModStatusDataStaticInfo.RowLineBytesLength];
 
             //需要解析的数据无效直接返回失败
-            if ((moduleStatus == null) || (moduleStatus.Length < ModStatusDataStaticInfo.ModuleStatusDataLength))
+            if ((moduleStatus == null) || (moduleStatus.Length < ModStatusDataStaticInfo.ModuleStatusDataLength)
+                || (moduleStatus.Length < ModStatusDataStaticInfo.RowLineIndex + ModStatusDataStaticInfo.RowLineBytesLength))
             {
                 return false;
             }

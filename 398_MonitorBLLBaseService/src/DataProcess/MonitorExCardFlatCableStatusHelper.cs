@@ -202,7 +202,8 @@ namespace Monitor.BLL.BaseService.DataProcess
             rowLineData = new byte[RowLineBytesLength];
 
             // A missing or short buffer fails before any index is read.
-            if (moduleStatus == null || moduleStatus.Length < ModuleStatusDataLength)
+            if (moduleStatus == null || moduleStatus.Length < ModuleStatusDataLength
+                || moduleStatus.Length < RowLineIndex + RowLineBytesLength)
             {
                 return false;
             }
