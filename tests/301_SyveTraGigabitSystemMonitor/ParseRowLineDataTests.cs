@@ -102,6 +102,16 @@ namespace Tests.GigabitSystemMonitor
         }
 
         [Fact]
+        public void StatusOneByteShortOfTheRowLineBlockFails()
+        {
+            ParseRowLineData.UpdateIs20GroupData(false);
+            byte[] status31 = ModuleStatus(ScanType.Scan_4, DecodeType.Decode138, 1, 1, ModuleCascadeDiretion.LeftToRightSingleIN, new byte[16]);
+            System.Array.Resize(ref status31, 31);
+            ScanBoardRowLineStatus status;
+            Assert.False(Parse(status31, out status));
+        }
+
+        [Fact]
         public void GeneralSwitchBitsAreActiveLow()
         {
             List<bool> closed;

@@ -41,6 +41,28 @@ namespace Tests.MonitorBLLBaseService
         }
 
         [Fact]
+        public void AWindowOfZeroSamplesKeepsTheNewestSample()
+        {
+            LightSensorDataStore store = new LightSensorDataStore(new SmartBrightFeatures { AutoBrightReadLuxCnt = 0, AutoAdjustPeriod = 3600 });
+            store.Updata(new LightSensorData { BrightPercent = 40, IsEnable = true });
+            store.Updata(new LightSensorData { BrightPercent = 60, IsEnable = true });
+
+            double percent;
+            Assert.True(store.GetBrightValue(out percent));
+            Assert.Equal(60, percent);
+        }
+
+        [Fact]
+        public void TheScreensSmartBrightnessSettingsSurviveTheServiceModel()
+        {
+            var hw = new global::Monitor.HWAccesser.Common.SmartBright.DisplaySmartBrightEasyConfigBase { IsSmartEnable = true, IsBrightGradualEnable = true, AutoAdjustPeriod = 60, AutoBrightReadLuxCnt = 3 };
+
+            var back = SmartBrightConfigHelper.GetSmartBrightConfigHW(SmartBrightConfigHelper.GetSmartBrightConfig(hw, new ScreenAddress { SN = "S1" }));
+
+            Assert.Equal(new object[] { true, true, 60, (byte)3 }, new object[] { back.IsSmartEnable, back.IsBrightGradualEnable, back.AutoAdjustPeriod, back.AutoBrightReadLuxCnt });
+        }
+
+        [Fact]
         public void TheServicesShareOneScreenInfoServiceThroughTheContainer()
         {
             IScreenInfoGet screens = global::Monitor.Ioc.Ioc.Get<IScreenInfoGet>();
