@@ -60,5 +60,27 @@ namespace Tests.MonitorBLLCommon
             Assert.Equal("Brightness", MonitorRuleFactory.CreateMonitorRule(SystemMonitorType.EnvironmentBrightness).PropertyName);
             Assert.Null(MonitorRuleFactory.CreateMonitorRule(SystemMonitorType.MonitorExCardVoltage));
         }
+
+        [Fact]
+        public void AFanAtTheLimitIsNormal()
+        {
+            FanSpeedStatus fans = new FanSpeedStatus { FanSpeed = new FanSpeedValues { FanSpeeds = new List<int> { 1000 } } };
+
+            Assert.False(fans.MonitorItemVerifyRule(MonitorRuleFactory.GetDefineRules(SystemMonitorType.FanSpeed)[AlarmLevel.Warning]));
+            Assert.Equal(AlarmLevel.Normal, fans.FanSpeed.AlarmLevels[0]);
+        }
+
+        [Fact]
+        public void AScreenInfoWithoutAddressIsUnequal()
+        {
+            Assert.False(new SystemScreenInfo().Equals(new SystemScreenInfo { Address = new ScreenAddress("SN", 0) }));
+        }
+
+        [Fact]
+        public void PeriodConfigsWithEqualCyclesAreEqual()
+        {
+            System.Func<SystemMonitorPeriodConfig> loaded = () => new SystemMonitorPeriodConfig { RefreshPeriod = 30, CycleConfigs = new List<CycleConfig> { new CycleConfig { Cycle = PeriodType.Daily, Hour = 8, Sign = new List<int> { 1 } } } };
+            Assert.Equal(0, loaded().CompareTo(loaded()));
+        }
     }
 }
