@@ -101,5 +101,22 @@ namespace Tests.MonitorHWAccesserCommon
             Assert.False(hw.InitIncreaseHW(r => new SdkReadRequestData { Result = RequestResult.ACK_TimeOut }));
             Assert.Null(hw.DisplaySmartBrightEasyConfigBase);
         }
+
+        [Fact]
+        public void ScreenBrightWrite_SetsPort8InTheHighMaskByte()
+        {
+            var hw = new GlobalBrightByScreenHW(100, new Dictionary<byte, List<byte>> { { 0, new List<byte> { 7, 8 } } });
+            Assert.Equal(new byte[] { 100, 1, 0, 0, 0, 0x80, 0x01 }, hw.GetWriteData().WriteData);
+        }
+
+        [Fact]
+        public void SmartBrightConfigBlock_ReadsBackItsOwnDisabledFlag()
+        {
+            byte[] block;
+            new DisplaySmartBrightEasyConfigBase { IsSmartEnable = false, NightModuList = new List<NightMode>() }.ToArray(out block);
+            var read = new DisplaySmartBrightEasyConfigBase();
+            Assert.True(read.FromArray(block));
+            Assert.False(read.IsSmartEnable);
+        }
     }
 }
