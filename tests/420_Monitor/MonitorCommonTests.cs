@@ -26,6 +26,19 @@ namespace Tests.Monitor
             Assert.Null("{not json".ToObject<Item>());
         }
 
+        private class Loop
+        {
+            public Loop Self { get; set; }
+        }
+
+        [Fact]
+        public void AnObjectThatCannotBeSerializedIsNotTurnedIntoText()
+        {
+            Loop loop = new Loop();
+            loop.Self = loop;
+            Assert.ThrowsAny<Exception>(() => loop.ToJson());
+        }
+
         [Fact]
         public void EqualItemIgnoresOrderButCountsDuplicates()
         {
@@ -76,6 +89,21 @@ namespace Tests.Monitor
 
             cache.DeleteItem(new Entry { Key = key });
             Assert.Null(cache.GetItem(key));
+        }
+
+        [Fact]
+        public void RuntimeCachesOfOneTypeListAndClearOnlyTheirOwnItems()
+        {
+            HttpRuntimeCache<Entry> first = new HttpRuntimeCache<Entry>();
+            System.Threading.Thread.Sleep(20);
+            HttpRuntimeCache<Entry> second = new HttpRuntimeCache<Entry>();
+            string key = Guid.NewGuid().ToString();
+            first.PutItem(new Entry { Key = key, Value = 1 });
+
+            Assert.DoesNotContain(second.GetItems(), e => e?.Key == key);
+            second.Clear();
+            Assert.Equal(1, first.GetItem(key).Value);
+            first.Clear();
         }
 
         [Fact]
