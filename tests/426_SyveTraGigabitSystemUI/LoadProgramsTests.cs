@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI;
+using SyveTra.GigabitSystem.UI.Mode;
+using SyveTra.Message.Client;
 using Tests.HWConfigAccessor;
 using Tests.NovaGigabitController;
 using Xunit;
@@ -74,6 +78,60 @@ namespace Tests.LoadPrograms
             finally
             {
                 File.Delete(cfg);
+            }
+        }
+
+        // A ChipID.cfg whose one item is not MatchingChip reads as no chip, and a group config
+        // without ScannerConfig matches no package; neither throws.
+        [Fact]
+        public void MatchingRefusesAChipFileOrGroupConfigWithoutItsKey()
+        {
+            string cfg = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ChipID.cfg");
+            File.WriteAllText(cfg, "[ChipID]\r\nChip = 37\r\n");
+            File.WriteAllText(Path.Combine(_dir, "GroupPackConfig.ini"), "{}");
+            try
+            {
+                Assert.Equal(0, MatchingChipModel.LoadMatchingChip(cfg));
+                Assert.Equal("获取异常", MatchingChipModel.MatchingChipName);
+                Assert.False(MatchingChipModel.MatchingChipProgramPath(_dir, out _));
+            }
+            finally
+            {
+                File.Delete(cfg);
+            }
+        }
+
+        // The port dialog skips a ticked port that has left the table; the others, all of module
+        // 5, count as one type.
+        [Fact]
+        public void SelectPortAcceptsOneTypeAfterAVanishedPort()
+        {
+            CardMemory proxy = new CardMemory("COM3", 1);
+            proxy.Table["COM3"].ModuleID = 5;
+            proxy.Table["COM4"] = new EquipmentInfo { ModuleID = 5, EquipTypeCount = 1 };
+            using (var form = new Frm_SelectPort(proxy, true, null))
+            {
+                var ports = new List<SelectDevicePort>();
+                foreach (string port in new[] { "COM9", "COM3", "COM4" })
+                    ports.Add(new SelectDevicePort { Comport = port });
+                MethodInfo check = typeof(Frm_SelectPort).GetMethod("CheckDeviceType", BindingFlags.Instance | BindingFlags.NonPublic);
+                Assert.True((bool)check.Invoke(form, new object[] { ports }));
+            }
+        }
+
+        // Switching the loader to another port leaves the first port's stored modulator list whole.
+        [Fact]
+        public void PortSwitchKeepsTheStoredModulatorList()
+        {
+            using (var form = new LoadProgramsForm(new CardMemory("COM3", 2), "", "", "COM3"))
+            {
+                UC_LoadPrograms loader = (UC_LoadPrograms)form.Controls[0];
+                var list = new List<SenderModulationInfo> { new SenderModulationInfo() };
+                loader.SenderModulationInfoDic = new Dictionary<string, List<SenderModulationInfo>> { { "COM3", list } };
+                MethodInfo get = typeof(UC_LoadPrograms).GetMethod("GetIsUseSenderModulation", BindingFlags.Instance | BindingFlags.NonPublic);
+                get.Invoke(loader, new object[] { "COM3" });
+                get.Invoke(loader, new object[] { "COM4" });
+                Assert.Single(list);
             }
         }
     }
