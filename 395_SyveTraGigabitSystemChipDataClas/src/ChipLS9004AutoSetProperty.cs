@@ -146,8 +146,6 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 }
             }
 
-            //真实数据组数
-            scanBdProp.PhysicalDataGroupNum = 8;
             scanBdProp.StandardLedModuleProp.TotalPointInTable = 128;
             scanBdProp.PointNumberPerDriver = 128;
             //隔行特殊模式下检测点开启标志

@@ -521,17 +521,19 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         private void ReportSendFault()
         {
-            this.BeginInvoke(new MethodInvoker(delegate
+            this.BeginInvoke(new MethodInvoker(ShowSendFault));
+        }
+
+        private void ShowSendFault()
+        {
+            string showMsg;
+            if (!CustomTransform.GetLanguageString("SendExtendDataFault", this._hsTable, out showMsg))
             {
-                string showMsg;
-                if (!CustomTransform.GetLanguageString("SendExtendDataFault", this._hsTable, out showMsg))
-                {
-                    showMsg = "发送失败！";
-                }
-                this.CloseProcessForm();
-                Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this.ParentForm, showMsg, "",
-                                            MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Error);
-            }));
+                showMsg = "发送失败！";
+            }
+            this.CloseProcessForm();
+            Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this.ParentForm, showMsg, "",
+                                        MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Error);
         }
 
         private void OnWriteCompleteRequest(object sender, CompletePackageRequestEventArgs e)
@@ -563,13 +565,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 else
                 {
                     _isSendFailed = true;
-                    if (!CustomTransform.GetLanguageString("SendExtendDataFault", this._hsTable, out showMsg))
-                    {
-                        showMsg = "发送失败！";
-                    }
-                    this.CloseProcessForm();
-                    Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this.ParentForm, showMsg, "",
-                                                MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Error);
+                    ShowSendFault();
                     return;
                 }
             }

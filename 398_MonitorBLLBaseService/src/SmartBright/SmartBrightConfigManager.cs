@@ -225,7 +225,7 @@ namespace Monitor.BLL.BaseService.SmartBright
 
                     // Two schedules with the same start time leave an empty window for the first
                     // one, so it is skipped and never becomes current.
-                    if (i + 1 < count && configs[i + 1].StartTime.TimeOfDay == configs[i].StartTime.TimeOfDay)
+                    if (i + 1 < count && configs[i + 1].StartTime.TimeOfDay == startTime.TimeOfDay)
                     { continue; }
                     DateTime endTime = (i + 1 < count) ? configs[i + 1].StartTime : configs[0].StartTime;
                     ConfigNode node = new ConfigNode(startTime, endTime, configs[i]);
