@@ -2319,7 +2319,6 @@ namespace Nova.Database
 
             try
             {
-                dbDataReader = null;
                 dbCommand = new OleDbCommand("select * from AreaCoefficientsTemp ");
 
                 dbCommand.Connection = _dbconn;
@@ -2444,7 +2443,6 @@ namespace Nova.Database
 
             try
             {
-                dbDataReader = null;
                 dbCommand = new OleDbCommand("select * from CoefficientsTemp ");
 
                 dbCommand.Connection = _dbconn;

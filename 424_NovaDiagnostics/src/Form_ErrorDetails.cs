@@ -219,9 +219,6 @@ namespace Nova.Diagnostics
                         this.Invoke(new MethodInvoker(delegate() { problem = GetProblemDescription(); }));
 
                         streamWriter.WriteLine(problem);
-
-                        streamWriter.Close();
-                        fileSystem.Close();
                     }
                 }
             }

@@ -12,16 +12,8 @@ namespace MonitorCommon
         /// <returns>序列化后的json字符串</returns>
         public static string ToJson(this object obj)
         {
-            try
-            {
-                // On failure the exception is passed on to the caller rather than returned as text.
-                string ret = JsonConvert.SerializeObject(obj);
-                return ret;
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            // On failure the exception is passed on to the caller rather than returned as text.
+            return JsonConvert.SerializeObject(obj);
         }
 
         /// <summary>

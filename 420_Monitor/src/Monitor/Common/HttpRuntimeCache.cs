@@ -88,15 +88,7 @@ namespace Monitor.Common
         public void PutItem(T item, int timeout = 150)
         {
             string key = GetCacheKey(item.Key);
-            object o = HttpRuntime.Cache.Get(key);
-            if (o != null)
-            {
-                HttpRuntime.Cache.Insert(key, item, null, DateTime.UtcNow.AddSeconds(timeout), System.Web.Caching.Cache.NoSlidingExpiration, CacheItemPriority.High, null);
-            }
-            else
-            {
-                HttpRuntime.Cache.Insert(GetCacheKey(item.Key), item, null, DateTime.UtcNow.AddSeconds(timeout), System.Web.Caching.Cache.NoSlidingExpiration, CacheItemPriority.High, null);
-            }
+            HttpRuntime.Cache.Insert(key, item, null, DateTime.UtcNow.AddSeconds(timeout), System.Web.Caching.Cache.NoSlidingExpiration, CacheItemPriority.High, null);
         }
 
         public void DeleteItem(T item)

@@ -67,8 +67,8 @@ namespace Monitor.Common
             {
                 foreach (var item in tmpProcess)
                 {
-                    // Kills every process with this name; each Kill may throw if the process has
-                    // already exited or access is denied.
+                    // Kills every process with this name; a Kill that fails because the process has
+                    // already exited or access is denied is skipped.
                     try
                     {
                         item.Kill();
