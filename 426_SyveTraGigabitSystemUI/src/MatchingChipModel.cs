@@ -111,7 +111,6 @@ namespace SyveTra.GigabitSystem.UI
             var nodePath = selectedPath + "\\" + GroupPackConfigName;
 
             List<MatchResult> matchResults = new List<MatchResult>();
-            int errorCount = 0;
             if (File.Exists(nodePath))
             {
                 // Reading or parsing errors in this branch are not caught here and reach the
@@ -145,7 +144,6 @@ namespace SyveTra.GigabitSystem.UI
                 }
 
                 string path = string.Empty;
-                errorCount = 0;
                 // Entries are tried from last to first, so a later entry wins when several support
                 // the same chip.
                 for (int i = matchResults.Count - 1; i >= 0; i--)
@@ -158,14 +156,8 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         break;
                     }
-                    errorCount++;
-                    // This returns false once every entry has failed. An empty list skips the loop
-                    // and returns false after it.
-                    if (errorCount >= matchResults.Count)
-                    {
-                        return false;
-                    }
                 }
+                // This returns false once every entry has failed, or when the list is empty.
                 if (string.IsNullOrEmpty(path))
                 {
                     return false;
@@ -281,7 +273,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (item.Count() == 1)
                 {
                     // The MatchingChip key must hold a JSON object with ChipType and ChipName.
-                    var chipType = JsonConvert.DeserializeObject(item.Where(x => x.Key == "MatchingChip").Select(x => x.Value).FirstOrDefault() ?? string.Empty, new MatchingChip().GetType()) as MatchingChip;
+                    var chipType = JsonConvert.DeserializeObject(item.FirstOrDefault(x => x.Key == "MatchingChip")?.Value ?? string.Empty, new MatchingChip().GetType()) as MatchingChip;
                     if (chipType != null)
                     {
                         var type = chipType.ChipType;

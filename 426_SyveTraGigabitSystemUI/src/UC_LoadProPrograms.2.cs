@@ -1010,19 +1010,17 @@ namespace SyveTra.GigabitSystem.UI
                             if (Enum.IsDefined(typeof(ServerComBaudRateType), currentBaudrate + 1))
                             {
                                 _currentBaudRate = (ServerComBaudRateType)Enum.Parse(typeof(ServerComBaudRateType), (currentBaudrate + 1).ToString());
-
-                                // The handshake is resent even if the rate change fails, so the
-                                // time-bounded retry loop keeps running until it gives up.
-                                ((LCTServerMessageProxy)_lctServerProxy).SendChangebaudRate(e.Request.PortName, _currentBaudRate);
-                                Send_EncryptHandShake(ver);
                             }
                             else
                             {
                                 // Wrap-around point of the baud-rate cycle.
                                 _currentBaudRate = ServerComBaudRateType.Baudrate_115200;
-                                ((LCTServerMessageProxy)_lctServerProxy).SendChangebaudRate(e.Request.PortName, _currentBaudRate);
-                                Send_EncryptHandShake(ver);
                             }
+
+                            // The handshake is resent even if the rate change fails, so the
+                            // time-bounded retry loop keeps running until it gives up.
+                            ((LCTServerMessageProxy)_lctServerProxy).SendChangebaudRate(e.Request.PortName, _currentBaudRate);
+                            Send_EncryptHandShake(ver);
                         }
                         else
                         {

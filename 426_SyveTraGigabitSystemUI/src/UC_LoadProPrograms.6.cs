@@ -70,8 +70,8 @@ namespace SyveTra.GigabitSystem.UI
                     return;
                 }
 
-                // The count label is reset before PortName is overwritten. When the newly selected
-                // port is the localized "OutOfNothing" entry, the count shows 0 instead of _chipCount.
+                // The count shows 0 when the newly selected port is the localized "OutOfNothing"
+                // entry, and _chipCount otherwise.
                 label_Count.Text = _chipCount.ToString();
                 string value = GetLanguageInfo("OutOfNothing");
                 if (comboBox_ComPort.Text == value)

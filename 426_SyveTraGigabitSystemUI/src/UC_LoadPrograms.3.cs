@@ -436,19 +436,17 @@ namespace SyveTra.GigabitSystem.UI
                         if (Enum.IsDefined(typeof(ServerComBaudRateType), nCurrentBaudRate + 1))
                         {
                             _currentBaudRate = (ServerComBaudRateType)Enum.Parse(typeof(ServerComBaudRateType), (nCurrentBaudRate + 1).ToString());
-                            // The handshake is resent even if the rate change is refused, so the
-                            // time-bounded retry chain keeps running until it gives up.
-                            ((LCTServerMessageProxy)_lctServerProxy).SendChangebaudRate(e.Request.PortName, _currentBaudRate);
-                            Send_EncryptHandShake((byte)_sendCount);
 
                         }
                         else
                         {
                             // 首先重置备选波特率
                             _currentBaudRate = (ServerComBaudRateType)0;
-                            ((LCTServerMessageProxy)_lctServerProxy).SendChangebaudRate(e.Request.PortName, _currentBaudRate);
-                            Send_EncryptHandShake((byte)_sendCount);
                         }
+                        // The handshake is resent even if the rate change is refused, so the
+                        // time-bounded retry chain keeps running until it gives up.
+                        ((LCTServerMessageProxy)_lctServerProxy).SendChangebaudRate(e.Request.PortName, _currentBaudRate);
+                        Send_EncryptHandShake((byte)_sendCount);
                     }
                     else
                     {

@@ -94,8 +94,6 @@ namespace LCT.DataManager.UpdateFramwareAssist
 
             #region 判断芯片类型列表
 
-            // 初始化芯片类包数
-            int currentchip = 0;
             // 判断是否存在分组配置文件-存在则解析后进行匹配
             if (File.Exists(tempPath))
             {
@@ -111,7 +109,6 @@ namespace LCT.DataManager.UpdateFramwareAssist
                 // 芯片序切换步骤
 
                 //  寻找满足要求的芯片序切换升级包
-                currentchip = 0; //当前芯片包索引从0开始
 
                 // 匹配可用的path，且下标从长度-1开始，直到0结束
                 for (int i = results.Count - 1; i >= 0; i--)
@@ -124,15 +121,10 @@ namespace LCT.DataManager.UpdateFramwareAssist
                     {
                         break;
                     }
-                    // Results are scanned from last to first; once every entry has been tried
-                    // without a match, the method returns false.
-                    currentchip++;
-                    if (currentchip >= results.Count) //未寻找到匹配的芯片包
-                    {
-                        return false;
-                    }
                 }
-                if (string.IsNullOrEmpty(path))
+                // Results are scanned from last to first; once every entry has been tried
+                // without a match, or when there is none, the method returns false.
+                if (string.IsNullOrEmpty(path)) //未寻找到匹配的芯片包
                 {
                     return false;
                 }
@@ -296,7 +288,7 @@ namespace LCT.DataManager.UpdateFramwareAssist
             // with a value, otherwise the error name is set and 0 is returned.
             if (items != null && items.Count() == 1)
             {
-                MatchingChip chip = (MatchingChip)JsonConvert.DeserializeObject(items.Where(item => item.Key == "MatchingChip").Select(item => item.Value).FirstOrDefault() ?? string.Empty, new MatchingChip().GetType());
+                MatchingChip chip = (MatchingChip)JsonConvert.DeserializeObject(items.FirstOrDefault(item => item.Key == "MatchingChip")?.Value ?? string.Empty, new MatchingChip().GetType());
                 if (chip != null)
                 {
                     int type = chip.ChipType;
