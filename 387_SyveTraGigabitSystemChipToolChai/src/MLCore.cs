@@ -294,7 +294,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
                 return false;
             }
 
-            if (reqVerList.FindIndex(x => x.MLVersionRequired == SelectedChipVersion) > reqVerList.FindIndex(k => k.MLVersionRequired == CurrentVersion))
+            if (indexOfCurrentMLVer > reqVerList.FindIndex(k => k.MLVersionRequired == CurrentVersion))
             {
                 errorMsg = "当前芯片不支持目前的扩展支持组件版本";
                 return false;

@@ -490,8 +490,9 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
                 // A leading '#' must be followed by hex only; six digits such as "#FF0000" give an
                 // opaque color, while eight digits such as "#FFFF0000" carry their own alpha byte.
                 // Invalid hex throws FormatException.
-                var val = Convert.ToInt32(colorCfg.TrimStart('#'), 16);
-                return colorCfg.TrimStart('#').Length == 6 ? Color.FromArgb(255, Color.FromArgb(val)) : Color.FromArgb(val);
+                var hex = colorCfg.TrimStart('#');
+                var val = Convert.ToInt32(hex, 16);
+                return hex.Length == 6 ? Color.FromArgb(255, Color.FromArgb(val)) : Color.FromArgb(val);
             }
             return Color.Black;
         }
