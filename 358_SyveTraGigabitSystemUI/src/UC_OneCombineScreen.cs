@@ -21,9 +21,8 @@ namespace SyveTra.GigabitSystem.UI
         //屏选择窗体
         Frm_ScreenList _screenListFrm = null;
 
-        // Bold fonts created by UpdateFont for the focus and selected styles.
-        Font _focusBoldFont = null;
-        Font _selectedBoldFont = null;
+        // Bold font created by UpdateFont and shared by the focus and selected styles.
+        Font _boldFont = null;
 
         //默认格子大小
         readonly Point DefaultGridSize = new Point(640, 480);
@@ -161,19 +160,13 @@ namespace SyveTra.GigabitSystem.UI
             _customToolTip.TipContentFont = windowFont;
             dragRectangleGridLayout_Screen.NormalStyle.GridFont = windowFont;
             // Focus and selected grids use a bold copy of the window font.
-            Font oldFocusFont = _focusBoldFont;
-            Font oldSelectedFont = _selectedBoldFont;
-            _focusBoldFont = new Font(windowFont.FontFamily, windowFont.Size, FontStyle.Bold);
-            _selectedBoldFont = new Font(windowFont.FontFamily, windowFont.Size, FontStyle.Bold);
-            dragRectangleGridLayout_Screen.FocusStyle.GridFont = _focusBoldFont;
-            dragRectangleGridLayout_Screen.SelectedStyle.GridFont = _selectedBoldFont;
-            if (oldFocusFont != null)
+            Font oldBoldFont = _boldFont;
+            _boldFont = new Font(windowFont.FontFamily, windowFont.Size, FontStyle.Bold);
+            dragRectangleGridLayout_Screen.FocusStyle.GridFont = _boldFont;
+            dragRectangleGridLayout_Screen.SelectedStyle.GridFont = _boldFont;
+            if (oldBoldFont != null)
             {
-                oldFocusFont.Dispose();
-            }
-            if (oldSelectedFont != null)
-            {
-                oldSelectedFont.Dispose();
+                oldBoldFont.Dispose();
             }
         }
 
