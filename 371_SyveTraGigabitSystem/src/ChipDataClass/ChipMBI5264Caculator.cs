@@ -67,11 +67,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 return false;
             }
-            if (scanBdProp.ChipPropey == null)
-            {
-                return false;
-            }
-            // If ChipPropey has another type, the as-cast yields null and the method returns false.
+            // If ChipPropey is missing or has another type, the as-cast yields null and the method
+            // returns false.
             ChipMBI5264RGBVExtendProperty chipProperty = scanBdProp.ChipPropey as ChipMBI5264RGBVExtendProperty;
             if (chipProperty == null)
             {
