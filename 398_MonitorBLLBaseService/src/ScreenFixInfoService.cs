@@ -235,9 +235,8 @@ namespace Monitor.BLL.BaseService
             if (items != null && items.Count > 0)
             {
                 string findkey = ScreenScanBDInfoCacheItem.GetStartWithKey(addree);
-                // Matching is by the entry's own screen key, so whichever entry of this screen the
-                // cache enumerates first is returned.
-                var find = items.Where(a => a.Key.StartsWith(findkey) && a.FixInfo != null && ScreenScanBDInfoCacheItem.GetStartWithKey(a.FixInfo.Address) == findkey).FirstOrDefault();
+                // Whichever entry of this screen the cache enumerates first is returned.
+                var find = items.Where(a => IsScreenEntry(a, findkey)).FirstOrDefault();
                 if (find != null)
                 {
                     return find.FixInfo;
@@ -248,6 +247,15 @@ namespace Monitor.BLL.BaseService
             {
                 return null;
             }
+        }
+
+        /// <summary>
+        /// True when the entry's own screen key equals findkey. The key prefix alone is not
+        /// enough, because "5-1" also starts the keys of screen "5-10".
+        /// </summary>
+        private static bool IsScreenEntry(ScreenScanBDInfoCacheItem item, string findkey)
+        {
+            return item.Key.StartsWith(findkey) && item.FixInfo != null && ScreenScanBDInfoCacheItem.GetStartWithKey(item.FixInfo.Address) == findkey;
         }
 
         /// <summary>
@@ -285,8 +293,7 @@ namespace Monitor.BLL.BaseService
             var items = _chipCache.GetItems();
             if (items != null)
             {
-                // Only entries whose own screen key equals this screen's key are dropped.
-                var needdels = items.Where(a => a.Key.StartsWith(findkey) && a.FixInfo != null && ScreenScanBDInfoCacheItem.GetStartWithKey(a.FixInfo.Address) == findkey).ToList();
+                var needdels = items.Where(a => IsScreenEntry(a, findkey)).ToList();
                 if (needdels != null)
                 {
                     foreach (var n in needdels)

@@ -63,11 +63,7 @@ namespace Monitor.View.Slider
                 double addend = e.HorizontalChange * viewModel.Duration / viewModel.MaxWidth;
                 // Tag holds the displayed value as text. If Tag is missing or cannot be parsed,
                 // the label update is skipped but the rectangles and position still move.
-                double value = Math.Round(double.Parse(this.Tag.ToString()) + addend, viewModel.DisplayDecimal);
-                if (value < viewModel.Min)
-                    value = viewModel.Min;
-                if (value > viewModel.Max)
-                    value = viewModel.Max;            
+                double value = ClampValue(Math.Round(double.Parse(this.Tag.ToString()) + addend, viewModel.DisplayDecimal));
                 this.Tag = value.ToString();
             }
             catch (Exception)
