@@ -879,14 +879,16 @@ namespace SyveTra.GigabitSystem.UI
             filePath = string.Empty;
             scanCarInfo = null;
 
-            // Neither Frm_InputScanner nor the FolderBrowserDialog is in a using block, so the
-            // dialogs are not disposed after being shown.
+            // Frm_InputScanner and the FolderBrowserDialog are disposed once they have been shown.
             Frm_InputScanner inputScann = new Frm_InputScanner();
             inputScann.UpDateLangue(LoadProgramsForm.LanguageFileName, LoadProgramsForm.SoftwareFont);
             inputScann.StartPosition = FormStartPosition.CenterParent;
 
             if (inputScann.ShowDialog() == DialogResult.Cancel)
+            {
+                inputScann.Dispose();
                 return false;
+            }
 
             scanCarInfo = new ScannerInfo();
             scanCarInfo.PortName = _portName;
@@ -895,13 +897,18 @@ namespace SyveTra.GigabitSystem.UI
             scanCarInfo.SenderAddr = (byte)inputScann.SendIndex;
             scanCarInfo.PortAddr = (byte)inputScann.PortIndex;
             scanCarInfo.ScanBoardAddr = (ushort)inputScann.ScannerIndex;
+            inputScann.Dispose();
 
             FolderBrowserDialog folderBrowser = new FolderBrowserDialog();
 
             if (folderBrowser.ShowDialog() != DialogResult.OK)
+            {
+                folderBrowser.Dispose();
                 return false;
+            }
 
             filePath = folderBrowser.SelectedPath;            
+            folderBrowser.Dispose();
 
             // A dialog that returned OK gives an empty string rather than null, so this check may
             // never trigger.

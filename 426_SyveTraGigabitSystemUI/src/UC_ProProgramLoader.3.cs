@@ -547,8 +547,9 @@ namespace SyveTra.GigabitSystem.UI
             try
             {
                 string info = listBoxUserMessage.Items[e.Index].ToString();
-                // Selected rows are not drawn by this handler.
-                if ((e.State & DrawItemState.Selected) == 0)
+                // Selected rows are drawn the same way as the others.
+                e.DrawBackground();
+                if (info != null)
                 {
                     if (info.Contains(_strTipTryConnectEquipment)
                          || info.Contains(_strTipSending)
@@ -578,7 +579,8 @@ namespace SyveTra.GigabitSystem.UI
                         )
                         e.Graphics.DrawString(info, this.Font, Brushes.Red, e.Bounds);
                     else
-                        e.Graphics.DrawString(info, this.Font, new SolidBrush(this.ForeColor), e.Bounds);
+                        using (SolidBrush foreBrush = new SolidBrush(this.ForeColor))
+                            e.Graphics.DrawString(info, this.Font, foreBrush, e.Bounds);
                 }
             }
             catch (Exception exception)
@@ -768,6 +770,7 @@ namespace SyveTra.GigabitSystem.UI
             frmInputScanCarInfo.StartPosition = FormStartPosition.CenterParent;
             if (frmInputScanCarInfo.ShowDialog() == DialogResult.Cancel)
             {
+                frmInputScanCarInfo.Dispose();
                 return false;
             }
 
@@ -778,13 +781,16 @@ namespace SyveTra.GigabitSystem.UI
             scanCarInfo.SenderAddr = (byte)frmInputScanCarInfo.SendIndex;
             scanCarInfo.PortAddr = (byte)frmInputScanCarInfo.PortIndex;
             scanCarInfo.ScanBoardAddr = (ushort)frmInputScanCarInfo.ScannerIndex;
+            frmInputScanCarInfo.Dispose();
             //Choose dir to save  the burningPackages
             FolderBrowserDialog fbd = new FolderBrowserDialog();
             if (fbd.ShowDialog() != DialogResult.OK)
             {
+                fbd.Dispose();
                 return false;
             }
             filePath = fbd.SelectedPath;
+            fbd.Dispose();
             // SelectedPath is checked only for null; an empty path is not caught here.
             if (filePath == null)
             {
