@@ -391,9 +391,10 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="unZipDestination"></param>
         private void UnZip(string fileToUnZip, string unZipDestination)
         {
+            ZipInputStream zipInput = null;
             try
             {
-                ZipInputStream zipInput = new ZipInputStream(File.OpenRead(fileToUnZip));
+                zipInput = new ZipInputStream(File.OpenRead(fileToUnZip));
                 ZipEntry entry;
                 // The root is normalised and given a trailing separator so the prefix test below
                 // cannot match a sibling folder that merely starts with the same name, such as
@@ -448,6 +449,14 @@ namespace SyveTra.GigabitSystem.UI
             catch (Exception error)
             {
                 Log.SystemLogCtrl.Error(error.Message.ToString());
+                throw;
+            }
+            finally
+            {
+                if (zipInput != null)
+                {
+                    zipInput.Close();
+                }
             }
         }
 
