@@ -146,13 +146,13 @@ namespace SyveTra.GigabitSystem.UI
                         uC_SelectedSendType.checkBox_ModuleBoardMCU.Enabled = false;
                         uC_SelectedSendType.checkBox_ModuleBoardMCU.Visible = false;
                         label_ModuleMCUVer.Visible = false;
-                        label_ScanMCU.Visible = false;
+                        label_ScanMCU.Visible = _versionInfo.ScanBoardMCUFileName != "";
                     }
                     return true;
                 }
                 else if (path != "")
                 {
-                    return false;
+                    continue;
                 }
                 else
                 {
