@@ -29,6 +29,10 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void RebootWorkFpgaProgramBeginRequest(object sender, BeginPackageRequestEventArgs e)
         {
+            if (_bFormColse == true)
+            {
+                return;
+            }
             if (this.InvokeRequired == true)
             {
                 BeginPackageRequestEventHandler callBackHandler = new BeginPackageRequestEventHandler(

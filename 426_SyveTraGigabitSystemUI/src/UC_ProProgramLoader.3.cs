@@ -91,6 +91,7 @@ namespace SyveTra.GigabitSystem.UI
         }
         private void RebootWorkFpgaProgramBeginRequest(object sender, BeginPackageRequestEventArgs e)
         {
+            if (this._bFormColse) return;
             if (this.InvokeRequired == false)
             {
                 string currentAddress = GetLanguageInfo("CurrentAddress");

@@ -317,6 +317,7 @@ namespace SyveTra.GigabitSystem.UI
 
         private void RebootWorkFpgaProgramBeginRequest(object sender, BeginPackageRequestEventArgs e)
         {
+            if (_bFormColse) { return; }
             if (this.InvokeRequired)
             {
                 BeginPackageRequestEventHandler PackBeginRequest = new BeginPackageRequestEventHandler(RebootWorkFpgaProgramBeginRequest);
@@ -769,6 +770,7 @@ namespace SyveTra.GigabitSystem.UI
                 try
                 {
                     String drawString = listBoxUserMessage.Items[e.Index].ToString();
+                    e.DrawBackground();
                     if ((e.State & DrawItemState.Selected) == 0)
                     {
                         if (drawString.Contains(_strTipTryConnectEquipment) 
@@ -795,13 +797,20 @@ namespace SyveTra.GigabitSystem.UI
                         }
                         else
                         {
-                            e.Graphics.DrawString(drawString, this.Font, new SolidBrush(this.ForeColor), e.Bounds);
+                            using (SolidBrush foreBrush = new SolidBrush(this.ForeColor))
+                            {
+                                e.Graphics.DrawString(drawString, this.Font, foreBrush, e.Bounds);
+                            }
                         }
+                    }
+                    else
+                    {
+                        e.Graphics.DrawString(drawString, this.Font, SystemBrushes.HighlightText, e.Bounds);
                     }
                 }
                 catch (Exception ex)
                 {
-                    ex.ToString();
+                    Log.SystemLogCtrl.Error(ex.Message);
                 }
             }
         }
@@ -846,7 +855,16 @@ namespace SyveTra.GigabitSystem.UI
 
                 // The timer is stopped before reporting, so the timeout result is reported once
                 // for this wait.
-                _timer.Enabled = false;
+                var timer = _timer;
+                if (timer != null)
+                {
+                    timer.Enabled = false;
+                }
+
+                if (_bFormColse || this.IsDisposed)
+                {
+                    return;
+                }
 
                 UpdateProgramSucceedStatus IsUpdateSucceed = new UpdateProgramSucceedStatus(IsUpdateProgramSucceed);
                 // This runs on a System.Timers thread, so the result is marshalled to the UI
