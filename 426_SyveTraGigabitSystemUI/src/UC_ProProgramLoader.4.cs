@@ -219,7 +219,7 @@ namespace SyveTra.GigabitSystem.UI
                 return false;
             }
 
-            string fonFullName = string.Format(dirPath + "{0}{1}{2}", "\\", font, ".bin");
+            string fonFullName = string.Format("{0}{1}{2}{3}", dirPath, "\\", font, ".bin");
             if (!File.Exists(fonFullName))
             {
                 return false;

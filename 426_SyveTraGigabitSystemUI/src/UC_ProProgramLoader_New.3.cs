@@ -101,19 +101,18 @@ namespace SyveTra.GigabitSystem.UI
                         ShowReadPackProcessInfo(progress, "MCUPack_ReadComplete");
                     }
                     break;
-                // These end states close the progress form and show the saved-packages message
-                // instead of the failure warning.
-                case RequestPackageProgressState.SaveScannerPackageError:
+                // These end states close the progress form and show the saved-packages message.
                 case RequestPackageProgressState.HadSavePack:
                 case RequestPackageProgressState.PackMatch:
                 case RequestPackageProgressState.PackNotMatch:
+                case RequestPackageProgressState.SaveMCUPackageB:
                 case RequestPackageProgressState.SaveFunctionTablePackageE:
                     {
                         ShowSavePackSuccessResultInfo("SavedScannerBurningPackages");
                     }
                     break;
+                case RequestPackageProgressState.SaveScannerPackageError:
                 case RequestPackageProgressState.SaveFPGAPackageAFailure:
-                case RequestPackageProgressState.SaveMCUPackageB:
                 case RequestPackageProgressState.SaveMCUPackageBFailure:
                 case RequestPackageProgressState.SaveGammaTablePackageDFailure:
                     {
@@ -218,6 +217,7 @@ namespace SyveTra.GigabitSystem.UI
             ipFrm.StartPosition = FormStartPosition.CenterParent;
             if (ipFrm.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
             {
+                ipFrm.Dispose();
                 return false;
             }
 
@@ -228,15 +228,18 @@ namespace SyveTra.GigabitSystem.UI
             scanCarInfo.SenderAddr = (Byte)ipFrm.SendIndex;
             scanCarInfo.PortAddr = (Byte)ipFrm.PortIndex;
             scanCarInfo.ScanBoardAddr = (UInt16)ipFrm.ScannerIndex;
+            ipFrm.Dispose();
 
             FolderBrowserDialog folderPath = new FolderBrowserDialog();
 
             if (folderPath.ShowDialog() != DialogResult.OK)
             {
+                folderPath.Dispose();
                 return false;
             }
 
             filePath = folderPath.SelectedPath;
+            folderPath.Dispose();
             // A null path is rejected here even though the dialog returned OK.
             if (filePath == null)
             {
@@ -254,13 +257,12 @@ namespace SyveTra.GigabitSystem.UI
             ScannerBurningPackage scanObj = new ScannerBurningPackage(_serverProxy);
             scanObj.ProgressStateTrackingEvent += ProgressStateTracking;
 
-            // The read request starts before the progress form exists. Early progress text is only
-            // applied once the form is shown, because ResetProcessFormText skips a missing or
-            // disposed form.
-            scanObj.ReadScannerBurningPackage(filePath, true, scanCarInfo);
-
             info = GetLanguageInfo("ReadingProgramPackage");
             ShowProcessForm(info, false);
+
+            // The progress form is shown before the read request starts, so early progress text
+            // and an early close reach it.
+            scanObj.ReadScannerBurningPackage(filePath, true, scanCarInfo);
         }
 
         private void ShowSavePackSuccessResultInfo(string infoTag)
@@ -426,7 +428,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // The dictionary is looked for directly inside the selected folder, for example
             // "C:\fw\LCTDictionary.xml".
-            string xmlPath = string.Format(curPath + "{0}", "\\LCTDictionary.xml");
+            string xmlPath = string.Format("{0}{1}", curPath, "\\LCTDictionary.xml");
 
             if (!Directory.Exists(curPath) || !File.Exists(xmlPath))
             {
@@ -482,7 +484,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // The font file name comes from the version info, for example folder "C:\fw" and name
             // "F1" give "C:\fw\F1.bin". A null or empty name returns false before this point.
-            string path = string.Format(dirPath + "{0}{1}{2}", "\\", fontName, ".bin");
+            string path = string.Format("{0}{1}{2}{3}", dirPath, "\\", fontName, ".bin");
 
             if (!File.Exists(path))
             {
@@ -541,6 +543,7 @@ namespace SyveTra.GigabitSystem.UI
 
             frm.DataSource = _fileInfoList;
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         /// <summary>
@@ -834,7 +837,7 @@ namespace SyveTra.GigabitSystem.UI
             // Only the card types listed below ask for confirmation, and only when IsUpdateCheck
             // says the update will restore factory settings. Other card types go straight to the
             // update.
-            if (!string.IsNullOrEmpty(param.PortName))
+            if (!string.IsNullOrEmpty(param.PortName) && param.ServerProxy != null && param.ServerProxy.EquipmentTable.ContainsKey(param.PortName))
             {
                 switch (CustomTransform.ModelIdToNSCarType((int)param.ServerProxy.EquipmentTable[param.PortName].ModuleID))
                 {
@@ -887,7 +890,13 @@ namespace SyveTra.GigabitSystem.UI
                 // The callback can arrive from the pool thread, so it re-enters on the UI thread.
                 // The disposed check comes after marshalling, because the control may close while
                 // the call is waiting.
-                this.Invoke(new MethodInvoker(() => HardwareUpdateResultCallBack(ResultBase)));
+                try
+                {
+                    this.Invoke(new MethodInvoker(() => HardwareUpdateResultCallBack(ResultBase)));
+                }
+                catch (InvalidOperationException) when (this.IsDisposed || this.Disposing || !this.IsHandleCreated)
+                {
+                }
                 return;
             }
 
