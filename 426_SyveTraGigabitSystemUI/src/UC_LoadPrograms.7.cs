@@ -333,9 +333,11 @@ namespace SyveTra.GigabitSystem.UI
                 // is sent.
                 if (form.ShowDialog() != DialogResult.OK)
                 {
+                    form.Dispose();
                     return;
                 }
                 PortSelected portName = form.PortName;
+                form.Dispose();
                 if (portName == null)
                 {
                     str = GetLanguageInfo("PortConfilError");

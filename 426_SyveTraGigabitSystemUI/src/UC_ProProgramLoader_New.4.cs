@@ -209,7 +209,7 @@ namespace SyveTra.GigabitSystem.UI
                         case NSCardType.NS702XA2:
                             SendRestoreFactoryData();
                             Log.SystemLogCtrl.Info("Restore Factory");
-                            System.Threading.Thread.Sleep(20*1000);
+                            CustomTransform.Delay(20 * 1000, 50);
                             break;
                     }
                 }
@@ -538,13 +538,15 @@ namespace SyveTra.GigabitSystem.UI
             }
             PortSelected port = null;
             //弹出串口选择的界面
-            SelectSerialComPortForm frm = new SelectSerialComPortForm();
-            if (frm.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+            using (SelectSerialComPortForm frm = new SelectSerialComPortForm())
             {
-                Update_UI_status(true);
-                return false;
+                if (frm.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                {
+                    Update_UI_status(true);
+                    return false;
+                }
+                port = frm.PortName;
             }
-            port = frm.PortName;
             if (port == null)
             {
                 Update_UI_status(true);
@@ -756,7 +758,7 @@ namespace SyveTra.GigabitSystem.UI
             else
             {
                 int index = comboBox_RemoteIPAndPort.Items.IndexOf(comAndIp);
-                comboBox_RemoteIPAndPort.SelectedIndex = index == -1 ? 0 : index;
+                comboBox_RemoteIPAndPort.SelectedIndex = (index == -1 && comboBox_RemoteIPAndPort.Items.Count > 0) ? 0 : index;
             }
             if (Accessor.PortInfo.ContainsKey(comAndIp))
             {
