@@ -164,56 +164,61 @@ namespace SyveTra.GigabitSystem.UI
             try
             {
                 //文件流读取文件，创建文件读取流
-                var zipInputStream = new ZipInputStream(File.OpenRead(fileToUnZip));
-
-                ZipEntry zipEntry;
-                //循环读取zip包内的文件夹和文件
-                while ((zipEntry = zipInputStream.GetNextEntry()) != null)
+                using (var zipInputStream = new ZipInputStream(File.OpenRead(fileToUnZip)))
                 {
-                    // The separator is appended once per entry, so destination and entry path both
-                    // grow by one '/' each pass; the containment check compares them under the
-                    // same prefix, so extra separators collapse in GetFullPath.
-                    unZipDestination += "/";
-                    // Entries whose resolved path leaves the destination folder are skipped rather
-                    // than written, so a name containing ".." cannot place files outside the unzip
-                    // target.
-                    if (!IsPathInsideFolder(unZipDestination, unZipDestination + zipEntry.Name))
-                    {
-                        continue;
-                    }
-                    string fileName = Path.GetFileName(zipEntry.Name); //获取文件名
-                    string directoryName = Path.GetDirectoryName(unZipDestination + zipEntry.Name) + "/"; //获取目录名
-                    Directory.CreateDirectory(directoryName); ////创建目录
 
-                    //文件名不为空，表示zip压缩包内是文件
-                    if (fileName != String.Empty)
+                    ZipEntry zipEntry;
+                    //循环读取zip包内的文件夹和文件
+                    while ((zipEntry = zipInputStream.GetNextEntry()) != null)
                     {
-                        //创建文件并写入内容
-                        FileStream streamWriter = File.Create(directoryName + fileName);
-                        int size = 2048;
-                        byte[] data = new byte[2048];
-                        while (true)
+                        // The separator is appended once per entry, so destination and entry path both
+                        // grow by one '/' each pass; the containment check compares them under the
+                        // same prefix, so extra separators collapse in GetFullPath.
+                        unZipDestination += "/";
+                        // Entries whose resolved path leaves the destination folder are skipped rather
+                        // than written, so a name containing ".." cannot place files outside the unzip
+                        // target.
+                        if (!IsPathInsideFolder(unZipDestination, unZipDestination + zipEntry.Name))
                         {
-                            size = zipInputStream.Read(data, 0, data.Length);
-                            if (size > 0)
+                            continue;
+                        }
+                        string fileName = Path.GetFileName(zipEntry.Name); //获取文件名
+                        string directoryName = Path.GetDirectoryName(unZipDestination + zipEntry.Name) + "/"; //获取目录名
+                        Directory.CreateDirectory(directoryName); ////创建目录
+
+                        //文件名不为空，表示zip压缩包内是文件
+                        if (fileName != String.Empty)
+                        {
+                            //创建文件并写入内容
+                            using (FileStream streamWriter = File.Create(directoryName + fileName))
                             {
-                                streamWriter.Write(data, 0, size);
-                            }
-                            else
-                            {
-                                break;
+                                int size = 2048;
+                                byte[] data = new byte[2048];
+                                while (true)
+                                {
+                                    size = zipInputStream.Read(data, 0, data.Length);
+                                    if (size > 0)
+                                    {
+                                        streamWriter.Write(data, 0, size);
+                                    }
+                                    else
+                                    {
+                                        break;
+                                    }
+                                }
+                                streamWriter.Close();
                             }
                         }
-                        streamWriter.Close();
                     }
+                    zipInputStream.Close();
                 }
-                zipInputStream.Close();
             }
             catch (Exception ex)
             {
-                // Unzip errors are only logged; the caller still continues to look for the config
+                // Unzip errors are logged and passed on, so the caller does not look for the config
                 // directory.
                 SystemLogCtrl.Error(ex.ToString());
+                throw;
             }
         }
 
