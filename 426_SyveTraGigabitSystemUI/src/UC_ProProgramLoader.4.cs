@@ -405,9 +405,9 @@ namespace SyveTra.GigabitSystem.UI
                     rootPath += Path.DirectorySeparatorChar;
                 }
 
+                unZipDestination = unZipDestination + "/";
                 while ((entry = zipInput.GetNextEntry()) != null)
                 {
-                    unZipDestination = unZipDestination + "/";
                     string targetPath = Path.GetFullPath(unZipDestination + entry.Name);
                     // An entry is written only if its full path stays under the destination root,
                     // so names with ".." segments or absolute paths that resolve elsewhere are

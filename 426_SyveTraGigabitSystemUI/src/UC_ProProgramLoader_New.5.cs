@@ -168,13 +168,11 @@ namespace SyveTra.GigabitSystem.UI
                 {
 
                     ZipEntry zipEntry;
+                    // The separator is appended once, before the loop.
+                    unZipDestination += "/";
                     //循环读取zip包内的文件夹和文件
                     while ((zipEntry = zipInputStream.GetNextEntry()) != null)
                     {
-                        // The separator is appended once per entry, so destination and entry path both
-                        // grow by one '/' each pass; the containment check compares them under the
-                        // same prefix, so extra separators collapse in GetFullPath.
-                        unZipDestination += "/";
                         // Entries whose resolved path leaves the destination folder are skipped rather
                         // than written, so a name containing ".." cannot place files outside the unzip
                         // target.

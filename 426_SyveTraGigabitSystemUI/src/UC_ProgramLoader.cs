@@ -207,15 +207,15 @@ namespace SyveTra.GigabitSystem.UI.BLL
         {
             try
             {
-                var zipInputStream = new ICSharpCode.SharpZipLib.Zip.ZipInputStream(File.OpenRead(fileToUnZip));
+                using (var zipInputStream = new ICSharpCode.SharpZipLib.Zip.ZipInputStream(File.OpenRead(fileToUnZip)))
+                {
                 ICSharpCode.SharpZipLib.Zip.ZipEntry theEntry;
                 var destinationRoot = unZipDestination;
 
                 while ((theEntry = zipInputStream.GetNextEntry()) != null)
                 {
-                    // Adds one more "/" on each pass. Path.GetFullPath in the folder check
-                    // collapses the repeated separators.
-                    unZipDestination = unZipDestination + "/";
+                    // Uses the root followed by a single "/" on each pass.
+                    unZipDestination = destinationRoot + "/";
                     var fileName = Path.GetFileName(theEntry.Name);
                     var directoryName = Path.GetDirectoryName(unZipDestination + theEntry.Name) + "/";
                     if (!IsInsideFolder(destinationRoot, directoryName))
@@ -227,7 +227,8 @@ namespace SyveTra.GigabitSystem.UI.BLL
                     // created.
                     if (fileName != String.Empty)
                     {
-                        var streamWriter = File.Create(directoryName + fileName);
+                        using (var streamWriter = File.Create(directoryName + fileName))
+                        {
                         var size = 2048;
                         var data = new byte[2048];
                         while (true)
@@ -243,9 +244,11 @@ namespace SyveTra.GigabitSystem.UI.BLL
                             }
                         }
                         streamWriter.Close();
+                        }
                     }
                 }
                 zipInputStream.Close();
+                }
                 return true;
             }
             catch (Exception ex)
