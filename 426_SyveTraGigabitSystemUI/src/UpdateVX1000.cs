@@ -81,7 +81,13 @@ namespace SyveTra.GigabitSystem.UI
                         DeleteTemp(strCompare);
                     }
                 });
-            });
+            }).ContinueWith(t =>
+            {
+                // A throw before the upload is sent (a missing package file, a bad address) is
+                // reported as a local failure, -1, so a caller waiting for a final rate is released.
+                SystemLogCtrl.Error($"上传程序包异常【{t.Exception.GetBaseException().Message}】");
+                updateRate?.Invoke(-1);
+            }, TaskContinuationOptions.OnlyOnFaulted);
         }        
 
         /// <summary>

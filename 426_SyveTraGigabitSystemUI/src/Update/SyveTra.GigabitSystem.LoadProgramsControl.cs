@@ -359,8 +359,8 @@ namespace SyveTra.GigabitSystem.UI.Update
 
         /// <summary>
         /// Generic hardware path: the step processor runs on the thread pool and reports through
-        /// HardwareUpdateResultCallBack, which alone sets _otherEvent, so this wait ends only on a
-        /// final, non-progress result.
+        /// HardwareUpdateResultCallBack, which sets _otherEvent, so this wait ends on a final,
+        /// non-progress result or on an exception thrown on the pool thread (a failure).
         /// </summary>
         private TreatmentResult UpdateOther()
         {
@@ -374,7 +374,20 @@ namespace SyveTra.GigabitSystem.UI.Update
             param.PortName = _portName;
             param.ServerProxy = ServerBaseProxy;
             param.UnSendFileList = null;
-            ThreadPool.QueueUserWorkItem(s => updateStep.StartUpdateStep(param, HardwareUpdateResultCallBack));
+            _otherEvent.Reset();
+            ThreadPool.QueueUserWorkItem(s =>
+            {
+                try
+                {
+                    updateStep.StartUpdateStep(param, HardwareUpdateResultCallBack);
+                }
+                catch (Exception ex)
+                {
+                    SystemLogCtrl.Error("XcenterUpdate >> UpdateOther >> 升级异常 " + ex.Message);
+                    _vxSuccessful = false;
+                    _otherEvent.Set();
+                }
+            });
             _otherEvent.WaitOne();
             if (!_vxSuccessful)
             {
