@@ -36,9 +36,10 @@ namespace SyveTra.GigabitSystem.UI
                 RestRequest requestPostFiles = new RestRequest(Method.POST);
                 if (CustomTransform.IsBigHttp(modelId))
                 {
-                    strPackage = GetZipPath(strPackage);
-                    requestPostFiles.AddFile("file", strPackage);
-                    isZip=true;
+                    string zipPath = GetZipPath(strPackage);
+                    requestPostFiles.AddFile("file", zipPath);
+                    isZip = zipPath != strPackage;
+                    strPackage = zipPath;
                 }
                 else
                 {
@@ -133,7 +134,15 @@ namespace SyveTra.GigabitSystem.UI
                     if (response != null && response.StatusCode == HttpStatusCode.OK)
                     {
                         SystemLogCtrl.Info(startTime + $"请求进度【成功】>>>{response.Content}");
-                        List<Root> jsonRate = JsonConvert.DeserializeObject<List<Root>>(response.Content);
+                        List<Root> jsonRate = null;
+                        try
+                        {
+                            jsonRate = JsonConvert.DeserializeObject<List<Root>>(response.Content);
+                        }
+                        catch (JsonException ex)
+                        {
+                            SystemLogCtrl.Error($"进度反序列化失败【{ex.Message}】");
+                        }
                         if (jsonRate != null && jsonRate.Count > 0 && jsonRate[0] != null)
                         {
                             if (jsonRate[0].mainControl != null && jsonRate[0].mainControl.Count > 0)
