@@ -517,6 +517,7 @@ namespace SyveTra.GigabitSystem.UI
                                                alarmMonitorInfoDic[screenName].BackPowerAlarmCount;
                         _mcStatusTotalCount += alarmMonitorInfoDic[screenName].MCStatusErrCount;
                         _tempAlarmTotalCount += alarmMonitorInfoDic[screenName].TemperatureAlarmCount;
+                        _humidityAlarmTotalCount += alarmMonitorInfoDic[screenName].HumidityAlarmCount;
                         _smokeAlarmTotalCount += alarmMonitorInfoDic[screenName].SmokeAlarmCount;
                         _fanAlarmTotalCount += alarmMonitorInfoDic[screenName].FanAlarmSwitchCount;
                         _powerAlarmTotalCount += alarmMonitorInfoDic[screenName].PowerAlarmSwitchCount;
@@ -880,8 +881,8 @@ namespace SyveTra.GigabitSystem.UI
             }
 
             // A popup is allowed only for a category whose valid flag is set and whose total is
-            // non-zero. Any column not listed here, SmartModule included, returns through default
-            // without opening the popup.
+            // non-zero. Any column not listed here returns through default without opening the
+            // popup.
             switch ((DisplayIndexType)e.ColumnIndex)
             {
                 case DisplayIndexType.SenderDvi:
@@ -940,6 +941,12 @@ namespace SyveTra.GigabitSystem.UI
                     break;
                 case DisplayIndexType.CabinetDoor:
                     if (!_monitorValidInfo.IsGeneralStatusValid || _generalStatusAlarmTatalCount == 0)
+                    {
+                        return;
+                    }
+                    break;
+                case DisplayIndexType.SmartModule:
+                    if (!_monitorValidInfo.IsSmartModuleValid || _smartModuleStateTotalCount == 0)
                     {
                         return;
                     }
