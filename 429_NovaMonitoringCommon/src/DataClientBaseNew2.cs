@@ -177,6 +177,11 @@ namespace Nova.Monitoring.Common
                         (currentState == DataClientState.Faulted) ||
                         (currentState == DataClientState.Closed))
                     {
+                        IClientChannel oldChannel = _dataService as IClientChannel;
+                        if (oldChannel != null)
+                        {
+                            oldChannel.Abort();
+                        }
                         _dataService = DataClientFactory.CreateDataServicePipeProxyNew(this, MonitorGlobalConfig.PipeAddressNew);
                         if (_dataService == null)
                         {
@@ -234,7 +239,10 @@ namespace Nova.Monitoring.Common
             if (DispatcherState == DataClientState.Initialize || DispatcherState == DataClientState.Closed || DispatcherState == DataClientState.Faulted)
             {
                 Login(_name);
-                Register(_keysRegistered);
+                if (_keysRegistered != null && _keysRegistered.Length > 0)
+                {
+                    Register(_keysRegistered);
+                }
             }
 
             if (DispatcherState == DataClientState.Opened)
@@ -324,10 +332,19 @@ namespace Nova.Monitoring.Common
 
         public virtual void Dispose()
         {
+            RemoteActionHelper.ContractExceptionEvent -= new RemoteActionHelper.ContractExceptionHandler(RemoteActionHelper_ContractExceptionEvent);
             if (_dataService != null)
             {
                 Logout();
-                ((IClientChannel)_dataService).Dispose();
+                IClientChannel channel = (IClientChannel)_dataService;
+                try
+                {
+                    channel.Dispose();
+                }
+                catch (Exception)
+                {
+                    channel.Abort();
+                }
                 _dataService = null;
             }
         }
