@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.ServiceModel;
 using System.ServiceModel.Discovery;
@@ -156,7 +157,7 @@ namespace Nova.Monitoring.Common
 
         void announcementService_OfflineAnnouncementReceived(object sender, AnnouncementEventArgs e)
         {
-            System.Xml.XmlQualifiedName qn = e.EndpointDiscoveryMetadata.ContractTypeNames[0];
+            System.Xml.XmlQualifiedName qn = e.EndpointDiscoveryMetadata.ContractTypeNames.FirstOrDefault(n => n != null && n.Name.Equals("NewDataService"));
             if (qn != null && qn.Name.Equals("NewDataService"))
             {
                 Logout();
@@ -170,7 +171,7 @@ namespace Nova.Monitoring.Common
 
         void announcementService_OnlineAnnouncementReceived(object sender, AnnouncementEventArgs e)
         {
-            System.Xml.XmlQualifiedName qn = e.EndpointDiscoveryMetadata.ContractTypeNames[0];
+            System.Xml.XmlQualifiedName qn = e.EndpointDiscoveryMetadata.ContractTypeNames.FirstOrDefault(n => n != null && n.Name.Equals("NewDataService"));
             if (qn != null && qn.Name.Equals("NewDataService"))
             {
                 Login();
