@@ -232,8 +232,10 @@ namespace Nova.Net.Tcp
             //两个类的Socket是否激活
             return ((int)this._cliSessionCmd.ClientSocket.Handle ==
                 (int)info1.ClientSessiontCmd.ClientSocket.Handle &&
+                (this._cliSessionFile == null || info1.ClientSessionFile == null ?
+                this._cliSessionFile == info1.ClientSessionFile :
                 (int)this._cliSessionFile.ClientSocket.Handle ==
-                (int)info1.ClientSessionFile.ClientSocket.Handle);
+                (int)info1.ClientSessionFile.ClientSocket.Handle));
         }//end Equals function
         /// <summary>
         /// 格式化成字符串生成函数
