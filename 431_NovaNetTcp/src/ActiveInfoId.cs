@@ -20,8 +20,8 @@ namespace Nova.Net.Tcp
             //比较前先检测是否为空
             if (obj != null)
             {
-                ActiveInfoId info = (ActiveInfoId)obj;
-                return (this._id == info._id);
+                ActiveInfoId info = obj as ActiveInfoId;
+                return (info != null && this._id == info._id);
             }
             else
                 if (this == null)
