@@ -196,7 +196,7 @@ namespace Nova.Net.Tcp
             {
                 _writeFileName = filename;
                 string directoryName = Path.GetDirectoryName(filename);
-                if (!Directory.Exists(directoryName))
+                if (!string.IsNullOrEmpty(directoryName) && !Directory.Exists(directoryName))
                     Directory.CreateDirectory(directoryName);
                 
                 // 获取配置文件信息
@@ -207,6 +207,7 @@ namespace Nova.Net.Tcp
                 if (bCreateNew)
                 {
                     currRecordLen = 0;
+                    _fsConfig.SetLength(0);
                 }
                 _currentRecordLen = currRecordLen;
 
@@ -217,6 +218,7 @@ namespace Nova.Net.Tcp
             catch (Exception e)
             {
                 Debug.WriteLine("StreamFileIO创建写文件异常，" + e.Message);
+                CloseWriteFile();
                 return false;
             }
             _writeFileLength = fileLength;
@@ -262,6 +264,11 @@ namespace Nova.Net.Tcp
                 _fsWrite.Write(fileData, offset, recvCount);
                 _fsWrite.Flush();
                 _currentRecordLen += recvCount;
+                byte[] record = System.Text.UTF32Encoding.Unicode.GetBytes(_currentRecordLen.ToString());
+                _fsConfig.SetLength(0);
+                _fsConfig.Seek(0, SeekOrigin.Begin);
+                _fsConfig.Write(record, 0, record.Length);
+                _fsConfig.Flush();
                 //文件存储完成
                 Debug.WriteLine("Coder: 完成存储文件，字节数：" + recvCount.ToString());
                 if (_currentRecordLen == _writeFileLength)
