@@ -1128,6 +1128,12 @@ namespace Nova.Net.Tcp
 
                     TraceDebug(string.Format("ParseFile >> FilePath:{0}", filePath));
 
+                    string fullRecvPath = Path.GetFullPath(_recvFilePath);
+                    if (!Path.GetFullPath(_recvFilePath + filePath).StartsWith(fullRecvPath, StringComparison.OrdinalIgnoreCase))
+                    {
+                        return;
+                    }
+
                     //文件开始接收通知，附加信息，默认保存路径为当前路径
                     OnRecvFileBegin(this, new FileInfoEventArgs(sendDataActiveInfo, filePath, fileLen, md5, fileAddedInfo));
                     sendDataActiveInfo.RecvFileName = filePath;
@@ -1216,6 +1222,7 @@ namespace Nova.Net.Tcp
                             _isHadReplyFileOver = true;
                             WriteTrace("回复文件接收完成位置4");
                         }
+                        return;
 
                     }
 
