@@ -189,7 +189,7 @@ namespace Nova.Net.Tcp
         public override bool IsPortAvailable(IPAddress ip, int port)
         {
             Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-            bool isAvailable = true;
+            bool isAvailable = false;
             try
             {
                 // A successful connect means something is already listening at this address, so
@@ -598,6 +598,14 @@ namespace Nova.Net.Tcp
         /// </summary>
         public virtual void Close()
         {
+            // A receive in progress is cancelled, which also tells the server, while the command
+            // socket is still open and _clientActiveInfo is still set, because the cancel methods
+            // read its FileID.
+            if (_clientActiveInfo != null && _clientActiveInfo.IsRecvingFileMode)
+            {
+                CancelAllFileRecv();
+            }
+
             _cmdPeer.Close();
             WriteTrace("关闭命令TCPClient");
 
@@ -609,13 +617,6 @@ namespace Nova.Net.Tcp
 
             if (_clientActiveInfo != null)
             {
-                // A receive in progress is cancelled, which also tells the server, while
-                // _clientActiveInfo is still set, because the cancel methods read its FileID.
-                if (_clientActiveInfo.IsRecvingFileMode)
-                {
-                    CancelAllFileRecv();
-                }
-
                 _clientActiveInfo.Close();
                 WriteTrace("关闭ActiveInfo");
             }
