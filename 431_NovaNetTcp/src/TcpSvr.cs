@@ -349,6 +349,10 @@ namespace Nova.Net.Tcp
             {
                 _filePeer.Dispose();
             }
+            if (_recvFileTimer != null)
+            {
+                _recvFileTimer.Dispose();
+            }
 
 			base.Dispose();
 		}
@@ -373,6 +377,7 @@ namespace Nova.Net.Tcp
 		public virtual void CloseActiveConnect(int closeClientId)
 		{
             ActiveInfoId tmpId = new ActiveInfoId(closeClientId);
+            ActiveConnectInfo closeClient;
 
             lock (_activeInfoTableObj)
             {
@@ -382,10 +387,10 @@ namespace Nova.Net.Tcp
 					return;
                 }
 
-                ActiveConnectInfo closeClient = (ActiveConnectInfo)ActiveInfoTable[tmpId];
-
-                CloseActiveConnect(closeClient);
+                closeClient = (ActiveConnectInfo)ActiveInfoTable[tmpId];
             }
+
+            CloseActiveConnect(closeClient);
 		}
 
 		private void CloseActiveConnect(ActiveConnectInfo closeClient)
@@ -544,7 +549,11 @@ namespace Nova.Net.Tcp
 		//客户端关闭连接
 		private void OnCmdClientClose(object sender, Nova.Net.TcpPeer.NetEventArgs e)
 		{
-			ActiveConnectInfo clientItem = FindActiveInfoByCmdPeerSession( e.ClientSession );
+			ActiveConnectInfo clientItem;
+			lock (_activeInfoTableObj)
+			{
+				clientItem = FindActiveInfoByCmdPeerSession( e.ClientSession );
+			}
             if (clientItem == null) return;
 
             if (_portMode == PortModeType.singlePort)
@@ -559,7 +568,10 @@ namespace Nova.Net.Tcp
                 }
             }
 			
-            _activeInfoTable.Remove(clientItem.ID);
+			lock (_activeInfoTableObj)
+			{
+				_activeInfoTable.Remove(clientItem.ID);
+			}
 			
 			//设置服务器是否已满
 			_isServerFull=false;
@@ -571,7 +583,11 @@ namespace Nova.Net.Tcp
 
 		private void OnFileClientClose(object sender, Nova.Net.TcpPeer.NetEventArgs e)
 		{
-			ActiveConnectInfo clientItem = FindActiveInfoByFilePeerSession( e.ClientSession );
+			ActiveConnectInfo clientItem;
+			lock (_activeInfoTableObj)
+			{
+				clientItem = FindActiveInfoByFilePeerSession( e.ClientSession );
+			}
             if (clientItem == null) return;
 
             System.Diagnostics.Debug.WriteLine("++++++++++++TcpSvr收到通知：OnFileClientClose" +
@@ -631,7 +647,8 @@ namespace Nova.Net.Tcp
 		//接收到了数据
 		private void OnCmdReceiveData(object sender, ReceiveDataEventArgs e)
 		{
-			ActiveConnectInfo remoteSvr = FindActiveInfoByCmdPeerSession( e.ClientSession );
+			ActiveConnectInfo remoteSvr;
+			lock (_activeInfoTableObj) { remoteSvr = FindActiveInfoByCmdPeerSession( e.ClientSession ); }
             if (remoteSvr == null) return;
 
             lock (_cmdObj)
@@ -663,7 +680,7 @@ namespace Nova.Net.Tcp
 			{
 				int activeInfoID=int.Parse(param);
 				
-				remoteSvr=FindActiveInfoByID(activeInfoID);
+				lock (_activeInfoTableObj) { remoteSvr=FindActiveInfoByID(activeInfoID); }
                 if (remoteSvr != null)
                 {
                     remoteSvr.ClientSessionFile = e.ClientSession;
@@ -693,7 +710,7 @@ namespace Nova.Net.Tcp
                 return;
 			}
 
-            remoteSvr = FindActiveInfoByFilePeerSession(e.ClientSession);
+            lock (_activeInfoTableObj) { remoteSvr = FindActiveInfoByFilePeerSession(e.ClientSession); }
             if (remoteSvr == null)
             {
                 return;
