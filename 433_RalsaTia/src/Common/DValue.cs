@@ -88,47 +88,47 @@ namespace RalsaTia.Common
         {
             // The decimal cast throws OverflowException for NaN, infinity or magnitudes beyond the
             // decimal range.
-            return new DValue { Value = (decimal)val };
+            return new DValue { m_Value = (decimal)val };
         }
 
         public static implicit operator DValue(float val)
         {
-            return new DValue { Value = (decimal)val };
+            return new DValue { m_Value = (decimal)val };
         }
 
         public static implicit operator DValue(int val)
         {
-            return new DValue { Value = val };
+            return new DValue { m_Value = val };
         }
 
         public static implicit operator DValue(short val)
         {
-            return new DValue { Value = val };
+            return new DValue { m_Value = val };
         }
 
         public static implicit operator DValue(long val)
         {
-            return new DValue { Value = val };
+            return new DValue { m_Value = val };
         }
 
         public static implicit operator DValue(ulong val)
         {
-            return new DValue { Value = val };
+            return new DValue { m_Value = val };
         }
 
         public static implicit operator DValue(ushort val)
         {
-            return new DValue { Value = val };
+            return new DValue { m_Value = val };
         }
 
         public static implicit operator DValue(byte val)
         {
-            return new DValue { Value = val };
+            return new DValue { m_Value = val };
         }
 
         public static implicit operator DValue(uint val)
         {
-            return new DValue { Value = val };
+            return new DValue { m_Value = val };
         }
 
         /// <summary>
