@@ -71,9 +71,12 @@ namespace RalsaTia.Common
 
         public object Clone()
         {
-            // The copy is shallow, so both copies share the same Routes list and adding routes to
-            // one shows in the other.
-            return MemberwiseClone();
+            // The copy gets its own Routes list; the delegates are shared.
+            var copy = new GammaDataConfigs(ChipId, ChipVersion);
+            copy.Routes.AddRange(Routes);
+            copy.GetGammaMethod = GetGammaMethod;
+            copy.SetGammaMethod = SetGammaMethod;
+            return copy;
         }
     }
 
