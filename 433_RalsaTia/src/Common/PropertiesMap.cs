@@ -101,7 +101,8 @@ namespace RalsaTia.Common
 
         public bool Remove(string key)
         {
-            var v = this[key];
+            object v;
+            innerMap.TryGetValue(key, out v);
             // A key holding null counts as absent and is not removed.
             if (v == null)
                 return false;
