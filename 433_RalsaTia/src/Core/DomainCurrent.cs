@@ -269,13 +269,13 @@ namespace RalsaTia.Core
                         currentRegisterDataGrid, 3, i, $"{registerItems[i].b:X4}");
                 }
             }
-            // RefershChipData reads registers from CurrentChipModel, which is only updated by
-            // SetAllRegisters afterwards, so the refresh here sees the registers as they were
-            // before.
+            // RefershChipData reads registers from CurrentChipModel, which SetAllRegisters
+            // updates first, so the refresh here sees the new register values.
+            bool setResult = CurrentChipModel.SetAllRegisters(items);
             DomainCurrent.IsRegInitToProperties = true;
             RefershChipData();
             DomainCurrent.IsRegInitToProperties = false;
-            return CurrentChipModel.SetAllRegisters(items);
+            return setResult;
         }
 
         /// <summary>
