@@ -341,7 +341,7 @@ namespace RalsaTia.Core
         {
             
             //公式
-            var formulaFiles = Directory.GetFiles(dir).Where(x => x.EndsWith(".dsl") && !Define.ChipPackageIncludeFiles.Contains(x));
+            var formulaFiles = Directory.GetFiles(dir).Where(x => x.EndsWith(".dsl") && !Define.ChipPackageIncludeFiles.Contains(Path.GetFileName(x)));
             //算子
             var operatorFiles = Directory.GetFiles(dir).Where(x => x.EndsWith(".op") && !Define.ChipPackageIncludeFiles.Contains(x));
 
