@@ -315,7 +315,7 @@ namespace RalsaTia.Core
         {
             // Copies register bits into linked properties, then values from each data interop
             // getter. An attach item with several ranges takes only its first range. Items without
-            // ranges are skipped.
+            // ranges, and interops without a getter or with a null result, are skipped.
             ushort regCurrentValue = 0;
             object objCurrentValue = 0;
             foreach (var regAttach in CurrentChipRegistersConfig.RegAttachItems)
@@ -341,7 +341,11 @@ namespace RalsaTia.Core
             {
                 foreach (var item in DomainCurrent.CurrentDataInterops)
                 {
-                    objCurrentValue = item.Value.Item2(ChipDataAccessor.Proto);
+                    objCurrentValue = item.Value.Item2?.Invoke(ChipDataAccessor.Proto);
+                    if (objCurrentValue == null)
+                    {
+                        continue;
+                    }
                     RalsaTiaCore.SetPropertyValueByRoute(
                         CurrentChipModel,
                         item.Key,

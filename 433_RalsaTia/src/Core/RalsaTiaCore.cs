@@ -266,7 +266,7 @@ namespace RalsaTia.Core
             {
                 //ulong UInt64 0～18446744073709551615 (即0～(2的64次方)-1) 
                 //long Int64 -9223372036854775808~9223372036854775807(即-2的63次~2的63次-1) 
-                if (ValueConvert.BufferToValue(val.ToString(), valueType, out var result))
+                if (val != null && ValueConvert.BufferToValue(val.ToString(), valueType, out var result))
                 {
                     return result;
                 }
