@@ -74,10 +74,13 @@ namespace RalsaTia.Core
             {
                 return false;
             }
-            // Instance 0 shows the configured default register values; other instances show the
-            // current chip model's registers.
-            HexRGBVItem[] items = instanceIndex == 0 ? DomainCurrent.CurrentChipRegistersConfig.DefaultRegisterValues
-                : DomainCurrent.CurrentChipModel.GetAllRegisters();
+            // Instance 0 shows the current chip model's registers; other instances show the
+            // registers of their own multi-instance slot's chip model. A slot is only created when
+            // the grid is registered below, as a copy of the current chip model, so the first apply
+            // of a slot shows the current chip model's registers.
+            HexRGBVItem[] items = instanceIndex == 0 ? DomainCurrent.CurrentChipModel.GetAllRegisters()
+                : (SingletonInternal<MultiInstancesManager>.Instance.GetChipModelByIndex(instanceIndex - 1)
+                    ?? DomainCurrent.CurrentChipModel).GetAllRegisters();
 
             for (int i = 0; i < items.Length; i++)
             {
@@ -93,42 +96,63 @@ namespace RalsaTia.Core
             dgvRule.AddDataChangedEventHandlerMethod?.Invoke(eObj, new DataGridDataChangedEventHandler(
                 (s, ev) =>
                 {
-                    bool flag = _LockTableEventFlagMap[instanceIndex];
-                    if (flag)
+                    if (_LockTableEventFlagMap[instanceIndex])
                     {
                         return;
                     }
                     // ev.Column picks the register name, so this depends on RegsNameList indices
                     // matching the column order built above.
                     string sRegName = Define.RegsNameList[ev.Column];
-                    // Parsing throws on non-hex text or on values above FFFF.
-                    ushort value = Convert.ToUInt16(ev.Value.ToString(), 16);
-
-                    flag = true;
-                    if (instanceIndex == 0)
+                    // Non-hex text or a value above FFFF is ignored and leaves the register unchanged.
+                    ushort value;
+                    try
                     {
-                        // Bits 0..15 cover the whole 16-bit register, so the entire cell value
-                        // replaces the register.
-                        RalsaTiaCore.SetRegisterValue(DomainCurrent.CurrentChipModel, ev.Row,
-                            sRegName, 0, 15, value);
-
-                        // Writing back the normalised value, for example "1a" → "001A", keeps the
-                        // cell in the same format as the rows.
-                        dgvRule.DataGridSetCellValueMethod?.Invoke(DomainCurrent.CurrentRegistersDataGrid, ev.Column, ev.Row, $"{value:X4}");
+                        value = Convert.ToUInt16(ev.Value.ToString(), 16);
                     }
-                    else
+                    catch (FormatException)
                     {
-                        // Multi-instance slots are zero-based, so instance n uses slot n - 1.
-                        var chipModel = SingletonInternal<MultiInstancesManager>.Instance
-                            .GetChipModelByIndex(instanceIndex - 1);
-                        object view = SingletonInternal<MultiInstancesManager>.Instance
-                             .GetRegisterViewByIndex(instanceIndex - 1);
-
-                        RalsaTiaCore.SetRegisterValue(chipModel, ev.Row, sRegName, 0, 15, value);
-
-                        dgvRule.DataGridSetCellValueMethod?.Invoke(view, ev.Column, ev.Row, $"{value:X4}");
+                        return;
                     }
-                    flag = false;
+                    catch (OverflowException)
+                    {
+                        return;
+                    }
+                    catch (ArgumentException)
+                    {
+                        return;
+                    }
+
+                    _LockTableEventFlagMap[instanceIndex] = true;
+                    try
+                    {
+                        if (instanceIndex == 0)
+                        {
+                            // Bits 0..15 cover the whole 16-bit register, so the entire cell value
+                            // replaces the register.
+                            RalsaTiaCore.SetRegisterValue(DomainCurrent.CurrentChipModel, ev.Row,
+                                sRegName, 0, 15, value);
+
+                            // Writing back the normalised value, for example "1a" → "001A", keeps the
+                            // cell in the same format as the rows.
+                            dgvRule.DataGridSetCellValueMethod?.Invoke(DomainCurrent.CurrentRegistersDataGrid, ev.Column, ev.Row, $"{value:X4}");
+                        }
+                        else
+                        {
+                            // Multi-instance slots are zero-based, so instance n uses slot n - 1.
+                            var chipModel = SingletonInternal<MultiInstancesManager>.Instance
+                                .GetChipModelByIndex(instanceIndex - 1);
+                            object view = SingletonInternal<MultiInstancesManager>.Instance
+                                 .GetRegisterViewByIndex(instanceIndex - 1);
+
+                            RalsaTiaCore.SetRegisterValue(chipModel, ev.Row, sRegName, 0, 15, value);
+
+                            dgvRule.DataGridSetCellValueMethod?.Invoke(view, ev.Column, ev.Row, $"{value:X4}");
+                        }
+                    }
+                    finally
+                    {
+                        _LockTableEventFlagMap[instanceIndex] = false;
+                    }
                 }));
 
             #endregion
