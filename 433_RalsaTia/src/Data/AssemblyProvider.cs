@@ -69,12 +69,12 @@ namespace RalsaTia.Data
             _ChipModels.Clear();
         }
         /// <summary>
-        /// Keys by chip Id only, so two registered versions of one chip make ToDictionary throw
-        /// ArgumentException.
+        /// Keys by chip Id only, so when several versions of one chip are registered the name of
+        /// one of them is returned for that Id.
         /// </summary>
         public static IDictionary<int, string> GetAllChipModelNames()
         {
-            return _ChipModels.Values.ToDictionary(x => x.Header.Id, x => x.Header.Name);
+            return _ChipModels.Values.GroupBy(x => x.Header.Id).ToDictionary(g => g.Key, g => g.First().Header.Name);
         }
         #endregion
 
@@ -300,17 +300,20 @@ namespace RalsaTia.Data
             {
                 return false;
             }
-            // Only the outer map is concurrent. The per-chip dictionary and the route lists are
-            // plain collections shared by every caller.
+            // Only the outer map is concurrent. The per-chip dictionary and its route lists are
+            // plain collections, so every access to them locks the per-chip dictionary.
             var map = _UIEngineDataDrivenItemsMap[key];
-            if (!map.ContainsKey(route))
+            lock (map)
             {
-                map.Add(route, new List<Common.UIEngineDataDrivenItem>());
-            }
-            var ueddis = map[route];
-            if (!ueddis.Exists(x => x.UIElement == dataDrivenItem.UIElement))
-            {
-                ueddis.Add(dataDrivenItem);
+                if (!map.ContainsKey(route))
+                {
+                    map.Add(route, new List<Common.UIEngineDataDrivenItem>());
+                }
+                var ueddis = map[route];
+                if (!ueddis.Exists(x => x.UIElement == dataDrivenItem.UIElement))
+                {
+                    ueddis.Add(dataDrivenItem);
+                }
             }
             return true;
         }
@@ -323,7 +326,10 @@ namespace RalsaTia.Data
                 return false;
             }
             var map = _UIEngineDataDrivenItemsMap[key];
-            return map.ContainsKey(route) && map[route].Count > 0;
+            lock (map)
+            {
+                return map.ContainsKey(route) && map[route].Count > 0;
+            }
         }
 
         public static IEnumerable<Common.UIEngineDataDrivenItem> FindUIDataDrivenItems(int chipId, string chipVersion, string route)
@@ -336,14 +342,18 @@ namespace RalsaTia.Data
             }
 
             var map = _UIEngineDataDrivenItemsMap[key];
-            if (!map.ContainsKey(route))
+            lock (map)
             {
-                MessageCenter.PushMessageByType("未能寻找到路由约束的数据驱动项列表 route:" + route, EMessageClass.Error);
-                return Enumerable.Empty<Common.UIEngineDataDrivenItem>();
-            }
+                if (!map.ContainsKey(route))
+                {
+                    MessageCenter.PushMessageByType("未能寻找到路由约束的数据驱动项列表 route:" + route, EMessageClass.Error);
+                    return Enumerable.Empty<Common.UIEngineDataDrivenItem>();
+                }
 
-            // Returns the live list, not a copy, so later additions for this route show up in it.
-            return map[route];
+                // Returns a copy taken at the time of the call, so later additions for this route
+                // do not show up in it.
+                return map[route].ToList();
+            }
         }
 
         #endregion
