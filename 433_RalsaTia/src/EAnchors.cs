@@ -11,8 +11,8 @@ namespace RalsaTia
         Right = 1<<3,
         Default = Top | Left,
         /// <summary>
-        /// Zero equals no flags set, so HasFlag(All) is always true.
+        /// Every side flag is set, so each single side check is true.
         /// </summary>
-        All = 0,
+        All = Top | Bottom | Left | Right,
     }
 }
