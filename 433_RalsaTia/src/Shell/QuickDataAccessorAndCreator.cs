@@ -201,11 +201,10 @@ namespace RalsaTia.Shell
             getterContext?.Invoke(getter);
             T val = default(T);
             object retVal = RalsaTiaCore.GetRegisterValue(DomainCurrent.CurrentChipModel, getter.RegIndex, getter.RegName, (byte)getter.Index1, (byte)getter.Index2);
-            // The raw value is a ushort, so T must be ushort; any other T throws
-            // InvalidCastException at this cast.
-            val = (T)retVal;
+            // The raw value is a ushort and is converted to T.
+            val = (T)retVal.ConvertToSpecifiedTypeValue<T>();
             MessageCenter.PushMessageByType(
-                $"寄存器值获取，Index:{getter.RegIndex} RegName:{getter.RegName} Index1:{(byte)getter.Index1} Index2:{(byte)getter.Index2} Value:{string.Format("0x{0:X4}", val)}");
+                $"寄存器值获取，Index:{getter.RegIndex} RegName:{getter.RegName} Index1:{(byte)getter.Index1} Index2:{(byte)getter.Index2} Value:{string.Format("0x{0:X4}", retVal)}");
             return val;
         }
 
