@@ -50,9 +50,7 @@ namespace RalsaTia.Shell
         #region 方法
         public bool Init()
         {
-            // IsInit is set before validation, so it reads true even when this method throws.
-            IsInit = true;
-
+            // IsInit is set after validation and registration, so it stays false when this method throws.
             if (ConstructorRules is null)
             {
                 throw Exceptions.NullReference("UI引擎构造规则为空", "IUIEngineConstructorRule ConstructorRule");
@@ -87,6 +85,7 @@ namespace RalsaTia.Shell
                 DataContainer.AddUIGenerateRule(generateRule);
             }
             var result = true; ;
+            IsInit = true;
             return result;
         }
 
@@ -267,9 +266,8 @@ namespace RalsaTia.Shell
             currentChipId = chipId;
             currentChipVersion = chipVersion;
 
-            // The flag goes up before any check, and commands stay muted from here until
-            // generation finishes at the end of this method.
-            isContainerInjecting = true;
+            // The flag goes up just before generation, and commands stay muted until
+            // generation ends, whether it succeeds or fails.
             if (DomainCurrent.CurrentUIConfigs is null)
             {
                 MessageCenter.PushMessageByType("初始化UI配置进容器时发生了异常 容器名：" + containerName, EMessageClass.Error);
@@ -305,15 +303,22 @@ namespace RalsaTia.Shell
             //根据对应关系索引到对应的生成规则
             var generateRule = DomainCurrent.CurrentUIGenerateRule;
             // The name is set just before generation, so command handlers can tell which container
-            // is being filled. It is cleared only after GenContainerElements succeeds.
+            // is being filled. It is cleared once GenContainerElements ends.
             currentInjectingContainerName = containerName;
-            if (!GenContainerElements(generateRule, ref overload, container, config.ConfigParams.DefaultParams, useUiCommands))
+            isContainerInjecting = true;
+            try
             {
-                MessageCenter.PushMessageByType("容器内元素生成失败。容器名：" + containerName, EMessageClass.Error);
-                return false;
+                if (!GenContainerElements(generateRule, ref overload, container, config.ConfigParams.DefaultParams, useUiCommands))
+                {
+                    MessageCenter.PushMessageByType("容器内元素生成失败。容器名：" + containerName, EMessageClass.Error);
+                    return false;
+                }
             }
-            currentInjectingContainerName = string.Empty;
-            isContainerInjecting = false;
+            finally
+            {
+                currentInjectingContainerName = string.Empty;
+                isContainerInjecting = false;
+            }
             return true;
         }
 
