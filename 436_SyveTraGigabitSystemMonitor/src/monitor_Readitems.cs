@@ -404,6 +404,7 @@ namespace SyveTra.GigabitSystem.Monitor
             SdkReadRequestData readresult = Proxy.ReadDataSynchronize(readpack);
             MonitorDataSwapInfo readItem=new MonitorDataSwapInfo();
             readItem.SetResult(readresult.Result);
+            readItem.Address = readaddress;
             if (readresult.Result.RequestResultVerify())
             {
                 readItem.FromPackage(readresult);
@@ -645,6 +646,7 @@ namespace SyveTra.GigabitSystem.Monitor
             SdkReadRequestData readresult = Proxy.ReadDataSynchronize(readpack);
             ScanBDFPGAVersion version = new ScanBDFPGAVersion();
             version.SetResult(readresult.Result);
+            version.Address = readaddress;
             if (readresult.Result.RequestResultVerify())
             {
                 version.FromPackage(readresult);
@@ -655,6 +657,7 @@ namespace SyveTra.GigabitSystem.Monitor
             readresult = Proxy.ReadDataSynchronize(readpack);
             ScanBDMCUVersion mcuversion = new ScanBDMCUVersion();
             mcuversion.SetResult(readresult.Result);
+            mcuversion.Address = readaddress;
             if (readresult.Result.RequestResultVerify())
             {
                 mcuversion.FromPackage(readresult);
