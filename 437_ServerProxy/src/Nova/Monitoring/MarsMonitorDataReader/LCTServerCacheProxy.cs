@@ -27,8 +27,8 @@ namespace Nova.Monitoring.MarsMonitorDataReader
         bool _isCache = false;
         bool _isExit = false;
         /// <summary>
-        /// Wakes the worker when a request is queued, when caching is toggled on, or on Terminate,
-        /// so an idle worker does not spin.
+        /// Wakes the worker when a request is queued, when caching is turned on or off, or on
+        /// Terminate, so an idle worker does not spin.
         /// </summary>
         AutoResetEvent _autoEvent = new AutoResetEvent(false);
         readonly int MAXQueueCount = 50000;
@@ -181,9 +181,10 @@ namespace Nova.Monitoring.MarsMonitorDataReader
 
         public void SetCacheDisable()
         {
-            // Does not set the event. Queued requests go out only when the next request is queued
-            // or the worker next wakes.
+            // Setting the event wakes the worker so queued requests go out without waiting for
+            // the next request.
             _isCache = false;
+            _autoEvent.Set();
         }
 
         private void EnqueueRequest(PackageRequestSendInfo rinfo)
