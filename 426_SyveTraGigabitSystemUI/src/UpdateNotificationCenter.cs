@@ -68,7 +68,10 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     lock (_objLock)
                     {
-                        _messageCenter = new UpdateNotificationCenter();
+                        if (_messageCenter == null)
+                        {
+                            _messageCenter = new UpdateNotificationCenter();
+                        }
                     }
                 }
                 return _messageCenter;

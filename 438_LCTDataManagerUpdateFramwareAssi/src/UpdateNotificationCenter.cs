@@ -23,11 +23,14 @@ namespace LCT.DataManager.UpdateFramwareAssist
             {
                 if (_messageCenter == null)
                 {
-                    // The null check is not repeated inside the lock, so two threads arriving
-                    // together can each create an instance.
+                    // The null check is repeated inside the lock, so two threads arriving
+                    // together create only one instance.
                     lock (_objLock)   //加锁创建实例
                     {
-                        _messageCenter = new UpdateNotificationCenter();
+                        if (_messageCenter == null)
+                        {
+                            _messageCenter = new UpdateNotificationCenter();
+                        }
                     }
                 }
                 return _messageCenter;
