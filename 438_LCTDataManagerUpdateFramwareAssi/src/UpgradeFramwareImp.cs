@@ -553,7 +553,7 @@ namespace LCT.DataManager.UpdateFramwareAssist
                 _formImpl.Invoke((MethodInvoker)delegate () { Step_StartUpdate(ResultBase); });
                 return;
             }
-            ProcessFrmShow(ShowType.IsShow, GetLanguageStringTip("StartUpdate", "开始更新程序..."));
+            ProcessFrmShow(ShowType.IsChangeInfo, GetLanguageStringTip("StartUpdate", "开始更新程序..."));
         }
 
         /// <summary>
