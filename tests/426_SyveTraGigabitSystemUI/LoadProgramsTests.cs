@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Reflection;
+using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI;
@@ -133,6 +137,52 @@ namespace Tests.LoadPrograms
                 get.Invoke(loader, new object[] { "COM4" });
                 Assert.Single(list);
             }
+        }
+
+        // The VX updater (device HTTP service on port 8080) ends with a failure, -1, instead of
+        // falling silent and leaving its caller waiting: when the device's progress reply is not
+        // JSON, and when the package cannot be read.
+        [Fact]
+        public void VxUpdateReportsAFailureInsteadOfFallingSilent()
+        {
+            string package = Path.Combine(_dir, "vx.img");
+            string compare = Path.Combine(_dir, "vx.json");
+            File.WriteAllText(package, "img");
+            File.WriteAllText(compare, "[]");
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add("http://127.0.0.1:8080/");
+                listener.Start();
+                Task.Run(() =>
+                {
+                    try
+                    {
+                        while (true)
+                        {
+                            HttpListenerContext context = listener.GetContext();
+                            byte[] reply = Encoding.UTF8.GetBytes(context.Request.Url.AbsolutePath == "/uploadUpgrade" ? "OK" : "busy");
+                            context.Response.OutputStream.Write(reply, 0, reply.Length);
+                            context.Response.Close();
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        // The listener was stopped.
+                    }
+                });
+                Assert.Equal(-1f, VxUpdate(package, compare));
+                Assert.Equal(-1f, VxUpdate(Path.Combine(_dir, "missing.img"), compare));
+            }
+        }
+
+        private static float? VxUpdate(string package, string compare)
+        {
+            Type type = typeof(UC_LoadPrograms).Assembly.GetType("SyveTra.GigabitSystem.UI.UpdateVX1000");
+            object update = Activator.CreateInstance(type, true);
+            var rates = new BlockingCollection<float>();
+            type.GetEvent("updateRate").AddEventHandler(update, new Action<float>(rates.Add));
+            type.GetMethod("Update").Invoke(update, new object[] { "127.0.0.1", package, compare, 0 });
+            return rates.TryTake(out float rate, TimeSpan.FromSeconds(10)) ? rate : (float?)null;
         }
     }
 }

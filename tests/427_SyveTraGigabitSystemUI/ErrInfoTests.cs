@@ -51,6 +51,25 @@ namespace Tests.ErrInfo427
             }
         }
 
+        // A humidity alarm that only the alarm data carries still counts: the status cell offers
+        // the hint to view it.
+        [Fact]
+        public void HumidityAlarmFromAlarmDataOffersItsHint()
+        {
+            using (var uc = new UC_ErrInfo())
+            {
+                var alarm = Screens(new KeyValuePair<string, MonitorErrData>("Screen1", new MonitorErrData { HumidityAlarmCount = 2 }));
+                uc.UpdateCurErrInfo(Screens(), alarm, new MonitorAllTypeInfo { IsUpdateHumidity = true },
+                    new MonitorIsValidInfo { IsHumidityValid = true }, null);
+
+                var grid = Grid(uc);
+                MethodInfo onMouseEnter = typeof(DataGridView).GetMethod("OnCellMouseEnter", BindingFlags.Instance | BindingFlags.NonPublic);
+                onMouseEnter.Invoke(grid, new object[] { new DataGridViewCellEventArgs((int)DisplayIndexType.Humidity, 1) });
+                var tip = (ToolTip)typeof(UC_ErrInfo).GetField("_customToolTip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(uc);
+                Assert.Equal(StaticValue.ClickViewHumiFaultAlarmInfo, tip.GetToolTip(grid));
+            }
+        }
+
         [Fact]
         public void PreviewListsEachScreenWithItsCountAndReportsTheClickedScreen()
         {
