@@ -71,6 +71,18 @@ namespace Tests.MonitoringCommon
         }
 
         [Fact]
+        public void SendingWithNoServiceAndNoKeysRegisteredDoesNotThrow()
+        {
+            var client = new Client();
+
+            client.SendCommand(new Command { Code = CommandCode.HeartBits });
+            client.SendData("Temperature", 41);
+
+            Assert.Equal(DataClientState.Initialize, client.State);
+            Assert.False(client.IsLogin);
+        }
+
+        [Fact]
         public void VersionUpdateInfoReadsUpperCaseKeys()
         {
             var info = JsonConvert.DeserializeObject<VersionUpdateInfo>("{\"VERSION\":\"2.1\",\"MD5\":\"ab12\",\"URL\":\"http://127.0.0.1/u.zip\"}");

@@ -22,7 +22,7 @@ namespace Tests.GigabitSystemMonitor436
         }
 
         /// <summary>Runs one monitor pass over the card and returns what it read.</summary>
-        private static ScanBDMonitorInfo ReadPass(FakeServerProxy card, ScanBDReadAddressInfo address, int failReadCount, Dictionary<byte, byte> portLinks)
+        private static ScanBDMonitorInfo ReadPass(FakeServerProxy card, ScanBDReadAddressInfo address, int failReadCount, Dictionary<byte, byte> portLinks, ScanBDReadTypes read = ScanBDReadTypes.Scanner_Monitor)
         {
             ServiceProxyManager.ProxtManager.GetProxy().SetRealProxy(card);
             HWScanBDReadAccesser accesser = new HWScanBDReadAccesser(new HWStatusMonitorConfiguration
@@ -30,7 +30,7 @@ namespace Tests.GigabitSystemMonitor436
                 ScanBDRegions = new List<ScanBDReadAddressInfo> { address },
                 FailReadCount = failReadCount,
                 PortLinks = new Dictionary<string, Dictionary<byte, Dictionary<byte, byte>>> { { "COM3", new Dictionary<byte, Dictionary<byte, byte>> { { 0, portLinks } } } },
-                ScanBDReads = new List<ScanBDReadTypes> { ScanBDReadTypes.Scanner_Monitor }
+                ScanBDReads = new List<ScanBDReadTypes> { read }
             });
             List<ScanBDMonitorInfo> result = null;
             ManualResetEvent done = new ManualResetEvent(false);
@@ -83,6 +83,18 @@ namespace Tests.GigabitSystemMonitor436
             Assert.Equal(3, card.Reads.Count);
             Assert.Equal(MonitorReadResult.Abort, info.ReadResult);
             Assert.Equal(MonitorReadResult.Abort, info.Monitors[ScanBDReadTypes.Scanner_Monitor].Result);
+        }
+
+        [Fact]
+        public void AVersionPassStoresTheFpgaAndMcuVersionsUnderTheCard()
+        {
+            FakeServerProxy card = new FakeServerProxy { Answer = new byte[] { 7 } };
+
+            ScanBDMonitorInfo info = ReadPass(card, new ScanBDReadAddressInfo { SrcRegionInfo = Card(1) }, 0, new Dictionary<byte, byte> { { 1, 0 } }, ScanBDReadTypes.Scanner_FPGAVersion);
+
+            Assert.Equal(2, card.Reads.Count);
+            Assert.IsType<ScanBDFPGAVersion>(info.Monitors[ScanBDReadTypes.Scanner_FPGAVersion]);
+            Assert.Equal(7, Assert.IsType<ScanBDMCUVersion>(info.Monitors[ScanBDReadTypes.Scanner_MCUVersion]).McuVersion);
         }
 
         private class FloatComparer : IEqualityComparer<float>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Threading;
 using Log4NetLibrary;
 using Nova.Message.Common;
 using SyveTra.Message.Client;
@@ -97,6 +98,38 @@ namespace Tests.ServerProxyPart
             Assert.False(cache.SendRequestWriteData(new PackageRequestWriteData("COM3", 0, 1, 0, 0, 0, 0, 0, 0, 1000, "w", false, new byte[0], 0, null, null)));
             Assert.True(cache.SendRequestWriteData(new PackageRequestWriteData("COM3", 0, 1, 0, 0, 0, 0, 0, 0, 1000, "w", false, new byte[] { 1 }, 1, null, null)));
             Assert.Equal(2, (int)queue.GetType().GetProperty("Count").GetValue(queue));
+        }
+
+        [Fact]
+        public void CacheProxySendsWhatItHeldOnceCachingIsTurnedOff()
+        {
+            Type type = Part.GetType("Nova.Monitoring.MarsMonitorDataReader.LCTServerCacheProxy");
+            object proxy = Activator.CreateInstance(type, true);
+            typeof(LCTServerMessageProxy).GetField("_bRegisted", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(proxy, true);
+            object queue = type.GetField("_requestList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(proxy);
+            PropertyInfo count = queue.GetType().GetProperty("Count");
+            // The worker Initalize starts, run without the message window the base opens.
+            MethodInfo work = type.GetMethod("ThreadSendWork", BindingFlags.Instance | BindingFlags.NonPublic);
+            type.GetMethod("SetCacheEnable").Invoke(proxy, null);
+            new Thread(() => work.Invoke(proxy, null)) { IsBackground = true }.Start();
+            try
+            {
+                Assert.True(((LCTServerMessageProxy)proxy).SendRequestReadData(new PackageRequestReadData("COM3", 0, 1, 0, 0, 0, 0, 0, 0, 1000, "r", 4, null, null)));
+                Thread.Sleep(200);
+                Assert.Equal(1, (int)count.GetValue(queue));
+
+                type.GetMethod("SetCacheDisable").Invoke(proxy, null);
+                for (int i = 0; i < 100 && (int)count.GetValue(queue) > 0; i++)
+                {
+                    Thread.Sleep(20);
+                }
+                Assert.Equal(0, (int)count.GetValue(queue));
+            }
+            finally
+            {
+                type.GetField("_isExit", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(proxy, true);
+                type.GetMethod("SetCacheEnable").Invoke(proxy, null);
+            }
         }
     }
 }
