@@ -105,5 +105,67 @@ namespace Tests.NetTcp
                 try { Directory.Delete(srcDir, true); Directory.Delete(dstDir, true); } catch (IOException) { }
             }
         }
+
+        [Fact]
+        public void DoublePort_AfterACheckCodeErrorTheNextFileIsReceived()
+        {
+            string srcDir = TempDir(), dstDir = TempDir();
+            string src = Path.Combine(srcDir, "screen.bin");
+            byte[] content = new byte[1000];
+            new Random(7).NextBytes(content);
+            File.WriteAllBytes(src, content);
+
+            var server = new TcpSvr(4, LineResolver());
+            var client = new TcpCli(LineResolver());
+            var results = new System.Collections.Concurrent.BlockingCollection<RecvFileResult>();
+            server.RecvFileOverEvent += (s, e) => results.Add(e.Res);
+            try
+            {
+                Assert.Equal(0, server.Start("127.0.0.1", 0, 0, dstDir));
+                Assert.Equal(0, client.Connect("127.0.0.1", BoundPort(server, "_cmdPeer"), BoundPort(server, "_filePeer"), 5000, srcDir));
+                RecvFileResult res;
+                // A file of that name and length is held open elsewhere, so its check code cannot be made.
+                string held = server.RecvFilePath + "screen.bin";
+                File.WriteAllBytes(held, new byte[content.Length]);
+                using (new FileStream(held, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                {
+                    client.SendFile(src, "first", 1);
+                    Assert.True(results.TryTake(out res, 20000));
+                    Assert.Equal(RecvFileResult.createCheckCodeError, res);
+                }
+
+                // The server is not left waiting for data of the first file.
+                client.SendFile(src, "second", 2);
+                Assert.True(results.TryTake(out res, 20000));
+                Assert.Equal(RecvFileResult.OK, res);
+                Assert.Equal(content, File.ReadAllBytes(held));
+            }
+            finally
+            {
+                client.Dispose();
+                server.Dispose();
+                try { Directory.Delete(srcDir, true); Directory.Delete(dstDir, true); } catch (IOException) { }
+            }
+        }
+
+        [Fact]
+        public void StreamFileIO_InterruptedWriteKeepsItsLengthForResume()
+        {
+            string dir = TempDir();
+            string target = Path.Combine(dir, "part.bin");
+            var writer = new StreamFileIO();
+            try
+            {
+                Assert.True(writer.CreateWriteFile(target, 10, true));
+                Assert.False(writer.WriteFile(new byte[] { 1, 2, 3, 4 }, 0, 4));
+                writer.CloseWriteFile();
+
+                Assert.Equal(4, new StreamFileIO().GetFileWriteLength(target));
+            }
+            finally
+            {
+                try { Directory.Delete(dir, true); } catch (IOException) { }
+            }
+        }
     }
 }
