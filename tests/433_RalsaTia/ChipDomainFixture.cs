@@ -207,14 +207,24 @@ expression {
             ChipDomainShellServices.UseSharedResource(s => s.SharedDir = shared);
             ChipDomainShellServices.UseResource(r => r.InternalResDir = data);
             ChipDomainShellServices.UseUIEngine(c => c.RegistUIEngineConstructorRule<TestRule>());
-            ChipDomainShellServices.UseChipPropertyInterops(context => context.AddRegisterConverters(c =>
+            ChipDomainShellServices.UseChipPropertyInterops(context =>
             {
-                c.ChipId = 107;
-                c.ChipVersion = "V1.0";
-                c.AddInteropFunc("params/ScanType",
-                    (acc, val) => acc.SetRegisterValue("RGB", 2, 0, 5, val - 1),
-                    acc => Convert.ToByte(acc.GetRegisterValue("R", 2, 0, 5) + 1));
-            }));
+                context.AddRegisterConverters(c =>
+                {
+                    c.ChipId = 107;
+                    c.ChipVersion = "V1.0";
+                    c.AddInteropFunc("params/ScanType",
+                        (acc, val) => acc.SetRegisterValue("RGB", 2, 0, 5, val - 1),
+                        acc => Convert.ToByte(acc.GetRegisterValue("R", 2, 0, 5) + 1));
+                });
+                // Chip 108 has a setter-only interop: its getter is null.
+                context.AddRegisterConverters(c =>
+                {
+                    c.ChipId = 108;
+                    c.ChipVersion = "V1.0";
+                    c.AddInteropFunc<int>("params/Level", (acc, val) => { }, null);
+                });
+            });
             ChipDomainShellServices.Start();
             if (!ChipDomainShellServices.SwitchCurrentChip(107))
                 throw new InvalidOperationException("chip 107 did not load");

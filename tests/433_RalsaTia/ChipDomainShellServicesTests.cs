@@ -174,5 +174,30 @@ namespace Tests.RalsaTia
             Assert.Equal(0x1234, Register("R", 0));
             Assert.Equal("1234", Grid.Rows[0][1]);
         }
+
+        [Fact]
+        public void WritingAllRegistersRefreshesLinkedProperties()
+        {
+            var regs = Data.GetCurrentChipRegisters();
+            // Gain is linked to bits 0..7 of register 1.
+            regs[1].r = 0x0064;
+            Assert.True(Data.SetCurrentChipRegisters(regs));
+            Assert.Equal(100, Data.GetCurrentChipPropertyValue<int>("params/Gain"));
+        }
+
+        [Fact]
+        public void ChipWithAnInteropWithoutGetterCanBeReadAndSwitchedTo()
+        {
+            Assert.Null(Data.GetAnotherChipPropertyAnonymous(108, "V1.0", "params/Level"));
+            try
+            {
+                Assert.True(ChipDomainShellServices.SwitchCurrentChip(108));
+                Assert.Contains("ZipChip", ChipDomainShellServices.CurrentChipInfo);
+            }
+            finally
+            {
+                ChipDomainShellServices.SwitchCurrentChip(107);
+            }
+        }
     }
 }
