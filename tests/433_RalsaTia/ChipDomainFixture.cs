@@ -235,11 +235,11 @@ expression {
         /// <summary>
         /// A zipped chip package (.bin) of one chip, with the RAM item "only" = AA BB.
         /// </summary>
-        public static void WritePackageBin(string fileName, string chipName, int chipId)
+        public static void WritePackageBin(string fileName, string chipName, int chipId, string version = "V1.0")
         {
             using (var zip = new ZipArchive(File.Create(fileName), ZipArchiveMode.Create))
             {
-                AddEntry(zip, "chip" + chipId + ".ct", ChipFile.Replace("{0}", chipName).Replace("{1}", chipId.ToString()));
+                AddEntry(zip, "chip" + chipId + ".ct", ChipFile.Replace("{0}", chipName).Replace("{1}", chipId.ToString()).Replace("V1.0", version));
                 AddEntry(zip, "chip" + chipId + ".ram", "[novaramtable]\nonly: AA BB\n");
                 AddEntry(zip, "registers", RegistersFile);
                 AddEntry(zip, "uidesigner", UIFile);

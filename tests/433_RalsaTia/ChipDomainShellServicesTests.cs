@@ -51,6 +51,18 @@ namespace Tests.RalsaTia
         }
 
         [Fact]
+        public void ListsChipNamesWhenOneChipHasTwoVersions()
+        {
+            foreach (var version in new[] { "V1.0", "V2.0" })
+            {
+                string bin = Path.Combine(Path.GetTempPath(), "rt_" + System.Guid.NewGuid().ToString("N") + ".bin");
+                ChipDomainFixture.WritePackageBin(bin, "TwoVersions", 111, version);
+                Assert.True(ChipDomainShellServices.VersionsManager.ImportChipBin(bin, out _));
+            }
+            Assert.Equal("TwoVersions", Data.GetAllChipNameMap()[111]);
+        }
+
+        [Fact]
         public void ReadsRamTablesOfFolderAndZipPackages()
         {
             var ram = Data.GetRamTable(107, "V1.0");
@@ -139,6 +151,26 @@ namespace Tests.RalsaTia
             Assert.Equal(250, Data.GetCurrentChipPropertyValue<int>("params/Level"));
             Grid.Edit(1, 1, "00FF");
             Assert.Equal(1000, Data.GetCurrentChipPropertyValue<int>("params/Level"));
+        }
+
+        [Fact]
+        public void RegisterGridIgnoresEditsThatAreNotA16BitHexValue()
+        {
+            Grid.Edit(1, 0, "xyz");
+            Grid.Edit(1, 0, "10000");
+            Assert.Equal(0x0001, Register("R", 0));
+            Grid.Edit(1, 0, "1");
+            Assert.Equal("0001", Grid.Rows[0][1]);
+        }
+
+        [Fact]
+        public void ReinjectedRegisterGridShowsTheCurrentRegisterValues()
+        {
+            var regs = Data.GetCurrentChipRegisters();
+            regs[1].g = 0x0064;
+            Assert.True(Data.SetCurrentChipRegisters(regs));
+            ChipDomainShellServices.UIInterops.InjectContainer("container_registers", ref fx.RegistersPanel);
+            Assert.Equal("0064", Grid.Rows[1][2]);
         }
 
         [Fact]
