@@ -113,34 +113,42 @@ namespace SyveTra.GigabitSystem.UI
             List<MatchResult> matchResults = new List<MatchResult>();
             if (File.Exists(nodePath))
             {
-                // Reading or parsing errors in this branch are not caught here and reach the
-                // caller.
-                var json = (JToken)Newtonsoft.Json.JsonConvert.DeserializeObject(File.ReadAllText(nodePath, Encoding.UTF8));
-                dynamic config = json?.ToObject<object>();
-                if (config == null)
+                // A file that cannot be read or parsed, or whose entries lack a key or hold a
+                // code that is not hex, is logged and reported as false.
+                try
                 {
-                    SystemLogCtrl.Error("ini文件异常");
-                    return false;
-                }
-                // ScannerConfig is an array of entries, and each one pairs a PackagePath with a
-                // ChipSupports list.
-                JObject[] scannerConfig = (config?.ScannerConfig as JToken)?.ToObject<JObject[]>();
-                if (scannerConfig != null)
-                {
-                    foreach (var item in scannerConfig.Select(x => x.Properties().ToDictionary(k => k.Name)))
+                    var json = (JToken)Newtonsoft.Json.JsonConvert.DeserializeObject(File.ReadAllText(nodePath, Encoding.UTF8));
+                    dynamic config = json?.ToObject<object>();
+                    if (config == null)
                     {
-                        var support = item["ChipSupports"].Value.Cast<JToken>().Select(x => x.ToObject<JObject>());
-                        // Entries with an empty ChipSupports list add nothing, so they can never
-                        // match.
-                        if (support.Count() > 0)
+                        SystemLogCtrl.Error("ini文件异常");
+                        return false;
+                    }
+                    // ScannerConfig is an array of entries, and each one pairs a PackagePath with a
+                    // ChipSupports list.
+                    JObject[] scannerConfig = (config?.ScannerConfig as JToken)?.ToObject<JObject[]>();
+                    if (scannerConfig != null)
+                    {
+                        foreach (var item in scannerConfig.Select(x => x.Properties().ToDictionary(k => k.Name)))
                         {
-                            matchResults.AddRange(support.Select(x => new MatchResult()
+                            var support = item["ChipSupports"].Value.Cast<JToken>().Select(x => x.ToObject<JObject>());
+                            // Entries with an empty ChipSupports list add nothing, so they can never
+                            // match.
+                            if (support.Count() > 0)
                             {
-                                PackagePath = (string)item["PackagePath"].Value,
-                                ChipTuples = item["ChipSupports"].Value.ToObject<JObject[]>().Select(k => new Tuple<int, int>(Convert.ToInt32((string)k.Property("ChipCode").Value, 16), Convert.ToInt32((string)k.Property("ChipType").Value, 16)))
-                            }));
+                                matchResults.AddRange(support.Select(x => new MatchResult()
+                                {
+                                    PackagePath = (string)item["PackagePath"].Value,
+                                    ChipTuples = item["ChipSupports"].Value.ToObject<JObject[]>().Select(k => new Tuple<int, int>(Convert.ToInt32((string)k.Property("ChipCode").Value, 16), Convert.ToInt32((string)k.Property("ChipType").Value, 16))).ToList()
+                                }));
+                            }
                         }
                     }
+                }
+                catch (Exception ex)
+                {
+                    SystemLogCtrl.Error(ex.ToString());
+                    return false;
                 }
 
                 string path = string.Empty;

@@ -98,10 +98,18 @@ namespace LCT.DataManager.UpdateFramwareAssist
             if (File.Exists(tempPath))
             {
                 // 存在分组配置文件
-                JObject[] deserializeObject = (((JToken)JsonConvert.DeserializeObject(File.ReadAllText(tempPath, Encoding.UTF8))).ToObject<dynamic>()?.ScannerConfig as JToken)?.ToObject<JObject[]>(); //拿到Group下的配置包列表-基本信息包
+                try
+                {
+                    JObject[] deserializeObject = (((JToken)JsonConvert.DeserializeObject(File.ReadAllText(tempPath, Encoding.UTF8))).ToObject<dynamic>()?.ScannerConfig as JToken)?.ToObject<JObject[]>(); //拿到Group下的配置包列表-基本信息包
 
-                // 解析分组中的升级芯片类型列表
-                ParseProgramFile(results, deserializeObject);
+                    // 解析分组中的升级芯片类型列表
+                    ParseProgramFile(results, deserializeObject);
+                }
+                catch (Exception ex)
+                {
+                    SystemLogCtrl.Error(ex.ToString());
+                    return false;
+                }
 
                 // 芯片切换路径
                 string path = string.Empty;
@@ -254,12 +262,13 @@ namespace LCT.DataManager.UpdateFramwareAssist
                         results.AddRange(from JObject x in chipsSupports
                                          select new MatchResult
                                          {
-                                             // ChipCode and ChipType are hex strings. Example:
+                                             // ChipCode and ChipType are hex strings, parsed here so
+                                             // that a bad entry fails inside the caller's try. Example:
                                              // "1A" becomes 26, and "0" becomes type 0, which is
                                              // the only type the search accepts.
                                              PackagePath = (string)item["PackagePath"].Value,
-                                             ChipTuples = from JObject k in item["ChipSupports"].Value.ToObject<JObject[]>() select new
-                                                 Tuple<int, int>(Convert.ToInt32((string)k.Property("ChipCode").Value, 16),Convert.ToInt32((string)k.Property("ChipType").Value,16))});
+                                             ChipTuples = (from JObject k in item["ChipSupports"].Value.ToObject<JObject[]>() select new
+                                                 Tuple<int, int>(Convert.ToInt32((string)k.Property("ChipCode").Value, 16),Convert.ToInt32((string)k.Property("ChipType").Value,16))).ToList()});
                     }
                 }
             }
