@@ -105,6 +105,17 @@ namespace Tests.LoadPrograms
             }
         }
 
+        // A group config cut short, or with a chip code that is not hex, matches no package
+        // (false) instead of throwing out of Browse.
+        [Theory]
+        [InlineData("{\"ScannerConfig\": [")]
+        [InlineData("{\"ScannerConfig\": [{\"PackagePath\": \"p\", \"ChipSupports\": [{\"ChipCode\": \"ZZ\", \"ChipType\": \"0\"}]}]}")]
+        public void MatchingRefusesAGroupConfigItCannotRead(string config)
+        {
+            File.WriteAllText(Path.Combine(_dir, "GroupPackConfig.ini"), config);
+            Assert.False(MatchingChipModel.MatchingChipProgramPath(_dir, out _));
+        }
+
         // The port dialog skips a ticked port that has left the table; the others, all of module
         // 5, count as one type.
         [Fact]

@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
 using LCT.DataManager.UpdateFramwareAssist;
 using SyveTra.GigabitSystem.HardwareUpdate;
 using Xunit;
@@ -29,6 +32,29 @@ namespace Tests.UpdateFramwareAssist
 
             // A package without files offers nothing to send.
             Assert.False(CommonMethod.GetFileInfoListFromDataPack(new DataPackage(), out files));
+        }
+
+        // A group config cut short, or with a chip code that is not hex, is a parse error
+        // (false), which the update reports as such.
+        [Theory]
+        [InlineData("{\"ScannerConfig\": [")]
+        [InlineData("{\"ScannerConfig\": [{\"PackagePath\": \"p\", \"ChipSupports\": [{\"ChipCode\": \"ZZ\", \"ChipType\": \"0\"}]}]}")]
+        public void GroupConfigItCannotReadIsAParseError(string config)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "groupcfg_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "GroupPackConfig.ini"), config);
+            try
+            {
+                using (var folder = new FolderBrowserDialog { SelectedPath = dir })
+                {
+                    Assert.False(MatchingChipModel.MatchingChipProgramPath(folder, out _));
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
         }
     }
 }
