@@ -5,12 +5,15 @@ using System.IO;
 using System.Net;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.UI.Mode;
 using SyveTra.Message.Client;
+using Nova.Equipment.Protocol.TGProtocol;
+using Nova.Message.Common;
 using Tests.HWConfigAccessor;
 using Tests.NovaGigabitController;
 using Xunit;
@@ -66,6 +69,42 @@ namespace Tests.LoadPrograms
                 DemoScreenConfig.WaitFor(() => info.Rows.Count == 2);
                 Assert.NotEqual("", info.Rows[0].Cells[0].FormattedValue);
             }
+        }
+
+        // Closing the loader while a work FPGA reboot is under way: the reboot's begin reply that
+        // reaches it on the reply thread afterwards is dropped, as its completion is.
+        [Fact]
+        public void RebootBeginReplyAfterTheWindowClosedIsDropped()
+        {
+            File.WriteAllText(Path.Combine(_dir, "LCTDictionary.xml"),
+                "<LCTDictionary><Item00000000><Name>P10 outdoor</Name><SenderMCU></SenderMCU>" +
+                "<ScanBoardFPGA>scan.rbf</ScanBoardFPGA><ScanBoardModel>1A</ScanBoardModel></Item00000000></LCTDictionary>");
+            UC_LoadPrograms loader;
+            using (var form = new LoadProgramsForm(new CardMemory("COM3", 1), "", "", "COM3"))
+            {
+                loader = (UC_LoadPrograms)form.Controls[0];
+                Field<TextBox>(loader, "textBox_ProgramPath").Text = _dir;
+                form.Show();
+                form.Close();
+            }
+            var begin = (BeginPackageRequestEventHandler)typeof(UC_LoadPrograms)
+                .GetMethod("RebootWorkFpgaProgramBeginRequest", BindingFlags.Instance | BindingFlags.NonPublic)
+                .CreateDelegate(typeof(BeginPackageRequestEventHandler), loader);
+            PackageRequestWriteData pack = TGProtocolParser.SetRebootWorkFPGAProgram("COM3", 0, SystemAddress.PORT_BROADCAST_ADDRESS,
+                SystemAddress.SCANBOARD_BROADCAST_ADDRESS, 1000, "MarsLoadProgram#SetRebootWorkFPGAProgram", false, 0, begin, null);
+            Exception error = null;
+            var reply = new Thread(() =>
+            {
+                try { begin(this, new BeginPackageRequestEventArgs(pack)); }
+                catch (Exception ex) { error = ex; }
+            });
+            reply.Start();
+            // The window's thread goes on handling messages while the reply thread runs.
+            while (!reply.Join(10))
+            {
+                Application.DoEvents();
+            }
+            Assert.Null(error);
         }
 
         // The package match reads the chip the card carries from ChipID.cfg.
