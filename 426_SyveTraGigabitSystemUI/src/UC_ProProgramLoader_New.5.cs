@@ -204,11 +204,9 @@ namespace SyveTra.GigabitSystem.UI
                                         break;
                                     }
                                 }
-                                streamWriter.Close();
                             }
                         }
                     }
-                    zipInputStream.Close();
                 }
             }
             catch (Exception ex)

@@ -209,45 +209,43 @@ namespace SyveTra.GigabitSystem.UI.BLL
             {
                 using (var zipInputStream = new ICSharpCode.SharpZipLib.Zip.ZipInputStream(File.OpenRead(fileToUnZip)))
                 {
-                ICSharpCode.SharpZipLib.Zip.ZipEntry theEntry;
-                var destinationRoot = unZipDestination;
-
-                while ((theEntry = zipInputStream.GetNextEntry()) != null)
-                {
-                    // Uses the root followed by a single "/" on each pass.
+                    ICSharpCode.SharpZipLib.Zip.ZipEntry theEntry;
+                    var destinationRoot = unZipDestination;
+                    // The root is followed by a single "/", added once before the loop.
                     unZipDestination = destinationRoot + "/";
-                    var fileName = Path.GetFileName(theEntry.Name);
-                    var directoryName = Path.GetDirectoryName(unZipDestination + theEntry.Name) + "/";
-                    if (!IsInsideFolder(destinationRoot, directoryName))
+
+                    while ((theEntry = zipInputStream.GetNextEntry()) != null)
                     {
-                        throw new InvalidDataException("Entry is outside the extraction folder: " + theEntry.Name);
-                    }
-                    Directory.CreateDirectory(directoryName);
-                    // A directory-only entry has an empty file name, so only its folder is
-                    // created.
-                    if (fileName != String.Empty)
-                    {
-                        using (var streamWriter = File.Create(directoryName + fileName))
+                        var fileName = Path.GetFileName(theEntry.Name);
+                        var directoryName = Path.GetDirectoryName(unZipDestination + theEntry.Name) + "/";
+                        if (!IsInsideFolder(destinationRoot, directoryName))
                         {
-                        var size = 2048;
-                        var data = new byte[2048];
-                        while (true)
+                            throw new InvalidDataException("Entry is outside the extraction folder: " + theEntry.Name);
+                        }
+                        Directory.CreateDirectory(directoryName);
+                        // A directory-only entry has an empty file name, so only its folder is
+                        // created.
+                        if (fileName != String.Empty)
                         {
-                            size = zipInputStream.Read(data, 0, data.Length);
-                            if (size > 0)
+                            using (var streamWriter = File.Create(directoryName + fileName))
                             {
-                                streamWriter.Write(data, 0, size);
-                            }
-                            else
-                            {
-                                break;
+                                var size = 2048;
+                                var data = new byte[2048];
+                                while (true)
+                                {
+                                    size = zipInputStream.Read(data, 0, data.Length);
+                                    if (size > 0)
+                                    {
+                                        streamWriter.Write(data, 0, size);
+                                    }
+                                    else
+                                    {
+                                        break;
+                                    }
+                                }
                             }
                         }
-                        streamWriter.Close();
-                        }
                     }
-                }
-                zipInputStream.Close();
                 }
                 return true;
             }
