@@ -167,6 +167,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.SI.MarsServiceCommunication
                            }
                            catch
                            {   
+                               data = null;
                            }
                        }
 
@@ -184,6 +185,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.SI.MarsServiceCommunication
             {
                 // Memory transfers are rejected before any request is sent, so nothing waits on
                 // the event.
+                locker.Close();
                 throw new NotSupportedException();
             }
 
@@ -191,6 +193,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.SI.MarsServiceCommunication
             // failed send signals at once; otherwise the wait lasts until the service completes
             // the request.
             locker.WaitOne();
+            locker.Close();
             return data;
         }
 
@@ -240,6 +243,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.SI.MarsServiceCommunication
             {
                 // Memory transfers are rejected before any request is sent, so nothing waits on
                 // the event.
+                locker.Close();
                 throw new NotSupportedException();
             }
 
@@ -254,6 +258,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.SI.MarsServiceCommunication
             // Blocks the calling thread until the write callback or a failed send sets the event.
             // The result reflects the completion status, not just acceptance of the request.
             locker.WaitOne();
+            locker.Close();
 
             return bRes;
         }
