@@ -273,8 +273,16 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.SI.MarsServiceCommunication
                                                                                          // writing.
                                                                                          using (var sr = new FileStream(name, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                                                                                          {
-                                                                                             data = new byte[sr.Length];
-                                                                                             sr.Read(data, 0, (int)sr.Length);
+                                                                                             var buffer = new byte[sr.Length];
+                                                                                             int total = 0, n;
+                                                                                             while (total < buffer.Length && (n = sr.Read(buffer, total, buffer.Length - total)) > 0)
+                                                                                             {
+                                                                                                 total += n;
+                                                                                             }
+                                                                                             if (total == buffer.Length)
+                                                                                             {
+                                                                                                 data = buffer;
+                                                                                             }
                                                                                          }
                                                                                      }
                                                                                      catch { }
@@ -292,13 +300,17 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.SI.MarsServiceCommunication
             }
             else if (dataType == DataType.MemoryBinaryFile)
             {
+                locker.Close();
                 throw new NotImplementedException();
             }
 
             // timeout must be at least 0. Multiplied by 60, a negative timeout makes WaitOne throw
             // ArgumentOutOfRangeException. If the wait times out, null is returned and a later
-            // callback no longer affects the result.
-            locker.WaitOne(timeout * _timeoutMultiple, false);
+            // callback no longer affects the result; the event is closed only once it was set.
+            if (locker.WaitOne(timeout * _timeoutMultiple, false))
+            {
+                locker.Close();
+            }
 
             return data;
         }
@@ -374,6 +386,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.SI.MarsServiceCommunication
             }
             else if (dataType == DataType.MemoryBinaryFile)
             {
+                locker.Close();
                 throw new NotImplementedException();
             }
 
@@ -387,7 +400,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.SI.MarsServiceCommunication
             }
             // The same limit applies as in Receive: timeout × 60 ms. On timeout, false is returned
             // even if the write completes later.
-            locker.WaitOne(timeout * _timeoutMultiple, false);
+            if (locker.WaitOne(timeout * _timeoutMultiple, false))
+            {
+                locker.Close();
+            }
             return bRes;
         }
 
