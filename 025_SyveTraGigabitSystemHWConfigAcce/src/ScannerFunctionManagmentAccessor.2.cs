@@ -55,9 +55,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             // Uses the proxy passed in rather than the one held by the base class.
             if (!this.GetScannerFunctionInfoNew(portName, scanBoardPortion.SenderIndex, scanBoardPortion.PortIndex, scanBoardPortion.ScanBdIndex,_severyProxy))
             {
-                // A failed send is always reported as ServerLinkError, even when
-                // GetScannerFunctionInfoNew has already notified with the same result, so the
-                // callback can run twice.
+                // A failed send is always reported as ServerLinkError; GetScannerFunctionInfoNew
+                // does not notify, so the callback runs once.
                 this._functionInfo.GetScannerFunctionInfoRes = GetScannerFunctionInfoRes.ServerLinkError;
                 this.NotifyCompleteGetScannerFunctionInfo(false, _functionInfo);
                 return false;
@@ -145,9 +144,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 Action action = delegate ()
                 {
                     ScanBoardPosition scanBoardPortion = new ScanBoardPosition();
-                    // With no linked port, the position stays 0/0/0 and the first card of sender
-                    // 0, port 0 is read.
-                    FindFirstLinkedPort(senderPortStatusList, out scanBoardPortion);
+                    // With no linked port, the failure is reported and no card is read.
+                    if (!FindFirstLinkedPort(senderPortStatusList, out scanBoardPortion))
+                    {
+                        this._functionInfo.GetScannerFunctionInfoRes = GetScannerFunctionInfoRes.GetSenderLinkStatusFail;
+                        this.NotifyCompleteGetScannerFunctionInfo(false, _functionInfo);
+                        return;
+                    }
                     if (!GetScannerFunctionInfo(portName, scanBoardPortion.SenderIndex, scanBoardPortion.PortIndex, scanBoardPortion.ScanBdIndex))
                     {
                         this._functionInfo.GetScannerFunctionInfoRes = GetScannerFunctionInfoRes.ServerLinkError;
@@ -168,8 +171,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         }
 
         /// <summary>
-        /// Collects all screens across every port in the display and delegates. The port name used
-        /// is the last non-empty one found.
+        /// Takes the screens of the first port in the display that has any and delegates with
+        /// that port name.
         /// </summary>
         public bool GetSannerFunctionList(PhysicalDisplayInfo physicalDisplayInfo, CompleteGetScannerFunctionListInfoEventHandler callBack)
         {
@@ -183,8 +186,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
             else
             {
-                // Reports with whatever result the shared args already hold, because no result
-                // code is set on this path.
+                this._functionInfo.GetScannerFunctionInfoRes = GetScannerFunctionInfoRes.GetSenderLinkStatusFail;
                 this.NotifyCompleteGetScannerFunctionInfo(false, _functionInfo);
                 SystemLogCtrl.Info("ScannerFunctionManagmentAccessor: GetSannerFunctionList: 获取屏体信息失败！");
                 return false;
@@ -205,7 +207,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 Action action = delegate()
                 {
                     ScanBoardPosition scanBoardPortion = new ScanBoardPosition();
-                    FindFirstLinkedPort(senderPortStatusList, out scanBoardPortion);
+                    if (!FindFirstLinkedPort(senderPortStatusList, out scanBoardPortion))
+                    {
+                        this._functionInfo.GetScannerFunctionInfoRes = GetScannerFunctionInfoRes.GetSenderLinkStatusFail;
+                        this.NotifyCompleteGetScannerFunctionInfo(false, _functionInfo);
+                        return;
+                    }
                     if (!GetScannerFunctionInfo(portName,scanBoardPortion.SenderIndex, scanBoardPortion.PortIndex, scanBoardPortion.ScanBdIndex))
                     {
                         this._functionInfo.GetScannerFunctionInfoRes = GetScannerFunctionInfoRes.ServerLinkError;
@@ -238,7 +245,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 Action action = delegate()
                 {
                     ScanBoardPosition scanBoardPortion = new ScanBoardPosition();
-                    FindFirstLinkedPort(senderPortStatusList, out scanBoardPortion);
+                    if (!FindFirstLinkedPort(senderPortStatusList, out scanBoardPortion))
+                    {
+                        this._functionInfo.GetScannerFunctionInfoRes = GetScannerFunctionInfoRes.GetSenderLinkStatusFail;
+                        this.NotifyCompleteGetScannerFunctionInfo(false, _functionInfo);
+                        return;
+                    }
 
                     // Copied into a new instance so that the object held in the event args is not
                     // the one filled by FindFirstLinkedPort.
@@ -252,6 +264,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         _functionInfo = new GetScannerFunctionListInfoEventArgs();
                     }
                     _functionInfo.ScanBoardPosition = scanBoard;
+                    _functionInfo.GetScannerFunctionInfoRes = GetScannerFunctionInfoRes.Succeed;
 
                     this.NotifyCompleteGetScannerFunctionInfo(true, _functionInfo);
                 };
@@ -273,7 +286,6 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             if (!Global.VerifyLCTServer(_serverProxy))
             {
                 this._functionInfo.GetScannerFunctionInfoRes = GetScannerFunctionInfoRes.ServerLinkError;
-                this.NotifyCompleteGetScannerFunctionInfo(false, _functionInfo);
                 SystemLogCtrl.Error("ScannerFunctionManagmentAccessor: GetScannerFunctionInfo: 服务异常！");
                 return false;
             }
@@ -303,7 +315,6 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             if (!Global.VerifyLCTServer(this._serverProxy))
             {
                 this._functionInfo.GetScannerFunctionInfoRes = GetScannerFunctionInfoRes.ServerLinkError;
-                this.NotifyCompleteGetScannerFunctionInfo(false, _functionInfo);
                 SystemLogCtrl.Error("ScannerFunctionManagmentAccessor: GetScannerFunctionInfo: 服务异常！");
                 return false;
             }
@@ -398,14 +409,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             foreach (string portName in physicalDisplayInfo.LedInfoDic.Keys)
             {
                 List<ILEDDisplayInfo> usbPortScreenInfoList = physicalDisplayInfo.LedInfoDic[portName];
-                if (usbPortScreenInfoList.Count <= 0)
+                if (usbPortScreenInfoList.Count <= 0 || screenInfoList.Count > 0)
                 {
                     continue;
                 }
                 for (int i = 0; i < usbPortScreenInfoList.Count; i++)
                 {
-                    // Set for every screen, so after the loop it holds the last port that had
-                    // screens.
+                    // Only the first port that has screens is taken.
                     commPort = portName;
                     ledDisplayInfo = usbPortScreenInfoList[i];
                     screenInfoList.Add(ledDisplayInfo);
