@@ -66,8 +66,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
             if (!GetScannerFunctionInfoNew(portName,scanBoardPortion.SenderIndex, scanBoardPortion.PortIndex, scanBoardPortion.ScanBdIndex,_severyProxy))
             {
-                // When the server check inside the call fails, the callback has already fired once
-                // with ServerLinkError, so in that case it fires a second time here.
+                // The call reports nothing through the callback on failure, so the callback fires
+                // once here.
                 _functionInfo.GetScannerFunctionInfoRes = GetScannerFunctionInfoRes.ServerLinkError;
                 NotifyCompleteGetScannerFunctionInfo(false, _functionInfo);
                 return false;
@@ -183,9 +183,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     new Action(() =>
                     {
                         ScanBoardPosition firstLinkPortInfo = new ScanBoardPosition();
-                        // The search covers every port of this sender, and with no linked port the
-                        // query goes to a default-constructed position.
-                        FindFirstLinkedPort(senderPortStatusList, out firstLinkPortInfo);
+                        // The search covers every port of this sender; with no linked port the
+                        // failure is reported and no card is read.
+                        if (!FindFirstLinkedPort(senderPortStatusList, out firstLinkPortInfo))
+                        {
+                            _functionInfo.GetScannerFunctionInfoRes = GetScannerFunctionInfoRes.GetSenderLinkStatusFail;
+                            NotifyCompleteGetScannerFunctionInfo(false, _functionInfo);
+                            return;
+                        }
 
                         if (!this.GetScannerFunctionInfo(portName, firstLinkPortInfo.SenderIndex, firstLinkPortInfo.PortIndex, firstLinkPortInfo.ScanBdIndex))
                         {
@@ -218,16 +223,17 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             string commPort;
 
             List<ILEDDisplayInfo> screenInfoList = new List<ILEDDisplayInfo>();
-            // The ports and screens of every entry in LedInfoDic are merged, but the query uses
-            // one port name. For example, COM1:[a] and COM3:[b] give list [a, b] with port COM3.
+            // Only the screens of the first entry in LedInfoDic that has screens are used, with
+            // that entry's port name. For example, COM1:[a] and COM3:[b] give list [a] with port COM1.
             if (GetAllScreenInfo(physicalDisplayInfo, out screenInfoList, out commPort))
             {
                 return GetSannerFunctionList(commPort, screenInfoList, callBack);
             }
             else
             {
-                // The result field is not set here, so the callback carries whatever result an
-                // earlier call left in the shared arguments object.
+                // The result field is set here so the callback does not carry a result an earlier
+                // call left in the shared arguments object.
+                _functionInfo.GetScannerFunctionInfoRes = GetScannerFunctionInfoRes.GetSenderLinkStatusFail;
                 NotifyCompleteGetScannerFunctionInfo(false, _functionInfo);
                 SystemLogCtrl.Info("ScannerFunctionManagmentAccessor: GetSannerFunctionList: 获取屏体信息失败！");
             }
@@ -255,8 +261,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         {
                             ScanBoardPosition firstLinkPortInfo = new ScanBoardPosition();
                             // The search is not limited to any screen's ports: the first linked
-                            // port on the port-name line wins.
-                            FindFirstLinkedPort(senderPortStatusList, out firstLinkPortInfo); 
+                            // port on the port-name line wins. With none, no card is read.
+                            if (!FindFirstLinkedPort(senderPortStatusList, out firstLinkPortInfo))
+                            {
+                                _functionInfo.GetScannerFunctionInfoRes = GetScannerFunctionInfoRes.GetSenderLinkStatusFail;
+                                NotifyCompleteGetScannerFunctionInfo(false, _functionInfo);
+                                return;
+                            }
 
                             if (!this.GetScannerFunctionInfo(portName, firstLinkPortInfo.SenderIndex, firstLinkPortInfo.PortIndex, firstLinkPortInfo.ScanBdIndex))
                             {
@@ -297,7 +308,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     new Action(() =>
                     {
                         ScanBoardPosition firstLinkPortInfo = new ScanBoardPosition();
-                        FindFirstLinkedPort(senderPortStatusList, out firstLinkPortInfo);
+                        if (!FindFirstLinkedPort(senderPortStatusList, out firstLinkPortInfo))
+                        {
+                            _functionInfo.GetScannerFunctionInfoRes = GetScannerFunctionInfoRes.GetSenderLinkStatusFail;
+                            NotifyCompleteGetScannerFunctionInfo(false, _functionInfo);
+                            return;
+                        }
 
                         ScanBoardPosition scanPos = new ScanBoardPosition();
 
@@ -309,8 +325,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                             _functionInfo = new GetScannerFunctionListInfoEventArgs();
                         }
                         _functionInfo.ScanBoardPosition = scanPos;
-                        // This reports success even when no port is linked, in which case the
-                        // position is a default-constructed one.
+                        _functionInfo.GetScannerFunctionInfoRes = GetScannerFunctionInfoRes.Succeed;
                         NotifyCompleteGetScannerFunctionInfo(true, _functionInfo);
                     }).Invoke();
                 }))
@@ -334,7 +349,6 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             if (!Nova.Lct.Framework.Global.Global.VerifyLCTServer(_serverProxy))
             {
                 _functionInfo.GetScannerFunctionInfoRes = GetScannerFunctionInfoRes.ServerLinkError;
-                NotifyCompleteGetScannerFunctionInfo(false, _functionInfo);
                 SystemLogCtrl.Error("ScannerFunctionManagmentAccessor: GetScannerFunctionInfo: 服务异常！");
                 return false;
             }
@@ -375,7 +389,6 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             if (!Nova.Lct.Framework.Global.Global.VerifyLCTServer(_serverProxy))
             {
                 _functionInfo.GetScannerFunctionInfoRes = GetScannerFunctionInfoRes.ServerLinkError;
-                NotifyCompleteGetScannerFunctionInfo(false, _functionInfo);
                 SystemLogCtrl.Error("ScannerFunctionManagmentAccessor: GetScannerFunctionInfo: 服务异常！");
                 return false;
             }
@@ -510,7 +523,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 List<ILEDDisplayInfo> scrrenInfoListTemp = physicalDisplayInfo.LedInfoDic[keyPhysicalDisplayCom];
 
                 //依次级联找出
-                if (scrrenInfoListTemp.Count > 0)
+                if (scrrenInfoListTemp.Count > 0 && screenInfoList.Count == 0)
                 {
                     for (int i = 0; i < scrrenInfoListTemp.Count; i++)
                     {
