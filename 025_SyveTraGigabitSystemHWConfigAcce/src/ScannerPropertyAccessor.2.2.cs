@@ -1163,7 +1163,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     var ipTp = new ScanBoardPosition();
                     ipTp.SenderIndex = 0xff;
                     ipTp.PortIndex = 0xff;
-                    ipTp.SenderIndex = 0xffff;
+                    ipTp.ScanBdIndex = 0xffff;
                     //监控端不下发，模拟监控端下发
                     tyPosition.Add(ipTp);
                     SendRecaculateParams(false, tyPosition);
