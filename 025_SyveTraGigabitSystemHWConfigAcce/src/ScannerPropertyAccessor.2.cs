@@ -92,6 +92,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 #region 屏体最低亮度值(白平衡)
                 // Byte order is WhiteBrightEx first, then WhiteBright. Each value is truncated to
                 // eight bits.
+                scanPos.Tag = "SetWhiteBrightValue";
                 byte[] buff = new byte[2];
                 buff[0] = (byte)_scanBdProperty.WhiteBrightEx;
                 buff[1] = (byte)_scanBdProperty.WhiteBright;

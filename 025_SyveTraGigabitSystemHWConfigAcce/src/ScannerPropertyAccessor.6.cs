@@ -86,6 +86,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
             // WhiteBrightEx is sent first and WhiteBright second. Both are truncated to their low
             // 8 bits.
+            sendPos.Tag = "SetWhiteBrightValue";
             byte[] arrWhiteBrightVal = new byte[] { (byte)_scanBdProperty.WhiteBrightEx, (byte)_scanBdProperty.WhiteBright };
             packReq = TGProtocolParser.SetWhiteBrightValue(sendPos, bBroadcast, arrWhiteBrightVal, new BeginPackageRequestEventHandler(BeginRequestDealing), new CompletePackageRequestEventHandler(OnWriteCompleteRequest));
             SendRequestWritePack(packReq);
