@@ -750,10 +750,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     // 扫描板点表
                     if (File.Exists(ConstValue.TEMP_SCANNER_RUNLINE_FILE))
                     {
-                        // This key leaves out the port name, while the RefreshData path below
-                        // includes it. The two paths therefore keep separate MD5 entries for the
+                        // This key puts the port name last, while the RefreshData path below puts
+                        // it first. The two paths therefore keep separate MD5 entries for the
                         // same card.
-                        String scannerId = string.Format("{0}-{1}-{2}", senderAddr, portAddr, scanBdAddr);
+                        String scannerId = string.Format("{0}-{1}-{2}@{3}", senderAddr, portAddr, scanBdAddr, _selectedPortName);
                         string md5 = Global.GetMD5Hash(_scanBdProperty.PointTableData);
                         string md5Def = null;
                         if (Global.PointTableMD5List.ContainsKey(scannerId))

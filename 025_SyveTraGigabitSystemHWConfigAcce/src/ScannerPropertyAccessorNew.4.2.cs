@@ -236,9 +236,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 #region 设置数据走线表
                 if (sendData.ScanBDPointTable != null && sendData.ScanBDPointTable.Length > 0)
                 {
-                    // This key leaves out the port name, unlike the OEData key further down. Cards
-                    // with the same indexes on different ports share one entry here.
-                    string key = string.Format("{0}-{1}-{2}", scanBd.SenderIndex, scanBd.PortIndex, scanBd.ScanBdIndex);
+                    // This key puts the port name last, unlike the OEData key further down, so the
+                    // two keep separate entries while cards on different ports do not share one.
+                    string key = string.Format("{0}-{1}-{2}@{3}", scanBd.SenderIndex, scanBd.PortIndex, scanBd.ScanBdIndex, _selectPortName);
                     // The hash is compared against the last one recorded for this key to decide
                     // whether the table must be sent again.
                     string md5Hash = Global.GetMD5Hash(sendData.ScanBDPointTable);
@@ -297,7 +297,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     if (sendData.ScanBDPointTable != null && sendData.ScanBDPointTable.Length > 0)
                     {
                         // This key includes the port name, so it never collides with the
-                        // three-part keys used by the ScanBoardData branch in the same dictionary.
+                        // port-last keys used by the ScanBoardData branch in the same dictionary.
                         string key = string.Format("{0}-{1}-{2}-{3}", _selectPortName, scanBd.SenderIndex, scanBd.PortIndex, scanBd.ScanBdIndex);
                         string md5Hash = Global.GetMD5Hash(sendData.ScanBDPointTable);
                         string lastMd5Hash = null;
