@@ -107,7 +107,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 {
                     SendRequestWritePack(25, DataType.All, _selectedPortName,
                         DeviceTypes.ScanBoard, senderAddr, portAddr, scanBdAddr,
-                        AddressMapping.SelfTestModeOccupancy, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetSelfTestMode", bBroadcast, new byte[] { 0x20 }, "", 0);
+                        (int)AddressMapping.SelfTestModeAddr, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetSelfTestMode", bBroadcast, new byte[] { 0x20 }, "", 0);
 
                     // 这里写死只为兼容老的TP
                     CustomTransform.Delay(100, 10);

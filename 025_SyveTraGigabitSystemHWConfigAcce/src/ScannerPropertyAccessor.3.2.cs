@@ -46,7 +46,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 if (!isSmartMode)
                 {
                     threadSend.EnqueueTask(
-                    new ModelSend(_selectedPortName, senderAddr, portAddr, scanBdAddr, (uint)AddressMapping.SelfTestModeOccupancy, new byte[] { 0x20 },
+                    new ModelSend(_selectedPortName, senderAddr, portAddr, scanBdAddr, AddressMapping.SelfTestModeAddr, new byte[] { 0x20 },
                                   "SetSelfTestMode", DeviceTypes.Sender, SendType.WriteData, null, false));
 
                     // The pause gives the card time after the mode switch before the parameter
@@ -787,6 +787,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                                               funcName,
                                               DeviceTypes.Sender, SendType.WriteFile, ConstValue.TEMP_SCANNER_RUNLINE_FILE, func));
                         }
+                        else if (isLastOne)
+                        {
+                            InvokeCallBack(WriteConfigRes.Succeed);
+                        }
+                    }
+                    else if (isLastOne)
+                    {
+                        InvokeCallBack(WriteConfigRes.Succeed);
                     }
                 }
                 else if (isLastOne)

@@ -98,7 +98,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 {
                     // In non-smart mode this self-test write is queued and followed by a wait
                     // before the gamma parameters.
-                    this.threadSend.EnqueueTask(new ModelSend(this._selectedPortName, (int)senderAddr, (int)portAddr, (int)scanBdAddr, (uint)AddressMapping.SelfTestModeOccupancy, new byte[1] { 0x20 }, "SetSelfTestMode", DeviceTypes.ScanBoard, SendType.WriteData));
+                    this.threadSend.EnqueueTask(new ModelSend(this._selectedPortName, (int)senderAddr, (int)portAddr, (int)scanBdAddr, (uint)AddressMapping.SelfTestModeAddr, new byte[1] { 0x20 }, "SetSelfTestMode", DeviceTypes.ScanBoard, SendType.WriteData));
                     CustomTransform.Delay(100, 10);
                 }
 
@@ -461,6 +461,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                             }
                             this.threadSend.EnqueueTask(new ModelSend(this._selectedPortName, senderAddr, portAddr, scanBdAddr, AddressMapping.ScanBoardRunLineTableAddrNew, null, strTag, DeviceTypes.ScanBoard, SendType.WriteFile, ConstValue.TEMP_SCANNER_RUNLINE_FILE, isComplete));
                         }
+                        else if (isLastOne)
+                        {
+                            InvokeCallBack(WriteConfigRes.Succeed);
+                        }
+                    }
+                    else if (isLastOne)
+                    {
+                        InvokeCallBack(WriteConfigRes.Succeed);
                     }
                 }
                 else if (isLastOne)
