@@ -352,7 +352,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             if (_callBack != null)
             {
                 SystemLogCtrl.Warn("ScannerPropertyAccessor:InvokeCallBack:_callBack" + res.ToString()
-                    + ":" + _callBack.Target.ToString() + ":" + _callBack.Method.Name);
+                    + ":" + Convert.ToString(_callBack.Target) + ":" + _callBack.Method.Name);
                 _callBack.Invoke(res);
             }
 
@@ -521,7 +521,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     PortName = this.SelectedPortName,
                     SenderAddr = (byte)this._scanerPosition.SenderIndex,
                     PortAddr = (byte)this._scanerPosition.PortIndex,
-                    ScanBoardAddr = (ushort)(byte)this._scanerPosition.ScanBdIndex
+                    ScanBoardAddr = (ushort)this._scanerPosition.ScanBdIndex
                 };
                 // Polling uses 400 and 20 as its two numeric arguments. The callback runs only
                 // when the promise resolves, and a rejected promise reports nothing from here.
@@ -633,10 +633,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         CustomTransform.Delay(50, 1);
                         using (FileStream fs = new FileStream(fileNameWithPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                         {
-                            byte[] byData = new byte[fs.Length];
-                            fs.Read(byData, offset, byData.Length);
+                            byte[] byData = new byte[fs.Length - offset];
+                            fs.Seek(offset, SeekOrigin.Begin);
+                            fs.Read(byData, 0, byData.Length);
                             para.ParamsData = byData;
                         }
+                        ScanBdRdNoSendParamsList.Add(para);
                         return true;
                     }
                     catch (Exception ex)
