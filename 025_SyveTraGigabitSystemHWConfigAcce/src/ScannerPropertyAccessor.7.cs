@@ -169,8 +169,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 				arrayBytes[15] = 0;
 				return arrayBytes;
 			}
-			catch
+			catch (Exception ex)
 			{
+				this._bWriteFailed = true;
+				SystemLogCtrl.Error("ScannerPropertyAccessor:GetCabinetByteInfo：" + ex.Message + ":" + ex.StackTrace);
 				return arrayBytes;
 			}
 		}
