@@ -65,6 +65,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
 
             waitrsp.WaitOne();
+            waitrsp.Dispose();
 
             return bRes;
         }
@@ -111,6 +112,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
 
             waitrsp.WaitOne();
+            waitrsp.Dispose();
 
             return bRes;
         }
@@ -157,6 +159,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
 
             waitrsp.WaitOne();
+            waitrsp.Dispose();
 
             return bRes;
         }
@@ -196,8 +199,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         using (var fileStream = new FileStream(fileNameWithPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                         {
                             // The buffer is sized from the file length at the moment it is opened.
-                            byte[] fileStremByte = new byte[fileStream.Length];
-                            fileStream.Read(fileStremByte, offset, fileStremByte.Length);
+                            byte[] fileStremByte = new byte[fileStream.Length - offset];
+                            fileStream.Seek(offset, SeekOrigin.Begin);
+                            fileStream.Read(fileStremByte, 0, fileStremByte.Length);
                             recParams.ParamsData = fileStremByte;
                         }
                     }

@@ -2158,13 +2158,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 {
                     try
                     {
-                        // Files are read whole after a 50 ms wait; a read failure is logged and
-                        // reported as a failed write.
+                        // Files are read from the offset on after a 50 ms wait; a read failure is
+                        // logged and reported as a failed write.
                         CustomTransform.Delay(50,1);
                         using (FileStream fs = new FileStream(fileNameWithPath, FileMode.Open, FileAccess.Read,FileShare.ReadWrite))
                         {
-                            byte[] bytes = new byte[fs.Length];
-                            fs.Read(bytes, offset, bytes.Length);
+                            byte[] bytes = new byte[fs.Length - offset];
+                            fs.Seek(offset, SeekOrigin.Begin);
+                            fs.Read(bytes, 0, bytes.Length);
                             tmp.ParamsData = bytes;
                         }
                     }

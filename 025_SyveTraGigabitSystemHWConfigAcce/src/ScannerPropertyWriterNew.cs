@@ -2134,10 +2134,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         using (FileStream fs = new FileStream(fileNameWithPath, FileMode.Open, FileAccess.Read,
                             FileShare.ReadWrite))
                         {
-                            // The whole file is read, so a recorded file entry holds the bytes on
-                            // disk at that moment.
-                            byte[] buffer = new byte[fs.Length];
-                            fs.Read(buffer, offset, buffer.Length);
+                            // The file is read from the offset on, so a recorded file entry holds
+                            // the bytes on disk at that moment.
+                            byte[] buffer = new byte[fs.Length - offset];
+                            fs.Seek(offset, SeekOrigin.Begin);
+                            fs.Read(buffer, 0, buffer.Length);
                             scanBdParams.ParamsData = buffer;
                         }
                     }
