@@ -76,11 +76,16 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 && pubTopText.TopoInfoValidH == (int)FlashTopologyInValidMode.InvalidHighAddress
                 && flashTopText.FlashTopologyAndMeaasges != null)
             {
-                // The loop writes one record per list entry, starting at offset 16. If the list
-                // has more entries than the capped flashNums, the write goes past the array. Bytes
+                // The loop writes one record per list entry, starting at offset 16. Entries beyond
+                // the capped flashNums are not written. Bytes
                 // 1, 14 and 15 of each record stay zero.
                 foreach (var perFlashInf in flashTopText.FlashTopologyAndMeaasges)
                 {
+                    if (i > flashNums)
+                    {
+                        break;
+                    }
+
                     retBytes[16 * i] = perFlashInf.ThisFlashExist ? (byte)FlashTopologyPerFlashExistMode.ExistEnable : (byte)FlashTopologyPerFlashExistMode.ExistDisable;
                     retBytes[16 * i + 2] = (byte)perFlashInf.SerialNumOfThisBus;
                     retBytes[16 * i + 3] = (byte)perFlashInf.TotalFlashCascadedOnThisBus;
