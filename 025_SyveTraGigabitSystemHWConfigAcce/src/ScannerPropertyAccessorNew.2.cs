@@ -465,8 +465,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 			{
 				// When the 0x02/0x05 markers are present, the data is one 16-byte header plus one
 				// 16-byte record per module, with record i at offset 16*i. For example, 3 rows by
-				// 4 columns gives 12 modules and (12+1)*16 = 208 bytes. The list must hold no more
-				// entries than moduleNum, or the index runs past the array.
+				// 4 columns gives 12 modules and (12+1)*16 = 208 bytes. Entries beyond moduleNum
+				// are not written.
 				flashData = new byte[(moduleNum + 1)*16];
 			}
 			flashData[0] = (byte) flashPubTopology.TopoInfoValidL;
@@ -479,6 +479,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 			{
 				foreach (var flashTopologyAndMeaasge in flashTopology.FlashTopologyAndMeaasges)
 				{
+					if (i > moduleNum)
+						break;
 					// 0x05 marks a flash as present and 0x00 as absent. Byte 1 of each record
 					// stays zero.
 					flashData[16*i] = (flashTopologyAndMeaasge.ThisFlashExist ? (byte) 0x05 : (byte) 0x00);

@@ -1533,9 +1533,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             {
                 int flashValidNum = scanBdprop.FlashPTopology.FlashPubTopology.FlashRows * scanBdprop.FlashPTopology.FlashPubTopology.FlashCols;
                 // The record count is capped at 225, so the extended buffer is at most (225 + 1) *
-                // 16 = 3616 bytes. The loop below writes one record per list entry and does not
-                // check this cap, so the list must hold no more than rows * cols entries, and
-                // never more than 225.
+                // 16 = 3616 bytes. The loop below writes one record per list entry up to this cap;
+                // entries beyond it are not written.
                 if (flashValidNum > 225)
                 {
                     flashValidNum = 225;
@@ -1558,6 +1557,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 {
                     foreach (FlashTopologyAndMeaasge FlashStorage in scanBdprop.FlashPTopology.FlashTopologyAndMeaasges)
                     {
+                        if (FlashRecordNo > flashValidNum)
+                        {
+                            break;
+                        }
                         // Record N starts at byte 16 * N, because record 0 is the header. Offset 1
                         // and offsets 14-15 of each record are left at zero. Multi-byte
                         // coordinates and sizes are stored low byte first.
