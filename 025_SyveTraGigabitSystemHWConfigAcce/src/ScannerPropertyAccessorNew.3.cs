@@ -485,11 +485,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 sendBytes[15] = 0;
                 return sendBytes;
             }
-            catch
+            catch (Exception ex)
             {
-                // If a conversion throws, the partly filled array is returned. The failed field
-                // and everything after it stay 0.
-                return sendBytes;
+                // If a conversion throws, the error is logged and null is returned, as when
+                // there is no cabinet info.
+                SystemLogCtrl.Error("GetCabinetByteInfo: " + ex.ToString());
+                return null;
             }
         }
         private List<ScanParamRegisterSendCmd> GetDecodeParamList(ScanDBAccessParams accessParam)
