@@ -31,10 +31,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// </summary>
         private void MakeAllScanDBSendPackageListNew(ScanDBAccessParams accessParam, AllScanDBSendParam sendData, ScanBoardPosition scanBd, ScanBoardDataType scanBoardDataType)
         {
-            // The temp file name joins the port name and the three indexes with no separator, so
-            // sender 1, port 12 and sender 11, port 2 give the same name. Colons and dots are
+            // The temp file name joins the port name and the three indexes with separators, so
+            // each card gets its own name. Colons and dots are
             // replaced so the port name is usable as a file name.
-            string fileName = (_selectPortName + scanBd.SenderIndex.ToString() + scanBd.PortIndex.ToString() + scanBd.ScanBdIndex.ToString()).Replace(":", "_").Replace(".", "_") + ".tmp";
+            string fileName = (_selectPortName + "_" + scanBd.SenderIndex.ToString() + "_" + scanBd.PortIndex.ToString() + "_" + scanBd.ScanBdIndex.ToString()).Replace(":", "_").Replace(".", "_") + ".tmp";
             // The point table writes below are sent as files from this folder, so it must exist
             // before SavePointTableDataToFile is called.
             Directory.CreateDirectory(ConstValue.TEMP_FOLDER + "IrrgularFile\\");
@@ -557,9 +557,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 {
                     foreach (SendWriteDataPackages package in otherSendPackages)
                     {
-                        // This shifts the high address by 4 bits, not 16 like the other split
-                        // addresses above. For example, high 0x0200 and low 0x0105 give 0x2105.
-                        threadSend.EnqueueTask(new ModelSend(_selectPortName, scanBd.SenderIndex, scanBd.PortIndex, scanBd.ScanBdIndex, (uint)package.HighAddr << 4 | package.LowAddr, package.SendData, "", DeviceTypes.Scanner, SendType.WriteData));
+                        // This shifts the high address by 16 bits like the other split
+                        // addresses above. For example, high 0x0200 and low 0x0105 give 0x02000105.
+                        threadSend.EnqueueTask(new ModelSend(_selectPortName, scanBd.SenderIndex, scanBd.PortIndex, scanBd.ScanBdIndex, (uint)package.HighAddr << 16 | package.LowAddr, package.SendData, "", DeviceTypes.Scanner, SendType.WriteData));
                     }
                 }
                 #endregion
