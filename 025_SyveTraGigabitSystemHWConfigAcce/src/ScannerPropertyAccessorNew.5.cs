@@ -83,7 +83,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor {
                         OutputDebugInfo("设置SetScanner_MutiChipICRamD(多芯片ICRamD表):" + filePathName);
                     }
                     byte[] array2 = accessParam.ScanBdProperty.RamD_100Data;
-                    if (IsNotAllZero(data9)) {
+                    if (IsNotAllZero(array2)) {
                         threadSend.EnqueueTask(new ModelSend(_selectPortName, scanBd.SenderIndex, scanBd.PortIndex, scanBd.ScanBdIndex, AddressMapping.Scanner_MutiChipRamD_100Addr, array2, "SetScanner_MutiChipICRamD"));
                         OutputDebugInfo("设置SetScanner_MutiChipICRamD(多芯片ICRamD表):" + filePathName);
                     }
@@ -102,7 +102,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor {
                 addr = TGDataManager.AddressMappingScanner.Sender_ThreeBytePhysicalTableData;
             }
             if (scanBoardDataType == ScanBoardDataType.ScanBD && sendData.ScanBDPointTable != null && sendData.ScanBDPointTable.Length != 0) {
-                string key = $"{scanBd.SenderIndex}-{scanBd.PortIndex}-{scanBd.ScanBdIndex}";
+                string key = $"{scanBd.SenderIndex}-{scanBd.PortIndex}-{scanBd.ScanBdIndex}@{_selectPortName}";
                 string mD5Hash = Nova.Lct.Framework.Global.Global.GetMD5Hash(sendData.ScanBDPointTable);
                 string value = null;
                 if (Nova.Lct.Framework.Global.Global.PointTableMD5List.ContainsKey(key)) {
@@ -258,7 +258,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor {
             List<SendWriteDataPackages> otherSendWriteDataPackages = _chipScannerConfig.GetOtherSendWriteDataPackages();
             if (otherSendWriteDataPackages != null && otherSendWriteDataPackages.Count > 0) {
                 foreach (SendWriteDataPackages item in otherSendWriteDataPackages) {
-                    threadSend.EnqueueTask(new ModelSend(_selectPortName, scanBd.SenderIndex, scanBd.PortIndex, scanBd.ScanBdIndex, ((uint)item.HighAddr << 4) | item.LowAddr, item.SendData, ""));
+                    threadSend.EnqueueTask(new ModelSend(_selectPortName, scanBd.SenderIndex, scanBd.PortIndex, scanBd.ScanBdIndex, ((uint)item.HighAddr << 16) | item.LowAddr, item.SendData, ""));
                 }
             }
             if (accessParam.IsSmartMode) {
