@@ -398,6 +398,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             if (_serverProxyOfNew == null || string.IsNullOrEmpty(_selectPortName))
             {
                 InvokeCallBack(WriteConfigRes.CommunicateError);
+                return;
             }
 
             ScanPorpertyExchanged(ref accessParam);
@@ -818,7 +819,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 success = false;
             }
             //Scanner_AccelerateReceiveRunLine = 0x20004c, LCT准备好接收场表上行量使能，高字节固定为0xFD,低字节为0x00 表示LCT未准备好接收，为0x01时表示LCT准备好接收场表，EPGA收到的场表分量，会直接通过服务器返回；为0x02，表示LCT录制数据，不发送；为0x03表示，预留.
-            if (!SendScannerRegisterByteForRunLine(pkg, (uint)2101324, (byte)0x5, "PrepareReceiveAcceleratedRunLine"))
+            if (!SendScannerRegisterByteForRunLine(pkg, (uint)2101324, (byte)0x1, "PrepareReceiveAcceleratedRunLine"))
             {
                 success = false;
             }
