@@ -64,7 +64,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 int topologyLength = scanBdprop.FlashPTopology.FlashPubTopology.FlashRows * scanBdprop.FlashPTopology.FlashPubTopology.FlashCols;
                 // Whatever the product, the length is capped at 225 entries, so the buffer is at
                 // most (225 + 1) * 16 = 3616 bytes.
-                topologyLength = (topologyLength > 255) ? 225 : topologyLength;
+                topologyLength = (topologyLength > 225) ? 225 : topologyLength;
 
                 if (scanBdprop.FlashPTopology.FlashPubTopology.TopoInfoValidL == 0x02 &&
                     scanBdprop.FlashPTopology.FlashPubTopology.TopoInfoValidH == 0x05 &&
@@ -84,6 +84,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     // bus serial number, then the group order from byte 4.
                     foreach (FlashTopologyAndMeaasge flashTopology in scanBdprop.FlashPTopology.FlashTopologyAndMeaasges)
                     {
+                        if (flashTopologyIndex > topologyLength)
+                        {
+                            break;
+                        }
                         flashTopologyBytes[16 * flashTopologyIndex] = flashTopology.ThisFlashExist ? (byte)0x05 : (byte)00;
                         flashTopologyBytes[16 * flashTopologyIndex + 1] = (byte)flashTopology.GroupNumInModule;
                         flashTopologyBytes[16 * flashTopologyIndex + 3] = (byte)flashTopology.SerialNumOfThisBus;
