@@ -110,6 +110,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             // The position, callback and EndTag are instance state. Starting a second read before
             // the first finishes overwrites them, and the replies of both reads mix.
+            EndTag = string.Empty;
             _scanBoardPos = pos;
             _callBack = callBack;
             ReadParametersFromScanBoardGroup((byte)pos.SenderIndex, (byte)pos.PortIndex, (ushort)pos.ScanBdIndex);
@@ -119,10 +120,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// <param name="callBack">读取完成回调委托</param>
         public void ReadScanBd200ParasInfo(ScanBoardPosition pos, CompletedReadScanBdProperty callBack)
         {
-            // EndTag is never reset, so a full read after a limited read on the same instance
-            // still stops at the old end tag.
+            // EndTag stays set until the next read on this instance sets it again.
             EndTag = STR_TAG_ReadScannerParameters;
-            ReadScanBdInfo(pos, callBack);
+            _scanBoardPos = pos;
+            _callBack = callBack;
+            ReadParametersFromScanBoardGroup((byte)pos.SenderIndex, (byte)pos.PortIndex, (ushort)pos.ScanBdIndex);
         }
         /// <summary>只读扫描板信息，除了闪点拓扑结构，闪点拓扑结构跟箱体物理结构有关</summary>
         /// <param name="pos">扫描板位置对象</param>
@@ -130,7 +132,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         public void ReadMinScanBdInfo(ScanBoardPosition pos, CompletedReadScanBdProperty callBack)
         {
             EndTag = STR_TAG_ReadRedGammaTable;
-            ReadScanBdInfo(pos, callBack);
+            _scanBoardPos = pos;
+            _callBack = callBack;
+            ReadParametersFromScanBoardGroup((byte)pos.SenderIndex, (byte)pos.PortIndex, (ushort)pos.ScanBdIndex);
         }
         #endregion
 
@@ -161,8 +165,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
             catch
             {
-                // A failed send is only logged, and the callback is never raised.
+                // A failed send is logged and ends the read with CommunicateError.
                 SystemLogCtrl.Error("ScannerPropertyReader:jdoe:读取接收卡02000000地址空间出现异常");
+                InovkeCompletedReadCallBack(new CompletedReadScanBdPropInfo(ReadConfigRes.CommunicateError, null));//通讯出错
             }
         }
         /// <summary>读取模组运行点</summary>
@@ -329,8 +334,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// <summary>读芯片扩展参数</summary>
         public void ReadScanner_PM(byte senderAddr, byte portAddr, ushort scanBdAddr)
         {
-            // The LS9960 PM block is 2048 bytes. Its reply branch reports success whether or not
-            // parsing succeeds.
+            // The LS9960 PM block is 2048 bytes. Its reply branch reports a parse error when
+            // parsing fails.
             PackageRequestReadData pack = TGProtocolParser.ReadScanner_DMPM(_selectedPortName,
            senderAddr,
                portAddr, scanBdAddr,
@@ -494,8 +499,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 // fails.
                 if (!(ackType == AckResults.Accepted && comRes == CommResults.Succeed && packageRes == PackageResults.Succeed))
                 {
-                    // These tags end the read with CommunicateError when they fail. Failures on
-                    // tags not listed here end nothing, so no callback is raised.
+                    // These tags end the read with CommunicateError when they fail.
                     if ((strTag == STR_TAG_ReadScannerParameters) ||
                     (strTag == STR_TAG_ReadModuleRunLine) ||
                     (strTag == STR_TAG_ReadScanBoardRunLineTable) ||
@@ -512,6 +516,17 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     (strTag == "ReadScanBoardDelayTime") ||
                     (strTag == "ReadMonitorSwapInfo") ||
                    (strTag == "ReadCabinetInfo") ||
+                    (strTag == STR_TAG_ReadGW6808FromRamB) ||
+                    (strTag == STR_TAG_SpecialRegister) ||
+                    (strTag == STR_TAG_ReadBlankOptimizationLevel) ||
+                    (strTag == STR_TAG_ReadModuleScanSequence) ||
+                    (strTag == "Read2055RegValue") ||
+                    (strTag == "Read2065RegValue") ||
+                    (strTag == "Read2200RegValue") ||
+                    (strTag == STR_TAG_ILSChipParamRegister) ||
+                    (strTag == STR_TAG_IDecodeChipSpecialRegister) ||
+                    (strTag == STR_TAG_IChipAutoAdjustRefreshRateParam) ||
+                    (strTag == "GetCabinetInfo") ||
                     (strTag == STR_TAG_ISpecialRegister)
                     )
                     {
@@ -1290,7 +1305,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         }
                         else
                         {
-                            InovkeCompletedReadCallBack(new CompletedReadScanBdPropInfo(ReadConfigRes.Succeed, _scanBdProperty));//执行完成 delegate
+                            InovkeCompletedReadCallBack(new CompletedReadScanBdPropInfo(ReadConfigRes.ParseDataError, null));//返回数据解析错误
                             return;
                         }
                         InovkeCompletedReadCallBack(new CompletedReadScanBdPropInfo(ReadConfigRes.Succeed, _scanBdProperty));//执行完成 delegate
@@ -1373,7 +1388,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         }
                         else
                         {
-                            InovkeCompletedReadCallBack(new CompletedReadScanBdPropInfo(ReadConfigRes.Succeed, _scanBdProperty));//执行完成 delegate
+                            InovkeCompletedReadCallBack(new CompletedReadScanBdPropInfo(ReadConfigRes.ParseDataError, null));//返回数据解析错误
                             return;
                         }
                         InovkeCompletedReadCallBack(new CompletedReadScanBdPropInfo(ReadConfigRes.Succeed, _scanBdProperty));//执行完成 delegate
