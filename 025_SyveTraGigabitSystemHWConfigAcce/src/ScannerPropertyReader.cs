@@ -73,9 +73,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// <summary>
         /// This is the tag of the last step to run. When a reply with this tag has been parsed, the
         /// callback reports Succeed instead of sending the next request. An empty value never
-        /// equals a real tag, so the full chain runs. The value is never reset. After
-        /// ReadScanBd200ParasInfo or ReadMinScanBdInfo, a later ReadScanBdInfo on the same instance
-        /// stops at the same step. Some steps never check it: low-gray, white brightness, topology,
+        /// equals a real tag, so the full chain runs. ReadScanBdInfo clears it, so a full read
+        /// after ReadScanBd200ParasInfo or ReadMinScanBdInfo on the same instance runs the whole
+        /// chain. Some steps never check it: low-gray, white brightness, topology,
         /// module bus, blank optimization, double lock, delay time, swap info and the cabinet
         /// write. Setting it to one of those tags therefore does not stop the chain there.
         /// </summary>
@@ -132,6 +132,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             // instance stay in place for any step the new chain does not reach. A call made while
             // a chain is still running replaces _callBack, and both chains write into the same
             // property object.
+            EndTag = "";
             _scanBoardPos = pos;
             _callBack = callBack;
 
@@ -148,7 +149,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             // The chain ends right after the parameter area is parsed.
             EndTag = STR_TAG_ReadScannerParameters;
-            ReadScanBdInfo(pos, callBack);
+            _scanBoardPos = pos;
+            _callBack = callBack;
+            ReadParametersFromScanBoardGroup((byte)pos.SenderIndex, (byte)pos.PortIndex, (ushort)pos.ScanBdIndex);
         }
 
         public void ReadMinScanBdInfo(ScanBoardPosition pos, CompletedReadScanBdProperty callBack)
@@ -156,7 +159,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             // The chain ends after the red gamma table, so the OE table, run line tables and
             // cabinet and chip data are not read.
             EndTag = STR_TAG_ReadRedGammaTable;
-            ReadScanBdInfo(pos, callBack);
+            _scanBoardPos = pos;
+            _callBack = callBack;
+            ReadParametersFromScanBoardGroup((byte)pos.SenderIndex, (byte)pos.PortIndex, (ushort)pos.ScanBdIndex);
         }
 
         /// <summary>
@@ -182,9 +187,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
             catch
             {
-                // A failure while building or sending the first request is only logged. The
-                // callback is not invoked, so the caller gets no result.
+                // A failure while building or sending the first request is logged and reported
+                // to the caller as CommunicateError.
                 SystemLogCtrl.Error("ScannerPropertyReader:jdoe:读取接收卡02000000地址空间出现异常");
+                InovkeCompletedReadCallBack(new CompletedReadScanBdPropInfo(ReadConfigRes.CommunicateError, null));
             }
         }
         /// <summary>
@@ -633,8 +639,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 // The failure path for a listed tag reports CommunicateError with a null property
                 // and ends the chain. ReadCabinetInfo is the one exception. A failed reply whose
                 // tag is not in this list gets no follow-up request and no callback from this
-                // method, so the caller never hears back. Examples are GetSoftSpacePull, the chip
-                // register reads, the blank optimization level and GetCabinetInfo.
+                // method, so the caller never hears back.
                 if (ackType != AckResults.OK || comRes != CommResults.OK || packageRes != PackageResults.ok)
                 {
                     //条件是部分读取是只是参数的读取
@@ -658,6 +663,18 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                       || strTag == "GetWhiteBrightValue"
                       || strTag == "ReadCorrectThresholdInfo"
                       || strTag == "GetLowGrayPull"
+                      || strTag == "GetSoftSpacePull"
+                      || strTag == STR_TAG_SpecialRegister
+                      || strTag == STR_TAG_ReadGW6808FromRamB
+                      || strTag == "Read2055RegValue"
+                      || strTag == "Read2065RegValue"
+                      || strTag == "Read2200RegValue"
+                      || strTag == STR_TAG_ILSChipParamRegister
+                      || strTag == STR_TAG_IDecodeChipSpecialRegister
+                      || strTag == STR_TAG_IChipAutoAdjustRefreshRateParam
+                      || strTag == STR_TAG_ReadBlankOptimizationLevel
+                      || strTag == "GetCabinetInfo"
+                      || strTag == STR_TAG_ReadModuleScanSequence
                       || strTag == STR_TAG_ISpecialRegister //30H寄存器
                       )
                     {
@@ -1439,9 +1456,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         }
                         else
                         {
-                            // If parsing fails, PmData is left as it was and the callback still
-                            // reports Succeed with the property read so far.
-                            InovkeCompletedReadCallBack(new CompletedReadScanBdPropInfo(ReadConfigRes.Succeed, _scanBdProperty));
+                            // If parsing fails, PmData is left as it was and the read reports
+                            // ParseDataError.
+                            InovkeCompletedReadCallBack(new CompletedReadScanBdPropInfo(ReadConfigRes.ParseDataError, null));
                             return;
                         }
                         InovkeCompletedReadCallBack(new CompletedReadScanBdPropInfo(ReadConfigRes.Succeed, _scanBdProperty));
@@ -1513,8 +1530,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     }
                     else if (strTag == "GetCabinetInfo")
                     {
-                        // This step is reached only when the write succeeded. A failed write falls
-                        // outside the failure list and ends the chain without a callback.
+                        // This step is reached only when the write succeeded. A failed write is in
+                        // the failure list and ends the chain with CommunicateError.
                         PackageRequestReadData request = TGProtocolParser.ReadCabinetInfo(_selectedPortName,
                                                          pack.DesAddr, pack.PortAddr, pack.ScanBoardAddr,
                                                          CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
@@ -1528,14 +1545,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         byte[] data = null;
                         int dataLength = 0;
                         // The LS9960 PM data is copied without a SaveLS99XXChipConfig step. A
-                        // parse failure also still reports Succeed.
+                        // parse failure reports ParseDataError.
                         if (TGProtocolParser.ParseScanner_DMPM((PackageRequestReadData)pack, out data, out dataLength))
                         {
                             Array.Copy(data, _scanBdProperty.LS9960Data.PmData, data.Length);
                         }
                         else
                         {
-                            InovkeCompletedReadCallBack(new CompletedReadScanBdPropInfo(ReadConfigRes.Succeed, _scanBdProperty));
+                            InovkeCompletedReadCallBack(new CompletedReadScanBdPropInfo(ReadConfigRes.ParseDataError, null));
                             return;
                         }
                         InovkeCompletedReadCallBack(new CompletedReadScanBdPropInfo(ReadConfigRes.Succeed, _scanBdProperty));
