@@ -392,6 +392,18 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     DeviceTypes.Scan, senderAddr, portAddr, scanBdAddr,
                     (int)TGProtocol.AddressMapping.BlueGammaTableAddr, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT,
                     STR_TAG_ReadBlueGammaTable, TGProtocol.AddressMapping.BlueGammaTableOccupancy, ConstValue.TEMP_BLUE_GAMMA_FILE);
+                if (_scanBdProperty.GreenGammaTable == null || _scanBdProperty.BlueGammaTable == null)
+                {
+                    result = ReplyPackageResult.READ_PARAMETER_ERROR_1;
+                    resultMsgLanguageKey = "ReadScannerError";
+                    return new ResultData()
+                            {
+                                ReplyPackageResult = result,
+                                ResultMsg = result.ToString(),
+                                ResultMsgLanguageKey = resultMsgLanguageKey,
+                                GetDataObject = null
+                            };
+                }
                 /************ OE 校正表 ************/
                 if (!ReadOETableAndHandleIt(senderAddr, portAddr, scanBdAddr, ref result, ref resultMsgLanguageKey))
                 {

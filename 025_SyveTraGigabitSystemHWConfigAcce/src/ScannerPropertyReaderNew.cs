@@ -283,8 +283,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         {
                             goto Failure;
                         }
-                        // Only red gamma is checked. Green and blue are stored as returned, so a
-                        // failed read leaves a null table without failing the board read.
+                        // Green and blue are checked after both are read; a failed read fails
+                        // the board read as a failed red read does.
                         if (ReadRedGammaTableAndHandleIt(senderAddr, portAddr, scanBdAddr, ref result, ref resultMsgLanguageKey))
                         {
                             //绿色gamma表
@@ -295,6 +295,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                             _scanBdProperty.BlueGammaTable = ApplicationService.Instance().CommonReceiveCommand(_systemType, DataType.SPECIAL_FILE, _selectedPortName, (byte)DeviceTypes.SendingCard, senderAddr, portAddr,
                                                                                                                 scanBdAddr, (int)TGProtocol.AddressMapping.BlueGammaTableAddr, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT,
                                                                                                                 STR_TAG_ReadBlueGammaTable, TGProtocol.AddressMapping.BlueGammaTableOccupancy, ConstValue.TEMP_BLUE_GAMMA_FILE, 0);
+                            if (_scanBdProperty.GreenGammaTable == null || _scanBdProperty.BlueGammaTable == null)
+                            {
+                                result = ReplyPackageResult.Failure;//设置结果为失败
+                                resultMsgLanguageKey = "ReadScannerError";//扫描板回读翻译的key
+                                goto Failure;
+                            }
                             if (ReadOETableAndHandleIt(senderAddr, portAddr, scanBdAddr, ref result, ref resultMsgLanguageKey))
                             {
                                 // Brightness and correction threshold failures return directly
