@@ -142,7 +142,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
              // The header starts zeroed. Only bytes 0 to 2 are set below; the rest go out as zero.
              arrayByte.AddRange(arrayPosition);
 
-            AddScanBPByteLengthToArrayByte(ref scanBPByte, ref arrayByte);
+            string[] keys = key;
+            List<ReceiveDataUnit> keyedPacks = scanBPByte.Where(p => keys.Contains(p.Key)).ToList();
+            AddScanBPByteLengthToArrayByte(ref keyedPacks, ref arrayByte);
             AddScanBPByteRefreshRateToArrayByte(RefreshRate, ref arrayByte);
 
              // This is always 256, because the two header writes set bytes in place instead of
@@ -152,7 +154,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             
              // The first data pack starts right after the table. With 31 packs that is 256 + 31 *
              // 8 = 504.
-             lastPosition = (uint)startPosition + (uint)scanBPByte.Count * (uint)packInfoCount;
+             lastPosition = (uint)startPosition + (uint)keyedPacks.Count * (uint)packInfoCount;
              // The table must be written before the data, because it fills tampList in key order,
              // and the data loop below walks that list.
              AddScanBPByteEveryPackInfoToArrayByte(key, ref lastPosition, ref scanBPByte, ref tampList, ref arrayByte);
@@ -352,8 +354,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// <param name="arrayByte"></param>
         private void AddScanBPByteLengthToArrayByte(ref List<ReceiveDataUnit> scanBPByte, ref List<byte> arrayByte)
         {
-            // This counts every collected pack, including ones whose key is not in the key array
-            // and so have no table entry.
+            // This counts the packs it is given, which are the ones that get a table entry.
             uint length = (uint)scanBPByte.Count;
 
             for (int i = 0; i < 2; i++)
@@ -386,10 +387,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// <param name="scanBPByte"></param>
         private void AddReceiveDataUnitToScanBPByte(byte[] data, string key, uint physicalAddress, int delayTime, ref List<ReceiveDataUnit> scanBPByte)
         {
-            // delayTime is not assigned to ru here, so ru.DelayTime keeps whatever ReceiveDataUnit
-            // gives it by default.
+            // delayTime is stored in ru.DelayTime and written to the pack table entry.
             ReceiveDataUnit ru = new ReceiveDataUnit();
             ru.Key = key;
+            ru.DelayTime = delayTime;
             ru.PhysicalAddressByUInt32 = physicalAddress;
             // Null Data marks an empty pack: offset 0, length 0, and no bytes in the data section.
             ru.Data = data;
@@ -861,8 +862,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                                            0x02000130,
                                            ref scanBPByte);
 
-            // DataSend5 and DataSend6 are not in the key array. They are counted in the header but
-            // get no table entry and no data.
+            // DataSend5 and DataSend6 are not in the key array. They are not counted in the header
+            // and get no table entry and no data.
             AddReceiveDataUnitToScanBPByte(scanBPByteDataSend[4].Data,
                                           "DataSend5",
                                           0x020001D9,
