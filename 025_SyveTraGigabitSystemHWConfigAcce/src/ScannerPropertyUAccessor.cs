@@ -113,7 +113,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             // because List index assignment needs existing elements.
             arrayByte.AddRange(tampHeadData);
             //first two bytes, pack count of scanbp
-            AddScanBPByteLengthToArrayByte(ref scanBPByte, ref arrayByte);
+            string[] keys = key;
+            List<ReceiveDataUnit> keyedPacks = scanBPByte.Where(p => keys.Contains(p.Key)).ToList();
+            AddScanBPByteLengthToArrayByte(ref keyedPacks, ref arrayByte);
             //refresh rate
             AddScanBPByteRefreshRateToArrayByte(RefreshRate, ref arrayByte);
             //position
@@ -122,7 +124,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             int positionlength = sizeof(uint) + sizeof(ushort) + sizeof(ushort);
             // The first data block starts right after the table. For example, 28 units give 256 +
             // 28 * 8 = 480.
-            lastPosition = (uint)(scanbptableIndex + scanBPByte.Count * positionlength);
+            lastPosition = (uint)(scanbptableIndex + keyedPacks.Count * positionlength);
 
             //add scanbp look-up table eight byte every pack,first four byte for positon,two byte for length,two byte for delaytime
             AddScanBPByteEveryPackInfoToArrayByte(key, ref lastPosition, ref scanBPByte, ref tampList, ref arrayByte);
@@ -287,6 +289,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             unit.Key = key;
             unit.PhysicalAddressByUInt32 = physicalAddress;
             unit.Data = data;
+            unit.DelayTime = delayTime;
 
             scanBPByte.Add(unit);
         }
