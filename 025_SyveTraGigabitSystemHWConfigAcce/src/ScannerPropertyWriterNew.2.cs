@@ -347,10 +347,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                                 if (hwCardType == NSCardType.NSRCardRA1616 || hwCardType == NSCardType.NSSCARDA502 || hwCardType == NSCardType.NSRCARDA830) break;
                                 if (!_isTestMode && !_isRecordNoSend)
                                 {
-                                    // The sentinel test reads the first entry, but the addressed
-                                    // busy-wait below targets the last entry. With a mixed list,
-                                    // the wait may not match the cards just written.
-                                    if (_scanBdPosList[0].SenderIndex == -1 || _scanBdPosList[0].SenderIndex == 255)
+                                    // The sentinel test and the addressed busy-wait both use the
+                                    // entry just written.
+                                    if (_scanBdPosList[i].SenderIndex == -1 || _scanBdPosList[i].SenderIndex == 255)
                                     {
                                         // The one-COM wait allows up to 60 s, polling every 400
                                         // ms; the addressed wait allows up to 30 s.
@@ -360,9 +359,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                                     else
                                     {
                                         resultData = ApplicationService.Instance().CheckScannerIsFree(_systemType,
-                                            _selectedPortName, Convert.ToByte(_scanBdPosList.Last().SenderIndex),
-                                            Convert.ToByte(_scanBdPosList.Last().PortIndex),
-                                            Convert.ToUInt16(_scanBdPosList.Last().ScanBdIndex), 30000, 400, 20);
+                                            _selectedPortName, Convert.ToByte(_scanBdPosList[i].SenderIndex),
+                                            Convert.ToByte(_scanBdPosList[i].PortIndex),
+                                            Convert.ToUInt16(_scanBdPosList[i].ScanBdIndex), 30000, 400, 20);
                                     }
                                 }
                             }

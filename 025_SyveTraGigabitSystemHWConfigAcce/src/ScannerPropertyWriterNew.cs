@@ -338,7 +338,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                             // GetSenderLink takes the port's place.
                             if (!_isTestMode && !_isRecordNoSend)
                             {
-                                if (_scanBdPosList[i].SenderIndex == -1 || _scanBdPosList[0].SenderIndex == 0xff)
+                                if (_scanBdPosList[i].SenderIndex == -1 || _scanBdPosList[i].SenderIndex == 0xff)
                                 {
                                     ApplicationService.Instance().CheckOneComScannerIsFree(_systemType, _selectedPortName, 60000, 400, 100);
                                 }
