@@ -52,7 +52,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             _callBack = callBack;
 
             // The calculator keeps the DVI info that is passed here. Setting GraphicsDVIInfo later
-            // does not update it.
+            // builds a new calculator from the new info.
             _ledDisplayCaculator = new HardwareDistributionCaculator(_graphicsDviInf);
         }
 
@@ -76,6 +76,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             set
             {
                 _graphicsDviInf = value;
+                _ledDisplayCaculator = new HardwareDistributionCaculator(_graphicsDviInf);
             }
             get { return _graphicsDviInf; }
         }
@@ -817,6 +818,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             for (int screenIndex = 0; screenIndex < screenInfoList.Count; screenIndex++)
             {
                 bool isOuter = false;
+                controlFlag = 0;
                 ILEDDisplayInfo ledDisplayInfo = screenInfoList[screenIndex];
                 if (ledDisplayInfo.ScrAdjustParams.ScreenXZoomType != ZOOMXType.OFF)
                 {
@@ -1451,12 +1453,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
 
                 });
-                // A sender used by no standard screen has an empty list, and Max throws on it. The
-                // empty catch then stops the update for that sender and for every sender after it,
-                // so any sizes already updated stay changed.
+                // A sender used by no standard screen has an empty list and keeps its size.
                 dviRegionList.ForEach(sender =>
                 {
                     var list = videoDviSizeList.FindAll(w => w.Senders.Contains(sender.SenderIndex));
+                    if (list.Count == 0)
+                    {
+                        return;
+                    }
                     sender.Height = list.Max(w => w.Height);
                     sender.Width = list.Max(w => w.Width);
                 });
