@@ -79,7 +79,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             _senderProp = senderProp;
             _graphicsDviInf = graphicsDviInf;
             _callBack = callBack;
-            // Setting GraphicsDVIInfo later does not rebuild this calculator.
+            // Setting GraphicsDVIInfo later builds a new calculator from the new info.
             _ledDisplayCaculator = new HardwareDistributionCaculator(_graphicsDviInf);
         }
         #endregion 构造函数
@@ -116,13 +116,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             set { _senderProp = value; }
         }
         /// <summary>
-        /// Changing this after construction does not affect region calculation, which keeps the
-        /// constructor's value.
+        /// Changing this after construction rebuilds the region calculator from the new value.
         /// </summary>
         public GraphicsDVIPortInfo GraphicsDVIInfo
         {
             get { return _graphicsDviInf; }
-            set { _graphicsDviInf = value; }
+            set { _graphicsDviInf = value; _ledDisplayCaculator = new HardwareDistributionCaculator(_graphicsDviInf); }
         } 
         #endregion 外部属性
 
@@ -731,6 +730,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             {
                 bool isContainReducInfo = false;
                 ILEDDisplayInfo screenInfo = screenInfoList[i];
+                byStartScalePoint = 0;
                 // Here the flag only means a zoom is set on either axis. X zoom sets bit 4 (0x10)
                 // and Y zoom sets bit 6 (0x40). Any zoom adds 0x05, so zoom on both axes gives
                 // 0x55.
@@ -1148,10 +1148,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 dviRegionList.ForEach(sender =>
                 {
                     // A sender's DVI size becomes the largest loaded area of all standard screens
-                    // it drives. If a sender drives none, Max on the empty list throws. The
-                    // swallowing catch then leaves that sender and all later ones with the
-                    // calculator's values, while earlier ones are already changed.
+                    // it drives. A sender that drives none keeps the calculator's values.
                     List<VideoDVISize> sizes = videoDVISizes.FindAll(w => w.Senders.Contains(sender.SenderIndex));
+                    if (sizes.Count == 0)
+                    {
+                        return;
+                    }
                     sender.Height = sizes.Max(w => w.Height);
                     sender.Width = sizes.Max(w => w.Width);
                 });
