@@ -60,6 +60,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             set
             {
                 _graphicsDviInf = value;
+                _ledDisplayCaculator = new HardwareDistributionCaculator(_graphicsDviInf);
             }
         }
 
@@ -85,7 +86,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// <summary>
         /// LED每显卡输出口上的区域的处理类
         /// </summary>
-        private readonly HardwareDistributionCaculator _ledDisplayCaculator = null;
+        private HardwareDistributionCaculator _ledDisplayCaculator = null;
 
         /// <summary>
         /// 构造函数
@@ -595,13 +596,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         }
                     }
                     
-                    if (!SetEthernetPortScannerXY(distributePortRegionList[i].SenderIndex,
+                    if (!(result = SetEthernetPortScannerXY(distributePortRegionList[i].SenderIndex,
                                                 distributePortRegionList[i].PortIndex,
-                                                scannerPosList))
+                                                scannerPosList)))
                     {
-                        // result holds the last value assigned earlier in the method, not the
-                        // return of SetEthernetPortScannerXY, so whether a failed write here
-                        // aborts depends on that earlier value.
+                        // result holds the return of SetEthernetPortScannerXY, so a failed
+                        // write here aborts.
                         if (!result)
                         {
                             return new ResultData() { ReplyPackageResult = (ReplyPackageResult)(-1), ResultMsg = string.Format("SendScreenInfoToHW : SetEthernetPortScannerXY") + (ReplyPackageResult)(-1) };
@@ -611,8 +611,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     if (isContain)
                     {
                         // 发送端口参数
-                        if (!SetEthernetPortScannerXY(slaveSender, slavePort,
-                            scannerPosList))
+                        if (!(result = SetEthernetPortScannerXY(slaveSender, slavePort,
+                            scannerPosList)))
                         {
                             if (!result)
                             {
@@ -686,8 +686,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         }
                     }
 
-                    if (!SetEthernetPortScannerXY(portRegionList[i].SenderIndex, portRegionList[i].PortIndex,
-                        scannerPosList))
+                    if (!(result = SetEthernetPortScannerXY(portRegionList[i].SenderIndex, portRegionList[i].PortIndex,
+                        scannerPosList)))
                     {
                         if (!result)
                         {
@@ -698,8 +698,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     if (isContain)
                     {
                         // 发送端口参数
-                        if (!SetEthernetPortScannerXY(slaveSender, slavePort,
-                            scannerPosList))
+                        if (!(result = SetEthernetPortScannerXY(slaveSender, slavePort,
+                            scannerPosList)))
                         {
                             if (!result)
                             {
@@ -712,10 +712,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
             // 设置虚拟缩放参数
             byte scaleValue = 0;
-            // scaleValue is declared outside the loop and only gains bits, so a later screen also
-            // gets the flags set by any earlier screen.
+            // scaleValue is declared outside the loop and cleared for each screen, so every screen
+            // gets only its own flags.
             for (int i = 0; i < screenInfoList.Count; i++)
             {
+                scaleValue = 0;
                 bool isHasScaleParam = false;
                 ILEDDisplayInfo info = screenInfoList[i];
                 if ((int)info.ScrAdjustParams.ScreenXZoomType != 0)
@@ -1312,11 +1313,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     break;
             }
 
-            // For these two models the return value of SetDviArea replaces the offset result, so a
-            // failed SetDviOffset is not reported.
+            // For these two models the area is also written, and a failure of either the offset
+            // or the area is reported.
             if (modelId == 4357 || modelId == 4866)
             {
-                result = SetDviArea(screenPortAreaInfoList);
+                result = SetDviArea(screenPortAreaInfoList) && result;
             }
 
             return result;
@@ -1371,7 +1372,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 var _wrRegionGH = (ushort)(_wrAddress >> 16);
                 var _wrRegionLow = (ushort)_wrAddress;
 
-                // The result of each write is ignored, and the method always returns true.
+                // A failed write stops the method and returns false.
                 var _b = CommonMarsTransportOperate.CommonSendCommandEx(DataType.REGISTER_BYTE, _serverProxy,
                                                                             _selectedPortName,
                                                                             254,
@@ -1383,6 +1384,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                                                                             _wrRegionLow,
                                                                             0
                                                                             , 1000, string.Empty, false, _writeBytes);
+                if (!_b)
+                {
+                    return false;
+                }
             }
 
             return true;
@@ -1670,11 +1675,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 });
 
                 // Each DVI region gets the largest height and width among the standard screens
-                // that use its sender; if no standard screen uses it, Max on the empty list
-                // throws, and the catch below logs it, leaving the remaining regions unchanged.
+                // that use its sender; if no standard screen uses it, the region keeps its size.
                 dviRegionList.ForEach(sender =>
                 {
                     List<VideoDVISize> vds = videoDVISizes.FindAll(w => w.Senders.Contains(sender.SenderIndex));
+                    if (vds.Count == 0)
+                    {
+                        return;
+                    }
                     sender.Height = vds.Max(w => w.Height);
                     sender.Width = vds.Max(w => w.Width);
                 });
