@@ -33,7 +33,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         public GraphicsDVIPortInfo GraphicsDVIInfo
         {
             get => _graphicsDviInf;
-            set => _graphicsDviInf = value;
+            set { _graphicsDviInf = value; _ledDisplayCaculator = new HardwareDistributionCaculator(_graphicsDviInf); }
         }
 
         /// <summary>
@@ -59,10 +59,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         private GraphicsDVIPortInfo _graphicsDviInf;
         private bool _isSend3D1600Height;
         /// <summary>
-        /// The calculator is built once from the DVI info given to the constructor. Setting
-        /// GraphicsDVIInfo later does not rebuild it.
+        /// The calculator is built from the DVI info given to the constructor, and again each
+        /// time GraphicsDVIInfo is set.
         /// </summary>
-        readonly HardwareDistributionCaculator _ledDisplayCaculator;
+        HardwareDistributionCaculator _ledDisplayCaculator;
 
         /// <summary>
         /// Defaults to true. When false, the free-route writes are skipped even on senders that
@@ -682,7 +682,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     }
 
                     var succeedFreeRout = SetEthernetPortScannerXY(scannerPositionFileReColDic[i].SenderIndex, scannerPositionFileReColDic[i].PortIndex, scannerPosList);
-                    if (!(succeedFreeRout) && !succeed)
+                    if (!(succeedFreeRout))
                     {
                         return new Lct.Framework.Common.ResultData()
                         {
@@ -695,7 +695,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     if (isContainReduInfo)
                     {
                         succeedFreeRout =  SetEthernetPortScannerXY(slaveSender, slavePort, scannerPosList);
-                        if (!(succeedFreeRout) && !succeed)
+                        if (!(succeedFreeRout))
                         {
                             return new Lct.Framework.Common.ResultData()
                             {
@@ -766,7 +766,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     }
 
                     // 永远写入所有区域信息
-                    if (SetEthernetPortScannerXY(portRegionList[i].SenderIndex, portRegionList[i].PortIndex, scannerPosList) == false && !succeed)
+                    if (SetEthernetPortScannerXY(portRegionList[i].SenderIndex, portRegionList[i].PortIndex, scannerPosList) == false)
                     {
                         return new Lct.Framework.Common.ResultData()
                         {
@@ -777,7 +777,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
                     if (isContainReduInfo)
                     {
-                        if (SetEthernetPortScannerXY(slaveSender, slavePort, scannerPosList) == false && !succeed)
+                        if (SetEthernetPortScannerXY(slaveSender, slavePort, scannerPosList) == false)
                         {
                             return new Lct.Framework.Common.ResultData()
                             {
@@ -792,13 +792,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
 
             #region 发送屏体缩放模式
-            // scaleMode is declared outside the loop, so bits set for one screen are still set in
-            // the byte sent to every later screen's ports. X scaling adds 16, Y scaling adds 64,
+            // scaleMode is reset for each screen, so only that screen's bits are sent to its
+            // ports. X scaling adds 16, Y scaling adds 64,
             // and either one adds 5: X only gives 21, and both give 85.
             byte scaleMode = 0;
             for (int index = 0; index < screenInfoList.Count; index++)
             {
                 bool bIsEnableScale = false;
+                scaleMode = 0;
                 var screenInfo = screenInfoList[index];
                 if (screenInfo.ScrAdjustParams.ScreenXZoomType != ZoomType.ZoomType_Ordinary)
                 {
@@ -922,7 +923,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             if (IsReduContainSender(masterSender, reduInfoList, out byte slaveSender))
             {
                 if (SetHWVirtualMapNew(slaveSender, new byte[1] {
-                    (byte)screenSenderListNew[masterSender].VirtualMapNew }) == false)
+                    (byte)(screenSenderListNew[masterSender].IsVirtualScreen ? screenSenderListNew[masterSender].VirtualMapNew : 0) }) == false)
                 {
                     succeed = false;
                     resultData = new Lct.Framework.Common.ResultData()
@@ -1591,8 +1592,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     break;
             }
 
-            // For these six models the value returned is SetDviArea's result, which is always
-            // true. Models in neither list send nothing and return true.
+            // For these six models the value returned is false if either the offset or the area
+            // write failed. Models in neither list send nothing and return true.
             switch (modelId)
             {
                 case 4357:
@@ -1601,7 +1602,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 case 4876:
                 case 4373:
                 case 4866:
-                    succeed = SetDviArea(screenPortAreaInfoList);
+                    succeed = SetDviArea(screenPortAreaInfoList) && succeed;
                     break;
 
                 default:
@@ -1653,9 +1654,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 uint paType = (uint)(ptype + ((areaInfo.DviIndex - 1) * 10));
                 ushort addrH = (ushort)(paType >> 16);
                 ushort addrL = (ushort)paType;
-                // The send result is not checked, and this method returns true whatever the card
-                // answers.
-                CommonMarsTransportOperate.CommonSendCommandEx(Lct.Framework.Common.DataType.NormalData,
+                // A failed send makes this method return false at once.
+                if (!CommonMarsTransportOperate.CommonSendCommandEx(Lct.Framework.Common.DataType.NormalData,
                 _serverProxy,
                 _selectedPortName,
                 HostConnType.USB,
@@ -1670,7 +1670,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 string.Empty,
                 false,
                 info,
-                string.Empty, 0);
+                string.Empty, 0))
+                {
+                    return false;
+                }
             }
             return true;
         }
@@ -1944,13 +1947,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     }
                 });
                 // Each DVI region takes the largest height and width among the video screens that
-                // use its sender. If no such screen exists, Max on the empty list throws
-                // InvalidOperationException. The catch below logs it and returns normally, so
-                // regions already processed keep their new size, later ones keep their old size,
-                // and SetVideoDVIInfo still goes on to write them.
+                // use its sender. If no such screen exists, the region keeps its size.
                 dviRegionList.ForEach(sender =>
                 {
                     var temp = videoDVISizes.FindAll(w => w.Senders.Contains(sender.SenderIndex));
+                    if (temp.Count == 0)
+                    {
+                        return;
+                    }
                     sender.Height = temp.Max(w => w.Height);
                     sender.Width = temp.Max(w => w.Width);
                 });
