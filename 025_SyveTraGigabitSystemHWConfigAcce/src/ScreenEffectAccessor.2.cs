@@ -63,6 +63,15 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             SenderPortLinkStatusAccessor access = new SenderPortLinkStatusAccessor(ServerProxy);
             List<ILEDDisplayInfo> displayInfolList = new List<ILEDDisplayInfo> { screenInfo };
 
+            ScanBoardRegionInfo scanBoardinfo = null;
+            screenInfo.GetFirstScanBoardInList(out scanBoardinfo);
+            if (scanBoardinfo != null)
+            {
+                readParams.SenderIndex = scanBoardinfo.SenderIndex;
+                readParams.PortIndex = scanBoardinfo.PortIndex;
+                readParams.ConnectIndex = scanBoardinfo.ConnectIndex;
+            }
+
             ScannerFunctionManagmentAccessor scannerFunctionAccessor = new ScannerFunctionManagmentAccessor(ServerProxy);
 
             // The function list decides which reads follow. Colour management support starts at
@@ -77,11 +86,6 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     readParams.EffectInfo.IsSupport = info.ScannerFunctionDic[ScannerFunctionListEnum.Disable18Bit];
                     readParams.EffectInfo.IsSupportColorManaage = info.ScannerFunctionDic[ScannerFunctionListEnum.IsSupportSrcColorManager];
                     this._scannerFunctionDic = info.ScannerFunctionDic;
-
-                    // The callback fires here once with the support flags alone. It fires again
-                    // when the following read chain ends, so callers receive two results for one
-                    // successful request.
-                    readParams.InvokeCallback(true);
 
                     if (readParams.EffectInfo.IsSupportColorManaage)
                     {
@@ -866,7 +870,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             if (ret)
             {
                 // Only 0xa8 reads as enabled, and only then are the 3D parameters read. A reply
-                // that cannot be parsed produces no callback.
+                // that cannot be parsed reports false.
                 if (res == 0xa8)
                 {
                     readParams.EffectInfo.Enable3DState = true;
@@ -877,6 +881,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     readParams.EffectInfo.Enable3DState = false;
                     readParams.InvokeCallback(true);
                 }
+            }
+            else
+            {
+                readParams.InvokeCallback(false);
             }
         }
 
@@ -904,14 +912,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             //解析返回命令状态
             byte[] res = null;
             bool ret = TGProtocolParser.ParseSender_ThreeDPerSpace(reqReadPack, out res);
-            // When parsing fails, DateInfo keeps its previous value and the callback still reports
-            // true.
+            // When parsing fails, DateInfo keeps its previous value and the callback reports
+            // false.
             if(ret)
             {
                 readParams.EffectInfo.DateInfo = res;
             }
 
-            readParams.InvokeCallback(true);
+            readParams.InvokeCallback(ret);
         }
 
 
@@ -1023,6 +1031,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         readParams.InvokeCallback(true);
                     }
                 }
+                else
+                {
+                    readParams.InvokeCallback(false);
+                }
             }
             else if (e.Request.Tag == "ReadSelectSingalType")
             {
@@ -1044,6 +1056,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         readParams.EffectInfo.IsSupportHDR = false;
                         readParams.InvokeCallback(true);
                     }
+                }
+                else
+                {
+                    readParams.InvokeCallback(false);
                 }
             }
             else if (e.Request.Tag == "ReadHDRInfo")
@@ -1605,7 +1621,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             LowDelayMode lowDelayModel = LowDelayMode.LowDelayMode_On;
 
             // When the mode cannot be parsed, SenderLowDelayEn keeps its default and the callback
-            // still reports true.
+            // reports false.
             if (TGProtocolParser.ParseSenderLowDelayMode(reqReadPack, out lowDelayModel))
             {
                 if (lowDelayModel == LowDelayMode.LowDelayMode_On)
@@ -1616,6 +1632,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 {
                     readParams.EffectInfo.SenderLowDelayEn = false;
                 }
+            }
+            else
+            {
+                readParams.InvokeCallback(false);
+                return;
             }
             readParams.InvokeCallback(true);
         }
@@ -1796,6 +1817,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
             if (!TGProtocolParser.ParseSenderLowDelayMode(reqReadPack, out lowDelayModel))
             {
+                writeParams.InvokeCallback(false);
                 return;
             }
             // The walk continues only when the mode read back matches the requested one. A
