@@ -92,7 +92,6 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     // Cached so that ReadScreenLowDelayData can report receiving-card low-delay
                     // support. It keeps its initial empty dictionary until a read here succeeds.
                     _scannerFunctionDic = info.ScannerFunctionDic;
-                    readParams.InvokeCallback(true);
                     // Order of reads: color management coefficients, then color info, then the
                     // 18-bit enable and ClearView when 18-bit is supported. With only 18-bit
                     // support the chain starts at the 18-bit read.
@@ -379,7 +378,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 scanInfo.SenderIndex = port.PortAddrInfo.SenderIndex;
                 scanInfo.PortIndex = port.PortAddrInfo.PortIndex;
                 scanInfo.SelectedPortName = port.CommPort;
-                string logMsg = _scanBoardPositionNew.SenderIndex.ToString() + "-" + _scanBoardPositionNew.PortIndex.ToString() + "-" + _scanBoardPositionNew.ScanBdIndex.ToString();
+                string logMsg = scanInfo.SenderIndex.ToString() + "-" + scanInfo.PortIndex.ToString() + "-" + scanInfo.ScanBdIndex.ToString();
 
                 Action<string> writeLog = (message) =>
                 {
@@ -515,7 +514,6 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             string logMsg = _scanBoardPositionNew.SenderIndex.ToString() + "-" + _scanBoardPositionNew.PortIndex.ToString() + "-" + _scanBoardPositionNew.ScanBdIndex.ToString();
             
             //若接收卡不支持18bit2.0标记，则不读
-            if (_scanFunctionDic == null)
             {
                 ScanFunctionList sfl = new ScanFunctionList();
                 _scanFunctionDic = sfl.GetRvCardFunction(ServerProxy, _scanBoardPositionNew);
@@ -878,6 +876,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     readParams.InvokeCallback(true);
                 }
             }
+            else
+            {
+                readParams.InvokeCallback(false);
+            }
         }
 
         private void Read3DPer(Read3DDataParams read3DParams)
@@ -899,8 +901,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             byte[] data;
             if (TGProtocolParser.ParseSender_ThreeDPerSpace(e.Request as PackageRequestReadData, out data))
             {
-                // If parsing fails, DateInfo stays unset but the read still reports success.
+                // If parsing fails, DateInfo stays unset and the read reports failure.
                 readParams.EffectInfo.DateInfo = data;
+            }
+            else
+            {
+                readParams.InvokeCallback(false);
+                return;
             }
             readParams.InvokeCallback(true);
         }
@@ -1038,6 +1045,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         readParams.InvokeCallback(true);
                     }
                 }
+                else
+                {
+                    readParams.InvokeCallback(false);
+                }
             }
 
             else if (e.Request.Tag == "ReadSelectSingalType")
@@ -1057,6 +1068,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         readParams.EffectInfo.IsSupportHDR = false;
                         readParams.InvokeCallback(true);
                     }
+                }
+                else
+                {
+                    readParams.InvokeCallback(false);
                 }
             }
             else if (e.Request.Tag == "ReadHDRInfo")
@@ -1648,6 +1663,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 }
                 
             }
+            else
+            {
+                readParams.InvokeCallback(false);
+                return;
+            }
             readParams.InvokeCallback(true);
         }
 
@@ -1827,7 +1847,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
 
             LowDelayMode mode;
-            if (TGProtocolParser.ParseSenderLowDelayMode(e.Request as PackageRequestReadData, out mode))
+            bool parsed = TGProtocolParser.ParseSenderLowDelayMode(e.Request as PackageRequestReadData, out mode);
+            if (!parsed)
+            {
+                writeDataParams.InvokeCallback(false);
+                return;
+            }
+            if (parsed)
             {
                 // Enabled must read back as LowDelayEnable_MODE_120 and disabled as
                 // LowDelayNonEnable. Any other mode fails the whole chain.
@@ -2605,10 +2631,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             // back to a state and reads anything else as None.
             byte[] data = new byte[] { (byte)hdrSenderParameter.HDRMode };
             byte hdrEnableMode = GetHDREnableModeData(hdrSenderParameter.HDRMode);
-            // Grouped by sender index only, so each sender index is written once, through the comm
-            // port of the first entry that lists it. The port index is the broadcast address
-            // anyway.
-            List<AllPortListInfo> portInfoList = GetAllScreenPortList(allComScreenInfoList).GroupBy(port => port.PortAddrInfo.SenderIndex)
+            // Grouped by comm port and sender index, so each sender on each comm port is written
+            // once. The port index is the broadcast address anyway.
+            List<AllPortListInfo> portInfoList = GetAllScreenPortList(allComScreenInfoList).GroupBy(port => new { port.CommPort, port.PortAddrInfo.SenderIndex })
                     .Select(group => group.First()).ToList();
             ScanBoardPositionNew portInfo = new ScanBoardPositionNew()
             {
