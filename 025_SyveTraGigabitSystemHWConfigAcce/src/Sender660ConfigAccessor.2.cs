@@ -22,6 +22,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
        {
            public SendTo660ConfigParams SetPatams { get; set; }
            public List<Common.ScanBdRecordNoSendParams> ParamsList { get; set; }
+           public List<string> FileList { get; set; }
        }
 
         
@@ -244,7 +245,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
             LoopParams loopParams = new LoopParams() 
             { 
-                SetPatams = setPatams ,ParamsList = paramsList
+                SetPatams = setPatams ,ParamsList = paramsList, FileList = fileList
             };
 
 
@@ -293,7 +294,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                            scanFactor, dataFactor, 0,
                            CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, strTag,false,filename,0, null, new Nova.Message.Common.CompletePackageRequestEventHandler(CompleteRequestDealing));
                     request.UserToken = loopParams;
-                    _serverProxy.SendRequestWriteFile(request);
+                    if (!_serverProxy.SendRequestWriteFile(request) && strTag == "SetSender660Config_Complete")
+                    {
+                        OnCompleteSetSender660ConfigCallBack(WriteConfigRes.CommunicateError, _writeUserToken);
+                    }
                 }
                 else
                 {
@@ -304,7 +308,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                            CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag,false,
                            item.ParamsData, item.ParamsData.Length, null, new Nova.Message.Common.CompletePackageRequestEventHandler(CompleteRequestDealing));
                     request.UserToken = loopParams;
-                    _serverProxy.SendRequestWriteData(request);
+                    if (!_serverProxy.SendRequestWriteData(request) && strTag == "SetSender660Config_Complete")
+                    {
+                        OnCompleteSetSender660ConfigCallBack(WriteConfigRes.CommunicateError, _writeUserToken);
+                    }
 
                 }
 
@@ -382,7 +389,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 null, new Nova.Message.Common.CompletePackageRequestEventHandler(CompleteRequestDealing));
 
 
-            _serverProxy.SendRequestReadData(request);
+            if (!_serverProxy.SendRequestReadData(request))
+            {
+                OnCompleteReadSender660ConfigCallBack(new ReadSsender660ConfigInfo(null, false,
+                    ReadConfigRes.CommunicateError), _readUserToken);
+            }
         }
 
         /// <summary>
@@ -444,7 +455,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag,false,
                         item.ParamsData, item.ParamsData.Length, null, new Nova.Message.Common.CompletePackageRequestEventHandler(CompleteRequestDealing));
                 request.UserToken = loopParams;
-                _serverProxy.SendRequestWriteData(request);
+                if (!_serverProxy.SendRequestWriteData(request) && strTag == "SetSender660Config_Complete")
+                {
+                    OnCompleteSetSender660ConfigCallBack(WriteConfigRes.CommunicateError, _writeUserToken);
+                }
 
                 
                 
@@ -513,7 +527,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             Nova.Message.Common.PackageRequestWriteData request = Equipment.Protocol.TGProtocol.TGProtocolParser.Set660ConfigFileSendOver(portName, senderAddr, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetFileSendCompleted", false, 0,
                 null, new Nova.Message.Common.CompletePackageRequestEventHandler(CompleteRequestDealing)); 
-            _serverProxy.SendRequestWriteData(request);
+            if (!_serverProxy.SendRequestWriteData(request))
+            {
+                OnCompleteSetSender660ConfigCallBack(WriteConfigRes.CommunicateError, _writeUserToken);
+            }
         }
         #endregion
 
@@ -612,9 +629,16 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                             SetFileSendCompleted(request.PortName, 255);
                             return;
                         }
-                        // This re-send uses the overload that has no file list, so later addresses
-                        // receive only data packets.
-                        SetSender660Config(loopParams.SetPatams, loopParams.ParamsList);
+                        // The re-send carries the file list forward when one was given, so later
+                        // addresses receive the same file transfers.
+                        if (loopParams.FileList != null)
+                        {
+                            SetSender660Config(loopParams.SetPatams, loopParams.ParamsList, loopParams.FileList);
+                        }
+                        else
+                        {
+                            SetSender660Config(loopParams.SetPatams, loopParams.ParamsList);
+                        }
                     }
                     catch
                     {
