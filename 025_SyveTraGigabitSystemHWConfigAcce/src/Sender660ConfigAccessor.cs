@@ -216,6 +216,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             public SendTo660ConfigParams SetPatams { get; set; }
             public List<ScanBdRecordNoSendParams> ParamsList { get; set; }
+            public List<string> FileList { get; set; }
         }
 
         #region 检测发送卡FLASH剩余空间大小
@@ -309,7 +310,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                                                                null,
                                                                CompleteRequestDealing
                                                                );
-            _serverProxy.SendRequestReadData(request);
+            if (!_serverProxy.SendRequestReadData(request))
+            {
+                OnCompleteReadSender660ConfigCallBack(new ReadSsender660ConfigInfo(null, false, ReadConfigRes.CommunicateError), _readUserToken);
+            }
         }
 
         /// <summary>
@@ -345,10 +349,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             string tagString = "SetSender660Config";
 
             Queue<ScanBdRecordNoSendParams> scanBdParmsStack;
-            // Entries with empty ParamsData are dropped. If none remain, no request is sent and no
-            // callback runs from here.
+            // Entries with empty ParamsData are dropped. If none remain, no request is sent and a
+            // communication error is reported.
             if (!GetEffectiveParamsStack(paramsList, out scanBdParmsStack))
             {
+                OnCompleteSetSender660ConfigCallBack(WriteConfigRes.CommunicateError, _writeUserToken);
                 return;
             }
 
@@ -391,7 +396,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 // Every packet in the pass shares one LoopParams, so whichever packet completes
                 // last can continue the loop.
                 request.UserToken = loopParams;
-                _serverProxy.SendRequestWriteData(request);
+                if (!_serverProxy.SendRequestWriteData(request) && tagString == "SetSender660Config_Complete")
+                {
+                    OnCompleteSetSender660ConfigCallBack(WriteConfigRes.CommunicateError, _writeUserToken);
+                }
             }
         }
 
@@ -421,9 +429,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             Queue<ScanBdRecordNoSendParams> scanBdParmsStack;
             if (!GetEffectiveParamsStack(paramsList, out scanBdParmsStack))
             {
+                OnCompleteSetSender660ConfigCallBack(WriteConfigRes.CommunicateError, _writeUserToken);
                 return;
             }
 
+            loopParams.FileList = fileList;
             Queue<string> fileListStack;
             // The result is ignored. An empty file queue only matters when a 'U' entry is reached,
             // and Dequeue then throws InvalidOperationException.
@@ -467,7 +477,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                                                                                   CompleteRequestDealing
                                                                                   );
                     request.UserToken = loopParams;
-                    _serverProxy.SendRequestWriteFile(request);
+                    if (!_serverProxy.SendRequestWriteFile(request) && tagString == "SetSender660Config_Complete")
+                    {
+                        OnCompleteSetSender660ConfigCallBack(WriteConfigRes.CommunicateError, _writeUserToken);
+                    }
                 }
                 //亮度表传输
                 else
@@ -490,7 +503,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                                                                        CompleteRequestDealing
                                                                        );
                     request.UserToken = loopParams;
-                    _serverProxy.SendRequestWriteData(request);
+                    if (!_serverProxy.SendRequestWriteData(request) && tagString == "SetSender660Config_Complete")
+                    {
+                        OnCompleteSetSender660ConfigCallBack(WriteConfigRes.CommunicateError, _writeUserToken);
+                    }
                 }
             }
         }
@@ -569,7 +585,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                                                                                         null,
                                                                                         CompleteRequestDealing
                                                                                         );
-            _serverProxy.SendRequestWriteData(request);
+            if (!_serverProxy.SendRequestWriteData(request))
+            {
+                OnCompleteSetSender660ConfigCallBack(WriteConfigRes.CommunicateError, _writeUserToken);
+            }
         }
         #endregion
 
@@ -672,7 +691,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                             return;
                         }
 
-                        SetSender660Config(loopParams.SetPatams, loopParams.ParamsList);
+                        if (loopParams.FileList != null)
+                        {
+                            SetSender660Config(loopParams.SetPatams, loopParams.ParamsList, loopParams.FileList);
+                        }
+                        else
+                        {
+                            SetSender660Config(loopParams.SetPatams, loopParams.ParamsList);
+                        }
                     }
                     catch
                     {
