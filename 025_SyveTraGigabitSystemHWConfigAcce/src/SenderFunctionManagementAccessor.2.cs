@@ -19,6 +19,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
         private static SenderFunctionManagementAccessor _instance = null;
         private static readonly object _lockobj = new object();
+        private readonly object _callLock = new object();
         public static SenderFunctionManagementAccessor Instance
         {
             get
@@ -43,8 +44,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             , byte senderIndex
             , CompleteGetSenderFunctionListInfoEventHandler callBaclk)
         {
-            // The callback and proxy are held in fields, so two calls running at once on this
-            // shared instance overwrite each other's callback and proxy.
+            // The callback and proxy are held in fields, so calls on this shared instance are
+            // serialized to keep each call's callback, proxy and result together.
+            lock (_callLock)
+            {
             _callBack = callBaclk;
             _serverProxy = proxy;
 
@@ -85,6 +88,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 _functionInfo.GetSenderFunctionInfoRes = GetSenderFunctionInfoRes.Succeed;
                 _functionInfo.IsSupportSenderFunctionTable = false;
                 NotifyCompleteGetSenderFunctionInfo(false, _functionInfo);
+            }
             }
         }
 
