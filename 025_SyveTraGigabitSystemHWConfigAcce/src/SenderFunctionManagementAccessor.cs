@@ -22,6 +22,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         private GetSenderFunctionListInfoEventArgs _functionInfo = new GetSenderFunctionListInfoEventArgs();//作为返回值，将应用层传下来的...及获取到的值赋给args
         private static SenderFunctionManagementAccessor _instance = null;
         private static readonly object _lockobj = new object();
+        private readonly object _callLock = new object();
         /// <summary>
         /// The constructor is public, so this shared instance is not the only one that can exist.
         /// </summary>
@@ -51,6 +52,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             // The whole call blocks on the reads, so the callback runs on the calling thread
             // before this method returns.
+            lock (_callLock)
+            {
             _callBack = callBaclk;
             _serverProxy = proxy;
 
@@ -93,6 +96,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 _functionInfo.GetSenderFunctionInfoRes = GetSenderFunctionInfoRes.Succeed;
                 _functionInfo.IsSupportSenderFunctionTable = false;
                 NotifyCompleteGetSenderFunctionInfo(false, _functionInfo);
+            }
             }
         }
         #endregion
@@ -161,6 +165,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 res = false;
                 SystemLogCtrl.Error(string.Format("#ELLA >> SenderFunctionManagementAccessor >> GetIsSupportFunctionTableRead >> locker.WaitOne == false"));
             }
+            else
+            {
+                locker.Close();
+            }
 
             return res;
         }
@@ -226,6 +234,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             {
                 res = false;
                 SystemLogCtrl.Error(string.Format("#ELLA >> SenderFunctionManagementAccessor >> GetSenderFunctionTable >> locker.WaitOne == false"));
+            }
+            else
+            {
+                locker.Close();
             }
 
             // Once the proxy and port checks pass, data is a full-length buffer even on failure,
