@@ -65,10 +65,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             {
                 if (e.Request.Tag == ReadSenderCarModelIdTag)
                 {
-                    // Raises TimeOut for each failed reply without decreasing the count, so the
-                    // final Matching or Mismatching event may never come; raising it with no
-                    // subscriber throws.
-                    MatchingSenderModuleIDResultEvent(this, new MatchingSenderModuleIDEventArgs { SendModuleIDMatchType = SendModuleIDMatchType.TimeOut });
+                    // The first failed reply ends the run with one TimeOut, and later replies
+                    // raise nothing; raising it with no subscriber throws.
+                    if (_currentSenderCount > 0)
+                    {
+                        _currentSenderCount = 0;
+                        MatchingSenderModuleIDResultEvent(this, new MatchingSenderModuleIDEventArgs { SendModuleIDMatchType = SendModuleIDMatchType.TimeOut });
+                    }
                     _isMatched = false;
                 }
                 return;

@@ -67,13 +67,17 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             {
                 return;
             }
-            // A failed reply raises TimeOut at once and marks the round unmatched. It does not
-            // count down, so the final Matching or Mismatching event is not raised for that round.
+            // The first failed reply raises TimeOut at once and ends the round, so no later reply
+            // of that round raises an event.
             if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.OK || (AckResults)e.Request.AckCode != AckResults.OK)
             {
                 if (e.Request.Tag == ReadSenderCarModelIdTag)
                 {
-                    MatchingSenderModuleIDResultEvent(this, new MatchingSenderModuleIDEventArgs { SendModuleIDMatchType = SendModuleIDMatchType.TimeOut });
+                    if (_currentSenderCount > 0)
+                    {
+                        _currentSenderCount = 0;
+                        MatchingSenderModuleIDResultEvent(this, new MatchingSenderModuleIDEventArgs { SendModuleIDMatchType = SendModuleIDMatchType.TimeOut });
+                    }
                     _isMatched = false;
                 }
             }
