@@ -53,6 +53,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// </summary>
         private List<SenderPortStatus> _curAllStatus = new List<SenderPortStatus>();
         /// <summary>
+        /// The list of the last read sent; completions of earlier reads are ignored.
+        /// </summary>
+        private List<SenderPortStatus> _curReadList = null;
+        /// <summary>
         /// Passed unchanged as the lock ID of every read request this class builds.
         /// </summary>
         private byte _packLockID = 0x00;                                        // 保存数据锁ID(保存配置数据时使用，由UI层模仿颜色屏读取数据操作传递参数：扭动锁身返回值，该值需要在锁开锁成功时被保存，断开连接时置0，写数据时作为final参数传递，最终保障整屏只有一ID，如果断线重连或其他锁ID原因，不能保存和写屏，只能读屏)
@@ -77,7 +81,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 return false;
             }
             this._curReadCallback = callbackHandle;
-            _curAllStatus.Clear();
+            _curAllStatus = new List<SenderPortStatus>();
             List<SenderPortStatus> tmpLinkList = new List<SenderPortStatus>();
             int senderInComIndex = 0;
             // The index restarts at 0 for each port, so a card is identified by its port and
@@ -119,7 +123,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 return false;
             }
             this._curReadCallback = callbackHandle;
-            _curAllStatus.Clear();
+            _curAllStatus = new List<SenderPortStatus>();
             List<SenderPortStatus> tmpLinkList = new List<SenderPortStatus>();
             int senderInComIndex = 0;
             foreach (var equipmentInfo in this.ServerProxy.EquipmentTable)
@@ -163,7 +167,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 return false;
             }
             this._curReadCallback = callbackHandle;
-            _curAllStatus.Clear();
+            _curAllStatus = new List<SenderPortStatus>();
             List<SenderPortStatus> tmpLinkList = new List<SenderPortStatus>();
             List<byte> senderindexList = new List<byte>();
 
@@ -233,7 +237,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 return false;
             }
             this._curReadCallback = callbackHandle;
-            _curAllStatus.Clear();
+            _curAllStatus = new List<SenderPortStatus>();
             List<SenderPortStatus> tmpLinkList = new List<SenderPortStatus>();
             int senderInComIndex = 0;
             foreach (var equipmentInfo in this.ServerProxy.EquipmentTable)
@@ -427,7 +431,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 return false;
             }
             this._curReadCallback = callbackHandle;
-            _curAllStatus.Clear();
+            _curAllStatus = new List<SenderPortStatus>();
             List<SenderPortStatus> tmpLinkList = new List<SenderPortStatus>();
             Dictionary<string ,List<byte>> senderindexListDic = new Dictionary<string, List<byte>>();
             
@@ -550,6 +554,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// <returns></returns>
         private bool ReadSenderPortStatus(List<SenderPortStatus> readSendList)
         {
+            _curReadList = readSendList;
             if (readSendList != null && readSendList.Count > 0)
             {
                 ushort readAddrMSB = (ushort)(this.SenderLinkAddress >> 16);
@@ -647,8 +652,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             {
                 return;
             }
-            // The token carries the entry that was sent. The live entry is looked up by port and
-            // card, so a read started earlier whose entry is no longer in the list is ignored.
+            // The token carries the entry that was sent. A read started earlier, whose entry is not
+            // in the list of the last read, is ignored.
+            List<SenderPortStatus> readList = _curReadList;
+            if (readList == null || !readList.Any(s => ReferenceEquals(s, tok.PortStatus)))
+            {
+                return;
+            }
             SenderPortStatus port = this._curAllStatus.Find((s) =>
                  {
                      if (s.Com == tok.PortStatus.Com && s.SenderIndex == tok.PortStatus.SenderIndex)
@@ -678,7 +688,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     }
                     // Appends only the ports beyond 16, trimming the padding flags from the last
                     // byte.
-                    port.LinkList.AddRange(readed.Take(tok.MoreLinkPort));
+                    if (tok.PortStatus.CoaxialType != CoaxialType.Coaxial)
+                    {
+                        int keep = Math.Min(port.LinkList.Count, 16);
+                        port.LinkList.RemoveRange(keep, port.LinkList.Count - keep);
+                        port.LinkList.AddRange(readed.Take(tok.MoreLinkPort));
+                    }
                 }
             }
             else

@@ -50,6 +50,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// 读取的所有发送卡状态集合
         /// </summary>
         private List<SenderPortStatus> _curAllStatus = new List<SenderPortStatus>();
+
+        /// <summary>
+        /// 最近一次发送读取请求的集合
+        /// </summary>
+        private List<SenderPortStatus> _curReadList = null;
         #endregion
 
         #region 构造函数
@@ -76,10 +81,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 return false;
             }
             // Starting any read replaces the callback and the status list that pending completions
-            // update. Completions still outstanding from an earlier read are matched against the
-            // new list.
+            // update. Completions still outstanding from an earlier read are ignored once the
+            // new read is sent.
             _curReadCallback = callbackHandle;
-            _curAllStatus.Clear();
+            _curAllStatus = new List<SenderPortStatus>();
             List<SenderPortStatus> tempList = new List<SenderPortStatus>();
             int sendindex = 0;
             foreach (var item in ServerProxy.EquipmentTable)
@@ -115,7 +120,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 return false;
             }
             _curReadCallback = callbackHandle;
-            _curAllStatus.Clear();
+            _curAllStatus = new List<SenderPortStatus>();
             List<SenderPortStatus> tempList = new List<SenderPortStatus>();
             int sendindex = 0;
             foreach (var item in ServerProxy.EquipmentTable)
@@ -152,7 +157,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 return false;
             }
             _curReadCallback = callbackHandle;
-            _curAllStatus.Clear();
+            _curAllStatus = new List<SenderPortStatus>();
             List<SenderPortStatus> tempList = new List<SenderPortStatus>();
             // This collects the distinct sender indices used by any of the screens. Only those
             // cards are read.
@@ -210,7 +215,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 return false;
             }
             _curReadCallback = callbackHandle;
-            _curAllStatus.Clear();
+            _curAllStatus = new List<SenderPortStatus>();
             List<SenderPortStatus> tempList = new List<SenderPortStatus>();
             int sendindex = 0;
             foreach (var item in ServerProxy.EquipmentTable)
@@ -363,7 +368,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 return false;
             }
             _curReadCallback = callbackHandle;
-            _curAllStatus.Clear();
+            _curAllStatus = new List<SenderPortStatus>();
             List<SenderPortStatus> tempList = new List<SenderPortStatus>();
             Dictionary<string, List<byte>> sendIndexs = new Dictionary<string, List<byte>>();
             foreach (var item in screenInfoLists)
@@ -482,6 +487,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// </summary>
         public bool ReadSenderPortStatus(List<SenderPortStatus> readSendList)
         {
+            _curReadList = readSendList;
             if (readSendList != null && readSendList.Count > 0)
             {
                 // The 32-bit link address is split into two 16-bit halves for the request.
@@ -578,6 +584,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 return;
             }
 
+            List<SenderPortStatus> readList = _curReadList;
+            if (readList == null || !readList.Any(i => ReferenceEquals(i, token.PortStatus)))
+            {
+                SystemLogCtrl.Error("ReadComplate >> request is not in current read");
+                return;
+            }
+
             // Completions are matched by Com and SenderIndex against the current batch only. A
             // completion with no matching entry is dropped.
             SenderPortStatus finditem = _curAllStatus.Find(i=>
@@ -616,7 +629,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     {
                         linkstate.AddRange(PraseOneGroupLinkState(redata[i]));
                     }
-                    finditem.LinkList.AddRange(linkstate.Take(token.MoreLinkPort));
+                    if (token.PortStatus.CoaxialType != CoaxialType.Coaxial)
+                    {
+                        int keep = Math.Min(finditem.LinkList.Count, 16);
+                        finditem.LinkList.RemoveRange(keep, finditem.LinkList.Count - keep);
+                        finditem.LinkList.AddRange(linkstate.Take(token.MoreLinkPort));
+                    }
                 }
                 else
                 {
