@@ -54,7 +54,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
 
         /// <summary>
-        /// Returns false without calling back when there is no proxy, a read is running, the port
+        /// Returns false without calling back when there is no proxy, a read or write runs, the port
         /// is unknown or it has no cards; otherwise the callback fires once, on success or on the
         /// first failed card.
         /// </summary>
@@ -64,7 +64,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             {
                 return false;
             }
-            if (_isReadBusy)
+            if (_isReadBusy || _isWriteBusy)
             {
                 return false;
             }
@@ -165,6 +165,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 OnCompleteSetSenderProConfigCallBack(WriteConfigRes.CommunicateError, _writeUserToken);
                 return;
             }
+            if (_configProPrams.Count == 0)
+            {
+                OnCompleteSetSenderProConfigCallBack(WriteConfigRes.CommunicateError, _writeUserToken);
+                return;
+            }
             NameChange(paramsList);
             LoopParams loopParams = new LoopParams();
             loopParams.CurrentIndex = 0;
@@ -250,9 +255,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             string tagName = "SetSenderProConfig";
             for (int i = 0; i < sendData.Count; i++)
             {
-                // The tag is chosen before the empty check, so if the last record is empty no
-                // completion tag is sent for this card.
-                if (i == sendData.Count - 1)
+                // The completion tag goes on the last record that carries data.
+                if (!sendData.Skip(i + 1).Any(r => r.ParamsData.Length > 0))
                 {
                     tagName = "SetSenderProConfig_Complete";
                 }
@@ -349,12 +353,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
             else if (strTag == "SetSenderProConfig_Complete")
             {
-                // After a failed write, the end marker is still sent, but the error is reported at
-                // once and its reply will report once more.
+                // After a failed write, the end marker is still sent, and its reply reports the
+                // error.
                 if (_isHasError)
                 {
                     SetFileSendCompleted(request.PortName, 255);
-                    OnCompleteSetSenderProConfigCallBack(WriteConfigRes.WriteFileError, _writeUserToken);
                     return;
                 }
                 // Address 255 appears to address all cards together, so no further per-card loop
@@ -378,7 +381,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
             else if (strTag == "SetFileSendCompleted")
             {
-                OnCompleteSetSenderProConfigCallBack(WriteConfigRes.Succeed, _writeUserToken);
+                OnCompleteSetSenderProConfigCallBack(_isHasError ? WriteConfigRes.WriteFileError : WriteConfigRes.Succeed, _writeUserToken);
             }
         }
 
