@@ -115,7 +115,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 return false;
             }
 
-            if (_isReadBusy)
+            if (_isReadBusy || _isWriteBusy)
             {
                 return false;
             }
@@ -203,7 +203,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             // A null or empty list ends the write with CommunicateError, which also clears the
             // busy flag.
             List<ConfigurationProDataPrams> paramsList = paramList as List<ConfigurationProDataPrams>;
-            if (paramsList == null || paramsList.Count == 0)
+            if (paramsList == null || paramsList.Count == 0 || _configProPrams.Count == 0)
             {
                 OnCompleteSetSenderProConfigCallBack(WriteConfigRes.CommunicateError, _writeUserToken);
                 return;
@@ -384,7 +384,6 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     if (_isHasError)
                     {
                         SetFileSendCompleted(request.PortName, (byte)0xFF);
-                        OnCompleteSetSenderProConfigCallBack(WriteConfigRes.WriteFileError, _writeUserToken);
                     }
                     else
                     {
@@ -411,7 +410,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 }
                 else if (strTag == "SetFileSendCompleted")
                 {
-                    OnCompleteSetSenderProConfigCallBack(WriteConfigRes.Succeed, _writeUserToken);
+                    OnCompleteSetSenderProConfigCallBack(_isHasError ? WriteConfigRes.WriteFileError : WriteConfigRes.Succeed, _writeUserToken);
                 }
             }
             else
