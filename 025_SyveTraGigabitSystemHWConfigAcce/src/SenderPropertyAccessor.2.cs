@@ -68,9 +68,8 @@ namespace SyveTra .GigabitSystem .HWConfigAccessor
                         else
                         {
                             PackageRequestReadData ackGetStatus;
-                            // The request is built with a callback but is not passed to
-                            // SendRequestReadData here, so the promise settles only if something
-                            // else sends it.
+                            // The request is built with a callback and passed to
+                            // SendRequestReadData; the callback settles the promise.
                             ackGetStatus = TGProtocolParser.GetDeviceLevel(_selectedPortName, sender, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                                                   String.Empty, null,
                                                                   delegate(object send, CompletePackageRequestEventArgs request)
@@ -86,6 +85,11 @@ namespace SyveTra .GigabitSystem .HWConfigAccessor
                                                                       }
                                                                       resolver(res);
                                                                   });
+                            if (!_serverProxy.SendRequestReadData(ackGetStatus))
+                            {
+                                res.Result = false;
+                                resolver(res);
+                            }
 
                         }
                     });
