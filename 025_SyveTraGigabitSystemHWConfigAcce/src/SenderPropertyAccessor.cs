@@ -80,7 +80,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     resolver(result);
                     return;
                 }
-                TGProtocolParser.GetDeviceLevel(_selectedPortName, sender, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", null, delegate(object send, CompletePackageRequestEventArgs request)
+                PackageRequestReadData deviceLevelRequest = TGProtocolParser.GetDeviceLevel(_selectedPortName, sender, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", null, delegate(object send, CompletePackageRequestEventArgs request)
                 {
                     PackageRequestReadData packReadData = request.Request as PackageRequestReadData;
                     result.Result = Nova.Lct.Framework.Global.Global.IsCompleteOK(packReadData);
@@ -91,6 +91,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     }
                     resolver(result);
                 });
+                if (!_serverProxy.SendRequestReadData(deviceLevelRequest))
+                {
+                    result.Result = false;
+                    resolver(result);
+                }
             });
         }
 
