@@ -1025,9 +1025,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 if (sucCnt > 0)
                 {
                     int destBrightPercent = allSumBright / sucCnt;
-                    // The integer division runs before Round, so the rounding has no effect here.
-                    // For example, 33% gives 33*255/100 = 84.
-                    int destBright = (int)System.Math.Round((double)(destBrightPercent * 255 / 100),System.MidpointRounding.AwayFromZero);//分为0~100
+                    // The division is floating point, so rounding applies.
+                    // For example, 33% gives 84.15, which rounds to 84.
+                    int destBright = (int)System.Math.Round((double)(destBrightPercent * 255 / 100f),System.MidpointRounding.AwayFromZero);//分为0~100
                     int nightModeMaxBright = 0;
 
                     if (param.IsEnableNightMode)
@@ -1202,15 +1202,18 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
 
             bool retValue = true;
-            // The lookup runs without taking _brighAdjustLockObj. Callers from
-            // ProcessAdjustBrightTick already hold it, but callbacks from the thread pool do not.
-            if(!_brightAdjustDict.ContainsKey(diplayID))
+            // The lookup takes _brighAdjustLockObj. Callers from ProcessAdjustBrightTick
+            // already hold it, and the lock is re-entrant.
+            lock (_brighAdjustLockObj)
             {
-                retValue = false;
-            }
-            else if (_brightAdjustDict[diplayID].ItemID != itemID)
-            {
-                retValue = false;
+                if(!_brightAdjustDict.ContainsKey(diplayID))
+                {
+                    retValue = false;
+                }
+                else if (_brightAdjustDict[diplayID].ItemID != itemID)
+                {
+                    retValue = false;
+                }
             }
 
             return retValue;
@@ -1405,6 +1408,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         if (_physicalInfos[_readDisplayChipIndex].LedInfoDic[item] != null && !string.IsNullOrEmpty(_physicalInfos[_readDisplayChipIndex].PhysicalScreenSN))
                         {
                             oneLedInfo = _physicalInfos[_readDisplayChipIndex].LedInfoDic[item][j];
+                            srInfos = null;
                             if (_senderRedundancyDic.ContainsKey(item))
                             {
                                 srInfos = _senderRedundancyDic[item];
