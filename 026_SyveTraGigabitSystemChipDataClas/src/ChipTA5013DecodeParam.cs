@@ -40,9 +40,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Writes value + 7 into the register bits; level 1 stores 0x08 and level 8 stores
                 // 0x0F. The (byte) cast wraps any level below -7.
                 Registor = ByteOperation.SetBitsValue(Registor, 7, 0, (byte)(value + 7));
-                // The change notification names "BlankPattern", not this property, so listeners
-                // bound by this property's name are not told of the change.
-                NotifyPropertyChanged("BlankPattern");
+                // The change notification names this property, so listeners bound by its name
+                // are told of the change.
+                NotifyPropertyChanged("ShadowEliminationPotentialLevel");
             }
         }
 
