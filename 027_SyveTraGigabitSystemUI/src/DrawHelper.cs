@@ -61,6 +61,8 @@ namespace SyveTra.GigabitSystem.UI
             // stay transparent.
             graph.FillEllipse(backgroudBrush, 0, 0, width, height);
             DrawText(graph, word, "System", fontSize, FontStyle.Bold, width, height, fontColor);
+            backgroudBrush.Dispose();
+            graph.Dispose();
             return bt;
         }
         /// <summary>
@@ -98,6 +100,8 @@ namespace SyveTra.GigabitSystem.UI
             // Centres the text: with width 40 and a measured text width of 20, x = (40 - 20) / 2 =
             // 10. Text larger than the image gives a negative offset and is clipped on both sides.
             g.DrawString(txt, fnt, brush, (width - size.Width) / 2, (height - size.Height) / 2, StringFormat.GenericDefault);
+            brush.Dispose();
+            fnt.Dispose();
         }
 
         /// <summary>
