@@ -110,6 +110,7 @@ namespace SyveTra.GigabitSystem.UI
             /// </summary>
             public FrmLoadModuleFromDB()
             {
+                this.InitializeComponent();
             }
 
             /// <summary>

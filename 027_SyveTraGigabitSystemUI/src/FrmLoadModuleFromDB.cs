@@ -39,11 +39,9 @@ namespace SyveTra.GigabitSystem.UI
 
         #region Constructors
 
-        /// <summary>
-        /// Creates no controls, so IsStaticMode and UpdateLanguage need the database constructor.
-        /// </summary>
         public FrmLoadModuleFromDB()
         {
+            InitializeComponent();
         }
 
         public FrmLoadModuleFromDB(ModuleCabinetDataBase moduleCabinetDataBse)
