@@ -23,6 +23,7 @@ namespace SyveTra.GigabitSystem.UI
             // 打开选择路径的界面
             Frm_SelectCaninetOperate frm_SelectCaninetOperate = new Frm_SelectCaninetOperate(OperateType.LoadCabinet, _cabinetFileName, _cabinetDataBasePath, _lastOperateType);
             frm_SelectCaninetOperate.UpdateLanguage(_lanFileName);
+            using (frm_SelectCaninetOperate)
             if (frm_SelectCaninetOperate.ShowDialog(this) == DialogResult.OK)
             {
                 string msg = "";
@@ -84,9 +85,11 @@ namespace SyveTra.GigabitSystem.UI
                     frm_LoadCabinetFromDB.UpdateLanguage(_lanFileName);
                     if (frm_LoadCabinetFromDB.ShowDialog() != DialogResult.OK)
                     {
+                        frm_LoadCabinetFromDB.Dispose();
                         return;
                     }
                     loadCabinetInfo = (IrRegularCabinetProperty)frm_LoadCabinetFromDB.CabinetInfo.Clone();
+                    frm_LoadCabinetFromDB.Dispose();
 
                 }
                 // Validation comes before the overwrite prompt, so the user is never asked to
