@@ -23,8 +23,9 @@ namespace SyveTra.GigabitSystem.UI
 
             //1. 加载文件;过滤器,获取一个路径
 
-            Frm_SelectCaninetOperate frmSelectCa = new Frm_SelectCaninetOperate(OperateType.LoadCabinet,
-                                 _cabinetFileName, _cabinetDataBasePath, _lastOperateType);
+            using (Frm_SelectCaninetOperate frmSelectCa = new Frm_SelectCaninetOperate(OperateType.LoadCabinet,
+                                 _cabinetFileName, _cabinetDataBasePath, _lastOperateType))
+            {
             frmSelectCa.UpdateLanguage(_lanFileName);
 
             if (frmSelectCa.ShowDialog(this) == DialogResult.OK)
@@ -79,14 +80,16 @@ namespace SyveTra.GigabitSystem.UI
                         }
                     }
 
-                    Frm_LoadCabinetFromDB frmLoadCaninetFromDB = new Frm_LoadCabinetFromDB(_moduleCabinetDB);
-                    frmLoadCaninetFromDB.StartPosition = FormStartPosition.CenterParent;
-                    frmLoadCaninetFromDB.UpdateLanguage(_lanFileName);
-                    if (frmLoadCaninetFromDB.ShowDialog() != DialogResult.OK)
+                    using (Frm_LoadCabinetFromDB frmLoadCaninetFromDB = new Frm_LoadCabinetFromDB(_moduleCabinetDB))
                     {
-                        return;
+                        frmLoadCaninetFromDB.StartPosition = FormStartPosition.CenterParent;
+                        frmLoadCaninetFromDB.UpdateLanguage(_lanFileName);
+                        if (frmLoadCaninetFromDB.ShowDialog() != DialogResult.OK)
+                        {
+                            return;
+                        }
+                        ircInfo = (IrRegularCabinetProperty)frmLoadCaninetFromDB.CabinetInfo.Clone();
                     }
-                    ircInfo = (IrRegularCabinetProperty)frmLoadCaninetFromDB.CabinetInfo.Clone();
                 }
                 // Validation runs before the overwrite prompt, so a layout that fails it never
                 // asks the user and never replaces the current one. Both casts throw
@@ -123,6 +126,7 @@ namespace SyveTra.GigabitSystem.UI
                     // the previous settings stay.
                     ClearPumpInfo(_cabinetPumpInfo);
                 }
+            }
             }
         }
 
