@@ -197,7 +197,8 @@ namespace SyveTra.GigabitSystem.UI
 
 			// The dialog gets the live list; after OK it is rebuilt from the dialog's result as
 			// new entries rather than shared objects.
-			Frm_CabinetHub frmCabinetHub = new Frm_CabinetHub(_cabinetHubInfos);
+			using (Frm_CabinetHub frmCabinetHub = new Frm_CabinetHub(_cabinetHubInfos))
+			{
 			frmCabinetHub.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			frmCabinetHub.UpdateLanguage(_lanFileName, _proxyLangName);
 			frmCabinetHub.UpdateFont(CurrentFont);
@@ -239,6 +240,7 @@ namespace SyveTra.GigabitSystem.UI
                 //配置重置
                 irRegularCabinetConstruction_build.RestCabinetGruopInfo(hubConfig);
             }
+			}
 		}
 
         #endregion
@@ -396,6 +398,7 @@ namespace SyveTra.GigabitSystem.UI
 			}
 
 			string msg = "";
+			bool saved = true;
 			// Validation and saving work on a clone; only the name is written back to the live
 			// cabinet below.
 			IrRegularCabinetProperty irrCabinet = (IrRegularCabinetProperty)irRegularCabinetConstruction_build.CurCabinetProperty.Clone();
@@ -422,6 +425,7 @@ namespace SyveTra.GigabitSystem.UI
 						bool ret = Files.CabinetXml.SerialToXml(_cabinetFileName, irrCabinet);
 						if (ret == false)
 						{
+							saved = false;
 							msg = GetLangControlText("SaveFileFailed", "保存箱体到文件失败!");
                             Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this, msg, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Error);
 						}
@@ -465,6 +469,7 @@ namespace SyveTra.GigabitSystem.UI
 						{
 							if (_moduleCabinetDB.AddModule(irrCabinet.ModuleListInCabinet[index].ModuleProperty) == false)
 							{
+								saved = false;
 								msg = GetLangControlText("SaveDataBaseFailed", "保存箱体到数据库失败!");
                                 Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this, msg, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Error);
 							}
@@ -472,14 +477,18 @@ namespace SyveTra.GigabitSystem.UI
 
 						if (_moduleCabinetDB.AddCabinet(irrCabinet) == false)
 						{
+							saved = false;
 							msg = GetLangControlText("SaveDataBaseFailed", "保存箱体到数据库失败!");
                             Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this, msg, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Error);
 						}
 					}
 
 
+                    if (saved)
+                    {
                     msg = GetLangControlText("SaveCabinetInfoSuccess", "保存箱体信息成功!");
                     Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this, msg, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Info);
+                    }
                 }
 			}
 		}
@@ -543,7 +552,8 @@ namespace SyveTra.GigabitSystem.UI
 							}
 						}
 
-						Frm_LoadCabinetFromDB frmSelectIrCabinetOp = new Frm_LoadCabinetFromDB(_moduleCabinetDB);
+						using (Frm_LoadCabinetFromDB frmSelectIrCabinetOp = new Frm_LoadCabinetFromDB(_moduleCabinetDB))
+						{
                         frmSelectIrCabinetOp.StartPosition = FormStartPosition.CenterParent;
 
                         frmSelectIrCabinetOp.UpdateLanguage(_lanFileName);
@@ -555,6 +565,7 @@ namespace SyveTra.GigabitSystem.UI
 						// The chosen cabinet is cloned so later edits here do not change the
 						// object held by the database dialog.
 						cabinetInfo = (IrRegularCabinetProperty)frmSelectIrCabinetOp.CabinetInfo.Clone();
+						}
 					}
 				}
 				else
