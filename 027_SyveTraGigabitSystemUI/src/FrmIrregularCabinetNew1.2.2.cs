@@ -1023,10 +1023,6 @@ namespace SyveTra.GigabitSystem.UI
 				}
 			}
 
-			// The common info is recorded before the module is placed, so later additions are
-			// compared against it.
-			SetModuleCommInfo(moduleProperty);
-
 			int mouldCnt = GetCurModuleCnt();
 			// The first module sets the groups per hub and builds the hub list before it is
 			// placed, because the build control needs OneHubGroupCunt when it maps the module.
@@ -1043,6 +1039,10 @@ namespace SyveTra.GigabitSystem.UI
 			{
 				return false;
 			}
+
+			// The common info is recorded only after the module has been placed, so later
+			// additions are compared against it.
+			SetModuleCommInfo(moduleProperty);
 
 			//更新
 			UpdateDataGroupMode(moduleProperty);

@@ -194,7 +194,8 @@ namespace SyveTra.GigabitSystem.UI
             int rowNum = 1, colNum = 1;
             if (canSelectColRow)
             {
-                Frm_SelectModuleNum frmSelectModuleNum = new Frm_SelectModuleNum();
+                using (Frm_SelectModuleNum frmSelectModuleNum = new Frm_SelectModuleNum())
+                {
                 frmSelectModuleNum.UpdateLanguage(_lanFileName, _proxyLangName);
 
                 // Cancelling the count dialog aborts the add before any shared state is changed.
@@ -205,11 +206,8 @@ namespace SyveTra.GigabitSystem.UI
 
                 rowNum = frmSelectModuleNum.RowNum;
                 colNum = frmSelectModuleNum.ColNum;
+                }
             }
-
-            // The common info is stored before the module is added, so it is taken from this
-            // module even if addModule then fails.
-            SetModuleCommInfo(irModule.ModuleProperty);
 
             // Only when the cabinet is still empty does this module define the cabinet's module
             // property, hub group count and hub buttons; later adds keep those first values.
@@ -230,6 +228,9 @@ namespace SyveTra.GigabitSystem.UI
             {
                 return false;
             }
+
+            // The common info is stored only after the module has been added.
+            SetModuleCommInfo(irModule.ModuleProperty);
 
             // Counters and info panel are refreshed only after a successful add.
             UpdateDataGroupMode(irModule.ModuleProperty);
@@ -605,9 +606,12 @@ namespace SyveTra.GigabitSystem.UI
             ResetChipName(ref tempModuleProp);
             form_inputModuleInfo.DisplayModuleInfo(tempModuleProp);
 
-            if (form_inputModuleInfo.ShowDialog(this) != DialogResult.OK)
+            using (form_inputModuleInfo)
             {
-                return false;
+                if (form_inputModuleInfo.ShowDialog(this) != DialogResult.OK)
+                {
+                    return false;
+                }
             }
 
             return true;
@@ -823,7 +827,8 @@ namespace SyveTra.GigabitSystem.UI
             if (moduleList != null && moduleList.Count > 0)
             {
                 // Only the first selected module is cut; any others in the selection are ignored.
-                FrmCutIrregularModule cutModuleForm = new FrmCutIrregularModule(moduleList[0].ModuleProperty);
+                using (FrmCutIrregularModule cutModuleForm = new FrmCutIrregularModule(moduleList[0].ModuleProperty))
+                {
                 cutModuleForm.UpdateLanguage(_lanFileName, _proxyLangName);
                 cutModuleForm.ShowDialog(this);
                 if (cutModuleForm.DialogResult == DialogResult.OK)
@@ -834,6 +839,7 @@ namespace SyveTra.GigabitSystem.UI
                     moduleList[0].PixelColInCabinet = moduleList[0].ModuleProperty.ModulePixelCols;
                     moduleList[0].PixelRowInCabinet = moduleList[0].ModuleProperty.ModulePixelRows;
                     irRegularCabinetConstruction_build.UpdateModuleInfoInCabinet(moduleList[0]);
+                }
                 }
             }
         }
