@@ -416,7 +416,7 @@ namespace SyveTra.GigabitSystem.UI
                 irRegularCabinetConstruction_build.SetCabinetInfo(DefautAppWorkSize, DefautAppWorkSize, DefaultDataGroup,false);
             }
             this.comboBox_MorrorMode.SelectedIndex = 0;
-            InitHUBPopButtonList(_moduleProperty.ScreenDriveType);
+            InitHUBPopButtonList((_moduleProperty != null) ? _moduleProperty.ScreenDriveType : _screenDriveType);
             UpdateCabinetHubInfos();
             UpdateLanguage(_lanFileName, _proxyLangName);
             // The start position for added modules is reset on each load. Each later add from file
@@ -556,7 +556,7 @@ namespace SyveTra.GigabitSystem.UI
                         return;
                     }
                 }
-                if (_curModuleCnt > MaxModuleCnt)
+                if (_curModuleCnt >= MaxModuleCnt)
                 {
                     string infoStr = GetLangControlText("ModuleCntIsNotBeyondMaxValue", "箱体中最大灯板个数为:") + MaxModuleCnt.ToString()+ GetLangControlText("CantContinueAdd", ",无法继续添加！");
                     CustomMessageBox.ShowTopMostCustomMessageBox(this, infoStr, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Warning);
