@@ -550,7 +550,7 @@ namespace SyveTra.GigabitSystem.UI
                 bottom = Math.Max(bottom, item.Y);
                 top = Math.Min(top, item.Y);
             }
-            return new Rectangle(left, top, right + 1, bottom + 1);
+            return new Rectangle(left, top, right - left + 1, bottom - top + 1);
         }
         #endregion
 
