@@ -453,20 +453,29 @@ namespace SyveTra.GigabitSystem.UI
 
                   // This releases WaitOne, and isSuccess is read only after that wait returns
                   // true.
-                  autoresetEvent.Set();
+                  try
+                  {
+                      autoresetEvent.Set();
+                  }
+                  catch (ObjectDisposedException)
+                  {
+                  }
               }));
 
             if (!ServerProxy.SendRequestWriteData(request))
             {
+                autoresetEvent.Dispose();
                 return false;
             }
 
             //阻塞，防止过多的通信数据堆积在Server
             if (!autoresetEvent.WaitOne(1000))
             {
+                autoresetEvent.Dispose();
                 return false;
             }
 
+            autoresetEvent.Dispose();
             return isSuccess;
         }
         #endregion
