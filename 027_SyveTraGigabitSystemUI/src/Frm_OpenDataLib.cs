@@ -67,6 +67,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 DialogResult = DialogResult.Cancel;
             }
+            openFile.Dispose();
             // Close is needed because this handler sets DialogResult itself; the caller reads it
             // from ShowDialog.
             Close();
