@@ -160,34 +160,38 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (_operateType == OperateType.LoadCabinet)
             {
-                OpenFileDialog openFileDialog = new OpenFileDialog();
-                openFileDialog.Multiselect = false;
-                // The filter text comes from the language resources, falling back to the given
-                // text. The ".mcl" pattern is appended after it.
-                string filter = Global.GetFrmIrregularCabinetLangControlText("ModuleCabinetLib", "灯箱库");
-                openFileDialog.Filter = filter + "(*.mcl)|*.mcl";
-
-                if (openFileDialog.ShowDialog() != DialogResult.OK)
+                using (OpenFileDialog openFileDialog = new OpenFileDialog())
                 {
-                    return;
+                    openFileDialog.Multiselect = false;
+                    // The filter text comes from the language resources, falling back to the given
+                    // text. The ".mcl" pattern is appended after it.
+                    string filter = Global.GetFrmIrregularCabinetLangControlText("ModuleCabinetLib", "灯箱库");
+                    openFileDialog.Filter = filter + "(*.mcl)|*.mcl";
+
+                    if (openFileDialog.ShowDialog() != DialogResult.OK)
+                    {
+                        return;
+                    }
+                    this.textBox_DataLibPath.Text = openFileDialog.FileName;
                 }
-                this.textBox_DataLibPath.Text = openFileDialog.FileName;
             }
             else
             {
-                SaveFileDialog saveFileDialog = new SaveFileDialog();
-                // No overwrite prompt is shown for the library path. Picking an existing .mcl file
-                // when saving is accepted without a question, both here and in the OK check.
-                saveFileDialog.OverwritePrompt = false;
-                string filter = Global.GetFrmIrregularCabinetLangControlText("ModuleCabinetLib", "灯箱库");
-                saveFileDialog.Filter = filter + "(*.mcl)|*.mcl";
-                saveFileDialog.DefaultExt = ".mcl";
-
-                if (saveFileDialog.ShowDialog() != DialogResult.OK)
+                using (SaveFileDialog saveFileDialog = new SaveFileDialog())
                 {
-                    return;
+                    // No overwrite prompt is shown for the library path. Picking an existing .mcl file
+                    // when saving is accepted without a question, both here and in the OK check.
+                    saveFileDialog.OverwritePrompt = false;
+                    string filter = Global.GetFrmIrregularCabinetLangControlText("ModuleCabinetLib", "灯箱库");
+                    saveFileDialog.Filter = filter + "(*.mcl)|*.mcl";
+                    saveFileDialog.DefaultExt = ".mcl";
+
+                    if (saveFileDialog.ShowDialog() != DialogResult.OK)
+                    {
+                        return;
+                    }
+                    this.textBox_DataLibPath.Text = saveFileDialog.FileName;
                 }
-                this.textBox_DataLibPath.Text = saveFileDialog.FileName;
             }
         }
 
@@ -199,29 +203,33 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (_operateType == OperateType.LoadCabinet)
             {
-                OpenFileDialog openFileDialog = new OpenFileDialog();
-                openFileDialog.Multiselect = false;
-                string filter = Global.GetFrmIrregularCabinetLangControlText("CabinetConfigFile", "箱体配置文件");
-                openFileDialog.Filter = filter + "(*.cabinet)|*.cabinet";
-
-                if (openFileDialog.ShowDialog() != DialogResult.OK)
+                using (OpenFileDialog openFileDialog = new OpenFileDialog())
                 {
-                    return;
+                    openFileDialog.Multiselect = false;
+                    string filter = Global.GetFrmIrregularCabinetLangControlText("CabinetConfigFile", "箱体配置文件");
+                    openFileDialog.Filter = filter + "(*.cabinet)|*.cabinet";
+
+                    if (openFileDialog.ShowDialog() != DialogResult.OK)
+                    {
+                        return;
+                    }
+                    this.textBox_FilePath.Text = openFileDialog.FileName;
                 }
-                this.textBox_FilePath.Text = openFileDialog.FileName;
             }
             else
             {
-                SaveFileDialog saveFileDialog = new SaveFileDialog();
-                string filter = Global.GetFrmIrregularCabinetLangControlText("CabinetConfigFile", "箱体配置文件");
-                saveFileDialog.Filter = filter + "(*.cabinet)|*.cabinet";
-                saveFileDialog.DefaultExt = ".cabinet";
-
-                if (saveFileDialog.ShowDialog() != DialogResult.OK)
+                using (SaveFileDialog saveFileDialog = new SaveFileDialog())
                 {
-                    return;
+                    string filter = Global.GetFrmIrregularCabinetLangControlText("CabinetConfigFile", "箱体配置文件");
+                    saveFileDialog.Filter = filter + "(*.cabinet)|*.cabinet";
+                    saveFileDialog.DefaultExt = ".cabinet";
+
+                    if (saveFileDialog.ShowDialog() != DialogResult.OK)
+                    {
+                        return;
+                    }
+                    this.textBox_FilePath.Text = saveFileDialog.FileName;
                 }
-                this.textBox_FilePath.Text = saveFileDialog.FileName;
             }
         }
 
