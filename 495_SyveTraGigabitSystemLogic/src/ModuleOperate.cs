@@ -41,14 +41,18 @@ namespace SyveTra.GigabitSystem.UI
             }
             for (int i = 0; i < inputCoordinate.GetLength(0); i++)
             {
+                int k = 0;
                 for (int j = 0; j < inputCoordinate.GetLength(1); j++)
                 {
-                    if (dict != null && dict.Count > 0 && dict.ContainsKey(i) && j < dict[i].Count)
+                    while (k < inputCoordinate.GetLength(1) && (inputCoordinate[i, k][0] < 0 || inputCoordinate[i, k][1] < 0))
                     {
-                        // Only X comes from the aligned list. Y is taken from the input cell at
-                        // the same index j, even when the valid points were not packed at the
-                        // front of the row.
-                        outputCoordinate[i, j] = Vector<double>.Build.DenseOfArray(new double[] { dict[i][j].X, inputCoordinate[i, j][1] });
+                        k++;
+                    }
+                    if (dict != null && dict.Count > 0 && dict.ContainsKey(i) && j < dict[i].Count && k < inputCoordinate.GetLength(1))
+                    {
+                        // The aligned points fill the row's first cells in order; only X comes
+                        // from the aligned list, Y from the k-th valid input cell of the row.
+                        outputCoordinate[i, j] = Vector<double>.Build.DenseOfArray(new double[] { dict[i][j].X, inputCoordinate[i, k++][1] });
                     }
                     else
                     {
@@ -334,7 +338,7 @@ namespace SyveTra.GigabitSystem.UI
                             }
                             // Any column below this bound that is still missing from pointList is
                             // filled as used.
-                            for (int i = 0; i < usePoint + virtualPoint + i1; i++)
+                            for (int i = 0; i < usePoint + virtualPoint + tIndex; i++)
                             {
                                 if (pointList.FindIndex(p => p.X == i) == -1)
                                 {
@@ -345,7 +349,7 @@ namespace SyveTra.GigabitSystem.UI
                         }
                         else
                         {
-                            for (int i = 0; i < usePoint + virtualPoint + i1; i++)
+                            for (int i = 0; i < usePoint + virtualPoint + tIndex; i++)
                             {
                                 if (pointList.FindIndex(p => p.X == i) == -1)
                                 {
