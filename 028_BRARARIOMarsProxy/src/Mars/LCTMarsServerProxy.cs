@@ -35,6 +35,9 @@ namespace BRARARIO.MarsProxy.Mars
         /// </summary>
         public bool IsEquipsForeach = false;
 
+        private int guardStarted;
+        private volatile bool guardPaused;
+
 
         private LCTMarsServerProxy()
         {
@@ -120,6 +123,7 @@ namespace BRARARIO.MarsProxy.Mars
         /// <returns></returns>
         public bool Close()
         {
+            guardPaused = true;
             if (Proxy != null)
             {
                 // Handlers are removed with newly created delegates. This works because delegate
@@ -146,6 +150,7 @@ namespace BRARARIO.MarsProxy.Mars
         /// </summary>
         public void CloseServer()
         {
+            guardPaused = true;
             string fileName = MarsConstValue.SERVICENAME;
             string serverPath = Environment.CurrentDirectory + "\\Resource\\Mars\\MarsServerProvider.exe";
             if (File.Exists(serverPath))
@@ -315,7 +320,8 @@ namespace BRARARIO.MarsProxy.Mars
                 }
             }
 
-            // Each call starts another guard loop.
+            // The guard loop is started once and resumed on later calls.
+            guardPaused = false;
             MarsGuard();
         }
 
@@ -325,6 +331,8 @@ namespace BRARARIO.MarsProxy.Mars
         /// </summary>
         public void MarsGuard()
         {
+            if (Interlocked.Exchange(ref guardStarted, 1) == 1)
+                return;
             // Runs forever on a pool thread. Every 10 seconds it restarts the server if no process
             // has the service name, and re-registers and reconnects while IsOnline is not true.
             Task.Run(() =>
@@ -333,7 +341,7 @@ namespace BRARARIO.MarsProxy.Mars
                 {
                     bool bra = false;
                     string serverPath = Environment.CurrentDirectory + "\\Resource\\Mars\\MarsServerProvider.exe";
-                    if (File.Exists(serverPath))
+                    if (!guardPaused && File.Exists(serverPath))
                     {
                         Process[] pp = System.Diagnostics.Process.GetProcesses();
                         foreach (Process ss in pp)
@@ -579,7 +587,7 @@ namespace BRARARIO.MarsProxy.Mars
             lock (syncRoot)
             {
                 bool res = false;
-                // WaitOne has no timeout, so the call blocks until the completion callback fires.
+                // WaitOne has no timeout, so the call blocks until the completion callback fires or the send fails.
                 AutoResetEvent locker = new AutoResetEvent(false);
                 byte senderIndex = 0;
                 // The 32-bit address is split into high and low 16-bit halves: 0x01020304 becomes
@@ -592,7 +600,8 @@ namespace BRARARIO.MarsProxy.Mars
                     locker.Set();
                 });
 
-                Proxy.SendRequestWriteData(pack);
+                if (!Proxy.SendRequestWriteData(pack))
+                    locker.Set();
                 locker.WaitOne();
                 return res;
             }
@@ -629,7 +638,8 @@ namespace BRARARIO.MarsProxy.Mars
                     res = IsCompleteOK(writeResult.Request);
                     locker.Set();
                 });
-                Proxy.SendRequestWriteData(pack);
+                if (!Proxy.SendRequestWriteData(pack))
+                    locker.Set();
                 locker.WaitOne();
                 return res;
             }
@@ -649,11 +659,11 @@ namespace BRARARIO.MarsProxy.Mars
         /// <returns></returns>
         public bool ReadData(out byte[] data, UInt32 address, int readLength, Mode.Equipment equipment, byte portNum = 0, UInt16 cardIndex = 0,int timeout = 500, string tag = "", byte senderIndex = 0)
         {
-            // Integer division: 1,000,000 bytes gives a timeout of 6, and any length below 151,173
-            // gives 0.
+            // The timeout scales with length: 262,144 bytes
+            // gives 2000.
             if (readLength > 65536)
             {
-                timeout = readLength / 151173;
+                timeout = (int)(readLength / 131072.0 * 1000);
             }
             bool res = false;
             byte[] tempData = null;
@@ -729,8 +739,8 @@ namespace BRARARIO.MarsProxy.Mars
                 data = tempData;
                 if (Proxy.SendRequestReadData(pack))
                 {
-                    // This path returns true once the callback fires; it does not check res.
-                    if (locker.WaitOne())
+                    // This path returns true only after the callback has fired and reported success.
+                    if (locker.WaitOne() && res)
                     {
                         data = tempData;
                         return true;
@@ -775,6 +785,7 @@ namespace BRARARIO.MarsProxy.Mars
                         }
                         catch
                         {
+                            tempData = null;
                         }
 
                     }
