@@ -117,11 +117,12 @@ namespace BRARARIO.MarsProxy.Mars
             const byte packageIndex = 254;
             const byte headIndex = 1;
 
+            AutoResetEvent locker = null;
             try
             {
                 bool res = false;
                 byte[] tempData = null;
-                var locker = new AutoResetEvent(false);
+                locker = new AutoResetEvent(false);
                 // The 32-bit address is split into high and low 16-bit halves. For example,
                 // 0x00020010 is sent as 0x0002 and 0x0010.
                 PackageRequestReadData readData = new PackageRequestReadData(equipment.PortName, packageIndex, senderIndex,
@@ -132,7 +133,7 @@ namespace BRARARIO.MarsProxy.Mars
 
                       res = IsCompleteOK((readResult as RecvedPackageRequestEventArgs).Request);
                       tempData = req.Data;
-                      locker.Set();
+                      try { locker.Set(); } catch (ObjectDisposedException) { }
                   });
                 // The caller gets null unless the reply arrives within the wait below and reports
                 // success.
@@ -162,6 +163,10 @@ namespace BRARARIO.MarsProxy.Mars
             {
                 throw new Exception("读取数据异常：" + ex.Message);
             }
+            finally
+            {
+                locker?.Dispose();
+            }
         }
 
         /// <summary>
@@ -190,15 +195,16 @@ namespace BRARARIO.MarsProxy.Mars
             const byte senderIndex = 0;
             const byte headIndex = 1;
 
+            AutoResetEvent locker = null;
             try
             {
                 bool res = false;
-                var locker = new AutoResetEvent(false);
+                locker = new AutoResetEvent(false);
                 PackageRequestWriteData writeData = new PackageRequestWriteData(equipment.PortName, pacakgeIndex, senderIndex,
                     headIndex, portNum, cardIndex, (ushort)(address >> 16), (ushort)(address), 0, timeout, tag, false, data, data.Length, null, (sender, writeResult) =>
                     {
                         res = IsCompleteOK((writeResult as RecvedPackageRequestEventArgs).Request);
-                        locker.Set();
+                        try { locker.Set(); } catch (ObjectDisposedException) { }
                     });
 
                 // The send result is ignored here. If no reply arrives within twice the timeout,
@@ -210,6 +216,10 @@ namespace BRARARIO.MarsProxy.Mars
             catch (Exception ex)
             {
                 throw new Exception("写入数据异常异常:" + ex.Message);
+            }
+            finally
+            {
+                locker?.Dispose();
             }
         }
         #endregion
