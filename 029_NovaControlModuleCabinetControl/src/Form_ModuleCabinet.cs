@@ -530,7 +530,8 @@ namespace Nova.Control.ModuleCabinetControl
                     // Only the first item, index 0, of the file is imported.
                     if (moduleXml.GetModuleItem(0, ref moduleProp))
 					{
-						Form_InputModuleInfo inputForm = new Form_InputModuleInfo();
+						using (Form_InputModuleInfo inputForm = new Form_InputModuleInfo())
+						{
 
                         strMessage = GetLanguageInfo("ModuleInputInfoText");
 						inputForm.Text = strMessage;
@@ -557,6 +558,7 @@ namespace Nova.Control.ModuleCabinetControl
 						else
 						{
 							return;
+						}
 						}
 					}
 				}
@@ -621,6 +623,7 @@ namespace Nova.Control.ModuleCabinetControl
                     outputForm.InitiDataGirdView();
                     outputForm.SetSelectOutputInfo(listModule);
                     outputForm.ShowDialog();
+                    outputForm.Dispose();
                 }
             }
 		}
@@ -741,7 +744,8 @@ namespace Nova.Control.ModuleCabinetControl
 
                     if (cabinetXml.GetCabinetItem(0, out cabinetProp))
 					{
-						Form_InputCabinetInfo inputForm = new Form_InputCabinetInfo();
+						using (Form_InputCabinetInfo inputForm = new Form_InputCabinetInfo())
+						{
 
                         strMessage = GetLanguageInfo("inputCabinetInfoText");
 						inputForm.Text = strMessage;
@@ -802,6 +806,7 @@ namespace Nova.Control.ModuleCabinetControl
 						else
 						{
 							return;
+						}
 						}
 					}
 					else
@@ -872,6 +877,7 @@ namespace Nova.Control.ModuleCabinetControl
                     outputModule.InitiDataGirdView();
                     outputModule.SetSelectOutputInfo(listCabinet);
                     outputModule.ShowDialog();
+                    outputModule.Dispose();
                 }
             }
 		}
