@@ -189,6 +189,7 @@ namespace Nova.Control.ModuleCabinetControl
                             CustomMessageBox.ShowCustomMessageBox(this, info);
                         }
                     }
+                    saveFileDialog.Dispose();
                 }
                 else if (DataGridView_CabinetList.Columns[e.ColumnIndex].HeaderText == CabinetListHeader[3])
                 {
@@ -199,6 +200,7 @@ namespace Nova.Control.ModuleCabinetControl
                     displayCabinetInfo.CabinetNameReadOnly = true;
                     displayCabinetInfo.DisplayCabinetInfo(_cabinetList[e.RowIndex]);
                     displayCabinetInfo.ShowDialog();
+                    displayCabinetInfo.Dispose();
                 }
             }
         }
