@@ -106,7 +106,8 @@ namespace Nova.Control.ModuleCabinetControl
                 // Buttons are told apart by header text, not by column index.
                 if (DataGridView_ModuleList.Columns[e.ColumnIndex].HeaderText == ModuleListHeader[3])
                 {
-                    SaveFileDialog saveFileDialog = new SaveFileDialog();
+                    using (SaveFileDialog saveFileDialog = new SaveFileDialog())
+                    {
                     saveFileDialog.CheckPathExists = true;
                     saveFileDialog.AddExtension = true;
                     saveFileDialog.DefaultExt = ".module";
@@ -136,6 +137,7 @@ namespace Nova.Control.ModuleCabinetControl
                         string info = GetLanguageInfo("OutPutSelectModuleFail");
                         CustomMessageBox.ShowCustomMessageBox(this, info);
                     }
+                    }
                 }
                 else if (DataGridView_ModuleList.Columns[e.ColumnIndex].HeaderText == ModuleListHeader[2])
                 {
@@ -154,6 +156,7 @@ namespace Nova.Control.ModuleCabinetControl
                         // later Save writes to file.
                         _modulePropList[e.RowIndex].Name = displayModuleInfo.ModuleName;
                     }
+                    displayModuleInfo.Dispose();
 
                 }
             }
