@@ -40,10 +40,12 @@ namespace Nova.Control.ModuleCabinetControl
             //0添加限制;若首位是0，则替换原有文本
             if (IsFristZero(this.Text) && this.Text != "0")
             {
-                // Setting Text re-enters this handler, but the empty value fails the zero test, so
+                // Setting Text re-enters this handler, but the previous value fails the zero test, so
                 // it stops.
                 this.Text = initialValue;
             }
+            else
+                initialValue = this.Text;
             base.OnTextChanged(e);
         }
 
