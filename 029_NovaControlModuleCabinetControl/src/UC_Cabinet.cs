@@ -170,8 +170,6 @@ namespace Nova.Control.ModuleCabinetControl
                 List<int> sortTable = new List<int>();
                 for (int i = 0; i < DataGridView_Cabinet.SelectedRows.Count; ++i)
                 {
-                    sortTable.Add(DataGridView_Cabinet.SelectedRows[i].Index);
-
                     // The grid row index is used directly as a position in _cabinetSource, so rows
                     // and list entries must stay in the same order.
                     CabinetInfo tempInfo = (CabinetInfo)_cabinetSource[DataGridView_Cabinet.SelectedRows[i].Index];
@@ -188,9 +186,13 @@ namespace Nova.Control.ModuleCabinetControl
                     if (!this._moduleCabinetDataBase.RemoveCabinetByID(tempInfo.CabinetPro.CabinetType, cabinetIndex))
                     {
                         SystemLogCtrl.Debug("箱体数据表中该箱体移除失败，列表中该箱体也不能删除 " + i.ToString());
+                        continue;
                     }
+
+                    sortTable.Add(DataGridView_Cabinet.SelectedRows[i].Index);
                 }
                 sortTable.Sort();
+                _currentRowIndex = -1;
                 // Indices are removed from highest to lowest so each RemoveAt leaves the positions
                 // still to be removed unchanged; for selected rows 1 and 3, removing 3 first keeps
                 // row 1 at index 1.
@@ -232,6 +234,7 @@ namespace Nova.Control.ModuleCabinetControl
 
             // 清空箱体表格数据
             _cabinetSource.Clear();
+            _currentRowIndex = -1;
 
             // 获得筛选条件
             ModuleCabinetDataBase.CabinetTableSearch searchCondition = new ModuleCabinetDataBase.CabinetTableSearch();
@@ -564,11 +567,12 @@ namespace Nova.Control.ModuleCabinetControl
                 searchCodition.ModuleCascadeType = (ModuleCascadeDiretion)Enum.Parse(typeof(ModuleCascadeDiretion), comboBox_ModCascadeType.SelectedIndex.ToString());
                 searchCodition.IsSearchWidth = checkBox_Width.Checked;
                 // Width and Height are filled in even when their checkboxes are off; the IsSearch
-                // flags decide whether they are used. Only empty text becomes 0, and any other
-                // non-numeric or out-of-range text throws in Convert.ToInt32.
-                if (textBox_Width.Text != "")
+                // flags decide whether they are used. Empty, non-numeric or out-of-range text
+                // becomes 0.
+                int searchWidth;
+                if (Int32.TryParse(textBox_Width.Text, out searchWidth))
                 {
-                    searchCodition.Width = Convert.ToInt32(textBox_Width.Text);
+                    searchCodition.Width = searchWidth;
                 }
                 else
                 {
@@ -576,9 +580,10 @@ namespace Nova.Control.ModuleCabinetControl
                     searchCodition.Width = 0;
                 }
                 searchCodition.IsSearchHeight = checkBox_Height.Checked;
-                if (textBox_Height.Text != "")
+                int searchHeight;
+                if (Int32.TryParse(textBox_Height.Text, out searchHeight))
                 {
-                    searchCodition.Height = Convert.ToInt32(textBox_Height.Text);
+                    searchCodition.Height = searchHeight;
                 }
                 else
                 {
@@ -874,6 +879,7 @@ namespace Nova.Control.ModuleCabinetControl
             else
             {
                 _irRegularCabinetInfo.Width = Panel.Width;
+                _irRegularCabinetInfo.Left = 0;
             }
 
             if (needHeight < Panel.Height)
@@ -884,6 +890,7 @@ namespace Nova.Control.ModuleCabinetControl
             else
             {
                 _irRegularCabinetInfo.Height = Panel.Height;
+                _irRegularCabinetInfo.Top = 0;
             }
         }
 
