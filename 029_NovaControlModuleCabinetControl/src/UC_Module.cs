@@ -265,6 +265,7 @@ namespace Nova.Control.ModuleCabinetControl
                 {
                     _moduleInfoSource.RemoveAt(selectedIndex[i]);
                 }
+                _currentRowIndex = -1;
                 if (_moduleInfoSource.Count > 0)
                 {
                     if (DataGridView_ModuleInfo.SelectedRows.Count == 0)
@@ -299,6 +300,7 @@ namespace Nova.Control.ModuleCabinetControl
             // The list is emptied before the custom-mode check, so in custom mode the grid stays
             // empty until CustomSearch is assigned.
             _moduleInfoSource.Clear();
+            _currentRowIndex = -1;
             if (_bCustomSearch)         //如果为自定义搜索，则这里不做更新列表，由外部统一用CustomSearch属性来实现,为了减少与数据库从新连接的次数
                 return;
             ModuleCabinetDataBase.ModuleTableSearch moduleSearch = new ModuleCabinetDataBase.ModuleTableSearch();
@@ -761,9 +763,11 @@ namespace Nova.Control.ModuleCabinetControl
                 searchCodition.IsSearchDataGroup = checkBox_DataGroup.Checked;
                 if (textBox_DataGroup.Text != "")
                 {
-                    // An empty box searches with 0. Text that is not an integer makes
-                    // Convert.ToInt32 throw FormatException.
-                    searchCodition.DataGroupCount = Convert.ToInt32(textBox_DataGroup.Text);
+                    // An empty box searches with 0. Text that is not an integer also searches
+                    // with 0.
+                    int dataGroupCount;
+                    int.TryParse(textBox_DataGroup.Text, out dataGroupCount);
+                    searchCodition.DataGroupCount = dataGroupCount;
                 }
                 else
                 {
@@ -773,7 +777,9 @@ namespace Nova.Control.ModuleCabinetControl
                 searchCodition.IsSearchModulePixelCols = checkBox_ModulePixelCols.Checked;
                 if (textBox_ModulePixelCols.Text != "")
                 {
-                    searchCodition.ModulePixelCols = Convert.ToInt32(textBox_ModulePixelCols.Text);
+                    int modulePixelCols;
+                    int.TryParse(textBox_ModulePixelCols.Text, out modulePixelCols);
+                    searchCodition.ModulePixelCols = modulePixelCols;
                 }
                 else
                 {
@@ -783,7 +789,9 @@ namespace Nova.Control.ModuleCabinetControl
                 searchCodition.IsSearchModulePixelRows = checkBox_ModulePixelRows.Checked;
                 if (textBox_ModulePixelRows.Text != "")
                 {
-                    searchCodition.ModulePixelRows = Convert.ToInt32(textBox_ModulePixelRows.Text);
+                    int modulePixelRows;
+                    int.TryParse(textBox_ModulePixelRows.Text, out modulePixelRows);
+                    searchCodition.ModulePixelRows = modulePixelRows;
                 }
                 else
                 {
