@@ -134,16 +134,11 @@ namespace SyveTra.GigabitSystem.UI
             
             for (int i = 0; i < segmentList.Count; i++)
             {
-                if (i == 0)
+                int brightDifference = System.Math.Abs(targetInfo.BrightValue - segmentList[i].BrightValue);
+                if (i == 0 || brightDifference < minBrightDifference)
                 {
                     nearestIndex = i;
-                    minBrightDifference = segmentList[i].BrightValue;
-                }
-                else if (targetInfo.BrightValue < segmentList[i].BrightValue && 
-                         minBrightDifference > segmentList[i].BrightValue)
-                {
-                    nearestIndex = i;
-                    minBrightDifference = segmentList[i].BrightValue;
+                    minBrightDifference = brightDifference;
                 }
             }
             
