@@ -574,7 +574,7 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             this.hScrollBar_gama.Value = gammaValue;
                         }
-                        this._gammaValue = gammaValue;
+                        this._gammaValue = (byte)this.hScrollBar_gama.Value;
                         this.label_gama.Text = (this._gammaValue / 10f).ToString();
 
                         this._gammaTable = CorrectionGlobal.GetGammaTable(controlPointGammatable);
