@@ -109,9 +109,8 @@ namespace SyveTra.GigabitSystem.UI
 
         public override int GetHashCode()
         {
-            // Hashing uses the base object hash, not GrayMode and GrayBit, so two instances that
-            // are Equal can still hash differently.
-            return base.GetHashCode();
+            // Hashing uses GrayMode and GrayBit, the same fields that Equals compares.
+            return unchecked(GrayMode.GetHashCode() * 397) ^ GrayBit;
         }
     }
 
