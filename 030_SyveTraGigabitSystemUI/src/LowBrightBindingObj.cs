@@ -77,8 +77,12 @@ namespace SyveTra.GigabitSystem.UI
         {
             get
             {
-                // Unlike the other getters this one has no null guard, so it throws if the profile
+                // Like the other getters this one falls back to an empty string if the profile
                 // or its ScanBoardProp is null.
+                if (null == _lowBrightInfo || null == _lowBrightInfo.ScanBoardProp)
+                {
+                    return "";
+                }
                 return Convert.ToString(_lowBrightInfo.ScanBoardProp.LowGrayCompensation);
             }
         }
