@@ -112,7 +112,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // Rows with either cell empty, including the new-row placeholder, are left out of
                 // the mapping.
-                if (null == dataGridView_AdjustBright.Rows[nRowIndex].Cells[EnvironmentBright_ColumnIndex].Value || null == dataGridView_AdjustBright.Rows[nRowIndex].Cells[ScreenBright_ColumnIndex].Value)
+                if (string.IsNullOrEmpty(Convert.ToString(dataGridView_AdjustBright.Rows[nRowIndex].Cells[EnvironmentBright_ColumnIndex].Value)) || string.IsNullOrEmpty(Convert.ToString(dataGridView_AdjustBright.Rows[nRowIndex].Cells[ScreenBright_ColumnIndex].Value)))
                 {
                     continue;
                 }
@@ -206,7 +206,7 @@ namespace SyveTra.GigabitSystem.UI
             int rowsCount = dataGridView_AdjustBright.Rows.Count;
             for (int nRowIndex = 0; nRowIndex < rowsCount; nRowIndex++)
             {
-                if (null == dataGridView_AdjustBright[EnvironmentBright_ColumnIndex, nRowIndex].Value)
+                if (string.IsNullOrEmpty(Convert.ToString(dataGridView_AdjustBright[EnvironmentBright_ColumnIndex, nRowIndex].Value)))
                 {
                     continue;
                 }
