@@ -186,9 +186,14 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         public void ClickedRefreshSBParameterInfo()
         {
+            bool wasSaveBrightAdjustInfo = _saveDataToHWInfo != null && _saveDataToHWInfo.IsSaveBrightAdjustInfo;
             if (!DetectSeverWhenSetInfo())
             {
                 return;
+            }
+            if (_saveDataToHWInfo != null)
+            {
+                _saveDataToHWInfo.IsSaveBrightAdjustInfo = wasSaveBrightAdjustInfo;
             }
             if (!DetectScreenInfoIsValid(true))
             {
@@ -409,7 +414,8 @@ namespace SyveTra.GigabitSystem.UI
                                 _newChipSystem = new DisplayAdjustChipGainDecorator(_scanBoardProp);
                             }
                             //为防止客户看到Gamma部分后误操作，可以将Gamma部分隐藏
-                            if (_scanBoardProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_SUM2033 &&
+                            if (_scanBoardProp.StandardLedModuleProp != null &&
+                                _scanBoardProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_SUM2033 &&
                                 ((ChipSUM2033ExtendProperty)_scanBoardProp.ChipPropey).UsingSUM2033Gamma)
                             {
                                 groupBox_Gamma.Visible = false;
@@ -494,8 +500,8 @@ namespace SyveTra.GigabitSystem.UI
                             else
                             {
                                 // This branch is entered only when StandardLedModuleProp is null,
-                                // yet the argument still reads DriverChipType from it.
-                                UpdateDriverChip(false, curSelectedSBProperty.StandardLedModuleProp.DriverChipType);
+                                // so the chip type is passed as unknown.
+                                UpdateDriverChip(false, ChipType.Unknown);
                             }
 
                             // 解析并更新亮度
