@@ -548,11 +548,6 @@ namespace SyveTra.GigabitSystem.UI
                                 }
                             }
 
-                            // This sends the last frame built in the loop above a second time.
-                            // When the register list has no type handled by the switch, the
-                            // variable still holds a frame from an earlier port, or null.
-                            this._serverProxy.SendRequestWriteData(tmpPackageRequestWriteData);
-
                             //冗余逻辑
                             if (_redundancyInfoDicDic.ContainsKey(tmpConnPort))
                             {
