@@ -197,21 +197,19 @@ namespace SyveTra.GigabitSystem.UI
             }
 
             #region 发送亮度帧
-            // Ports whose sender already got a port-broadcast frame in the pass above are skipped,
-            // so they receive only one global brightness frame.
+            // Ports whose sender already got a port-broadcast frame in the pass above skip their own
+            // frame, so they receive only one global brightness frame.
             foreach (string commPort in _curAllScreenPortAddrDic.Keys)
             {
                 for (int i = 0; i < _curAllScreenPortAddrDic[commPort].Count; i++)
                 {
                     Byte senderAddr = _curAllScreenPortAddrDic[commPort][i].SenderIndex;
                     SenderAddrInfo senderInfo = senderAddrLst.Find(item => item != null && item.Commport == commPort && ((ScreenSenderAddrInfo)item).SenderIndex == senderAddr);
-                    if (senderInfo != null)
-                    {
-                        continue;
-                    }
-
                     Byte portAddr = (Byte)(_curAllScreenPortAddrDic[commPort][i].PortIndex);
-                    SendBrightnessData(commPort, senderAddr, portAddr, sendData);
+                    if (senderInfo == null)
+                    {
+                        SendBrightnessData(commPort, senderAddr, portAddr, sendData);
+                    }
 
                     // A slave link gets the same value as its master, looked up by the master's
                     // sender and port key.
