@@ -216,8 +216,6 @@ namespace SyveTra.GigabitSystem.UI
                         }
 
                       
-                        _serverProxy.SendRequestWriteData(packageRequestWriteData);
-
                         //如果冗余存在，则发送特殊通道
                         if (_redundancyInfoDicDic.ContainsKey(screenNumber))
                         {
