@@ -42,7 +42,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="screenSn"></param>
         private void SetColorRestoreConfigInfo(string screenSn)
         {
-            // The SN may carry a screen part after a '-'. With a 16-character SN or exactly two
+            // The SN may carry a screen part after a '-'. With a 16-character SN and exactly two
             // parts, the second part is read as hex and raised by one to name the folder. For
             // example "…-1F" gives 31 + 1 = 32, so the folder is "Screen32".
             string[] sns = screenSn.Split('-');
@@ -53,7 +53,7 @@ namespace SyveTra.GigabitSystem.UI
                 return;
             }
             // 新的SN码是16位，第一段是设备唯一标识，固定值就行，第二段是屏体的UID
-            if (sn.Length == 16 || sns.Length == 2)
+            if (sn.Length == 16 && sns.Length == 2)
             {
                 int receiveCardUID = Convert.ToInt32(sns[1], 16) + 1;
                 // The 16-character SN is split into four groups of four joined by '-', e.g.
