@@ -340,7 +340,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 for (int j = 0; j < _curAllScreenSenderAddrDic[portName].Count; j++)
                 {
-                    int senderIndex = _curAllScreenPortAddrDic[portName][j].SenderIndex;
+                    int senderIndex = _curAllScreenSenderAddrDic[portName][j].SenderIndex;
                     int senderLinkStatus = CommonDataManager.HardWareFirstLink.GetSenderLink(_serverProxy, portName, senderIndex);
                     if (senderLinkStatus != -1)
                     {
@@ -702,7 +702,6 @@ namespace SyveTra.GigabitSystem.UI
             {
                 return;
             }
-            isSucc = true;
             string msg = "";
             if (isSucc)
             {
