@@ -56,6 +56,7 @@ namespace SyveTra.GigabitSystem.UI
                         _colorTempTableFile.GetColorTempTableInfo(out _colorTempTable);
                         if (_colorTempTable != null && _colorTempTable.ColorTempSegmentList != null)
                         {
+                            _selectedColorTempIndex = -1;
                             for (int index = 0; index < _colorTempTable.ColorTempSegmentList.Count; ++index)
                             {
                                 popButtonBoard_LayoutColorTempTable.AddButton(_colorTempTable.ColorTempSegmentList[index].ColorTempValue.ToString(), "");
@@ -245,12 +246,19 @@ namespace SyveTra.GigabitSystem.UI
 
                     SendBlueBrightness(sendBrightInfo.BlueBright);
                 }
+                else
+                {
+                    _globalBright = (byte)(hScrollBar_BrightValue.Value);
+                }
             }
             #endregion
 
             //设置全局亮度
             #region
-            _globalBright = _useMaxBright ? (byte)255 : (byte)hScrollBar_BrightValue.Value;
+            if (_useMaxBright)
+            {
+                _globalBright = 255;
+            }
             _useMaxBright = false;
 
             _strGlobalBright = _globalBright.ToString();
@@ -322,12 +330,9 @@ namespace SyveTra.GigabitSystem.UI
                 int tempBright = 0;
                 for (int i = 0; i < colorBrightInfoList.Count; ++i) //如果不存在就找比亮度值大而且最接近亮度值的亮度
                 {
-                    // Index 0 is always taken first as the starting candidate, so colorBrightIndex
-                    // is never -1 after this loop when the list has entries. Later entries replace
-                    // it only if they lie above the requested brightness and below the current
-                    // candidate. If entry 0 is already below the requested brightness, it stays
-                    // chosen and the quotient on the next use exceeds 255 before the byte cast.
-                    if (i == 0 || (sendBrightInfo.BrightValue < colorBrightInfoList[i].BrightValue && tempBright > colorBrightInfoList[i].BrightValue))
+                    // Only entries above the requested brightness are candidates; the nearest one
+                    // wins. If no entry lies above it, colorBrightIndex stays -1.
+                    if (sendBrightInfo.BrightValue < colorBrightInfoList[i].BrightValue && (colorBrightIndex == -1 || tempBright > colorBrightInfoList[i].BrightValue))
                     {
                         colorBrightIndex = i;
                         tempBright = colorBrightInfoList[i].BrightValue;
@@ -727,6 +732,10 @@ namespace SyveTra.GigabitSystem.UI
                             MessageBoxIconType.Information);
                         return;
                     }
+                    if (_frmCustomGamma != null)
+                    {
+                        _frmCustomGamma.Dispose();
+                    }
                     _frmCustomGamma = new Frm_CustomGamma(_curGammaAdjustInfo, scannerParm, _IsOpen22Bit, _distrubuted, scannerParams, _scanBoardProp, _isSupportSingleGamma)
                         { CurAllScreenPortAddrDic = _curAllScreenPortAddrDic, RedundancyInfoDicDic = _redundancyInfoDicDic, ServerProxy = _serverProxy };
                     SystemLogCtrl.Info("自定义gamma 初始化完成！");
@@ -739,6 +748,10 @@ namespace SyveTra.GigabitSystem.UI
                     // previously saved tables.
                     _curGammaAdjustInfo.Gamma8BitTable = _scanBoardProp.RedGammaTable;
                     _curGammaAdjustInfo.ExtendGamma8BitTable = _scanBoardProp.ExtendRedGammaTable;
+                    if (_frmCustomGamma != null)
+                    {
+                        _frmCustomGamma.Dispose();
+                    }
                     _frmCustomGamma = new Frm_CustomGamma(_curGammaAdjustInfo, _scanBoardProp, _IsOpen22Bit, _isSupportSingleGamma)
                         { CurAllScreenPortAddrDic = _curAllScreenPortAddrDic, RedundancyInfoDicDic = _redundancyInfoDicDic, ServerProxy = _serverProxy };
                     _frmCustomGamma.SendGammaTableToHardwareEvent += new System.EventHandler(FrmCustomGamma_SendGammaTableToHW);
