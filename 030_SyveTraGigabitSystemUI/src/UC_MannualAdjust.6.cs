@@ -45,7 +45,7 @@ namespace SyveTra.GigabitSystem.UI
                 return;
             }
 
-            if (strSn.Length == 16 || strarr.Length == 2)
+            if (strSn.Length == 16 && strarr.Length == 2)
             {
                 int screenCount = Convert.ToInt32(strarr[1], 16) + 1;
                 strSn = string.Format("{0}-{1}-{2}-{3}", strSn.Substring(0, 4), strSn.Substring(4, 4), strSn.Substring(8, 4), strSn.Substring(12, 4));
