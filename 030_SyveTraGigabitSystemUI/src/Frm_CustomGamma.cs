@@ -136,13 +136,14 @@ namespace SyveTra.GigabitSystem.UI
 
         /// <summary>
         /// The bytes of one block for the cards, the reverse of UC_MannualAdjust.RestoreGammaTable:
-        /// each value moved to the top bitDepth bits of a 32-bit word, the word's low len bytes (low
-        /// byte first) in the block and, with an extension block, its next len bytes there.
+        /// each value moved to the top bitDepth bits of its word (len bytes, 2 * len with an
+        /// extension block), the word's low len bytes (low byte first) in the block and, with an
+        /// extension block, its next len bytes there.
         /// </summary>
         public static byte[] PackGammaTable(int[] values, int len, int bitDepth, byte[] extension)
         {
             byte[] block = new byte[values.Length * len];
-            int shift = bitDepth == 0 ? 0 : 32 - bitDepth;
+            int shift = bitDepth == 0 ? 0 : (extension != null ? 2 * len : len) * 8 - bitDepth;
             for (int i = 0; i < values.Length; i++)
             {
                 uint word = (uint)values[i] << shift;

@@ -141,6 +141,7 @@ namespace SyveTra.GigabitSystem.UI
             // second send overlapping this one.
             hScrollBar_GammaValue.Enabled = false;
             hScrollBar_LowGreyPull.Enabled = false;
+            hScrollBar_BrightValue.Enabled = false;
             tbsGammaOperateProcessor.Start();
         }
 #endif
@@ -408,12 +409,14 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     hScrollBar_GammaValue.Enabled = true;
                     hScrollBar_LowGreyPull.Enabled = true;
+                    hScrollBar_BrightValue.Enabled = true;
                 }));
             }
             else
             {
                 hScrollBar_GammaValue.Enabled = true;
                 hScrollBar_LowGreyPull.Enabled = true;
+                hScrollBar_BrightValue.Enabled = true;
             }
         }
 #endif
@@ -498,6 +501,7 @@ namespace SyveTra.GigabitSystem.UI
                 locker.Set();
             }
             locker.WaitOne();
+            locker.Dispose();
             return recvdata;
         }
 #endif
@@ -756,9 +760,9 @@ namespace SyveTra.GigabitSystem.UI
             int intT = 0;
             int j = 0;
             int shift = 0;
-            // A non-zero bitDepth moves the top bitDepth bits of the 32-bit word down, so the word
+            // A non-zero bitDepth moves the top bitDepth bits of the assembled word down, so the word
             // must be fully packed in its high bits. With bitDepth 18 the shift is 14.
-            int shiftNum = bitDepth == 0 ? 0 : 32 - bitDepth;
+            int shiftNum = bitDepth == 0 ? 0 : (gammaTableExp != null ? len + 2 : len) * 8 - bitDepth;
 
             for (int i = 0; i < gammaTable.Length; i++)
             {
@@ -857,11 +861,10 @@ namespace SyveTra.GigabitSystem.UI
                                                        (int)TGProtocol.AddressMapping.ScannerGammaMaxAddr,
                                                         "ReadGammaMaxValue",
                                                         2);
-                    if (data != null && data.Length >= 1)
+                    if (data != null && data.Length >= 2)
                     {
-                        // Only data[0] is used, combined with itself shifted by 4. The second byte
-                        // requested is ignored.
-                        return data[0] | (data[0] << 4);
+                        // The two bytes form a little-endian value, the first byte being the lowest.
+                        return data[0] | (data[1] << 8);
                     }
                 }
             }
