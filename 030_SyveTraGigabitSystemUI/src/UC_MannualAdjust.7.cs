@@ -57,6 +57,7 @@ namespace SyveTra.GigabitSystem.UI
                         _colorTempTableFile.GetColorTempTableInfo(out _colorTempTable);
                         if (_colorTempTable != null && _colorTempTable.ColorTempSegmentList != null)
                         {
+                            _selectedColorTempIndex = -1;
                             for (int i = 0; i < _colorTempTable.ColorTempSegmentList.Count; i++)
                             {
                                 popButtonBoard_LayoutColorTempTable.AddButton(_colorTempTable.ColorTempSegmentList[i].ColorTempValue.ToString(), "");
@@ -232,12 +233,15 @@ namespace SyveTra.GigabitSystem.UI
                     SendGreenBrightness(colorTempBrightInfo.GreenBright);
                     SendBlueBrightness(colorTempBrightInfo.BlueBright);
                 }
+                else
+                {
+                    _globalBright = (byte)hScrollBar_BrightValue.Value;
+                }
             }
 
-            // Whatever _globalBright held before, the value sent is the scroll bar position, or
-            // 255 once when _useMaxBright was set. The flag is cleared so the next send uses the
-            // bar again.
-            _globalBright = _useMaxBright ? (byte)255 : (byte)hScrollBar_BrightValue.Value;
+            // The value sent is _globalBright as set above, or 255 once when _useMaxBright was
+            // set. The flag is cleared so the next send uses the set value again.
+            if (_useMaxBright) _globalBright = 255;
             _useMaxBright = false;
             _strGlobalBright = _globalBright.ToString();
             SystemLogCtrl.Info("亮度值下发：" + _globalBright);
@@ -298,11 +302,11 @@ namespace SyveTra.GigabitSystem.UI
                         int brightValue = 0;
                         for (int i = 0; i < colorTempBrightInfoList.Count; i++)
                         {
-                            // The first entry is always the starting candidate. A later entry
-                            // replaces it only when it lies above the requested level and below
-                            // the current candidate. With entries 250, 200 and 150 and a request
-                            // of 120, the pick goes 250, then 200, then 150.
-                            if (i == 0 || ((sendBrightInfo.BrightValue < colorTempBrightInfoList[i].BrightValue) && (brightValue > colorTempBrightInfoList[i].BrightValue)))
+                            // An entry becomes the candidate only when it lies above the
+                            // requested level and below the current candidate, if any. With
+                            // entries 250, 200 and 150 and a request of 120, the pick goes 250,
+                            // then 200, then 150.
+                            if ((sendBrightInfo.BrightValue < colorTempBrightInfoList[i].BrightValue) && (brightInfoIndex == -1 || brightValue > colorTempBrightInfoList[i].BrightValue))
                             {
                                 brightInfoIndex = i;
                                 brightValue = colorTempBrightInfoList[i].BrightValue;
