@@ -155,6 +155,7 @@ namespace SyveTra.GigabitSystem.UI
             // The sliders stay disabled until Commpleted_Gamma enables them again.
             hScrollBar_GammaValue.Enabled = false;
             hScrollBar_LowGreyPull.Enabled = false;
+            hScrollBar_BrightValue.Enabled = false;
             tbsGammaOperateProcessor.Start();
 
 
@@ -419,11 +420,13 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     hScrollBar_GammaValue.Enabled = true;
                     hScrollBar_LowGreyPull.Enabled = true;
+                    hScrollBar_BrightValue.Enabled = true;
                 }));
                 return;
             }
             hScrollBar_GammaValue.Enabled = true;
             hScrollBar_LowGreyPull.Enabled = true;
+            hScrollBar_BrightValue.Enabled = true;
         }
 
         /// <summary>
@@ -497,6 +500,7 @@ namespace SyveTra.GigabitSystem.UI
             }
 
             locker.WaitOne();
+            locker.Dispose();
             return data;
         }
 
@@ -580,7 +584,7 @@ namespace SyveTra.GigabitSystem.UI
                         // 10-bit source, and any other value gives Unknown. With Unknown,
                         // GetCustomGammaAdd returns an empty list.
                         byte bitDate = (byte)(data[0] & 0x0F);
-                        byte HdrValue = (byte)(data[0] << 4);
+                        byte HdrValue = (byte)(data[0] & 0xF0);
 
                         if (bitDate == 0x00)
                         {

@@ -666,9 +666,9 @@ namespace PelriVia
                     // The low nibble selects the format: 0 means SDR, and 1 means HDR or the
                     // correction source. Any other value yields NULL.
                     byte temp = (byte)(sGetSannerVideoSourceFormat[0] & 0x0F);
-                    // Shifting left by 4 moves bit 0 to bit 4. That makes the 0x10 test check the
-                    // same bit that the low-nibble test just read.
-                    byte temp1 = (byte)(sGetSannerVideoSourceFormat[0] << 4);
+                    // The high nibble carries the flags; bit 4 (0x10) tells the correction source
+                    // from the plain 10-bit source.
+                    byte temp1 = (byte)(sGetSannerVideoSourceFormat[0] & 0xF0);
                     gammaType = temp == 0 ? GammaSource.SDRVIDEOSOURCE : (temp == 1 ? ((temp1 & 0x10) != 0 ? GammaSource.CHAOKONG : GammaSource.HDRVIDEOSOURCE) : GammaSource.NULL);
                     // The first port that answers decides the result. Ports that return no data
                     // are skipped.
