@@ -226,9 +226,15 @@ namespace SyveTra.GigabitSystem.UI
             // Order matters: the server is checked first, then the screens. Passing true means the
             // user is only stopped when every screen is missing. The reason is set last so the
             // completion handler knows to update the UI.
+            bool wasSaveBrightAdjustInfo = null != _saveDataToHWInfo && _saveDataToHWInfo.IsSaveBrightAdjustInfo;
             if (!DetectSeverWhenSetInfo())
             {
                 return;
+            }
+
+            if (null != _saveDataToHWInfo)
+            {
+                _saveDataToHWInfo.IsSaveBrightAdjustInfo = wasSaveBrightAdjustInfo;
             }
 
             if (!DetectScreenInfoIsValid(true))
@@ -464,7 +470,7 @@ namespace SyveTra.GigabitSystem.UI
                             }
 
                             // 得到芯片类型SUM2033，更新控件的可编辑属性
-                            if (_scanBoardProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_SUM2033 && ((ChipSUM2033ExtendProperty)_scanBoardProp.ChipPropey).UsingSUM2033Gamma)
+                            if (null != _scanBoardProp.StandardLedModuleProp && _scanBoardProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_SUM2033 && ((ChipSUM2033ExtendProperty)_scanBoardProp.ChipPropey).UsingSUM2033Gamma)
                             {
                                 groupBox_Gamma.Visible = false;
                             }
@@ -561,7 +567,7 @@ namespace SyveTra.GigabitSystem.UI
                             }
                             else
                             {
-                                UpdateDriverChip(false, info.StandardLedModuleProp.DriverChipType);
+                                UpdateDriverChip(false, ChipType.Unknown);
                             }
 
                             ParseAndUpdateGlobalBright(info);
@@ -584,7 +590,7 @@ namespace SyveTra.GigabitSystem.UI
                             {
                                 _IsOpen22Bit = false;
                             }
-                            else if (1 == (int)gammaModeType && ChipType.Chip_ICN2053 == info.StandardLedModuleProp.DriverChipType)
+                            else if (1 == (int)gammaModeType && null != info.StandardLedModuleProp && ChipType.Chip_ICN2053 == info.StandardLedModuleProp.DriverChipType)
                             {
                                 _IsOpen22Bit = false;
                             }
@@ -617,7 +623,7 @@ namespace SyveTra.GigabitSystem.UI
                         }
                         else
                         {
-                            chipType = CustomTransform.GetChipEffectiveType(_scanBoardProp.StandardLedModuleProp.DriverChipType);
+                            chipType = CustomTransform.GetChipEffectiveType(null != _scanBoardProp.StandardLedModuleProp ? _scanBoardProp.StandardLedModuleProp.DriverChipType : ChipType.Unknown);
                         }
                         _low_effect = (int)chipType;
 
