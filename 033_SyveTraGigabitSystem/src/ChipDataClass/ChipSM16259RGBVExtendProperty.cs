@@ -48,11 +48,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             set
             {
                 _scanType = value;
-                // VRedProperty's scan type is not updated here or in ToArray, so its
-                // first-register scan bits keep the last value read.
+                // All four channels get the same scan type here and in ToArray, so their
+                // first-register scan bits agree.
                 RedProperty.ScanTypeUshort = (byte)value;
                 GreenProperty.ScanTypeUshort = (byte)value;
                 BlueProperty.ScanTypeUshort = (byte)value;
+                VRedProperty.ScanTypeUshort = (byte)value;
 
             }
             get
@@ -319,15 +320,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             FromThirdGroupBytes(registerBytes);
 
             // The grey-enhancement bytes sit at 0x6A, 0x6C and 0x6E (106, 108 and 110) in ToArray.
-            // Each copy here targets index 0, so only the last one, from 108, stays at bytes 0..1.
-            // Bytes 2..5 stay zero, and destIndex is not used.
+            // Each copy goes to destIndex, so red, green and blue fill bytes 0..5 in order.
             byte[] grayEnhanceData = new byte[8];
             int destIndex = 0;
-            Array.Copy(data, 111, grayEnhanceData, 0, 2);
+            Array.Copy(data, 106, grayEnhanceData, destIndex, 2);
             destIndex += 2;
-            Array.Copy(data, 106, grayEnhanceData, 0, 2);
+            Array.Copy(data, 108, grayEnhanceData, destIndex, 2);
             destIndex += 2;
-            Array.Copy(data, 108, grayEnhanceData, 0, 2);
+            Array.Copy(data, 110, grayEnhanceData, destIndex, 2);
             destIndex += 2;
             FromFourthGroupBytes(grayEnhanceData);
 
@@ -345,13 +345,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             byte[] registerBytes = null;
             // With a null scanProperty, the scan type already held by each channel is written as
-            // is. VRedProperty's scan type is never updated here, matching the ScanType setter.
+            // is. All four channels are updated here, matching the ScanType setter.
             if (scanProperty != null)
             {
                 _scanType = scanProperty.StandardLedModuleProp.ScanType;
                 RedProperty.ScanTypeUshort = (byte)_scanType;
                 GreenProperty.ScanTypeUshort = (byte)_scanType;
                 BlueProperty.ScanTypeUshort = (byte)_scanType;
+                VRedProperty.ScanTypeUshort = (byte)_scanType;
             }
 
             registerBytes = GetFirstGroupBytes();
@@ -475,7 +476,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The scan type is stored minus one in bits 8..12. For example, ScanTypeUshort 16 is
             // written as 15 << 8 = 0x0F00. FormatFristExtendProperty adds the 1 back. A value of 0
             // wraps to 0xFF as a byte, and the 0x1F00 mask keeps only its low five bits.
-            configvalue = configvalue & 0xE1FF | ((((byte)(extendProperty.ScanTypeUshort - 1)) << 8) & 0x1F00);
+            configvalue = configvalue & 0xE0FF | ((((byte)(extendProperty.ScanTypeUshort - 1)) << 8) & 0x1F00);
             // Writes MultiplierGrade into bits 13..14 through the 0x6000 mask. The enum is shifted
             // by 12, not 13, so only its bits 1..2 reach the register. Bit 0 of the same grade
             // goes to the third register instead.
