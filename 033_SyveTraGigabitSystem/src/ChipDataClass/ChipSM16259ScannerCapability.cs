@@ -17,7 +17,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public ChipSM16259ScannerCapability()
         {
             // This overrides the field initialiser of 0.1. UpdateParameters lowers it again to
-            // 0.03 when clear-blank-line is on, and never raises it back within the same instance.
+            // 0.03 when clear-blank-line is on, and sets it back to 0.05 when it is off.
             _fieldWaitTime = 0.05f;
         }
 
@@ -374,6 +374,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (_scanBdProperty.IsOpenClearBlankLine)
             {
                 _fieldWaitTime = 0.03f;
+            }
+            else
+            {
+                _fieldWaitTime = 0.05f;
             }
             NewCaculateAllParameters(this._scanBdProperty.StandardLedModuleProp.DriverChipType, ref refNumPerVs, partNumPerRef);
             // The grey depth is derived after the refresh count is written, because it reads
