@@ -97,7 +97,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     int[] buffer = GammaTableInfo.LoadGammaTableForFile(fileName);
                     gammaDatas = GammaTableInfo.GetGammaTableValue(buffer);
                     // The copy needs a destination at least as long as gammaDatas.
-                    System.Array.Copy(gammaDatas, scanBoardProp.RedGammaTable, gammaDatas.Length);
+                    if (scanBoardProp.RedGammaTable != null)
+                    {
+                        System.Array.Copy(gammaDatas, scanBoardProp.RedGammaTable, gammaDatas.Length);
+                    }
                 }
             }
             else
@@ -108,7 +111,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int[] buffer = GammaTableInfo.LoadGammaTableForFile(fileName);
 
                 gammaDatas = GammaTableInfo.GetGammaTableValue(buffer);
-                System.Array.Copy(gammaDatas, scanBoardProp.RedGammaTable, gammaDatas.Length);
+                if (scanBoardProp.RedGammaTable != null)
+                {
+                    System.Array.Copy(gammaDatas, scanBoardProp.RedGammaTable, gammaDatas.Length);
+                }
             }
 
             return gammaDatas;
