@@ -221,8 +221,8 @@ namespace SyveTra.GigabitSystem.UI
                         continue;
 
                     Rectangle rect = sbSelectedAreaInfoList[i].SelectedRectInSB[0];
-                    int wModuleNum = rect.Width / ModuleSize.Width;   //宽范围内模组的个数
-                    int hModuleNum = rect.Height / ModuleSize.Height;  //高范围内模组的个数
+                    int wModuleNum = (rect.Width + ModuleSize.Width - 1) / ModuleSize.Width;   //宽范围内模组的个数
+                    int hModuleNum = (rect.Height + ModuleSize.Height - 1) / ModuleSize.Height;  //高范围内模组的个数
 
                     for (int w = 0; w < wModuleNum; w++)
                     {
@@ -770,6 +770,7 @@ namespace SyveTra.GigabitSystem.UI
                curGird.DrawRegion.Width, curGird.DrawRegion.Height), sFormat);
             f.Dispose();
             b.Dispose();
+            sFormat.Dispose();
         }
 
         private void InitializeComponent()
