@@ -25,6 +25,7 @@ namespace SyveTra.GigabitSystem.UI
             info.ScanBDColIndex = ScanBDColIndex;
             info.ModRowIndexInScanBD = ModRowIndexInScanBD;
             info.ModColIndexInScanBD = ModColIndexInScanBD;
+            info.ModRect = ModRect;
             return info;
         }
 
