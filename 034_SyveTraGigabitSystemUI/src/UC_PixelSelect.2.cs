@@ -211,10 +211,9 @@ namespace SyveTra.GigabitSystem.UI
                     ComplexLEDDisplayInfo complexLeddisplayinfo = (ComplexLEDDisplayInfo)ledDisplayInfo;
                     List<ScanBoardRegionInfo> listTemp = complexLeddisplayinfo.ScanBoardRegionInfoList.FindAll((ScanBoardRegionInfo info) =>
                     {
-                        // Complex boards are compared in the sub-screen's own coordinates without
-                        // adding the sub-screen offset, unlike the standard and simple branches
-                        // below.
-                        Rectangle rect = new Rectangle(info.X - pointOfScreen.X, info.Y - pointOfScreen.Y, (int)info.Width, (int)info.Height);
+                        // Complex boards are moved into combined-screen coordinates by the
+                        // sub-screen offset, like the standard and simple branches below.
+                        Rectangle rect = new Rectangle(info.X - pointOfScreen.X + subScreenInfo.ScreenX, info.Y - pointOfScreen.Y + subScreenInfo.ScreenY, (int)info.Width, (int)info.Height);
                         if (rect.IntersectsWith(rectSelectBD))
                         {
                             return true;
@@ -229,11 +228,11 @@ namespace SyveTra.GigabitSystem.UI
                         for (int i = 0; i < listTemp.Count; i++)
                         {
                             Point pointSB = new Point(listTemp[i].X - pointOfScreen.X, listTemp[i].Y - pointOfScreen.Y);
-                            Rectangle rectBD = new Rectangle(pointSB.X, pointSB.Y, (int)listTemp[i].Width, (int)listTemp[i].Height);
+                            Rectangle rectBD = new Rectangle(pointSB.X + subScreenInfo.ScreenX, pointSB.Y + subScreenInfo.ScreenY, (int)listTemp[i].Width, (int)listTemp[i].Height);
                             rectBD.Intersect(rectSelectBD);
 
                             List<Rectangle> listPixIgnore = new List<Rectangle>();
-                            listPixIgnore.Add(new Rectangle(rectBD.X - pointSB.X, rectBD.Y - pointSB.Y, rectBD.Width, rectBD.Height));
+                            listPixIgnore.Add(new Rectangle(rectBD.X - pointSB.X - subScreenInfo.ScreenX, rectBD.Y - pointSB.Y - subScreenInfo.ScreenY, rectBD.Width, rectBD.Height));
 
                             tempSB.Add(new ScanBoardSelectedAreaInfo(listTemp[i], listPixIgnore, pointSB));
                         }
@@ -249,6 +248,10 @@ namespace SyveTra.GigabitSystem.UI
                         for (int j = 0; j < standardLeddisplayinfo.ScanBoardCols; j++)
                         {
                             ScanBoardRegionInfo SBRegionInfo = standardLeddisplayinfo[j, i];
+                            if (SBRegionInfo.SenderIndex == 255)
+                            {
+                                continue;
+                            }
                             Point pointSB = new Point(SBRegionInfo.X - pointOfScreen.X, SBRegionInfo.Y - pointOfScreen.Y);
                             // The board rectangle is moved into combined-screen coordinates by the
                             // sub-screen offset before it is tested against the selection.
@@ -382,8 +385,8 @@ namespace SyveTra.GigabitSystem.UI
                     for (int j = 0; j < standardLeddisplayinfo.ScanBoardCols; j++)
                     {
                         ScanBoardRegionInfo SBRegionInfo = standardLeddisplayinfo[j, i];
-                        // Standard-layout cells whose SenderIndex is 255 are skipped; only this
-                        // branch checks for it.
+                        // Standard-layout cells whose SenderIndex is 255 are skipped; only the
+                        // standard-layout branches check for it.
                         if (SBRegionInfo.SenderIndex == 255)
                         {
                             continue;
