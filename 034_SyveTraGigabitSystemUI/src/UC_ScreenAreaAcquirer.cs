@@ -93,6 +93,10 @@ namespace SyveTra.GigabitSystem.UI
         /// 屏上选择区域的窗体
         /// </summary>
         private Frm_SelectOnScreen _frmSelectOnScreen = new Frm_SelectOnScreen();
+
+        private bool? _multScanBdEnabled = null;
+
+        private bool? _modPixelModeEnabled = null;
         #endregion
 
 
@@ -216,15 +220,15 @@ namespace SyveTra.GigabitSystem.UI
                 // LED screen list is ignored.
                 if(this._physicalDisplayList != null && this._physicalDisplayList.Count != 0)
                 {
-                    // The index is stored before the range check, so an out-of-range value is
-                    // still kept even though nothing is loaded.
-                    _currentScreenIndex = value;
-
+                    // The range check runs before the index is stored, so an out-of-range value
+                    // is not kept.
                     // 传入value的值大于组合屏的个数，则直接返回
-                    if (this._physicalDisplayList.Count - 1 < _currentScreenIndex)
+                    if (this._physicalDisplayList.Count - 1 < value)
                     {
                         return;
                     }
+
+                    _currentScreenIndex = value;
 
                     if (_physicalDisplayList[_currentScreenIndex] != null)
                     {
@@ -257,13 +261,13 @@ namespace SyveTra.GigabitSystem.UI
                         return;
                     }
 
-                    _currentScreenIndex = value;
-
                     // 传入value的值大于显示屏的个数，则直接返回
-                    if (this._ledDisplayList.Count - 1 < _currentScreenIndex)
+                    if (this._ledDisplayList.Count - 1 < value)
                     {
                         return;
                     }
+
+                    _currentScreenIndex = value;
 
                     if (_ledDisplayList[_currentScreenIndex] != null)
                     {
@@ -442,8 +446,7 @@ namespace SyveTra.GigabitSystem.UI
             this.radioButton_topology.Tag = AreaSelectType.Topology;
             this.radioButton_screen.Checked = true;
 
-            // Only the parameterless constructor subscribes to the on-screen form, so forms built
-            // through the list constructor do not relay on-screen selections to the topology view.
+            // The on-screen form relays on-screen selections to the topology view.
             _frmSelectOnScreen.SelSBAreaChangedEvent += new SelSBAreaInfoChangedEventHandler(_frmSelectOnScreen_SelSBAreaChangedEvent);
         }
 
@@ -460,6 +463,7 @@ namespace SyveTra.GigabitSystem.UI
             this.radioButton_pixelArea.Tag = AreaSelectType.PixelArea;
             this.radioButton_topology.Tag = AreaSelectType.Topology;
             this.radioButton_screen.Checked = true;
+            _frmSelectOnScreen.SelSBAreaChangedEvent += new SelSBAreaInfoChangedEventHandler(_frmSelectOnScreen_SelSBAreaChangedEvent);
         }
 
         //增加校正的当前校正模式
@@ -1028,6 +1032,7 @@ namespace SyveTra.GigabitSystem.UI
                 //选择了像素区域模式
                 if (this.radioButton_pixelArea.Checked)
                 {
+                    radioButton_topology.Checked = true;
                     this.SetSelectType(AreaSelectType.Topology);
                 }
             }
@@ -1041,6 +1046,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             this.uC_TopologySelect_topo.EnableMultScanBd(enable);
             this._frmSelectOnScreen.EnableMultScanBd(enable);
+            _multScanBdEnabled = enable;
         }
 
         /// <summary>
@@ -1051,6 +1057,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             this.uC_TopologySelect_topo.EnableModPixelMode(enable);
             this._frmSelectOnScreen.EnableModPixelMode(enable);
+            _modPixelModeEnabled = enable;
         }
 
         /// <summary>
@@ -1090,6 +1097,16 @@ namespace SyveTra.GigabitSystem.UI
                 if (_frmSelectOnScreen == null || _frmSelectOnScreen.IsDisposed)
                 {
                     _frmSelectOnScreen = new Frm_SelectOnScreen();
+                    _frmSelectOnScreen.SelSBAreaChangedEvent += new SelSBAreaInfoChangedEventHandler(_frmSelectOnScreen_SelSBAreaChangedEvent);
+                    _frmSelectOnScreen.ModuleSize = this.uC_TopologySelect_topo.ModuleSize;
+                    if (_multScanBdEnabled.HasValue)
+                    {
+                        _frmSelectOnScreen.EnableMultScanBd(_multScanBdEnabled.Value);
+                    }
+                    if (_modPixelModeEnabled.HasValue)
+                    {
+                        _frmSelectOnScreen.EnableModPixelMode(_modPixelModeEnabled.Value);
+                    }
                 }
                 _frmSelectOnScreen.LedDisplayInfo = ledDisplayInfo;
                 // The form is positioned and sized after Show so it covers the physical screen
