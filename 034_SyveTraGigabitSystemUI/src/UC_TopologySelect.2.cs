@@ -276,7 +276,7 @@ namespace SyveTra.GigabitSystem.UI
                         if (ledInfo.Type == LEDDisplyType.ComplexScreen)
                         {
                             // 复合屏不需要拓扑显示
-                            return;
+                            continue;
                         }
                         else if (ledInfo.Type == LEDDisplyType.SimpleScreen)
                         {
