@@ -256,11 +256,12 @@ namespace SyveTra.GigabitSystem.UI
                                 lsc.Y = (ushort)(lsc.Y + srcPos.ScreenY);
                                 _scanBoardRegionsForCombine.Add(lsc);
                             }
-                            // Complex cards from all screens are collected first. They are sorted
-                            // once, on the last pass, so the table lists them by sender, then
-                            // port, then connection.
-                            if (i == _physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList.Count - 1)
+                            // Complex cards from all screens are collected first. On each complex
+                            // pass the table is refilled from them, sorted by sender, then port,
+                            // then connection.
+                            if (_scanBoardRegionsForCombine.Count > 0)
                             {
+                                _dgvSource.Clear();
                                 _scanBoardRegionsForCombine =
                                     _scanBoardRegionsForCombine.OrderBy(sca => sca.SenderIndex)
                                         .ThenBy(sca => sca.PortIndex)
@@ -824,8 +825,8 @@ namespace SyveTra.GigabitSystem.UI
                 pScaScreenPoint.Y = sca.ScanBoardInfo.Y;
                 foreach (var rect in sca.SelectedRectInSB)
                 {
-                    pScaScreenPoint.X += rect.X;
-                    pScaScreenPoint.Y += rect.Y;
+                    pScaScreenPoint.X = sca.ScanBoardInfo.X + rect.X;
+                    pScaScreenPoint.Y = sca.ScanBoardInfo.Y + rect.Y;
                     pScaScreenWidthHeight = new Size(rect.Width, rect.Height);
                     if (isChangePreScreenWidth)
                     {
@@ -860,7 +861,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         preWidth = screenWidth2 + screenWidth4 - screenWidth1;
                     }
-                    else if ((screenWidth1 + screenWidth3 > screenWidth2) && screenWidth1 + screenWidth3 < screenWidth2 + screenWidth4)
+                    else if ((screenWidth1 + screenWidth3 > screenWidth2) && screenWidth1 + screenWidth3 <= screenWidth2 + screenWidth4)
                     {
                         preWidth = screenWidth2 + screenWidth4 - screenWidth1;
                     }
@@ -877,7 +878,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         preHeight = screenHeight2 + screenHeight4 - screenHeight1;
                     }
-                    else if ((screenHeight1 + screenHeight3 > screenHeight2) && (screenHeight1 + screenHeight3 < screenHeight2 + screenHeight4))
+                    else if ((screenHeight1 + screenHeight3 > screenHeight2) && (screenHeight1 + screenHeight3 <= screenHeight2 + screenHeight4))
                     {
                         preHeight = screenHeight2 + screenHeight4 - screenHeight1;
                     }
