@@ -887,15 +887,16 @@ namespace Nova.IO.Port
                 if (_port.BytesToRead > 0)
                 {
                     int count = 0;
+                    int bytesToRead = _port.BytesToRead;
                     // The buffer grows to fit the pending bytes plus the carried-over bytes. It
                     // never shrinks, so one large burst keeps the larger array for the life of the
                     // object.
-                    if (_port.BytesToRead + _alldisposeBufLength > _alldisposeBuf.Length)
+                    if (bytesToRead + _alldisposeBufLength > _alldisposeBuf.Length)
                     {
-                        System.Array.Resize<byte>(ref _alldisposeBuf, _port.BytesToRead + _alldisposeBufLength);
+                        System.Array.Resize<byte>(ref _alldisposeBuf, bytesToRead + _alldisposeBufLength);
                     }
                    
-                    count = _port.Read(_alldisposeBuf, _alldisposeBufLength, _port.BytesToRead);
+                    count = _port.Read(_alldisposeBuf, _alldisposeBufLength, bytesToRead);
                     logger.Debug("  CommProcessorBase@@收到字节，数目：" + count.ToString() + " 内容：" + Converts.ByteArrayToHexString(_alldisposeBuf, _alldisposeBufLength, count));
                     if (count > 0)
                     {
