@@ -601,4 +601,20 @@ namespace Tests.HWConfigAccessor
             Assert.True(result.IsNoError);
         }
     }
+
+    public class ScannerFunctionListTests
+    {
+        [Fact]
+        public void GetSannerFunctionList_WithTheServerDown_ReportsServerLinkErrorOnce()
+        {
+            var card = new CardMemory("COM1", 1);
+            card.Table.Clear();
+            var results = new List<GetScannerFunctionInfoRes>();
+
+            Assert.False(new ScannerFunctionManagmentAccessor(card).GetSannerFunctionList("COM1", new ScanBoardPosition(),
+                (ok, info) => results.Add(info.GetScannerFunctionInfoRes)));
+
+            Assert.Equal(GetScannerFunctionInfoRes.ServerLinkError, Assert.Single(results));
+        }
+    }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading.Tasks;
 using BRARARIO.MarsProxy.Commom;
 using BRARARIO.MarsProxy.Mars;
 using BRARARIO.MarsProxy.Mode;
@@ -54,6 +55,29 @@ namespace Tests.BRARARIOMarsProxy
             proxy.Refuse = true;
             Assert.False(LCTMarsServerProxy.Instance.ReadData(out data, 4, 1, equipment));
             Assert.Null(data);
+        }
+
+        [Fact]
+        public void ReadOfANamedPortFailsOnANonZeroAck()
+        {
+            ReplyingMessageProxy proxy = Serve(p => new byte[] { 9 });
+            proxy.Ack = 1;
+            byte[] data;
+
+            Assert.False(LCTMarsServerProxy.Instance.ReadData(out data, 4, 1, "COM4"));
+        }
+
+        [Fact]
+        public void WriteOfAnEquipmentFailsAtOnceWhenTheSendIsRefused()
+        {
+            ReplyingMessageProxy proxy = Serve(p => new byte[0]);
+            proxy.Refuse = true;
+            Equipment equipment = new Equipment { PortName = "COM4" };
+
+            Task<bool> write = Task.Run(() => LCTMarsServerProxy.Instance.WriteData(new byte[] { 1 }, 4, equipment));
+
+            Assert.True(write.Wait(5000));
+            Assert.False(write.Result);
         }
 
         [Fact]
