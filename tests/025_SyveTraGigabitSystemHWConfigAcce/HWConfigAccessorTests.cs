@@ -64,6 +64,21 @@ namespace Tests.HWConfigAccessor
         }
 
         [Fact]
+        public void ConvertToBin_OfACardWithMoreFlashesThanTheTopologyHolds_PacksTheFirst225()
+        {
+            System.IO.Directory.CreateDirectory(ConstValue.TEMP_FOLDER);
+            var prop = new ScanBoardProperty();
+            prop.FlashPTopology.FlashPubTopology = new FlashPublicTopology { TopoInfoValidL = 0x02, TopoInfoValidH = 0x05, FlashRows = 16, FlashCols = 16 };
+            prop.FlashPTopology.FlashTopologyAndMeaasges = Enumerable.Range(0, 256).Select(i => new FlashTopologyAndMeaasge { ThisFlashExist = true }).ToList();
+
+            var records = Records(ScanBoradParamAccessor.ConvertToBin(prop, "COM1"));
+
+            // Both topology forms keep a header and 225 flash records.
+            Assert.Equal(226 * 16, records.Single(r => r.Key == AddressMapping.LightPlankFlashTopologyAddr).Value.Length);
+            Assert.Equal(226 * 16, records.Single(r => r.Key == AddressMapping.LightPlankFlashTopologyAddr1).Value.Length);
+        }
+
+        [Fact]
         public void SendConfigArray_WritesEachRecordOfTheFileToTheCard_AndRefusesABrokenFile()
         {
             byte[] bin = ParameterFile();
