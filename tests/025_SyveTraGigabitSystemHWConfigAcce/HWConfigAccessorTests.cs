@@ -632,4 +632,68 @@ namespace Tests.HWConfigAccessor
             Assert.Equal(GetScannerFunctionInfoRes.ServerLinkError, Assert.Single(results));
         }
     }
+
+    public class ScanBoardPropertyReadTests
+    {
+        // The card memory, with the tag of every read asked of it.
+        private class TaggingCard : CardMemory, SyveTra.Message.Client.ILCTServerBaseProxy
+        {
+            public readonly List<string> Tags = new List<string>();
+            public TaggingCard() : base("COM1", 1) { }
+            public new bool SendRequestReadData(Nova.Message.Common.PackageRequestReadData pack)
+            {
+                lock (Tags) { Tags.Add(pack.Tag); }
+                return base.SendRequestReadData(pack);
+            }
+        }
+
+        [Fact]
+        public void AFullRead_AfterAParameterOnlyRead_OnTheSameReader_GoesOnPastTheParameters()
+        {
+            var card = new TaggingCard();
+            var reader = new ScannerPropertyReader(card, "COM1");
+            var pos = new ScanBoardPosition { SenderIndex = 0, PortIndex = 0, ScanBdIndex = 0 };
+            var done = new AutoResetEvent(false);
+            ReadConfigRes res = ReadConfigRes.CommunicateError;
+
+            reader.ReadScanBd200ParasInfo(pos, info => { res = info.ReadRes; done.Set(); });
+            Assert.True(done.WaitOne(5000));
+            Assert.Equal(ReadConfigRes.Succeed, res);
+            Assert.DoesNotContain("GetSoftSpacePull", card.Tags);
+
+            reader.ReadScanBdInfo(pos, info => { });
+            Assert.True(SpinWait.SpinUntil(() => { lock (card.Tags) { return card.Tags.Contains("GetSoftSpacePull"); } }, 5000));
+        }
+
+        [Fact]
+        public void SenderModuleIDs_OfTwoSendersThatBothRefuse_AreReportedAsOneTimeOut()
+        {
+            var card = new CardMemory("COM1", 2) { AckCode = 1 };
+            var results = new List<SendModuleIDMatchType>();
+            var accessor = new SenderModuleIDAccessor(card);
+            accessor.MatchingSenderModuleIDResultEvent += (sender, e) => { lock (results) { results.Add(e.SendModuleIDMatchType); } };
+
+            accessor.ReadCascadeSenderModuleID("COM1", 2, null);
+            // The replies come in order, so the read that follows ends after both of theirs.
+            byte[] read;
+            new ScanBoradParamAccessor(card).ReadParamFromScanBorad("COM1", 0, 0, 0, 0, 1, out read);
+            Assert.Equal(new List<SendModuleIDMatchType> { SendModuleIDMatchType.TimeOut }, results);
+        }
+    }
+
+    public class ScannerImageTests
+    {
+        [Fact]
+        public void TheSmartCardImage_CountsItsTableEntries_AndItsFirstEntryPointsAtParaFreezeWithItsDelay()
+        {
+            System.IO.Directory.CreateDirectory(ConstValue.TEMP_FOLDER);
+            byte[] image = new ScannerPropertyUAccessor().GetScannerCarData(new ScanBoardProperty(), 0, new ChipInherentProperty().ChipInherentPropertyDict, 60);
+
+            int entries = BitConverter.ToUInt16(image, 0);
+            int first = (int)BitConverter.ToUInt32(image, 256);
+            Assert.Equal(256 + entries * 8, first);
+            Assert.Equal(0x02000101u, BitConverter.ToUInt32(image, first));
+            Assert.Equal(25, BitConverter.ToUInt16(image, 256 + 6));
+        }
+    }
 }
