@@ -229,6 +229,25 @@ namespace Tests.HWConfigAccessor
             Assert.True(done.WaitOne(5000));
             Assert.Equal(WriteConfigRes.Succeed, written);
         }
+
+        [Fact]
+        public void Sender660Config_AFileWrittenToTwoSenders_ReachesTheSecondAsTheFile()
+        {
+            var card = new CardMemory("COM1", 2);
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllBytes(file, new byte[] { 1, 2, 3, 4 });
+            var done = new AutoResetEvent(false);
+            WriteConfigRes written = WriteConfigRes.CommunicateError;
+            // A record whose third byte is 'U' stands for the next file of the list.
+            var records = new List<ScanBdRecordNoSendParams> { new ScanBdRecordNoSendParams { ScanBdAddr = 0x0F003000, ParamsData = new byte[] { 0, 0, (byte)'U' } } };
+
+            Assert.True(new Sender660ConfigAccessor(card, "COM1").SetSender660Config(new SendTo660ConfigParams { SenderAddrList = new List<int> { 0, 1 } },
+                records, new List<string> { file }, (res, token) => { written = res; done.Set(); }, null));
+            Assert.True(done.WaitOne(5000));
+            Assert.Equal(WriteConfigRes.Succeed, written);
+            Assert.Equal(new byte[] { 1, 2, 3, 4 }, card.Read(1, 0, 0, 0x0F003000, 4));
+            System.IO.File.Delete(file);
+        }
     }
 
     public class ScreenConfigPackageTests
@@ -248,6 +267,31 @@ namespace Tests.HWConfigAccessor
             var sizes = packs.Where(p => (((uint)p.HighAddr << 16) | p.LowAddr) == AddressMapping.DVIRightStartInfoAddr).ToList();
             Assert.Equal(new byte[] { 0, 1 }, sizes.Select(p => p.DesAddr).OrderBy(a => a));
             Assert.All(sizes, p => Assert.Equal(new byte[] { 0x80, 0x07 }, p.Data.Take(2)));
+        }
+
+        [Fact]
+        public void SendScreenInfoToHW_TheFirstScreensZoom_IsNotWrittenToTheSecondScreensPort()
+        {
+            var card = new CardMemory("COM1", 2);
+            var screens = new List<ILEDDisplayInfo> { Screen(0, 0, ZoomType.Enlarge), Screen(1, 64, ZoomType.None) };
+            var accessor = new ScreenCofigAccessorNew(card, new SenderProperty(), new GraphicsDVIPortInfo { GraphicsWidth = 1920, GraphicsHeight = 1080 }, "COM1");
+
+            Assert.Equal(Nova.Lct.Framework.Common.ReplyPackageResult.Success, accessor.SendScreenInfoToHW(screens, new List<SenderRedundancyInfo>()).ReplyPackageResult);
+            Assert.Equal(new byte[] { 0x15 }, card.Read(0, 0, 0xFFFF, AddressMapping.ScaleInfoAddr, 1));
+            Assert.Equal(new byte[] { 0 }, card.Read(1, 0, 0xFFFF, AddressMapping.ScaleInfoAddr, 1));
+        }
+
+        // A screen of one 64x32 card on port 0 of the sender, zoomed on X as given.
+        private static StandardLEDDisplayInfo Screen(byte sender, ushort x, ZoomType xZoom)
+        {
+            var screen = new StandardLEDDisplayInfo
+            {
+                X = x,
+                ScannerRegionList = new List<ScanBoardRegionInfo> { new ScanBoardRegionInfo { SenderIndex = sender, X = x, Width = 64, Height = 32 } }
+            };
+            screen.ScrAdjustParams.ScreenXZoomType = xZoom;
+            screen.ScrAdjustParams.ScreenYZoomType = ZoomType.None;
+            return screen;
         }
     }
 
@@ -360,6 +404,21 @@ namespace Tests.HWConfigAccessor
                 Assert.Equal(new byte[] { 0x05 }, card.Read(port.Sender, port.Port, 0xFFFF, AddressMapping.Scanner18BitEnableAddr, 1));
                 Assert.Equal(new byte[] { 0x05, 7, 2 }, card.Read(port.Sender, port.Port, 0xFFFF, AddressMapping.ScannerClearViewAddr, 3));
             }
+        }
+
+        [Fact]
+        public void SendHDRSenderParameter_ReachesSenderZeroOnEachCommPort()
+        {
+            var card = new CardMemory("COM1", 1);
+            card.Table["COM2"] = new SyveTra.Message.Client.EquipmentInfo { EquipTypeCount = 1 };
+            Func<List<ILEDDisplayInfo>> screen = () => new List<ILEDDisplayInfo> { new StandardLEDDisplayInfo
+            {
+                ScannerRegionList = new List<ScanBoardRegionInfo> { new ScanBoardRegionInfo { SenderIndex = 0, PortIndex = 0, Width = 64, Height = 32 } }
+            } };
+
+            Assert.True(new ScreenEffectAccessor(card, new ClearViewValueMapping()).SendHDRSenderParameter(
+                new Dictionary<string, List<ILEDDisplayInfo>> { { "COM1", screen() }, { "COM2", screen() } }, new HDRSenderParameter()));
+            Assert.Equal(new[] { "COM1", "COM2" }, card.Writes.Where(w => (((uint)w.HighAddr << 16) | w.LowAddr) == 0x02200140u).Select(w => w.PortName).OrderBy(n => n));
         }
     }
 
