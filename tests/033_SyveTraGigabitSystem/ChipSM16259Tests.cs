@@ -58,6 +58,60 @@ namespace Tests.ChipSM16259
         }
 
         [Fact]
+        public void GrayEnhancementGradesComeBackFromTheParameterTable()
+        {
+            var chip = new ChipSM16259RGBVExtendProperty { IsAdvancedMode = false };
+            chip.RedProperty.LowAshGrade = LowAshGrade.OneGrade;
+            chip.GreenProperty.LowAshGrade = LowAshGrade.TwoGrade;
+            chip.BlueProperty.LowAshGrade = LowAshGrade.ThreeGrade;
+            var scan = new ScanBoardProperty();
+            var data = new byte[MaxValueInfo.MAX_PARAMETER_TABLE_LEN];
+
+            Assert.True(chip.ToArray(scan, ref data));
+            var read = new ChipSM16259RGBVExtendProperty();
+            Assert.True(read.FromArray(data, ref scan));
+
+            Assert.Equal(new[] { LowAshGrade.OneGrade, LowAshGrade.TwoGrade, LowAshGrade.ThreeGrade },
+                new[] { read.RedProperty.LowAshGrade, read.GreenProperty.LowAshGrade, read.BlueProperty.LowAshGrade });
+        }
+
+        [Fact]
+        public void AScanTypeChangedAfterAReadIsWrittenToAllFourChannels()
+        {
+            var scan = new ScanBoardProperty();
+            var data = new byte[MaxValueInfo.MAX_PARAMETER_TABLE_LEN];
+            scan.StandardLedModuleProp.ScanType = ScanType.Scan_2;
+            Assert.True(new ChipSM16259RGBVExtendProperty().ToArray(scan, ref data));
+            var chip = new ChipSM16259RGBVExtendProperty();
+            Assert.True(chip.FromArray(data, ref scan));
+
+            scan.StandardLedModuleProp.ScanType = ScanType.Scan_3;
+            Assert.True(chip.ToArray(scan, ref data));
+            var read = new ChipSM16259RGBVExtendProperty();
+            Assert.True(read.FromArray(data, ref scan));
+
+            Assert.Equal(new byte[] { 3, 3, 3, 3 }, new[] { read.RedProperty.ScanTypeUshort, read.GreenProperty.ScanTypeUshort,
+                read.BlueProperty.ScanTypeUshort, read.VRedProperty.ScanTypeUshort });
+        }
+
+        [Fact]
+        public void BlankLineClearingTurnedOffAgain_GivesTheTimingOfABoardThatNeverHadIt()
+        {
+            var cap = new ChipSM16259ScannerCapability();
+            var scan = new ScanBoardProperty { Width = 128, Height = 64, SubFields = 4, IsOpenClearBlankLine = true };
+            scan.StandardLedModuleProp.ScanType = ScanType.Scan_4;
+            Assert.True(cap.UpdateParameters(scan, 60));
+            scan.IsOpenClearBlankLine = false;
+            var never = (ScanBoardProperty)scan.Clone();
+
+            Assert.True(cap.UpdateParameters(scan, 60));
+            Assert.True(new ChipSM16259ScannerCapability().UpdateParameters(never, 60));
+
+            Assert.Equal(never.TotalGclkUnitNumPerScan, scan.TotalGclkUnitNumPerScan);
+            Assert.Equal(never.RefNumPerVs, scan.RefNumPerVs);
+        }
+
+        [Fact]
         public void GrayEnhancementIsSentAsOneCommandPerColour()
         {
             var commands = new ChipSM16259RGBVExtendProperty().GetFourthGroupCmdInfo();
