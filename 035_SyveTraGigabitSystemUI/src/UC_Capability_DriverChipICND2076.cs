@@ -396,8 +396,9 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void Update2012DecodeUIShow()
         {
-            // Unlike the other decode updates there is no null check here. UpdateParameters is
-            // expected to run only after ScanBdProperty is set.
+            // Like the other decode updates, nothing is shown until ScanBdProperty is set.
+            if (_scanBdProperty == null)
+                return;
             if (_scanBdProperty.StandardLedModuleProp.DecType == DecodeType.Code2012)
             {
                 this.panel_Decode2012.Visible = true;
@@ -506,9 +507,9 @@ namespace SyveTra.GigabitSystem.UI
             bool isValidate = false;
             if (_scanBdProperty.StandardLedModuleProp.DecType == DecodeType.Code5958 || _scanBdProperty.StandardLedModuleProp.DecType == DecodeType.Toshiba)
             {
-                // This path scales the coarse points by GCLKDuty, while SaveCtrlEndPoint1 and
-                // SaveRowChangePoint scale the same bound by DclkUnitCycle.
-                SetValidateControl(numericUpDown_lineOccation1, 0, _scanBdProperty.CtrlEndPoint * _scanBdProperty.GCLKDuty + _scanBdProperty.TinyAfterglowMoment - _scanBdProperty.RowChangePoint * _scanBdProperty.GCLKDuty,
+                // This path scales the coarse points by DclkUnitCycle, as SaveCtrlEndPoint1 and
+                // SaveRowChangePoint do for the same bound.
+                SetValidateControl(numericUpDown_lineOccation1, 0, _scanBdProperty.CtrlEndPoint * _scanBdProperty.DclkUnitCycle + _scanBdProperty.TinyAfterglowMoment - _scanBdProperty.RowChangePoint * _scanBdProperty.DclkUnitCycle,
                     _scanBdProperty.TinyLineFeedMoment, ref isValidate);
                 _scanBdProperty.TinyLineFeedMoment = (int)numericUpDown_lineOccation1.Value;
                 SetParametesValid(SBCapNameType.RowChgPoint,
@@ -524,6 +525,8 @@ namespace SyveTra.GigabitSystem.UI
             // SM5266 hides every decode panel and shows only the line scan time row. The calls
             // that follow in UpdateParameters hide their panels again for this type, so the order
             // does not re-show them.
+            if (_scanBdProperty == null)
+                return;
             if (_scanBdProperty.StandardLedModuleProp.DecType == DecodeType.CodeSM5266)
             {
                 this.panel_5958Decode.Visible = false;
@@ -1445,7 +1448,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 // Generic bounds: end point 1~Blank-1 and row change 0~CtrlEndPoint-1. The row
                 // change is rechecked after the end point because its upper bound moves with it.
-                label_ctrlEndPointMax.Text = "(0~" + (_scanBdProperty.BlankUnitNumPerScan - 1).ToString() + ")";
+                label_ctrlEndPointMax.Text = "(1~" + (_scanBdProperty.BlankUnitNumPerScan - 1).ToString() + ")";
                 this.label_lineCPCount.Text = "(0~" + (_scanBdProperty.CtrlEndPoint - 1).ToString() + ")";
                 bool isValidate = false;
                 SetValidateControl(numericUpDown_ctrlEndPoint, 1, _scanBdProperty.BlankUnitNumPerScan - 1, _scanBdProperty.CtrlEndPoint, ref isValidate);
