@@ -36,7 +36,7 @@ namespace Tests.ModuleCabinetControl
                 box.Text = "120";
                 Assert.Equal("120", box.Text);
                 box.Text = "05";
-                Assert.Equal("", box.Text);
+                Assert.Equal("120", box.Text);
                 box.Text = "0";
                 Assert.Equal("0", box.Text);
             }

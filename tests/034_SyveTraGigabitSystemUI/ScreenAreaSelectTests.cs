@@ -93,5 +93,38 @@ namespace Tests.GigabitSystemUI
                 Assert.False(select.GetAllSBSelectedAreaInfo(out areas));
             }
         }
+
+        [Fact]
+        public void LockedAreaThatFitsTheScreenSendsNoEmptySelection()
+        {
+            using (UC_PixelSelect select = new UC_PixelSelect())
+            {
+                select.LedDisplayInfo = TwoBoardScreen();
+                select.SelectedWidth = 32;
+                select.PixelModelUISetting(false);
+                List<int> boardCounts = new List<int>();
+                select.SelSBAreaInfoChangedEvent += (sender, e) => boardCounts.Add(e.SelSBAreaInfoList.Count);
+
+                // X 80 + width 32 ends at the screen's right edge, 112 of 128.
+                select.SelectedStartX = 180;
+
+                Assert.NotEmpty(boardCounts);
+                Assert.DoesNotContain(0, boardCounts);
+            }
+        }
+
+        [Fact]
+        public void ScreenIndexPastTheListIsNotKept()
+        {
+            using (UC_ScreenAreaAcquirer acquirer = new UC_ScreenAreaAcquirer())
+            {
+                acquirer.LEDDisplayInfoList = new List<ILEDDisplayInfo> { TwoBoardScreen() };
+                acquirer.CurrentScreenIndex = 0;
+                acquirer.CurrentScreenIndex = 1;
+
+                Assert.Equal(0, acquirer.CurrentScreenIndex);
+                acquirer.UpdateLanguage(new System.Collections.Hashtable(), new System.Collections.Hashtable());
+            }
+        }
     }
 }

@@ -34,5 +34,15 @@ namespace Tests.CapabilityICND2076
                 Assert.Equal("35.16", Field<TextBox>(page, "textBox_gclkFreq").Text);
             }
         }
+
+        [Fact]
+        public void SenderPropertyMayBeSetBeforeTheScanBoard()
+        {
+            using (var page = new UC_Capability_DriverChipICND2076())
+            {
+                page.SenderProperty = new SenderProperty();
+                page.ScanBdProperty = new ScanBoardProperty { ChipPropey = new ChipICND2076RGBVExtendProperty(), DclkUnitCycle = 8 };
+            }
+        }
     }
 }
