@@ -62,6 +62,45 @@ namespace Tests.DisplayAdjust030
         }
 
         [Fact]
+        public void ASixteenBitTwoByteTableGoesToTheCardsAsPlainWords()
+        {
+            // An 8-bit source's 16-bit table (GetCustomGammaAdd: 2 bytes a value, no expansion block).
+            Dictionary<string, int[]> read = new Dictionary<string, int[]> { { "R", new[] { 0x1234, 0xFFFF } }, { "G", new[] { 2, 3 } }, { "B", new[] { 4, 5 } } };
+            List<Tuple<int, int, int, int>> blocks = new List<Tuple<int, int, int, int>> { Tuple.Create(4, 0x100, 2, 16) };
+            using (Frm_CustomGamma form = new Frm_CustomGamma(new GammaAdjustInfo(), read, true, DistrubutedModel.Normal, blocks, new ScanBoardProperty(), true))
+            {
+                Assert.Equal(new byte[] { 0x34, 0x12, 0xFF, 0xFF }, form.GetScannerBlocks().Single().Value.Take(4).ToArray());
+            }
+        }
+
+        [Fact]
+        public void ASixteenBitTwoByteTableReadFromTheCardsKeepsItsValues()
+        {
+            OnPage(page => Assert.Equal(new[] { 0x1234, 0xFFFF }, page.RestoreGammaTable(new byte[] { 0x34, 0x12, 0xFF, 0xFF }, 2, 16)));
+        }
+
+        [Fact]
+        public void ABrightnessBetweenTableEntriesIsScaledFromTheNextHigherEntry()
+        {
+            OnPage(page =>
+            {
+                // Entries for 20, 50 and 80 %; the bar at 102 of 255 asks for 40 %: global 40 * 255 / 50.
+                ColorTempSegment segment = new ColorTempSegment { ColorTempValue = "6500", ColorTempBrighInfoList = new List<ColorTempBrightInfo>() };
+                foreach (int level in new[] { 20, 50, 80 })
+                {
+                    segment.ColorTempBrighInfoList.Add(new ColorTempBrightInfo { BrightValue = level, RedBright = 200, GreenBright = 200, BlueBright = 200 });
+                }
+                Set(page, "_colorTempTable", new ColorTempTable { ColorTempSegmentList = new List<ColorTempSegment> { segment } });
+                Set(page, "_selectedColorTempIndex", 0);
+                page.Controls.Find("hScrollBar_BrightValue", true).Cast<System.Windows.Forms.ScrollBar>().Single().Value = 102;
+
+                typeof(UC_MannualAdjust).GetMethod("GetColorTempInfoAndSendData", Flags).Invoke(page, null);
+
+                Assert.Equal((byte)204, typeof(UC_MannualAdjust).GetField("_globalBright", Flags).GetValue(page));
+            });
+        }
+
+        [Fact]
         public void AnExportedTableImportsAgain()
         {
             string path = Path.Combine(Path.GetTempPath(), "h030_gamma.xlsx");
@@ -108,5 +147,18 @@ namespace Tests.DisplayAdjust030
             };
             return new PhysicalDisplayInfo { LedInfoDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM1", new List<ILEDDisplayInfo> { screen } } } };
         }
+
+        private const System.Reflection.BindingFlags Flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+
+        private static void Set(object target, string field, object value) => target.GetType().GetField(field, Flags).SetValue(target, value);
+
+        /// <summary>A page over a screen without ports or server, made where its colour-restore view model finds the shipped default block.</summary>
+        private static void OnPage(Action<UC_MannualAdjust> act) => Tests.SyveTraGigabitSystemUI176.ColorRestoreDefaultTests.WithShippedDefaultBlock(() =>
+        {
+            using (UC_MannualAdjust page = new UC_MannualAdjust(null, new PhysicalDisplayInfo { LedInfoDic = new Dictionary<string, List<ILEDDisplayInfo>>() }, 0, null, null, null, null))
+            {
+                act(page);
+            }
+        });
     }
 }
