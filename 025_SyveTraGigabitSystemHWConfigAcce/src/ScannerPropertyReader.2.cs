@@ -110,10 +110,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             // The position, callback and EndTag are instance state. Starting a second read before
             // the first finishes overwrites them, and the replies of both reads mix.
-            EndTag = string.Empty;
-            _scanBoardPos = pos;
-            _callBack = callBack;
-            ReadParametersFromScanBoardGroup((byte)pos.SenderIndex, (byte)pos.PortIndex, (ushort)pos.ScanBdIndex);
+            StartRead(pos, callBack, string.Empty);
         }
         /// <summary>只读扫描板的电压，功率，重量，宽高</summary>
         /// <param name="pos">扫描板位置对象</param>
@@ -121,22 +118,25 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         public void ReadScanBd200ParasInfo(ScanBoardPosition pos, CompletedReadScanBdProperty callBack)
         {
             // EndTag stays set until the next read on this instance sets it again.
-            EndTag = STR_TAG_ReadScannerParameters;
-            _scanBoardPos = pos;
-            _callBack = callBack;
-            ReadParametersFromScanBoardGroup((byte)pos.SenderIndex, (byte)pos.PortIndex, (ushort)pos.ScanBdIndex);
+            StartRead(pos, callBack, STR_TAG_ReadScannerParameters);
         }
         /// <summary>只读扫描板信息，除了闪点拓扑结构，闪点拓扑结构跟箱体物理结构有关</summary>
         /// <param name="pos">扫描板位置对象</param>
         /// <param name="callBack">读取完成回调委托</param>
         public void ReadMinScanBdInfo(ScanBoardPosition pos, CompletedReadScanBdProperty callBack)
         {
-            EndTag = STR_TAG_ReadRedGammaTable;
+            StartRead(pos, callBack, STR_TAG_ReadRedGammaTable);
+        }
+        #endregion
+
+        /// <summary>Starts the read chain; it ends after the step tagged endTag, or runs whole when endTag is empty.</summary>
+        private void StartRead(ScanBoardPosition pos, CompletedReadScanBdProperty callBack, string endTag)
+        {
+            EndTag = endTag;
             _scanBoardPos = pos;
             _callBack = callBack;
             ReadParametersFromScanBoardGroup((byte)pos.SenderIndex, (byte)pos.PortIndex, (ushort)pos.ScanBdIndex);
         }
-        #endregion
 
         #region 私有函数       
         /// <summary>读接收卡组属性</summary>

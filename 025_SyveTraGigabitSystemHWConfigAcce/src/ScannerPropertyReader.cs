@@ -132,7 +132,16 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             // instance stay in place for any step the new chain does not reach. A call made while
             // a chain is still running replaces _callBack, and both chains write into the same
             // property object.
-            EndTag = "";
+            StartRead(pos, callBack, "");
+        }
+
+        /// <summary>
+        /// Starts the read chain at the parameter area; it ends after the step tagged endTag, or
+        /// runs whole when endTag is empty.
+        /// </summary>
+        private void StartRead(ScanBoardPosition pos, CompletedReadScanBdProperty callBack, string endTag)
+        {
+            EndTag = endTag;
             _scanBoardPos = pos;
             _callBack = callBack;
 
@@ -148,20 +157,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         public void ReadScanBd200ParasInfo(ScanBoardPosition pos, CompletedReadScanBdProperty callBack)
         {
             // The chain ends right after the parameter area is parsed.
-            EndTag = STR_TAG_ReadScannerParameters;
-            _scanBoardPos = pos;
-            _callBack = callBack;
-            ReadParametersFromScanBoardGroup((byte)pos.SenderIndex, (byte)pos.PortIndex, (ushort)pos.ScanBdIndex);
+            StartRead(pos, callBack, STR_TAG_ReadScannerParameters);
         }
 
         public void ReadMinScanBdInfo(ScanBoardPosition pos, CompletedReadScanBdProperty callBack)
         {
             // The chain ends after the red gamma table, so the OE table, run line tables and
             // cabinet and chip data are not read.
-            EndTag = STR_TAG_ReadRedGammaTable;
-            _scanBoardPos = pos;
-            _callBack = callBack;
-            ReadParametersFromScanBoardGroup((byte)pos.SenderIndex, (byte)pos.PortIndex, (ushort)pos.ScanBdIndex);
+            StartRead(pos, callBack, STR_TAG_ReadRedGammaTable);
         }
 
         /// <summary>

@@ -596,28 +596,20 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         }
                     }
                     
-                    if (!(result = SetEthernetPortScannerXY(distributePortRegionList[i].SenderIndex,
+                    if (!SetEthernetPortScannerXY(distributePortRegionList[i].SenderIndex,
                                                 distributePortRegionList[i].PortIndex,
-                                                scannerPosList)))
+                                                scannerPosList))
                     {
-                        // result holds the return of SetEthernetPortScannerXY, so a failed
-                        // write here aborts.
-                        if (!result)
-                        {
-                            return new ResultData() { ReplyPackageResult = (ReplyPackageResult)(-1), ResultMsg = string.Format("SendScreenInfoToHW : SetEthernetPortScannerXY") + (ReplyPackageResult)(-1) };
-                        }
+                        return new ResultData() { ReplyPackageResult = (ReplyPackageResult)(-1), ResultMsg = string.Format("SendScreenInfoToHW : SetEthernetPortScannerXY") + (ReplyPackageResult)(-1) };
                     }
 
                     if (isContain)
                     {
                         // 发送端口参数
-                        if (!(result = SetEthernetPortScannerXY(slaveSender, slavePort,
-                            scannerPosList)))
+                        if (!SetEthernetPortScannerXY(slaveSender, slavePort,
+                            scannerPosList))
                         {
-                            if (!result)
-                            {
-                                return new ResultData() { ReplyPackageResult = (ReplyPackageResult)(-1), ResultMsg = string.Format("SendScreenInfoToHW : SetEthernetPortScannerXY(Redu)") + (ReplyPackageResult)(-1) };
-                            }
+                            return new ResultData() { ReplyPackageResult = (ReplyPackageResult)(-1), ResultMsg = string.Format("SendScreenInfoToHW : SetEthernetPortScannerXY(Redu)") + (ReplyPackageResult)(-1) };
                         }
                     }
                 }
@@ -686,25 +678,19 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         }
                     }
 
-                    if (!(result = SetEthernetPortScannerXY(portRegionList[i].SenderIndex, portRegionList[i].PortIndex,
-                        scannerPosList)))
+                    if (!SetEthernetPortScannerXY(portRegionList[i].SenderIndex, portRegionList[i].PortIndex,
+                        scannerPosList))
                     {
-                        if (!result)
-                        {
-                            return new ResultData() { ReplyPackageResult = (ReplyPackageResult)(-1), ResultMsg = string.Format("SendScreenInfoToHW : SetEthernetPortScannerXY(Redu)") + (ReplyPackageResult)(-1) };
-                        }
+                        return new ResultData() { ReplyPackageResult = (ReplyPackageResult)(-1), ResultMsg = string.Format("SendScreenInfoToHW : SetEthernetPortScannerXY(Redu)") + (ReplyPackageResult)(-1) };
                     }
 
                     if (isContain)
                     {
                         // 发送端口参数
-                        if (!(result = SetEthernetPortScannerXY(slaveSender, slavePort,
-                            scannerPosList)))
+                        if (!SetEthernetPortScannerXY(slaveSender, slavePort,
+                            scannerPosList))
                         {
-                            if (!result)
-                            {
-                                return new ResultData() { ReplyPackageResult = (ReplyPackageResult)(-1), ResultMsg = string.Format("SendScreenInfoToHW : SetEthernetPortScannerXY(Redu)") + (ReplyPackageResult)(-1) };
-                            }
+                            return new ResultData() { ReplyPackageResult = (ReplyPackageResult)(-1), ResultMsg = string.Format("SendScreenInfoToHW : SetEthernetPortScannerXY(Redu)") + (ReplyPackageResult)(-1) };
                         }
                     }
                 }

@@ -514,10 +514,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             string logMsg = _scanBoardPositionNew.SenderIndex.ToString() + "-" + _scanBoardPositionNew.PortIndex.ToString() + "-" + _scanBoardPositionNew.ScanBdIndex.ToString();
             
             //若接收卡不支持18bit2.0标记，则不读
-            {
-                ScanFunctionList sfl = new ScanFunctionList();
-                _scanFunctionDic = sfl.GetRvCardFunction(ServerProxy, _scanBoardPositionNew);
-            }
+            ScanFunctionList sfl = new ScanFunctionList();
+            _scanFunctionDic = sfl.GetRvCardFunction(ServerProxy, _scanBoardPositionNew);
             _scanBdProperty.IsSupport18BitGammaV2 = _scanFunctionDic[ScanFunction.Scanner_18bit2_0_Model_Enable];
             if (!_scanFunctionDic[ScanFunction.Scanner_18bit2_0_Model_Enable])
             {
@@ -1847,13 +1845,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
 
             LowDelayMode mode;
-            bool parsed = TGProtocolParser.ParseSenderLowDelayMode(e.Request as PackageRequestReadData, out mode);
-            if (!parsed)
-            {
-                writeDataParams.InvokeCallback(false);
-                return;
-            }
-            if (parsed)
+            if (TGProtocolParser.ParseSenderLowDelayMode(e.Request as PackageRequestReadData, out mode))
             {
                 // Enabled must read back as LowDelayEnable_MODE_120 and disabled as
                 // LowDelayNonEnable. Any other mode fails the whole chain.
@@ -1877,7 +1869,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 }
                 
             }
-            
+            else
+            {
+                writeDataParams.InvokeCallback(false);
+            }
         }
 
         //扫描板设置低延迟状态

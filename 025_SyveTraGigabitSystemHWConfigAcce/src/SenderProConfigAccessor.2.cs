@@ -160,12 +160,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         private void SetSenderProConfig(object paramList)
         {
             List<ConfigurationProDataPrams> paramsList = paramList as List<ConfigurationProDataPrams>;
-            if (paramsList == null || paramsList.Count == 0)
-            {
-                OnCompleteSetSenderProConfigCallBack(WriteConfigRes.CommunicateError, _writeUserToken);
-                return;
-            }
-            if (_configProPrams.Count == 0)
+            if (paramsList == null || paramsList.Count == 0 || _configProPrams.Count == 0)
             {
                 OnCompleteSetSenderProConfigCallBack(WriteConfigRes.CommunicateError, _writeUserToken);
                 return;

@@ -186,14 +186,9 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         public void ClickedRefreshSBParameterInfo()
         {
-            bool wasSaveBrightAdjustInfo = _saveDataToHWInfo != null && _saveDataToHWInfo.IsSaveBrightAdjustInfo;
-            if (!DetectSeverWhenSetInfo())
+            if (!DetectSeverWhenSetInfo(false))
             {
                 return;
-            }
-            if (_saveDataToHWInfo != null)
-            {
-                _saveDataToHWInfo.IsSaveBrightAdjustInfo = wasSaveBrightAdjustInfo;
             }
             if (!DetectScreenInfoIsValid(true))
             {
@@ -674,7 +669,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 设置亮度信息前，先做些常规检查
         /// </summary>
         /// <returns></returns>
-        private bool DetectSeverWhenSetInfo()
+        private bool DetectSeverWhenSetInfo(bool markForSave = true)
         {
             if (_serverProxy == null)
             {
@@ -693,8 +688,8 @@ namespace SyveTra.GigabitSystem.UI
                 return false;
             }
             // Passing these checks already flags the brightness settings as needing to be saved to
-            // hardware, before anything is sent.
-            if (_saveDataToHWInfo != null)
+            // hardware, before anything is sent, unless markForSave is false.
+            if (markForSave && _saveDataToHWInfo != null)
             {
                 _saveDataToHWInfo.IsSaveBrightAdjustInfo = true;
             }

@@ -226,15 +226,9 @@ namespace SyveTra.GigabitSystem.UI
             // Order matters: the server is checked first, then the screens. Passing true means the
             // user is only stopped when every screen is missing. The reason is set last so the
             // completion handler knows to update the UI.
-            bool wasSaveBrightAdjustInfo = null != _saveDataToHWInfo && _saveDataToHWInfo.IsSaveBrightAdjustInfo;
-            if (!DetectSeverWhenSetInfo())
+            if (!DetectSeverWhenSetInfo(false))
             {
                 return;
-            }
-
-            if (null != _saveDataToHWInfo)
-            {
-                _saveDataToHWInfo.IsSaveBrightAdjustInfo = wasSaveBrightAdjustInfo;
             }
 
             if (!DetectScreenInfoIsValid(true))
@@ -819,9 +813,9 @@ namespace SyveTra.GigabitSystem.UI
 
         /// <summary>
         /// Besides checking the connection, this marks the brightness adjustment for saving
-        /// whenever it returns true.
+        /// whenever it returns true, unless markForSave is false.
         /// </summary>
-        private bool DetectSeverWhenSetInfo()
+        private bool DetectSeverWhenSetInfo(bool markForSave = true)
         {
             if (null == _serverProxy)
             {
@@ -839,7 +833,7 @@ namespace SyveTra.GigabitSystem.UI
                 return false;
             }
 
-            if (null != _saveDataToHWInfo)
+            if (markForSave && null != _saveDataToHWInfo)
             {
                 _saveDataToHWInfo.IsSaveBrightAdjustInfo = true;
             }

@@ -633,18 +633,9 @@ namespace SyveTra.GigabitSystem.UI
                     (int)numericUpDown_areaY.Value,
                     (int)numericUpDown_areaWidth.Value,
                     (int)numericUpDown_areaHeight.Value);
-            Size size2 = screenSize;
-            // While the width or height is locked, the test area is the screen minus the selection
-            // size and only the start is tested. On a 256x128 screen with a locked 64x32 area, the
-            // test area is 192x96, so X must stay at or below 192.
-            if (!numericUpDown_areaWidth.Enabled || !numericUpDown_areaHeight.Enabled)
-            {
-                size2 = new Size(screenSize.Width - (int)numericUpDown_areaWidth.Value,
-                    screenSize.Height - (int)numericUpDown_areaHeight.Value);
-                rectmp = new Rectangle(rectmp.Location, Size.Empty);
-            }
-
-            Rectangle rect2 = new Rectangle(new Point(0, 0), size2);
+            // The selection must lie inside the screen, whether or not its size is locked: on a
+            // 256x128 screen with a 64x32 area, X must stay at or below 192.
+            Rectangle rect2 = new Rectangle(new Point(0, 0), screenSize);
             if (!rect2.Contains(rectmp))
             {
                 if (_ledDisplayInfo != null)

@@ -256,24 +256,6 @@ namespace SyveTra.GigabitSystem.UI
                                 lsc.Y = (ushort)(lsc.Y + srcPos.ScreenY);
                                 _scanBoardRegionsForCombine.Add(lsc);
                             }
-                            // Complex cards from all screens are collected first. On each complex
-                            // pass the table is refilled from them, sorted by sender, then port,
-                            // then connection.
-                            if (_scanBoardRegionsForCombine.Count > 0)
-                            {
-                                _dgvSource.Clear();
-                                _scanBoardRegionsForCombine =
-                                    _scanBoardRegionsForCombine.OrderBy(sca => sca.SenderIndex)
-                                        .ThenBy(sca => sca.PortIndex)
-                                        .ThenBy(sca => sca.ConnectIndex)
-                                        .ToList();
-                                foreach (var combineScaScan in _scanBoardRegionsForCombine)
-                                {
-                                    _dgvSource.Add(combineScaScan);
-                                }
-                            }
-                            _dgvSource.ResetBindings(false);
-                            dataGridView_scanBdInfo.ClearSelection();
                         }
                         else
                         {
@@ -374,6 +356,22 @@ namespace SyveTra.GigabitSystem.UI
 #endregion
                             this.rectangularGridLayout_scanBdLayout.InvalidateDrawArea();
                         }
+                    }
+                    // Complex cards from all screens are collected first, then listed once, sorted
+                    // by sender, then port, then connection.
+                    if (isComplexScreen)
+                    {
+                        _scanBoardRegionsForCombine =
+                            _scanBoardRegionsForCombine.OrderBy(sca => sca.SenderIndex)
+                                .ThenBy(sca => sca.PortIndex)
+                                .ThenBy(sca => sca.ConnectIndex)
+                                .ToList();
+                        foreach (var combineScaScan in _scanBoardRegionsForCombine)
+                        {
+                            _dgvSource.Add(combineScaScan);
+                        }
+                        _dgvSource.ResetBindings(false);
+                        dataGridView_scanBdInfo.ClearSelection();
                     }
                     // Selection is restored only after every screen's grids exist, so keys from
                     // any screen can match.
@@ -821,8 +819,6 @@ namespace SyveTra.GigabitSystem.UI
             var pScaScreenWidthHeight = new Size();
             foreach (var sca in sbSelectedAreaInfoList)
             {
-                pScaScreenPoint.X = sca.ScanBoardInfo.X;
-                pScaScreenPoint.Y = sca.ScanBoardInfo.Y;
                 foreach (var rect in sca.SelectedRectInSB)
                 {
                     pScaScreenPoint.X = sca.ScanBoardInfo.X + rect.X;

@@ -440,11 +440,9 @@ namespace SyveTra.GigabitSystem.UI
                                     break;
                                 }
                             }
-                            streamWriter.Close();
                         }
                     }
                 }
-                zipInput.Close();
             }
             catch (Exception error)
             {

@@ -146,7 +146,6 @@ namespace SyveTra.GigabitSystem.UI
                         uC_SelectedSendType.checkBox_ModuleBoardMCU.Enabled = false;
                         uC_SelectedSendType.checkBox_ModuleBoardMCU.Visible = false;
                         label_ModuleMCUVer.Visible = false;
-                        label_ScanMCU.Visible = _versionInfo.ScanBoardMCUFileName != "";
                     }
                     return true;
                 }

@@ -157,8 +157,7 @@ namespace Nova.Monitoring.Common
 
         void announcementService_OfflineAnnouncementReceived(object sender, AnnouncementEventArgs e)
         {
-            System.Xml.XmlQualifiedName qn = e.EndpointDiscoveryMetadata.ContractTypeNames.FirstOrDefault(n => n != null && n.Name.Equals("NewDataService"));
-            if (qn != null && qn.Name.Equals("NewDataService"))
+            if (e.EndpointDiscoveryMetadata.ContractTypeNames.Any(n => n != null && n.Name.Equals("NewDataService")))
             {
                 Logout();
             }
@@ -171,8 +170,7 @@ namespace Nova.Monitoring.Common
 
         void announcementService_OnlineAnnouncementReceived(object sender, AnnouncementEventArgs e)
         {
-            System.Xml.XmlQualifiedName qn = e.EndpointDiscoveryMetadata.ContractTypeNames.FirstOrDefault(n => n != null && n.Name.Equals("NewDataService"));
-            if (qn != null && qn.Name.Equals("NewDataService"))
+            if (e.EndpointDiscoveryMetadata.ContractTypeNames.Any(n => n != null && n.Name.Equals("NewDataService")))
             {
                 Login();
                 Register();

@@ -549,11 +549,7 @@ namespace Nova.Net.Tcp
 		//客户端关闭连接
 		private void OnCmdClientClose(object sender, Nova.Net.TcpPeer.NetEventArgs e)
 		{
-			ActiveConnectInfo clientItem;
-			lock (_activeInfoTableObj)
-			{
-				clientItem = FindActiveInfoByCmdPeerSession( e.ClientSession );
-			}
+			ActiveConnectInfo clientItem = FindActiveInfoByCmdPeerSession( e.ClientSession );
             if (clientItem == null) return;
 
             if (_portMode == PortModeType.singlePort)
@@ -583,11 +579,7 @@ namespace Nova.Net.Tcp
 
 		private void OnFileClientClose(object sender, Nova.Net.TcpPeer.NetEventArgs e)
 		{
-			ActiveConnectInfo clientItem;
-			lock (_activeInfoTableObj)
-			{
-				clientItem = FindActiveInfoByFilePeerSession( e.ClientSession );
-			}
+			ActiveConnectInfo clientItem = FindActiveInfoByFilePeerSession( e.ClientSession );
             if (clientItem == null) return;
 
             System.Diagnostics.Debug.WriteLine("++++++++++++TcpSvr收到通知：OnFileClientClose" +
@@ -647,8 +639,7 @@ namespace Nova.Net.Tcp
 		//接收到了数据
 		private void OnCmdReceiveData(object sender, ReceiveDataEventArgs e)
 		{
-			ActiveConnectInfo remoteSvr;
-			lock (_activeInfoTableObj) { remoteSvr = FindActiveInfoByCmdPeerSession( e.ClientSession ); }
+			ActiveConnectInfo remoteSvr = FindActiveInfoByCmdPeerSession( e.ClientSession );
             if (remoteSvr == null) return;
 
             lock (_cmdObj)
@@ -680,7 +671,7 @@ namespace Nova.Net.Tcp
 			{
 				int activeInfoID=int.Parse(param);
 				
-				lock (_activeInfoTableObj) { remoteSvr=FindActiveInfoByID(activeInfoID); }
+				remoteSvr=FindActiveInfoByID(activeInfoID);
                 if (remoteSvr != null)
                 {
                     remoteSvr.ClientSessionFile = e.ClientSession;
@@ -710,7 +701,7 @@ namespace Nova.Net.Tcp
                 return;
 			}
 
-            lock (_activeInfoTableObj) { remoteSvr = FindActiveInfoByFilePeerSession(e.ClientSession); }
+            remoteSvr = FindActiveInfoByFilePeerSession(e.ClientSession);
             if (remoteSvr == null)
             {
                 return;
@@ -760,12 +751,16 @@ namespace Nova.Net.Tcp
 		{
 			ActiveConnectInfo client=null;
 
-			foreach(Object tmpObj in _activeInfoTable.Values)
+			// Lookups take the lock under which the table is changed.
+			lock (_activeInfoTableObj)
 			{
-				client=(ActiveConnectInfo)tmpObj;
-				if(client.ClientSessiontCmd==CmdSession)
+				foreach(Object tmpObj in _activeInfoTable.Values)
 				{
-					return client;
+					client=(ActiveConnectInfo)tmpObj;
+					if(client.ClientSessiontCmd==CmdSession)
+					{
+						return client;
+					}
 				}
 			}
 			return null;
@@ -775,12 +770,16 @@ namespace Nova.Net.Tcp
 		{
 			ActiveConnectInfo client=null;
 
-			foreach(Object tmpObj in _activeInfoTable.Values)
+			// Lookups take the lock under which the table is changed.
+			lock (_activeInfoTableObj)
 			{
-				client=(ActiveConnectInfo)tmpObj;
-				if(client.ClientSessionFile==FileSession)
+				foreach(Object tmpObj in _activeInfoTable.Values)
 				{
-					return client;
+					client=(ActiveConnectInfo)tmpObj;
+					if(client.ClientSessionFile==FileSession)
+					{
+						return client;
+					}
 				}
 			}
 			return null;
@@ -790,12 +789,16 @@ namespace Nova.Net.Tcp
 		{
 			ActiveConnectInfo client=null;
 
-			foreach(Object tmpObj in _activeInfoTable.Values)
+			// Lookups take the lock under which the table is changed.
+			lock (_activeInfoTableObj)
 			{
-				client=(ActiveConnectInfo)tmpObj;
-				if(client.ID.ID==ActiveInfoID)
+				foreach(Object tmpObj in _activeInfoTable.Values)
 				{
-					return client;
+					client=(ActiveConnectInfo)tmpObj;
+					if(client.ID.ID==ActiveInfoID)
+					{
+						return client;
+					}
 				}
 			}
 

@@ -35,13 +35,12 @@ namespace Tests.HWConfigAccessor
             return records;
         }
 
-        private static byte[] ParameterFile()
+        private static byte[] ParameterFile(ScanBoardProperty prop = null)
         {
             // The run-line table goes through a file in the program's temporary folder, which the program
             // has made by the time it talks to a controller; on a fresh config only an earlier test would.
             System.IO.Directory.CreateDirectory(ConstValue.TEMP_FOLDER);
-            var prop = new ScanBoardProperty { WhiteBright = 0x40 };
-            return ScanBoradParamAccessor.ConvertToBin(prop, "COM1");
+            return ScanBoradParamAccessor.ConvertToBin(prop ?? new ScanBoardProperty { WhiteBright = 0x40 }, "COM1");
         }
 
         [Fact]
@@ -66,12 +65,11 @@ namespace Tests.HWConfigAccessor
         [Fact]
         public void ConvertToBin_OfACardWithMoreFlashesThanTheTopologyHolds_PacksTheFirst225()
         {
-            System.IO.Directory.CreateDirectory(ConstValue.TEMP_FOLDER);
             var prop = new ScanBoardProperty();
             prop.FlashPTopology.FlashPubTopology = new FlashPublicTopology { TopoInfoValidL = 0x02, TopoInfoValidH = 0x05, FlashRows = 16, FlashCols = 16 };
             prop.FlashPTopology.FlashTopologyAndMeaasges = Enumerable.Range(0, 256).Select(i => new FlashTopologyAndMeaasge { ThisFlashExist = true }).ToList();
 
-            var records = Records(ScanBoradParamAccessor.ConvertToBin(prop, "COM1"));
+            var records = Records(ParameterFile(prop));
 
             // Both topology forms keep a header and 225 flash records.
             Assert.Equal(226 * 16, records.Single(r => r.Key == AddressMapping.LightPlankFlashTopologyAddr).Value.Length);

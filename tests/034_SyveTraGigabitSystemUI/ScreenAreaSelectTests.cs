@@ -105,7 +105,7 @@ namespace Tests.GigabitSystemUI
                 List<int> boardCounts = new List<int>();
                 select.SelSBAreaInfoChangedEvent += (sender, e) => boardCounts.Add(e.SelSBAreaInfoList.Count);
 
-                // X 80 + width 32 ends at the screen's right edge, 112 of 128.
+                // X 80 + width 32 ends at 112, inside the screen's 128.
                 select.SelectedStartX = 180;
 
                 Assert.NotEmpty(boardCounts);

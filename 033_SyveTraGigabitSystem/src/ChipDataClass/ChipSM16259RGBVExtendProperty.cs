@@ -345,14 +345,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             byte[] registerBytes = null;
             // With a null scanProperty, the scan type already held by each channel is written as
-            // is. All four channels are updated here, matching the ScanType setter.
+            // is. All four channels are updated through the ScanType setter.
             if (scanProperty != null)
             {
-                _scanType = scanProperty.StandardLedModuleProp.ScanType;
-                RedProperty.ScanTypeUshort = (byte)_scanType;
-                GreenProperty.ScanTypeUshort = (byte)_scanType;
-                BlueProperty.ScanTypeUshort = (byte)_scanType;
-                VRedProperty.ScanTypeUshort = (byte)_scanType;
+                ScanType = scanProperty.StandardLedModuleProp.ScanType;
             }
 
             registerBytes = GetFirstGroupBytes();

@@ -96,11 +96,6 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     string fileName = ConstValue.COMMONDATA_PATH + GammaTableInfo.DGAMMANAME;//当前GAMMA值都按照默认GAMMA表获得
                     int[] buffer = GammaTableInfo.LoadGammaTableForFile(fileName);
                     gammaDatas = GammaTableInfo.GetGammaTableValue(buffer);
-                    // The copy needs a destination at least as long as gammaDatas.
-                    if (scanBoardProp.RedGammaTable != null)
-                    {
-                        System.Array.Copy(gammaDatas, scanBoardProp.RedGammaTable, gammaDatas.Length);
-                    }
                 }
             }
             else
