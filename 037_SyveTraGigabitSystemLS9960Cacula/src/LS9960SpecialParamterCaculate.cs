@@ -265,79 +265,78 @@ namespace SyveTra.GigabitSystem.LS9960Caculater
 
 
         /// <summary>
-        /// These imports load the DLL by a path relative to the working directory, unlike the bare
-        /// name used above.
+        /// These imports load the DLL by the same bare name used above.
         /// </summary>
-        [DllImport(@".\configDLL.dll")]
+        [DllImport("configDLL.dll")]
         public static unsafe extern int GetPLLMode(int* val);
 
-        [DllImport(@".\configDLL.dll")]
+        [DllImport("configDLL.dll")]
         public static unsafe extern int GetFirstLine(int* valR, int* valG, int* valB);
 
-        [DllImport(@".\configDLL.dll")]
+        [DllImport("configDLL.dll")]
         public static unsafe extern int GetKValueGammaValue(int* KR, int* KG, int* KB);
 
-        [DllImport(@".\configDLL.dll")]
+        [DllImport("configDLL.dll")]
         public static unsafe extern int GetBlkIC(int* val);
 
-        [DllImport(@".\configDLL.dll")]
+        [DllImport("configDLL.dll")]
         public static unsafe extern int GetColBankingMode(int* val);
 
-        [DllImport(@".\configDLL.dll")]
+        [DllImport("configDLL.dll")]
         public static unsafe extern int GetVersion6660(int* version);
 
-        [DllImport(@".\configDLL.dll")]
+        [DllImport("configDLL.dll")]
         public static unsafe extern int GetGammaStep(int* val);
 
-        [DllImport(@".\configDLL.dll")]
+        [DllImport("configDLL.dll")]
         public static unsafe extern int Get3or2Level(int* val);
 
-        [DllImport(@".\configDLL.dll")]
+        [DllImport("configDLL.dll")]
         public static extern int SetGammaStep(int val);
 
-        [DllImport(@".\configDLL.dll")]
+        [DllImport("configDLL.dll")]
         public static extern int SetFirstLine(int valR, int valG, int valB);
 
-        [DllImport(@".\configDLL.dll")]
+        [DllImport("configDLL.dll")]
         public static extern int SetKValueGammaValue(int KR, int KG, int KB);
 
-        [DllImport(@".\configDLL.dll")]
+        [DllImport("configDLL.dll")]
         public static extern int Set3or2Level(int val);
 
-        [DllImport(@".\configDLL.dll")]
+        [DllImport("configDLL.dll")]
         public static extern int SetBlkIC(int val);
 
-        [DllImport(@".\configDLL.dll")]
+        [DllImport("configDLL.dll")]
         public static extern int SetColBankingMode(int val);
 
-        [DllImport(@".\configDLL.dll")]
+        [DllImport("configDLL.dll")]
         public static extern int SetPLLMode(int val);
 
-       [DllImport(@".\configDLL.dll")]
+       [DllImport("configDLL.dll")]
         public static extern int SetLowPower(int val);
 
-        [DllImport(@".\configDLL.dll")]
+        [DllImport("configDLL.dll")]
         public static unsafe extern int GetLowPower(int* val);
 
-        [DllImport(@".\configDLL.dll")]
+        [DllImport("configDLL.dll")]
         public static extern int SetPreVoltage(int r, int g, int b);
 
-        [DllImport(@".\configDLL.dll")]
+        [DllImport("configDLL.dll")]
         public static unsafe extern int GetPreVoltage(int* r, int* g, int* b);
 
-        [DllImport(@".\configDLL.dll")]
+        [DllImport("configDLL.dll")]
         public static extern int SetCutTime(int val);
 
-        [DllImport(@".\configDLL.dll")]
+        [DllImport("configDLL.dll")]
         public static unsafe extern int GetCutTime(int* val);
 
-        [DllImport(@".\configDLL.dll")]
+        [DllImport("configDLL.dll")]
         public static extern int Set96Port(int val);
 
-        [DllImport(@".\configDLL.dll")]
+        [DllImport("configDLL.dll")]
         public static unsafe extern int Get96Port(int* val);
 
-        [DllImport(@".\configDLL.dll")]
+        [DllImport("configDLL.dll")]
         public static unsafe extern int CreateGammaTable(double dGammaPara, int nStart, int nStep, int nMaxVal, int nZeroNum, int* piGamma);
 
 
@@ -783,13 +782,13 @@ namespace SyveTra.GigabitSystem.LS9960Caculater
             {
                 // The path is converted before iniDLL runs. An early return on null data still
                 // leaves the library initialized.
-                char[] dirPath = FirstPmOutPath.ToCharArray();
+                byte[] dirPath = System.Text.Encoding.Default.GetBytes(FirstPmOutPath + "\0");
                 iniDLL(2);
  
                 if (_ls9960Data == null) return;
-                fixed (char* dir = &dirPath[0])
+                fixed (byte* dir = &dirPath[0])
                 {
-                    loadConfigFile(dir);
+                    loadConfigFile((char*)dir);
                 }
             }
             else
@@ -1006,7 +1005,7 @@ namespace SyveTra.GigabitSystem.LS9960Caculater
             GetBrightUtilization(&temp);
             _ls9960Data.BirghtEfficty = Convert.ToDouble(temp);
 
-            return temp;
+            return _ls9960Data.MaxGamaValue;
         }
         #endregion
 
@@ -1517,8 +1516,9 @@ namespace SyveTra.GigabitSystem.LS9960Caculater
                 default:
                     break;
             }
-            // The stored color phase is sent through SetBrightness, not SetRGBColPhase.
-            SetBrightness(colPhase);
+            // The stored color phases are sent through SetRGBColPhase.
+            SetRGBColPhase(_ls9960Data.RedColPhase,
+                _ls9960Data.GreenColPhase, _ls9960Data.BlueColPhase);
         }
 
         public void UpdateConpensate(int conpensation)
