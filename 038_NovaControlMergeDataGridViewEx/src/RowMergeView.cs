@@ -222,7 +222,8 @@ namespace Nova.Control.MergeDataGridViewEx
             Pen gridLinePen = new Pen(gridLineBrush);
             var value = (e.Value == null) ? "" : e.Value.ToString().Trim();
 
-            if (!string.IsNullOrEmpty(value) && _dataGridState.Count > 0)
+            if (!string.IsNullOrEmpty(value) && _dataGridState.Count > 0
+                && _dataGridState.Exists(c => c.RowIndex == e.RowIndex && c.ColumnIndex == e.ColumnIndex))
             {
                 // Find returns null if there is no entry, e.g. when the grid has more rows or
                 // columns than mirrorList and headCount cover.
@@ -262,9 +263,9 @@ namespace Nova.Control.MergeDataGridViewEx
                     {
                         e.Graphics.FillRectangle(backGroundBrush, new Rectangle(e.CellBounds.X, e.CellBounds.Y,
                       _height, e.CellBounds.Height * dataGridState.DownRows));
-                        // In a multi-row run the check box is drawn only in the row where UpRows
-                        // is 3.
-                        if (dataGridState.UpRows == 3)
+                        // In a multi-row run the check box is drawn only in the last row of the
+                        // run.
+                        if (dataGridState.DownRows == 1)
                         {
                             string text = e.Value.ToString();
 
@@ -308,6 +309,10 @@ namespace Nova.Control.MergeDataGridViewEx
                 // Stops the base grid from painting the cell over this drawing.
                 e.Handled = true;
             }
+            gridLinePen.Dispose();
+            gridLineBrush.Dispose();
+            backGroundBrush.Dispose();
+            backForeBrush.Dispose();
         }
         /// <summary>
         /// 测量字符串的显示尺寸
@@ -342,6 +347,7 @@ namespace Nova.Control.MergeDataGridViewEx
             }
             else
                 e.Graphics.DrawString((string)e.Value, e.CellStyle.Font, backForeBrush, e.CellBounds.X + (cellwidth - _cellwidth) / 2, e.CellBounds.Y - _cellheight_def * (UpRows - 1) + (_cellheight_def * count - _cellheight) / 2); //绘制文字
+            backForeBrush.Dispose();
 
         }
 
