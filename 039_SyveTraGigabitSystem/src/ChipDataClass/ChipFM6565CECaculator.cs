@@ -31,8 +31,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 256 = 2048 gives 12 bits of gray.
             int gclkCntPerPhase = (int)Convert.ToSingle((scanPop.ChipPropey as ChipFM6565CERGBVExtendProperty).RedProperty.RefreshTheNumberOfClusters * pwmPhaseWidth);
 
-            // Each doubling of the GCLK count adds one gray bit. Below 2048 gives 11 bits. Above
-            // 65536 no branch matches, so the initial 12 stays.
+            // Each doubling of the GCLK count adds one gray bit. Below 2048 gives 11 bits. From
+            // 32768 upward the maximum of 16 bits applies.
             byte tempGrayScale = 12;
             if (gclkCntPerPhase < 2048)
             {
@@ -54,7 +54,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 tempGrayScale = 15;
             }
-            else if (gclkCntPerPhase >= 32768 && gclkCntPerPhase <= 65536)
+            else if (gclkCntPerPhase >= 32768)
             {
                 tempGrayScale = 16;
             }
