@@ -390,9 +390,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // The getter always returns a fresh default table and never the stored field.
-                // Assigned tables only reach GetDefaultGain, GetStepCurrentGain and GetGainRange.
-                return CreateDefineCurrentGainStepInfo();
+                // The getter returns the stored table, which the constructor sets to the default
+                // one. Assigned tables are used by GetDefaultGain, GetStepCurrentGain and GetGainRange.
+                return this._currentGainStepInfo;
             }
             set
             {
@@ -448,8 +448,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             float current = 0;
             // The current in mA is gain*24*1000*0.6/R. For example, gain 1.0 with R = 2000 gives
-            // 14400/2000 = 7.2 mA. R = 0 divides a float by zero, so the result is infinity or NaN
-            // rather than an exception.
+            // 14400/2000 = 7.2 mA. R = 0 means the current is not of interest, and 0 is returned.
+            if (resitanceValue == 0)
+            {
+                return current;
+            }
             current = (currentGain * 24 * 1000.0f * 3 / 5) / (resitanceValue);
             return current;
         }
