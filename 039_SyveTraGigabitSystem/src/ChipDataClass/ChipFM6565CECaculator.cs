@@ -27,9 +27,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 pwmPhaseWidth = UShortOperation.GetBitsValue((scanPop.ChipPropey as ChipFM6565CERGBVExtendProperty).RedProperty.RegValue[7], 7, 0) * 4;
             }
 
-            // Total GCLKs are RefreshTheNumberOfClusters times the phase width. For example, 8 ×
-            // 256 = 2048 gives 12 bits of gray.
-            int gclkCntPerPhase = (int)Convert.ToSingle((scanPop.ChipPropey as ChipFM6565CERGBVExtendProperty).RedProperty.RefreshTheNumberOfClusters * pwmPhaseWidth);
+            // Total GCLKs are RefreshTheNumberOfClusters (the board's RefNumPerVs without an FM6565CE
+            // property) times the phase width. For example, 8 × 256 = 2048 gives 12 bits of gray.
+            int gclkCntPerPhase = (int)Convert.ToSingle(((scanPop.ChipPropey as ChipFM6565CERGBVExtendProperty)?.RedProperty.RefreshTheNumberOfClusters ?? scanPop.RefNumPerVs) * pwmPhaseWidth);
 
             // Each doubling of the GCLK count adds one gray bit. Below 2048 gives 11 bits. From
             // 32768 upward the maximum of 16 bits applies.

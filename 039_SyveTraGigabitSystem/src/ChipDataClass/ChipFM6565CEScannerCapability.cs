@@ -212,7 +212,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns></returns>
         private int GetMaxGammaValue(ScanBoardProperty scanBoardProp)
         {
-            if (scanBoardProp != null && scanBoardProp.ChipPropey != null)
+            if (scanBoardProp != null && scanBoardProp.ChipPropey is ChipFM6565CERGBVExtendProperty)
             {
                 var refNumPerScan = scanBoardProp.RefNumPerVs;
                 var gclkNum = (scanBoardProp.ChipPropey as ChipFM6565CERGBVExtendProperty).RedProperty.GclkNum;
@@ -272,7 +272,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             _scanBdProperty.RefNumPerVs = refNumPerVs;
 
-            (_scanBdProperty.ChipPropey as ChipFM6565CERGBVExtendProperty).RefNumPerVs = (ushort)refNumPerVs;
+            if (_scanBdProperty.ChipPropey is ChipFM6565CERGBVExtendProperty)
+            {
+                (_scanBdProperty.ChipPropey as ChipFM6565CERGBVExtendProperty).RefNumPerVs = (ushort)refNumPerVs;
+            }
 
             // The gray depth comes from the chip property and its register 7, not from the
             // _gclkNumPerRef passed in.
