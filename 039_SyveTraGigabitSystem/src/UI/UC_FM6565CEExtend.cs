@@ -326,7 +326,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void UpdateRegUIControl()
         {
-            for (int idx = 0; idx < _extendProperty.REG_LENGTH - 1; idx++)
+            for (int idx = 0; idx < _extendProperty.REG_LENGTH; idx++)
             {
                 this.dataGridView_RegistorList.Rows[idx].Cells[1].Value = _extendProperty.RedProperty.RegValue[idx].ToString("X4");
                 this.dataGridView_RegistorList.Rows[idx].Cells[2].Value = _extendProperty.GreenProperty.RegValue[idx].ToString("X4");
@@ -869,7 +869,7 @@ namespace SyveTra.GigabitSystem.UI
                 _extendProperty.SetChipRegisterDefaultValue();
                 _extendProperty.ScanType = _scanBoardProperty.StandardLedModuleProp.ScanType;
                 _extendProperty.SubField = (byte)_scanBoardProperty.SubFields;
-                _extendProperty.RefNumPerVs = (byte)_scanBoardProperty.RefNumPerVs;
+                _extendProperty.RefNumPerVs = (ushort)_scanBoardProperty.RefNumPerVs;
                 _extendProperty.GclkFreqP = _scanBoardProperty.GclkFreqP;
                 _extendProperty.GclkFreqM = _scanBoardProperty.GclkFreqM;
                 _extendProperty.GclkFreqN = _scanBoardProperty.GclkFreqN;
