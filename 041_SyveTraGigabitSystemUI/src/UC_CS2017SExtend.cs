@@ -83,6 +83,11 @@ namespace SyveTra.GigabitSystem.UI
         {
             _strPreponseSpeed[0] = GetLangControlText(LanguageTable, "Slowly", _strPreponseSpeed[0]);
             _strPreponseSpeed[1] = GetLangControlText(LanguageTable, "Quickly", _strPreponseSpeed[1]);
+            // The three speed lists share these items, which the constructor built untranslated.
+            for (int i = 0; i < 2; i++)
+            {
+                ((ComboBoxDataSet)_redResponseSpeed[i]).Name = _strPreponseSpeed[i];
+            }
         }
 
         /// <summary>
