@@ -1453,8 +1453,8 @@ namespace SyveTra.GigabitSystem.UI
                 isValidate = true;
                 if ((ChipInherentProperty.IsPWMChip(_scanBdProperty.StandardLedModuleProp.DriverChipType)) && (_scanBdProperty.StandardLedModuleProp.DecType == DecodeType.ND_M || _scanBdProperty.StandardLedModuleProp.DecType == DecodeType.ND_MM))
                 {
-                    // The PWM line-feed fine-tune limit here uses GclkNumPerScan.
-                    SetValidateControl(numericUpDown_lineOccation1, 0, _scanBdProperty.CtrlEndPoint * _scanBdProperty.GclkNumPerScan + _scanBdProperty.TinyAfterglowMoment - (_scanBdProperty.RowChangePoint) * _scanBdProperty.GclkNumPerScan, _scanBdProperty.TinyLineFeedMoment, ref isValidate);
+                    // The PWM line-feed fine-tune limit here uses GCLKDuty.
+                    SetValidateControl(numericUpDown_lineOccation1, 0, _scanBdProperty.CtrlEndPoint * _scanBdProperty.GCLKDuty + _scanBdProperty.TinyAfterglowMoment - (_scanBdProperty.RowChangePoint) * _scanBdProperty.GCLKDuty, _scanBdProperty.TinyLineFeedMoment, ref isValidate);
                 }
                 else if (!(ChipInherentProperty.IsPWMChip(_scanBdProperty.StandardLedModuleProp.DriverChipType)) && (_scanBdProperty.StandardLedModuleProp.DecType == DecodeType.ND_M || _scanBdProperty.StandardLedModuleProp.DecType == DecodeType.ND_MM))
                 {
@@ -1494,7 +1494,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else if (!(ChipInherentProperty.IsPWMChip(_scanBdProperty.StandardLedModuleProp.DriverChipType)) && (_scanBdProperty.StandardLedModuleProp.DecType == DecodeType.ND_M || _scanBdProperty.StandardLedModuleProp.DecType == DecodeType.ND_MM))
                 {
-                    SetValidateControl(numericUpDown_ctrlEndPoint1, 0, _scanBdProperty.BlankUnitNumPerScan * _scanBdProperty.GCLKDuty - _scanBdProperty.CtrlEndPoint * _scanBdProperty.GCLKDuty, _scanBdProperty.TinyAfterglowMoment, ref isValidate);
+                    SetValidateControl(numericUpDown_ctrlEndPoint1, 0, _scanBdProperty.BlankUnitNumPerScan * _scanBdProperty.DclkUnitCycle - _scanBdProperty.CtrlEndPoint * _scanBdProperty.DclkUnitCycle, _scanBdProperty.TinyAfterglowMoment, ref isValidate);
                     SetParametesValid(SBCapNameType.LineChangePoint, numericUpDown_ctrlEndPoint1, isValidate);
                 }
             }
@@ -2868,8 +2868,8 @@ namespace SyveTra.GigabitSystem.UI
 
         /// <summary>
         /// The total subfield count per refresh comes from OEFileCreator unless the type is
-        /// NotRounded. NotRounded reads it from the description list, which must contain a matching
-        /// entry.
+        /// NotRounded. NotRounded reads it from the description list, and gives 0 when no entry
+        /// matches.
         /// </summary>
         public static int GetSubFieldNumPerRef(int grayScale, GrayModeType grayMode,
                                         GrayRealizeType realizeMode, LowGrayQueryMode queryMode,
@@ -2885,7 +2885,7 @@ namespace SyveTra.GigabitSystem.UI
                 OEDiscriptionItem discItem = null;
                 FindOEDiscriptionItemParams findParam = new FindOEDiscriptionItemParams(realizeMode, (byte)grayScale, grayMode);
                 OEFileCreator.GetSpecifyDiscriptionItem(discItemList, findParam, out discItem);
-                subfieldNum = discItem.TotalSubFieldsNum;
+                subfieldNum = (discItem != null) ? discItem.TotalSubFieldsNum : 0;
             }
 
             return subfieldNum;
