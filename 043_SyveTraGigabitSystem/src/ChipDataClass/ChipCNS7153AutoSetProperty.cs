@@ -560,6 +560,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 scanBdProp.RefNumPerVs = 1;
                 // 从一个field那边往高频进制低频的方向走
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60f);   // 一个field放不下时
+                minTotalUnitNum = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
 
             // 文件参数计算或生成
