@@ -139,13 +139,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
 
         /// <summary>
-        /// Inverse of GainToRegValue: up to 255 subtract 63; above that clear bit 8 and add 131.
+        /// Inverse of GainToRegValue: up to 256 subtract 63; above that clear bit 8 and add 131.
         /// Example: 325 gives 69 + 131 = 200.
         /// </summary>
         private int RegValueToGain(int regValue)
         {
 
-            if (regValue <= 255)
+            if (regValue <= 256)
             {
                 return (int)(regValue - 63);
             }
