@@ -36,11 +36,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnore]
         public byte ScanType
         {
-            get { return (byte)UShortOperation.GetBitsValue(RedProperty.RegFirst, 12, 8); }
+            get { return (byte)(UShortOperation.GetBitsValue(RedProperty.RegFirst, 12, 8) + 1); }
             set
             {
                 // The chip stores the scan count minus one in bits 8..12 of the first register,
-                // and the getter returns that raw field without adding one back. Only the three
+                // and the getter adds one back to that raw field. Only the three
                 // colour channels are written.
                 RedProperty.RegFirst = UShortOperation.SetBitsValue(RedProperty.RegFirst, 12, 8, (ushort)(value - 1));
                 GreenProperty.RegFirst = UShortOperation.SetBitsValue(GreenProperty.RegFirst, 12, 8, (ushort)(value - 1));
@@ -460,9 +460,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             RedProperty.RegSecond = (ushort)(data[0] + (data[1] << 8));
             GreenProperty.RegSecond = (ushort)(data[2] + (data[3] << 8));
             BlueProperty.RegSecond = (ushort)(data[4] + (data[5] << 8));
-            // The fourth channel is not read from bytes 6..7; it copies red. Arrays shorter than
-            // six bytes throw.
-            VRedProperty.RegSecond = RedProperty.RegSecond;
+            // The fourth channel is read from bytes 6..7, or copies red when only six bytes are
+            // given. Arrays shorter than six bytes throw.
+            VRedProperty.RegSecond = data.Length > 7 ? (ushort)(data[6] + (data[7] << 8)) : RedProperty.RegSecond;
             return true;
         }
 
@@ -495,8 +495,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             RedProperty.RegThird = (ushort)(data[0] + (data[1] << 8));
             GreenProperty.RegThird = (ushort)(data[2] + (data[3] << 8));
             BlueProperty.RegThird = (ushort)(data[4] + (data[5] << 8));
-            // As in the second group, the fourth channel copies red's register.
-            VRedProperty.RegThird = RedProperty.RegThird;
+            // As in the second group, the fourth channel is read from bytes 6..7.
+            VRedProperty.RegThird = data.Length > 7 ? (ushort)(data[6] + (data[7] << 8)) : RedProperty.RegThird;
             return true;
         }
 
