@@ -316,13 +316,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // and a cycle of 0 throws.
                 _gclkNumPerRef = Convert.ToInt32(125 / _gclkUnitCycle * 1000000 / _vsFreq);
             }
-            else
+            else if (_refNumPerVs > 0)
             {
                 // 125 units per µs times the usable field time in µs gives the total unit count.
                 // For example (16.67 − 0.1) × 1000 × 125 ≈ 2,071,000.
                 float allDclkTime = 125f * (_fieldPeriod - _fieldWaitTime) * 1000f;
                 float beforeGclkTime = 48 * _dclkUnitCycle + _gclkUnitCycle + 4 * (_m2TranCntNum + 1) + 4 + 4 * _gclkUnitCycle;
-                // A _refNumPerVs of zero makes this value infinite.
+                // This branch runs only when _refNumPerVs is nonzero; zero would make this value infinite.
                 float beforeTime = (allDclkTime - beforeGclkTime) / _refNumPerVs - _gclkUnitCycle - (_m2TranCntNum + 1) - 1;
 
                 res = (int)((beforeTime / _scanCount - 2 * (_m2TranCntNum + 1) - 2f) / _gclkUnitCycle - _blackingTime);
