@@ -191,8 +191,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             else
             {
-                // The base result is ignored and true is always returned.
-                base.GenerateGammaTable(scanBoardProp, maxGammaY, hDEnable, isOpen22Bit, out gammaArray, null);
+                // A failure from the base generator is passed back to the caller.
+                if (base.GenerateGammaTable(scanBoardProp, maxGammaY, hDEnable, isOpen22Bit, out gammaArray, null) == false)
+                {
+                    return false;
+                }
             }
 
             return true;
