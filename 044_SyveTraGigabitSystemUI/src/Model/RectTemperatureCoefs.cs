@@ -85,7 +85,7 @@ namespace SyveTra.GigabitSystem.UI.Model
                 var rowIndex = (i / PixBitLength) / Width;
                 var columnIndex = (i / PixBitLength) % Width;
                 var coefs = this.coefs[rowIndex, columnIndex];
-                // Values are clamped or wrapped to at most 255 by UpdateCoefs, so the byte cast
+                // Values are clamped to at most 255 by UpdateCoefs, so the byte cast
                 // does not overflow for updated pixels.
                 data[i] = (byte)Math.Floor(coefs.Red);
                 data[i + 1] = (byte)Math.Floor(coefs.Green);
@@ -138,7 +138,7 @@ namespace SyveTra.GigabitSystem.UI.Model
                         {
                             case PixelTemperatureCoefsType.Red:
                                 var appliedRedValue = coefs[y, x].Red + addedValue;
-                                // Clamped to 0..255, unlike the internal overload, which wraps.
+                                // Clamped to 0..255, the same as the internal overload.
                                 coefs[y, x].Red = appliedRedValue < 0 ? 0 : appliedRedValue > MaxValueOfColor ? MaxValueOfColor : appliedRedValue;
                                 break;
                             case PixelTemperatureCoefsType.Green:
@@ -167,17 +167,16 @@ namespace SyveTra.GigabitSystem.UI.Model
                     {
                         case PixelTemperatureCoefsType.Red:
                             var appliedRedValue = coefs[y, x].Red + addedValue;
-                            // Wraps with modulo 255, so 250+10 gives 5, and 255 itself becomes 0;
-                            // this is not clamping.
-                            coefs[y, x].Red = appliedRedValue<0?0: appliedRedValue % MaxValueOfColor;
+                            // Clamped to 0..255, so 250+10 gives 255.
+                            coefs[y, x].Red = appliedRedValue<0?0: appliedRedValue > MaxValueOfColor ? MaxValueOfColor : appliedRedValue;
                             break;
                         case PixelTemperatureCoefsType.Green:
                             var appliedGreenValue = coefs[y, x].Green + addedValue;
-                            coefs[y, x].Green = appliedGreenValue < 0 ? 0 : appliedGreenValue % MaxValueOfColor;
+                            coefs[y, x].Green = appliedGreenValue < 0 ? 0 : appliedGreenValue > MaxValueOfColor ? MaxValueOfColor : appliedGreenValue;
                             break;
                         case PixelTemperatureCoefsType.Blue:
                             var appliedBlueValue = coefs[y, x].Blue + addedValue;
-                            coefs[y, x].Blue = appliedBlueValue < 0 ? 0 : appliedBlueValue % MaxValueOfColor;
+                            coefs[y, x].Blue = appliedBlueValue < 0 ? 0 : appliedBlueValue > MaxValueOfColor ? MaxValueOfColor : appliedBlueValue;
                             break;
                     }
                 }
