@@ -101,9 +101,14 @@ namespace Nova.Control.Adsorption
         {
             float delta = staticEdge - movingEdge;
             float adx = Math.Abs(delta);
-            // An edge already aligned is skipped rather than kept, so another edge within L can
-            // still move the rectangle.
-            if (adx < 0.0001f || adx > L)
+            // An edge already aligned is kept as a zero adjustment, so no other edge within L
+            // moves the rectangle away from it.
+            if (adx < 0.0001f)
+            {
+                best = 0f;
+                return;
+            }
+            if (adx > L)
             {
                 return;
             }
