@@ -107,6 +107,7 @@ namespace Nova.Control
 
             srcRectGridStyle.BackColor = this.BackColor;
             srcRectGridStyle.NameForeColor = this.NameForeColor;
+            srcRectGridStyle.GridNumberColor = this.GridNumberColor;
             // The Font instance is shared, not cloned.
             srcRectGridStyle.GridFont = this.GridFont;
             srcRectGridStyle.BoardColor = this.BoardColor;
@@ -120,6 +121,7 @@ namespace Nova.Control
             // family, size and style count as equal.
             if (this.BackColor.Equals(((RectGridStyle)obj).BackColor) &&
                 this.NameForeColor.Equals(((RectGridStyle)obj).NameForeColor) &&
+                this.GridNumberColor.Equals(((RectGridStyle)obj).GridNumberColor) &&
                 this.GridFont.Equals(((RectGridStyle)obj).GridFont) &&
                 this.BoardColor.Equals(((RectGridStyle)obj).BoardColor) &&
                 this.BoardWidth.Equals(((RectGridStyle)obj).BoardWidth))
