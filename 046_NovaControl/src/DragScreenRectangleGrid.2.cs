@@ -252,7 +252,7 @@ namespace Nova.Control
             _selectedStyle.BoardColor = Color.Blue;
             _selectedStyle.BoardWidth = 1;
             _selectedStyle.NameForeColor = Color.Blue;
-            _focusStyle.GridNumberColor = Color.Blue;
+            _selectedStyle.GridNumberColor = Color.Blue;
             _selectedStyle.GridFont = new Font("System", 9, FontStyle.Bold);
 
             _normalStyle = new RectGridStyle();
@@ -260,7 +260,7 @@ namespace Nova.Control
             _normalStyle.BoardColor = Color.Black;
             _normalStyle.BoardWidth = 1;
             _normalStyle.NameForeColor = Color.Black;
-            _focusStyle.GridNumberColor = Color.Blue;
+            _normalStyle.GridNumberColor = Color.Blue;
             _normalStyle.GridFont = new Font("System", 9, FontStyle.Bold);
         }
 
@@ -418,7 +418,7 @@ namespace Nova.Control
         /// <returns></returns>
         public bool RemoveGrid(int index)
         {
-            if (_curGridInfoList == null || index >= _curGridInfoList.Count)
+            if (_curGridInfoList == null || index < 0 || index >= _curGridInfoList.Count)
             {
                 // An out-of-range index counts as already removed and still returns true.
                 return true;
@@ -436,9 +436,17 @@ namespace Nova.Control
                     GridSelectionChanged(null, null);
                 }
             }
+            else if (_selectedGridIndex > index)
+            {
+                _selectedGridIndex--;
+            }
             if (_focusGridIndex == index)
             {
                 _focusGridIndex = -1;
+            }
+            else if (_focusGridIndex > index)
+            {
+                _focusGridIndex--;
             }
             return true;
         } 
@@ -565,6 +573,9 @@ namespace Nova.Control
             {
                 return;
             }
+            _gridBorderLinePen.Dispose();
+            _gridBrush.Dispose();
+            _gridNameFont.Dispose();
             // The selected border is forced to yellow on the shared SelectedStyle object. A
             // BoardColor set on SelectedStyle is replaced the first time a selected grid is
             // painted.
@@ -605,7 +616,10 @@ namespace Nova.Control
                     float width = module.ModulsePos.Width * _lengthForOnePixel;
                     float height = module.ModulsePos.Height * _lengthForOnePixel;
 
-                    drawZoonGraphic.FillRectangle(new SolidBrush(module.BackgroundColor), x, y, width, height);
+                    using (SolidBrush moduleBrush = new SolidBrush(module.BackgroundColor))
+                    {
+                        drawZoonGraphic.FillRectangle(moduleBrush, x, y, width, height);
+                    }
                     drawZoonGraphic.DrawRectangle(_gridBorderLinePen, x + _gridBorderLinePen.Width / 2f, y + _gridBorderLinePen.Width / 2f, width - _gridBorderLinePen.Width, height - _gridBorderLinePen.Width);
 
                     DrawStrForCenter(drawZoonGraphic, module.Text, _gridNameFont, Color.Blue, new RectangleF(x, y, width, height));
@@ -616,7 +630,10 @@ namespace Nova.Control
             // and focus states then show only through the border and text.
             if (IsSupportDragItem)
             {
-                drawZoonGraphic.FillRectangle(new SolidBrush(_itemBackColor), rectF.X + 1, rectF.Y + 1, rectF.Width - 2, rectF.Height - 2);
+                using (SolidBrush itemBrush = new SolidBrush(_itemBackColor))
+                {
+                    drawZoonGraphic.FillRectangle(itemBrush, rectF.X + 1, rectF.Y + 1, rectF.Width - 2, rectF.Height - 2);
+                }
             }
             else
             {
@@ -1215,7 +1232,7 @@ namespace Nova.Control
                 gp.Transform(mtrix);
                 graphics.FillPath(sb, gp);
             }
-            finally { if (sb!=null) sb.Dispose(); }
+            finally { if (sb!=null) sb.Dispose(); gp.Dispose(); mtrix.Dispose(); }
 
             return true;
         }
@@ -1855,7 +1872,7 @@ namespace Nova.Control
                     objGraphics.DrawLine(rulerPen, x + displayValue, startY, xS + displayValue, stopY);
                     num = 0;
                     displayValueofNum += 100;//30控件大小,1m
-                    objGraphics.DrawString(displayValueofNum.ToString(), rulerFont, new SolidBrush(Color.Black), x + displayValue - 15, 0);
+                    objGraphics.DrawString(displayValueofNum.ToString(), rulerFont, Brushes.Black, x + displayValue - 15, 0);
                 }
                 else if (num == 5)
                 {
@@ -1896,7 +1913,7 @@ namespace Nova.Control
                     objGraphics.DrawLine(rulerPen, startX, y + displayValue, stopX, yE + displayValue);
                     num = 0;
                     displayValueofNum += 100;//,30控件大小
-                    objGraphics.DrawString(displayValueofNum.ToString(), rulerFont, new SolidBrush(Color.Black), 0, displayValue + 8, strFormat);//高度与X轴对应
+                    objGraphics.DrawString(displayValueofNum.ToString(), rulerFont, Brushes.Black, 0, displayValue + 8, strFormat);//高度与X轴对应
                 }
                 else if (num == 5)
                 {

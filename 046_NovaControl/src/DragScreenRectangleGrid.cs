@@ -816,7 +816,7 @@ namespace Nova.Control
         /// <param name="index">矩形块索引。</param>
         public bool RemoveGrid(int index)
         {
-            if (_curGridInfoList == null || index >= _curGridInfoList.Count)
+            if (_curGridInfoList == null || index < 0 || index >= _curGridInfoList.Count)
             {
                 // An index past the end counts as already removed and still returns true.
                 return true;
