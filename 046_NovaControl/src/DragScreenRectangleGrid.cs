@@ -327,6 +327,8 @@ namespace Nova.Control
                 return;
             }
             // This forces the ruler visible even if Load hid it.
+            panel_Ruler.Paint -= panel_Ruler_Paint;
+            panel_Ruler.Paint += panel_Ruler_Paint;
             panel_Ruler.Visible = true;
             LayoutScrollAndRuler();
             InvalidateRulerCache();
@@ -635,7 +637,7 @@ namespace Nova.Control
             _normalStyle.BoardColor           = Color.Green; //放置矩形块的边框色
             _normalStyle.BoardWidth           = 1;                 //放置矩形块的边框宽度
             _normalStyle.NameForeColor        = Color.Black; //放置矩形块的名称的颜色
-            _focusStyle.GridNumberColor       = Color.Blue;           //矩形块上编号文本的颜色
+            _normalStyle.GridNumberColor      = Color.Blue;           //矩形块上编号文本的颜色
             _normalStyle.GridFont             = new Font("System", 9, FontStyle.Bold);  //放置矩形块的名称的字体
             #endregion
 
@@ -823,6 +825,14 @@ namespace Nova.Control
             }
 
             _curGridInfoList.RemoveAt(index);
+            _selectedGridIndices.Remove(index);
+            for (int i = 0; i < _selectedGridIndices.Count; i++)
+            {
+                if (_selectedGridIndices[i] > index)
+                {
+                    _selectedGridIndices[i]--;
+                }
+            }
             if (_selectedGridIndex == index)
             {
                 _selectedGridIndex = -1;                
@@ -831,9 +841,17 @@ namespace Nova.Control
                     GridSelectionChanged.Invoke(this, EventArgs.Empty);
                 }
             }
+            if (_selectedGridIndex > index)
+            {
+                _selectedGridIndex--;
+            }
             if (_focusGridIndex == index)
             {
                 _focusGridIndex = -1;
+            }
+            else if (_focusGridIndex > index)
+            {
+                _focusGridIndex--;
             }
 
             return true;
@@ -1153,7 +1171,10 @@ namespace Nova.Control
                     float mHeight = module.ModulsePos.Height * _lengthForOnePixel;
 
                     //矩形块填充
-                    drawZoonGraphic.FillRectangle(new SolidBrush(module.BackgroundColor), mX, mY, mWidth, mHeight);
+                    using (SolidBrush moduleBrush = new SolidBrush(module.BackgroundColor))
+                    {
+                        drawZoonGraphic.FillRectangle(moduleBrush, mX, mY, mWidth, mHeight);
+                    }
 
                     // 边界线
                     drawZoonGraphic.DrawRectangle(_gridBorderLinePen, mX + _gridBorderLinePen.Width / 2, mY + _gridBorderLinePen.Width / 2, mWidth - _gridBorderLinePen.Width, mHeight - _gridBorderLinePen.Width);
@@ -1221,6 +1242,7 @@ namespace Nova.Control
                         drawZoonGraphic.DrawString(tag_str, tagInfoFnt, tagInfoBrush, tagOfff, sf);
                         tagInfoBrush.Dispose();
                     }
+                    sf.Dispose();
                 }
             }
 
@@ -2130,6 +2152,8 @@ namespace Nova.Control
                 {
                     brush.Dispose();
                 }
+                path.Dispose();
+                matrix.Dispose();
             }
 
             return true;
@@ -2312,7 +2336,7 @@ namespace Nova.Control
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                SystemLogCtrl.Warn("DragScreenRectangleGrid >> doubleBufferPanel_Draw_Paint >> " + ex.ToString());
             }
         }
 
