@@ -133,7 +133,8 @@ namespace Nova.Control
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return BackColor.GetHashCode() ^ NameForeColor.GetHashCode() ^ GridNumberColor.GetHashCode() ^
+                (GridFont == null ? 0 : GridFont.GetHashCode()) ^ BoardColor.GetHashCode() ^ BoardWidth.GetHashCode();
         }
     }
 

@@ -64,6 +64,7 @@ namespace Nova.Control
 
             newInfo.BackColor = this.BackColor;
             newInfo.NameForeColor = this.NameForeColor;
+            newInfo.GridNumberColor = this.GridNumberColor;
             // The Font instance is shared, so disposing it on one style also affects the other.
             newInfo.GridFont = this.GridFont;
             newInfo.BoardColor = this.BoardColor;
@@ -83,6 +84,7 @@ namespace Nova.Control
             // checks the colour's name and kind, not just its ARGB value.
             if (this.BackColor.Equals(((RectGridStyle)obj).BackColor)
               && this.NameForeColor.Equals(((RectGridStyle)obj).NameForeColor)
+              && this.GridNumberColor.Equals(((RectGridStyle)obj).GridNumberColor)
               && this.GridFont.Equals(((RectGridStyle)obj).GridFont)
               && this.BoardColor.Equals(((RectGridStyle)obj).BoardColor)
               && this.BoardWidth.Equals(((RectGridStyle)obj).BoardWidth))
@@ -93,9 +95,18 @@ namespace Nova.Control
 
         public override int GetHashCode()
         {
-            // This hash comes from the object reference, so two styles that Equals calls equal can
-            // still get different hash codes.
-            return base.GetHashCode();
+            // This hash comes from the same fields that Equals compares.
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + this.BackColor.GetHashCode();
+                hash = hash * 31 + this.NameForeColor.GetHashCode();
+                hash = hash * 31 + this.GridNumberColor.GetHashCode();
+                hash = hash * 31 + (this.GridFont != null ? this.GridFont.GetHashCode() : 0);
+                hash = hash * 31 + this.BoardColor.GetHashCode();
+                hash = hash * 31 + this.BoardWidth.GetHashCode();
+                return hash;
+            }
         }
 
 
