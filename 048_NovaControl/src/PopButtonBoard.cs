@@ -394,8 +394,11 @@ namespace Nova.Control
             _bVerticalBarVisible = panel_board.VerticalScroll.Visible;
             // The control must be taken from the panel before RemoveAt, since the list index is
             // what finds it.
-            this.panel_board.Controls.Remove(_listPopButton[index]);
+            PopButton removedButton = _listPopButton[index];
+            this.panel_board.Controls.Remove(removedButton);
             _listPopButton.RemoveAt(index);
+            removedButton.Click -= _popButton_Click;
+            removedButton.Dispose();
             Taxis();
             panel_board.Invalidate();
             if (_bVerticalBarVisible != panel_board.VerticalScroll.Visible && _bVerticalBarVisible == true)
@@ -606,8 +609,8 @@ namespace Nova.Control
             // button 40, interval 10 and border 9, buttons go at x 9, 59, 109. For the fourth
             // button the distance is 159 - 109 - 40 - 9 = 1, so it wraps to x 9 one row lower.
             int distance = _effectiveWidth - _insertX - _popButtonSize.Width - LRBorder;
-            // A zero X marks the first button of a layout pass. Taxis resets it before every pass.
-            if (_insertX == 0)
+            // A negative X marks the first button of a layout pass. Taxis resets it before every pass.
+            if (_insertX < 0)
             {              
                 _insertX = LRBorder;
                 _insertY = _topBoarder;
@@ -629,7 +632,7 @@ namespace Nova.Control
         /// </summary>
         private void Taxis()
         {
-            _insertX = 0;
+            _insertX = -1;
             _insertY = 0;
             // Buttons are placed in list order, row by row from the top border.
             for (int i = 0; i < _listPopButton.Count; i++)
