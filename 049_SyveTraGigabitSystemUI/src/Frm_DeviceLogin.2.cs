@@ -294,6 +294,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     DeviceProxy.ReleaseSearchResource();
                     var reason = exception.ToString();
+                    SystemLogCtrl.Info("SearchAsyncDeviceByIp failed: " + reason);
                 }
             }
         }

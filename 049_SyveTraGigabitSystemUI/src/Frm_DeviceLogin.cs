@@ -267,7 +267,7 @@ namespace SyveTra.GigabitSystem.UI
                     // socket error.
                     DeviceProxy.ReleaseSearchResource();
                     //调用广播查找远程Player封装库接口失败
-                    e.ToString();
+                    SystemLogCtrl.Info("SearchAsyncDeviceByIp failed: " + e.ToString());
                 }
             }
         }
