@@ -308,7 +308,7 @@ namespace SyveTra.GigabitSystem.UI
                         sec = 60;
                     }
                     var msg = GetLanguageString(LanguageTableKey.Frm_DL_PasswordErrorTip, _hsLangTable);
-                    msg = string.Format(msg, time.ToString());
+                    msg = string.Format(msg, sec.ToString());
                     MessageBoxShow(msg);
 
                     // A lockout closes the dialog as cancelled rather than letting the user retry
