@@ -29,8 +29,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 			if (scanBdProp == null || scanBdProp.ChipPropey == null)
 			{
 				gclkNumPerScan = 257;
-				myRefNumPerVs = 256;
-				validGclkNumPerScan = 16;
+				myRefNumPerVs = 16;
+				validGclkNumPerScan = 256;
 				return false;
 			}
 
