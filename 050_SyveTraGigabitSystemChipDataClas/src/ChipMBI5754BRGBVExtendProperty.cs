@@ -493,9 +493,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 		{
 			get
 			{
-				// The getter always builds a new default table. It ignores any value given to the
-				// setter, while the other gain methods use the stored field.
-				return CreateDefineCurrentGainStepInfo();
+				// The getter returns the stored table, the same one the other gain methods use.
+				return _currentGainStepInfo;
 			}
 
 			set
