@@ -217,7 +217,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // stays within 13–16.
                 if (((((_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty)).RedProperty).GrayDepth == Convert.ToByte(13))
                     || ((((_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty)).RedProperty).GrayDepth == Convert.ToByte(16)))
+                {
+                    checkBox_GrayEhanced.Checked = false;
                     checkBox_GrayEhanced.Enabled = false;
+                }
                 else
                     checkBox_GrayEhanced.Enabled = true;
                 textBox_GrayDepth.Text = _scanBdProperty.GrayDepth.ToString();
@@ -421,13 +424,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 checkBox_GclkDouble.Checked = false;
                 checkBox_GclkDouble.Enabled = false;
 
-                (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).setMyDefaultValue();
-                (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).RedProperty.GradualTransitionOptimizationTime = 100;
-                (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).GreenProperty.GradualTransitionOptimizationTime = 100;
-                (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).BlueProperty.GradualTransitionOptimizationTime = 100;
-                (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).RedProperty.LineBlankingTime = 100;
-                (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).GreenProperty.LineBlankingTime = 100;
-                (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).BlueProperty.LineBlankingTime = 100;
+                if (!_bInitControl)
+                {
+                    (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).setMyDefaultValue();
+                    (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).RedProperty.GradualTransitionOptimizationTime = 100;
+                    (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).GreenProperty.GradualTransitionOptimizationTime = 100;
+                    (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).BlueProperty.GradualTransitionOptimizationTime = 100;
+                    (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).RedProperty.LineBlankingTime = 100;
+                    (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).GreenProperty.LineBlankingTime = 100;
+                    (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).BlueProperty.LineBlankingTime = 100;
+                }
 
                 _scanBdProperty.GCLKRate = _scanBdProperty.DclkUnitCycle;
             }
@@ -552,7 +558,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 16 extra clocks, all divided by GCLK MHz. It must stay shorter than the scan time
             // computed next.
             float gclkLength = shadowElimationTime + gradulTransitionTime + GetGclkNum() / gClockFreq + 16 / gClockFreq;
-            float dclk = (_scanBdProperty.TotalGclkUnitNumPerScan + _scanBdProperty.BlankUnitNumPerScan) / (125 / _scanBdProperty.GCLKRate);      //求出来的值为PWMTime
+            float dclk = (_scanBdProperty.TotalGclkUnitNumPerScan + _scanBdProperty.BlankUnitNumPerScan) / (125f / _scanBdProperty.GCLKRate);      //求出来的值为PWMTime
 
             // DCLK × M must lie between 60 and 180 MHz. For example, 12.5 × 16 = 200 fails.
             if ((float.Parse(comboBox_ShiftClock.Text) * float.Parse(comboBoxWithTooltip_M.Text) > 180 || float.Parse(comboBox_ShiftClock.Text) * float.Parse(comboBoxWithTooltip_M.Text) < 60))
