@@ -830,7 +830,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private bool SendSynchronizeCmd(uint address, byte[] data)
         {
             bool isSuccess = false;
-            AutoResetEvent agtResetEvent = new AutoResetEvent(false);
+            using (AutoResetEvent agtResetEvent = new AutoResetEvent(false))
+            {
 
             // The 32-bit address is split into its high 16 bits and low 16 bits for the request.
             PackageRequestWriteData request = new PackageRequestWriteData(SelectedPortName,
@@ -861,7 +862,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                                                                    {
                                                                        isSuccess = true;
                                                                    }
-                                                                   agtResetEvent.Set();
+                                                                   try { agtResetEvent.Set(); } catch (ObjectDisposedException) { }
                                                                });
 
             if (!ServerProxy.SendRequestWriteData(request))
@@ -876,6 +877,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
 
             return isSuccess;
+            }
         }
     }
 }
