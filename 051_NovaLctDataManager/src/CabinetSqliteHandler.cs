@@ -135,8 +135,8 @@ namespace Nova.Database
                 BegPixCol, BegPixRow, EndPixCol - BegPixCol + 1, EndPixRow - BegPixRow + 1, out coefs, out EmptyPixList);
             if (res != CabinetDBOperateResType.Success && res != CabinetDBOperateResType.ExistEmptyValue)
                 return res;
-            // The reader lists the missing pixels but ends with Success; the accessors report them
-            // as DB_DATALACK.
+            // The reader lists the missing pixels and ends with ExistEmptyValue; the accessors
+            // report them as DB_DATALACK.
             if (EmptyPixList.Count > 0)
                 res = CabinetDBOperateResType.DB_DATALACK;
 

@@ -547,7 +547,7 @@ namespace Nova.Lct.DataManager
                 }
             }
 
-            return CabinetDBOperateResType.Success;
+            return resType;
         }
 
 
@@ -656,6 +656,14 @@ namespace Nova.Lct.DataManager
             catch (Exception)
             {
                 return DBOperationType.ReadFail;
+            }
+            finally
+            {
+                if (drBase != null)
+                {
+                    drBase.Close();
+                    drBase.Dispose();
+                }
             }
 
             return DBOperationType.Success;
@@ -949,7 +957,11 @@ namespace Nova.Lct.DataManager
                 // Any error, including a bad enum or number, is reported as RecordNotExist after
                 // the reader is closed.
                 if (!DrBase.HasRows)
+                {
+                    DrBase.Close();
+                    DrBase.Dispose();
                     return CabinetDBOperateResType.RecordNotExist;
+                }
 
                 while (DrBase.Read())
                 {
@@ -1016,22 +1028,28 @@ namespace Nova.Lct.DataManager
             cabinetNameList = new List<CainetCorrectInfo>();
             string cmdText = "select * from cabinetcatalog where IsCorrectCompleted='true'";
 
-            // There is no try block here, so a failed query or parse propagates to the caller and
-            // the reader is not closed on that path.
+            // A failed query or parse propagates to the caller; the reader is closed on every
+            // path once it has been opened.
             System.Data.Common.DbDataReader DrBase = DbHelperFactory.GetDb(DbType.SqlLite).ExecuteReader(sqlConnstring, CommandType.Text, cmdText);
 
-            while (DrBase.Read())
+            try
             {
-                CainetCorrectInfo cabinetCorrectInfo = new CainetCorrectInfo();
-                cabinetCorrectInfo.CabinetName = DrBase["cabinetname"].ToString().Trim();
-                cabinetCorrectInfo.Cols = int.Parse(DrBase["cabinetpixcols"].ToString());
-                cabinetCorrectInfo.Rows = int.Parse(DrBase["cabinetpixrows"].ToString());
-                cabinetNameList.Add(cabinetCorrectInfo);
+                while (DrBase.Read())
+                {
+                    CainetCorrectInfo cabinetCorrectInfo = new CainetCorrectInfo();
+                    cabinetCorrectInfo.CabinetName = DrBase["cabinetname"].ToString().Trim();
+                    cabinetCorrectInfo.Cols = int.Parse(DrBase["cabinetpixcols"].ToString());
+                    cabinetCorrectInfo.Rows = int.Parse(DrBase["cabinetpixrows"].ToString());
+                    cabinetNameList.Add(cabinetCorrectInfo);
+                }
             }
-            if (DrBase != null)
+            finally
             {
-                DrBase.Close();
-                DrBase.Dispose();
+                if (DrBase != null)
+                {
+                    DrBase.Close();
+                    DrBase.Dispose();
+                }
             }
             return CabinetDBOperateResType.Success;
         }
