@@ -152,7 +152,7 @@ namespace Nova.SampleFrameWork.ApplicationCore
             if (!_retrieverMap.TryGetValue(lKey,out retriever))
             {
                 retriever = new ListenerRetriever(evtType);
-                _retrieverMap.TryAdd(lKey, retriever);
+                retriever = _retrieverMap.GetOrAdd(lKey, retriever);
             }
 
             retriever.AddApplicationListener(listener,evtType);
