@@ -81,21 +81,20 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 Array.Copy(regArray, this.RegisterArray, regArray.Length);
             }
 
-            // The destination gets a fresh 94-word array unless it already holds the very same
-            // array instance as the source. Two instances that did not share an array before do
-            // not share one afterwards. A destination array of another length is replaced, not
-            // reused.
+            // The destination gets a fresh array, as long as the source's and never shorter than
+            // 94 words, unless it already holds the very same array instance as the source. Two
+            // instances that did not share an array before do not share one afterwards. A
+            // destination array of another length is replaced, not reused.
             if (chipExtendPropery.RegisterArray == null || 
                 chipExtendPropery.RegisterArray != this.RegisterArray)
             {
-                chipExtendPropery.RegisterArray = new ushort[REG_LENGTH];
+                chipExtendPropery.RegisterArray = new ushort[Math.Max(REG_LENGTH, this.RegisterArray.Length)];
             }
 
             if (this.RegisterArray != null)
             {
                 // The length copied is the source's. After the padding above, the source has at
-                // least 94 words. A source longer than 94 words does not fit the fresh 94-word
-                // destination, and Array.Copy throws ArgumentException.
+                // least 94 words, and the destination is at least as long as the source.
                 Array.Copy(this.RegisterArray, chipExtendPropery.RegisterArray, this.RegisterArray.Length);
             }
             return true;
