@@ -623,10 +623,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // Builds a fresh table on every read and ignores the stored one, so changes to the
-                // returned object are not kept. Only the setter fills _currentGainStepInfo, which
-                // GetDefaultGain, GetStepCurrentGain and GetGainRange depend on.
-                return CreateDefineCurrentGainStepInfo();
+                // Builds the default table on first read when none has been assigned and keeps
+                // it, so GetDefaultGain, GetStepCurrentGain and GetGainRange see the same table.
+                if (_currentGainStepInfo == null)
+                {
+                    _currentGainStepInfo = CreateDefineCurrentGainStepInfo();
+                }
+                return _currentGainStepInfo;
             }
             set
             {
@@ -691,10 +694,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public void GetDefaultGain(out int defalutStep, out int registorValue, out float currentGain)
         {
             // Step 0 is always the default, which is register 0 and gain 0.5 in the table built
-            // here. Throws if no table was assigned through the CurrentGainStepInfo setter.
+            // here. Uses the default table when none was assigned through the setter.
             defalutStep = 0;
 
-            RegistorGainMapping gainRegistor = _currentGainStepInfo.GainStepMapping[defalutStep];
+            RegistorGainMapping gainRegistor = CurrentGainStepInfo.GainStepMapping[defalutStep];
             registorValue = gainRegistor.RegistorValue;
             currentGain = gainRegistor.CurrentGain;
         }
@@ -708,10 +711,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public void GetStepCurrentGain(int registorValue, out int step, out float currentGain)
         {
             // The register value is used directly as the step. It must be a key of the assigned
-            // table (0 to 63 for the table built here), and the table must have been set first.
+            // table (0 to 63 for the table built here).
             step = registorValue;
 
-            currentGain = _currentGainStepInfo.GainStepMapping[step].CurrentGain;
+            currentGain = CurrentGainStepInfo.GainStepMapping[step].CurrentGain;
         }
 
         /// <summary>
@@ -724,9 +727,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             maxGain = 0f;
             minGain = 0f;
 
-            // Both values stay 0 until a table has been assigned. With the table built here, the
-            // range is 0.5 to 1.5.
-            if (_currentGainStepInfo != null)
+            // The default table is used when none has been assigned. With the table built here,
+            // the range is 0.5 to 1.5.
+            if (CurrentGainStepInfo != null)
             {
                 int totalSteps = _currentGainStepInfo.TotalStep;
                 minGain = _currentGainStepInfo.GainStepMapping[0].CurrentGain;
