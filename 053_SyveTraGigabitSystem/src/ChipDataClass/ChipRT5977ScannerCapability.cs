@@ -199,10 +199,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 refNumPerVs = _refNumPerVs;
             }
 
-            // With zero refreshes the GCLK total and efficiency keep their previous values;
+            // With zero refreshes the GCLK total and efficiency are cleared;
             // returning here also avoids dividing by zero below.
             if (_refNumPerVs == 0)
             {
+                _totalGclkUintNumPerScan = 0;
+                _brightEfficiency = 0;
                 return;
             }
 
