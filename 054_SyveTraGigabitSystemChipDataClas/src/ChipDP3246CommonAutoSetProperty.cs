@@ -609,6 +609,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 scanBdProp.RefNumPerVs = 1;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60f);
+                totalUinitNum = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
 
             List<byte> subFieldNumPerRefList = null;
