@@ -837,9 +837,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // Builds a new table on every read; a value given to the setter is stored in the
-                // cache and never returned here.
-                return CreateDefineCurrentGainStepInfo();
+                // Returns the cached table that the gain lookups below read.
+                return _currentGainStepInfo;
             }
             set
             {
