@@ -627,7 +627,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             //数据发送--地址234
             byte[] ParaByte1 = this._extendProperty.GetSecondGroupBytes();
-            if (ParaByte != null)
+            if (ParaByte == null && ParaByte1 != null)
             {
                 // The low part 0xEA is 234.
                 this.SendRegDataToHW((uint)0x2000000 + 0xEA, ParaByte1, "SendSecondReg");
