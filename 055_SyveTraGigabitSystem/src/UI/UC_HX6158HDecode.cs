@@ -31,9 +31,9 @@ namespace SyveTra.GigabitSystem.UI
         {
             set
             {
-                // The panel stores a clone, so edits made here do not reach the caller's object
-                // until they are read back through ScanBdProp.
-                _decodeChipProperty = (ChipHX6158HDecodeParam)value.Clone();
+                // The panel copies the values into its own object, so edits made here do not reach
+                // the caller's object until they are read back through ScanBdProp.
+                value.CopyTo(_decodeChipProperty);
             }
             get
             {
@@ -56,7 +56,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (value.DecodeChipParamExtendProp is ChipHX6158HDecodeParam)
                     {
                         ChipHX6158HDecodeParam param = value.DecodeChipParamExtendProp as ChipHX6158HDecodeParam;
-                        _decodeChipProperty = (ChipHX6158HDecodeParam)param.Clone();
+                        param.CopyTo(_decodeChipProperty);
                     }
 
                     _scanBdProp = value;

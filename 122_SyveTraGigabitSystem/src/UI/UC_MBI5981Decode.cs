@@ -41,9 +41,10 @@ namespace SyveTra.GigabitSystem.UI
             }
             set
             {
-                // Stores a clone, so later edits in the panel never reach the caller's object
-                // until SaveDecodeParam and the ScanBdProp getter copy them back.
-                _decodeChipProperty = (ChipMBI5981DecodeParam)value.Clone();
+                // Copies the values into the panel's own object, so later edits in the panel never
+                // reach the caller's object until SaveDecodeParam and the ScanBdProp getter copy
+                // them back.
+                value.CopyTo(_decodeChipProperty);
             }
         }
 
@@ -73,9 +74,9 @@ namespace SyveTra.GigabitSystem.UI
                     if (value.DecodeChipParamExtendProp is ChipMBI5981DecodeParam)
                     {
                         ChipMBI5981DecodeParam DecodeChipExtendProp = value.DecodeChipParamExtendProp as ChipMBI5981DecodeParam;
-                        // The clone replaces the object that InitialGhostEliminationLevel bound
-                        // the combo box to, so the binding keeps pointing at the earlier instance.
-                        _decodeChipProperty = (ChipMBI5981DecodeParam)DecodeChipExtendProp.Clone();
+                        // Copied into the object InitialGhostEliminationLevel bound the combo box
+                        // to, so the binding keeps writing to the panel's parameters.
+                        DecodeChipExtendProp.CopyTo(_decodeChipProperty);
                     }
                     _scanBdProp = value;
                 }
