@@ -14,6 +14,7 @@ namespace SyveTra.GigabitSystem.UI
 {
     public class PictureTransform
     {
+        private bool lastFillFailed;
        
 
         public enum FillMode
@@ -30,6 +31,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         public void Image_FillRect(Bitmap SourceBmp, ref Bitmap TargetBmp, FillMode _FillMode)
         {
+            lastFillFailed = false;
             try
             {
                 // Clearing to black first leaves any area the source does not cover black in the
@@ -110,6 +112,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             catch (Exception ex)
             {
+                lastFillFailed = true;
                 Console.WriteLine(ex.Message);
             }
         }
@@ -144,6 +147,10 @@ namespace SyveTra.GigabitSystem.UI
                 }
 
                 Image_FillRect(sourceBmp, ref targetBmp, fillMode);
+                if (lastFillFailed)
+                {
+                    return false;
+                }
             }
             else//单元板预存储
             {
@@ -192,6 +199,11 @@ namespace SyveTra.GigabitSystem.UI
                     // The region bitmap is created per card and disposed after being drawn, so
                     // none are kept between iterations.
                     Image_FillRect(sourceBmp, ref bmpTemp, fillMode);
+                    if (lastFillFailed)
+                    {
+                        bmpTemp.Dispose();
+                        return false;
+                    }
 
                     Graphics gpyTarget = Graphics.FromImage(targetBmp);
                     gpyTarget.DrawImage(bmpTemp, startPosX, startPosY, new Rectangle(0, 0, regionWidth, regionHeight), GraphicsUnit.Pixel);
