@@ -377,7 +377,8 @@ namespace SyveTra.GigabitSystem.UI
         /// Shows or hides the full-screen preview window, marshalled to the UI thread because reply
         /// handlers may call it from another thread. isTest decides whether the test button text
         /// and Tag follow the change. A save shows the picture with isTest false, so the test
-        /// button stays untouched. Any exception is swallowed.
+        /// button stays untouched. Any exception is swallowed; during a save, it or a failed
+        /// transform marks the save failed.
         /// </summary>
         private void ShowSpecifyPicture(bool isShow, bool isTest)
         {
@@ -410,8 +411,11 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             psm = this._tempConfig.OneCabinetShowMode;
                         }
-                        pictureTransform.CreateScreenImage(bmpPicture, ref bmpShow, this._ledDisplayInfo,
-                            this._tempConfig.StoreEffect, psm);
+                        if (!pictureTransform.CreateScreenImage(bmpPicture, ref bmpShow, this._ledDisplayInfo,
+                            this._tempConfig.StoreEffect, psm) && !isTest)
+                        {
+                            this._isSavePictureOK = false;
+                        }
                         bmpPicture.Dispose();
                         // The previous background image is disposed before the new one replaces
                         // it, so repeated previews do not keep old bitmaps.
@@ -450,7 +454,13 @@ namespace SyveTra.GigabitSystem.UI
                         _frmShowPicture.Hide();
                     }
                 }
-                catch { }
+                catch
+                {
+                    if (isShow && !isTest)
+                    {
+                        this._isSavePictureOK = false;
+                    }
+                }
             }
             else
             {
@@ -670,9 +680,8 @@ namespace SyveTra.GigabitSystem.UI
         {
             List<ScreenPortAddrInfo> portAddrList;
             _ledDisplayInfo.GetScreenPortAddrInfo(out portAddrList);
-            // The flag is set true before sending. A failed reply with the plain SAVE_PICTURE tag
+            // The flag is set true when the save starts. A failed reply with the plain SAVE_PICTURE tag
             // clears it, and the result is judged once the SAVE_PICTURE_COMPLETE reply arrives.
-            this._isSavePictureOK = true;
             for (int i = 0; i < portAddrList.Count; i++)
             {
                 string strTag = SAVE_PICTURE;
@@ -698,7 +707,6 @@ namespace SyveTra.GigabitSystem.UI
         {
             List<ScreenPortAddrInfo> portAddrList;
             _ledDisplayInfo.GetScreenPortAddrInfo(out portAddrList);
-            this._isSavePictureOK = true;
             for (int i = 0; i < portAddrList.Count; i++)
             {
                 string strTag = this.SEND_CHECK_HW_PIC;
@@ -926,6 +934,10 @@ namespace SyveTra.GigabitSystem.UI
                         // A failure at any stage of the save hides the picture, resets the save
                         // guard so the user can retry, and closes the progress form.
                         this.ShowSpecifyPicture(false, false);
+                        if (strTag != SEND_READ_HDMODE)
+                        {
+                            this.SendSetHDEnable((byte)_lastParams.HDMode, true);
+                        }
                         if (!CustomTransform.GetLanguageString("SavePictureFailRetry", this._hsLangTable, out msg))
                         {
                             msg = "保存图片失败！请重试！";
@@ -1370,6 +1382,7 @@ namespace SyveTra.GigabitSystem.UI
                 // The check mode is stopped, the picture is shown full screen, and then the
                 // HD-mode read starts the reply-driven save chain.
                 this.StopCheckHWPic();
+                this._isSavePictureOK = true;
                 ShowSpecifyPicture(true, false);
                 this.SendReadHDEnable();
             }
@@ -1504,7 +1517,7 @@ namespace SyveTra.GigabitSystem.UI
 
         private string BUTTON_TEXT_CANCEL_TEST = "取消测试";
 
-        private string CheckIsExtendScreen = "取消测试";
+        private string CheckIsExtendScreen = "扩展屏幕";
 
         /// <summary>
         /// Indexed by show mode: 0 stretch, 1 tile, 2 center. Shared by all instances and replaced
