@@ -699,7 +699,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
         public override bool FromArray(byte[] data, ref ScanBoardProperty scanProperty)
         {
-            MinPAM = (byte)((data[114]) | 0x87);
+            MinPAM = (byte)((data[114] >> 3) & 0x0F);
             BitBase = 4;
             MaxPAM = (byte)((data[117]) | 0xF0);
             BitShift = (byte)((data[115]) | 0xE0);
