@@ -310,10 +310,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (_scanCount == 1)
                 {
                     _totalGclkUintNumPerScan = totalUnitNumPerSubFieldDividePartNum;
-                    // The integer division happens first. A GCLK cycle of 3 gives 41, so 41 *
-                    // 1000000 / 60 is about 683333. A cycle above 125 gives 0, and a cycle of 0
+                    // The division is done in floating point. A GCLK cycle of 3 gives about
+                    // 41.67, so the count at 60 Hz is about 694444. A cycle of 0
                     // throws.
-                    _gclkNumPerRef = Convert.ToInt32(125 / _gclkUnitCycle * 1000000 / _vsFreq);
+                    _gclkNumPerRef = Convert.ToInt32(125.0f / _gclkUnitCycle * 1000000 / _vsFreq);
                 }
                 else
                 {
