@@ -823,6 +823,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 return;
             }
             CustomTransform.Delay(500, 2);
+            bool restoreOk = true;
 
 
             #region
@@ -839,9 +840,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 _extendProperty.RedGain = (ushort)r;
                 _extendProperty.GreenGain = (ushort)g;
                 _extendProperty.BlueGain = (ushort)b;
-                // From here on, write results are ignored. A failure while restoring is not
-                // reported, and the success message is still shown.
-                SendSynchronizeCmd(0x020000EA, _extendProperty.GetSecondGroupBytes());
+                // From here on, a failed write does not stop the restore; any failure is reported
+                // once all restore steps have run, in place of the success message.
+                restoreOk &= SendSynchronizeCmd(0x020000EA, _extendProperty.GetSecondGroupBytes());
             }
             #endregion
 
@@ -849,14 +850,24 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             UShortOperation.SetBitsValue(_extendProperty.RedProperty.ThirdRegValue, 14, 12, 0x04);
             UShortOperation.SetBitsValue(_extendProperty.GreenProperty.ThirdRegValue, 14, 12, 0x04);
             UShortOperation.SetBitsValue(_extendProperty.BlueProperty.ThirdRegValue, 14, 12, 0x04);
-            SendSynchronizeCmd(0x02000071, _extendProperty.GetThirdGroupBytes());
+            restoreOk &= SendSynchronizeCmd(0x02000071, _extendProperty.GetThirdGroupBytes());
 
 
             //关闭增益寄存器控制@波形寄存器
             UShortOperation.SetBitsValue(_extendProperty.RedProperty.FourthRegValue, 7, 7, 0x00);
             UShortOperation.SetBitsValue(_extendProperty.GreenProperty.FourthRegValue, 7, 7, 0x00);
             UShortOperation.SetBitsValue(_extendProperty.BlueProperty.FourthRegValue, 7, 7, 0x00);
-            SendSynchronizeCmd(0x020000F5, _extendProperty.GetFourthGroupBytes());
+            restoreOk &= SendSynchronizeCmd(0x020000F5, _extendProperty.GetFourthGroupBytes());
+            if (!restoreOk)
+            {
+                if (!CustomTransform.GetLanguageString("SendExtendDataFault", LanguageTable, out ErrStr))
+                {
+                    ErrStr = "发送失败！";
+                }
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, ErrStr, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
+
+                return;
+            }
 
             if (!CustomTransform.GetLanguageString("SendExtendDataSuccessd", LanguageTable, out ErrStr))
             {
@@ -947,6 +958,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 return false;
             }
+            autoEvent.Close();
             return isSuccess;
         }
         #endregion
