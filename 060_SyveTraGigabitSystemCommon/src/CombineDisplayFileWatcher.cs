@@ -85,7 +85,8 @@ namespace SyveTra.GigabitSystem.Common
         //当前读串口sn的关键对象
         private object _readSnCommPortObj = new object();
         /// <summary>
-        /// Failures in a row for the current sender. Only a successful read resets it.
+        /// Failures in a row for the current sender. It is reset by a successful read or when the
+        /// scan moves on to the next sender.
         /// </summary>
         private int _curReadSnFailedIndex = 0;
         //是否已经读完
@@ -189,7 +190,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             NSCardType nsCardType;
             // EquipmentTable is enumerated under its lock so that it cannot change during the
-            // loop.
+            // loop. The queue lock is taken first, in the same order as the read completion.
+            lock (_readSnCommPortObj)
             lock (_serverProxy.EquimentObject)
             {
                 foreach (string commPort in _serverProxy.EquipmentTable.Keys)
@@ -389,6 +391,7 @@ namespace SyveTra.GigabitSystem.Common
                     //读取一下成功了或者读完所有的次数了
                     if (readCurOne || _curReadSnFailedIndex >= ReadOneSenderSnCnt)
                     {
+                        _curReadSnFailedIndex = 0;
                         //读取当前发送卡结束
                         byte curSenderIndex = (byte)(e.Request.DesAddr + 1);
                         // The next sender is DesAddr+1, so after sender 0 this asks whether sender
@@ -459,6 +462,14 @@ namespace SyveTra.GigabitSystem.Common
                                         OutputDebugInfoStr(false, "读所有串口的sn结束，重新保存组合屏信息和sn、串口匹配信息");
                                         SaveAllConfigInfo();
                                         _isReadSnFinished = true;
+                                        if (_combineDisplayFileIsChanged)
+                                        {
+                                            _combineDisplayFileIsChanged = false;
+                                            if (CombineDisplayFileIsChangedEvent != null)
+                                            {
+                                                CombineDisplayFileIsChangedEvent(null, null);
+                                            }
+                                        }
                                     }
                                 }
                             }
@@ -796,6 +807,7 @@ namespace SyveTra.GigabitSystem.Common
                     if (!_curAllContainsCommPortList.Contains(defCommPort))
                     {
                         curCommPort = defCommPort;
+                        _curAllContainsCommPortList.Add(defCommPort);
                         break;
                     }
 
