@@ -208,7 +208,7 @@ namespace Nova.GigabitController
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                SystemLogCtrl.Error("ReadScreenLum Error:" + ex.ToString());
             }
         }
 
@@ -293,7 +293,7 @@ namespace Nova.GigabitController
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                SystemLogCtrl.Error("SetScreenLum Error:" + ex.ToString());
             }
         }
         /// <summary>
@@ -366,6 +366,7 @@ namespace Nova.GigabitController
             if (string.IsNullOrEmpty(selectedPortName) || ledDisplay == null)
             {
                 SystemLogCtrl.Info(string.Format("param is null,_selectedPortName：{0}", selectedPortName));
+                locker.Dispose();
                 return null;
             }
             hwAccessor.GetFirstAliveScan(selectedPortName, ledDisplay).Then(ren =>
@@ -378,6 +379,10 @@ namespace Nova.GigabitController
             if (!locker.WaitOne(20000))
             {
                 SystemLogCtrl.Info("locker.WaitOne == false");
+            }
+            else
+            {
+                locker.Dispose();
             }
 
             return linkInfo;

@@ -425,6 +425,7 @@ namespace Nova.GigabitController
             if (string.IsNullOrEmpty(selectedPortName) || ledDisplay == null)
             {
                 SystemLogCtrl.Info(string.Format("param is null,_selectedPortName：{0}", selectedPortName));
+                locker.Dispose();
                 return null;
             }
             pollAccessor.GetFirstAliveScan(selectedPortName, ledDisplay).Then(ren =>
@@ -435,6 +436,10 @@ namespace Nova.GigabitController
             if (locker.WaitOne(20000, false) == false)
             {
                 SystemLogCtrl.Info("locker.WaitOne == false");
+            }
+            else
+            {
+                locker.Dispose();
             }
             return linkInfo;
         }
