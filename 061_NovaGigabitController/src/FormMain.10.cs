@@ -251,7 +251,7 @@ namespace Nova.GigabitController
         /// </summary>
         private void ReadScreenLum(int selectedScreen)
         {
-            // Exceptions are swallowed, including a missing _selectedPortName key and First()
+            // Exceptions are logged, including a missing _selectedPortName key and First()
             // finding no usable sender. Errors inside the async read callback are not caught here.
             try
             {
@@ -269,7 +269,7 @@ namespace Nova.GigabitController
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                SystemLogCtrl.Error("Error:" + ex.Message);
             }
         }
         private void ReadBrightness(List<ScannerAddr> scanners, int selectedScreen)
@@ -341,7 +341,7 @@ namespace Nova.GigabitController
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                SystemLogCtrl.Error("Error:" + ex.Message);
             }
         }
 
