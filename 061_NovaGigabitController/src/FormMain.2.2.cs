@@ -477,6 +477,8 @@ namespace Nova.GigabitController
         /// </summary>
         private void FormMain_Load(object sender, EventArgs e)
         {
+            FrmInitial frmInitial = null;
+            Image splashImage = null;
             try
             {
                 if (!File.Exists(ConstValue.APPLICATION_CONFIG_FILE))
@@ -553,9 +555,9 @@ namespace Nova.GigabitController
                 Nova.Diagnostics.ExceptionHandle.UIExceptionEvent += new Nova.Diagnostics.ExceptionHandle.ExceptionEventHandler(OnExceptionProcess);
                 Nova.Diagnostics.ExceptionHandle.NonUIExceptionEvent += new Nova.Diagnostics.ExceptionHandle.ExceptionEventHandler(OnExceptionProcessNonUI);
 
-                FrmInitial frmInitial = new FrmInitial();
+                frmInitial = new FrmInitial();
                 string splashImagePath = System.Windows.Forms.Application.StartupPath + "\\Resource\\main.jpg";
-                Image splashImage = null;
+                splashImage = null;
                 if (File.Exists(splashImagePath))
                 {
                     // Image.FromFile keeps the file locked until the image is disposed. The image
@@ -704,6 +706,14 @@ namespace Nova.GigabitController
             }
             catch (Exception ex)
             {
+                if (frmInitial != null && !frmInitial.IsDisposed)
+                {
+                    frmInitial.Close();
+                }
+                if (splashImage != null)
+                {
+                    splashImage.Dispose();
+                }
                 // Same message layout as the background-load report: message, type name, then
                 // stack trace.
                 string errMsg = "Exception:" + ex.Message + "\r\n" + ex.GetType().ToString()
