@@ -366,6 +366,8 @@ namespace Nova.GigabitController
 
         private void FormMain_Load(object sender, EventArgs e)
         {
+            FrmInitial frmInitial = null;
+            Image bgImage = null;
             try
             {
                 #region 添加路由器相关代码
@@ -387,11 +389,10 @@ namespace Nova.GigabitController
 
                 #region 显示界面
 
-                FrmInitial frmInitial = new FrmInitial();
+                frmInitial = new FrmInitial();
 
                 string imgPath = System.Windows.Forms.Application.StartupPath + "\\Resource\\main.jpg";
 
-                Image bgImage = null;
                 if (File.Exists(imgPath))
                 {
                     bgImage = Image.FromFile(imgPath);
@@ -491,9 +492,9 @@ namespace Nova.GigabitController
                     {
                         _kokrFont = new Font("Batang", 8.5f);
                     }
-                    else if (FontFamily.Name == "Miscosoft YaHei")
+                    else if (FontFamily.Name == "Microsoft YaHei")
                     {
-                        _zhchFont = new Font("Miscosoft YaHei", 9);
+                        _zhchFont = new Font("Microsoft YaHei", 9);
                     }
                     else if (FontFamily.Name == "宋体")
                     {
@@ -629,6 +630,14 @@ namespace Nova.GigabitController
             {
                 // Any exception aborts the remaining load steps. It is routed to the same handler
                 // as background load errors.
+                if (frmInitial != null && !frmInitial.IsDisposed)
+                {
+                    frmInitial.Close();
+                }
+                if (bgImage != null)
+                {
+                    bgImage.Dispose();
+                }
                 string errInfo = "Exception:" + ex.Message + "\r\n" +
                      ex.GetType().ToString() + "\r\nStack Trace:\r\n" +
                      ex.StackTrace.ToString();

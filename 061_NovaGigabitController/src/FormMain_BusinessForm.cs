@@ -42,6 +42,8 @@ namespace Nova.GigabitController
         private void FormMain_Load_For_Lite(object sender)
         {
             SystemLogCtrl.Info("0701 lite主界面加载");
+            FrmInitial frm = null;
+            System.Drawing.Image img = null;
             try
             {
                 this.LoadStr();
@@ -49,9 +51,8 @@ namespace Nova.GigabitController
                 Nova.Diagnostics.ExceptionHandle.UIExceptionEvent += new Nova.Diagnostics.ExceptionHandle.ExceptionEventHandler(OnExceptionProcess);
                 Nova.Diagnostics.ExceptionHandle.NonUIExceptionEvent += new Nova.Diagnostics.ExceptionHandle.ExceptionEventHandler(OnExceptionProcessNonUI);
               
-                FrmInitial frm = new FrmInitial();
+                frm = new FrmInitial();
                 string backgroundImagePath = Application.StartupPath + "\\Resource\\main.jpg";
-                System.Drawing.Image img = null;
                 if (File.Exists(backgroundImagePath))
                 {
                     img = System.Drawing.Image.FromFile(backgroundImagePath);
@@ -260,6 +261,14 @@ namespace Nova.GigabitController
             }
             catch (Exception exp)
             {
+                if (frm != null && !frm.IsDisposed)
+                {
+                    frm.Close();
+                }
+                if (img != null)
+                {
+                    img.Dispose();
+                }
                 string strExceptionInfo = "Exception:" + exp.Message + "\r\n" + exp.GetType().ToString() +
                                           "\r\nStack Trace:\r\n" + exp.StackTrace.ToString();
                 this.OnExceptionProcess(sender, exp, strExceptionInfo);
