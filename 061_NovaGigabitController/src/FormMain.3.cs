@@ -259,6 +259,7 @@ namespace Nova.GigabitController
                 }
                 else
                 {
+                    scanBoardCardVer = null;
                     deviceConfigManager.ReadScandBoardFunction(sbPoinPet, true);
                 }
 
@@ -339,11 +340,15 @@ namespace Nova.GigabitController
                             iMaxCount = 10;
                         }
                         // The items were cleared just above, so this only checks that iMaxCount is
-                        // positive. Every file found is then added.
+                        // positive. Files are then added until iMaxCount is reached.
                         if (ToolStripMenuItem_Information.DropDownItems.Count < iMaxCount)
                         {
                             foreach (var path in tempPath)
                             {
+                                if (ToolStripMenuItem_Information.DropDownItems.Count >= iMaxCount)
+                                {
+                                    break;
+                                }
                                 string txt = System.IO.Path.GetFileNameWithoutExtension(path);
                                 ToolStripMenuItem item = new ToolStripMenuItem();
                                 item.Name = item.Text = txt;
