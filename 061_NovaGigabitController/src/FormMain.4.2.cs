@@ -103,11 +103,14 @@ namespace Nova.GigabitController
                 if (_ledScreenConfig != null)
                 {
                     // 2.4软件下的修改屏配置对选中串口号的依赖问题
-                    if (_proxy.EquipmentTable.Count > 0 && SelectedPortName == "")
+                    lock (_proxy.EquimentObject)
                     {
-                        // Screen configuration needs a selected port. With none chosen, the first
-                        // port in the equipment table is used; table order decides which one.
-                        SelectedPortName = _proxy.EquipmentTable.Keys.FirstOrDefault();
+                        if (_proxy.EquipmentTable.Count > 0 && SelectedPortName == "")
+                        {
+                            // Screen configuration needs a selected port. With none chosen, the first
+                            // port in the equipment table is used; table order decides which one.
+                            SelectedPortName = _proxy.EquipmentTable.Keys.FirstOrDefault();
+                        }
                     }
 
                     // The names are crossed on purpose as the code stands: the config window's
@@ -449,7 +452,7 @@ namespace Nova.GigabitController
                             this.Text = _windowsName;
                         }
                     }
-                    else
+                    else if (_curSystemType != SystemType.Demo)
                     {
                         this.Text = _windowsName;
                     }

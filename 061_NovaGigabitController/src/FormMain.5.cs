@@ -738,9 +738,12 @@ namespace Nova.GigabitController
                 {
                     // Only an empty string counts as no selection here. A null SelectedPortName is
                     // left as it is.
-                    if ((_proxy.EquipmentTable.Count > 0) && SelectedPortName == "")
+                    lock (_proxy.EquimentObject)
                     {
-                        SelectedPortName = _proxy.EquipmentTable.Keys.FirstOrDefault();
+                        if ((_proxy.EquipmentTable.Count > 0) && SelectedPortName == "")
+                        {
+                            SelectedPortName = _proxy.EquipmentTable.Keys.FirstOrDefault();
+                        }
                     }
                     // The child forms split the two flags differently. Some take the no-hardware
                     // flag as IsDemoMode, while others take _isDemoMode. Each assignment has to

@@ -296,7 +296,7 @@ namespace Nova.GigabitController
                         // Title example: window name "LCT" and a missing key give "LCT(未检测到发送卡)".
                         Text = _windowsName + "(" + noFoundStr + ")";
                     }
-                    else
+                    else if (_curSystemType != SystemType.DemoSystem)
                     {
                         Text = _windowsName;
                     }
