@@ -440,14 +440,14 @@ namespace Nova.GigabitController
                 {
                     SenderModulationInfoList = (args.SoftwareSpaceObj as SenderModulationInfoObject).SenderModulationInfoList;
 
-                    if (_tempSenderModulationDict.ContainsKey(_sysCOMReadList[_curReadComIndex].PortName))
+                    if (_tempSenderModulationDict.ContainsKey(_sysCOMReadList[_curReadModulationIndex].PortName))
                     {
-                        _tempSenderModulationDict[_sysCOMReadList[_curReadComIndex].PortName] =
+                        _tempSenderModulationDict[_sysCOMReadList[_curReadModulationIndex].PortName] =
                             (args.SoftwareSpaceObj as SenderModulationInfoObject).SenderModulationInfoList;
                     }
                     else
                     {
-                        _tempSenderModulationDict.Add(_sysCOMReadList[_curReadComIndex].PortName,
+                        _tempSenderModulationDict.Add(_sysCOMReadList[_curReadModulationIndex].PortName,
                                                       (args.SoftwareSpaceObj as SenderModulationInfoObject).SenderModulationInfoList);
                     }
                 }
