@@ -1019,10 +1019,10 @@ namespace Nova.GigabitController
 
                     //设置窗口的显示位置
                     Rectangle workingRectangle = Screen.GetWorkingArea(this);//获取工作区域大小                     
-                    // Only the work-area width and height are used, which treats the work area as
-                    // starting at 0,0. The list is moved back inside it with a 5-pixel margin. For
+                    // The right and bottom edges of the work area are used as the limits. The list
+                    // is moved back inside it with a 5-pixel margin. For
                     // example, with a 1920-wide area, a 400-wide list and X 1700, X becomes 1515.
-                    Point pointLocation = new Point(workingRectangle.Width, workingRectangle.Height);
+                    Point pointLocation = new Point(workingRectangle.Right, workingRectangle.Bottom);
 
                     if (showX + _frm_ComplexScanBoardList.Width > pointLocation.X)
                     {

@@ -750,9 +750,9 @@ namespace Nova.GigabitController
                     int nFormX = p.X + 5;
                     int nFormY = p.Y + DELAYCYCTIME;
                     Rectangle mScreen = Screen.GetWorkingArea(this);
-                    Point mPoint = new Point(mScreen.Width, mScreen.Height);
-                    // The popup is clamped into the working area using its width and height only,
-                    // not its origin. For example, with a 1920-wide area, a 600-wide list and
+                    Point mPoint = new Point(mScreen.Right, mScreen.Bottom);
+                    // The popup is clamped into the working area by its right and bottom edges.
+                    // For example, with a 1920-wide area at 0,0, a 600-wide list and
                     // nFormX 1500, 1500+600 > 1920, so nFormX becomes 1920-600-5 = 1315.
                     if (nFormX + this._frm_ComplexScanBoardList.Width > mPoint.X)
                     {
