@@ -971,12 +971,12 @@ namespace Nova.GigabitController
 
                 bool isHide = HideOtherModules(FormMain.CurDisplayModule.LibraryManager);
 
-                // The first time through, the flag is only flipped and the method returns before
-                // resetting _stripBtLockState. Later clicks then skip the body until something
-                // else resets it.
+                // The first time through, the flag is only flipped and the method returns after
+                // resetting _stripBtLockState.
                 if (!_isColseDisplayAdjustment)
                 {
                     _isColseDisplayAdjustment = !_isColseDisplayAdjustment;
+                    Interlocked.Exchange(ref _stripBtLockState, 0);
                     return;
                 }
 

@@ -122,6 +122,7 @@ namespace Nova.GigabitController
                                     _senderProp, _hwCardType, _phyDisplayInfoList, _chipInherentPropertyDict, _senderRedundancyDic,_sysCOMSenderDict);
                 adj1.IsDemoMode = _isDemoMode;
                 adj1.ShowDialog();
+                adj1.Dispose();
                 return;
             }
         }
@@ -188,7 +189,7 @@ namespace Nova.GigabitController
                 // default position. For example, a 1000-wide main window at Left 100 with a
                 // 400-wide dialog gives Left = 100 + 300 = 400.
                 _countdownForm.Opacity = 0;
-                _countdownForm.StartPosition = FormStartPosition.CenterScreen;
+                _countdownForm.StartPosition = FormStartPosition.Manual;
                 _countdownForm.Left = this.Left + ((this.Width - _countdownForm.Width) / 2);
                 _countdownForm.Top = this.Top + ((this.Height - _countdownForm.Height) / 2);
                 if (!_countdownForm.Visible)

@@ -693,6 +693,7 @@ namespace Nova.GigabitController
                 if (!_isColseDisplayAdjustment)
                 {
                     _isColseDisplayAdjustment = !_isColseDisplayAdjustment;
+                    Interlocked.Exchange(ref _stripBtLockState, 0);
                     return;
                 }
                 else
@@ -776,6 +777,7 @@ namespace Nova.GigabitController
                      _phyDisplayInfoList, _chipInherentPropertyDict, _senderRedundancyDic, _sysCOMSenderDict);
                 holdFrm.IsDemoMode = _isDemoMode;
                 holdFrm.ShowDialog();
+                holdFrm.Dispose();
             }
         }
 
@@ -838,7 +840,7 @@ namespace Nova.GigabitController
                 // The box is kept transparent while it is moved, so it does not show at another
                 // position first.
                 _countdownForm.Opacity = 0;
-                _countdownForm.StartPosition = FormStartPosition.CenterScreen;
+                _countdownForm.StartPosition = FormStartPosition.Manual;
 
                 // For example, a main window at Left 100 and Width 800 with a box Width of 400
                 // gives Left 100 + (800 - 400) / 2 = 300.
