@@ -257,8 +257,10 @@ namespace Nova.GigabitController
                 else
                 {
                     // The last argument gives the TV screen dialog a 60 Hz rate.
-                    Frm_TVScreenConfig frm = new Frm_TVScreenConfig(_selectedPortName, _proxy, _ledDisplayInfoList[0] as ComplexLEDDisplayInfo, _chipInherentPropertyDict, 60);
-                    frm.ShowDialog();
+                    using (Frm_TVScreenConfig frm = new Frm_TVScreenConfig(_selectedPortName, _proxy, _ledDisplayInfoList[0] as ComplexLEDDisplayInfo, _chipInherentPropertyDict, 60))
+                    {
+                        frm.ShowDialog();
+                    }
                 }
 
             }
@@ -337,12 +339,14 @@ namespace Nova.GigabitController
         /// <param name="e"></param>
         private void LightToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            LightForm lightFrm = new LightForm(_proxy);
-            lightFrm.UpdateFont(_softwareFont);
-            lightFrm.UpdateLanguage(_frmMainLangFile, _protocalLangFile);
-            lightFrm.ShowInTaskbar = false;
-            lightFrm.StartPosition = FormStartPosition.CenterScreen;
-            lightFrm.ShowDialog(this);
+            using (LightForm lightFrm = new LightForm(_proxy))
+            {
+                lightFrm.UpdateFont(_softwareFont);
+                lightFrm.UpdateLanguage(_frmMainLangFile, _protocalLangFile);
+                lightFrm.ShowInTaskbar = false;
+                lightFrm.StartPosition = FormStartPosition.CenterScreen;
+                lightFrm.ShowDialog(this);
+            }
         }
 
         /// <summary>
@@ -370,12 +374,14 @@ namespace Nova.GigabitController
         /// <param name="e"></param>
         private void ThresholdToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ThresholdtForm thresholdForm = new ThresholdtForm(_proxy);
-            thresholdForm.UpdateFont(_softwareFont);
-            thresholdForm.UpdateLanguage(_frmMainLangFile, _protocalLangFile);
-            thresholdForm.ShowInTaskbar = false;
-            thresholdForm.StartPosition = FormStartPosition.CenterScreen;
-            thresholdForm.ShowDialog(this);
+            using (ThresholdtForm thresholdForm = new ThresholdtForm(_proxy))
+            {
+                thresholdForm.UpdateFont(_softwareFont);
+                thresholdForm.UpdateLanguage(_frmMainLangFile, _protocalLangFile);
+                thresholdForm.ShowInTaskbar = false;
+                thresholdForm.StartPosition = FormStartPosition.CenterScreen;
+                thresholdForm.ShowDialog(this);
+            }
         }
 
 
@@ -860,6 +866,8 @@ namespace Nova.GigabitController
                                         CopyrightVE += c.ToString();
                                 }
                             }
+                            if (string.IsNullOrEmpty(CopyrightVE))
+                                continue;
                             int intVE = Int32.Parse(CopyrightVE);
                             int intVersion = Int32.Parse(Version);
                             if (intVE - intVersion >= 0)

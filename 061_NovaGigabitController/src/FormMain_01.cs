@@ -182,8 +182,10 @@ namespace Nova.GigabitController
                 if (_ledDisplayInfoList != null && _ledDisplayInfoList.Count == 1 &&
                     _ledDisplayInfoList[0] is ComplexLEDDisplayInfo)
                 {
-                    Frm_TVScreenConfig tvCardConfig = new Frm_TVScreenConfig(_selectedPortName, _proxy, (ComplexLEDDisplayInfo)_ledDisplayInfoList[0], _chipInherentPropertyDict, 60);
-                    tvCardConfig.ShowDialog();
+                    using (Frm_TVScreenConfig tvCardConfig = new Frm_TVScreenConfig(_selectedPortName, _proxy, (ComplexLEDDisplayInfo)_ledDisplayInfoList[0], _chipInherentPropertyDict, 60))
+                    {
+                        tvCardConfig.ShowDialog();
+                    }
                 }
                 else
                 {
