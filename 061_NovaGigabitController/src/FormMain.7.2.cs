@@ -147,8 +147,7 @@ namespace Nova.GigabitController
                     _isColseDisplayAdjustment = false;
                    
                 }
-                // This releases the toolbar gate even when the opening handler returned early and
-                // left it set.
+                // This releases the toolbar gate.
                 Interlocked.Exchange(ref _stripBtLockState, 0);
             }
         }
@@ -280,11 +279,11 @@ namespace Nova.GigabitController
                 _correctionFrm.UpdateFont(this._softwareFont);             
                 bool isHideOther=this.HideOtherModules(CurDisplayModule.Correction);
                 // When the adjustment page opened this page (flag false), the flag is reset to
-                // true and the method returns without showing the form. The return also skips the
-                // gate release below; the adjustment form's close event is what resets the gate.
+                // true and the method releases the gate and returns without showing the form.
                 if (!_isColseDisplayAdjustment)
                 {
                     _isColseDisplayAdjustment = !_isColseDisplayAdjustment;//如果从亮度调节弹出该页面，则不处理打开和关闭亮度调节窗口
+                    Interlocked.Exchange(ref _stripBtLockState, 0);
                     return;
                 }
                 else
@@ -320,13 +319,12 @@ namespace Nova.GigabitController
 
                 }
                 bool isHideOther=this.HideOtherModules(CurDisplayModule.DisplayCtrl);
-                // This is the same adjustment-page hand-off as in the correction handler. The
-                // early return leaves the gate to be released by the adjustment form's close
-                // event.
+                // This is the same adjustment-page hand-off as in the correction handler.
                 if (!_isColseDisplayAdjustment)
                 {
 
                     _isColseDisplayAdjustment = !_isColseDisplayAdjustment;//如果从亮度调节弹出该页面，则不处理打开和关闭亮度调节窗口
+                    Interlocked.Exchange(ref _stripBtLockState, 0);
                     return;
                 }
                 else
@@ -678,8 +676,7 @@ namespace Nova.GigabitController
         private void toolStripButton_globalControl_Click(object sender, EventArgs e)
         {
             // The global-settings page uses the same gate and adjustment-page hand-off as the
-            // correction page, including the early return that leaves the gate for the adjustment
-            // form's close event.
+            // correction page.
             if (Interlocked.Exchange(ref _stripBtLockState, 1) == 0)
             {
                 if (_frmGlobalSetting == null || _frmGlobalSetting.IsDisposed)
@@ -694,6 +691,7 @@ namespace Nova.GigabitController
                 {
 
                     _isColseDisplayAdjustment = !_isColseDisplayAdjustment;//如果从亮度调节弹出该页面，则不处理打开和关闭亮度调节窗口
+                    Interlocked.Exchange(ref _stripBtLockState, 0);
                     return;
                 }
                 else
@@ -769,6 +767,7 @@ namespace Nova.GigabitController
                 {
 
                     _isColseDisplayAdjustment = !_isColseDisplayAdjustment;//如果从亮度调节弹出该页面，则不处理打开和关闭亮度调节窗口
+                    Interlocked.Exchange(ref _stripBtLockState, 0);
                     return;
                 }
                 else

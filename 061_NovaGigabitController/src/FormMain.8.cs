@@ -107,6 +107,7 @@ namespace Nova.GigabitController
             if (!this._isColseDisplayAdjustment)
             {
                 this._isColseDisplayAdjustment = !this._isColseDisplayAdjustment;
+                Interlocked.Exchange(ref _stripBtLockState, 0);
                 return;
             }
 
@@ -139,6 +140,7 @@ namespace Nova.GigabitController
             if (!this._isColseDisplayAdjustment)
             {
                 this._isColseDisplayAdjustment = !this._isColseDisplayAdjustment;
+                Interlocked.Exchange(ref _stripBtLockState, 0);
                 return;
             }
 
@@ -436,6 +438,7 @@ namespace Nova.GigabitController
             if (!this._isColseDisplayAdjustment)
             {
                 this._isColseDisplayAdjustment = !this._isColseDisplayAdjustment;
+                Interlocked.Exchange(ref _stripBtLockState, 0);
                 return;
             }
 
@@ -497,6 +500,7 @@ namespace Nova.GigabitController
             if (!this._isColseDisplayAdjustment)
             {
                 this._isColseDisplayAdjustment = !this._isColseDisplayAdjustment;
+                Interlocked.Exchange(ref _stripBtLockState, 0);
                 return;
             }
 
@@ -828,6 +832,7 @@ namespace Nova.GigabitController
             if (!this._isColseDisplayAdjustment)
             {
                 this._isColseDisplayAdjustment = !this._isColseDisplayAdjustment;
+                Interlocked.Exchange(ref _stripBtLockState, 0);
                 return;
             }
 
