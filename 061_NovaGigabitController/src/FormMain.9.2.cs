@@ -261,7 +261,6 @@ namespace Nova.GigabitController
                     // A close request that arrives while another one holds the flag is cancelled
                     // here and does not start a second shutdown.
                     e.Cancel = true;
-                    Interlocked.Exchange(ref _closeFormLockState, 0);
                 }
             }
             catch (Exception)
@@ -285,7 +284,10 @@ namespace Nova.GigabitController
                     Environment.Exit(0);
                 }
                 //关闭XCenter.exe进程
-                CloseXCenter();
+                if (!e.Cancel)
+                {
+                    CloseXCenter();
+                }
             }
         }
 
@@ -295,7 +297,7 @@ namespace Nova.GigabitController
         {
             // The query also reads ExecutablePath, so only an XCenter running from baseXCenterPaht
             // matches. Same-named executables in other folders are left alone.
-            using (var searcher = new ManagementObjectSearcher($"SELECT ExecutablePath FROM Win32_Process WHERE Name = '{XCenterProcessName}.exe'"))
+            using (var searcher = new ManagementObjectSearcher($"SELECT ProcessId, ExecutablePath FROM Win32_Process WHERE Name = '{XCenterProcessName}.exe'"))
             {
                 foreach (ManagementObject proc in searcher.Get())
                 {
@@ -303,7 +305,7 @@ namespace Nova.GigabitController
                     // another user's process. That entry then never matches.
                     if (string.Equals(proc["ExecutablePath"]?.ToString(), baseXCenterPaht))
                     {
-                        Process processToKill = Process.GetProcessesByName(XCenterProcessName)[0];
+                        Process processToKill = Process.GetProcessById(Convert.ToInt32(proc["ProcessId"]));
                         try
                         {
                             processToKill.Kill();
@@ -796,26 +798,32 @@ namespace Nova.GigabitController
             // Logs are exported from the "SyveTra 2012\Config\LogInfo" folder under the user's
             // roaming application data.
             string SrcDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SyveTra 2012\\Config\\LogInfo");
-            FolderBrowserDialog fdialog = new FolderBrowserDialog();
-            //设置选择文件夹路径，开始是桌面
-            fdialog.RootFolder = Environment.SpecialFolder.Desktop;
-            //设置选择文件夹对话框中的 新建文件夹 按钮是否可用
-            fdialog.ShowNewFolderButton = true;
-            // If the user closes the dialog without confirming, nothing is exported.
-            if (fdialog.ShowDialog() != DialogResult.OK)
+            using (FolderBrowserDialog fdialog = new FolderBrowserDialog())
             {
-                return;
+                //设置选择文件夹路径，开始是桌面
+                fdialog.RootFolder = Environment.SpecialFolder.Desktop;
+                //设置选择文件夹对话框中的 新建文件夹 按钮是否可用
+                fdialog.ShowNewFolderButton = true;
+                // If the user closes the dialog without confirming, nothing is exported.
+                if (fdialog.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                if (string.IsNullOrEmpty(fdialog.SelectedPath))
+                {
+                    string Tips = CustomTransform.GetLanguageStringDefault("FolderPathCannotNull", _hsLangTable, "文件夹路径不能为空");
+                    ShowCustomMessageBox(this.ParentForm, Tips, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Warning);
+                    return;
+                }
+                string DestDir = fdialog.SelectedPath;
+                if (!Directory.Exists(SrcDir))
+                {
+                    return;
+                }
+                // The whole tree is copied, and files with the same name in the target are
+                // overwritten.
+                GetFilesAndDirs(SrcDir, DestDir);
             }
-            if (string.IsNullOrEmpty(fdialog.SelectedPath))
-            {
-                string Tips = CustomTransform.GetLanguageStringDefault("FolderPathCannotNull", _hsLangTable, "文件夹路径不能为空");
-                ShowCustomMessageBox(this.ParentForm, Tips, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Warning);
-                return;
-            }
-            string DestDir = fdialog.SelectedPath;
-            // The whole tree is copied, and files with the same name in the target are
-            // overwritten.
-            GetFilesAndDirs(SrcDir, DestDir);
         }
 
         /// <summary>

@@ -370,25 +370,27 @@ namespace Nova.GigabitController
             string strpath = Path.Combine(Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData),
                                         @"SyveTra 2012\Config\LogInfo");
 
-            FolderBrowserDialog dialog = new FolderBrowserDialog();
-            dialog.RootFolder = Environment.SpecialFolder.Desktop;
-            dialog.ShowNewFolderButton = true;
-
-            if (dialog.ShowDialog() != DialogResult.OK)
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
             {
-                return;
-            }
-            if (string.IsNullOrEmpty(dialog.SelectedPath))
-            {
-                string prompt = CustomTransform.GetLanguageStringDefault("FolderPathCannotNull", _hsLangTable, "文件夹路径不能为空");
-                
-                this.ShowCustomMessageBox(this.ParentForm, prompt, "", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIconType.Error);
+                dialog.RootFolder = Environment.SpecialFolder.Desktop;
+                dialog.ShowNewFolderButton = true;
 
-                return;
+                if (dialog.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                if (string.IsNullOrEmpty(dialog.SelectedPath))
+                {
+                    string prompt = CustomTransform.GetLanguageStringDefault("FolderPathCannotNull", _hsLangTable, "文件夹路径不能为空");
+                    
+                    this.ShowCustomMessageBox(this.ParentForm, prompt, "", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIconType.Error);
+
+                    return;
+                }
+                // The contents of LogInfo are copied straight into the chosen folder, not into a
+                // LogInfo subfolder.
+                GetFilesAndDirs(strpath, dialog.SelectedPath);          
             }
-            // The contents of LogInfo are copied straight into the chosen folder, not into a
-            // LogInfo subfolder.
-            GetFilesAndDirs(strpath, dialog.SelectedPath);          
         }
 
 

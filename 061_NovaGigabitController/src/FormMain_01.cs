@@ -720,8 +720,9 @@ namespace Nova.GigabitController
                 {
                     File.Delete(Path.Combine(ConstValue.TEMP_FOLDER, "NCPUI\\NCPUI.txt"));
                 }
-                // A close that arrives while one is already in progress is cancelled. Every path
-                // that cancels resets the flag so the user can try again.
+                // A close that arrives while one is already in progress is cancelled and leaves the
+                // flag to that close. Every path that cancels its own close resets the flag so the
+                // user can try again.
                 if (Interlocked.Exchange(ref _closeFormLockState, 1) == 0)
                 {
                     SystemLogCtrl.Info("FormMain_FormClosing  Start:" + GetStackTraceModelName());
@@ -830,7 +831,6 @@ namespace Nova.GigabitController
                 else
                 {
                     e.Cancel = true;
-                    Interlocked.Exchange(ref _closeFormLockState, 0);
                 }
             }
             catch (Exception)
