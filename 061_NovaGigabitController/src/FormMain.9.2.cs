@@ -559,33 +559,41 @@ namespace Nova.GigabitController
                         // Support is queried for each comm port. A port already in
                         // IsSupportDehumid is overwritten, so the table always reflects the latest
                         // query.
-                        foreach (var kvp in _proxy.EquipmentTable)
+                        try
                         {
-                            var commName = kvp.Key;
-                            // The field is replaced on every pass. After the loop it holds the
-                            // service of the last port.
-                            _dehumidReceiveService = new ReceiveFromSenderService(_proxy, commName);
+                            foreach (var kvp in _proxy.EquipmentTable)
+                            {
+                                var commName = kvp.Key;
+                                // The field is replaced on every pass. After the loop it holds the
+                                // service of the last port.
+                                _dehumidReceiveService = new ReceiveFromSenderService(_proxy, commName);
 
-                            // The count comes from the equipment entry for this port and is passed
-                            // as the serial number to the support query.
-                            int serialNum = _proxy.EquipmentTable[commName].EquipTypeCount;
-                            bool isSupport = _dehumidReceiveService.ReceiveSenderFunList(serialNum);
-                            if (IsSupportDehumid.ContainsKey(commName))
-                            {
-                                IsSupportDehumid[commName] = isSupport;
+                                // The count comes from the equipment entry for this port and is passed
+                                // as the serial number to the support query.
+                                int serialNum = _proxy.EquipmentTable[commName].EquipTypeCount;
+                                bool isSupport = _dehumidReceiveService.ReceiveSenderFunList(serialNum);
+                                if (IsSupportDehumid.ContainsKey(commName))
+                                {
+                                    IsSupportDehumid[commName] = isSupport;
+                                }
+                                else
+                                {
+                                    IsSupportDehumid.Add(commName, isSupport);
+                                }
                             }
-                            else
-                            {
-                                IsSupportDehumid.Add(commName, isSupport);
-                            }
+                        }
+                        catch
+                        {
+                            Interlocked.Exchange(ref _stripBtLockState, 0);
+                            throw;
                         }
 
                         #endregion
 
                         using (var frmDehumidComSelect = new Frm_DehumidComSelect(_boxDehumidLangFile, _protocalLangFile))
                         {
-                            // Errors while filling the dialog are swallowed. The dialog still
-                            // opens, possibly with some properties left unset.
+                            // Errors while filling the dialog are logged and the dialog is not
+                            // opened.
                             try
                             {
                                 frmDehumidComSelect.ServerProxy = _proxy;
@@ -608,8 +616,11 @@ namespace Nova.GigabitController
                                 frmDehumidComSelect.AllCommPortLedDisplayDic = _allCommPortLedDisplayDic;
                                 frmDehumidComSelect.UpdateLanguage(_boxDehumidLangFile, _protocalLangFile);
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
+                                LogHelper.RecordErrorInfo(ex);
+                                Interlocked.Exchange(ref _stripBtLockState, 0);
+                                return;
                             }
 
                             frmDehumidComSelect.ShowDialog(this);

@@ -244,28 +244,36 @@ namespace Nova.GigabitController
                         CommonMarsTransportOperate._timeoutMultiple = 2;//增大超时时间，不然超时报错命令不支持
                         // Ports are queried one by one; a port that has left the equipment table
                         // keeps its old entry in IsSupportDehumid.
-                        foreach (var item in _proxy.EquipmentTable)
+                        try
                         {
-                            var commPort = item.Key;
-                            // The field is replaced for each port, so only the last port's service
-                            // remains afterwards.
-                            _dehumidReceiveService = new ReceiveFromSenderService(_proxy, commPort);
-                            int deviceNum = _proxy.EquipmentTable[commPort].EquipTypeCount;
-                            bool isSupport = _dehumidReceiveService.ReceiveSenderFunList(deviceNum);
-                            if (IsSupportDehumid.ContainsKey(commPort))
-                                IsSupportDehumid[commPort] = isSupport;
-                            else
-                                IsSupportDehumid.Add(commPort, isSupport);
+                            foreach (var item in _proxy.EquipmentTable)
+                            {
+                                var commPort = item.Key;
+                                // The field is replaced for each port, so only the last port's service
+                                // remains afterwards.
+                                _dehumidReceiveService = new ReceiveFromSenderService(_proxy, commPort);
+                                int deviceNum = _proxy.EquipmentTable[commPort].EquipTypeCount;
+                                bool isSupport = _dehumidReceiveService.ReceiveSenderFunList(deviceNum);
+                                if (IsSupportDehumid.ContainsKey(commPort))
+                                    IsSupportDehumid[commPort] = isSupport;
+                                else
+                                    IsSupportDehumid.Add(commPort, isSupport);
+                            }
                         }
-                        // Reached only when every port query completes; an exception skips this
-                        // reset and the lock release below, and the outer catch only logs it.
+                        catch
+                        {
+                            CommonMarsTransportOperate._timeoutMultiple = 90;
+                            System.Threading.Interlocked.Exchange(ref _stripBtLockState, 0);
+                            throw;
+                        }
+                        // Reached only when every port query completes; on an exception the catch
+                        // above resets the multiplier and releases the lock.
                         CommonMarsTransportOperate._timeoutMultiple = 90;
                         //箱体除湿入口查询是否支持-end
 
                         using (Frm_DehumidComSelect localForm = new Frm_DehumidComSelect(_boxDehumidLangFile,_protocalLangFile))
                         {
-                            // Setup failures are swallowed and the dialog still opens with
-                            // whatever was assigned before the failure.
+                            // Setup failures are logged and the dialog is not opened.
                             try
                             {
                                 localForm.ServerProxy = this._proxy;
@@ -286,9 +294,11 @@ namespace Nova.GigabitController
                                 localForm.AllCommPortLedDisplayDic = _allCommPortLedDisplayDic;
                                 localForm.UpdateLanguage(_boxDehumidLangFile, _protocalLangFile);
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
-
+                                SystemLogCtrl.Error(ex.Message);
+                                System.Threading.Interlocked.Exchange(ref _stripBtLockState, 0);
+                                return;
                             }
                             localForm.ShowDialog(this);
                         }
@@ -365,8 +375,8 @@ namespace Nova.GigabitController
 
         private void toolStripMenuItem_logExport_Click(object sender, EventArgs e)
         {
-            // The source is the per-user roaming AppData folder; Directory.GetFiles throws if it
-            // does not exist, and nothing in this handler catches that.
+            // The source is the per-user roaming AppData folder; if it does not exist, nothing
+            // is copied.
             string strpath = Path.Combine(Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData),
                                         @"SyveTra 2012\Config\LogInfo");
 
@@ -400,6 +410,10 @@ namespace Nova.GigabitController
         /// </summary>
         void GetFilesAndDirs(string srcDir, string destDir)
         {
+            if (!Directory.Exists(srcDir))
+            {
+                return;
+            }
             if (!Directory.Exists(destDir))
             {
                 Directory.CreateDirectory(destDir);
@@ -463,8 +477,10 @@ namespace Nova.GigabitController
                 localForm.UpdateFont(this._softwareFont);
                 localForm.UpdateLanguage(this._frmCabinetsMaintenanceFile);
                 localForm.ShowDialog(this);
+                localForm.Dispose();
                 HideOtherModules(CurDisplayModule.BlackScreenSleep);
             }
+            select.Dispose();
         }
         /// <summary>
         /// 点击程序加载按钮，启动程序加载界面
