@@ -740,8 +740,7 @@ namespace Nova.GigabitController
             {
                 foreach (string repFile in repFiles)
                 {
-                    // Replace removes every ".rep" in the path, including any in folder names.
-                    string normalFile = repFile.Replace(".rep", "");
+                    string normalFile = Path.Combine(Path.GetDirectoryName(repFile), Path.GetFileName(repFile).Replace(".rep", ""));
                     bool result = CopyFile(repFile, normalFile);
                     // The .rep file is deleted only after a copy that worked, so a failed copy is
                     // tried again on the next run.

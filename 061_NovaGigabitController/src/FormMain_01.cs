@@ -263,12 +263,14 @@ namespace Nova.GigabitController
 
         private void LightToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            LightForm lightForm = new LightForm(_proxy);
-            lightForm.UpdateFont(_softwareFont);
-            lightForm.UpdateLanguage(_frmMainLangFile, _protocalLangFile);
-            lightForm.ShowInTaskbar = false;
-            lightForm.StartPosition = FormStartPosition.CenterScreen;
-            lightForm.ShowDialog(this);
+            using (LightForm lightForm = new LightForm(_proxy))
+            {
+                lightForm.UpdateFont(_softwareFont);
+                lightForm.UpdateLanguage(_frmMainLangFile, _protocalLangFile);
+                lightForm.ShowInTaskbar = false;
+                lightForm.StartPosition = FormStartPosition.CenterScreen;
+                lightForm.ShowDialog(this);
+            }
         }
 
         private void VisbleLightTool()
@@ -290,12 +292,14 @@ namespace Nova.GigabitController
         }
         private void ThresholdToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ThresholdtForm thresholdtForm = new ThresholdtForm(_proxy);
-            thresholdtForm.UpdateFont(_softwareFont);
-            thresholdtForm.UpdateLanguage(_frmMainLangFile, _protocalLangFile);
-            thresholdtForm.ShowInTaskbar = false;
-            thresholdtForm.StartPosition = FormStartPosition.CenterScreen;
-            thresholdtForm.ShowDialog(this);
+            using (ThresholdtForm thresholdtForm = new ThresholdtForm(_proxy))
+            {
+                thresholdtForm.UpdateFont(_softwareFont);
+                thresholdtForm.UpdateLanguage(_frmMainLangFile, _protocalLangFile);
+                thresholdtForm.ShowInTaskbar = false;
+                thresholdtForm.StartPosition = FormStartPosition.CenterScreen;
+                thresholdtForm.ShowDialog(this);
+            }
         }
 
 
@@ -642,7 +646,7 @@ namespace Nova.GigabitController
                 // only after a successful copy, so failed ones are tried again on the next run.
                 foreach (var item in repDllList)
                 {
-                    string dllName = item.Replace(".rep", "");
+                    string dllName = Path.Combine(Path.GetDirectoryName(item), Path.GetFileName(item).Replace(".rep", ""));
                     if (CopyFile(item, dllName))
                     {
                         if (File.Exists(item))
