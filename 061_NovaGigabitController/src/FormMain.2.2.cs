@@ -699,9 +699,10 @@ namespace Nova.GigabitController
                 // have completed.
                 if (loadExistError)
                 {
-                    string errMsg = "Exception:" + exceptionWhenLoad.Message + "\r\n" + exceptionWhenLoad.GetType().ToString()
-                        + "\r\nStack Trace:\r\n" + exceptionWhenLoad.StackTrace.ToString();
-                    OnExceptionProcess(sender, exceptionWhenLoad, errMsg);
+                    Exception loadException = exceptionWhenLoad ?? new Exception("FormMain load error, see log for details");
+                    string errMsg = "Exception:" + loadException.Message + "\r\n" + loadException.GetType().ToString()
+                        + "\r\nStack Trace:\r\n" + loadException.StackTrace;
+                    OnExceptionProcess(sender, loadException, errMsg);
                 }
             }
             catch (Exception ex)

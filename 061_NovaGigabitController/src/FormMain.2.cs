@@ -617,13 +617,15 @@ namespace Nova.GigabitController
 
                 // Background load tasks record failures in loadExistError and exceptionWhenLoad
                 // instead of throwing. Only what has been recorded by the time this check runs is
-                // reported. If several tasks failed, only the exception written last is shown.
+                // reported. If several tasks failed, only the exception written last is shown, or a
+                // general one when none was stored.
                 if (loadExistError)
                 {
-                    string errInfo = "Exception:" + exceptionWhenLoad.Message + "\r\n" +
-                         exceptionWhenLoad.GetType().ToString() + "\r\nStack Trace:\r\n" +
-                         exceptionWhenLoad.StackTrace.ToString();
-                    OnExceptionProcess(sender, exceptionWhenLoad, errInfo);
+                    Exception loadException = exceptionWhenLoad ?? new Exception("FormMain load error, see log for details");
+                    string errInfo = "Exception:" + loadException.Message + "\r\n" +
+                         loadException.GetType().ToString() + "\r\nStack Trace:\r\n" +
+                         loadException.StackTrace;
+                    OnExceptionProcess(sender, loadException, errInfo);
                 }
             }
             catch (Exception ex)

@@ -136,9 +136,9 @@ namespace Nova.GigabitController
                     {
                         this._kokrFont = new Font("Batang", 8.5f);
                     }
-                    else if (item.Name == "Miscosoft YaHei")
+                    else if (item.Name == "Microsoft YaHei")
                     {
-                        this._zhchFont = new Font("Miscosoft YaHei", 9f);
+                        this._zhchFont = new Font("Microsoft YaHei", 9f);
                     }
                     else if (item.Name == "宋体")
                     {
@@ -251,12 +251,13 @@ namespace Nova.GigabitController
                 // Load tasks only record a failure (loadExistError, exceptionWhenLoad) instead of
                 // throwing, so it is reported here on the UI thread after they are done. Tasks
                 // that set only loadExistError leave exceptionWhenLoad as it was, so the report
-                // uses whatever exception was last stored, which may be null.
+                // uses whatever exception was last stored, or a general one when none was stored.
                 if (this.loadExistError)
                 {
-                    string strExInfo = "Exception:" + this.exceptionWhenLoad.Message + "\r\n" + this.exceptionWhenLoad.GetType().ToString() +
-                                        "\r\nStack Trace:\r\n" + this.exceptionWhenLoad.StackTrace.ToString();
-                    this.OnExceptionProcess(sender, this.exceptionWhenLoad, strExInfo);
+                    Exception loadException = this.exceptionWhenLoad ?? new Exception("FormMain load error, see log for details");
+                    string strExInfo = "Exception:" + loadException.Message + "\r\n" + loadException.GetType().ToString() +
+                                        "\r\nStack Trace:\r\n" + loadException.StackTrace;
+                    this.OnExceptionProcess(sender, loadException, strExInfo);
                 }
             }
             catch (Exception exp)
@@ -491,10 +492,9 @@ namespace Nova.GigabitController
                 {
                     if (!HardwareInfo.HardwareInfoList.ReadFromFile(Application.StartupPath + "\\config\\HardwareInfo.xml"))
                     {
-                        // Marshals the message box to the UI thread. Invoke blocks this task until
-                        // the box is closed, which also holds up the Task.WaitAll in the load
-                        // method.
-                        this.Invoke(new Action(() =>
+                        // Marshals the message box to the UI thread. BeginInvoke queues it without
+                        // blocking this task, so the box is shown once the UI thread is free.
+                        this.BeginInvoke(new Action(() =>
                         {
                             CustomMessageBox.ShowCustomMessageBox(this, "硬件配置文件加载失败", "", MessageBoxButtons.OK, MessageBoxIconType.WARNING);
                         }));
