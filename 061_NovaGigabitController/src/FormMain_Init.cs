@@ -554,15 +554,14 @@ namespace Nova.GigabitController
             {
                 //Sender调制信息读取成功后设置为默认选中的Sender调制信息
                 SenderModulationInfoList = ((SenderModulationInfoObject)args.SoftwareSpaceObj).SenderModulationInfoList;
-                // The key is the port at _curReadComIndex, not _curReadModulationIndex, which this
-                // chain advances.
-                if (_tempSenderModulationDict.ContainsKey(_sysCOMReadList[_curReadComIndex].PortName))
+                // The key is the port at _curReadModulationIndex, which this chain advances.
+                if (_tempSenderModulationDict.ContainsKey(_sysCOMReadList[_curReadModulationIndex].PortName))
                 {
-                    _tempSenderModulationDict[_sysCOMReadList[_curReadComIndex].PortName] = ((SenderModulationInfoObject)args.SoftwareSpaceObj).SenderModulationInfoList;
+                    _tempSenderModulationDict[_sysCOMReadList[_curReadModulationIndex].PortName] = ((SenderModulationInfoObject)args.SoftwareSpaceObj).SenderModulationInfoList;
                 }
                 else
                 {
-                    _tempSenderModulationDict.Add(_sysCOMReadList[_curReadComIndex].PortName, ((SenderModulationInfoObject)args.SoftwareSpaceObj).SenderModulationInfoList);
+                    _tempSenderModulationDict.Add(_sysCOMReadList[_curReadModulationIndex].PortName, ((SenderModulationInfoObject)args.SoftwareSpaceObj).SenderModulationInfoList);
                 }
             }
             // After the last port, the dictionary is published and the index is reset to 0 so a
@@ -802,8 +801,8 @@ namespace Nova.GigabitController
                 TextWriter writer = new StreamWriter(csvFileStream);
 
                 string splitStr = "--------------------------------------------------";
-                // "hh" is 12-hour time with no AM/PM marker, so 9:00 and 21:00 print the same.
-                string updateLineString = splitStr + DateTime.Now.ToString("yyyy-MM-dd(hh:mm:ss)") + splitStr;
+                // "HH" is 24-hour time, so 9:00 and 21:00 print differently.
+                string updateLineString = splitStr + DateTime.Now.ToString("yyyy-MM-dd(HH:mm:ss)") + splitStr;
                 writer.WriteLine(updateLineString);
                 writer.WriteLine("Source:" + ex.Source);
                 writer.WriteLine(ex.ToString());
