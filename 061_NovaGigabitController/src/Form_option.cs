@@ -94,8 +94,9 @@ namespace Nova.GigabitController
             _senderRedundancyDic = senderRedundancyDic;
             // Must run after the language is loaded and the display dictionary is assigned.
             // Setting SelectedIndex fires the port handler, which uses ScreenText and
-            // AllCommPortLedDisplayDic.
-            InitiaData();
+            // AllCommPortLedDisplayDic. It runs on Load, so the form has a handle before the
+            // reading dialog is shown.
+            this.Load += (s, ev) => InitiaData();
             _ProcessingEx = new Form_ProcessingEx();
         }
 
@@ -175,7 +176,7 @@ namespace Nova.GigabitController
             locker.WaitOne(CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT * 2, false); // 等待超时时间两倍后
             List<SenderRedundancyInfo> redundancyList = _senderRedundancyDic.Where(a => a.Key == _selectedPortName).Select(a => a.Value).FirstOrDefault();
 
-            // Tag is set only by a successful read and cleared on a failed one, so null here means
+            // Tag is cleared before each read and set only by a successful one, so null here means
             // the main sender gave no usable time. In that case the read is retried once through
             // the backup sender mapped to the same main sender and port.
             if (textBox_ScreenTime.Tag == null && redundancyList != null)
@@ -331,7 +332,7 @@ namespace Nova.GigabitController
                 return;
             }
             _selectedPortName = comboBox_SerilPort.Text;
-            // For a port with no configured screens, the previous screen list is left as it was.
+            // For a port with no configured screens, the screen list is cleared.
             if ((AllCommPortLedDisplayDic != null) && (AllCommPortLedDisplayDic.ContainsKey(_selectedPortName)))
             {
                 LEDDisplayInfoList = AllCommPortLedDisplayDic[this._selectedPortName];
@@ -348,6 +349,11 @@ namespace Nova.GigabitController
                     // Selecting the first screen starts a read for it straight away.
                     listBox_screenlist.SelectedIndex = 0;
                 }
+            }
+            else
+            {
+                LEDDisplayInfoList = null;
+                this.listBox_screenlist.Items.Clear();
             }
         }
 
@@ -413,6 +419,8 @@ namespace Nova.GigabitController
 
             string strMsgBox = SyveTra.GigabitSystem.Assistant.Assistant.GetLanguagesString(HsLangTable, "Reading", "读取中……");
 
+            textBox_ScreenTime.Tag = null;
+            textBox_ScreenTime.Text = string.Empty;
             Action act = new Action(() => { ReadScannerRecord(portAddrList); });
             // The read is started before the progress dialog is shown, because ShowDialog blocks
             // the UI thread until ReadScannerRecord closes it through CloseProcessForm.
