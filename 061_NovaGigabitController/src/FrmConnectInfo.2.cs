@@ -154,6 +154,10 @@ namespace Nova.GigabitController
             MultiLanguageUtils.ReadLanguageResource(langFileName, "FormMain_String", out _hsLangTable);
             //更新DataGridView的表头和其余读取的语言
             UpdateDataGridViewLanguage(_hsLangTable);
+            for (int i = 0; i < _listHeadNames.Length && i < dataGridView_ConnectInfo.Columns.Count; i++)
+            {
+                dataGridView_ConnectInfo.Columns[i].HeaderText = _listHeadNames[i];
+            }
             return true;
         }
         public bool UpdateFont(System.Drawing.Font font)
@@ -694,7 +698,9 @@ namespace Nova.GigabitController
                 // same value it had when the links were created.
                 if (dataGridView_ConnectInfo.Controls[i].Text == _takeoverstring)
                 {
-                    dataGridView_ConnectInfo.Controls.Remove(dataGridView_ConnectInfo.Controls[i]);
+                    System.Windows.Forms.Control link = dataGridView_ConnectInfo.Controls[i];
+                    dataGridView_ConnectInfo.Controls.Remove(link);
+                    link.Dispose();
                 }
             }
         }
@@ -770,7 +776,7 @@ namespace Nova.GigabitController
 
         private void FrmConnectInfo_Paint(object sender, PaintEventArgs e)
         {
-            GraphicsPath _path = CreatePath();
+            using (GraphicsPath _path = CreatePath())
             // The 4-pixel pen is centred on the path, so the part outside the region is clipped.
             // About 2 pixels of border remain visible.
             using (Pen pen = new Pen(Color.FromArgb(150, 199, 250), 4))
