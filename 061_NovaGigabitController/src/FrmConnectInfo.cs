@@ -150,9 +150,8 @@ namespace Nova.GigabitController
         /// <param name="_hsTable">语言文件</param>
         private void UpdateDataGridViewLanguage(Hashtable _hsTable)
         {
-            // Header names are stored here but applied only when the columns are built. Columns
-            // already created keep their old header text until InitializationDataGridView runs
-            // again. The SN header (index 3) is not localized.
+            // Header names are stored here and also applied to the columns already created. The
+            // SN header (index 3) is not localized.
             this._listHeadNames[0] = CustomTransform.GetLanguageStringDefault("DevicePort", _hsTable, "通信口");
             this._listHeadNames[1] = CustomTransform.GetLanguageStringDefault("DeviceType", _hsTable, "设备");
             this._listHeadNames[2] = CustomTransform.GetLanguageStringDefault("DeviceCount", _hsTable, "设备个数");
@@ -161,6 +160,10 @@ namespace Nova.GigabitController
             _changeDeviceType = CustomTransform.GetLanguageStringDefault("ChangeDeviceType", _hsTable, "修改设备类型");
             _success = CustomTransform.GetLanguageStringDefault("SendSuccess", _hsTable, "操作成功");
             _failed = CustomTransform.GetLanguageStringDefault("SendFailed", _hsTable, "操作失败");
+            for (int i = 0; i < this.dataGridView_ConnectInfo.Columns.Count && i < this._listHeadNames.Length; i++)
+            {
+                this.dataGridView_ConnectInfo.Columns[i].HeaderText = this._listHeadNames[i];
+            }
         }
         /// <summary>
         /// 更新链接状态
@@ -536,7 +539,9 @@ namespace Nova.GigabitController
                 // and _changeDeviceType are unchanged since the labels were created.
                 if (this.dataGridView_ConnectInfo.Controls[i].Text == this._takeoverstring || this.dataGridView_ConnectInfo.Controls[i].Text == this._changeDeviceType)
                 {
-                    this.dataGridView_ConnectInfo.Controls.Remove(this.dataGridView_ConnectInfo.Controls[i]);
+                    System.Windows.Forms.Control linkControl = this.dataGridView_ConnectInfo.Controls[i];
+                    this.dataGridView_ConnectInfo.Controls.Remove(linkControl);
+                    linkControl.Dispose();
                 }
             }
         }
@@ -612,9 +617,9 @@ namespace Nova.GigabitController
         /// <param name="e"></param>
         private void FrmConnectInfo_Paint(object sender, PaintEventArgs e)
         {
-            GraphicsPath path = this.CreatePath();
             // The 4-pixel pen is centred on the region edge, so only its inner half is visible
             // inside the clipped form.
+            using (GraphicsPath path = this.CreatePath())
             using (Pen p = new Pen(Color.FromArgb(150, 199, 250), 4f))
             {
                 e.Graphics.DrawPath(p, path);
