@@ -72,17 +72,19 @@ namespace Nova.GigabitController
 
 		private void Frm_BlackFieldDebug_Load(object sender, EventArgs e)
         {
+            this.groupBox_info.Enabled = false;
             this.comboBox_SerilPort.Items.Clear();
+            var rememberedPortName = _voltageDetectionContext.SelectedPortName;
             // Binding the port list selects the first entry and raises SelectedIndexChanged, which
             // reads the parameters from that port. The block below moves the selection to the
             // remembered port only when that port is in the list.
             this.comboBox_SerilPort.DataSource = _voltageDetectionContext.GetPortNames();
 
-            if (!string.IsNullOrEmpty(_voltageDetectionContext.SelectedPortName)
+            if (!string.IsNullOrEmpty(rememberedPortName)
                 && this.comboBox_SerilPort.Items.Count > 0 &&
-                this.comboBox_SerilPort.Items.Contains(_voltageDetectionContext.SelectedPortName))
+                this.comboBox_SerilPort.Items.Contains(rememberedPortName))
             {
-                int index = this.comboBox_SerilPort.Items.IndexOf(_voltageDetectionContext.SelectedPortName);
+                int index = this.comboBox_SerilPort.Items.IndexOf(rememberedPortName);
 
                 comboBox_SerilPort.SelectedIndex = index < 0 ? 0 : index;
             }
@@ -125,7 +127,7 @@ namespace Nova.GigabitController
             this.numericUpDown_one.Value = blackFieldInfo.OneValue;
             this.numericUpDown_two.Value = blackFieldInfo.TwoValue;
             this.checkBox_switch.Checked = blackFieldInfo.ThreeValue;
-            this.numericUpDown_four.Value = blackFieldInfo.FourValue;
+            this.numericUpDown_four.Value = blackFieldInfo.IsPWM ? blackFieldInfo.FiveValue : blackFieldInfo.FourValue;
             checkBox_chipType.Checked = blackFieldInfo.IsPWM;
         }
 
@@ -222,11 +224,12 @@ namespace Nova.GigabitController
             _openFileDialog.DefaultExt = ".xml";
             if (_openFileDialog.ShowDialog() != DialogResult.OK) return;
             var fileName = _openFileDialog.FileName;
-            // The out argument replaces _blackFieldInfo whenever LoadCustomConfig returns, even if
-            // result is false.
-            var result = _voltageDetectionContext.LoadCustomConfig(fileName, out _blackFieldInfo);
+            // The out argument replaces _blackFieldInfo only when result is true.
+            BlackFieldInfo loadedInfo;
+            var result = _voltageDetectionContext.LoadCustomConfig(fileName, out loadedInfo);
             if (result)
             {
+                _blackFieldInfo = loadedInfo;
                 InnitUI(_blackFieldInfo);
             }
             ReminderInformation(result);
