@@ -82,7 +82,7 @@ namespace Nova.FuncCard.Files
         {
             string[] szKeys = null, szValues = null;
             int keyCount = 0;
-            lock (lockGetProgramInfo)
+            lock (lockGetProgramInfoCount)
             {
                 _scaleIndex[0] = 0;
                 // itemIndex is the zero-based position of the program in the list.
@@ -120,11 +120,11 @@ namespace Nova.FuncCard.Files
 
         public bool AddProgramInfo(FuncCardProgramInfo itemInfo)
         {
-            lock (lockAddProgramInfo)
+            lock (lockGetProgramInfoCount)
             {
                 int count = 0;
                 // The new item goes at an index equal to the current count, which is the end of
-                // the list. The count call takes a different lock object.
+                // the list. The count call takes the same lock object.
                 GetProgramInfoCount(out count);
 
                 _scaleIndex[0] = 0;
@@ -139,7 +139,7 @@ namespace Nova.FuncCard.Files
 
         public bool RemoveProgramInfo(int itemIndex)
         {
-            lock (lockRemoveProgramInfo)
+            lock (lockGetProgramInfoCount)
             {
                 _scaleIndex[0] = 0;
                 _scaleIndex[1] = itemIndex;
