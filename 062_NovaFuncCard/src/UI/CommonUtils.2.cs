@@ -83,7 +83,7 @@ namespace Nova.FuncCard.UI
         public static string ByteArrayToHexString(byte[] data, int index, int count)
         {
             StringBuilder sb = new StringBuilder(count * 3);
-            for (int i = index; i < count; i++)
+            for (int i = index; i < index + count; i++)
             {
                 byte b = data[i];
                 sb.Append(Convert.ToString(b, 16).PadLeft(2, '0').PadRight(3, ' '));

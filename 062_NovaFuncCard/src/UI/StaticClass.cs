@@ -579,9 +579,7 @@ namespace Nova.FuncCard.UI
         public static string ByteArrayToHexString(byte[] data, int index, int count)
         {
             StringBuilder sb = new StringBuilder(count * 3);
-            // count is the end index, not a length; for example index 2 and count 5 converts bytes
-            // 2, 3 and 4.
-            for (int i = index; i < count; i++)
+            for (int i = index; i < index + count; i++)
             {
                 byte b = data[i];
                 sb.Append(Convert.ToString(b, 16).PadLeft(2, '0').PadRight(3, ' '));
