@@ -227,10 +227,12 @@ namespace Nova.FuncCard.UI
                 if (_logFiles.LoadAllOperLogInfoInfo(out _operList))
                 {
                     doublebufferDataGridView_FCList.Rows.Clear();
-                    // With an empty log the address grid is cleared but the weekday label and the
-                    // detail grid keep what the previous file showed.
+                    // With an empty log the address grid, the weekday label and the detail grid
+                    // are all cleared.
                     if (_operList == null || _operList.Count <= 0)
                     {
+                        label_WeekDay.Text = "";
+                        _bindingSource.Clear();
                         return;
                     }
                     // The weekday is taken from the first entry only; every entry in one daily
