@@ -29,6 +29,7 @@ namespace Nova.FuncCard.UI
                     SetCurSelectNodeBackColor();
                     tableLayoutPanel_Main.Enabled = true;
                     this.Text = StaticValueInfo.FrmFuncCardManagementText;
+                    VisibleAllPages(true);
                     // Card status is refreshed only after the form has finished loading.
                     if (_frmIsLoaded)
                     {
