@@ -29,9 +29,9 @@ namespace Nova.FuncCard.UI
         /// </summary>
         private void ReadDataCompleteRequest(object sender, CompletePackageRequestEventArgs e)
         {
-            // The whole body sits in a catch that swallows every exception, so a failed tree
-            // lookup or parse ends this reply silently and no further handshake request is sent
-            // from here.
+            // The whole body sits in a catch; a failed tree lookup or parse on a handshake reply
+            // still moves the handshake on to the next card, or re-enables the controls in add mode.
+            int handShakeIndex = _handShakeFCIndex;
             try
             {
                 // Replies arrive on a communication thread; tree nodes may only be touched on the
@@ -170,8 +170,8 @@ namespace Nova.FuncCard.UI
                                     else
                                     {
                                         // Unlike the success path this lookup has no local catch;
-                                        // an out-of-range node is caught by the outer catch, and
-                                        // the chain then stops.
+                                        // an out-of-range node is caught by the outer catch, which
+                                        // moves on to the next card.
                                         SetNodeIcon(treeView_AllFuncCard.Nodes[comIndex].Nodes[senderIndex].Nodes[portIndex].Nodes[funcCardIndex], ImageIndex.ErrInfo, notConnectText);
                                     }
                                 }
@@ -207,6 +207,21 @@ namespace Nova.FuncCard.UI
             }
             catch
             {
+                if (!this.InvokeRequired && e.Request.Tag == StaticTag.FuncCardManageFrm_HandShakeReadModle)
+                {
+                    if (_handShakeType == HandShakeType.UpdateInfo)
+                    {
+                        if (_handShakeFCIndex == handShakeIndex)
+                        {
+                            _handShakeFCIndex++;
+                            HandShakeToHW();
+                        }
+                    }
+                    else
+                    {
+                        SetControlEnableWhenRefresh(true);
+                    }
+                }
             }
         }
         #endregion
