@@ -463,6 +463,7 @@ namespace Nova.FuncCard.UI
 
                     HandShakeToHW();
                 }
+                _frmAddCommFuncCard.Dispose();
             }
 
         }
@@ -553,6 +554,7 @@ namespace Nova.FuncCard.UI
                     _handShakeType = HandShakeType.AddFuncCard;
                     HandShakeToHW();
                 }
+                _frmAddPortFuncCard.Dispose();
             }
         }
         #region 右键菜单选项的响应
