@@ -50,7 +50,7 @@ namespace Nova.FuncCard.UI
         {
             bool bInvalid = false;
             //非法串口名则返回            
-            if (portName == null || portName == "")
+            if (serverProxy == null || portName == null || portName == "")
             {
                 return bInvalid;
             }
