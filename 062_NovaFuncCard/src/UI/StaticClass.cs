@@ -673,13 +673,13 @@ namespace Nova.FuncCard.UI
         /// </summary>
         public static bool DetectCommPortIsInValid(LCTServerMessageProxy serverProxy, string portName)
         {
-            if (portName == null || portName == "")
+            if (serverProxy == null || portName == null || portName == "")
             {
                 return false;
             }
 
             // Locking again inside DetectServerIsInvalid is re-entrant on the same thread;
-            // serverProxy must be non-null here, because this lock is taken before the null check.
+            // serverProxy is known to be non-null here, because it was checked above.
             lock (serverProxy.EquimentObject)
             {
                 if (!DetectServerIsInvalid(serverProxy))
