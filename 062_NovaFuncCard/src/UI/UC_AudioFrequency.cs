@@ -90,6 +90,8 @@ namespace Nova.FuncCard.UI
         /// <param name="address"></param>
         private void UpdataRadioButton(FuncCardAddrInfo address)
         {
+            radioButton_HDMI.Visible = true;
+
             // Direct-connect ports are never looked up in the equipment table, so they always keep
             // both choices.
             if (!address.IsDirectConnectPort)
@@ -100,8 +102,7 @@ namespace Nova.FuncCard.UI
                 {
                     EquipmentInfo equipInfo = equipDict[address.PortName];
                     // For this module the HDMI choice is hidden and the standard controller is
-                    // forced. Nothing shown here makes the button visible again, so it stays
-                    // hidden after switching to another card.
+                    // forced. The button is shown again above when another card is selected.
                     if (equipInfo.ModuleID == 0x1303)
                     {
                         radioButton_HDMI.Visible = false;
