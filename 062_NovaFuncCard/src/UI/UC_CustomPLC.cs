@@ -204,6 +204,7 @@ namespace Nova.FuncCard.UI
                 // so the current ones are reused.
                 UpdatePLCCustomInfo(_powerOperInfo, _powerNoteInfo);
             }
+            frmPLC.Dispose();
         }
 
         /// <summary>
@@ -248,6 +249,7 @@ namespace Nova.FuncCard.UI
             _logOperFrm = new Frm_CustomPowerLogPreview(StaticValueInfo.OperateLogDirPath, _serverProxy);
             // The log window is modal, so this panel waits until it closes.
             _logOperFrm.ShowDialog();
+            _logOperFrm.Dispose();
         }
 
         /// <summary>
