@@ -522,9 +522,17 @@ namespace Nova.FuncCard.UI
                     if (rows[i].Cells[0].Value != null)
                     {
                         strs.Append(rows[i].Cells[0].Value.ToString() + ";");
-                        // Needs at least three ':'-separated parts, or the indexing below throws.
+                        // The cell text is parsed as a time and rewritten as HH:mm:ss before splitting.
                         // Rows added by button_add_Click always have the "HH:mm:00" form.
-                        string[] times = rows[i].Cells[0].Value.ToString().Split(':');
+                        DateTime parsedTime;
+                        if (!DateTime.TryParse(rows[i].Cells[0].Value.ToString(), out parsedTime))
+                        {
+                            SystemLogCtrl.Error("设置时间列表:时间格式无效 " + rows[i].Cells[0].Value.ToString());
+                            InfoDisplay_Info.WriteNetInfoToList(rows[i].Cells[0].Value.ToString(), Color.Red);
+                            setControlEnabled(true);//启用
+                            return;
+                        }
+                        string[] times = parsedTime.ToString(@"HH\:mm\:ss").Split(':');
                         bytes[3 + i * 4] = Convert.ToByte(i);
                         // Each two-digit field is parsed as base 16, so its hex digits equal the
                         // decimal digits: "23:59:30" becomes 0x23, 0x59, 0x30. The device
@@ -1521,12 +1529,21 @@ namespace Nova.FuncCard.UI
                 // The refresh only queues the first read. ExportMonitorData below therefore writes
                 // the grid as it stood before this tick's replies arrive.
                 button_refrash_Click(null, null);
-                ExportMonitorData();
+                if (InvokeRequired)
+                {
+                    Invoke(new Action(ExportMonitorData));
+                }
+                else
+                {
+                    ExportMonitorData();
+                }
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
                 Console.WriteLine(ex.StackTrace);
+                SystemLogCtrl.Error(string.Format("定时导出监测数据异常：{0}", ex));
+                InfoDisplay_Info.WriteNetInfoToList(ex.Message, Color.Red);
             }
         }
         private string _lastExportContent;
