@@ -227,7 +227,7 @@ namespace SyveTra.GigabitSystem.Common
                 {
                     for (int j = 0; j < b + 1; j++)
                     {
-                        temp[i * (b + 1) + j] = i + j * (b + 1);
+                        temp[i * (b + 1) + j] = i + j * a;
                     }
                 }
 
@@ -235,7 +235,7 @@ namespace SyveTra.GigabitSystem.Common
                 {
                     for (int j = 0; j < b; j++)
                     {
-                        temp[i * (b) + j] = i + j * c;
+                        temp[c * (b + 1) + (i - c) * b + j] = i + j * a;
                     }
                 }
             }
@@ -847,7 +847,7 @@ namespace SyveTra.GigabitSystem.Common
                     // to at least PhysicalDataGroupNum-1. This needs GroupSwapInfo to hold at
                     // least 32 entries.
                     int maxGroup = 0;
-                    for (byte i = 0; i < 32; i++)
+                    for (byte i = 0; scanBdProp.GroupSwapInfo != null && i < 32; i++)
                     {
                         maxGroup = scanBdProp.GroupSwapInfo[i] != i ? i : maxGroup;
                     }
