@@ -344,14 +344,14 @@ namespace SyveTra.GigabitSystem.Common
                 {
                     for (int j = 0; j < line + 1; j++)
                     {
-                        imageArray[i * (line + 1) + j] = i + j * (line + 1);
+                        imageArray[i * (line + 1) + j] = i + j * channelNum;
                     }
                 }
                 for (int i = remain; i < channelNum; i++)
                 {
                     for (int j = 0; j < line; j++)
                     {
-                        imageArray[i * line + j] = i + j * remain;
+                        imageArray[remain * (line + 1) + (i - remain) * line + j] = i + j * channelNum;
                     }
                 }
                 return imageArray;
