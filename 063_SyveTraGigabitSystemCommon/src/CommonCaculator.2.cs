@@ -1203,9 +1203,8 @@ namespace SyveTra.GigabitSystem.Common
             nearSbList = new List<ScanBoardRegionInfo>();
 
             int scanBdNum = ledDisplayInfo.ScannerCount;
-            // The area is (2*scale+1) boards on each side but offset by one board only, so it is
-            // centred only when scale is 1.
-            Rectangle selectRect = new Rectangle(selectedSb.X - selectedSb.Width, selectedSb.Y - selectedSb.Height,
+            // The area is (2*scale+1) boards on each side, centred on the selected board.
+            Rectangle selectRect = new Rectangle(selectedSb.X - selectedSb.Width * scale, selectedSb.Y - selectedSb.Height * scale,
                                                         selectedSb.Width * (scale * 2 + 1), selectedSb.Height * (scale * 2 + 1));
 
             for (int i = 0; i < scanBdNum; i++)
@@ -1379,9 +1378,7 @@ namespace SyveTra.GigabitSystem.Common
                             {
                                 return false;
                             }
-                            // Returns after the first pair checked, so at most one pair per call
-                            // is compared.
-                            return true;
+                            // Every pair of areas is compared.
                         }
                     }
                 }
@@ -1423,7 +1420,6 @@ namespace SyveTra.GigabitSystem.Common
                             {
                                 return false;
                             }
-                            return true;
                         }
                     }
                 }
@@ -1466,7 +1462,6 @@ namespace SyveTra.GigabitSystem.Common
                             {
                                 return false;
                             }
-                            return true;
                         }
                     }
                 }
@@ -4751,7 +4746,7 @@ namespace SyveTra.GigabitSystem.Common
                     // The last pair ends the final run; a single-entry list skips the loop.
                     if (moduleInfoInCabinetList[i + 1].YInCabinet > moduleInfoInCabinetList[i].YInCabinet || i == moduleInfoInCabinetList.Count - 2)
                     {
-                        recordi = i;
+                        recordi = moduleInfoInCabinetList[i + 1].YInCabinet > moduleInfoInCabinetList[i].YInCabinet ? i : i + 1;
                         for (int j = recordj; j < recordi + 1; j++)
                         {
                             for (int k = j; k < recordi + 1; k++)
