@@ -1334,10 +1334,10 @@ namespace SyveTra.GigabitSystem.Common
 
             int scannerCount = ledDisplayInfo.ScannerCount;
 
-            // The search area starts one board left of and above the selected board and spans 2 *
+            // The search area starts scale boards left of and above the selected board and spans 2 *
             // scale + 1 boards. For scale 1 this is the 3x3 block centred on it. Only boards
             // wholly inside are returned, as clones.
-            Rectangle searchRect = new Rectangle(selectedSb.X - selectedSb.Width, selectedSb.Y - selectedSb.Height,
+            Rectangle searchRect = new Rectangle(selectedSb.X - (selectedSb.Width * scale), selectedSb.Y - (selectedSb.Height * scale),
                 selectedSb.Width * (scale * 2 + 1), selectedSb.Height * (scale * 2 + 1));
 
             for (int i = 0; i < scannerCount; i++)
