@@ -459,6 +459,7 @@ namespace SyveTra.GigabitSystem.Common
                 // Only StandardLEDDisplayInfo screens get the blank-area adjustment. The boards
                 // are cloned, so the screen's own ScannerRegionList is not changed by the marking
                 // step.
+                var shiftedDviList = new List<SenderDVIRegionInfo>();
                 foreach (var ledDisplayInfo in ledDisplayList)
                 {
                     var stanInfo = ledDisplayInfo as StandardLEDDisplayInfo;
@@ -490,10 +491,13 @@ namespace SyveTra.GigabitSystem.Common
                     foreach (var diregion in dviRegionList)
                     {
                         var di = diregion;
-                        // DVI origins are always adjusted from the first display's scanner list.
-                        // The cast throws InvalidCastException if that display is not a
-                        // StandardLEDDisplayInfo.
-                        var tbllist = ((StandardLEDDisplayInfo)ledDisplayList[0]).ScannerRegionList.Where(x => x.DVIIndex == di.DVIIndex);
+                        // DVI origins are adjusted from the current display's scanner list, and
+                        // each DVI region is adjusted only once.
+                        if (shiftedDviList.Contains(di))
+                        {
+                            continue;
+                        }
+                        var tbllist = stanInfo.ScannerRegionList.Where(x => x.DVIIndex == di.DVIIndex);
                         // Boards with sender 255 are skipped, so the new origin starts at the
                         // top-most and left-most real board of that DVI.
                         var rudnscan = tbllist.Where(x => x.SenderIndex != 255).OrderBy(x => x.RowIndexInScreen).FirstOrDefault();  // 某个DVI中扫描板行坐标最小的扫描板
@@ -508,7 +512,7 @@ namespace SyveTra.GigabitSystem.Common
 
                         // 某个DVI中的修改后的起始x坐标和修改后的起始y坐标
                         var region =
-                            ((StandardLEDDisplayInfo)ledDisplayList[0]).ScannerRegionList.Where(
+                            stanInfo.ScannerRegionList.Where(
                                 x => (x.RowIndexInScreen == regiony && x.ColIndexInScreen == regionx))
                                                                         .FirstOrDefault();
                         // 修改dvi的初识坐标
@@ -528,6 +532,7 @@ namespace SyveTra.GigabitSystem.Common
                         }
                         di.X = (ushort)newx;
                         di.Y = (ushort)newy;
+                        shiftedDviList.Add(di);
                     }
                 }
             }
@@ -896,7 +901,7 @@ namespace SyveTra.GigabitSystem.Common
                 res.X = Math.Min(blankCornerReg.X, blankLeftReg.X);
                 res.Y = Math.Min(blankCornerReg.Y, blankLeftReg.Y);
 
-                res.Width = Math.Min(blankCornerReg.Height, blankLeftReg.Height);
+                res.Width = Math.Min(blankCornerReg.Width, blankLeftReg.Width);
                 res.Height = 0;
                 return res;
             }
