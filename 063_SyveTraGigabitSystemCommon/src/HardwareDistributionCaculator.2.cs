@@ -1738,6 +1738,7 @@ namespace SyveTra.GigabitSystem.Common
                 SenderDVIRegionInfo senderDVIRegion = null;
                 bool val = false;
                 bool floop = false;
+                var senderDviList = new List<SenderDVIRegionInfo>();
                 // One region is built for each DVI numbered 1 to 4 that has at least one board of
                 // this sender. The size comes from those boards, and the origin comes from DVIDic.
                 for (int index = 1; index <= 4; index++)
@@ -1781,17 +1782,15 @@ namespace SyveTra.GigabitSystem.Common
                         senderDVIRegion.Y = (ushort)DVIDic[senderdviIndex].Y;
                         senderDVIRegion.Width = (ushort)dviInfoRec.Width;
                         senderDVIRegion.Height = (ushort)dviInfoRec.Height;
-                        realDviRegionList.Add(senderDVIRegion);
+                        senderDviList.Add(senderDVIRegion);
                     }
                 }
-                // The per-DVI regions are moved into dviRegionList, then cleared from
-                // realDviRegionList. realDviRegionList then receives the whole-sender bounding box
-                // below.
-                foreach (var reg in realDviRegionList)
+                // This sender's per-DVI regions are moved into dviRegionList. realDviRegionList
+                // receives the whole-sender bounding box below.
+                foreach (var reg in senderDviList)
                 {
                     dviRegionList.Add(reg);
                 }
-                realDviRegionList.Clear();
 
                 for (int i = 0; i < senderList.Count; ++i)
                 {

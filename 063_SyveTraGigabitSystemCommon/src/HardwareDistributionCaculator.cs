@@ -463,11 +463,13 @@ namespace SyveTra.GigabitSystem.Common
                             return false;
                         }
                     }
+                    if( tempScredisplay != ledDisplayList[0] )
+                    { continue; }
                     foreach( SenderDVIRegionInfo sItem in dviRegionList )
                     {
                         SenderDVIRegionInfo tempSenderDVI = sItem;
-                        // Precondition: the first screen in the list must be a standard screen, or
-                        // this cast throws InvalidCastException.
+                        // This runs only when the first screen in the list is this standard
+                        // screen, so the cast below succeeds.
                         var findRegedin = ((StandardLEDDisplayInfo)ledDisplayList[0]).ScannerRegionList.Where( x => x.DVIIndex== tempSenderDVI.DVIIndex ); //第一屏的扫描板区域
                         // These are the topmost and the leftmost assigned cards of this output.
                         // Their row and column pick the output's top-left card.
@@ -1460,6 +1462,7 @@ namespace SyveTra.GigabitSystem.Common
                 SenderDVIRegionInfo gInf=null;
                 bool isfirst=false;
                 bool isenter = false;
+                List<SenderDVIRegionInfo> cardDviList = new List<SenderDVIRegionInfo>();
                 #region 扫描板
                 //按照扫描板的dvi顺序取得多个dvi发卡框，然后再分装出每一个发卡框的端口list
                 for (int i = 1; i <= 4; i++)
@@ -1504,14 +1507,14 @@ namespace SyveTra.GigabitSystem.Common
                         gInfone.Y = ( ushort )DVIDic[ ( int )dviindex ].Y;
                         gInfone.Width = ( ushort )rect.Width;
                         gInfone.Height = ( ushort )rect.Height;
-                        realDviRegionList.Add( gInfone );
+                        cardDviList.Add( gInfone );
                     }
                 }
-                foreach( SenderDVIRegionInfo item in realDviRegionList )
+                foreach( SenderDVIRegionInfo item in cardDviList )
                 {
                     dviRegionList.Add( item );
                 }
-                realDviRegionList.Clear();
+                cardDviList.Clear();
                 #endregion
                 #region 不需要扫描板所在的dvi，调用发送框最大的宽高
                 for( int i = 0; i < regionlist.Count; i++ )
