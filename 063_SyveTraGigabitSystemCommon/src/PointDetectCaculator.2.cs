@@ -26,19 +26,19 @@ namespace SyveTra.GigabitSystem.Common
             reverseData = new List<DetectPointInfo>();
 
             int portPerUnitPointNums = socketCount * dataGroup;
-            int remainder = shiftLen % 8;
-            int byteCount = remainder == 0 ? remainder : remainder + 1;
+            int remainder = (shiftLen * scanCount) % 8;
+            int byteCount = remainder == 0 ? (shiftLen * scanCount) / 8 : (shiftLen * scanCount) / 8 + 1;
             int pointCount = shiftLen * scanCount * dataGroup;
 
             // On any failed size check the method returns false and reverseData stays empty.
-            if (lineData.GetLength(1) < portPerUnitPointNums)
+            if (lineData.GetLength(0) < portPerUnitPointNums)
             {
                 return false;
             }
 
             for (int portPerUnit = 0; portPerUnit < portPerUnitPointNums; portPerUnit++)
             {
-                if (lineData.GetLength(0) < byteCount)
+                if (lineData.GetLength(1) < byteCount)
                 {
                     return false;
                 }
@@ -51,12 +51,12 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            // rgbCode holds four 2-bit fields, masked in place without shifting, for red A, green,
+            // rgbCode holds four 2-bit fields, each shifted down to its 0-3 value, for red A, green,
             // blue and red B.
             byte redACode = (byte)(rgbCode & 0x03);
-            byte greenCode = (byte)(rgbCode & 0x0C);
-            byte blueCode = (byte)(rgbCode & 0x30);
-            byte redBCode = (byte)(rgbCode & 0xC0);
+            byte greenCode = (byte)((rgbCode >> 2) & 0x03);
+            byte blueCode = (byte)((rgbCode >> 4) & 0x03);
+            byte redBCode = (byte)((rgbCode >> 6) & 0x03);
 
             for (int portPerUnit = 0; portPerUnit < portPerUnitPointNums; portPerUnit++)
             {
@@ -105,17 +105,17 @@ namespace SyveTra.GigabitSystem.Common
                         isFault = true;
                     }
 
-                    // The first modulus test that matches picks the colour, checked in the order
-                    // red A, green, blue, and anything left is red B.
-                    if (portPerUnit % redACode == 0)
+                    // The first field that matches the port's position in its unit picks the colour,
+                    // checked in the order red A, green, blue, and anything left is red B.
+                    if (portPerUnit % 4 == redACode)
                     {
                         matchedResult.IsRedAPointFault = isFault;
                     }
-                    else if (portPerUnit % greenCode == 0)
+                    else if (portPerUnit % 4 == greenCode)
                     {
                         matchedResult.IsGreenPointFault = isFault;
                     }
-                    else if (portPerUnit % blueCode == 0)
+                    else if (portPerUnit % 4 == blueCode)
                     {
                         matchedResult.IsBluePointFault = isFault;
                     }
@@ -218,9 +218,9 @@ namespace SyveTra.GigabitSystem.Common
 
                 case ModuleCascadeDiretion.TopTobottom:
                     int nLineDoorHeight_TopTobottom = modRows; //模块行数
-                    // Modules are output from the last row index down to 0, and each is shifted in
+                    // Modules are output from row 0 upward, and each is shifted in
                     // Y by row times modeHeight.
-                    for (int j = (nLineDoorHeight_TopTobottom - 1); j >= 0; j--)
+                    for (int j = 0; j < nLineDoorHeight_TopTobottom; j++)
                     {
                         int nCoordAddValue = j * modeHeight;
                         for (int i = 0; i < modRunLine.Length / 2; i++)
@@ -233,9 +233,9 @@ namespace SyveTra.GigabitSystem.Common
 
                 case ModuleCascadeDiretion.BottomToTop:
                     int nLineDoorHeight_BottomToTop = modRows; //模块行数
-                    // Rows are output from 0 upward, with the Y offset growing by modeHeight each
-                    // time.
-                    for (int j = 0; j < nLineDoorHeight_BottomToTop; j++)
+                    // Rows are output from the last row index down to 0, with the Y offset shrinking
+                    // by modeHeight each time.
+                    for (int j = (nLineDoorHeight_BottomToTop - 1); j >= 0; j--)
                     {
                         int nCoordAddValue = j * modeHeight;
                         for (int i = 0; i < modRunLine.Length / 2; i++)
