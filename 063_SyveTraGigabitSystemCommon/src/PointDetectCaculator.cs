@@ -15,19 +15,19 @@ namespace SyveTra.GigabitSystem.Common
             reverseData = new List<DetectPointInfo>();
 
             int totalSocketCount = socketCount * dataGroup;
-            int remain = shiftLen % 8;
-            int lineDataRowCount = (remain == 0) ? remain : remain + 1;
+            int remain = (shiftLen * scanCount) % 8;
+            int lineDataRowCount = (remain == 0) ? (shiftLen * scanCount) / 8 : (shiftLen * scanCount) / 8 + 1;
 
             int lineCount = shiftLen * scanCount * dataGroup;
 
-            if (lineData.GetLength(1) < totalSocketCount)
+            if (lineData.GetLength(0) < totalSocketCount)
             {
                 return false;
             }
 
             for (int i = 0; i < totalSocketCount; i++)
             {
-                if (lineData.GetLength(0) < lineDataRowCount)
+                if (lineData.GetLength(1) < lineDataRowCount)
                 {
                     return false;
                 }
@@ -40,10 +40,11 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
          
-            // rgbCode packs two-bit fields: bits 0-1 red, 2-3 green, 4-5 blue, 6-7 reserved.
+            // rgbCode packs two-bit fields, each shifted down to its 0-3 value: bits 0-1 red, 2-3
+            // green, 4-5 blue, 6-7 reserved.
             byte rCode = (byte)(rgbCode & 0x03);
-            byte gCode = (byte)(rgbCode & 0x0c);
-            byte bCode = (byte)(rgbCode & 0x30);
+            byte gCode = (byte)((rgbCode >> 2) & 0x03);
+            byte bCode = (byte)((rgbCode >> 4) & 0x03);
             byte reservCode = (byte)(rgbCode & 0xc0);
             for (int i = 0; i < totalSocketCount; i++)
             {
@@ -85,17 +86,17 @@ namespace SyveTra.GigabitSystem.Common
                     {
                         isPointFault = true;
                     }                
-                    // The first mask that divides the socket index decides the colour. A socket
-                    // matching none is stored as the second red.
-                    if (i % rCode == 0) 
+                    // The first field equal to the socket's position among its four decides the
+                    // colour. A socket matching none is stored as the second red.
+                    if (i % 4 == rCode) 
                     {
                         detectPoint.IsRedAPointFault = isPointFault;
                     }
-                    else if (i % gCode == 0)  
+                    else if (i % 4 == gCode)  
                     {
                         detectPoint.IsGreenPointFault = isPointFault;
                     }
-                    else if (i % bCode == 0) 
+                    else if (i % 4 == bCode) 
                     {
                         detectPoint.IsBluePointFault = isPointFault;
                     }
