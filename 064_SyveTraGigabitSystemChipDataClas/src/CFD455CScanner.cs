@@ -279,10 +279,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (_scanCount == 1)
             {
                 _totalGclkUnitNumPerScan = _gclkNumPerScan;
-                // 125 / _gclkUnitCycle is integer division, so the quotient is truncated before
-                // being scaled. With a cycle of 3, for example, it gives 41, not 41.67. A cycle of
-                // 0 throws DivideByZeroException.
-                _gclkNumPerRef = Convert.ToInt32(125 / _gclkUnitCycle * 1000000 / _vsFreq);
+                // 125f / _gclkUnitCycle is float division, so the quotient keeps its fraction
+                // before being scaled. With a cycle of 3, for example, it gives 41.67. A cycle of
+                // 0 gives infinity, and Convert.ToInt32 then throws OverflowException.
+                _gclkNumPerRef = Convert.ToInt32(125f / _gclkUnitCycle * 1000000 / _vsFreq);
             }
             else
             {
