@@ -102,6 +102,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.ModuleRows = moduleRows;
 
 
+            scanBdProp.StandardLedModuleProp.ScanType = ScanType.Scan64;
+            scanBdProp.StandardLedModuleProp.DecType = decodeType;
+
             //设置扫描方式
             UInt64 defaultScanMode = ConstValue.DEFAULT_SCAN_MODE;
             if (scanBdProp.StandardLedModuleProp.DecType == DecodeType.SerialNewType) defaultScanMode = 8925707706986036190;
