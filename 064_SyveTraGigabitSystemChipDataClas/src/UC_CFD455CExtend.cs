@@ -588,9 +588,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 						EnumBehaviourType.IsOpenUIControlConfigPart).FirstOrDefault();
 			string chip = ret.Value;
 
-			// The fields in this block are written only for "CFD455C". For other chips they keep
-			// their earlier values, which are still encoded in the register bytes.
-			if (chip == "CFD455C")
+			// The fields in this block are written for every chip except "C8455", matching the
+			// controls SetVisible shows. For "C8455" they keep their earlier values, which are
+			// still encoded in the register bytes.
+			if (chip != "C8455")
 			{
 				// 低灰打散模式
 				this._extendProperty.RedProperty.LowGrayScatterMode = (byte)numericUpDown_RLowGrayScatterMode.Value;
@@ -771,7 +772,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
 			// This mirrors the condition in GetOrdinaryFromUI, so hidden controls are neither
 			// filled nor read.
-			if (chip == "CFD455C")
+			if (chip != "C8455")
 			{
 				// 低灰打散模式
 				SetNumericUpDownControlValue(numericUpDown_RLowGrayScatterMode, this._extendProperty.RedProperty.LowGrayScatterMode);
