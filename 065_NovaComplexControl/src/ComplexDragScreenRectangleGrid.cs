@@ -417,7 +417,7 @@ namespace Nova.ComplexControl
                     var lastRect = CurGridInfoList
                         .OrderByDescending(p => ((p.Region.X + p.Region.Width)))
                         .FirstOrDefault();
-                    int maxX = lastRect.Region.X + lastRect.Region.Width;
+                    int maxX = lastRect == null ? 0 : lastRect.Region.X + lastRect.Region.Width;
                     // The leftmost copied X is the paste anchor.
                     int minX = ConpiedGridInfoList.OrderBy(p => (p.Region.X)).FirstOrDefault().Region.X;
                     foreach (var item in ConpiedGridInfoList)
@@ -426,7 +426,7 @@ namespace Nova.ComplexControl
                         // Pasted cabinets get sender, port and connect index 255, the same
                         // unrouted marker CheckLineEnd looks for. Each one gets its own clone of
                         // ScanBoardProperty, so edits to a copy do not reach the source.
-                        AddGrid(item.RcfgxName, 255, 255, 255, item.TagInfo, item.TagInfo_Color, vs, null, item.SectorPoint, null, null, null, null, true, false, item.ScreenVectorList, item.CoordinateForCabinetJsonStr, isBox: true, scanBoardProperty: (ScanBoardProperty)item.ScanBoardProperty.Clone(), IsSector : item.IsSector);
+                        AddGrid(item.RcfgxName, 255, 255, 255, item.TagInfo, item.TagInfo_Color, vs, null, item.SectorPoint, null, null, null, null, true, false, item.ScreenVectorList == null ? null : new List<Point>(item.ScreenVectorList), item.CoordinateForCabinetJsonStr, isBox: true, scanBoardProperty: (ScanBoardProperty)item.ScanBoardProperty?.Clone(), IsSector : item.IsSector);
                     }
                     // The panel is resized to fit the pasted cabinets.
                     InvallidateDraw();
@@ -1043,6 +1043,11 @@ namespace Nova.ComplexControl
             // cabinets in one group.
             foreach (var porInfo in _curGridInfoList.GroupBy(c => new { c.SenderIndex, c.PortIndex }))
             {
+                // The unrouted group keeps its 255 marker.
+                if (porInfo.Key.SenderIndex == 0xFF && porInfo.Key.PortIndex == 0xFF)
+                {
+                    continue;
+                }
                 int count = 1;
                 // The group's existing order is kept.
                 foreach (var gridInfo in porInfo.OrderBy(a => a.ConnectIndex))
@@ -1279,6 +1284,10 @@ namespace Nova.ComplexControl
                 gridInfo.Region.Width * _lengthForOnePixel, gridInfo.Region.Height * _lengthForOnePixel);
             // Whether the cabinet is in the selection.
             bool isSelect = false;
+            // The previous pen, brush and font are released before new ones are created.
+            _gridBorderLinePen?.Dispose();
+            _gridBrush?.Dispose();
+            _gridNameFont?.Dispose();
             // With no selection, every cabinet uses the normal style.
             if (CurSelectedGridInfoList != null && CurSelectedGridInfoList.Count() > 0)
             {
@@ -1357,6 +1366,7 @@ namespace Nova.ComplexControl
                     }
                     // The vector bitmap is drawn scaled into the cabinet rectangle.
                     drawZoonGraphic.DrawImage(bigmap, rect.X, rect.Y, rect.Width, rect.Height);
+                    bigmap.Dispose();
 
                 }
                 else
@@ -1597,11 +1607,11 @@ namespace Nova.ComplexControl
                 // The pixel bounding box must contain the point first.
                 if (rect.Contains(pixelX, pixelY))
                 {
-                    // A hit requires the clicked cell to be one of the cabinet's ScreenVectorList
-                    // points, not just inside its bounding box. Clicks on empty cells of an
+                    // When a cabinet has a ScreenVectorList, a hit requires the clicked cell to be
+                    // one of its points, not just inside its bounding box. Clicks on empty cells of an
                     // irregular cabinet fall through to cabinets below. At scale 2, pixel (25,13)
                     // tests cell (12,6) in panel units.
-                    if (_curGridInfoList[i].ScreenVectorList.FindIndex(p => p.X + _curGridInfoList[i].Region.X == (int)(pixelX / _lengthForOnePixel) && p.Y + _curGridInfoList[i].Region.Y == (int)(pixelY / _lengthForOnePixel)) > -1)
+                    if (_curGridInfoList[i].ScreenVectorList == null || _curGridInfoList[i].ScreenVectorList.FindIndex(p => p.X + _curGridInfoList[i].Region.X == (int)(pixelX / _lengthForOnePixel) && p.Y + _curGridInfoList[i].Region.Y == (int)(pixelY / _lengthForOnePixel)) > -1)
                     {
                         // The index of the hit cabinet.
                         index = i;
@@ -2030,8 +2040,8 @@ namespace Nova.ComplexControl
                             startColor = ShowStartAndEndLetter ? Color.Purple : Color.White;//第三口紫色
                             // Done.
                             break;
-                        // Unreached for port % 4.
-                        case 4:
+                        // Remainder 0.
+                        case 0:
                             // Cyan.
                             startColor = ShowStartAndEndLetter ? Color.Cyan : Color.White;//第四口青色
                             // Done.
@@ -2262,6 +2272,8 @@ namespace Nova.ComplexControl
                 // The brush is always disposed.
                 if (hatchBrush != null)
                 { (hatchBrush as IDisposable).Dispose(); }
+                gpth.Dispose();
+                mtrx.Dispose();
             }
             // Returns true after drawing.
             return true;
@@ -2523,7 +2535,7 @@ namespace Nova.ComplexControl
         /// </summary>
         private void doubleBufferPanel_Draw_Paint(object sender, PaintEventArgs e)
         {
-            // Errors are swallowed below.
+            // Errors are logged below.
             try
             {
                 // Nothing is painted with no cabinets.
@@ -2579,8 +2591,9 @@ namespace Nova.ComplexControl
             }
             catch (Exception ex)
             {
-                // The exception is discarded.
-                ex.ToString();
+                // The exception is logged and the incremental rectangle is dropped.
+                SystemLogCtrl.Error(ex.ToString());
+                refreshRectangle = null;
             }
         }
         #endregion
@@ -2803,8 +2816,8 @@ namespace Nova.ComplexControl
                                     tempRect.Top == 0 && (heightPixelMove * _lengthForOnePixel < 0) &&
                                         tempRect.Right == this.doubleBufferPanel_Draw.ClientRectangle.Width && (widthPixelMove * _lengthForOnePixel > 0) ||
                                     tempRect.Right == this.doubleBufferPanel_Draw.ClientRectangle.Width && (widthPixelMove * _lengthForOnePixel > 0) &&
-                                        tempRect.Bottom == this.doubleBufferPanel_Draw.ClientRectangle.Height && (widthPixelMove * _lengthForOnePixel > 0) ||
-                                    tempRect.Bottom == this.doubleBufferPanel_Draw.ClientRectangle.Height && (widthPixelMove * _lengthForOnePixel > 0) &&
+                                        tempRect.Bottom == this.doubleBufferPanel_Draw.ClientRectangle.Height && (heightPixelMove * _lengthForOnePixel > 0) ||
+                                    tempRect.Bottom == this.doubleBufferPanel_Draw.ClientRectangle.Height && (heightPixelMove * _lengthForOnePixel > 0) &&
                                         tempRect.Left == 0 && (widthPixelMove * _lengthForOnePixel < 0)
                                         )
                                 {
@@ -3043,12 +3056,18 @@ namespace Nova.ComplexControl
                                     // Walks every cabinet.
                                     foreach (var p in _curGridInfoList)
                                     {
-                                        // A cabinet is selected only if at least one of its vector
-                                        // cells lies inside the box. Touching its bounding
-                                        // rectangle alone is not enough.
+                                        // A cabinet with a vector list is selected only if at least
+                                        // one of its vector cells lies inside the box. Touching its
+                                        // bounding rectangle alone is not enough.
                                         if (!Rectangle.Intersect(mRect, new Rectangle((int)(p.Region.X * _lengthForOnePixel), (int)(p.Region.Y * _lengthForOnePixel)
                                             , (int)(p.Region.Width * _lengthForOnePixel), (int)(p.Region.Height * _lengthForOnePixel))).IsEmpty)
                                         {
+                                            // A cabinet without a vector list is selected by its bounds.
+                                            if (p.ScreenVectorList == null)
+                                            {
+                                                CurSelectedGridInfoList.Add(p);
+                                                continue;
+                                            }
                                             // The loop stops at the first cell found inside the
                                             // box.
                                             foreach (var r in p.ScreenVectorList)
@@ -3446,6 +3465,8 @@ namespace Nova.ComplexControl
                     } while (xRem < this.ClientRectangle.Width);
                     // The grid is copied to the screen in one call.
                     e.Graphics.DrawImage(hBitMap, 0, 0);
+                    hGraph.Dispose();
+                    hBitMap.Dispose();
                 }
             }
             finally
