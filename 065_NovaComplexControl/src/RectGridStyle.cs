@@ -34,8 +34,8 @@ namespace Nova.ComplexControl
             }
             rectStyle.BackColor = BackColor;
             rectStyle.NameForeColor = NameForeColor;
-            // The font is shared by reference, not cloned. GridNumberColor is not copied, so a
-            // clone keeps the default red.
+            rectStyle.GridNumberColor = GridNumberColor;
+            // The font is shared by reference, not cloned.
             rectStyle.GridFont = GridFont;
             rectStyle.BoardColor = BoardColor;
             rectStyle.BoardWidth = BoardWidth;
@@ -48,9 +48,8 @@ namespace Nova.ComplexControl
         /// <returns></returns>
         public override bool Equals(object obj)
         {
-            // Casts obj without checks, so a null or another type throws instead of returning
-            // false. GridNumberColor takes no part in equality.
-            if (BackColor.Equals(((RectGridStyle)obj).BackColor)
+            // A null or another type returns false. GridNumberColor takes no part in equality.
+            if (obj is RectGridStyle && BackColor.Equals(((RectGridStyle)obj).BackColor)
                 && NameForeColor.Equals(((RectGridStyle)obj).NameForeColor)
                 && GridFont.Equals(((RectGridStyle)obj).GridFont)
                 && BoardColor.Equals(((RectGridStyle)obj).BoardColor)
@@ -69,9 +68,10 @@ namespace Nova.ComplexControl
         /// <returns></returns>
         public override int GetHashCode()
         {
-            // Uses the reference hash. Two styles that are equal under Equals can still hash
-            // differently, so they do not work as keys in a Dictionary or HashSet.
-            return base.GetHashCode();
+            // Built from the fields that Equals compares.
+            return BackColor.GetHashCode() ^ NameForeColor.GetHashCode()
+                ^ (GridFont == null ? 0 : GridFont.GetHashCode())
+                ^ BoardColor.GetHashCode() ^ BoardWidth.GetHashCode();
         }
 
         /// <summary>
