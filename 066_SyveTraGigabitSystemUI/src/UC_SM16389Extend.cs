@@ -208,9 +208,9 @@ namespace SyveTra.GigabitSystem.UI
                 _extendProperty.GreenProperty.RegisterArray[rh] = Convert.ToUInt16(dgvRow.Cells[2].Value.ToString(), 16);
                 _extendProperty.BlueProperty.RegisterArray[rh] = Convert.ToUInt16(dgvRow.Cells[3].Value.ToString(), 16);
             }
-            // Puts the checkbox back to the stored flag. In advanced mode SaveDataParam therefore
-            // records IsGammaDllMode, not an unsaved click.
-            checkBox_GammaMode.Checked = _extendProperty.IsGammaDllMode;
+            // Stores the checkbox into the flag, as GetNormalFromUI does, so the user's choice is
+            // kept in advanced mode too.
+            _extendProperty.IsGammaDllMode = checkBox_GammaMode.Checked;
         }
 
         /// <summary>
@@ -315,8 +315,8 @@ namespace SyveTra.GigabitSystem.UI
             // reads back.
             uC_ChipCurrentGain1.SetCurrentGain(_extendProperty.RedGain, _extendProperty.GreenGain, _extendProperty.BlueGain);
 
-            // Same gamma checkbox rule as in GetAdvancedFromUI. This value is later overridden on
-            // Load.
+            // The gamma checkbox shows the stored IsGammaDllMode flag. This value is later
+            // overridden on Load.
             checkBox_GammaMode.Checked = _extendProperty.IsGammaDllMode;
         }
 
@@ -769,8 +769,8 @@ namespace SyveTra.GigabitSystem.UI
             //有效gamma设置
             if (_scanBoardProperty.GammaValue != 0xff && _scanBoardProperty.GammaValue != 0xfe)
             {
-                // Uses the checkbox after SaveDataParam. In advanced mode GetAdvancedFromUI has
-                // already reset it to IsGammaDllMode.
+                // Uses the checkbox after SaveDataParam, which has stored it into IsGammaDllMode in
+                // either mode.
                 Byte[] gammaTable = GammaDealCore.GenerateGammaTable(_scanBoardProperty, checkBox_GammaMode.Checked, true);
                 // The same generated table is written to all three addresses.
                 SendRegDataToHW(0x05000000u, gammaTable, "");
