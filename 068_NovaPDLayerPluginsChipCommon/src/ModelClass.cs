@@ -202,13 +202,14 @@ namespace Nova.PDLayer.Plugins.ChipCommon
 
             chipProperty = regValueGroupArr;
 
+            System.IO.StreamReader sr = null;
             try
             {
                 if (!System.IO.File.Exists(fileName))
                 {
                     return false;
                 }
-                System.IO.StreamReader sr = new System.IO.StreamReader(fileName);
+                sr = new System.IO.StreamReader(fileName);
                 string lineText = "";
                 System.Collections.Generic.List<string[]> datalist = new System.Collections.Generic.List<string[]>();
                 // The first line is the column header written by WriteRegisterToFile, so it is
@@ -264,8 +265,9 @@ namespace Nova.PDLayer.Plugins.ChipCommon
             }
             catch (Exception e)
             {
-                // On any exception the error is logged and false is returned. The reader is not
+                // On any exception the error is logged and false is returned. The reader is
                 // closed on this path.
+                sr?.Close();
                 Nova.SampleFrameWork.Log.DefaultLogger.Instance.Log("ReadRegisterDataFromFile", "ReadDataFromFile Exception=" + e.ToString());
                 System.Diagnostics.Debug.WriteLine(e.ToString());
                 return false;
@@ -310,9 +312,10 @@ namespace Nova.PDLayer.Plugins.ChipCommon
         {
             if (chipProperty == null) return false;
 
+            System.IO.StreamWriter fileStream = null;
             try
             {
-                System.IO.StreamWriter fileStream = new System.IO.StreamWriter(fileName, false, Encoding.Default);
+                fileStream = new System.IO.StreamWriter(fileName, false, Encoding.Default);
 
                 fileStream.WriteLine("RegAddr Reg1 Reg2 Reg3 Reg4 Reg5 Reg6");
 
@@ -342,6 +345,13 @@ namespace Nova.PDLayer.Plugins.ChipCommon
             }
             catch (Exception e)
             {
+                try
+                {
+                    fileStream?.Close();
+                }
+                catch (Exception)
+                {
+                }
                 System.Diagnostics.Debug.WriteLine(e.ToString());
                 return false;
             }
