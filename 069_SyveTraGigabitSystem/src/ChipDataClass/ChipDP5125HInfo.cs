@@ -82,7 +82,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return "DP5135";
+                return "DP5125H";
             }
         }
 
