@@ -364,9 +364,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // Each get builds a fresh default table. A value assigned through the setter is
-                // stored but never returned here.
-                return CreateDefineCurrentGainStepInfo();
+                // Returns the stored table. The constructor builds the default one, and the
+                // setter may replace it.
+                return _currentGainStepInfo;
             }
 
             set
