@@ -330,11 +330,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             _scanBdProperty = scanBdProperty;
             _vsFreq = vsFreq;
             CaculateShiftUnitNum();
+            SUBDIFF = scanBdProperty.IsOpenClearBlankLine ? 0.02f : 0.05f;
             // Shift units must be computed before this call, because the timing equations read
             // _shiftNumPerSubField.
             bool result = UpdateParameters(ref scanBdProperty.RefNumPerVs, ref scanBdProperty.GrayDepth);
-            // SUBDIFF is static and is only set after the calculation above has used it, so the
-            // value chosen here takes effect on the next update and for every instance.
+            // SUBDIFF is static and shared by every instance; it is set for the current mode
+            // before the calculation above uses it.
             scanBdProperty.IsEnableTranCntNum = false;
             if (scanBdProperty.IsOpenClearBlankLine)
             {
@@ -408,14 +409,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         //小灰度值为0的最小恒定效率(MinimumOE)100%表示最大效率 
                         if (_grayBits > 15)
                         {
-                            // This clamps _grayBits, but the fixed-OE calls below take grayScale,
-                            // so the clamp does not reach them.
+                            // This clamps _grayBits, and the fixed-OE calls below take the
+                            // clamped value.
                             _grayBits = 15;
                         }
 
-                        _lightTimePerSubField = GetLightTimeNum1(grayScale, _scanBdProperty.SubFields, ChipType.Chip_SM16237DS);
-                        _lightTimeNum2 = GetLightTimeNum2(grayScale, _scanBdProperty.SubFields, ChipType.Chip_SM16237DS);
-                        _brightEfficiency = GetBrightEfficiency((int)grayScale, _scanBdProperty.SubFields, ChipType.Chip_SM16237DS);
+                        _lightTimePerSubField = GetLightTimeNum1(_grayBits, _scanBdProperty.SubFields, ChipType.Chip_SM16237DS);
+                        _lightTimeNum2 = GetLightTimeNum2(_grayBits, _scanBdProperty.SubFields, ChipType.Chip_SM16237DS);
+                        _brightEfficiency = GetBrightEfficiency(_grayBits, _scanBdProperty.SubFields, ChipType.Chip_SM16237DS);
                     }
                     else
                     {
@@ -447,9 +448,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             catch (Exception)
             {
-                // Any exception still reports success, so callers cannot tell a failed calculation
-                // from a good one.
-                return true;
+                // Any exception reports failure, so callers can tell a failed calculation from a
+                // good one.
+                return false;
             }
 
             return true;
@@ -516,9 +517,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             //Tcdf和
             int curSum = OEFileCreator.GetTcdfSum(grayDepth, subFields, chip);
-            // This is integer arithmetic, truncated before the multiplication by 8 and the
-            // conversion to float. A curSum of zero throws DivideByZeroException.
-            float lightTime2 = _totalLightCdfResault * tempOe2 * zoneNum2 / curSum * 8;
+            // This is integer arithmetic, scaled by 8 before the division and then converted to
+            // float. A curSum of zero throws DivideByZeroException.
+            float lightTime2 = (long)_totalLightCdfResault * tempOe2 * zoneNum2 * 8 / curSum;
 
             // Lit time per unit in the high zone is scaled from the low zone by the ratio of their
             // minimum OE values multiplied by the zone count.
