@@ -86,9 +86,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             isSmarts = isSmartMode;
             if (false == isSmartMode)
             {
-                // Because GammaValue can never equal both 255 and 254, this condition is always
-                // true and the else branch never runs.
-                if (scanBoardProp.GammaValue != 255 || scanBoardProp.GammaValue != 254)
+                // For GammaValue 255 or 254 the table is not regenerated; the else branch
+                // syncs the files from the existing tables.
+                if (scanBoardProp.GammaValue != 255 && scanBoardProp.GammaValue != 254)
                 {
                     int[] gammaPoints;
                     if (GenerateGammaTable(scanBoardProp, HDEnableMode.Ver5_X, out gammaPoints))
@@ -126,8 +126,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     tmpArray = GammaTableInfo.GetGammaTableValue(gammaPoints);
                 }
 
-                // In smart mode a failed generation leaves tmpArray null, and Array.Copy then
-                // throws ArgumentNullException.
+                // In smart mode a failed generation leaves tmpArray null, and nothing is
+                // copied or written.
+                if (tmpArray == null)
+                {
+                    return tmpArray;
+                }
+
                 Array.Copy(tmpArray, scanBoardProp.RedGammaTable, tmpArray.Length);
                 Array.Copy(tmpArray, scanBoardProp.GreenGammaTable, tmpArray.Length);
                 Array.Copy(tmpArray, scanBoardProp.BlueGammaTable, tmpArray.Length);
