@@ -1578,6 +1578,8 @@ namespace SyveTra.GigabitSystem.UI
             this.comboBox_Occupy.Name = "comboBox_Occupy";
             this.comboBox_Occupy.Size = new System.Drawing.Size(83, 20);
             this.comboBox_Occupy.TabIndex = 336;
+            this.comboBox_Occupy.TextChanged += new System.EventHandler(this.comboBox_Occupy_TextChanged);
+            this.comboBox_Occupy.Validating += new System.ComponentModel.CancelEventHandler(this.comboBox_Occupy_Validating);
             // 
             // label_Occupy50
             // 
