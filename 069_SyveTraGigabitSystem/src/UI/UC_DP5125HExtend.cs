@@ -160,6 +160,10 @@ namespace SyveTra.GigabitSystem.UI
 
         private void UpdateNormalUI()
         {
+            // The box is synced from the saved flag without the handler, so no mode write is sent.
+            this.checkBox_SettingMySelf.CheckedChanged -= new System.EventHandler(this.checkBox_SettingMySelf_CheckedChanged);
+            this.checkBox_SettingMySelf.Checked = _extendProperty.IsDoubleChip;
+            this.checkBox_SettingMySelf.CheckedChanged += new System.EventHandler(this.checkBox_SettingMySelf_CheckedChanged);
             // When unchecked, the spin boxes keep their old values but are disabled, and
             // GetNormalFromUI then saves zero gains.
             if (this.checkBox_SettingMySelf.Checked)
@@ -404,8 +408,9 @@ namespace SyveTra.GigabitSystem.UI
         #endregion
 
         /// <summary>
-        /// This runs on every Checked change, including changes made in code, and each one sends a
-        /// broadcast write at once rather than waiting for the Send button.
+        /// This runs on each Checked change the user makes and sends a broadcast write at once
+        /// rather than waiting for the Send button. UpdateNormalUI detaches it while it sets the
+        /// box from IsDoubleChip, so loading sends nothing.
         /// </summary>
         private void checkBox_SettingMySelf_CheckedChanged(object sender, EventArgs e)
         {
