@@ -87,9 +87,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // Every read of ScanBdProp pushes the panel's current values into the board's
-                // extend parameter before returning it.
-                _decodeChipProperty.CopyTo(this._scanBdProp.DecodeChipParamExtendProp as ChipFM7239DecodeParam);
+                // When the board has an FM7239 extend parameter, every read of ScanBdProp pushes
+                // the panel's current values into it before returning the board.
+                if (this._scanBdProp != null && this._scanBdProp.DecodeChipParamExtendProp is ChipFM7239DecodeParam)
+                {
+                    _decodeChipProperty.CopyTo(this._scanBdProp.DecodeChipParamExtendProp as ChipFM7239DecodeParam);
+                }
 
                 return _scanBdProp;
             }

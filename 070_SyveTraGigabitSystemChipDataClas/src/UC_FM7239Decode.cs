@@ -398,7 +398,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 //扫描芯片参数
-                this._decodeChipProperty.CopyTo(_scanBdProp.DecodeChipParamExtendProp as ChipFM7239DecodeParam);
+                if (_scanBdProp != null)
+                {
+                    this._decodeChipProperty.CopyTo(_scanBdProp.DecodeChipParamExtendProp as ChipFM7239DecodeParam);
+                }
                 return _scanBdProp;
             }
             set
