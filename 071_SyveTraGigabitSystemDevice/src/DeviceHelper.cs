@@ -403,6 +403,7 @@ namespace SyveTra.GigabitSystem.Device
             // There is no timeout here; the wait relies on the request's callback firing,
             // including on timeout.
             locker.WaitOne();
+            locker.Close();
 
             return res;
         }
@@ -429,7 +430,7 @@ namespace SyveTra.GigabitSystem.Device
                     res.Result = IsCompleteOK(data);
                     // The first reply byte is read even when the reply was not OK, so Type may be
                     // meaningless when Result is false.
-                    res.Type = Convert.ToInt32(data.Data[0]);
+                    res.Type = (data.Data != null && data.Data.Length > 0) ? Convert.ToInt32(data.Data[0]) : 0;
                     
                     locker.Set();
                 }
@@ -442,6 +443,7 @@ namespace SyveTra.GigabitSystem.Device
                 return res;
             }
             locker.WaitOne();
+            locker.Close();
 
             return res;
         }
@@ -510,6 +512,7 @@ namespace SyveTra.GigabitSystem.Device
                 locker.Set();
             }
             locker.WaitOne();
+            locker.Close();
 
             return res;
         }
@@ -546,6 +549,7 @@ namespace SyveTra.GigabitSystem.Device
                 locker.Set();
             }
             locker.WaitOne();
+            locker.Close();
 
             return res;
         }
