@@ -197,9 +197,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // The getter casts to byte before widening to ushort, so a raw 255 (256 after +1)
-                // reads back as 0.
-                return (byte)(UlongOperation.GetBitsValue(RegisterArray[46], 39, 32) + 1);
+                // The getter casts to ushort, so a raw 255 (256 after +1) reads back as 256.
+                return (ushort)(UlongOperation.GetBitsValue(RegisterArray[46], 39, 32) + 1);
             }
             set
             {
@@ -211,7 +210,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)(UlongOperation.GetBitsValue(RegisterArray[47], 39, 32) + 1);
+                return (ushort)(UlongOperation.GetBitsValue(RegisterArray[47], 39, 32) + 1);
             }
             set
             {
@@ -223,7 +222,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)(UlongOperation.GetBitsValue(RegisterArray[48], 39, 32) + 1);
+                return (ushort)(UlongOperation.GetBitsValue(RegisterArray[48], 39, 32) + 1);
             }
             set
             {
