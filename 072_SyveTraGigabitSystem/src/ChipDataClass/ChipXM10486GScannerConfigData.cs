@@ -68,9 +68,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                     // The copy uses data.Length, so each target table must be at least as long as
                     // the generated table, otherwise Array.Copy throws.
-                    Array.Copy(data, scanBoardProp.RedGammaTable, data.Length);
-                    Array.Copy(data, scanBoardProp.GreenGammaTable, data.Length);
-                    Array.Copy(data, scanBoardProp.BlueGammaTable, data.Length);
+                    if (scanBoardProp.RedGammaTable != null)
+                        Array.Copy(data, scanBoardProp.RedGammaTable, data.Length);
+                    if (scanBoardProp.GreenGammaTable != null)
+                        Array.Copy(data, scanBoardProp.GreenGammaTable, data.Length);
+                    if (scanBoardProp.BlueGammaTable != null)
+                        Array.Copy(data, scanBoardProp.BlueGammaTable, data.Length);
                 } 
             }
             else//intelligent mode
