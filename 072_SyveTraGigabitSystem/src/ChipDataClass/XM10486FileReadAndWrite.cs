@@ -35,13 +35,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // A table larger than REG_GROUPNUM registers of six bytes each is refused before the
             // native call, so the encoder never writes past the output buffer.
-            if (buffer.Length > ChipXM10486GRGBVExtendProperty.REG_GROUPNUM * 6)
+            if (buffer.Length == 0 || buffer.Length > ChipXM10486GRGBVExtendProperty.REG_GROUPNUM * 6 || buffer.Length % 6 != 0)
             {
                 return false;
             }
 
             // Passing buffer[0] by ref hands the native code a pointer to the array start; an
-            // empty file gives a zero-length buffer and this indexing throws.
+            // empty file gives a zero-length buffer and is refused above.
             XM_OutCode(ref buffer[0], ref outbuffer[0], buffer.Length, frameRate);
 
             UpdateRegister(chipProperty, outbuffer);
@@ -60,6 +60,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Loads the file bytes straight into the registers without the native encoding, so the
             // file must already hold the final register values.
             byte[] buffer = GetRegValueByFile(fileName);
+
+            if (buffer.Length > chipProperty.RegisterArray.Length * 6 || buffer.Length % 6 != 0)
+            {
+                return false;
+            }
 
             UpdateRegister(chipProperty, buffer);
 
@@ -115,9 +120,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 return false;
             }
 
+            StreamWriter sw = null;
             try
             {
-                StreamWriter sw = new StreamWriter(fileName, false, Encoding.Default);
+                sw = new StreamWriter(fileName, false, Encoding.Default);
                 sw.WriteLine("RegAddr Reg1 Reg2 Reg3 Reg4 Reg5 Reg6");
 
                 // Register addresses start at 0x1B000000 and go up by 6 per register, so the third
@@ -143,8 +149,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             catch (Exception)
             {
-                // Any I/O failure is reported as false; when a write throws, the writer is left
-                // unclosed.
+                // Any I/O failure is reported as false; when a write throws, the writer is still
+                // closed.
+                if (sw != null)
+                {
+                    try { sw.Dispose(); } catch (Exception) { }
+                }
                 return false;
             }
         }
@@ -159,31 +169,33 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             List<byte> tempBuffer = new List<byte>();
             List<string> tempstrBuffer = new List<string>();
 
-            StreamReader sr = new StreamReader(path);
-            while (!sr.EndOfStream)
+            using (StreamReader sr = new StreamReader(path))
             {
-                string str = sr.ReadLine();
-                if (!string.IsNullOrEmpty(str))
+                while (!sr.EndOfStream)
                 {
-                    // Tokens are split on single spaces only, so tabs or extra spacing can change
-                    // what is parsed.
-                    string[] strtemp = str.Split(' ');
-                    foreach (var item in strtemp)
+                    string str = sr.ReadLine();
+                    if (!string.IsNullOrEmpty(str))
                     {
-                        if (item.Length == 2)
+                        // Tokens are split on single spaces only, so tabs or extra spacing can change
+                        // what is parsed.
+                        string[] strtemp = str.Split(' ');
+                        foreach (var item in strtemp)
                         {
-                            tempBuffer.Add((byte)Convert.ToInt32(item, 16));//两位16进制数
-                        }
-                        else if (item.StartsWith("1B00"))
-                        {
-                            // Address tokens are collected but never returned; the byte order
-                            // alone decides which register a byte goes to.
-                            tempstrBuffer.Add(item);//寄存器地址
+                            if (item.Length == 2)
+                            {
+                                tempBuffer.Add((byte)Convert.ToInt32(item, 16));//两位16进制数
+                            }
+                            else if (item.StartsWith("1B00"))
+                            {
+                                // Address tokens are collected but never returned; the byte order
+                                // alone decides which register a byte goes to.
+                                tempstrBuffer.Add(item);//寄存器地址
+                            }
                         }
                     }
                 }
+                sr.Close();
             }
-            sr.Close();
 
             return tempBuffer.ToArray();
         }
