@@ -138,10 +138,9 @@ namespace SyveTra.GigabitSystem.UI
                 extProperty = _scanBdProperty.ChipPropey as ChipXM10486GRGBVExtendProperty;
             }
 
-            // Register data is re-read from the chip file only when the field rate differs from
-            // the last one handled. CmpFrameRate starts at 60, so at 60 Hz the first pass uses a
-            // default extended property unless the scan board already carries one.
-            if (CmpFrameRate != _senderProperty.FieldRate)
+            // Register data is re-read from the chip file when the field rate differs from the
+            // last one handled, or when the scan board carries no extended property of its own.
+            if (CmpFrameRate != _senderProperty.FieldRate || !ReferenceEquals(extProperty, _scanBdProperty.ChipPropey))
             {
                 XM10486FileReadAndWrite.ReadRegisterDataFromFile(ConstValue.CHIP_XM10486G_FILENAME, extProperty, _senderProperty.FieldRate);
                 extProperty.FrameRate = _senderProperty.FieldRate;
@@ -156,9 +155,10 @@ namespace SyveTra.GigabitSystem.UI
 
             // 偏移时钟频率是否有效：
             float clkLimit = extProperty.SignalChipLoadCols * extProperty.SignalChipLoadRows * 48 * _senderProperty.FieldRate /2;
-            // Convert.ToSingle throws if the combo text is empty or not a number, for example
-            // before InitClockControl has filled it.
-            bool bvalidClk = (Convert.ToSingle(comboBox_ShiftClock.Text) <= clkLimit);
+            // Empty or non-numeric combo text, for example before InitClockControl has filled it,
+            // is treated as an invalid clock.
+            float shiftClk;
+            bool bvalidClk = float.TryParse(comboBox_ShiftClock.Text, out shiftClk) && (shiftClk <= clkLimit);
             SetParametesValid(SBCapNameType.ShiftClock, comboBox_ShiftClock, bvalidClk);
         }
 
@@ -293,7 +293,7 @@ namespace SyveTra.GigabitSystem.UI
                         int phase = comboBox_Phase.SelectedIndex;
                         //重新初始化Combox的相位选项{相位数由占空比中的时钟数决定}
                         InitPhaseControl();
-                        if (phase >= _scanBdProperty.DclkUnitCycle)
+                        if (phase < 0 || phase >= _scanBdProperty.DclkUnitCycle)
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         else
                             comboBox_Phase.SelectedIndex = phase;
