@@ -164,9 +164,9 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     return;
                 }
-                // The extension check is case-sensitive, so a file ending in ".CSV" takes the
-                // failure path. Any other extension also falls through to the "load failed" box.
-                if (Path.GetExtension(fd.FileName) == ".csv")
+                // The extension check ignores case. Any other extension falls through to the
+                // "load failed" box.
+                if (string.Equals(Path.GetExtension(fd.FileName), ".csv", StringComparison.OrdinalIgnoreCase))
                 {
                     string filePath = fd.FileName;
                     string newPath = SyveTra.GigabitSystem.Common.ConstValue.CHIP_XM10486G_FILENAME;
