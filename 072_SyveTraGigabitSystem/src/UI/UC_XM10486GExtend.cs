@@ -798,7 +798,10 @@ namespace SyveTra.GigabitSystem.UI
             // SaveDataParam has just written.
             byte[] buf = this._extendProperty.GetSpecialGroupBytes();
             // 发送伽马表
-            this.SendGammaTable();
+            if (!this.SendGammaTable())
+            {
+                return;
+            }
             // 延时一段时间，确保GAMMA数据发送成功
             CustomTransform.Delay(100, 10);
             // 发送XM参数
@@ -811,19 +814,28 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 发送伽马表
         /// </summary>
-        private void SendGammaTable()
+        private bool SendGammaTable()
         {
             // The gamma table must hold at least 512 bytes, or nothing is sent. The port and proxy
             // are checked here as well, because this is also reached outside SendDataToHW.
             if (this._gammaTable == null || this._gammaTable.Length < 512 || (string.IsNullOrEmpty(this.SelectedPortName)) || (this.ServerProxy == null))
             {
-                return;
+                return true;
             }
 
             // 保存三个gamma表到临时文件
-            SaveGammaTableToFile(this._gammaTable, ConstValue.TEMP_GAMMA_FILE);
-            SaveGammaTableToFile(this._gammaTable, ConstValue.TEMP_GREEN_GAMMA_FILE);
-            SaveGammaTableToFile(this._gammaTable, ConstValue.TEMP_BLUE_GAMMA_FILE);
+            if (!SaveGammaTableToFile(this._gammaTable, ConstValue.TEMP_GAMMA_FILE)
+                || !SaveGammaTableToFile(this._gammaTable, ConstValue.TEMP_GREEN_GAMMA_FILE)
+                || !SaveGammaTableToFile(this._gammaTable, ConstValue.TEMP_BLUE_GAMMA_FILE))
+            {
+                string strFault;
+                if (!CustomTransform.GetLanguageString("SendExtendDataFault", this.LanguageTable, out strFault))
+                {
+                    strFault = "发送失败！";
+                }
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, strFault, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
+                return false;
+            }
 
             // Each colour is sent as a file write from its temp file, which is why the files are
             // saved first.
@@ -835,6 +847,7 @@ namespace SyveTra.GigabitSystem.UI
             
             PackageRequestWriteFile gammaB = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.SetBlueGammaTable(this.SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS, SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetBlueGammaTable", false, ConstValue.TEMP_BLUE_GAMMA_FILE, 0, null, null);
             this.ServerProxy.SendRequestWriteFile(gammaB);
+            return true;
         }
 
         /// <summary>
@@ -1253,8 +1266,8 @@ namespace SyveTra.GigabitSystem.UI
             }
             catch (Exception er)
             {
-                // A write failure is swallowed. The caller gets false, and SendGammaTable ignores
-                // it and still sends the file request.
+                // A write failure is swallowed. The caller gets false, and SendGammaTable then
+                // reports the failure and skips the file requests.
                 er.ToString();
                 if (stream != null)
                 {
