@@ -101,7 +101,7 @@ namespace Nova.Message.Common
             }
             catch (Exception ex)
             {
-                SystemLogCtrl.Error(TraceInfoHead() + ex.Message + "\r\n接收到消息处理异常-信息-m.HWnd：" + m.HWnd.ToInt32() + "-m.LParam" + m.LParam.ToInt32() + "-m.Msg" + m.Msg + "-m.WParam" + m.WParam.ToInt32());
+                SystemLogCtrl.Error(TraceInfoHead() + ex.Message + "\r\n接收到消息处理异常-信息-m.HWnd：" + m.HWnd.ToInt64() + "-m.LParam" + m.LParam.ToInt64() + "-m.Msg" + m.Msg + "-m.WParam" + m.WParam.ToInt64());
                 // A handler exception is logged and answered with 2, so it never escapes into the
                 // message loop.
                 m.Result = new IntPtr(2);
