@@ -338,13 +338,12 @@ namespace Nova.Message.Common
         {
             // The counter restarts at 0 once it reaches int.MaxValue (2147483647), so serial
             // numbers repeat over a long run.
-            if (SERIALNUM >= int.MaxValue || SERIALNUM < 0)
-                SERIALNUM = 0;
-
             // Read and increment happen under one lock so that concurrent constructors get
             // distinct values.
             lock(Serialnum_locker)
             {
+                if (SERIALNUM >= int.MaxValue || SERIALNUM < 0)
+                    SERIALNUM = 0;
                 _serialNum = SERIALNUM++;
             }
             
@@ -811,7 +810,8 @@ namespace Nova.Message.Common
                         pack = new PackageRequestWriteMemData();
                         break;
                 }  
-                pack.UnPackageRequest(strPackage[1]);
+                if (!pack.UnPackageRequest(strPackage[1]))
+                    return false;
                 _packageList.Add(pack);
             }
             return true;
@@ -1181,12 +1181,12 @@ namespace Nova.Message.Common
 
             _dataLength = int.Parse(strPackage[PackageReplySize + PackageReplyReadSize]);
             
-            // The number of DATA_SEPARATOR-separated values must equal the declared length,
-            // otherwise the method returns false.
+            // A non-zero declared length must equal the number of DATA_SEPARATOR-separated
+            // values, otherwise the method returns false.
             string[] datagramOfData = strPackage[PackageReplySize + PackageReplyReadSize + 1].Split(DATA_SEPARATOR);
 
             //检验
-            if (datagramOfData.Length != _dataLength)
+            if (_dataLength != 0 && datagramOfData.Length != _dataLength)
                 return false;
 
             if (_dataLength == 0)
