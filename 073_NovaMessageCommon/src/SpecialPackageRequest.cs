@@ -67,8 +67,7 @@ namespace Nova.Message.Common
         public bool UnPackage(string datagram)
         {
             // Only the first three pieces are read, so a PACKAGE_SEPARATOR inside the data drops
-            // everything after it. byte.Parse and ushort.Parse throw on bad or out-of-range text
-            // instead of returning false.
+            // everything after it. Bad or out-of-range id or timeout text returns false.
             string[] strPackage = datagram.Split(PACKAGE_SEPARATOR);
 
             // 若分割后片段数较少，则数据包有误
@@ -76,8 +75,12 @@ namespace Nova.Message.Common
             if (strPackage.Length < SpecialPackageRequest.PackageRequestSize)
                 return false;
 
-            _id = byte.Parse(strPackage[0]);
-            _timeOut = ushort.Parse(strPackage[1]);
+            byte id;
+            ushort timeOut;
+            if (!byte.TryParse(strPackage[0], out id) || !ushort.TryParse(strPackage[1], out timeOut))
+                return false;
+            _id = id;
+            _timeOut = timeOut;
             _strData = strPackage[2];
 
             return true;
