@@ -808,10 +808,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnore]
         public CurrentGainStepInfo CurrentGainStepInfo
         {
-            // The getter builds a new table on every call and ignores the setter. GetDefaultGain,
-            // GetStepCurrentGain and GetGainRange read the stored table instead, which only the
-            // constructor and this setter assign.
-            get { return CreateDefineCurrentGainStepInfo(); }
+            // The getter returns the stored table. GetDefaultGain, GetStepCurrentGain and
+            // GetGainRange read the same stored table, which only the constructor and this
+            // setter assign.
+            get { return _currentGainStepInfo; }
             set { _currentGainStepInfo = value; }
         }
 
