@@ -478,7 +478,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Per refresh: remove overhead t1, spread the rest over the scan rows, remove
                 // transition time t2, convert to GCLKs and subtract blanking. The int cast
                 // truncates.
-                _totalGclkUintNumPerScan = (int)(((t_0 / _refNumPerVs - t1) / _scanCount - t2) / _dclkUnitCycle - _blackingTime);
+                _totalGclkUintNumPerScan = (_refNumPerVs == 0) ? 0 : (int)(((t_0 / _refNumPerVs - t1) / _scanCount - t2) / _dclkUnitCycle - _blackingTime);
 
                 // The caller receives the refresh count after the 64 cap.
                 refNumPerVs = _refNumPerVs;
@@ -531,7 +531,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int ShadowTime = GetMaxValue(extendProp.RedProperty.ShadowEliminationTime, extendProp.GreenProperty.ShadowEliminationTime, extendProp.BlueProperty.ShadowEliminationTime);
 
             // Integer division by R + 1 truncates. The result is also stored in _gclkNumPerScan.
-            _gclkNumPerScan = (2 * (redMoment + 1) + 2 * (ShadowTime + 1) + 4 * extendProp.LineGclkNum) / (extendProp.R + 1);
+            _gclkNumPerScan = (2 * (redMoment + 1) + 2 * (ShadowTime + 1) + 4 * (extendProp.LineGclkNum + 1)) / (extendProp.R + 1);
 
             return this._gclkNumPerScan;
         }
@@ -607,7 +607,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int v5 = 2;
                 // Uses the refresh count before the 64 cap applied below.
                 GrayValuCycle = ((t1 / _refNumPerVs - t2) / _scanCount - v5 * (_m2TranCntNum + 1)) / _dclkUnitCycle - _blackingTime;
-                _totalGclkUintNumPerScan = System.Convert.ToInt32(GrayValuCycle);
+                _totalGclkUintNumPerScan = (_refNumPerVs == 0) ? 0 : System.Convert.ToInt32(GrayValuCycle);
 
                 // 高灰独立刷新功能，其最大更新率为 64Hz
                 if (0 == chipprop.HighGrayDataIndependentRefresh)
