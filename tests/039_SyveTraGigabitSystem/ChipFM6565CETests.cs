@@ -76,6 +76,19 @@ namespace Tests.ChipFM6565CE
             Assert.Equal(14, caculator.GetGrayScaleByGclkNumPerRef(scan, 0));
             Assert.True(caculator.GetGclkInfoByPartNumPerRef(new ScanBoardProperty { SubFields = 3 }, out int gclk, out int valid, out int bright));
             Assert.Equal(new[] { 266, 256, 256 }, new[] { gclk, valid, bright });
+            // 128 clusters of 0xFF * 4 = 1020 GCLKs: 130560, the 16-bit maximum.
+            chip.RedProperty.RefreshTheNumberOfClusters = 128;
+            chip.RedProperty.RegValue[7] = (ushort)(chip.RedProperty.RegValue[7] | 0xFF);
+            Assert.Equal(16, caculator.GetGrayScaleByGclkNumPerRef(scan, 0));
+        }
+
+        [Fact]
+        public void ScanParametersAreComputedForABoardWithoutAChipProperty()
+        {
+            var board = new ScanBoardProperty();
+
+            Assert.True(new ChipFM6565CEScannerCapability().UpdateParameters(board, 60f));
+            Assert.Equal(65535, board.MaxGammaValue);
         }
     }
 }

@@ -47,6 +47,20 @@ namespace Tests.ChipCS2017S
         }
 
         [Fact]
+        public void ResponseSpeedListsShowTheTranslatedNames()
+        {
+            var page = new UC_CS2017SExtend { LanguageTable = new System.Collections.Hashtable { { "slowly", "Slow" }, { "quickly", "Fast" } } };
+            using (var form = new Form())
+            {
+                form.Controls.Add(page);
+                form.Show();
+                var combo = Field<ComboBox>(page, "comboBox_BResponseSpeed");
+                Assert.Equal(new[] { "Slow", "Fast" }, combo.Items.Cast<object>().Select(combo.GetItemText));
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void CapabilityPageSplitsTheSubfieldsOverTheChosenParts()
         {
             var scan = new ScanBoardProperty { GrayDepth = 14, GrayMode = GrayModeType.Normallight, GrayRealize = GrayRealizeType.Traditional };

@@ -26,15 +26,20 @@ namespace Tests.ChipCNS7153
         public void ParameterTableGroupsAreReadIntoTheChannels()
         {
             var chip = new ChipCNS7153RGBVExtendProperty { ScanType = 16, SubField = 2, IsAdvancedMode = true };
+            chip.GreenProperty.CurrentGain = 193;
+            chip.VRedProperty.CurrentGain = 100;
             var data = new byte[MaxValueInfo.MAX_PARAMETER_TABLE_LEN];
             System.Array.Copy(chip.GetFirstGroupBytes(), 0, data, chip.FirstRegisterAddr, chip.FirstDataLen);
+            System.Array.Copy(chip.GetSecondGroupBytes(), 0, data, chip.SecondRegisterAddr, chip.SecondDataLen);
             var scan = new ScanBoardProperty();
 
             var read = new ChipCNS7153RGBVExtendProperty();
             Assert.True(read.FromArray(data, ref scan));
 
-            // The scan field holds 16 - 1 and is read back as it is stored.
-            Assert.Equal(15, read.ScanType);
+            // The scan field holds 16 - 1 and is read back plus one.
+            Assert.Equal(16, read.ScanType);
+            Assert.Equal(193, read.GreenProperty.CurrentGain);
+            Assert.Equal(100, read.VRedProperty.CurrentGain);
             Assert.Equal(2, read.SubField);
             Assert.True(read.IsAdvancedMode);
             Assert.False(read.FromArray(new byte[511], ref scan));
