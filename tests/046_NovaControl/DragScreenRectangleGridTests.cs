@@ -186,6 +186,23 @@ namespace Tests.NovaControl
         }
 
         [Fact]
+        public void RemovingAnEarlierBoxKeepsTheSelectionOnTheSameBox()
+        {
+            using (DragScreenRectangleGrid grid = NewGrid())
+            {
+                grid.SelectedGridIndex = 1;
+                Assert.True(grid.RemoveGrid(0));
+                Assert.Equal(0, grid.SelectedGridIndex);
+                Assert.Equal(new List<int> { 0 }, grid.SelectedGridIndices);
+
+                // With nothing selected, removing the selected index removes nothing.
+                grid.SelectedGridIndex = -1;
+                Assert.True(grid.RemoveGrid(grid.SelectedGridIndex));
+                Assert.Single(grid.CurGridInfoList);
+            }
+        }
+
+        [Fact]
         public void GridValidInfoIsRelativeToTheUnionOfAllBoxes()
         {
             using (DragScreenRectangleGrid grid = NewGrid())

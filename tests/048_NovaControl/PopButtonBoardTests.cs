@@ -50,6 +50,21 @@ namespace Tests.NovaControl048
         }
 
         [Fact]
+        public void ZeroIntervalOnAnExactWidthPlacesButtonsSideBySide()
+        {
+            using (PopButtonBoard board = new PopButtonBoard())
+            {
+                // Width 160 holds four 40 px buttons exactly, so the side border is 0.
+                board.Size = new Size(160, 118);
+                board.ButtonInterval = 0;
+                board.AddButton("B0");
+                board.AddButton("B1");
+                Assert.Equal(new Point(0, 10), board.GetPopButton(0).Location);
+                Assert.Equal(new Point(40, 10), board.GetPopButton(1).Location);
+            }
+        }
+
+        [Fact]
         public void ClickPressesOneButtonRaisesTheOthersAndReportsItsIndex()
         {
             using (PopButtonBoard board = NewBoard(3))

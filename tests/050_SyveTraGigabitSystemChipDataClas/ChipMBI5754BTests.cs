@@ -67,6 +67,8 @@ namespace Tests.ChipMBI5754B
             Assert.Equal(new[] { 129, 128 }, new[] { gclk, valid });
             Assert.False(caculator.GetGclkInfoByPartNumPerRef(new ScanBoardProperty(), out gclk, out valid, out refNum));
             Assert.Equal(257, gclk);
+            // The same 256 valid clocks and 16 refreshes as the unsupported-depth fallback.
+            Assert.Equal(new[] { 256, 16 }, new[] { valid, refNum });
         }
 
         [Fact]
