@@ -377,9 +377,11 @@ namespace SyveTra.GigabitSystem.UI
             sour.Add(new GrayDepthPair() { namemember = "16-3", valuemember = "20" });
             this.ComboBox_GrayDepth.DisplayMember = "namemember";
             this.ComboBox_GrayDepth.ValueMember = "valuemember";
+            _bInitControl = true;
             this.ComboBox_GrayDepth.DataSource = sour;
             if (value != null)
                 ComboBox_GrayDepth.SelectedValue = value;
+            _bInitControl = false;
         }
 
         private void UpdateGclkTempCombox()
@@ -395,15 +397,15 @@ namespace SyveTra.GigabitSystem.UI
                 prop = propx;
             }
             int chipDelay = prop.GclkTemp;
-            // FindString matches by prefix. It returns -1 when the stored GclkTemp is not listed,
-            // which clears the selection.
-            var index = this.ComboBox_GclkTemp.FindString(chipDelay.ToString());
+            // FindStringExact matches the whole text. It returns -1 when the stored GclkTemp is not
+            // listed, which clears the selection.
+            var index = this.ComboBox_GclkTemp.FindStringExact(chipDelay.ToString());
             this.ComboBox_GclkTemp.SelectedIndex = index;
             _bInitControl = false;
         }
         private void SaveGrayDepth()
         {
-            if ((_bInitControl == false) && (_scanBdProperty == null))
+            if (_bInitControl || (_scanBdProperty == null))
                 return;
             if (this.ComboBox_GrayDepth.SelectedIndex == -1)
             {
@@ -417,7 +419,7 @@ namespace SyveTra.GigabitSystem.UI
 
         private void SaveSubField()
         {
-            if ((_bInitControl == false) && (_scanBdProperty == null))
+            if (_bInitControl || (_scanBdProperty == null))
                 return;
             if (this.ComboBox_GclkTemp.SelectedIndex == -1)
             {
@@ -792,7 +794,7 @@ namespace SyveTra.GigabitSystem.UI
                 try
                 {
                     float fOccupy;
-                    if(!float.TryParse(this.comboBox_Occupy.Text, out fOccupy))
+                    float.TryParse(this.comboBox_Occupy.Text, out fOccupy);
                     {
 
                         if ((fOccupy > 75) || (fOccupy < 25))
