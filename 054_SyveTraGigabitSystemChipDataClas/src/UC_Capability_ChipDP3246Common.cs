@@ -358,18 +358,19 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // unchanged.
             if (_senderProperty == null) return true;
 
-            // Changes ShiftUnitNum on the stored property itself, not on a local copy, before the
-            // limit is computed.
+            // Adjusts a local copy of ShiftUnitNum, not the stored property, before the limit is
+            // computed.
+            var shiftUnitNum = _scanBdProperty.ShiftUnitNum;
             if (_scanBdProperty.IsSymmetricalOutputMode)       //3246对称模式时，要减半
-                _scanBdProperty.ShiftUnitNum = _scanBdProperty.ShiftUnitNum / 2;
+                shiftUnitNum = shiftUnitNum / 2;
 
             int doorCount = CustomTransform.GetDoorCountFromScanBdInfo(_scanBdProperty);
             // With a door count of 3 or 4, the shift units are divided by 4. For example, 64
             // becomes 16.
             if (doorCount == 3 || doorCount == 4)
-                _scanBdProperty.ShiftUnitNum = _scanBdProperty.ShiftUnitNum / 4;
+                shiftUnitNum = shiftUnitNum / 4;
 
-            int patnNumPerRef = ChipDP3246CommonScannerCapability.GetPatrNumPerRef(_scanBdProperty.DclkUnitCycle, (int)_scanBdProperty.StandardLedModuleProp.ScanType, _senderProperty.FieldRate, _scanBdProperty.ShiftUnitNum);
+            int patnNumPerRef = ChipDP3246CommonScannerCapability.GetPatrNumPerRef(_scanBdProperty.DclkUnitCycle, (int)_scanBdProperty.StandardLedModuleProp.ScanType, _senderProperty.FieldRate, shiftUnitNum);
             if (patnNumPerRef < 32)
             {
                 cb_partNumPerRef.ForeColor = Color.Red;
@@ -1055,9 +1056,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 SetValidateControl(numUD_lineOccation, 0, _scanBdProperty.CtrlEndPoint - 1, _scanBdProperty.RowChangePoint, out isValid);
             }
-            // Shown on numUD_lineBlank, while SaveRowChangePoint marks numUD_lineOccation for the
-            // same check.
-            SetParametesValid(SBCapNameType.StartOpenPoint, numUD_lineBlank, isValid);
+            // Shown on numUD_lineOccation, as SaveRowChangePoint does for the same check.
+            SetParametesValid(SBCapNameType.StartOpenPoint, numUD_lineOccation, isValid);
         }
 
         private void UpdateCtrlEndPoint()
@@ -1980,7 +1980,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             //设置界面控件
             bool isValidate = false;
             SetControlValueRange(numUD_ctrlEndPoint, minValue, maxValue, _scanBdProperty.CtrlEndPoint, out isValidate);
-            SetParametesValid(SBCapNameType.LineChangePoint, numUD_lineBlank, isValidate);
+            SetParametesValid(SBCapNameType.LineChangePoint, numUD_ctrlEndPoint, isValidate);
 
             //设置实际值
             _scanBdProperty.CtrlEndPoint = (int)numUD_ctrlEndPoint.Value;

@@ -696,8 +696,7 @@ namespace SyveTra.GigabitSystem.UI
             if ((_scanBdProperty != null) && (_senderProperty != null))
             {
                 // The capability is computed once before CheckDataIsOk and again after it, because
-                // CheckDataIsOk can halve or quarter ShiftUnitNum and can rebuild the subfield
-                // list.
+                // CheckDataIsOk can rebuild the subfield list.
                 _chipInfo.ScanBdCap.UpdateParameters(_scanBdProperty, _senderProperty.FieldRate);
                 if (CapValueChanged != null)
                 {

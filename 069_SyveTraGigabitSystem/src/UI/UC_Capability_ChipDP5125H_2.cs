@@ -108,23 +108,23 @@ namespace SyveTra.GigabitSystem.UI
 
             // This assumes _scanBdProperty is not null; UpdateCapability checks it before calling.
             ChipType driverType = _scanBdProperty.StandardLedModuleProp.DriverChipType;
+            // A local copy of ShiftUnitNum is adjusted; the stored property is left as it is.
+            int shiftUnitNum = _scanBdProperty.ShiftUnitNum;
             if (_scanBdProperty.IsSymmetricalOutputMode)
             {
-                // ShiftUnitNum is changed in place on the shared property each time this method
-                // runs.
-                _scanBdProperty.ShiftUnitNum = _scanBdProperty.ShiftUnitNum / 2;
+                shiftUnitNum = shiftUnitNum / 2;
             }
 
             int doorCount = CustomTransform.GetDoorCountFromScanBdInfo(_scanBdProperty);
             if (doorCount == 3 || doorCount == 4)
             {
-                _scanBdProperty.ShiftUnitNum = _scanBdProperty.ShiftUnitNum / 4;
+                shiftUnitNum = shiftUnitNum / 4;
             }
             int patrNum = ChipDP5125HCaculator.GetPatrNumPerRef(
                    _scanBdProperty.DclkUnitCycle,
                           (int)_scanBdProperty.StandardLedModuleProp.ScanType,
                            _senderProperty.FieldRate,
-                           _scanBdProperty.ShiftUnitNum);
+                           shiftUnitNum);
             // A chip-computed limit under 32 marks the clock, subfield and gray controls red.
             if (patrNum < 32)
             {
