@@ -73,6 +73,19 @@ namespace Tests.NovaLctDataManager
         }
 
         [Fact]
+        public void AreaWithAMissingPixelReportsTheGap()
+        {
+            Exec("insert into CabinetCatalog values ('C1','true',1,2,1,'2024-05-06 07:08:09','1.0')");
+            StorePixel("C1", 0, 0, new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9 });
+
+            ushort[] coefs;
+            List<Point> empty;
+            Assert.Equal(CabinetDBOperateResType.ExistEmptyValue,
+                CorrectionDataManagerApiLayer.ReadCabinetCoefficients_sqlLite(_file, "", "C1", 0, 0, 2, 1, out coefs, out empty));
+            Assert.Equal(new List<Point> { new Point(1, 0) }, empty);
+        }
+
+        [Fact]
         public void CoefficientAreaOutsideTheCabinetIsRefused()
         {
             Exec("insert into CabinetCatalog values ('C1','true',1,2,1,'2024-05-06 07:08:09','1.0')");

@@ -65,6 +65,19 @@ namespace Tests.ChipRT5977
         }
 
         [Fact]
+        public void NewChipPropertyGivesTheDefaultGainTable()
+        {
+            var chip = new ChipRT5977RGBVExtendProperty();
+            int step, reg;
+            float gain, max, min;
+            chip.GetDefaultGain(out step, out reg, out gain);
+            chip.GetGainRange(out max, out min);
+
+            Assert.Equal(0.5f, gain);
+            Assert.Equal(1.5f, max);
+        }
+
+        [Fact]
         public void DefaultBoardShiftsEachSerialColourSeparatelyInHdADrive()
         {
             var auto = new ChipRT5977AutoSetProperty();

@@ -1,5 +1,9 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
+using Tests.UINewChip094;
 using Xunit;
 
 namespace Tests.ChipDP3246Common
@@ -80,6 +84,43 @@ namespace Tests.ChipDP3246Common
             scan.StandardLedModuleProp.SerialColorNum = 3;
 
             Assert.Equal(512 * 3 / 2, new ChipDP3246CommonCaculator().CaculateShiftUnitNum(scan));
+        }
+    }
+
+    [Collection("WinForms")]
+    public class ChipDP3246CommonPageTests
+    {
+        [Fact]
+        public void SendButtonWritesTheFirstGroupAndLeavesTheRestToItsReply()
+        {
+            var proxy = new RecordingProxy();
+            var page = new UC_DP3246CommonExtend { ServerProxy = proxy, SelectedPortName = "COM4" };
+            page.ScanBdProp = new ScanBoardProperty { ChipPropey = new ChipDP3246CommonRGBVExtendProperty() };
+            using (var form = new Form())
+            {
+                form.Controls.Add(page);
+                form.Show();
+                typeof(UC_DP3246CommonExtend).GetMethod("crystalButton_Send_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(page, new object[] { null, EventArgs.Empty });
+                form.Close();
+            }
+
+            var write = Assert.Single(proxy.Writes);
+            Assert.Equal(0x8D, write.LowAddr);
+        }
+
+        [Fact]
+        public void CapabilityUpdatesLeaveTheStoredShiftUnitsAlone()
+        {
+            var board = new ScanBoardProperty { IsSymmetricalOutputMode = true, ShiftUnitNum = 64, ChipPropey = new ChipDP3246CommonRGBVExtendProperty() };
+            using (var page = new UC_Capability_ChipDP3246Common())
+            {
+                page.ScanBdProperty = board;
+                page.SenderProperty = new SenderProperty();
+                page.UpdateCapability();
+            }
+
+            Assert.Equal(64, board.ShiftUnitNum);
         }
     }
 }
