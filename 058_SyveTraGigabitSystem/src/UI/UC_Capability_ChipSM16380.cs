@@ -676,6 +676,7 @@ namespace SyveTra.GigabitSystem.UI
             if (!_bInitControl)
             {
                 int iRefreshRate = 0;
+                int.TryParse(numTextBox_RefreshRate.Text, out iRefreshRate);
                 try
                 {
                     if (_senderProperty != null && _scanBdProperty != null)
