@@ -632,7 +632,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                             this.comboBox_DCLKPhase.SelectedIndex = saveIndex;
                         }
                         //重新初始化相位控件时先去改编值，不会分析值得变化，可能导致DclkPhase保存的值与界面不对应，因此这句是必须的。
-                        _scanBdProperty.DclkPhase = (byte)this.comboBox_DCLKPhase.SelectedIndex;
+                        if (this.comboBox_DCLKPhase.SelectedIndex != -1)
+                        {
+                            _scanBdProperty.DclkPhase = (byte)this.comboBox_DCLKPhase.SelectedIndex;
+                        }
 
                         SetParametesValid(SBCapNameType.Chip_ClockAndPhase_Clock, comboBox_ShiftClock, true);
                     }
@@ -646,7 +649,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
         private void SaveDclkPhase()
         {
-            if (!_bInitControl && _scanBdProperty != null)
+            if (!_bInitControl && _scanBdProperty != null && this.comboBox_DCLKPhase.SelectedIndex != -1)
             {
                 _scanBdProperty.DclkPhase = (byte)this.comboBox_DCLKPhase.SelectedIndex;
             }
