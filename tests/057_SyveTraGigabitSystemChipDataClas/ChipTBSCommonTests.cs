@@ -55,6 +55,23 @@ namespace Tests.ChipTBSCommon
         }
 
         [Fact]
+        public void MinPamReadsBackFromTheParameterTable()
+        {
+            var chip = new ChipTBSCommonRGBVExtendProperty();
+            chip.SetChipRegisterDefaultValue();
+            chip.MGEnable = true;
+            chip.MinPAM = 5;
+            var data = new byte[MaxValueInfo.MAX_PARAMETER_TABLE_LEN];
+            var scan = new ScanBoardProperty();
+            Assert.True(chip.ToArray(scan, ref data));
+
+            var read = new ChipTBSCommonRGBVExtendProperty();
+            read.SetChipRegisterDefaultValue();
+            Assert.True(read.FromArray(data, ref scan));
+            Assert.Equal(5, read.MinPAM);
+        }
+
+        [Fact]
         public void SpecialGroupReadsBackIntoTheRegisterFields()
         {
             var chip = new ChipTBSCommonRGBVExtendProperty();

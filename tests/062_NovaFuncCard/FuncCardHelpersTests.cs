@@ -14,8 +14,8 @@ namespace Tests.NovaFuncCard
             Assert.Equal(0x59, CommonUtils.INT2BCD(59));
             Assert.Equal(new byte[] { 0x0A, 0x1B, 0xFF }, CommonUtils.HexStringToByteArray("0A 1B ff"));
             Assert.Equal("0A 1B FF ", CommonUtils.ByteArrayToHexString(new byte[] { 0x0A, 0x1B, 0xFF }));
-            // The three-argument form reads from index up to (not including) count.
-            Assert.Equal("1B ", CommonUtils.ByteArrayToHexString(new byte[] { 0x0A, 0x1B, 0xFF }, 1, 2));
+            // The three-argument form reads count bytes from index.
+            Assert.Equal("1B FF ", CommonUtils.ByteArrayToHexString(new byte[] { 0x0A, 0x1B, 0xFF }, 1, 2));
         }
 
         [Fact]
