@@ -675,5 +675,53 @@ namespace Tests.NovaGigabitController.MainWindowsB
                 fresh();
             }
         }
+
+        /// <summary>
+        /// Demo mode's title (…--演示模式) stays when all controllers report connected again
+        /// (CompleteConnectAllController refreshes the device list).
+        /// </summary>
+        [Fact]
+        public void DemoTitleStaysWhenAllControllersReconnect()
+        {
+            using (FormMain main = DemoMain())
+            {
+                string demoTitle = main.Text;
+                Invoke(main, "OnCompleteConnectAllController");
+
+                Assert.Contains("--", demoTitle);
+                Assert.Equal(demoTitle, main.Text);
+                ((SyveTra.GigabitSystem.Test.LCTServerProxyTest)main.Proxy).Terminate();
+            }
+        }
+
+        /// <summary>
+        /// Splitter (分线器) lists read port by port: the list the second port answers is kept under that
+        /// port, whichever port the screen reads stand at.
+        /// </summary>
+        [Fact]
+        public void SplitterListOfTheSecondPortIsKeptUnderThatPort()
+        {
+            using (FormMain main = DemoMain())
+            {
+                Type info = typeof(FormMain).GetNestedType("ReadSysCOMInfo", BindingFlags.NonPublic);
+                ConstructorInfo make = info.GetConstructors()[0];
+                System.Collections.IList ports = (System.Collections.IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(info));
+                ports.Add(make.Invoke(new object[] { "COM1", Enum.ToObject(make.GetParameters()[1].ParameterType, 0) }));
+                ports.Add(make.Invoke(new object[] { "COM2", Enum.ToObject(make.GetParameters()[1].ParameterType, 0) }));
+                typeof(FormMain).GetField("_sysCOMReadList", Flags).SetValue(main, ports);
+                typeof(FormMain).GetField("_curReadComIndex", Flags).SetValue(main, 0);
+                typeof(FormMain).GetField("_curReadModulationIndex", Flags).SetValue(main, 1);
+                FieldInfo temp = typeof(FormMain).GetField("_tempSenderModulationDict", Flags);
+                temp.SetValue(main, Activator.CreateInstance(temp.FieldType));
+                MethodInfo done = typeof(FormMain).GetMethod("OnReadSenderModulationInfoComplete", Flags);
+                ConstructorInfo args = done.GetParameters()[1].ParameterType.GetConstructors().First(c => c.GetParameters().Length == 2);
+                ConstructorInfo list = args.GetParameters()[1].ParameterType.Assembly.GetTypes().Single(t => t.Name == "SenderModulationInfoObject").GetConstructors()[0];
+                object answer = list.Invoke(new[] { Activator.CreateInstance(list.GetParameters()[0].ParameterType) });
+                done.Invoke(main, new[] { null, args.Invoke(new[] { Enum.Parse(args.GetParameters()[0].ParameterType, "SUCCESS"), answer }) });
+
+                Assert.Equal(new[] { "COM2" }, main.SenderModulationInfoDic.Keys);
+                ((SyveTra.GigabitSystem.Test.LCTServerProxyTest)main.Proxy).Terminate();
+            }
+        }
     }
 }
