@@ -3,6 +3,8 @@ using System.IO;
 using Nova.GigabitController;
 using Nova.GigabitController.Bll;
 using Nova.GigabitController.Mode;
+using SyveTra.GigabitSystem.Common;
+using SyveTra.Message.Client;
 using Tests.HWConfigAccessor;
 using Xunit;
 
@@ -125,6 +127,25 @@ namespace Tests.NovaGigabitController.A
             finally
             {
                 File.Delete(file);
+            }
+        }
+    }
+
+    /// <summary>The black-field window (Frm_BlackFieldDebug) on two controller ports of the card memory double.</summary>
+    [Collection("WinForms")]
+    public class BlackFieldWindowTests
+    {
+        [Fact]
+        public void TheRememberedPortIsTheOneSelectedWhenTheWindowOpens()
+        {
+            var cards = new CardMemory("COM1", 1);
+            cards.Table["COM1"].ModuleID = (ushort)NSCardType.Controller;
+            cards.Table["COM2"] = new EquipmentInfo { EquipTypeCount = 1, ModuleID = (ushort)NSCardType.Controller };
+            var context = new VoltageDetectionContext { ServerProxy = cards, SelectedPortName = "COM2" };
+            using (var window = new Frm_BlackFieldDebug(context))
+            {
+                window.Show();
+                Assert.Equal("COM2", context.SelectedPortName);
             }
         }
     }
