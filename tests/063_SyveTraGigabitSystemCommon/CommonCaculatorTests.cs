@@ -73,5 +73,20 @@ namespace Tests.SyveTraGigabitSystemCommon063
             Assert.Equal(5f, min);
             Assert.Equal(30f, max);
         }
+
+        [Fact]
+        public void NearBoardsAtScaleTwoAreTwoBoardsOnEachSide()
+        {
+            var screen = new StandardLEDDisplayInfo { ScanBoardCols = 5, ScanBoardRows = 1 };
+            for (int i = 0; i < 5; i++)
+            {
+                screen.ScannerRegionList.Add(new ScanBoardRegionInfo { X = (ushort)(i * 10), Y = 0, Width = 10, Height = 10, ConnectIndex = (ushort)i });
+            }
+
+            List<ScanBoardRegionInfo> near;
+            CommonCaculator.FindNearScanBd(screen[2], screen, 2, out near);
+
+            Assert.Equal(new[] { 0, 10, 30, 40 }, near.ConvertAll(b => (int)b.X));
+        }
     }
 }

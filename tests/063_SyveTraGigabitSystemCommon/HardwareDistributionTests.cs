@@ -68,5 +68,28 @@ namespace Tests.SyveTraGigabitSystemCommon063
 
             Assert.Equal(new[] { new Point(4, 0), new Point(5, 0), new Point(0, 0), new Point(1, 0) }, run);
         }
+
+        [Fact]
+        public void DetectBitsGoToTheColourTheDefaultCodeGivesEachSocket()
+        {
+            // Code 0xE4 (as 061 sets it): sockets 0, 1, 2, 3 of a pixel are red A, green, blue, red B.
+            byte[] table = new byte[16];
+            for (int k = 0; k < 8; k++)
+            {
+                table[k * 2] = (byte)k;
+            }
+            byte[,] lineData = new byte[4, 1];
+            lineData[0, 0] = 0x01;   // red A of point 0
+            lineData[2, 0] = 0x02;   // blue of point 1
+
+            List<DetectPointInfo> points;
+            Assert.True(PointDetectCaculator.PointDetectDataReverse(1, 1, 4, 0xE4, table, 8, lineData, out points));
+
+            Assert.Equal(8, points.Count);
+            Assert.True(points[0].IsRedAPointFault);
+            Assert.False(points[0].IsGreenPointFault);
+            Assert.True(points[1].IsBluePointFault);
+            Assert.False(points[1].IsRedAPointFault);
+        }
     }
 }

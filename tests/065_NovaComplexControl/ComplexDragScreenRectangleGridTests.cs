@@ -55,5 +55,22 @@ namespace Tests.NovaComplexControl
                 Assert.False(grid.CheckLineEnd());
             }
         }
+
+        [Fact]
+        public void RenumberingAfterADeleteKeepsUnroutedCabinetsUnrouted()
+        {
+            using (var grid = new ComplexDragScreenRectangleGrid { IsAutoOrderLine = true })
+            {
+                grid.AddGrid("a", 1, 1, 1, false, Color.Red, new Rectangle(0, 0, 10, 10), null);
+                grid.AddGrid("b", 1, 1, 2, false, Color.Red, new Rectangle(20, 0, 10, 10), null);
+                grid.AddGrid("c", 0xFF, 0xFF, 0xFF, false, Color.Red, new Rectangle(40, 0, 10, 10), null);
+                DragRectGridInfo a;
+                Assert.True(grid.GetGridInfoByPixel(5, 5, out a));
+
+                grid.RemoveGridInfo(a);
+
+                Assert.False(grid.CheckLineEnd());
+            }
+        }
     }
 }

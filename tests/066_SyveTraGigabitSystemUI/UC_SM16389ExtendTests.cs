@@ -75,5 +75,20 @@ namespace Tests.SM16389Extend
                 Assert.Equal(9, blue25 & 0x1F);
             });
         }
+
+        [Fact]
+        public void GammaChoiceIsSavedInExpertModeToo()
+        {
+            var panel = NewPanel(new ChipSM16389RGBVExtendProperty { IsAdvancedMode = true });
+
+            Shown(panel, p =>
+            {
+                Field<CheckBox>(p, "checkBox_GammaMode").Checked = true;
+                p.SaveDataParam();
+
+                Assert.True(p.ScanBdProp.IsSetLowEffectGamma);
+                Assert.True(((ChipSM16389RGBVExtendProperty)p.ScanBdProp.ChipPropey).IsGammaDllMode);
+            });
+        }
     }
 }
