@@ -62,6 +62,30 @@ namespace Tests.ChipDP5125H
         }
 
         [Fact]
+        public void CapabilityUsesTheFieldMarginOfTheCurrentClearBlankLineMode()
+        {
+            var cap = new ChipDP5125HScannerCapability();
+            cap.UpdateParameters(SmallBoard(true), 60f);
+            var board = SmallBoard(false);
+            cap.UpdateParameters(board, 60f);
+            int first = board.TotalLightCdfResault;
+            cap.UpdateParameters(board, 60f);
+
+            Assert.Equal(board.TotalLightCdfResault, first);
+        }
+
+        private static ScanBoardProperty SmallBoard(bool clearBlankLine)
+        {
+            var board = new ScanBoardProperty { Width = 128, Height = 64, DclkUnitCycle = 10, SubFields = 1, GrayDepth = 14, RefNumPerVs = 1, IsOpenClearBlankLine = clearBlankLine };
+            board.StandardLedModuleProp.ScanType = ScanType.Scan_16;
+            board.StandardLedModuleProp.ModulePixelCols = 64;
+            board.StandardLedModuleProp.ModulePixelRows = 32;
+            board.StandardLedModuleProp.TotalPointInTable = 64;
+            board.ChipPropey = new ChipDP5125HRGBVExtendProperty();
+            return board;
+        }
+
+        [Fact]
         public void ChoosingSpiOnTheCapabilityPageStoresItAndNarrowsTheGrayDepths()
         {
             var board = new ScanBoardProperty { Width = 128, Height = 64, DclkUnitCycle = 10, SubFields = 16, GrayDepth = 14, RefNumPerVs = 4 };

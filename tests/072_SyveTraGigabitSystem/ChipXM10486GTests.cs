@@ -45,5 +45,23 @@ namespace Tests.ChipXM10486G
             chip.GrayValue = 0x1000;
             Assert.Equal(13, new ChipXM10486GCaculator().GetGrayScaleByGclkNumPerRef(board, 0));
         }
+
+        [Fact]
+        public void RegisterFileEndingInAPartialRegisterIsRefusedAndTheRegistersKept()
+        {
+            var chip = new ChipXM10486GRGBVExtendProperty();
+            chip.RegisterArray[0] = 0x0605;
+            string path = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(path, "RegAddr Reg1 Reg2 Reg3 Reg4 Reg5 Reg6\n1B000000 01 02 03 04 05 06\n1B000006 07 08\n");
+            try
+            {
+                Assert.False(XM10486FileReadAndWrite.LoadRegisterDataFromFile(path, chip));
+                Assert.Equal(0x0605UL, chip.RegisterArray[0]);
+            }
+            finally
+            {
+                System.IO.File.Delete(path);
+            }
+        }
     }
 }

@@ -55,6 +55,17 @@ namespace Tests.MessageCommon
         }
 
         [Fact]
+        public void ReadDataReplyWithoutDataSurvivesTheRoundTrip()
+        {
+            PackageRequestReadData reply = ReadData("COM1", 4);
+            reply.PackResult = PackageResults.timeOut;
+            var got = new PackageRequestReadData();
+            Assert.True(got.UnPackageReply(reply.MakePackageReply()));
+            Assert.Equal(0, got.DataLength);
+            Assert.Equal(PackageResults.timeOut, got.PackResult);
+        }
+
+        [Fact]
         public void WriteDataRequestSurvivesTheRoundTrip()
         {
             var got = new PackageRequestWriteData();
