@@ -713,6 +713,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             ChipDP3265RGBVExtendProperty chipPro = (this._scanBdProperty.ChipPropey as ChipDP3265RGBVExtendProperty);
             int shiftClock = _scanBdProperty.DrivedDclkMode == 1 ? 2 : 1;
+            if (dclkUnitCycle == _dclkUnitCycle && r == _r)
+            {
+                return;
+            }
 
             // These ratios come from the stored coefficients under the old cycle, edge mode and R.
             // Each ratio is floored at 0.5 before rescaling, and each rescaled coefficient is
@@ -724,9 +728,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             couFloatVal = Math.Max(couFloatVal, 0.5f);
             cogFloatVal = Math.Max(cogFloatVal, 0.5f);
             cobFloatVal = Math.Max(cobFloatVal, 0.5f);
-            chipPro.RedProperty.CouplingCoefficient = Math.Min((byte)31, (byte)((int)(0.4 * couFloatVal * (125.0f / dclkUnitCycle / shiftClock) * (r + 1)) - 1));
-            chipPro.GreenProperty.CouplingCoefficient = Math.Min((byte)31, (byte)((int)(0.4 * cogFloatVal * (125.0f / dclkUnitCycle / shiftClock) * (r + 1)) - 1));
-            chipPro.BlueProperty.CouplingCoefficient = Math.Min((byte)31, (byte)((int)(0.4 * cobFloatVal * (125.0f / dclkUnitCycle / shiftClock) * (r + 1)) - 1));
+            chipPro.RedProperty.CouplingCoefficient = Math.Min((byte)31, (byte)Math.Max(0, (int)(0.4 * couFloatVal * (125.0f / dclkUnitCycle / shiftClock) * (r + 1)) - 1));
+            chipPro.GreenProperty.CouplingCoefficient = Math.Min((byte)31, (byte)Math.Max(0, (int)(0.4 * cogFloatVal * (125.0f / dclkUnitCycle / shiftClock) * (r + 1)) - 1));
+            chipPro.BlueProperty.CouplingCoefficient = Math.Min((byte)31, (byte)Math.Max(0, (int)(0.4 * cobFloatVal * (125.0f / dclkUnitCycle / shiftClock) * (r + 1)) - 1));
         }
 
         private void InitSingleOrDoubleEdngComboBox()
@@ -735,6 +739,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.comboBox_SingleOrDoubleEdge.Items.Add(_strSingleOrDoubleEdge[0]);
             this.comboBox_SingleOrDoubleEdge.Items.Add(_strSingleOrDoubleEdge[1]);
             comboBox_SingleOrDoubleEdge.SelectedIndex = _scanBdProperty.DrivedDclkMode == 0 ? 0 : 1;
+            this.comboBox_SingleOrDoubleEdge.SelectedIndexChanged -= comboBox_SingleOrDoubleEdge_SelectedIndexChanged;
             this.comboBox_SingleOrDoubleEdge.SelectedIndexChanged += comboBox_SingleOrDoubleEdge_SelectedIndexChanged;
 
             // The edge selector is shown only when the group strategy reports the chip name
