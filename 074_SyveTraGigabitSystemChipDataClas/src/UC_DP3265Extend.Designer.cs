@@ -585,7 +585,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // numUD_GShadowEliminationLevel
             // 
             this.numUD_GShadowEliminationLevel.Location = new System.Drawing.Point(302, 160);
-            this.numUD_GShadowEliminationLevel.Maximum = new decimal(new int[] { 32, 0, 0, 0 });
+            this.numUD_GShadowEliminationLevel.Maximum = new decimal(new int[] { 31, 0, 0, 0 });
             this.numUD_GShadowEliminationLevel.Name = "numUD_GShadowEliminationLevel";
             this.numUD_GShadowEliminationLevel.Size = new System.Drawing.Size(67, 21);
             this.numUD_GShadowEliminationLevel.TabIndex = 592;
