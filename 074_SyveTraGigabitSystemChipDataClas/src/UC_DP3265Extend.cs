@@ -670,10 +670,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private byte SetCouplingCoefficient(decimal level)
         {
             // Inverse of GetCouplingCoefficient. With the same inputs, 0.4 * 1.0 * 25 * (0 + 1) =
-            // 10, truncated to int, minus 1 gives register 9.
+            // 10, rounded to int, minus 1 gives register 9.
             int drivedDclkMode = _scanBdProp.DrivedDclkMode == 1 ? 2 : 1;
             byte value = 0;
-            value = (byte)((int)(0.4 * (float)level * (125.0f / _scanBdProp.DclkUnitCycle / drivedDclkMode) * (_r + 1)) - 1);
+            value = (byte)((int)Math.Round(0.4 * (float)level * (125.0f / _scanBdProp.DclkUnitCycle / drivedDclkMode) * (_r + 1)) - 1);
             // Caps the result at 0x1F, the top of the 5-bit field.
             value = Math.Min(value, (byte)0x1F);
             return value;
@@ -723,7 +723,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 _extendProperty.GreenProperty.RegisterArray[i] = Convert.ToUInt16(dataGridViewRow.Cells[2].Value.ToString(), 16);
                 _extendProperty.BlueProperty.RegisterArray[i] = Convert.ToUInt16(dataGridViewRow.Cells[3].Value.ToString(), 16);
             }
-            label_GammaMode.Checked = _extendProperty.IsGammaDllMode;
+            _extendProperty.IsGammaDllMode = label_GammaMode.Checked;
         }
         /// <summary>
         /// 更新普通模式UI
