@@ -179,7 +179,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     //如果界面场频发生变化
                     if (_extendProperty.FriedFreuquance != (int)_senderProperty.FieldRate)
                     {
-                        _extendProperty.UpdateFieldFrequency(_extendProperty.FriedFreuquance);
+                        _extendProperty.UpdateFieldFrequency((int)_senderProperty.FieldRate);
                         UpdateMaxRefresh(_extendProperty);
                     }
                     // A Value3D of -1 stands for 3D enabled and 0 for disabled. The chip data is
@@ -190,12 +190,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     }
                 }
 
-                //获取GAMMA最大值
-                _scanBoardProperty.MaxGammaValue = _extendProperty.GammaMaxValue;
-                //灰度值
-                var gsmax = (double)_extendProperty.GammaMaxValue / _extendProperty.GammaShift;
-                //向上取整
-                _scanBoardProperty.GrayDepth = (byte)Math.Ceiling(Math.Log(gsmax, 2));
+                if (_extendProperty != null)
+                {
+                    //获取GAMMA最大值
+                    _scanBoardProperty.MaxGammaValue = _extendProperty.GammaMaxValue;
+                    //灰度值
+                    var gsmax = (double)_extendProperty.GammaMaxValue / _extendProperty.GammaShift;
+                    //向上取整
+                    _scanBoardProperty.GrayDepth = (byte)Math.Ceiling(Math.Log(gsmax, 2));
+                }
 
                 //调用能力集变化事件
                 if (CapValueChanged != null)
@@ -378,7 +381,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 return;
             }
             //克隆芯片模块
-            _extendProperty = (ChipLS9932ExtendProperty)(_scanBoardProperty.ChipPropey as ChipLS9932ExtendProperty).Clone();
+            var boardLsData = _scanBoardProperty.ChipPropey as ChipLS9932ExtendProperty;
+            if (boardLsData != null)
+            {
+                _extendProperty = (ChipLS9932ExtendProperty)boardLsData.Clone();
+            }
             _extendProperty.ReadParamaters(false, _scanBoardProperty.StandardLedModuleProp.DecType);
             UpdateParamtersUI(_extendProperty);
 
@@ -542,6 +549,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             catch (Exception ex)
             {
                 _logger.InfoFormat(ex.ToString());
+                _isChange = false;
             }
         }
         #endregion
