@@ -177,7 +177,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             ExtendFunction.SetRange(this.numericUpDown_ModePinControlOne, valueArry[21]);
             ExtendFunction.SetRange(this.numericUpDown_ModePinControlTwo, valueArry[21]);
-            ExtendFunction.SetRange(this.numericUpDown_ModePinControlTwo, valueArry[21]);
+            ExtendFunction.SetRange(this.numericUpDown_ModePinControlThree, valueArry[21]);
 
             this.label_StartColorLimit.Text = textArry[22];
             ExtendFunction.SetRange(this.numericUpDown_StartColorFour, valueArry[22]);

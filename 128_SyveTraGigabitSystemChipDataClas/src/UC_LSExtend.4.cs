@@ -82,7 +82,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.label_ModePinControlRange.Text = arrayBoxRange[21];
             ExtendFunction.SetRange(this.numericUpDown_ModePinControlOne, arrayValueRange[21]);
             ExtendFunction.SetRange(this.numericUpDown_ModePinControlTwo, arrayValueRange[21]);
-            ExtendFunction.SetRange(this.numericUpDown_ModePinControlTwo, arrayValueRange[21]);
+            ExtendFunction.SetRange(this.numericUpDown_ModePinControlThree, arrayValueRange[21]);
             
             //预先上拉电流_显示高级
             this.label_StartColorLimit.Text = arrayBoxRange[22];
