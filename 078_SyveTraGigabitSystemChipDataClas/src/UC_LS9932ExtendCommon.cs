@@ -558,6 +558,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // the item count, so an out-of-range stored order never reaches SelectedIndex.
             if (comboBox_RGBSort.Items.Count == 0)
             {
+                _isChangeValue = false;
                 return;
             }
             if (extendProperty.RGBSeq < comboBox_RGBSort.Items.Count)
