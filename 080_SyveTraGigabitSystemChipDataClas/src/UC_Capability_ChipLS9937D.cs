@@ -97,7 +97,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // ScanBdProperty has to be set first.
             if (_extendProperty == null || _scanBdProperty == null)
             { return; }
-            _extendProperty = _scanBdProperty.ChipPropey as ChipLSExtendProperty;
+            if (_scanBdProperty.ChipPropey is ChipLSExtendProperty)
+                _extendProperty = _scanBdProperty.ChipPropey as ChipLSExtendProperty;
 
             DecodeType decType = _scanBdProperty.StandardLedModuleProp.DecType;
             _extendProperty.ReadParamaters(false, decType);
