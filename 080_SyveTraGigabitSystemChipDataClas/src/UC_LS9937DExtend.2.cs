@@ -502,30 +502,36 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void floatNumberTextbox_RCurrentGain_EnterKeyDownEvent(object sender, KeyEventArgs e)
         {
-            hScrollBar_RCurrentGain.Value = UpdateCurrentGain(floatNumberTextbox_RCurrentGain);
+            hScrollBar_RCurrentGain.Value = UpdateCurrentGain(floatNumberTextbox_RCurrentGain, hScrollBar_RCurrentGain);
             hScrollBar_RCurrentGain_Scroll(null, null);
         }
 
         private void floatNumberTextbox_GCurrentGain_EnterKeyDownEvent(object sender, KeyEventArgs e)
         {
-            hScrollBar_GCurrentGain.Value = UpdateCurrentGain(floatNumberTextbox_GCurrentGain);
+            hScrollBar_GCurrentGain.Value = UpdateCurrentGain(floatNumberTextbox_GCurrentGain, hScrollBar_GCurrentGain);
             hScrollBar_GCurrentGain_Scroll(null, null);
         }
 
         private void floatNumberTextbox_BCurrentGain_EnterKeyDownEvent(object sender, KeyEventArgs e)
         {
-            hScrollBar_BCurrentGain.Value = UpdateCurrentGain(floatNumberTextbox_BCurrentGain);
+            hScrollBar_BCurrentGain.Value = UpdateCurrentGain(floatNumberTextbox_BCurrentGain, hScrollBar_BCurrentGain);
             hScrollBar_BCurrentGain_Scroll(null, null);
         }
 
         /// <summary>
         /// Clamps the typed gain to 0..200. For example, "250" becomes 200 and "-5" becomes 0.
+        /// Empty or unparsable text keeps the bar's current value.
         /// </summary>
-        private int UpdateCurrentGain(Nova.Control.FloatNumberTextbox textbox)
+        private int UpdateCurrentGain(Nova.Control.FloatNumberTextbox textbox, HScrollBar bar)
         {
-            int value = Convert.ToInt32(textbox.Text);
-            value = value < 0 ? 0 : value;
-            value = value > 200 ? 200 : value;
+            double parsed;
+            if (!double.TryParse(textbox.Text, out parsed) || double.IsNaN(parsed))
+            {
+                parsed = bar.Value;
+            }
+            parsed = parsed < 0 ? 0 : parsed;
+            parsed = parsed > 200 ? 200 : parsed;
+            int value = (int)parsed;
             return value;
         }
 
@@ -637,6 +643,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void UpdateTheFirstScanDarkCompensation()
         {
+            if (_extendProperty == null || _isChangeValue)
+            {
+                return;
+            }
             numericUpDown_FirstLineRed.Value = numericUpDown_RTheFirstScanDarkCompensation.Value;
             numericUpDown_FirstLineGreen.Value = numericUpDown_GTheFirstScanDarkCompensation.Value;
             numericUpDown_FirstLineBlue.Value = numericUpDown_BTheFirstScanDarkCompensation.Value;
@@ -754,6 +764,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
         {
+            if (_extendProperty == null || _isChangeValue)
+            {
+                return;
+            }
             int value = checkBox1.Checked ? 1 : 0;
             // HighFrequenceStatus stores what UpdateHighFrequenceStatus returns, which need not be
             // the checkbox's 0 or 1.
