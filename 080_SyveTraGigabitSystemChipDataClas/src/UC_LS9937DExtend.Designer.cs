@@ -2891,6 +2891,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             0,
             0,
             0});
+			this.numericUpDown_V_DET2_OPEN_B.ValueChanged += new global::System.EventHandler(this.numericUpDown_V_DET2_OPEN_R_ValueChanged);
 			// 
 			// numericUpDown_V_DET2_OPEN_G
 			// 
@@ -2908,6 +2909,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             0,
             0,
             0});
+			this.numericUpDown_V_DET2_OPEN_G.ValueChanged += new global::System.EventHandler(this.numericUpDown_V_DET2_OPEN_R_ValueChanged);
 			// 
 			// numericUpDown_V_DET2_OPEN_R
 			// 
