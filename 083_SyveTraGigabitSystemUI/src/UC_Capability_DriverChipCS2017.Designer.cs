@@ -328,6 +328,11 @@ namespace SyveTra.GigabitSystem.UI
             // numericUpDown_TDelayNum
             // 
             this.numericUpDown_TDelayNum.Location = new System.Drawing.Point(443, 158);
+            this.numericUpDown_TDelayNum.Maximum = new decimal(new int[] {
+            9,
+            0,
+            0,
+            0});
             this.numericUpDown_TDelayNum.Minimum = new decimal(new int[] {
             1,
             0,
