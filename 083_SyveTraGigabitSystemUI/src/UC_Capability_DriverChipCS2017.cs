@@ -255,15 +255,10 @@ namespace SyveTra.GigabitSystem.UI
 
                     for (int i = 1; i <= 4; ++i)
                     {
-                        // Combo entries "1" to "4" map to mode values 1, 4, 5, 6. Entry 1 is
-                        // overridden to 1, and the other entries use i+2.
+                        // Combo entries "1" to "4" map to mode values 3, 4, 5, 6. Every entry,
+                        // including entry 1, uses i+2.
                         byte secondValue = (byte)(i + 2);//7266芯片支持的消隐模式只有3到6（[M2,M1,M0]二进制的110,101,100,011.具体设置见芯片的使用手册）
                         string sTemp = i.ToString();
-                        if (i == 1)
-                        {
-                            secondValue = (byte)i;
-                        }
-
                         bool bHasTheValue = false;
                         foreach (EliminationModeMapTable tTable in stc_EliminationModeMap)
                         {
@@ -1225,8 +1220,8 @@ namespace SyveTra.GigabitSystem.UI
 
                     if ((_scanBdProperty.StandardLedModuleProp.DecType == DecodeType.DecType20194 || _scanBdProperty.StandardLedModuleProp.DecType == DecodeType.DecType20195))
                     {
-                        SetValidateControl(numericUpDown_ctrlEndPoint1, 0, _scanBdProperty.BlankUnitNumPerScan * _scanBdProperty.GCLKDuty - _scanBdProperty.CtrlEndPoint * _scanBdProperty.GCLKDuty, _scanBdProperty.TinyAfterglowMoment, ref isValid1);
-                        SetParametesValid(SBCapNameType.RowChangePoint, numericUpDown_ctrlEndPoint1, isValid1);
+                        SetValidateControl(numericUpDown_ctrlEndPoint1, 0, _scanBdProperty.BlankUnitNumPerScan * _scanBdProperty.DclkUnitCycle - _scanBdProperty.CtrlEndPoint * _scanBdProperty.DclkUnitCycle, _scanBdProperty.TinyAfterglowMoment, ref isValid1);
+                        SetParametesValid(SBCapNameType.CtrlEndPoint, numericUpDown_ctrlEndPoint1, isValid1);
                     }
                 }
               
@@ -1971,7 +1966,7 @@ namespace SyveTra.GigabitSystem.UI
             int YMIN = tline1t2 + _scanBdProperty.RowChangePoint;//根据tline1t2继续添加换行行时刻，
             bool isValid = false;
             SetValidateControl(numericUpDown_ctrlEndPoint, YMIN, YMAX, _scanBdProperty.CtrlEndPoint, ref isValid);
-            SetParametesValid(SBCapNameType.CtrlEndPoint, numericUpDown_lineBlank, isValid);
+            SetParametesValid(SBCapNameType.CtrlEndPoint, numericUpDown_ctrlEndPoint, isValid);
             this.label_ctrlEndPointMax.Text = "(" + numericUpDown_ctrlEndPoint.Minimum.ToString() + "~" + numericUpDown_ctrlEndPoint.Maximum.ToString().ToString() + ")";
         }
      
