@@ -703,7 +703,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                                 }
                         }
                 };
-            return null;
+            return rlist;
         }
         #endregion
     }
