@@ -23,6 +23,10 @@ namespace SyveTra.GigabitSystem.UI
     {
         private bool _grayScaleEnhancementEn = false;
         /// <summary>
+        /// True while UpdateBadUI sets the bad-pixel check box in code.
+        /// </summary>
+        private bool _isUpdatingBadUI = false;
+        /// <summary>
         /// The working gamma curve sent on Send. A gamma pick or a default restore replaces it with
         /// a new array.
         /// </summary>
@@ -187,6 +191,7 @@ namespace SyveTra.GigabitSystem.UI
                 // Picking a file sets 255 instead.
                 _scanBdProp.GammaValue = 28;
                 _gammaTable = GammaCoreProcess.GammaDealCore.GenerateGammaTable(_scanBdProp, false,false);
+                ChangeGammaValue();
                 InitialGammaPopButton();
             }
         }
@@ -654,7 +659,15 @@ namespace SyveTra.GigabitSystem.UI
           
             // The ScanBdProp getter used here copies _extendProperty into _scanBdProp.ChipPropey
             // as a side effect. Only a stored BadPointEn of 5 shows the box as checked.
-            checkBox_SetConfig.Checked = ScanBdProp.BadPointEn==5;
+            _isUpdatingBadUI = true;
+            try
+            {
+                checkBox_SetConfig.Checked = ScanBdProp.BadPointEn==5;
+            }
+            finally
+            {
+                _isUpdatingBadUI = false;
+            }
             ShortTestMode.Checked=_extendProperty.OpenOrShortMode;
             // The two radio buttons are set as opposites so exactly one stays selected.
             label_OpenTest.Checked = !_extendProperty.OpenOrShortMode;
@@ -964,9 +977,12 @@ namespace SyveTra.GigabitSystem.UI
         private void checkBox_SetConfig_CheckedChanged(object sender, EventArgs e)
         {
             // CheckedChanged also fires when UpdateBadUI sets Checked in code and the value
-            // changes. So showing the ordinary view can send SetBadPointEn to the cards without a
-            // click.
+            // changes. In that case only the button state is updated and nothing is sent.
             this.crystalButton_SetConfig.Enabled = checkBox_SetConfig.Checked;
+            if (_isUpdatingBadUI)
+            {
+                return;
+            }
             string sendText = "";
             byte rMD = (checkBox_SetConfig.Checked ?((byte) 5): ((byte)4));
            
