@@ -91,8 +91,14 @@ namespace Nova.IO.Communication
 
             // The receive buffer is only allocated after a successful connect, so Read before Open
             // has no buffer to copy from.
-            _recvBuffer = new byte[_readBufferSize];
+            lock (_recvLockObj)
+            {
+                _recvBuffer = new byte[_readBufferSize];
+                _bytesToRead = 0;
+            }
 
+            _tcpPeer.ReceiveDataEvent -= TcpPeer_ReceiveDataEvent;
+            _tcpPeer.DisconnectedEvent -= TcpPeer_DisconnectedEvent;
             _tcpPeer.ReceiveDataEvent += TcpPeer_ReceiveDataEvent;
             _tcpPeer.DisconnectedEvent += TcpPeer_DisconnectedEvent;
         }
@@ -150,9 +156,14 @@ namespace Nova.IO.Communication
             {
                 if (_readBufferSize != value)
                 {
-                    _readBufferSize = value;
-                    // Resizing keeps the existing bytes up to the new length.
-                    Array.Resize<byte>(ref _recvBuffer, value);
+                    lock (_recvLockObj)
+                    {
+                        _readBufferSize = value;
+                        // Resizing keeps the existing bytes up to the new length.
+                        Array.Resize<byte>(ref _recvBuffer, value);
+                        if (_bytesToRead > value)
+                            _bytesToRead = value;
+                    }
                 }
             }
         }
