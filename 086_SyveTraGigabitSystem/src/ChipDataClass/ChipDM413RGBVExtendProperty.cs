@@ -257,8 +257,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public override void SetChipRegisterDefaultValue()
         {
-            // Only red gets a default here; green and blue keep whatever values they already hold.
+            // All three colours get the same default value.
             RedProperty.FirstReg = 31;
+            GreenProperty.FirstReg = 31;
+            BlueProperty.FirstReg = 31;
         }
     }
 }
