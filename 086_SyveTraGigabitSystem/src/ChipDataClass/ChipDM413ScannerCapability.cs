@@ -165,6 +165,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Each unit is 32 clocks, so 207,083 / 32 truncates to 6,471 units; the load limit
             // below is then 6,468.
             _totalUnitNumPerSubField = (int)(totalGclkUnitNumPerSubfield / 32);
+            _totalGclkUintNumPerScan = _totalUnitNumPerSubField;
             _maxLoadedPixels = _totalUnitNumPerSubField - 3;
         }
         #endregion
