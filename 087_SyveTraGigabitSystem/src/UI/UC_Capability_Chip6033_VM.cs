@@ -559,10 +559,11 @@ namespace SyveTra.GigabitSystem.UI
             //GCLK
             this.BSGclk = GetGclkBindingSource();
             // The SelectedGCLK setter recalculates the rate only when the value differs from the
-            // current one. The field starts at 5, so loading 5 would skip it, and the rate is
-            // therefore recalculated explicitly on the next line.
+            // current one. The field starts at 5, so loading 5 would skip it, and the rate and
+            // unit are therefore recalculated explicitly on the next lines.
             this.SelectedGCLK = _scanBdProp.GCLKRate;
             this.StaticRefreshRate = CalculateRefreshRate(this.SelectedGCLK);
+            this.GclkUnit = CalculateGclkUnit(this.SelectedGCLK);
 
             //数据时钟
             this.BSDataClock = GetDataClockBindingSource();
