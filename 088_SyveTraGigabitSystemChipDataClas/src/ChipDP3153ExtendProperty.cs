@@ -84,6 +84,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // being no longer than REGLENTH.
                 Array.Copy(RegValue, dpProperty.RegValue, RegValue.Length);
             }
+            dpProperty._couplingOptimizationCoefficient = _couplingOptimizationCoefficient;
             return true;
         }
 
