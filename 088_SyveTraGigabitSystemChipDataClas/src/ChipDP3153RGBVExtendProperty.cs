@@ -69,8 +69,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             ChipType = new ChipType((int)ChipType.Dp3153);
             // The table is built once here, and GetDefaultGain, GetStepCurrentGain and
-            // GetGainRange read this field. The CurrentGainStepInfo property getter builds a fresh
-            // default table on every call, while its setter replaces this field.
+            // GetGainRange read this field. The CurrentGainStepInfo property getter reads this
+            // field, while its setter replaces it.
             _currentGainStepInfo = CreateDefineCurrentGainStepInfo();
         }
 
@@ -298,12 +298,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             RomoveBadPointsRedGain = data[0];
             RomoveBadPointsGreenGain = data[2];
             RomoveBadPointsBlueGain = data[4];
-            // Reverses GetFourthGroupBytes, but the two low bits are lost: 191 is sent as 47 and
-            // read back as 188. A byte above 63 overflows the byte cast in the gain setter; for
-            // example, 100 × 4 = 400 is stored as 144.
-            RedGain = data[0] * 4;
-            GreenGain = data[2] * 4;
-            BlueGain = data[4] * 4;
+            // Reverses GetFourthGroupBytes; a gain whose value / 4 already equals the byte is kept,
+            // so its two low bits survive: 191 is sent as 47 and stays 191. A byte above 63 overflows
+            // the byte cast in the gain setter; for example, 100 × 4 = 400 is stored as 144.
+            if (RedGain / 4 != data[0]) RedGain = data[0] * 4;
+            if (GreenGain / 4 != data[2]) GreenGain = data[2] * 4;
+            if (BlueGain / 4 != data[4]) BlueGain = data[4] * 4;
             return true;
         }
 
@@ -355,7 +355,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns></returns>
         public bool FromSpecialGroupBytes(byte[] data)
         {
-            if (data == null || data.Length < ChipDP3153ExtendProperty.REGLENTH * 6)
+            if (data == null || data.Length < ChipDP3153ExtendProperty.REGLENTH * 8)
             {
                 return false;
             }
@@ -391,8 +391,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // These property writes go into the target's register arrays, and the per-channel
             // copies below then replace those arrays, so the registers end up equal to this
-            // object's either way. AsynchronousMaxRefresh is the only value here that is not held
-            // in a register.
+            // object's either way. AsynchronousMaxRefresh and the gamma, mapping and bad-point
+            // values are not held in a register.
             chipProperty.ScanType = ScanType;
 
             chipProperty.DisplayRefreshRate = DisplayRefreshRate;
@@ -410,6 +410,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             chipProperty.RemoveBadPoints = RemoveBadPoints;
 
             chipProperty.IsAdvancedMode = IsAdvancedMode;
+
+            chipProperty.GammaStepSize = GammaStepSize;
+            chipProperty.GammaMaxRatio = GammaMaxRatio;
+            chipProperty.GainMappingScale = GainMappingScale;
+            chipProperty.RomoveBadPointsRedGain = RomoveBadPointsRedGain;
+            chipProperty.RomoveBadPointsGreenGain = RomoveBadPointsGreenGain;
+            chipProperty.RomoveBadPointsBlueGain = RomoveBadPointsBlueGain;
+            chipProperty.RomoveBadPointsVRedGain = RomoveBadPointsVRedGain;
 
             // The && stops at the first channel whose copy fails, and the channels after it are
             // left unchanged.
@@ -457,7 +465,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns></returns>
         public override bool ToArray(ScanBoardProperty scanProperty, ref byte[] data)
         {
-            if (data == null || data.Length < 256)
+            if (data == null || data.Length < 357)
             {
                 return false;
             }
@@ -711,7 +719,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// 补偿系数步进状态
         /// </summary>
         [XmlIgnore]
-        public CurrentGainStepInfo CurrentGainStepInfo { get => CreateDefineCurrentGainStepInfo(); set => _currentGainStepInfo = value; }
+        public CurrentGainStepInfo CurrentGainStepInfo { get => _currentGainStepInfo; set => _currentGainStepInfo = value; }
 
         /// <summary>
         /// x3153 —— 0.6 * Current_Gain * 24 * 1000 / 外移电阻阻值
