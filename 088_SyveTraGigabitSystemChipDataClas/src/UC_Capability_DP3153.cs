@@ -201,8 +201,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 this.comboBoxWithTooltip_SingleOrDouble.Items.Add(strVal);
             }
-            // Always starts at single edge, whatever DrivedDclkMode is stored.
-            this.comboBoxWithTooltip_SingleOrDouble.SelectedIndex = 0;
+            // Starts at the edge mode that DrivedDclkMode holds.
+            this.comboBoxWithTooltip_SingleOrDouble.SelectedIndex = (_scanBdProperty != null && _scanBdProperty.DrivedDclkMode != (byte)DrivedDclkModeEnum.Simple) ? (int)SingleOrDouble.Double : (int)SingleOrDouble.Single;
             this.comboBoxWithTooltip_SingleOrDouble.SelectedIndexChanged += this.ComboBoxWithTooltip_SingleOrDouble_SelectedIndexChanged;
         }
         /// <summary>
@@ -560,10 +560,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     var val = 50f;
                     if (float.TryParse(this.comboBox_Occupy.Text, out val))
                     {
-                        // Parsed values outside 25..75 are stored as 75 and flagged invalid.
+                        // Parsed values outside 25..75 are clamped to the nearest limit and flagged invalid.
                         if (val > 75 || val < 25)
                         {
-                            val = 75;
+                            val = val > 75 ? 75 : 25;
                             this.SetParametesValid(UI.NewChip.UC_Capability_Base.SBCapNameType.DclkOccupyRatio, comboBox_Occupy, false);
                         }
                         else
@@ -751,7 +751,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         private void CheckBox_HighGrayIndependentRefreshEnable_CheckedChanged(object sender, EventArgs e)
         {
-            (_scanBdProperty.ChipPropey as ChipDP3153RGBVExtendProperty).HighGrayIndependentRefresh = (byte)HighGrayIndependentRefreshEnum.Sync;
+            if (CheckBox_HighGrayIndependentRefreshEnable.Checked && (_scanBdProperty.ChipPropey as ChipDP3153RGBVExtendProperty).HighGrayIndependentRefresh == (byte)HighGrayIndependentRefreshEnum.Sync)
+            {
+                (_scanBdProperty.ChipPropey as ChipDP3153RGBVExtendProperty).HighGrayIndependentRefresh = (byte)HighGrayIndependentRefreshEnum.LowSync;
+            }
             SetHighGrayIndependentRefreshVisible();
             this.UpdateCapability();
         }
