@@ -530,6 +530,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this._extendProperty.RedProperty.LowGrayDisplayEffectEnhance = checkBox_RLowGrayDisplayEffectEnhance.Checked;
             this._extendProperty.GreenProperty.LowGrayDisplayEffectEnhance = checkBox_GLowGrayDisplayEffectEnhance.Checked;
             this._extendProperty.BlueProperty.LowGrayDisplayEffectEnhance = checkBox_BLowGrayDisplayEffectEnhance.Checked;
+
+            this._extendProperty.RedProperty.LowGrayDisplayEffectEnhanceThree = (byte)numericUpDown_RLowGrayDisplayEffectEnhanceThree.Value;
+            this._extendProperty.GreenProperty.LowGrayDisplayEffectEnhanceThree = (byte)numericUpDown_GLowGrayDisplayEffectEnhanceThree.Value;
+            this._extendProperty.BlueProperty.LowGrayDisplayEffectEnhanceThree = (byte)numericUpDown_BLowGrayDisplayEffectEnhanceThree.Value;
             bool check = CheckBox_BlackScreenDynamicConserveEnergy.Checked;
             // Stored as 0 when disabled, otherwise as the combo index plus one. Values 1..3
             // therefore map to the three entries of _strBlackScreenConseverEnergy, so the third
@@ -627,13 +631,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // Zero means the mode is off, and the disabled text box is shown in place of the
             // combo.
-            bool check = _extendProperty.BlackScreenDynamicConserveEnergy > 0;
+            byte energyMode = _extendProperty.BlackScreenDynamicConserveEnergy;
+            bool check = energyMode > 0;
             CheckBox_BlackScreenDynamicConserveEnergy.Checked = check;
+            _extendProperty.BlackScreenDynamicConserveEnergy = energyMode;
             textBox_BlackScreenDynamicConserveEnergy.Visible = !check;
             ComboBox_BlackScreenDynamicConserveEnergy.Visible = check;
             if (check)
             {
-                SetComBoxControlValue(this.ComboBox_BlackScreenDynamicConserveEnergy, _extendProperty.BlackScreenDynamicConserveEnergy - 1);
+                SetComBoxControlValue(this.ComboBox_BlackScreenDynamicConserveEnergy, energyMode - 1);
             }
 
             CheckBox_RemoveBadPoints.Checked = _extendProperty.RemoveBadPoints;
