@@ -435,6 +435,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // A new shift clock resets the gamma start and shift to that clock's defaults,
                 // discarding any earlier values.
                 UpdateGammaParam();
+                if (IsVaildProperties && senderProperty != null)
+                { GetDataToScanBP(); }
             }
             catch (Exception ex)
             {
