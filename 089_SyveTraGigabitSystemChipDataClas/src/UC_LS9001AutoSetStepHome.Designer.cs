@@ -41,10 +41,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             this.SuspendLayout();
             // 
-            // UC_LS9930AutoSetStepHome
+            // UC_LS9001AutoSetStepHome
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.Name = "UC_LS9930AutoSetStepHome";
+            this.Name = "UC_LS9001AutoSetStepHome";
             this.ResumeLayout(false);
 
         }

@@ -38,10 +38,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             this.SuspendLayout();
             // 
-            // UC_LS9930AutoSetStepHome
+            // UC_LS9004AutoSetStepHome
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.Name = "UC_LS9930AutoSetStepHome";
+            this.Name = "UC_LS9004AutoSetStepHome";
             this.ResumeLayout(false);
 
         }
