@@ -1061,9 +1061,20 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
         private int UpdateCurrentGain(Nova.Control.FloatNumberTextbox textbox)
         {
-            // The text must be a whole number; Convert.ToInt32 throws FormatException on empty or
-            // fractional text. The result is clamped to 0..1001: -5 gives 0 and 1500 gives 1001.
-            int currentGain = Convert.ToInt32(textbox.Text);
+            // Fractional text is rounded. Text that is not a number keeps the matching bar's
+            // value. The result is clamped to 0..1001: -5 gives 0 and 1500 gives 1001.
+            decimal parsed;
+            int currentGain;
+            if (decimal.TryParse(textbox.Text, out parsed))
+            {
+                currentGain = (int)Math.Round(Math.Max(-1m, Math.Min(1002m, parsed)));
+            }
+            else
+            {
+                currentGain = textbox == floatNumberTextbox_RCurrentGain ? hScrollBar_RCurrentGain.Value
+                    : textbox == floatNumberTextbox_GCurrentGain ? hScrollBar_GCurrentGain.Value
+                    : hScrollBar_BCurrentGain.Value;
+            }
             currentGain = currentGain < 0 ? 0 : currentGain;
             currentGain = currentGain > 1001 ? 1001 : currentGain;
             return currentGain;
