@@ -467,7 +467,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public bool RemoveBadEn
         {
-            get { return ((byte)RegisterArray[6].GetBitsValue(4, 4) == 1); }
+            get { return ((byte)RegisterArray[6].GetBitsValue(1, 1) == 1); }
             set
             {
                 RegisterArray[6] = RegisterArray[6].SetBitsValue(1, 1, (ushort)(value ? 1 : 0));
