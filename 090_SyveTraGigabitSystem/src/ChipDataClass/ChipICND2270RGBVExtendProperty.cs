@@ -213,11 +213,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     default: return value;
                 }
             }
-            // The inverse of the getter: 1, 2, 4 and 8 are stored as one-hot codes and any other
-            // value is stored raw. It ignores GclkNumberEn, so with that flag set, writing 2 and
-            // then reading gives 0x40.
+            // The inverse of the getter: with GclkNumberEn set the value is stored raw; otherwise
+            // 1, 2, 4 and 8 are stored as one-hot codes and any other value is stored raw.
             set
             {
+                if (GclkNumberEn)
+                {
+                    this.ScanPropertyRegister.RegisterArray[0x1] = UShortOperation.SetBitsValue(this.ScanPropertyRegister.RegisterArray[0x1], 12, 0, (ushort)value);
+                    return;
+                }
                 if (value == 1)
                 {
                     this.ScanPropertyRegister.RegisterArray[0x1] = UShortOperation.SetBitsValue(this.ScanPropertyRegister.RegisterArray[0x1], 12, 0, (ushort)(0x80));
@@ -337,10 +341,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public byte[] GetFirstGroupBytes()
         {
-            // Sum of the three scan counts, truncated to one byte, so the high byte sent at index
-            // 1 is always 0.
-            byte value = (byte)(this.ScanPropertyRegister.ScanNumIC1 + this.ScanPropertyRegister.ScanNumIC2 + this.ScanPropertyRegister.ScanNumIC3);
-            return new byte[8] { value, (byte)(value >> 8), 0, 0, 0, 0, this.SubFieldsAuto, (byte)(this.SubFieldsAuto >> 8) };
+            // Sum of the three scan counts, sent low byte first at indexes 0 and 1.
+            int value = (this.ScanPropertyRegister.ScanNumIC1 + this.ScanPropertyRegister.ScanNumIC2 + this.ScanPropertyRegister.ScanNumIC3);
+            return new byte[8] { (byte)value, (byte)(value >> 8), 0, 0, 0, 0, this.SubFieldsAuto, (byte)(this.SubFieldsAuto >> 8) };
         }
 
         public bool FromFirstGroupBytes(byte[] data)
