@@ -175,8 +175,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
 
             this.CaculateAllParameters(ref refNumPerVs, partNumPerRef);
-            // Uses the GCLK count just computed; if the refresh count was 0 that count is left
-            // from an earlier run.
+            // Uses the GCLK count just computed; if the refresh count was 0 that count is 0.
             grayScale = _chipCaculator.GetGrayScaleByGclkNumPerRef(_scanBdProperty, _gclkNumPerRef);
         }
 
@@ -222,10 +221,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             _refNumPerVs = (int)(fieldPrivateTime / (cycCount + dummyTimeus));
             _refNumPerVs = Math.Max(0, _refNumPerVs);
             refNumPerVs = _refNumPerVs;
-            // A field too short for even one refresh stops here and leaves load, agent, gray and
-            // efficiency values from earlier runs.
+            // A field too short for even one refresh stops here with zero GCLK counts and leaves
+            // load, agent and efficiency values from earlier runs.
             if (_refNumPerVs == 0)
             {
+                _gclkNumPerRef = 0;
+                _totalGclkUintNumPerScan = 0;
                 return;
             }
 
@@ -236,10 +237,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int Line_len = (_scanBdProperty.ChipPropey as ChipICND2270RGBVExtendProperty).ScanPropertyRegister.Line_len;
             if ((_scanBdProperty.ChipPropey as ChipICND2270RGBVExtendProperty).OpenHighRef == 1)
             {
-                // Refreshes that fit in one field; the byte cast wraps values above 255, so the
-                // 512 cap does not hold in the byte.
+                // Refreshes that fit in one field, capped at the largest value the byte holds.
                 float Agent_High = ((_fieldPeriod) * 1000) / ((scanNum1 + scanNum2 + scanNum3) * Line_len * (1 / dclkFreq));
-                (_scanBdProperty.ChipPropey as ChipICND2270RGBVExtendProperty).ScanPropertyRegister.AgentHigh = (byte)((Agent_High > 512) ? 512 : Agent_High);
+                (_scanBdProperty.ChipPropey as ChipICND2270RGBVExtendProperty).ScanPropertyRegister.AgentHigh = (byte)((Agent_High > byte.MaxValue) ? byte.MaxValue : Agent_High);
             }
             else
             {
