@@ -128,7 +128,8 @@ namespace SyveTra.GigabitSystem.UI
         private CrystalButton crystalButton_LoadXMConfig;
         private void crystalButton_LoadXMConfig_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dig = new OpenFileDialog();
+            using (OpenFileDialog dig = new OpenFileDialog())
+            {
             dig.Filter = "Filter|*.xlsx;";
             if (dig.ShowDialog() == DialogResult.OK)
             {
@@ -136,11 +137,25 @@ namespace SyveTra.GigabitSystem.UI
                 // The import always lands under this fixed name in the shared data folder and
                 // overwrites any earlier copy, whatever the chosen file was called.
                 string filePath = ConstValue.COMMONDATA_PATH + "2270.xlsx";
-                // Read and write are not guarded, so a locked or unreadable file throws here and
-                // the success message is never shown.
-                byte[] iconData = File.ReadAllBytes(file);
-                File.WriteAllBytes(filePath, iconData);
+                // A locked or unreadable file, or an unwritable target, is reported to the user and
+                // the success message is not shown.
+                try
+                {
+                    byte[] iconData = File.ReadAllBytes(file);
+                    File.WriteAllBytes(filePath, iconData);
+                }
+                catch (IOException ex)
+                {
+                    CustomMessageBox.ShowCustomMessageBox(base.ParentForm, ex.Message);
+                    return;
+                }
+                catch (UnauthorizedAccessException ex)
+                {
+                    CustomMessageBox.ShowCustomMessageBox(base.ParentForm, ex.Message);
+                    return;
+                }
                 CustomMessageBox.ShowCustomMessageBox(base.ParentForm, "加载成功！");
+            }
             }
         }
 
