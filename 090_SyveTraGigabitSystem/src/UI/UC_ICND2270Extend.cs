@@ -401,8 +401,8 @@ namespace SyveTra.GigabitSystem.UI
             // The labels are worked out from the control values, not from _extendProperty. Because
             // of this they follow edits made before a save.
             label_GainsR.Text = Gain((byte)numericUpDown_IREFR.Value, (byte)numericUpDown_IGainR.Value, (byte)comboBoxWithTooltip_Color_adjR.Value);
-            label_GainsG.Text = Gain((byte)numericUpDown_IREFG.Value, (byte)numericUpDown_IGainG.Value, (byte)comboBoxWithTooltip_Color_adjG.Value);
-            label_GainsB.Text = GainG((byte)numericUpDown_IREFB.Value, (byte)numericUpDown_IGainB.Value, (byte)comboBoxWithTooltip_Color_adjB.Value);
+            label_GainsG.Text = GainG((byte)numericUpDown_IREFG.Value, (byte)numericUpDown_IGainG.Value, (byte)comboBoxWithTooltip_Color_adjG.Value);
+            label_GainsB.Text = Gain((byte)numericUpDown_IREFB.Value, (byte)numericUpDown_IGainB.Value, (byte)comboBoxWithTooltip_Color_adjB.Value);
         }
 
         private string Gain(byte IRFE, byte Lagin, byte ColorAdj)
@@ -796,12 +796,13 @@ namespace SyveTra.GigabitSystem.UI
                 dlg.Filter = @"Filter|*.xlsx;";
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
-                    // The register set is replaced by the out parameter. Only the ordinary view is
-                    // refreshed afterwards. Exceptions are written to the console only, and the
+                    // The register set is replaced by the out parameter. Both the ordinary view and
+                    // the register grid are refreshed afterwards. Exceptions are written to the console only, and the
                     // user sees no message.
                     if (XM2270FileReadAndWrite.ReadRegisterDataFromFile(dlg.FileName, out _extendProperty.ScanPropertyRegister))
                     {
                         UpdateOrdinaryUI();
+                        UpdateRegUIControl();
                         MessageBox.Show("加载配置文件成功");
                     }
                 }
