@@ -426,9 +426,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // Builds a new table on every read, so a value assigned through the setter is
-                // never returned here. The Get methods below read _currentGainStepInfo instead.
-                return CreateDefineCurrentGainStepInfo();
+                // Returns the stored table, which the Get methods below also read.
+                return _currentGainStepInfo;
             }
 
             set
@@ -574,8 +573,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         LowAddress = 0x0000,
                     }
                 });
-            // Returns null, so the list built above is discarded.
-            return null;
+            // Returns the list built above.
+            return retCmds;
         }
 
 
