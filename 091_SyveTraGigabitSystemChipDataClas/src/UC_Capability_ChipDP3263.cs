@@ -565,6 +565,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         // previous phase that no longer fits is moved to the last entry, and the
                         // selected index becomes the stored phase.
                         int phaseIndex = comboBox_Phase.SelectedIndex;
+                        if (phaseIndex < 0)
+                        {
+                            phaseIndex = _scanBdProperty.DclkPhase;
+                        }
                         InitPhaseControl();
                         if(phaseIndex >= _scanBdProperty.DclkUnitCycle)
                         {
