@@ -344,7 +344,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 // The gamma buttons show no selection afterwards, because this table matches none
                 // of the presets.
-                _gammaTable = gamTable;
+                if (gamTable != null)
+                {
+                    _gammaTable = gamTable;
+                }
                 AllowSenderSingleRidge(null);
 
             }
@@ -1248,22 +1251,35 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     {
                         isSuccess = true;
                     }
-                    autoReset.Set();
+                    try
+                    {
+                        autoReset.Set();
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                    }
                 });
 
-            if (ServerProxy.SendRequestWriteData(request) == false)
+            try
             {
-                return false;
-            }
+                if (ServerProxy.SendRequestWriteData(request) == false)
+                {
+                    return false;
+                }
 
-            // After a timeout, the callback can still run later and set the event. Nothing waits
-            // on it by then.
-            if (autoReset.WaitOne(5000) == false)
+                // After a timeout, the callback can still run later. By then the event has been
+                // released and its set is skipped.
+                if (autoReset.WaitOne(5000) == false)
+                {
+                    return false;
+                }
+
+                return isSuccess;
+            }
+            finally
             {
-                return false;
+                autoReset.Close();
             }
-
-            return isSuccess;
         }
         /// <summary>
         /// 发送扩展参数完成。
