@@ -20,6 +20,8 @@ namespace SyveTra.GigabitSystem.Control
         [DllImport("imm32.dll")]
         public static extern IntPtr ImmGetContext(IntPtr hwnd);
         [DllImport("imm32.dll")]
+        public static extern bool ImmReleaseContext(IntPtr hwnd, IntPtr himc);
+        [DllImport("imm32.dll")]
         public static extern bool ImmGetOpenStatus(IntPtr himc);
         [DllImport("imm32.dll")]
         public static extern bool ImmSetOpenStatus(IntPtr himc, bool b);
@@ -82,11 +84,11 @@ namespace SyveTra.GigabitSystem.Control
 
 
         /// <summary>
-        /// This buffer is static, so every instance of the grid shares it, as it also shares
-        /// ValueArrayMaxLen. It holds the last accepted text of each row, and edits are restored
+        /// This buffer belongs to each instance of the grid, although ValueArrayMaxLen is
+        /// shared. It holds the last accepted text of each row, and edits are restored
         /// from it.
         /// </summary>
-        private static string[] _setValueData = null;
+        private string[] _setValueData = null;
         #endregion
 
         #region 字段
@@ -203,7 +205,7 @@ namespace SyveTra.GigabitSystem.Control
                 this.Width = 4;
             }
 
-            Columns[0].Width = this.Width - this.RowHeadersWidth;
+            Columns[0].Width = Math.Max(Columns[0].MinimumWidth, this.Width - this.RowHeadersWidth);
 
             int i = 0;
 
@@ -246,6 +248,7 @@ namespace SyveTra.GigabitSystem.Control
                     }
                 }
             }
+            ImmReleaseContext(this.Handle, hIme);
 
         }
 
@@ -254,8 +257,10 @@ namespace SyveTra.GigabitSystem.Control
             e.CellStyle.BackColor = _cellInputBackColor;
 
             DataGridViewTextBoxEditingControl t = (DataGridViewTextBoxEditingControl)e.Control;
-            // A new control can be reused across edits, and each show adds these handlers again,
-            // so they may run more than once per keystroke.
+            // A new control can be reused across edits, so any earlier handlers are removed
+            // before they are added again.
+            t.TextChanged -= new EventHandler(CellTextChange);
+            t.Enter -= new EventHandler(CellTextEnter);
             t.TextChanged += new EventHandler(CellTextChange);
             t.Enter += new EventHandler(CellTextEnter);
         }
@@ -268,6 +273,7 @@ namespace SyveTra.GigabitSystem.Control
             // The replacement of t.Text below raises TextChanged again. That second call sees a
             // valid number or the stored text, so the recursion stops after one more pass.
             TextBox t = (TextBox)sender;
+            _selectedRowIndex = this.CurrentCellAddress.Y;
             int value=0;
             if (int.TryParse(t.Text, out value))
             {
@@ -283,8 +289,7 @@ namespace SyveTra.GigabitSystem.Control
                 }
                 else
                 {
-                    // The row comes from the last mouse-down, not from the current cell. An edit
-                    // reached by keyboard alone writes to whichever row was clicked last.
+                    // The row comes from the current cell being edited.
                     _setValueData[_selectedRowIndex] = value.ToString();
                     t.Text = value.ToString();
                 }

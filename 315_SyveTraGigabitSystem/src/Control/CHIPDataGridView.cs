@@ -19,6 +19,8 @@ namespace SyveTra.GigabitSystem.Control
         [System.Runtime.InteropServices.DllImport("imm32.dll")]
         public static extern IntPtr ImmGetContext(IntPtr hwnd);
         [System.Runtime.InteropServices.DllImport("imm32.dll")]
+        public static extern bool ImmReleaseContext(IntPtr hwnd, IntPtr himc);
+        [System.Runtime.InteropServices.DllImport("imm32.dll")]
         public static extern bool ImmGetOpenStatus(IntPtr himc);
         [System.Runtime.InteropServices.DllImport("imm32.dll")]
         public static extern bool ImmSetOpenStatus(IntPtr himc, bool b);
@@ -39,11 +41,10 @@ namespace SyveTra.GigabitSystem.Control
         private static int ValueArrayMaxLen = 256;
         private int _maxInput = 65536;
         /// <summary>
-        /// This field and ValueArrayMaxLen are static, so every instance of this grid shares one
-        /// buffer and one length. A new instance or a length change replaces the buffer for all of
-        /// them.
+        /// This buffer belongs to each instance of the grid, although ValueArrayMaxLen is static
+        /// and shared. A length change replaces the buffer of the grid it is set on.
         /// </summary>
-        private static string[] _setValueData = null;
+        private string[] _setValueData = null;
 
         /// <summary>
         /// 最大输入不能大于此值
@@ -183,7 +184,7 @@ namespace SyveTra.GigabitSystem.Control
                 Width = 4;
             }
             // The value column fills whatever width the row header leaves.
-            Columns[0].Width = Width - RowHeadersWidth;
+            Columns[0].Width = Math.Max(Columns[0].MinimumWidth, Width - RowHeadersWidth);
             int i = 0;
             //以下这段必须得加，保证控件出现水平滚动时，依然保持完美的列头宽度格式
             while (HorizontalScrollBar.Visible)
@@ -220,6 +221,7 @@ namespace SyveTra.GigabitSystem.Control
                         ImmSimulateHotKey(Handle, IME_CHOTKEY_SHAPE_TOGGLE);
                 }
             }
+            ImmReleaseContext(Handle, hWnd);
         }
 
         /// <summary>
@@ -230,6 +232,9 @@ namespace SyveTra.GigabitSystem.Control
             // Only the cell being edited takes this colour, through the editing control's style.
             e.CellStyle.BackColor = _cellInputBackColor;
             DataGridViewTextBoxEditingControl tb = (DataGridViewTextBoxEditingControl)e.Control;
+            // The editing control is reused, so earlier handlers are removed before adding again.
+            tb.TextChanged -= new EventHandler(CellTextChange);
+            tb.Enter -= new EventHandler(CellTextEnter);
             tb.TextChanged += new EventHandler(CellTextChange);
             tb.Enter += new EventHandler(CellTextEnter);
         }
@@ -248,6 +253,7 @@ namespace SyveTra.GigabitSystem.Control
         private void CellTextChange(object sender, EventArgs e)
         {
             TextBox tb = (TextBox)sender;
+            _selectedRowIndex = CurrentCellAddress.Y;
             int i;
             // Empty text, a lone "-" and anything non-numeric fail to parse, so the cell reverts
             // to the last accepted value for the row.
@@ -335,8 +341,7 @@ namespace SyveTra.GigabitSystem.Control
         /// </summary>
         protected override void OnCellMouseDown(DataGridViewCellMouseEventArgs e)
         {
-            // CellTextChange writes to the buffer slot of this row, so the row under the last
-            // mouse press decides where typed values are stored. Header clicks give -1.
+            // CellTextChange takes its row from the current cell, so this value is not used there.
             _selectedRowIndex = e.RowIndex;
 
             base.OnCellMouseDown(e);
