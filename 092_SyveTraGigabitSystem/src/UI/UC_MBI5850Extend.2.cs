@@ -229,7 +229,11 @@ namespace SyveTra.GigabitSystem.UI
             // The gamma table is written to a temporary file first, because the gamma request
             // sends a file rather than a byte array.
             SaveDataParam();
-            this.SaveGammaTableToFile(_gammaTable, ConstValue.TEMP_GAMMA_FILE);
+            if (!this.SaveGammaTableToFile(_gammaTable, ConstValue.TEMP_GAMMA_FILE))
+            {
+                ShowCustonMessageBox(_str_SendFailed, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
+                return;
+            }
             // Register groups and dead-pixel data are sent only from this completion callback, so
             // they go out after the gamma file request finishes and not in parallel with it.
             PackageRequestWriteFile packageRequest = TGProtocol.TGProtocolParser.SetRedGammaTable(base.SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS, SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetRedGammaTable", false, ConstValue.TEMP_GAMMA_FILE, 0, null, (object s, CompletePackageRequestEventArgs eee) =>
@@ -713,9 +717,10 @@ namespace SyveTra.GigabitSystem.UI
         private bool GetGainStepBySetting(string setCurrent, float resistanceValue, out int currentStepIndex)
         {
             currentStepIndex = 0;
-            // An empty entry shows the format message and returns false, so the slider stays where
+            float valueOfTextBox = 0;
+            // An empty or non-numeric entry shows the format message and returns false, so the slider stays where
             // it was. The literal text is used only when no translation is found.
-            if (setCurrent == "")
+            if (setCurrent == "" || !float.TryParse(setCurrent, out valueOfTextBox))
             {
                 string str = "";
                 if (!CustomTransform.GetLanguageString("InputDataFormat", base.LanguageTable, out str))
@@ -725,9 +730,8 @@ namespace SyveTra.GigabitSystem.UI
                 CustomMessageBox.ShowTopMostCustomMessageBox(ParentForm, str, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
                 return false;
             }
-            // Convert.ToSingle throws on non-numeric text. The entry is a percentage, so "80"
+            // The entry is a percentage, so "80"
             // becomes 0.8 before it is compared with the mapping.
-            float valueOfTextBox = Convert.ToSingle(setCurrent);
             float curValue = 0;
 
             curValue = valueOfTextBox / 100;
