@@ -57,8 +57,8 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void crystalButton_SetConfig_Click(object sender, EventArgs e)
         {
-            // Disabled for the two-step send. Only the RemovePointResetCmd response or ticking the
-            // check box enables it again.
+            // Disabled for the two-step send. The RemovePointResetCmd response, a failed send, no
+            // data to send, or ticking the check box enables it again.
             this.crystalButton_SetConfig.Enabled = false;
             if (this.checkBox_SetConfig.Checked)
             {
@@ -66,6 +66,8 @@ namespace SyveTra.GigabitSystem.UI
                 byte[] sendBytes = this.GetRemoveBadPointData();
                 if(sendBytes!=null && sendBytes.Length>0)
                     this.SendRegDataToHW(0x1B0003D0u, sendBytes, "RemovePointData");
+                else
+                    this.crystalButton_SetConfig.Enabled = true;
             }        
         }
 
@@ -125,6 +127,8 @@ namespace SyveTra.GigabitSystem.UI
                     // Falls back to built-in text when the language table has no entry.
                     if (!CustomTransform.GetLanguageString("SendExtendDataFault", this.LanguageTable, out var)) var = "发送失败！";
                     CustomMessageBox.ShowCustomMessageBox(this.ParentForm, var, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
+                    if (strTag == "RemovePointData" || strTag == "RemovePointResetCmd")
+                        this.crystalButton_SetConfig.Enabled = this.checkBox_SetConfig.Checked;
                     return;
                 }
 
