@@ -1738,10 +1738,10 @@ namespace SyveTra.GigabitSystem.UI
             this.tableLayoutPanel1.Controls.Add(this.numericUpDown_HiddenGhostGear_1_B, 3, 3);
             this.tableLayoutPanel1.Controls.Add(this.numericUpDown_HiddenGhostGear_2_R, 1, 4);
             this.tableLayoutPanel1.Controls.Add(this.numericUpDown_HiddenGhostGear_3_R, 1, 5);
-            this.tableLayoutPanel1.Controls.Add(this.numericUpDown_LowAshCompensation_G, 1, 6);
+            this.tableLayoutPanel1.Controls.Add(this.numericUpDown_LowAshCompensation_G, 2, 6);
             this.tableLayoutPanel1.Controls.Add(this.numericUpDown_HiddenGhostGear_2_G, 2, 4);
             this.tableLayoutPanel1.Controls.Add(this.numericUpDown_HiddenGhostGear_3_G, 2, 5);
-            this.tableLayoutPanel1.Controls.Add(this.numericUpDown_LowAshCompensation_B, 2, 6);
+            this.tableLayoutPanel1.Controls.Add(this.numericUpDown_LowAshCompensation_B, 3, 6);
             this.tableLayoutPanel1.Controls.Add(this.numericUpDown_HiddenGhostGear_2_B, 3, 4);
             this.tableLayoutPanel1.Controls.Add(this.numericUpDown_LowAshCompensation_R, 1, 6);
             this.tableLayoutPanel1.Controls.Add(this.label_Gain, 0, 7);
