@@ -105,9 +105,8 @@ namespace SyveTra.GigabitSystem.UI.NewChip
 
         public override int GetHashCode()
         {
-            // Uses the reference hash, so two equal objects usually hash differently and behave as
-            // distinct keys in hashed collections.
-            return base.GetHashCode();
+            // Combines mode and bit depth, so two equal objects produce the same hash code.
+            return (_grayMode.GetHashCode() * 397) ^ _grayBit.GetHashCode();
         }
 
         #endregion
