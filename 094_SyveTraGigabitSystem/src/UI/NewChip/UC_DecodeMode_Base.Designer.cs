@@ -14,6 +14,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
          
         }
         #endregion

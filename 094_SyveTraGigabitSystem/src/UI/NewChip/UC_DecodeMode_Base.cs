@@ -248,6 +248,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         #region Dispose
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
         #endregion
 
