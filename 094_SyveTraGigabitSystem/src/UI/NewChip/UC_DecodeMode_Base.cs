@@ -319,7 +319,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (this.GrayMode.GetHashCode() * 397) ^ this.GrayBit.GetHashCode();
         }
     }
 
