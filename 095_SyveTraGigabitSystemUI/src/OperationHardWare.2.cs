@@ -61,19 +61,20 @@ namespace SyveTra.GigabitSystem.UI
         private void OnReadHandler(ReadResultType readResutlType, ReadHardInfo info)
         {
             _isReadData = false;
+            _waitingPack = null;
 
             // 타이머 종료
             _timer.Change(Timeout.Infinite, Timeout.Infinite);
 
-            if (_readHandler != null)
+            ReadVideoHandler handler = Interlocked.Exchange(ref _readHandler, null);
+            if (handler != null)
             {
                 // BeginInvoke runs the handler on a pool thread, so the reply thread does not
                 // block on the caller's work.
-                _readHandler.BeginInvoke(readResutlType, info, null, null);
-                // The handler is cleared only after this pause. Until then a second completion
-                // would also reach it.
+                handler.BeginInvoke(readResutlType, info, null, null);
+                // The handler is taken and cleared in one step, so a second completion finds
+                // none.
                 CustomTransform.Delay(50, 2);
-                _readHandler = null;
             }
         }
 
@@ -386,7 +387,7 @@ namespace SyveTra.GigabitSystem.UI
                 WriteVideoScalingModeNo(_selectedPortName, _senderList, 1);
 
                 CustomTransform.Delay(100, 1);
-                ReadVideoMosaicData((byte)_readIndex, false);
+                ReadVideoMosaicData(_senderList[_readIndex], false);
             }
             else
             {
@@ -413,6 +414,8 @@ namespace SyveTra.GigabitSystem.UI
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, 
                 VideoTagType.ReadVideoScalingMode.ToString(), null, CompleteRequestDealing);
 
+            _waitingPack = pack;
+            pack.UserToken = pack;
             _proxy.SendRequestReadData(pack);
         }
 
@@ -422,6 +425,8 @@ namespace SyveTra.GigabitSystem.UI
                 _selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, 
                 VideoTagType.ReadVideoScreenOffset.ToString(), null, CompleteRequestDealing);
 
+            _waitingPack = pack;
+            pack.UserToken = pack;
             _proxy.SendRequestReadData(pack);
         }
         private void ReadVideoInputCut(byte senderIndex)
@@ -430,6 +435,8 @@ namespace SyveTra.GigabitSystem.UI
                 _selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 VideoTagType.ReadVideoInputCut.ToString(), null, CompleteRequestDealing);
 
+            _waitingPack = pack;
+            pack.UserToken = pack;
             _proxy.SendRequestReadData(pack);
         }
         private void ReadVideoWindowRect(byte senderIndex)
@@ -438,6 +445,8 @@ namespace SyveTra.GigabitSystem.UI
                 _selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 VideoTagType.ReadVideoWindowRect.ToString(), null, CompleteRequestDealing);
 
+            _waitingPack = pack;
+            pack.UserToken = pack;
             _proxy.SendRequestReadData(pack);
         }
 
@@ -458,6 +467,8 @@ namespace SyveTra.GigabitSystem.UI
                 _selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, 
                 name, null, CompleteRequestDealing);
 
+            _waitingPack = pack;
+            pack.UserToken = pack;
             _proxy.SendRequestReadData(pack);
         }
 
@@ -467,6 +478,8 @@ namespace SyveTra.GigabitSystem.UI
                _selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                VideoTagType.ReadInputVedioSource.ToString(), null, CompleteRequestDealing);
 
+            _waitingPack = pack;
+            pack.UserToken = pack;
             _proxy.SendRequestReadData(pack);
         }
 
@@ -476,6 +489,8 @@ namespace SyveTra.GigabitSystem.UI
                _selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                VideoTagType.ReadVideoInputSource.ToString(), null, CompleteRequestDealing);
 
+            _waitingPack = pack;
+            pack.UserToken = pack;
             _proxy.SendRequestReadData(pack);
         }
 
@@ -485,6 +500,8 @@ namespace SyveTra.GigabitSystem.UI
               _selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
               VideoTagType.ReadVideoRealDVI.ToString(), null, CompleteRequestDealing);
 
+            _waitingPack = pack;
+            pack.UserToken = pack;
             _proxy.SendRequestReadData(pack);
         }
 
@@ -505,6 +522,10 @@ namespace SyveTra.GigabitSystem.UI
 
         private void RequestComplete(PackageResults packageRes, CommResults comRes, AckResults ackType, string strTag, PackageBase pack)
         {
+            // Replies to read requests that are no longer awaited are dropped. A reply is a new
+            // package; the proxy hands it the request's UserToken, which is the request itself.
+            if (pack is PackageRequestReadData && !ReferenceEquals(pack.UserToken, _waitingPack)) return;
+
             // Any failed ack, link or package result ends the pending read with Failed. This
             // includes replies to write requests.
             if (ackType != AckResults.Success || comRes != CommResults.Success || packageRes != PackageResults.Success)
@@ -736,10 +757,11 @@ namespace SyveTra.GigabitSystem.UI
                     CustomTransform.Delay(1000, 10);
                 }
 
-                // DesAddr is treated as the position in _senderList. When it reaches the last
-                // position, the pass waits 3 s and restarts the normal chain from index 0.
-                // Otherwise it reads the next address.
-                if (pack.DesAddr + 1 >= _senderList.Count)
+                // DesAddr is looked up in _senderList. When it is the last entry, the pass waits
+                // 3 s and restarts the normal chain from index 0.
+                // Otherwise it reads the next sender in the list.
+                int nextPosition = _senderList.IndexOf(pack.DesAddr) + 1;
+                if (nextPosition >= _senderList.Count)
                 {
                     _readIndex = 0;
                     CustomTransform.Delay(3000, 30);
@@ -747,7 +769,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    ReadVideoMosaicData((byte)(pack.DesAddr + 1), false);
+                    ReadVideoMosaicData(_senderList[nextPosition], false);
                 }
             }
             else
@@ -804,6 +826,8 @@ namespace SyveTra.GigabitSystem.UI
 
         private int _readIndex = 0;
         private bool _isFirst = true;
+        // The read request whose reply the chain is waiting for; null when no read is pending.
+        private PackageBase _waitingPack = null;
 
         /// <summary>
         /// Last step for a card. It stores the real DVI rectangle and then advances _readIndex to
