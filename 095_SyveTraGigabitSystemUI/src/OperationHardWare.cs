@@ -142,6 +142,16 @@ namespace SyveTra.GigabitSystem.UI
         /// 定时器
         /// </summary>
         private Timer _timer;
+
+        /// <summary>
+        /// 上报结果的锁
+        /// </summary>
+        private readonly object _reportLock = new object();
+
+        /// <summary>
+        /// 正在等待回复的读报文；没有读时为null
+        /// </summary>
+        private PackageBase _waitingPack;
         /// <summary>
         /// Only the report is suppressed. Requests already sent keep completing, and their parse
         /// steps still issue the following reads, but the results reach no caller.
@@ -157,6 +167,9 @@ namespace SyveTra.GigabitSystem.UI
             // Disabling the timer first keeps a timeout from reporting Failed after a result has
             // already been reported.
             if (_timer != null) _timer.Change(-1, -1);
+            // Replies to reads sent before this point are dropped from now on.
+            _waitingPack = null;
+            lock (_reportLock)
             if (_readHandler != null)
             {
                 // BeginInvoke runs the handler on a thread-pool thread, so a Windows Forms handler
@@ -464,10 +477,10 @@ namespace SyveTra.GigabitSystem.UI
                 // RequestComplete and cannot end the read as Failed.
                 WriteVideoScalingModeNo(_selectedPortName, _senderList, 1);
                 CustomTransform.Delay(100, 1);
-                // Starts the splice prepass at address 0 with the first-pass tag. The regular
-                // sequence is started from ParseVideoMosaicData after the last device, so this
-                // branch returns instead of falling through.
-                ReadVideoMosaicData((byte)_readIndex, false);
+                // Starts the splice prepass at the first listed device with the first-pass tag. The
+                // regular sequence is started from ParseVideoMosaicData after the last device, so
+                // this branch returns instead of falling through.
+                ReadVideoMosaicData(_senderList[_readIndex], false);
                 return;
             }
             // Each reply issues the next request in this order: scaling mode, offset, input crop,
@@ -493,6 +506,8 @@ namespace SyveTra.GigabitSystem.UI
             // Only this step picks the device by list position. Later steps address the replying
             // device through pack.DesAddr.
             PackageRequestReadData pack = global::Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ReadSender_VideoScalingMode(_selectedPortName, _senderList[readIndex], CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, VideoTagType.ReadVideoScalingMode.ToString(), null, new CompletePackageRequestEventHandler(this.CompleteRequestDealing));
+            this._waitingPack = pack;
+            pack.UserToken = pack;
             this._proxy.SendRequestReadData(pack);
         }
 
@@ -503,6 +518,8 @@ namespace SyveTra.GigabitSystem.UI
         private void ReadVideoOffset(byte senderIndex)
         {
             PackageRequestReadData pack = global::Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ReadSender_VideoScreenOffset(_selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, VideoTagType.ReadVideoScreenOffset.ToString(), null, new CompletePackageRequestEventHandler(this.CompleteRequestDealing));
+            this._waitingPack = pack;
+            pack.UserToken = pack;
             this._proxy.SendRequestReadData(pack);
         }
 
@@ -513,6 +530,8 @@ namespace SyveTra.GigabitSystem.UI
         private void ReadVideoInputCut(byte senderIndex)
         {
             PackageRequestReadData pack = global::Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ReadSender_VideoInputCut(_selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, VideoTagType.ReadVideoInputCut.ToString(), null, new CompletePackageRequestEventHandler(this.CompleteRequestDealing));
+            this._waitingPack = pack;
+            pack.UserToken = pack;
             this._proxy.SendRequestReadData(pack);
         }
 
@@ -523,6 +542,8 @@ namespace SyveTra.GigabitSystem.UI
         private void ReadVideoWindowRect(byte senderIndex)
         {
             PackageRequestReadData pack = global::Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ReadSender_VideoWindowRect(_selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, VideoTagType.ReadVideoWindowRect.ToString(), null, new CompletePackageRequestEventHandler(this.CompleteRequestDealing));
+            this._waitingPack = pack;
+            pack.UserToken = pack;
             this._proxy.SendRequestReadData(pack);
         }
 
@@ -541,6 +562,8 @@ namespace SyveTra.GigabitSystem.UI
                 videoTagType = VideoTagType.ReadVideoMosaicFirst.ToString();
             }
             PackageRequestReadData pack = global::Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ReadSender_VideoMosaicData(_selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, videoTagType, null, new CompletePackageRequestEventHandler(this.CompleteRequestDealing));
+            this._waitingPack = pack;
+            pack.UserToken = pack;
             this._proxy.SendRequestReadData(pack);
         }
 
@@ -551,6 +574,8 @@ namespace SyveTra.GigabitSystem.UI
         private void ReadInputVedioSource(byte senderIndex)
         {
             PackageRequestReadData pack = global::Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ReadSender_InputVedioSource(_selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, VideoTagType.ReadInputVedioSource.ToString(), null, new CompletePackageRequestEventHandler(this.CompleteRequestDealing));
+            this._waitingPack = pack;
+            pack.UserToken = pack;
             this._proxy.SendRequestReadData(pack);
         }
 
@@ -561,6 +586,8 @@ namespace SyveTra.GigabitSystem.UI
         private void ReadVideoInputSource(byte senderIndex)
         {
             PackageRequestReadData pack = global::Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ReadSender_VideoInputSource(_selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, VideoTagType.ReadVideoInputSource.ToString(), null, new CompletePackageRequestEventHandler(this.CompleteRequestDealing));
+            this._waitingPack = pack;
+            pack.UserToken = pack;
             this._proxy.SendRequestReadData(pack);
         }
 
@@ -571,6 +598,8 @@ namespace SyveTra.GigabitSystem.UI
         private void ReadVideoRealDVI(byte senderIndex)
         {
             PackageRequestReadData pack = global::Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ReadSender_VideoRealDvi(_selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, VideoTagType.ReadVideoRealDVI.ToString(), null, new CompletePackageRequestEventHandler(this.CompleteRequestDealing));
+            this._waitingPack = pack;
+            pack.UserToken = pack;
             this._proxy.SendRequestReadData(pack);
         }
 
@@ -600,6 +629,8 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="pack">报文</param>
         private void RequestComplete(PackageResults packageRes, CommResults comRes, AckResults ackType, string strTag, PackageBase pack)
         {
+            // 不再等待的读报文的回复直接丢弃（回复是新对象，代理把请求的UserToken带给它）
+            if (pack is PackageRequestReadData && !ReferenceEquals(pack.UserToken, _waitingPack)) return;
             // 如果有异常情况，则直接进行错误处理并返回
             if (ackType != AckResults.OK || comRes != CommResults.OK || packageRes != PackageResults.ok)
             {
@@ -890,11 +921,11 @@ namespace SyveTra.GigabitSystem.UI
                     //延时等待发送端处理
                     CustomTransform.Delay(1000, 10);
                 }
-                // The prepass walks devices by address, starting at 0 and moving to DesAddr + 1.
-                // Once DesAddr + 1 reaches the list count, it starts the regular sequence from
-                // position 0. With three devices, addresses 0, 1 and 2 are read, and the reply
-                // from 2 (2 + 1 >= 3) starts the main read.
-                if (pack.DesAddr + 1 >= _senderList.Count)
+                // The prepass walks the devices in list order: DesAddr is looked up in the list and
+                // the next listed device is read. After the last one it starts the regular
+                // sequence from position 0.
+                int nextPosition = _senderList.IndexOf(pack.DesAddr) + 1;
+                if (nextPosition >= _senderList.Count)
                 {
                     // Reset so the ++_readIndex in ParseVideoRealDVI walks positions 1, 2 and so
                     // on from here.
@@ -907,7 +938,7 @@ namespace SyveTra.GigabitSystem.UI
                 else
                 {
                     //继续读还未读的输入源
-                    ReadVideoMosaicData((byte)(pack.DesAddr + 1), false);
+                    ReadVideoMosaicData(_senderList[nextPosition], false);
                 }
             }
             else
