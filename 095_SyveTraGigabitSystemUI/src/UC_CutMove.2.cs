@@ -322,6 +322,7 @@ namespace SyveTra.GigabitSystem.UI
                     myBit.Dispose();
                 }
                 panel_PicArea.Invalidate(_oldCutRect, false);
+                panel_PicArea.Invalidate(_newCutRect, false);
                 m_LastMSPoint = e.Location;
                 _oldCutRect = _newCutRect;
                 // isSend is false while dragging; the final notification with true comes from
@@ -365,13 +366,18 @@ namespace SyveTra.GigabitSystem.UI
                 g.ExcludeClip(_newCutRect);
                 if (_isScreenHeightBig || _isScreenWidthBig)
                 {
-                    g.FillRectangle(new SolidBrush(Color.FromArgb(255, Color.Black)), this.ClientRectangle);
+                    using (SolidBrush brush = new SolidBrush(Color.FromArgb(255, Color.Black)))
+                    {
+                        g.FillRectangle(brush, this.ClientRectangle);
+                    }
                 }
                 else
                 {
-                    g.FillRectangle(new SolidBrush(Color.FromArgb(180, Color.Black)), this.ClientRectangle);
+                    using (SolidBrush brush = new SolidBrush(Color.FromArgb(180, Color.Black)))
+                    {
+                        g.FillRectangle(brush, this.ClientRectangle);
+                    }
                 }
-                g.Dispose();
             }
         }
 
