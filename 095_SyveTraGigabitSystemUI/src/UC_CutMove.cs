@@ -341,6 +341,7 @@ namespace SyveTra.GigabitSystem.UI
                         bit2.Dispose();
                     }
                     panel_PicArea.Invalidate(_oldCutRect, false);
+                    panel_PicArea.Invalidate(_newCutRect, false);
                     m_LastMSPoint = e.Location;
                     _oldCutRect = (Rectangle)_newCutRect;
                     // While dragging, the area is reported with isSend false; the release in
@@ -375,13 +376,18 @@ namespace SyveTra.GigabitSystem.UI
             g.ExcludeClip(_newCutRect);
             if (_isScreenHeightBig || _isScreenWidthBig)
             {
-                g.FillRectangle(new SolidBrush(Color.FromArgb(255, Color.Black)), this.ClientRectangle);
+                using (SolidBrush brush = new SolidBrush(Color.FromArgb(255, Color.Black)))
+                {
+                    g.FillRectangle(brush, this.ClientRectangle);
+                }
             }
             else
             {
-                g.FillRectangle(new SolidBrush(Color.FromArgb(180, Color.Black)), this.ClientRectangle);
+                using (SolidBrush brush = new SolidBrush(Color.FromArgb(180, Color.Black)))
+                {
+                    g.FillRectangle(brush, this.ClientRectangle);
+                }
             }
-            g.Dispose();
         }
 
         private void UC_CutMove_SizeChanged(object sender, EventArgs e)
