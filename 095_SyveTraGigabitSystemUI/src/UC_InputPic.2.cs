@@ -156,6 +156,10 @@ namespace SyveTra.GigabitSystem.UI
                 // the full picture.
                 if (!imageProcessControl1.IsDrawed)
                 {
+                    if (imageProcessControl1.BaseImage == null)
+                    {
+                        return;
+                    }
                     _resultBit = (Bitmap)imageProcessControl1.BaseImage.Clone();
                     _resultRect.X = 0;
                     _resultRect.Y = 0;
@@ -269,6 +273,10 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 if (!imageProcessControl1.IsDrawed)
                 {
+                    if (imageProcessControl1.BaseImage == null)
+                    {
+                        return;
+                    }
                     _resultBit = (Bitmap)imageProcessControl1.BaseImage.Clone();
                     _resultRect.X = 0;
                     _resultRect.Y = 0;
