@@ -138,6 +138,10 @@ namespace SyveTra.GigabitSystem.UI
                // covering the full input.
                if(!imageProcessControl1.IsDrawed)
                {
+                   if (imageProcessControl1.BaseImage == null)
+                   {
+                       return;
+                   }
                    _resultBit = (Bitmap)imageProcessControl1.BaseImage.Clone();
                    _resultRect.X = 0;
                    _resultRect.Y = 0;
@@ -163,6 +167,10 @@ namespace SyveTra.GigabitSystem.UI
             {
                 _baseMap.Dispose();
                 _baseMap = null;
+            }
+            if (_resultBit != null)
+            {
+                _resultBit.Dispose();
             }
             _resultBit = null;
         }
@@ -270,6 +278,10 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 if (!imageProcessControl1.IsDrawed)
                 {
+                    if (imageProcessControl1.BaseImage == null)
+                    {
+                        return;
+                    }
                     _resultBit = (Bitmap)imageProcessControl1.BaseImage.Clone();
                     _resultRect.X = 0;
                     _resultRect.Y = 0;
