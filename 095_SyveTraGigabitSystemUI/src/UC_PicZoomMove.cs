@@ -456,7 +456,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (_bDragX)
                 {
                     // Cursor positions past the panel are ignored, leaving the last size.
-                    if (e.X <= _panelSize.Width)
+                    if (e.X <= _panelSize.Width - this.Left)
                     {
                         if (e.X < _proMinSize.Width)
                         {
@@ -470,7 +470,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else if (_bDragY)
                 {
-                    if (e.Y <= _panelSize.Height)
+                    if (e.Y <= _panelSize.Height - this.Top)
                     {
                         if (e.Y < _proMinSize.Height)
                         {
@@ -484,7 +484,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else if (_bDragXY)
                 {
-                    if (e.X <= _panelSize.Width && e.Y <= _panelSize.Height)
+                    if (e.X <= _panelSize.Width - this.Left && e.Y <= _panelSize.Height - this.Top)
                     {
                         if (e.X < _proMinSize.Width)
                         {
@@ -586,6 +586,24 @@ namespace SyveTra.GigabitSystem.UI
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                if (_timerSetRect != null)
+                {
+                    _timerSetRect.Dispose();
+                }
+                if (_bitmap != null)
+                {
+                    _bitmap.Dispose();
+                    _bitmap = null;
+                }
+                if (BackgroundImage != null)
+                {
+                    Image image = BackgroundImage;
+                    BackgroundImage = null;
+                    image.Dispose();
+                }
             }
             base.Dispose(disposing);
         }
