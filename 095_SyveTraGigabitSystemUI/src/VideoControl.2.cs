@@ -501,7 +501,7 @@ namespace SyveTra.GigabitSystem.UI
                     foreach (var item in this.panel_Source.Controls)
                     {
                         if (!(item is UC_VideoSource)) { return; }
-                        if (((UC_VideoSource)item).Tag == this._screenHwInfo[this._currentScreenKey].InputSource.ToString())
+                        if (Convert.ToString(((UC_VideoSource)item).Tag) == this._screenHwInfo[this._currentScreenKey].InputSource.ToString())
                         {
                             ((UC_VideoSource)item).ChangeSelectUC_VideoSourceStyle(true);
                             this._uC_InputPic.DisplaySource = ((UC_VideoSource)item).LabelText;
@@ -524,7 +524,10 @@ namespace SyveTra.GigabitSystem.UI
                     this._uC_InputPic.MinSize = this._screenHwInfo[this._currentScreenKey].HelpUIControl.InputCutMinSize;
                     // A fresh clone per read, so this screen's output bitmap is separate from
                     // _originalBitmap.
+                    var oldOutputBitmap = this._screenHwInfo[this._currentScreenKey].HelpUIControl.OutputBitmap;
                     this._screenHwInfo[this._currentScreenKey].HelpUIControl.OutputBitmap = (Bitmap)this._originalBitmap.Clone();
+                    if (oldOutputBitmap != null)
+                    { oldOutputBitmap.Dispose(); }
 
                     // Disable: no crop. FullXZoom: the crop is forced to the whole input and
                     // cannot be edited. CustomZoom: the crop is editable and resettable.
@@ -1185,6 +1188,14 @@ namespace SyveTra.GigabitSystem.UI
             {
                 devicesName = "NovaProHD";
             }
+            for (int i = this.panel_Source.Controls.Count - 1; i >= 0; i--)
+            {
+                UC_VideoSource oldSource = this.panel_Source.Controls[i] as UC_VideoSource;
+                Image oldImage = oldSource != null ? oldSource.SourceImage : null;
+                this.panel_Source.Controls[i].Dispose();
+                if (oldImage != null)
+                { oldImage.Dispose(); }
+            }
             this.panel_Source.Controls.Clear();
             List<string> names = Common.GetVideoSourceNamesByDevicesName(devicesName, _devicesSource);
 
@@ -1428,6 +1439,8 @@ namespace SyveTra.GigabitSystem.UI
                         this.num_JointSumHeight.Minimum = this._screenHwInfo[this._currentScreenKey].JointManage.TotalY;
                         this.num_JointSumHeight.Value = this._screenHwInfo[this._currentScreenKey].JointManage.TotalY;
                     }
+                    this.num_JointSumWidth.Value = this._screenHwInfo[this._currentScreenKey].JointManage.TotalX;
+                    this.num_JointSumHeight.Value = this._screenHwInfo[this._currentScreenKey].JointManage.TotalY;
 
                     this._uC_JointPic.InputSize = new Size((int)this.num_JointSumWidth.Value, (int)this.num_JointSumHeight.Value);
 

@@ -620,7 +620,12 @@ namespace SyveTra.GigabitSystem.UI
                 _uC_InputPic.InputSize = _screenHwInfo[_currentScreenKey].InputDPI;
                 _uC_InputPic.MinSize = _screenHwInfo[_currentScreenKey].HelpUIControl.InputCutMinSize;
                 //设置输出的控件信息
+                Bitmap oldOutputBitmap = _screenHwInfo[_currentScreenKey].HelpUIControl.OutputBitmap;
                 _screenHwInfo[_currentScreenKey].HelpUIControl.OutputBitmap = (Bitmap)_originalBitmap.Clone();
+                if (oldOutputBitmap != null)
+                {
+                    oldOutputBitmap.Dispose();
+                }
                 //输入窗口有效性
                 if (_screenHwInfo[_currentScreenKey].ScreenScalingType == ScalingMode.Disable)
                 {
