@@ -848,7 +848,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 this.Invoke(new MethodInvoker(() =>
                 {
-                    this._uC_InputPic_SelectAreaChangedEvent(rect, bit);
+                    this._uC_InputPic_FinishResultEvent(rect, bit);
                 }));
             }
         }
@@ -1265,6 +1265,17 @@ namespace SyveTra.GigabitSystem.UI
             {
                 devicesName = "NovaProHD";
             }
+            for (int c = panel_Source.Controls.Count - 1; c >= 0; c--)
+            {
+                Control oldControl = panel_Source.Controls[c];
+                UC_VideoSource oldSource = oldControl as UC_VideoSource;
+                Image oldImage = oldSource != null ? oldSource.SourceImage : null;
+                oldControl.Dispose();
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
+            }
             panel_Source.Controls.Clear();
             List<string> objSourceKeys = Common.GetVideoSourceNamesByDevicesName(devicesName, _devicesSource);
             int objEndX = 0;
@@ -1482,6 +1493,8 @@ namespace SyveTra.GigabitSystem.UI
                         num_JointSumHeight.Minimum = _screenHwInfo[_currentScreenKey].JointManage.TotalY;
                         num_JointSumHeight.Value = _screenHwInfo[_currentScreenKey].JointManage.TotalY;
                     }
+                    num_JointSumWidth.Value = _screenHwInfo[_currentScreenKey].JointManage.TotalX;
+                    num_JointSumHeight.Value = _screenHwInfo[_currentScreenKey].JointManage.TotalY;
                     _uC_JointPic.InputSize = new Size((int)num_JointSumWidth.Value, (int)num_JointSumHeight.Value);
                     foreach (byte btIndex in _currentSenderList)
                     {
@@ -1827,11 +1840,10 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 if (IsIntercept)
                 {
-                    // Only the width and height computed above replace the stored size; the stored
-                    // X and Y are reused as they were.
+                    // The position and size computed above replace the stored rect.
                     _screenHwInfo[_currentScreenKey].JointManage.JointAreaRects[sendIndex].Rect =
-                        new Rectangle(_screenHwInfo[_currentScreenKey].JointManage.JointAreaRects[sendIndex].Rect.X,
-                        _screenHwInfo[_currentScreenKey].JointManage.JointAreaRects[sendIndex].Rect.Y,
+                        new Rectangle(x,
+                        y,
                         width,
                         height);
 
