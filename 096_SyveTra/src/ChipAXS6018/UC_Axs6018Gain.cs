@@ -46,6 +46,9 @@ namespace SyveTra.GigabitSystem.ChipAXS6018
                 label_RGainValue.Text = gain[0].ToString();
                 label_GGainValue.Text = gain[1].ToString();
                 label_BGainValue.Text = gain[2].ToString();
+                SetAMLableText(label_R_AMValue, (byte)hScrollBar_RGain.Value, comboBox_RResistance.SelectedIndex);
+                SetAMLableText(label_G_AMValue, (byte)hScrollBar_GGain.Value, comboBox_GResistance.SelectedIndex);
+                SetAMLableText(label_B_AMValue, (byte)hScrollBar_BGain.Value, comboBox_BResistance.SelectedIndex);
             }
         }
 
