@@ -134,9 +134,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             IntPtr _bitsFrame1;
             IntPtr _bitsFrame2;
-            // The pins are released at the end of these blocks while the addresses are passed to
-            // the native call further down, so the call writes through pointers taken from arrays
-            // that are no longer pinned.
+            // The pins are released at the end of these blocks; the arrays are pinned again around
+            // the native call further down, which writes through the addresses taken there.
             fixed (int* pInt = axs.BitsFrame1)
             {
                 fixed (int* pInt2 = axs.BitsFrame2)
@@ -155,7 +154,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
 
             //传入时钟数得到最优方案[0 ~ 12]   
-            axs6018_GetBitsOrder(scanCount, bitsCount, ref axs.FrameCount, ref axs.BitsNumOneFrame, _bitsFrame1, _bitsFrame2);
+            fixed (int* pInt = axs.BitsFrame1)
+            fixed (int* pInt2 = axs.BitsFrame2)
+            {
+                _bitsFrame1 = new IntPtr(pInt);
+                _bitsFrame2 = new IntPtr(pInt2);
+                axs6018_GetBitsOrder(scanCount, bitsCount, ref axs.FrameCount, ref axs.BitsNumOneFrame, _bitsFrame1, _bitsFrame2);
+            }
             return axs;
         }
 
@@ -169,8 +174,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             int[] pGammaOutput = new int[256];
             IntPtr _pGammaOutput;
-            // The pointer outlives the fixed block; the native call writes up to 256 ints into
-            // pGammaOutput through it.
+            // The native call writes up to 256 ints into pGammaOutput through a pointer taken
+            // while the array is pinned.
             fixed (int* pInt = pGammaOutput)
             {
                 _pGammaOutput = new IntPtr(pInt);
@@ -178,7 +183,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // Arguments follow the native order: chroma comes before contrast, which differs from
             // the parameter order in the import's comments.
-            axs6018_GetGamma(nBitsCount, fGamma, nBrightness, nChrom, nContrast, _pGammaOutput);
+            fixed (int* pInt = pGammaOutput)
+            {
+                _pGammaOutput = new IntPtr(pInt);
+                axs6018_GetGamma(nBitsCount, fGamma, nBrightness, nChrom, nContrast, _pGammaOutput);
+            }
             return pGammaOutput;
         }
 
@@ -206,7 +215,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             float dclk = 166f / (dclkUnitCycle + 1) * 1000000.0f;
             //传入数据,获得扫描数对应的参数配置
             //bitsCount eMultiI superI extFrames bitsWeightTable
-            axs6018_GetDefConf(dclk, nScanCount, ref bitsCount, ref enMultiI, ref superI, ref extFrames, _bitsWeightTable);
+            fixed (int* pInt = bitsWeightTable)
+            {
+                _bitsWeightTable = new IntPtr(pInt);
+                axs6018_GetDefConf(dclk, nScanCount, ref bitsCount, ref enMultiI, ref superI, ref extFrames, _bitsWeightTable);
+            }
             return new AXS6018DefConf()
             {
                 BitsCount = bitsCount,
