@@ -134,11 +134,11 @@ namespace SyveTra.GigabitSystem.ChipFile
             FileStream Stream = null;
             try
             {
-                // For a bare file name the directory part is empty, CreateDirectory throws, and
-                // the method returns false.
-                if (!Directory.Exists(Path.GetDirectoryName(fileName)))
+                // For a bare file name the directory part is empty and no directory is created.
+                string dirName = Path.GetDirectoryName(fileName);
+                if (!string.IsNullOrEmpty(dirName) && !Directory.Exists(dirName))
                 {
-                    Directory.CreateDirectory(Path.GetDirectoryName(fileName));
+                    Directory.CreateDirectory(dirName);
                 }
                 // FileMode.Create overwrites an existing file, truncating it.
                 Stream = new FileStream(fileName, FileMode.Create, FileAccess.ReadWrite);
