@@ -26,7 +26,8 @@ namespace SyveTra.GigabitSystem.UI
             ushort hiAddr = (ushort)(dataAddr >> 16);
             ushort loAddr = (ushort)dataAddr;
            
-            System.Threading.AutoResetEvent waiteven = new AutoResetEvent(false);
+            using (System.Threading.AutoResetEvent waiteven = new AutoResetEvent(false))
+            {
             Nova.Message.Common.PackageBase reponse = null;
 
 
@@ -41,7 +42,13 @@ namespace SyveTra.GigabitSystem.UI
                 "SetConfigRegisterWrite6", false, sixthRegData, sixthRegData.Length, null, (sender, e) =>
                 {
                     reponse = (e as Nova.Message.Common.RecvedPackageRequestEventArgs).Request;
-                    waiteven.Set();
+                    try
+                    {
+                        waiteven.Set();
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                    }
                 });
 
             // A request that could not be sent returns null, and VerifyRequestPackageIsOk treats
@@ -59,6 +66,7 @@ namespace SyveTra.GigabitSystem.UI
             }
 
             return reponse;
+            }
         }
 
         /// <summary>
