@@ -197,7 +197,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
         
         [XmlIgnore]
-        public int VRedGain { get; set; }
+        public int VRedGain
+        {
+            get { return VRedProperty.Gain; }
+            set { VRedProperty.Gain = (UInt16)value; }
+        }
 
         [XmlIgnore]
         public bool IsNeedReadRegistorBeforeSendGain
@@ -215,9 +219,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnore]
         public CurrentGainStepInfo CurrentGainStepInfo
         {
-            // The getter builds a fresh table on every call, so a value set here is kept privately
-            // but is not what callers read back.
-            get { return CreateDefineCurrentGainStepInfo(); }
+            // The getter returns the table in use, so a value set here is what callers read back.
+            get { return _currentGainStepInfo; }
             set{
                 _currentGainStepInfo = value;
             }
@@ -682,6 +685,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             dstObj.RedGain = this.RedGain;
             dstObj.BlueGain = this.BlueGain;
             dstObj.GreenGain = this.GreenGain;
+            dstObj.VRedGain = this.VRedGain;
 
             // Short-circuits, so if one channel copy fails the remaining channels are left
             // uncopied and false is returned.
