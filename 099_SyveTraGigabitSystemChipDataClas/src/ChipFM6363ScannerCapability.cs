@@ -216,11 +216,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             _refNumPerVs = Math.Max(0, _refNumPerVs);
             refNumPerVs = _refNumPerVs;
 
-            // With zero refreshes, the GCLK count, efficiency and transfer count keep their values
-            // from the previous call.
+            // With zero refreshes, the GCLK count, efficiency and unit total are cleared to zero
+            // rather than kept from the previous call.
             if (0 == _refNumPerVs)
             {
-                // do nothing
+                _gclkNumPerRef = 0;
+                _brightEfficiency = 0f;
+                _totalGclkUintNumPerScan = 0;
             }
             else
             {
