@@ -84,13 +84,23 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     gammaByte = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, gammaIndex / 10f, (int)scanBoardProp.GrayDepth, 1.0, bExchange, bReverse, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                     gammaByte = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, gammaIndex / 10f, (int)scanBoardProp.GrayDepth, 1.0, bExchange, bReverse, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                 }
-                // Every colour table is overwritten with the same bytes. Each destination must be
-                // at least gammaByte.Length long or Array.Copy throws.
-                Array.Copy(gammaByte, scanBoardProp.RedGammaTable, gammaByte.Length);
-                Array.Copy(gammaByte, scanBoardProp.GreenGammaTable, gammaByte.Length);
-                Array.Copy(gammaByte, scanBoardProp.BlueGammaTable, gammaByte.Length);
+                // Every colour table is overwritten with the same bytes. A destination that is
+                // missing or shorter than gammaByte is replaced by a copy of it.
+                scanBoardProp.RedGammaTable = CopyGammaTable(gammaByte, scanBoardProp.RedGammaTable);
+                scanBoardProp.GreenGammaTable = CopyGammaTable(gammaByte, scanBoardProp.GreenGammaTable);
+                scanBoardProp.BlueGammaTable = CopyGammaTable(gammaByte, scanBoardProp.BlueGammaTable);
             }
             return gammaByte;
+        }
+
+        private static byte[] CopyGammaTable(byte[] source, byte[] target)
+        {
+            if (target == null || target.Length < source.Length)
+            {
+                return (byte[])source.Clone();
+            }
+            Array.Copy(source, target, source.Length);
+            return target;
         }
 
         public override byte[] GetNewOETable(ScanBoardProperty scanBoardProp, int minOE)
