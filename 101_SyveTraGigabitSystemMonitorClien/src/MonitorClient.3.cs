@@ -663,9 +663,8 @@ namespace SyveTra.GigabitSystem.MonitorClientManager
                             if (screenInfo.CommPortName.Equals(PortName) && screenInfo.ScreenIndex == screenIndex)
                             {
                                 physicalScreenSN = item.PhysicalScreenSN;
-                                // This break leaves only the inner loop, so later displays are
-                                // still checked and the last match wins.
-                                break;
+                                // Returning here leaves both loops, so the first match wins.
+                                return physicalScreenSN;
                             }
                         }
                     }
@@ -743,16 +742,17 @@ namespace SyveTra.GigabitSystem.MonitorClientManager
                     lock (_clientObjLock)
                     {
                         // Checked again inside the lock because the constructor and the timer
-                        // callback can both arrive here. The event subscriptions below run outside
-                        // the lock, so two racing callers would both subscribe.
+                        // callback can both arrive here. The events are subscribed only by the
+                        // caller that creates the client, so racing callers subscribe once.
                         if (_dataClientNew == null)//这样避免反复创建NEWClient
                         {
-                            _dataClientNew = new RTClientNew("newClient");
+                            var clientNew = new RTClientNew("newClient");
+                            clientNew.OnlineAnnouncementReceived += dataClient_OnlineAnnouncementReceived;
+                            clientNew.OfflineAnnouncementReceived += dataClient_OfflineAnnouncementReceived;
+                            _dataClientNew = clientNew;
                         }
                     }
                     
-                    _dataClientNew.OnlineAnnouncementReceived += dataClient_OnlineAnnouncementReceived;
-                    _dataClientNew.OfflineAnnouncementReceived += dataClient_OfflineAnnouncementReceived;
                     _dataClientNew.Login("NewLCTUIDispatcher");
                     if (_dataClientNew.IsLogin)
                     {
@@ -816,13 +816,14 @@ namespace SyveTra.GigabitSystem.MonitorClientManager
                     {
                         if (_dataClient == null)//这样避免反复创建NEWClient
                         {
-                            _dataClient = new RTClient();
+                            var client = new RTClient();
+                            client.CommandReceived += dataClient_CommandReceived;
+                            client.DataReceived += dataClient_DataReceived;
+                            client.OnlineAnnouncementReceived += dataClient_OnlineAnnouncementReceived;
+                            client.OfflineAnnouncementReceived += dataClient_OfflineAnnouncementReceived;
+                            _dataClient = client;
                         }
                     }
-                    _dataClient.CommandReceived += dataClient_CommandReceived;
-                    _dataClient.DataReceived += dataClient_DataReceived;
-                    _dataClient.OnlineAnnouncementReceived += dataClient_OnlineAnnouncementReceived;
-                    _dataClient.OfflineAnnouncementReceived += dataClient_OfflineAnnouncementReceived;
                     _dataClient.Login("LCTUIDispatcher");
                     if (_dataClient.IsLogin)
                     {
@@ -1300,6 +1301,7 @@ namespace SyveTra.GigabitSystem.MonitorClientManager
             try
             {
                 lock (_objGetBrightLock)
+                lock (_objAddBrightLock)
                 {
                     _brightConfigInfos.Clear();
                     foreach (LedBasicInfo basicInfo in _ledInfos)
@@ -1564,13 +1566,15 @@ namespace SyveTra.GigabitSystem.MonitorClientManager
                 // This stream is opened with FileShare.ReadWrite, and ReadAllText then opens the
                 // file a second time. The read only works because the share mode allows that
                 // second open.
-                File.Open(_temPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                string readedData = File.ReadAllText(_temPath);
-                if (string.IsNullOrEmpty(readedData))
+                using (File.Open(_temPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
-                    return "0";
+                    string readedData = File.ReadAllText(_temPath);
+                    if (string.IsNullOrEmpty(readedData))
+                    {
+                        return "0";
+                    }
+                    return readedData;
                 }
-                return readedData;
             }
             catch(Exception exp)
             {
@@ -1677,7 +1681,7 @@ namespace SyveTra.GigabitSystem.MonitorClientManager
         #region IDisposable 成员
 
         /// <summary>
-        /// Stops and disposes the reconnect timer and the main client, then clears the singleton so
+        /// Stops and disposes the timers and both clients, then clears the singleton so
         /// Instance() builds a new one. Nothing happens if the timer is already null.
         /// </summary>
         public void Dispose()
@@ -1690,6 +1694,10 @@ namespace SyveTra.GigabitSystem.MonitorClientManager
                 {
                     _dataClient.Dispose();
                 }
+                (_dataClientNew as IDisposable)?.Dispose();
+                _monitorAliveTimer.Dispose();
+                _timeOutThread.Dispose();
+                _timer.Dispose();
                 _instance = null;
             }
         }
