@@ -676,17 +676,15 @@ namespace SyveTra.GigabitSystem.MonitorClientManager
             {
                 foreach (PhysicalDisplayInfo item in PhysicalDisplayInfoList)
                 {
-                    // Combined displays match on a member's port and index. The inner break only
-                    // leaves the member loop, so a later combined display that also matches
-                    // overwrites the result.
+                    // Combined displays match on a member's port and index. The first match is
+                    // returned at once, so a later combined display cannot overwrite it.
                     if (item.ScreenCombineInfo != null && item.ScreenCombineInfo.ScreenCount > 0 && item.ScreenCombineInfo.LedScreenInfoList != null && item.ScreenCombineInfo.LedScreenInfoList.Any())
                     {
                         foreach (OneScreenInfoOfSupperDisplay ltemOfSScreenList in item.ScreenCombineInfo.LedScreenInfoList)
                         {
                             if (ltemOfSScreenList.CommPortName.Equals(PortName) && ltemOfSScreenList.ScreenIndex == screenIndex)
                             {
-                                snInMonitor = item.PhysicalScreenSN;
-                                break;
+                                return item.PhysicalScreenSN;
                             }
                         }
                     }
@@ -711,8 +709,9 @@ namespace SyveTra.GigabitSystem.MonitorClientManager
             {
                 foreach (PhysicalDisplayInfo item in PhysicalDisplayInfoList)
                 {
-                    // Same inner-break behaviour as in the port lookup. Without combine info, the
-                    // physical SN must equal screenSn itself.
+                    // The inner break only leaves the member loop, so a later combined display that
+                    // also matches overwrites the result. Without combine info, the physical SN must
+                    // equal screenSn itself.
                     if (item.ScreenCombineInfo != null && item.ScreenCombineInfo.ScreenCount > 0 && item.ScreenCombineInfo.LedScreenInfoList != null && item.ScreenCombineInfo.LedScreenInfoList.Any())
                     {
                         foreach (OneScreenInfoOfSupperDisplay ltemOfSScreenList in item.ScreenCombineInfo.LedScreenInfoList)
@@ -767,15 +766,16 @@ namespace SyveTra.GigabitSystem.MonitorClientManager
                     {
                         if (null == _dataClient)
                         {
-                            _dataClient = new RTClient();
+                            // Handlers are attached right after the client is first created. Reconnects
+                            // reuse the same client, so they are not attached again.
+                            var client = new RTClient();
+                            client.CommandReceived += dataClient_CommandReceived;
+                            client.DataReceived += dataClient_DataReceived;
+                            client.OnlineAnnouncementReceived += dataClient_OnlineAnnouncementReceived;
+                            client.OfflineAnnouncementReceived += dataClient_OfflineAnnouncementReceived;
+                            _dataClient = client;
                         }
                     }
-                    // Handlers are attached right after the client is first created. Reconnects
-                    // reuse the same client, so they are not attached again.
-                    _dataClient.CommandReceived += dataClient_CommandReceived;
-                    _dataClient.DataReceived += dataClient_DataReceived;
-                    _dataClient.OnlineAnnouncementReceived += dataClient_OnlineAnnouncementReceived;
-                    _dataClient.OfflineAnnouncementReceived += dataClient_OfflineAnnouncementReceived;
                     _dataClient.Login("LCTUIDispatcher");
 
                     if (_dataClient.IsLogin)
@@ -1067,6 +1067,7 @@ namespace SyveTra.GigabitSystem.MonitorClientManager
                                     // entirely, because entries can only be built from _ledInfos.
                                     // SetIsDataOkTrue still runs.
                                     if (datas != null && _ledInfos != null)
+                                    lock (_objGetBrightLock)
                                     {
                                         foreach (var data in datas)
                                         {
@@ -1353,7 +1354,7 @@ namespace SyveTra.GigabitSystem.MonitorClientManager
         /// </summary>
         private void SetBrightConfigInfo(string screenSn, string commPort, int screenIndex)
         {
-            lock (_objAddBrightLock)
+            lock (_objGetBrightLock)
             {
                 BrightConfigInfo brightConfigItem = new BrightConfigInfo { SN = screenSn, Commport = commPort, ScreenNumber = screenIndex };
                 var arySn = screenSn.Split('-');
@@ -1562,7 +1563,7 @@ namespace SyveTra.GigabitSystem.MonitorClientManager
                     url = path + "\\AdjustType.txt";
                 }
 
-                File.Open(url, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                File.Open(url, FileMode.Open, FileAccess.Read, FileShare.ReadWrite).Dispose();
                 var text = File.ReadAllText(url);
                 if (string.IsNullOrEmpty(text))
                 {
@@ -1623,8 +1624,9 @@ namespace SyveTra.GigabitSystem.MonitorClientManager
                 // 以下2行代码必须，且先后顺序
                 _clientConnTimer.Change(-1, -1);
                 _clientConnTimer.Dispose();
-                // The liveness timer and the save watchdog end with the client; Instance() builds the next one with its own.
+                // The liveness timer, the command timeout timer and the save watchdog end with the client; Instance() builds the next one with its own.
                 _monitorAliveTimer.Dispose();
+                _timeOutThread.Dispose();
                 _timer.Dispose();
 
                 if (null != _dataClient)
