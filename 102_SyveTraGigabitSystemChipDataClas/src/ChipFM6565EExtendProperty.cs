@@ -474,11 +474,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 RegValue = new ushort[RegLength];
                 Array.Copy(data, RegValue, data.Length);
             }
-            // A target holding a different array gets a fresh RegLength array, so the copy never
-            // writes into an array owned by someone else.
+            // A target holding a different array gets a fresh array as long as the source's, so
+            // the copy never writes into an array owned by someone else.
             if (null == chip.RegValue || chip.RegValue != RegValue)
             {
-                chip.RegValue = new ushort[RegLength];
+                chip.RegValue = new ushort[RegValue.Length];
             }
             Array.Copy(RegValue, chip.RegValue, RegValue.Length);
 
