@@ -597,7 +597,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override bool ToArray(ScanBoardProperty scanProperty, ref byte[] data)
         {
             //数据是需要转换
-            if (data == null || data.Length < 0x100)
+            if (data == null || data.Length < 0x1ee)
                 return false;
             data[35] = 35;
             // The subfield count comes from scanProperty, not from this chip's SubField.
