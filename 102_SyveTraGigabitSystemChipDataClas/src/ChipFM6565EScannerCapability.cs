@@ -276,15 +276,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 float val = (fieldDisplayTime) / ((consV_North) + (dclkUnitCycle));
                 _realRefNumPerVs = (int)val;
                 // A negative result is clamped to 0 here, while _realRefNumPerVs keeps the raw
-                // value.
-                refNumPerVs = Math.Max(0, (int)val);
+                // value. Static (1-scan) drive keeps the count of 1 set in UpdateParameters.
+                refNumPerVs = _refNumPerVs = _scanCount == 1 ? 1 : Math.Max(0, (int)val);
                 //重新计算总的UnitNum per scan行
                 fieldDisplayTime = System.Convert.ToSingle(125.0f*(_fieldPeriod - _fieldWaitTime) * 1000 - 29 * _dclkUnitCycle
                     - _dclkUnitCycle- 3 * (_m2TranCntNum + 1));
                 consV_North = _dclkUnitCycle +  (_m2TranCntNum + 1);
                 dclkUnitCycle = 2 * (_m2TranCntNum + 1);
                 //整个屏体显示一行数据需要的dclk的个数
-                _totalGclkUintNumPerScan = (int)((((fieldDisplayTime) / refNumPerVs - (consV_North)) / _scanCount - (dclkUnitCycle)) / _dclkUnitCycle - _blackingTime);
+                _totalGclkUintNumPerScan = refNumPerVs == 0 ? 0 : (int)((((fieldDisplayTime) / refNumPerVs - (consV_North)) / _scanCount - (dclkUnitCycle)) / _dclkUnitCycle - _blackingTime);
                 //再代入上式计算得到M2TranCntNum的新的值
                 fieldDisplayTime = System.Convert.ToSingle(125.0f*(_fieldPeriod - _fieldWaitTime) * 1000 - 29 * _dclkUnitCycle - _dclkUnitCycle);
                 consV_North = (_totalGclkUintNumPerScan + _blackingTime) * _dclkUnitCycle*refNumPerVs*_scanCount;
