@@ -30,7 +30,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ChipMBI5756ExtendProperty dst = (ChipMBI5756ExtendProperty)obj;
             // This replaces a short array with a REGLENTH-long one that keeps the old words at the
             // front, so the fixed indices used by the properties stay in range.
-            if (RegValue.Length < 128)
+            if (RegValue.Length < REGLENTH)
             {
                 //对于老的数据，长度过小，需要复制所前面的值
                 UInt16[] oldValue = RegValue;
@@ -38,9 +38,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 Array.Copy(oldValue, RegValue, oldValue.Length);
             }
             // The != test compares references, so a destination with its own array gets a new
-            // REGLENTH array before the words are copied.
+            // array as long as the source's before the words are copied.
             if (dst.RegValue == null || dst.RegValue != RegValue)
-                dst.RegValue = new UInt16[REGLENTH];
+                dst.RegValue = new UInt16[RegValue.Length];
             if (RegValue != null)
                 Array.Copy(RegValue, dst.RegValue, RegValue.Length);
             return true;
