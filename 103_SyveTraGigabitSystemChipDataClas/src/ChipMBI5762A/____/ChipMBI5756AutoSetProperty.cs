@@ -637,6 +637,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipMBI5762A.智能设置
             {
                 scanBdProp.RefNumPerVs = 1;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60f);
+                tmp = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
             // The chip registers are updated only when the property is the MBI5756 type. The scan
             // type is narrowed to a byte.
