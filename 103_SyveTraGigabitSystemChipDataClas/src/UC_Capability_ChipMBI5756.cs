@@ -729,7 +729,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
 
             //检查占空比范围是否合法。
-            if (occupy < 25 || occupy > 75)
+            else if (occupy < 25 || occupy > 75)
             {
                 e.Cancel = true;
 
