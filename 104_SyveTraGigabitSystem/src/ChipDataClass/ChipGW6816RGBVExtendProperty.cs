@@ -123,9 +123,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             fDataByte[5] = (byte)(RegValue[2] >> 8);
             fDataByte[6] = (byte)RegValue[3];
             fDataByte[7] = (byte)(RegValue[3] >> 8);
-            // Byte 6 is rewritten with the advanced-mode flag alone, so only 0 or 1 goes out
-            // there. Byte 7 still carries the high byte of RegValue[3].
-            fDataByte[6] = (byte)(IsAdvancedMode ? 1 : 0);
+            // Byte 6 keeps the upper bits of RegValue[3] and takes the advanced-mode flag in bit 0.
+            // Byte 7 still carries the high byte of RegValue[3].
+            fDataByte[6] = (byte)((RegValue[3] & 0xFE) | (IsAdvancedMode ? 1 : 0));
             return fDataByte;
         }
 
