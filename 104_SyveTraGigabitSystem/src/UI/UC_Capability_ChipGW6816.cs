@@ -214,7 +214,11 @@ namespace SyveTra.GigabitSystem.UI
 
         private void numericUpDown_CodeCycle_ValueChanged(object sender, EventArgs e)
         {
-            (_scanBdProperty.ChipPropey as ChipGW6816RGBVExtendProperty).CodeCycle = (ushort)(numericUpDown_CodeCycle.Value);
+            var tempPropey = _scanBdProperty.ChipPropey as ChipGW6816RGBVExtendProperty;
+            if (tempPropey != null)
+            {
+                tempPropey.CodeCycle = (ushort)(numericUpDown_CodeCycle.Value);
+            }
             UpdateCapability();
         }
 
