@@ -180,12 +180,17 @@ namespace SyveTra.GigabitSystem.Brightness
                                 float brightness, object userToken)
         {
 
-            // The flag only admits one sequence start at a time. CompleteRequestDealing clears it
-            // after every completed request, not only at the end of the whole sequence.
+            // The flag only admits one sequence at a time. It is cleared when the whole sequence
+            // ends, on success, on failure or on a null request.
             if (Interlocked.Exchange(ref _isSending, 1) != 0) return false;
 
             //初始化全局变量
             int index = GetSelModeByBrightness(brightness, lowBrightnessList, out _registorBright);
+            if (index < 0)
+            {
+                Interlocked.Exchange(ref _isSending, 0);
+                return false;
+            }
 
             _portName = portName;
             _senderAddr = senderAddr;
@@ -211,6 +216,8 @@ namespace SyveTra.GigabitSystem.Brightness
                                                     , float brightness, object userToken)
         {
             if (Interlocked.Exchange(ref _isSending, 1) != 0) return false;
+
+            GetSelModeByBrightness(brightness, new List<OneLowBrightnessInfo> { lowBrightnessInfo }, out _registorBright);
 
             _portName = portName;
             _senderAddr = senderAddr;
@@ -614,10 +621,11 @@ namespace SyveTra.GigabitSystem.Brightness
 
                 RequestComplete(e.Request.PackResult, e.Request.CommResult, (AckResults)(e.Request.AckCode), str, e.Request);
             }
-
-            // This runs even when the request is null, so the busy flag is always cleared on
-            // completion.
-            Interlocked.Exchange(ref _isSending, 0);
+            else
+            {
+                // A null request cannot advance the chain, so the busy flag is cleared here.
+                Interlocked.Exchange(ref _isSending, 0);
+            }
         }
 
         /// <summary>
@@ -639,6 +647,7 @@ namespace SyveTra.GigabitSystem.Brightness
                     || strTag == LOCK_OE_PARAMS || strTag == SEND_ANOTHER_OE_TABLE || strTag == SEND_AUTOREFRESHRATE_ADAPT || strTag == SEND_NEWOE_TABLE
                         || strTag == SEND_ANOTHER_NEWOE_TABLE)
                 {
+                    Interlocked.Exchange(ref _isSending, 0);
                     OnCompleteSetLowBrightModeEvent(this, new CompleteSetLowBrightModeEventArgs(false, _userToken));
                     return;
                 }
@@ -693,6 +702,7 @@ namespace SyveTra.GigabitSystem.Brightness
             {
                 // Success is reported only when the unlock completes, so a sequence that stops
                 // earlier never raises a successful completion.
+                Interlocked.Exchange(ref _isSending, 0);
                 OnCompleteSetLowBrightModeEvent(this, new CompleteSetLowBrightModeEventArgs(true, _userToken));
             }
         }
@@ -742,14 +752,23 @@ namespace SyveTra.GigabitSystem.Brightness
             message.AppendLine(para.ScanBdAddr.ToString("X8"));
             message.Append("数据：");
             string temppath = "D:\\" + Guid.NewGuid().ToString();
+#if DEBUG
             if (para.ParamsData != null)
             {
-                using (FileStream fs = new FileStream(temppath, FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+                try
                 {
-                    fs.Write(para.ParamsData, 0, para.ParamsData.Length);
+                    using (FileStream fs = new FileStream(temppath, FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+                    {
+                        fs.Write(para.ParamsData, 0, para.ParamsData.Length);
+                    }
+                }
+                catch (Exception ee)
+                {
+                    ee.ToString();
                 }
             }
             message.AppendLine(temppath);
+#endif
 
             Debug.WriteLine(message.ToString());
             Debug.WriteLine("--------------------------------------------------------");
@@ -775,16 +794,24 @@ namespace SyveTra.GigabitSystem.Brightness
             else
             {
                 // Any pack that is not a data pack is treated as a file pack.
+                bool isSent;
                 if (writePack is PackageRequestWriteData)
                 {
                     PackageRequestWriteData writeData = writePack as PackageRequestWriteData;
-                    return _serverProxy.SendRequestWriteData(writeData);
+                    isSent = _serverProxy.SendRequestWriteData(writeData);
                 }
                 else
                 {
                     PackageRequestWriteFile writeFile = writePack as PackageRequestWriteFile;
-                    return _serverProxy.SendRequestWriteFile(writeFile);
+                    isSent = _serverProxy.SendRequestWriteFile(writeFile);
                 }
+                // A refused packet gets no completion, so the sequence ends here as failed.
+                if (!isSent)
+                {
+                    Interlocked.Exchange(ref _isSending, 0);
+                    OnCompleteSetLowBrightModeEvent(this, new CompleteSetLowBrightModeEventArgs(false, _userToken));
+                }
+                return isSent;
             }
         }
         #endregion

@@ -91,8 +91,8 @@ namespace SyveTra.GigabitSystem.Brightness
         private ILCTServerBaseProxy _serverProxy;
         /// <summary>
         /// Sending flag: 0 is idle and 1 is busy. The send methods set it with
-        /// Interlocked.Exchange. CompleteRequestDealing resets it after every completed packet, not
-        /// only after the last one.
+        /// Interlocked.Exchange. It is reset when the whole sequence ends (unlock acknowledged or a
+        /// step failed) or a completion has no request, not after every packet.
         /// </summary>
         private int _isSending = 0;
         /// <summary>
@@ -374,13 +374,16 @@ namespace SyveTra.GigabitSystem.Brightness
             }
             //寻找最接近的效率
             int selIndex = GetSelModeByBrightness(brightness, lowBrightnessList, out _registorBright);
+            if (selIndex < 0)
+            {
+                Interlocked.Exchange(ref _isSending, 0);
+                return false;
+            }
             _portName = portName;
             _senderAddr = senderAddr;
             _portAddr = portAddr;
             _scanBdAddr = scanBdAddr;
             _userToken = userToken;
-            // lowBrightnessList must not be empty, because the selection returns -1 for an empty
-            // list.
             _sendLowBrightInfo = lowBrightnessList[selIndex];
             // Handlers run synchronously on the caller's thread, before the first packet goes out.
             OnBeginSetLowBrightModeEvent(this, new BeginSetLowBightModeEventArgs(_userToken));
@@ -398,13 +401,13 @@ namespace SyveTra.GigabitSystem.Brightness
                 return false;
             }
 
+            GetSelModeByBrightness(brightness, new List<OneLowBrightnessInfo> { lowBrightnessInfo }, out _registorBright);
             _portName = portName;
             _senderAddr = senderAddr;
             _portAddr = portAddr;
             _scanBdAddr = scanBdAddr;
             _userToken = userToken;
-            // The given mode is used as is and no selection runs. The register brightness keeps
-            // its last value, which is 255 until a selection changes it.
+            // The given mode is used as is; the register brightness is computed against it alone.
             _sendLowBrightInfo = lowBrightnessInfo;
             OnBeginSetLowBrightModeEvent(this, new BeginSetLowBightModeEventArgs(_userToken));
             SendLockParameters(true, LockType.Params);
@@ -495,6 +498,8 @@ namespace SyveTra.GigabitSystem.Brightness
         {
             if (_sendLowBrightInfo == null || _sendLowBrightInfo.ScanBoardProp == null)
             {
+                Interlocked.Exchange(ref _isSending, 0);
+                OnCompleteSetLowBrightModeEvent(this, new CompleteSetLowBrightModeEventArgs(false, _userToken));
                 return;
             }
             if (scanBdProp == null)
@@ -614,13 +619,17 @@ namespace SyveTra.GigabitSystem.Brightness
         private void CompleteRequestDealing(object sender, CompletePackageRequestEventArgs e)
         {
             // A completion without a request only clears the sending flag; no event is raised.
+            // Otherwise the flag is cleared when the whole sequence ends, on success or failure.
             if (e.Request != null)
             {
                 String tag = e.Request.Tag;
 
                 RequestComplete(e.Request.PackResult, e.Request.CommResult, (AckResults)e.Request.AckCode, tag, e.Request);
             }
-            Interlocked.Exchange(ref _isSending, 0);
+            else
+            {
+                Interlocked.Exchange(ref _isSending, 0);
+            }
         }
         /// <summary>
         /// 前一个发送完成
@@ -673,6 +682,7 @@ namespace SyveTra.GigabitSystem.Brightness
                 }
                 else if (strTag == UNLOCK_SCANBD_OE_PARAMS)
                 {
+                    Interlocked.Exchange(ref _isSending, 0);
                     OnCompleteSetLowBrightModeEvent(this, new CompleteSetLowBrightModeEventArgs(true, _userToken));
                 }
             }
@@ -690,6 +700,7 @@ namespace SyveTra.GigabitSystem.Brightness
                  || strTag == SEND_NEWOE_TABLE
                  || strTag == SEND_ANOTHER_NEWOE_TABLE)
                 {
+                    Interlocked.Exchange(ref _isSending, 0);
                     OnCompleteSetLowBrightModeEvent(this, new CompleteSetLowBrightModeEventArgs(false, _userToken));
                 }
             }
@@ -772,17 +783,25 @@ namespace SyveTra.GigabitSystem.Brightness
             }
             else
             {
+                bool isSent;
                 if (writePack is PackageRequestWriteData)
                 {
                     PackageRequestWriteData pack = writePack as PackageRequestWriteData;
-                    return this._serverProxy.SendRequestWriteData(pack);
+                    isSent = this._serverProxy.SendRequestWriteData(pack);
                 }
                 else
                 {
                     // Any packet that is not a data write is treated as a file write.
                     PackageRequestWriteFile pack = writePack as PackageRequestWriteFile;
-                    return this._serverProxy.SendRequestWriteFile(pack);
+                    isSent = this._serverProxy.SendRequestWriteFile(pack);
                 }
+                // A refused packet gets no completion, so the sequence ends here as failed.
+                if (!isSent)
+                {
+                    Interlocked.Exchange(ref _isSending, 0);
+                    OnCompleteSetLowBrightModeEvent(this, new CompleteSetLowBrightModeEventArgs(false, _userToken));
+                }
+                return isSent;
             }
         }
 
