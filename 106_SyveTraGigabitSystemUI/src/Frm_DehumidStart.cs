@@ -142,7 +142,14 @@ namespace SyveTra.GigabitSystem.UI
                     getBoxDehumidControlInfoFail = "获取除湿信息失败，请检查设备连接";
                 }
                 CustomMessageBox.ShowCustomMessageBox(this, getBoxDehumidControlInfoFail, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
+                // Every card answered with no link: automatic brightness is switched back on, as
+                // when drying ends.
+                if (iFaultCount == 0)
+                {
+                    _sendDataToSenderService.SetIsEnableSmartBright(ServerProxy.EquipmentTable[SelectedPortName].FirstSenderSN, true);
+                }
                 this.Close();
+                return;
             }
             // The grid is cleared only when at least one card is still listed, so the last rows
             // stay visible when none remain.
