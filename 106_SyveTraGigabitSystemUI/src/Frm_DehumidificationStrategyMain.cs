@@ -308,7 +308,8 @@ namespace SyveTra.GigabitSystem.UI
                 byte[] receiveControlEnable = this._receiveFromSenderService.ReceiveControlEnableReg(0);
 
                 // Byte 0 of the enable register drives the on/off switch.
-                this.ReceiveDehumidEnable(receiveControlEnable[0]);
+                if (receiveControlEnable != null)
+                    this.ReceiveDehumidEnable(receiveControlEnable[0]);
                 #endregion
             }
         }
@@ -518,6 +519,7 @@ namespace SyveTra.GigabitSystem.UI
                     // ShowDialog blocks until the start dialog closes. Only after that does this
                     // form close.
                     _dehumidStart.ShowDialog();
+                    _dehumidStart.Dispose();
                 }
                 else if (this.radioButton_GetOnPowerNextTime.Checked)
                 {
@@ -999,6 +1001,7 @@ namespace SyveTra.GigabitSystem.UI
                 // Checked: green track with the 12-pixel knob at x = 14. 14 + 12 = 26 leaves a
                 // 2-pixel margin inside the 28-pixel track.
                 FillRoundRectangle(g, backBrush, r, 8);
+                backBrush.Dispose();
                 using (Pen p = new Pen(Color.FromArgb(255, 255, 255)))
                 {
                     FillRoundRectangle(g, Brushes.White, new Rectangle(14, 2, 12, 12), 6);
