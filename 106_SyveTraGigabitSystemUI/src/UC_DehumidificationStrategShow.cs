@@ -90,6 +90,7 @@ namespace SyveTra.GigabitSystem.UI
             // editing for the dialog to match the row's language.
             frmSet.UpdateLanguage(LanFileName, ProxyLangName);
             frmSet.ShowDialog();
+            frmSet.Dispose();
         }
 
         /// <summary>
