@@ -229,7 +229,12 @@ namespace SyveTra.GigabitSystem.UI.src.service
         {
             // The id selects the model, and the model selects the register address that is read.
             DehumidModel dehumidType = CommonConstants.GetDehumidModel((int)id);
-            return ParaDataAnalyis(ReceiveParaReg(ServerProxy, PortName, (int)CommonConstants.GetAddr(dehumidType), (int)senderIndex), dehumidType);
+            byte[] data = ReceiveParaReg(ServerProxy, PortName, (int)CommonConstants.GetAddr(dehumidType), (int)senderIndex);
+            if (data == null)
+            {
+                return new DehumidStrategy() { DehumidType = dehumidType };
+            }
+            return ParaDataAnalyis(data, dehumidType);
         }
 
         /// <summary>
