@@ -128,14 +128,14 @@ namespace SyveTra.GigabitSystem.UI.src.view
                 //更新通讯口下拉列表
                 if (this._serverProxy != null)
                 {
-                    int portCount = this._serverProxy.EquipmentTable.Keys.Count;
-                    string[] tmpKey = new string[portCount];
                     comboBox_SerilPort.Items.Clear();
                     // The key copy and the per-key lookups both happen under the proxy's
                     // EquimentObject lock. They see one consistent table as long as writers take
                     // the same lock.
                     lock (_serverProxy.EquimentObject)
                     {
+                        int portCount = this._serverProxy.EquipmentTable.Keys.Count;
+                        string[] tmpKey = new string[portCount];
                         _serverProxy.EquipmentTable.Keys.CopyTo(tmpKey, 0);
                         for (int i = 0; i < tmpKey.Length; i++)
                         {
@@ -323,6 +323,7 @@ namespace SyveTra.GigabitSystem.UI.src.view
                 dehumidStart.UpdateLanguage(LanFileName, ProxyLangName);
                 dehumidStart.StartPosition = FormStartPosition.CenterScreen;
                 dehumidStart.ShowDialog();
+                dehumidStart.Dispose();
             }
             else
             {
@@ -350,11 +351,15 @@ namespace SyveTra.GigabitSystem.UI.src.view
             // SelectedPortName follows the combo text, including the blank entry.
             this.SelectedPortName = comboBox_SerilPort.Text;
             // SenderProp switches to the port's own object only when the dictionary has one.
-            // Otherwise the previous object is kept and receives the SN below.
+            // Otherwise a new object is used and receives the SN below.
             if (this.SenderPropDict != null
                 && this.SenderPropDict.ContainsKey(this.SelectedPortName))
             {
                 this.SenderProp = this.SenderPropDict[this.SelectedPortName];
+            }
+            else
+            {
+                this.SenderProp = new SenderProperty();
             }
             //对于拼接的设备，获取SN号的方式不同，如果是多设备连接需要通过设置第一个发送卡序列号
             if (_serverProxy.EquipmentTable.ContainsKey(this.SelectedPortName))
@@ -397,7 +402,7 @@ namespace SyveTra.GigabitSystem.UI.src.view
 
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
             {
-                if (!IsSupportDehumid[text])
+                if (IsSupportDehumid[text])
                 {
                     e.Graphics.FillRectangle(SystemBrushes.Highlight, r);
                 }
@@ -420,6 +425,7 @@ namespace SyveTra.GigabitSystem.UI.src.view
             {
                 e.Graphics.DrawString(text, ((ComboBox)sender).Font, Brushes.Black, (Single)r.X, (Single)r.Y);
             }
+            ft.Dispose();
         }
         #endregion
 
