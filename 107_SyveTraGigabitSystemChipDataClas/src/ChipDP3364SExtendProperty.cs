@@ -190,9 +190,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public byte GammaSmoothLow
         {
-            // Reads the whole low byte of RegValue[19], the same bits GammaSmoothLowB reads and
-            // writes.
-            get { return (byte)UShortOperation.GetBitsValue(RegValue[19], (byte)7, (byte)0); }
+            // Reads the two 3-bit fields in bits 7..5 and 4..2 of RegValue[19], bits that
+            // GammaSmoothLowB also reads and writes.
+            get { return (byte)(UShortOperation.GetBitsValue(RegValue[19], (byte)7, (byte)5) + UShortOperation.GetBitsValue(RegValue[19], (byte)4, (byte)2) * 8); }
             set
             {
                 // Splits value across two 3-bit fields: value % 8 goes to bits 7..5 and value / 8
