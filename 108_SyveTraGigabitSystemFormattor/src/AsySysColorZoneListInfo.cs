@@ -50,6 +50,7 @@ namespace SyveTra.GigabitSystem.Formattor
             {
                 return _areaPoint;
             }
+            set { _areaPoint = value; }
         }
 
         public Size AreaSize
@@ -58,6 +59,7 @@ namespace SyveTra.GigabitSystem.Formattor
             {
                 return _areaSize;
             }
+            set { _areaSize = value; }
         }
 
         public int AreaBrightPercent
@@ -66,6 +68,7 @@ namespace SyveTra.GigabitSystem.Formattor
             {
                 return _areaBrightPercent;
             }
+            set { _areaBrightPercent = value; }
         }
 
         public int AreaEdgeLineWidth
@@ -74,6 +77,7 @@ namespace SyveTra.GigabitSystem.Formattor
             {
                 return _areaEdgeLineWidth;
             }
+            set { _areaEdgeLineWidth = value; }
         }
 
         public bool AreaIsShowZoneEdgeLine
@@ -82,6 +86,7 @@ namespace SyveTra.GigabitSystem.Formattor
             {
                 return _areaIsShowZoneEdgeLine;
             }
+            set { _areaIsShowZoneEdgeLine = value; }
         }
 
         public int AreaBackColor
@@ -90,6 +95,7 @@ namespace SyveTra.GigabitSystem.Formattor
             {
                 return _areaBackColor;
             }
+            set { _areaBackColor = value; }
         }
 
         public PatternType Pattern
@@ -98,10 +104,18 @@ namespace SyveTra.GigabitSystem.Formattor
             {
                 return _pattern;
             }
+            set { _pattern = value; }
         }
 
         /// <summary>
-        /// All values are set once here and are only read afterwards.
+        /// XmlSerializer needs a parameterless constructor; it fills the values through the property setters.
+        /// </summary>
+        public AsySysColorZone()
+        {
+        }
+
+        /// <summary>
+        /// All values are set here; the property setters are used when loading from XML.
         /// </summary>
         public AsySysColorZone(Point areaPoint, Size areaSize, int areaBrightPercent, int areaEdgeLineWidth, bool areaIsShowZoneEdgeLine, Color areaBackColor, PatternType pattern)
         {

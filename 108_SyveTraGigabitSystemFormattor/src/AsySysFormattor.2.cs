@@ -809,8 +809,8 @@ namespace SyveTra.GigabitSystem.Formattor
     public class AsySysColorZone
     {
         /// <summary>
-        /// Only read-only properties are exposed and there is no parameterless constructor, so
-        /// XmlSerializer cannot build this type, nor a list holding it, without further members.
+        /// The properties are settable and there is a parameterless constructor, so XmlSerializer
+        /// can build this type and a list holding it.
         /// </summary>
         private Point _areaPoint;
         private Size _areaSize;
@@ -827,6 +827,7 @@ namespace SyveTra.GigabitSystem.Formattor
         public Point AreaPoint
         {
             get { return _areaPoint; }
+            set { _areaPoint = value; }
         }
         /// <summary>
         /// 区域大小
@@ -834,6 +835,7 @@ namespace SyveTra.GigabitSystem.Formattor
         public Size AreaSize
         {
             get { return _areaSize; }
+            set { _areaSize = value; }
         }
         /// <summary>
         /// 区域的亮度百分比
@@ -841,6 +843,7 @@ namespace SyveTra.GigabitSystem.Formattor
         public int AreaBrightPercent
         {
             get { return _areaBrightPercent; }
+            set { _areaBrightPercent = value; }
         }
         /// <summary>
         /// 边沿宽度数
@@ -848,6 +851,7 @@ namespace SyveTra.GigabitSystem.Formattor
         public int AreaEdgeLineWidth
         {
             get { return _areaEdgeLineWidth; }
+            set { _areaEdgeLineWidth = value; }
         }
         /// <summary>
         /// 是否显示边沿宽度
@@ -855,6 +859,7 @@ namespace SyveTra.GigabitSystem.Formattor
         public bool AreaIsShowZoneEdgeLine
         {
             get { return _areaIsShowZoneEdgeLine; }
+            set { _areaIsShowZoneEdgeLine = value; }
         }
         /// <summary>
         /// 显示色
@@ -862,6 +867,7 @@ namespace SyveTra.GigabitSystem.Formattor
         public int AreaBackColor
         {
             get { return _areaBackColor; }
+            set { _areaBackColor = value; }
         }
         /// <summary>
         /// 色信号单个颜色像素点图案排列
@@ -869,8 +875,16 @@ namespace SyveTra.GigabitSystem.Formattor
         public PatternType Pattern
         {
             get { return _pattern; }
+            set { _pattern = value; }
         }
 
+
+        /// <summary>
+        /// XmlSerializer needs a parameterless constructor; it fills the values through the property setters.
+        /// </summary>
+        public AsySysColorZone()
+        {
+        }
 
         /// <summary>
         /// 构造函数
