@@ -163,9 +163,17 @@ namespace SyveTra.GigabitSystem.Formattor
         /// <returns>反序列化是否成功</returns>
         public static bool DeserializeZoneColor(string datagram, out Color zoneColor)
         {
-            // Unlike the other parsers, this one has no length check or try block, so bad or empty
-            // text throws instead of returning false.
-            zoneColor = Color.FromArgb(int.Parse(datagram));
+            // Like the other parsers, bad or empty text gives a false return instead of an
+            // exception.
+            zoneColor = Color.Wheat;
+            try
+            {
+                zoneColor = Color.FromArgb(int.Parse(datagram));
+            }
+            catch
+            {
+                return false;
+            }
             return true;
         }
 
@@ -629,12 +637,12 @@ namespace SyveTra.GigabitSystem.Formattor
         public static bool SerializeCorrectionCoefInfo(string filePath, CofficientAreaInfo coefficientAreaInfo)
         {
             // The directory is created first because the FileStream constructor will not create
-            // missing folders; a bare file name gives an empty directory name, which makes this
-            // step throw and return false.
+            // missing folders; a bare file name gives an empty directory name, for which this
+            // step is skipped.
             FileStream stream = null;
             try
             {
-                if (!Directory.Exists(Path.GetDirectoryName(filePath)))
+                if (!string.IsNullOrEmpty(Path.GetDirectoryName(filePath)) && !Directory.Exists(Path.GetDirectoryName(filePath)))
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(filePath));
                 }
@@ -705,9 +713,8 @@ namespace SyveTra.GigabitSystem.Formattor
             FileStream stream = null;
             try
             {
-                // As with the single-block save, a path with no directory part makes this step
-                // throw, giving false.
-                if (!Directory.Exists(Path.GetDirectoryName(fileName)))
+                // As with the single-block save, a path with no directory part skips this step.
+                if (!string.IsNullOrEmpty(Path.GetDirectoryName(fileName)) && !Directory.Exists(Path.GetDirectoryName(fileName)))
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(fileName));
                 }
