@@ -659,10 +659,17 @@ namespace SyveTra.GigabitSystem.Formattor
                 return false;
             }
 
-            // The serializer sits outside the try, so XML errors here escape as exceptions instead
-            // of a false return, and the stream stays open.
-            XmlSerializer serializer = new XmlSerializer(typeof(CofficientAreaInfo));
-            serializer.Serialize(stream, coefficientAreaInfo);
+            // XML errors here give a false return, and the stream is closed.
+            try
+            {
+                XmlSerializer serializer = new XmlSerializer(typeof(CofficientAreaInfo));
+                serializer.Serialize(stream, coefficientAreaInfo);
+            }
+            catch
+            {
+                stream.Close();
+                return false;
+            }
             stream.Close();
             return true;
         }

@@ -163,7 +163,15 @@ namespace SyveTra.GigabitSystem.Formattor
         public static bool DeserializeZoneColor(string datagram, out Color zoneColor)
         {
             // Takes the bare ARGB integer produced by SerializeZoneColor, with no separators.
-            zoneColor = Color.FromArgb(int.Parse(datagram));
+            zoneColor = Color.Wheat;
+
+            int argb;
+            if (!int.TryParse(datagram, out argb))
+            {
+                return false;
+            }
+
+            zoneColor = Color.FromArgb(argb);
 
             return true;
         }
@@ -637,8 +645,17 @@ namespace SyveTra.GigabitSystem.Formattor
                 return false;
             }
 
-            xs = new XmlSerializer(typeof(CofficientAreaInfo));
-            xs.Serialize(wrStream, coefficientAreaInfo);
+            try
+            {
+                xs = new XmlSerializer(typeof(CofficientAreaInfo));
+                xs.Serialize(wrStream, coefficientAreaInfo);
+            }
+            catch
+            {
+                wrStream.Close();
+
+                return false;
+            }
 
             wrStream.Close();
 
