@@ -53,6 +53,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
         /// </summary>
         private object obj = new object();
         private bool _isReading = false;
+        private volatile bool _isClosed = false;
 
         /// <summary>
         /// Only touched on the UI thread. Calls from other threads are marshalled with Invoke.
@@ -188,6 +189,10 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
         /// <param name="e"></param>
         private void Form_BitErrorRateMain_FormClosing(object sender, FormClosingEventArgs e)
         {
+            lock (obj)
+            {
+                _isClosed = true;
+            }
             // Errors are swallowed so closing is never blocked. Once one step throws, the later
             // steps are skipped.
             try
@@ -496,14 +501,16 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
                 {
                     return;
                 }
-                // The lock covers only queuing the work item. The loop itself runs outside it on
-                // the pool thread.
+                // The lock covers queuing the work item. The loop itself runs on the pool thread
+                // and takes the lock for each card.
                 lock (obj)
                 {
                     // The loop runs on a pool thread so the UI thread stays free for the modal
                     // progress dialog. Grid updates go through BeginInvoke.
                     System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback((callBack) => 
                     {
+                        try
+                        {
                         EnableDeviceUI(false);
                         // Set on the pool thread. The tree click handler reads it so the bound
                         // list is not replaced while this foreach walks it.
@@ -511,6 +518,12 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
                         foreach (ScanbdBitErrorInfo scanbdBitStatusInfo in this.bindingSourceAllScanner)
                         {
                             int errorBitNum = ReadErrorBitNum(scanbdBitStatusInfo);
+                            lock (obj)
+                            {
+                            if (_isClosed)
+                            {
+                                return;
+                            }
                             // A count parsed from the card fits in 0..65535, so it never equals
                             // either sentinel. Sentinel results skip storage and accumulation and
                             // are assigned unchanged at 939.
@@ -546,13 +559,30 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
                             }    
                             scanbdBitStatusInfo.ErrorBitNum = errorBitNum;
                             FreshDataGridviewUI();
+                            }
                         }
                         // Clearing the flag, re-enabling controls and closing the dialog happen
                         // once, after every card is read. On the timer path no dialog is open, and
                         // CloseProcessForm ignores that case.
-                        _isReading = false;
-                        EnableDeviceUI(true);
-                        CloseProcessForm();
+                        }
+                        catch
+                        {
+                        }
+                        finally
+                        {
+                            _isReading = false;
+                            try
+                            {
+                                if (!_isClosed)
+                                {
+                                    EnableDeviceUI(true);
+                                    CloseProcessForm();
+                                }
+                            }
+                            catch
+                            {
+                            }
+                        }
                     }
                 ));
               }
@@ -599,7 +629,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
                 this.WriteIsClearAndOpenErrorBitEnable(com, SystemAddress.SENDER_BROADCAST_ADDRESS, SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS);
             }
             //UI界面显示刷新
-            foreach (ScanbdBitErrorInfo scanbdBitStatusInfo in this.bindingSourceAllScanner)
+            foreach (ScanbdBitErrorInfo scanbdBitStatusInfo in this._curComPortBitErrorInfoList)
             {
                 scanbdBitStatusInfo.ErrorBitNum = 0;
             }
