@@ -49,6 +49,11 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
         /// </summary>
         private bool _isReading; // 是否正在读取
 
+        /// <summary>
+        /// Set when the window closes. Workers and timer reads then stop without touching the form.
+        /// </summary>
+        private volatile bool _isClosed;
+
         private string _langFilePath;
 
         /// <summary>
@@ -136,7 +141,9 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             try
             {
                 // Pending server sends are cancelled before the database is closed and the timer
-                // stopped, all inside one try block.
+                // stopped, all inside one try block. A read still running stops at its next card.
+                this._isClosed = true;
+                checkBox_IsAutoDetect.Checked = false;
                 this._serverProxy.CancelServerAllSend();
                 SqliteAccessor.CloseConn();
                 StopAutoDetect();
@@ -234,9 +241,9 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
                     SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS);
             }
 
-            // Only rows in the current filtered view are zeroed on screen, although the broadcast
-            // clears every card. The stored history is wiped for all cards.
-            foreach (ScanbdBitErrorInfo oneBitErrorInfo in bindingSourceAllScanner)
+            // Every card row is zeroed on screen, matching the broadcast that clears every card.
+            // The stored history is wiped for all cards.
+            foreach (ScanbdBitErrorInfo oneBitErrorInfo in _curComPortBitErrorInfoList)
             {
                 oneBitErrorInfo.ErrorBitNum = 0;
                 // "0" when the card can count link drops; otherwise "/" marks the count as
@@ -644,7 +651,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
         private void BeginAutoDetectReadCycle()
         {
             // Counts the two reads of this cycle. Each calls onCompleted exactly once on every
-            // path, and only the second completion schedules the next tick. Because the timer is
+            // path until the window closes, and only the second completion schedules the next tick. Because the timer is
             // one-shot, cycles never overlap.
             int pendingCount = 2;
             Action onCompleted = () =>
@@ -657,8 +664,12 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
                 }
             };
 
-            ReadAllErrorBitNum(onCompleted);
-            ReadAllNoiseRatioInfoNum(onCompleted);
+            // The noise ratio read starts only after the bit error read completes.
+            ReadAllErrorBitNum(() =>
+            {
+                onCompleted();
+                ReadAllNoiseRatioInfoNum(onCompleted);
+            });
         }
 
         private void ReadAllErrorBitNum(Action onCompleted = null)
@@ -667,6 +678,11 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
 
             try
             {
+                if (this._isClosed)
+                {
+                    return;
+                }
+
                 if (bindingSourceAllScanner == null || bindingSourceAllScanner.Count <= 0)
                 {
                     this.CloseProcessForm();
@@ -704,19 +720,39 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
                 {
                     ThreadPool.QueueUserWorkItem(callBack =>
                     {
-                        this.EnableDeviceUI(false);
-                        // Set inside the worker, so a second read queued before this line runs can
-                        // also pass the check above.
-                        this._isReading = true;
-                        foreach (ScanbdBitErrorInfo info in snapshotList)
+                        try
                         {
-                            this.ReadErrorInfo(info);
+                            this.EnableDeviceUI(false);
+                            // Set inside the worker, so a second read queued before this line runs can
+                            // also pass the check above.
+                            this._isReading = true;
+                            foreach (ScanbdBitErrorInfo info in snapshotList)
+                            {
+                                if (this._isClosed)
+                                {
+                                    return;
+                                }
+                                this.ReadErrorInfo(info);
+                            }
+                        }
+                        catch
+                        {
                         }
                         this._isReading = false;
-                        this.EnableDeviceUI(true);
+                        if (this._isClosed)
+                        {
+                            return;
+                        }
+                        try
+                        {
+                            this.EnableDeviceUI(true);
 
-                        //关闭处理窗口
-                        this.CloseProcessForm();
+                            //关闭处理窗口
+                            this.CloseProcessForm();
+                        }
+                        catch
+                        {
+                        }
                         onCompleted?.Invoke();
                     });
                 }
@@ -735,6 +771,11 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
 
             try
             {
+                if (this._isClosed)
+                {
+                    return;
+                }
+
                 if (bindingSourceNoiseRatioInfo == null || bindingSourceNoiseRatioInfo.Count <= 0)
                 {
                     this.CloseProcessForm();
@@ -770,17 +811,37 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
                 {
                     ThreadPool.QueueUserWorkItem(callBack =>
                     {
-                        this.EnableDeviceUI(false);
-                        this._isReading = true;
-                        foreach (ScanbdNoiseRatioInfo info in snapshotList)
+                        try
                         {
-                            this.ReadNoiseRatioInfo(info);
+                            this.EnableDeviceUI(false);
+                            this._isReading = true;
+                            foreach (ScanbdNoiseRatioInfo info in snapshotList)
+                            {
+                                if (this._isClosed)
+                                {
+                                    return;
+                                }
+                                this.ReadNoiseRatioInfo(info);
+                            }
+                        }
+                        catch
+                        {
                         }
                         this._isReading = false;
-                        this.EnableDeviceUI(true);
+                        if (this._isClosed)
+                        {
+                            return;
+                        }
+                        try
+                        {
+                            this.EnableDeviceUI(true);
 
-                        //关闭处理窗口
-                        this.CloseProcessForm();
+                            //关闭处理窗口
+                            this.CloseProcessForm();
+                        }
+                        catch
+                        {
+                        }
                         onCompleted?.Invoke();
                     });
                 }
@@ -1131,6 +1192,10 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _autoFresh?.Dispose();
             }
             base.Dispose(disposing);
         }
