@@ -120,11 +120,11 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
                 if(this.chart_ErrorBitTrend.Series[0].Points.Count>0)
                 {
                     TimeSpan nowTime = new TimeSpan(DateTime.Now.Ticks);
-                    // Only Hours, Minutes and Seconds are printed, so whole days are dropped: 1
-                    // day 2 h 3 min 4 s shows as 2:3:4.
+                    // Whole days are counted into the hours: 1 day 2 h 3 min 4 s shows as
+                    // 26:3:4.
                     TimeSpan oldTime = new TimeSpan(DateTime.FromOADate(this.chart_ErrorBitTrend.Series[0].Points[0].XValue).Ticks);
                     TimeSpan t = nowTime.Subtract(oldTime).Duration();
-                    label_TotalTime.Text = GetLanguageInfo("Duration", "时长") + t.Hours.ToString() + GetLanguageInfo("Hour", "时") + ":" +
+                    label_TotalTime.Text = GetLanguageInfo("Duration", "时长") + ((long)t.TotalHours).ToString() + GetLanguageInfo("Hour", "时") + ":" +
                                         t.Minutes.ToString() + GetLanguageInfo("Minute", "分") + ":" +
                                         t.Seconds.ToString() + GetLanguageInfo("Second", "秒");
                 }
