@@ -161,6 +161,14 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
                 _allCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>>();
             }
 
+            if (_berAccessor != null)
+            {
+                _berAccessor.SetAutoRead(false, null);
+                _berAccessor.FinshedGetAllBitErrorRateEvent -= new BERDetectionAccessor.BitErrorRateReadEventHandler(FinshedGetAllBitErrorRate);
+                _berAccessor.CompleteClearBitErrorRateEvent -= new BERDetectionAccessor.BitErrorRateClearEventHandler(CompleteClearAllBitErrorRate);
+                _berAccessor.ReadingBitErrorRateEvent -= new BERDetectionAccessor.BitErrorRateReadStateEventHandler(ReadingBitErrorRateEvent);
+            }
+
             // _screenDisplays must be rebuilt before InitTableControl and the accessor below,
             // since both read it.
             ConvertScreensCollections(out _screenDisplays, _allCommPortLedDisplayDic);
@@ -171,6 +179,10 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             _berAccessor.FinshedGetAllBitErrorRateEvent += new BERDetectionAccessor.BitErrorRateReadEventHandler(FinshedGetAllBitErrorRate);
             _berAccessor.CompleteClearBitErrorRateEvent += new BERDetectionAccessor.BitErrorRateClearEventHandler(CompleteClearAllBitErrorRate);
             _berAccessor.ReadingBitErrorRateEvent +=new BERDetectionAccessor.BitErrorRateReadStateEventHandler(ReadingBitErrorRateEvent);
+            if (checkBox_AutoRefresh.Checked && tabControl_ScreenInfo.TabPages.Count > 0)
+            {
+                numericUpDown_Interval_ValueChanged(this, EventArgs.Empty);
+            }
         }
         #endregion
 
@@ -272,6 +284,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
                 return;
             }
 
+            tabControl_ScreenInfo.TabPages.Clear();
             //先校准屏序号
             int screenIndex = 0;
             foreach (ScreenDisplay screenDisplay in _screenDisplays)
@@ -375,7 +388,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
         /// </summary>
         private void numericUpDown_Interval_ValueChanged(object sender, EventArgs e)
         {
-            _berAccessor.Internal = numericUpDown_Interval.DecimalPlaces;
+            _berAccessor.Internal = (int)numericUpDown_Interval.Value;
 
             // 如果是同时操作, 则具体指定哪一块屏幕(因为读取屏信息不能同时操作)
             if (checkBox_FullScreenOperation.CheckState == CheckState.Checked)
@@ -403,7 +416,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             }
             else if (checkBox_AutoRefresh.CheckState == CheckState.Unchecked)
             {
-                crystalButton_Refresh.Enabled = true;
+                crystalButton_Refresh.Enabled = tabControl_ScreenInfo.TabPages.Count > 0;
                 numericUpDown_Interval.Enabled = false;
 
                 // Turning auto refresh off stops auto reading for every screen, whichever mode is

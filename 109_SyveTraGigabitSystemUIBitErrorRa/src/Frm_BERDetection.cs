@@ -85,6 +85,13 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             {
                 _allCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>>();
             }
+            if (_berAccessor != null)
+            {
+                _berAccessor.SetAutoRead(false, null);
+                _berAccessor.FinshedGetAllBitErrorRateEvent -= new BERDetectionAccessor.BitErrorRateReadEventHandler(FinshedGetAllBitErrorRate);
+                _berAccessor.CompleteClearBitErrorRateEvent -= new BERDetectionAccessor.BitErrorRateClearEventHandler(CompleteClearAllBitErrorRate);
+                _berAccessor.ReadingBitErrorRateEvent -= new BERDetectionAccessor.BitErrorRateReadStateEventHandler(ReadingBitErrorRateEvent);
+            }
             ConvertScreensCollections(out _screenDisplays, _allCommPortLedDisplayDic);
             //初始化表格控件信息
             InitTableControl();
@@ -98,6 +105,10 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             _berAccessor.CompleteClearBitErrorRateEvent += new BERDetectionAccessor.BitErrorRateClearEventHandler(CompleteClearAllBitErrorRate);
             // 正在读取误码统计
             _berAccessor.ReadingBitErrorRateEvent += new BERDetectionAccessor.BitErrorRateReadStateEventHandler(ReadingBitErrorRateEvent);
+            if (checkBox_AutoRefresh.Checked && tabControl_ScreenInfo.TabPages.Count > 0)
+            {
+                numericUpDown_Interval_ValueChanged(this, EventArgs.Empty);
+            }
         }
 
         /// <summary>
@@ -185,6 +196,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             {
                 return;
             }
+            tabControl_ScreenInfo.TabPages.Clear();
             // Zero-based index that follows the order of _screenDisplays. It serves as both the
             // tab index and the viewer's screen index.
             Int32 serialNumber = 0;
@@ -266,7 +278,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
         private void numericUpDown_Interval_ValueChanged(object sender, EventArgs e)
         {
             // 改变自动刷新间隔
-            _berAccessor.Internal = numericUpDown_Interval.DecimalPlaces;
+            _berAccessor.Internal = (int)numericUpDown_Interval.Value;
             // 重新自动刷新
             if (checkBox_FullScreenOperation.CheckState == CheckState.Checked)
             {
@@ -292,7 +304,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             }
             else if (checkBox_AutoRefresh.CheckState == CheckState.Unchecked)
             {
-                crystalButton_Refresh.Enabled = true;
+                crystalButton_Refresh.Enabled = tabControl_ScreenInfo.TabPages.Count > 0;
                 numericUpDown_Interval.Enabled = false;
                 // 关闭自动刷新
                 _berAccessor.SetAutoRead(false, null);
