@@ -86,6 +86,11 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
 
             resType = CommonStaticValue.BitErrorRateStateType.NoSupport;
 
+            if (null == monitorData)
+            {
+                return;
+            }
+
             if (!monitorData.IsSuccessRequest)
             {
                 resType = CommonStaticValue.BitErrorRateStateType.ReadFailure;
@@ -426,7 +431,9 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
                                                             screenScanBitErrorRateList)
             {
                 if (bitErrorData.ScanIndex == 
-                    scanBoardMonitorInfo.ScanBordInfo.ConnectIndex)
+                    scanBoardMonitorInfo.ScanBordInfo.ConnectIndex &&
+                    bitErrorData.SenderIndex == scanBoardMonitorInfo.ScanBordInfo.SenderIndex &&
+                    bitErrorData.PortIndex == scanBoardMonitorInfo.ScanBordInfo.PortIndex)
                 {
                     // A new object is made for each match, so data from the row is never merged
                     // into an earlier state.
