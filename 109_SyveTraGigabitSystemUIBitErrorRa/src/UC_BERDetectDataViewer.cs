@@ -114,6 +114,18 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             ScanCarCount = null;
             BitErrorCount = null;
             MonitoringTime = null;
+            if (_uC_CommonScreenInfoShow != null)
+            {
+                panel_DataInfo.Controls.Remove(_uC_CommonScreenInfoShow);
+                _uC_CommonScreenInfoShow.Dispose();
+                _uC_CommonScreenInfoShow = null;
+            }
+            if (_uC_ComplexScreenInfoShow != null)
+            {
+                panel_DataInfo.Controls.Remove(_uC_ComplexScreenInfoShow);
+                _uC_ComplexScreenInfoShow.Dispose();
+                _uC_ComplexScreenInfoShow = null;
+            }
             //初始化数据显示面板
             if (screenDis.ScreenType == ScreenType.复杂异形屏)
             {
@@ -139,6 +151,8 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
         {
             vScrollBar_slide.Enabled = true;
             vScrollBar_slide.Visible = true;
+            panelZoom.Visible = true;
+            panelZoom.Enabled = true;
             _uC_CommonScreenInfoShow = new UC_CommonScreenInfoShow();
             _uC_CommonScreenInfoShow.UpdateLanguage(_langFileName);
             //添加常规屏显示图
@@ -150,6 +164,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             _uC_CommonScreenInfoShow.IsDrawFocusBoardLine = false;
             _uC_CommonScreenInfoShow.IsCanSelectMoreGrid = false;
             _uC_CommonScreenInfoShow.LengthForOnePixel = DefaultLengthOnePixel;
+            vScrollBar_slide.Value = (int)Math.Round(DefaultLengthOnePixel * 100);
             label_Scaler.Text = DefaultLengthOnePixel.ToString();
             panel_DataInfo.Controls.Add(_uC_CommonScreenInfoShow);
         }
