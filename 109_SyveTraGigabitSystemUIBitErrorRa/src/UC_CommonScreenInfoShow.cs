@@ -677,6 +677,11 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             {
                 components.Dispose();
             }
+            if (disposing && (_screenBoarderPen != null))
+            {
+                _screenBoarderPen.Dispose();
+                _screenBoarderPen = null;
+            }
             base.Dispose(disposing);
         }
 
