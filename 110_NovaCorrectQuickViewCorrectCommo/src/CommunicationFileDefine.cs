@@ -416,10 +416,11 @@ namespace Nova.Correct.QuickViewCorrectCommon
             XmlSerializer keySerializer = new XmlSerializer(typeof(TKey));
             XmlSerializer valueSerializer = new XmlSerializer(typeof(TValue));
 
-            // An empty element such as <GammaTableDic /> has no children and no end tag, so it
-            // returns before the loop; otherwise Read steps past the start tag onto the first item
+            // An empty element such as <GammaTableDic /> has no children and no end tag, so it is
+            // consumed and returns before the loop; otherwise Read steps past the start tag onto the first item
             // or the closing tag.
-            if (reader.IsEmptyElement || !reader.Read()) return;
+            if (reader.IsEmptyElement) { reader.Read(); return; }
+            if (!reader.Read()) return;
 
             // Each pass must consume a whole item element, ending on the next item or the
             // dictionary's end tag, or this loop never finishes.
