@@ -353,6 +353,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             catch (Exception ex)
             {
+                _isChange = false;
                 ex.ToString();
             }
         }
