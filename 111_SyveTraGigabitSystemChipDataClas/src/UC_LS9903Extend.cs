@@ -1197,7 +1197,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void crystalButton_SewndData_Click(object sender, EventArgs e)
         {
-            if (this._extendProperty != null)
+            if (this._extendProperty != null && null != ServerProxy && null != SelectedPortName)
             {
                 // The send is queued on a thread-pool thread, so the progress form can be shown
                 // here without waiting. The form is closed from OnWriteCompleteRequest when an
@@ -1221,14 +1221,17 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             if (this._extendProperty != null)
             {
-                int redPst, greenPst, bluePst;
-                // The gains are read back from the gain control and stored before UpdateParamaters
-                // runs, so that call works on the percentages currently shown.
-                uC_ChipCurrentGain1.GetCurrentGain(out redPst, out greenPst, out bluePst);
-                _extendProperty.CurrentRed = redPst;
-                _extendProperty.CurrentGreen = greenPst;
-                _extendProperty.CurrentBlue = bluePst;
-                this._extendProperty.UpdateParamaters(false);
+                int redPst = 0, greenPst = 0, bluePst = 0;
+                // The gains are read back from the gain control and stored on the UI thread before
+                // UpdateParamaters runs, so that call works on the percentages currently shown.
+                this.Invoke(new Action(() =>
+                {
+                    uC_ChipCurrentGain1.GetCurrentGain(out redPst, out greenPst, out bluePst);
+                    _extendProperty.CurrentRed = redPst;
+                    _extendProperty.CurrentGreen = greenPst;
+                    _extendProperty.CurrentBlue = bluePst;
+                    this._extendProperty.UpdateParamaters(false);
+                }));
                 SendData();
             }
         }
@@ -1373,11 +1376,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // the communication result and the package result are complete.
                 if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Ok && e.Request.PackResult == PackageResults.ok)
                 {
-                    // Success is announced only when the red gamma table completes. Other
+                    // Success is announced when the red gamma table completes, or the last DM write
+                    // when no gamma table is sent. Other
                     // successful writes close nothing and show nothing. Any failed write closes
                     // the progress form and shows the error box, so several failures give several
                     // boxes.
-                    if (e.Request.Tag == "SetRedGammaTable")
+                    if (e.Request.Tag == "SetRedGammaTable"
+                        || (null == this._extendProperty.GameTable && e.Request.Tag == "SetScanner_DMFirst"))
                     {
                         if (!CustomTransform.GetLanguageString("SendExtendDataSuccessd", this._hsTable, out message))
                         {
