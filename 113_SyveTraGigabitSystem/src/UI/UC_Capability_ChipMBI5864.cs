@@ -193,12 +193,10 @@ namespace SyveTra.GigabitSystem.UI
             float twihdlyness = tvsyncDead + CompsentionTime;
             float tfirstrowtotal = (CompsentionTime + GradientTransitionOptimizationTime + ExtraGclkDummy + extragclk +
                 _scanBdProperty.GclkNumPerScan * clkcycle) * _scanBdProperty.RefNumPerVs * (int)_scanBdProperty.StandardLedModuleProp.ScanType;
-            // Unlike the other terms, this adds the extra gclk count without multiplying by
-            // clkcycle, so it mixes a count with times.
-            float gclkTimerw = tvsyncDead + CompsentionTime + (_extendProp.AllExtraGclk - _extendProp.ExtraGclkDummy);
-            // The wait term is (wait+1)*16 ns turned to microseconds; it is integer division, so
-            // wait values up to 61 contribute 0 and 62 or 63 contribute 1.
-            float tothergclk = (CompsentionTime + GradientTransitionOptimizationTime + ExtraGclkDummy + ((_extendProp.CapabilityWaiteTime + 1) * 16) / 1000 + extragclk + _scanBdProperty.GclkNumPerScan * clkcycle) * _scanBdProperty.RefNumPerVs * (int)_scanBdProperty.StandardLedModuleProp.ScanType;
+            // Like the other terms, the extra gclk count is turned into time with clkcycle.
+            float gclkTimerw = tvsyncDead + CompsentionTime + (_extendProp.AllExtraGclk - _extendProp.ExtraGclkDummy) * clkcycle;
+            // The wait term is (wait+1)*16 ns turned to microseconds.
+            float tothergclk = (CompsentionTime + GradientTransitionOptimizationTime + ExtraGclkDummy + ((_extendProp.CapabilityWaiteTime + 1) * 16) / 1000f + extragclk + _scanBdProperty.GclkNumPerScan * clkcycle) * _scanBdProperty.RefNumPerVs * (int)_scanBdProperty.StandardLedModuleProp.ScanType;
             // Reads the mode from the property held by _scanBdProperty, not from _extendProp, so
             // both must point to the same object; UpdateCapability sets that before calling here.
             if ((_scanBdProperty.ChipPropey as ChipMBI5864RGBVExtendProperty).LineScanMode)
