@@ -589,7 +589,7 @@ namespace SyveTra.GigabitSystem.UI
             // The cross-elimination button is enabled only while the feature is switched on.
             crystalButton_SetConfig.Enabled = _extendProperty.FailureLEDElimination;
 
-            uC_ChipCurrentGain1.SetCurrentGain(_extendProperty.RedGain, _extendProperty.GreenGain, _extendProperty.BlueGain);
+            SetCurrentGain1();
 
             numericUpDown_WaiteTime.Value=_extendProperty.WaiteTime;
         }
@@ -945,6 +945,7 @@ namespace SyveTra.GigabitSystem.UI
                 // and only on OK.
                 frmPIN.ExtendProperty.PINRegisterArray.CopyTo(_extendProperty.PINRegisterArray, 0);
             }
+            frmPIN.Dispose();
         }
 
         private void crystalButton_ICOrder_Click(object sender, EventArgs e)
@@ -958,6 +959,7 @@ namespace SyveTra.GigabitSystem.UI
                 // Only the order array is copied back, and only on OK.
                 frmOrder.ExtendProperty.OrderRegisterArray.CopyTo(_extendProperty.OrderRegisterArray, 0);
             }
+            frmOrder.Dispose();
         }
 
         /// <summary>
