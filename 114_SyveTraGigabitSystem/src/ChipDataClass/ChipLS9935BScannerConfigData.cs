@@ -100,7 +100,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             else
             {
-                if (scanBoardProp.ChipPropey == null)
+                if (!(scanBoardProp.ChipPropey is ChipLS9935BExtendProperty))
                 {
                     return null;
                 }
