@@ -445,21 +445,23 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 return;
             }
 
-            OpenFileDialog dlg = new OpenFileDialog();
-            // The trailing "|" joins the two filter pairs. Combined with the next line this gives
-            // "…(*.cfg)|*.cfg|(*.txt)|*.txt", which is four parts, i.e. two selectable filters.
-            string pattern = "文本文件(*.cfg)|*.cfg|";
-            dlg.Filter = pattern + "(*.txt)|*.txt";
-            // On cancel, the property is left unchanged.
-            if (dlg.ShowDialog() != DialogResult.OK)
+            using (OpenFileDialog dlg = new OpenFileDialog())
             {
-                return;
+                // The trailing "|" joins the two filter pairs. Combined with the next line this gives
+                // "…(*.cfg)|*.cfg|(*.txt)|*.txt", which is four parts, i.e. two selectable filters.
+                string pattern = "文本文件(*.cfg)|*.cfg|";
+                dlg.Filter = pattern + "(*.txt)|*.txt";
+                // On cancel, the property is left unchanged.
+                if (dlg.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+
+                string strFilePath = dlg.FileName;
+
+                // 加载测试数据
+                this._extendProperty.LoadTestMode(strFilePath);
             }
-
-            string strFilePath = dlg.FileName;
-
-            // 加载测试数据
-            this._extendProperty.LoadTestMode(strFilePath);
         }
 
     }
