@@ -373,9 +373,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability {
 
                 #region  预参数帧
                 checkBox_PreSwitch.Checked = extendProp.PreParamEnable;
-                // The value is truncated to int before the upper-bound check, but the unchecked
-                // value is what gets assigned.
-                if((int)extendProp.PreParamValue >= 0 && (decimal)(int)extendProp.PreParamValue <= numericUpDown_PreParamValue.Maximum) {
+                // The value is assigned only when it lies within the control's range.
+                if((decimal)extendProp.PreParamValue >= numericUpDown_PreParamValue.Minimum && (decimal)extendProp.PreParamValue <= numericUpDown_PreParamValue.Maximum) {
                     numericUpDown_PreParamValue.Value = (decimal)extendProp.PreParamValue;
                 }
                 #endregion
@@ -580,15 +579,16 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability {
             }
             // Only .txt files can be chosen. If the dialog is cancelled, the property is left
             // unchanged.
-            System.Windows.Forms.OpenFileDialog op = new System.Windows.Forms.OpenFileDialog();
-            string strFilter = "";
-            op.Filter = strFilter + "(*.txt)|*.txt";
+            using(System.Windows.Forms.OpenFileDialog op = new System.Windows.Forms.OpenFileDialog()) {
+                string strFilter = "";
+                op.Filter = strFilter + "(*.txt)|*.txt";
 
-            if(op.ShowDialog() != System.Windows.Forms.DialogResult.OK) {
-                return;
+                if(op.ShowDialog() != System.Windows.Forms.DialogResult.OK) {
+                    return;
+                }
+                string filepath = op.FileName;
+                _extendProperty.LoadTestMode(filepath);
             }
-            string filepath = op.FileName;
-            _extendProperty.LoadTestMode(filepath);
         }
 
         /// <summary>选中了穿透模式 </summary> 
