@@ -48,8 +48,13 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             if (_extendProperty == null || _isChangeValue)
                 return;
             // If the index was not already 0, changing it raises the bank preset handler here,
-            // while the guard is off, before UpdateBankPreset(null, 0) runs.
+            // so the guard is set around it and the preset it would store is stored here, before
+            // UpdateBankPreset(null, 0) runs.
+            _isChangeValue = true;
             comboBoxWithTooltip_BankPreset.SelectedIndex = 0;
+            _isChangeValue = false;
+            _extendProperty.BankPreset = 0;
+            _extendProperty.BankPresetStr = comboBoxWithTooltip_BankPreset.Text;
             _extendProperty.UpdateBankPreset(null, 0);
         }
 
@@ -151,9 +156,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 return;
             // Guarded like UpdateRelatedParam, so filling these boxes raises no writes.
             _isChangeValue = true;
-            textBox_redJumpFour.Text = lsData.RedJumpTwo.ToString();
-            textBox_greenJumpFour.Text = lsData.GreenJumpTwo.ToString();
-            textBox_blueJumpFour.Text = lsData.BlueJumpTwo.ToString();
+            textBox_redJumpFour.Text = lsData.RedJumpFour.ToString();
+            textBox_greenJumpFour.Text = lsData.GreenJumpFour.ToString();
+            textBox_blueJumpFour.Text = lsData.BlueJumpFour.ToString();
             _isChangeValue = false;
         }
 
@@ -1093,7 +1098,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             currentStepIndex = 0;
 
-            // Only empty text is refused; the message is shown over the parent form and the bars
+            // Empty text is refused; the message is shown over the parent form and the bars
             // stay as they are.
             if (setCurrent == "")
             {
@@ -1123,9 +1128,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             }
             catch
             {
-                // Text that does not parse as a number becomes the top step, 100, and the method
-                // still returns true.
-                currentStepIndex = 100;
+                // Text that does not parse as a number is refused and the bars stay as they are.
+                currentStepIndex = 0;
+                return false;
             }
             return true;
         }
