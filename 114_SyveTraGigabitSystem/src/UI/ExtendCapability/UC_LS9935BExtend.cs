@@ -462,15 +462,20 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             if (null != _extendProperty)
             {
-                double redJumpTwo = Convert.ToDouble(this.textBox_redJumpTwo.Text);
-                double greenJumpTwo = Convert.ToDouble(this.textBox_greenJumpTwo.Text);
-                double blueJumpTwo = Convert.ToDouble(this.textBox_blueJumpTwo.Text);
-                double redJumpFour = Convert.ToDouble(this.textBox_redJumpFour.Text);
-                double greenJumpFour = Convert.ToDouble(this.textBox_greenJumpFour.Text);
-                double blueJumpFour = Convert.ToDouble(this.textBox_blueJumpFour.Text);
-                double redCompsention = Convert.ToDouble(this.textBox_redCompsention.Text);
-                double greenCompsention = Convert.ToDouble(this.textBox_greenCompsention.Text);
-                double blueCompsention = Convert.ToDouble(this.textBox_blueCompsention.Text);
+                double redJumpTwo, greenJumpTwo, blueJumpTwo, redJumpFour, greenJumpFour, blueJumpFour;
+                double redCompsention, greenCompsention, blueCompsention;
+                if (!double.TryParse(this.textBox_redJumpTwo.Text, out redJumpTwo)
+                    || !double.TryParse(this.textBox_greenJumpTwo.Text, out greenJumpTwo)
+                    || !double.TryParse(this.textBox_blueJumpTwo.Text, out blueJumpTwo)
+                    || !double.TryParse(this.textBox_redJumpFour.Text, out redJumpFour)
+                    || !double.TryParse(this.textBox_greenJumpFour.Text, out greenJumpFour)
+                    || !double.TryParse(this.textBox_blueJumpFour.Text, out blueJumpFour)
+                    || !double.TryParse(this.textBox_redCompsention.Text, out redCompsention)
+                    || !double.TryParse(this.textBox_greenCompsention.Text, out greenCompsention)
+                    || !double.TryParse(this.textBox_blueCompsention.Text, out blueCompsention))
+                {
+                    return;
+                }
                 // Channel indices are 0 for red, 1 for green and 2 for blue. Each call passes the
                 // "two" jump, the compensation and the "four" jump in that order, with 0 as the
                 // last argument.
