@@ -233,12 +233,13 @@ namespace SyveTra.GigabitSystem.UI
             try
             {
                 screenCurID = Convert.ToInt32(comboBox_Screen.Text.Trim()) - 1;
-                // -10 marks that no screen has been captured yet. Only then is the working board
-                // list rebuilt from the selected screen.
-                if (_currentScreenID == -10)
+                // -10 marks that no screen has been captured yet. The working board list is
+                // rebuilt whenever the selected screen differs from the captured one; the
+                // captured screen first gets its own boards back, as the module split replaced them.
+                if (_currentScreenID != screenCurID)
                 {
                     _currentScreenID = screenCurID;
-                    _currentScanBoardInfoList.Clear();
+                    comboBox_Screen_TextChanged(sender, e);
                 }
             }
             catch (Exception ex)
@@ -252,8 +253,8 @@ namespace SyveTra.GigabitSystem.UI
                 //取值需要在所有改变重全局变量之前(获得要操作的显示屏的接收卡信息)
                 info = _screenInfo[commPort][screenCurID];//可能要大量的开内存                
 
-                // The cloned working list is only filled when empty. Later selections reuse it
-                // instead of the screen's own list.
+                // The cloned working list is only filled when empty. Later selections of the same
+                // screen reuse it instead of the screen's own list.
                 if (_currentScanBoardInfoList.Count == 0)
                 {
                     for (int i = 0; i < info.ScanBoardInfoList.Count; i++)
@@ -842,22 +843,22 @@ namespace SyveTra.GigabitSystem.UI
                 // absolute size whatever the drag direction.
                 if (width >= 0 && height >= 0)
                 {
-                    g.DrawRectangle(new Pen(Color.OliveDrab),
+                    g.DrawRectangle(Pens.OliveDrab,
                             start.X, start.Y, width, height);
                 }
                 else if (width < 0 && height < 0)
                 {
-                    g.DrawRectangle(new Pen(Color.OliveDrab),
+                    g.DrawRectangle(Pens.OliveDrab,
                          end.X, end.Y, -width, -height);
                 }
                 else if (width >= 0 && height < 0)
                 {
-                    g.DrawRectangle(new Pen(Color.OliveDrab),
+                    g.DrawRectangle(Pens.OliveDrab,
                          start.X, end.Y, width, -height);
                 }
                 else
                 {
-                    g.DrawRectangle(new Pen(Color.OliveDrab),
+                    g.DrawRectangle(Pens.OliveDrab,
                          end.X, start.Y, -width, height);
                 }
             }
