@@ -338,6 +338,7 @@ namespace SyveTra.GigabitSystem.UI
                 CustomMessageBox.ShowTopMostCustomMessageBox(this, str_SaveFalied, str_Title, MessageBoxButtons.OK, MessageBoxIconType.Information);
                 //结束操作，进度条关闭，发送 启用亮度调节命令
                 OnSaveToFlashEnd(null, null);
+                return;
             }
             execSetAdjust.SetAreaAdjustData(_coefficientsInfo, true);
         }
@@ -353,7 +354,7 @@ namespace SyveTra.GigabitSystem.UI
             //开始操作，进度条显示 TRUE ,发送启用亮度调节命令 开始写入数据
             OnSaveToFlashStart(null, null);
             WriteOrReadLines writePoint = new WriteOrReadLines();
-            string strFileName = GetCoefFileName(this.comboBox_Port.Text.Trim(), this.comboBox_Screen.Text);
+            string strFileName = GetCoefFileName(this.comboBox_Port.Text.Replace(":", "_"), this.comboBox_Screen.Text);
             string fullPath = System.IO.Path.Combine(coefpathDirectory, strFileName);
             if (!writePoint.WriteLines(_coefficientsInfo, fullPath))
             {
@@ -361,6 +362,7 @@ namespace SyveTra.GigabitSystem.UI
                 CustomMessageBox.ShowTopMostCustomMessageBox(this, str_SaveFalied, str_Title, MessageBoxButtons.OK, MessageBoxIconType.Information);
                 //结束操作，进度条关闭，发送 启用亮度调节命令
                 OnSaveToFlashEnd(null, null);
+                return;
             }
             execSetAdjust.SetAreaAdjustData(_coefficientsInfo, true, sendArea);
         }
@@ -728,6 +730,10 @@ namespace SyveTra.GigabitSystem.UI
 
         private void button4_Click(object sender, EventArgs e)
         {
+            if (!_allCommPortLedDisplayDic.ContainsKey(_commPortOld) || _screenOldID < 0 || _screenOldID >= _allCommPortLedDisplayDic[_commPortOld].Count)
+            {
+                return;
+            }
             execSetAdjust.SetSender12RedGammaTable(_commPortOld, _allCommPortLedDisplayDic[_commPortOld][_screenOldID], true);
             Thread.Sleep(1000);
         }
