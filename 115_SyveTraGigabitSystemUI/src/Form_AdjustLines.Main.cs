@@ -446,11 +446,12 @@ namespace SyveTra.GigabitSystem.UI
             {
                 using (Graphics gg = Graphics.FromImage(display))
                 using (SolidBrush fill = new SolidBrush(Color.FromArgb((int)rgbValus[3, 2], (int)rgbValus[3, 1], (int)rgbValus[3, 0])))
+                using (Font font = new Font("宋体", 8))
                 {
                     foreach (ScanBoardRegionInfo board in screen.ScanBoardInfoList)
                     {
                         string str = numberDic.ContainsKey(board) ? numberDic[board] : "0000";
-                        Size size = TextRenderer.MeasureText(str, new Font("宋体", 8));
+                        Size size = TextRenderer.MeasureText(str, font);
                         float x = (float)(board.X - screen.ScreenPosition.X + board.Width / 2.0 - size.Width / 2.0);
                         float y = (float)(board.Y - screen.ScreenPosition.Y + board.Height / 2.0 - size.Height / 2.0);
                         gg.FillRectangle(fill, x, y, size.Width, size.Height);

@@ -410,6 +410,8 @@ namespace SyveTra.GigabitSystem.UI
             // An all-zero 24bpp buffer gives a black background. It is copied with a flat length
             // of width * height * 3, which ignores row padding in the locked bitmap.
             byte[] bitmapData = new byte[bmpHeight * bmpWidth * 3];
+            // The picture box shows the old bitmap until DisplaySimulate, so it is freed after that.
+            Bitmap oldBmp = this._bmp;
             this._bmp = null;
             this._bmp = new Bitmap(bmpWidth, bmpHeight);
             BitmapData bmpData = this._bmp.LockBits(new Rectangle(0, 0, bmpWidth, bmpHeight), ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
@@ -692,13 +694,19 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         str = numberDic[info.ScanBoardInfoList[j]];
                     }
-                    Size stringSize = TextRenderer.MeasureText(str, new Font("宋体", 8));
+                    Font font = new Font("宋体", 8);
+                    Size stringSize = TextRenderer.MeasureText(str, font);
                     // The label is centred by offsetting half the measured text size from the
                     // card's centre. For a 64 x 32 card at 0,0 with a 14 x 12 label, it is drawn
                     // at (25, 10).
                     double width1 = info.ScanBoardInfoList[j].X - info.ScreenPosition.X + info.ScanBoardInfoList[j].Width / 2.0 - stringSize.Width / 2.0;
                     double height1 = info.ScanBoardInfoList[j].Y - info.ScreenPosition.Y + info.ScanBoardInfoList[j].Height / 2.0 - stringSize.Height / 2.0;
-                    gg.DrawString(str, new Font("宋体", 8), new SolidBrush(p.Color), (float)width1, (float)height1);
+                    using (SolidBrush brush = new SolidBrush(p.Color))
+                    {
+                        gg.DrawString(str, font, brush, (float)width1, (float)height1);
+                    }
+                    font.Dispose();
+                    p.Dispose();
                     eachbmp.Dispose();
                     eachbmp = null;
 
@@ -728,6 +736,10 @@ namespace SyveTra.GigabitSystem.UI
             // The picture box is updated before the Graphics object is disposed. The drawing is
             // already in _bmp by then, so this order does not affect the result.
             DisplaySimulate();
+            if (oldBmp != null)
+            {
+                oldBmp.Dispose();
+            }
             gg.Dispose();
             gg = null;
             bitmapData = null;
