@@ -103,6 +103,10 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private Graphics g;
         /// <summary>
+        /// 序号字体
+        /// </summary>
+        private static readonly Font _numFont = new Font("宋体", 8);
+        /// <summary>
         /// 选择的矩形范围内的灯点序号
         /// </summary>
         private List<int> _selectNumRect = new List<int>();
@@ -202,7 +206,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (_bmp != null)
                 {
                     Point mPoint = new Point(e.X, e.Y);
-                    mPoint.Offset(this.Location.X, this.Location.Y);
+                    mPoint = this.PointToScreen(mPoint);
                     if (panel1.RectangleToScreen(panel1.DisplayRectangle).Contains(mPoint))
                     {
                         Point lastPoint = panel1.AutoScrollPosition;
@@ -226,7 +230,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (_bmp != null)
                 {
                     Point mPoint = new Point(e.X, e.Y);
-                    mPoint.Offset(this.Location.X, this.Location.Y);
+                    mPoint = this.PointToScreen(mPoint);
                     if (panel1.RectangleToScreen(panel1.DisplayRectangle).Contains(mPoint))
                     {
                         Point lastPoint = panel1.AutoScrollPosition;
@@ -263,6 +267,10 @@ namespace SyveTra.GigabitSystem.UI
 
             // Draws on the control surface, not on _bmp, so the rubber band is temporary and
             // Refresh wipes it.
+            if (g != null)
+            {
+                g.Dispose();
+            }
             g = pictureBox1.CreateGraphics();
 
             start.X = e.X;
@@ -303,19 +311,19 @@ namespace SyveTra.GigabitSystem.UI
                 // height.
                 if (width >= 0 && height >= 0)
                 {
-                    g.DrawRectangle(new Pen(Color.Blue), start.X, start.Y, width, height);
+                    g.DrawRectangle(Pens.Blue, start.X, start.Y, width, height);
                 }
                 else if (width < 0 && height < 0)
                 {
-                    g.DrawRectangle(new Pen(Color.Blue), end.X, end.Y, 0 - width, 0 - height);
+                    g.DrawRectangle(Pens.Blue, end.X, end.Y, 0 - width, 0 - height);
                 }
                 else if (width >= 0 && height < 0)
                 {
-                    g.DrawRectangle(new Pen(Color.Blue), start.X, end.Y, width, 0 - height);
+                    g.DrawRectangle(Pens.Blue, start.X, end.Y, width, 0 - height);
                 }
                 else
                 {
-                    g.DrawRectangle(new Pen(Color.Blue), end.X, start.Y, 0 - width, height);
+                    g.DrawRectangle(Pens.Blue, end.X, start.Y, 0 - width, height);
                 }
               
             }
@@ -333,7 +341,7 @@ namespace SyveTra.GigabitSystem.UI
             // Only indices present in _selectDic are repainted and removed; any other index is
             // ignored.
             Graphics _g = Graphics.FromImage(_bmp);
-            Size strFont = TextRenderer.MeasureText(num.ToString(), new Font("宋体", 8));
+            Size strFont = TextRenderer.MeasureText(num.ToString(), _numFont);
             if (type == SelectBorderType.LeftBorder || type == SelectBorderType.RightBorder)
             {
                 if (_selectDic.ContainsKey(num))
@@ -348,7 +356,7 @@ namespace SyveTra.GigabitSystem.UI
                             _bmp.SetPixel(x, y, Color.FromArgb(rgbValues[2], rgbValues[1], rgbValues[0]));
                         }
                     }
-                    _g.DrawString(num.ToString(), new Font("宋体", 8), new SolidBrush(Color.Red), (float)(12 - strFont.Width / 2.0), (float)(num * 24 + 12 - strFont.Height / 2.0));
+                    _g.DrawString(num.ToString(), _numFont, Brushes.Red, (float)(12 - strFont.Width / 2.0), (float)(num * 24 + 12 - strFont.Height / 2.0));
                     _selectDic.Remove(num);
                 }
             }
@@ -363,7 +371,7 @@ namespace SyveTra.GigabitSystem.UI
                             _bmp.SetPixel(y, x, Color.FromArgb(rgbValues[2], rgbValues[1], rgbValues[0]));
                         }
                     }
-                    _g.DrawString(num.ToString(), new Font("宋体", 8), new SolidBrush(Color.Red), (float)(num * 24 + 12 - strFont.Width / 2.0), (float)(12 - strFont.Height / 2.0));
+                    _g.DrawString(num.ToString(), _numFont, Brushes.Red, (float)(num * 24 + 12 - strFont.Width / 2.0), (float)(12 - strFont.Height / 2.0));
                     _selectDic.Remove(num);
                 }
             }
@@ -381,11 +389,12 @@ namespace SyveTra.GigabitSystem.UI
                 return;
             }
             Graphics _g = Graphics.FromImage(_bmp);
-            Size strFont = TextRenderer.MeasureText(num.ToString(), new Font("宋体", 8));
+            Size strFont = TextRenderer.MeasureText(num.ToString(), _numFont);
             if (type == SelectBorderType.LeftBorder || type == SelectBorderType.RightBorder)
             {
                 if (num > scanBoard.Height - 1)
                 {
+                    _g.Dispose();
                     return;
                 }
                 // A click on a selected point deselects it. A box only redraws the label of a
@@ -394,7 +403,8 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (selectType == SelectType.Rect)
                     {
-                        _g.DrawString(num.ToString(), new Font("宋体", 8), new SolidBrush(Color.Red), (float)(12 - strFont.Width / 2.0), (float)(num * 24 + 12 - strFont.Height / 2.0));
+                        _g.DrawString(num.ToString(), _numFont, Brushes.Red, (float)(12 - strFont.Width / 2.0), (float)(num * 24 + 12 - strFont.Height / 2.0));
+                        _g.Dispose();
                         return;
                     }
                     else
@@ -406,7 +416,7 @@ namespace SyveTra.GigabitSystem.UI
                                 _bmp.SetPixel(x, y, Color.FromArgb(rgbValues[2], rgbValues[1], rgbValues[0]));
                             }
                         }
-                        _g.DrawString(num.ToString(), new Font("宋体", 8), new SolidBrush(Color.Red), (float)(12 - strFont.Width / 2.0), (float)(num * 24 + 12 - strFont.Height / 2.0));
+                        _g.DrawString(num.ToString(), _numFont, Brushes.Red, (float)(12 - strFont.Width / 2.0), (float)(num * 24 + 12 - strFont.Height / 2.0));
                         _selectDic.Remove(num);
                     }
                 }
@@ -421,7 +431,7 @@ namespace SyveTra.GigabitSystem.UI
                             _bmp.SetPixel(x, y, Color.Yellow);
                         }
                     }
-                    _g.DrawString(num.ToString(), new Font("宋体", 8), new SolidBrush(Color.Red), (float)(12 - strFont.Width / 2.0), (float)(num * 24 + 12 - strFont.Height / 2.0));
+                    _g.DrawString(num.ToString(), _numFont, Brushes.Red, (float)(12 - strFont.Width / 2.0), (float)(num * 24 + 12 - strFont.Height / 2.0));
                     _selectDic.Add(num, selectType);
                 }
             }
@@ -429,13 +439,15 @@ namespace SyveTra.GigabitSystem.UI
             {
                 if (num > scanBoard.Width - 1)
                 {
+                    _g.Dispose();
                     return;
                 }
                 if (_selectDic.ContainsKey(num))
                 {
                     if (selectType == SelectType.Rect)
                     {
-                        _g.DrawString(num.ToString(), new Font("宋体", 8), new SolidBrush(Color.Red), (float)(num * 24 + 12 - strFont.Width / 2.0), (float)(12 - strFont.Height / 2.0));
+                        _g.DrawString(num.ToString(), _numFont, Brushes.Red, (float)(num * 24 + 12 - strFont.Width / 2.0), (float)(12 - strFont.Height / 2.0));
+                        _g.Dispose();
                         return;
                     }
                     else
@@ -449,7 +461,7 @@ namespace SyveTra.GigabitSystem.UI
                                 _bmp.SetPixel(y, x, Color.FromArgb(rgbValues[2], rgbValues[1], rgbValues[0]));
                             }
                         }
-                        _g.DrawString(num.ToString(), new Font("宋体", 8), new SolidBrush(Color.Red), (float)(num * 24 + 12 - strFont.Width / 2.0), (float)(12 - strFont.Height / 2.0));
+                        _g.DrawString(num.ToString(), _numFont, Brushes.Red, (float)(num * 24 + 12 - strFont.Width / 2.0), (float)(12 - strFont.Height / 2.0));
                         _selectDic.Remove(num);
                     }
                 }
@@ -462,12 +474,13 @@ namespace SyveTra.GigabitSystem.UI
                             _bmp.SetPixel(y, x, Color.Yellow);
                         }
                     }
-                    _g.DrawString(num.ToString(), new Font("宋体", 8), new SolidBrush(Color.Red), (float)(num * 24 + 12 - strFont.Width / 2.0), (float)(12 - strFont.Height / 2.0));
+                    _g.DrawString(num.ToString(), _numFont, Brushes.Red, (float)(num * 24 + 12 - strFont.Width / 2.0), (float)(12 - strFont.Height / 2.0));
                     _selectDic.Add(num, selectType);
                 }
             }
             pictureBox1.Image = _bmp;
             this.pictureBox1.Refresh();
+            _g.Dispose();
         }
         /// <summary>
         /// 根据坐标选择灯点
@@ -546,7 +559,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (type == SelectBorderType.LeftBorder || type == SelectBorderType.RightBorder)
             {
-                if (point.X < 103 || point.X > 127)
+                if (point.X < 103 || point.X > 126)
                 {
                     return -1;
                 }
@@ -558,7 +571,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else if (type == SelectBorderType.TopBorder || type == SelectBorderType.BottomBorder)
             {
-                if (point.Y < 88 || point.Y > 112)
+                if (point.Y < 88 || point.Y > 111)
                 {
                     return -1;
                 }
@@ -588,6 +601,7 @@ namespace SyveTra.GigabitSystem.UI
                 rgbValuesOld[i * 3 + 2] = (byte)rgbValues[2];
             }
 
+            Bitmap oldBmp = _bmp;
             _bmp = new Bitmap(bmpWidth, bmpHeight);
             bmpData = _bmp.LockBits(
                   new Rectangle(0, 0, bmpWidth, bmpHeight),
@@ -610,9 +624,9 @@ namespace SyveTra.GigabitSystem.UI
                     num++;
                     // Each cell is a 24 px square with its border on pixels 0 and 23; selection
                     // fills only pixels 1 to 22, so the border survives.
-                    g.DrawRectangle(new Pen(Color.Gray), new Rectangle(0, i * 24, 23, 23));
-                    Size strFont = TextRenderer.MeasureText(num.ToString(), new Font("宋体", 8));
-                    g.DrawString(i.ToString(), new Font("宋体", 8), new SolidBrush(Color.Red), (float)(12 - strFont.Width / 2.0), (float)(i * 24 + 12 - strFont.Height / 2.0));
+                    g.DrawRectangle(Pens.Gray, new Rectangle(0, i * 24, 23, 23));
+                    Size strFont = TextRenderer.MeasureText(num.ToString(), _numFont);
+                    g.DrawString(i.ToString(), _numFont, Brushes.Red, (float)(12 - strFont.Width / 2.0), (float)(i * 24 + 12 - strFont.Height / 2.0));
                 }
                 // The strip is centred in this 230 px width; GetPointNum and GetAllLEDSelect rely
                 // on that to locate the column.
@@ -625,9 +639,9 @@ namespace SyveTra.GigabitSystem.UI
                 for (int i = 0; i < scanBoard.Width; i++)
                 {
                     num++;
-                    Size strFont = TextRenderer.MeasureText(num.ToString(), new Font("宋体", 8));
-                    g.DrawRectangle(new Pen(Color.Gray), new Rectangle(i * 24, 0, 23, 23));
-                    g.DrawString(i.ToString(), new Font("宋体", 8), new SolidBrush(Color.Red), (float)(i * 24 + 12 - strFont.Width / 2.0), (float)(12 - strFont.Height / 2.0));
+                    Size strFont = TextRenderer.MeasureText(num.ToString(), _numFont);
+                    g.DrawRectangle(Pens.Gray, new Rectangle(i * 24, 0, 23, 23));
+                    g.DrawString(i.ToString(), _numFont, Brushes.Red, (float)(i * 24 + 12 - strFont.Width / 2.0), (float)(12 - strFont.Height / 2.0));
                 }
                 picsize.Width = bmpWidth;
                 // The strip is centred in this 200 px height; GetPointNum and GetAllLEDSelect rely
@@ -637,6 +651,10 @@ namespace SyveTra.GigabitSystem.UI
             this.pictureBox1.Size = picsize;
             pictureBox1.Image = _bmp;
             this.pictureBox1.Refresh();
+            if (oldBmp != null)
+            {
+                oldBmp.Dispose();
+            }
             g.Dispose();
             g = null;
         }
@@ -692,6 +710,7 @@ namespace SyveTra.GigabitSystem.UI
                         // _selectNumRect holds every index the last box covered, including points
                         // already picked by click, so those are cleared as well.
                         this.ClearLastselect();
+                        this.pictureBox1.Refresh();
                         _selectNumRect.Clear();
                     }
                 }
@@ -787,6 +806,10 @@ namespace SyveTra.GigabitSystem.UI
         {
             _selectNumRect.Clear();
             _selectDic.Clear();
+            if (_bmp == null)
+            {
+                return;
+            }
             this.DrawOriginalTopoGraphy();
             if (type == SelectBorderType.LeftBorder || type == SelectBorderType.RightBorder)
             {
