@@ -577,7 +577,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 this.textBox_Address.Text = "";
                 this._coefficientsInfoInv.Clear();
-                this._coefficientsInfo.Clear();
+                this._coefficientsInfo = new List<OutputCoefficientInfo>();
                 CustomMessageBox.ShowTopMostCustomMessageBox(this, this.str_FileError, this.str_Title, MessageBoxButtons.OK, MessageBoxIconType.Information);
                 return;
             }
