@@ -20,8 +20,9 @@ namespace SyveTra.GigabitSystem.UI
             XmlSerializer valueSerializer = new XmlSerializer(typeof(TValue));
 
             // An empty element or an end of input leaves the dictionary unchanged; in the empty
-            // case the reader is not advanced past the element.
-            if (reader.IsEmptyElement || !reader.Read())
+            // case the reader is advanced past the element.
+            bool wasEmpty = reader.IsEmptyElement;
+            if (!reader.Read() || wasEmpty)
             {
                 return;
             }
