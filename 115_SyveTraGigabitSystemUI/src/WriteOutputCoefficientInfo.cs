@@ -48,13 +48,13 @@ namespace SyveTra.GigabitSystem.UI
                 if (!File.Exists(filePath))
                 {
                     //如果是第一次调节则直接保存
-                    WriteStart(coefficientsInfo, filePath);
+                    return WriteStart(coefficientsInfo, filePath);
                 }
                 else
                 {
                     List<OutputCoefficientInfo> _oldInfo = null;
-                    // The file is read fully before it is rewritten, because WriteStart deletes
-                    // the old file first.
+                    // The file is read fully before it is rewritten, because WriteStart replaces
+                    // the old file.
                     bool  _isreads = Readlines(filePath, out _oldInfo);
                     if (_isreads)
                     {
@@ -62,7 +62,7 @@ namespace SyveTra.GigabitSystem.UI
                         // were the first adjustment.
                         if (_oldInfo.Count==0)
                         {
-                            WriteStart(coefficientsInfo, filePath);
+                            return WriteStart(coefficientsInfo, filePath);
                         }
                         else
                         {
@@ -104,7 +104,7 @@ namespace SyveTra.GigabitSystem.UI
                                 }
                             }
                             //保存
-                            WriteStart(_oldInfo, filePath);
+                            return WriteStart(_oldInfo, filePath);
                         }
                         
                     }
@@ -155,12 +155,6 @@ namespace SyveTra.GigabitSystem.UI
         {
             try
             {
-                if (File.Exists(filePath))
-                {
-                    // The old file is removed before writing, so a failure during serialization
-                    // leaves no file at all.
-                    File.Delete(filePath);
-                }
                 SerializableDictionary<int, OutputInfoSerializable> _tempOutPutDic = new SerializableDictionary<int, OutputInfoSerializable>();
                 for (int i = 0; i < coefficientsInfo.Count; i++)
                 {
@@ -185,10 +179,17 @@ namespace SyveTra.GigabitSystem.UI
                 _writeInfo = new WriteOutputCoefficientInfo();
                 _writeInfo.OutPutDic = _tempOutPutDic;
 
-                if (!SerilizeData(filePath))
+                if (!SerilizeData(filePath + ".tmp"))
                 {
                     return false;
                 }
+                if (File.Exists(filePath))
+                {
+                    // The old file is removed only after the new data has been written in full,
+                    // so a failure during serialization keeps the old file.
+                    File.Delete(filePath);
+                }
+                File.Move(filePath + ".tmp", filePath);
             }
             catch (Exception ex)
             {
@@ -259,13 +260,15 @@ namespace SyveTra.GigabitSystem.UI
 
                 XmlSerializer _serializer = new XmlSerializer(typeof(WriteOutputCoefficientInfo));
                 //创建一个写入流
-                TextWriter _writer = new StreamWriter(path);
+                using (TextWriter _writer = new StreamWriter(path))
+                {
                 //将调节数据序列化到之前创建的写入流中
                 _serializer.Serialize(_writer, _writeInfo);
                 //关闭写入流   
                 _writer.Close();
-                // If Serialize throws, these lines are skipped and the writer is not closed here.
+                // If Serialize throws, these lines are skipped and the using block closes the writer.
                 _writer.Dispose();
+                }
                 return true;
 
             }
