@@ -469,7 +469,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnore]
         public CurrentGainStepInfo CurrentGainStepInfo
         {
-            get { return CreateDefineCurrentGainStepInfo(); }
+            get { return _currentGainStepInfo; }
             set
             {
                 _currentGainStepInfo = value;
