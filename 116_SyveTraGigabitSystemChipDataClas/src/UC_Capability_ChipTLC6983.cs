@@ -626,7 +626,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // The index is captured first because InitPhaseControl clears the items. A
                     // phase beyond the new cycle count is clamped to the last entry. Setting
                     // SelectedIndex also runs SavePhase and UpdateCapability.
-                    int temp = this.cb_Phase.SelectedIndex;
+                    int temp = this.cb_Phase.SelectedIndex >= 0 ? this.cb_Phase.SelectedIndex : _scanBdProperty.DclkPhase;
                     InitPhaseControl();
                     if (temp >= _scanBdProperty.DclkUnitCycle)
                     {
