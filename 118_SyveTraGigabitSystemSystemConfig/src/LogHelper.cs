@@ -65,7 +65,7 @@ namespace SyveTra.GigabitSystem.SystemConfig
             {
                 //记录Json相关内容
 
-                if (!Directory.Exists(firstFolderName))
+                if (!firstFolderName.IsNullOrEmpty() && !Directory.Exists(firstFolderName))
                 {
                     Directory.CreateDirectory(firstFolderName);
                 }
@@ -90,7 +90,7 @@ namespace SyveTra.GigabitSystem.SystemConfig
 
             try
             {
-                if (!Directory.Exists(firstFolderName))
+                if (!firstFolderName.IsNullOrEmpty() && !Directory.Exists(firstFolderName))
                 {
                     return "";
                 }
@@ -119,10 +119,12 @@ namespace SyveTra.GigabitSystem.SystemConfig
                 if (LogAddress == null) LogAddress = "";
                 if (!Directory.Exists(Environment.CurrentDirectory + @"\log\" + DateTime.Now.ToString("yyyy-MM-dd") + @"\")) Directory.CreateDirectory(Environment.CurrentDirectory + @"\log\" + DateTime.Now.ToString("yyyy-MM-dd") + @"\");
                 LogAddress = Environment.CurrentDirectory + @"\log\" + DateTime.Now.ToString("yyyy-MM-dd") + @"\" + LogAddress + ".log";
-                StreamWriter w = new StreamWriter(LogAddress, true);
-                w.WriteLine(DateTime.Now.ToString("yyyy-MM-dd\u00A0HH:mm:ss:fff") + @"@" + ex);
-                w.WriteLine();
-                w.Close();
+                using (StreamWriter w = new StreamWriter(LogAddress, true))
+                {
+                    w.WriteLine(DateTime.Now.ToString("yyyy-MM-dd\u00A0HH:mm:ss:fff") + @"@" + ex);
+                    w.WriteLine();
+                    w.Close();
+                }
             }
             catch (Exception)
             {
@@ -153,7 +155,7 @@ namespace SyveTra.GigabitSystem.SystemConfig
                                 if (logLongNum <= EndLogLongNum)
                                 {
                                     //删除文件夹
-                                    Directory.Delete(AppDomain.CurrentDomain.BaseDirectory + "log\\" + NextFolder.Name, true);
+                                    Directory.Delete(NextFolder.FullName, true);
                                 }
                             }
                             catch (Exception)
@@ -173,7 +175,7 @@ namespace SyveTra.GigabitSystem.SystemConfig
                                 if (NextFile.Length >= 1024 * 1024 * 5)
                                 {
                                     //删除
-                                    File.Delete(AppDomain.CurrentDomain.BaseDirectory + "log\\" + NextFile.Name);
+                                    File.Delete(NextFile.FullName);
                                     break;
                                 }
                             }
