@@ -39,7 +39,7 @@ namespace SyveTra.GigabitSystem.SystemConfig
                 string model = JSONHelper.ToJson(objModel);
                 File.WriteAllText(jsonFile, model, Encoding.UTF8);
             }
-            catch { }
+            catch { throw; }
         }
     }
 }
