@@ -790,8 +790,8 @@ namespace Nova.DMLayer.Object.Cabinet
                             {
                                 moduleOldPoint.X = moduleNewPoint.X;
                                 moduleOldPoint.Y = moduleNewPoint.Y;
-                                moduleOldPoint.OriginalX = moduleNewPoint.OriginalX;
-                                moduleOldPoint.OriginalY = moduleNewPoint.OriginalY;
+                                moduleOldPoint.OriginalX = moduleNewPoint.X;
+                                moduleOldPoint.OriginalY = moduleNewPoint.Y;
                                 moduleOldPoint.PixRGB = moduleNewPoint.PixRGB;
                             }
                         }
