@@ -130,8 +130,9 @@ namespace Nova.DMLayer.Object.Cabinet
 
                 return frontConnectList.ToArray();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                global::Common.Log.LogHelper.WriteLog(TAG + ".GetIrCabinetGroupDataOutputOnfo", ex);
                 return null;
             }
         }
@@ -228,8 +229,12 @@ namespace Nova.DMLayer.Object.Cabinet
                 }
             }
 
-            // Throws if the first module's DataGroupDriverChipNumPairArray is null or empty. A
+            // Returns 0 if the first module's DataGroupDriverChipNumPairArray is null or empty. A
             // result of 0 is possible when no module has any groups.
+            if (cabinetConstruction.ModuleInfos[0].DataGroupDriverChipNumPairArray == null || cabinetConstruction.ModuleInfos[0].DataGroupDriverChipNumPairArray.Length == 0)
+            {
+                return 0;
+            }
             return cabinetConstruction.ModuleInfos[0].DataGroupDriverChipNumPairArray[0].DriverChipNum * oneGroupCount;
         }
 
