@@ -166,8 +166,12 @@ namespace Nova.DMLayer.Object.Cabinet
                     {
 
                         // Points with negative X or Y are excluded. If every point of the group is
-                        // negative, Min throws on the empty list.
+                        // negative, this module does not set the group's offset.
                         List<ModulePointInfo> oneGroupPoints = oneModuleDataDict[oneGroup.DataGroupInModule].FindAll(item => item.X >= 0 && item.Y >= 0);
+                        if (oneGroupPoints.Count == 0)
+                        {
+                            continue;
+                        }
                         List<int> xList = oneGroupPoints.Select(item => item.X).ToList();
                         List<int> yList = oneGroupPoints.Select(item => item.Y).ToList();
                         realModuleOffsetX = xList.Min() + module.OffsetX;

@@ -71,8 +71,8 @@ namespace Nova.DMLayer.Object.Cabinet
                 {
                     return null;
                 }
-                // If every point of a group has a negative X or Y, Min throws inside the call, so
-                // the whole result becomes null through the catch below.
+                // If every point of a group has a negative X or Y in a module, that module does
+                // not set the group's offset.
                 List<OneGroupInCabinet> cabinetAllGroupNum = GetIrRegularCabinetEachGroupOffset(irCabinetProp.ModuleInfos.ToList());
 
                 #region Y坐标相同的，按照x坐标大小进行排序         
@@ -171,6 +171,10 @@ namespace Nova.DMLayer.Object.Cabinet
                     if (moduleInfoDict != null && moduleInfoDict.ContainsKey(oneGroup.DataGroupInModule))
                     {//某个级在模组的点信息
                         List<ModulePointInfo> grpPointList = moduleInfoDict[oneGroup.DataGroupInModule].FindAll((item) => item.X >= 0 && item.Y >= 0);//找出有发光点的级信息
+                        if (grpPointList.Count == 0)
+                        {
+                            continue;
+                        }
                         List<int> xList = grpPointList.Select((item) => item.X).ToList();
                         List<int> yList = grpPointList.Select((item) => item.Y).ToList();
                         intOffSetX = xList.Min() + moduleInfo.OffsetX;
