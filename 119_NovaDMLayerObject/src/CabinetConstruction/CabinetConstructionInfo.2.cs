@@ -218,9 +218,9 @@ namespace Nova.DMLayer.Object.CabinetConstruction
         private int GetMaxSumOfScanPointInGroup(out int[] eachGroupTotalPointInTable, out int[,] eachSubGroupContainPoint)
         {
             int maxSumOfScanPoint = 0;
-            // GetPhysicalDataGroupCount runs before the null and empty check below, so an empty
-            // cabinet throws instead of returning 0.
-            int physicialDataGroupCount = GetPhysicalDataGroupCount();
+            // An empty cabinet has no physical data groups, so the count stays 0 and the null and
+            // empty check below returns 0.
+            int physicialDataGroupCount = (ModuleInfos != null && ModuleInfos.Length > 0) ? GetPhysicalDataGroupCount() : 0;
             int groupCount = physicialDataGroupCount;
             if (ModuleInfos != null && ModuleInfos.Length > 0)
             {
@@ -613,6 +613,10 @@ namespace Nova.DMLayer.Object.CabinetConstruction
 
             //list中存储的地址和Module中存储的地址是不同的，因此需要区分开，暂时只支持ModuleIndex方式判断删除。
             ModuleInfo moduleInfo = this.GetModule(ledModuleObject);
+            if (moduleInfo == null)
+            {
+                return;
+            }
             foreach (var item in this.ModuleInfos)
             {
                 if (item.ModuleIndex == ledModuleObject.ModuleIndex)
@@ -651,7 +655,7 @@ namespace Nova.DMLayer.Object.CabinetConstruction
             //删除HUB板索引 2022/11/18
             foreach (var item in ModuleInfos)
             {
-                if (item.HubConnectIndex > 0)
+                if (item.HubConnectIndex > 0 && item.HubIndex == moduleInfo.HubIndex && item.HubConnectIndex > moduleInfo.HubConnectIndex)
                     item.HubConnectIndex = item.HubConnectIndex - 1;
             }
         }

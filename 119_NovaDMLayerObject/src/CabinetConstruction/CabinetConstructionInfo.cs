@@ -872,11 +872,11 @@ namespace Nova.DMLayer.Object.CabinetConstruction
                 }
             }
 
-            // Every remaining module with HubConnectIndex above 0 is decremented, whatever its
-            // position relative to the removed one.
+            // Remaining modules on the same hub with a HubConnectIndex above the removed one's move
+            // down by one.
             foreach (var moduleTemp in ModuleInfos)
             {
-                if (moduleTemp.HubConnectIndex > 0) moduleTemp.HubConnectIndex -= 1;
+                if (moduleTemp.HubConnectIndex > 0 && moduleTemp.HubIndex == moduleInfo.HubIndex && moduleTemp.HubConnectIndex > moduleInfo.HubConnectIndex) moduleTemp.HubConnectIndex -= 1;
             }
         }
 
