@@ -160,10 +160,10 @@ namespace Nova.DMLayer.Object.CabinetConstruction
         public void FromModulePointInfoStr()
         {
             // Throws if ModulePointInfoStr is null. An empty string splits into one empty item,
-            // which fails to parse and leaves a one-slot array holding null.
+            // which fails to parse and leaves an empty array.
             var strArr = ModulePointInfoStr.Split('|');
-            // The array is sized to the number of pieces, not the number that parse, so entries
-            // that fail leave null slots at the end of the array.
+            // The array is first sized to the number of pieces and then trimmed to the number
+            // that parse, so entries that fail leave no null slots.
             ModulePointInfos = new ModulePointInfo[strArr.Length];
             int index = 0;
             foreach (var str in strArr)
@@ -176,6 +176,9 @@ namespace Nova.DMLayer.Object.CabinetConstruction
                     ModulePointInfos[index++] = pointInfo;
                 }
             }
+            var parsedInfos = new ModulePointInfo[index];
+            System.Array.Copy(ModulePointInfos, parsedInfos, index);
+            ModulePointInfos = parsedInfos;
         }
 
         /// <summary>
