@@ -464,7 +464,7 @@ namespace Nova.DMLayer.Object.CabinetConstruction
                 return;
             string[] infoStrs = this.ModulePointInfoStr.Split('|');
             // Sized by entry count. Entries that fail to parse are dropped and the later points
-            // move up, which leaves null slots at the end.
+            // move up; the array is then trimmed to the parsed points.
             this.ModulePointInfos = new ModulePointInfo[infoStrs.Length];
             int index = 0;
             foreach (var item in infoStrs)
@@ -482,6 +482,7 @@ namespace Nova.DMLayer.Object.CabinetConstruction
                     this.ModulePointInfos[index++] = pointInfo;
                 }
             }
+            this.ModulePointInfos = this.ModulePointInfos.Take(index).ToArray();
 
             // Cut entries are paired with points by position. Entries past either length are
             // ignored. A parsed cut entry overrides IsCut, OriginalX and OriginalY set above.
@@ -516,7 +517,7 @@ namespace Nova.DMLayer.Object.CabinetConstruction
             for (int i = 0; i < moduleInfos.Length; i++)
             {
                 ModuleInfo moduleInfo = moduleInfos[i];
-                if (moduleInfo == null || moduleInfo.ModuleTypeId != this.ModuleTypeId || moduleInfo.ModulePointInfoStr == "")
+                if (moduleInfo == null || moduleInfo.ModuleTypeId != this.ModuleTypeId || string.IsNullOrEmpty(moduleInfo.ModulePointInfoStr))
                     continue;
                 this.ModulePointInfoStr = moduleInfo.ModulePointInfoStr;
                 return;
