@@ -320,6 +320,10 @@ namespace Nova.DMLayer.Object
             newCorrectionThreshold.G = this.G;
             newCorrectionThreshold.B = this.B;
             newCorrectionThreshold.V = this.V;
+            newCorrectionThreshold.TransitionR = this.TransitionR;
+            newCorrectionThreshold.TransitionG = this.TransitionG;
+            newCorrectionThreshold.TransitionB = this.TransitionB;
+            newCorrectionThreshold.TransitionV = this.TransitionV;
             // A target made with new starts from the property defaults (0.919 for each
             // coefficient, 8 and 16 for the gray wash-paint thresholds, 1 for each X*High), and
             // each of those is overwritten here by the source value.
