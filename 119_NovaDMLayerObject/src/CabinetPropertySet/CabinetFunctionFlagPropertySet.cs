@@ -238,6 +238,11 @@ namespace Nova.DMLayer.Object.CabinetPropertySet
             target.StartFan = StartFan;
             target.StopFan = StopFan;
             target.LowLatencyEn = LowLatencyEn;
+            target.CabinetLCDSupport = CabinetLCDSupport;
+            target.ScanCountEnable = ScanCountEnable;
+            target.SpeedLevel = SpeedLevel;
+            target.SwitchState = SwitchState;
+            target.IsGalnoTix = IsGalnoTix;
             return true;
         }
 
