@@ -620,6 +620,37 @@ namespace Nova.DMLayer.Object.CabinetPropertySet
             obj.IsCheckDecodeOE = this.IsCheckDecodeOE;
             obj.IsCheckDecodeDclk = this.IsCheckDecodeDclk;
             obj.IsCheckDecodeCTRL = this.IsCheckDecodeCTRL;
+            obj.PowerEnabled = this.PowerEnabled;
+            obj.QuantityOfCabinetFansEnabled = this.QuantityOfCabinetFansEnabled;
+            obj.ScanCountEnable = this.ScanCountEnable;
+            obj.IsModuleCableMonitor = this.IsModuleCableMonitor;
+            obj.SpeedLevel = this.SpeedLevel;
+            obj.SwitchState = this.SwitchState;
+            obj.IsSupportModuleThreshold = this.IsSupportModuleThreshold;
+            obj.ModuleTemperatureEnabled = this.ModuleTemperatureEnabled;
+            obj.ModuleVoltageEnabled = this.ModuleVoltageEnabled;
+            obj.CabinetDoorEnabled = this.CabinetDoorEnabled;
+            obj.IsGalnoTix = this.IsGalnoTix;
+            obj.CabinetLCDSupport = this.CabinetLCDSupport;
+            obj.CabinetVolltageAlarmMin = this.CabinetVolltageAlarmMin;
+            obj.CabinetVolltageAlarmMax = this.CabinetVolltageAlarmMax;
+            obj.CabinetTemperatureAlarmMin = this.CabinetTemperatureAlarmMin;
+            obj.CabinetTemperatureAlarmMax = this.CabinetTemperatureAlarmMax;
+            obj.CabinetTemperatureErrorMin = this.CabinetTemperatureErrorMin;
+            obj.CabinetTemperatureErrorMax = this.CabinetTemperatureErrorMax;
+            obj.CabinetHumidityAlarmMin = this.CabinetHumidityAlarmMin;
+            obj.CabinetHumidityAlarmMax = this.CabinetHumidityAlarmMax;
+            obj.RvCardTemperatureAlarmMin = this.RvCardTemperatureAlarmMin;
+            obj.RvCardTemperatureAlarmMax = this.RvCardTemperatureAlarmMax;
+            obj.RvCardTemperatureErrorMin = this.RvCardTemperatureErrorMin;
+            obj.RvCardTemperatureErrorMax = this.RvCardTemperatureErrorMax;
+            obj.IsRvCardTemperatureMonitor = this.IsRvCardTemperatureMonitor;
+            obj.RvCardPhyTemperatureAlarmMin = this.RvCardPhyTemperatureAlarmMin;
+            obj.RvCardPhyTemperatureAlarmMax = this.RvCardPhyTemperatureAlarmMax;
+            obj.RvCardPhyTemperatureErrorMin = this.RvCardPhyTemperatureErrorMin;
+            obj.RvCardPhyTemperatureErrorMax = this.RvCardPhyTemperatureErrorMax;
+            obj.IsRvCardPhyTemperatureMonitor = this.IsRvCardPhyTemperatureMonitor;
+            obj.CabinetDoorMonitor = this.CabinetDoorMonitor;
             // False is only ever returned for a null target. Reaching this line means every listed
             // property was transferred.
             return true;
