@@ -162,6 +162,7 @@ namespace Nova.DMLayer.Object.CabinetPropertySet
             target.WidthPhysicalSize = WidthPhysicalSize;
             target.HeightPhysicalSize = HeightPhysicalSize;
             target.PointSpacing = PointSpacing;
+            target.MaxPowerConsumption = MaxPowerConsumption;
             target.RatedPower = RatedPower;
             target.MinimumVoltage = MinimumVoltage;
             target.MaximumVoltage = MaximumVoltage;

@@ -567,6 +567,7 @@ namespace Nova.DMLayer.Object.CabinetPropertySet
             other.WidthPhysicalSize = WidthPhysicalSize;
             other.HeightPhysicalSize = HeightPhysicalSize;
             other.PointSpacing = PointSpacing;
+            other.MaxPowerConsumption = MaxPowerConsumption;
             other.RatedPower = RatedPower;
             other.MinimumVoltage = MinimumVoltage;
             other.MaximumVoltage = MaximumVoltage;
