@@ -1,8 +1,11 @@
 extern alias UI095;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 using UI095::SyveTra.GigabitSystem.UI;
 using Tests.ChipToolChainML;
+using Tests.PollingScannerRegister;
 using Xunit;
 
 namespace Tests.VideoControl095
@@ -23,6 +26,22 @@ namespace Tests.VideoControl095
             Assert.Equal(new byte[] { 0x80, 0x02, 0xE0, 0x01, 10, 0, 20, 0 }, proxy.Writes[1].Data);
             Assert.Equal(3, proxy.Writes[1].DesAddr);
             Assert.NotEqual(proxy.Writes[0].LowAddr + (proxy.Writes[0].HighAddr << 16), proxy.Writes[1].LowAddr + (proxy.Writes[1].HighAddr << 16));
+        }
+
+        [Fact]
+        public void SplicePassReadsTheScreensOwnSenders()
+        {
+            var proxy = new CardProxy();
+            var hardware = new OperationHardWare(proxy);
+            Assert.True(hardware.ReadVideoInfo("COM2", new List<byte> { 2, 3 }, new Rectangle(0, 0, 1920, 1080), true, (type, info) => { }));
+            for (int i = 0; i < 100 && proxy.Reads.Count == 0; i++)
+            {
+                Thread.Sleep(50);
+            }
+            hardware.Stop();
+
+            Assert.NotEmpty(proxy.Reads);
+            Assert.Equal(2, proxy.Reads[0].DesAddr);
         }
 
         [Fact]
