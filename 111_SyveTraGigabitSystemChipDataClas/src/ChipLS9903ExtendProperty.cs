@@ -1751,12 +1751,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnore]
         public CurrentGainStepInfo CurrentGainStepInfo
         {
-            // Each read builds a new default table. A table given to the setter is kept in
-            // _currentGainStepInfo, and that field is what GetDefaultGain, GetStepCurrentGain and
+            // Each read returns the table kept in _currentGainStepInfo. A table given to the
+            // setter is kept there, and that field is what GetDefaultGain, GetStepCurrentGain and
             // GetGainRange use.
             get 
             {
-                return CreateDefineCurrentGainStepInfo();
+                return _currentGainStepInfo;
             }
             set
             {
@@ -3330,8 +3330,20 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             double val2;
             double val3;
             GetError(0, &val0, &val1, &val2, &val3);
+            RedJumpOne = val3;
+            RedJumpTwo = val0;
+            RedCompsentionOne = val1;
+            RedJumpFour = val2;
             GetError(1, &val0, &val1, &val2, &val3);
+            GreenJumpOne = val3;
+            GreenJumpTwo = val0;
+            GreenCompsentionOne = val1;
+            GreenJumpFour = val2;
             GetError(2, &val0, &val1, &val2, &val3);
+            BlueJumpOne = val3;
+            BlueJumpTwo = val0;
+            BlueCompsentionOne = val1;
+            BlueJumpFour = val2;
             int val1a;
             GetColBankingTime(&val1a);
             LineCharge = val1a;
