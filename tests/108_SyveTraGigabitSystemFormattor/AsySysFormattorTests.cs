@@ -118,6 +118,28 @@ namespace Tests.Formattor
         }
 
         [Fact]
+        public void AZoneListIsWrittenToAFileAndReadBack()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "Zone_" + Guid.NewGuid().ToString("N") + ".xml");
+            var info = new AsySysColorZoneListInfo { FrmBrightPercent = 80, AsySysColorZoneList = new List<AsySysColorZone>
+                { new AsySysColorZone(new Point(1, 2), new Size(30, 40), 50, 3, true, Color.Red, PatternType.twoMatrix) } };
+            try
+            {
+                Assert.True(AsySysFormattor.SerializeZoneListInfo(file, info));
+                AsySysColorZoneListInfo back;
+                Assert.True(AsySysFormattor.DeserializeZoneListInfo(file, out back));
+                AsySysColorZone zone = back.AsySysColorZoneList[0];
+                Assert.Equal(new Size(30, 40), zone.AreaSize);
+                Assert.Equal(Color.Red.ToArgb(), zone.AreaBackColor);
+                Assert.Equal(PatternType.twoMatrix, zone.Pattern);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void AMissingOrUnreadableZoneListFileGivesFalseAndNull()
         {
             string file = Path.Combine(Path.GetTempPath(), "Zone_" + Guid.NewGuid().ToString("N") + ".xml");
