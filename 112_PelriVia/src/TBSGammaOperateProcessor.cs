@@ -114,14 +114,15 @@ namespace PelriVia
 
             int iRGBCount = 0;
             int RunCount = 0;
-            // The tables in listG are matched by position to the entries of dicAddr, in insertion
-            // order. The inner loop just picks the RunCount-th address, so if there are more
+            // The tables in listG are matched by position to the entries of dicAddr other than the
+            // expansion rows, in insertion order. The inner loop just picks the RunCount-th address, so if there are more
             // tables than addresses, those extra tables are written without an address line.
             foreach (int[] g in listG)
             {
                 int AddrCount = 0;
                 foreach (KeyValuePair<string, int> key in dicAddr)
                 {
+                    if (key.Key.EndsWith("-1")) continue;
                     if (AddrCount == RunCount)
                     {
                         sw.Write("地址：" + key.Value.ToString());
