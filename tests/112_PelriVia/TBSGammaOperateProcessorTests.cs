@@ -56,6 +56,24 @@ namespace Tests.PelriVia
         }
 
         [Fact]
+        public void TheIntTableLogLabelsEachLedTableWithItsOwnAddress()
+        {
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "LctLog"));
+            var processor = new TBSGammaOperateProcessor(null, null, new GammaParameter(), null) { distrubuted = DistrubutedModel.LED };
+            // The five tables GetGammaTable builds for the LED path; the SDR expansion address has no table of its own.
+            var tables = (List<int[]>)typeof(TBSGammaOperateProcessor).GetField("listG", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(processor);
+            for (int i = 0; i < 5; i++) tables.Add(new[] { i });
+            processor.GetAddress();
+            typeof(TBSGammaOperateProcessor).GetMethod("SystemGammaInt", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(processor, null);
+
+            string log = System.IO.File.ReadAllText(System.AppDomain.CurrentDomain.BaseDirectory + "\\LctLog\\SendIntGammaTable.txt");
+            var labels = log.Split('\n').Where(l => l.StartsWith("地址：")).Select(l => l.Substring(3)).ToArray();
+            Assert.Equal(new[] { AddressMapping.Scanner8BitVideoSource18BitGammaAddr, AddressMapping.Scanner8BitVideoSource16BitGammaAddr,
+                AddressMapping.Scanner10BitVideoSource22BitOpen18Or24BitGammaAddr, AddressMapping.Scanner10BitVideoSource16BitOr24BitGammaAddr,
+                AddressMapping.Scanner10BitHDRVideoSource18Or24BitGammaAddr }.Select(a => ((int)a).ToString()), labels);
+        }
+
+        [Fact]
         public void TheGrayDepthIsTheBitsOfGammaMaxBetweenElevenAndSixteen()
         {
             var processor = new TBSGammaOperateProcessor(null, null, new GammaParameter(), null);

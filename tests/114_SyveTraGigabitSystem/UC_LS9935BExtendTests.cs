@@ -36,5 +36,16 @@ namespace Tests.LS9935BExtend
                 Assert.False(total.Visible);
             }
         }
+
+        [Fact]
+        public void LowGrayCompensationBoxesShowTheJumpFourValues()
+        {
+            using (var page = new Page())
+            {
+                var prop = new SyveTra.GigabitSystem.ChipDataClass.ChipLS9935BExtendProperty { RedJumpTwo = 1, GreenJumpTwo = 2, BlueJumpTwo = 3, RedJumpFour = 4, GreenJumpFour = 5, BlueJumpFour = 6 };
+                typeof(Page).GetMethod("UpdateLowGrayCompsetion", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { prop });
+                Assert.Equal(new[] { "4", "5", "6" }, new[] { Field<TextBox>(page, "textBox_redJumpFour").Text, Field<TextBox>(page, "textBox_greenJumpFour").Text, Field<TextBox>(page, "textBox_blueJumpFour").Text });
+            }
+        }
     }
 }
