@@ -63,12 +63,17 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private void SendDataThreadCabllBack(object state)
         {
             // Runs on a thread-pool thread. If either guard trips, nothing is sent and the
-            // progress form opened by WhenSendDataClick is not closed here.
+            // progress form opened by WhenSendDataClick is closed through the UI thread.
             if (extendProperty == null || _isChangeValue)
+            {
+                BeginInvoke(new MethodInvoker(CloseProcessForm));
                 return;
+            }
             extendProperty.UpdateParamaters(false);
             ApplyData();
             SendData();
+            if (ServerProxy == null || SelectedPortName == null || extendProperty == null || extendProperty.DmThridData == null)
+                BeginInvoke(new MethodInvoker(CloseProcessForm));
         }
 
         /// <summary>
@@ -78,9 +83,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Blocks the calling thread for up to 5 s while two asynchronous queries resolve the
             // gamma IP. The event is set when no linked port exists, or when the first-position
-            // query returns at least one entry. An empty response never sets it, so the wait runs
-            // to the timeout and the method returns with no IP stored. The WaitOne result is not
-            // checked.
+            // query responds. An empty response sets it without storing an IP. The WaitOne result
+            // is not checked.
             AutoResetEvent autoResetEvent = new AutoResetEvent(false);
             SenderPortLinkStatusAccessor portLinkAccessor = new SenderPortLinkStatusAccessor(ServerProxy);
 
@@ -103,8 +107,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                                     // posinfo is the position found in the enclosing callback;
                                     // only the first response entry's PeerConnection is used.
                                     extendProperty.SetScanBdLoadGammaIp(posinfo,response[0].PeerConnection);
-                                    autoResetEvent.Set();
                                 }
+                                autoResetEvent.Set();
                             });
                     }
                     else
@@ -283,8 +287,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // Only the write tagged "SetScanner_DMFirst" leads to the success message and
             // CloseProcessForm in OnWriteCompleteRequest. It is the last DM write and goes out
-            // only when DmThridData is non-null. Without it, a successful send neither shows the
-            // message nor calls CloseProcessForm.
+            // only when DmThridData is non-null. Without it, a successful send shows no message and
+            // the worker closes the progress form instead.
             if (extendProperty.DmThridData != null)
             {
                 packageRequest = TGProtocolParser.SetScanner_DMFirst(
@@ -574,7 +578,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The send runs on a pool thread, so ApplyData's wait of up to 5 s stays off this
             // thread. The callback reads extendProperty from the field and ignores the state
             // argument. The progress form is shown after queuing and is closed from
-            // OnWriteCompleteRequest.
+            // OnWriteCompleteRequest, or by the worker when the final write does not go out.
             ThreadPool.QueueUserWorkItem(
                    new WaitCallback(SendDataThreadCabllBack),
                    extendProperty);
@@ -653,11 +657,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             extendProperty.GammaValue = (float)numericUpDown_GammaValue.Value;
             extendProperty.UpdateGammaPara((float)numericUpDown_GammaValue.Value);
 
-            // GammaValue is kept ×10 in a byte. The cast here truncates, so 2.26 gives 22, while
-            // numericUpDown_GammaValue_ValueChanged adds 0.5 and gives 23. A gamma of 25.4 or 25.5
+            // GammaValue is kept ×10 in a byte, rounded by adding 0.5 as in
+            // numericUpDown_GammaValue_ValueChanged, so 2.26 gives 23. A gamma of 25.4 or 25.5
             // maps to 254 or 255, the codes for which the stored gamma tables are kept rather than
             // generated.
-            _scanBdProp.GammaValue = (byte)(extendProperty.GammaValue * 10);
+            _scanBdProp.GammaValue = (byte)(extendProperty.GammaValue * 10 + 0.5);
         }
 
         /// <summary>
