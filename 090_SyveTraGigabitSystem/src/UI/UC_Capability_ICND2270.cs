@@ -167,7 +167,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (checkBox_SettingMySelf.Checked)
                 {
                     SetParametesValid(SBCapNameType.BrightEfficiency, numericUpDown_SettingMyself, false);
-                    SetParametesValid(SBCapNameType.DutyCycle, comboBox_partNumPerRef, false);
+                    SetParametesValid(SBCapNameType.DutyCycle, comboBox_partNumPerRef, true);
                 }
                 else
                 {
@@ -234,7 +234,7 @@ namespace SyveTra.GigabitSystem.UI
                     // it is Agent. Example: AgentHigh 31 at a field rate of 60 shows 1920. Either
                     // multiplier must be at least 16 to be valid.
                     numTextBox_RefreshRate.Text = ((ext.ScanPropertyRegister.AgentHigh + 1) * _senderProperty.FieldRate).ToString();
-                    SetParametesValid(SBCapNameType.RefreshRate, numTextBox_RefreshRate, ext.ScanPropertyRegister.AgentHigh >= 16);
+                    SetParametesValid(SBCapNameType.RefreshRate, numTextBox_RefreshRate, ext.ScanPropertyRegister.AgentHigh + 1 >= 16);
                 }
                 else
                 {
