@@ -34,5 +34,24 @@ namespace Tests.ChipICND2270
         {
             Assert.False(XM2270FileReadAndWrite.ReadRegisterDataFromFile(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx"), out _));
         }
+
+        [Fact]
+        public void AHighRefreshFactorAboveAByteIsCappedNotWrapped()
+        {
+            var chip = new ChipICND2270RGBVExtendProperty();
+            chip.SetChipRegisterDefaultValue();
+            chip.OpenHighRef = 1;
+            chip.ScanPropertyRegister.ScanNumIC1 = 1;
+            chip.ScanPropertyRegister.ScanNumIC2 = 0;
+            chip.ScanPropertyRegister.ScanNumIC3 = 0;
+            chip.ScanPropertyRegister.Line_len = 16;
+            var scan = new SyveTra.GigabitSystem.Common.ScanBoardProperty { ChipPropey = chip, DclkUnitCycle = 4 };
+            scan.StandardLedModuleProp.ScanType = SyveTra.GigabitSystem.Common.ScanType.Scan_16;
+
+            new ChipICND2270Info().ScanBdCap.UpdateParameters(scan, 60f);
+
+            // Thousands of refreshes fit in a 60 Hz field with one 16-clock line, so the factor is held at 255.
+            Assert.Equal(255, chip.ScanPropertyRegister.AgentHigh);
+        }
     }
 }

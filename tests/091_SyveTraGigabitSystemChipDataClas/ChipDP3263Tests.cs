@@ -42,5 +42,13 @@ namespace Tests.ChipDP3263
             cap.UpdateParameters(scan, 60f);
             Assert.Equal(single / 2, cap.BrightEfficiency, 4);
         }
+
+        [Fact]
+        public void GainReadCommandReadsTheSpecialGroup()
+        {
+            var read = Assert.Single(new ChipDP3263RGBVExtendProperty().GetCurrentGainReadCmds());
+            Assert.Equal(0x1B00, read.Address.HightAddress);
+            Assert.Equal(0x0000, read.Address.LowAddress);
+        }
     }
 }

@@ -197,5 +197,13 @@ namespace Tests.UINewChip094
             Assert.NotEqual(new GrayLightScale(GrayModeType.Normallight, 8), new GrayLightScale(GrayModeType.Normallight, 10));
             Assert.NotEqual(new GrayLightScale(GrayModeType.Highlight, 8), new GrayLightScale(GrayModeType.Normallight, 8));
         }
+
+        [Fact]
+        public void EqualGrayScalesAreOneKeyInAHashSet()
+        {
+            var set = new HashSet<GrayLightScale> { new GrayLightScale(GrayModeType.Normallight, 8), new GrayLightScale(GrayModeType.Normallight, 8) };
+            Assert.Single(set);
+            Assert.Contains(new GrayLightScale(GrayModeType.Normallight, 8), set);
+        }
     }
 }
