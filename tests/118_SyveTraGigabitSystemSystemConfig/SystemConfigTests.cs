@@ -50,6 +50,17 @@ namespace Tests.SystemConfig
         }
 
         [Fact]
+        public void JsonRecordedWithoutAFolderIsWrittenAndReadBack()
+        {
+            Directory.CreateDirectory(_dir);
+            string file = Path.Combine(_dir, "rec.json");
+
+            LogHelper.RecordInfo_JSON("{\"a\":1}", file);
+
+            Assert.Equal("{\"a\":1}", LogHelper.ReadFileContext(file).Trim());
+        }
+
+        [Fact]
         public void ClearingAFolderKeepsSubfoldersButNoFiles()
         {
             string sub = Path.Combine(_dir, "sub");
