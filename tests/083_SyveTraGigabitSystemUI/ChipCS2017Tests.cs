@@ -36,6 +36,23 @@ namespace Tests.ChipCS2017
             }
         }
 
+        [Fact]
+        public void FirstEliminationEntryOfA7266DecoderStoresModeThree()
+        {
+            var scan = new ScanBoardProperty { SubFields = 8, EliminateMode = 4 };
+            scan.StandardLedModuleProp.DriverChipType = ChipType.Chip_CS2017;
+            scan.StandardLedModuleProp.DecType = DecodeType.DecType7266_New;
+            using (var page = new UC_Capability_DriverChipCS2017())
+            {
+                page.ScanBdProperty = scan;
+                page.SenderProperty = new SenderProperty { FieldRate = 60 };
+
+                // The 7266 supports only modes 3 to 6, so entry "1" is mode 3.
+                Field<ComboBox>(page, "comboBox_EliminationMode").SelectedIndex = 0;
+                Assert.Equal(3, scan.EliminateMode);
+            }
+        }
+
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);

@@ -70,6 +70,36 @@ namespace Tests.IOCommunicationWanLan
         }
 
         [Fact]
+        public void ShrinkingTheReadBufferBelowTheUnreadBytes_KeepsPartialReadsWorking()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            var ctl = new WanLanController("127.0.0.1", port);
+            try
+            {
+                ctl.Open();
+                using (TcpClient server = listener.AcceptTcpClient())
+                {
+                    server.GetStream().Write(new byte[] { 10, 20, 30, 40, 50 }, 0, 5);
+                    Assert.True(WaitFor(() => ctl.BytesToRead == 5));
+
+                    // Only the first three bytes fit the smaller buffer.
+                    ctl.ReadBufferSize = 3;
+                    byte[] buf = new byte[2];
+                    Assert.Equal(2, ctl.Read(buf, 0, 2));
+                    Assert.Equal(new byte[] { 10, 20 }, buf);
+                    Assert.Equal(1, ctl.BytesToRead);
+                }
+            }
+            finally
+            {
+                ctl.Close();
+                listener.Stop();
+            }
+        }
+
+        [Fact]
         public void Open_WithNoListener_StaysClosed_AndWriteFails()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);

@@ -37,6 +37,17 @@ namespace Tests.ChipMBI6033
         }
 
         [Fact]
+        public void ViewModelLabelsTheDefaultGclkCodeInKHz()
+        {
+            var vm = new UC_Capability_Chip6033_VM();
+
+            // Code 5 is 156.25 kHz and equals the field's starting value.
+            vm.InUIFromData(new SenderProperty { FieldRate = 60 }, new ScanBoardProperty { GCLKRate = 5 });
+
+            Assert.Equal("KHz", vm.GclkUnit);
+        }
+
+        [Fact]
         public void CapabilitySharesTheFieldOverTheScanLines()
         {
             var scan = new ScanBoardProperty { DclkUnitCycle = 1, Width = 64, Height = 32 };

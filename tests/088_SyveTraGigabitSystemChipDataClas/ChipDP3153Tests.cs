@@ -102,5 +102,28 @@ namespace Tests.ChipDP3153
             chip.ToArray(scan, ref data);
             Assert.Equal(new byte[] { 0x54, 64 }, new[] { data[350], data[356] });
         }
+
+        [Fact]
+        public void ParameterTableReadBackKeepsTheDefaultGain()
+        {
+            var chip = Chip();
+            var scan = new ScanBoardProperty();
+            byte[] data = new byte[512];
+
+            Assert.True(chip.ToArray(scan, ref data));
+            Assert.True(chip.FromArray(data, ref scan));
+
+            // 191 goes out as 47; reading 47 back must not turn it into 188.
+            Assert.Equal(191, chip.RedGain);
+        }
+
+        [Fact]
+        public void CloneKeepsTheGammaStepSize()
+        {
+            var chip = Chip();
+            chip.GammaStepSize = 4;
+
+            Assert.Equal(4, ((ChipDP3153RGBVExtendProperty)chip.Clone()).GammaStepSize);
+        }
     }
 }

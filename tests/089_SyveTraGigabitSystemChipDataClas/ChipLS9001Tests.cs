@@ -44,5 +44,19 @@ namespace Tests.ChipLS9001
             Assert.Equal(2, proxy.Writes[3].Data[0]);
             Assert.Equal(0x5A, proxy.Writes[4].Data[0]);
         }
+
+        [Fact]
+        public void LeavingAClearedGainBoxKeepsTheBarValue()
+        {
+            var page = new UC_LS9001Extend { ServerProxy = new RecordingProxy(), SelectedPortName = "COM2" };
+            page.ScanBdProp = new ScanBoardProperty { ChipPropey = new ChipLS9001ExtendProperty() };
+            int before = page.hScrollBar_RCurrentGain.Value;
+            page.floatNumberTextbox_RCurrentGain.Text = "";
+
+            typeof(UC_LS9001Extend).GetMethod("floatNumberTextbox_RCurrentGain_LostFocus", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(page, new object[] { null, System.EventArgs.Empty });
+
+            Assert.Equal(before, page.hScrollBar_RCurrentGain.Value);
+        }
     }
 }
