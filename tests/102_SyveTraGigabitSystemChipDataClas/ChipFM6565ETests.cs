@@ -36,5 +36,16 @@ namespace Tests.ChipFM6565E
             Assert.Equal(512, valid);
             Assert.Equal(13, caculator.GetGrayScaleByGclkNumPerRef(scan, 0));
         }
+
+        [Fact]
+        public void CloneKeepsARegisterArrayLongerThanRegLength()
+        {
+            var chip = new ChipFM6565EExtendProperty { RegValue = new ushort[ChipFM6565EExtendProperty.RegLength + 2] };
+            chip.RegValue[ChipFM6565EExtendProperty.RegLength + 1] = 0x1234;
+
+            var copy = (ChipFM6565EExtendProperty)chip.Clone();
+
+            Assert.Equal(chip.RegValue, copy.RegValue);
+        }
     }
 }

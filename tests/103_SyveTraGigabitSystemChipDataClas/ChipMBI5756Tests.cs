@@ -70,5 +70,16 @@ namespace Tests.ChipMBI5756
             Assert.True(autoSet.GetSpecialPackagesEnterDistributePoint(out var packets));
             Assert.Equal(new[] { 0x02000104, 0x01000090 }, packets.Select(p => (p.Address.HightAddress << 16) | p.Address.LowAddress));
         }
+
+        [Fact]
+        public void CloneKeepsAStoredArrayOfMoreThanSixteenWords()
+        {
+            var chip = new ChipMBI5756ExtendProperty { RegValue = new ushort[20] };
+            chip.RegValue[19] = 0x55AA;
+
+            var copy = (ChipMBI5756ExtendProperty)chip.Clone();
+
+            Assert.Equal(chip.RegValue, copy.RegValue);
+        }
     }
 }

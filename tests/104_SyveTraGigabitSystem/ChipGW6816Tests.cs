@@ -80,5 +80,13 @@ namespace Tests.ChipGW6816
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
+
+        [Fact]
+        public void FirstGroupCarriesTheFourthChannelGainWithTheAdvancedBit()
+        {
+            var chip = new ChipGW6816RGBVExtendProperty { VRedGain = 20, IsAdvancedMode = true };
+
+            Assert.Equal(21, chip.GetFirstGroupBytes()[6]);
+        }
     }
 }

@@ -59,5 +59,15 @@ namespace Tests.Brightness
             Assert.False(new LowBrightnessPerformer(null).GetLowBrightRecordNoSendParams(new List<OneLowBrightnessInfo>(), out records));
             Assert.Null(records);
         }
+
+        [Fact]
+        public void SendingWithoutModesIsRefused()
+        {
+            var performer = new LowBrightnessPerformer(null) { IsRecordNoSend = true };
+
+            Assert.False(performer.SendLowBrightnessMode("COM1", 0, 0, 0, new List<OneLowBrightnessInfo>(), 0.3f, null));
+            // The refusal leaves the performer free for the next send.
+            Assert.True(performer.SendLowBrightnessMode("COM1", 0, 0, 0, new List<OneLowBrightnessInfo> { Mode("low", 30) }, 0.3f, null));
+        }
     }
 }
