@@ -414,8 +414,7 @@ namespace SyveTra.GigabitSystem.UI
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, 
                 VideoTagType.ReadVideoScalingMode.ToString(), null, CompleteRequestDealing);
 
-            _waitingPack = pack;
-            pack.UserToken = pack;
+            AwaitReply(pack);
             _proxy.SendRequestReadData(pack);
         }
 
@@ -425,8 +424,7 @@ namespace SyveTra.GigabitSystem.UI
                 _selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, 
                 VideoTagType.ReadVideoScreenOffset.ToString(), null, CompleteRequestDealing);
 
-            _waitingPack = pack;
-            pack.UserToken = pack;
+            AwaitReply(pack);
             _proxy.SendRequestReadData(pack);
         }
         private void ReadVideoInputCut(byte senderIndex)
@@ -435,8 +433,7 @@ namespace SyveTra.GigabitSystem.UI
                 _selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 VideoTagType.ReadVideoInputCut.ToString(), null, CompleteRequestDealing);
 
-            _waitingPack = pack;
-            pack.UserToken = pack;
+            AwaitReply(pack);
             _proxy.SendRequestReadData(pack);
         }
         private void ReadVideoWindowRect(byte senderIndex)
@@ -445,8 +442,7 @@ namespace SyveTra.GigabitSystem.UI
                 _selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 VideoTagType.ReadVideoWindowRect.ToString(), null, CompleteRequestDealing);
 
-            _waitingPack = pack;
-            pack.UserToken = pack;
+            AwaitReply(pack);
             _proxy.SendRequestReadData(pack);
         }
 
@@ -467,8 +463,7 @@ namespace SyveTra.GigabitSystem.UI
                 _selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, 
                 name, null, CompleteRequestDealing);
 
-            _waitingPack = pack;
-            pack.UserToken = pack;
+            AwaitReply(pack);
             _proxy.SendRequestReadData(pack);
         }
 
@@ -478,8 +473,7 @@ namespace SyveTra.GigabitSystem.UI
                _selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                VideoTagType.ReadInputVedioSource.ToString(), null, CompleteRequestDealing);
 
-            _waitingPack = pack;
-            pack.UserToken = pack;
+            AwaitReply(pack);
             _proxy.SendRequestReadData(pack);
         }
 
@@ -489,8 +483,7 @@ namespace SyveTra.GigabitSystem.UI
                _selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                VideoTagType.ReadVideoInputSource.ToString(), null, CompleteRequestDealing);
 
-            _waitingPack = pack;
-            pack.UserToken = pack;
+            AwaitReply(pack);
             _proxy.SendRequestReadData(pack);
         }
 
@@ -500,8 +493,7 @@ namespace SyveTra.GigabitSystem.UI
               _selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
               VideoTagType.ReadVideoRealDVI.ToString(), null, CompleteRequestDealing);
 
-            _waitingPack = pack;
-            pack.UserToken = pack;
+            AwaitReply(pack);
             _proxy.SendRequestReadData(pack);
         }
 
@@ -828,6 +820,13 @@ namespace SyveTra.GigabitSystem.UI
         private bool _isFirst = true;
         // The read request whose reply the chain is waiting for; null when no read is pending.
         private PackageBase _waitingPack = null;
+
+        // Marks pack as the awaited read. The proxy hands its UserToken, the request itself, to the reply.
+        private void AwaitReply(PackageBase pack)
+        {
+            _waitingPack = pack;
+            pack.UserToken = pack;
+        }
 
         /// <summary>
         /// Last step for a card. It stores the real DVI rectangle and then advances _readIndex to

@@ -152,6 +152,15 @@ namespace SyveTra.GigabitSystem.UI
         /// 正在等待回复的读报文；没有读时为null
         /// </summary>
         private PackageBase _waitingPack;
+
+        /// <summary>
+        /// 把读报文记为正在等待的报文；代理把它的UserToken（即请求本身）带给回复
+        /// </summary>
+        private void AwaitReply(PackageBase pack)
+        {
+            this._waitingPack = pack;
+            pack.UserToken = pack;
+        }
         /// <summary>
         /// Only the report is suppressed. Requests already sent keep completing, and their parse
         /// steps still issue the following reads, but the results reach no caller.
@@ -506,8 +515,7 @@ namespace SyveTra.GigabitSystem.UI
             // Only this step picks the device by list position. Later steps address the replying
             // device through pack.DesAddr.
             PackageRequestReadData pack = global::Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ReadSender_VideoScalingMode(_selectedPortName, _senderList[readIndex], CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, VideoTagType.ReadVideoScalingMode.ToString(), null, new CompletePackageRequestEventHandler(this.CompleteRequestDealing));
-            this._waitingPack = pack;
-            pack.UserToken = pack;
+            this.AwaitReply(pack);
             this._proxy.SendRequestReadData(pack);
         }
 
@@ -518,8 +526,7 @@ namespace SyveTra.GigabitSystem.UI
         private void ReadVideoOffset(byte senderIndex)
         {
             PackageRequestReadData pack = global::Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ReadSender_VideoScreenOffset(_selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, VideoTagType.ReadVideoScreenOffset.ToString(), null, new CompletePackageRequestEventHandler(this.CompleteRequestDealing));
-            this._waitingPack = pack;
-            pack.UserToken = pack;
+            this.AwaitReply(pack);
             this._proxy.SendRequestReadData(pack);
         }
 
@@ -530,8 +537,7 @@ namespace SyveTra.GigabitSystem.UI
         private void ReadVideoInputCut(byte senderIndex)
         {
             PackageRequestReadData pack = global::Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ReadSender_VideoInputCut(_selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, VideoTagType.ReadVideoInputCut.ToString(), null, new CompletePackageRequestEventHandler(this.CompleteRequestDealing));
-            this._waitingPack = pack;
-            pack.UserToken = pack;
+            this.AwaitReply(pack);
             this._proxy.SendRequestReadData(pack);
         }
 
@@ -542,8 +548,7 @@ namespace SyveTra.GigabitSystem.UI
         private void ReadVideoWindowRect(byte senderIndex)
         {
             PackageRequestReadData pack = global::Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ReadSender_VideoWindowRect(_selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, VideoTagType.ReadVideoWindowRect.ToString(), null, new CompletePackageRequestEventHandler(this.CompleteRequestDealing));
-            this._waitingPack = pack;
-            pack.UserToken = pack;
+            this.AwaitReply(pack);
             this._proxy.SendRequestReadData(pack);
         }
 
@@ -562,8 +567,7 @@ namespace SyveTra.GigabitSystem.UI
                 videoTagType = VideoTagType.ReadVideoMosaicFirst.ToString();
             }
             PackageRequestReadData pack = global::Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ReadSender_VideoMosaicData(_selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, videoTagType, null, new CompletePackageRequestEventHandler(this.CompleteRequestDealing));
-            this._waitingPack = pack;
-            pack.UserToken = pack;
+            this.AwaitReply(pack);
             this._proxy.SendRequestReadData(pack);
         }
 
@@ -574,8 +578,7 @@ namespace SyveTra.GigabitSystem.UI
         private void ReadInputVedioSource(byte senderIndex)
         {
             PackageRequestReadData pack = global::Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ReadSender_InputVedioSource(_selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, VideoTagType.ReadInputVedioSource.ToString(), null, new CompletePackageRequestEventHandler(this.CompleteRequestDealing));
-            this._waitingPack = pack;
-            pack.UserToken = pack;
+            this.AwaitReply(pack);
             this._proxy.SendRequestReadData(pack);
         }
 
@@ -586,8 +589,7 @@ namespace SyveTra.GigabitSystem.UI
         private void ReadVideoInputSource(byte senderIndex)
         {
             PackageRequestReadData pack = global::Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ReadSender_VideoInputSource(_selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, VideoTagType.ReadVideoInputSource.ToString(), null, new CompletePackageRequestEventHandler(this.CompleteRequestDealing));
-            this._waitingPack = pack;
-            pack.UserToken = pack;
+            this.AwaitReply(pack);
             this._proxy.SendRequestReadData(pack);
         }
 
@@ -598,8 +600,7 @@ namespace SyveTra.GigabitSystem.UI
         private void ReadVideoRealDVI(byte senderIndex)
         {
             PackageRequestReadData pack = global::Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ReadSender_VideoRealDvi(_selectedPortName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, VideoTagType.ReadVideoRealDVI.ToString(), null, new CompletePackageRequestEventHandler(this.CompleteRequestDealing));
-            this._waitingPack = pack;
-            pack.UserToken = pack;
+            this.AwaitReply(pack);
             this._proxy.SendRequestReadData(pack);
         }
 
