@@ -605,6 +605,15 @@ namespace SyveTra.GigabitSystem.Brightness
         }
         #endregion
 
+        /// <summary>
+        /// Ends the running sequence: the busy flag is cleared and the result is reported.
+        /// </summary>
+        private void EndSequence(bool isSuccessful)
+        {
+            Interlocked.Exchange(ref _isSending, 0);
+            OnCompleteSetLowBrightModeEvent(this, new CompleteSetLowBrightModeEventArgs(isSuccessful, _userToken));
+        }
+
         #region 通用发送数据包逻辑
         /// <summary>
         /// 总的请求完成事件(完成逻辑)
@@ -647,8 +656,7 @@ namespace SyveTra.GigabitSystem.Brightness
                     || strTag == LOCK_OE_PARAMS || strTag == SEND_ANOTHER_OE_TABLE || strTag == SEND_AUTOREFRESHRATE_ADAPT || strTag == SEND_NEWOE_TABLE
                         || strTag == SEND_ANOTHER_NEWOE_TABLE)
                 {
-                    Interlocked.Exchange(ref _isSending, 0);
-                    OnCompleteSetLowBrightModeEvent(this, new CompleteSetLowBrightModeEventArgs(false, _userToken));
+                    EndSequence(false);
                     return;
                 }
             }
@@ -702,8 +710,7 @@ namespace SyveTra.GigabitSystem.Brightness
             {
                 // Success is reported only when the unlock completes, so a sequence that stops
                 // earlier never raises a successful completion.
-                Interlocked.Exchange(ref _isSending, 0);
-                OnCompleteSetLowBrightModeEvent(this, new CompleteSetLowBrightModeEventArgs(true, _userToken));
+                EndSequence(true);
             }
         }
 
@@ -751,8 +758,8 @@ namespace SyveTra.GigabitSystem.Brightness
             message.Append("接收卡地址：");
             message.AppendLine(para.ScanBdAddr.ToString("X8"));
             message.Append("数据：");
-            string temppath = "D:\\" + Guid.NewGuid().ToString();
 #if DEBUG
+            string temppath = "D:\\" + Guid.NewGuid().ToString();
             if (para.ParamsData != null)
             {
                 try
@@ -808,8 +815,7 @@ namespace SyveTra.GigabitSystem.Brightness
                 // A refused packet gets no completion, so the sequence ends here as failed.
                 if (!isSent)
                 {
-                    Interlocked.Exchange(ref _isSending, 0);
-                    OnCompleteSetLowBrightModeEvent(this, new CompleteSetLowBrightModeEventArgs(false, _userToken));
+                    EndSequence(false);
                 }
                 return isSent;
             }

@@ -498,8 +498,7 @@ namespace SyveTra.GigabitSystem.Brightness
         {
             if (_sendLowBrightInfo == null || _sendLowBrightInfo.ScanBoardProp == null)
             {
-                Interlocked.Exchange(ref _isSending, 0);
-                OnCompleteSetLowBrightModeEvent(this, new CompleteSetLowBrightModeEventArgs(false, _userToken));
+                EndSequence(false);
                 return;
             }
             if (scanBdProp == null)
@@ -615,6 +614,15 @@ namespace SyveTra.GigabitSystem.Brightness
 
         #endregion
 
+        /// <summary>
+        /// Ends the running sequence: the busy flag is cleared and the result is reported.
+        /// </summary>
+        private void EndSequence(bool isSuccessful)
+        {
+            Interlocked.Exchange(ref _isSending, 0);
+            OnCompleteSetLowBrightModeEvent(this, new CompleteSetLowBrightModeEventArgs(isSuccessful, _userToken));
+        }
+
         #region ---------------------回调函数---------------
         private void CompleteRequestDealing(object sender, CompletePackageRequestEventArgs e)
         {
@@ -682,8 +690,7 @@ namespace SyveTra.GigabitSystem.Brightness
                 }
                 else if (strTag == UNLOCK_SCANBD_OE_PARAMS)
                 {
-                    Interlocked.Exchange(ref _isSending, 0);
-                    OnCompleteSetLowBrightModeEvent(this, new CompleteSetLowBrightModeEventArgs(true, _userToken));
+                    EndSequence(true);
                 }
             }
             else
@@ -700,8 +707,7 @@ namespace SyveTra.GigabitSystem.Brightness
                  || strTag == SEND_NEWOE_TABLE
                  || strTag == SEND_ANOTHER_NEWOE_TABLE)
                 {
-                    Interlocked.Exchange(ref _isSending, 0);
-                    OnCompleteSetLowBrightModeEvent(this, new CompleteSetLowBrightModeEventArgs(false, _userToken));
+                    EndSequence(false);
                 }
             }
         }
@@ -798,8 +804,7 @@ namespace SyveTra.GigabitSystem.Brightness
                 // A refused packet gets no completion, so the sequence ends here as failed.
                 if (!isSent)
                 {
-                    Interlocked.Exchange(ref _isSending, 0);
-                    OnCompleteSetLowBrightModeEvent(this, new CompleteSetLowBrightModeEventArgs(false, _userToken));
+                    EndSequence(false);
                 }
                 return isSent;
             }
