@@ -34,12 +34,8 @@ namespace SyveTra.GigabitSystem.SystemConfig
         /// <param name="jsonFile"></param>
         public static void SaveConfigFile<T>(T objModel, string jsonFile)
         {
-            try
-            {
-                string model = JSONHelper.ToJson(objModel);
-                File.WriteAllText(jsonFile, model, Encoding.UTF8);
-            }
-            catch { throw; }
+            string model = JSONHelper.ToJson(objModel);
+            File.WriteAllText(jsonFile, model, Encoding.UTF8);
         }
     }
 }
