@@ -1044,25 +1044,25 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // The clamped value must also fit the scroll bar's Minimum..Maximum, or the Value
             // setter throws. The scroll handler is then replayed to apply it.
-            hScrollBar_RCurrentGain.Value = UpdateCurrentGain(floatNumberTextbox_RCurrentGain);
+            hScrollBar_RCurrentGain.Value = UpdateCurrentGain(floatNumberTextbox_RCurrentGain, hScrollBar_RCurrentGain);
             hScrollBar_RCurrentGain_Scroll(null, null);
         }
 
         private void floatNumberTextbox_GCurrentGain_EnterKeyDownEvent(object sender, KeyEventArgs e)
         {
-            hScrollBar_GCurrentGain.Value = UpdateCurrentGain(floatNumberTextbox_GCurrentGain);
+            hScrollBar_GCurrentGain.Value = UpdateCurrentGain(floatNumberTextbox_GCurrentGain, hScrollBar_GCurrentGain);
             hScrollBar_GCurrentGain_Scroll(null, null);
         }
 
         private void floatNumberTextbox_BCurrentGain_EnterKeyDownEvent(object sender, KeyEventArgs e)
         {
-            hScrollBar_BCurrentGain.Value = UpdateCurrentGain(floatNumberTextbox_BCurrentGain);
+            hScrollBar_BCurrentGain.Value = UpdateCurrentGain(floatNumberTextbox_BCurrentGain, hScrollBar_BCurrentGain);
             hScrollBar_BCurrentGain_Scroll(null,null);
         }
-        private int UpdateCurrentGain(Nova.Control.FloatNumberTextbox textbox)
+        private int UpdateCurrentGain(Nova.Control.FloatNumberTextbox textbox, HScrollBar bar)
         {
-            // Fractional text is rounded. Text that is not a number keeps the matching bar's
-            // value. The result is clamped to 0..1001: -5 gives 0 and 1500 gives 1001.
+            // Fractional text is rounded. Text that is not a number keeps the bar's value. The
+            // result is clamped to 0..1001: -5 gives 0 and 1500 gives 1001.
             decimal parsed;
             int currentGain;
             if (decimal.TryParse(textbox.Text, out parsed))
@@ -1071,9 +1071,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             else
             {
-                currentGain = textbox == floatNumberTextbox_RCurrentGain ? hScrollBar_RCurrentGain.Value
-                    : textbox == floatNumberTextbox_GCurrentGain ? hScrollBar_GCurrentGain.Value
-                    : hScrollBar_BCurrentGain.Value;
+                currentGain = bar.Value;
             }
             currentGain = currentGain < 0 ? 0 : currentGain;
             currentGain = currentGain > 1001 ? 1001 : currentGain;
