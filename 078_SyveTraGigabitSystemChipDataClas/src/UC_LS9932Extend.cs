@@ -71,8 +71,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             extendProperty.UpdateParamaters(false);
             ApplyData();
-            SendData();
-            if (ServerProxy == null || SelectedPortName == null || extendProperty == null || extendProperty.DmThridData == null)
+            if (!SendData())
                 BeginInvoke(new MethodInvoker(CloseProcessForm));
         }
 
@@ -171,10 +170,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <summary>
         /// 发送扩展参数
         /// </summary>
-        private void SendData()
+        /// <returns>Whether the final DM write, whose completion closes the progress form, went out.</returns>
+        private bool SendData()
         {
             if (ServerProxy == null || SelectedPortName == null || extendProperty == null)
-                return;
+                return false;
 
             // Every request is addressed to the broadcast sender, port and scan-board addresses,
             // so all boards behind SelectedPortName receive the same settings. The GCLK phase
@@ -368,6 +368,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     ServerProxy.SendRequestWriteFile(packageRequestRGreenFile);
                 }
             }
+            return extendProperty.DmThridData != null;
         }
 
         /// <summary>
