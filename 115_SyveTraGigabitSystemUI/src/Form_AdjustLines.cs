@@ -421,6 +421,8 @@ namespace SyveTra.GigabitSystem.UI
             //用于Bitmap的绘图函数
             Graphics gg;
             gg = Graphics.FromImage(this._bmp);
+            // One font serves every card's number label.
+            Font font = new Font("宋体", 8);
             //数组的填充
             //第3列填充
             _scanBoardGridInfoBase = null;
@@ -694,7 +696,6 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         str = numberDic[info.ScanBoardInfoList[j]];
                     }
-                    Font font = new Font("宋体", 8);
                     Size stringSize = TextRenderer.MeasureText(str, font);
                     // The label is centred by offsetting half the measured text size from the
                     // card's centre. For a 64 x 32 card at 0,0 with a 14 x 12 label, it is drawn
@@ -705,7 +706,6 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         gg.DrawString(str, font, brush, (float)width1, (float)height1);
                     }
-                    font.Dispose();
                     p.Dispose();
                     eachbmp.Dispose();
                     eachbmp = null;
@@ -740,6 +740,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 oldBmp.Dispose();
             }
+            font.Dispose();
             gg.Dispose();
             gg = null;
             bitmapData = null;
