@@ -54,6 +54,8 @@ namespace Tests.SystemConfig
         {
             Directory.CreateDirectory(_dir);
             string file = Path.Combine(_dir, "rec.json");
+            // 437's LCTServerCacheProxy, built by another test, turns the system log off.
+            SyveTra.GigabitSystem.Log.SystemLogCtrl.LogEnable = true;
 
             LogHelper.RecordInfo_JSON("{\"a\":1}", file);
 
