@@ -435,8 +435,8 @@ namespace Nova.DMLayer.Object.CapabilityParam
         /// <summary>
         /// Copies every setting listed below onto obj and returns true, or returns false and
         /// changes nothing when obj is null. Properties not assigned here keep whatever value the
-        /// target already held: Max2053Gamma, ChannelOutputEnable8081, ChannelCloseTime8081 and the
-        /// GclkFreqP/M/N/DIV/G group. When a new property is added to the class, it must also be
+        /// target already held: ChannelOutputEnable8081 and ChannelCloseTime8081. When a new
+        /// property is added to the class, it must also be
         /// added here, or Clone will not carry it over.
         /// </summary>
         public bool CopyTo(CapabilityParam obj)
@@ -502,6 +502,12 @@ namespace Nova.DMLayer.Object.CapabilityParam
             temp.Mbi515xDeltaT = Mbi515xDeltaT;
             temp.Mbi515xDhT = Mbi515xDhT;
             temp.MaxGamma = MaxGamma;
+            temp.Max2053Gamma = Max2053Gamma;
+            temp.GclkFreqP = GclkFreqP;
+            temp.GclkFreqM = GclkFreqM;
+            temp.GclkFreqN = GclkFreqN;
+            temp.GclkFreqDIV = GclkFreqDIV;
+            temp.GclkFreqG = GclkFreqG;
             temp.RealBrightnessOf2053 = RealBrightnessOf2053;
             temp.BlackFieldReserved = BlackFieldReserved;
             // CalcBlackFieldReserved is a stored result, not something recomputed on copy, so it
@@ -542,7 +548,7 @@ namespace Nova.DMLayer.Object.CapabilityParam
         /// <summary>
         /// Returns a new instance holding this object's settings. Because CopyTo skips some
         /// properties, those take their initializer values in the clone, not the source's values.
-        /// For example, GclkFreqP is always 12 and GclkFreqM is always 3 in a fresh clone.
+        /// For example, ChannelCloseTime8081 is always 0 in a fresh clone.
         /// </summary>
         public CapabilityParam Clone()
         {

@@ -527,7 +527,7 @@ namespace Nova.DMLayer.Object.CapabilityParam
         public byte GclkFreqDIV { get; set; } = 2;
         /// <summary>
         /// GclkFreqDIV and GclkFreqG have no JsonProperty attribute, so Json.NET writes them under
-        /// their C# names. Both start at 2, and CopyTo does not assign them.
+        /// their C# names. Both start at 2.
         /// </summary>
         public byte GclkFreqG { get; set; } = 2;
 
@@ -648,6 +648,11 @@ namespace Nova.DMLayer.Object.CapabilityParam
             container.Mbi515xDeltaT = this.Mbi515xDeltaT;
             container.Mbi515xDhT = this.Mbi515xDhT;
             container.MaxGamma = this.MaxGamma;
+            container.GclkFreqP = this.GclkFreqP;
+            container.GclkFreqM = this.GclkFreqM;
+            container.GclkFreqN = this.GclkFreqN;
+            container.GclkFreqDIV = this.GclkFreqDIV;
+            container.GclkFreqG = this.GclkFreqG;
             container.RealBrightnessOf2053 = this.RealBrightnessOf2053;
             container.BlackFieldReserved = this.BlackFieldReserved;
             container.CalcBlackFieldReserved = this.CalcBlackFieldReserved;
@@ -677,8 +682,7 @@ namespace Nova.DMLayer.Object.CapabilityParam
 
         /// <summary>
         /// Returns a fresh instance filled through CopyTo. Members that CopyTo does not assign keep
-        /// the initializer defaults of a new object, e.g. GclkFreqP 12, GclkFreqM 3, BlankOptPreSet
-        /// 80 and TargetGclk 12.5.
+        /// the initializer defaults of a new object, e.g. BlankOptPreSet 80.
         /// </summary>
         public CapabilityParam Clone()
         {
