@@ -605,6 +605,7 @@ namespace Nova.DMLayer.Object.CapabilityParam
             // value.
             container.GrayModeType = this.GrayModeType; 
             container.GrayRealizeType = this.GrayRealizeType;
+            container.LowGrayQueryMode = this.LowGrayQueryMode;
             container.LightFrom1stGrayEnable = this.LightFrom1stGrayEnable; 
             container.LowGrayCompensation1st = this.LowGrayCompensation1st; 
             container.LightFromOtherGrayEnable = this.LightFromOtherGrayEnable; 
@@ -614,9 +615,11 @@ namespace Nova.DMLayer.Object.CapabilityParam
             container.RowChangePoint = this.RowChangePoint;
             container.LightTimeRation = this.LightTimeRation;
             container.LightTime = this.LightTime;
+            container.LightTimeNum2 = this.LightTimeNum2;
             container.ShiftUnitCount = this.ShiftUnitCount;
             container.RealShiftUnitCount = this.RealShiftUnitCount;
             container.PointCountPerDriver = this.PointCountPerDriver;
+            container.LightGroupNum = this.LightGroupNum;
             container.TotalUnitCount = this.TotalUnitCount;
             container.DclkUnitCycle = this.DclkUnitCycle;
             container.DclkPhase = this.DclkPhase;
@@ -648,6 +651,7 @@ namespace Nova.DMLayer.Object.CapabilityParam
             container.Mbi515xDeltaT = this.Mbi515xDeltaT;
             container.Mbi515xDhT = this.Mbi515xDhT;
             container.MaxGamma = this.MaxGamma;
+            container.Max2053Gamma = this.Max2053Gamma;
             container.GclkFreqP = this.GclkFreqP;
             container.GclkFreqM = this.GclkFreqM;
             container.GclkFreqN = this.GclkFreqN;
