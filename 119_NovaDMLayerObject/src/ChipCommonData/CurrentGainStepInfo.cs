@@ -39,7 +39,7 @@ namespace Nova.DMLayer.Object.ChipCommonData
             ushort result;
             // Steps are walked in ascending key order, and the first step at or above gain wins,
             // so values round up. With keys 10, 20 and 30, a gain of 15 yields the register value
-            // of step 20. Above the last key, the last dictionary entry is used; an empty map
+            // of step 20. Above the last key, the entry with the highest key is used; an empty map
             // yields 0.
             var gainList = GainStepMapping.ToList().OrderBy(o => o.Key);
             foreach (var item in gainList)
@@ -55,7 +55,7 @@ namespace Nova.DMLayer.Object.ChipCommonData
                     return result;
                 }
             }
-            result = (ushort)(GainStepMapping?.LastOrDefault().Value?.RegistorValue ?? 0);
+            result = (ushort)(gainList.LastOrDefault().Value?.RegistorValue ?? 0);
             return result;
         }
 
@@ -68,8 +68,8 @@ namespace Nova.DMLayer.Object.ChipCommonData
         {
             ushort result;
             // This is the reverse lookup. Entries are walked by ascending register value, and the
-            // first register at or above regValue wins. Above every register, the last dictionary
-            // entry's key is returned; an empty map yields 0. Keys are cast to ushort.
+            // first register at or above regValue wins. Above every register, the key of the entry
+            // with the highest register is returned; an empty map yields 0. Keys are cast to ushort.
             var gainList = GainStepMapping.ToList().OrderBy(o => o.Value.RegistorValue);
             foreach (var item in gainList)
             {
@@ -84,7 +84,7 @@ namespace Nova.DMLayer.Object.ChipCommonData
                     return result;
                 }
             }
-            result = (ushort)GainStepMapping.LastOrDefault().Key;
+            result = (ushort)gainList.LastOrDefault().Key;
             return result;
         }
 
