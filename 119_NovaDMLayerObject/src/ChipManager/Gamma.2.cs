@@ -54,7 +54,7 @@ namespace Nova.DMLayer.Object.ChipManager
             }
             else if (param.Bit == SourceBitDepth.Bit12)
             {
-                gammaParam.Slope = 0.625;
+                gammaParam.Slope = 0.0625;
                 gammaParam.InputMode = 12;
             }
             else

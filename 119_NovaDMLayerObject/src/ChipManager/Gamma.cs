@@ -57,7 +57,7 @@ namespace Nova.DMLayer.Object.ChipManager
             }
 
             // Slope and InputMode follow the source depth as pairs: 8-bit gives 1 and 8, 10-bit
-            // gives 0.25 and 10, 12-bit gives 0.625 and 12.
+            // gives 0.25 and 10, 12-bit gives 0.0625 and 12.
             if (param.Bit == SourceBitDepth.Bit8)
             {
                 gammaTableParam.Slope = 1;
@@ -70,7 +70,7 @@ namespace Nova.DMLayer.Object.ChipManager
             }
             else if (param.Bit == SourceBitDepth.Bit12)
             {
-                gammaTableParam.Slope = 0.625;
+                gammaTableParam.Slope = 0.0625;
                 gammaTableParam.InputMode = 12;
             }
             else

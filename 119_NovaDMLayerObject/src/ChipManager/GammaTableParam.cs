@@ -77,7 +77,7 @@ namespace Nova.DMLayer.Object.ChipManager
         public double LowGraySet { get; set; }
 
         /// <summary>
-        /// GetGammaTableParam sets this from the source depth (1, 0.25 or 0.625).
+        /// GetGammaTableParam sets this from the source depth (1, 0.25 or 0.0625).
         /// ConvertToGammaTableParam sets it from its slope argument, which defaults to 1.0. None of
         /// the table-building methods in Gamma read it; it is only carried along.
         /// </summary>
