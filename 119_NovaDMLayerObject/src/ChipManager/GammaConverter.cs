@@ -140,7 +140,7 @@ namespace Nova.DMLayer.Object.ChipManager
     public static class GammaConverter
     {
         /// <summary>
-        /// Throws on null, whereas Gamma.GetGammaTableParam returns null. Bit, GammaAlgorithmMode
+        /// Throws on null, whereas Gamma.GetGammaTableParam returns null. GammaAlgorithmMode
         /// and GammaStartValue are not copied and keep their defaults. Table sizing reads Bit, not
         /// InputMode.
         /// </summary>
@@ -156,6 +156,7 @@ namespace Nova.DMLayer.Object.ChipManager
                 GammaMode = (byte)gammaParam.Mode,
                 Strength = (byte)gammaParam.StrengthenModeSwitch,
                 InputMode = ConvertSourceBitDepthToInputMode(gammaParam.Bit),
+                Bit = (int)gammaParam.Bit,
                 GrayScale = gammaParam.GrayScale,
                 CellScale = gammaParam.CellScale,
                 LowEffect = gammaParam.LowEffect,
