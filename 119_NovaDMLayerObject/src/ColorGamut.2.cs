@@ -57,7 +57,7 @@ namespace Nova.DMLayer.Object
         #region interface
         #region IDeepCopyReferenceType
         /// <summary>
-        /// Clones only the four coordinate sets. ColorGamutName is left as it already is on the
+        /// Clones the four coordinate sets and copies ColorGamutName to the
         /// target. Throws NullReferenceException if any source coordinate set has been set to null.
         /// </summary>
         public bool CopyTo(ColorGamut obj)
@@ -70,13 +70,14 @@ namespace Nova.DMLayer.Object
             toColorParam.GLxy = this.GLxy.Clone();
             toColorParam.BLxy = this.BLxy.Clone();
             toColorParam.WLxy = this.WLxy.Clone();
+            toColorParam.ColorGamutName = this.ColorGamutName;
             return true;
         }
         #endregion
         #region IDeepCloneable
 
         /// <summary>
-        /// The clone's ColorGamutName is null, because CopyTo does not carry the name.
+        /// The clone's ColorGamutName is carried over by CopyTo.
         /// </summary>
         public ColorGamut Clone()
         {
@@ -115,8 +116,7 @@ namespace Nova.DMLayer.Object
         #region interface
         #region IDeepCopyReferenceType
         /// <summary>
-        /// Copies the coordinates through the base class and then Name. ColorGamutName is still not
-        /// copied.
+        /// Copies the coordinates and ColorGamutName through the base class and then Name.
         /// </summary>
         public bool CopyTo(ColorGamutCoefficient obj)
         {
