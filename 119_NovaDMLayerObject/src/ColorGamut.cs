@@ -1,6 +1,7 @@
 namespace Nova.DMLayer.Object
 {
     using System.Collections.Generic;
+    using System.Globalization;
     using System.IO;
     using System.Xml;
 
@@ -187,10 +188,15 @@ namespace Nova.DMLayer.Object
             // null and the next line throws.
             XmlNode colorGamutInfo = xmlDocument.SelectSingleNode("ColorGamutInfo");
             XmlNodeList colorItem = colorGamutInfo.ChildNodes;
-            // Each child of the root is one gamut, keyed by its element name. All children must be
-            // elements, because a comment or text node fails the XmlElement cast.
+            // Each child element of the root is one gamut, keyed by its element name. Nodes that
+            // are not elements, such as comments, are skipped.
             foreach (XmlNode item in colorItem)
             {
+                if (item.NodeType != XmlNodeType.Element)
+                {
+                    continue;
+                }
+
                 ColorGamut gamut = new ColorGamut();
                 gamut.ColorGamutName = ((XmlElement)item).Name;
                 // CUSTOM is stored under the same name as
@@ -215,6 +221,11 @@ namespace Nova.DMLayer.Object
                 XmlNodeList colorSpace = ((XmlElement)item).ChildNodes;
                 foreach (XmlNode item2 in colorSpace)
                 {
+                    if (item2.NodeType != XmlNodeType.Element)
+                    {
+                        continue;
+                    }
+
                     string name2 = ((XmlElement)item2).Name;
                     switch (name2)
                     {
@@ -237,14 +248,19 @@ namespace Nova.DMLayer.Object
                     // Only LedLum, LedCx and LedCy are read; any other value element is ignored.
                     foreach (XmlNode param in item2)
                     {
+                        if (param.NodeType != XmlNodeType.Element)
+                        {
+                            continue;
+                        }
+
                         float x;
                         string paramName = ((XmlElement)param).Name;
                         if (paramName == "LedLum")
                         {
                             // LedLum is parsed as a double and Cx/Cy as floats that are then
-                            // widened to double. Both parse with the current culture's number
+                            // widened to double. Both parse with the invariant culture's number
                             // format.
-                            bool result = double.TryParse(((XmlElement)param).InnerText, out double lum);
+                            bool result = double.TryParse(((XmlElement)param).InnerText, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double lum);
                             if (result)
                             {
                                 temp.Lum = lum;
@@ -259,7 +275,7 @@ namespace Nova.DMLayer.Object
                         }
                         else if (paramName == "LedCx")
                         {
-                            bool result = float.TryParse(((XmlElement)param).InnerText, out x);
+                            bool result = float.TryParse(((XmlElement)param).InnerText, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out x);
                             if (!result)
                             {
                                 return null;
@@ -269,7 +285,7 @@ namespace Nova.DMLayer.Object
                         }
                         else if (paramName == "LedCy")
                         {
-                            bool result = float.TryParse(((XmlElement)param).InnerText, out x);
+                            bool result = float.TryParse(((XmlElement)param).InnerText, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out x);
                             if (!result)
                             {
                                 return null;

@@ -48,8 +48,12 @@ namespace Nova.DMLayer.Object
             var childNodeList = root.ChildNodes;
             foreach (XmlNode childNode in childNodeList)
             {
+                // Comments and other non-element nodes are skipped.
+                if (childNode.NodeType != XmlNodeType.Element)
+                {
+                    continue;
+                }
                 var mColorGamut = new ColorGamut();
-                // Any comment or text node among the children makes this cast throw.
                 mColorGamut.ColorGamutName = ((XmlElement)childNode).Name;
 
                 // 如果读取的是原来的色域，则替换为资源中的文字
@@ -76,6 +80,10 @@ namespace Nova.DMLayer.Object
                 var nodeList = ((XmlElement)childNode).ChildNodes;
                 foreach (XmlNode childNode1 in nodeList)
                 {
+                    if (childNode1.NodeType != XmlNodeType.Element)
+                    {
+                        continue;
+                    }
                     string strkey1 = ((XmlElement)childNode1).Name;
                     switch (strkey1)
                     {
@@ -97,6 +105,10 @@ namespace Nova.DMLayer.Object
 
                     foreach (XmlNode childNode2 in childNode1)
                     {
+                        if (childNode2.NodeType != XmlNodeType.Element)
+                        {
+                            continue;
+                        }
                         float mReadFloat;
                         string mStrkey2 = ((XmlElement)childNode2).Name;
                         if (mStrkey2 == "LedLum")
