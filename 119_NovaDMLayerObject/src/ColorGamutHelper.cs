@@ -2,6 +2,7 @@ using Nova.SampleFrameWork.Log;
 using Nova.SampleFrameWork.Utilities;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 
@@ -114,15 +115,15 @@ namespace Nova.DMLayer.Object
                         if (mStrkey2 == "LedLum")
                         {
                             // double.Parse throws on bad text, while Cx and Cy use TryParse. Both
-                            // use the current culture's decimal separator.
-                            var mReadDouble = double.Parse(((XmlElement)childNode2).InnerText);
+                            // use the invariant culture's decimal separator.
+                            var mReadDouble = double.Parse(((XmlElement)childNode2).InnerText, CultureInfo.InvariantCulture);
                             mColorGamutItem.Lum = mReadDouble;
                         }
                         else if (mStrkey2 == "LedCx")
                         {
                             // Cx and Cy are read as float, so they carry float precision before
                             // being widened to double.
-                            var bTryParse = float.TryParse(((XmlElement)childNode2).InnerText, out mReadFloat);
+                            var bTryParse = float.TryParse(((XmlElement)childNode2).InnerText, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out mReadFloat);
                             if (!bTryParse)
                             {
                                 return null;
@@ -131,7 +132,7 @@ namespace Nova.DMLayer.Object
                         }
                         else if (mStrkey2 == "LedCy")
                         {
-                            var bTryParse = float.TryParse(((XmlElement)childNode2).InnerText, out mReadFloat);
+                            var bTryParse = float.TryParse(((XmlElement)childNode2).InnerText, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out mReadFloat);
                             if (!bTryParse)
                             {
                                 return null;
