@@ -60,6 +60,7 @@ namespace Nova.DMLayer.Object
             DecodeParam destObj = (DecodeParam)obj;
 
             destObj.TinyLineFeedMoment = this.TinyLineFeedMoment;
+            destObj.CbbPublcDecodeParam = this.CbbPublcDecodeParam;
             destObj.TinyAfterglowMoment = this.TinyAfterglowMoment;
             destObj.EliminateMode = this.EliminateMode;
             destObj.EliminatePotential = this.EliminatePotential;
