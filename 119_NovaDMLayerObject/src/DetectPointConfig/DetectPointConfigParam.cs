@@ -377,11 +377,11 @@ namespace Nova.DMLayer.Object.DetectPointConfig
             obj.IsSupportCurrentGain = this.IsSupportCurrentGain;
 
             // When the source has no register data, the target keeps whatever array it already
-            // held. Otherwise the same array instance is shared rather than copied, so a change to
-            // its contents shows in both objects.
+            // held. Otherwise the target receives its own copy of the array, so a change to
+            // its contents shows only in that object.
             if (this.RegisterData != null)
             {
-                obj.RegisterData = this.RegisterData;
+                obj.RegisterData = (byte[])this.RegisterData.Clone();
             }
 
             return true;
