@@ -127,6 +127,7 @@ namespace Nova.DMLayer.Object.DisplayParam
             // The cast is a no-op because obj already has this type.
             DisplayParam target = (DisplayParam)obj;
             target.Brightness = this.Brightness;
+            target.BrightPercent = this.BrightPercent;
             // RGBBrightness, Gamma and CustomGammaCurve must be non-null on the source, because
             // each is cloned without a check.
             target.RGBBrightness = this.RGBBrightness.Clone();

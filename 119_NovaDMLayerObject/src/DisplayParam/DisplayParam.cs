@@ -79,6 +79,7 @@ namespace Nova.DMLayer.Object.DisplayParam
             }
             DisplayParam displayParam = (DisplayParam)obj;
             displayParam.Brightness = Brightness;
+            displayParam.BrightPercent = BrightPercent;
             // The copy receives new RGBBrightness, Gamma and CustomGamma instances rather than
             // shared ones, so setting a property on the copy's sub-objects leaves this instance
             // unchanged.
