@@ -89,7 +89,7 @@ namespace Nova.DMLayer.Object.DisplayParam
         }
 
         /// <summary>
-        /// May be null on a new instance. ToByte and TwoToByte dereference it without a check.
+        /// May be null on a new instance. ToByte and TwoToByte return null when it is null.
         /// </summary>
         public UInt32[] GammaTable { get; set; }
 
@@ -129,7 +129,7 @@ namespace Nova.DMLayer.Object.DisplayParam
         {
             // An empty table yields null rather than an empty array, so callers must check for
             // null.
-            if(GammaTable.Length == 0) {
+            if(GammaTable == null || GammaTable.Length == 0) {
                 return null;
             }
 
@@ -154,7 +154,7 @@ namespace Nova.DMLayer.Object.DisplayParam
         /// </summary>
         public byte[] TwoToByte( int count =4)
         {
-            if (GammaTable.Length == 0)
+            if (GammaTable == null || GammaTable.Length == 0)
             {
                 return null;
             }

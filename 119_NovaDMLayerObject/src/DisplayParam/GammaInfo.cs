@@ -35,8 +35,8 @@ namespace Nova.DMLayer.Object.DisplayParam
         /// </summary>
         public uint[] GammaTable
         {
-            // No initializer: the table is null until set, and ToByte, TwoToByte and
-            // GetHighByteValue read its Length without a null check.
+            // No initializer: the table is null until set. ToByte and TwoToByte return null
+            // then; GetHighByteValue reads its Length without a null check.
             get; set;
         }
 
@@ -78,7 +78,7 @@ namespace Nova.DMLayer.Object.DisplayParam
         public byte[] ToByte()
         {
             // An empty table gives null, not an empty array.
-            if (GammaTable.Length == 0)
+            if (GammaTable == null || GammaTable.Length == 0)
             {
                 return null;
             }
@@ -104,7 +104,7 @@ namespace Nova.DMLayer.Object.DisplayParam
         /// <returns></returns>
         public byte[] TwoToByte(int count = 4)
         {
-            if (GammaTable.Length == 0)
+            if (GammaTable == null || GammaTable.Length == 0)
             {
                 return null;
             }
