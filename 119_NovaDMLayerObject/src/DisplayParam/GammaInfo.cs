@@ -134,7 +134,7 @@ namespace Nova.DMLayer.Object.DisplayParam
                 return null;
             }
 
-            byte[] bytes = new byte[GammaTable.Length * 4];
+            byte[] bytes = new byte[GammaTable.Length * 2];
 
             int index = 0;
             for (int i = 0; i < GammaTable.Length; i++)
