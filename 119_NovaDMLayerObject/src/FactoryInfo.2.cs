@@ -120,8 +120,7 @@ namespace Nova.DMLayer.Object
         private string author;
 
         /// <summary>
-        /// Copies every descriptive field except NewState and FolderId, so a clone keeps the
-        /// defaults of those two. Returns false only when the target is null.
+        /// Copies every descriptive field. Returns false only when the target is null.
         /// </summary>
         public bool CopyTo(FactoryInfo obj)
         {
@@ -136,6 +135,7 @@ namespace Nova.DMLayer.Object
                 desObj.Manufacture = Manufacture;
                 desObj.ManufactureID = ManufactureID;
                 desObj.PointSpacing = PointSpacing;
+                desObj.FolderId = FolderId;
                 desObj.PixelWidth = PixelWidth;
                 desObj.PixelHeight = PixelHeight;
                 desObj.WidthSize = WidthSize;
@@ -144,6 +144,7 @@ namespace Nova.DMLayer.Object
                 desObj.Power = Power;
                 desObj.Description = Description;
                 desObj.Status = Status;
+                desObj.NewState = NewState;
                 desObj.CreateTime = CreateTime;
                 desObj.ModifiedTime = ModifiedTime;
 

@@ -87,6 +87,7 @@ namespace Nova.DMLayer.Object
             destObj.Manufacture = this.Manufacture;
             destObj.ManufactureID = this.ManufactureID;
             destObj.PointSpacing = this.PointSpacing;
+            destObj.FolderId = this.FolderId;
             destObj.PixelWidth = this.PixelWidth;
             destObj.PixelHeight = this.PixelHeight;
             destObj.WidthSize = this.WidthSize;
@@ -95,6 +96,7 @@ namespace Nova.DMLayer.Object
             destObj.Power = this.Power;
             destObj.Description = this.Description;
             destObj.Status = this.Status;
+            destObj.NewState = this.NewState;
             destObj.CreateTime = this.CreateTime;
             destObj.ModifiedTime = this.ModifiedTime;
 
