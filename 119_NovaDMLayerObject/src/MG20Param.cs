@@ -69,17 +69,17 @@ namespace Nova.DMLayer.Object
             }
             MG20Param mg20Param = (MG20Param)obj;
             mg20Param.PAMEnable = this.PAMEnable;
-            mg20Param.MaxPam = this.MaxPam;
-            mg20Param.MinPam = this.MinPam;
+            mg20Param.MaxPam = this.MaxPam == null ? null : (byte[])this.MaxPam.Clone();
+            mg20Param.MinPam = this.MinPam == null ? null : (byte[])this.MinPam.Clone();
             mg20Param.SelectGrayLevel = this.SelectGrayLevel;
             mg20Param.PeakPAMEn = this.PeakPAMEn;
-            mg20Param.PeakPam = this.PeakPam;
-            mg20Param.MaxPamCruve = this.MaxPamCruve;
+            mg20Param.PeakPam = this.PeakPam == null ? null : (byte[])this.PeakPam.Clone();
+            mg20Param.MaxPamCruve = this.MaxPamCruve == null ? null : (double[])this.MaxPamCruve.Clone();
             mg20Param.LowGrayPamMark = this.LowGrayPamMark;
             mg20Param.MinPAMDebug = this.MinPAMDebug;
             mg20Param.PeakPAMDebug = this.PeakPAMDebug;
             mg20Param.SubfieldNums = this.SubfieldNums;
-            mg20Param.FusionNums = this.FusionNums;
+            mg20Param.FusionNums = this.FusionNums == null ? null : (byte[])this.FusionNums.Clone();
             mg20Param.PWMNumPerSubfield = this.PWMNumPerSubfield;
             mg20Param.LedBitDepth = this.LedBitDepth;
             mg20Param.PAMBit = this.PAMBit;
