@@ -280,6 +280,15 @@ namespace Nova.DMLayer.Object.Module
                 }
             }
 
+            if (ScanABCDCodeSpecial != null)
+            {
+                tmp = Math.Min(ScanABCDCodeSpecial.Length, o.ScanABCDCodeSpecial.Length);
+                for (int i = 0; i < tmp; i++)
+                {
+                    o.ScanABCDCodeSpecial[i] = ScanABCDCodeSpecial[i];
+                }
+            }
+
             if (RGBCode != null)
             {
                 tmp = Math.Min(RGBCode.Length, o.RGBCode.Length);
@@ -338,6 +347,7 @@ namespace Nova.DMLayer.Object.Module
 
             o.ChipNumber = ChipNumber;
             o.OneChipDriverPointNumber = OneChipDriverPointNumber;
+            o.IsIrRegular = IsIrRegular;
 
             // The target's chip pairs are replaced only when the source has them. Otherwise the
             // target keeps its own array.
