@@ -313,9 +313,8 @@ namespace Nova.DMLayer.Object.Module
             o.ScreenDriverType = ScreenDriverType;
             o.LineBias = LineBias;
 
-            // The loop covers the whole source length, so the target array must be at least as
-            // long as the source.
-            tmp = StartPositionOfDataGroup.Length;
+            // Only the shorter of the two lengths is copied.
+            tmp = Math.Min(StartPositionOfDataGroup.Length, o.StartPositionOfDataGroup.Length);
             for (int i = 0; i < tmp; i++)
             {
                 o.StartPositionOfDataGroup[i] = StartPositionOfDataGroup[i];
@@ -323,9 +322,8 @@ namespace Nova.DMLayer.Object.Module
 
             o.SerialColorNum = SerialColorNum;
             o.SerialDotsNumPerColor = SerialDotsNumPerColor;
-            // Same length rule as above: the target's SerialRGBCode must be at least as long as
-            // the source.
-            for (int i = 0; i < SerialRGBCode.Length; i++)
+            // Same length rule as above.
+            for (int i = 0; i < Math.Min(SerialRGBCode.Length, o.SerialRGBCode.Length); i++)
             {
                 o.SerialRGBCode[i] = SerialRGBCode[i];
             }
@@ -348,6 +346,7 @@ namespace Nova.DMLayer.Object.Module
             o.ChipNumber = ChipNumber;
             o.OneChipDriverPointNumber = OneChipDriverPointNumber;
             o.IsIrRegular = IsIrRegular;
+            o.ModuleIndex = ModuleIndex;
 
             // The target's chip pairs are replaced only when the source has them. Otherwise the
             // target keeps its own array.

@@ -375,12 +375,12 @@ namespace Nova.DMLayer.Object.Module
         /// <summary>
         /// 模组绘制区宽:七寸显示时宽度有512的限制 [驱动布局]
         /// </summary>
-        [XmlElement("ModulePixelCols")]
+        [XmlElement("ModuleDrawAreaWidth")]
         public int ModuleDrawAreaWidth { get; set; } = 0;
         /// <summary>
         /// 模组绘制区高:七寸显示时宽度有512的限制 [驱动布局]
         /// </summary>
-        [XmlElement("ModulePixelRows")]
+        [XmlElement("ModuleDrawAreaHeight")]
         public int ModuleDrawAreaHeight { get; set; } = 0;
         /// <summary>
         /// 获取或设置模组的显示点 宽
@@ -515,6 +515,10 @@ namespace Nova.DMLayer.Object.Module
             destObject.IsChannel = this.IsChannel;
             destObject.ChannelColorIndex = this.ChannelColorIndex;
             destObject.IsSupportPixEdit = this.IsSupportPixEdit;
+            destObject.IsIrRegular = this.IsIrRegular;
+            destObject.CutCols = this.CutCols;
+            destObject.CutRows = this.CutRows;
+            destObject.ModuleIndex = this.ModuleIndex;
 
             // When a source buffer is null, the target keeps whatever its own buffer already held.
             if (DataGroupSequence != null)
@@ -542,6 +546,15 @@ namespace Nova.DMLayer.Object.Module
                 for (i = 0; i < minCount; i++)
                 {
                     destObject.ScanABCDCode[i] = this.ScanABCDCode[i];
+                }
+            }
+
+            if (ScanABCDCodeSpecial != null)
+            {
+                minCount = Math.Min(this.ScanABCDCodeSpecial.Length, destObject.ScanABCDCodeSpecial.Length);
+                for (i = 0; i < minCount; i++)
+                {
+                    destObject.ScanABCDCodeSpecial[i] = this.ScanABCDCodeSpecial[i];
                 }
             }
 
@@ -582,7 +595,7 @@ namespace Nova.DMLayer.Object.Module
 
             destObject.LineBias = this.LineBias;
 
-            minCount = this.StartPositionOfDataGroup.Length;
+            minCount = Math.Min(this.StartPositionOfDataGroup.Length, destObject.StartPositionOfDataGroup.Length);
             for (i = 0; i < minCount; i++)
             {
                 destObject.StartPositionOfDataGroup[i] = this.StartPositionOfDataGroup[i];
@@ -590,7 +603,7 @@ namespace Nova.DMLayer.Object.Module
 
             destObject.SerialColorNum = this.SerialColorNum;
             destObject.SerialDotsNumPerColor = this.SerialDotsNumPerColor;
-            for (i = 0; i < this.SerialRGBCode.Length; i++)
+            for (i = 0; i < Math.Min(this.SerialRGBCode.Length, destObject.SerialRGBCode.Length); i++)
             {
                 destObject.SerialRGBCode[i] = this.SerialRGBCode[i];
             }
