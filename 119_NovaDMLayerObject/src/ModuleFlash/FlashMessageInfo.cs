@@ -47,10 +47,6 @@ namespace Nova.DMLayer.Object.ModuleFlash
         [JsonProperty(PropertyName = "moduleSeqNo")]
         public string ModuleSeqNo { get; set; }
 
-        /// <summary>
-        /// AllDataGroups is shared by reference and ModuleSeqNo is not copied, so the clone is not
-        /// fully deep.
-        /// </summary>
         public bool CopyTo(FlashMessageInfo obj)
         {
             if (obj == null)
@@ -67,7 +63,8 @@ namespace Nova.DMLayer.Object.ModuleFlash
             o.Width = Width;
             o.Height = Height;
             o.GroupNum = GroupNum;
-            o.AllDataGroups = AllDataGroups;
+            o.AllDataGroups = AllDataGroups == null ? null : new List<int>(AllDataGroups);
+            o.ModuleSeqNo = ModuleSeqNo;
             return true;
         }
         public FlashMessageInfo Clone()

@@ -44,6 +44,7 @@ namespace Nova.DMLayer.Object.ModuleFlash
             o.FlashCols = FlashCols;
             o.TopOInfoValidL = TopOInfoValidL;
             o.TopOInfoValidH = TopOInfoValidH;
+            o.IsEnableFlashAdvance = IsEnableFlashAdvance;
             // Starts from an empty array so that a null source still gives a non-null result. Each
             // item is appended as a clone.
             o.FlashMessages = new FlashMessageInfo[0];

@@ -131,7 +131,8 @@ namespace Nova.DMLayer.Object.ModuleFlash
             info.Width = Width;
             info.Height = Height;
             info.GroupNum = GroupNum;
-            info.AllDataGroups = AllDataGroups;
+            info.AllDataGroups = AllDataGroups == null ? null : new List<int>(AllDataGroups);
+            info.ModuleSeqNo = ModuleSeqNo;
 
             return true;
         }
@@ -215,11 +216,12 @@ namespace Nova.DMLayer.Object.ModuleFlash
             info.FlashCols = FlashCols;
             info.TopOInfoValidL = TopOInfoValidL;
             info.TopOInfoValidH = TopOInfoValidH;
+            info.IsEnableFlashAdvance = IsEnableFlashAdvance;
 
             // Starts from an empty array and appends a clone of each source entry, which keeps the
-            // source order.
-            info.FlashMessages = new FlashMessageInfo[0];
-            foreach (var tmp in FlashMessages)
+            // source order. A null source stays null.
+            info.FlashMessages = FlashMessages == null ? null : new FlashMessageInfo[0];
+            foreach (var tmp in FlashMessages ?? new FlashMessageInfo[0])
             {
                 info.FlashMessages = ArrayUtils.AppendRefrence(info.FlashMessages, tmp.Clone());
             }
