@@ -34,7 +34,7 @@ namespace Nova.DMLayer.Object
         #region IDeepCopyReferenceType
         /// <summary>
         /// Overwrites the target's entries by index and appends any extras. Target entries beyond
-        /// this list's length are kept. The entries themselves are shared, not cloned. Nothing
+        /// this list's length are removed. The entries themselves are shared, not cloned. Nothing
         /// happens if either list is null.
         /// </summary>
         public bool CopyTo(MutiModeBrightnessOverDive obj)
@@ -51,6 +51,8 @@ namespace Nova.DMLayer.Object
                     else
                         obj.BrightnessOverDiveList.Add(BrightnessOverDiveList[i]);
                 }
+                if (obj.BrightnessOverDiveList.Count > BrightnessOverDiveList.Count)
+                    obj.BrightnessOverDiveList.RemoveRange(BrightnessOverDiveList.Count, obj.BrightnessOverDiveList.Count - BrightnessOverDiveList.Count);
             }
             return true;
         }
