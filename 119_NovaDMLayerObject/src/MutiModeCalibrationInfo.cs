@@ -40,11 +40,12 @@ namespace Nova.DMLayer.Object
         }
 
         /// <summary>
-        /// The new list is empty, so a clone of a non-empty source comes back with no modes.
+        /// The new list is sized to the source, so the clone holds the same modes.
         /// </summary>
         public MutiModeCalibrationInfo Clone()
         {
             var sender = new MutiModeCalibrationInfo();
+            if (PreciseGrayscaleCoefsList != null) sender.PreciseGrayscaleCoefsList = new List<OneMutiModePreciseGrayscaleCoef>(new OneMutiModePreciseGrayscaleCoef[PreciseGrayscaleCoefsList.Count]);
             if (CopyTo(sender) == false) return null;
             return sender;
         }
