@@ -36,7 +36,7 @@ namespace Nova.DMLayer.Object
 
         #region IDeepCopyReferenceType
         /// <summary>
-        /// ModeName is not copied. The target is given the same BrightnessOverDive instance, so
+        /// ModeName is copied. The target is given the same BrightnessOverDive instance, so
         /// later edits on either side show on both. Nothing is assigned if either side's value is
         /// null.
         /// </summary>
@@ -45,6 +45,7 @@ namespace Nova.DMLayer.Object
             if (obj == null)
                 return false;
 
+            obj.ModeName = this.ModeName;
             if (obj.BrightnessOverDive != null && this.BrightnessOverDive != null)
             {
                 obj.BrightnessOverDive = this.BrightnessOverDive;
@@ -55,7 +56,7 @@ namespace Nova.DMLayer.Object
 
         #region IDeepCloneable
         /// <summary>
-        /// The clone has a null ModeName and shares its BrightnessOverDive with this object.
+        /// The clone has this object's ModeName and shares its BrightnessOverDive with this object.
         /// </summary>
         public OneMutiModeBrightnessOverDive Clone()
         {
