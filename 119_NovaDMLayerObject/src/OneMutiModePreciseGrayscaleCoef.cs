@@ -53,12 +53,16 @@ namespace Nova.DMLayer.Object
         }
 
         /// <summary>
-        /// A fresh instance has an empty list, so its items are copied only when the source list is
-        /// empty too. Mode lists therefore do not carry over.
+        /// The fresh instance's list is sized to match the source list before its items are copied,
+        /// so mode lists carry over.
         /// </summary>
         public OneMutiModePreciseGrayscaleCoef Clone()
         {
             var sender = new OneMutiModePreciseGrayscaleCoef();
+            if (PreciseGrayscaleCoefsList != null)
+            {
+                sender.PreciseGrayscaleCoefsList = new List<PreciseGrayscaleCoef>(PreciseGrayscaleCoefsList);
+            }
             if (CopyTo(sender) == false) return null;
             return sender;
         }
