@@ -185,8 +185,8 @@ namespace Nova.DMLayer.Object.ScanBoard.Mode
         public byte ModeID { get; set; }
         /// <summary>
         /// Field-by-field copy that returns false only for a null target. CabinetGUID is assigned
-        /// as the same array, while NCPNameMD5 and ReceivingCardFunction are copied into the
-        /// target's arrays.
+        /// as the same array, while NCPNameMD5, ReceivingCardFunction and ReceivingCardEntrust are
+        /// copied into the target's arrays.
         /// </summary>
         public bool CopyTo(NcPSoftSpaceMode obj)
         {
@@ -219,8 +219,16 @@ namespace Nova.DMLayer.Object.ScanBoard.Mode
                     nspsObj.ReceivingCardFunction = new byte[ReceivingCardFunction.Length];
                 Array.Copy(ReceivingCardFunction, 0, nspsObj.ReceivingCardFunction, 0, ReceivingCardFunction.Length);
             }
-            // ReceivingCardEntrust, PeakBrightness and MaxBrightness are not among the copied
-            // members, so the target keeps its own values for them.
+            // ReceivingCardEntrust is copied the same way as ReceivingCardFunction.
+            if (ReceivingCardEntrust != null && ReceivingCardEntrust.Length > 0)
+            {
+                if (nspsObj.ReceivingCardEntrust == null || nspsObj.ReceivingCardEntrust.Length != ReceivingCardEntrust.Length)
+                    nspsObj.ReceivingCardEntrust = new byte[ReceivingCardEntrust.Length];
+                Array.Copy(ReceivingCardEntrust, 0, nspsObj.ReceivingCardEntrust, 0, ReceivingCardEntrust.Length);
+            }
+            nspsObj.NcpValid = NcpValid;
+            nspsObj.PeakBrightness = PeakBrightness;
+            nspsObj.MaxBrightness = MaxBrightness;
             nspsObj.ManufactureName = ManufactureName;
             nspsObj.CabinetName = CabinetName;
             nspsObj.CabinetWeight = CabinetWeight;
@@ -252,7 +260,7 @@ namespace Nova.DMLayer.Object.ScanBoard.Mode
         }
 
         /// <summary>
-        /// On a fresh target both byte arrays are created at exactly the source lengths, so the
+        /// On a fresh target the copied byte arrays are created at exactly the source lengths, so the
         /// clone does not share them with this object.
         /// </summary>
         public NcPSoftSpaceMode Clone()

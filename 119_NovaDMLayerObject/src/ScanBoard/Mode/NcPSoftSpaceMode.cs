@@ -504,8 +504,8 @@ namespace Nova.DMLayer.Object.ScanBoard.Mode
 
         /// <summary>
         /// Copies only the fields assigned below into obj. Every other field on obj keeps the value
-        /// it already had. That covers NcpValid, NCPFreqPerSet, ReceivingCardEntrust, the
-        /// brightness values, CabinetSolutionTypeId, DriverChipVersion, the 22-bit gray settings,
+        /// it already had. That covers NCPFreqPerSet, CabinetSolutionTypeId, DriverChipVersion,
+        /// the 22-bit gray settings,
         /// all fan, voltage, temperature and humidity thresholds, the monitor flags and the IsCheck
         /// flags. Returns false only when obj is null.
         /// </summary>
@@ -544,14 +544,23 @@ namespace Nova.DMLayer.Object.ScanBoard.Mode
                 Array.Copy(NCPNameMD5, 0, temp.NCPNameMD5, 0, NCPNameMD5.Length);
             }
 
-            // Follows the same copy-and-reuse rule as NCPNameMD5. ReceivingCardEntrust has no
-            // matching block and is never copied.
+            // Follows the same copy-and-reuse rule as NCPNameMD5. ReceivingCardEntrust is copied
+            // the same way below.
             if (ReceivingCardFunction != null && ReceivingCardFunction.Length > 0)
             {
                 if (temp.ReceivingCardFunction == null || temp.ReceivingCardFunction.Length < ReceivingCardFunction.Length)
                     temp.ReceivingCardFunction = new byte[ReceivingCardFunction.Length];
                 Array.Copy(ReceivingCardFunction, 0, temp.ReceivingCardFunction, 0, ReceivingCardFunction.Length);
             }
+            if (ReceivingCardEntrust != null && ReceivingCardEntrust.Length > 0)
+            {
+                if (temp.ReceivingCardEntrust == null || temp.ReceivingCardEntrust.Length != ReceivingCardEntrust.Length)
+                    temp.ReceivingCardEntrust = new byte[ReceivingCardEntrust.Length];
+                Array.Copy(ReceivingCardEntrust, 0, temp.ReceivingCardEntrust, 0, ReceivingCardEntrust.Length);
+            }
+            temp.NcpValid = NcpValid;
+            temp.PeakBrightness = PeakBrightness;
+            temp.MaxBrightness = MaxBrightness;
 
 
             // Strings are immutable, so sharing the references here behaves like copying them.
@@ -600,7 +609,7 @@ namespace Nova.DMLayer.Object.ScanBoard.Mode
 
         /// <summary>
         /// Builds a fresh object and copies into it. Every field CopyTo skips keeps its
-        /// initializer: NcpValid false, NCPFreqPerSet 0x3C, MaxBrihtGain 100, a new
+        /// initializer: NCPFreqPerSet 0x3C, MaxBrihtGain 100, a new
         /// DirverChipVersion, thresholds zero. The clone therefore differs from the source in those
         /// fields.
         /// </summary>
