@@ -215,7 +215,7 @@ namespace Nova.DMLayer.Object.ScanBoard.Mode
             }
             if (ReceivingCardFunction != null && ReceivingCardFunction.Length > 0)
             {
-                if (nspsObj.ReceivingCardFunction == null || nspsObj.ReceivingCardFunction.Length < ReceivingCardFunction.Length)
+                if (nspsObj.ReceivingCardFunction == null || nspsObj.ReceivingCardFunction.Length != ReceivingCardFunction.Length)
                     nspsObj.ReceivingCardFunction = new byte[ReceivingCardFunction.Length];
                 Array.Copy(ReceivingCardFunction, 0, nspsObj.ReceivingCardFunction, 0, ReceivingCardFunction.Length);
             }

@@ -544,11 +544,11 @@ namespace Nova.DMLayer.Object.ScanBoard.Mode
                 Array.Copy(NCPNameMD5, 0, temp.NCPNameMD5, 0, NCPNameMD5.Length);
             }
 
-            // Follows the same copy-and-reuse rule as NCPNameMD5. ReceivingCardEntrust is copied
-            // the same way below.
+            // Copies like NCPNameMD5, but the target's array is reused only when its length matches
+            // exactly. ReceivingCardEntrust is copied the same way.
             if (ReceivingCardFunction != null && ReceivingCardFunction.Length > 0)
             {
-                if (temp.ReceivingCardFunction == null || temp.ReceivingCardFunction.Length < ReceivingCardFunction.Length)
+                if (temp.ReceivingCardFunction == null || temp.ReceivingCardFunction.Length != ReceivingCardFunction.Length)
                     temp.ReceivingCardFunction = new byte[ReceivingCardFunction.Length];
                 Array.Copy(ReceivingCardFunction, 0, temp.ReceivingCardFunction, 0, ReceivingCardFunction.Length);
             }
