@@ -149,8 +149,8 @@ namespace Nova.DMLayer.Object.ScanBoard
 
         public override string ToString()
         {
-            // This throws a NullReferenceException while ProgramName is still null.
-            return this.ProgramName.ToString();
+            // This returns an empty string while ProgramName is still null.
+            return this.ProgramName ?? string.Empty;
         }
 
         /// <summary>

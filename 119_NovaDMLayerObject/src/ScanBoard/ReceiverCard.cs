@@ -289,8 +289,8 @@ namespace Nova.DMLayer.Object.ScanBoard
         /// <returns></returns>
         public override string ToString()
         {
-            // ProgramName must be set before display, since a null name throws here.
-            return this.ProgramName.ToString();
+            // This returns an empty string while ProgramName is still null.
+            return this.ProgramName ?? string.Empty;
         }
         /// <summary>
         /// 属性拷贝入
