@@ -247,17 +247,26 @@ namespace Nova.DMLayer.Object.ScanBoard
 
             newObj.TemperatureCalibrationInfoNew = TemperatureCalibrationInfoNew?.Clone();
 
-            newObj.DetectPointConfig = DetectPointConfig;
+            newObj.DetectPointConfig = JsonDeepCopy(DetectPointConfig);
 
-            newObj.MutiModeCalibrationInfo = this.MutiModeCalibrationInfo;
+            newObj.MutiModeCalibrationInfo = JsonDeepCopy(this.MutiModeCalibrationInfo);
             newObj.MutiModeBrightnessOverDive = this.MutiModeBrightnessOverDive;
             newObj.FreqVersion = FreqVersion;
             newObj.Version = Version;
 
             newObj.CabinetConfigGuid = this.CabinetConfigGuid;
-            newObj.RevisionInfos = this.RevisionInfos;
+            newObj.RevisionInfos = JsonDeepCopy(this.RevisionInfos);
 
             return true;
+        }
+
+        private static T JsonDeepCopy<T>(T source)
+        {
+            if (source == null)
+            {
+                return default(T);
+            }
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<T>(Newtonsoft.Json.JsonConvert.SerializeObject(source));
         }
 
         /// <summary>

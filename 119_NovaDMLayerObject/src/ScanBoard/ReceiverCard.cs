@@ -573,17 +573,17 @@ namespace Nova.DMLayer.Object.ScanBoard
             target.Program = this.Program?.Clone();
             target.TempCalibrationInfo = this.TempCalibrationInfo?.Clone();
             target.TemperatureCalibrationInfoNew = this.TemperatureCalibrationInfoNew?.Clone();
-            // From here on, apart from CabinetPlanConfig, values are shared by reference. Changing
-            // DetectPointConfig, MutiModeCalibrationInfo, MutiModeBrightnessOverDive,
-            // CabinetConfigGuid, RevisionInfos or CalibrationData on a copy also changes the
-            // source.
-            target.DetectPointConfig = this.DetectPointConfig;
-            target.MutiModeCalibrationInfo = this.MutiModeCalibrationInfo;
+            // DetectPointConfig, MutiModeCalibrationInfo and the RevisionInfos list get their own
+            // copies. Apart from CabinetPlanConfig, the other values are shared by reference.
+            // Changing MutiModeBrightnessOverDive, CabinetConfigGuid or CalibrationData on a copy
+            // also changes the source.
+            target.DetectPointConfig = this.DetectPointConfig?.Clone();
+            target.MutiModeCalibrationInfo = this.MutiModeCalibrationInfo?.Clone();
             target.MutiModeBrightnessOverDive = this.MutiModeBrightnessOverDive;
             target.FreqVersion = this.FreqVersion;
             target.Version = this.Version;
             target.CabinetConfigGuid = this.CabinetConfigGuid;
-            target.RevisionInfos = this.RevisionInfos;
+            target.RevisionInfos = this.RevisionInfos == null ? null : new List<RevisionInfo>(this.RevisionInfos);
             target.CalibrationData = this.CalibrationData;
             target.GuidEnabled = this.GuidEnabled;
             target.CabinetPlanConfig = this.CabinetPlanConfig.Clone();
