@@ -769,6 +769,10 @@ namespace Nova.DMLayer.Object.ScanBoard
             {
                 ConstData.CapabilityParam.ShiftUnitCount = ConstData.CapabilityParam.PointCountPerDriver;
             }
+            else if (ConstData.CabinetConstructionInfo.ModuleInfos[0].IsChannelScan == 5)
+            {
+                ConstData.CapabilityParam.ShiftUnitCount = ConstData.CapabilityParam.PointCountPerDriver;
+            }
             else
             {
                 // Same channel rule as in UpdateRecivedCardParamByCabinetStruct: SerialColorNum,
