@@ -183,10 +183,10 @@ namespace Nova.DMLayer.Object.ScanBoard
             rcObj.TranEnCntValid = TranEnCntValid;
             rcObj.FistLineGclkAdjustPara = FistLineGclkAdjustPara;
             rcObj.RegCfgMode = RegCfgMode;
-            // Only the members assigned here reach the target. DrivedDclkModeContinuation and
-            // BadPointData are not among them, so a fresh target keeps its defaults for those two
-            // (zero and null).
+            // Only the members assigned here reach the target; BadPointData gets its own array.
             rcObj.DriverDclkMode = DriverDclkMode;
+            rcObj.DrivedDclkModeContinuation = DrivedDclkModeContinuation;
+            rcObj.BadPointData = BadPointData == null ? null : (byte[])BadPointData.Clone();
             rcObj.LEDCheckCfgNum = LEDCheckCfgNum;
             rcObj.NewDriverType = NewDriverType;
             rcObj.IsStarSwipPoint = IsStarSwipPoint;
