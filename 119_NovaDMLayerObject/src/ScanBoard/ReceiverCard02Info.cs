@@ -279,6 +279,18 @@ namespace Nova.DMLayer.Object.ScanBoard
                 tempObj.SendDataBadPoint = ArrayUtils.Copy(SendDataBadPoint);
                 tempObj.SendDataPowerOn = ArrayUtils.Copy(SendDataPowerOn);
                 tempObj.SendDataPointDtect = ArrayUtils.Copy(SendDataPointDtect);
+                tempObj.DataTimeCntNumReg = (ushort[])DataTimeCntNumReg?.Clone();
+                tempObj.DataTimeTotalUnitNumReg = (ushort[])DataTimeTotalUnitNumReg?.Clone();
+                tempObj.DataTimeClkOutNumReg = (ushort[])DataTimeClkOutNumReg?.Clone();
+                tempObj.OeTimeCntNumReg = (ushort[])OeTimeCntNumReg?.Clone();
+                tempObj.OeTimeTotalUnitNumReg = (ushort[])OeTimeTotalUnitNumReg?.Clone();
+                tempObj.OeTimeDecodeStartPosiReg = (ushort[])OeTimeDecodeStartPosiReg?.Clone();
+                tempObj.OeTimeRowStartPosiReg = (ushort[])OeTimeRowStartPosiReg?.Clone();
+                tempObj.OeTimeRowHighNumReg = (ushort[])OeTimeRowHighNumReg?.Clone();
+                tempObj.OutDecodeReg = ArrayUtils.Copy(OutDecodeReg);
+                tempObj.BadPointData = ArrayUtils.Copy(BadPointData);
+                tempObj.DrivedDclkModeContinuation = DrivedDclkModeContinuation;
+                tempObj.IsIrRegularNew = IsIrRegularNew;
                 return true;
             }
         }
