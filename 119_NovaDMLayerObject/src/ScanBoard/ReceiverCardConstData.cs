@@ -215,6 +215,14 @@ namespace Nova.DMLayer.Object.ScanBoard
                     }
                     tempObj.DecodeParam = DecodeParam.Clone();
                     tempObj.FactoryInfo = FactoryInfo.Clone();
+                    tempObj.MG20Param = MG20Param?.Clone();
+                    tempObj.latRamPowerOn = (byte[])latRamPowerOn?.Clone();
+                    tempObj.latRamDisplay = (byte[])latRamDisplay?.Clone();
+                    tempObj.latRamBadPoint = (byte[])latRamBadPoint?.Clone();
+                    tempObj.latRamPointDetect = (byte[])latRamPointDetect?.Clone();
+                    tempObj.chipRegisterLatPower = CloneGroups(chipRegisterLatPower);
+                    tempObj.chipRegisterBadPoint = CloneGroups(chipRegisterBadPoint);
+                    tempObj.chipRegisterPointDetect = CloneGroups(chipRegisterPointDetect);
                     // A null P615Info is replaced on the source itself before cloning, so this
                     // copy can change the object it copies from.
                     if (this.P615Info == null)
@@ -224,6 +232,10 @@ namespace Nova.DMLayer.Object.ScanBoard
                     tempObj.P615Info = this.P615Info.Clone();
                 return true;
             }
+        }
+        private static RegValueGroup[] CloneGroups(RegValueGroup[] source)
+        {
+            return source == null ? null : Array.ConvertAll(source, g => g.Clone());
         }
         /// <summary>
         /// 克隆
