@@ -104,6 +104,7 @@ namespace Nova.DMLayer.Object.ScanBoard
                 tempObj.ModuleCols = ModuleCols;
                 tempObj.ModuleRows = ModuleRows;
                 tempObj.ModCascadeType = ModCascadeType;
+                tempObj.HubMappingInfos = HubMappingInfos == null ? null : new List<HubMappingInfo>(HubMappingInfos);
                 return true;
             }
         }
