@@ -96,7 +96,7 @@ namespace Nova.DMLayer.Object.TemperatureCalibration
         }
 
         /// <summary>
-        /// Data is shared by reference. IsSwitchEnable is not copied.
+        /// Data is copied into a new array. IsSwitchEnable is copied.
         /// </summary>
         public bool CopyTo(TemperatureCalibrationInfo obj)
         {
@@ -109,7 +109,8 @@ namespace Nova.DMLayer.Object.TemperatureCalibration
             desObj.FileName = FileName;
             desObj.ThermaCalEn = ThermaCalEn;
             desObj.ThermaCalBlendPara = ThermaCalBlendPara;
-            desObj.Data = Data;
+            desObj.Data = (byte[])Data?.Clone();
+            desObj.IsSwitchEnable = IsSwitchEnable;
             return true;
         }
 
