@@ -454,11 +454,11 @@ namespace Nova.DMLayer.Object.TemperatureCalibration
             InHeatBalanceTempBase = (((uint) (data[31] << 8)) | data[30]);
 
             // Bytes 32 to 42 are not decoded by this method.
-            InLumLossRatioByTempR = ((((int) (data[44] << 8)) | data[43]));
+            InLumLossRatioByTempR = (short)((((int) (data[44] << 8)) | data[43]));
             
-            InLumLossRatioByTempG = ((((int) (data[46] << 8)) | data[45]));
+            InLumLossRatioByTempG = (short)((((int) (data[46] << 8)) | data[45]));
 
-            InLumLossRatioByTempB = ((((int) (data[48] << 8)) | data[47]));
+            InLumLossRatioByTempB = (short)((((int) (data[48] << 8)) | data[47]));
 
             InLumColorCompCoefDataR = (((int) (data[50] << 8)) | data[49]);
 

@@ -329,11 +329,11 @@ namespace Nova.DMLayer.Object.TemperatureCalibration
             this.InTempIncManualSet = (float)(uint)(data[28] << 8 | data[27]);
             // Byte 29 is skipped. This field comes from bytes 30–31, and bytes 32–42 are not read.
             this.InHeatBalanceTempBase = (float)(uint)(data[31] << 8 | data[30]);
-            // These are read as unsigned 16-bit values with no sign extension, so the result is
-            // always 0..65535.
-            this.InLumLossRatioByTempR = data[44] << 8 | data[43];
-            this.InLumLossRatioByTempG = data[46] << 8 | data[45];
-            this.InLumLossRatioByTempB = data[48] << 8 | data[47];
+            // The threshold values are read as signed 16-bit values, so the result is
+            // -32768..32767. The colour compensation values are unsigned, 0..65535.
+            this.InLumLossRatioByTempR = (short)(data[44] << 8 | data[43]);
+            this.InLumLossRatioByTempG = (short)(data[46] << 8 | data[45]);
+            this.InLumLossRatioByTempB = (short)(data[48] << 8 | data[47]);
             this.InLumColorCompCoefDataR = data[50] << 8 | data[49];
             this.InLumColorCompCoefDataG = data[52] << 8 | data[51];
             this.InLumColorCompCoefDataB = data[54] << 8 | data[53];
