@@ -110,7 +110,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 _maxLoadedPixels = (int)(((_fieldPeriod - 0.1f) * 1000 * 1000 - 24) / (30 * oneCodeCyle * 8 * scanBdProperty.StandardLedModuleProp.ModulePixelRows));
 
                 // Three fewer than the pixel limit, so 22 gives 19.
-                scanBdProperty.TotalGclkUnitNumPerScan = (ushort)(_maxLoadedPixels - 3);
+                scanBdProperty.TotalGclkUnitNumPerScan = checked((ushort)(_maxLoadedPixels - 3));
                 scanBdProperty.IsOpenClearBlankLine = false;
                 scanBdProperty.GrayDepth = 16;
                 return true;
