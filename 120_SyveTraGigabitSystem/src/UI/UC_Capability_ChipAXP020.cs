@@ -74,7 +74,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 _scanBdProperty = value;
                 //增加扩展属性
-                if (value.ChipPropey == null)
+                if (!(value.ChipPropey is ChipAXP020RGBVExtendProperty))
                 {
                     _scanBdProperty.ChipPropey = new ChipAXP020RGBVExtendProperty();
                 }
@@ -219,9 +219,11 @@ namespace SyveTra.GigabitSystem.UI
             // The items were just cleared, so each assignment changes the index and fires that
             // box's SelectedIndexChanged handler. The speed handler resets OneCodeCycle and sets
             // the T1H control to the cycle minus T0H. When that changes the control, it also
-            // writes T1H back before T1H is read below.
+            // writes T1H back, so the stored T1H is kept and restored before it is read below.
+            var savedT1H = ChipPropey.T1H;
             comboBox_Intertype.SelectedIndex = ChipPropey.InterType;
             comboBoxWithTooltip_InterSpeed.SelectedIndex = ChipPropey.InterSpeed;
+            ChipPropey.T1H = savedT1H;
             comboBoxWithTooltip_BitColor.SelectedIndex = ChipPropey.ColorOfBit;
 
             //T1H
@@ -249,8 +251,8 @@ namespace SyveTra.GigabitSystem.UI
        
         private void ChexkParamsIsValid()
         {
-            // This cast must succeed. The ScanBdProperty setter supplies an AXP020 property only
-            // when ChipPropey is null.
+            // This cast must succeed. The ScanBdProperty setter supplies an AXP020 property
+            // whenever ChipPropey is not one.
             float OneCodeCycle =(_scanBdProperty.ChipPropey as ChipAXP020RGBVExtendProperty).OneCodeCycle;  //周期
 
             float t1h = Convert.ToSingle(this.numericUpDown_T1H.Value);
@@ -342,22 +344,22 @@ namespace SyveTra.GigabitSystem.UI
                     ChipPropey.OneCodeCycle = 500;
                     // T1H becomes the cycle minus T0H, so T1L ends up equal to T0H. The result
                     // must lie in 0..769, or the NumericUpDown Value setter throws.
-                    numericUpDown_T1H.Value = (decimal)(ChipPropey.OneCodeCycle - ChipPropey.T0H);
+                    numericUpDown_T1H.Value = (decimal)Math.Max(0, ChipPropey.OneCodeCycle - ChipPropey.T0H);
                     break;
                 case 1://500kHZ
                     label_OneCodeCycleValue.Text = label_ZeroCodeCycleValue.Text = "2000ns";
                     ChipPropey.OneCodeCycle = 250;
-                    numericUpDown_T1H.Value = (decimal)(ChipPropey.OneCodeCycle - ChipPropey.T0H);
+                    numericUpDown_T1H.Value = (decimal)Math.Max(0, ChipPropey.OneCodeCycle - ChipPropey.T0H);
                     break;
                 case 2://900kHZ
                     label_OneCodeCycleValue.Text = label_ZeroCodeCycleValue.Text = "1111ns";
                     ChipPropey.OneCodeCycle = 138;
-                    numericUpDown_T1H.Value = (decimal)(ChipPropey.OneCodeCycle - ChipPropey.T0H);
+                    numericUpDown_T1H.Value = (decimal)Math.Max(0, ChipPropey.OneCodeCycle - ChipPropey.T0H);
                     break;
                 case 3://1.8MHZ
                     label_OneCodeCycleValue.Text = label_ZeroCodeCycleValue.Text = "556ns";
                     ChipPropey.OneCodeCycle = 69;
-                    numericUpDown_T1H.Value = (decimal)(ChipPropey.OneCodeCycle - ChipPropey.T0H);
+                    numericUpDown_T1H.Value = (decimal)Math.Max(0, ChipPropey.OneCodeCycle - ChipPropey.T0H);
                     break;
   
                 default:
