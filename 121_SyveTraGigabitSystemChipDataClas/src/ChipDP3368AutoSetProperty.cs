@@ -609,6 +609,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (totalUnitNumPerSubField <= realShiftUnitNumPerScan)
             {
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60f);  // 不合理时按60场频重新计算
+                totalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
 
             // 获取芯片拓展参数

@@ -641,8 +641,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.GrayMode = GrayModeType.ST_ASIC; // 分屏的时候需要传此值，用于计算每行有多少个点
             scanBdProp.GrayRealize = GrayRealizeType.ST_SOFT; // 分屏时需要传此值，用于计算场数
             param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, frequency);
-            // Captured at the configured field rate. The 60 Hz recompute below does not change
-            // this copy, so TotalUnitNum at the end gets the field-rate figure.
+            // Captured at the configured field rate, and again after the 60 Hz recompute below.
             var everyLoadUnitNum = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             var scanCapabilityocBdProp = scanBdProp.ShiftUnitNum;
             // When one subfield's unit load fits within the shift units, the refresh count drops
@@ -652,6 +651,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 scanBdProp.RefNumPerVs = 1;
                 // 按60Hz重新计算带载能力
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60f);
+                everyLoadUnitNum = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
 
             if (scanBdProp.ChipPropey is ChipCX5720RGBVExtendProperty chipProp)

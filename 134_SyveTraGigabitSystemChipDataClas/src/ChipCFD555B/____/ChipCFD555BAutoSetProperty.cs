@@ -500,13 +500,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCFD555B.智能设置
             {
                 scanBdProp.RefNumPerVs = 1;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60f);
+                totalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
             if (scanBdProp.ChipPropey is ChipCFD555BRGBVExtendProperty)
             {
                 (scanBdProp.ChipPropey as ChipCFD555BRGBVExtendProperty).ScanType = (Byte)scanBdProp.StandardLedModuleProp.ScanType;
             }
-            // This stores the unit count read before any recomputation at 60, not the updated
-            // value.
             scanBdProp.TotalUnitNum = totalUnitNumPerSubField;
             scanBdProp.SubFieldPart[0] = 16;
             return true;

@@ -554,6 +554,7 @@ namespace ChipMY9758.MY9758
             {
                 scanBdProp.RefNumPerVs = (ushort)30;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60f);
+                totalUnitNumPerSubField = (int)param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }               
 
             //  圆整配置占空比参数

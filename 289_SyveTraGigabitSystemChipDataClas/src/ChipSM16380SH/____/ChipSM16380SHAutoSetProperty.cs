@@ -604,6 +604,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipSM16380SH.智能设置
             {
                 scanBdProp.RefNumPerVs = 1;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60f);
+                totalUnitNum = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
             if (scanBdProp.ChipPropey is ChipSM16380SHRGBVExtendProperty)
             {
