@@ -93,6 +93,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 Array.Copy(RegValue, o.RegValue, RegValue.Length);
             }
+            o._couplingOptimizationCoefficient = _couplingOptimizationCoefficient;
             return true;
         }
 

@@ -79,6 +79,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 Array.Copy(RegValue, tmpObj.RegValue, RegValue.Length);
             }
 
+            tmpObj._couplingOptimizationCoefficient = _couplingOptimizationCoefficient;
             return true;
         }
 

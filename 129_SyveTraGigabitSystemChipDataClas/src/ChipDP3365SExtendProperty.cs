@@ -80,10 +80,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             if (RegValue != null)
             {
-                // Only RegValue is copied, not the cached coupling coefficient. The copy's
-                // CouplingOptimizationCoefficient therefore reads the integer register value.
                 Array.Copy(RegValue, p.RegValue, RegValue.Length);
             }
+            p._couplingOptimizationCoefficient = _couplingOptimizationCoefficient;
             return true;
         }
 

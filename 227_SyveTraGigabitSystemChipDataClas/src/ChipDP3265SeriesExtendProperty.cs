@@ -82,6 +82,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 Array.Copy(RegValue, property.RegValue, RegValue.Length);
             }
+            property._couplingOptimizationCoefficient = _couplingOptimizationCoefficient;
             return true;
         }
         /// <summary>

@@ -90,6 +90,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 cp.RegValue = new ushort[REGLENTH];
                 Array.Copy(this.RegValue, cp.RegValue, this.RegValue.Length);
             }
+            cp._couplingOptimizationCoefficient = _couplingOptimizationCoefficient;
             return true;
         }
 
