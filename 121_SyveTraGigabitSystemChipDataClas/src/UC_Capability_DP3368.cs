@@ -269,7 +269,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     this.SetParametesValid(SBCapNameType.CN_SBGClkFrequecy, textBox_gclkFreq, true); 
                 }
                 //更新gclk频率转换是否合法为下个芯片准备
-                this._scanBdProperty.GCLKRate = (byte)(125 / (float.Parse(textBox_gclkFreq.Text)));
+                this._scanBdProperty.GCLKRate = (byte)(_scanBdProperty.DclkUnitCycle / (chipProperty.GclkFrequencyCoefficient + 1));
 
                 // Shown refresh rate is the field rate times refreshes per frame. For example, 60
                 // Hz * 32 gives 1920.
@@ -499,7 +499,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void SavePhase()
         {
-            if (_scanBdProperty != null)
+            if (!_bInitControl && _scanBdProperty != null && comboBox_Phase.SelectedIndex != -1)
             {
                 _scanBdProperty.DclkPhase = (byte)comboBox_Phase.SelectedIndex;
             }
@@ -1179,6 +1179,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 this.numUD_TDelayNum.Visible = true;
                 this.label_TDelayNum.Visible = true;
                 this.label_TDelay.Visible = true;
+                // Setting Maximum below the control's value writes the clamped value to the board
+                // through the change handler, so the stored value is read first.
+                int lineScanTime = this._scanBdProperty.LineScanTime;
 
                 // Upper bound for the line scan time: blank units * cycle - 63, minus 16 for every
                 // step that ScanType's integer value falls short of the next multiple of 8. For
@@ -1197,7 +1200,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 this.numUD_TDelayNum.Maximum = maxNum;
                 this.label_TDelayNum.Text = "(1~" + this.numUD_TDelayNum.Maximum.ToString() + ")";
 
-                this.NumericUpDown_TDelayNumValue = this._scanBdProperty.LineScanTime;
+                this.NumericUpDown_TDelayNumValue = lineScanTime;
             }
             else
             {
@@ -1209,6 +1212,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         private void numUD_TDelayNum_ValueChanged(object sender, EventArgs e)
         {
+            if (this._scanBdProperty != null)
+            {
+                this._scanBdProperty.LineScanTime = this.NumericUpDown_TDelayNumValue;
+            }
             this.UpdateCapability();
         }
 
