@@ -635,15 +635,17 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
 
             // Decodes the 0 / index+1 scheme used in GetDataFromOrdinary.
-            Boolean enable = (_extendProperty.BlackScreenDynamicConserveEnergy > 0);
+            var energyMode = _extendProperty.BlackScreenDynamicConserveEnergy;
+            Boolean enable = (energyMode > 0);
             CheckBox_BlackScreenDynamicConserveEnergy.Checked = enable;
+            _extendProperty.BlackScreenDynamicConserveEnergy = energyMode;
             textBox_BlackScreenDynamicConserveEnergy.Visible = !enable;
             // The disabled text box and the combo share one position. Only one of them is visible:
             // the placeholder when off, the mode choice when on.
             ComboBox_BlackScreenDynamicConserveEnergy.Visible = enable;
             if (enable)
             {
-                SetComBoxControlValue(ComboBox_BlackScreenDynamicConserveEnergy, _extendProperty.BlackScreenDynamicConserveEnergy - 1);
+                SetComBoxControlValue(ComboBox_BlackScreenDynamicConserveEnergy, energyMode - 1);
             }
 
             //低有效Gamma页面初始化

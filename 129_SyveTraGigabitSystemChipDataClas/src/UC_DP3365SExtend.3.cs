@@ -148,8 +148,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // A stored value above 0 means the feature is on. The combo index is the stored value
             // minus 1, so a stored 1 shows index 0. When the value is 0, the text box is shown in
             // place of the combo.
-            bool status = _extendProperty.BlackScreenDynamicConserveEnergy > 0;
+            var energyMode = _extendProperty.BlackScreenDynamicConserveEnergy;
+            bool status = energyMode > 0;
             checkBox_GreenStar.Checked = status;
+            _extendProperty.BlackScreenDynamicConserveEnergy = energyMode;
             textBox_BlackScreenDynamicConserveEnergy.Visible = !status;
             ComboBox_BlackScreenDynamicConserveEnergy.Visible = status;
             SetNumericUpDownControlValue(numericUpDown_WithoutResistantR, _extendProperty.WithourResistantRedGainOne);

@@ -640,8 +640,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // Reverses the +1 encoding. The text box stands in for the combo when the feature is
             // off, and both sit at the same location.
-            bool isEnergy = _extendProperty.BlackScreenDynamicConserveEnergy > 0;
+            var energyMode = _extendProperty.BlackScreenDynamicConserveEnergy;
+            bool isEnergy = energyMode > 0;
             CheckBox_BlackScreenDynamicConserveEnergy.Checked = isEnergy;
+            _extendProperty.BlackScreenDynamicConserveEnergy = energyMode;
             textBox_BlackScreenDynamicConserveEnergy.Visible = !isEnergy;
             ComboBox_BlackScreenDynamicConserveEnergy.Visible = isEnergy;
             if (isEnergy)

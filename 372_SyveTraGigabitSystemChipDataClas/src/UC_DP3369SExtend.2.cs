@@ -401,8 +401,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             checkBox_GradientoptimizationProG.Checked = _extendProperty.GreenProperty.LowGrayDisplayEffectEnhance;
             checkBox_GradientoptimizationProB.Checked = _extendProperty.BlueProperty.LowGrayDisplayEffectEnhance;
             //开启黑屏动态节能
-            bool blackScreenSwitch = _extendProperty.BlackScreenDynamicConserveEnergy > 0;
+            var energyMode = _extendProperty.BlackScreenDynamicConserveEnergy;
+            bool blackScreenSwitch = energyMode > 0;
             checkBox_GreenStar.Checked = blackScreenSwitch;
+            _extendProperty.BlackScreenDynamicConserveEnergy = energyMode;
             // The text box stands in for the combo while black-screen saving is off, so exactly
             // one of the two is visible.
             textBox_BlackScreenDynamicConserveEnergy.Visible = !blackScreenSwitch;
