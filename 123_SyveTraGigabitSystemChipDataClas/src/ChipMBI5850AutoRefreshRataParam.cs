@@ -252,6 +252,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
 
             int i = 0;
+            List<SingleRefreshRateParam> knownList = ChipAutoRefreshRateParamList;
             ChipAutoRefreshRateParamList = new List<SingleRefreshRateParam>();
             // Slots are read back in enum order, one per mode, and bytes 0, 3, 4 and 5 are not
             // read back.
@@ -270,9 +271,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     param.IsConfigCurrentField = false;
                 }
                 ChipMBI5850RGBVExtendProperty extendProperty = new ChipMBI5850RGBVExtendProperty();
-                // The whole 496-byte data area is passed on, so FromSpecialGroupBytes sees a
-                // 448-byte tail. That tail becomes 112 ICVLED values, including the zero padding.
-                byte[] extendPropertyByte = new byte[496];
+                extendProperty.SetChipRegisterDefaultValue();
+                // The slot holds no LED count, so only the register data length of this mode's
+                // registers held so far (or of a default register set) is passed on, and the zero
+                // padding after it is not parsed as ICVLED values.
+                SingleRefreshRateParam known = knownList == null ? null : knownList.Find(s => s.AutoAdjustFreqType == freqType);
+                ChipMBI5850RGBVExtendProperty knownProperty = known == null ? null : known.RefreshRateParam as ChipMBI5850RGBVExtendProperty;
+                byte[] extendPropertyByte = new byte[(knownProperty ?? extendProperty).GetSpecialGroupBytes().Length];
                 Array.Copy(data, i * 512+16, extendPropertyByte, 0, extendPropertyByte.Length);
                 extendProperty.FromSpecialGroupBytes(extendPropertyByte);
                 param.RefreshRateParam = extendProperty;
