@@ -533,16 +533,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             else if (this.MBI5759ICVLED != null
                 && destination.MBI5759ICVLED != null
-                && this.MBI5759ICVLED.Length <= destination.MBI5759ICVLED.Length)
+                && this.MBI5759ICVLED.Length == destination.MBI5759ICVLED.Length)
             {
-                // When the destination array is longer, only its leading entries are overwritten;
-                // it keeps its length and its extra values.
+                // When the destination array has the same length, its entries are overwritten in
+                // place.
                 Array.Copy(this.MBI5759ICVLED, destination.MBI5759ICVLED, this.MBI5759ICVLED.Length);
             }
             else
             {
-                // When the destination array is shorter or null, it is replaced by an array the
-                // same size as the source.
+                // When the destination array has a different length or is null, it is replaced by
+                // an array the same size as the source.
                 destination.MBI5759ICVLED = new uint[this.ICVLEDNumber];
                 Array.Copy(this.MBI5759ICVLED, destination.MBI5759ICVLED, destination.MBI5759ICVLED.Length);
             }

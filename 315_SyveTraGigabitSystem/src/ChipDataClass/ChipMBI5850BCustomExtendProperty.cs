@@ -179,10 +179,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 txdObject.MBI5759ICVLED = new uint[0];
             }
             else if (this.MBI5759ICVLED != null && txdObject.MBI5759ICVLED != null
-                && this.MBI5759ICVLED.Length <= txdObject.MBI5759ICVLED.Length)
+                && this.MBI5759ICVLED.Length == txdObject.MBI5759ICVLED.Length)
             {
-                // When the target is at least as long, only the leading entries are overwritten
-                // and its extra entries keep their old values.
+                // When the target has the same length, its entries are overwritten in place.
                 Array.Copy(this.MBI5759ICVLED, txdObject.MBI5759ICVLED, this.MBI5759ICVLED.Length);
             }
             else
