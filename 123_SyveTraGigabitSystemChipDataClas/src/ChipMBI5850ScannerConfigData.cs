@@ -63,14 +63,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     string fileName = ConstValue.COMMONDATA_PATH + GammaTableInfo.DefaultGAMMANAME;
                     redBuf = GammaTableInfo.GetGammaTableValue(GammaTableInfo.LoadGammaTableForFile(fileName));
-                    // Skipping this copy when scanBoardProp is null still leaves the write on the
-                    // next line dereferencing it.
-                    if (null != scanBoardProp)
-                    {
-                        // Needs RedGammaTable to be at least as long as the default table.
-                        System.Array.Copy(redBuf, scanBoardProp.RedGammaTable, redBuf.Length);
-                    }
-                    GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, scanBoardProp.RedGammaTable, true);
+                    // The board has no table here, so the default table is written directly.
+                    GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, redBuf, true);
                 }
             }
             else
