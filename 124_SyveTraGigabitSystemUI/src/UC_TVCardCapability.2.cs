@@ -130,8 +130,10 @@ namespace SyveTra.GigabitSystem.UI
         private void crystalButton_PreviewRunLineTable_Click(object sender, EventArgs e)
         {
             // This uses the module properties of the last successful load.
-            Frm_PreviewRunLineTable previewRunLineTableFormat = new Frm_PreviewRunLineTable(_scanbordProperty.StandardLedModuleProp);
-            previewRunLineTableFormat.ShowDialog();
+            using (Frm_PreviewRunLineTable previewRunLineTableFormat = new Frm_PreviewRunLineTable(_scanbordProperty.StandardLedModuleProp))
+            {
+                previewRunLineTableFormat.ShowDialog();
+            }
         }
         #endregion
 

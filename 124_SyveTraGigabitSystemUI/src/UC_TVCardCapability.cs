@@ -113,13 +113,13 @@ namespace SyveTra.GigabitSystem.UI
             CascadeDiretion[4] = Frm_TVScreenConfig.GetLangControlText("Unknown", CascadeDiretion[4]);
 
             ScanMode[0] = Frm_TVScreenConfig.GetLangControlText("ScanModeStatic", ScanMode[0]);
-            for (int i = 1; i < ScanMode.Length; ++i)
+            for (int i = 1; i < ScanMode.Length - 1; ++i)
             {
                 // Entry i reads "1/(i+1)" plus the localized suffix, so i = 3 gives "1/4". The
-                // loop also overwrites index 16.
+                // loop leaves index 16 untouched.
                 ScanMode[i] = "1/" + (i + 1).ToString() + Frm_TVScreenConfig.GetLangControlText("ScanModeType", "扫描");
             }
-            // This must run after the loop, which has just written "1/17…" into index 16.
+            // Index 16 keeps the unsupported-mode text, which is localized here.
             ScanMode[16] = Frm_TVScreenConfig.GetLangControlText("ScanModeUnknown", ScanMode[16]);
 
             GrayMode[0] = Frm_TVScreenConfig.GetLangControlText("GrayModeLowLight", GrayMode[0]);
@@ -152,8 +152,10 @@ namespace SyveTra.GigabitSystem.UI
         private void crystalButton_PreviewRunLineTable_Click(object sender, EventArgs e)
         {
             // Before any file loads, this is the default-constructed property.
-            Frm_PreviewRunLineTable frm = new Frm_PreviewRunLineTable(this._scanbordProperty.StandardLedModuleProp);
-            frm.ShowDialog();
+            using (Frm_PreviewRunLineTable frm = new Frm_PreviewRunLineTable(this._scanbordProperty.StandardLedModuleProp))
+            {
+                frm.ShowDialog();
+            }
         }
 
         /// <summary>
