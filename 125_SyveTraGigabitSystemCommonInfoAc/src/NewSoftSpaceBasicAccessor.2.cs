@@ -190,12 +190,18 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
             ClearSoftSpaceBuffer();
             // Compression order matters: CompressFile builds _fileInfoList, which CompressFileInfo
             // then serializes, and the header needs both areas' lengths.
+            bool compressed;
             lock (lockObj_fileList)
             {
                 // 压缩文件
-                CompressFile();
+                compressed = CompressFile();
                 // 压缩文件信息并处理非压缩数据
-                CompressFileInfo();
+                compressed = compressed && CompressFileInfo();
+            }
+            if (!compressed)
+            {
+                NotifyWriteResult(new CommonInfoCompeleteArgs(CommonInfoCompeleteResult.CheckFalied), callBack);
+                return;
             }
             // 构造软件空间头
             ConstructSpaceHeader();
@@ -520,7 +526,8 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
             }
             catch(Exception e1)
             {
-                e1.ToString();
+                SyveTra.GigabitSystem.Log.SystemLogCtrl.Error(e1.ToString());
+                NotifyReadResult(new CommonInfoCompeleteArgs(CommonInfoCompeleteResult.NodataRead), param.Callback);
             }
         }
         #endregion
@@ -942,7 +949,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
         private bool CompressFile()
         {
             // An exception stops the loop midway, leaving the earlier files' entries in place. The
-            // caller ignores the false return value.
+            // caller reports a failure on a false return value.
             try
             {
                 foreach (FileObject file in _fileList)
@@ -960,7 +967,12 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                     // LZMA settings: level 9, 16 MiB dictionary, lc=3, lp=0, pb=2, fb=32, 2
                     // threads. The 5 props bytes written into outProps are needed to decompress,
                     // so they are kept per file.
-                    LzmaCompress(destdata, ref destlength, sourcedata, sourcedatalen, outProps, ref outPropsLen, 9, (UInt32)1 << 24, 3, 0, 2, 32, 2);
+                    int result = LzmaCompress(destdata, ref destlength, sourcedata, sourcedatalen, outProps, ref outPropsLen, 9, (UInt32)1 << 24, 3, 0, 2, 32, 2);
+                    if (result != 0)
+                    {
+                        SyveTra.GigabitSystem.Log.SystemLogCtrl.Error("[" + result.ToString() + "]压缩文件失败，destLen:" + destlength.ToString());
+                        return false;
+                    }
                     SyveTra.GigabitSystem.Log.SystemLogCtrl.Error("压缩文件,并构造文件压缩数据区file.Data" + this.byteArrayToHexString(file.Data) + "--destData" +
                         this.byteArrayToHexString(destdata));
                     byte[] d2 = new byte[destlength];
