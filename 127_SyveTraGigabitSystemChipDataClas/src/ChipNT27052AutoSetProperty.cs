@@ -494,14 +494,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // If the computed subfield total does not exceed the loaded shift units, RefNumPerVs
             // is reset to 1 and the timing is recomputed at 60.
             param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, field);
-            // Captured after the first update. TotalUnitNum is set to this value below even when
-            // the 60 recompute ran.
+            // Captured after the first update, and captured again when the 60 recompute runs.
             int totalUnitsPerSubfield = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             int loadUnitsPerSubfield = scanBdProp.ShiftUnitNum;
             if (totalUnitsPerSubfield <= loadUnitsPerSubfield)
             {
                 scanBdProp.RefNumPerVs = 1;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, (float)60);
+                totalUnitsPerSubfield = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
             if (scanBdProp.ChipPropey is ChipNT27052RGBVExtendProperty)
             {
