@@ -130,9 +130,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 case 0:
                     // Gray levels are split over 16 × 2^Subfiled parts and truncated. For example,
-                    // GrayScale 3 with Subfiled 0 gives 8192 / 16 = 512. Case 0 starts from 65535,
-                    // so it gives 4095 rather than 4096.
-                    tAddr = (int)(65535 / (16 * Math.Pow(2, Subfiled)));
+                    // GrayScale 3 with Subfiled 0 gives 8192 / 16 = 512. Case 0 starts from 65536,
+                    // so it gives 4096.
+                    tAddr = (int)((1 << 16) / (16 * Math.Pow(2, Subfiled)));
                     break;
                 case 1:
                     tAddr = (int)((1 << 15) / (16 * Math.Pow(2, Subfiled)));
