@@ -592,9 +592,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // Every read builds a new default table. A table passed to the setter is reached
-                // only through _currentGainStepInfo.
-                return CreateDefineCurrentGainStepInfo();
+                // Returns the table built in the constructor, or the one passed to the setter.
+                return _currentGainStepInfo;
             }
             set
             {
