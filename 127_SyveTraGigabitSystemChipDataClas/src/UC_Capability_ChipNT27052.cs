@@ -496,7 +496,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private void InitLineScanGamma()
         {
             ChipNT27052RGBVExtendProperty rgb = new ChipNT27052RGBVExtendProperty();
-            ChipNT27052RGBVExtendProperty a = _scanBdProperty.ChipPropey as ChipNT27052RGBVExtendProperty;
+            ChipNT27052RGBVExtendProperty a = _scanBdProperty != null ? _scanBdProperty.ChipPropey as ChipNT27052RGBVExtendProperty : null;
             if (a != null)
             {
                 rgb = a;
@@ -555,6 +555,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         private void InitSufield()
         {
+            if (_scanBdProperty == null)
+            {
+                return;
+            }
             comboBox_SubField.Items.Clear();
 
             comboBox_SubField.Items.Add(16);
@@ -581,6 +585,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         #region TB3
         private void InitGray()
         {
+            if (_scanBdProperty == null)
+            {
+                return;
+            }
             comboBoxWithTooltip_GrayDepth.Items.Clear();
             for (int i = 13; i <= 16;++i )
             {
@@ -602,6 +610,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         #region TB3
         private void InitTB3()
         {
+            if (_scanBdProperty == null)
+            {
+                return;
+            }
 
             ComboBox Tb3RedcomboBox = comboBox_TB1R;
             Tb3RedcomboBox.Items.Clear();
