@@ -721,9 +721,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // The data block goes out first, then the single byte 0x02 to the second address.
             SendRemoveBadPointsData();
-            // An empty tag matches no case in CompleteRequestDealing, so success shows no message.
+            // This tag matches the removal case in CompleteRequestDealing, so success shows a message.
             // A failure still shows the failure box.
-            SendRegDataToHW(0x0100009Eu, new byte[] { 0x02 }, "");
+            SendRegDataToHW(0x0100009Eu, new byte[] { 0x02 }, @"RemoveBadPointEn");
         }
 
         /// <summary>
