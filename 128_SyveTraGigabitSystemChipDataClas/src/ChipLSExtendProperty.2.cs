@@ -752,10 +752,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 SDK.GetGenParamToBuf6619(pPtr, nTotalByte);
             }
 
-            // OpenOrCreate does not truncate an existing file, and writing starts at its
-            // beginning. A dump shorter than the previous one leaves the old tail after the new
-            // lines.
-            FileStream sw1 = new FileStream(filePath, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            // Create truncates an existing file, so each dump fully replaces the previous one.
+            FileStream sw1 = new FileStream(filePath, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
             StreamWriter sr1 = new StreamWriter(sw1);
 
             string str1 = "";
