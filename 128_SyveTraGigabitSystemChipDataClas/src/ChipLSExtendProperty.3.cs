@@ -773,7 +773,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 int flag = 0;
                 if (isCustomGamma) flag = 1;
-                // The library takes 1 or 0. This method does not store CustomGammaFlag, which is
+                this.CustomGammaFlag = isCustomGamma;
+                // The library takes 1 or 0. This method stores CustomGammaFlag, which is
                 // what RefreshScanBoardProperty reads.
                 int temp = SDK.SetCustomGammaFlag(flag);
                 result = temp;
