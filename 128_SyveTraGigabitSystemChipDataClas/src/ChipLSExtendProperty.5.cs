@@ -258,6 +258,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 this.ROScale = roscale;
                 int rtn = SDK.SetFixValue(fixVal, roscale);
                 SDK.GetFixValue(&fixVal, &roscale);
+                this.FixValue = fixVal;
+                this.ROScale = Math.Round(roscale, 2);
                 string chipCom = "";
                 if (this.ChipType > (ChipType)255)
                 {
@@ -1092,7 +1094,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 SDK.GetFixValue(&val1, &val2);
                 this.FixValue = val1;
                 // Math.Round uses round-half-to-even, so 1.2345 becomes 1.23 and 0.125 becomes
-                // 0.12. UpdateFixvalueAndROScale stores ROScale unrounded.
+                // 0.12. UpdateFixvalueAndROScale rounds the read-back the same way.
                 this.ROScale = Math.Round(val2, 2);
             }
             catch (Exception err)
