@@ -138,7 +138,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 byte[] tableData = null;
                 // The table holds two bytes per bit per subframe. For example, bitsNum 4 and
                 // subFrameNum 8 give 64 bytes. If either count is 0, the array is empty and
-                // &tableData[0] throws. The catch then swallows this without logging, and OEData
+                // &tableData[0] throws. The catch then logs this, and OEData
                 // keeps its previous value.
                 tableData = new byte[bitsNum * subFrameNum * 2];
                 unsafe//此代码块标识不安全代码
@@ -158,7 +158,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             catch (Exception ex)
             {
-
+                Console.WriteLine(ex.Message);
             }
         }
 
@@ -877,7 +877,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             try
             {
-                if (BankPresetList != null || BankPresetList.Count != 0)
+                if (BankPresetList == null)
+                    BankPresetList = new System.Collections.Generic.List<string>();
+                if (BankPresetList != null && BankPresetList.Count != 0)
                 {
                     BankPresetList.Clear();
                 }
