@@ -95,7 +95,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 //判断目录是否存在
-                if (!Directory.Exists(Path.GetDirectoryName(fileName)))
+                if (!string.IsNullOrEmpty(Path.GetDirectoryName(fileName)) && !Directory.Exists(Path.GetDirectoryName(fileName)))
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(fileName));
                 }

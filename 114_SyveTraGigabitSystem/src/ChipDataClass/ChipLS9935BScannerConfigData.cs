@@ -317,7 +317,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // The target folder is created first, since FileMode.Create fails when the
                 // directory does not exist.
-                if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(fileName)))
+                if (!string.IsNullOrEmpty(System.IO.Path.GetDirectoryName(fileName)) && !System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(fileName)))
                 {
                     System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fileName));
                 }

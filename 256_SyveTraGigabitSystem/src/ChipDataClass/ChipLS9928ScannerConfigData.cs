@@ -180,7 +180,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // The target folder is created first so FileStream does not fail on a missing
                 // directory.
-                if (!Directory.Exists(Path.GetDirectoryName(fileName)))
+                if (!string.IsNullOrEmpty(Path.GetDirectoryName(fileName)) && !Directory.Exists(Path.GetDirectoryName(fileName)))
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(fileName));
                 }
