@@ -163,7 +163,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     break;
                 }
                 else
-                    path = SpecifiedLSChipData._LSChipPathMap[tuple.Item3];
+                    path = string.Empty;
             }
 
             // Runs only when the loop left no path, such as when no entry exists for this chip
