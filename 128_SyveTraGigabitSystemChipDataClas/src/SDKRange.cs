@@ -385,7 +385,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     
                 }
             }
-            if(returnList.Count > currentIndex)
+            if(returnList[returnList.Count-1].Count == 0)
             {
                 returnList.RemoveAt(returnList.Count-1);
             }
