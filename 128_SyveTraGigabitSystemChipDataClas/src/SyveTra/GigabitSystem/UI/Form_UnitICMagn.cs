@@ -147,7 +147,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 RowsData newRow = new RowsData();
                 newRow.IcCount = i + 1;
-                if ((2 * i + 1) > IcOrder.Length)
+                if (IcOrder == null || (2 * i + 2) > IcOrder.Length)
                     newRow.Order = 0;
                 else
                     newRow.Order = (ushort)(IcOrder[2 * i + 1] - 0x30 + (IcOrder[2 * i] - 0x30) * 10);
@@ -166,8 +166,11 @@ namespace SyveTra.GigabitSystem.UI
                 _icOrder += r.Order.ToString("00");
             }
 
-            _icCount = Convert.ToInt32(this.textBox_IcCount.Text);
-            _unitCount = Convert.ToInt32(this.textBox_SerialConnectModualNum.Text);
+            int count;
+            if (int.TryParse(this.textBox_IcCount.Text, out count))
+                _icCount = count;
+            if (int.TryParse(this.textBox_SerialConnectModualNum.Text, out count))
+                _unitCount = count;
             _isSelfMode = this.checkBox_SelfMode.Checked;
 
             if (OrdersChangeEvent != null)
@@ -187,7 +190,10 @@ namespace SyveTra.GigabitSystem.UI
             // The module count only changes the row count in self mode.
             if (this.checkBox_SelfMode.Checked)
             {
-                int icCount = Convert.ToInt32(this.textBox_SerialConnectModualNum.Text) * Convert.ToInt32(this.textBox_IcCount.Text);
+                int unitCount, chipCount;
+                if (!int.TryParse(this.textBox_SerialConnectModualNum.Text, out unitCount) || !int.TryParse(this.textBox_IcCount.Text, out chipCount))
+                    return;
+                int icCount = unitCount * chipCount;
                 this.AddList(icCount, _icOrder);
             }
             this._bindingSource.ResetBindings(false);
@@ -214,13 +220,18 @@ namespace SyveTra.GigabitSystem.UI
                 return;
             if (this._icChange)
                 return;
+            int chipCount, unitCount;
+            if (!int.TryParse(this.textBox_IcCount.Text, out chipCount))
+                return;
             if (this._isSelfMode)
             {
-                int icCount = Convert.ToInt32(this.textBox_SerialConnectModualNum.Text) * Convert.ToInt32(this.textBox_IcCount.Text);
+                if (!int.TryParse(this.textBox_SerialConnectModualNum.Text, out unitCount))
+                    return;
+                int icCount = unitCount * chipCount;
                 this.AddList(icCount, _icOrder);
             }
             else
-                this.AddList(Convert.ToInt32(this.textBox_IcCount.Text), _icOrder);
+                this.AddList(chipCount, _icOrder);
             this._bindingSource.ResetBindings(false);
         }
 
