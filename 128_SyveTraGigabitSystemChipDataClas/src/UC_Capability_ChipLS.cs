@@ -196,7 +196,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         comboBox_RowEliminateModeThree.Visible = false;
                         numericUpDown_RowDownVoltagePointTwo.Visible = false;
                         numericUpDown_RowDownVoltagePointThree.Visible = false;
-                        label_RowDownVoltagePointLimit.Location = new System.Drawing.Point(numericUpDown_RowDownVoltagePointTwo.Location.X + numericUpDown_RowDownVoltagePointTwo.Size.Width, label_RowDownVoltagePointLimit.Location.Y);
+                        label_RowDownVoltagePointLimit.Location = new System.Drawing.Point(numericUpDown_RowDownVoltagePointOne.Location.X + numericUpDown_RowDownVoltagePointOne.Size.Width, label_RowDownVoltagePointLimit.Location.Y);
                         numericUpDown_RowDownClampTwo.Visible = false;
                         numericUpDown_RowDownClampThree.Visible = false;
                         label_RowDownClampLimit.Location = new System.Drawing.Point(numericUpDown_RowDownClampOne.Location.X + numericUpDown_RowDownClampOne.Size.Width, label_RowDownClampLimit.Location.Y);
@@ -948,6 +948,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             catch (Exception ex)
             {
+                _isChange = false;
                 CustomMessageBox.ShowCustomMessageBox(this.ParentForm, ex.Message);
             }
         }
