@@ -65,6 +65,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         }
                         // Set on every reply path, including failed ones.
                         auto.Set();
+                        auto.Dispose();
                     });
                 if (!ServerProxy.SendRequestReadData(readReq))
                 {
