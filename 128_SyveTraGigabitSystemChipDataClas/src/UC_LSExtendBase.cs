@@ -804,7 +804,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 double gainShow = Convert.ToDouble(setCurrent);
-                currentStepIndex = (int)(gainShow / 100.0 * 50.0);
+                currentStepIndex = (int)(gainShow * 50.0 / 100.0);
 
                 if (currentStepIndex < 0)
                 {
