@@ -376,9 +376,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public override bool ToArray(ScanBoardProperty scanProperty, ref byte[] data)
         {
-            // The buffer is checked only against 256 bytes, but the writes below reach index 356,
-            // so callers must pass a buffer of more than 356 bytes.
-            if (data == null || data.Length < 256)
+            // The writes below reach index 356, so a shorter buffer is refused.
+            if (data == null || data.Length < 357)
             {
                 return false;
             }

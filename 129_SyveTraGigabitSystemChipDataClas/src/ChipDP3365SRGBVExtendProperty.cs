@@ -459,6 +459,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             target.RemoveBadPoints = RemoveBadPoints;
             target.IsAdvancedMode = IsAdvancedMode;
             target.IsOpenNoRes = IsOpenNoRes;
+            target.GammaStepSize = GammaStepSize;
+            target.GammaMaxRatio = GammaMaxRatio;
+            target.RegValue300 = RegValue300 == null ? null : (ushort[])RegValue300.Clone();
             // && stops at the first failed colour copy. The target keeps everything already
             // assigned.
             if (RedProperty.CopyTo(target.RedProperty) &&
@@ -491,7 +494,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns></returns>
         public override bool ToArray(ScanBoardProperty scanProperty, ref byte[] data)
         {
-            if (data == null || data.Length < 256)
+            if (data == null || data.Length < 357)
             {
                 return false;
             }
@@ -587,7 +590,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns></returns>
         public override bool FromArray(byte[] data, ref ScanBoardProperty scanProperty)
         {
-            if (data == null || data.Length < 256)
+            if (data == null || data.Length < 357)
             {
                 return false;
             }

@@ -388,16 +388,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns>成功返回true,失败返回false</returns>
         public override bool ToArray(ScanBoardProperty scanProperty, ref byte[] data)
         {
-            if (data == null || data.Length < 256)
+            if (data == null || data.Length < 351)
             {
                 return false;
             }
             // The protocol buffer offsets used here are fixed positions; the buffer must be at
-            // least 256 bytes long.
+            // least 351 bytes long.
             data[93] = (byte)scanProperty.MaxGammaValue;
             data[94] = (byte)(scanProperty.MaxGammaValue >> 8);
-            // Because data[350] is written, the length check above does not cover every offset
-            // used here.
             data[350] = (byte)(HighGrayIndependentRefresh == 0? 0:0x55);
             // In mode 3 the asynchronous rate is written to bytes 39..40; mode 1 writes the
             // low-gray rate there instead. For any mode other than 1, byte 130 ends up as 2, which
