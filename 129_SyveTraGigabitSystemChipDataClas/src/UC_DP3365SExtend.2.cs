@@ -316,9 +316,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int value2 = UShortOperation.GetBitsValue(extendProperty.RegValue[5]
                 , (byte)2
                 , (byte)0);
-            // A zero quotient field is read as "below one step", so only the remainder is
-            // returned.
-            if (value2 == 0)
+            int value3 = UShortOperation.GetBitsValue(extendProperty.RegValue[5]
+                , (byte)3
+                , (byte)3);
+            // A zero quotient field with bit 3 clear, or with a lower limit of one step or more,
+            // is read as "below one step", so only the remainder is returned.
+            if (value2 == 0 && (value3 == 0 || extendProperty.GammaSmoothLow >= R2CA))
             {
                 return value1;
             }
