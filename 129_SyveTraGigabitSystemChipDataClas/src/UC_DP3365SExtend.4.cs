@@ -292,9 +292,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             label_GCurrentResistance.Location = new System.Drawing.Point(numericUpDown_Res.Location.X + 4, lb_resistance.Location.Y);
             label_BCurrentResistance.Location = new System.Drawing.Point(numericUpDown_Ges.Location.X, lb_resistance.Location.Y);
 
-            numericUpDown_Res.Location = new System.Drawing.Point(lb_resistance.Location.X, lb_resistance.Location.Y);
-            numericUpDown_Ges.Location = new System.Drawing.Point(lb_resistance.Location.X, lb_resistance.Location.Y);
-            numericUpDown_Bes.Location = new System.Drawing.Point(lb_resistance.Location.X, lb_resistance.Location.Y);
+            numericUpDown_Res.Location = new System.Drawing.Point(numericUpDown_WithoutResistantR.Location.X, lb_resistance.Location.Y);
+            numericUpDown_Ges.Location = new System.Drawing.Point(numericUpDown_WithoutResistantG.Location.X, lb_resistance.Location.Y);
+            numericUpDown_Bes.Location = new System.Drawing.Point(numericUpDown_WithoutResistantB.Location.X, lb_resistance.Location.Y);
         }
 
         /// <summary>
