@@ -344,7 +344,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             this.numericUpDown_LowGrayR.Location = new System.Drawing.Point(149, 156);
             this.numericUpDown_LowGrayR.Maximum = new decimal(new int[] {
-            63,
+            127,
             0,
             0,
             0});

@@ -303,7 +303,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // numericUpDown_LowGrayR
             // 
             this.numericUpDown_LowGrayR.Location = new System.Drawing.Point(149, 156);
-            this.numericUpDown_LowGrayR.Maximum = new decimal(new int[] { 63, 0, 0, 0 });
+            this.numericUpDown_LowGrayR.Maximum = new decimal(new int[] { 127, 0, 0, 0 });
             this.numericUpDown_LowGrayR.Name = "numericUpDown_LowGrayR";
             this.numericUpDown_LowGrayR.Size = new System.Drawing.Size(75, 21);
             this.numericUpDown_LowGrayR.TabIndex = 640;
