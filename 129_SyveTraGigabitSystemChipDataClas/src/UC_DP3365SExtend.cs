@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using Nova.Drawing;
 // (using of Nova.Drawing.FontAdjuster dropped: FontAdjuster is a class of Nova.Drawing, not a namespace)
@@ -699,16 +700,33 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 return;
             }
 
+            // All cells are parsed first. If any cell is not a hex value up to FFFF, nothing is
+            // written and the registers keep their previous values. The new-row line is skipped.
+            ushort[,] values = new ushort[dataGridView_RegistorList.RowCount, 3];
             for (int i = 0; i < dataGridView_RegistorList.RowCount; i++)
             {
                 DataGridViewRow row = dataGridView_RegistorList.Rows[i];
-                // Convert.ToUInt16 with base 16 throws FormatException for non-hex text and
-                // OverflowException above FFFF. A null cell value throws before parsing. Red,
-                // green and blue for a row are written in turn, so an exception partway leaves
-                // earlier rows already updated.
-                _extendProperty.RedProperty.RegValue[i] = Convert.ToUInt16(row.Cells[1].Value.ToString(), 16);
-                _extendProperty.GreenProperty.RegValue[i] = Convert.ToUInt16(row.Cells[2].Value.ToString(), 16);
-                _extendProperty.BlueProperty.RegValue[i] = Convert.ToUInt16(row.Cells[3].Value.ToString(), 16);
+                if (row.IsNewRow)
+                {
+                    continue;
+                }
+                for (int c = 0; c < 3; c++)
+                {
+                    if (!ushort.TryParse(Convert.ToString(row.Cells[c + 1].Value), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out values[i, c]))
+                    {
+                        return;
+                    }
+                }
+            }
+            for (int i = 0; i < dataGridView_RegistorList.RowCount; i++)
+            {
+                if (dataGridView_RegistorList.Rows[i].IsNewRow)
+                {
+                    continue;
+                }
+                _extendProperty.RedProperty.RegValue[i] = values[i, 0];
+                _extendProperty.GreenProperty.RegValue[i] = values[i, 1];
+                _extendProperty.BlueProperty.RegValue[i] = values[i, 2];
             }
         }
         #endregion
