@@ -123,8 +123,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private ChipHX8864Caculator _chipCaculator = new ChipHX8864Caculator();
         /// <summary>
         /// Copies the timing inputs from scanBdProp, computes the cycle counts and writes the
-        /// results back into the same object. It always returns true, even when the calculation
-        /// below stopped early or threw.
+        /// results back into the same object. It returns true even when the calculation below
+        /// stopped early, and false when the calculation threw.
         /// </summary>
         public bool UpdateParameters(ScanBoardProperty scanBdProp, float vsFreq)
         {
@@ -156,8 +156,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 _blackingTime = _scanBdProperty.BlankUnitNumPerScan;
             }
-            // Must run after the fields above are set, because the calculation reads them.
-            UpdateParameters(vsFreq);
+            // Must run after the fields above are set, because the calculation reads them. A
+            // failed calculation is reported as false, before any write-back.
+            try
+            {
+                UpdateParameters(vsFreq);
+            }
+            catch (System.Exception)
+            {
+                return false;
+            }
 
             // These write-backs run even when the calculation returned early, so they can carry
             // values from the previous call.
@@ -191,8 +199,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         protected static readonly int BLACKTIME_STATIC = 5;
         /// <summary>
         /// Fills the sub-field unit count, refreshes per frame, GCLK counts and brightness
-        /// efficiency. Any exception is only written to the debug output, which leaves the fields
-        /// partly updated.
+        /// efficiency. Any exception is written to the debug output and then passed on to the
+        /// caller.
         /// </summary>
         protected virtual void CaculateAllParameters(ref int refNumPerVs, int partNumPerRef)
         {
@@ -305,9 +313,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
 
                 
-                // The fixed 0.1 ms wait is used here even when clear-blank-line mode sets a wait
-                // of 0.03 ms.
-                divisor = (_fieldPeriod - 0.1f) / _fieldPeriod;
+                // The field wait time is taken off the field period here, as in the unit counts
+                // above.
+                divisor = (_fieldPeriod - _fieldWaitTime) / _fieldPeriod;
                 // Lit share of one scan slot: the GCLKs of one sub-field against the written GCLKs
                 // plus the blanking, scaled by the clock ratio.
                 totalGclk = 1024 / _scanBdProperty.SubFields / gclkRate / (_totalGclkUintNumPerScan + _blackingTime);
@@ -316,6 +324,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             catch (System.Exception ex)
             {
                 System.Diagnostics.Debug.WriteLine(ex.ToString());
+                throw;
             }
         }
 
