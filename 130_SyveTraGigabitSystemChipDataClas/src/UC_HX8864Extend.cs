@@ -173,9 +173,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     _extendProperty = (ChipHX8864RGBVExtendProperty)extend.Clone();
 
                     //调整频率属性
-                    _scanBoardProperty.GclkFreqP = _extendProperty.GclkFreqP;
-                    _scanBoardProperty.GclkFreqM = _extendProperty.GclkFreqM;
-                    _scanBoardProperty.GclkFreqN = _extendProperty.GclkFreqN;
+                    value.GclkFreqP = _extendProperty.GclkFreqP;
+                    value.GclkFreqM = _extendProperty.GclkFreqM;
+                    value.GclkFreqN = _extendProperty.GclkFreqN;
                 }
 
                 // The getter writes the working values into the ChipPropey of this object, so it
@@ -541,7 +541,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
 
             // This relies on InitRegistorList having already created the rows.
-            for (int i = 0; i < _extendProperty.REG_LENGTH - 1; i++)
+            for (int i = 0; i < _extendProperty.REG_LENGTH; i++)
             {
                 dataGridView_RegistorList.Rows[i].Cells[1].Value = _extendProperty.RedProperty.RegisterArray[i].ToString("X4");
                 dataGridView_RegistorList.Rows[i].Cells[2].Value = _extendProperty.GreenProperty.RegisterArray[i].ToString("X4");
