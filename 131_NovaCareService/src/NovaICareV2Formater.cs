@@ -60,6 +60,7 @@ namespace Nova.Care.Service
                             }
                         }
                     }
+                    if (senderex == null) continue;
                     //标准屏
                     NovaICareScreenInfo info = new NovaICareScreenInfo()
                     {
@@ -105,6 +106,7 @@ namespace Nova.Care.Service
                             }
                         }
                     }
+                    if (senderex == null) continue;
                     //复杂屏
                     NovaICareScreenInfo info = new NovaICareScreenInfo()
                     {
