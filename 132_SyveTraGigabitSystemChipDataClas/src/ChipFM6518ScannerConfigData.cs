@@ -73,7 +73,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public override ScanBoardProperty UpDataExtendParam(ScanBoardProperty scanBoardProperty)
         {
-            if(scanBoardProperty.StandardLedModuleProp.DriverChipType == ChipType.Chip_MBI5754)
+            if(scanBoardProperty.StandardLedModuleProp.DriverChipType == ChipType.Chip_FM6518)
             {
                 ChipFM6518RGBVExtendProperty param = scanBoardProperty.ChipPropey as ChipFM6518RGBVExtendProperty;
                 param.UpdateParamer(scanBoardProperty);
