@@ -19,6 +19,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private ChipCFD555BRGBVExtendProperty _extendProperty;
         private bool _isClick;
         private bool _isInitUI;
+        private bool _isUpdatingUI;
         private ScanBoardProperty _scanBdProp;
 
         /// <summary>
@@ -240,6 +241,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
 
         /// <summary>
+        /// Maps a list position to its stored value and back: positions 1 and 2 trade places.
+        /// </summary>
+        private static byte InflectionPointCode(int value)
+        {
+            return (byte)(value == 1 ? 2 : value == 2 ? 1 : value);
+        }
+
+        /// <summary>
         /// The current gear combos show "1".."4" and the pre-drive mode combos show "1".."2". The
         /// stored value is the SelectedIndex, so a stored value is one less than the shown text and
         /// must stay within 0..3 or 0..1.
@@ -263,8 +272,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             comboBox_GConstantCurrentInflectionPoint.DataSource = InitConstantCurrentInflectionPoint();
             comboBox_BConstantCurrentInflectionPoint.DataSource = InitConstantCurrentInflectionPoint();
 
-            // The properties later read SelectedIndex, not the ComboBoxDataSet value. Choosing
-            // "0.4V" therefore stores 1, the list position, not the 2 held in its data set.
+            // The properties later map SelectedIndex to the ComboBoxDataSet value. Choosing
+            // "0.4V" therefore stores 2, the value held in its data set.
             comboBox_RConstantCurrentInflectionPoint.DisplayMember =
                 comboBox_GConstantCurrentInflectionPoint.DisplayMember =
                     comboBox_BConstantCurrentInflectionPoint.DisplayMember = "Name";
@@ -383,9 +392,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             extendProperty.GreenProperty.CurrentGear = (byte)comboBox_GCurrentGear.SelectedIndex;
             extendProperty.BlueProperty.CurrentGear = (byte)comboBox_BCurrentGear.SelectedIndex;
 
-            extendProperty.RedProperty.ConstantCurrentInflectionPoint = (byte)comboBox_RConstantCurrentInflectionPoint.SelectedIndex;
-            extendProperty.GreenProperty.ConstantCurrentInflectionPoint = (byte)comboBox_GConstantCurrentInflectionPoint.SelectedIndex;
-            extendProperty.BlueProperty.ConstantCurrentInflectionPoint = (byte)comboBox_BConstantCurrentInflectionPoint.SelectedIndex;
+            extendProperty.RedProperty.ConstantCurrentInflectionPoint = InflectionPointCode(comboBox_RConstantCurrentInflectionPoint.SelectedIndex);
+            extendProperty.GreenProperty.ConstantCurrentInflectionPoint = InflectionPointCode(comboBox_GConstantCurrentInflectionPoint.SelectedIndex);
+            extendProperty.BlueProperty.ConstantCurrentInflectionPoint = InflectionPointCode(comboBox_BConstantCurrentInflectionPoint.SelectedIndex);
 
             extendProperty.RedProperty.OpenDetectionVoltage = (byte)comboBox_OpenDetectionVoltageR.SelectedIndex;
             extendProperty.GreenProperty.OpenDetectionVoltage = (byte)comboBox_OpenDetectionVoltageG.SelectedIndex;
@@ -505,9 +514,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             comboBox_GCurrentGear.SelectedIndex = extendProperty.GreenProperty.CurrentGear;
             comboBox_BCurrentGear.SelectedIndex = extendProperty.BlueProperty.CurrentGear;
 
-            comboBox_RConstantCurrentInflectionPoint.SelectedIndex = extendProperty.RedProperty.ConstantCurrentInflectionPoint;
-            comboBox_GConstantCurrentInflectionPoint.SelectedIndex = extendProperty.GreenProperty.ConstantCurrentInflectionPoint;
-            comboBox_BConstantCurrentInflectionPoint.SelectedIndex = extendProperty.BlueProperty.ConstantCurrentInflectionPoint;
+            comboBox_RConstantCurrentInflectionPoint.SelectedIndex = InflectionPointCode(extendProperty.RedProperty.ConstantCurrentInflectionPoint);
+            comboBox_GConstantCurrentInflectionPoint.SelectedIndex = InflectionPointCode(extendProperty.GreenProperty.ConstantCurrentInflectionPoint);
+            comboBox_BConstantCurrentInflectionPoint.SelectedIndex = InflectionPointCode(extendProperty.BlueProperty.ConstantCurrentInflectionPoint);
 
             comboBox_OpenDetectionVoltageR.SelectedIndex =extendProperty.RedProperty.OpenDetectionVoltage;
             comboBox_OpenDetectionVoltageG.SelectedIndex = extendProperty.GreenProperty.OpenDetectionVoltage;
@@ -565,10 +574,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             SetNumericUpDownControlValue(numericUpDown_GPerDriverTimeSetting, extendProperty.GreenProperty.OpenCircuitDeteAutoRecoverEnableLev);
             SetNumericUpDownControlValue(numericUpDown_BPerDriverTimeSetting, extendProperty.BlueProperty.OpenCircuitDeteAutoRecoverEnableLev);
             // Setting Checked from code raises CheckedChanged when the value differs. That handler
-            // sends the auto-recover byte to the hardware.
+            // skips the hardware send while _isUpdatingUI is set.
+            _isUpdatingUI = true;
             checkBox_OpenTestToZeroers.Checked = extendProperty.RedProperty.OpenCircuitDeteAutoRecoverEnable;
             checkBox_OpenTestToZeroers.Checked = extendProperty.GreenProperty.OpenCircuitDeteAutoRecoverEnable;
             checkBox_OpenTestToZeroers.Checked = extendProperty.BlueProperty.OpenCircuitDeteAutoRecoverEnable;
+            _isUpdatingUI = false;
             
             uC_ChipCurrentGain1.SetCurrentGain(extendProperty.RedGain, extendProperty.GreenGain,
                 extendProperty.BlueGain);
@@ -733,6 +744,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void checkBox_OpenTestToZero_CheckedChanged(object sender, EventArgs e)
         {
+            if (_isUpdatingUI)
+            {
+                return;
+            }
             if (checkBox_OpenTestToZeroers.Checked)
             {
                 SendDataToHW(0x02000168, "", new byte[] {0x55});
