@@ -595,8 +595,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             //根据应用模式更新GCLK时间等参数
             param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, fieldRate);
-            // This is read after the first update, so the comparison and TotalUnitNum use the
-            // figure computed at the wizard field rate.
+            // This is read after the first update, so the comparison uses the figure computed at
+            // the wizard field rate; it is read again after the 60 Hz recompute below.
             int totalNeedUnitNumPerSubfield = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             int totalUnitNumInShift = scanBdProp.ShiftUnitNum;
 
@@ -605,6 +605,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 //没有丢伽玛,默认增加1亮线进行计算
                 scanBdProp.RefNumPerVs = 1;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60f);
+                totalNeedUnitNumPerSubfield = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
 
             #region 生成灰度列表
