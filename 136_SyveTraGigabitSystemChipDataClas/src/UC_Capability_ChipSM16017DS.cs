@@ -914,7 +914,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     _scanBdProperty.RowChangePoint, ref bValid);
             }
 
-            SetParametesValid(SBCapNameType.SB_ROW_CHANGE_MOMENT, numUD_lineBlank, bValid);
+            SetParametesValid(SBCapNameType.SB_ROW_CHANGE_MOMENT, numUD_lineOccation, bValid);
         }
 
         /// <summary>
