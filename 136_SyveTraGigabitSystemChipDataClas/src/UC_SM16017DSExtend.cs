@@ -70,6 +70,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Only the red, green and blue values are reset here; the fourth register keeps its
             // current value.
+            if (this._extendProperty == null)
+            {
+                return;
+            }
             this._extendProperty.SetChipRegisterDefaultValue();
             UpdateAdvanceUC();
         }
