@@ -1003,17 +1003,26 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     {
                         isSuccess = true;
                     }
-                    arEvent.Set();
+                    try
+                    {
+                        arEvent.Set();
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                    }
                 });
             if (!ServerProxy.SendRequestWriteData(request))
             {
+                arEvent.Close();
                 return false;
             }
             // A timeout returns false even if a late reply later sets the event.
             if (!arEvent.WaitOne(5000))
             {
+                arEvent.Close();
                 return false;
             }
+            arEvent.Close();
             return isSuccess;
         }
         #endregion
