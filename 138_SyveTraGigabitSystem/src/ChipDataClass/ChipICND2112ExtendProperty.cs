@@ -642,19 +642,19 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns></returns>
         public List<RegisterCmdInfo> GetCurrentGainSendCmds()
         {
-            // Sends only the first group's bytes, tagged as the clock register group. Gain fields
-            // live in the third register, which this list does not include.
+            // Sends only the third group's bytes, tagged as the clock register group. Gain fields
+            // live in the third register.
             List<RegisterCmdInfo> registorCMDs = new List<RegisterCmdInfo>
             {
                 new RegisterCmdInfo
                 {
                     Address=new ChipCommonData.RegisterAddress
                     {
-                        //第一组寄存器
+                        //第三组寄存器
                         HightAddress = (ushort)512,
                         LowAddress = (ushort)113
                     },
-                    RegisterData = this.GetFirstGroupBytes(),
+                    RegisterData = this.GetThirdGroupBytes(),
                     RegisterType = RegisterGroupType.eClockRegisterGroup
                 },
             };

@@ -153,8 +153,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         GROUP_SCREEN_5A5A = SpecialGroup, // 347: the special group's bytes
         // Name the DP3263 chip part (091) uses for its RGBV register block (0x1B00).
         RGV = SpecialGroup,
-        // Name the ICND2112 chip part (138) tags its gain command with: the first group's bytes.
-        eClockRegisterGroup = FirstGroup,
+        // Name the ICND2112 chip part (138) tags its gain command with: the third group's bytes (0x200/0x71), sent as a third-register write.
+        eClockRegisterGroup = ThirdGroup,
         // Name the TBS5367 chip part (153) uses for its public register block at the special group's address (0x1B00/0).
         GroupPublic = SpecialGroup,
         // Name the CX5720 chip part (236) uses for its register block at the special group's address (0x1B00/0).
