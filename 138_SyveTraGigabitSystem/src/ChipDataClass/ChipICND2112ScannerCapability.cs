@@ -260,11 +260,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         // 获取亮效率
         private float GetBrightEfficiency(ScanBoardProperty scanBoardProp)
         {
-            if (scanBoardProp == null || scanBoardProp.ChipPropey == null)
+            if (scanBoardProp == null || !(scanBoardProp.ChipPropey is ChipICND2112RGBVExtendPropey))
             {
                 return 0;
             }
-            // If ChipPropey is a different type, pro is null and the next line throws.
             ChipICND2112RGBVExtendPropey pro = (scanBoardProp.ChipPropey as ChipICND2112RGBVExtendPropey);
             // The numerator is the useful GCLK time per line, which is 32 * 2^EffectiveBits. The
             // denominator adds the line idle time. For example, 10 bits with LineFreeTime 100
@@ -278,14 +277,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         // 获取Ref的数量，每个场产生的 Ref 数量
         private int GetRefNumperVs(ScanBoardProperty scanBoardProp)
         {
-            if (scanBoardProp == null || scanBoardProp.ChipPropey == null)
+            if (scanBoardProp == null || !(scanBoardProp.ChipPropey is ChipICND2112RGBVExtendPropey))
             {
                 return 0;
             }
             ChipICND2112RGBVExtendPropey pro = (scanBoardProp.ChipPropey as ChipICND2112RGBVExtendPropey);
 
             // This is the number of clocks available per second for the chosen DCLK divider.
-            double num1 = (125.0 / _dclkUnitCycle) * 10000000.0;
+            double num1 = (125.0 / _dclkUnitCycle) * 1000000.0;
             double num2 = 32 * Math.Pow(2, pro.RedProperty.EffectiveBits) + pro.RedProperty.LineFreeTime + 1;
             // REFs per field = clocks per second / clocks per REF / scan count / field rate. A
             // ScanCount of 0 gives infinity.
