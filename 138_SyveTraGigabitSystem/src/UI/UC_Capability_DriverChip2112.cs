@@ -241,8 +241,11 @@ namespace SyveTra.GigabitSystem.UI
             {
                 if (Combo_DClkPhase.SelectedIndex == -1)
                 {
-                    // This reads _scanBdProperty before the null check in the next branch.
-                    Combo_DClkPhase.SelectedIndex = _scanBdProperty.DclkPhase;
+                    // The stored phase is selected only when it is within the listed range.
+                    if (_scanBdProperty != null && _scanBdProperty.DclkPhase < Combo_DClkPhase.Items.Count)
+                    {
+                        Combo_DClkPhase.SelectedIndex = _scanBdProperty.DclkPhase;
+                    }
                 }
                 else if (_scanBdProperty != null)
                 {
@@ -267,15 +270,17 @@ namespace SyveTra.GigabitSystem.UI
                         // The text is parsed in the current culture. A parse failure is reported
                         // through the catch block.
                         float value = float.Parse(Combo_DCLK.Text);
+                        bool bFound = false;
                         for (int i = 0; i < stc_DClockUnitCycle.Count; i++)
                         {
                             if (stc_DClockUnitCycle[i].UIValue == value)
                             {
                                 _scanBdProperty.DclkUnitCycle = stc_DClockUnitCycle[i].Value;
+                                bFound = true;
                                 break;
                             }
                         }
-                        SetParametesValid(SBCapNameType.ShiftClock, Combo_DCLK, true);
+                        SetParametesValid(SBCapNameType.ShiftClock, Combo_DCLK, bFound);
 
                         //更新相位
                         int nCur = Combo_DClkPhase.SelectedIndex;
