@@ -117,9 +117,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public byte GetGrayScaleByGclkNumPerRef(ScanBoardProperty scanPop, int gclkNumPerRef)
         {
-            // This cast yields null for any other chip property, and the next line then throws a
-            // NullReferenceException.
-            ChipICND2153SRGBVExtendProperty extendRGBVProperty = scanPop.ChipPropey as ChipICND2153SRGBVExtendProperty;
+            // This cast yields null for any other chip property, and a freshly built instance is
+            // then used in its place.
+            ChipICND2153SRGBVExtendProperty extendRGBVProperty = scanPop.ChipPropey as ChipICND2153SRGBVExtendProperty ?? new ChipICND2153SRGBVExtendProperty();
 
             ushort refNumPerVs = extendRGBVProperty.RefNumPerVs;      //刷新周期
             byte subField = extendRGBVProperty.SubField;		   //灰度周期GCLKnum
