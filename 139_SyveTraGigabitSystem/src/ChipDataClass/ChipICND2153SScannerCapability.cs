@@ -47,6 +47,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private int _m1TranCntNum = 3;
 
         private int _m2TranCntNum = 3;
+        private bool _calcSucceeded = true;
 
         public int _gclkNumPerScan;
 
@@ -223,7 +224,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProperty.M1TranCntNum = _m1TranCntNum;
             scanBdProperty.M2TranCntNum = _m2TranCntNum;
             scanBdProperty.IsEnableTranCntNum = true;
-            return true;
+            return _calcSucceeded;
         }
 
         private int CaculateShiftUnitNum(int modWidth, int modHeight, int modTotalPointInTable,
@@ -311,7 +312,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             CaculateAllParameters(ref refNumPerVs, partNumPerRef);
 
-            ChipICND2153SRGBVExtendProperty chipLegacyextendProp = _scanBdProperty.ChipPropey as ChipICND2153SRGBVExtendProperty;
+            ChipICND2153SRGBVExtendProperty chipLegacyextendProp = _scanBdProperty.ChipPropey as ChipICND2153SRGBVExtendProperty ?? new ChipICND2153SRGBVExtendProperty();
             // The GCLK period in microseconds from the P/(M*N) divider, scaled by the DCLK unit
             // cycle. Brightness efficiency is lit time per second divided by this.
             double period = (125.0 / _scanBdProperty.DclkUnitCycle) * ((float)_scanBdProperty.GclkFreqP / (_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN));
@@ -320,6 +321,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         protected virtual void CaculateAllParameters(ref int refNumPerVs, int partNumPerRef)
         {
+            _calcSucceeded = true;
             try
             {
                 float temp, temp2, temp3, temp4;
@@ -407,6 +409,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             catch (Exception)
             {
+                _calcSucceeded = false;
             }
         }
     }
