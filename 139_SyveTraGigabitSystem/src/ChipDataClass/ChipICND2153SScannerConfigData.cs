@@ -70,9 +70,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public override bool GetOETableCreateFile(string oefilename, ScanBoardProperty scanBoardProp)
         {
-            // The file always goes to the fixed temporary OE path. The file name passed in is
-            // ignored.
-            return OEFileCreator.SaveOETableDataToFile(ConstValue.TEMP_OE_FILE, GetICND1065OETableData());
+            // The file is written under the file name passed in.
+            return OEFileCreator.SaveOETableDataToFile(oefilename, GetICND1065OETableData());
         }
         
         /// <summary>

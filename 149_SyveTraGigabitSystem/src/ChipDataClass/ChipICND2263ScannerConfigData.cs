@@ -106,7 +106,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public override bool GetOETableCreateFile(string oefilename, ScanBoardProperty scanBoardProp)
         {
-            return OEFileCreator.SaveOETableDataToFile(ConstValue.TEMP_OE_FILE, GetICND2263OETableData());
+            return OEFileCreator.SaveOETableDataToFile(oefilename, GetICND2263OETableData());
         }
 
         /// <summary>

@@ -56,7 +56,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public override bool GetOETableCreateFile(string oefilename, ScanBoardProperty scanBoardProp)
         {
-            return OEFileCreator.SaveOETableDataToFile(ConstValue.TEMP_OE_FILE, GetICND1065OETableData());
+            return OEFileCreator.SaveOETableDataToFile(oefilename, GetICND1065OETableData());
         }
 
         private static byte[] GetICND1065OETable()

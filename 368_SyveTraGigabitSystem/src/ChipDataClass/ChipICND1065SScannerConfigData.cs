@@ -92,7 +92,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override bool GetOETableCreateFile(string oefilename, ScanBoardProperty scanBoardProp)
         {
             return OEFileCreator.SaveOETableDataToFile(
-            ConstValue.TEMP_OE_FILE
+            oefilename
             , GetICND1065OETableData());
         }
         private static byte[] GetICND1065OETable()
