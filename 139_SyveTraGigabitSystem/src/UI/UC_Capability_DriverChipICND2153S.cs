@@ -366,6 +366,7 @@ namespace SyveTra.GigabitSystem.UI
             // The index is read from the current P/M/N before the item list is cleared and
             // refilled.
             int index = GetRFromPMN();
+            _bInitControl = true;
             if (comboBox_ShiftClock.Items != null && comboBox_ShiftClock.SelectedIndex > -1)
             {
                 // Below 8 MHz DCLK, the 8-type PMNR table is used; otherwise the 16-type table.
