@@ -849,12 +849,19 @@ namespace SyveTra.GigabitSystem.UI
                    {
                        isSuccess = true;
                    }
-                   threadEvent.Set();
+                   try
+                   {
+                       threadEvent.Set();
+                   }
+                   catch (ObjectDisposedException)
+                   {
+                   }
                })
                );
 
             if (!ServerProxy.SendRequestWriteData(simplyRequest))
             {
+                threadEvent.Close();
                 return false;
             }
 
@@ -862,9 +869,11 @@ namespace SyveTra.GigabitSystem.UI
             // up to five seconds while the synchronous write is outstanding.
             if (!threadEvent.WaitOne(5000))
             {
+                threadEvent.Close();
                 return false;
             }
 
+            threadEvent.Close();
             return isSuccess;
         }
 
