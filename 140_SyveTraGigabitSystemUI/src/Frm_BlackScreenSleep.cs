@@ -219,7 +219,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 //通过COM检索getLedDisplayInfoList
                 List<ILEDDisplayInfo> ledDisplayInfo =
-                    this.AllCommPortLedDisplayDic.FirstOrDefault(m => m.Key.Contains(selectedCOM)).Value;
+                    this.AllCommPortLedDisplayDic.FirstOrDefault(m => m.Key == selectedCOM).Value;
 
                 //判断是否存在屏体信息
                 if (ledDisplayInfo == null || ledDisplayInfo.Count == 0)
@@ -493,8 +493,8 @@ namespace SyveTra.GigabitSystem.UI
 
                 int roopcount = 1;
                 byte[] data = new byte[roopcount];
-                // 255 starts sleep and 0 ends it. Unlike the single-card buttons, this writes to
-                // energyModeAddr, not blackScreenAddr.
+                // 255 starts sleep and 0 ends it. Like the single-card buttons, this writes to
+                // blackScreenAddr.
                 data[0] = isStartSleep ? (byte)255 : (byte)0;//黑屏ON
 
                 //按屏信息构建并发送 
@@ -506,7 +506,7 @@ namespace SyveTra.GigabitSystem.UI
                     foreach (var item in scannerRegionList)
                     {
                         WriteScanerPara(selectedCOM,
-                                        energyModeAddr,
+                                        blackScreenAddr,
                                         roopcount,
                                         item.SenderIndex,
                                         item.PortIndex,
