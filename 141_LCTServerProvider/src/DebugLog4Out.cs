@@ -75,7 +75,7 @@ namespace LCTServerProvider
                 DateTime dt = DateTime.Now;
                 // One file per day, named with a two-digit year, month and day, so calls made on
                 // the same day append to the same file.
-                using (FileStream fs = new FileStream(Path.Combine(STR_SERVERPATH,string.Format(@"LCTSerivce_Error_{0}.txt", dt.ToString("yy_MM_dd"))), FileMode.Append, FileAccess.ReadWrite))
+                using (FileStream fs = new FileStream(Path.Combine(STR_SERVERPATH,string.Format(@"LCTSerivce_Error_{0}.txt", dt.ToString("yy_MM_dd"))), FileMode.Append, FileAccess.Write))
                 {
                     StreamWriter sw = new StreamWriter(fs);
                     sw.WriteLine("Error" + "    " + msg + "     " + dt.ToString("yyyy-MM-dd hh:mm:ss"));
@@ -94,7 +94,7 @@ namespace LCTServerProvider
             try
             {
                 DateTime dt = DateTime.Now;
-                using (FileStream fs = new FileStream(Path.Combine(STR_SERVERPATH,string.Format(@"LCTSerivce_Debug_{0}.txt", dt.ToString("yy_MM_dd"))), FileMode.Append, FileAccess.ReadWrite))
+                using (FileStream fs = new FileStream(Path.Combine(STR_SERVERPATH,string.Format(@"LCTSerivce_Debug_{0}.txt", dt.ToString("yy_MM_dd"))), FileMode.Append, FileAccess.Write))
                 {
                     StreamWriter sw = new StreamWriter(fs);
                     sw.WriteLine("Debug" + "    " + msg + "     " + dt.ToString("yyyy-MM-dd hh:mm:ss"));
@@ -113,7 +113,7 @@ namespace LCTServerProvider
             try
             {
                 DateTime dt = DateTime.Now;
-                using (FileStream fs = new FileStream(Path.Combine(STR_SERVERPATH,string.Format(@"LCTSerivce_Info_{0}.txt", dt.ToString("yy_MM_dd"))), FileMode.Append, FileAccess.ReadWrite))
+                using (FileStream fs = new FileStream(Path.Combine(STR_SERVERPATH,string.Format(@"LCTSerivce_Info_{0}.txt", dt.ToString("yy_MM_dd"))), FileMode.Append, FileAccess.Write))
                 {
                     StreamWriter sw = new StreamWriter(fs);
                     sw.WriteLine("Info" + "    " + msg + "     " + dt.ToString("yyyy-MM-dd hh:mm:ss"));
