@@ -20,7 +20,7 @@ namespace LCTServerProvider
         {
             try
             {               
-                // Any other process with the same name counts as a running instance; this one
+                // Any other process with the same name and executable path counts as a running instance; this one
                 // exits with code 1.
                 if (RunningInstance() != null)
                 {
@@ -90,7 +90,7 @@ namespace LCTServerProvider
         /// <returns></returns>
         public static Process RunningInstance()
         {
-            // Returns the first other process sharing this process name, or null if there is none.
+            // Returns the first other process sharing this process name and executable path, or null if there is none.
             Process current = Process.GetCurrentProcess();
             Process[] processes = Process.GetProcessesByName(current.ProcessName);
             //遍历正在有相同名字运行的例程
@@ -100,7 +100,7 @@ namespace LCTServerProvider
                 if (process.Id != current.Id)
                 {
                     //确保例程从EXE文件运行
-                    if (Assembly.GetExecutingAssembly().Location.Replace("/", "\\") == current.MainModule.FileName)
+                    if (Assembly.GetExecutingAssembly().Location.Replace("/", "\\") == process.MainModule.FileName)
                     {
                         //返回另一个例程实例
                         return process;
