@@ -144,6 +144,11 @@ namespace SyveTra.GigabitSystem.BERDetection
         private bool _isReading = false;
 
         /// <summary>
+        /// 本次读取是否已发出结束标识指令
+        /// </summary>
+        private bool _isFinalReadSent = false;
+
+        /// <summary>
         /// 是否正在发起获取误码率指令
         /// </summary>
         private bool _isSending = false;
@@ -258,6 +263,7 @@ namespace SyveTra.GigabitSystem.BERDetection
                         SendClearRequestToScreenDisplayOfScanCar(screenCount, scrDisplay);
                     }
                 }
+                if (!_scanDispaly.Exists(d => d.ScreenSN == screenSN)) _isSending = false;
             }
             else
             {
@@ -274,14 +280,15 @@ namespace SyveTra.GigabitSystem.BERDetection
         /// </summary>
         public void SendBitErrorRateAccessToScanCar(object screenSN)
         {
-            // Stops the timer while a read cycle is in flight; it is restarted only when the
-            // final-tagged reply arrives.
+            // Stops the timer while a read cycle is in flight; it is restarted when the
+            // final-tagged reply arrives, or at once if no final-tagged request was sent.
             _autoRefresh.Change(-1, -1);
 
             // Reentry guard: a tick or call during an unfinished cycle is dropped, and the flag is
-            // cleared only by the final-tagged reply.
+            // cleared by the final-tagged reply, or at once if no final-tagged request was sent.
             if (_isReading) return;
             _isReading = true;
+            _isFinalReadSent = false;
 
             // In auto-read mode the stored screen always overrides the argument, including for
             // manual calls.
@@ -312,6 +319,16 @@ namespace SyveTra.GigabitSystem.BERDetection
                 {
                     screenCount--;
                     SendReadBERRequestToScreenDisplayOfScanCar(screenCount, scrDisplay);
+                }
+            }
+
+            if (!_isFinalReadSent)
+            {
+                _bitErrorRateRequestDataList.Clear();
+                _isReading = false;
+                if (_isAutoRead)
+                {
+                    _autoRefresh.Change(_internal, _internal);
                 }
             }
         }
@@ -422,11 +439,15 @@ namespace SyveTra.GigabitSystem.BERDetection
         {
             // Reads use a fixed 3000 ms timeout, while clears use the sender save-params timeout.
             PackageRequestReadData request = TGProtocolParser.ReadBitErrorRateData(portName, addr, portAddr, scanBoardAddr, 3000, tag, null, CompletePackageRequest);
-            // A send that fails here never produces a reply, so if it is the final-tagged one the
-            // reading or sending flag stays set.
+            // A send that fails here never produces a reply, so the final-tagged read is only
+            // counted as sent when the send succeeds.
             if (!_proxy.SendRequestReadData(request))
             {
                 OutputTraceInfo("获取误码率失败!");
+            }
+            else if (tag == ReadFinalBitErrorRateAccessTag)
+            {
+                _isFinalReadSent = true;
             }
         }
 
