@@ -531,6 +531,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 scanBdProp.LogicalShiftUnitNum = scanBdProp.ShiftUnitNum;
                 scanBdProp.ShiftUnitNum = scanBdProp.ShiftUnitNum * scanBdProp.StandardLedModuleProp.SerialColorNum;
             }
+            else if (scanBdProp.StandardLedModuleProp.ScreenDriveType == ScreenDriveType.Common)
+            {
+                scanBdProp.LogicalShiftUnitNum = scanBdProp.ShiftUnitNum;
+            }
             scanBdProp.PointNumberPerDriver = scanBdProp.ShiftUnitNum;
 
             // This runs last because the logical group count is derived from the physical group
@@ -587,6 +591,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 scanBdProp.RefNumPerVs = 1;
 
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
+                isurpply = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
 
 
