@@ -250,9 +250,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             FromSecondGroupBytes(buffer);
             Array.Copy(data,ThirdRegisterAddr, buffer, 0, RegistorDataLen);
             FromThirdGroupBytes(buffer);
-            // Only six bytes are copied here, so buffer[6] and buffer[7] still hold the third
-            // group's VRed bytes when FromFourthGroupBytes reads them.
-            Array.Copy(data, FourthRegisterAddr, buffer, 0, RegistorDataLen - 2);
+            // All eight bytes of the fourth group are copied, so buffer[6] and buffer[7] hold the
+            // fourth group's VRed bytes when FromFourthGroupBytes reads them.
+            Array.Copy(data, FourthRegisterAddr, buffer, 0, RegistorDataLen);
             FromFourthGroupBytes(buffer);
             // On success the scan board is pointed at this instance, not at a copy.
             scanProperty.ChipPropey = this;
