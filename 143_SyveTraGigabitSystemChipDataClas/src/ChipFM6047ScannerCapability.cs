@@ -151,10 +151,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 SUBDIFF = 0.05f;
             }
             // Both TranCntNum values are reset to 3 before the core calculation; the calculation
-            // reads the instance copies, which still hold the previous result, and writes the new
+            // reads the instance copies, which are reset as well, and writes the new
             // values back afterwards.
             this._scanBdProperty.M1TranCntNum = 3;
             _scanBdProperty.M2TranCntNum = 3;
+            _m1TranCntNum = 3;
+            _m2TranCntNum = 3;
 
             // SubFields is passed as the part count per Ref; values below 16 are raised to 16
             // inside.
