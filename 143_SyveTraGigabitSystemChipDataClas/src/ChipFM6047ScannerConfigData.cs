@@ -97,15 +97,17 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     result = GammaTableInfo.GetGammaTableValue(gammaValue);
                 }
                
-                // If generation fails, result stays null and this copy throws
-                // ArgumentNullException.
-                Array.Copy(result, scanBoardProp.RedGammaTable, result.Length);
-                Array.Copy(result, scanBoardProp.GreenGammaTable, result.Length);
-                Array.Copy(result, scanBoardProp.BlueGammaTable, result.Length);
-                // 为了临时将Gamma数据写入到GammaTable文件中
-                GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, scanBoardProp.RedGammaTable, true);
-                GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, scanBoardProp.GreenGammaTable, true);
-                GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, scanBoardProp.BlueGammaTable, true);
+                // If generation fails, result stays null and nothing is copied or written.
+                if (result != null)
+                {
+                    Array.Copy(result, scanBoardProp.RedGammaTable, result.Length);
+                    Array.Copy(result, scanBoardProp.GreenGammaTable, result.Length);
+                    Array.Copy(result, scanBoardProp.BlueGammaTable, result.Length);
+                    // 为了临时将Gamma数据写入到GammaTable文件中
+                    GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, scanBoardProp.RedGammaTable, true);
+                    GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, scanBoardProp.GreenGammaTable, true);
+                    GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, scanBoardProp.BlueGammaTable, true);
+                }
             }
             return result;
 
