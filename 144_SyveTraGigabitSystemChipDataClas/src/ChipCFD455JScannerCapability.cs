@@ -384,7 +384,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             gclkNumPerScan = 520;
             validGclkNumPerScan = 512;
             brightGclkNumPerScan = 512;
-            switch ((scanBdProp.ChipPropey as ChipCFD455JRGBVExtendProperty).SubField)
+            ChipCFD455JRGBVExtendProperty chipProp = scanBdProp.ChipPropey as ChipCFD455JRGBVExtendProperty ?? new ChipCFD455JRGBVExtendProperty();
+            switch (chipProp.SubField)
             {
                 case 2:
                     gclkNumPerScan = 520;
@@ -408,7 +409,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     break;
             }
 
-            float k = GetDoubingK(scanBdProp.ChipPropey as ChipCFD455JRGBVExtendProperty);
+            float k = GetDoubingK(chipProp);
             // Truncated after dividing by k. For example, 264 with k = 2 gives 132.
             gclkNumPerScan = (int)(gclkNumPerScan / k);
             // Always true, so the false branches at the callers never run.
@@ -554,9 +555,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 grayDepth = 11;
             }
 
-            // Reads the board's chip property, not extendProp. In UpdateParameters these differ
-            // only when the fallback instance was used.
-            if ((scnaBdProp.ChipPropey as ChipCFD455JRGBVExtendProperty).RedProperty.GrayStrength && grayDepth != 16)
+            // Reads the board's chip property, or extendProp when the board's is not this type. In
+            // UpdateParameters these differ only when the fallback instance was used.
+            if ((scnaBdProp.ChipPropey as ChipCFD455JRGBVExtendProperty ?? extendProp).RedProperty.GrayStrength && grayDepth != 16)
             {
                 //是灰度增强模式，灰度级加1
                 grayDepth++;
