@@ -23,10 +23,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private SenderProperty _senderProperty;
 
         /// <summary>
-        /// Static, so every instance of this panel shares one table, and each InitDataClockControl
+        /// Per instance, so each panel keeps its own table, and each InitDataClockControl
         /// call rebuilds it.
         /// </summary>
-        private static List<ShiftClockMapTable> stc_ShiftClockUnitCycle = new List<ShiftClockMapTable>();
+        private List<ShiftClockMapTable> stc_ShiftClockUnitCycle = new List<ShiftClockMapTable>();
 
         #endregion
 
@@ -680,7 +680,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             for (int i = 1; i < max; i++)
                 cb_PLLFreqDoubling.Items.Add(i);
 
-            cb_PLLFreqDoubling.SelectedIndex = (_scanBdProperty.ChipPropey as ChipCFD455JRGBVExtendProperty).PLLFreqDoubling;
+            if ((_scanBdProperty.ChipPropey as ChipCFD455JRGBVExtendProperty).PLLFreqDoubling < cb_PLLFreqDoubling.Items.Count)
+                cb_PLLFreqDoubling.SelectedIndex = (_scanBdProperty.ChipPropey as ChipCFD455JRGBVExtendProperty).PLLFreqDoubling;
 
             checkBox_GrayEhanced.Checked = (_scanBdProperty.ChipPropey as ChipCFD455JRGBVExtendProperty).RedProperty.GrayStrength;
         }
@@ -771,7 +772,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int num = (int)Math.Pow(2, i);
                 comboBox_partNumPerRef.Items.Add(num);
             }
+            _bInitControl = true;
             comboBox_partNumPerRef.SelectedIndex = (_scanBdProperty.ChipPropey as ChipCFD455JRGBVExtendProperty).RedProperty.SubField;
+            _bInitControl = false;
         }
 
         private void UpdatePatrNumPerRef()
@@ -793,6 +796,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         private void SavePartNumPerRef()
         {
+            if (_bInitControl) return;
             if (_scanBdProperty == null) return;
             int subFields = 1;
             if (comboBox_partNumPerRef.SelectedIndex != -1)
