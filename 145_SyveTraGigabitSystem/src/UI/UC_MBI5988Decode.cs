@@ -465,12 +465,19 @@ namespace SyveTra.GigabitSystem.UI
 				{
 					isSuccess = true;
 				}
-				waiter.Set();
+				try
+				{
+					waiter.Set();
+				}
+				catch (ObjectDisposedException)
+				{
+				}
 			});
 
 			//打包成功并且发送成功
 			if (!this.ServerProxy.SendRequestWriteData(splitRequestToMsg))
 			{
+				waiter.Dispose();
 				return false;
 			}
 
@@ -478,9 +485,11 @@ namespace SyveTra.GigabitSystem.UI
 			// later completes.
 			if (!waiter.WaitOne((int)5000))
 			{
+				waiter.Dispose();
 				return false;
 			}
 
+			waiter.Dispose();
 			return isSuccess;
 		}
 
