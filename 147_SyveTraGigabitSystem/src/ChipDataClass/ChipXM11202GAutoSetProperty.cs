@@ -636,12 +636,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int totalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             int shiftUnitNum = scanBdProp.ShiftUnitNum;
             // If the point shift does not finish within the sub-field, the code sets 30 refreshes
-            // and recalculates at 60 Hz. totalUnitNumPerSubField is not read again afterwards, so
-            // TotalUnitNum keeps the first result.
+            // and recalculates at 60 Hz, then reads totalUnitNumPerSubField again so TotalUnitNum
+            // takes the new result.
             if (!(totalUnitNumPerSubField > shiftUnitNum))//消影窗口内点顺移没有结束，需要调整
             {
                 scanBdProp.RefNumPerVs = 30;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60f);
+                totalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
 
             scanBdProp.TotalUnitNum = totalUnitNumPerSubField;
