@@ -97,11 +97,20 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     toblock = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, gammavalue / 10.0f, (int)scanBoardProp.GrayDepth,
                             1, isVirtualCorrectU, isScreenCorrectU, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
 
-                    // Array.Copy needs each color table to be at least toblock.Length long, and it
-                    // throws if any table is null.
-                    Array.Copy(toblock, scanBoardProp.RedGammaTable, toblock.Length);
-                    Array.Copy(toblock, scanBoardProp.GreenGammaTable, toblock.Length);
-                    Array.Copy(toblock, scanBoardProp.BlueGammaTable, toblock.Length);
+                    // Array.Copy needs each color table to be at least toblock.Length long; a null
+                    // table is skipped.
+                    if (scanBoardProp.RedGammaTable != null)
+                    {
+                        Array.Copy(toblock, scanBoardProp.RedGammaTable, toblock.Length);
+                    }
+                    if (scanBoardProp.GreenGammaTable != null)
+                    {
+                        Array.Copy(toblock, scanBoardProp.GreenGammaTable, toblock.Length);
+                    }
+                    if (scanBoardProp.BlueGammaTable != null)
+                    {
+                        Array.Copy(toblock, scanBoardProp.BlueGammaTable, toblock.Length);
+                    }
                 }
             }
             else//智能模式
