@@ -90,7 +90,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // Encoding.Default is the system ANSI code page; the file holds only ASCII hex
                 // digits and spaces.
-                StreamWriter sw = new StreamWriter(fileName, false, Encoding.Default);
+                using (StreamWriter sw = new StreamWriter(fileName, false, Encoding.Default))
+                {
                 // The reader always skips this header, so it must stay exactly one line.
                 sw.WriteLine("RegAddr Reg1 Reg2 Reg3 Reg4 Reg5 Reg6");
 
@@ -104,9 +105,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     sw.WriteLine(line);
                 }
 
-                // The writer is closed only on success; if an exception is thrown, it is left for
-                // the finalizer.
+                // The writer is closed here on success; if an exception is thrown, the using block
+                // closes it.
                 sw.Close();
+                }
                 return true;
             }
             catch (Exception exception)
