@@ -205,6 +205,14 @@ namespace SyveTra.GigabitSystem.UI
             }
             _oeTypeBs.ResetBindings(false);
 
+            //更新驱动类型
+            for (int i = 0; i < _moduleDataTypeBs.Count; i++)
+            {
+                ModuleDriveTypeInfo item = (ModuleDriveTypeInfo)_moduleDataTypeBs[i];
+                _moduleDataTypeBs[i] = new ModuleDriveTypeInfo(ModuleDataTypeToString(item.ScrDriveType, item.SerialColorNum, item.SerialDotsNumPerColor), item.ScrDriveType, item.SerialColorNum, item.SerialDotsNumPerColor);
+            }
+            _moduleDataTypeBs.ResetBindings(false);
+
             return true;
         }
 
