@@ -250,10 +250,11 @@ namespace SyveTra.GigabitSystem.UI
                 strWaringLabel = "OTP功能出发后将固化驱动芯片寄存器，是否要执行该功能？";
             }
             Frm_WarningTips warningFrm = new Frm_WarningTips(strWaringLabel, _strWaringForm[0], _strWaringForm[1], _strWaringForm[2]);
-            warningFrm.ShowDialog(this.ParentForm);
+            DialogResult warningResult = warningFrm.ShowDialog(this.ParentForm);
+            warningFrm.Dispose();
 
             // Any result but OK leaves the chip untouched.
-            if (warningFrm.DialogResult == DialogResult.OK)
+            if (warningResult == DialogResult.OK)
             {
                 SendDataToScanBoard(0x020000FC, new byte[1], "OTPCmdStart");
             }
@@ -541,7 +542,7 @@ namespace SyveTra.GigabitSystem.UI
                 // Only a .csv that reads successfully reaches the success return. Any other
                 // extension, a failed read or an exception falls through to the failure message.
                 // Cancelling the dialog returns with no message.
-                if (Path.GetExtension(openFileDialog.FileName) == ".csv")
+                if (string.Equals(Path.GetExtension(openFileDialog.FileName), ".csv", StringComparison.OrdinalIgnoreCase))
                 {
                     ChipXM11202GRGBVExtendProperty fileReadRegisterData = new ChipXM11202GRGBVExtendProperty();
                     if (XM11202FileReadAndWrite.ReadRegisterDataFromFile(openFileDialog.FileName, out fileReadRegisterData))
