@@ -99,7 +99,7 @@ namespace SyveTra.GigabitSystem.Monitor.TaskCenter
         private static object _locker = new object();
         private static TaskManager _instance = null;
         //添加自定义的时间格式，其结果一定是字符串
-        private string _customTime = string.Format("yyyy/MM/dd/hh:mm", DateTime.Now);
+        private string _customTime = string.Format("yyyy/MM/dd/HH:mm", DateTime.Now);
         //用于进入Run的锁
         private object _rlocker = new object();
 
@@ -127,9 +127,6 @@ namespace SyveTra.GigabitSystem.Monitor.TaskCenter
         /// </summary>
         public TaskManager()
         {
-            // Replaces the static lock object each time an instance is built, so two threads in
-            // Instance may lock different objects.
-            _locker = new object();
             _taskPool = new Dictionary<string, List<TaskUnit>>();
             // The timer gets no due time here; nothing runs until Start is called.
             _runer = new Timer(Run);
@@ -184,7 +181,7 @@ namespace SyveTra.GigabitSystem.Monitor.TaskCenter
                 // The null check is on the current field, not the incoming value; since the field
                 // starts non-empty, any value, even null, is stored.
                 if (string.IsNullOrEmpty(_customTime))
-                    _customTime = string.Format("yyyy/MM/dd/hh:mm", DateTime.Now); 
+                    _customTime = string.Format("yyyy/MM/dd/HH:mm", DateTime.Now); 
                     else _customTime = value;
             }
         }
@@ -226,6 +223,8 @@ namespace SyveTra.GigabitSystem.Monitor.TaskCenter
             {
                 return false;
             }
+            lock (_taskPool)
+            {
             if (!_taskPool.ContainsKey(moduleKey))
             {
                 List<TaskUnit> tList = new List<TaskUnit>();
@@ -241,6 +240,7 @@ namespace SyveTra.GigabitSystem.Monitor.TaskCenter
             }
             _taskPool[moduleKey].Add(task);
             return true;
+            }
         }
 
 
@@ -324,6 +324,8 @@ namespace SyveTra.GigabitSystem.Monitor.TaskCenter
             {
                 return false;
             }
+            lock (_taskPool)
+            {
             if (!_taskPool.ContainsKey(moduleKey))
             {
                 return false;
@@ -335,6 +337,7 @@ namespace SyveTra.GigabitSystem.Monitor.TaskCenter
             // RemoveAll rather than Remove, though AddTask already keeps Ids unique per module.
             _taskPool[moduleKey].RemoveAll(s => s.Id == taskId);
             return true;
+            }
         }
         /// <summary>
         /// 删除某个模块名下的所有任务
@@ -347,12 +350,15 @@ namespace SyveTra.GigabitSystem.Monitor.TaskCenter
             {
                 return false;
             }
+            lock (_taskPool)
+            {
             if (!_taskPool.ContainsKey(moduleKey))
             {
                 return false;
             }
             // The module key is dropped along with its list.
             return _taskPool.Remove(moduleKey);
+            }
         }
 
         /// <summary>
@@ -362,20 +368,28 @@ namespace SyveTra.GigabitSystem.Monitor.TaskCenter
         private void Run(object state)
         {
             // Serialises overlapping timer callbacks, since a slow pass may still be running when
-            // the next tick fires. Exit is not in a finally, so an exception from a callback
-            // leaves the lock held and every later tick blocks.
+            // the next tick fires. Exit is in a finally, so an exception from a callback
+            // still releases the lock.
             System.Threading.Monitor.Enter(_rlocker);
+            try
+            {
             SystemLogCtrl.Info("TaskManager >> Run");
             TimeZoneInfo localZone = TimeZoneInfo.Local;
             // Clears cached zone data so the conversion below picks up a changed system time zone
             // or DST rule.
             TimeZoneInfo.ClearCachedData();
             var date = DateTime.UtcNow.ToLocalTime();
-            // The pool is enumerated with no lock shared with Add or Delete; changing it from
-            // another thread during a pass throws.
-            foreach (var item in _taskPool)
+            // A copy of the pool is taken under the same lock as Add and Delete, so changing
+            // the pool from another thread during a pass does not disturb the enumeration.
+            var pool = new List<List<TaskUnit>>();
+            lock (_taskPool)
             {
-                foreach (var desp in item.Value)
+                foreach (var list in _taskPool.Values)
+                    pool.Add(new List<TaskUnit>(list));
+            }
+            foreach (var item in pool)
+            {
+                foreach (var desp in item)
                 {
                     if (!desp.IsRun || !CheckTime(date, desp))
                     {
@@ -408,7 +422,11 @@ namespace SyveTra.GigabitSystem.Monitor.TaskCenter
                     SystemLogCtrl.Info("TaskManager >> Go on");
                 }
             }
+            }
+            finally
+            {
             System.Threading.Monitor.Exit(_rlocker);
+            }
         }
 
         /// <summary>
