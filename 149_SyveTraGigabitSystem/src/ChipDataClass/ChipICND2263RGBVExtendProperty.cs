@@ -631,9 +631,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnore]
         public CurrentGainStepInfo CurrentGainStepInfo
         {
-            // The getter builds a fresh table on each call and ignores a value assigned through
-            // the setter, while the methods below use the stored field.
-            get { return this.CreateDefineCurrentGainStepInfo(); }
+            // The getter and setter share the stored field that the methods below use.
+            get { return _currentGainStepInfo; }
             set { _currentGainStepInfo = value; }
         }
 
@@ -821,9 +820,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 Address = new SyveTra.GigabitSystem.Common.RegisterAddress() { HightAddress = (ushort)6912, LowAddress = (ushort)0 }
             });
 
-            // The read command list is built, but the method returns null, so callers must handle
-            // a null result.
-            return null;
+            // The read command list is built and returned to the caller.
+            return readCmds;
         }
 
         #endregion
