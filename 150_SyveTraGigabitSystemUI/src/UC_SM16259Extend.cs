@@ -77,10 +77,10 @@ namespace SyveTra.GigabitSystem.UI
                     chipExtendPropey.BlueProperty.CopyTo(_chipSM16259RGBVExtendPropey.BlueProperty);
                     chipExtendPropey.RedProperty.CopyTo(_chipSM16259RGBVExtendPropey.VRedProperty);
 
-                    chipExtendPropey.IsClearGhost = value.IsClearGhost;
-                    chipExtendPropey.PartNumPerRef = value.SubFields;
+                    _chipSM16259RGBVExtendPropey.IsClearGhost = value.IsClearGhost;
+                    _chipSM16259RGBVExtendPropey.PartNumPerRef = value.SubFields;
 
-                    chipExtendPropey.ScanType = value.StandardLedModuleProp.ScanType;
+                    _chipSM16259RGBVExtendPropey.ScanType = value.StandardLedModuleProp.ScanType;
 
                     this._scanBoardProperty.RedGammaTable = value.RedGammaTable;
                 }
