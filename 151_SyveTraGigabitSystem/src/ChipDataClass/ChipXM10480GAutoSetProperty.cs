@@ -528,11 +528,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int totalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             int shiftUnitNum = scanBdProp.ShiftUnitNum;
             // If one field is not longer than the data shift, refresh is raised to 30 and timing
-            // is recomputed at 60 Hz; TotalUnitNum still uses the earlier value.
+            // is recomputed at 60 Hz before TotalUnitNum takes the new value.
             if (totalUnitNumPerSubField <= shiftUnitNum) // 让一场时间刚好大于数据时间
             {
                 scanBdProp.RefNumPerVs = 30;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
+                totalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
             scanBdProp.TotalUnitNum = totalUnitNumPerSubField;
             scanBdProp.SubFieldPart[0] = 16;
