@@ -76,6 +76,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     redtable = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, (double)(realGammaToLogicalGamma / 10.0f), (int)scanBoardProp.GrayDepth, 1.0, isGrayRealizeEnable, isNotLoadingInBlank, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                     // All three colours receive the table returned by the last (blue) write; the
                     // copies assume each destination array is at least as long as that table.
+                    if (scanBoardProp.RedGammaTable == null) scanBoardProp.RedGammaTable = new byte[redtable.Length];
+                    if (scanBoardProp.GreenGammaTable == null) scanBoardProp.GreenGammaTable = new byte[redtable.Length];
+                    if (scanBoardProp.BlueGammaTable == null) scanBoardProp.BlueGammaTable = new byte[redtable.Length];
                     Array.Copy(redtable, scanBoardProp.RedGammaTable, redtable.Length);
                     Array.Copy(redtable, scanBoardProp.GreenGammaTable, redtable.Length);
                     Array.Copy(redtable, scanBoardProp.BlueGammaTable, redtable.Length);
