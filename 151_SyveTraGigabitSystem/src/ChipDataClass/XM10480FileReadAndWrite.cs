@@ -14,11 +14,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public static bool ReadRegisterDataFromFile(string fileName, out ChipXM10480GRGBVExtendProperty chipProperty)
         {
             chipProperty = new ChipXM10480GRGBVExtendProperty();
+            StreamReader sr = null;
             try
             {
                 if (!File.Exists(fileName))
                     return false;
-                StreamReader sr = new StreamReader(fileName);
+                sr = new StreamReader(fileName);
                 string strLine = "";
                 //跳过第一行  
                 strLine = sr.ReadLine();
@@ -50,7 +51,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     }
                     strLine = sr.ReadLine();                    
                 }
-                // When an exception is thrown the reader is not closed here.
+                // When an exception is thrown the reader is closed in the catch below.
                 sr.Close();
                 // At least 17 register lines are required: the first 16 are chip registers, and at
                 // least one configuration register must follow.
@@ -63,6 +64,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             catch(Exception err)
             {
+                if (sr != null)
+                    sr.Close();
                 return false;
             }
         }
