@@ -125,12 +125,12 @@ namespace SyveTra.GigabitSystem.UI
             // Each cast to byte truncates the control value. The logical row and column controls
             // allow up to 512, so 300 would be stored as 44.
             ModuleAutoSetParam.DriverNumPerColor = (byte)numericUpDown_driverNumPerColor.Value;
-            ModuleAutoSetParam.LogicalPixColsInMod = (byte)numericUpDown_logicalPixColsInMod.Value;
-            ModuleAutoSetParam.LogicalPixRowsInMod = (byte)numericUpDown_logicalPixRowsInMod.Value;
+            ModuleAutoSetParam.LogicalPixColsInMod = unchecked((byte)(int)numericUpDown_logicalPixColsInMod.Value);
+            ModuleAutoSetParam.LogicalPixRowsInMod = unchecked((byte)(int)numericUpDown_logicalPixRowsInMod.Value);
             // The logical size is written both to ModuleAutoSetParam and to _autoSetParam. Both
             // copies must be updated together.
-            _autoSetParam.LogicalPixColsInMod = (byte)numericUpDown_logicalPixColsInMod.Value;
-            _autoSetParam.LogicalPixRowsInMod = (byte)numericUpDown_logicalPixRowsInMod.Value;
+            _autoSetParam.LogicalPixColsInMod = unchecked((byte)(int)numericUpDown_logicalPixColsInMod.Value);
+            _autoSetParam.LogicalPixRowsInMod = unchecked((byte)(int)numericUpDown_logicalPixRowsInMod.Value);
         }
         #endregion 自动设屏参数特殊数据设置
 

@@ -296,8 +296,8 @@ namespace SyveTra.GigabitSystem.UI
             // These three values are also copied into the auto-set param below. Both copies are
             // taken from the same spin boxes.
             _moduleAutoSetParam.DriverNumPerColor = (byte)numericUpDown_driverNumPerColor.Value;
-            _moduleAutoSetParam.LogicalPixColsInMod = (byte)numericUpDown_logicalPixColsInMod.Value;
-            _moduleAutoSetParam.LogicalPixRowsInMod = (byte)numericUpDown_logicalPixRowsInMod.Value;
+            _moduleAutoSetParam.LogicalPixColsInMod = unchecked((byte)(int)numericUpDown_logicalPixColsInMod.Value);
+            _moduleAutoSetParam.LogicalPixRowsInMod = unchecked((byte)(int)numericUpDown_logicalPixRowsInMod.Value);
             //智能判断模块存在的信息
             //模块驱动类型
             ScreenDriveType scrDriveType;
@@ -339,8 +339,8 @@ namespace SyveTra.GigabitSystem.UI
             param.PixColsInMod = (byte)numericUpDown_pixColsInMod.Value;
             param.PixRowsInMod = (byte)numericUpDown_pixRowsInMod.Value;
             param.DriverNumPerColor = (byte)numericUpDown_driverNumPerColor.Value;
-            param.LogicalPixColsInMod = (byte)numericUpDown_logicalPixColsInMod.Value;
-            param.LogicalPixRowsInMod = (byte)numericUpDown_logicalPixRowsInMod.Value;
+            param.LogicalPixColsInMod = unchecked((byte)(int)numericUpDown_logicalPixColsInMod.Value);
+            param.LogicalPixRowsInMod = unchecked((byte)(int)numericUpDown_logicalPixRowsInMod.Value);
             // _scanBoardProp is passed by ref, so the factory may replace the instance. The width
             // and height below are read afterwards so that they come from the filled property.
             _chipAutoSetFactory.FillScanBdPropDefaultContent(param, ref _scanBoardProp);

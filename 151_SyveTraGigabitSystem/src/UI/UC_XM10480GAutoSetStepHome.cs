@@ -98,14 +98,14 @@ namespace SyveTra.GigabitSystem.UI
             
             // The (byte) casts truncate modulo 256: the logical pixel spinners allow up to 512, so
             // 300 is stored as 44 and 256 as 0.
-            ModuleAutoSetParam.DriverNumPerColor = (byte)numericUpDown_driverNumPerColor.Value;
-            ModuleAutoSetParam.LogicalPixColsInMod = (byte)numericUpDown_logicalPixColsInMod.Value;
-            ModuleAutoSetParam.LogicalPixRowsInMod = (byte)numericUpDown_logicalPixRowsInMod.Value;
+            ModuleAutoSetParam.DriverNumPerColor = unchecked((byte)(int)numericUpDown_driverNumPerColor.Value);
+            ModuleAutoSetParam.LogicalPixColsInMod = unchecked((byte)(int)numericUpDown_logicalPixColsInMod.Value);
+            ModuleAutoSetParam.LogicalPixRowsInMod = unchecked((byte)(int)numericUpDown_logicalPixRowsInMod.Value);
 
             // Only the logical pixel counts are mirrored into _autoSetParam; the driver count goes
             // to ModuleAutoSetParam alone.
-            _autoSetParam.LogicalPixColsInMod = (byte)numericUpDown_logicalPixColsInMod.Value;
-            _autoSetParam.LogicalPixRowsInMod = (byte)numericUpDown_logicalPixRowsInMod.Value;
+            _autoSetParam.LogicalPixColsInMod = unchecked((byte)(int)numericUpDown_logicalPixColsInMod.Value);
+            _autoSetParam.LogicalPixRowsInMod = unchecked((byte)(int)numericUpDown_logicalPixRowsInMod.Value);
         }
 
         public override void SpecialUIInit()
