@@ -1247,7 +1247,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.numericUpDown_BCurrentGain.Location = new System.Drawing.Point(436, 74);
             this.numericUpDown_BCurrentGain.Maximum = new decimal(new int[] {
-            16,
+            32,
             0,
             0,
             0});
