@@ -443,6 +443,7 @@ namespace SyveTra.GigabitSystem.UI
             frm_WarningTips.ShowDialog(ParentForm);
             if (frm_WarningTips.DialogResult == DialogResult.OK)
                 SendDataToScanBoard(0x020000FC, new byte[1], "OTPCmdStart");
+            frm_WarningTips.Dispose();
         }
         #endregion
 
@@ -617,9 +618,10 @@ namespace SyveTra.GigabitSystem.UI
                 return;
             // The same table is written to all three temporary files, so red, green and blue
             // always get the same curve.
-            SaveGammaTableToFile(_gammaTable, ConstValue.TEMP_GAMMA_FILE);
-            SaveGammaTableToFile(_gammaTable, ConstValue.TEMP_GREEN_GAMMA_FILE);
-            SaveGammaTableToFile(_gammaTable, ConstValue.TEMP_BLUE_GAMMA_FILE);
+            if (!SaveGammaTableToFile(_gammaTable, ConstValue.TEMP_GAMMA_FILE)
+                || !SaveGammaTableToFile(_gammaTable, ConstValue.TEMP_GREEN_GAMMA_FILE)
+                || !SaveGammaTableToFile(_gammaTable, ConstValue.TEMP_BLUE_GAMMA_FILE))
+                return;
             var request = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.SetRedGammaTable(SelectedPortName,
                     SystemAddress.SENDER_BROADCAST_ADDRESS,
                     SystemAddress.PORT_BROADCAST_ADDRESS,
@@ -873,8 +875,14 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 _gammaTable = frm.GammaTable;
 
-                // These copies assume each scan-board table is at least as long as the returned
-                // table, whereas ChangeGammaValue resizes the tables first.
+                // As in ChangeGammaValue, a missing or shorter scan-board table is resized to the
+                // returned table's length before copying.
+                if (_scanBdProp.RedGammaTable == null || _scanBdProp.RedGammaTable.Length < _gammaTable.Length)
+                    _scanBdProp.RedGammaTable = new byte[_gammaTable.Length];
+                if (_scanBdProp.GreenGammaTable == null || _scanBdProp.GreenGammaTable.Length < _gammaTable.Length)
+                    _scanBdProp.GreenGammaTable = new byte[_gammaTable.Length];
+                if (_scanBdProp.BlueGammaTable == null || _scanBdProp.BlueGammaTable.Length < _gammaTable.Length)
+                    _scanBdProp.BlueGammaTable = new byte[_gammaTable.Length];
                 Array.Copy(_gammaTable, _scanBdProp.RedGammaTable, _gammaTable.Length);
                 Array.Copy(_gammaTable, _scanBdProp.GreenGammaTable, _gammaTable.Length);
                 Array.Copy(_gammaTable, _scanBdProp.BlueGammaTable, _gammaTable.Length);
@@ -935,14 +943,14 @@ namespace SyveTra.GigabitSystem.UI
                         Array.Copy(tableA, _gammaTable, tableA.Length);
                         return;
                     }
-                    // The number of bytes copied is taken from the last file table loaded, not
-                    // from the length of the board table.
-                    Array.Copy(_scanBdProp.RedGammaTable, _gammaTable, tableA.Length);
+                    // The number of bytes copied is limited by the lengths of the board table and
+                    // the working table.
+                    Array.Copy(_scanBdProp.RedGammaTable, _gammaTable, Math.Min(_scanBdProp.RedGammaTable.Length, _gammaTable.Length));
                     AllowSenderSingleRidge(popButton_ManuallySet);
                 }
                 else
                 {
-                    Array.Copy(_scanBdProp.RedGammaTable, _gammaTable, tableA.Length);
+                    Array.Copy(_scanBdProp.RedGammaTable, _gammaTable, Math.Min(_scanBdProp.RedGammaTable.Length, _gammaTable.Length));
                     AllowSenderSingleRidge(popButton_ManuallySet);
                 }
             }
@@ -1020,8 +1028,8 @@ namespace SyveTra.GigabitSystem.UI
             }
             catch (Exception ex)
             {
-                // On any I/O error the stream is closed and false is returned. SendGammaTable does
-                // not check this result.
+                // On any I/O error the stream is closed and false is returned. SendGammaTable then
+                // sends no gamma table.
                 ex.ToString();
                 if (fs != null)
                 {
