@@ -203,10 +203,18 @@ namespace SyveTra.GigabitSystem.UI
             // example, 13 bits at 16 refreshes gives 8192 / 16 = 512, which ChangeVal turns into
             // code 3.
             _scanBdProperty.GclkNumPerScan = (ushort)(Math.Pow(2, (int)numericUpDown_GraySteps.Value) / _scanBdProperty.RefNumPerVs);
-            ((ChipNT27002SRGBVExtendProperty)_scanBdProperty.ChipPropey).NO_GCLK = ChangeVal(_scanBdProperty.GclkNumPerScan);
+            bool gclkValid = true;
+            try
+            {
+                ((ChipNT27002SRGBVExtendProperty)_scanBdProperty.ChipPropey).NO_GCLK = ChangeVal(_scanBdProperty.GclkNumPerScan);
+            }
+            catch (KeyNotFoundException)
+            {
+                gclkValid = false;
+            }
             // The same result marks both the gray depth and refresh rate controls, since the
             // rejected combination involves both.
-            SetParametesValid27002S(CheckParamIsValid());
+            SetParametesValid27002S(gclkValid && CheckParamIsValid());
             Update18BitUI();
         }
         public override void Update18BitUI()
