@@ -826,7 +826,7 @@ namespace SyveTra.GigabitSystem.UI
             // numericUpDown_ShadowEliminationVoltageR
             // 
             this.numericUpDown_ShadowEliminationVoltageR.Location = new System.Drawing.Point(144, 119);
-            this.numericUpDown_ShadowEliminationVoltageR.Maximum = new decimal(new int[] { 11, 0, 0, 0 });
+            this.numericUpDown_ShadowEliminationVoltageR.Maximum = new decimal(new int[] { 15, 0, 0, 0 });
             this.numericUpDown_ShadowEliminationVoltageR.Name = "numericUpDown_ShadowEliminationVoltageR";
             this.numericUpDown_ShadowEliminationVoltageR.Size = new System.Drawing.Size(75, 21);
             this.numericUpDown_ShadowEliminationVoltageR.TabIndex = 406;
