@@ -369,9 +369,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 }
             }
 
-            // Unlike the default fill, this stores points / 16 with no minus one, using the
+            // Like the default fill, this stores points / 16 - 1, using the
             // PointNumberPerDriver set in the earlier step.
-            chipExtProp.RedProperty.BadPointRegValue[2] = UShortOperation.SetBitsValue(chipExtProp.RedProperty.BadPointRegValue[2], 7, 0, (ushort)(scanBdProp.PointNumberPerDriver / 16));
+            chipExtProp.RedProperty.BadPointRegValue[2] = UShortOperation.SetBitsValue(chipExtProp.RedProperty.BadPointRegValue[2], 7, 0, (ushort)(scanBdProp.PointNumberPerDriver / 16 - 1));
 
             #endregion
 
@@ -383,12 +383,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             //单亚历LED10和48k会在结束时出问题，需要重设refNumPerVs
             int totalPointInTab = scanBdProp.ShiftUnitNum;
             // When a sub-field has no more units than the shifted points, RefNumPerVs drops to 30
-            // and the figures are recalculated at 60 Hz. TotalUnitNum still takes the value read
-            // before that recalculation.
+            // and the figures are recalculated at 60 Hz. TotalUnitNum takes the value read
+            // after that recalculation.
             if (curScanTotalUnitNum <= totalPointInTab)
             {
                 scanBdProp.RefNumPerVs = 30;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
+                curScanTotalUnitNum = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
             scanBdProp.TotalUnitNum = curScanTotalUnitNum;
             scanBdProp.SubFieldPart[0] = 16; //放在16个点处试，1.2kHz不闪动，静态帧有黑线，16点处放下
