@@ -68,9 +68,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             //坏点保存值
             if (BadPointRegValue != null)
             {
-                // Shares the same array instead of copying it, so later edits to either object's
-                // bad-point values show in both.
-                target.BadPointRegValue = BadPointRegValue;
+                // Copies the array, so later edits to either object's bad-point values stay
+                // separate.
+                target.BadPointRegValue = (ushort[])BadPointRegValue.Clone();
             }
 
             //寄存器数组
