@@ -911,8 +911,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public bool LineBlankLevelEn
         {
-            get => UShortOperation.GetBitsValue(this.RedProperty.RegisterArray[1], 15, 15) == 1;
-            set => this.RedProperty.RegisterArray[1] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[1], 15, 15,
+            get => UShortOperation.GetBitsValue(this.GreenProperty.RegisterArray[1], 15, 15) == 1;
+            set => this.GreenProperty.RegisterArray[1] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[1], 15, 15,
                 (ushort)(value ? 1 : 0));
         }
         /// <summary>
