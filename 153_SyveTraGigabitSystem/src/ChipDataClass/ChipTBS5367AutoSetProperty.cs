@@ -85,7 +85,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override bool FillScanBdPropDefaultContent(AutoSetParam param, ref ScanBoardProperty scanBdProp)
         {
             // Reuses the chip extension already attached when it has this chip's type, otherwise
-            // starts from a fresh default. It feeds only the RefNumPerVs and GCLK values below,
+            // starts from a fresh default. It feeds only the RefNumPerVs, GCLK and SubFields values below,
             // because the whole extension is replaced at the end.
             ChipTBS5367RGBVExtendProperty extendProp = new ChipTBS5367RGBVExtendProperty();
             ChipTBS5367RGBVExtendProperty temp = scanBdProp.ChipPropey as ChipTBS5367RGBVExtendProperty;
@@ -163,9 +163,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.GCLKRate = 16;
             scanBdProp.GCLKPhase = 5;
             scanBdProp.GCLKDuty = 5;
-            // ChipPropey must already hold a ChipTBS5367RGBVExtendProperty here. A null or any
-            // other type throws.
-            scanBdProp.SubFields = ((ChipTBS5367RGBVExtendProperty)scanBdProp.ChipPropey).PartNumPerRef;
+            // Taken from the extension chosen above, which is never null.
+            scanBdProp.SubFields = extendProp.PartNumPerRef;
             scanBdProp.DriverFucntion = 3;
 
             // Every subfield slot is zeroed, so only slot 0 holds a value (16).
@@ -347,8 +346,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 scanBdProp.RefNumPerVs = 30;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60f);
+                totalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
-            // Takes the unit count read after the first update.
+            // Takes the unit count read after the last update.
             scanBdProp.TotalUnitNum = totalUnitNumPerSubField;
 
             scanBdProp.SubFieldPart[0] = 16;
