@@ -305,12 +305,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnore()]
         public CurrentGainStepInfo CurrentGainStepInfo
         {
-            // Each read builds a new default 256-step table. A table assigned through the setter
-            // is kept in _currentGainStepInfo, which the lookups below use, and is not what this
-            // getter returns.
+            // Returns the table kept in _currentGainStepInfo, which the lookups below use. A table
+            // assigned through the setter is what this getter returns.
             get
             {
-                return CreateDefineCurrentGainStepInfo();
+                return _currentGainStepInfo;
             }
             set
             {
