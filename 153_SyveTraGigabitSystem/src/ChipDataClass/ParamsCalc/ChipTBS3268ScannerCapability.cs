@@ -246,6 +246,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ParamsCalc
             else
             {
                 _blackingTime = blackTime;
+                _refNumPerVs = refNumPerVs;
             }
             // This relies on _scanBdProperty already being set by the public overload, so the
             // assignment there must stay before this call.
