@@ -420,7 +420,7 @@ namespace SyveTra.GigabitSystem.UI
                         // The phase list has one item per unit of DclkUnitCycle, so changing the
                         // clock rebuilds it. The old selection is clamped to the last item when
                         // the new cycle is shorter, which keeps DclkPhase below DclkUnitCycle.
-                        int nSel = cb_Phase.SelectedIndex;
+                        int nSel = cb_Phase.SelectedIndex >= 0 ? cb_Phase.SelectedIndex : _scanBdProperty.DclkPhase;
                         InitPhaseControl();
 
                         if (nSel >= _scanBdProperty.DclkUnitCycle)
@@ -650,7 +650,9 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 if (comboBox_gclkFreq.Items.Count > iDefaultSelectedIndex)
                 {
+                    _bInitControl = true;
                     comboBox_gclkFreq.SelectedIndex = iDefaultSelectedIndex;
+                    _bInitControl = false;
                 }
             }
         }

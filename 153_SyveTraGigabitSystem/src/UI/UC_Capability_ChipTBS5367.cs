@@ -980,7 +980,9 @@ namespace SyveTra.GigabitSystem.UI
             //设置默认的频率选项,优先取最优显示值
             if (comboBox_gclkFreq.Items.Count > bestDefaultIdx)
             {
+                _bInitControl = true;
                 comboBox_gclkFreq.SelectedIndex = bestDefaultIdx;
+                _bInitControl = false;
             }
         }
 
