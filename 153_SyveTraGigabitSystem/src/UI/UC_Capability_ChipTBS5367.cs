@@ -719,7 +719,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // A smaller unit cycle shortens the phase list, so a phase past the end moves to the
             // last entry. For example, phase 10 with cycle 8 becomes 7.
-            int selectIndex = cb_Phase.SelectedIndex;
+            int selectIndex = cb_Phase.SelectedIndex < 0 ? _scanBdProperty.DclkPhase : cb_Phase.SelectedIndex;
             InitPhaseControl();
             if (selectIndex >= _scanBdProperty.DclkUnitCycle)
             {
@@ -763,6 +763,10 @@ namespace SyveTra.GigabitSystem.UI
                         // Values outside 25..75 are replaced with 75, not clamped. Both 80 and 10
                         // become 75.
                         highRatioValue = highRatioValue > 75 || highRatioValue < 25 ? 75 : highRatioValue;
+                    }
+                    else
+                    {
+                        return;
                     }
                     if (_scanBdProperty != null)
                     {
@@ -970,7 +974,7 @@ namespace SyveTra.GigabitSystem.UI
                     };
                     stc_GCLKlockUnitCycle.Add(table);
                     //精确获得本次显示器需要的最优GCLK的频率
-                    if (_scanBdProperty.GCLKRate == i)
+                    if (_scanBdProperty != null && _scanBdProperty.GCLKRate == i)
                     {
                         bestDefaultIdx = gclkUnitCycleIndex;
                     }
