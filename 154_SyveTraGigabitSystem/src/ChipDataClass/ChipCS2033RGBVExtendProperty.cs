@@ -599,9 +599,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnore]
         public CurrentGainStepInfo CurrentGainStepInfo
         {
-            // The getter builds a fresh table on every call and ignores the value assigned through
-            // the setter, while the other gain methods use the stored field.
-            get { return CreateDefineCurrentGainStepInfo(); }
+            // The getter and setter share the stored table that the other gain methods use.
+            get { return this._currentGainStepInfo; }
             set { this._currentGainStepInfo = value; }
         }
 
