@@ -217,10 +217,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
 
             CaculateAllParameters(chipType, ref refNumPerVs, partNumPerRef);
-			// Runs even when the refresh count came out 0. In that case the early return has left
-			// the gray clock count from the earlier call, so the gray depth is based on a stale
-			// value.
-			grayScale = _chipCaculator.GetGrayScaleByGclkNumPerRef(_scanBdProperty, _gclkNumPerRef);
+			// Skipped when the refresh count came out 0. In that case the early return has left
+			// the gray clock count from the earlier call, so the gray depth keeps its value.
+			if (_refNumPerVs != 0)
+			{
+				grayScale = _chipCaculator.GetGrayScaleByGclkNumPerRef(_scanBdProperty, _gclkNumPerRef);
+			}
         }
 
         private void CaculateAllParameters(ChipType chipType, ref int refNumPerVs, int partNumPerRef)
@@ -281,9 +283,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (_scanCount == 1)
             {
                 _totalGclkUintNumPerScan = gclkNumPerScanTmp;
-                // 125 / _gclkUnitCycle is integer division, so the cycle is truncated before
-                // scaling; for example a cycle of 3 gives 41 rather than 41.67.
-                _gclkNumPerRef = Convert.ToInt32(125 / _gclkUnitCycle * 1000000 / _vsFreq);
+                // 125f / _gclkUnitCycle is floating-point division, so the clock factor keeps its
+                // fraction before scaling; for example a cycle of 3 gives 41.67.
+                _gclkNumPerRef = Convert.ToInt32(125f / _gclkUnitCycle * 1000000 / _vsFreq);
             }
             else
             {
