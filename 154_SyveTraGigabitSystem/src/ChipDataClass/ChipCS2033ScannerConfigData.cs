@@ -71,11 +71,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     gammaTable = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, gammaValue / 10.0f, scanBoardProp.GrayDepth, 1, shortGamma, linear,
                         scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                     // The blue result is copied into all three colour tables, so any differences
-                    // between the files are not reflected. The target tables must already be
-                    // allocated and at least this long.
-                    Array.Copy(gammaTable, scanBoardProp.RedGammaTable, gammaTable.Length);
-                    Array.Copy(gammaTable, scanBoardProp.GreenGammaTable, gammaTable.Length);
-                    Array.Copy(gammaTable, scanBoardProp.BlueGammaTable, gammaTable.Length);
+                    // between the files are not reflected. Allocated target tables must be
+                    // at least this long; tables not yet allocated are skipped.
+                    if (scanBoardProp.RedGammaTable != null)
+                        Array.Copy(gammaTable, scanBoardProp.RedGammaTable, gammaTable.Length);
+                    if (scanBoardProp.GreenGammaTable != null)
+                        Array.Copy(gammaTable, scanBoardProp.GreenGammaTable, gammaTable.Length);
+                    if (scanBoardProp.BlueGammaTable != null)
+                        Array.Copy(gammaTable, scanBoardProp.BlueGammaTable, gammaTable.Length);
                 }
              
             }
