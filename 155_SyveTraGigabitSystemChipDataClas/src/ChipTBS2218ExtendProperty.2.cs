@@ -52,9 +52,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 				RegValue = new ushort[REGLENTH];
 				Array.Copy(v, RegValue, v.Length);
 			}
-			// Reference comparison: dest gets a fresh array unless it already shares this very
-			// array, so after the copy the two objects never share storage through this path.
-			if (dest.RegValue == null || dest.RegValue != RegValue)
+			// dest gets a fresh array unless it is this object, so after the copy the two
+			// objects never share storage through this path.
+			if (dest != this)
 				dest.RegValue = new ushort[REGLENTH];
 			if (RegValue != null)
 				Array.Copy(RegValue, dest.RegValue, RegValue.Length);

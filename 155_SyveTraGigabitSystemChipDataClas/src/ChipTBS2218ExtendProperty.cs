@@ -53,9 +53,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 RegValue = new ushort[REGLENTH];
                 Array.Copy(tmp, RegValue, tmp.Length);
             }
-            // A fresh array is allocated unless the target already shares this array, so after
-            // copying the two objects never share register storage.
-            if (ext.RegValue == null || ext.RegValue != this.RegValue)
+            // A fresh array is allocated unless copying onto itself, so after copying the two
+            // objects never share register storage.
+            if (ext != this)
                 ext.RegValue = new ushort[REGLENTH];
             if (this.RegValue != null)
                 Array.Copy(this.RegValue, ext.RegValue, this.RegValue.Length);          
@@ -92,7 +92,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[15] = RegValue[15].SetBitsValue(3, 0, (value >= 16) ? (ushort)(value & 1111) : (ushort)value);
+                RegValue[15] = RegValue[15].SetBitsValue(3, 0, (value >= 16) ? (ushort)(value & 0x0F) : (ushort)value);
             }
         }
         public byte BlankingTwoTime

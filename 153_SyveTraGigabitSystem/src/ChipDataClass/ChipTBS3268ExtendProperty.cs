@@ -58,9 +58,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 Array.Copy(arry, RegisterArray, arry.Length);
             }
 
-            // Reference comparison: any target array other than this very array is replaced, so
-            // the copy below never writes into an array shared with another object.
-            if (target.RegisterArray == null || target.RegisterArray != RegisterArray)
+            // The target array is replaced unless the target is this object, so the copy below
+            // never writes into an array shared with another object.
+            if (target != this)
             {
                 target.RegisterArray = new ushort[REG_LENGTH];
             }
