@@ -704,12 +704,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public override bool FromArray(byte[] data,ref ScanBoardProperty scanProperty)
         {
-            PWMBitWidth = (byte)(data[0x71] | 0x70);
-            PAMBitWidth = (byte)(data[0x71] | 0x1F);
-            MinPAM = (byte)(data[0x72] | 0x87);
+            PWMBitWidth = (byte)(data[0x71] & 0x1F);
+            PAMBitWidth = (byte)((data[0x71] >> 5) & 0x07);
+            MinPAM = (byte)((data[0x72] >> 3) & 0x0F);
             BitBase = (byte)4;
-            MaxPAM = (byte)(data[0x75] | 0xF0);
-            BitShift = (byte)(data[0x73] | 0xE0);
+            MaxPAM = (byte)(data[0x75] & 0x0F);
+            BitShift = (byte)(data[0x73] & 0x1F);
             return data.Length > 256;
         }
         #endregion 
@@ -1109,17 +1109,17 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // RED_OPEN_THRESHOLD
             data[0] |= (byte) ((rhigh) & 0x3F);
             data[0] |= (byte) (((low) & 0x3) << 6);
-            data[1] |= (byte) (((low) & 0x4) << 6);
+            data[1] |= (byte) (((low) & 0x4) >> 2);
 
             // GREEN_OPEN_THRESHOLD 
             data[2] |= (byte) ((ghigh) & 0x3F);
             data[2] |= (byte) (((low) & 0x3) << 6);
-            data[3] |= (byte) (((low) & 0x4) << 6);
+            data[3] |= (byte) (((low) & 0x4) >> 2);
 
             // BLUE_OPEN_THRESHOLD
             data[4] |= (byte) ((bhigh) & 0x3F);
             data[4] |= (byte) (((low) & 0x3) << 6);
-            data[5] |= (byte) (((low) & 0x4) << 6);
+            data[5] |= (byte) (((low) & 0x4) >> 2);
             return data;
         }
         /// <summary>
