@@ -152,7 +152,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             set
             {
                 _senderProperty = value;
-                UpdateParameters();
+                if (null != _scanBdProperty)
+                {
+                    UpdateParameters();
+                }
                 UpdateCapability();
             }
         }
@@ -442,6 +445,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         {
                             iOccupy = 75;
                         }
+                    }
+                    else
+                    {
+                        return;
                     }
 
                     if (_scanBdProperty != null)

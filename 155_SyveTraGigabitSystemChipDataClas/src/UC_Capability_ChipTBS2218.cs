@@ -104,7 +104,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 _senderProperty = value;
 
-                UpdateParameters();
+                if (null != _scanBdProperty)
+                {
+                    UpdateParameters();
+                }
                 UpdateCapability();
             }
         }
@@ -535,6 +538,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         // Out-of-range values become 75, not the nearest bound. For example, 20 →
                         // 75.
                         fOccupy = (fOccupy > 75f || fOccupy < 25f) ? 75f : fOccupy;
+                    }
+                    else
+                    {
+                        return;
                     }
 
                     if (_scanBdProperty != null)
