@@ -215,7 +215,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // recomputed so that BrightEfficiency reflects the actual gray clock. For example,
                 // 145 MHz gives 125/145 ≈ 0.862.
                 float FgclkActual = GetActualGclk(chipTBS2218RGBVExtendProperty);
-                (_chipInfo.ScanBdCap as ChipTBS2218ScannerCapability).GclkUnitCycle = (float)(125.0 / FgclkActual);
+                if (FgclkActual > 0)
+                    (_chipInfo.ScanBdCap as ChipTBS2218ScannerCapability).GclkUnitCycle = (float)(125.0 / FgclkActual);
                 _chipInfo.ScanBdCap.UpdateParameters(_scanBdProperty, _senderProperty.FieldRate);
 
                 if (CapValueChanged != null)
@@ -270,6 +271,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private void JudgeParametersIfTotalGclkUnitNumPerScanEqualZero()
         {
             bool bTemp = _scanBdProperty.TotalGclkUnitNumPerScan == 0 ? false : true;
+            if (bTemp) return;
             SetParametesValid(SBCapNameType.ConstrRefreshRate, textBox_RefreshRate, bTemp);
             SetParametesValid(SBCapNameType.ConstrGclkFreq, textBox_GclkFreq, bTemp);
             SetParametesValid(SBCapNameType.ConstrSubField, comboBox_SubField, bTemp);
@@ -794,6 +796,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 comboBox_SubField.SelectedIndex = ((ChipTBS2218RGBVExtendProperty)_scanBdProperty.ChipPropey).Subfield;
             }
             UpdateGrayDepthUI();
+            comboBox_SubField.SelectedIndexChanged -= new EventHandler(comboBox_SubField_SelectedIndexChanged);
             comboBox_SubField.SelectedIndexChanged += new EventHandler(comboBox_SubField_SelectedIndexChanged);
         }
 
