@@ -41,6 +41,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// overwrite it.
         /// </summary>
         private bool _isInitUI;
+        /// <summary>
+        /// True while the first view is loaded, so the open-circuit checkbox handler sends nothing.
+        /// </summary>
+        private bool _isLoadingCheckState;
         private ScanBoardProperty _scanBdProp = new ScanBoardProperty();
         /// <summary>
         /// The order matches the four grid columns. Translate replaces the entries in place before
@@ -104,7 +108,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             //初始化高级模式界面
             UpdateAdvanceUI();
             //初始化普通模式界面
+            _isLoadingCheckState = true;
             UpdateOrdinaryUI();
+            _isLoadingCheckState = false;
             //初始化界面模式
             UpdateMode(_extendProperty.IsAdvancedMode);
             // Stacks the register grid on the normal panel. panel_Expert was added to Controls
@@ -591,7 +597,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             numericUpDown_TestGrade.Value = (decimal)_extendProperty.TestGrade;
 
             // Setting Checked raises CheckedChanged when the value changes. That handler writes to
-            // the hardware, even during load or a mode switch.
+            // the hardware only outside load and a mode switch (_isLoadingCheckState, _isInitUI).
             checkBox_OpenCurrentCheck.Checked = _extendProperty.EnableOpenCircuitProtection;
             #endregion
             uC_ChipCurrentGain1.SetCurrentGain(_extendProperty.RedGain, _extendProperty.GreenGain, _extendProperty.BlueGain);
@@ -897,14 +903,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
 
         /// <summary>
-        /// Also fires on programmatic changes, from UpdateOrdinaryUI and the defaults button. Each
-        /// of those therefore writes group 31, the 0x300 group and the detection switch to the
-        /// hardware.
+        /// Also fires on programmatic changes, from UpdateOrdinaryUI and the defaults button. Only
+        /// the defaults button then writes group 31, the 0x300 group and the detection switch to
+        /// the hardware.
         /// </summary>
         private void checkBox_SetConfig_CheckedChanged(object sender, EventArgs e)
         {
             //修改去除坏点按钮状态
             crystalButton_Test.Enabled = _extendProperty.EnableOpenCircuitProtection = checkBox_OpenCurrentCheck.Checked;
+            if (_isLoadingCheckState || _isInitUI) return;
             // Group 31 sits at offset 31 × 8 = 0xF8.
             SendRegDataToHW(0x1B0000F8, _extendProperty.GetOneRegGroupByte(31), "");
 
