@@ -112,6 +112,10 @@ namespace Nova.SampleFrameWork.UI.Wpf.Attributes
             }
 
 
+            if (_extraStyle != null)
+            {
+                column.HeaderStyle = _extraStyle;
+            }
             SetColumnHeaderStyle(column, columnHeaderTypeAttribute);
             return column;
         }
