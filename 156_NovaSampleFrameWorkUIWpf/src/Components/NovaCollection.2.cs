@@ -112,7 +112,7 @@ namespace Nova.SampleFrameWork.UI.Wpf.Components
             list.Clear();
             for (int idx = 0; idx < count; idx++)
             {
-                T element = default(T);
+                T element = initializer != null ? Activator.CreateInstance<T>() : default(T);
                 initializer?.Invoke(element);
                 list.Add(element);
             }

@@ -197,7 +197,7 @@ namespace Nova.SampleFrameWork.UI.Wpf.Components
             list.Clear();
             for (int i = 0; i < count; i++)
             {
-                T t = default(T);
+                T t = initializer != null ? Activator.CreateInstance<T>() : default(T);
                 initializer?.Invoke(t);
                 list.Add(t);
             }
