@@ -40,9 +40,8 @@ namespace Nova.SampleFrameWork.UI.Wpf.Components
 
         public void Undo()
         {
-            if(CurrentCommandIndex < 0)
+            if(CurrentCommandIndex < 0 || CurrentCommandIndex > commands.Count - 1)
             {
-                CurrentCommandIndex = 0;
                 return;
             }
 
@@ -58,7 +57,7 @@ namespace Nova.SampleFrameWork.UI.Wpf.Components
 
         public void Redo()
         {
-            if (CurrentCommandIndex > commands.Count - 1)
+            if (CurrentCommandIndex + 1 > commands.Count - 1)
             {
                 CurrentCommandIndex = commands.Count - 1;
                 return;
@@ -66,7 +65,7 @@ namespace Nova.SampleFrameWork.UI.Wpf.Components
 
             (Target as System.Windows.Threading.DispatcherObject)?.Dispatcher?.Invoke(new Action(() =>
             {
-                commands[CurrentCommandIndex]?.Redo(Target);
+                commands[CurrentCommandIndex + 1]?.Redo(Target);
             }));
 
             CurrentCommandIndex++;
