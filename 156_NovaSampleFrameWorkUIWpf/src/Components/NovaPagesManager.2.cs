@@ -296,7 +296,7 @@ namespace Nova.SampleFrameWork.UI.Wpf.Components
             {
                 // Same unsaved-data test as TurnPage; when the page reports unsaved data and the
                 // user cancels, the history stays as it is.
-                INovaPageStoredParams storedParamPage = (INovaPageStoredParams)PageControl.Content;
+                INovaPageStoredParams storedParamPage = PageControl.Content as INovaPageStoredParams;
                 if (storedParamPage != null && !storedParamPage.GetStoredParams<bool>())
                 {
                     if (global::Controls.MessageBox.NovaMessageBox.Show("提示", "当前界面可能存在未保存的数据，确认返回？", MessageBoxButton.OKCancel))
@@ -334,8 +334,9 @@ namespace Nova.SampleFrameWork.UI.Wpf.Components
                     }
                 }
             }
-            catch
+            catch (Exception error)
             {
+                Log.DefaultLogger.Instance.Log("NovaPagesManager", $"Page_BackButtonClicked Exception={error.ToString()}");
             }
         }
 
