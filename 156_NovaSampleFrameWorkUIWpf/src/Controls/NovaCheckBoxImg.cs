@@ -47,15 +47,14 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
 
         void timer_Tick(object sender, EventArgs e)
         {
-            // The retry runs only while checked; an unchecked state keeps waiting, and the timer
-            // keeps ticking.
-            if (IsChecked.HasValue && IsChecked.Value && image == null)
+            // The retry runs in either check state, and the timer stops once the Image is found.
+            if (image == null)
             {
                 ChangeImg();
-
-                if (image != null)
-                    timer.Stop();
             }
+
+            if (image != null)
+                timer.Stop();
         }
 
         private void ChangeImg()

@@ -50,15 +50,15 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
 
         void timer_Tick(object sender, EventArgs e)
         {
-            // The poll only acts while checked; the timer is stopped only once an Image has been
+            // The poll acts in either check state; the timer is stopped once an Image has been
             // found.
-            if (IsChecked.HasValue && IsChecked.Value && image == null)
+            if (image == null)
             {
                 ChangeImg();
-
-                if (image != null)
-                    timer.Stop();
             }
+
+            if (image != null)
+                timer.Stop();
         }
 
         private void ChangeImg()
