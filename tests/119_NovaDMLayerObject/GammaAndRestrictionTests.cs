@@ -28,7 +28,7 @@ namespace Tests.NovaDMLayerObject
         {
             var info = new GammaInfo { GammaTable = new uint[] { 0x12345678 } };
 
-            Assert.Equal(new byte[] { 0x34, 0x12, 0x00, 0x00 }, info.GetHighByteValue());
+            Assert.Equal(new byte[] { 0x34, 0x12 }, info.GetHighByteValue());
         }
 
         [Fact]
