@@ -37,7 +37,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.label__ColUpVoltateLimit.Text = arrayBoxRange[9];
             ExtendFunction.SetRange(this.numericUpDown_ColUpVoltateOne, arrayValueRange[9]);
             ExtendFunction.SetRange(this.numericUpDown_ColUpVoltateTwo, arrayValueRange[9]);
-            ExtendFunction.SetRange(this.numericUpDown_ColUpVoltateTwo, arrayValueRange[9]);
+            ExtendFunction.SetRange(this.numericUpDown_ColUpVoltateThree, arrayValueRange[9]);
             
             //消多点，多点校正
             this.label_ColEliminateUpPointLimit.Text = arrayBoxRange[10];
