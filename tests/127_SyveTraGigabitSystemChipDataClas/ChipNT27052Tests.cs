@@ -130,5 +130,16 @@ namespace Tests.ChipNT27052
             Assert.True(autoSet.IsSupportScanType(new AutoSetParam { ScanType = ScanType.SixtyFourScan }));
             Assert.False(autoSet.IsSupportScanType(new AutoSetParam { ScanType = ScanType.Scan_65 }));
         }
+
+        [Fact]
+        public void SixteenBitGrayUsesTwiceTheAddressTimeOfFifteenBit()
+        {
+            var calc = new ChipNT27052Caculator();
+            var rgb = new ChipNT27052RGBVExtendProperty { GrayScale = 0, Subfiled = 0, Pll_M = 1, Pll_N = 1, Pll_P = 1 };
+            float sixteen = calc.GetGclkNumPerScan(new ChipNT27052ExtendProperty(), rgb);
+            rgb.GrayScale = 1;
+            float fifteen = calc.GetGclkNumPerScan(new ChipNT27052ExtendProperty(), rgb);
+            Assert.Equal(2048f, sixteen - fifteen);
+        }
     }
 }

@@ -91,6 +91,41 @@ namespace Tests.ChipLS
         }
 
         [Fact]
+        public void OETableIsSavedUnderABareFileName()
+        {
+            string file = "ls_oe_" + Guid.NewGuid().ToString("N") + ".bin";
+            var board = new ScanBoardProperty();
+            board.ChipPropey = new ChipLSExtendProperty { OEData = new byte[] { 1, 2, 3 } };
+            try
+            {
+                Assert.True(new ChipLSScannerConfigData().GetOETableCreateFile(file, board));
+                Assert.True(File.Exists(file));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void SplitKeepsTheLastPartialGroup()
+        {
+            var groups = SyveTra.GigabitSystem.ChipDataClass.Extensions.SplitEnumerable(new[] { 1, 2, 3 }, 2);
+            Assert.Equal(new[] { 2, 1 }, groups.Select(g => g.Count).ToArray());
+            Assert.Equal(3, groups[1][0]);
+        }
+
+        [Fact]
+        public void CustomGammaTurnedOnMarksTheBoardGammaAsCustom()
+        {
+            var chip = new ChipLSExtendProperty();
+            chip.UpdateCustomGamma(true);
+            var board = new ScanBoardProperty();
+            chip.RefreshScanBoardProperty(ref board);
+            Assert.Equal(255, board.GammaValue);
+        }
+
+        [Fact]
         public void EightBitCountRangeLeavesTheUpperBoundOpen()
         {
             var control = new System.Windows.Forms.NumericUpDown();
@@ -126,6 +161,28 @@ namespace Tests.ChipLS
             Assert.Equal(5, proxy.Writes[4].Data[0]);
             Assert.Equal(6, proxy.Writes[5].Data[0]);
             Assert.Equal(new byte[] { 7, 7 }, proxy.Writes.Last().Data.Take(2).ToArray());
+        }
+
+        [Fact]
+        public void GainTextOfAScrollStepParsesBackToThatStep()
+        {
+            var page = new UC_LSExtend();
+            var getGain = typeof(UC_LSExtend).GetMethod("GetCurrentGain", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            var args = new object[] { "58.0", 0 };
+            Assert.True((bool)getGain.Invoke(page, args));
+            Assert.Equal(29, (int)args[1]);
+        }
+
+        [Fact]
+        public void ChipOrderListIsBuiltWhenNoOrderWasGiven()
+        {
+            using (var form = new SyveTra.GigabitSystem.UI.Form_UnitICMagn())
+            {
+                typeof(SyveTra.GigabitSystem.UI.Form_UnitICMagn).GetMethod("AddList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { 2, null });
+                typeof(SyveTra.GigabitSystem.UI.Form_UnitICMagn).GetMethod("AddList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { 2, "011" });
+            }
         }
     }
 }
