@@ -815,8 +815,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 SetValidateControl(numUD_lineOccation, 0, _scanBdProperty.CtrlEndPoint - 1, _scanBdProperty.RowChangePoint, ref bIsValid);
             }
-            // The result is reported against the line blanking control.
-            SetParametesValid(SBCapNameType.LineChangingMoment, numUD_lineBlank, bIsValid);
+            // The result is reported against the row-change control.
+            SetParametesValid(SBCapNameType.LineChangingMoment, numUD_lineOccation, bIsValid);
         }
 
         private void UpdateCtrlEndPoint()
@@ -951,7 +951,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         private void SavePMN()
         {
-            if (!_bInitControl)
+            if (!_bInitControl && cb_RPMN.SelectedItem != null)
             {
                 PMNRStruct prmPMNRStuct;
 
@@ -1092,6 +1092,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     || (_scanBdProperty.StandardLedModuleProp.DecType == DecodeType.Decode_5958))
                 {
                     SetValidateControl(numUD_lineOccation, 0, _scanBdProperty.CtrlEndPoint - 2, _scanBdProperty.RowChangePoint, ref bIsValid);
+                    SetParametesValid(SBCapNameType.LineChangingMoment, numUD_lineOccation, bIsValid);
 
                     label_lineCPCount501.Text = "(0~" + (_scanBdProperty.CtrlEndPoint * _scanBdProperty.GCLKDuty + _scanBdProperty.TinyAfterglowMoment - _scanBdProperty.RowChangePoint * _scanBdProperty.GCLKDuty).ToString() + ")";
 
@@ -1154,8 +1155,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 SetParametesValid(SBCapNameType.ControlEndPoint, numUD_ctrlEndPoint, bIsValid);
 
                 //同理,当设置余辉控制时刻时,同时更改换行时刻控件的范围
-                SetValidateControl(numUD_lineOccation, 0, _scanBdProperty.CtrlEndPoint - 1, _scanBdProperty.RowChangePoint, ref bIsValid);
-                SetParametesValid(SBCapNameType.LineChangingMoment, numUD_lineOccation, bIsValid);
+                if ((_scanBdProperty.StandardLedModuleProp.DecType != DecodeType.Decode_8010)
+                    && (_scanBdProperty.StandardLedModuleProp.DecType != DecodeType.Decode_5958))
+                {
+                    SetValidateControl(numUD_lineOccation, 0, _scanBdProperty.CtrlEndPoint - 1, _scanBdProperty.RowChangePoint, ref bIsValid);
+                    SetParametesValid(SBCapNameType.LineChangingMoment, numUD_lineOccation, bIsValid);
+                }
             }
         }
         #endregion
