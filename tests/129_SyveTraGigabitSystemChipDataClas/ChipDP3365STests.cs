@@ -92,5 +92,25 @@ namespace Tests.ChipDP3365S
             Assert.Equal(4 * 15 * 64 - 1, scan.MaxGammaValue);
             Assert.Equal(12, scan.GrayDepth);
         }
+
+        [Fact]
+        public void ToArrayRefusesATableTooShortForByte356AndCloneKeepsTheGammaSettings()
+        {
+            var chip = new ChipDP3365SRGBVExtendProperty();
+            chip.GammaStepSize = 3;
+            chip.GammaMaxRatio = 2.5;
+            chip.RegValue300[2] = 0x1234;
+            var scan = new ScanBoardProperty { ChipPropey = chip };
+            var shortTable = new byte[300];
+
+            Assert.False(chip.ToArray(scan, ref shortTable));
+            Assert.False(chip.FromArray(shortTable, ref scan));
+
+            var copy = (ChipDP3365SRGBVExtendProperty)chip.Clone();
+            Assert.Equal(3, copy.GammaStepSize);
+            Assert.Equal(2.5, copy.GammaMaxRatio);
+            Assert.Equal(0x1234, copy.RegValue300[2]);
+            Assert.NotSame(chip.RegValue300, copy.RegValue300);
+        }
     }
 }

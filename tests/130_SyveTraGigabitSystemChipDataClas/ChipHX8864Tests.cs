@@ -84,5 +84,14 @@ namespace Tests.ChipHX8864
 
             Assert.Equal(new[] { AutoSetStepType.ScanType, AutoSetStepType.Decode, AutoSetStepType.RGB, AutoSetStepType.ResumePro, AutoSetStepType.End }, next);
         }
+
+        [Fact]
+        public void UpdateParametersReportsFalseWhenTheBoardHasNoHx8864Property()
+        {
+            var scan = new ScanBoardProperty { ChipPropey = null, DclkUnitCycle = 10 };
+            scan.StandardLedModuleProp.ScanType = ScanType.Scan_16;
+
+            Assert.False(new ChipHX8864Info().ScanBdCap.UpdateParameters(scan, 60f));
+        }
     }
 }

@@ -65,5 +65,21 @@ namespace Tests.ChipFM6518
             module.SerialColorNum = 3;
             Assert.Equal(3072, calculator.GetShiftNumPerSubField(board));
         }
+
+        [Fact]
+        public void ScannerConfigTakesTheScanCountOfAnFm6518Board()
+        {
+            var chip = new ChipFM6518RGBVExtendProperty();
+            chip.SetChipRegisterDefaultValue();
+            var scan = new ScanBoardProperty();
+            scan.StandardLedModuleProp.DriverChipType = ChipType.Chip_FM6518; // rebuilds ChipPropey, so the chip is set after it
+            scan.StandardLedModuleProp.ScanType = ScanType.Scan_16;
+            scan.ChipPropey = chip;
+            chip.ScanCount = 8;
+
+            new ChipFM6518ScannerConfigData().UpDataExtendParam(scan);
+
+            Assert.Equal(16, chip.ScanCount);
+        }
     }
 }
