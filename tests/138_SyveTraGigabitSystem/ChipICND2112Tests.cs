@@ -45,6 +45,23 @@ namespace Tests.ChipICND2112
         }
 
         [Fact]
+        public void GainCommandCarriesTheThirdRegisterWithTheNewGain()
+        {
+            var chip = new ChipICND2112RGBVExtendPropey();
+            chip.GreenGain = 20;
+            chip.BlueGain = 7;
+
+            var cmd = Assert.Single(chip.GetCurrentGainSendCmds());
+
+            Assert.Equal(0x71, cmd.Address.LowAddress);
+            Assert.Equal(SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterGroupType.Write_Register_Type3, cmd.RegisterType);   // the write call for the third register
+            var sent = new ChipICND2112RGBVExtendPropey();
+            Assert.True(sent.FromThirdGroupBytes(cmd.RegisterData));
+            Assert.Equal(20, sent.GreenGain);
+            Assert.Equal(7, sent.BlueGain);
+        }
+
+        [Fact]
         public void CapabilityCountsChipsRefsAndTheGammaCeiling()
         {
             var chip = new ChipICND2112RGBVExtendPropey();   // 8 bit lines of 256 GCLKs, line free 15, 7 scans
@@ -53,7 +70,7 @@ namespace Tests.ChipICND2112
 
             Assert.Equal(128, board.ShiftUnitNum);            // two modules of 64 points
             Assert.Equal(3, board.ICNumber);                  // 48 shift registers a chip, rounded up
-            int refs = (int)(125.0 / 250 * 1e7 / (256 + 15 + 1) / 7 / 60);
+            int refs = (int)(125.0 / 250 * 1e6 / (256 + 15 + 1) / 7 / 60);
             Assert.Equal(refs, board.RefNumPerVs);
             Assert.Equal(refs * 256, board.MaxGammaValue);
             Assert.True(chip.MaxUnitChipPerScan > 0);

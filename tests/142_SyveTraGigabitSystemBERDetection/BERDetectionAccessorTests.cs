@@ -60,6 +60,21 @@ namespace Tests.BERDetection
         }
 
         [Fact]
+        public void AReadForAnUnknownScreenDoesNotBlockTheNextRead()
+        {
+            FakeServerProxy proxy = new FakeServerProxy { Answer = new byte[] { 0x05, 1, 0 } };
+            BERDetectionAccessor accessor = new BERDetectionAccessor(proxy, OneBoardScreen());
+            ManualResetEvent done = new ManualResetEvent(false);
+            accessor.ReadingBitErrorRateEvent += (s, e) => { };
+            accessor.FinshedGetAllBitErrorRateEvent += (s, e) => done.Set();
+
+            accessor.SendBitErrorRateAccessToScanCar("NO_SUCH_SCREEN");
+            accessor.SendBitErrorRateAccessToScanCar("SCR1");
+
+            Assert.True(done.WaitOne(5000));
+        }
+
+        [Fact]
         public void AFailedReplyStillGivesARowMarkedUnsuccessful()
         {
             FakeServerProxy proxy = new FakeServerProxy { Answer = new byte[] { 0x05, 1, 0 }, Result = PackageResults.failure };

@@ -26,6 +26,19 @@ namespace Tests.ChipFM6047
         }
 
         [Fact]
+        public void FourthGroupIsReadWithItsVRedWord()
+        {
+            var chip = new ChipFM6047RGBVExtendProperty();
+            var data = new byte[MaxValueInfo.MAX_PARAMETER_TABLE_LEN];
+            data[chip.FourthRegisterAddr + 6] = 0x34;
+            data[chip.FourthRegisterAddr + 7] = 0x12;
+            var scan = new ScanBoardProperty();
+
+            Assert.True(chip.FromArray(data, ref scan));
+            Assert.Equal(0x1234, chip.VRedProperty.FourthRegValue);
+        }
+
+        [Fact]
         public void TableWithoutTheHdMarkReadsAsNormalGrayAndWrongSizesAreRefused()
         {
             var scan = new ScanBoardProperty();
