@@ -40,5 +40,12 @@ namespace Tests.ChipICND2263
             Assert.Equal(new[] { 522, 512, 512 }, new[] { total, valid, bright });
             Assert.Equal(12, caculator.GetGrayScaleByGclkNumPerRef(null, 3000));
         }
+
+        [Fact]
+        public void GainReadCommandsAreReturned()
+        {
+            var read = Assert.Single(new ChipICND2263RGBVExtendProperty().GetCurrentGainReadCmds());
+            Assert.Equal(0x1B00, read.Address.HightAddress);
+        }
     }
 }

@@ -38,5 +38,18 @@ namespace Tests.ChipXM10480G
             Assert.Equal(0x12, proxy.Writes[3].Data[0]);
             Assert.Equal(0x34, proxy.Writes[4].Data[0]);
         }
+
+        [Fact]
+        public void AutoSetPageTakesLogicalPixelCountsAbove255WithoutThrowing()
+        {
+            var page = new UC_XM10480GAutoSetStepHome { ModuleAutoSetParam = new SyveTra.GigabitSystem.UI.NewChip.ModuleAutoSetParam() };
+            var cols = (NumericUpDown)page.GetType().GetField("numericUpDown_logicalPixColsInMod", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+            cols.Value = 300;
+
+            page.SpecialDataSet();
+
+            Assert.Equal(300 % 256, page.ModuleAutoSetParam.LogicalPixColsInMod);
+            page.Dispose();
+        }
     }
 }
