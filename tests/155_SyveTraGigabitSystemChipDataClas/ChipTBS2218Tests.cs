@@ -33,5 +33,27 @@ namespace Tests.ChipTBS2218
             var chip = (ChipTBS2218RGBVExtendProperty)page.ScanBdProp.ChipPropey;
             Assert.Equal(chip.GetSpecialGroupBytes(), proxy.Writes[0].Data);
         }
+
+        [Fact]
+        public void FromArrayReadsBackTheModuleGammaFieldsToArrayWrote()
+        {
+            var written = new ChipTBS2218RGBVExtendProperty();
+            written.SetChipRegisterDefaultValue();
+            written.MGEnable = true;
+            written.MinPAM = 5;
+            written.MaxPAM = 9;
+            written.BitShift = 7;
+            var board = new ScanBoardProperty();
+            var data = new byte[0x200];
+            Assert.True(written.ToArray(board, ref data));
+
+            var read = new ChipTBS2218RGBVExtendProperty();
+            read.SetChipRegisterDefaultValue();
+            Assert.True(read.FromArray(data, ref board));
+
+            Assert.Equal(5, read.MinPAM);
+            Assert.Equal(9, read.MaxPAM);
+            Assert.Equal(7, read.BitShift);
+        }
     }
 }

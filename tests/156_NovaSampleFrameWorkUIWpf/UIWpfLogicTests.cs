@@ -39,6 +39,16 @@ namespace Tests.SampleFrameWorkUIWpf
         }
 
         [Fact]
+        public void RepeatFillsTheCollectionWithInitializedItems()
+        {
+            var collection = new NovaCollection<Item>();
+
+            collection.Repeat(i => i.Value = 3, 2);
+
+            Assert.Equal(new[] { 3, 3 }, collection.Select(i => i.Value).ToArray());
+        }
+
+        [Fact]
         public void EventWithArgsReportsWhetherAHandlerStoppedIt()
         {
             var handler = new NovaEAEventHandler<int>();
