@@ -87,9 +87,15 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
             {
                 if (_serverProxy != null)
                 {
-                    // Clearing always uses sender index 0, unlike saving, which may switch to 0xff
+                    // Clearing uses the same sender index as saving, which may switch to 0xff
                     // for some models.
-                    ClearModulationInfo(0);
+                    int senderIndex = 0;
+                    if (_serverProxy.EquipmentTable.ContainsKey(_selectedPortName))
+                    {
+                        ushort modelId = _serverProxy.EquipmentTable[_selectedPortName].ModuleID;
+                        senderIndex = CustomTransform.IsBigHttp(modelId) ? 0xff : 0;
+                    }
+                    ClearModulationInfo((byte)senderIndex);
                     return HWSoftwareSpaceRes.OK;
                 }
                 else

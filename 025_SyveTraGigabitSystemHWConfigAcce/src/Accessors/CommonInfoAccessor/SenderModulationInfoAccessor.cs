@@ -63,7 +63,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
             {
                 return HWSoftwareSpaceRes.NoServerObject;
             }
-            this.ClearModulationInfo(0);
+            int num = 0;
+            if (this._serverProxy.EquipmentTable.ContainsKey(this._selectedPortName))
+            {
+                num = CustomTransform.IsBigHttp((int)this._serverProxy.EquipmentTable[this._selectedPortName].ModuleID) ? 0xff : 0;
+            }
+            this.ClearModulationInfo((byte)num);
             return HWSoftwareSpaceRes.OK;
         }
 
