@@ -110,9 +110,9 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                 //修改 cardType;
                 int modelID = _serverProxy.EquipmentTable[portName].ModuleID;
                 NSCardType cardType = CustomTransform.ModelIdToNSCarType(modelID);
-                _screenAccessor.SelectedPortName = portName;
                 _screenAccessor.HWCardType = cardType;
             }
+            _screenAccessor.SelectedPortName = portName;
             res = _screenAccessor.LoadDviScreenInfoFromHW(OnLoadScreenDviInfoCompeleted);
             // When the read cannot start, no callback will come. The record is built here with the
             // same state for screen and DVI, and the chain moves on to the redundancy read.
@@ -140,9 +140,9 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                 //修改 cardType;
                 int modelID = _serverProxy.EquipmentTable[portName].ModuleID;
                 NSCardType cardType = CustomTransform.ModelIdToNSCarType(modelID);
-                _reduInfoAccessor.SelectedPortName = portName;
                 _reduInfoAccessor.HWCardType = cardType;
             }
+            _reduInfoAccessor.SelectedPortName = portName;
             res = _reduInfoAccessor.LoadReduInfoFromHW(OnLoadReduInfoCompeleted);
             if (res != HWSoftwareSpaceRes.OK)//无法读取
             {
