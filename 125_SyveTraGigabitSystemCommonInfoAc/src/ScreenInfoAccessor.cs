@@ -569,9 +569,9 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
         /// </summary>
         private void ReadDviScreenHeaderInfo()
         {
-            // This reads FileHeaderInfoLen (54) bytes from the start of device 0's software space.
+            // This reads FileHeaderInfoLen (54) bytes from the start of the current device's software space.
             // The reply is handled under the "ReadDviScreenHeaderInfo" tag.
-            PackageRequestReadData readRequest = TGProtocolParser.ReadSender_SoftwareSpace(_selectedPortName, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
+            PackageRequestReadData readRequest = TGProtocolParser.ReadSender_SoftwareSpace(_selectedPortName, (byte)_curSender, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                                                                 "ReadDviScreenHeaderInfo", SoftwareSpaceBaseAddress.BASE_ADDRESS, FileHeaderInfoLen, BeginRequestDealing, CompleteRequestDealing);
 
             _serverProxy.SendRequestReadData(readRequest);
@@ -640,7 +640,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
         {
             // The whole image is read into a file on disk. Completion arrives under the
             // "ReadDviScreenToFile" tag.
-            PackageRequestReadFile readRequest = TGProtocolParser.ReadSender_SoftwareSpace(_selectedPortName, 0, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT,
+            PackageRequestReadFile readRequest = TGProtocolParser.ReadSender_SoftwareSpace(_selectedPortName, (byte)_curSender, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT,
                                                                                  "ReadDviScreenToFile", SoftwareSpaceBaseAddress.BASE_ADDRESS, fileName, fileLen, BeginRequestDealing, CompleteRequestDealing);
 
             _serverProxy.SendRequestReadFile(readRequest);
