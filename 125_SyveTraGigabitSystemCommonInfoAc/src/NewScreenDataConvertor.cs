@@ -55,12 +55,11 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                 return false;
             }
 
-            // The comparer never returns 1, so it is not a consistent ordering; equal or greater
-            // indexes both report 0, and List.Sort may leave such pairs in any order.
+            // Screens are ordered by ascending ScreenIndex.
             integratedScreenDataList.Sort(
                 delegate(ScreenDataInSoftSpace first, ScreenDataInSoftSpace second)
                 {
-                    return first.ScreenIndex < second.ScreenIndex ? -1 : 0;
+                    return first.ScreenIndex.CompareTo(second.ScreenIndex);
                 }
             );
 
