@@ -236,9 +236,9 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
             lock (lockObj_fileList)
             {
                 //压缩文件，并构造文件压缩数据区
-                this.CompressFile();
+                ret = this.CompressFile();
                 //序列化、压缩文件信息,并构造文件信息压缩数据区、非压缩数据存储区
-                ret = CompressFileInfo();
+                ret = ret && CompressFileInfo();
             }
             if (!ret)
             {
@@ -1112,6 +1112,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                              + ",outPropsSize:" + outPropsSize.ToString()
                             + ",outProps:" + byteArrayToHexString(outProps);
                         SystemLogCtrl.Error(re00);
+                        return false;
                     }
 
                     byte[] trueDestData = new byte[destLen];
