@@ -29,6 +29,37 @@ namespace Tests.ChipMBI5850
         }
 
         [Fact]
+        public void CloneKeepsAShortICVLEDTable()
+        {
+            var chip = new ChipMBI5850RGBVExtendProperty();
+            chip.ChipMBI5850CustomExtendProperty.ICVLEDNumber = 8;
+
+            var clone = (ChipMBI5850RGBVExtendProperty)chip.Clone();
+
+            Assert.Equal(8, clone.ChipMBI5850CustomExtendProperty.ICVLEDNumber);
+            Assert.Equal(chip.GetSpecialGroupBytes(), clone.GetSpecialGroupBytes());
+        }
+
+        [Fact]
+        public void AutoRefreshBlockReadsBackTheRegistersOfEachMode()
+        {
+            var chip = new ChipMBI5850RGBVExtendProperty();
+            chip.ChipMBI5850CustomExtendProperty.ICVLEDNumber = 40;   // a board with more LEDs than the default 32
+            var written = new ChipMBI5850AutoRefreshRataParam();
+            written.InitialRefrehRateParam(chip);
+
+            var read = new ChipMBI5850AutoRefreshRataParam();
+            read.InitialRefrehRateParam(chip);   // as the board's own parameters are set up before a read
+            Assert.True(read.FromAutoAdjustParamBytes(written.GetAutoAdjustParamBytes()));
+
+            foreach (var mode in read.ChipAutoRefreshRateParamList)
+            {
+                var property = (ChipMBI5850RGBVExtendProperty)mode.RefreshRateParam;
+                Assert.Equal(chip.GetSpecialGroupBytes(), property.GetSpecialGroupBytes());
+            }
+        }
+
+        [Fact]
         public void ScanParameterPacketClearsTheSyncPolarityBits()
         {
             var chip = new ChipMBI5850RGBVExtendProperty();

@@ -45,6 +45,24 @@ namespace Tests.CommonInfoAccessor
         }
 
         [Fact]
+        public void ScreensComeOutInScreenIndexOrder()
+        {
+            ScreenDataInSoftSpace second = Fragment("s2", LEDDisplyType.NormalScreen, 128, 0);
+            second.ScreenIndex = 2;
+            ScreenDataInSoftSpace first = Fragment("s1", LEDDisplyType.NormalScreen, 0, 0);
+            first.ScreenIndex = 1;
+            Dictionary<byte, List<ScreenDataInSoftSpace>> fromDevices = new Dictionary<byte, List<ScreenDataInSoftSpace>>();
+            fromDevices.Add(1, new List<ScreenDataInSoftSpace> { second, first });
+
+            List<ILEDDisplayInfo> screens;
+            Assert.True(new NewScreenDataConvertor().GetScreenDataInEditZone(fromDevices, out screens));
+
+            Assert.Equal(2, screens.Count);
+            Assert.Equal(0, ((StandardLEDDisplayInfo)screens[0])[0, 0].X);
+            Assert.Equal(128, ((StandardLEDDisplayInfo)screens[1])[0, 0].X);
+        }
+
+        [Fact]
         public void EditorScreenIsSplitPerSenderOfItsCabinets()
         {
             StandardLEDDisplayInfo editScreen = new StandardLEDDisplayInfo();

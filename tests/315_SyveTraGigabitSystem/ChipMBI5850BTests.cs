@@ -43,6 +43,11 @@ namespace Tests.ChipMBI5850B
 
             Assert.Equal(8, clone.ICVLEDNumber);
             Assert.Equal(custom.GetSendICVLEDValue(), clone.GetSendICVLEDValue());
+
+            // Copied into a fresh object, whose table starts with 32 entries.
+            var target = new ChipMBI5850BCustomExtendProperty();
+            Assert.True(custom.CopyTo(target));
+            Assert.Equal(custom.GetSendICVLEDValue(), target.GetSendICVLEDValue());
         }
 
         [Fact]
