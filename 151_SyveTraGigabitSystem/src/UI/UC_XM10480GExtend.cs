@@ -875,17 +875,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 _gammaTable = frm.GammaTable;
 
-                // As in ChangeGammaValue, a missing or shorter scan-board table is resized to the
-                // returned table's length before copying.
-                if (_scanBdProp.RedGammaTable == null || _scanBdProp.RedGammaTable.Length < _gammaTable.Length)
-                    _scanBdProp.RedGammaTable = new byte[_gammaTable.Length];
-                if (_scanBdProp.GreenGammaTable == null || _scanBdProp.GreenGammaTable.Length < _gammaTable.Length)
-                    _scanBdProp.GreenGammaTable = new byte[_gammaTable.Length];
-                if (_scanBdProp.BlueGammaTable == null || _scanBdProp.BlueGammaTable.Length < _gammaTable.Length)
-                    _scanBdProp.BlueGammaTable = new byte[_gammaTable.Length];
-                Array.Copy(_gammaTable, _scanBdProp.RedGammaTable, _gammaTable.Length);
-                Array.Copy(_gammaTable, _scanBdProp.GreenGammaTable, _gammaTable.Length);
-                Array.Copy(_gammaTable, _scanBdProp.BlueGammaTable, _gammaTable.Length);
+                ChangeGammaValue();
                 _scanBdProp.GammaValue = 0XFF;
                 AllowSenderSingleRidge(popButton_ManuallySet);
             }
