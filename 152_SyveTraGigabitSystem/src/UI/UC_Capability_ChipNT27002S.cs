@@ -200,17 +200,14 @@ namespace SyveTra.GigabitSystem.UI
             textBox_ScanType.Text = ((ChipNT27002SRGBVExtendProperty)_scanBdProperty.ChipPropey).ScanType.ToString(); ;
             _scanBdProperty.GrayDepth = (byte)numericUpDown_GraySteps.Value;
             // Gray clocks per scan are 2^GraySteps divided by the refreshes per field. For
-            // example, 13 bits at 16 refreshes gives 8192 / 16 = 512, which ChangeVal turns into
+            // example, 13 bits at 16 refreshes gives 8192 / 16 = 512, which TryChangeVal turns into
             // code 3.
             _scanBdProperty.GclkNumPerScan = (ushort)(Math.Pow(2, (int)numericUpDown_GraySteps.Value) / _scanBdProperty.RefNumPerVs);
-            bool gclkValid = true;
-            try
+            byte noGclk;
+            bool gclkValid = TryChangeVal(_scanBdProperty.GclkNumPerScan, out noGclk);
+            if (gclkValid)
             {
-                ((ChipNT27002SRGBVExtendProperty)_scanBdProperty.ChipPropey).NO_GCLK = ChangeVal(_scanBdProperty.GclkNumPerScan);
-            }
-            catch (KeyNotFoundException)
-            {
-                gclkValid = false;
+                ((ChipNT27002SRGBVExtendProperty)_scanBdProperty.ChipPropey).NO_GCLK = noGclk;
             }
             // The same result marks both the gray depth and refresh rate controls, since the
             // rejected combination involves both.
@@ -232,7 +229,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 
 
-        private byte ChangeVal(ushort val)
+        private bool TryChangeVal(ushort val, out byte code)
         {
             Dictionary<ushort, byte> d = new Dictionary<ushort, byte>();
             d.Add(64, 0);
@@ -241,9 +238,8 @@ namespace SyveTra.GigabitSystem.UI
             d.Add(512, 3);
             d.Add(1024, 4);
             d.Add(2048, 5);
-            // Only 64, 128, 256, 512, 1024 and 2048 have a code (0 to 5). The dictionary indexer
-            // throws KeyNotFoundException for any other count.
-            return d[val];
+            // Only 64, 128, 256, 512, 1024 and 2048 have a code (0 to 5); any other count has none.
+            return d.TryGetValue(val, out code);
         }
 
 
