@@ -37,14 +37,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private bool _isClick;   
         /// <summary>
-        /// True while UpdateMode sets the button text, so the TextChanged handler does not
-        /// overwrite it.
+        /// True while the first view is loaded or UpdateMode sets the button text, so the
+        /// TextChanged handler does not overwrite it and the open-circuit checkbox handler sends
+        /// nothing.
         /// </summary>
         private bool _isInitUI;
-        /// <summary>
-        /// True while the first view is loaded, so the open-circuit checkbox handler sends nothing.
-        /// </summary>
-        private bool _isLoadingCheckState;
         private ScanBoardProperty _scanBdProp = new ScanBoardProperty();
         /// <summary>
         /// The order matches the four grid columns. Translate replaces the entries in place before
@@ -108,9 +105,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             //初始化高级模式界面
             UpdateAdvanceUI();
             //初始化普通模式界面
-            _isLoadingCheckState = true;
+            _isInitUI = true;
             UpdateOrdinaryUI();
-            _isLoadingCheckState = false;
+            _isInitUI = false;
             //初始化界面模式
             UpdateMode(_extendProperty.IsAdvancedMode);
             // Stacks the register grid on the normal panel. panel_Expert was added to Controls
@@ -597,7 +594,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             numericUpDown_TestGrade.Value = (decimal)_extendProperty.TestGrade;
 
             // Setting Checked raises CheckedChanged when the value changes. That handler writes to
-            // the hardware only outside load and a mode switch (_isLoadingCheckState, _isInitUI).
+            // the hardware only outside load and a mode switch (_isInitUI).
             checkBox_OpenCurrentCheck.Checked = _extendProperty.EnableOpenCircuitProtection;
             #endregion
             uC_ChipCurrentGain1.SetCurrentGain(_extendProperty.RedGain, _extendProperty.GreenGain, _extendProperty.BlueGain);
@@ -911,7 +908,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             //修改去除坏点按钮状态
             crystalButton_Test.Enabled = _extendProperty.EnableOpenCircuitProtection = checkBox_OpenCurrentCheck.Checked;
-            if (_isLoadingCheckState || _isInitUI) return;
+            if (_isInitUI) return;
             // Group 31 sits at offset 31 × 8 = 0xF8.
             SendRegDataToHW(0x1B0000F8, _extendProperty.GetOneRegGroupByte(31), "");
 
