@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using System.Threading;
 using SyveTra.GigabitSystem.Common;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.Message.Common;
@@ -19,9 +18,6 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <param name="senderPortStatusList"></param>
         public void ReadIcNumberAndChipVersionListen(List<SenderPortStatus> senderPortStatusList)
         {
-            // Starts unsignalled. The reply callback sets it once the response has been handled,
-            // whether or not the read succeeded.
-            AutoResetEvent auto = new AutoResetEvent(false);
             Action action = () =>
             {
                 ScanBoardPosition position = new ScanBoardPosition();
@@ -63,9 +59,6 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                                 this._extendProperty.Get16To16VersionSelf();//新风获取指定ic的
                             }
                         }
-                        // Set on every reply path, including failed ones.
-                        auto.Set();
-                        auto.Dispose();
                     });
                 if (!ServerProxy.SendRequestReadData(readReq))
                 {
