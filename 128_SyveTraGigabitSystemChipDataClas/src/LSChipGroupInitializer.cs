@@ -162,8 +162,6 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     path = SpecifiedLSChipData._LSChipPathMap[tuple.Item3];
                     break;
                 }
-                else
-                    path = string.Empty;
             }
 
             // Runs only when the loop left no path, such as when no entry exists for this chip
