@@ -216,8 +216,6 @@ namespace SyveTra.GigabitSystem.UI
 
         private void textBox_IcCount_TextChanged(object sender, EventArgs e)
         {
-            if (this.textBox_IcCount.Text == "")
-                return;
             if (this._icChange)
                 return;
             int chipCount, unitCount;
