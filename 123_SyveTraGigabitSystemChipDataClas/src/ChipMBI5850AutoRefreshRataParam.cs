@@ -271,9 +271,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     param.IsConfigCurrentField = false;
                 }
                 ChipMBI5850RGBVExtendProperty extendProperty = new ChipMBI5850RGBVExtendProperty();
-                extendProperty.SetChipRegisterDefaultValue();
                 // The slot holds no LED count, so only the register data length of this mode's
-                // registers held so far (or of a default register set) is passed on, and the zero
+                // registers held so far (or of a new register set) is passed on, and the zero
                 // padding after it is not parsed as ICVLED values.
                 SingleRefreshRateParam known = knownList == null ? null : knownList.Find(s => s.AutoAdjustFreqType == freqType);
                 ChipMBI5850RGBVExtendProperty knownProperty = known == null ? null : known.RefreshRateParam as ChipMBI5850RGBVExtendProperty;
