@@ -366,7 +366,6 @@ namespace SyveTra.GigabitSystem.UI
             // The index is read from the current P/M/N before the item list is cleared and
             // refilled.
             int index = GetRFromPMN();
-            _bInitControl = true;
             if (comboBox_ShiftClock.Items != null && comboBox_ShiftClock.SelectedIndex > -1)
             {
                 // Below 8 MHz DCLK, the 8-type PMNR table is used; otherwise the 16-type table.
@@ -440,7 +439,6 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private int GetRFromPMN()
         {
-            _bInitControl = true;
             int index = 0;
             if (comboBox_ShiftClock.Items != null && comboBox_ShiftClock.SelectedIndex > -1 && comboBox_GrayClockPMN.Items != null)
             {
@@ -469,7 +467,6 @@ namespace SyveTra.GigabitSystem.UI
                     }
                 }
             }
-            _bInitControl = false;
             return index;
         }
 
