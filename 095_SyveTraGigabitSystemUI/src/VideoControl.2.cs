@@ -1421,23 +1421,19 @@ namespace SyveTra.GigabitSystem.UI
                     if (this.num_JointSumWidth.Maximum < this._screenHwInfo[this._currentScreenKey].JointManage.TotalX)
                     {
                         this.num_JointSumWidth.Maximum = this._screenHwInfo[this._currentScreenKey].JointManage.TotalX;
-                        this.num_JointSumWidth.Value = this._screenHwInfo[this._currentScreenKey].JointManage.TotalX;
                     }
                     if (this.num_JointSumHeight.Maximum < this._screenHwInfo[this._currentScreenKey].JointManage.TotalY)
                     {
                         this.num_JointSumHeight.Maximum = this._screenHwInfo[this._currentScreenKey].JointManage.TotalY;
-                        this.num_JointSumHeight.Value = this._screenHwInfo[this._currentScreenKey].JointManage.TotalY;
                     }
 
                     if (this.num_JointSumWidth.Minimum > this._screenHwInfo[this._currentScreenKey].JointManage.TotalX)
                     {
                         this.num_JointSumWidth.Minimum = this._screenHwInfo[this._currentScreenKey].JointManage.TotalX;
-                        this.num_JointSumWidth.Value = this._screenHwInfo[this._currentScreenKey].JointManage.TotalX;
                     }
                     if (this.num_JointSumHeight.Minimum > this._screenHwInfo[this._currentScreenKey].JointManage.TotalY)
                     {
                         this.num_JointSumHeight.Minimum = this._screenHwInfo[this._currentScreenKey].JointManage.TotalY;
-                        this.num_JointSumHeight.Value = this._screenHwInfo[this._currentScreenKey].JointManage.TotalY;
                     }
                     this.num_JointSumWidth.Value = this._screenHwInfo[this._currentScreenKey].JointManage.TotalX;
                     this.num_JointSumHeight.Value = this._screenHwInfo[this._currentScreenKey].JointManage.TotalY;

@@ -1476,22 +1476,18 @@ namespace SyveTra.GigabitSystem.UI
                     if (num_JointSumWidth.Maximum < _screenHwInfo[_currentScreenKey].JointManage.TotalX)
                     {
                         num_JointSumWidth.Maximum = _screenHwInfo[_currentScreenKey].JointManage.TotalX;
-                        num_JointSumWidth.Value = _screenHwInfo[_currentScreenKey].JointManage.TotalX;
                     }
                     if (num_JointSumHeight.Maximum < _screenHwInfo[_currentScreenKey].JointManage.TotalY)
                     {
                         num_JointSumHeight.Maximum = _screenHwInfo[_currentScreenKey].JointManage.TotalY;
-                        num_JointSumHeight.Value = _screenHwInfo[_currentScreenKey].JointManage.TotalY;
                     }
                     if (num_JointSumWidth.Minimum > _screenHwInfo[_currentScreenKey].JointManage.TotalX)
                     {
                         num_JointSumWidth.Minimum = _screenHwInfo[_currentScreenKey].JointManage.TotalX;
-                        num_JointSumWidth.Value = _screenHwInfo[_currentScreenKey].JointManage.TotalX;
                     }
                     if (num_JointSumHeight.Minimum > _screenHwInfo[_currentScreenKey].JointManage.TotalY)
                     {
                         num_JointSumHeight.Minimum = _screenHwInfo[_currentScreenKey].JointManage.TotalY;
-                        num_JointSumHeight.Value = _screenHwInfo[_currentScreenKey].JointManage.TotalY;
                     }
                     num_JointSumWidth.Value = _screenHwInfo[_currentScreenKey].JointManage.TotalX;
                     num_JointSumHeight.Value = _screenHwInfo[_currentScreenKey].JointManage.TotalY;
