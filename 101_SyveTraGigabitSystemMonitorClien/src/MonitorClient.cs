@@ -96,7 +96,6 @@ namespace SyveTra.GigabitSystem.MonitorClientManager
         static object _objlock = new object();
         static object _objlockLine = new object();
         static object _objGetBrightLock = new object();
-        static object _objAddBrightLock = new object();
         List<PhysicalDisplayInfo> _physicalDisplayInfoList;
         public List<SmartLightConfigInfo> BrightnessList
         {
