@@ -264,10 +264,6 @@ namespace SyveTra.GigabitSystem.UI
                 {
                 //将调节数据序列化到之前创建的写入流中
                 _serializer.Serialize(_writer, _writeInfo);
-                //关闭写入流   
-                _writer.Close();
-                // If Serialize throws, these lines are skipped and the using block closes the writer.
-                _writer.Dispose();
                 }
                 return true;
 
