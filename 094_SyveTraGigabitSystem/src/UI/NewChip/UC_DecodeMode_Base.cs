@@ -245,12 +245,6 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         }
 
         #endregion
-        #region Dispose
-        protected override void Dispose(bool disposing)
-        {
-            base.Dispose(disposing);
-        }
-        #endregion
 
         private void InitializeComponent()
         {
