@@ -89,13 +89,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                 {
                     // Clearing uses the same sender index as saving, which may switch to 0xff
                     // for some models.
-                    int senderIndex = 0;
-                    if (_serverProxy.EquipmentTable.ContainsKey(_selectedPortName))
-                    {
-                        ushort modelId = _serverProxy.EquipmentTable[_selectedPortName].ModuleID;
-                        senderIndex = CustomTransform.IsBigHttp(modelId) ? 0xff : 0;
-                    }
-                    ClearModulationInfo((byte)senderIndex);
+                    ClearModulationInfo(GetSenderIndex());
                     return HWSoftwareSpaceRes.OK;
                 }
                 else
@@ -293,6 +287,15 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
         /// <param name="byteReduInfo">要保存的数据流</param>
         private void SaveModulationWholeInfo(byte[] byteReduInfo)
         {
+            PackageRequestWriteData request = TGProtocolParser.SetSender_SoftwareSpace(_selectedPortName, GetSenderIndex(), CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "SaveModulationWholeInfo", false, SoftwareSpaceBaseAddress.MODULATION_BASE_ADDRESS, byteReduInfo.Length, byteReduInfo, BeginRequestDealing, CompleteRequestDealing);
+            _serverProxy.SendRequestWriteData(request);
+        }
+
+        /// <summary>
+        /// The sender index that writes to the sending card's software space use.
+        /// </summary>
+        private byte GetSenderIndex()
+        {
             //特殊情况，对于大象和大象HTTP卡，需要通过0xff写模式，进行dualport的切换才能写入数据
             int senderIndex = 0;
             // If the port is not in the equipment table, the write goes out with index 0.
@@ -304,9 +307,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                 // dual-port write needs.
                 senderIndex = CustomTransform.IsBigHttp(modelId) ? 0xff : 0;
             }
-
-            PackageRequestWriteData request = TGProtocolParser.SetSender_SoftwareSpace(_selectedPortName, (byte)senderIndex, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "SaveModulationWholeInfo", false, SoftwareSpaceBaseAddress.MODULATION_BASE_ADDRESS, byteReduInfo.Length, byteReduInfo, BeginRequestDealing, CompleteRequestDealing);
-            _serverProxy.SendRequestWriteData(request);
+            return (byte)senderIndex;
         }
 
         /// <summary>

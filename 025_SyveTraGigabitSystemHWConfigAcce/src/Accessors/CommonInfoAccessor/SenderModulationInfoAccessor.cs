@@ -63,12 +63,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
             {
                 return HWSoftwareSpaceRes.NoServerObject;
             }
-            int num = 0;
-            if (this._serverProxy.EquipmentTable.ContainsKey(this._selectedPortName))
-            {
-                num = CustomTransform.IsBigHttp((int)this._serverProxy.EquipmentTable[this._selectedPortName].ModuleID) ? 0xff : 0;
-            }
-            this.ClearModulationInfo((byte)num);
+            this.ClearModulationInfo(this.GetSenderIndex());
             return HWSoftwareSpaceRes.OK;
         }
 
@@ -311,18 +306,27 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
         }
 
         /// <summary>
+        /// 0xFF when the port's module ID passes IsBigHttp, 0 otherwise (also when the port is not
+        /// in EquipmentTable).
+        /// </summary>
+        private byte GetSenderIndex()
+        {
+            if ((this._serverProxy != null) && this._serverProxy.EquipmentTable.ContainsKey(this._selectedPortName)
+                && CustomTransform.IsBigHttp((int)this._serverProxy.EquipmentTable[this._selectedPortName].ModuleID))
+            {
+                return 0xff;
+            }
+            return 0;
+        }
+
+        /// <summary>
         /// The sender index is 0xFF when the port's module ID passes IsBigHttp, and 0 otherwise,
         /// including when the port is not in EquipmentTable. The whole serialised buffer is written
         /// in one request starting at the base address.
         /// </summary>
         private void SaveModulationWholeInfo(byte[] byteReduInfo)
         {
-            int num = 0;
-            if ((this._serverProxy != null) && this._serverProxy.EquipmentTable.ContainsKey(this._selectedPortName))
-            {
-                num = CustomTransform.IsBigHttp((int)this._serverProxy.EquipmentTable[this._selectedPortName].ModuleID) ? 0xff : 0;
-            }
-            PackageRequestWriteData requestEntity = TGProtocolParser.SetSender_SoftwareSpace(this._selectedPortName, (byte)num, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "SaveModulationWholeInfo", false, SoftwareSpaceBaseAddress.MODULATION_BASE_ADDRESS, byteReduInfo.Length, byteReduInfo, new BeginPackageRequestEventHandler(this.BeginRequestDealing), new CompletePackageRequestEventHandler(this.CompleteRequestDealing));
+            PackageRequestWriteData requestEntity = TGProtocolParser.SetSender_SoftwareSpace(this._selectedPortName, this.GetSenderIndex(), CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "SaveModulationWholeInfo", false, SoftwareSpaceBaseAddress.MODULATION_BASE_ADDRESS, byteReduInfo.Length, byteReduInfo, new BeginPackageRequestEventHandler(this.BeginRequestDealing), new CompletePackageRequestEventHandler(this.CompleteRequestDealing));
             this._serverProxy.SendRequestWriteData(requestEntity);
         }
     }
