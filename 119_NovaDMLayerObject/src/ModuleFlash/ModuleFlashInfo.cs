@@ -218,13 +218,8 @@ namespace Nova.DMLayer.Object.ModuleFlash
             info.TopOInfoValidH = TopOInfoValidH;
             info.IsEnableFlashAdvance = IsEnableFlashAdvance;
 
-            // Starts from an empty array and appends a clone of each source entry, which keeps the
-            // source order. A null source stays null.
-            info.FlashMessages = FlashMessages == null ? null : new FlashMessageInfo[0];
-            foreach (var tmp in FlashMessages ?? new FlashMessageInfo[0])
-            {
-                info.FlashMessages = ArrayUtils.AppendRefrence(info.FlashMessages, tmp.Clone());
-            }
+            // Each source entry is cloned, in source order. A null source stays null.
+            info.FlashMessages = FlashMessages?.Select(m => m.Clone()).ToArray();
 
             return true;
         }
