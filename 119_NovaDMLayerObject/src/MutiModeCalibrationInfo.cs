@@ -45,7 +45,7 @@ namespace Nova.DMLayer.Object
         public MutiModeCalibrationInfo Clone()
         {
             var sender = new MutiModeCalibrationInfo();
-            if (PreciseGrayscaleCoefsList != null) sender.PreciseGrayscaleCoefsList = new List<OneMutiModePreciseGrayscaleCoef>(new OneMutiModePreciseGrayscaleCoef[PreciseGrayscaleCoefsList.Count]);
+            if (PreciseGrayscaleCoefsList != null) sender.PreciseGrayscaleCoefsList = new List<OneMutiModePreciseGrayscaleCoef>(PreciseGrayscaleCoefsList);
             if (CopyTo(sender) == false) return null;
             return sender;
         }
