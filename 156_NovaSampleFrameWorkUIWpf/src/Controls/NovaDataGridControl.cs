@@ -323,15 +323,16 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
 			};
 		}
 		/// <summary>
-		/// Uses SelectedIndex as the row, so the hook works only when the clicked cell's row is
-		/// also the selected row.
+		/// Uses the row of the current cell's item, so the hook follows the clicked cell rather
+		/// than the selection.
 		/// </summary>
 		private void OnDataGridPreviewMouseLeftButtonUp(Object sender, MouseButtonEventArgs e)
 		{
 			DataGridCellInfo info = CurrentCell;
-			if (SelectedIndex != -1 && Columns.IndexOf(CurrentCell.Column) != -1)
+			int currentRow = Items.IndexOf(CurrentCell.Item);
+			if (currentRow != -1 && Columns.IndexOf(CurrentCell.Column) != -1)
 			{
-				int row = SelectedIndex;
+				int row = currentRow;
 				int col = Columns.IndexOf(CurrentCell.Column);
 				DataGridCell cell = this.GetCell(row, col);
 				OnCellUIElementHook(row, col, cell);
