@@ -287,9 +287,10 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
             // Return passes through untouched so that PreviewKeyDown can trigger the check.
             if (e.Key != Key.Return)
             {
-                // Once the whole text reaches NumberLength characters, every key except Backspace
-                // is blocked, including the arrow keys.
-                if (e.Key != Key.Back && Text.Length >= NumberLength)
+                // Once a text without a point holds NumberLength digits, further digits are blocked
+                // unless they replace a selection; the point branch below limits each part otherwise.
+                if (e.Key != Key.Back && e.Key != Key.Left && e.Key != Key.Right && e.Key != Key.OemPeriod && e.Key != Key.Decimal
+                    && SelectionLength == 0 && !Text.Contains('.') && Text.Count(char.IsDigit) >= NumberLength)
                 {
                     e.Handled = true;
                 }
@@ -300,8 +301,8 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
                 else if (e.Key == Key.OemPeriod || e.Key == Key.Decimal) //点
                 {
                     // A decimal point is refused for integer types, on an empty box, or when a
-                    // point already exists. The exception is a selection, which typing would
-                    // replace.
+                    // point already exists. The exception is a selection that holds the existing
+                    // point, which typing would replace.
                     if (NumType == EnumNumberTypes.Int || NumType == EnumNumberTypes.UInt)//整数类型不能输入小数点
                     {
                         e.Handled = true;
@@ -315,7 +316,7 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
                         if (SelectionLength > 0)
                         {
                             //选中的字符串含有点，那就可以退格
-                            if ((Text.Count(x=>x=='.')-SelectedText.Count(x=>x=='.'))>1)
+                            if ((Text.Count(x=>x=='.')-SelectedText.Count(x=>x=='.'))>0)
                             {
                                 e.Handled = true;
                             }
@@ -333,9 +334,9 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
                 }
                 else if (e.Key == Key.Subtract || e.Key == Key.OemMinus)//负号
                 {
-                    // A minus sign is only accepted when the caret is not at the end of the text,
+                    // A minus sign is only accepted when the caret is at the start of the text,
                     // and never for UInt or UDecimal. At most one '-' is kept.
-                    if (!(SelectionStart != Text.Length && NumType != EnumNumberTypes.UInt) || NumType == EnumNumberTypes.UDecimal)
+                    if (!(SelectionStart == 0 && NumType != EnumNumberTypes.UInt) || NumType == EnumNumberTypes.UDecimal)
                     {
                         e.Handled = true;
                     }

@@ -274,7 +274,8 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
 
         /// <summary>
         /// Key filter, applied before the TextBox processes the key. Enter always passes through.
-        /// Any other non-Backspace key is refused once Text reaches NumberLength characters, and
+        /// Without a point or selection, keys other than Backspace, arrows and the point are refused
+        /// once Text holds NumberLength digits, and
         /// keys outside allowKeys are refused. The decimal point and minus sign have extra rules of
         /// their own.
         /// </summary>
@@ -283,9 +284,9 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
 
             if (e.Key != Key.Return)
             {
-                if (e.Key != Key.Back)
+                if (e.Key != Key.Back && e.Key != Key.Left && e.Key != Key.Right && e.Key != Key.OemPeriod && e.Key != Key.Decimal)
                 {
-                    if (this.Text.Length >= NumberLength)
+                    if (base.SelectionLength == 0 && !this.Text.Contains('.') && this.Text.Count(char.IsDigit) >= NumberLength)
                     {
                         e.Handled = true;
                         base.OnPreviewKeyDown(e);
@@ -345,9 +346,9 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
 
                 else if(e.Key == Key.Subtract || e.Key == Key.OemMinus)
                 {
-                    // Minus is refused with the caret at the end, which also covers empty Text,
-                    // and always for unsigned types.
-                    if (base.SelectionStart == this.Text.Length || this.NumType == EnumNumberTypes.UInt || this.NumType == EnumNumberTypes.UDecimal )
+                    // Minus is accepted only with the caret at the start, which also covers empty
+                    // Text, and never for unsigned types.
+                    if (base.SelectionStart != 0 || this.NumType == EnumNumberTypes.UInt || this.NumType == EnumNumberTypes.UDecimal )
                     {
                         e.Handled = true;
                         base.OnPreviewKeyDown(e);
