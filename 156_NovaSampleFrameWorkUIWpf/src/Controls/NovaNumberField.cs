@@ -38,7 +38,7 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
                 new FrameworkPropertyMetadata(MaxValueCheckProperty));
             MinValueProperty = DependencyProperty.Register("MinValue", typeof (decimal), typeof (NovaNumberField),
                 new FrameworkPropertyMetadata(MinValueCheckProperty));
-            PointLenthProperty = DependencyProperty.Register("PointLenth", typeof (int), typeof (NovaNumberField));
+            PointLenthProperty = DependencyProperty.Register("PointLength", typeof (int), typeof (NovaNumberField));
             NumberLengthProperty = DependencyProperty.Register("NumberLength", typeof (int), typeof (NovaNumberField));
             ValueProperty = DependencyProperty.Register("Value", typeof (decimal), typeof (NovaNumberField),
                 new FrameworkPropertyMetadata(MetaDataValueChanged));

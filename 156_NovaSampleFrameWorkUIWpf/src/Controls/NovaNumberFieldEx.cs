@@ -224,7 +224,7 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
         /// <summary>
         /// 小数点长度
         /// </summary>
-        public static readonly DependencyProperty PointLenthProperty = DependencyProperty.Register("PointLenth", typeof(int), typeof(NovaNumberFieldEx));
+        public static readonly DependencyProperty PointLenthProperty = DependencyProperty.Register("PointLength", typeof(int), typeof(NovaNumberFieldEx));
         /// <summary>
         /// 数字整数部分的长度
         /// </summary>
@@ -326,7 +326,7 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
                             // contains the existing point.
                             if (base.SelectionLength > 0)
                             {
-                                if (this.Text.Count(x => x == '.') - this.SelectedText.Count(x => x == '.') > 1)
+                                if (this.Text.Count(x => x == '.') - this.SelectedText.Count(x => x == '.') > 0)
                                 {
                                     e.Handled = true;
                                 }
@@ -360,7 +360,7 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
                         {
                             if (base.SelectionLength > 0)
                             {
-                                if (this.Text.Count(x => x == '-') - this.SelectedText.Count(x => x == '-') > 1)
+                                if (this.Text.Count(x => x == '-') - this.SelectedText.Count(x => x == '-') > 0)
                                 {
                                     e.Handled = true;
                                 }
