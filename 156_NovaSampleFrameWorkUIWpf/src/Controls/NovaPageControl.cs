@@ -99,7 +99,8 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
         public override void OnApplyTemplate()
         {
             base.OnApplyTemplate();
-            if (_IsInited) return;
+            Visibility backVisibility = tb_Back != null ? tb_Back.Visibility : Visibility.Hidden;
+            if (_IsInited && controlGrid != null) controlGrid.Children.Clear();
             _IsInited = true;
             // These lookups need the template parts to be already in the visual tree.
             catelogyText = (this as DependencyObject).GetVisualChilds<TextBlock>().FirstOrDefault(x => x.Name == "catelogyText");
@@ -107,9 +108,9 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
             controlGrid = (this as DependencyObject).GetVisualChilds<Grid>().FirstOrDefault(x => x.Name == "controlGrid");
             tb_Back = (this as DependencyObject).GetVisualChilds<TextBlock>().FirstOrDefault(x => x.Name == "tb_Back");
             // The back button stays hidden until Set is called with content.
-            tb_Back.Visibility = Visibility.Hidden;
             if (tb_Back != null)
             {
+                tb_Back.Visibility = backVisibility;
                 tb_Back.PreviewMouseLeftButtonDown += (s, e) =>
                 {
                     BackButtonClicked?.Invoke(this, e);
