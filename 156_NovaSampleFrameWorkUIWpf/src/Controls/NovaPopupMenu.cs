@@ -61,7 +61,8 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
                 // MenuItemHeight is read only here, so set it before calling this. Later changes,
                 // including the default set in Show, don't reach items already added.
                 item.ItemHeight = MenuItemHeight;
-                item.MouseDown += (s,e)=>OnMenuItemMouseDown(s, e);
+                item.MouseDown -= OnMenuItemMouseDown;
+                item.MouseDown += OnMenuItemMouseDown;
                 itemsControl.Items.Add(item);
             }
         }
