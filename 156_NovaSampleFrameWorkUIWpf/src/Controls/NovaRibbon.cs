@@ -336,9 +336,9 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
                 if (UseRibbonWindow != null)
                 {
                     UseRibbonWindow.WindowState = WindowState.Minimized;
-                    // After this the flag reads Minimized, so the next maximize click takes the
-                    // maximize branch rather than restoring.
-                    currentWindowState = WindowState.Minimized;
+                    // The simulated maximize state is kept, so after restoring from the taskbar the
+                    // next maximize click restores the saved normal bounds.
+                    currentWindowState = currentWindowState == WindowState.Maximized ? WindowState.Maximized : WindowState.Normal;
                 }
             }
         }
@@ -444,18 +444,21 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
                                         b.MouseDown += (sc, ec) =>
                                         {
                                             OnMinWindowButtonMouseDown(sc, ec);
+                                            ec.Handled = true;
                                         };
                                         break;
                                     case "MaxWindow":
                                         b.MouseDown += (sc, ec) =>
                                         {
                                             OnMaxWindowButtonMouseDown(sc, ec);
+                                            ec.Handled = true;
                                         };
                                         break;
                                     case "CloseWindow":
                                         b.MouseDown += (sc, ec) =>
                                         {
                                             OnCloseButtonMouseDown(sc, ec);
+                                            ec.Handled = true;
                                         };
                                         break;
                                 }
