@@ -98,6 +98,8 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
         protected override void OnRenderSizeChanged(SizeChangedInfo sizeInfo)
         {
             base.OnRenderSizeChanged(sizeInfo);
+            splitLineWidth = new GridLength(sizeInfo.NewSize.Height);
+            splitLine.Width = splitLineWidth;
         }
 
         protected override void OnContextMenuOpening(ContextMenuEventArgs e)
