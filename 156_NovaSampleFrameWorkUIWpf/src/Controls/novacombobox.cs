@@ -192,7 +192,7 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
                             foreach (var item in DataSoruce)
                             {
                                 var itemValue = info.GetValue(item);
-                                if (itemValue.ToString().ToUpper().Contains(Text.ToUpper()))
+                                if (string.Format("{0}", itemValue).ToUpper().Contains(Text.ToUpper()))
                                 {
                                     var param = Activator.CreateInstance(item.GetType());
 
@@ -417,7 +417,7 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
                             var item = s1[i];
                             if (SelectedItem != null)
                             {
-                                if (string.Compare(string.Format("{0}", info.GetValue(item)), string.Format("{0}", info.GetValue(SelectedItem)), true) == 0)
+                                if (string.Compare(string.Format("{0}", info != null ? info.GetValue(item) : item), string.Format("{0}", info != null ? info.GetValue(SelectedItem) : SelectedItem), true) == 0)
                                 {
                                     SelectedItem = item;
                                     flagCurrentRecFinded = true;
@@ -426,7 +426,7 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
                             }
                             else
                             {
-                                if (string.Compare(string.Format("{0}", info.GetValue(item)), string.Format("{0}", Text), true) == 0)
+                                if (string.Compare(string.Format("{0}", info != null ? info.GetValue(item) : item), string.Format("{0}", Text), true) == 0)
                                 {
                                     SelectedItem = item;
                                     flagCurrentRecFinded = true;
@@ -441,20 +441,21 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
                         }
                     }
 
-                    // Rebuilding stops at the first item whose display value matches the
-                    // selection, so the items after it are left out of the restored list.
+                    // Every item is put back; the selection moves to the first item whose display
+                    // value matches it.
                     s1.Clear();
                     var len0 = DataSoruce.Count;
+                    bool flagRestoredSelected = false;
                     for (int i = 0; i < len0; i++)
                     {
                         var item = DataSoruce[i];
                         s1.Add(item);
-                        if (SelectedItem != null)
+                        if (SelectedItem != null && !flagRestoredSelected)
                         {
-                            if (string.Compare(string.Format("{0}", info.GetValue(item)), string.Format("{0}", info.GetValue(SelectedItem)), true) == 0)
+                            if (string.Compare(string.Format("{0}", info != null ? info.GetValue(item) : item), string.Format("{0}", info != null ? info.GetValue(SelectedItem) : SelectedItem), true) == 0)
                             {
                                 this.SelectedItem = item;
-                                break;
+                                flagRestoredSelected = true;
                             }
                         }
                     }
