@@ -19,9 +19,8 @@ namespace Nova.SampleFrameWork.UI.Wpf
 
         public bool CanExecute(object parameter)
         {
-            // With no CommandFunc the null result is unboxed to bool and throws, so CanExecute
-            // requires CommandFunc.
-            return (bool)CommandFunc?.Invoke(parameter);
+            // With no CommandFunc the command can always execute.
+            return CommandFunc?.Invoke(parameter) ?? true;
         }
 
         public void Execute(object parameter)
