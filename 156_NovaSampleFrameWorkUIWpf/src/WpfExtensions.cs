@@ -153,7 +153,7 @@ namespace Nova.SampleFrameWork.UI.Wpf
                 if (cell == null)
                 {
                     // now try to bring into view and retreave it
-                    dataGrid.ScrollIntoView(row, dataGrid.Columns[columnIndex]);
+                    dataGrid.ScrollIntoView(row.Item, dataGrid.Columns[columnIndex]);
                     cell = (DataGridCell)presenter.ItemContainerGenerator.ContainerFromIndex(columnIndex);
                 }
                 return cell;
@@ -390,7 +390,8 @@ namespace Nova.SampleFrameWork.UI.Wpf
             var cur = new Point(newMouse.X, newMouse.Y);
 
             // 比较鼠标位置和Window区域
-            if (cur.X < owner.Left || cur.Y < owner.Top)
+            if (cur.X < owner.Left || cur.Y < owner.Top
+                || cur.X > owner.Left + owner.ActualWidth || cur.Y > owner.Top + owner.ActualHeight)
             {
                 return true;
             }
