@@ -142,8 +142,8 @@ namespace Nova.Monitoring.MarsMonitorDataReader
             // the data, the fourth-last is the requested length and the second-last is the actual
             // length.
             string[] detailinfo = packdetail.Split(',');
-            // An empty reply text still splits into one element, so this never fails, but the
-            // fourth-last lookup below needs at least four fields.
+            // An empty reply text still splits into one element, so this never fails. With fewer
+            // than four fields the two lengths below are logged empty.
             var exceptondata = detailinfo[detailinfo.Length - 1];
             if (exceptondata != null && exceptondata.Length > 0)
             {
@@ -162,7 +162,7 @@ namespace Nova.Monitoring.MarsMonitorDataReader
 
                 }
             }
-            sb.AppendFormat("请求长度:{0},实际长度:{1},数据内容:{2},", detailinfo[detailinfo.Length - 4], detailinfo[detailinfo.Length - 2], exceptondata);
+            sb.AppendFormat("请求长度:{0},实际长度:{1},数据内容:{2},", detailinfo.Length >= 4 ? detailinfo[detailinfo.Length - 4] : "", detailinfo.Length >= 2 ? detailinfo[detailinfo.Length - 2] : "", exceptondata);
 
             return sb.ToString();
         }

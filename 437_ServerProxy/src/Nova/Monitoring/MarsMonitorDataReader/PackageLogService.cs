@@ -192,10 +192,9 @@ namespace Nova.Monitoring.MarsMonitorDataReader
                 {
                 }
             }
-            // Fewer than four comma fields makes these indexes throw. The callers catch that and
-            // log the exception message.
+            // With fewer than four comma fields the two lengths are logged empty.
             sb.AppendFormat("请求长度:{0},实际长度:{1},数据内容:{2},",
-                msg[msg.Length - 4], msg[msg.Length - 2], data);
+                msg.Length >= 4 ? msg[msg.Length - 4] : "", msg.Length >= 2 ? msg[msg.Length - 2] : "", data);
             string str = sb.ToString();
             return str;
         }
