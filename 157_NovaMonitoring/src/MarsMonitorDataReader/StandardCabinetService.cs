@@ -117,6 +117,7 @@ namespace Nova.Monitoring.MarsMonitorDataReader
                 //等待5s
                 if (autoEvent.WaitOne(5000))
                 {
+                    autoEvent.Dispose();
                     // optResult is read only after the event is signalled, because the callback
                     // writes it before calling Set.
                     if (!optResult)
@@ -124,6 +125,11 @@ namespace Nova.Monitoring.MarsMonitorDataReader
                         SystemLogCtrl.Info("获取模组监控数据，读取超时失败！");
                         return false;
                     }
+                }
+                else
+                {
+                    SystemLogCtrl.Info("获取模组监控数据，读取超时失败！");
+                    return false;
                 }
                 return ParseP614LCMonitorData(data, _selectedPortName, senderIndex, portAddr, scanBoardAddr, moduleCount);
             }
