@@ -85,11 +85,14 @@ namespace Nova.Monitoring
                         // Reset before each query so a failed or unparsed reply counts as not
                         // master.
                         isMasterDevice = false;
-                        // Index comes from the first mapping entry only; if the serial is absent
-                        // this is -1, and the byte cast turns it into 255.
-                        int index = RealSNMappingList.FirstOrDefault().Value.IndexOf(realSN);
+                        // Index is the sender's position in the equipment entry that lists it;
+                        // a serial listed by no entry is not queried.
+                        string equKey = DeviceProxy.EquipmentTable.Keys.FirstOrDefault(k => DeviceProxy.EquipmentTable[k].EquipmentInfoList.Any(m => m.FirstSenderSN == realSN));
+                        if (equKey == null)
+                            continue;
+                        int index = DeviceProxy.EquipmentTable[equKey].EquipmentInfoList.Select(m => m.FirstSenderSN).ToList().IndexOf(realSN);
 
-                        var requstERead = TGProtocolParser.ReadMasterOrSlaveState(DeviceProxy.EquipmentTable.First().Key, (byte)index
+                        var requstERead = TGProtocolParser.ReadMasterOrSlaveState(equKey, (byte)index
                         , CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "ReadMasterOrBackUpSateFromSenderTag", null
                         , (sender, e) =>
                         {
@@ -358,9 +361,9 @@ namespace Nova.Monitoring
 
             try
             {
-                // Replaced rather than cleared, so a failure midway leaves a partial but new
-                // table.
-                RealSNMappingList = new Dictionary<string, List<string>>();
+                // Built into a local table and swapped in when complete, so callers never share
+                // or see a half-filled table.
+                var newMapping = new Dictionary<string, List<string>>();
                 var dic = DeviceProxy.EquipmentTable;
 
                 foreach (string sn in dic.Keys)
@@ -371,8 +374,9 @@ namespace Nova.Monitoring
                     {
                         temp.Add(m.FirstSenderSN);
                     }
-                    RealSNMappingList.Add(tempSn, temp);
+                    newMapping.Add(tempSn, temp);
                 }
+                RealSNMappingList = newMapping;
                 SystemLogCtrl.Info("RealSNMappingList=" + SyveTra.GigabitSystem.SystemConfig.JSONHelper.ToJson(RealSNMappingList));
             }
             catch (Exception e)
