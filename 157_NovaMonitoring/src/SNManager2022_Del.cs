@@ -49,16 +49,19 @@ namespace Nova.Monitoring
                     string sn16 = item.Value.FirstSenderSN;//最初Sender的SN  即使多个接收卡 数据传输也不变 只有Sender卡改变才变
                     foreach (var orilist in list)
                     {
-                        // Each line is expected as "short@long"; a line without '@' makes str[1]
-                        // throw and ends the rebuild.
+                        // Each line is expected as "short@long"; a line without '@' or with an
+                        // empty short part is skipped.
                         string[] str = orilist.Split('@');
+                        if (str.Length < 2 || str[0].Length == 0)
+                        {
+                            continue;
+                        }
                         // The match is a substring test, so one stored short serial can match
-                        // several records and a device can match several lines; a second match for
-                        // the same key makes Add throw, and the catch then leaves the table only
-                        // partly built.
+                        // several records and a device can match several lines; a later match for
+                        // the same key replaces the earlier entry.
                         if (sn16.Contains(str[0]))
                         {
-                            Common16With20.Add(sn16, new Sn16MappingSn20Model() { SN16 = sn16, SN20 = str[1] });
+                            Common16With20[sn16] = new Sn16MappingSn20Model() { SN16 = sn16, SN20 = str[1] };
                             exist = true;
                         }
                     }
@@ -66,7 +69,7 @@ namespace Nova.Monitoring
                     {
                         // Devices with no mapping line map to themselves, so lookups in either
                         // direction return the input unchanged.
-                        Common16With20.Add(sn16, new Sn16MappingSn20Model() { SN16 = sn16, SN20 = sn16 });
+                        Common16With20[sn16] = new Sn16MappingSn20Model() { SN16 = sn16, SN20 = sn16 };
                     }
                 }
             }
