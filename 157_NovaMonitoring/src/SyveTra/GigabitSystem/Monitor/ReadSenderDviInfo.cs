@@ -288,11 +288,11 @@ namespace SyveTra.GigabitSystem.Monitor
                     {
                         continue;
                     }                    
-                    // A false result here has already ended or restarted the read. Later senders
-                    // in this loop are then skipped through the same check.
+                    // A false result here has already ended or restarted the read, so this loop
+                    // stops.
                     if (!DetectIsContinue())
                     {
-                        continue;
+                        return true;
                     }
                     _isNeedNotifyBeginRead = true;
                     // Only the first sender whose request is sent successfully is started here.
@@ -312,9 +312,8 @@ namespace SyveTra.GigabitSystem.Monitor
                         return true;
                     }
                     WriteLogInfo("调用接口读串口：" + commPort + "需要读冗余的发送卡个数为:" + i.ToString() + "的冗余信息失败，添加失败状态");
-                    // This all-zero buffer is parsed as real data. A null buffer would have
-                    // recorded every port as unknown.
-                    byte[] data = new byte[256];
+                    // A null buffer records every port as unknown.
+                    byte[] data = null;
                     AddRedundantStateStatusInfo(commPort, i, data);
                 }
             }
@@ -381,7 +380,7 @@ namespace SyveTra.GigabitSystem.Monitor
                     //还没有读取完，读下一个
                     if (!DetectIsContinue())
                     {
-                        continue;
+                        return true;
                     }
                     _isNeedNotifyBeginRead = true;
                     if (this.ReadOneSenderDvi(curCommPort, j))
@@ -396,7 +395,7 @@ namespace SyveTra.GigabitSystem.Monitor
                         return true;
                     }
                     WriteLogInfo("调用接口读串口：" + curCommPort + "需要读冗余的发送卡个数为:" + j.ToString() + "的冗余信息失败，添加失败状态");
-                    byte[] data = new byte[256];
+                    byte[] data = null;
                     AddRedundantStateStatusInfo(curCommPort, j, data);
                 }
             }
@@ -829,8 +828,8 @@ namespace SyveTra.GigabitSystem.Monitor
             bool isSuccess = false;
             WorkStatusType status = WorkStatusType.Error;
             // If a redundancy read fails, null replaces this all-zero buffer. Null makes the add
-            // methods record every port as unknown instead of parsing zeros. Only the
-            // READREDUNDANTSTATE branch sets null; a failed 32-port read keeps the zero buffer.
+            // methods record every port as unknown instead of parsing zeros. Both redundancy
+            // branches set null.
             byte[] _redundantState = new byte[256];
             if (e.Request.PackResult == PackageResults.ok && 
                 e.Request.CommResult == CommResults.OK && 
@@ -888,7 +887,7 @@ namespace SyveTra.GigabitSystem.Monitor
             }
             else
             {
-                if(e.Request.Tag == READREDUNDANTSTATE)
+                if(e.Request.Tag == READREDUNDANTSTATE || e.Request.Tag == READREDUNDANTSTATE32)
                 {
                     _redundantState = null;
                 }
@@ -923,7 +922,8 @@ namespace SyveTra.GigabitSystem.Monitor
                         WriteLogInfo("第" + this._curReadDviTimes.ToString() + "次从正常地址重复读发送卡DVI信号");
                         // True means a new request is now in flight and its reply will continue
                         // the chain. False falls through and records the failure right away.
-                        if (this.ReadOneSenderDvi(e.Request.PortName, e.Request.DesAddr))
+                        if (DetectServerIsValid(e.Request.PortName, e.Request.DesAddr)
+                            && this._serverProxy.SendRequestReadData(TGProtocolParser.ReadIsHasDVI(e.Request.PortName, e.Request.DesAddr, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, READSENDERDVITAG, this.ReadSenderDviBeginRequest, this.ReadSenderDviCompleteRequest)))
                         {
                             return;
                         }
@@ -1013,7 +1013,7 @@ namespace SyveTra.GigabitSystem.Monitor
                 }
                 else
                 {
-                    AddRedundantStateStatusInfo(e.Request.PortName, e.Request.DesAddr, _redundantState);
+                    AddRedundantStateStatusInfo(e.Request.PortName, e.Request.DesAddr, null);
                 }
             }
             #endregion
@@ -1067,15 +1067,27 @@ namespace SyveTra.GigabitSystem.Monitor
             #region 读取控制器
             // After the DVI or refresh stage, the controller model is read next. Its reply comes
             // back through the same handler with tag READSendreCardVision. Only the redundancy
-            // stages move on to the next sender.
-            if (e.Request.Tag != READREDUNDANTSTATE && e.Request.Tag != READREDUNDANTSTATE32)
+            // stages, and a model stage whose redundancy request failed, move on to the next sender.
+            if (e.Request.Tag != READREDUNDANTSTATE && e.Request.Tag != READREDUNDANTSTATE32 && e.Request.Tag != READSendreCardVision)
             {
                 PackageRequestReadData req = TGProtocolParser.ReadControllerModelId(e.Request.PortName, e.Request.DesAddr,
                     CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, READSendreCardVision,
                                     null,
                                     ReadSenderDviCompleteRequest);
 
-                this._serverProxy.SendRequestReadData(req);
+                if (!this._serverProxy.SendRequestReadData(req))
+                {
+                    _isNeedNotifyBeginRead = true;
+                    _curReadDviTimes = 0;
+                    if (!this.ReadOneSenderRedundantState(e.Request.PortName, e.Request.DesAddr))
+                    {
+                        AddRedundantStateStatusInfo(e.Request.PortName, e.Request.DesAddr, null);
+                        if (!this.ReadNextSenderDvi(e.Request.PortName, e.Request.DesAddr))
+                        {
+                            NotifyRefreshComplete(true);
+                        }
+                    }
+                }
             }
                 #endregion
             else
@@ -1647,6 +1659,7 @@ namespace SyveTra.GigabitSystem.Monitor
                     string[] items = new string[this._serverProxy.EquipmentTable.Keys.Count];
                     lock (_serverProxy.EquimentObject)
                     {
+                        items = new string[this._serverProxy.EquipmentTable.Keys.Count];
                         this._serverProxy.EquipmentTable.Keys.CopyTo(items, 0);
                         for (int i = 0; i < items.Length; i++)
                         {
