@@ -91,10 +91,10 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts {
             }
 
             try {
-                // SelectIndex is not checked against Register here; an out-of-range index throws
-                // and only reaches the catch below.
+                // SelectIndex is checked against Register here; when it is out of range the
+                // register copy is skipped and only the UI values are saved.
                 int index = _chipObject.SelectIndex;
-                if (_chipObject.Register[index].Registers != null) {
+                if (_chipObject.Register != null && index >= 0 && index < _chipObject.Register.Count && _chipObject.Register[index].Registers != null) {
                     if (_chipObject.Register[index].Registers.Count > 0) {
                         int count = Math.Min(_chipObject.Register[index].Registers.Count, GetReceiverCard().ConstData.ChipRegisterGroups.Length);
                         for (var i = 0; i < count; i++) {
