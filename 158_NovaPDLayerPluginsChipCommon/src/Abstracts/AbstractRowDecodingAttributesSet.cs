@@ -288,8 +288,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts {
                 return;
             }
             _rowChangPoint = (int)_receiverCard.ConstData.CapabilityParam.RowChangePoint;
-            // The event name raised here matches no property in this class.
-            RaisePropertyChanged("UpdateRowChangPoint");
+            // Notifies the bound row change field of the value read from the card.
+            RaisePropertyChanged("RowChangPoint");
         }
 
         /// <summary>
