@@ -1401,12 +1401,13 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
                     Tuple<bool, int, int, int> dataItem = ((IBPDataGroupExtend)BPDataGroupExtend[index]).GetSendData();
                     if (typeof(TSource) == typeof(PackageRequest))
                     {
-                        list.Add((TSource)this.GetPackage(new PackageRequest { TagAddr = 0xa9, DataFour = new byte[] { (byte)(dataItem.Item1 ? 0x14 : 0x00) }, Offset = (int)offSet + 0 + 0x24, SleepTime = 0 }));
+                        list.Add((TSource)this.GetPackage(new PackageRequest { TagAddr = 0xa9, DataFour = new byte[] { (byte)(dataItem.Item1 ? 0x14 : 0x00) }, Offset = (int)offSet + baseDataOffset + 0x24, SleepTime = 0 }));
+                        list.Add((TSource)this.GetPackage(new PackageRequest { TagAddr = 0xa9, DataFour = new byte[] { (byte)dataItem.Item2, (byte)dataItem.Item3, (byte)dataItem.Item4 }, Offset = (int)offSet + baseDataOffset + 0x4cb, SleepTime = 0 }));
                     }
                     else
                     {
                         list.Add((TSource)this.GetPackage(SendPackage.GetBlock(new byte[] { (byte)(dataItem.Item1 ? 0x14 : 0x00) }, (uint)(0x37000000 + offSet + baseDataOffset + 0x24), 0)));//默认无删穿
-                        list.Add((TSource)this.GetPackage(SendPackage.GetBlock(new byte[] { (byte)dataItem.Item2, (byte)dataItem.Item3, (byte)dataItem.Item4 }, (uint)(0x37000000 + offSet + 0x4cb), 0)));//默认无删穿参数
+                        list.Add((TSource)this.GetPackage(SendPackage.GetBlock(new byte[] { (byte)dataItem.Item2, (byte)dataItem.Item3, (byte)dataItem.Item4 }, (uint)(0x37000000 + offSet + baseDataOffset + 0x4cb), 0)));//默认无删穿参数
                     }
                 }
             }
@@ -1568,7 +1569,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
             byte[] head = new byte[32];
             byte[] address200Offset400Data = new byte[24];//仅保留24字节删穿数据
             //分割数据
-            Array.Copy(readData, Common.Params.ConstValue.Instance.OneFrequencyDataLenghtOfV3, oneFrequencyData, 0, oneFrequencyData.Length);
+            Array.Copy(readData, 0, oneFrequencyData, 0, oneFrequencyData.Length);
             Array.Copy(oneFrequencyData, 0, head, 0, head.Length);
             Array.Copy(oneFrequencyData, 8213, address200Offset400Data, 0, address200Offset400Data.Length);
             if (!ReadScanBoardParamHelper.VertifyAutoFre3Head(head))
@@ -1642,8 +1643,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
                 Array.Copy(oneFrequencyData, 0x1000, dataLow2K, 0, dataLow2K.Length);
                 Array.Copy(oneFrequencyData, 0x1800, dataMiddle2K, 0, dataMiddle2K.Length);
                 Array.Copy(oneFrequencyData, 0x2000, dataUp2K, 0, dataUp2K.Length);
-                // The 9 weight bytes are taken from 0x1DB within the 02 copy.
-                Array.Copy(address200Offset400Data, 0x1db, weightData, 0, weightData.Length);
+                // The 9 weight bytes are taken from 0x1DA within the 02 copy.
+                Array.Copy(address200Offset400Data, 0x1da, weightData, 0, weightData.Length);
 
                 if (!ReadScanBoardParamHelper.VertifyAutoFre2Head(head))
                 {
