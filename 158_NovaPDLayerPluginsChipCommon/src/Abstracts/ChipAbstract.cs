@@ -1592,20 +1592,21 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
                     CardParam.Insert(insertIndex, new T());
                 }
 
+                AddFrequencyModel sourceFrequency = FrequencyDefaults[SelectIndex >= insertIndex ? SelectIndex + 1 : SelectIndex];
                 SelectIndex = insertIndex;
                 EditItem(addFrequencyModel);
 
                 List<PreciseGrayscaleCoef> PreciseGrayScalecoefsList = ((FrequencyMVVM)MainWindow.DataContext).GrayscaleCoefList;
                 if (PreciseGrayScalecoefsList?.Count > 0 && SelectIndex >= 0)
                 {
-                    // SelectIndex already points at the inserted entry here, so the search looks
-                    // for a coefficient with the new rate's values. A clone of any coefficient
+                    // The search uses the source frequency's values, taken before SelectIndex
+                    // moved to the inserted entry. A clone of any coefficient
                     // found is inserted at insertIndex in GrayscaleCoefList.
                     PreciseGrayscaleCoef preciseGrayscaleCoef = PreciseGrayScalecoefsList.Find(
-                    item => (item.FrequencyType == FrequencyDefaults[SelectIndex].FrequencyType && FrequencyDefaults[SelectIndex].FrequencyType == FrequencyTypeEnum.Range &&
-                    item.RangeValueMax == FrequencyDefaults[SelectIndex].RangeValueMax && item.RangeValueMin == FrequencyDefaults[SelectIndex].RangeValueMin) ||
-                    (item.FrequencyType == FrequencyDefaults[SelectIndex].FrequencyType && FrequencyDefaults[SelectIndex].FrequencyType == FrequencyTypeEnum.Fixed &&
-                    item.FixedValue == FrequencyDefaults[SelectIndex].FixedValue));
+                    item => (item.FrequencyType == sourceFrequency.FrequencyType && sourceFrequency.FrequencyType == FrequencyTypeEnum.Range &&
+                    item.RangeValueMax == sourceFrequency.RangeValueMax && item.RangeValueMin == sourceFrequency.RangeValueMin) ||
+                    (item.FrequencyType == sourceFrequency.FrequencyType && sourceFrequency.FrequencyType == FrequencyTypeEnum.Fixed &&
+                    item.FixedValue == sourceFrequency.FixedValue));
 
                     if (preciseGrayscaleCoef != null)
                     {
@@ -2697,7 +2698,19 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
                             {
                             (byte) (result.Item1 ? 0x14 : 0x00)
                             },
-                            Offset = (int)offset + 36,
+                            Offset = (int)offset + baseoffset + 28 + 8,
+                            SleepTime = 0
+                        }));
+                        requestPackages.Add((TSource)GetPackage(new PackageRequest
+                        {
+                            TagAddr = 0xA9,
+                            DataFour = new byte[]
+                            {
+                                (byte) result.Item2,
+                                (byte) result.Item3,
+                                (byte) result.Item4
+                            },
+                            Offset = (int)offset + baseoffset + 0x4CB,
                             SleepTime = 0
                         }));
                     }
@@ -2717,7 +2730,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
                                 (byte) result.Item3,
                                 (byte) result.Item4
                     },
-                (uint)(0x37000000 + offset + 0x4CB),
+                (uint)(0x37000000 + offset + baseoffset + 0x4CB),
                 0, 0, 0)));
                     }
                 }
@@ -2942,9 +2955,9 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
             byte[] tempOneFrequencyData = new byte[ConstValue.Instance.OneFrequencyDataLenghtOfV3];
             byte[] head = new byte[32];
             byte[] extendData = new byte[24];
-            // Copies the block that starts one block length into the data rather than the first
-            // block, then takes its 32-byte header and the 24 extension bytes at 8213.
-            Array.Copy(readScanBoardParam.ChipAutoAdjustRefreshData, ConstValue.Instance.OneFrequencyDataLenghtOfV3, tempOneFrequencyData, 0, tempOneFrequencyData.Length);
+            // Copies the first block, then takes its 32-byte header and the 24 extension bytes
+            // at 8213.
+            Array.Copy(readScanBoardParam.ChipAutoAdjustRefreshData, 0, tempOneFrequencyData, 0, tempOneFrequencyData.Length);
             Array.Copy(tempOneFrequencyData, 0, head, 0, head.Length);
             Array.Copy(tempOneFrequencyData, 8213, extendData, 0, extendData.Length);
 
@@ -3014,8 +3027,10 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
 
             List<PreciseGrayscaleCoef> newPreciseGrayscaleCoefList = new List<PreciseGrayscaleCoef>();
 
-            // Blocks are matched by position i. A block with a bad header is skipped and
-            // FrequencyDefaults[i] keeps its old values.
+            int index = 0;
+
+            // index counts only blocks with a valid header, so FrequencyDefaults, Register and
+            // CardParam are filled without gaps. A block with a bad header is skipped.
             for (int i = 0; i < oneFrequencyData.Length / ConstValue.Instance.OneFrequencyDataLenghtOfV2; i++) //根据读到的数据长度来确定频率
             {
                 byte[] tempV1Frequency = new byte[ConstValue.Instance.OneFrequencyDataLenghtOfV2];
@@ -3050,12 +3065,12 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
                 float fre = (float)Convert.ToDecimal((tempHead[0 + 4] << 8 | tempHead[0]) + tempHead[1] / 100.0f);
 
                 // 还原频率
-                if (FrequencyDefaults != null && FrequencyDefaults.Count > i)
+                if (FrequencyDefaults != null && FrequencyDefaults.Count > index)
                 {
-                    FrequencyDefaults[i].RangeValueMax = fre;
-                    FrequencyDefaults[i].RangeValueMin = fre;
-                    FrequencyDefaults[i].FrequencyType = FrequencyTypeEnum.Fixed;
-                    FrequencyDefaults[i].FixedValue = fre;
+                    FrequencyDefaults[index].RangeValueMax = fre;
+                    FrequencyDefaults[index].RangeValueMin = fre;
+                    FrequencyDefaults[index].FrequencyType = FrequencyTypeEnum.Fixed;
+                    FrequencyDefaults[index].FixedValue = fre;
                 }
                 else
                 {
@@ -3069,7 +3084,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
                     AddItem(temp);
                 }
                 // 还原芯片uc数据
-                ReadScanBoardParamHelper.ConvertRegisterData(tempAddress2000, Register[i].Registers);
+                ReadScanBoardParamHelper.ConvertRegisterData(tempAddress2000, Register[index].Registers);
 
                 // 还原非芯片数据
                 NormalSingleton<ReceiverCardOperate>.Instance.Address200DataToScanBoard(tempAddress200, ref card);
@@ -3077,18 +3092,20 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
                 // 还原芯片uc数据到receiveCard
 
                 //uc初始化
-                SaveRegisterDataToReceiver(card, i);
-                var baseParam = CardParam[i] as ICapabilityBase;
+                SaveRegisterDataToReceiver(card, index);
+                var baseParam = CardParam[index] as ICapabilityBase;
                 if (baseParam != null)
                 {
-                    baseParam.Init(this, Register[i].Registers, FrequencyDefaults[i], true);
+                    baseParam.Init(this, Register[index].Registers, FrequencyDefaults[index], true);
                 }
              
-                PreciseGrayscaleCoef oneFreGrayCoef = ReadScanBoardParamHelper.ConvertImageEngineData(FrequencyDefaults[i], tempAddressColorGamuts, tempAddressBeforeColorGamuts, tempAddressAfterColorGamuts, tempAddress200OffSet1200, readScanBoardParam.ColorGamutData);
+                PreciseGrayscaleCoef oneFreGrayCoef = ReadScanBoardParamHelper.ConvertImageEngineData(FrequencyDefaults[index], tempAddressColorGamuts, tempAddressBeforeColorGamuts, tempAddressAfterColorGamuts, tempAddress200OffSet1200, readScanBoardParam.ColorGamutData);
                 if (oneFreGrayCoef != null)
                 {
                     newPreciseGrayscaleCoefList.Add(oneFreGrayCoef);
                 }
+
+                index++;
             }
 
             if (newPreciseGrayscaleCoefList.Count > 0)
@@ -3531,7 +3548,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
             // Runs first so that every frequency's decode chip carries the selected frequency's
             // settings before its ROM table is generated.
             SynDecodeExtendParam();
-            if (!ConstFunctionList.Instance.IsMutiFreDecodeParam || CodeChipList?.Count == 0 || CardParam?.Count == 0)
+            if (!ConstFunctionList.Instance.IsMutiFreDecodeParam || CodeChipList == null || CodeChipList.Count == 0 || CardParam?.Count == 0)
             {
                 return null;
             }
@@ -3552,12 +3569,12 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
 
             for (int i = 0; i < CardParam.Count; i++)
             {
-                // Entries without a frequency model or decode chip are skipped. CodeChipList must
-                // have an entry for every CardParam index.
+                // Entries without a frequency model or decode chip are skipped, including indexes
+                // past the end of CodeChipList.
                 AddFrequencyModel am = ((ICapabilityBase)CardParam[i])?.GetFrequencyModel();
                
 
-                if (am == null || CodeChipList[i] == null)
+                if (am == null || i >= CodeChipList.Count || CodeChipList[i] == null)
                 {
                     continue;
                 }
