@@ -85,7 +85,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
                             {
                                 if (CardParam[i] is ICapabilityBase iCapabilityBase)
                                 {
-                                    iCapabilityBase.Init(this, Register[0].Registers, FrequencyDefaults[0], true);
+                                    iCapabilityBase.Init(this, Register[i].Registers, FrequencyDefaults[i], true);
                                     iCapabilityBase.SaveUIParamToReceiverCard();
                                 }
                             }
