@@ -382,7 +382,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
             FrequencyDefaults.ForEach(item => item.ShowText = item.ToString());
             ((ICapabilityBase)CardParam[SelectIndex]).Init(this, Register[SelectIndex].Registers, FrequencyDefaults[SelectIndex], true);
 
-            UpdatePMNToSelectFreq(_sampleConfig, CardParam.Count - 1);
+            UpdatePMNToSelectFreq(_sampleConfig, tempIndex);
             UpdateAllPreinstallsParams();
             UpdateGrainSync();
         }
@@ -567,7 +567,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
             // Each step up the special list halves RefNumPerVs and lowers GrayDepth by one. For
             // example, base 60 with target 200 steps to 120 and then 240, giving N/4 and depth −
             // 2.
-            while (baseifieldRate < targetFieldRate)
+            while (baseifieldRate < targetFieldRate &&
+                   SpecialFreList.IndexOf(baseifieldRate) < SpecialFreList.Count - 1)
             {
                 RefNumPerVs = RefNumPerVs / 2;
                 //扫描参考点数的N可以减半，对应的灰度等级需要减少1
