@@ -69,15 +69,13 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
                     {
                         NovaNumFiledControlOperation.SetControlMaxValue(row, value - 1);
                     }
-                    // The same control is fetched a second time and given the same cap; a missing
-                    // control returns early here, which skips the notify, save and capability
-                    // update.
+                    // The same control is fetched a second time and given the same cap when it is
+                    // present.
                     var uiElementTmp = ExpandHelper.FindFrequencyControl("RowChangPoint", FreqyencyGroupEnum.NotDivideFreq) as NovaNumberField;
-                    if (uiElementTmp == null)
+                    if (uiElementTmp != null)
                     {
-                        return;
+                        NovaNumFiledControlOperation.SetControlMaxValue(uiElementTmp, value - 1);
                     }
-                    NovaNumFiledControlOperation.SetControlMaxValue(uiElementTmp, value - 1);
                 }
                 RaisePropertyChanged("CtrEndPoint");
                 SaveCtrEndPoint();
