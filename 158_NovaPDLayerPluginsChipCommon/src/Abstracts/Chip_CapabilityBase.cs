@@ -1500,11 +1500,11 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
                     _receiverCard.ConstData.DecodeParamCBB.DecodeRamTableB = (char[])ramTableB.Clone();
                 }
 
-                // The loop repeats only when none of the three values divides evenly by the final
+                // The loop repeats when any of the three values does not divide evenly by the final
                 // multiple. A repeat rounds them up to it and rebuilds. Example with multiple 2:
-                // stored values 151, 31 and 101 repeat, while 150, 31 and 101 end the loop.
-                allMultiples = _receiverCard.ConstData.DecodeParamCBB.BlankTime % _receiverCard.ConstData.DecodeParamCBB.TimingTableScanSwitchMultiple != 0 &&
-                               _receiverCard.ConstData.DecodeParamCBB.RowChangPointEndLabCbb % _receiverCard.ConstData.DecodeParamCBB.TimingTableScanSwitchMultiple != 0 &&
+                // stored values 150, 31 and 101 repeat, while 150, 32 and 102 end the loop.
+                allMultiples = _receiverCard.ConstData.DecodeParamCBB.BlankTime % _receiverCard.ConstData.DecodeParamCBB.TimingTableScanSwitchMultiple != 0 ||
+                               _receiverCard.ConstData.DecodeParamCBB.RowChangPointEndLabCbb % _receiverCard.ConstData.DecodeParamCBB.TimingTableScanSwitchMultiple != 0 ||
                                _receiverCard.ConstData.DecodeParamCBB.RowCtrlEnd % _receiverCard.ConstData.DecodeParamCBB.TimingTableScanSwitchMultiple != 0;
             } while (allMultiples);
             // The limits below are in UI units (multiples of 8) and use the backing fields, not
