@@ -210,6 +210,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
         public virtual void UpdateDclkFreqUI()
         {
             if (_receiverCard == null) return;
+            if (DclkClock_ItemSourse != null && DclkClock_ItemSourse.Count == 0)
+                InitDclkItemList();
             var result =
                 DclkClock_ItemSourse.FirstOrDefault(
                     item => item.Key == _receiverCard.ConstData.CapabilityParam.DclkUnitCycle);
@@ -228,7 +230,11 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
         public virtual void UpdateDclkPhaseUI()
         {
             if (_receiverCard == null) return;
-            DclkPhase = (int) _receiverCard.ConstData.CapabilityParam.DclkPhase;
+            var phase = (int) _receiverCard.ConstData.CapabilityParam.DclkPhase;
+            if (!IsItemSourceNullOrEmpty(DclkPhase_ItemSourse)
+                && phase > DclkPhase_ItemSourse[DclkPhase_ItemSourse.Count - 1])
+                phase = DclkPhase_ItemSourse[DclkPhase_ItemSourse.Count - 1];
+            DclkPhase = phase;
         }
 
         public virtual void UpdateDclkHighRatioUI()
