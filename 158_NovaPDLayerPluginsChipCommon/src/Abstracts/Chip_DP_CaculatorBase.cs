@@ -152,6 +152,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
             try
             {
                 //总线周期：假设一个场周期为x（unit cycle）,为保证写完前1.5ms的数据, x * (16.7 - 2.5 - 0.1	) > 125 * 1.5 * 1000
+                if (_scanCount == 0 || _dclkUnitCycle == 0) throw new DivideByZeroException();
                 float part1 = 125 * (_fieldPeriod - _fieldWaitTime) * 1000;
                 float part2 = (50 + _shiftNumPerSubField) * _dclkUnitCycle;
                 float part3 = 2 * _dclkUnitCycle;
