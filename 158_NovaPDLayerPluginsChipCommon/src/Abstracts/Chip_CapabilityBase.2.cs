@@ -449,9 +449,9 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
             var chipSelectIndex = tempC.SelectIndex;
             var writeBuffer = new byte[16];
             var freqInt = (int)Math.Truncate(tempC.FrequencyDefaults[chipSelectIndex].FixedValue);
-            // The fraction is rounded to two places and scaled, so 59.94 gives 59 in byte 0 and 94
+            // The fraction is scaled by 100 and rounded, so 59.94 gives 59 in byte 0 and 94
             // in byte 1, with the high byte of the whole part in byte 4.
-            var freqFloat = (int)(Math.Round(tempC.FrequencyDefaults[chipSelectIndex].FixedValue - Math.Truncate(tempC.FrequencyDefaults[chipSelectIndex].FixedValue), 2) * 100);
+            var freqFloat = (int)Math.Round((tempC.FrequencyDefaults[chipSelectIndex].FixedValue - Math.Truncate(tempC.FrequencyDefaults[chipSelectIndex].FixedValue)) * 100);
 
             // 帧头
             writeBuffer[0] = (byte)freqInt;

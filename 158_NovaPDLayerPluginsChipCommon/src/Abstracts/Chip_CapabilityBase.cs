@@ -1083,7 +1083,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
             // two-decimal fraction ×100 goes in 1. Example: 300.25 gives 0x2C, 25, 0x55, 0xAA,
             // 0x01. FixedValue is used whatever the frequency type.
             int scanFrequency = (int)Math.Truncate(chip.FrequencyDefaults[index].FixedValue);
-            int scanFrequencyFloat = (int)(Math.Round(chip.FrequencyDefaults[index].FixedValue - Math.Truncate(chip.FrequencyDefaults[index].FixedValue), 2) * 100);
+            int scanFrequencyFloat = (int)Math.Round((chip.FrequencyDefaults[index].FixedValue - Math.Truncate(chip.FrequencyDefaults[index].FixedValue)) * 100);
             result[0] = (byte)scanFrequency;//扫描频率整数位
             result[1] = (byte)scanFrequencyFloat;//扫描频率小数位
             result[2] = 0x55;

@@ -466,20 +466,23 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
 
         public void UpdateSwitchLanguage()
         {
+            bool flag = CommonConstValue.Instance.IsDriverChipParamsSendRealTime;
             try
             {
                 // Rebuilding the lists with translated names must not push parameters to the chip.
-                // The flag is put back only when both rebuilds succeed; if one throws, it stays
-                // false.
-                bool flag = CommonConstValue.Instance.IsDriverChipParamsSendRealTime;//发送实时参数为了防止切换语言时发送参数，设置为false
+                // The flag is put back whether or not the rebuilds succeed.
+                flag = CommonConstValue.Instance.IsDriverChipParamsSendRealTime;//发送实时参数为了防止切换语言时发送参数，设置为false
                 CommonConstValue.Instance.IsDriverChipParamsSendRealTime = false;
                 InitDrivedDclkModeList();
                 InitHighGrayDataIndependentRefresh_ItemSource();
-                CommonConstValue.Instance.IsDriverChipParamsSendRealTime = flag;//发送发送参数的切换修改成原来的值。
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog("Chip_DP_CapabilityBase.UpdateSwitchLanguage", ex, ErrLevel.Error, PathEnum.Chip);
+            }
+            finally
+            {
+                CommonConstValue.Instance.IsDriverChipParamsSendRealTime = flag;//发送发送参数的切换修改成原来的值。
             }
         }
 
@@ -550,13 +553,13 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
 
         private void NUmerHighGrayIndependentRefreshChanged()
         {
-            // The count is written only while register 10 bits 7-6 equal 3. The cast keeps only
-            // the low 8 bits, so 300 is written as 44.
+            // The count is written only while register 10 bits 7-6 equal 3. It fills the 9-bit
+            // field, so 300 is written as 300.
             if (!(HighGrayDataIndependentRefresh != null && _receiverCard != null && Registers != null && Registers.Count > 0)) return;
             if (UIntOperation.GetBitsValue(Registers[10].R, 7, 6) == 0x03)
             {
-                WriteRegisterHelper.WriteRegister(Registers, RGBType.B, 10, 8, 0, (uint)(byte)_NUmerHighGrayIndependentRefresh);
-                WriteRegisterHelper.WriteReceiverRegister(_receiverCard, RGBType.B, 10, 8, 0, (uint)(byte)_NUmerHighGrayIndependentRefresh);
+                WriteRegisterHelper.WriteRegister(Registers, RGBType.B, 10, 8, 0, (uint)_NUmerHighGrayIndependentRefresh);
+                WriteRegisterHelper.WriteReceiverRegister(_receiverCard, RGBType.B, 10, 8, 0, (uint)_NUmerHighGrayIndependentRefresh);
             }
         }
 
@@ -1035,7 +1038,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
             {
                 drivedDclkMode = DrivedDclkMode_ItemSourse[0];
             }
-            else
+            else if (Registers != null && Registers.Count != 0)
             {
                 uint key = UIntOperation.GetBitsValue(Registers[11].V, 15, 14);
                 drivedDclkMode = DrivedDclkMode_ItemSourse.FirstOrDefault(r => r.Key == key);
@@ -1749,7 +1752,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
             byte[] messageByteConfig = new byte[16];
             int Integer = (int)Math.Truncate(temp.FrequencyDefaults[index].FixedValue);
             // Hundredths of the rate. Example: 300.25 gives Integer 300 = 0x12C and decimals 25.
-            int decimals = (int)(Math.Round(temp.FrequencyDefaults[index].FixedValue - Math.Truncate(temp.FrequencyDefaults[index].FixedValue), 2) * 100);
+            int decimals = (int)Math.Round((temp.FrequencyDefaults[index].FixedValue - Math.Truncate(temp.FrequencyDefaults[index].FixedValue)) * 100);
             // Byte 0 is the low byte of the integer part, byte 4 its high byte, and bytes 2-3 are
             // fixed; 300.25 gives 0x2C, 25, 0x55, 0xAA, 0x01.
             messageByteConfig[0] = (byte)Integer;
