@@ -37,6 +37,10 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
             // chip setting comes from param[3] only when four or more arguments are passed.
             _receiverCard = (ReceiverCard)param[0];
             float fieldRate = Convert.ToSingle(param[1]);
+            if (_receiverCard == null || _receiverCard.ConstData.CabinetConstructionInfo.ModuleInfos == null || _receiverCard.ConstData.CabinetConstructionInfo.ModuleInfos.Length == 0)
+            {
+                return false;
+            }
             if (param.Length >= 4)
             {
                 _chipSetting = (ArrayOfDPChipsSetting.DPChipsSetting)param[3];
@@ -46,8 +50,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
                 _chipSetting = CommonConstValue.Instance.DPChipsSetting;
             }
             // SetPreNumer loads the field period, scan count, DCLK unit cycle and blanking values
-            // that every later step uses. It returns early when there are no module infos, and
-            // those fields then keep their earlier values.
+            // that every later step uses; the card check above keeps it from returning early.
             SetPreNumer(_receiverCard, fieldRate);
             // This replaces the ShiftUnitCount that SetPreNumer just loaded with a freshly
             // computed one, which is then written back to the card.

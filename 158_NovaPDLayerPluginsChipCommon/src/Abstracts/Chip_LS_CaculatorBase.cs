@@ -69,9 +69,13 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
             }
             _receiverCard = (ReceiverCard)param[0];
             float vsFreq = Convert.ToSingle(param[1]);
+            if (_receiverCard == null || _receiverCard.ConstData.CabinetConstructionInfo.ModuleInfos == null || _receiverCard.ConstData.CabinetConstructionInfo.ModuleInfos.Length == 0)
+            {
+                return false;
+            }
 
-            // SetPreNumer must fill the fields before the count is taken. If it returns early, the
-            // fields keep their earlier values.
+            // SetPreNumer must fill the fields before the count is taken; the card check above
+            // keeps it from returning early.
             SetPreNumer(_receiverCard, vsFreq);
             _receiverCard.ConstData.CapabilityParam.TotalUnitCount = (uint)GetTotalUnitNumPerSubfield();
             // This reads the field set by the call above, so it must follow it.
