@@ -558,8 +558,11 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
             {
                 // The base implementation returns null. Any subclass reaching this with
                 // isFirstLoad set must override GetStreamReader, or ReadToEnd fails.
-                StreamReader sr = GetStreamReader(decodeType);
-                string buff = sr.ReadToEnd();
+                string buff;
+                using (StreamReader sr = GetStreamReader(decodeType))
+                {
+                    buff = sr.ReadToEnd();
+                }
                 // The table text is a list of hex words separated by commas. Only CRLF pairs are
                 // removed, so each entry must carry no other line break. At least 2048 entries are
                 // needed, or the loop indexes past the split array. Entries beyond 2048 are
@@ -1067,7 +1070,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
 
         public virtual void SaveRowDownVoltagePoint()
         {
-            if (ChipLSExtend == null)
+            if (ChipLSExtend == null || ConstValue.Instance.IsEditing)
             {
                 return;
             }
