@@ -243,9 +243,12 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
             if (ramteble == null)
                 ramteble = new byte[1024];
             int index = 0;
-            CopyArray(array1, resultArray, ref index);
-            CopyArray(array2, resultArray, ref index);
-            CopyArray(array3, resultArray, ref index);
+            if (array1 != null)
+                CopyArray(array1, resultArray, ref index);
+            if (array2 != null)
+                CopyArray(array2, resultArray, ref index);
+            if (array3 != null)
+                CopyArray(array3, resultArray, ref index);
 
             Array.Copy(MergeArray(resultArray), ramteble, MergeArray(resultArray).Length); // 1024为译码Ram空间
         }
@@ -341,9 +344,18 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
                     _receiverCard.ConstData.DecodeParamCBB.DecodeRamTableB = (char[])resultArrayThree.Clone();
                 }
 
+                // Any value not divisible by the multiple is rounded up to it and the tables are
+                // rebuilt, as in Chip_CapabilityBase.UpdateDecodeRamTable.
                 isRetry = _receiverCard.ConstData.DecodeParamCBB.BlankTime % _receiverCard.ConstData.DecodeParamCBB.TimingTableScanSwitchMultiple != 0
-                && _receiverCard.ConstData.DecodeParamCBB.RowChangPointEndLabCbb % _receiverCard.ConstData.DecodeParamCBB.TimingTableScanSwitchMultiple != 0
-                && _receiverCard.ConstData.DecodeParamCBB.RowCtrlEnd % _receiverCard.ConstData.DecodeParamCBB.TimingTableScanSwitchMultiple != 0  ;
+                || _receiverCard.ConstData.DecodeParamCBB.RowChangPointEndLabCbb % _receiverCard.ConstData.DecodeParamCBB.TimingTableScanSwitchMultiple != 0
+                || _receiverCard.ConstData.DecodeParamCBB.RowCtrlEnd % _receiverCard.ConstData.DecodeParamCBB.TimingTableScanSwitchMultiple != 0  ;
+                if (isRetry)
+                {
+                    int multiple = (int)_receiverCard.ConstData.DecodeParamCBB.TimingTableScanSwitchMultiple;
+                    blanktime = (blanktime + multiple - 1) / multiple * multiple;
+                    changeponit = (changeponit + multiple - 1) / multiple * multiple;
+                    rowctrlend = (rowctrlend + multiple - 1) / multiple * multiple;
+                }
             } while (isRetry);
         }
         /// <summary>
@@ -394,7 +406,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
             // Any zero among the checked values resets all eight values below.
             if (_receiverCard.ConstData.DecodeParamCBB.BlankTime != 0 && _receiverCard.ConstData.DecodeParamCBB.RowCtrlEnd != 0 && _receiverCard.ConstData.DecodeParamCBB.RowChangPointEndLabCbb != 0
                 && _receiverCard.ConstData.DecodeParamCBB.BlankTimeSend != 0 && _receiverCard.ConstData.DecodeParamCBB.RowCtrlEndSend != 0 && _receiverCard.ConstData.DecodeParamCBB.RowChangPointEndLabCbbSend != 0
-                 && _receiverCard.ConstData.DecodeParamCBB.BalnkStartTimecbbSend != 0 && _receiverCard.ConstData.DecodeParamCBB.RowChangPointEndLabCbb != 0)
+                 && _receiverCard.ConstData.DecodeParamCBB.BalnkStartTimecbbSend != 0 && _receiverCard.ConstData.DecodeParamCBB.BalnkStartTimecbb != 0)
             {
                 return;
             }

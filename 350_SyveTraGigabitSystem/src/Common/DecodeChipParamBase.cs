@@ -342,7 +342,7 @@ namespace SyveTra.GigabitSystem.Common
             if (scanBoard.DecodeParamCBB.BlankTime != 0 && scanBoard.DecodeParamCBB.RowCtrlEnd != 0 &&
                 scanBoard.DecodeParamCBB.RowChangPointEndLabCbb != 0 && scanBoard.DecodeParamCBB.BlankTimeSend != 0 &&
                 scanBoard.DecodeParamCBB.RowCtrlEndSend != 0 && scanBoard.DecodeParamCBB.RowChangPointEndLabCbbSend != 0 && scanBoard.DecodeParamCBB.BalnkStartTimecbbSend != 0
-                && scanBoard.DecodeParamCBB.RowChangPointEndLabCbb != 0)
+                && scanBoard.DecodeParamCBB.BalnkStartTimecbb != 0)
             {
                 return;
             }
@@ -639,9 +639,12 @@ namespace SyveTra.GigabitSystem.Common
             }
             byte[] newArray = new byte[(array1 == null ? 0 : array1.Length) + (array2 == null ? 0 : array2.Length) + (array3 == null ? 0 : array3.Length)];
             int pos = 0;
-            CopyArray(array1, newArray, ref pos);
-            CopyArray(array2, newArray, ref pos);
-            CopyArray(array3, newArray, ref pos);
+            if (array1 != null)
+                CopyArray(array1, newArray, ref pos);
+            if (array2 != null)
+                CopyArray(array2, newArray, ref pos);
+            if (array3 != null)
+                CopyArray(array3, newArray, ref pos);
             Array.Copy(MergeArray(newArray), ramteble, MergeArray(newArray).Length);
         }
         /// <summary>
