@@ -184,11 +184,21 @@ namespace Nova.PDLayer.Plugins.ChipCommon.CommonUI
             }
         }
         /// <summary>
-        /// The sender is cast to NovaGain, so on this control the cast yields null and the body
-        /// does nothing; percentages here are refreshed only when an R, G or B index changes.
+        /// On this control the R, G and B percentages are refreshed from the new mapping for the
+        /// current indexes; the NovaGain branch handles that control type.
         /// </summary>
         private static void CurrentGainStepPropertyChangedCallback(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
+            UC_CurrentGain uc = sender as UC_CurrentGain;
+            if (uc != null && e.NewValue is CurrentGainStepInfo info)
+            {
+                if (info.GainStepMapping.ContainsKey(uc.RCurrentGain))
+                    uc.RCurrentGainP = Math.Round(info.GainStepMapping[uc.RCurrentGain].CurrentGain * 100, 2);
+                if (info.GainStepMapping.ContainsKey(uc.GCurrentGain))
+                    uc.GCurrentGainP = Math.Round(info.GainStepMapping[uc.GCurrentGain].CurrentGain * 100, 2);
+                if (info.GainStepMapping.ContainsKey(uc.BCurrentGain))
+                    uc.BCurrentGainP = Math.Round(info.GainStepMapping[uc.BCurrentGain].CurrentGain * 100, 2);
+            }
             global::Common.Controls.NovaGain CurrentGain = sender as global::Common.Controls.NovaGain;
             if (null != CurrentGain)
             {
