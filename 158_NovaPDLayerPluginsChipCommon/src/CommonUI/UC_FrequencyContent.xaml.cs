@@ -85,6 +85,9 @@ namespace Nova.PDLayer.Plugins.ChipCommon.CommonUI
             // again.
             CommonConstValue.Instance.IsShowGreenColunm = Visibility.Visible;
             CommonConstValue.Instance.IsShowBlueColunm = Visibility.Visible;
+            cols[1].HeaderTemplate = null;
+            cols[2].HeaderStyle = null;
+            cols[3].HeaderStyle = null;
 
             // Column layout is 0 = number, 1/2/3 = R/G/B register values, 4 and 5 = read-only.
             // Column 4 is visible only for NT27002S's fourth port and for LX55003's address.
@@ -515,7 +518,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.CommonUI
                 }
                 else if (child is UIElement)
                 {
-                    ((UIElement)child).IsEnabled = false;
+                    ((UIElement)child).IsEnabled = true;
                 }
 
                 if ((child is Visual || child is Visual3D) && vv)
