@@ -54,12 +54,13 @@ namespace Nova.PDLayer.Plugins.ChipCommon.CommonUI
         }
 
         /// <summary>
-        /// Detaches from the static language event and the view model's creation event, so neither
-        /// keeps calling into this control after disposal.
+        /// Detaches from the static language event and the view model's property-change and creation
+        /// events, so none keeps calling into this control after disposal.
         /// </summary>
         public void Dispose()
         {
             ConstValue.SwitchLanguage -= UpdateLanguage;
+            frequencyMVVM.PropertyChanged -= PropertyChangedComplete;
             frequencyMVVM.ControlCreationRequested -= ControlCreationRequestedComplete;
         }
 
