@@ -43,8 +43,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.CommonUI
             viewModel.Registers.Add(r);
         }
         /// <summary>
-        /// Unlike Add, these registers get no ActionValue handler, so their changes do not refresh
-        /// CurItem.
+        /// Like Add, hooks each register's ActionValue so that its changes refresh CurItem.
         /// </summary>
         public void AddRange(List<global::ChipCommon.Model.Register> list)
         {
@@ -52,6 +51,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.CommonUI
             {
                 for (int i = 0; i < list.Count; i++)
                 {
+                    list[i].ActionValue += new Action<global::ChipCommon.Model.Register>(this.SetUCPropertyValue);
                     viewModel.Registers.Add(list[i]);
                 }
             }
