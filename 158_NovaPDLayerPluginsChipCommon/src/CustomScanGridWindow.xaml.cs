@@ -181,7 +181,16 @@ namespace Nova.PDLayer.Plugins.ChipCommon
         /// </summary>
         private void button_Save_Click(object sender, RoutedEventArgs e)
         {
-            var writeScanData = GetAllValue();
+            byte[] writeScanData;
+            try
+            {
+                writeScanData = GetAllValue();
+            }
+            catch (OverflowException)
+            {
+                Controls.MessageBox.NovaMessageBox.ShowError("每个值须在0到255之间！");
+                return;
+            }
             if (writeScanData != null && writeScanData.Length > 0)
             {
                 Array.Copy(writeScanData, _customScan, writeScanData.Length);
