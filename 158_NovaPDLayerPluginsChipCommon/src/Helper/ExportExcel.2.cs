@@ -52,8 +52,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
             {
                 return false;
             }
-            // The work runs on a separate STA thread inside a task, but only the task is awaited,
-            // so the thread may still be running when the method returns.
+            // The work runs on a separate STA thread inside a task, and the task waits for that
+            // thread, so the work has finished when the method returns.
             var task = Task.Run(() =>
             {
                 var thread = new System.Threading.Thread(() =>
@@ -122,10 +122,10 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
                             if (!NormalSingleton<PollingScannerAccessor>.Instance.CheckOneScannerState(total / 1000 + 1, 1000, 1000, null)) 
                             {
                                 Splasher.Close();
-                                System.Windows.Application.Current.Dispatcher.Invoke(() =>
+                                System.Windows.Application.Current.Dispatcher.BeginInvoke((Action)(() =>
                                 {
                                     ShowError(GetLangStrEx("该芯片暂不支持，请升级程序后在进行导出。", "exportexcel_noSupport"));
-                                });
+                                }));
 
                                 return;
                             };
@@ -160,13 +160,12 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
                             //检验和
                             int S1B1 = 0;
                             // The checksum sums the first 15 bytes. The header is accepted only
-                            // when that sum plus one equals byte 15, compared as an int without
-                            // any byte wrap.
+                            // when that sum plus one, taken as a byte, equals byte 15.
                             for (int i = 0; i < receiveDatasW.Length - 1; i++)
                             {
                                 S1B1 += receiveDatasW[i];
                             }
-                            if ((S1B1 + 1) != receiveDatasW[15])
+                            if ((byte)(S1B1 + 1) != receiveDatasW[15])
                             {
                                 Splasher.Close();
                                 Controls.MessageBox.NovaMessageBox.ShowError(GetLangStrEx("该芯片暂不支持，请升级程序后在进行导出。", "exportexcel_noSupport"));
@@ -453,9 +452,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
                                 string boardName = string.Empty;
                                 string boardValue = string.Empty;
                                 string boardValue1 = string.Empty;
-                                // Each board record is taken as 20 bytes, whatever
-                                // m_BoardTotalByte holds.
-                                boardIndex = 20 * i;
+                                // Each board record is m_BoardTotalByte bytes long.
+                                boardIndex = m_BoardTotalByte * i;
                                 for (int k = 0; k < 3; k++)
                                 {
                                     int add = -1;
@@ -468,7 +466,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
                                             break;
                                         case 69:
                                             add = 2;
-                                            boardValue1 = BitConverter.ToInt16(boardDatas, boardIndex).ToString();
+                                            boardValue1 = BitConverter.ToUInt16(boardDatas, boardIndex).ToString();
                                             break;
                                         case 72:
                                             add = 4;
@@ -514,6 +512,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.IsBackground = true;
                 thread.Start();
+                thread.Join();
             });
             Task.WaitAll(task);
             return res;
