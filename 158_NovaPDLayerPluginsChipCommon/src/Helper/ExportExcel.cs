@@ -57,9 +57,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
             }
             else
                 return false;
-            // The task only creates and starts the worker thread, so WaitAll returns once Start
-            // has been called. The device exchange, decoding and file write run afterwards on that
-            // thread, possibly after this method has returned.
+            // The task creates and starts the worker thread and waits for it, so WaitAll returns
+            // once the device exchange, decoding and file write have finished on that thread.
             System.Threading.Tasks.Task.WaitAll(new[]
             {
                 System.Threading.Tasks.Task.Factory.StartNew(() =>
@@ -133,7 +132,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
                                 if (!res1)
                                 {
                                     Splasher.Close();
-                                    System.Windows.Application.Current.Dispatcher.Invoke(new Action(() =>
+                                    System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                                     {
                                         Controls.MessageBox.NovaMessageBox.ShowError(ModeBase.GetLangStrEx("发送失败，请检查设备连接状态！", "Device_SendFialPleaseLink"));
                                     }));
@@ -150,7 +149,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
                                 if (!res3)
                                 {
                                     Splasher.Close();
-                                    System.Windows.Application.Current.Dispatcher.Invoke(new Action(() =>
+                                    System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                                     {
                                         Controls.MessageBox.NovaMessageBox.ShowError(ModeBase.GetLangStrEx("发送失败，请检查设备连接状态！", "Device_SendFialPleaseLink"));
                                     }));
@@ -162,7 +161,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
                                 if (!Nova.SampleFrameWork.Common.NormalSingleton<PollingScannerAccessor>.Instance.CheckOneScannerState((frameArrayLen / 1000) + 1, 1000, 1000))
                                 {
                                     Splasher.Close();
-                                    System.Windows.Application.Current.Dispatcher.Invoke(new Action(() =>
+                                    System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                                     {
                                         Controls.MessageBox.NovaMessageBox.ShowError(ModeBase.GetLangStrEx("该芯片暂不支持，请升级程序后在进行导出。", "exportexcel_noSupport"));
                                     }));
@@ -198,16 +197,15 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
                                 UInt16 elemBlockItemSize = BitConverter.ToUInt16(data, 4);
                                 UInt16 elemItemBlocks = BitConverter.ToUInt16(data, 6);
 
-                                // The int sum of every byte except the last, plus 1, must equal
-                                // the last byte. For example, bytes 0-14 summing to 40 need byte
-                                // 15 to be 41. Since a byte is at most 255, a sum above 254 never
-                                // passes.
+                                // The sum of every byte except the last, plus 1, taken as a byte,
+                                // must equal the last byte. For example, bytes 0-14 summing to 40
+                                // need byte 15 to be 41, and a sum of 300 needs 45.
                                 int Check = 0;
                                 for (int j = 0; j < data.Length - 1; j++)
                                 {
                                     Check += data[j];
                                 }
-                                if (Check + 1 != data[15])
+                                if ((byte)(Check + 1) != data[15])
                                 {
                                     Splasher.Close();
                                     Controls.MessageBox.NovaMessageBox.ShowError(ModeBase.GetLangStrEx("该芯片暂不支持，请升级程序后在进行导出。", "exportexcel_noSupport"));
@@ -475,10 +473,10 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
                                     String item1 = string.Empty;
                                     String item2 = string.Empty;
                                     String item3 = string.Empty;
-                                    // Entries are read at a fixed 20-byte stride from the start of
+                                    // Entries are read at the header's entry-size stride from the start of
                                     // the element area. Within an entry, the three trailing fields
                                     // lie one after another.
-                                    tempnum = 20 * j;
+                                    tempnum = elemBlockItemSize * j;
                                     int size = -1;
                                     for (int s = 0; s < 3; s++)
                                     {
@@ -486,8 +484,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
                                         // Codes 0x20-0x2F and 0x60-0x6F are ASCII strings whose
                                         // length is the low nibble (0-15), and they fill the first
                                         // column. 0x0001 (Int16) and 0x0048 (float) fill the
-                                        // second. 0x0045 fills the third and is read as a signed
-                                        // Int16 here. A column with no matching code stays an
+                                        // second. 0x0045 fills the third and is read as an unsigned
+                                        // UInt16 here. A column with no matching code stays an
                                         // empty string, and a later match overwrites an earlier
                                         // one.
                                         switch (paramTypes[paramTypes.Length - 3 + s])
@@ -498,7 +496,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
                                                 break;
                                             case 0x0045:
                                                 size = 2;
-                                                item3 = BitConverter.ToInt16(elemBuffer, tempnum).ToString();
+                                                item3 = BitConverter.ToUInt16(elemBuffer, tempnum).ToString();
                                                 break;
                                             case 0x0048:
                                                 size = 4;
@@ -634,6 +632,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
                     // application abandons an export in progress.
                     thread.IsBackground = true;
                     thread.Start();
+                    thread.Join();
                 })
             });
             return res;
