@@ -86,6 +86,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
         public static bool LoadNrfFile(string openFileName, out PreciseGrayscaleCoef grayscaleCoef)
         {
             grayscaleCoef = new PreciseGrayscaleCoef();
+            _haveGary = false;
             if (Path.GetExtension(openFileName) == ".nrf")
             {
                 string TempFolder = ApplicationConstants.TEMP_FOLDER;
@@ -151,6 +152,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
         public static bool LoadVglcxFile(string openFileName, out PreciseGrayscaleCoef grayscaleCoef)
         {
             grayscaleCoef = new PreciseGrayscaleCoef();
+            _haveGary = false;
             if (Path.GetExtension(openFileName) == ".vglcx")
             {
                 string TempFolder = ApplicationConstants.TEMP_FOLDER;
@@ -226,18 +228,17 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
                             grayscaleCoef.ColorManageData = colorData;
                             grayscaleCoef.LEDColorGamnut = originalInfo;
                             grayscaleCoef.TargetColorGamnut = grayscale;
-                            // The .nicc points are indexed 0 to 3 as red, green, blue, white. This
-                            // holds only if the JSON lists them in that order with all four
-                            // present; fewer than four throws.
+                            // The .nicc points are looked up by LED type as red, green, blue,
+                            // white. All four must be present; a missing one throws.
                             grayscaleCoef.ColourGamut_ItemSource.Add(new KeyAndValue
                             {
                                 Key = 0,
                                 Value = new ColorGamut()
                                 {
-                                    RedPoint = new OneColorPoint() { Lum = originalInfo.ColorItemList[0].LedLum, X = originalInfo.ColorItemList[0].LedCx, Y = originalInfo.ColorItemList[0].LedCy },
-                                    GreenPoint = new OneColorPoint() { Lum = originalInfo.ColorItemList[1].LedLum, X = originalInfo.ColorItemList[1].LedCx, Y = originalInfo.ColorItemList[1].LedCy },
-                                    BluePoint = new OneColorPoint() { Lum = originalInfo.ColorItemList[2].LedLum, X = originalInfo.ColorItemList[2].LedCx, Y = originalInfo.ColorItemList[2].LedCy },
-                                    WhitePoint = new OneColorPoint() { Lum = originalInfo.ColorItemList[3].LedLum, X = originalInfo.ColorItemList[3].LedCx, Y = originalInfo.ColorItemList[3].LedCy },
+                                    RedPoint = new OneColorPoint() { Lum = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.RedLed).LedLum, X = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.RedLed).LedCx, Y = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.RedLed).LedCy },
+                                    GreenPoint = new OneColorPoint() { Lum = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.GreenLed).LedLum, X = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.GreenLed).LedCx, Y = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.GreenLed).LedCy },
+                                    BluePoint = new OneColorPoint() { Lum = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.BlueLed).LedLum, X = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.BlueLed).LedCx, Y = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.BlueLed).LedCy },
+                                    WhitePoint = new OneColorPoint() { Lum = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.WhiteLed).LedLum, X = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.WhiteLed).LedCx, Y = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.WhiteLed).LedCy },
                                     Name = "原始色域"
                                 },
                                 DispalyName = "原始色域"
@@ -414,9 +415,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
                             catch
                             {
                                 // The fallback name is the archive's base name plus the entry's
-                                // last three characters. "x.cfg" inside pkg.vglcx becomes
-                                // "pkg.cfg". Names shorter than three characters throw here.
-                                fileName = newfileName + "." + fileName.Substring(fileName.Length - 3, 3);
+                                // extension. "x.cfg" inside pkg.vglcx becomes "pkg.cfg".
+                                fileName = newfileName + Path.GetExtension(fileName);
                                 sw = File.Create(dir + fileName);
                             }
 
@@ -659,8 +659,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
 
             // Bytes 0 to 2 are presence flags, 0x5 for present and 0x0 for absent.
             // GetColorGamutFromCoefficient refuses a block whose byte 0 is not 0x5. These flags
-            // are read from static fields, so they reflect whatever earlier loads in this process
-            // set.
+            // are read from static fields; each package load clears the gray flag first, so it
+            // reflects the package being loaded.
             data[0] = _haveColorGamut ? (byte)0x5 : (byte)0x0;
             data[1] = _haveGary ? (byte)0x5 : (byte)0x0;
             data[2] = _haveMG ? (byte)0x5 : (byte)0x0;
