@@ -367,9 +367,9 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                 if (btnOk == null)
                     btnOk = new RelayCommand((() =>
                     {
-                        // The range bounds are filled from FixedValue, not from SelectedVsreq.
-                        // With the defaults, both are 60.
+                        // FixedValue and both range bounds take the selected rate.
                         FrequencyType = FrequencyTypeEnum.FixedValue;
+                        FixedValue = SelectedVsreq;
                         RangeValueMax = FixedValue;
                         RangeValueMin = FixedValue;
                         // The returned fixed rate is the selected list value.
@@ -500,9 +500,10 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                 if (btnOk == null)
                     btnOk = new RelayCommand(() =>
                     {
-                        // Type and range bounds are forced to a fixed rate. The bounds copy
-                        // FixedValue (60 by default), not the selected entry.
+                        // Type and range bounds are forced to a fixed rate. FixedValue and
+                        // both bounds take the selected entry.
                         FrequencyType = FrequencyTypeEnum.FixedValue;
+                        FixedValue = float.Parse(SelectedVsreq?.Value.ToString());
                         RangeValueMax = FixedValue;
                         RangeValueMin = FixedValue;
                         // float.Parse uses the current culture, matching the culture

@@ -96,6 +96,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                         // Every confirmed result is fixed, with both range bounds equal to
                         // FixedValue.
                         FrequencyType = FrequencyTypeEnum.Fixed;
+                        FixedValue = float.Parse(SelectedVsreq?.Value.ToString());
                         RangeValueMax = FixedValue;
                         RangeValueMin = FixedValue;
                         // The reported FixedValue comes from the selected item's text, not from
