@@ -601,6 +601,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
             {
                 // Modes is rebuilt entirely from the card data here.
                 Modes.Clear();
+                chipCommons.Clear();
                 ReceiverCard receiverCardTmp = CommonConstValue.Instance.ReceiverCardInstance;
                 ImageQualityHelper.CheckImageEngineParam(CommonConstValue.Instance.ReceiverCardInstance);
 
@@ -654,8 +655,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                         IChipCommon chipTmp = ChipFactoryHelper.GetChipByJson(receiverCardTmp.ChipList[ii].ToString(), receiverCardTmp.ConstData.CabinetConstructionInfo.ModuleDriverChipType, receiverCardTmp.ConstData.CabinetConstructionInfo.ModuleDecodeChipType.ToString());
                         if (chipTmp == null) { continue; }
                         receiverCardTmp.ChipList[ii] = chipTmp;
-                        Modes.Add(new ModeModel() { Index = ii, ModeName = receiverCardTmp.Modes[ii] });
-                        chipTmp.ModeName = Modes[ii].ModeName;//初始化模式名称
+                        Modes.Add(new ModeModel() { Index = Modes.Count, ModeName = receiverCardTmp.Modes[ii] });
+                        chipTmp.ModeName = Modes[Modes.Count - 1].ModeName;//初始化模式名称
                         ((FrequencyMVVM)chipTmp.MainWindow.DataContext).LoadFrenquency(chipTmp, transferState);
 
                         chipCommons.Add(chipTmp);
