@@ -733,6 +733,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                 {
                     // Modes is rebuilt here from the receiver card data.
                     Modes.Clear();
+                    chipCommons.Clear();
                     var model = CommonConstValue.Instance.ReceiverCardInstance;
                     ImageQualityHelper.CheckImageEngineParam(CommonConstValue.Instance.ReceiverCardInstance);
                     // Data with a single Chip and no ChipList becomes one mode named Mode1.
@@ -782,8 +783,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                                 continue;
                             // The stored entry is replaced by the live chip object.
                             model.ChipList[i] = chipCommon;
-                            Modes.Add(new ModeModel { Index = i, ModeName = model.Modes[i] });
-                            chipCommon.ModeName = Modes[i].ModeName;
+                            Modes.Add(new ModeModel { Index = Modes.Count, ModeName = model.Modes[i] });
+                            chipCommon.ModeName = Modes[Modes.Count - 1].ModeName;
                             (chipCommon.MainWindow.DataContext as FrequencyMVVM).LoadFrenquency(chipCommon, transferState);
                             chipCommons.Add(chipCommon);
                         }
