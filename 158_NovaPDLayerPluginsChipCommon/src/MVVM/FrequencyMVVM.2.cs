@@ -107,7 +107,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                 {
                     // Fixed-frequency entries are matched on FixedValue, and range entries on both
                     // bounds.
-                    var c = v.PreciseGrayscaleCoefsList.First(x => (x.FrequencyType == 0 && x.FixedValue == FrequencyDefaults[index].FixedValue) || (x.FrequencyType == FrequencyTypeEnum.Range && x.RangeValueMax == FrequencyDefaults[index].RangeValueMax && x.RangeValueMin == FrequencyDefaults[index].RangeValueMin));
+                    var c = v.PreciseGrayscaleCoefsList.FirstOrDefault(x => (x.FrequencyType == 0 && x.FixedValue == FrequencyDefaults[index].FixedValue) || (x.FrequencyType == FrequencyTypeEnum.Range && x.RangeValueMax == FrequencyDefaults[index].RangeValueMax && x.RangeValueMin == FrequencyDefaults[index].RangeValueMin));
 
                     if (c == null)
                     {
@@ -171,12 +171,12 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                         collectInfo.FineGrayInfo.RMeasure = allColourGamut.RMeasure;
                     }
 
-                    if (allColourGamut?.RMeasure?.Any() == true)
+                    if (allColourGamut?.GMeasure?.Any() == true)
                     {
                         collectInfo.FineGrayInfo.GMeasure = allColourGamut.GMeasure;
                     }
 
-                    if (allColourGamut?.RMeasure?.Any() == true)
+                    if (allColourGamut?.BMeasure?.Any() == true)
                     {
                         collectInfo.FineGrayInfo.BMeasure = allColourGamut.BMeasure;
                     }
@@ -186,12 +186,12 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                         collectInfo.FineGrayInfo.Coef_Cali_Red22bit = allColourGamut.Coef_Cali_Red22bit;
                     }
 
-                    if (allColourGamut?.Coef_Cali_Red22bit?.Any() == true)
+                    if (allColourGamut?.Coef_Cali_Green22bit?.Any() == true)
                     {
                         collectInfo.FineGrayInfo.Coef_Cali_Green22bit = allColourGamut.Coef_Cali_Green22bit;
                     }
 
-                    if (allColourGamut?.Coef_Cali_Red22bit?.Any() == true)
+                    if (allColourGamut?.Coef_Cali_Blue22bit?.Any() == true)
                     {
                         collectInfo.FineGrayInfo.Coef_Cali_Blue22bit = allColourGamut.Coef_Cali_Blue22bit;
                     }

@@ -359,7 +359,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                     var v6Carc = CommonConstValue.Instance.ReceiverCardInstance.MutiModeCalibrationInfo.PreciseGrayscaleCoefsList.First(x=>x.ModeName== srcModeName);
                     if (v6Carc!=null&&v6Carc.PreciseGrayscaleCoefsList!=null&&v6Carc.PreciseGrayscaleCoefsList.Count>0)
                     {
-                        var srcItem = v6Carc.PreciseGrayscaleCoefsList.First(x => (x.FrequencyType == FrequencyTypeEnum.Fixed && x.FixedValue == FrequencyDefaults[Index].FixedValue) ||
+                        var srcItem = v6Carc.PreciseGrayscaleCoefsList.FirstOrDefault(x => (x.FrequencyType == FrequencyTypeEnum.Fixed && x.FixedValue == FrequencyDefaults[Index].FixedValue) ||
                                                 (x.FrequencyType == FrequencyTypeEnum.Range && x.RangeValueMax == FrequencyDefaults[Index].RangeValueMax && x.RangeValueMin == FrequencyDefaults[Index].RangeValueMin));
                         if (srcItem == null)
                         {
