@@ -256,7 +256,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                                 CommonConstValue.Instance.IsDriverChipParamsSendRealTime = sendParam;
                                 // Selecting through the property runs ParamBinding for the chosen
                                 // preset.
-                                SelectFrequency = frequencyDefaults[frequencyDefaults.Count - 1];
+                                SelectFrequency = result;
                                 Messenger.Default.Send<Nova.DMLayer.Common.DisplayMarkData.InvalidFunctionType>(Nova.DMLayer.Common.DisplayMarkData.InvalidFunctionType.Gamma, MessengerToken.InvalidFunctionType);
                                 window.Close();
                                 // The property change is raised as well, so bindings to
@@ -524,7 +524,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                                 CommonConstValue.Instance.IsDriverChipParamsSendRealTime = sendParam;
 
 
-                                SelectFrequency = frequencyDefaults[frequencyDefaults.Count - 1];
+                                SelectFrequency = result;
                             }
                             else
                                 addFrequencyModel = null;
