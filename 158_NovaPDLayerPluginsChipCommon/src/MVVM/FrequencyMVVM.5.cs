@@ -64,7 +64,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
 
             // Binds the decode chip only after the chip's own properties, so both sets use the
             // same selected index.
-            if (chipCommon != null && chipCommon?.CodeChipList?.Count > 0 && chipCommon.SelectIndex < chipCommon?.CodeChipList?.Count)
+            if (chipCommon != null && chipCommon?.CodeChipList?.Count > 0 && chipCommon.SelectIndex < chipCommon?.CodeChipList?.Count && chipCommon.CodeChipList[chipCommon.SelectIndex] != null)
             {
                 var codeChip = chipCommon.CodeChipList[chipCommon.SelectIndex];
                 SetProperty<FrequencyAttribute>(codeChip.GetType(), codeChip);

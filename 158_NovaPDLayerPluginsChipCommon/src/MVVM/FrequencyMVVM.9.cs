@@ -1164,7 +1164,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
             SetProperty<FrequencyAttribute>(chipCommon.GetType(), chipCommon);
 
             if (chipCommon != null)
-                if (chipCommon.CodeChipList?.Count > 0 && chipCommon.SelectIndex < chipCommon.CodeChipList?.Count)
+                if (chipCommon.CodeChipList?.Count > 0 && chipCommon.SelectIndex < chipCommon.CodeChipList?.Count && chipCommon.CodeChipList[chipCommon.SelectIndex] != null)
                 {
                     var code = chipCommon.CodeChipList[chipCommon.SelectIndex];
                     SetProperty<FrequencyAttribute>(code.GetType(), code);
