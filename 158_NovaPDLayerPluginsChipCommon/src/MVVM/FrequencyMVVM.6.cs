@@ -102,7 +102,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                             // Ties the caption to the resource under SourceKeyName, so it follows
                             // later changes to that resource instead of keeping only the text set
                             // above.
-                            combox.SetResourceReference(NovaComboBox.DescProp, att.SourceKeyName);
+                            if (att.SourceKeyName != "")
+                                combox.SetResourceReference(NovaComboBox.DescProp, att.SourceKeyName);
 
                             // The type must declare a property named "<Name>_ItemSourse".
                             // Otherwise pInfo is null and pInfo.Name throws.
@@ -146,7 +147,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                                 TextMaxWidth = att.TextMaxWidth,
                             };
 
-                            txtblock.SetResourceReference(NovaTextBlock.DescProp, att.SourceKeyName);
+                            if (att.SourceKeyName != "")
+                                txtblock.SetResourceReference(NovaTextBlock.DescProp, att.SourceKeyName);
                             Binding b2 = new Binding(property.Name);
                             // Default mode takes whatever binding direction TextProp declares in
                             // its metadata.
@@ -172,7 +174,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                                 Visibility = att.ParamVisibility,
                             };
 
-                            chk.SetResourceReference(NovaCheckBox.DescProp, att.SourceKeyName);
+                            if (att.SourceKeyName != "")
+                                chk.SetResourceReference(NovaCheckBox.DescProp, att.SourceKeyName);
                             Binding b4 = new Binding(property.Name);
                             b4.Mode = BindingMode.TwoWay;
                             b4.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
@@ -198,7 +201,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                                 Name = att.BindProName,
                                 Visibility = att.ParamVisibility
                             };
-                            txBox.SetResourceReference(NovaTextField.DescProp, att.SourceKeyName);
+                            if (att.SourceKeyName != "")
+                                txBox.SetResourceReference(NovaTextField.DescProp, att.SourceKeyName);
                             Binding b3 = new Binding(property.Name);
                             b3.Mode = BindingMode.TwoWay;
                             b3.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
@@ -222,7 +226,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                                 Visibility = att.ParamVisibility,
                                 IsVer = Common.Controls.ButtonStyle.HalfRadius
                             };
-                            btn.SetResourceReference(Common.Controls.NovaButton.TextProperty, att.SourceKeyName);
+                            if (att.SourceKeyName != "")
+                                btn.SetResourceReference(Common.Controls.NovaButton.TextProperty, att.SourceKeyName);
                             Binding b5 = new Binding(property.Name);
                             b5.Mode = BindingMode.Default;
                             b5.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
@@ -257,7 +262,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                             if ((num as Common.Controls.NovaNumberField).TitleTipVisibility == Visibility.Visible)
                                 ControlCreationRequested?.Invoke(num);
 
-                            num.SetResourceReference(Common.Controls.NovaNumberField.NumberFieldDescProperty, att.SourceKeyName);
+                            if (att.SourceKeyName != "")
+                                num.SetResourceReference(Common.Controls.NovaNumberField.NumberFieldDescProperty, att.SourceKeyName);
                             Binding b6 = new Binding(property.Name);
                             b6.Mode = BindingMode.TwoWay;
                             b6.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
@@ -415,7 +421,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
             {
                 DecodeParamVisibility = Visibility.Visible;
             }
-            DecodeParamVisibility = Visibility.Collapsed;
+            else
+                DecodeParamVisibility = Visibility.Collapsed;
             // This is the padded and capped character count, not pixels; callers multiply by the
             // same 15 px per character if they need to align with these labels.
             return maxNameLen;

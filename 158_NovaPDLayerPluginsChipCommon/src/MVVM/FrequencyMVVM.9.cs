@@ -1776,7 +1776,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                         DisplayMemberPath = atr.DisplayName,
                         Name = atr.BindProName
                     };
-                    control.SetResourceReference(NovaComboBox.DescProp, atr.SourceKeyName);
+                    if (atr.SourceKeyName != "")
+                        control.SetResourceReference(NovaComboBox.DescProp, atr.SourceKeyName);
                     // The combo box items come from a sibling property named
                     // "<property>_ItemSourse" on the same type, spelled exactly that way; the
                     // lookup depends on that naming.
@@ -1812,7 +1813,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                         Unit = " " + atr.Unit,
                         Name = atr.BindProName,
                     };
-                    control.SetResourceReference(NovaTextBlock.DescProp, atr.SourceKeyName);
+                    if (atr.SourceKeyName != "")
+                        control.SetResourceReference(NovaTextBlock.DescProp, atr.SourceKeyName);
                     Binding binding2 = new Binding(item.Name);
                     binding2.Mode = BindingMode.Default;
                     binding2.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
@@ -1830,7 +1832,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                         Height = 25,
                         Name = atr.BindProName
                     };
-                    control.SetResourceReference(NovaCheckBox.DescProp, atr.SourceKeyName);
+                    if (atr.SourceKeyName != "")
+                        control.SetResourceReference(NovaCheckBox.DescProp, atr.SourceKeyName);
                     Binding binding2 = new Binding(item.Name);
                     binding2.Mode = BindingMode.Default;
                     binding2.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
@@ -1857,7 +1860,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                         Name = atr.BindProName,
                         VerifyMode = atr.VerifyMode,
                     };
-                    control.SetResourceReference(NovaNumberField.NumberFieldDescProperty, atr.SourceKeyName);
+                    if (atr.SourceKeyName != "")
+                        control.SetResourceReference(NovaNumberField.NumberFieldDescProperty, atr.SourceKeyName);
                     Binding binding2 = new Binding(item.Name);
                     binding2.Mode = BindingMode.TwoWay;
                     binding2.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
