@@ -243,9 +243,9 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                         bindingSelectedItem.Source = this.selectFre;
                         item.SetBinding(Selector.SelectedItemProperty, bindingSelectedItem);
                     }
-                    else if (item.GetType() == typeof(NovaTextBlock) && item.GetBindingExpression(System.Windows.Controls.TextBox.TextProperty) != null)
+                    else if (item.GetType() == typeof(NovaTextBlock) && item.GetBindingExpression(NovaTextBlock.TextProp) != null)
                     {
-                        Binding bindingTextBlock = new Binding(item.GetBindingExpression(System.Windows.Controls.TextBox.TextProperty).ParentBinding.Path.Path);
+                        Binding bindingTextBlock = new Binding(item.GetBindingExpression(NovaTextBlock.TextProp).ParentBinding.Path.Path);
                         bindingTextBlock.Mode = BindingMode.TwoWay;
                         bindingTextBlock.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
                         bindingTextBlock.Source = this.selectFre;
