@@ -192,7 +192,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
         /// </summary>
         private bool IsExistAnchorFrequency(AddFrequencyModel addFrequency)
         {
-            if (addFrequency == null || FrequencyDefaults?.Count <= 0)
+            if (addFrequency == null || FrequencyDefaults == null || FrequencyDefaults.Count <= 0)
             {
                 return false;
             }
@@ -282,11 +282,15 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                 // from the selected item instead of reused.
                 AddFrequencyModel selectItem = FrequencyDefaults.ElementAtOrDefault(selectIndex);//ChipFreqList中可能存在中间列，需要映射索引
                 var chipList = chipCommon.FrequencyDefaults;
-                // Keeps the view-model index unless the field-by-field search below finds a match.
+                // Keeps the view-model index unless IndexOf or the field-by-field search below finds a match.
                 int chipIndex = selectIndex;
                 if (chipList != null && selectItem != null)
                 {
                     int mappedIndex = chipList.IndexOf(selectItem);
+                    if (mappedIndex >= 0)
+                    {
+                        chipIndex = mappedIndex;
+                    }
                     // If the item is not found by IndexOf, the first chip entry with equal
                     // FixedValue, FrequencyType and range bounds wins.
                     if (mappedIndex < 0)
