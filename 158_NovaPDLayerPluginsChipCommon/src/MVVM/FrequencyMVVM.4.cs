@@ -297,6 +297,10 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                     btnEdit = new RelayCommand(() =>
                     {
                         Window window = ChipFactoryHelper.CreateAddFrequency(chipCommon, FrequencyEnum.Edit);
+                        if (window == null)
+                        {
+                            return;
+                        }
                         if (window.DataContext is AddFrequencyMVVM)
                         {
                             AddFrequencyMVVM add = window.DataContext as AddFrequencyMVVM;

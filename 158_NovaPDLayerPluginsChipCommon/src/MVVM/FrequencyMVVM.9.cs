@@ -185,7 +185,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
             }
             Splasher.Show(typeof(WaitWindow), false);
             Splasher.Status = ModeBase.GetLangStrEx("开始导入", "Cabinet_StartImport");
-            // The splash window opened above is not closed in this method.
+            // The splash window opened above is closed before the method returns.
             if (ImageQualityHelper.LoadImageQualityFile(openFileDialog.FileName, out graryCef))
             {
                 if (graryCef != null)
@@ -238,6 +238,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
             {
                 currentFrequency.Isimport = false;
             }
+            Splasher.Close();
             return currentFrequency.Isimport.Value;
         }
         public List<PreciseGrayscaleCoef> GrayscaleCoefList { get; set; }=new List<PreciseGrayscaleCoef>();
@@ -441,6 +442,9 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                     if (CommonConstValue.Instance.ReceiverCardInstance != null)
                     {
                         CommonConstValue.Instance.ReceiverCardInstance.PreciseGrayscalesList = GetAllGrayFrequencyScaleCoefList();
+                        var v6CarcInfo = CommonConstValue.Instance.ReceiverCardInstance.MutiModeCalibrationInfo.PreciseGrayscaleCoefsList?.Find(x => x.ModeName == chipCommon.ModeName);
+                        if (v6CarcInfo != null)
+                            v6CarcInfo.PreciseGrayscaleCoefsList = GetAllGrayFrequencyScaleCoefList();
                     }
                     currentFrequency.Isimport = null;
                     return new Tuple<bool, object>(true, null);
@@ -2098,6 +2102,10 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                     btnEdit = new RelayCommand(() =>
                     {
                         var win = ChipFactoryHelper.CreateAddFrequency(chipCommon, FrequencyEnum.Edit);
+                        if (win == null)
+                        {
+                            return;
+                        }
                         if (win.DataContext is AddFrequencyMVVM)
                         {
                             var mvvm = (win.DataContext as AddFrequencyMVVM);
@@ -2127,6 +2135,11 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                             {
                                 if (res)
                                 {
+                                    if (result == null)
+                                    {
+                                        NovaMessageBox.Show(ModeBase.GetLangStrEx("请检查场频数值！", "CabinetStr_CheckFre"), NovaMessageBoxImage.Warning);
+                                        return;
+                                    }
                                     if (!IsValidCurrentFrequency(result))
                                     {
                                         return;
@@ -2259,6 +2272,11 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                             {
                                 if (res)
                                 {
+                                    if (result == null)
+                                    {
+                                        NovaMessageBox.Show(ModeBase.GetLangStrEx("请检查场频数值！", "CabinetStr_CheckFre"), NovaMessageBoxImage.Warning);
+                                        return;
+                                    }
                                     if (!IsValidCurrentFrequency(result))
                                     {
                                         return;

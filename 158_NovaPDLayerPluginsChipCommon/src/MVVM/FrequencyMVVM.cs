@@ -153,6 +153,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                 else
                     bContinue = false;
             } while (bContinue);
+            // The wait window that LoadImportImageFile opens is closed here, on every path.
+            Splasher.Close();
 
             // LoadImportImageFile sets Isimport on each of its return paths, so this reports the
             // last attempt. isCannel also comes from the last attempt only.
