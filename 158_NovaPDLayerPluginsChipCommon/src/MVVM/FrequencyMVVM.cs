@@ -544,7 +544,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                         if (key != null && key.ModeName == modename && (item1.Value is ImageEngineCollectInfo imageEngineCollectInfo && key.CollectHz == currentFreHz && imageEngineCollectInfo?.ColorGamutInfo?.TargetColorGamnut != null && imageEngineCollectInfo?.ColorGamutInfo?.LEDColorGamnut != null))
                         {
                             // Breaking here also skips the ExtendGrayDepth read for this entry.
-                            if (preciseGrayscaleCoef?.TargetColorGamnut?.ColorItemList == null && preciseGrayscaleCoef?.LEDColorGamnut?.ColorItemList == null)
+                            if (preciseGrayscaleCoef?.TargetColorGamnut?.ColorItemList == null || preciseGrayscaleCoef?.LEDColorGamnut?.ColorItemList == null)
                                 break;
                             //导入图像的色域表旧数据复制后，色域值全是0，导致界面数据不显示
                             if (preciseGrayscaleCoef.TargetColorGamnut.ColorItemList.Count == 0 && preciseGrayscaleCoef.LEDColorGamnut.ColorItemList.Count == 0)
