@@ -39,7 +39,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                 var gamma = ScanBoardAccessor.Opration.GammaOperate.GettGammaTable(CommonConstValue.Instance.ReceiverCardInstance,
                     rvalue, DMLayer.Object.ChipManager.SourceBitDepth.SourceBitDepth16, false);
                 // If no table comes back, GammaSources stays null. Export then writes a null list,
-                // and Send throws inside its try block and only logs the error.
+                // and Send throws inside its try block, logs the error and shows a failure message.
                 if (gamma == null)
                     return;
                 GammaSources = new List<GammaTable>();
@@ -100,14 +100,16 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                             var fileContent = "";
                             if (!FileHelper.ReadFile(fileDialog.FileName, System.Text.Encoding.UTF8, out fileContent))
                             {
+                                NovaMessageBox.Show(ModeBase.GetLangStrEx("导入失败", "gammaImportFail"), NovaMessageBoxImage.Warning);
                                 return;
                             }
                             // Import expects the JSON list of X/Y points that Export writes. A
-                            // file that is not in that format returns here without changing the
-                            // current curve.
+                            // file that is not in that format shows a failure message and returns
+                            // here without changing the current curve.
                             var result = JsonHelper.FromJson<List<GammaTable>>(fileContent);
                             if (result == null)
                             {
+                                NovaMessageBox.Show(ModeBase.GetLangStrEx("导入失败", "gammaImportFail"), NovaMessageBoxImage.Warning);
                                 return;
                             }
                             // A new list is assigned rather than cleared and refilled, so the
@@ -117,6 +119,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                         catch (Exception ex)
                         {
                             LogHelper.WriteLog(new MsgInfo() { Content = $"导入自定义Gamma表异常。{ex.Message}" });
+                            NovaMessageBox.Show(ModeBase.GetLangStrEx("导入失败", "gammaImportFail"), NovaMessageBoxImage.Warning);
                         }
                         finally
                         {
@@ -217,6 +220,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                         catch (Exception ex)
                         {
                             LogHelper.WriteLog(new MsgInfo() { Content = $"发送自定义Gamma表异常。{ex.Message}" });
+                            NovaMessageBox.Show(ModeBase.GetLangStrEx("发送失败，请检查设备连接状态！", "Device_SendFialPleaseLink"), NovaMessageBoxImage.Warning);
                         }
                         finally
                         {
