@@ -203,7 +203,9 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                         }
                         catch (Exception ex)
                         {
-                            // Exceptions are only logged; the user gets no message.
+                            // Exceptions are logged and the user is shown a failure message.
+                            Splasher.Close();
+                            NovaMessageBox.Show(ModeBase.GetLangStrEx("发送失败，请检查设备连接状态！", "Device_SendFialPleaseLink"), NovaMessageBoxImage.Error);
                             Common.Log.LogHelper.WriteLog(new MsgInfo() { Content = "发送自定义Gamma表异常。" + ex.Message });
                         }
                         finally
