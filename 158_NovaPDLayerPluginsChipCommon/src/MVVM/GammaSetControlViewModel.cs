@@ -310,7 +310,10 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                         // 1024 bytes.
                         _gammaTable = GetGammaTableValue(gammaTable);
 
-                        SaveGammaTable(modelFilePath, gammaTable);
+                        if (!SaveGammaTable(modelFilePath, gammaTable))
+                        {
+                            NovaMessageBox.Show(ModeBase.GetLangStrEx("保存失败。", "CabinetStr_SaveFail"), NovaMessageBoxImage.Error);
+                        }
                     });
                 }
                 return setOKCommand;
