@@ -404,7 +404,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
 
         private void UpdateUIVisibility()
         {
-            if (K_IR == 0)
+            if (K_IR != 1)
             {
                 IsExternalResistorSupported = false;
             }
@@ -578,14 +578,14 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
 
         /// <summary>
         /// The inverse of UICurrentValueToRegValue. Register values that lie in a gap, for example
-        /// 0x40 to 0x5F, map to UI values that belong to another range. Values below 0x19 wrap
-        /// around as ushort.
+        /// 0x40 to 0x5F, map to UI values that belong to another range. Values below 0x19 give
+        /// 0.
         /// </summary>
         private static ushort RegValueToUICurrentValue(ushort current)
         {
             if (current <= 0x3f)
             {
-                return (ushort)(current - 0x19);
+                return (ushort)Math.Max(current - 0x19, 0);
             }
             else if (current <= 0x7f)
             {
@@ -664,10 +664,10 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                 _grayLevelR = value;
                 if (_grayLevelR > MaxGrayLevel)
                     _grayLevelR = MaxGrayLevel;
+                value = _grayLevelR;
                 // The gray level is split across four register fields: 6 bits, 1 bit, 1 bit and 1
                 // bit. Example: 300 gives 44, then 300>>6 = 4, 300>>7 = 2, 300>>8 = 1. The shifted
-                // values are not masked. The raw value is split even when the stored one was
-                // clamped to MaxGrayLevel.
+                // values are not masked. The value is split after it is clamped to MaxGrayLevel.
                 GrayLevelR1 = (byte)((value) & 0x3f);
                 GrayLevelR2 = (byte)((value) >> 6);
                 GrayLevelR3 = (byte)((value) >> 7);
@@ -746,6 +746,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                 _grayLevelG = value;
                 if (_grayLevelG > MaxGrayLevel)
                     _grayLevelG = MaxGrayLevel;
+                value = _grayLevelG;
                 GrayLevelG1 = (byte)((value) & 0x3f);
                 GrayLevelG2 = (byte)((value) >> 6);
                 GrayLevelG3 = (byte)((value) >> 7);

@@ -369,8 +369,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
             set
             {
                 if (value == _bShadowEliminationTime) return;
-                _bShadowEliminationTime = value;
                 UpdateShadowEliminationTimeRegister(RGBType.B, value);
+                _bShadowEliminationTime = value;
                 RaisePropertyChanged("BShadowEliminationTime");
             }
         }
@@ -1158,10 +1158,10 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
             set
             {
                 if (value == _gShadowEliminationTime) return;
-                _gShadowEliminationTime = value;
-                // The field is assigned before the range check, so an out-of-range value throws
-                // from the setter after it has already been stored.
+                // The range check runs before the field is assigned, so an out-of-range value throws
+                // from the setter before it is stored.
                 UpdateShadowEliminationTimeRegister(RGBType.G, value);
+                _gShadowEliminationTime = value;
                 RaisePropertyChanged("GShadowEliminationTime");
             }
         }
@@ -2755,8 +2755,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                 {
                     return;
                 }
-                _rShadowEliminationTime = value;
                 UpdateShadowEliminationTimeRegister(RGBType.R, value);
+                _rShadowEliminationTime = value;
                 RaisePropertyChanged("RShadowEliminationTime");
             }
         }

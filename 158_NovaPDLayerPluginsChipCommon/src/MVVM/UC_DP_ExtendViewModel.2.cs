@@ -1060,8 +1060,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                 {
                     return;
                 }
-                _rShadowEliminationTime = value;
                 UpdateShadowEliminationTimeRegister(RGBType.R, value);
+                _rShadowEliminationTime = value;
                 RaisePropertyChanged("RShadowEliminationTime");
             }
         }

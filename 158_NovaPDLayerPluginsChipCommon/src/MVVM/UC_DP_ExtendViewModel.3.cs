@@ -26,10 +26,10 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
             set
             {
                 if (value == _gShadowEliminationTime) return;
-                _gShadowEliminationTime = value;
-                // The field is assigned before the range check, so an out-of-range value throws
-                // from the setter after it has already been stored.
+                // The range check runs before the field is assigned, so an out-of-range value throws
+                // from the setter before it is stored.
                 UpdateShadowEliminationTimeRegister(RGBType.G, value);
+                _gShadowEliminationTime = value;
                 RaisePropertyChanged("GShadowEliminationTime");
             }
         }
@@ -40,8 +40,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
             set
             {
                 if (value == _bShadowEliminationTime) return;
-                _bShadowEliminationTime = value;
                 UpdateShadowEliminationTimeRegister(RGBType.B, value);
+                _bShadowEliminationTime = value;
                 RaisePropertyChanged("BShadowEliminationTime");
             }
         }
@@ -722,14 +722,14 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
         }
 
         /// <summary>
-        /// Any nonzero K_IR counts as supported here. While it is nonzero, IsExternalResistorEnable
-        /// is forced back to IsExternalResistor == 1. Because the property setters call this method
-        /// and this method sets them again, only their equality checks end the re-entry. With K_IR
-        /// at 0, IsExternalResistorEnable keeps its value.
+        /// Only a K_IR of 1 counts as supported here, as in the K_IR setter. While it is 1,
+        /// IsExternalResistorEnable is forced back to IsExternalResistor == 1. Because the property
+        /// setters call this method and this method sets them again, only their equality checks
+        /// end the re-entry. With any other K_IR, IsExternalResistorEnable keeps its value.
         /// </summary>
         private void UpdateUIVisibility()
         {
-            if (K_IR == 0)
+            if (K_IR != 1)
             {
                 IsExternalResistorSupported = false;
             }
@@ -937,7 +937,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
         {
             if (current <= 63)
             {
-                return (ushort)(current - 25);
+                return (ushort)Math.Max(current - 25, 0);
             }
             else if (current <= 127)
             {
