@@ -41,12 +41,13 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
             set
             {
                 _grayLevelR = value;
-                // The clamp applies to the backing field only; the four pieces below are split
-                // from the incoming value.
+                // The four pieces below are split from the clamped value, taken before the piece
+                // setters rebuild the backing field from the registers.
                 if (_grayLevelR > this.MaxGrayLevel)
                 {
                     _grayLevelR = this.MaxGrayLevel;
                 }
+                value = _grayLevelR;
                 // The low six bits go to GrayLevelR1, and the shifted parts go to GrayLevelR2..R4.
                 // Each piece setter returns early when its part has not changed, so only the
                 // registers whose part differs are sent.
@@ -140,6 +141,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                 {
                     _grayLevelG = this.MaxGrayLevel;
                 }
+                value = _grayLevelG;
                 // Same split as GrayLevelR, using the G bytes of registers 17, 20, 21 and 22.
                 GrayLevelG1 = (byte)(value & 0x3F);
                 GrayLevelG2 = (byte)(value >> 6);
@@ -224,6 +226,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                 {
                     _grayLevelB = this.MaxGrayLevel;
                 }
+                value = _grayLevelB;
                 // Same split as GrayLevelR, using the B bytes of registers 17, 20, 21 and 22.
                 GrayLevelB1 = (byte)(value & 0x3F);
                 GrayLevelB2 = (byte)(value >> 6);
