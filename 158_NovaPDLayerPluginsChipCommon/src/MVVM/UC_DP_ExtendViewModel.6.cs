@@ -414,12 +414,12 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
             badPointRegValueGroups[2] = normalRegValueGroups[1].Clone();
             // Bit 7 is cleared before the low 7 bits are read, then 2 is subtracted and written
             // over bits 7..0, so bit 7 ends up 0; e.g. 0xC5 gives 69 - 2 = 67 (0x43). Low bits of
-            // 0 or 1 make the uint subtraction wrap around.
-            var redLow = (UIntOperation.GetBitsValue(UIntOperation.SetBitsValue(badPointRegValueGroups[2].Red, 7, 7, 0U), 6, 0) - 2U);
+            // 0 or 1 give 0.
+            var redLow = (uint)Math.Max((int)UIntOperation.GetBitsValue(UIntOperation.SetBitsValue(badPointRegValueGroups[2].Red, 7, 7, 0U), 6, 0) - 2, 0);
             badPointRegValueGroups[2].Red = UIntOperation.SetBitsValue(badPointRegValueGroups[2].Red, 7, 0, redLow);
-            var greenLow = (UIntOperation.GetBitsValue(UIntOperation.SetBitsValue(badPointRegValueGroups[2].Green, 7, 7, 0U), 6, 0) - 2U);
+            var greenLow = (uint)Math.Max((int)UIntOperation.GetBitsValue(UIntOperation.SetBitsValue(badPointRegValueGroups[2].Green, 7, 7, 0U), 6, 0) - 2, 0);
             badPointRegValueGroups[2].Green = UIntOperation.SetBitsValue(badPointRegValueGroups[2].Green, 7, 0, greenLow);
-            var blueLow = (UIntOperation.GetBitsValue(UIntOperation.SetBitsValue(badPointRegValueGroups[2].Blue, 7, 7, 0U), 6, 0) - 2U);
+            var blueLow = (uint)Math.Max((int)UIntOperation.GetBitsValue(UIntOperation.SetBitsValue(badPointRegValueGroups[2].Blue, 7, 7, 0U), 6, 0) - 2, 0);
             badPointRegValueGroups[2].Blue = UIntOperation.SetBitsValue(badPointRegValueGroups[2].Blue, 7, 0, blueLow);
 
             // [3]: 坏点消除预释放基准（P+0/P+1/P+3.5）
