@@ -273,7 +273,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Example: a 16.667 field gives x ≈ 0.994, and 256 bright units of 264 + 8 give y ≈
             // 0.941, so the result is ≈ 0.935.
-            var x = (_fieldPeriod - 0.1f) / _fieldPeriod;//场周期的时间比例
+            var x = (_fieldPeriod - _fieldWaitTime) / _fieldPeriod;//场周期的时间比例
             var y = (float)_brightGclkNumPerScan / (_totalGclkNumPerScan + _blankUnitNum);
             return x * y;
         }
