@@ -662,7 +662,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // are written over them.
                 ResetScanBdPropData();
 
-                ScanBdProp.ChipPropey = _extendProperty;
+                ScanBdProp.ChipPropey = (ChipCFD955CRGBVExtendProperty)_extendProperty.Clone();
                 _extendProperty.CopyTo(ScanBdProp.ChipPropey as ChipCFD955CRGBVExtendProperty);
 
                 // Only the visible view is refreshed; the other is refilled when the user
