@@ -273,8 +273,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 this.SetParametesValid(SBCapNameType.SB_CN_RefFrequency, this.TextBox_RefreshRate, true);
             }
 
-            // SaveDateToReg sets the same three controls again, so its gray range result is the
-            // one left shown.
+            // SaveDateToReg sets the same three controls again, so its combined gray range and
+            // limit result is the one left shown.
             this.SaveDateToReg();
         }
 
@@ -314,6 +314,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 grayCount = grayCount > 14 ? 14 : grayCount;
                 (_scanBdProperty.ChipPropey as ChipCFD955CRGBVExtendProperty).GrayDepth = (byte)(14 - grayCount);
             }
+            valueInRange = valueInRange && this._scanBdProperty.RefNumPerVs <= 256
+                && !(_scanBdCapability != null && ScanBdProperty.GclkNumPerScan > _scanBdCapability.TotalGclkUnitNumPerScan && Convert.ToDouble(this.TextBox_gclkFreq.Text) > 200);
             this.SetParametesValid(SBCapNameType.SB_CN_GCLK, this.TextBox_gclkFreq, valueInRange);
             this.SetParametesValid(SBCapNameType.SB_CN_RefFrequency, this.comboBox_partNumPerRef, valueInRange);
             this.SetParametesValid(SBCapNameType.SB_CN_RefFrequency, this.TextBox_RefreshRate, valueInRange);
