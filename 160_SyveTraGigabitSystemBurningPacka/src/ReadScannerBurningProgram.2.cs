@@ -341,7 +341,7 @@ namespace SyveTra.GigabitSystem.BurningPackage
             int value = _frameParams.CurReadDataLen;
             double percent = (double)(value * 100) / _frameParams.TotalDataLen;
             string msg = string.Format("{0:F}", percent);
-            ReadScannerStateEventArgs args = new ReadScannerStateEventArgs { Progress = msg, RequestPackageProgressState = RequestPackageProgressState.MCUPack_Reading };  // 进度条显示
+            ReadScannerStateEventArgs args = new ReadScannerStateEventArgs { Progress = msg, RequestPackageProgressState = RequestPackageProgressState.FontLibPack_ReadComplete };  // 进度条显示
             OnReadScannerProcessing(this, new ReadScannerProcessingEventArgs(args));
             #endregion
             if (!this.SavePackDataToLocal(_frameParams, BurrnPackType.Font))
