@@ -434,7 +434,7 @@ namespace SyveTra.GigabitSystem.BurningPackage
                 OnReadScannerProcessing(this, new ReadScannerProcessingEventArgs(new ReadScannerStateEventArgs()
                 {
                     Progress = String.Format("{0:F}", (double)(_frameParams.CurReadDataLen * 100) / (double)_frameParams.TotalDataLen),
-                    RequestPackageProgressState = RequestPackageProgressState.MCUPack_Reading,
+                    RequestPackageProgressState = RequestPackageProgressState.FontLibPack_ReadComplete,
                 }));
                 bool savePackDataRet = SavePackDataToLocal(_frameParams, BurrnPackType.FontLib);
                 if (!savePackDataRet)
