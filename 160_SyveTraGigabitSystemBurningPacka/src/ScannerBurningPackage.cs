@@ -1164,7 +1164,7 @@ namespace SyveTra.GigabitSystem.BurningPackage
             // as PACK_FPGA_<version>, and is saved together with a Programs description.
             if (!frameParams.isReadIdByXml)
             {
-                program = new Programs();
+                program = program ?? new Programs() { VersionInfo = new BurrnVersionInfo() };
                 program.Ver = verStr;
                 program.VersionInfo.Name = vName;
                 program.VersionInfo.SenderFPGA = "";
@@ -1199,12 +1199,12 @@ namespace SyveTra.GigabitSystem.BurningPackage
             // The folder name uses the local time at second resolution, such as
             // "\PACK_2024.01.02.03.04.05", and is appended to the given path.
             string fileName = string.Format("\\PACK_{0}", DateTime.Now.ToString("yyyy.MM.dd.HH.mm.ss"));
-            return string.Format(filePath + "{0}", fileName);
+            return filePath + fileName;
         }
 
         private string GetSaveBurningPackageSubDirctoryPath(string filePath, string dirctoryName)
         {
-            return string.Format(filePath + "\\{0}", dirctoryName);
+            return filePath + "\\" + dirctoryName;
         }
 
         /// <summary>
