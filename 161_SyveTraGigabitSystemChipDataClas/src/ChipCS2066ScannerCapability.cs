@@ -342,10 +342,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (_scanCount == 1)  // 静态显示时，1个GCLK对应一个显示周期。
                 {
                     _totalGclkUintNumPerScan = _gclkNumPerScan;
-                    // 125/_gclkUnitCycle is integer division, so it truncates, and a GCLK cycle of
-                    // 0 throws DivideByZeroException. Example: a 5 ns cycle at 60 Hz gives
+                    // 125F/_gclkUnitCycle is float division, and a GCLK cycle of 0 gives infinity,
+                    // which Convert.ToInt32 rejects. Example: a 5 ns cycle at 60 Hz gives
                     // 25*1000000/60, about 416,667.
-                    _gclkNumPerRef = Convert.ToInt32(125 / _gclkUnitCycle * 1000000 / _vsFreq);
+                    _gclkNumPerRef = Convert.ToInt32(125F / _gclkUnitCycle * 1000000 / _vsFreq);
                 }
                 else
                 {
@@ -367,7 +367,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // the time is overcommitted.
                 _m2TranCntNum = (int)((temp1 - temp2 - resault) / resault1);
                 //参考f值计算亮度效率
-                temp1 = (_fieldPeriod - 0.1f) / _fieldPeriod;
+                temp1 = (_fieldPeriod - _fieldWaitTime) / _fieldPeriod;
                 // The share of each scan period that is lit: 2^f GCLKs, scaled by the PLL ratio,
                 // out of GCLKs plus blanking. Example: 256/(288+32) = 0.8.
                 temp2 = Convert.ToSingle(Math.Pow(2, GetF()) * division / multiplier) / (_totalGclkUintNumPerScan + _blackingTime);
