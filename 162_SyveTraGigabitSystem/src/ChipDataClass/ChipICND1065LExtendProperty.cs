@@ -642,7 +642,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // holders of its old array do not see the new values.
             if (chipProp.RegValue == null || chipProp.RegValue != RegValue)
             {
-                chipProp.RegValue = new ushort[RegLength];//                         //寄存器
+                chipProp.RegValue = new ushort[RegValue.Length];//                         //寄存器
             }
             Array.Copy(RegValue, chipProp.RegValue, RegValue.Length);
             if (BadPointRegValue.Length < BadPointRegLength)
@@ -651,11 +651,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 BadPointRegValue = new ushort[BadPointRegLength];
                 Array.Copy(temp, BadPointRegValue, temp.Length);
             }
-            // Unlike RegValue, an existing target array is reused here, so holders of it do see
-            // the new values.
-            if (chipProp.BadPointRegValue == null)
+            // Unlike RegValue, an existing target array that is long enough is reused here, so
+            // holders of it do see the new values.
+            if (chipProp.BadPointRegValue == null || chipProp.BadPointRegValue.Length < BadPointRegValue.Length)
             {
-                chipProp.BadPointRegValue = new ushort[BadPointRegLength];//                         //寄存器
+                chipProp.BadPointRegValue = new ushort[BadPointRegValue.Length];//                         //寄存器
             }
             Array.Copy(BadPointRegValue, chipProp.BadPointRegValue, BadPointRegValue.Length);
             return true;
