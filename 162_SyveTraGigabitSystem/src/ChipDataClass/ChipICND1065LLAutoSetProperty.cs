@@ -653,13 +653,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.SubFields = 8;
             param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, fFps);
             int iTotalLines = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
-            // iTotalLines was read before this second update, so TotalUnitNum below gets the first
-            // result. If the subfield has no more units than the shift units, fall back to 30
+            // iTotalLines is read again after this second update, so TotalUnitNum below gets the
+            // new result. If the subfield has no more units than the shift units, fall back to 30
             // refreshes per frame and recompute at 60 Hz.
             if (iTotalLines <= scanBdProp.ShiftUnitNum)
             {
                 scanBdProp.RefNumPerVs = 30;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
+                iTotalLines = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
             // 点抽取扩展寄存器处理
             if (scanBdProp.ChipPropey is ChipICND1065LRGBVExtendProperty)
