@@ -462,13 +462,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public int GainMappingScale { get; set; }
 
         /// <summary>
-        /// The getter builds a new table on every read. A value assigned here reaches only the
-        /// field that GetDefaultGain, GetStepCurrentGain and GetGainRange use.
+        /// The getter returns the table held in the field that GetDefaultGain, GetStepCurrentGain
+        /// and GetGainRange use. A value assigned here replaces that field.
         /// </summary>
         [XmlIgnore]
         public CurrentGainStepInfo CurrentGainStepInfo
         {
-            get { return CreateDefineCurrentGainStepInfo(); }
+            get { return _currentGainStepInfo; }
             set { _currentGainStepInfo = value; }
         }
 
