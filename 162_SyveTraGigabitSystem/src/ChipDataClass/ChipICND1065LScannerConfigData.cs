@@ -33,7 +33,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (extendProp != null)
                 {
                     //扫描板输出通道扫描模式，扫描模式为1时，配置为0，请依次类推
-                    extendProp.ScanType = (ScanType)scanProperty.StandardLedModuleProp.ScanType - 1;
+                    // The ScanType setter applies the −1 itself.
+                    extendProp.ScanType = scanProperty.StandardLedModuleProp.ScanType;
                 }
             }
         }
@@ -43,7 +44,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ChipICND1065LRGBVExtendProperty extendProp = scanProperty.ChipPropey as ChipICND1065LRGBVExtendProperty;
             if (extendProp != null)
             {
-                // Copied as is here, without the −1 applied in ScanBoardPropertyConfigEx.
+                // Copied as is, as in ScanBoardPropertyConfigEx; the ScanType setter applies the −1.
                 extendProp.ScanType = scanProperty.StandardLedModuleProp.ScanType;
             }
             return scanProperty;
