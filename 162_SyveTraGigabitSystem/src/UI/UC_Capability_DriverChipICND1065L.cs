@@ -445,8 +445,8 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void InitGclkR()
         {
-            _bInitControl = true;
             int iIndex = GetRFromPMN();
+            _bInitControl = true;
             comboBox_GrayClockPMN.Items.Clear();
 
             float gclkRegVal = 0;
