@@ -162,7 +162,7 @@ namespace SyveTra.GigabitSystem.UI
         private void ResetScanBdPropData()
         {
             this._extendProperty.ScanType = this._scanBoardProperty.StandardLedModuleProp.ScanType;
-            if (_scanBoardProperty.RefNumPerVs > 128 || _extendProperty.InsertFrameMode)
+            if (_scanBoardProperty.RefNumPerVs > 128 || this._insertFrameMode)
             {
                 // Example: RefNumPerVs 200 gives 100. 129 gives 64, because the odd remainder is
                 // dropped first. With InsertFrameMode on, 100 gives 50. With it off, 128 stays
