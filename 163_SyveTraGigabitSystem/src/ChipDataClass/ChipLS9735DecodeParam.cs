@@ -235,10 +235,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 para.SetDecodeChipDefaultParam();
             }
-            // After this assignment both objects hold the same list instance, not a copy, so later
-            // register edits on either object are seen by the other.
-            para.RegistorList = this.RegistorList;
-            // Runs after the list is shared, so it writes the same bits back into that list. It
+            // The target receives its own list of register copies, so later register edits on
+            // either object do not affect the other.
+            para.RegistorList = this.RegistorList.ConvertAll(r => (ChipLS9735DecodeRegistor)r.Clone());
+            // Runs after the list is copied, so it writes the same bits back into the copy. It
             // also raises the EliminationVoltage change notification on the target.
             para.EliminationVoltage = this.EliminationVoltage;
             return true;
@@ -250,7 +250,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns>返回是否拷贝成功的值，如果拷贝成功则返回拷贝后的对象，如果拷贝失败则返回null</returns>
         public override Object Clone()
         {
-            // Clone goes through CopyTo, so it has the same list sharing and the same
+            // Clone goes through CopyTo, so it has the same list copying and the same
             // default-filling of a short source.
             ChipLS9735DecodeParam para = new ChipLS9735DecodeParam();
             if (this.CopyTo(para))
@@ -462,8 +462,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 return false;//数组大小不符合规定
             }
 
-            // A fresh list replaces the current one, so any list shared through CopyTo keeps its
-            // old values.
+            // A fresh list replaces the current one, so any list obtained earlier through
+            // RegistorList keeps its old values.
             RegistorList = new List<ChipLS9735DecodeRegistor>();
 
             for (int i = 0; i < REG_LEN; i++)
