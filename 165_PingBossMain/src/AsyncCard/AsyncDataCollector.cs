@@ -82,6 +82,7 @@ namespace PingBossMain.AsyncCard
                                                  catch (Exception ex)
                                                  {
                                                      LogHelper.WriteLog("onSuccess Error : " + ex, "PingBossOnLineCheck_TCard");
+                                                     resultItemDataList.Add(new ResultItemData { itemCode = commonResultItemCode });
                                                  }
                                                  finally
                                                  {
@@ -126,8 +127,12 @@ namespace PingBossMain.AsyncCard
                 catch (Exception ex)
                 {
                     LogHelper.WriteLog("foreach Error : " + ex, "PingBossOnLineCheck_TCard");
+                    continue;
                 }
-                evt.WaitOne();
+                if (!evt.WaitOne(20000))
+                {
+                    break;
+                }
             }
         }
 
@@ -163,16 +168,19 @@ namespace PingBossMain.AsyncCard
         {
             string _url_download = "ftp://" + AsyncDeviceVersion.Instance().getIpAdress() + ":" + AsyncDeviceVersion.Instance().getFtpPort();
             LogHelper.WriteLog("Download ftp = " + _url_download, "PingBossOnLineCheck_TCard");
+            FileStream outputStream = null;
+            FtpWebResponse response = null;
+            Stream ftpStream = null;
             try
             {
-                FileStream outputStream = new FileStream(filePath, FileMode.Create);
+                outputStream = new FileStream(filePath, FileMode.Create);
 
                 FtpWebRequest request = (FtpWebRequest)WebRequest.Create(new Uri(_url_download + screenShot));
                 request.Method      = WebRequestMethods.Ftp.DownloadFile;
                 request.UseBinary   = true;
                 request.Credentials = new NetworkCredential(UserName, Password);
-                FtpWebResponse response       = (FtpWebResponse)request.GetResponse();
-                Stream         ftpStream      = response.GetResponseStream();
+                response       = (FtpWebResponse)request.GetResponse();
+                ftpStream      = response.GetResponseStream();
                 long           cl             = response.ContentLength;
                 int            bufferSize     = 2048;
                 int            readCount;
@@ -183,14 +191,17 @@ namespace PingBossMain.AsyncCard
                     outputStream.Write(buffer, 0, readCount);
                     readCount = ftpStream.Read(buffer, 0, bufferSize);
                 }
-                ftpStream.Close();
-                outputStream.Close();
-                response.Close();
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog("Download Error : " + ex, "PingBossOnLineCheck_TCard");
                 throw ex;
+            }
+            finally
+            {
+                ftpStream?.Close();
+                outputStream?.Close();
+                response?.Close();
             }
         }
 
