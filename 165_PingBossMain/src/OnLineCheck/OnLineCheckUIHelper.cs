@@ -23,8 +23,8 @@ namespace PingBossMain.OnLineCheck
                 else
                 {
                     _processForm.Dispose();
+                    _processForm                 = new Form_ProcessingEx();
                 }
-                _processForm                     = new Form_ProcessingEx();
                 _processForm.StartPosition       = FormStartPosition.CenterParent;
                 _processForm.IsShowCancelButton  = isShowCancelButton;
                 _processForm.ProcessText         = msg;
@@ -43,8 +43,8 @@ namespace PingBossMain.OnLineCheck
                 else
                 {
                     _processForm.Dispose();
+                    _processForm                 = new Form_ProcessingEx();
                 }
-                _processForm                     = new Form_ProcessingEx();
                 _processForm.StartPosition       = FormStartPosition.CenterParent;
                 _processForm.IsShowCancelButton  = isShowCancelButton;
                 _processForm.ProcessText         = msg;
@@ -63,8 +63,8 @@ namespace PingBossMain.OnLineCheck
                 else
                 {
                     _processForm.Dispose();
+                    _processForm                 = new Form_ProcessingEx();
                 }
-                _processForm                     = new Form_ProcessingEx();
                 _processForm.StartPosition       = FormStartPosition.CenterParent;
                 _processForm.IsShowCancelButton  = isShowCancelButton;
                 _processForm.ProcessText         = msg;
