@@ -219,8 +219,11 @@ namespace PingBossMain.OnLineCheck
             string host = "";
             XmlDocument xmlDoc = new XmlDocument();
             string filePath = ConstValue.CONFIG_FOLDER + @"Monitoring\ICareConfig.xml";
-            // Load throws if the config file is absent; GetRealHostByLocalRecord catches that and
-            // skips the host selection.
+            // An absent config file gives "" so the host selection can still use the other host.
+            if (!File.Exists(filePath))
+            {
+                return host;
+            }
             xmlDoc.Load(filePath);
             XmlNode deviceNode = xmlDoc.SelectSingleNode("ICareConfig/NovaCareServerAddr");
             XmlElement deviceElement = (XmlElement)deviceNode;
@@ -260,9 +263,9 @@ namespace PingBossMain.OnLineCheck
                     return false;
                 }
                 RestSharp.RestRequest rsRequest = new RestRequest(resource, Method.POST);
-                // RestSharp reads this timeout as milliseconds, so this request limit is 60 ms and
-                // overrides the 30 s client timeout; the timeOut parameter is not used.
-                rsRequest.Timeout = 60;
+                // RestSharp reads this timeout as milliseconds, so the timeOut parameter (seconds)
+                // is converted; it overrides the 30 s client timeout.
+                rsRequest.Timeout = timeOut * 1000;
                 rsRequest.RequestFormat = DataFormat.Json;
                 rsRequest.AddHeader("EnablingCompression", "1");
                 rsRequest.AddBody(body);
