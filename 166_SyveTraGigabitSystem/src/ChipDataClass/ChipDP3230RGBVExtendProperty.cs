@@ -424,7 +424,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(RedFirstReg2, 11, 0);
+                return (ushort)UShortOperation.GetBitsValue(RedFirstReg2, 11, 0);
             }
             set
             {
@@ -436,7 +436,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(GreenFirstReg2, 11, 0);
+                return (ushort)UShortOperation.GetBitsValue(GreenFirstReg2, 11, 0);
             }
             set
             {
@@ -448,7 +448,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(BlueFirstReg2, 11, 0);
+                return (ushort)UShortOperation.GetBitsValue(BlueFirstReg2, 11, 0);
             }
             set
             {
