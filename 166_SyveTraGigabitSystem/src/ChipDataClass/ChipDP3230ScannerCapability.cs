@@ -124,6 +124,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 // Three units are held back from the pixel count. Results outside 3..65538 wrap
                 // through the ushort cast.
+                _totalGclkUintNumPerScan = (ushort)(_maxLoadedPixels - 3);
                 scanBdProperty.TotalGclkUnitNumPerScan = (ushort)(_maxLoadedPixels - 3);
                
                 scanBdProperty.IsOpenClearBlankLine = false;
