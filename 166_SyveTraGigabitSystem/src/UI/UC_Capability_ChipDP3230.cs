@@ -239,7 +239,7 @@ namespace SyveTra.GigabitSystem.UI
                 bool flagFind = false;
                 for (int i = 0; i < stc_ShiftClockUnitCycle.Count; i++)
                 {
-                    if (500 * 250 / stc_ShiftClockUnitCycle[i].UIValue == _scanBdProperty.DclkUnitCycle)
+                    if (16 + 4 * (12 - stc_ShiftClockUnitCycle[i].Value) == _scanBdProperty.DclkUnitCycle)
                     {
                         comboBox_ShiftClock.Text = stc_ShiftClockUnitCycle[i].UIValue.ToString("f0");
                         comboBox_ShiftClock.SelectedIndex = stc_ShiftClockUnitCycle[i].Value;
@@ -272,7 +272,7 @@ namespace SyveTra.GigabitSystem.UI
         }
         private void SavenumUD_T0H()
         {
-            if (_scanBdProperty == null)
+            if (_scanBdProperty == null || _bInitControl)
             {
                 return;
             }
