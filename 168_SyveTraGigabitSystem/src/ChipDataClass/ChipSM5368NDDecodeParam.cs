@@ -78,7 +78,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Only bit 1 changes; the voltage bits stay as they are.
                 Registor = ByteOperation.SetBitsValue(Registor, 1, 1, (byte)(value ? 1 : 0));
                 UpdateCabaplity();
-                NotifyPropertyChanged("ShadowEliminationVoltage");
+                NotifyPropertyChanged("ShadowEliminationEnhance");
             }
         }
 
@@ -101,11 +101,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             ChipSM5368NDDecodeParam dest = (ChipSM5368NDDecodeParam)obj;
             // Registor is copied first, then the setters below rewrite it and rebuild dest's
-            // ramTable.
+            // ramTable; it is copied again last so bits 0, 6 and 7 match the source too.
             dest.Registor = Registor;
             dest.ShadowEliminationVoltage = ShadowEliminationVoltage;
             dest.RepeatDecodingEnable = RepeatDecodingEnable;
             dest.ShadowEliminationEnhance = ShadowEliminationEnhance;
+            dest.Registor = Registor;
             dest.NumOfICsInSeries = NumOfICsInSeries;
             return true;
         }
