@@ -546,10 +546,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // Each get builds a fresh default table and ignores _currentGainStepInfo. A table
-                // assigned through the setter is used by GetDefaultGain, GetStepCurrentGain and
-                // GetGainRange, but it is never returned by this getter.
-                CurrentGainStepInfo stepInfo = CreateDefineCurrentGainStepInfo();
+                // Returns the table held in _currentGainStepInfo. A table assigned through the
+                // setter is used by GetDefaultGain, GetStepCurrentGain and GetGainRange, and it
+                // is also returned by this getter.
+                CurrentGainStepInfo stepInfo = _currentGainStepInfo;
 
                 return stepInfo;
             }
