@@ -92,10 +92,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             set
             {
                 _scanType = value;
-                // Stores the scan count minus one in bits 10..6 of register 0 on red, green and
+                // Stores the scan count minus one in bits 11..6 of register 0 on red, green and
                 // blue: 32 writes 31 and 64 writes 63. VRed is left unchanged.
                 UInt16 tempScanType = (UInt16)(((_scanType - 1) & 0x3f));
-                 SetAllRegsValue(0, 10, 6, (byte)tempScanType);
+                 SetAllRegsValue(0, 11, 6, (byte)tempScanType);
                 
             }
         }
@@ -680,7 +680,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public byte[] GetGroupBytesAndSetBit2(int index, byte startIndex, byte endIndex, int val)
         {
-            RedProperty.RegisterArray[index] = RedProperty.RegisterArray[index].SetBitsValue(startIndex, startIndex, (ushort)val);
+            RedProperty.RegisterArray[index] = RedProperty.RegisterArray[index].SetBitsValue(startIndex, endIndex, (ushort)val);
             GreenProperty.RegisterArray[index] = GreenProperty.RegisterArray[index].SetBitsValue(startIndex, endIndex,(ushort)val);
             BlueProperty.RegisterArray[index] = BlueProperty.RegisterArray[index].SetBitsValue(startIndex, endIndex, (ushort)val);
             return this.GetGroupBytes(index);
