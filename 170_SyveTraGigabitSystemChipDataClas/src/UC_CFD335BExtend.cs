@@ -35,6 +35,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private bool _isInitUI;
 
         /// <summary>
+        /// True while code sets the open-detection checkbox
+        /// </summary>
+        private bool _isSettingConfigCheck;
+
+        /// <summary>
         /// The gclk to DCLK number
         /// </summary>
         private byte _gclkToDclkNum;
@@ -589,7 +594,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             checkBox_ChangeLineBlankingLevelEnG.Checked = extendProperty.GreenProperty.ChangeLineBlankingLevelEn;
             checkBox_ChangeLineBlankingLevelEnB.Checked = extendProperty.BlueProperty.ChangeLineBlankingLevelEn;
 
+            _isSettingConfigCheck = true;
             checkBox_SetConfig.Checked = _extendProperty.OpenCircuitDetectionSuspends;
+            _isSettingConfigCheck = false;
             // Keeps the removal button enabled only while the option is on, matching the
             // CheckedChanged handler.
             crystalButton_SetConfig.Enabled = checkBox_SetConfig.Checked;
@@ -863,8 +870,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <param name="e"></param>
         private void checkBox_SetConfig_CheckedChanged(object sender, EventArgs e)
         {
-            // CheckedChanged also fires when code sets Checked. So when UpdateOrdinaryUI changes
-            // this box, both writes below go to the hardware.
+            // CheckedChanged also fires when code sets Checked. Changes made by UpdateOrdinaryUI
+            // are ignored here, so only user changes go to the hardware.
+            if (_isSettingConfigCheck)
+            {
+                return;
+            }
             crystalButton_SetConfig.Enabled = checkBox_SetConfig.Checked;
             _extendProperty.OpenCircuitDetectionSuspends = checkBox_SetConfig.Checked;
             SetBadPointEnToHW(checkBox_SetConfig.Checked);
