@@ -87,7 +87,7 @@ namespace ImageQualityEngine.Collection
       base.StartCollectAsync(action, isAutoCollect, pars);
     }
     /// <summary>
-    /// One unmanaged block for the whole object lifetime; every native call writes its results into
+    /// One unmanaged block per collection run, freed when Collection ends; every native call writes its results into
     /// it, and they are read back with PtrToStructure.
     /// </summary>
     IntPtr intPtr = Marshal.AllocHGlobal(Marshal.SizeOf<LED_parameters>());
@@ -97,6 +97,10 @@ namespace ImageQualityEngine.Collection
     /// <returns></returns>
     protected override bool Collection()
     {
+      if (intPtr == IntPtr.Zero)
+      {
+        intPtr = Marshal.AllocHGlobal(Marshal.SizeOf<LED_parameters>());
+      }
       try
       {
         // The native call fills this buffer and sets bind_grarSize to the number of entries used,
@@ -167,7 +171,13 @@ namespace ImageQualityEngine.Collection
       }
       catch (Exception ex)
       {
+        LogHelper.WriteLog(new MsgInfo { Content = "CollectionColorTempture >> " + ex.Message + ex.StackTrace, FileNamePath = PathEnum.WCFLOG });
+        return false;
+      }
+      finally
+      {
         Marshal.FreeHGlobal(intPtr);
+        intPtr = IntPtr.Zero;
       }
       return true;
     }
