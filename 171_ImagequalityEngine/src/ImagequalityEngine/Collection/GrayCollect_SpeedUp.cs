@@ -59,6 +59,7 @@ namespace ImageQualityEngine.Collection
         /// colour-temperature step read their results from here.
         /// </summary>
         private LED_parameters lED_Parameters2;
+        private bool _upLoadFailed = false;
         #endregion
         /// <summary>
         /// 异步进行数据采集
@@ -86,7 +87,11 @@ namespace ImageQualityEngine.Collection
 
                             // 上传精细灰度数据【包括fineGrayCoeffs 和 fineGrayMagnitudes】
                             UpLoadData();
-                            if (_slaveCollect != null)
+                            if (_upLoadFailed)
+                            {
+                                CollectState = CollectStateEnum.Failed;
+                            }
+                            else if (_slaveCollect != null)
                             {
                                 bool isAllow = false;
                                 bool isSuccess1 = false;
@@ -192,6 +197,7 @@ namespace ImageQualityEngine.Collection
         /// </summary>
         protected override bool Collection()
         {
+            bool result = false;
             try
             {
                 var headPara = initLedParams();
@@ -202,6 +208,10 @@ namespace ImageQualityEngine.Collection
                 // that lED_Parameters2 reflects its changes.
                 FineGrayDLL_SpeedUp.LLCPareCollectLUT(ptr);
                 lED_Parameters2 = Marshal.PtrToStructure<LED_parameters>(ptr);
+                if (!CollectData(_hitPictureGammaArray, _hitPictureGammaArray, _hitPictureGammaArray, true))
+                {
+                    return false;
+                }
                 // These are trimmed to the valid counts. The native side reports how many grey
                 // levels are used, not the full 2000-slot capacity.
                 int[] r = new int[addLutRedSize];
@@ -219,7 +229,7 @@ namespace ImageQualityEngine.Collection
                 {
                     b[i] = addLutBlue[i];
                 }
-                CollectData(r, g, b, false);
+                result = CollectData(r, g, b, false);
             }
             catch (Exception e)
             {
@@ -229,9 +239,8 @@ namespace ImageQualityEngine.Collection
                     FileNamePath = PathEnum.Debug
                 });
             }
-            // This returns true even when CollectData fails or an exception is caught. Any failure
-            // is visible only in the log.
-            return true;
+            // This returns false when CollectData fails or an exception is caught.
+            return result;
         }
 
         /// <summary>
@@ -478,6 +487,7 @@ namespace ImageQualityEngine.Collection
                     FileNamePath = PathEnum.Debug,
                     ErrLevel = ErrLevel.Critical
                 });
+                _upLoadFailed = true;
                 return;
             }
 
@@ -492,6 +502,7 @@ namespace ImageQualityEngine.Collection
                     FileNamePath = PathEnum.Debug,
                     ErrLevel = ErrLevel.Critical
                 });
+                _upLoadFailed = true;
                 return;
             }
             else
