@@ -54,9 +54,12 @@ namespace ImageQualityEngine
                     {
                         quenues.Clear();
                     }
-                    meauureModels.Clear();
                     this.Dispatcher.Invoke(new Action(() =>
                     {
+                        lock (quenues)
+                        {
+                            meauureModels.Clear();
+                        }
                         /// 初始化显示
                         line1.Plot(new int[] { }, new int[] { });
                         line2.Plot(new int[] { }, new int[] { });
@@ -115,11 +118,15 @@ namespace ImageQualityEngine
                         {
                             lock (quenues)
                             {
-                                grayLineDataModel = quenues.Dequeue();
+                                if (quenues.Count > 0)
+                                    grayLineDataModel = quenues.Dequeue();
                             }
                             if (grayLineDataModel != null)
                             {
-                                meauureModels.Add(grayLineDataModel);
+                                lock (quenues)
+                                {
+                                    meauureModels.Add(grayLineDataModel);
+                                }
 
                                 if (grayLineDataModel.ColorType == LEDColorType.RedLight)
                                 {
@@ -155,12 +162,14 @@ namespace ImageQualityEngine
                                 }
                                 if (grayLineDataModel.ColorType == LEDColorType.BlueLight)
                                 {
-                                    // Unlike the red queries, these lists are built here, before
-                                    // the removal below runs.
-                                    var x = (from y in meauureModels
-                                             select y.BlueX).ToList();
-                                    var y1 = (from y in meauureModels
-                                              select y.BlueY).ToList();
+                                    // Like the red queries, these are deferred and run after
+                                    // the removal below.
+                                    var x = from y in meauureModels
+                                            where y.ColorType == LEDColorType.BlueLight
+                                            select y.BlueX;
+                                    var y1 = from y in meauureModels
+                                             where y.ColorType == LEDColorType.BlueLight
+                                             select y.BlueY;
                                     if (grayLineDataModel.BlueX == 0d && grayLineDataModel.BlueY == 0d)
                                     {
                                         this.Dispatcher.Invoke(new Action(() =>
@@ -179,8 +188,10 @@ namespace ImageQualityEngine
                                 if (grayLineDataModel.ColorType == LEDColorType.GreenLight)
                                 {
                                     var x = from y in meauureModels
+                                            where y.ColorType == LEDColorType.GreenLight
                                             select y.GreenX;
                                     var y1 = from y in meauureModels
+                                             where y.ColorType == LEDColorType.GreenLight
                                              select y.GreenY;
                                     if (grayLineDataModel.GreenX == 0d && grayLineDataModel.GreenY == 0d)
                                     {
@@ -199,10 +210,12 @@ namespace ImageQualityEngine
                                 }
                                 if (grayLineDataModel.ColorType == LEDColorType.WhiteLight)
                                 {
-                                    var x = (from y in meauureModels
-                                             select y.WhiteX).ToList();
-                                    var y1 = (from y in meauureModels
-                                              select y.WhiteY).ToList();
+                                    var x = from y in meauureModels
+                                            where y.ColorType == LEDColorType.WhiteLight
+                                            select y.WhiteX;
+                                    var y1 = from y in meauureModels
+                                             where y.ColorType == LEDColorType.WhiteLight
+                                             select y.WhiteY;
                                     // The white line is replotted only for a non-zero sample. A
                                     // zero sample only clears it.
                                     if (grayLineDataModel.WhiteX == 0d && grayLineDataModel.WhiteY == 0d)
@@ -374,6 +387,12 @@ namespace ImageQualityEngine
             else
             {
                 //请求soc功能点
+                if (NormalSingleton<SelectedEquipmentManager>.Instance.SelectedEquipmentList == null || NormalSingleton<SelectedEquipmentManager>.Instance.SelectedEquipmentList.Count == 0)
+                {
+                    NovaMessageBox.Show(ModeBase.GetLangStrEx("请先选择设备。", "img_PlsSelectDeviceFirst"), NovaMessageBoxImage.Warning);
+                    cb_mg.IsChecked = false;
+                    return;
+                }
                 var ImageQualityCommonDatas = ImageQuality.ImageQualityCommon.Instance.ImageQualityCommand.ReadScanBoardCapabilityParamData(NormalSingleton<SelectedEquipmentManager>.Instance.SelectedEquipmentList[0]);
                 // If the capability read fails, the one-click switch is applied without a prompt.
                 if (ImageQualityCommonDatas.Item1 == false)
