@@ -432,12 +432,20 @@ namespace ImagequalityEngine
                                            
                 })).ContinueWith(t =>
                    {
+                       if (t.Exception != null)
+                       {
+                           res = false;
+                       }
                        if(_ledDisplayInfoList!= null && _ledDisplayInfoList.Count!= 0)
                        {
                            senderFunc = GetSenderFunction(_ledDisplayInfoList[_curSelectScreenIndex]);
                        }                       
                    }).ContinueWith(c =>
                      {
+                         if (c.Exception != null)
+                         {
+                             res = false;
+                         }
                          if (func?.Keys.Count > 0)
                          {
                              if (func[ScannerFunctionListEnum.VersionIV])
@@ -479,6 +487,10 @@ namespace ImagequalityEngine
             // Waits only on the task returned by the last ContinueWith, so res holds the value set
             // in the final continuation.
             Task.WaitAny(new Task[] { taskPortStart });
+            if (taskPortStart.Exception != null)
+            {
+                res = false;
+            }
             return res;
         }
         /// <summary>
@@ -764,6 +776,10 @@ namespace ImagequalityEngine
                     else if (Path.GetExtension(f) == ".bin")
                     {
                         binPath = f;
+                    }
+                    else if (Path.GetExtension(f) == ".gray")
+                    {
+                        grayPath = f;
                     }
                 }
                 bool res = true;
