@@ -30,7 +30,7 @@ namespace ImagequalityEngine
             { return false; }
             // One event is shared by the whole loop because it is signalled only by the last
             // port's LUT2 completion. A missing acknowledgement ends the wait after 2000 ms, and
-            // result then keeps its initial true.
+            // result is then set to false.
             AutoResetEvent waitForMoudelInfo = new AutoResetEvent(false);
             for (int i = 0; i < ledDisplayInfo.Count; i++)
             {
@@ -50,7 +50,7 @@ namespace ImagequalityEngine
                 // The wait happens only after the final port's requests are queued, so earlier
                 // ports are not throttled by acknowledgements.
                 if (i == ledDisplayInfo.Count - 1)
-                { waitForMoudelInfo.WaitOne(2000, false); }
+                { if (!waitForMoudelInfo.WaitOne(2000, false)) { result = false; } }
             }
             return result;
         }
@@ -77,7 +77,7 @@ namespace ImagequalityEngine
                 PackageRequestWriteData data2 = TGProtocolParser.SetScanner_MGParmData(_selectedPortName, ledDisplayInfo[i].SenderIndex, ledDisplayInfo[i].PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false, data, null, complete);
                 _serverProxy.SendRequestWriteData(data2);
                 if (i == ledDisplayInfo.Count - 1)
-                { waitForMoudelInfo.WaitOne(10000, false); }
+                { if (!waitForMoudelInfo.WaitOne(10000, false)) { result = false; } }
             }
             return result;
         }
@@ -103,7 +103,7 @@ namespace ImagequalityEngine
                 PackageRequestWriteData data2 = TGProtocolParser.SetScanner_MGEnParmData(_selectedPortName, ledDisplayInfo[i].SenderIndex, ledDisplayInfo[i].PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false, data, null, complete);
                 _serverProxy.SendRequestWriteData(data2);
                 if (i == ledDisplayInfo.Count - 1)
-                { waitForMoudelInfo.WaitOne(2000, false); }
+                { if (!waitForMoudelInfo.WaitOne(2000, false)) { result = false; } }
             }
             return result;
         }
@@ -124,8 +124,7 @@ namespace ImagequalityEngine
             if (ledDisplayInfo.Count < 1)
             { return false; }
 
-            // If no reply arrives within 2000 ms, result stays true and data stays all zeros. A
-            // timeout is therefore indistinguishable from a successful read of zeros.
+            // If no reply arrives within 2000 ms, result is set to false and data stays all zeros.
             AutoResetEvent waitForMoudelInfo = new AutoResetEvent(false);
             PackageRequestReadData requestStatusData = TGProtocolParser.ReadMGCoefData(_selectedPortName, ledDisplayInfo[0].SenderIndex, ledDisplayInfo[0].PortIndex, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", 0, null, delegate (object sender, CompletePackageRequestEventArgs e)
             {
@@ -143,7 +142,10 @@ namespace ImagequalityEngine
             });
             _serverProxy.SendRequestReadData(requestStatusData);
 
-            waitForMoudelInfo.WaitOne(2000, false);
+            if (!waitForMoudelInfo.WaitOne(2000, false))
+            {
+                result = false;
+            }
             if (d != null)
             {
                 // Copies at most 256 bytes. A shorter reply leaves the tail zero, and a longer
@@ -155,7 +157,7 @@ namespace ImagequalityEngine
 
         /// <summary>
         /// Reads table 1 into a fixed 6144-byte buffer from the first port only, waiting up to
-        /// 10000 ms. On timeout it returns true with zeros, as in GetloadLUT0Coefs.
+        /// 10000 ms. On timeout it returns false with zeros.
         /// </summary>
         private bool GetloadLUT1Coefs(out byte[] data)
         {
@@ -184,7 +186,10 @@ namespace ImagequalityEngine
             });
             _serverProxy.SendRequestReadData(requestStatusData);
 
-            waitForMoudelInfo.WaitOne(10000, false);
+            if (!waitForMoudelInfo.WaitOne(10000, false))
+            {
+                result = false;
+            }
             if (d != null)
             {
                 // For example, a 4096-byte reply fills bytes 0 to 4095 and leaves 4096 to 6143
@@ -225,7 +230,10 @@ namespace ImagequalityEngine
             });
             _serverProxy.SendRequestReadData(requestStatusData);
 
-            waitForMoudelInfo.WaitOne(10000, false);
+            if (!waitForMoudelInfo.WaitOne(10000, false))
+            {
+                result = false;
+            }
             if (d != null)
             {
                 Array.Copy(d, 0, data, 0, Math.Min(d.Length, data.Length));
@@ -266,7 +274,10 @@ namespace ImagequalityEngine
             });
             _serverProxy.SendRequestReadData(requestStatusData);
 
-            waitForMoudelInfo.WaitOne(2000, false);
+            if (!waitForMoudelInfo.WaitOne(2000, false))
+            {
+                result = false;
+            }
             // The length check guards d[1]. A one-byte reply leaves both outputs at 0 rather than
             // taking only the first byte.
             if (d != null && d.Length > 1)
@@ -282,8 +293,8 @@ namespace ImagequalityEngine
         /// </summary>
         private bool ReadMGParmsEn(out byte data)
         {
-            // Returns only the first reply byte from the first port, or 0 when nothing arrived
-            // within 2000 ms.
+            // Returns only the first reply byte from the first port, or 0 and false when nothing
+            // arrived within 2000 ms.
             string info = string.Empty;
             bool result = true;
             data = (byte)0;
@@ -310,7 +321,10 @@ namespace ImagequalityEngine
             });
             _serverProxy.SendRequestReadData(requestStatusData);
 
-            waitForMoudelInfo.WaitOne(2000, false);
+            if (!waitForMoudelInfo.WaitOne(2000, false))
+            {
+                result = false;
+            }
             // Only null is checked here, so an empty reply array would throw on d[0].
             if (d != null)
             {
@@ -382,7 +396,10 @@ namespace ImagequalityEngine
 
                 if (i == ledDisplayInfo.Count - 1)
                 {
-                    waitForMoudelInfo.WaitOne(2000, false);
+                    if (!waitForMoudelInfo.WaitOne(2000, false))
+                    {
+                        result = false;
+                    }
                 }
             }
 
@@ -435,7 +452,10 @@ namespace ImagequalityEngine
 
                 if (i == ledDisplayInfo.Count - 1)
                 {
-                    waitForMoudelInfo.WaitOne(2000, false);
+                    if (!waitForMoudelInfo.WaitOne(2000, false))
+                    {
+                        result = false;
+                    }
                 }
             }
             return result;
@@ -482,7 +502,10 @@ namespace ImagequalityEngine
 
                 if (i == ledDisplayInfo.Count - 1)
                 {
-                    waitForMoudelInfo.WaitOne(2000, false);
+                    if (!waitForMoudelInfo.WaitOne(2000, false))
+                    {
+                        result = false;
+                    }
                 }
             }
             return result;
