@@ -50,8 +50,7 @@ namespace ImagequalityEngine
                                 || e.Request.AckCode != 0x00)
                             {
                                 // re is a captured local written from the completion callback. If
-                                // the 2-second wait times out, re stays true and the method still
-                                // reports success.
+                                // the 2-second wait times out, the method reports failure.
                                 re = false;
                                 SystemLogCtrl.Error(string.Format("ImagequalityEdit >> SetMGStatue >> MG开关设置失败 Faild!!!!!e.Request.PackResult：{0}, e.Request.CommResult:{1}, e.Request.AckCode:{2}", e.Request.PackResult,
                                         e.Request.CommResult, e.Request.AckCode));
@@ -73,7 +72,8 @@ namespace ImagequalityEngine
                 {
                     // The wait is bounded to 2 seconds, so a missing reply cannot block the caller
                     // indefinitely.
-                    waitForMoudelInfo.WaitOne(2 * 1000, false);
+                    if (!waitForMoudelInfo.WaitOne(2 * 1000, false))
+                        re = false;
                 }
             }
             return re;
@@ -116,7 +116,7 @@ namespace ImagequalityEngine
                                 || e.Request.AckCode != 0x00)
                             {
                                 // As in the other setters, only the last area's reply is checked.
-                                // A timeout leaves re true.
+                                // A timeout makes re false.
                                 re = false;
                                 SystemLogCtrl.Error(string.Format("ImagequalityEdit >> SetMGStatue >> MG开关设置失败 Faild!!!!!e.Request.PackResult：{0}, e.Request.CommResult:{1}, e.Request.AckCode:{2}", e.Request.PackResult,
                                         e.Request.CommResult, e.Request.AckCode));
@@ -136,7 +136,8 @@ namespace ImagequalityEngine
                 _serverProxy.SendRequestWriteData(packageData);
                 if (index == senderAreaInfoList.Count - 1)
                 {
-                    waitForMoudelInfo.WaitOne(2 * 1000, false);
+                    if (!waitForMoudelInfo.WaitOne(2 * 1000, false))
+                        re = false;
                 }
 
             }
@@ -193,7 +194,8 @@ namespace ImagequalityEngine
                 _serverProxy.SendRequestWriteData(packageData);
                 if (index == banModuleList.Count - 1)
                 {
-                    waitForMoudelInfo.WaitOne(2 * 1000, false);
+                    if (!waitForMoudelInfo.WaitOne(2 * 1000, false))
+                        re = false;
                 }
 
             }
@@ -470,7 +472,8 @@ namespace ImagequalityEngine
                 _serverProxy.SendRequestWriteData(packageData);
                 if (index == banModuleList.Count - 1)
                 {
-                    waitForMoudelInfo.WaitOne(2 * 1000, false);
+                    if (!waitForMoudelInfo.WaitOne(2 * 1000, false))
+                        re = false;
                 }
             }
 
@@ -525,7 +528,8 @@ namespace ImagequalityEngine
                 _serverProxy.SendRequestWriteData(packageData);
                 if (index == banModuleList.Count - 1)
                 {
-                    waitForMoudelInfo.WaitOne(2 * 1000, false);
+                    if (!waitForMoudelInfo.WaitOne(2 * 1000, false))
+                        re = false;
                 }
             }
 
@@ -769,9 +773,9 @@ namespace ImagequalityEngine
                     waitForMoudelInfo.Set();
                 });
             _serverProxy.SendRequestReadData(packageData);
-            waitForMoudelInfo.WaitOne(2 * 1000, false);
-            // On timeout or failure da stays null and data stays 0. After a timeout re can still
-            // be true with data 0, and ReadCorrectType then reports close.
+            if (!waitForMoudelInfo.WaitOne(2 * 1000, false))
+                re = false;
+            // On timeout or failure da stays null, data stays 0 and re is false.
             if (da != null)
             {
                 data = da[0];
@@ -792,9 +796,9 @@ namespace ImagequalityEngine
             LEDDisplayInfoList[_curSelectScreenIndex].GetScreenPortAddrInfo(out portAddressList);
             if (portAddressList.Count < 1)
                 return false;
-            AutoResetEvent waitForMoudelInfo = new AutoResetEvent(false);
             for (int index = 0; index < portAddressList.Count; index++)
             {
+                AutoResetEvent waitForMoudelInfo = new AutoResetEvent(false);
                 CompletePackageRequestEventHandler completeHandler = null;
                 // Unlike the other setters, every port gets a handler and is waited on one at a
                 // time. A single failed reply stops the loop, so the remaining senders are left
@@ -825,10 +829,11 @@ namespace ImagequalityEngine
                    , false, new byte[] { data }
                    , null, completeHandler);
                 _serverProxy.SendRequestWriteData(packageData);
-                // A timeout is only logged and the loop goes on. re keeps its value from the last
-                // reply, so a timeout on the last port can still return true.
+                // A timeout is logged, sets re to false and the loop goes on, so a timeout on the
+                // last port returns false.
                 if (!waitForMoudelInfo.WaitOne(2 * 1000, false))
                 {
+                    re = false;
                     SystemLogCtrl.Error(string.Format("#yx >> ImagequlityEngineFunction >>SetCorrectData >> 超时！"));
                 }
                 else
