@@ -48,6 +48,8 @@ namespace ImagequalityEngine
 		{
             CultureInfo preCu = Thread.CurrentThread.CurrentCulture;
 			Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN");
+			try
+			{
             string text = string.Empty;
             Socket handler = (sender as Socket);
 			if (args.RecvPackIntegrality == PackageIntegralityType.Complete)
@@ -561,7 +563,7 @@ namespace ImagequalityEngine
 								}
 								else
 								{
-									json = "{\"cmd\": 19,\"error\": 1,\"data\":{\"graybit\":16,\"gamma\":}}";
+									json = "{\"cmd\": 19,\"error\": 1,\"data\":{\"graybit\":16,\"gamma\":\"\"}}";
 								}
 								handler.Send(GetReComMessage(json));
 								break;
@@ -810,7 +812,7 @@ namespace ImagequalityEngine
                                 }  
                                 else
 								{
-									json = "{\"cmd\": " + 28 + ",\"error\": 1,\"data\":{\"rGrayCoeffs\":" + stringBuilder.ToString() + ",\"gGrayCoeffs\":,\"bGrayCoeffs\":,\"magnitude\":}}";
+									json = "{\"cmd\": " + 28 + ",\"error\": 1,\"data\":{\"rGrayCoeffs\":\"\",\"gGrayCoeffs\":\"\",\"bGrayCoeffs\":\"\",\"magnitude\":\"\"}}";
 									handler.Send(GetReComMessage(json));
                                 }
                                    
@@ -829,6 +831,7 @@ namespace ImagequalityEngine
                                     }
 									else
 									{
+										text = GetLanguageInfo("NoFile", "上传失败：系数文件不存在");
 										UpdateRecv(text);
 									}
 								}
@@ -970,7 +973,7 @@ namespace ImagequalityEngine
                                     JObject objParent_ = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
                                     string curname = objParent_["data"].ToString();
                                     bool del = DeleteColorGamuts(curname);
-                                    json = "{\"cmd\": " + 34 + ",\"error\": 0}";
+                                    json = "{\"cmd\": " + 34 + ",\"error\": " + (del ? 0 : 1) + "}";
                                     handler.Send(GetReComMessage(json));
                                 }
                                 else
@@ -1484,7 +1487,11 @@ namespace ImagequalityEngine
                                     SetIsEnableSmartBright(_curSelectScreenIndex, true);
                                     DoEvent3();
                                 }
-                                handler.Send(GetReComMessage(json));
+                                else
+                                {
+                                    json = "{\"cmd\": " + 58 + ",\"error\": 1}";
+                                    handler.Send(GetReComMessage(json));
+                                }
 							break;
                             }
 						case 59:
@@ -1537,7 +1544,11 @@ namespace ImagequalityEngine
 					}
 				}
 			}
-			Thread.CurrentThread.CurrentCulture = preCu;
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = preCu;
+			}
 		}
 	}
 }
