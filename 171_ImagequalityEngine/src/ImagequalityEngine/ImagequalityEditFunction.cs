@@ -60,9 +60,12 @@ namespace ImagequalityEngine
             else if (chipType == ChipType.Chip_LS9929 || chipType == ChipType.Chip_LS9935
                 || chipType == ChipType.Chip_LS9926 || chipType == ChipType.Chip_LS9930)
             {
-                // Unlike the other chip branches, the result of this conversion is not checked, so
-                // this path continues even if the change fails.
-                Change9929GammaTo1(ref scanBoardp, gammaValue, gammaFile);
+                // As in the other chip branches, a failed conversion ends the method with false.
+                result = Change9929GammaTo1(ref scanBoardp, gammaValue, gammaFile);
+                if (!result)
+                {
+                    return result;
+                }
                 gammaTable = scanBoardp.RedGammaTable;
             }
             else
@@ -215,7 +218,7 @@ namespace ImagequalityEngine
                             || (e.Request.AckCode != 0))
                         {
                             // re is written from the reply thread and read after the wait. If the
-                            // wait times out, the result reflects whatever state re held then.
+                            // wait times out, the method returns false.
                             re = false;
                             SystemLogCtrl.Error(string.Format("ImagequalityEditFunction >> SetXbitSwitchStatue >> 设置精细灰度软件空间标志位失败 Faild!!!!!e.Request.PackResult：{0}, e.Request.CommResult:{1}, e.Request.AckCode:{2}", 
                                 e.Request.PackResult, e.Request.CommResult, e.Request.AckCode));
@@ -235,7 +238,10 @@ namespace ImagequalityEngine
 
                 if (i == screenPortsAddrInfo.Count - 1)
                 {
-                    waitForMoudelInfo.WaitOne(2000, false);
+                    if (!waitForMoudelInfo.WaitOne(2000, false))
+                    {
+                        return false;
+                    }
                 }
             }
 
@@ -368,11 +374,12 @@ namespace ImagequalityEngine
                    _selectedPortName, screenPortsAddrInfo[i].SenderIndex, screenPortsAddrInfo[i].PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                    CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false, word2, null, handler);
                 _serverProxy.SendRequestWriteData(sendData);
-                // A timeout is logged and the loop moves on to the next port. A reply reporting
+                // A timeout is logged and stops the loop with false. A reply reporting
                 // failure stops the loop at once with false.
                 if (!waitForMoudelInfo.WaitOne(2000, false))
                 {
                     SystemLogCtrl.Error(string.Format("#yx >> ImagequlityEngineFunction >>SendCoef >> 设置系数！"));
+                    return false;
                 }
                 else
                 {
@@ -475,7 +482,10 @@ namespace ImagequalityEngine
 
                 if (i == screenPortsAddrInfo.Count - 1)
                 {
-                    waitForMoudelInfo.WaitOne(2000, false);
+                    if (!waitForMoudelInfo.WaitOne(2000, false))
+                    {
+                        return false;
+                    }
                 }
             }
             return re;
