@@ -266,10 +266,13 @@ namespace SyveTra.UI
                         }
                     }
                 }
+                bitmap.Dispose();
                 bitmap = DebugDispForm.ToBitmap(stretched, width, height);
             }
             // Always crops back to the form size. When width was not padded, this is a plain copy.
-            this.UseNewCtrlBkgImg(this, this.InterceptBitmap(bitmap, base.Width, base.Height));
+            Bitmap cropped = this.InterceptBitmap(bitmap, base.Width, base.Height);
+            bitmap.Dispose();
+            this.UseNewCtrlBkgImg(this, cropped);
             return true;
         }
 
@@ -372,13 +375,16 @@ namespace SyveTra.UI
                         }
                     }
                 }
+                bitmap.Dispose();
                 bitmap = DebugDispForm.ToBitmap(stretched, width, height);
             }
             // The bitmap is taller than the form only when the height was padded, so it is cropped
             // only then.
             if (remainder != 0)
             {
-                this.UseNewCtrlBkgImg(this, this.InterceptBitmap(bitmap, base.Width, base.Height));
+                Bitmap cropped = this.InterceptBitmap(bitmap, base.Width, base.Height);
+                bitmap.Dispose();
+                this.UseNewCtrlBkgImg(this, cropped);
             }
             else
             {
@@ -398,6 +404,7 @@ namespace SyveTra.UI
             Graphics graphics = Graphics.FromImage(result);
             Rectangle sourceRect = new Rectangle(0, 0, width, height);
             graphics.DrawImage(src, 0, 0, sourceRect, GraphicsUnit.Pixel);
+            graphics.Dispose();
             TimeSpan elapsed = DateTime.Now.Subtract(start);
             Trace.WriteLine(string.Format("InterceptBitmap:DateTime总共花费{0}ms.", elapsed.TotalMilliseconds));
             return result;
@@ -796,10 +803,14 @@ namespace SyveTra.UI
             if (this._locatImg != null)
             {
                 this._locatImg.Dispose();
+                this._locatImg = null;
             }
             using (FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.None))
             {
-                this._locatImg = Image.FromStream(stream);
+                using (Image image = Image.FromStream(stream))
+                {
+                    this._locatImg = new Bitmap(image);
+                }
             }
         }
 
@@ -815,6 +826,7 @@ namespace SyveTra.UI
             Graphics graphics = base.CreateGraphics();
             graphics.SmoothingMode = SmoothingMode.HighQuality;
             Bitmap bitmap = new Bitmap(base.Width, base.Height);
+            graphics.Dispose();
             graphics = Graphics.FromImage(bitmap);
             graphics.Clear(this._locateInf.BkColor);
             Brush brush = new SolidBrush(this._locateInf.LocateNumberColor);
@@ -995,6 +1007,7 @@ namespace SyveTra.UI
         public void IsShowInfoLabel(bool IsShowMouseLableb, bool bShowShortKeyLable)
         {
             this.label_mouseLction.Visible = IsShowMouseLableb;
+            this.label_shortKeyInfo.Visible = bShowShortKeyLable;
         }
 
         public bool IsShortKeyLabelVisible()
