@@ -76,10 +76,13 @@ namespace SyveTra.UI
         {
             // The data source is bound once per instance, so reopening the same form keeps the
             // first list.
+            System.Drawing.Font storedFont = this._debugDispFrm.LocateInf.LocateNumberFont;
             if (!_isInit)
             {
                 InitComboxDataSource();
                 _isInit = true;
+                // Binding selects the first item and writes a Regular font; put the stored one back.
+                this._debugDispFrm.LocateInf.LocateNumberFont = storedFont;
             }
             // Each assignment raises that control's ValueChanged, which writes the value back and
             // redraws. A stored value outside the control's Minimum/Maximum throws; for example,
@@ -88,9 +91,10 @@ namespace SyveTra.UI
             numericUpDown_StartColNo.Value = this._debugDispFrm.LocateInf.LocateStartColNo;
             numericUpDown_ModLineWidth.Value = this._debugDispFrm.LocateInf.ModLineWidth;
             numericUpDown_ScannerlineWidth.Value = this._debugDispFrm.LocateInf.ScannerlineWidth;
-            // An item is selected only if its text equals the FontStyle name. A combined style
-            // such as "Bold, Italic" matches no item.
-            comboBox_fontShape.Text = this._debugDispFrm.LocateInf.LocateNumberFont.Style.ToString();
+            // The item is selected by style value. A combined style such as "Bold, Italic"
+            // matches no item and leaves the list without a selection.
+            int styleIndex = (int)storedFont.Style;
+            comboBox_fontShape.SelectedIndex = styleIndex <= 2 ? styleIndex : -1;
             numericUpDown_fontSize.Value = (decimal)this._debugDispFrm.LocateInf.LocateNumberFont.Size;
         }
 
@@ -148,8 +152,9 @@ namespace SyveTra.UI
         {
             int fshape = comboBox_fontShape.SelectedIndex;
             // SelectedIndex is cast straight to FontStyle. This works because Regular, Bold and
-            // Italic are 0, 1 and 2.
-            this._debugDispFrm.LocateInf.LocateNumberFont = new System.Drawing.Font("宋体", (float)this.numericUpDown_fontSize.Value, (FontStyle)Enum.ToObject(typeof(FontStyle), fshape));
+            // Italic are 0, 1 and 2. With no selection the current style is kept.
+            FontStyle style = fshape < 0 ? this._debugDispFrm.LocateInf.LocateNumberFont.Style : (FontStyle)Enum.ToObject(typeof(FontStyle), fshape);
+            this._debugDispFrm.LocateInf.LocateNumberFont = new System.Drawing.Font("宋体", (float)this.numericUpDown_fontSize.Value, style);
             this._debugDispFrm.DisplayLocation();
         }
 
