@@ -932,7 +932,7 @@ namespace SyveTra.UI
         private void ShowDebugDisFrm(bool isSendAsyn)
         {
             IsAutoChange();
-            if (_debugDispFrm.Visible)
+            if (!_debugDispFrm.Visible)
             {
                 _debugDispFrm.Show();
             }
