@@ -29,6 +29,7 @@ namespace SyveTra.UI
             checkBox_multiSelect.Checked = false;
             // Builds the same bit flags as SetMultipleInfo. For example, horizontal + vertical +
             // right slanting gives 1 + 2 + 8 = 11.
+            GridMultipleInfo = 0;
             if (_mixTestList.Contains(MixAgingType.HorizontalLine))
             {
                 GridMultipleInfo = 1;
@@ -419,7 +420,7 @@ namespace SyveTra.UI
             {
                 this.redrawStaticBmp(_selectColor);//还能调色用该方法
             }
-            this._debugDispFrm.TopMost = false;
+            this._debugDispFrm.TopMost = true;
         }
         #endregion
         #region Pitch Setting
@@ -571,6 +572,7 @@ namespace SyveTra.UI
             {
                 if (this.openFileDialog_FilePic.ShowDialog(this) == DialogResult.OK)//修改图片
                 {
+                    byte[] pickedImgBytes = File.ReadAllBytes(this.openFileDialog_FilePic.FileName);
                     var preImgFileName = this._debugDispFrm.LocateInf.LocateBKGImageFileName;
                     if (File.Exists(preImgFileName))
                     {
@@ -594,7 +596,7 @@ namespace SyveTra.UI
                     // ExternalImageFilePath is joined by plain concatenation, so it has to end
                     // with a directory separator.
                     targetImgex = ExternalImageFilePath + Path.GetFileName(this.openFileDialog_FilePic.FileName);//修改name
-                    File.Copy(this.openFileDialog_FilePic.FileName, targetImgex, true);
+                    File.WriteAllBytes(targetImgex, pickedImgBytes);
                     // The image is read through a FileStream instead of Image.FromFile, which
                     // holds a lock on the file until the image is disposed. Without that lock the
                     // next pick can delete this file.
@@ -629,10 +631,12 @@ namespace SyveTra.UI
                             // Resources\ToolBackPicture.jpg exists. The black bitmap is written to
                             // disk so the display form has a file to load.
                             tempImage = new System.Drawing.Bitmap(32, 32);
+                            g.Dispose();
                             g = System.Drawing.Graphics.FromImage(tempImage);
                             g.Clear(System.Drawing.Color.Black);
                             g.DrawImage(tempImage, new System.Drawing.Rectangle(0, 0, 32, 32),
                                  new System.Drawing.Rectangle(0, 0, 32, 32), System.Drawing.GraphicsUnit.Pixel);
+                            g.Dispose();
                             targetImgex = ExternalImageFilePath + "ToolBackPicture.jpg";
                             tempImage.Save(targetImgex);
                             #endregion
@@ -656,10 +660,12 @@ namespace SyveTra.UI
                 #region 创建bmp图片，并保存以免图片文件不存在
                 Graphics g = this.CreateGraphics();
                 tempImage = new System.Drawing.Bitmap(32, 32);
+                g.Dispose();
                 g = System.Drawing.Graphics.FromImage(tempImage);
                 g.Clear(System.Drawing.Color.Black);
                 g.DrawImage(tempImage, new System.Drawing.Rectangle(0, 0, 32, 32),
                      new System.Drawing.Rectangle(0, 0, 32, 32), System.Drawing.GraphicsUnit.Pixel);
+                g.Dispose();
                 targetImgex = ExternalImageFilePath + "ToolBackPicture.jpg";
                 tempImage.Save(targetImgex);
 
