@@ -522,7 +522,7 @@ namespace SyveTra.UI
             }
             else
             {
-                this.radioButton_manal.Checked = false;
+                this.radioButton_manal.Checked = true;
             }
 
             #region 纯色预设参数
@@ -629,17 +629,17 @@ namespace SyveTra.UI
                 this._configInf.GridInfomation = new GridInfo();
             }
 
+            this.checkBox_multiSelect.Checked = this._configInf.IsMultiSelect;
+            // The line-direction flags are read back whichever tab was active, so
+            // SaveConfigInfo writes them back as they were stored.
+            this._bHorizontalGridEnable = this._configInf.IsHorizontalGridEnable;
+            this._bVerticalGridEnable = this._configInf.IsVerticalGridEnable;
+            this._bLeftSlopeGridEnable = this._configInf.IsLeftSlopeGridEnable;
+            this._bRightSlopeGridEnable = this._configInf.IsRightSlopeGridEnable;
             if (this._configInf.CurrentSelect == CurStateType.Grid)
             {
                 this.tab_debug.SelectedIndex = 3;
-                this.checkBox_multiSelect.Checked = this._configInf.IsMultiSelect;
                 #region 网格，老化测试checbox选择恢复
-                // The line-direction flags are read back only when the grid tab was active.
-                // Otherwise they stay false, and SaveConfigInfo writes them back as false.
-                this._bHorizontalGridEnable = this._configInf.IsHorizontalGridEnable;
-                this._bVerticalGridEnable = this._configInf.IsVerticalGridEnable;
-                this._bLeftSlopeGridEnable = this._configInf.IsLeftSlopeGridEnable;
-                this._bRightSlopeGridEnable = this._configInf.IsRightSlopeGridEnable;
                 this.DrawGridPic(this._configInf.GridDispType);
                 // IsAutoRunning is one flag shared with the pure-colour restore. It comes from
                 // timer_test, whichever tab was active when saving.
@@ -672,7 +672,8 @@ namespace SyveTra.UI
                 //查看新的路径是否存在该文件
                 using (var fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.None))
                 {
-                    this.pictureBox_backpic.BackgroundImage = Image.FromStream(fs);
+                    using (var img = Image.FromStream(fs))
+                        this.pictureBox_backpic.BackgroundImage = new Bitmap(img);
                 }
                 this._debugDispFrm.UpdateLocateImg(path);
             }
@@ -681,7 +682,8 @@ namespace SyveTra.UI
                 //查看新的路径是否存在该文件
                 using (var fs = new FileStream(DefualImageFilePath, FileMode.Open, FileAccess.Read, FileShare.None))
                 {
-                    this.pictureBox_backpic.BackgroundImage = Image.FromStream(fs);
+                    using (var img = Image.FromStream(fs))
+                        this.pictureBox_backpic.BackgroundImage = new Bitmap(img);
                 }
                 this._debugDispFrm.UpdateLocateImg(DefualImageFilePath);
             }
