@@ -582,9 +582,8 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void SendDataToHW_FC()
         {
-            // This returns only when ServerProxy is null and a port name is set. If both are null,
-            // it continues on.
-            if (ServerProxy == null && SelectedPortName != null)
+            // This returns whenever ServerProxy is null, whether or not a port name is set.
+            if (ServerProxy == null)
                 return;
 
             ScanBdProp.IsStarSwipPoint = true;
@@ -612,7 +611,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="tag">tag</param>
         private void SendThirdRegValueForEnSwipErrorPoint(bool isrecover, string tag)
         {
-            if (ServerProxy == null && SelectedPortName != null)
+            if (ServerProxy == null)
                 return;
 
             byte[] data = _extendProperty.GetThirdGroupBytes();
