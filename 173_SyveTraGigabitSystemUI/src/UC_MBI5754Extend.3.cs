@@ -599,9 +599,9 @@ namespace SyveTra.GigabitSystem.UI
                 // o'clock goes out as 0xA3.
                 writeData[0] = (byte)(0x80 | int.Parse(_scanBdProp.Auto5252ResetTime.Hour.ToString(), NumberStyles.HexNumber)); 
                 writeData[1] = (byte)int.Parse(_scanBdProp.Auto5252ResetTime.Minute.ToString(), NumberStyles.HexNumber); 
-                // The interval is packed the same way, so 99 days becomes 0x99. This path has no
-                // clamp. A value of 100 or more parses to 0x100 or larger, and the byte cast keeps
-                // only the low byte, so 100 goes out as 0x00.
+                // The interval is packed the same way, so 99 days becomes 0x99. It is clamped to
+                // 99 first, as in the dialog, so it fits in two packed decimal digits.
+                if (_scanBdProp.IntervalDate5252 > 99) _scanBdProp.IntervalDate5252 = 99;
                 writeData[2] = (byte)int.Parse(_scanBdProp.IntervalDate5252.ToString(), NumberStyles.HexNumber);
                 // With tag "SetMBI5252AutoOrManualReset", CompletereQuestDealing shows no message
                 // on success or on failure, so toggling the checkbox gives the user no result.
@@ -654,6 +654,10 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="e"></param>
         private void crystalButton_Rester_Click(object sender, EventArgs e)
         {
+            if (ServerProxy == null || SelectedPortName == null)
+            {
+                return;
+            }
             var request = TGProtocolParser.SetMBI5252ManualReset(SelectedPortName,
                                                          SystemAddress.SENDER_BROADCAST_ADDRESS,
                                                          SystemAddress.PORT_BROADCAST_ADDRESS,
@@ -664,7 +668,7 @@ namespace SyveTra.GigabitSystem.UI
                                                          null,
                                                          CompletereQuestDealing);
 
-            // ServerProxy is not checked here, and a manual reset carries no write data.
+            // A manual reset carries no write data.
             ServerProxy.SendRequestWriteData(request);
         }
 
