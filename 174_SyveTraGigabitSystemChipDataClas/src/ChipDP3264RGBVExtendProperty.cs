@@ -308,7 +308,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override bool FromArray(byte[] data, ref ScanBoardProperty scanProperty)
         {
             byte[] eightgroups = new byte[8];
-            System.Array.Copy(data, FourthRegisterAddr, eightgroups, 0, 6);
+            System.Array.Copy(data, FourthRegisterAddr, eightgroups, 0, 8);
             FromFourthGroupBytes(eightgroups);
 
             // This reads back the little-endian refresh count that ToArray writes in mode 3.
