@@ -95,11 +95,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     gammaValues = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, highGammaValue / 10.0f, (int)scanBoardProp.GrayDepth, 1, isLowGrayAddOne, isGammaAddDeepValue, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                     gammaValues = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, highGammaValue / 10.0f, (int)scanBoardProp.GrayDepth, 1, isLowGrayAddOne, isGammaAddDeepValue, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                     gammaValues = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, highGammaValue / 10.0f, (int)scanBoardProp.GrayDepth, 1, isLowGrayAddOne, isGammaAddDeepValue, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
-                    // The copies assume each colour table is non-null and at least as long as the
-                    // generated table, otherwise Array.Copy throws.
-                    Array.Copy(gammaValues, scanBoardProp.RedGammaTable, gammaValues.Length);
-                    Array.Copy(gammaValues, scanBoardProp.GreenGammaTable, gammaValues.Length);
-                    Array.Copy(gammaValues, scanBoardProp.BlueGammaTable, gammaValues.Length);
+                    // A colour table that is still null is skipped. A non-null table must be at
+                    // least as long as the generated table, otherwise Array.Copy throws.
+                    if (scanBoardProp.RedGammaTable != null) Array.Copy(gammaValues, scanBoardProp.RedGammaTable, gammaValues.Length);
+                    if (scanBoardProp.GreenGammaTable != null) Array.Copy(gammaValues, scanBoardProp.GreenGammaTable, gammaValues.Length);
+                    if (scanBoardProp.BlueGammaTable != null) Array.Copy(gammaValues, scanBoardProp.BlueGammaTable, gammaValues.Length);
                 }
             }
             else
