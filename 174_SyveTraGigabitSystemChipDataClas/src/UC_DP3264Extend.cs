@@ -456,9 +456,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         private void UpdateRegUIControl()
         {
-            // This stops at REG_LENGTH - 1, so the last register row is not refreshed here.
-            // InitRegistorList fills all rows.
-            for (int i = 0; i < _extendProperty.REG_LENGTH - 1; i++)
+            // Every register row is refreshed here, as in InitRegistorList.
+            for (int i = 0; i < _extendProperty.REG_LENGTH; i++)
             {
                 dataGridView_RegistorList.Rows[i].Cells[1].Value = _extendProperty.RedProperty.RegisterArray[i].ToString("X4");
                 dataGridView_RegistorList.Rows[i].Cells[2].Value = _extendProperty.GreenProperty.RegisterArray[i].ToString("X4");
@@ -1771,7 +1770,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             this.numUD_GShadowEliminationLevel.Location = new System.Drawing.Point(327, 160);
             this.numUD_GShadowEliminationLevel.Maximum = new decimal(new int[] {
-            32,
+            31,
             0,
             0,
             0});
