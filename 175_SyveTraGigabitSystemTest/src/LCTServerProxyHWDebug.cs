@@ -30,7 +30,7 @@ namespace SyveTra.GigabitSystem.Test
         {
             byte[] mFile;
 
-            using (FileStream file = new FileStream(pack.FileNameWithPath, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
+            using (FileStream file = new FileStream(pack.FileNameWithPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 // Copies from Offset to end of file; an Offset beyond the length gives a negative
                 // size and the array allocation throws.
