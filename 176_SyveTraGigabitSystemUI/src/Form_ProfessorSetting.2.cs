@@ -206,6 +206,8 @@ namespace SyveTra.GigabitSystem.UI
 
         public Form_ProfessorSetting()
         {
+            timer_SendDataPercent = new System.Windows.Forms.Timer();
+            timer_SendDataPercent.Tick += timer_SendDataPercent_Tick;
             this.InitializeComponent();
         }
 
@@ -213,6 +215,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // The timer is created here because InitializeComponent does not create it.
             timer_SendDataPercent = new System.Windows.Forms.Timer();
+            timer_SendDataPercent.Tick += timer_SendDataPercent_Tick;
             _senderRedundancyDic = SenderRedundancyDic;
             this.InitializeComponent();
             // FontAdjuster is static, so each instance built through this constructor replaces the
@@ -272,6 +275,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void ReadScanBoardParameter()
         {
+            _readScanBoardParameter = null;
             if (comboBox_ScreenList.Items.Count > 0)
             {
                 List<SenderRedundancyInfo> senderRedundancyInfo = null;
@@ -561,6 +565,7 @@ namespace SyveTra.GigabitSystem.UI
 
         private void ReadScanBoardParameter_BeginReadParamtersEvent(object sender, BeginReadScanBoardParametersArgsNew e)
         {
+            this._isReadScanBoadCompleted = false;
             // The reply is delivered to the reader's own callback,
             // e.ReadOneScanBoardCompleteEvent.
             ReadAllParameters(e.CommPort, e.SenderIndex, e.PortIndex, e.ScanBoardIndex, e.ReadOneScanBoardCompleteEvent);
@@ -594,9 +599,9 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             scanBoardPro = (ScanBoardProperty)e.ScanBDprop.Clone();
                             _scanBoardProp = (ScanBoardProperty)e.ScanBDprop.Clone();
-                            _driveChipTypePro = scanBoardPro.StandardLedModuleProp.DriverTypePro;
                             if (scanBoardPro.StandardLedModuleProp != null)
                             {
+                                _driveChipTypePro = scanBoardPro.StandardLedModuleProp.DriverTypePro;
                                 // The scan board's gains are the default. For a new chip that
                                 // exposes ICurrentGainChip, the chip's own gains replace them
                                 // below.
@@ -642,6 +647,7 @@ namespace SyveTra.GigabitSystem.UI
                     }
                     else
                     {
+                        _isReadScanBoadSucceed = false;
                         if (null != scanBoardPro.StandardLedModuleProp)
                         {
                             this._driveChipTypePro = scanBoardPro.StandardLedModuleProp.DriverTypePro;
@@ -711,7 +717,7 @@ namespace SyveTra.GigabitSystem.UI
                     _ucColorTempDic[comboBox_ScreenList.SelectedItem.ToString()].CurChipInfo = _curDisplayChipInfo.DriverChipInfo;
                 }
             }
-            if (comboBox_ScreenList.Items.Count > 0 && _physicalDispalyOfGainDic.ContainsKey(_physicalDisplayInfoList[comboBox_ScreenList.SelectedIndex]))
+            if (comboBox_ScreenList.Items.Count > 0 && !_physicalDispalyOfGainDic.ContainsKey(_physicalDisplayInfoList[comboBox_ScreenList.SelectedIndex]))
             {
                 _physicalDispalyOfGainDic.Add(_physicalDisplayInfoList[comboBox_ScreenList.SelectedIndex], _curDisplayChipInfo);
             }
@@ -777,7 +783,7 @@ namespace SyveTra.GigabitSystem.UI
                     _ucColorTempDic[comboBox_ScreenList.SelectedItem.ToString()].CurChipInfo = _curDisplayChipInfo.DriverChipInfo;
                 }
             }
-            if(comboBox_ScreenList.Items.Count>0 && _physicalDispalyOfGainDic.ContainsKey(_physicalDisplayInfoList[comboBox_ScreenList.SelectedIndex]))
+            if(comboBox_ScreenList.Items.Count>0 && !_physicalDispalyOfGainDic.ContainsKey(_physicalDisplayInfoList[comboBox_ScreenList.SelectedIndex]))
             {
                 _physicalDispalyOfGainDic.Add(_physicalDisplayInfoList[comboBox_ScreenList.SelectedIndex], _curDisplayChipInfo);
             }
@@ -1240,8 +1246,8 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (this.ConfigCategory == (byte)ProfessorConfigCategory.ColorGamut)
             {
-                // The category value is used directly as a tab index, here and in the refresh
-                // handler. Its order must therefore match the tab order: factory settings, colour
+                // The category value is used directly as a tab index here. Its order must
+                // therefore match the tab order: factory settings, colour
                 // gamut, colour temperature, colour adjustment.
                 tabControl.SelectedIndex = (int)this.ConfigCategory;
                 // Removing page 0 and then page 1 twice works on shifting indices. Factory
@@ -1301,7 +1307,7 @@ namespace SyveTra.GigabitSystem.UI
             this.UpdateMessage(false, readScreenInfo);
             // On the colour gamut tab, the gamut page refreshes itself. Every other tab reads the
             // sender values and the scan board again.
-            if (tabControl.SelectedIndex == (int)ProfessorConfigCategory.ColorGamut)
+            if (tabControl.SelectedTab == tabPage_ColorRestore)
             {
                 if (comboBox_ScreenList.Items.Count > 0 && _ucColorRestoreDic.ContainsKey(comboBox_ScreenList.SelectedItem.ToString()))
                 {
@@ -1525,6 +1531,11 @@ namespace SyveTra.GigabitSystem.UI
             if (_ucColorTempDic != null)
             {
                 _ucColorTempDic = null;
+            }
+            if (_serverProxy != null)
+            {
+                _serverProxy.BroadcastBeginRequestEvent -= Server_BroadcastBeginRequestEvent;
+                _serverProxy.BroadcastRecvedReplyEvent -= Server_BroadcastRecvedReplyEvent;
             }
             this.Dispose();
         }

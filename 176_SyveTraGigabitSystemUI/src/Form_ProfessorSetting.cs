@@ -308,6 +308,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void ReadScanBoardParameter()
         {
+            _readScanBoardParameter = null;
             if (comboBox_ScreenList.Items.Count > 0)
             {
                 bool isReadOneSucceed = false;
@@ -880,7 +881,10 @@ namespace SyveTra.GigabitSystem.UI
                             _readFrequency21ScanPos.SenderIndex = e.Request.DesAddr;
                             _readFrequency21ScanPos.PortIndex = e.Request.PortAddr;
                             _readFrequency21ScanPos.ScanBdIndex = e.Request.ScanBoardAddr;
-                            _driveChipTypePro = (byte)(scanProp.StandardLedModuleProp.DriverTypePro);
+                            if (null != scanProp.StandardLedModuleProp)
+                            {
+                                _driveChipTypePro = (byte)(scanProp.StandardLedModuleProp.DriverTypePro);
+                            }
 
                             _colorTempBrightInfo.IsSupportColorAdjustV2 = _isSupportColorAdjustV2;
 
@@ -1595,9 +1599,9 @@ namespace SyveTra.GigabitSystem.UI
             }
             string scrText = GetLangControlText("BeginReadScreenInfo", "正在读屏体信息......");
             UpdateMessage(false, scrText);
-            // Index 1 is the colour gamut page only while all four tabs exist. In ConfigCategory 1
-            // that page sits at index 0, so refresh takes the hardware-read branch.
-            if (tabControl.SelectedIndex == 1)  //颜色恢复界面刷新添加
+            // The colour gamut page is matched by page, not by index, so it also refreshes itself
+            // in ConfigCategory 1, where it is the only tab left.
+            if (tabControl.SelectedTab == tabPage_ColorRestore)  //颜色恢复界面刷新添加
             {
                 if (comboBox_ScreenList.Items.Count > 0 && _ucColorRestoreDic.ContainsKey(comboBox_ScreenList.SelectedItem.ToString()))
                 {
