@@ -172,7 +172,7 @@ namespace SyveTra.GigabitSystem.UI
                 // ReadDataFinishEvent is raised only after that. A null or empty list only shows
                 // the no-screen label.
                 _physicalDisplayInfoList = value;
-                _physicalDisplayOfScanBoardInfo = GetScanBoardInfo(_physicalDisplayInfoList);
+                _physicalDisplayOfScanBoardInfo = _physicalDisplayInfoList == null ? null : GetScanBoardInfo(_physicalDisplayInfoList);
                 if (_physicalDisplayInfoList != null && _physicalDisplayInfoList.Count != 0)
                 {
                     ShowNoScreenInfo(false);
@@ -978,7 +978,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
 
-            if (comboBox_ScreenList.Items.Count > 0 && _physicalDispalyOfGainDic.ContainsKey(_physicalDisplayInfoList[comboBox_ScreenList.SelectedIndex]))
+            if (comboBox_ScreenList.Items.Count > 0 && !_physicalDispalyOfGainDic.ContainsKey(_physicalDisplayInfoList[comboBox_ScreenList.SelectedIndex]))
             {
                 _physicalDispalyOfGainDic.Add(_physicalDisplayInfoList[comboBox_ScreenList.SelectedIndex], _curDisplayChipInfo);
             }
@@ -1059,7 +1059,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
 
-            if (comboBox_ScreenList.Items.Count > 0 && _physicalDispalyOfGainDic.ContainsKey(_physicalDisplayInfoList[comboBox_ScreenList.SelectedIndex]))
+            if (comboBox_ScreenList.Items.Count > 0 && !_physicalDispalyOfGainDic.ContainsKey(_physicalDisplayInfoList[comboBox_ScreenList.SelectedIndex]))
             {
                 _physicalDispalyOfGainDic.Add(_physicalDisplayInfoList[comboBox_ScreenList.SelectedIndex], _curDisplayChipInfo);
             }
@@ -1849,6 +1849,11 @@ namespace SyveTra.GigabitSystem.UI
             if (_ucColorTempDic != null)
             {
                 _ucColorTempDic = null;
+            }
+            if (_serverProxy != null)
+            {
+                _serverProxy.BroadcastBeginRequestEvent -= new BeginPackageRequestEventHandler(Server_BroadcastBeginRequestEvent);
+                _serverProxy.BroadcastRecvedReplyEvent -= new CompletePackageRequestEventHandler(Server_BroadcastRecvedReplyEvent);
             }
             this.Dispose();
         }
