@@ -141,7 +141,7 @@ namespace SyveTra.GigabitSystem.UI
                 _gainInfo = value;
                 // Only the red, green, blue and VRed gains are copied to the chip object, and only
                 // for new chips. For old chips the value is only stored.
-                if (_isNewChip)
+                if (_isNewChip && _chipGain != null)
                 {
                     _chipGain.RedGain = (int)_gainInfo.RedGain;
                     _chipGain.BlueGain = (int)_gainInfo.BlueGain;
@@ -374,7 +374,7 @@ namespace SyveTra.GigabitSystem.UI
             // The outputs start at zero, so an old chip yields step 0 and gain 0.
             step = 0;
             currentGain = 0.0F;
-            if (_isNewChip)
+            if (_isNewChip && _chipGain != null)
             {
                 _chipGain.GetStepCurrentGain(registorValue, out step, out currentGain);
             }
@@ -392,7 +392,7 @@ namespace SyveTra.GigabitSystem.UI
             defalutStep = 0;
             registorValue = 0;
             currentGain = 0.0F;
-            if (_isNewChip)
+            if (_isNewChip && _chipGain != null)
             {
                 _chipGain.GetDefaultGain(out defalutStep, out registorValue, out currentGain);
             }
@@ -407,7 +407,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             int step = 0;
             float currGain = 0.0F;
-            if (_isNewChip)
+            if (_isNewChip && _chipGain != null)
             {
                 _chipGain.GetStepCurrentGain(registorValue, out step, out currGain);
             }
@@ -425,7 +425,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             int step = 0;
             float currGain = 0.0F;
-            if (_isNewChip)
+            if (_isNewChip && _chipGain != null)
             {
                 _chipGain.GetStepCurrentGain(registorValue, out step, out currGain);
             }
@@ -449,7 +449,7 @@ namespace SyveTra.GigabitSystem.UI
                     return (_chipExtendPropey as ICurrentGainChip).GetCurrentGainSendCmds();
                 }
                 else
-                    return _chipGain.GetCurrentGainSendCmds();
+                    return _chipGain != null ? _chipGain.GetCurrentGainSendCmds() : null;
             }
             else
                 return null;
