@@ -126,7 +126,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 // Only new chips get the values pushed to _chipGain. The (int) casts drop any
                 // fraction, so 12.7 becomes 12.
-                if (_isNewChip)
+                if (_isNewChip && _chipGain != null)
                 {
                     _chipGain.RedGain = (int)_gainInfo.RedGain;
                     _chipGain.BlueGain = (int)_gainInfo.BlueGain;
@@ -292,7 +292,7 @@ namespace SyveTra.GigabitSystem.UI
             // These zero outputs are what callers get for a chip that is not new.
             step = 0;
             currentGain = 0.0f;
-            if (_isNewChip)
+            if (_isNewChip && _chipGain != null)
             {
                 _chipGain.GetStepCurrentGain(registorValue, out step, out currentGain);
             }
@@ -309,7 +309,7 @@ namespace SyveTra.GigabitSystem.UI
             defalutStep = 0;
             registorValue = 0;
             currentGain = 0.0f;
-            if (_isNewChip)
+            if (_isNewChip && _chipGain != null)
             {
                 _chipGain.GetDefaultGain(out defalutStep, out registorValue, out currentGain);
             }
@@ -324,7 +324,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             int step = 0;
             float currentGain = 0.0f;
-            if (_isNewChip)
+            if (_isNewChip && _chipGain != null)
             {
                 _chipGain.GetStepCurrentGain(registorValue, out step, out currentGain);
             }
@@ -344,7 +344,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             int step = 0;
             float currentGain = 0.0f;
-            if (_isNewChip)
+            if (_isNewChip && _chipGain != null)
             {
                 _chipGain.GetStepCurrentGain(registorValue, out step, out currentGain);
             }
@@ -367,7 +367,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     return (_chipExtendPropey as ICurrentGainChip).GetCurrentGainSendCmds();
                 }
-                return _chipGain.GetCurrentGainSendCmds();
+                return _chipGain != null ? _chipGain.GetCurrentGainSendCmds() : null;
             }
 
             // Null for chips that are not new, so callers must check.
