@@ -266,6 +266,7 @@ namespace SyveTra.GigabitSystem.UI
                 _colorTempTable.ColorTempSegmentList = new List<ColorTempSegment>();
             }
             // Called again each time the table is reloaded through PhsicalDisplaySN.
+            colorTempControl_Config.ColumnHeadDGV.ColumnHeaderMouseClick -= ColumnHeadDGV_ColumnHeaderMouseClick;
             colorTempControl_Config.ColumnHeadDGV.ColumnHeaderMouseClick += ColumnHeadDGV_ColumnHeaderMouseClick;
 
             GetClrTempStrTable();
@@ -860,6 +861,10 @@ namespace SyveTra.GigabitSystem.UI
                 // The index is read before the grid row is deleted, then applied to both lists so
                 // all three stay in step.
                 int selectRowIndex = colorTempControl_Config.SelectColorTempSegmentIndex;
+                if (selectRowIndex < 0)
+                {
+                    return;
+                }
                 colorTempControl_Config.DeleteSelectColorTempValue();
 
                 _colorTempTable.ColorTempSegmentList.RemoveAt(selectRowIndex);
@@ -993,13 +998,14 @@ namespace SyveTra.GigabitSystem.UI
             // The file is opened in Load mode here, while the loading path uses Create mode.
             _colorTempTableFile = new ColorTempTableXml(_colorTempTableFilePath, Xml.XmlFile.XmlFileFlag.Load, out _bColorTempTableSuccess);
             MonitorClient clientM = MonitorClient.Instance();
-            if (_colorTempTable != null && _colorTempTable.ColorTempSegmentList != null)
+            _clrTempFileSuccess = false;
+            if (_bColorTempTableSuccess && _colorTempTable != null && _colorTempTable.ColorTempSegmentList != null)
             {
-                _colorTempTableFile.AddColorTempTable(_colorTempTable);
+                bool written = _colorTempTableFile.AddColorTempTable(_colorTempTable);
                 clientM.SendColorTempList(_phsicalDisplaySN, GetColorTempValue());
-                // The success flag is set only when a table existed to be written. The save button
-                // reads it to choose its message.
-                _clrTempFileSuccess = true;
+                // The success flag is set only when the file opened and the table was written.
+                // The save button reads it to choose its message.
+                _clrTempFileSuccess = written;
             }
         }
 

@@ -262,6 +262,7 @@ namespace SyveTra.GigabitSystem.UI
             }
 
             //mouse click event
+            colorTempControl_Config.ColumnHeadDGV.ColumnHeaderMouseClick -= ColumnHeadDGV_ColumnHeaderMouseClick;
             colorTempControl_Config.ColumnHeadDGV.ColumnHeaderMouseClick += ColumnHeadDGV_ColumnHeaderMouseClick;
 
             GetClrTempStrTable();
@@ -952,6 +953,10 @@ namespace SyveTra.GigabitSystem.UI
                 // The index is read before the control deletes its row, and the same position is
                 // then removed from both tables.
                 int selectIndex = colorTempControl_Config.SelectColorTempSegmentIndex;
+                if (selectIndex < 0)
+                {
+                    return;
+                }
                 colorTempControl_Config.DeleteSelectColorTempValue();
                 _colorTempTable.ColorTempSegmentList.RemoveAt(selectIndex);
                 _clrTempStrTable.ColorTempSegmentList.RemoveAt(selectIndex);
@@ -1087,14 +1092,15 @@ namespace SyveTra.GigabitSystem.UI
             _colorTempTable = ColorTempTableList;
             _colorTempTableFile = new ColorTempTableXml(_colorTempTableFilePath, XmlFileFlag.Overwrite, out _bColorTempTableSuccess);
             MonitorClient monitorClient = MonitorClient.Instance();
+            _clrTempFileSuccess = false;
             if (null != _colorTempTable && null != _colorTempTable.ColorTempSegmentList)
             {
                 //保存色温信息
-                _colorTempTableFile.AddColorTempTable(_colorTempTable);
+                bool written = _colorTempTableFile.AddColorTempTable(_colorTempTable);
                 // The values are sent in the current list order, so a header sort done earlier is
                 // reflected in what the service receives.
                 monitorClient.SendColorTempList(_phsicalDisplaySN, GetColorTempValue());
-                _clrTempFileSuccess = true;
+                _clrTempFileSuccess = _bColorTempTableSuccess && written;
             }
         }
 
@@ -1108,8 +1114,8 @@ namespace SyveTra.GigabitSystem.UI
             SaveTempTable();
 
             string retString = string.Empty;
-            // The message depends on _clrTempFileSuccess, which is set to true only in
-            // SaveTempTable's write path.
+            // The message depends on _clrTempFileSuccess, which SaveTempTable sets from this
+            // save's open and write results.
             if (_clrTempFileSuccess)
             {
                 retString = Form_ProfessorSetting.GetLangControlText("SaveClrTempSuccess", "保存色温表成功!");
