@@ -1391,6 +1391,8 @@ namespace SyveTra.GigabitSystem.UI {
                         if (_chipRegistorInfo.ConfigChipType == ChipType.Chip_ICN2053 ||
                             _chipRegistorInfo.ConfigChipType == ChipType.Chip_ICND2163 ||
                             _chipRegistorInfo.ConfigChipType == ChipType.Chip_VOD5153 ||
+                            _chipRegistorInfo.ConfigChipType == ChipType.Chip_SM16237 ||
+                            _chipRegistorInfo.ConfigChipType == ChipType.Chip_SM16237P ||
                             _chipRegistorInfo.ConfigChipType == ChipType.Chip_ICN2050)
                         {//ICN2053芯片配置命令
                             request = TGProtocolParser.SetConfigRegisterWrite3(comport,

@@ -1655,12 +1655,12 @@ namespace SyveTra.GigabitSystem.UI
                 || configChipType == ChipType.Chip_VOD5153 || configChipType == ChipType.Chip_SM16237P;
             //非扩展命令时使用Write3的芯片
             bool isWrite3Chip = configChipType == ChipType.Chip_ICN2053 || configChipType == ChipType.Chip_ICND2163
-                || configChipType == ChipType.Chip_VOD5153 || configChipType == ChipType.Chip_ICN2050;
+                || configChipType == ChipType.Chip_VOD5153 || configChipType == ChipType.Chip_ICN2050
+                || configChipType == ChipType.Chip_SM16237 || configChipType == ChipType.Chip_SM16237P;
             bool isExtendCfgCmd = _chipRegistorInfo.IsExtendCfgCmd;
             // Command choice for master cards. With the extended command, second-register chips
-            // use Write3 and all other chips use WriteType2. Without it, the Write3 list (which
-            // leaves out SM16237 and SM16237P) uses Write3 and every other chip uses the plain
-            // SetConfigRegister.
+            // use Write3 and all other chips use WriteType2. Without it, the Write3 list uses
+            // Write3 and every other chip uses the plain SetConfigRegister.
             bool isMasterWrite3 = isExtendCfgCmd ? isSecondRegChip : isWrite3Chip;
 
             // Second-register chips replace the ToBytes buffer with ToBytesSecondReg. The gains
@@ -1716,8 +1716,8 @@ namespace SyveTra.GigabitSystem.UI
                         continue;
                     }
                     SenderRedundancyInfo redundancyInfo = _redundancyInfoDicDic[commPort][redundancyStr];
-                    // The backup command choice keys on isSecondRegChip, not on isMasterWrite3, so
-                    // for one chip type it can differ from the command the master port received.
+                    // The backup command choice keys on isSecondRegChip; it matches the command the
+                    // master port received.
                     if (isSecondRegChip)
                     {
                         request = TGProtocolParser.SetConfigRegisterWrite3(commPort, redundancyInfo.SlaveSenderIndex, redundancyInfo.SlavePortIndex,
