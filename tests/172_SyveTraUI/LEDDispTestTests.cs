@@ -91,6 +91,34 @@ namespace Tests.SyveTraUI
             });
         }
 
+        [Fact]
+        public void ManualModeAndGridLinesSavedOnAnotherTabSurviveALoadAndSave()
+        {
+            WithTool(_ =>
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(DebugConfigInfo.ConfigFileName));
+                DataAccessor file = new DataAccessor(
+                    FormatterCreator.CreateFormatter(FormatterCreator.FormatType.Xml), DebugConfigInfo.ConfigFileName);
+                file.SaveInfo(new DebugConfigInfo
+                {
+                    CurrentSelect = CurStateType.Gradual,
+                    IsRdoAutoChecked = false,
+                    IsMultiSelect = true,
+                    IsHorizontalGridEnable = true,
+                    MixTestList = new List<MixAgingType> { MixAgingType.Red }
+                });
+
+                LEDDispTest tool = NewTool();
+                Assert.True(Find<RadioButton>(tool, "radioButton_manal").Checked);
+                tool.SaveConfigInfo();
+                Close(tool);
+
+                DebugConfigInfo stored = (DebugConfigInfo)file.LoadInfo();
+                Assert.True(stored.IsMultiSelect);
+                Assert.True(stored.IsHorizontalGridEnable);
+            });
+        }
+
         private class RecordingController : IController
         {
             public readonly List<string> Sent = new List<string>();

@@ -70,5 +70,21 @@ namespace Tests.ChipMBI5754
             }
             Assert.Equal(expected, start.Data);
         }
+
+        [Fact]
+        public void AutoResetKeepsAnIntervalOfHundredDaysWithinTwoPackedDigits()
+        {
+            var proxy = new RecordingProxy();
+            var chip = new ChipMBI5754RGBVExtendProperty();
+            chip.SetChipRegisterDefaultValue();
+            using (var page = Page(proxy, chip))
+            {
+                page.ScanBdProp.IntervalDate5252 = 100;
+                ((CheckBox)page.GetType().GetField("checkBox_AutoRester", Private).GetValue(page)).Checked = true;
+            }
+
+            var sent = proxy.Writes.Last(w => w.Tag == "SetMBI5252AutoOrManualReset").Data;
+            Assert.Equal(0x99, sent[2]);
+        }
     }
 }

@@ -44,6 +44,20 @@ namespace Tests.ChipDP3264
             Assert.Equal(0x02, data[130]);
         }
 
+        [Fact]
+        public void ParameterTableReadsBackTheExtraRedGain()
+        {
+            var chip = Chip();
+            chip.ErrVRedGain = 5;
+            var data = new byte[MaxValueInfo.MAX_PARAMETER_TABLE_LEN];
+            Assert.True(chip.ToArray(new ScanBoardProperty(), ref data));
+
+            var read = Chip();
+            var scan = new ScanBoardProperty();
+            Assert.True(read.FromArray(data, ref scan));
+            Assert.Equal(5, read.ErrVRedGain);
+        }
+
         [Theory]
         [InlineData(2047, 11)]
         [InlineData(5000, 13)]
