@@ -62,6 +62,14 @@ namespace Tests.SampleFrameWorkUIWpf
         }
 
         [Fact]
+        public void CommandWithoutConditionCanExecute()
+        {
+            var command = new NovaCommand { CommandAction = p => { } };
+
+            Assert.True(command.CanExecute(null));
+        }
+
+        [Fact]
         public void VectorAddsAndSubtractsComponentWise()
         {
             var v = new NovaVectorInt2D(1, 2) + new NovaVectorInt2D(3, -5);

@@ -153,6 +153,28 @@ namespace Tests.SyveTraGigabitSystemUI176
             File.Delete(file);
         }
 
+        /// <summary>
+        /// A 色温表 with one segment and no row selected: 删除 answered Yes removes nothing.
+        /// </summary>
+        [Fact]
+        public void DeletingWithNoRowSelectedKeepsTheSegment()
+        {
+            ColorTempTable list = new ColorTempTable { ColorTempSegmentList = new List<ColorTempSegment> { new ColorTempSegment { ColorTempValue = "6500",
+                ColorTempBrighInfoList = new List<ColorTempBrightInfo> { new ColorTempBrightInfo { BrightValue = 190, RedBright = 200, GreenBright = 180, BlueBright = 160 } } } } };
+            // The page attaches to the font adjuster that the expert window sets up.
+            Form_ProfessorSetting.FontAdjuster = Form_ProfessorSetting.FontAdjuster ?? Form_ProfessorSetting.AdjusterFontObj;
+            using (UC_ConfigColorTempTable table = new UC_ConfigColorTempTable(list, false, (ChipInfo)null))
+            {
+                DemoScreenConfig.Field<ComputeCommon.ColorTempControl>(table, "colorTempControl_Config").ColumnHeadDGV.ClearSelection();
+                List<string> shown = new List<string>();
+
+                WithBoxesAnswered(null, shown, () => typeof(UC_ConfigColorTempTable).GetMethod("crystalButton_RemoveColorTemp_Click", DemoScreenConfig.Flags).Invoke(table, new object[] { null, EventArgs.Empty }));
+
+                Assert.Single(shown);
+                Assert.Equal("6500", list.ColorTempSegmentList.Single().ColorTempValue);
+            }
+        }
+
         /// <summary>Runs act while a timer answers the message boxes Yes (their texts kept in shown) and Mono's file dialog with file.</summary>
         private static void WithBoxesAnswered(string file, List<string> shown, Action act)
         {
