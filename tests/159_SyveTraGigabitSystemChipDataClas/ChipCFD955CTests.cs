@@ -108,5 +108,18 @@ namespace Tests.ChipCFD955C
             caculator.UpdateCalParameters(scan, 60f, 256);
             Assert.True(caculator.GetTotalUnitNumPerSubfield() > 1009);
         }
+
+        [Fact]
+        public void BrightEfficiencyUsesTheClearBlankLineWaitTime()
+        {
+            var scan = new ScanBoardProperty { DclkUnitCycle = 4, IsOpenClearBlankLine = true };
+            scan.StandardLedModuleProp.ScanType = ScanType.Scan_32;
+            var caculator = new ChipCFD955CCaculator();
+            caculator.UpdateCalParameters(scan, 60f, 256);
+
+            // With no per-scan total computed yet, the 25 blank units as bright units give a unit
+            // ratio, leaving (16.667 - 0.03) / 16.667 of the field.
+            Assert.Equal(1 - 0.03f * 60 / 1000, caculator.GetBrightEfficiency(new ChipCFD955CRGBVExtendProperty(), 25), 4);
+        }
     }
 }
