@@ -926,7 +926,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 SetValidateControl(this.numericUpDown_lineOccation, 0, ScanBdProperty.CtrlEndPoint - 1, this.ScanBdProperty.RowChangePoint, ref isValidate);
             }
-            SetParametesValid(SBCapNameType.sbcap_RowChangePoint, numericUpDown_lineBlank, isValidate);
+            SetParametesValid(SBCapNameType.sbcap_RowChangePoint, numericUpDown_lineOccation, isValidate);
         }
 
         private void SaveLineBlank()
@@ -1012,11 +1012,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (ScanBdProperty.StandardLedModuleProp.DecType == DecodeType.decode2020 || ScanBdProperty.StandardLedModuleProp.DecType == DecodeType.decode5958)
                 {
                     // For 2020 and 5958 the row change is checked again with the tighter
-                    // CtrlEndPoint−2 limit, after the generic −1 check.
+                    // CtrlEndPoint−2 limit, after the generic −1 check; a failure stays marked
+                    // even when the line-feed check below passes.
                     SetValidateControl(this.numericUpDown_lineOccation, 0, ScanBdProperty.CtrlEndPoint - 2, this.ScanBdProperty.RowChangePoint, ref isValidate);
                     label_lineCPCount501.Text = "(0~" + ((ScanBdProperty.CtrlEndPoint * ScanBdProperty.GCLKDuty) + ScanBdProperty.TinyAfterglowMoment - ScanBdProperty.RowChangePoint * ScanBdProperty.GCLKDuty).ToString() +")";
                     SetValidateControl(numUD_lineOccation1, 0, ScanBdProperty.CtrlEndPoint * ScanBdProperty.GCLKDuty + ScanBdProperty.TinyAfterglowMoment - ScanBdProperty.RowChangePoint * ScanBdProperty.GCLKDuty, ScanBdProperty.TinyLineFeedMoment, ref iso);//跨扫描行置消隐信号。   
                     SetParametesValid(SBCapNameType.sbcap_RowChangePoint, numUD_lineOccation1, iso); 
+                    if (!isValidate)
+                    {
+                        SetParametesValid(SBCapNameType.sbcap_RowChangePoint, numericUpDown_lineOccation, isValidate);
+                    }
                 }
             }      
         }
@@ -1062,6 +1067,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     SetParametesValid(SBCapNameType.sbcap_CtrlEndPoint, numUD_ctrlEndPoint1, iso); 
                     SetValidateControl(numUD_lineOccation1, 0, ScanBdProperty.CtrlEndPoint * ScanBdProperty.GCLKDuty + ScanBdProperty.TinyAfterglowMoment - ScanBdProperty.RowChangePoint * ScanBdProperty.GCLKDuty, ScanBdProperty.TinyLineFeedMoment, ref iso);   
                     SetParametesValid(SBCapNameType.sbcap_RowChangePoint, numUD_lineOccation1, iso);  
+                    if (!isValidate)
+                    {
+                        SetParametesValid(SBCapNameType.sbcap_RowChangePoint, numericUpDown_lineOccation, isValidate);
+                    }
                 }
             }
         }
