@@ -62,5 +62,18 @@ namespace Tests.ChipCS2066
             var shortData = new byte[256];
             Assert.False(chip.ToArray(scan, ref shortData));
         }
+
+        [Fact]
+        public void StaticDisplayCountsGclksPerReferenceWithoutTruncatingTheRatio()
+        {
+            var scan = new ScanBoardProperty { ChipPropey = new ChipCS2066RGBVExtendProperty(), SubFields = 4, DclkUnitCycle = 5, GCLKRate = 8 };
+            scan.StandardLedModuleProp.ScanType = ScanType.Scan_static;
+            var cap = new ChipCS2066ScannerCapability();
+
+            cap.UpdateParameters(scan, 60);
+
+            // 125 / 8 ns = 15.625 GCLKs per microsecond over a 60 Hz field.
+            Assert.Equal(260417, cap.GclkNumPerRef);
+        }
     }
 }

@@ -113,5 +113,27 @@ namespace Tests.ChipICND1065L
             Assert.Equal("SendRegistorDataToHW", proxy.Writes[0].Tag);
             Assert.Equal(new byte[112], proxy.Writes[1].Data);
         }
+
+        [Fact]
+        public void ScanBoardConfigStoresTheModuleScanType()
+        {
+            var scan = new ScanBoardProperty { ChipPropey = Chip() };
+            scan.StandardLedModuleProp.ScanType = ScanType.Scan_16;
+
+            new ChipICND1065LScannerConfigData().ScanBoardPropertyConfigEx(ref scan);
+
+            Assert.Equal(ScanType.Scan_16, ((ChipICND1065LRGBVExtendProperty)scan.ChipPropey).ScanType);
+        }
+
+        [Fact]
+        public void CloneTakesARegisterArrayLongerThanTheTable()
+        {
+            var source = new ChipICND1065LExtendProperty { RegValue = new ushort[60] };
+            source.RegValue[59] = 0x1234;
+
+            var copy = (ChipICND1065LExtendProperty)source.Clone();
+
+            Assert.Equal(0x1234, copy.RegValue[59]);
+        }
     }
 }

@@ -51,5 +51,18 @@ namespace Tests.LS9735Decode
                 form.Close();
             }
         }
+
+        [Fact]
+        public void CloneKeepsItsOwnRegisters()
+        {
+            var param = new ChipLS9735DecodeParam();
+            param.SetDecodeChipDefaultParam();
+            byte voltage = param.EliminationVoltage;
+
+            var copy = (ChipLS9735DecodeParam)param.Clone();
+            copy.EliminationVoltage = (byte)(voltage ^ 1);
+
+            Assert.Equal(voltage, param.EliminationVoltage);
+        }
     }
 }
