@@ -104,5 +104,21 @@ namespace Tests.ChipDP3230
             Assert.Equal(2, proxy.Writes[0].Data[3] >> 6);   // green bits 15-14
             Assert.Equal(new byte[] { 18, 0, 6, 0, 24, 0, 0, 0 }, proxy.Writes[1].Data);
         }
+
+        [Fact]
+        public void CapabilityPageKeepsTheStoredUnitCycleWhenItLoads()
+        {
+            var chip = Chip();
+            chip.RZ_DCLK = 64;
+            chip.RZ_T1H = 40;
+            chip.RZ_T0H = 24;
+            var scan = new ScanBoardProperty { ChipPropey = chip, DclkUnitCycle = 64 };
+
+            using (var page = new UC_Capability_ChipDP3230 { SenderProperty = new SenderProperty(), ScanBdProperty = scan })
+            {
+                Assert.Equal(64, (int)scan.DclkUnitCycle);
+                Assert.Equal(24, (int)chip.RZ_T0H);
+            }
+        }
     }
 }

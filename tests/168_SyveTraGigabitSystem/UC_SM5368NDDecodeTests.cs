@@ -58,5 +58,17 @@ namespace Tests.SM5368NDDecode
                 form.Close();
             }
         }
+
+        [Fact]
+        public void CloneKeepsEveryBitOfTheLoadedRegister()
+        {
+            var data = new byte[512];
+            data[398] = 0xEB;   // voltage 11 with enhancement, bits 0, 6 and 7 set
+            var board = SixteenScanBoard(null);
+            var source = new ChipSM5368NDDecodeParam();
+            Assert.True(source.FromArray(data, ref board));
+
+            Assert.Equal(0xEB, ((ChipSM5368NDDecodeParam)source.Clone()).Registor);
+        }
     }
 }

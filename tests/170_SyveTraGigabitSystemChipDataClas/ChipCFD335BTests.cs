@@ -47,5 +47,29 @@ namespace Tests.ChipCFD335B
             Assert.Equal((int)((units - (5 * 4 + 41 * 4 + 12f)) / perRefresh), board.RefNumPerVs);
             Assert.True(board.TotalGclkUnitNumPerScan >= 264);
         }
+
+        [Fact]
+        public void ScanType64IsStoredWholeInRegisterZero()
+        {
+            var chip = new ChipCFD335BRGBVExtendProperty { ScanType = 64 };
+
+            Assert.Equal(63, (chip.RedProperty.RegisterArray[0] >> 6) & 0x3F);
+        }
+
+        [Fact]
+        public void LoadingThePageWritesNothingToTheHardware()
+        {
+            var board = new ScanBoardProperty { ChipPropey = new ChipCFD335BRGBVExtendProperty { OpenCircuitDetectionSuspends = true } };
+            var proxy = new RecordingProxy();
+            var page = new UC_CFD335BExtend { ServerProxy = proxy, SelectedPortName = "COM8", ScanBdProp = board };
+            using (var form = new Form())
+            {
+                form.Controls.Add(page);
+                form.Show();
+                form.Close();
+            }
+
+            Assert.Empty(proxy.Writes);
+        }
     }
 }
