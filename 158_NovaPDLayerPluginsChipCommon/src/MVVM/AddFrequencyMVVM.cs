@@ -503,15 +503,15 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                         // Type and range bounds are forced to a fixed rate. FixedValue and
                         // both bounds take the selected entry.
                         FrequencyType = FrequencyTypeEnum.FixedValue;
-                        FixedValue = float.Parse(SelectedVsreq?.Value.ToString());
-                        RangeValueMax = FixedValue;
-                        RangeValueMin = FixedValue;
                         // float.Parse uses the current culture, matching the culture
                         // ToString("f2") used when the list was built, so "60.00" parses back to
                         // 60.
+                        FixedValue = float.Parse(SelectedVsreq?.Value.ToString());
+                        RangeValueMax = FixedValue;
+                        RangeValueMin = FixedValue;
                         ReturnResult?.Invoke(true, new AddFrequencyModel()
                         {
-                            FixedValue = float.Parse( SelectedVsreq?.Value.ToString()),
+                            FixedValue = FixedValue,
                             FrequencyType = FrequencyType,
                             RangeValueMax = RangeValueMax,
                             RangeValueMin = RangeValueMin

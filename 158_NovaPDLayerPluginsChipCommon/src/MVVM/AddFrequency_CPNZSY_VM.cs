@@ -99,11 +99,9 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                         FixedValue = float.Parse(SelectedVsreq?.Value.ToString());
                         RangeValueMax = FixedValue;
                         RangeValueMin = FixedValue;
-                        // The reported FixedValue comes from the selected item's text, not from
-                        // the FixedValue property.
                         ReturnResult?.Invoke(true, new AddFrequencyModel
                         {
-                            FixedValue = float.Parse(SelectedVsreq?.Value.ToString()),
+                            FixedValue = this.FixedValue,
                             FrequencyType = this.FrequencyType,
                             RangeValueMax = this.RangeValueMax,
                             RangeValueMin = this.RangeValueMin
