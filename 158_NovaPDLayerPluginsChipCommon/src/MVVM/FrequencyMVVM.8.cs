@@ -293,7 +293,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                     }
                     // If the item is not found by IndexOf, the first chip entry with equal
                     // FixedValue, FrequencyType and range bounds wins.
-                    if (mappedIndex < 0)
+                    else
                     {
                         for (int i = 0; i < chipList.Count; i++)
                         {
