@@ -879,7 +879,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 if (BankPresetList == null)
                     BankPresetList = new System.Collections.Generic.List<string>();
-                if (BankPresetList != null && BankPresetList.Count != 0)
+                if (BankPresetList.Count != 0)
                 {
                     BankPresetList.Clear();
                 }
