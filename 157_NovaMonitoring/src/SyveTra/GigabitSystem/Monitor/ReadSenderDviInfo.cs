@@ -1656,10 +1656,9 @@ namespace SyveTra.GigabitSystem.Monitor
             {
                 if (_senderDviStatusDic != null && _serverProxy != null && _serverProxy.EquipmentTable != null)
                 {
-                    string[] items = new string[this._serverProxy.EquipmentTable.Keys.Count];
                     lock (_serverProxy.EquimentObject)
                     {
-                        items = new string[this._serverProxy.EquipmentTable.Keys.Count];
+                        string[] items = new string[this._serverProxy.EquipmentTable.Keys.Count];
                         this._serverProxy.EquipmentTable.Keys.CopyTo(items, 0);
                         for (int i = 0; i < items.Length; i++)
                         {
