@@ -663,7 +663,6 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 ResetScanBdPropData();
 
                 ScanBdProp.ChipPropey = (ChipCFD955CRGBVExtendProperty)_extendProperty.Clone();
-                _extendProperty.CopyTo(ScanBdProp.ChipPropey as ChipCFD955CRGBVExtendProperty);
 
                 // Only the visible view is refreshed; the other is refilled when the user
                 // switches.
