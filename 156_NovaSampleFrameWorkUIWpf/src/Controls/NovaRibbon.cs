@@ -338,7 +338,6 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
                     UseRibbonWindow.WindowState = WindowState.Minimized;
                     // The simulated maximize state is kept, so after restoring from the taskbar the
                     // next maximize click restores the saved normal bounds.
-                    currentWindowState = currentWindowState == WindowState.Maximized ? WindowState.Maximized : WindowState.Normal;
                 }
             }
         }
