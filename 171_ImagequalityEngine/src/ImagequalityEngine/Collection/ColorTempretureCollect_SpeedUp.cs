@@ -90,17 +90,14 @@ namespace ImageQualityEngine.Collection
     /// One unmanaged block per collection run, freed when Collection ends; every native call writes its results into
     /// it, and they are read back with PtrToStructure.
     /// </summary>
-    IntPtr intPtr = Marshal.AllocHGlobal(Marshal.SizeOf<LED_parameters>());
+    IntPtr intPtr = IntPtr.Zero;
     /// <summary>
     /// 核心采集程序
     /// </summary>
     /// <returns></returns>
     protected override bool Collection()
     {
-      if (intPtr == IntPtr.Zero)
-      {
-        intPtr = Marshal.AllocHGlobal(Marshal.SizeOf<LED_parameters>());
-      }
+      intPtr = Marshal.AllocHGlobal(Marshal.SizeOf<LED_parameters>());
       try
       {
         // The native call fills this buffer and sets bind_grarSize to the number of entries used,
