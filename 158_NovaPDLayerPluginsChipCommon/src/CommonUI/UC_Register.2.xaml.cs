@@ -51,8 +51,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.CommonUI
             {
                 for (int i = 0; i < list.Count; i++)
                 {
-                    list[i].ActionValue += new Action<global::ChipCommon.Model.Register>(this.SetUCPropertyValue);
-                    viewModel.Registers.Add(list[i]);
+                    Add(list[i]);
                 }
             }
         }

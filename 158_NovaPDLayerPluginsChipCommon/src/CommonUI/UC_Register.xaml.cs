@@ -48,8 +48,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.CommonUI
             {
                 for (int i = 0; i < list.Count; i++)
                 {
-                    list[i].ActionValue += SetUCPropertyValue;
-                    viewModel.Registers.Add(list[i]);
+                    Add(list[i]);
                 }
             }
         }
