@@ -230,15 +230,19 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
                             grayscaleCoef.TargetColorGamnut = grayscale;
                             // The .nicc points are looked up by LED type as red, green, blue,
                             // white. All four must be present; a missing one throws.
+                            var red = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.RedLed);
+                            var green = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.GreenLed);
+                            var blue = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.BlueLed);
+                            var white = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.WhiteLed);
                             grayscaleCoef.ColourGamut_ItemSource.Add(new KeyAndValue
                             {
                                 Key = 0,
                                 Value = new ColorGamut()
                                 {
-                                    RedPoint = new OneColorPoint() { Lum = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.RedLed).LedLum, X = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.RedLed).LedCx, Y = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.RedLed).LedCy },
-                                    GreenPoint = new OneColorPoint() { Lum = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.GreenLed).LedLum, X = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.GreenLed).LedCx, Y = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.GreenLed).LedCy },
-                                    BluePoint = new OneColorPoint() { Lum = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.BlueLed).LedLum, X = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.BlueLed).LedCx, Y = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.BlueLed).LedCy },
-                                    WhitePoint = new OneColorPoint() { Lum = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.WhiteLed).LedLum, X = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.WhiteLed).LedCx, Y = originalInfo.ColorItemList.First(c => c.ColLedType == LedType.WhiteLed).LedCy },
+                                    RedPoint = new OneColorPoint() { Lum = red.LedLum, X = red.LedCx, Y = red.LedCy },
+                                    GreenPoint = new OneColorPoint() { Lum = green.LedLum, X = green.LedCx, Y = green.LedCy },
+                                    BluePoint = new OneColorPoint() { Lum = blue.LedLum, X = blue.LedCx, Y = blue.LedCy },
+                                    WhitePoint = new OneColorPoint() { Lum = white.LedLum, X = white.LedCx, Y = white.LedCy },
                                     Name = "原始色域"
                                 },
                                 DispalyName = "原始色域"
