@@ -466,12 +466,11 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
 
         public void UpdateSwitchLanguage()
         {
-            bool flag = CommonConstValue.Instance.IsDriverChipParamsSendRealTime;
+            bool flag = CommonConstValue.Instance.IsDriverChipParamsSendRealTime;//发送实时参数为了防止切换语言时发送参数，设置为false
             try
             {
                 // Rebuilding the lists with translated names must not push parameters to the chip.
                 // The flag is put back whether or not the rebuilds succeed.
-                flag = CommonConstValue.Instance.IsDriverChipParamsSendRealTime;//发送实时参数为了防止切换语言时发送参数，设置为false
                 CommonConstValue.Instance.IsDriverChipParamsSendRealTime = false;
                 InitDrivedDclkModeList();
                 InitHighGrayDataIndependentRefresh_ItemSource();
