@@ -104,10 +104,6 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                                     + UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 39, 32).ToString("X2") + " " + UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 47, 40).ToString("X2");
                     sw.WriteLine(line);
                 }
-
-                // The writer is closed here on success; if an exception is thrown, the using block
-                // closes it.
-                sw.Close();
                 }
                 return true;
             }
