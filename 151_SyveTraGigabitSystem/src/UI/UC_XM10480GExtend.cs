@@ -933,16 +933,11 @@ namespace SyveTra.GigabitSystem.UI
                         Array.Copy(tableA, _gammaTable, tableA.Length);
                         return;
                     }
-                    // The number of bytes copied is limited by the lengths of the board table and
-                    // the working table.
-                    Array.Copy(_scanBdProp.RedGammaTable, _gammaTable, Math.Min(_scanBdProp.RedGammaTable.Length, _gammaTable.Length));
-                    AllowSenderSingleRidge(popButton_ManuallySet);
                 }
-                else
-                {
-                    Array.Copy(_scanBdProp.RedGammaTable, _gammaTable, Math.Min(_scanBdProp.RedGammaTable.Length, _gammaTable.Length));
-                    AllowSenderSingleRidge(popButton_ManuallySet);
-                }
+                // The number of bytes copied is limited by the lengths of the board table and
+                // the working table.
+                Array.Copy(_scanBdProp.RedGammaTable, _gammaTable, Math.Min(_scanBdProp.RedGammaTable.Length, _gammaTable.Length));
+                AllowSenderSingleRidge(popButton_ManuallySet);
             }
         }
         /// <summary>
