@@ -221,16 +221,26 @@ namespace SyveTra.GigabitSystem.UI.NewChip
                (object sender, CompletePackageRequestEventArgs e) =>
                {
                    isSuccess = e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Ok && e.Request.PackResult == PackageResults.ok;
-                   auto.Set();
+                   // The wait handle is closed on every return, so a reply after the timeout finds it closed.
+                   try
+                   {
+                       auto.Set();
+                   }
+                   catch (ObjectDisposedException)
+                   {
+                   }
                });
             if (!ServerProxy.SendRequestWriteData(request))
             {
+                auto.Close();
                 return false;
             }
             if (!auto.WaitOne(5000))
             {
+                auto.Close();
                 return false;
             }
+            auto.Close();
             return isSuccess;
         }
 

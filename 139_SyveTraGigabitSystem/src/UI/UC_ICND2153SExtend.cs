@@ -811,7 +811,7 @@ namespace SyveTra.GigabitSystem.UI
                 // The 0x000E group is written to every receiving card by broadcast and must be
                 // acknowledged before the enable write is sent; if it fails or times out nothing
                 // further is sent and no message is shown.
-                if (!SendSynchronizeCmd(0x1B000070, data))
+                if (!SendSynchronizeCmdToScaner(0x1B000070, data))
                 {
                     return;
                 }
@@ -821,60 +821,6 @@ namespace SyveTra.GigabitSystem.UI
                 // is still ticked.
                 SendRegDataToHW(0x2000071, groupBytes, "RemoveBadPointEn");
             }
-        }
-
-        private bool SendSynchronizeCmd(uint address, byte[] data)
-        {
-            bool isSuccess = false;
-            AutoResetEvent threadEvent = new AutoResetEvent(false);
-            PackageRequestWriteData simplyRequest = new PackageRequestWriteData(this.SelectedPortName,
-               (byte)0xFE,
-               SystemAddress.SENDER_BROADCAST_ADDRESS,
-               (byte)0x01,
-               SystemAddress.PORT_BROADCAST_ADDRESS,
-               SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-               (ushort)(address >> 16),
-               (ushort)address,
-               (byte)0x00,                               //数据类型，默认为0x00
-               CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
-               null,                        //标识 
-               false,
-               data,
-               data.Length,
-               null,
-               new CompletePackageRequestEventHandler((object obj, CompletePackageRequestEventArgs simplyRequestArgs) =>
-               {
-                   isSuccess = false;
-                   if (simplyRequestArgs.Request.AckCode == 0 && simplyRequestArgs.Request.CommResult == CommResults.OK && simplyRequestArgs.Request.PackResult == PackageResults.ok)
-                   {
-                       isSuccess = true;
-                   }
-                   try
-                   {
-                       threadEvent.Set();
-                   }
-                   catch (ObjectDisposedException)
-                   {
-                   }
-               })
-               );
-
-            if (!ServerProxy.SendRequestWriteData(simplyRequest))
-            {
-                threadEvent.Close();
-                return false;
-            }
-
-            // Blocks the calling thread, which is the UI thread when invoked from the button, for
-            // up to five seconds while the synchronous write is outstanding.
-            if (!threadEvent.WaitOne(5000))
-            {
-                threadEvent.Close();
-                return false;
-            }
-
-            threadEvent.Close();
-            return isSuccess;
         }
 
         #endregion
