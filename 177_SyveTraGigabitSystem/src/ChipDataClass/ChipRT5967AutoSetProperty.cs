@@ -380,6 +380,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 scanBdProp.RefNumPerVs = 1;
                 //再跟新一次
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
+                totalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
             if (scanBdProp.ChipPropey != null && scanBdProp.ChipPropey is ChipRT5967RGBVExtendProperty)
             {
