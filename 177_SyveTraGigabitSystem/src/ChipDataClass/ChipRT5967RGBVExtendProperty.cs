@@ -445,10 +445,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // The getter always builds a new default table, so a value given to the setter is
-                // not what it returns. GetDefaultGain and the other gain methods do use the stored
-                // field.
-                return CreateDefineCurrentGainStepInfo();
+                // The getter returns the stored table, the same field GetDefaultGain and the other
+                // gain methods use.
+                return _currentGainStepInfo;
             }
             set
             {
@@ -578,8 +577,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 }
             };
 
-            // Returns null even though a read command list is built above.
-            return null;
+            // Returns the read command list built above.
+            return readCmdList;
         }
     }
 }
