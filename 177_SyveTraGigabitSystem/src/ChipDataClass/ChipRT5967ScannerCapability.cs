@@ -283,7 +283,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             // Lit clocks over total clocks per scan line, scaled by the share of the field outside
             // the fixed 0.1 ms.
-            _brightEfficiency = (_fieldPeriod - 0.1f) / _fieldPeriod * gclkNumPerScan /
+            _brightEfficiency = (_fieldPeriod - 0.1f) / _fieldPeriod * brightGclkNumPerScan /
                 (_totalGclkUintNumPerScan + _blackingTime);
 
             if (_scanCount != 1)
