@@ -59,9 +59,18 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     data = SyveTra.GigabitSystem.Files.GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, gammaValue / 10f, (int)scanGray, 1.0, gammaSeg, somewhere, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
 
                     //在封装命令之前把刷新文件的数据给扫描卡的属性
-                    Array.Copy(data, scanBoardProp.RedGammaTable, data.Length);
-                    Array.Copy(data, scanBoardProp.GreenGammaTable, data.Length);
-                    Array.Copy(data, scanBoardProp.BlueGammaTable, data.Length);
+                    if (scanBoardProp.RedGammaTable != null)
+                    {
+                        Array.Copy(data, scanBoardProp.RedGammaTable, data.Length);
+                    }
+                    if (scanBoardProp.GreenGammaTable != null)
+                    {
+                        Array.Copy(data, scanBoardProp.GreenGammaTable, data.Length);
+                    }
+                    if (scanBoardProp.BlueGammaTable != null)
+                    {
+                        Array.Copy(data, scanBoardProp.BlueGammaTable, data.Length);
+                    }
                 }
             }
             else//平滑模式
