@@ -701,11 +701,11 @@ namespace SyveTra.GigabitSystem.UI
                 if ((e.Request.AckCode == 0) && (e.Request.CommResult == Nova.IO.Port.CommResults.CommSucceed) &&
                     (e.Request.PackResult == PackageResults.ok))
                 {
-                    // A success dialog appears only for the "ThirdGroupData" and
+                    // A success dialog appears only for the "SendExtendData" and
                     // "RemovePointResetCmd" tags. Requests with any other tag, including
-                    // "SendExtendData" and the empty tag, finish silently on success. Every tag
+                    // the empty tag, finish silently on success. Every tag
                     // still gets the failure dialog.
-                    if (e.Request.Tag == "ThirdGroupData")
+                    if (e.Request.Tag == "SendExtendData")
                     {
                         //1、成功提示窗口，发送成功
                         if (!CustomTransform.GetLanguageString("SendExtendDataSuccessd", this.LanguageTable, out strTemp))
