@@ -419,12 +419,12 @@ namespace SyveTra.GigabitSystem.Common
             {
                 _totalUnitNumOfPerSubField = GetTotalUnitNumPerSubField();
             }
+            _totalUnitNumOfPerSubField = Math.Min(_totalUnitNumOfPerSubField, MAX_TOTALUNITNUM_COUNT);
             _brightEfficiency = GetBrightEfficiency();
-            // GetMinOE reads _totalUnitNumOfPerSubField before it is capped below, so the minimum
-            // OE can come from an uncapped count.
+            // GetMinOE reads _totalUnitNumOfPerSubField after it has been capped above.
             _minOE = GetMinOE() * 8;
             _subFieldNumPerRef = GetSubFieldNumPerRef(grayScale: _grayBits, grayMode: _grayMode, realizeMode: _grayRealize, queryMode: _queryMode, discItemList: OEDiscriptionItemList);
-            // The cap and the minus one are applied only after the efficiency and min OE have been
+            // The minus one is applied only after the efficiency and min OE have been
             // worked out.
             _totalUnitNumOfPerSubField = Math.Min(_totalUnitNumOfPerSubField, MAX_TOTALUNITNUM_COUNT) - 1;
         }
@@ -663,10 +663,12 @@ namespace SyveTra.GigabitSystem.Common
             {
                 OEDiscriptionItem discriptionItem;
                 FindOEDiscriptionItemParams findParams = new FindOEDiscriptionItemParams(realizeMode, (byte)grayScale, grayMode);
-                // The find result is ignored here, so a missing item leaves discriptionItem unset
-                // before TotalSubFieldsNum is read.
-                OEFileCreator.GetSpecifyDiscriptionItem(discItemList, findParams, out discriptionItem);
-                subFieldNumPerRef = discriptionItem.TotalSubFieldsNum;
+                // A missing item leaves the count at 0.
+                bool isFind = OEFileCreator.GetSpecifyDiscriptionItem(discItemList, findParams, out discriptionItem);
+                if (isFind)
+                {
+                    subFieldNumPerRef = discriptionItem.TotalSubFieldsNum;
+                }
             }
             return subFieldNumPerRef;
         }

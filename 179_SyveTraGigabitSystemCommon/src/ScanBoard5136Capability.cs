@@ -79,12 +79,13 @@ namespace SyveTra.GigabitSystem.Common
             // This must run before GetMinOE on the next lines, because GetMinOE reads
             // _totalUnitNumOfPerSubField to work out the light time per sub-field.
             _totalUnitNumOfPerSubField = GetTotalUnitNumPerSubField();
+            _totalUnitNumOfPerSubField = Math.Min(_totalUnitNumOfPerSubField, MAX_TOTALUNITNUM_COUNT);
             _brightEfficiency = GetBrightEfficiency();
             // GetMinOE returns a value in the same units as the light time, and the result is
             // scaled by 8 here. The enhanced branch below replaces it without this factor.
             _minOE = GetMinOE()*8;
             _subFieldNumPerRef = GetSubFieldNumPerRef(_grayBits, _grayMode, _grayRealize, _queryMode, OEDiscriptionItemList);
-            // The unit count is capped at MAX_TOTALUNITNUM_COUNT and then reduced by one. Together
+            // The unit count, capped at MAX_TOTALUNITNUM_COUNT above, is reduced by one. Together
             // with the decrement at the end of the method, the stored value is two below the
             // computed or capped count.
             _totalUnitNumOfPerSubField = Math.Min(_totalUnitNumOfPerSubField, MAX_TOTALUNITNUM_COUNT) - 1;
@@ -358,8 +359,10 @@ namespace SyveTra.GigabitSystem.Common
             {
                 OEDiscriptionItem ditem;
                 FindOEDiscriptionItemParams findOeParams = new FindOEDiscriptionItemParams(realizeMode, (byte)grayScale, grayMode);
-                OEFileCreator.GetSpecifyDiscriptionItem(discItemList, findOeParams, out ditem);
-                subFieldNumPerRef = ditem.TotalSubFieldsNum;
+                if (OEFileCreator.GetSpecifyDiscriptionItem(discItemList, findOeParams, out ditem))
+                {
+                    subFieldNumPerRef = ditem.TotalSubFieldsNum;
+                }
             }
 
             return subFieldNumPerRef;

@@ -69,14 +69,13 @@ namespace SyveTra.GigabitSystem.Common
             // _totalUnitNumOfPerSubField. It depends on _grayBits, _fieldPeriod and the scan
             // fields set just above.
             _totalUnitNumOfPerSubField = GetTotalUnitNumPerSubField(scanBdProp);
+            _totalUnitNumOfPerSubField = Math.Min(_totalUnitNumOfPerSubField, MAX_TOTALUNITNUM_COUNT);
 
             _brightEfficiency = GetBrightEfficiency();
             _minOE = GetMinOE() * 8;
             _subFieldNumPerRef = GetSubFieldNumPerRef(
                 _grayBits, _grayMode, _grayRealize, _queryMode, OEDiscriptionItemList);
-            // The clamp is applied after min-OE and efficiency have been computed, so those use
-            // the unclamped value. The result is one below the 4095 cap or below the computed
-            // count.
+            // The result is one below the 4095 cap or below the computed count.
             _totalUnitNumOfPerSubField = Math.Min(_totalUnitNumOfPerSubField, MAX_TOTALUNITNUM_COUNT) - 1;
             scanBdProp.IsEnableTranCntNum = false;
 

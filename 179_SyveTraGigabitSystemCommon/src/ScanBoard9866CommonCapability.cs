@@ -96,12 +96,11 @@ namespace SyveTra.GigabitSystem.Common
 
             // This also sets _m1TranCntNum and _m2TranCntNum as a side effect.
             _totalUnitNumOfPerSubField = GetTotalUnitNumPerSubFieldNew();
+            _totalUnitNumOfPerSubField = Math.Min(_totalUnitNumOfPerSubField, MAX_TOTALUNITNUM_COUNT);
 
             _brightEfficiency = GetBrightEfficiency();
             _minOE = GetMinOE() * 8;
             _subFieldNumPerRef = GetSubFieldNumPerRef(_grayBits, _grayMode, _grayRealize, _queryMode, OEDiscriptionItemList);
-            // Clamped to 4095 after min-OE and efficiency have used the unclamped value.
-            _totalUnitNumOfPerSubField = Math.Min(_totalUnitNumOfPerSubField, MAX_TOTALUNITNUM_COUNT);
             _totalGclkUnitNumPerScan = GetTotalGclkUnitNumPerScan();
             _blankUnitNumPerScan = GetBlankUnitNumPerScan();
         }
