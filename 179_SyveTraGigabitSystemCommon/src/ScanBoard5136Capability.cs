@@ -159,6 +159,10 @@ namespace SyveTra.GigabitSystem.Common
             {
                 base5166GrayInfo = new GrayScaleInfoBase();
             }
+            if (base5166GrayInfo == null)
+            {
+                return;
+            }
 
             base5166GrayInfo.SeleteGrayBit = scanBdPy.GrayDepth;
             base5166GrayInfo.PartNumPerRef = scanBdPy.SubFields;
@@ -591,7 +595,7 @@ namespace SyveTra.GigabitSystem.Common
                 float time4SlopeAndOneGclk = 9 * _dclkUnitCycle + _gclkUnitCycle + 2 * (_m2TranCntNum + 1) + 2;
                 float scanGclkTime =
                     ((gClkNumPerRef + _blackingTime - 1) * _gclkUnitCycle
-                     + (2 * (_m2TranCntNum + 1) + 2 + _scanBdProperty.MBI515xDhT + _scanBdProperty.LowAshCompensationOne + _scanBdProperty.LowAshCompensationTwo)) * _scanCount
+                     + (2 * (_m2TranCntNum + 1) + 2 + extendGclkNum)) * _scanCount
                      + _gclkUnitCycle + (_m2TranCntNum + 1) + 1;
 
                 // The number of refreshes that fit in one field is truncated, and negative values
@@ -1129,7 +1133,7 @@ namespace SyveTra.GigabitSystem.Common
         private void UpdateParameters(byte dclkUnitCycle, float vsFreq)
         {
             // The field length in cycles, minus 200 clocks of margin.
-            _fieldPeriod = dclkUnitCycle / vsFreq * 1000000 - 200;
+            _fieldPeriod = 125.0f / dclkUnitCycle / vsFreq * 1000000 - 200;
             CaculateAllParameters();
         }
 
