@@ -169,7 +169,7 @@ namespace SyveTra.GigabitSystem.Common
 
         /// <summary>
         /// This static list must be filled before the intense realization is used.
-        /// GetSubFieldNumPerRef dereferences the found item without checking for it.
+        /// GetSubFieldNumPerRef yields 0 sub-fields when no matching item is found.
         /// </summary>
         public static List<OEDiscriptionItem> OEDiscriptionItemList = new List<OEDiscriptionItem>();
 
@@ -647,9 +647,12 @@ namespace SyveTra.GigabitSystem.Common
             {
                 OEDiscriptionItem descriptionItem = null;
                 FindOEDiscriptionItemParams paramsContainer = new FindOEDiscriptionItemParams(realizeMode, (byte)grayScale, grayMode);
-                OEFileCreator.GetSpecifyDiscriptionItem(discItemList, paramsContainer, out descriptionItem);
-                // If no item matches, descriptionItem is null and this throws.
-                subFieldNumPerRef = descriptionItem.TotalSubFieldsNum;
+                bool found = OEFileCreator.GetSpecifyDiscriptionItem(discItemList, paramsContainer, out descriptionItem);
+                // If no item matches, the sub-field count stays 0.
+                if (found && descriptionItem != null)
+                {
+                    subFieldNumPerRef = descriptionItem.TotalSubFieldsNum;
+                }
 
             }
             return subFieldNumPerRef;
