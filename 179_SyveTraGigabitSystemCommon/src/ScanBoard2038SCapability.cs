@@ -231,9 +231,9 @@ namespace SyveTra.GigabitSystem.Common
             int highPartNum = OEFileCreator.GetPartNumOfHighPartZone(grayDepth, subFields, chip);
             int lowPartNum = OEFileCreator.GetPartNumOfLowPartZone(grayDepth, subFields, chip);
             int cdfSum = OEFileCreator.GetTcdfSum(grayDepth, subFields, chip);
-            // Integer arithmetic is done left to right, so the division by cdfSum truncates before
-            // the multiply by 8. A cdfSum of 0 throws.
-            float lowGrayCdfResault = _totalLightCdfResault * minOE2 * lowPartNum / cdfSum * 8;
+            // The product is divided by cdfSum in floating point before the multiply by 8. A
+            // cdfSum of 0 gives an infinite result.
+            float lowGrayCdfResault = (float)_totalLightCdfResault * minOE2 * lowPartNum / cdfSum * 8;
             float highGrayCdfResault = lowGrayCdfResault * minOE * highPartNum / minOE2;
             float cdfLoss = (float)(Math.Pow(2, grayDepth1) - 1) * highGrayCdfResault + (float)(Math.Pow(2, grayDepth2) - 1) * lowGrayCdfResault;
             float multi = (float)(_scanCount * _refreshNum);

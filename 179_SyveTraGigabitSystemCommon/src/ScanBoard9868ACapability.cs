@@ -273,9 +273,9 @@ namespace SyveTra.GigabitSystem.Common
 
             int cdfSum = OEFileCreator.GetTcdfSum(grayDepth, subFields, chip);
 
-            // Integer product divided by cdfSum before the scaling by 8, so the remainder is lost.
-            // A cdfSum of zero throws.
-            float lightTimePerSubField2 = _totalLightCdfResault * cdfMax2 * cdfMaxMin2 / cdfSum * 8;
+            // Product divided by cdfSum in floating point before the scaling by 8.
+            // A cdfSum of zero gives an infinite result.
+            float lightTimePerSubField2 = (float)_totalLightCdfResault * cdfMax2 * cdfMaxMin2 / cdfSum * 8;
 
             //计算论文中的Tzero
             float lightTimePerSubField1 = lightTimePerSubField2 * cdfMax1 * cdfMaxMin1 / cdfMax2;
