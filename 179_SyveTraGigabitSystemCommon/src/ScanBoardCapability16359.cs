@@ -52,8 +52,8 @@ namespace SyveTra.GigabitSystem.Common
 
             //注意第3步刷新率这里，不能使用引用解引用，因为第3行刷新率是根据计算得出的会返回
             _scanBdProperty = scanBdProperty;
-            // The refresh count and grey depth are written back through ref. The result of the
-            // solve is not checked, so true is always returned.
+            // The refresh count and grey depth are written back through ref. False is returned
+            // when the solve yields no refresh.
             UpdateParameters(scanBdProperty.DclkUnitCycle, scanBdProperty.GCLKRate,
                (int)scanBdProperty.StandardLedModuleProp.ScanType, vsFreq,
                scanBdProperty.BlankUnitNumPerScan, scanBdProperty.SubFields,
@@ -74,7 +74,7 @@ namespace SyveTra.GigabitSystem.Common
                 scanBdProperty.M2TranCntNum = 3;
             }
 
-            return true;
+            return scanBdProperty.RefNumPerVs > 0;
         }
 
         private void UpdateParameters(byte dclkUnitCycle, byte gclkUnitCycle, int scanCnt,
@@ -98,11 +98,15 @@ namespace SyveTra.GigabitSystem.Common
                 _blackingTime = blackTime;
             }
 
-            // _fieldWaitTime is only ever set here, never reset, so once blank-line clearing is
-            // on, it keeps 0.05 for later calls.
+            // _fieldWaitTime is set here on every call: 0.05 with blank-line clearing on, and
+            // otherwise the 0.1 the field starts with.
             if (_scanBdProperty.IsOpenClearBlankLine)
             {
                 _fieldWaitTime = 0.05f;
+            }
+            else
+            {
+                _fieldWaitTime = 0.1f;
             }
 
             //计算嵌套的参数
@@ -244,7 +248,7 @@ namespace SyveTra.GigabitSystem.Common
             if (_scanCount == 1)
             {
                 _totalGclkUintNumPerScan = gclkCntNum;
-                _gclkNumPerRef = System.Convert.ToInt32(125 / _gclkUnitCycle * 1000000 / _vsFreq);
+                _gclkNumPerRef = System.Convert.ToInt32(125.0f / _gclkUnitCycle * 1000000 / _vsFreq);
             }
             else
             {
