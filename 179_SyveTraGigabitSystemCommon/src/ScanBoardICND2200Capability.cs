@@ -95,7 +95,7 @@ namespace SyveTra.GigabitSystem.Common
             }
             else
             {
-                _totalUnitNumPerSubField = Convert.ToInt32((fieldperiod - blackreftime - 30) / reftime) - 2;
+                _totalUnitNumPerSubField = Convert.ToInt32((fieldperiod - blackreftime - 30) / reftime) - 2 - (_scanCount == 1 ? 160 : 0);
             }
         }
         #endregion
