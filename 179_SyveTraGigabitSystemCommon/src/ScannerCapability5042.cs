@@ -338,6 +338,15 @@ namespace SyveTra.GigabitSystem.Common
 
         protected virtual void CaculateAllParametersNew()
         {
+            if (!(_dclkUnitCycle > 0))
+            {
+                _dclkUnitCycle = 10;
+            }
+
+            if (!(_gclkUnitCycle > 0))
+            {
+                _gclkUnitCycle = 10;
+            }
             if (_scanCount == 1)
             {
                 float x1 = Convert.ToSingle(125 * (_fieldPeriod - 0.1) * 1000 / _dclkUnitCycle);
