@@ -86,9 +86,8 @@ namespace SyveTra.GigabitSystem.Common
                 // The GCLK cycle is chosen so that one sub-field spans about 1027 cycles. 1024 of
                 // these are useful, which sets the efficiency.
                 int iTotalTime = _dclkUnitCycle * _totalUnitNumPerSubField * 16;   //16clk=10ns
-                _gclkUnitCycle = (byte)(iTotalTime / 1027);
-                // A cycle of 0, which happens when iTotalTime is below 1027, gives an infinite
-                // efficiency.
+                // The quotient is held within the byte range and kept at least 1.
+                _gclkUnitCycle = (byte)Math.Max(1, Math.Min(byte.MaxValue, iTotalTime / 1027));
                 _brightEfficiency = 1024 / (iTotalTime * 1F / _gclkUnitCycle) ;
             }
             else

@@ -112,9 +112,9 @@ namespace SyveTra.GigabitSystem.Common
             if (_scanCount != 1)
             {
                 int iTotalTime = _dclkUnitCycle * _totalUnitNumPerSubField * 16;   //16clk=10ns
-                // Each sub-field is sized at 1027 GCLK cycles, 1024 of them lit. The byte cast
-                // wraps above 255.
-                _gclkUnitCycle = (byte)(iTotalTime / 1027);
+                // Each sub-field is sized at 1027 GCLK cycles, 1024 of them lit. The quotient is
+                // held within the byte range and kept at least 1.
+                _gclkUnitCycle = (byte)Math.Max(1, Math.Min(byte.MaxValue, iTotalTime / 1027));
                 _brightEfficiency = 1024 / (iTotalTime * 1F / _gclkUnitCycle);
             }
             else

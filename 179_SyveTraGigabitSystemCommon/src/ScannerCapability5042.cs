@@ -389,7 +389,7 @@ namespace SyveTra.GigabitSystem.Common
             if (_scanCount != 1)
             {
                 int tm = _dclkUnitCycle * _totalUnitNumPerSubField * 16; //总时间
-                _gclkUnitCycle = (byte)(tm / 1027);
+                _gclkUnitCycle = (byte)Math.Max(1, Math.Min(byte.MaxValue, tm / 1027));
                 _brightEfficiency = (1024 / (tm * 1.0f / _gclkUnitCycle));
             }
             else
@@ -470,7 +470,7 @@ namespace SyveTra.GigabitSystem.Common
             if (_scanCount != 1)
             {
                 int tm = _dclkUnitCycle * _totalUnitNumPerSubField * 16; //总时间
-                _gclkUnitCycle = (byte)(tm / 1027);
+                _gclkUnitCycle = (byte)Math.Max(1, Math.Min(byte.MaxValue, tm / 1027));
                 _brightEfficiency = (1024 / (tm * 1.0f / _gclkUnitCycle));
             }
             else

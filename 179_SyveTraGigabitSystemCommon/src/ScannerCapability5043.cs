@@ -140,8 +140,8 @@ namespace SyveTra.GigabitSystem.Common
             if (_scanCount != 1)
             {
                 int tm = _dclkUnitCycle * _totalUnitNumPerSubField * 16; //总时间
-                // The byte cast wraps when tm / 1027 exceeds 255.
-                _gclkUnitCycle = (byte)(tm / 1027);
+                // The quotient is held within the byte range and kept at least 1.
+                _gclkUnitCycle = (byte)Math.Max(1, Math.Min(byte.MaxValue, tm / 1027));
                 _brightEfficiency = (1024 / (tm * 1.0f / _gclkUnitCycle));
             }
             else

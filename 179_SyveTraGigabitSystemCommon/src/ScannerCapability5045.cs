@@ -112,9 +112,9 @@ namespace SyveTra.GigabitSystem.Common
             if (_scanCount != 1)
             {
                 int iTotalTime = _dclkUnitCycle * _totalUnitNumPerSubField * 16;   //16clk=10ns
-                // GCLK cycle equals the sub-field time divided by 1027. Once this quotient exceeds
-                // 255 the byte cast wraps.
-                _gclkUnitCycle = (byte)(iTotalTime / 1027);
+                // GCLK cycle equals the sub-field time divided by 1027, held within the byte range
+                // and kept at least 1.
+                _gclkUnitCycle = (byte)Math.Max(1, Math.Min(byte.MaxValue, iTotalTime / 1027));
                 _brightEfficiency = 1024 / (iTotalTime * 1F / _gclkUnitCycle);
             }
             else

@@ -146,9 +146,9 @@ namespace SyveTra.GigabitSystem.Common
             if (_scanCount != 1)
             {
                 int tm = _dclkUnitCycle * _totalUnitNumPerSubField * 16; //总时间
-                // The grayscale clock cycle is the sub-field time divided by 1027. The byte cast
-                // wraps silently once the quotient passes 255.
-                _gclkUnitCycle = (byte)(tm / 1027);
+                // The grayscale clock cycle is the sub-field time divided by 1027, held within the
+                // byte range and kept at least 1.
+                _gclkUnitCycle = (byte)Math.Max(1, Math.Min(byte.MaxValue, tm / 1027));
                 // The ratio 1024 / (tm / gclk) is the fraction of the sub-field spent on 1024
                 // grayscale clocks. It comes out slightly below 1 because of the 1027 divisor.
                 _brightEfficiency = (1024 / (tm * 1.0f / _gclkUnitCycle));
