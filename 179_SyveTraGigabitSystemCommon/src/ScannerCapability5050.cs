@@ -64,9 +64,9 @@ namespace SyveTra.GigabitSystem.Common
             {
                 _totalGclkUintNumPerScan = temp;
 
-                // 125 / _gclkUnitCycle is integer division, so any remainder is dropped before
-                // scaling. For example, a cycle of 8 gives 15, not 15.625.
-                _gclkNumPerRef = Convert.ToInt32(125 / _gclkUnitCycle * 1000000 / _vsFreq);
+                // 125.0 / _gclkUnitCycle keeps the fractional part before scaling. For example,
+                // a cycle of 8 gives 15.625.
+                _gclkNumPerRef = Convert.ToInt32(125.0 / _gclkUnitCycle * 1000000 / _vsFreq);
 
             }
             else

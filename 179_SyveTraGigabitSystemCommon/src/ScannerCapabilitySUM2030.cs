@@ -233,7 +233,7 @@ namespace SyveTra.GigabitSystem.Common
             if (_scanCount == 1 && chipType != ChipType.Chip_ICN2053 && chipType != ChipType.Chip_ICN2050 && chipType != ChipType.Chip_ICND2055 && chipType != ChipType.Chip_ICN2065)
             {
                 _totalGclkUintNumPerScan = partNumPerVs;
-                _gclkNumPerRef = Convert.ToInt32(125 / _gclkUnitCycle * 1000000 / _vsFreq);
+                _gclkNumPerRef = Convert.ToInt32(125.0 / _gclkUnitCycle * 1000000 / _vsFreq);
             }
             else
             {
@@ -307,7 +307,7 @@ namespace SyveTra.GigabitSystem.Common
             if (_scanCount == 1 && chipType != ChipType.Chip_ICN2053 && chipType != ChipType.Chip_ICN2050 && chipType != ChipType.Chip_ICND2055 && chipType != ChipType.Chip_ICN2065)
             {
                 _totalGclkUintNumPerScan = partNumPerVs;
-                _gclkNumPerRef = Convert.ToInt32(125 / _gclkUnitCycle * 1000000 / _vsFreq);
+                _gclkNumPerRef = Convert.ToInt32(125.0 / _gclkUnitCycle * 1000000 / _vsFreq);
             }
             else
             {

@@ -42,7 +42,7 @@ namespace SyveTra.GigabitSystem.Common
 
             if ( _scanCount == 1 ) {
                 _totalGclkUintNumPerScan = scanCntPerRef;
-                _gclkNumPerRef = Convert.ToInt32( ( 125 / _gclkUnitCycle ) * 1000000 / _vsFreq );
+                _gclkNumPerRef = Convert.ToInt32( ( 125.0 / _gclkUnitCycle ) * 1000000 / _vsFreq );
             } else {
                 // Gray clocks per scan: the frame budget shared by every scan and refresh, minus 8
                 // units each, over the clock cycle, minus blanking.
