@@ -110,9 +110,8 @@ namespace SyveTra.GigabitSystem.Common
 
             int freq = 1;
 
-            // Integer division: P / (M x N) truncates before multiplying, so a ratio below 1 gives
-            // 0.
-            freq = scanBdProperty.DclkNumFor2055 * (scanBdProperty.GclkFreqP / (scanBdProperty.GclkFreqM * scanBdProperty.GclkFreqN));
+            // Multiplies by P before dividing by (M x N), so only the final result is truncated.
+            freq = (int)((long)scanBdProperty.DclkNumFor2055 * scanBdProperty.GclkFreqP / (scanBdProperty.GclkFreqM * scanBdProperty.GclkFreqN));
             return freq;
         }
 
