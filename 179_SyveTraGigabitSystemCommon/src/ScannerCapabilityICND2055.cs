@@ -192,7 +192,7 @@ namespace SyveTra.GigabitSystem.Common
 
             int freq = 1;
 
-            freq = scanBdProperty.DclkNumFor2055 * (scanBdProperty.GclkFreqP / (scanBdProperty.GclkFreqM * scanBdProperty.GclkFreqN));
+            freq = (int)(scanBdProperty.DclkNumFor2055 * ((double)scanBdProperty.GclkFreqP / (scanBdProperty.GclkFreqM * scanBdProperty.GclkFreqN)));
             return freq;
         }
 
