@@ -75,9 +75,9 @@ namespace SyveTra.GigabitSystem.Common
             else
             {
                 int iTotalTime = _dclkUnitCycle * _totalUnitNumPerSubField * 16;
-                // The cycle is sized so that one sub-field holds about 515 GCLKs. The cast to byte
-                // wraps once the quotient passes 255.
-                _gclkUnitCycle = (byte)(iTotalTime / 515);
+                // The cycle is sized so that one sub-field holds about 515 GCLKs. The quotient is held
+                // within the byte range and kept at least 1.
+                _gclkUnitCycle = (byte)Math.Max(1, Math.Min(iTotalTime / 515, byte.MaxValue));
                 _gclkNumPerRef = _totalUnitNumPerSubField * 16 * _dclkUnitCycle / _gclkUnitCycle;
             }
 
