@@ -212,7 +212,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 _totalGclkUintNumPerScan = temp;
 
-                _gclkNumPerRef = Convert.ToInt32(125 / _gclkUnitCycle * 1000000 / _vsFreq);
+                _gclkNumPerRef = Convert.ToInt32(125.0 / _gclkUnitCycle * 1000000 / _vsFreq);
             }
             else
             {

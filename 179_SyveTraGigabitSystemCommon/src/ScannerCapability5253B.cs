@@ -170,9 +170,8 @@ namespace SyveTra.GigabitSystem.Common
             if (_scanCount == 1)
             {
                 _totalGclkUintNumPerScan = gclkNum;
-                // 125 / _gclkUnitCycle is integer division when the cycle is a byte, e.g. 125/4
-                // gives 31, not 31.25.
-                _gclkNumPerRef = Convert.ToInt32(125 / _gclkUnitCycle * 1000000 / _vsFreq);
+                // 125.0 / _gclkUnitCycle keeps the fraction, e.g. 125.0/4 gives 31.25.
+                _gclkNumPerRef = Convert.ToInt32(125.0 / _gclkUnitCycle * 1000000 / _vsFreq);
             }
             else
             {               

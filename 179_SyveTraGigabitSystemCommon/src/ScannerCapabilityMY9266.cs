@@ -72,9 +72,9 @@ namespace SyveTra.GigabitSystem.Common
             if (_scanCount == 1)
             {
                 _totalGclkUintNumPerScan = partNumPerVs;
-                // Both operands are integers here, so 125 / GCLK cycle is truncated first; a cycle
-                // of 3 gives 41, not 41.67. A cycle of 0 throws.
-                _gclkNumPerRef = Convert.ToInt32(125 / _gclkUnitCycle * 1000000 / _vsFreq);
+                // 125 / GCLK cycle is computed in floating point; a cycle of 3 gives 41.67.
+                // A cycle of 0 throws.
+                _gclkNumPerRef = Convert.ToInt32(125.0 / _gclkUnitCycle * 1000000 / _vsFreq);
             }
             else
             {
