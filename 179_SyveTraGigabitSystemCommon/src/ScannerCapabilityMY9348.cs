@@ -136,9 +136,9 @@ namespace SyveTra.GigabitSystem.Common
             if (_scanCount == 1)
             {
                 _totalGclkUintNumPerScan = totalGclkNumPerRef;
-                // 125 / _gclkUnitCycle uses integer division. For example, a cycle of 3 gives 41
-                // and not 41.67.
-                _gclkNumPerRef = Convert.ToInt32((125 / _gclkUnitCycle) * 1000000 / _vsFreq);
+                // 125f / _gclkUnitCycle uses floating-point division. For example, a cycle of 3 gives
+                // 41.67.
+                _gclkNumPerRef = Convert.ToInt32((125f / _gclkUnitCycle) * 1000000 / _vsFreq);
             }
             else
             {
