@@ -144,7 +144,7 @@ namespace SyveTra.GigabitSystem.Common
             if (_scanCount == 1)
             {
                 _totalGclkUintNumPerScan = partNumPerScan;
-                _gclkNumPerRef = Convert.ToInt32(125 / _gclkUnitCycle * 1000000 / _vsFreq);
+                _gclkNumPerRef = Convert.ToInt32(125.0 / _gclkUnitCycle * 1000000 / _vsFreq);
             }
             else
             {
