@@ -124,8 +124,8 @@ namespace SyveTra.GigabitSystem.Common
             if (_scanCount == 1)
             {
                 _totalGclkUintNumPerScan = totalGclkNumPerRef;
-                // Integer division of 125 by the cycle happens before the scaling.
-                _gclkNumPerRef = Convert.ToInt32((125 / _gclkUnitCycle) * 1000000 / _vsFreq);
+                // Floating-point division of 125 by the cycle happens before the scaling.
+                _gclkNumPerRef = Convert.ToInt32((125.0 / _gclkUnitCycle) * 1000000 / _vsFreq);
             }
             else
             {
