@@ -48,9 +48,9 @@ namespace SyveTra.GigabitSystem.Common
             //总的刷新时间 2052 这个是关键
             _totalGclkUintNumPerScan = 2052;
 
-            // This scales with the frame rate instead of dividing by it as the other chips do,
-            // e.g. DCLK 2 at 60 Hz gives 15000000.
-            _gclkNumPerRef = Convert.ToInt32(125.0f / _dclkUnitCycle * 4.0f * 1000 * _vsFreq);
+            // This divides by the frame rate as the other chips do,
+            // e.g. DCLK 2 at 60 Hz gives 4167.
+            _gclkNumPerRef = Convert.ToInt32(125.0f / _dclkUnitCycle * 4.0f * 1000 / _vsFreq);
 
             _brightEfficiency = 0.99f;//扫描板输出过程中占空比是100%,视觉上远没有达到100%
         }
