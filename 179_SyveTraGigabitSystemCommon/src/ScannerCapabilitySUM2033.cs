@@ -71,11 +71,12 @@ namespace SyveTra.GigabitSystem.Common
 
             _scanBdProperty = scanBdProperty;
             ChipType chipType = scanBdProperty.StandardLedModuleProp.DriverChipType;
+            int gclkUnitReduction = 0;
             if ( chipType == ChipType.Chip_MBI5050 || chipType == ChipType.Chip_MBI5052 ||
                 chipType == ChipType.Chip_MBI5051 || chipType == ChipType.Chip_MBI5053) {
-                // For the MBI505x chips the per-scan clock total is reduced by one before the
-                // recalculation below.
-                --_totalGclkUintNumPerScan;
+                // For the MBI505x chips the per-scan clock total held here is reduced by one
+                // after the recalculation below; the board gets the full count, as in the base class.
+                gclkUnitReduction = 1;
             }
 
             if ( scanBdProperty.IsOpenClearBlankLine ) {
@@ -104,6 +105,9 @@ namespace SyveTra.GigabitSystem.Common
 
             // The cast to ushort silently truncates totals above 65535 or below zero.
             scanBdProperty.TotalGclkUnitNumPerScan = (ushort)TotalGclkUnitNumPerScan;
+            if ( _refNumPerVs > 0 ) {
+                _totalGclkUintNumPerScan -= gclkUnitReduction;
+            }
 
             // These overwrite the values written above with the counts produced by this
             // calculation.
@@ -169,9 +173,9 @@ namespace SyveTra.GigabitSystem.Common
             if ( _scanCount == 1 ) {
                 _totalGclkUintNumPerScan = scanCntPerRef;
                 // Single scan: gray clocks per frame, 125 MHz divided by the clock cycle and the
-                // frame rate. Integer division 125 / _gclkUnitCycle is taken first, so a cycle of
-                // 2 gives 62 rather than 62.5.
-                _gclkNumPerRef = Convert.ToInt32( ( 125 / _gclkUnitCycle ) * 1000000 / _vsFreq );
+                // frame rate. The division 125 / _gclkUnitCycle keeps its fraction, so a cycle of
+                // 2 gives 62.5.
+                _gclkNumPerRef = Convert.ToInt32( ( 125.0 / _gclkUnitCycle ) * 1000000 / _vsFreq );
             } else {
 
                 basicPeriod = ( 9 + 3 * ( _shiftNumPerSubField + 8 + 20 ) ) * _dclkUnitCycle +
@@ -254,7 +258,7 @@ namespace SyveTra.GigabitSystem.Common
 
             if ( _scanCount == 1 ) {
                 _totalGclkUintNumPerScan = scanCntPerRef;
-                _gclkNumPerRef = Convert.ToInt32( ( 125 / _gclkUnitCycle ) * 1000000 / _vsFreq );
+                _gclkNumPerRef = Convert.ToInt32( ( 125.0 / _gclkUnitCycle ) * 1000000 / _vsFreq );
             } else {
                 float validVsData = 125.0f * ( _fieldPeriod - 0.02f ) * 1000;
                 float shiftPeriod = _dclkUnitCycle * ( 29 + 3 * _shiftNumPerSubField );
