@@ -25,6 +25,7 @@ namespace SyveTra.GigabitSystem.Common
 
             if ( _scanCount == 1 ) { //与M2TranCntNum无关
                 _refNumPerVs = 1;
+                refNumPerVs = _refNumPerVs;
             } else {
                 // Cost of one refresh across all scans: gray clocks plus 27 fixed units and
                 // blanking per scan, plus 8.
