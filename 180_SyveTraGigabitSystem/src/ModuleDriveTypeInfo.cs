@@ -83,12 +83,19 @@ namespace SyveTra.GigabitSystem
         }
 
         /// <summary>
-        /// Still uses reference identity, so two instances that are Equal usually hash differently.
-        /// Hash-based collections such as Dictionary or HashSet will not match them by value.
+        /// Combines drive type, color count and dots per color, so two instances that are Equal hash the same.
+        /// Hash-based collections such as Dictionary or HashSet will match them by value.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + ScrDriveType.GetHashCode();
+                hash = hash * 31 + SerialColorNum.GetHashCode();
+                hash = hash * 31 + SerialDotsNumPerColor.GetHashCode();
+                return hash;
+            }
         }
     }
 }
