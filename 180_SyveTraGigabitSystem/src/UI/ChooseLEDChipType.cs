@@ -157,9 +157,9 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
 
-            // The MBI list sets the number of rows. Entries in other series past that count get no
-            // cell, and an empty MBI list leaves the grid empty.
-            for (int i = 0; i < mbiChipTypeStrList.Count; i++)
+            // The longest series sets the number of rows, so every entry gets a cell.
+            int maxCount = Math.Max(Math.Max(Math.Max(otherChipTypeStrList.Count, mbiChipTypeStrList.Count), Math.Max(smChipTypeStrList.Count, shmChipTypeStrList.Count)), Math.Max(shChipTypeStrList.Count, icnChipTypeStrList.Count));
+            for (int i = 0; i < maxCount; i++)
             {
                 DataGridViewRow row = new DataGridViewRow();
                 // This local hides the rowIndex field, so filling the grid does not move the
@@ -172,7 +172,10 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     dataGridView_ChipType.Rows[rowIndex].Cells[0].Value = otherChipTypeStrList[i].ToString();
                 }
-                dataGridView_ChipType.Rows[rowIndex].Cells[1].Value = mbiChipTypeStrList[i].ToString();
+                if (mbiChipTypeStrList.Count > i)
+                {
+                    dataGridView_ChipType.Rows[rowIndex].Cells[1].Value = mbiChipTypeStrList[i].ToString();
+                }
                 if (smChipTypeStrList.Count > i)
                 {
                     dataGridView_ChipType.Rows[rowIndex].Cells[2].Value = smChipTypeStrList[i].ToString();
