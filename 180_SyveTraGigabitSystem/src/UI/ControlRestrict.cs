@@ -12,7 +12,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Only these three exact control types are handled; subclasses fail the exact type check
         /// and are left unchanged with the flag false.
         /// </summary>
-        public static void SetControlValue(Control ctrl, int value, out bool isValueInvalid)
+        public static void SetControlValue(System.Windows.Forms.Control ctrl, int value, out bool isValueInvalid)
         {
             isValueInvalid = false;
             if (ctrl.GetType() == typeof(System.Windows.Forms.NumericUpDown))
