@@ -302,7 +302,7 @@ namespace SyveTra.GigabitSystem.UI
         private void dataGridView_ChipType_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             //屏蔽空白表格选色特效
-            if (dataGridView_ChipType.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null)
+            if (e.Value == null)
             {
                 e.CellStyle.SelectionBackColor = Color.Transparent;
             }
@@ -312,7 +312,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // A click on a blank cell reselects the remembered cell, so the selection always shows
             // a chip name.
-            if (dataGridView_ChipType.SelectedCells[0] != null && dataGridView_ChipType.SelectedCells[0].Value == null && dataGridView_ChipType != null)
+            if (dataGridView_ChipType.SelectedCells.Count > 0 && dataGridView_ChipType.SelectedCells[0].Value == null && dataGridView_ChipType != null)
             {
                 dataGridView_ChipType.Rows[rowIndex].Cells[columnIndex].Selected = true;
                 return;
@@ -326,9 +326,13 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Same guard as CellClick. Setting Selected here raises SelectionChanged again, but
             // the remembered cell is not blank, so the recursion ends.
-            if (dataGridView_ChipType.SelectedCells[0] != null && dataGridView_ChipType.SelectedCells[0].Value == null && dataGridView_ChipType != null)
+            if (dataGridView_ChipType.SelectedCells.Count > 0 && dataGridView_ChipType.SelectedCells[0].Value == null && dataGridView_ChipType != null)
             {
                 dataGridView_ChipType.Rows[rowIndex].Cells[columnIndex].Selected = true;
+                return;
+            }
+            if (dataGridView_ChipType.SelectedCells.Count == 0)
+            {
                 return;
             }
             rowIndex = dataGridView_ChipType.SelectedCells[0].RowIndex;
@@ -404,6 +408,7 @@ namespace SyveTra.GigabitSystem.UI
             this.dataGridView_ChipType.Size = new Size(622, 329);
             this.dataGridView_ChipType.TabIndex = 0;
             this.dataGridView_ChipType.CellClick += new DataGridViewCellEventHandler(this.dataGridView_ChipType_CellClick);
+            this.dataGridView_ChipType.CellFormatting += new DataGridViewCellFormattingEventHandler(this.dataGridView_ChipType_CellFormatting);
             this.dataGridView_ChipType.SelectionChanged += new EventHandler(this.dataGridView_ChipType_SelectionChanged);
             // 
             // Column_Other

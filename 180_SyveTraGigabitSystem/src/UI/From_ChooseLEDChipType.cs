@@ -208,13 +208,18 @@ namespace SyveTra.GigabitSystem.UI
             // it back in alphabetical position.
             SetCommonChipInFirst(ref listStrOther);
 
-            // The number of rows follows the Other column only; each series column fills its cells
+            // The number of rows follows the longest column; each column fills its cells
             // from the top as long as it has entries for that row.
-            for (int i = 0; i < listStrOther.Count; i++)
+            int rowCount = new[] { listStrOther.Count, listStrMBI.Count, listStrSM.Count, listStrSUM.Count,
+                listStrMY.Count, listStrICN.Count, listStrLS.Count, listStrFM.Count }.Max();
+            for (int i = 0; i < rowCount; i++)
             {
                 DataGridViewRow row = new DataGridViewRow();
                 int index = dataGridView_ChipType.Rows.Add(row);
-                dataGridView_ChipType.Rows[index].Cells[0].Value = listStrOther[i].ToString();
+                if (listStrOther.Count > i)
+                {
+                    dataGridView_ChipType.Rows[index].Cells[0].Value = listStrOther[i].ToString();
+                }
                 if (listStrMBI.Count > i)
                 {
                     dataGridView_ChipType.Rows[index].Cells[1].Value = listStrMBI[i].ToString();
@@ -497,7 +502,7 @@ namespace SyveTra.GigabitSystem.UI
         private void dataGridView_ChipType_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             // Empty cells get a transparent selection color so that they never look selected.
-            if (dataGridView_ChipType.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null)
+            if (e.Value == null)
             {
                 e.CellStyle.SelectionBackColor = Color.Transparent;
             }
@@ -508,7 +513,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Clicking an empty cell restores the last valid selection, so an empty cell can never
             // stay selected.
-            if (dataGridView_ChipType.SelectedCells[0] != null && dataGridView_ChipType.SelectedCells[0].Value == null && dataGridView_ChipType != null)
+            if (dataGridView_ChipType.SelectedCells.Count > 0 && dataGridView_ChipType.SelectedCells[0].Value == null && dataGridView_ChipType != null)
             {
                 dataGridView_ChipType.Rows[rowIndex].Cells[columnIndex].Selected = true;
             }
@@ -524,11 +529,11 @@ namespace SyveTra.GigabitSystem.UI
         {
             // SelectionChanged applies the same rule as a click, and otherwise remembers the new
             // cell as the one to return to.
-            if (dataGridView_ChipType.SelectedCells[0] != null && dataGridView_ChipType.SelectedCells[0].Value == null && dataGridView_ChipType != null)
+            if (dataGridView_ChipType.SelectedCells.Count > 0 && dataGridView_ChipType.SelectedCells[0].Value == null && dataGridView_ChipType != null)
             {
                 dataGridView_ChipType.Rows[rowIndex].Cells[columnIndex].Selected = true;
             }
-            else
+            else if (dataGridView_ChipType.SelectedCells.Count > 0)
             {
                 rowIndex = dataGridView_ChipType.SelectedCells[0].RowIndex;
                 columnIndex = dataGridView_ChipType.SelectedCells[0].ColumnIndex;
@@ -603,6 +608,7 @@ namespace SyveTra.GigabitSystem.UI
             this.dataGridView_ChipType.Size = new Size(713, 329);
             this.dataGridView_ChipType.TabIndex = 0;
             this.dataGridView_ChipType.CellClick += new DataGridViewCellEventHandler(this.dataGridView_ChipType_CellClick);
+            this.dataGridView_ChipType.CellFormatting += new DataGridViewCellFormattingEventHandler(this.dataGridView_ChipType_CellFormatting);
             this.dataGridView_ChipType.SelectionChanged += new EventHandler(this.dataGridView_ChipType_SelectionChanged);
             // 
             // Column_Other
