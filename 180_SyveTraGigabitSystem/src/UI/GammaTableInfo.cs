@@ -68,7 +68,7 @@ namespace SyveTra.GigabitSystem.UI
                     curData = (int)(curData / 8);
                     gammaArray[i] = (int)(curData * pulseNum + drivePixel);
                 }
-                return orialGammaTable;
+                return gammaArray;
             }
             catch
             {
