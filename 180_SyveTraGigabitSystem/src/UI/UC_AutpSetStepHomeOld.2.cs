@@ -1272,7 +1272,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     TotalUnit = 186 * 2 + 2 + 2;
                 }
-                else if (Chip_Type == ChipType.Chip_MBI5353
+                else if ((Chip_Type == ChipType.Chip_MBI5353 && ScreenDriveType != ScreenDriveType.DivideScreen_ReD_1516)
                          || Chip_Type == ChipType.Chip_MBI5354
                          || Chip_Type == ChipType.Chip_MY9348
                          || Chip_Type == ChipType.Chip_MY9748)
@@ -1320,8 +1320,6 @@ namespace SyveTra.GigabitSystem.UI
                      || Chip_Type == ChipType.Chip_ICND2046
                      || Chip_Type == ChipType.Chip_ICND2047)
                 {
-                    // MBI5353 already matched the 200 × 2 branch above, so this ReD_1516 case is
-                    // never reached, and MBI5353 keeps 400.
                     TotalUnit = 93 + 93 + 2;  // 188 一级配置结束
                 }
                 else if (Chip_Type == ChipType.Chip_MBI5359)
@@ -1733,6 +1731,7 @@ namespace SyveTra.GigabitSystem.UI
 
             //简易配置参数(Gain值预设)
             ModuleAutoSetting.ChipInfo.GetDefaultGain(out int DefaultRGBGain, out int DefaultVRedGain,out float DefaultGamma);
+            // GetDefaultGain gives the default step, then that step's register value; the four gains take the register value.
             ScanBoardProp.RedGain = DefaultVRedGain;
             ScanBoardProp.GreenGain = DefaultVRedGain;
             ScanBoardProp.BlueGain = DefaultVRedGain;
@@ -2315,16 +2314,16 @@ namespace SyveTra.GigabitSystem.UI
                     TempExtendProp.CopyTo(ScanBoardProp.ChipPropey as ChipICND2055RGBVExtendProperty);
                 }
                 // Automatic scanning needs the real-time display mode (0x05). The GCLK P/M/N
-                // values are read back from ChipPropey after the copy, so the cast must succeed
-                // even if the "is" check skipped the copy.
+                // values are read back from ChipPropey after the copy; if the "is" check skipped
+                // the copy, they are read from the new defaults instead.
                 ScanBoardProp.DisplayMode = 0X05;   //自动扫描必须设置为实时显示模式
                 #region 扫描周期与KEEP低电平配置(需要参考2015-08-07会议纪要)
 
                 ScanBoardProp.CtrlEndPoint = 10;
 
-                ScanBoardProp.GclkFreqP = (byte)(ScanBoardProp.ChipPropey as ChipICND2055RGBVExtendProperty).RedProperty.GclkFreqP;
-                ScanBoardProp.GclkFreqM = (byte)(ScanBoardProp.ChipPropey as ChipICND2055RGBVExtendProperty).RedProperty.GclkFreqM;
-                ScanBoardProp.GclkFreqN = (byte)(ScanBoardProp.ChipPropey as ChipICND2055RGBVExtendProperty).RedProperty.GclkFreqN;
+                ScanBoardProp.GclkFreqP = (byte)((ScanBoardProp.ChipPropey as ChipICND2055RGBVExtendProperty) ?? TempExtendProp).RedProperty.GclkFreqP;
+                ScanBoardProp.GclkFreqM = (byte)((ScanBoardProp.ChipPropey as ChipICND2055RGBVExtendProperty) ?? TempExtendProp).RedProperty.GclkFreqM;
+                ScanBoardProp.GclkFreqN = (byte)((ScanBoardProp.ChipPropey as ChipICND2055RGBVExtendProperty) ?? TempExtendProp).RedProperty.GclkFreqN;
                 #endregion
                 
             }
@@ -2341,9 +2340,9 @@ namespace SyveTra.GigabitSystem.UI
 
                 ScanBoardProp.CtrlEndPoint = 10;
 
-                ScanBoardProp.GclkFreqP = (byte)(ScanBoardProp.ChipPropey as ChipICN2065RGBVExtendProperty).RedProperty.GclkFreqP;
-                ScanBoardProp.GclkFreqM = (byte)(ScanBoardProp.ChipPropey as ChipICN2065RGBVExtendProperty).RedProperty.GclkFreqM;
-                ScanBoardProp.GclkFreqN = (byte)(ScanBoardProp.ChipPropey as ChipICN2065RGBVExtendProperty).RedProperty.GclkFreqN;
+                ScanBoardProp.GclkFreqP = (byte)((ScanBoardProp.ChipPropey as ChipICN2065RGBVExtendProperty) ?? TempExtendProp).RedProperty.GclkFreqP;
+                ScanBoardProp.GclkFreqM = (byte)((ScanBoardProp.ChipPropey as ChipICN2065RGBVExtendProperty) ?? TempExtendProp).RedProperty.GclkFreqM;
+                ScanBoardProp.GclkFreqN = (byte)((ScanBoardProp.ChipPropey as ChipICN2065RGBVExtendProperty) ?? TempExtendProp).RedProperty.GclkFreqN;
                 #endregion
             }
             else if (Chip_Type==ChipType.Chip_MBI5253)
