@@ -242,15 +242,15 @@ namespace SyveTra.GigabitSystem.UI
 
                 _ls9926Sepcial.Update9739Mode(decType);
                 // The simplified-mode flag is kept from the existing LS9926Data when present.
-                // SetJianMode below reads ScanBoardProp.LS9926Data directly, so that call needs
-                // LS9926Data to be non-null.
+                // SetJianMode below reads ScanBoardProp.LS9926Data when present, else the
+                // calculator's own flag.
                 if (ScanBoardProp.LS9926Data != null)
                 {
                     _ls9926Sepcial.ls9926Data.IsSimplyfy = ScanBoardProp.LS9926Data.IsSimplyfy;
                 }
                 _ls9926Sepcial.UpdateParamaters(false);
 
-                _ls9926Sepcial.SetJianMode(ScanBoardProp.LS9926Data.IsSimplyfy);
+                _ls9926Sepcial.SetJianMode(ScanBoardProp.LS9926Data != null ? ScanBoardProp.LS9926Data.IsSimplyfy : _ls9926Sepcial.ls9926Data.IsSimplyfy);
                 _ls9926Sepcial.SetNewPcbVersion(_ls9926Sepcial.ls9926Data.IsNewPcbVersion);
                 // Reverse output is read from the calculator after UpdateParamaters and
                 // SetJianMode, so it reflects the final mode.
@@ -285,9 +285,9 @@ namespace SyveTra.GigabitSystem.UI
                     _ls9930Sepcial.ls9930Data.IsSimplyfy = ScanBoardProp.LS9930Data.IsSimplyfy;
                 }
                 _ls9930Sepcial.UpdateParamaters(false);
-                // SetJianMode reads ScanBoardProp.LS9930Data directly, so that call needs
-                // LS9930Data to be non-null.
-                _ls9930Sepcial.SetJianMode(ScanBoardProp.LS9930Data.IsSimplyfy);
+                // SetJianMode reads ScanBoardProp.LS9930Data when present, else the
+                // calculator's own flag.
+                _ls9930Sepcial.SetJianMode(ScanBoardProp.LS9930Data != null ? ScanBoardProp.LS9930Data.IsSimplyfy : _ls9930Sepcial.ls9930Data.IsSimplyfy);
                 ScanBoardProp.IsReverseScanOutput = _ls9930Sepcial.GetReverseEnable();
                 ScanBoardProp.LS9930Data = (LS9930Data)(_ls9930Sepcial.ls9930Data.Clone());
 
@@ -305,8 +305,8 @@ namespace SyveTra.GigabitSystem.UI
             else if (ScanBoardProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_LS9929)
             {
                 // For LS9929 the simplified flag is copied before ReadParamaters and again after
-                // Update9739Mode. The second copy sets the flag again after those calls run. That
-                // copy reads LS9929Data without a null check.
+                // Update9739Mode. The second copy sets the flag again after those calls run. Both
+                // copies happen only when LS9929Data is present.
                 if (ScanBoardProp.LS9929Data != null)
                 {
                     _ls9929Sepcial.ls9929Data.IsSimplyfy = ScanBoardProp.LS9929Data.IsSimplyfy;
@@ -319,11 +319,14 @@ namespace SyveTra.GigabitSystem.UI
                 // mode and the parameters are updated.
                 _ls9929Sepcial.UpdateNovaPortPhase(ScanBoardProp.PhysicalDataGroupNum);
                 _ls9929Sepcial.Update9739Mode(decType);
-                _ls9929Sepcial.ls9929Data.IsSimplyfy = ScanBoardProp.LS9929Data.IsSimplyfy;
+                if (ScanBoardProp.LS9929Data != null)
+                {
+                    _ls9929Sepcial.ls9929Data.IsSimplyfy = ScanBoardProp.LS9929Data.IsSimplyfy;
+                }
 
                 // Here SetJianMode runs before UpdateParamaters, which is the reverse of the
                 // LS9926, LS9930 and LS9935 branches.
-                _ls9929Sepcial.SetJianMode(ScanBoardProp.LS9929Data.IsSimplyfy);  //简化版本决定是否需要强制解码方式为2.0
+                _ls9929Sepcial.SetJianMode(_ls9929Sepcial.ls9929Data.IsSimplyfy);  //简化版本决定是否需要强制解码方式为2.0
 
                 _ls9929Sepcial.UpdateParamaters(false);
                 _ls9929Sepcial.SetNewPcbVersion(_ls9929Sepcial.ls9929Data.IsNewPcbVersion);
@@ -356,9 +359,9 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 _ls9935Sepcial.UpdateParamaters(false);
 
-                // SetJianMode reads ScanBoardProp.LS9935Data directly, so that call needs
-                // LS9935Data to be non-null.
-                _ls9935Sepcial.SetJianMode(ScanBoardProp.LS9935Data.IsSimplyfy);
+                // SetJianMode reads ScanBoardProp.LS9935Data when present, else the
+                // calculator's own flag.
+                _ls9935Sepcial.SetJianMode(ScanBoardProp.LS9935Data != null ? ScanBoardProp.LS9935Data.IsSimplyfy : _ls9935Sepcial.ls9935Data.IsSimplyfy);
                 _ls9935Sepcial.SetNewPcbVersion(_ls9935Sepcial.ls9935Data.IsNewPcbVersion);
                 ScanBoardProp.IsReverseScanOutput = _ls9935Sepcial.GetReverseEnable();
                 ScanBoardProp.LS9935Data = (LS9935Data)(_ls9935Sepcial.ls9935Data.Clone());
