@@ -37,7 +37,18 @@ namespace Nova.SampleFrameWork.Log
                 // full days have passed.
                 if (ts.Days >= LogConstants.OutOfDateDays)
                 {
-                    File.Delete(f);
+                    try
+                    {
+                        File.Delete(f);
+                    }
+                    catch (IOException)
+                    {
+                        // A file still in use is left for a later run.
+                    }
+                    catch (UnauthorizedAccessException)
+                    {
+                        // A read-only or protected file is left in place.
+                    }
                 }
             }
         }
