@@ -334,9 +334,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.CNS7253_R.RegSecond = (ushort)(data[0] + (data[1] << 8));
             this.CNS7253_G.RegSecond = (ushort)(data[2] + (data[3] << 8));
             this.CNS7253_B.RegSecond = (ushort)(data[4] + (data[5] << 8));
-            // The second group does carry V in bytes 6 and 7, yet this overwrites it with R, so a
-            // separate V gain never survives a read.
-            this.CNS7253_V.RegSecond = this.CNS7253_R.RegSecond;
+            // The second group carries V in bytes 6 and 7; a shorter group leaves V mirroring R.
+            this.CNS7253_V.RegSecond = (data.Length > 7) ? (ushort)(data[6] + (data[7] << 8)) : this.CNS7253_R.RegSecond;
             return true;
         }
 
@@ -605,8 +604,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // Builds a new table on every read and ignores any value set through the setter.
-                return this.CreateDefineCurrentGainStepInfo();
+                return this._currentGainStepInfo;
             }
             set
             {
