@@ -289,7 +289,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProperty.RefNumPerVs = RefNumPerVs;
 
             // Divides by _refNumPerVs and _scanCount; a reference count of 0 (the clamp in
-            // GetRefNumPerVs) gives an infinite float here before the int cast.
+            // GetRefNumPerVs) yields 0 GCLK units here.
             _totalGclkUnitNumPerScan = GetTotalGclkUintNumPerScan(scanBdProperty, extendProperty);
             scanBdProperty.TotalGclkUnitNumPerScan = (ushort)_totalGclkUnitNumPerScan;
 
@@ -332,6 +332,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             float unitsBetweenRef17 = scanBdProperty.GCLKRate + (scanBdProperty.M2TranCntNum + 1) + 1; //使用DCLK单位代替
 
             //总的GCLK数量=（(每参考点的时间的DCLK数量 - (BlankUnitNumPerScan + M2TranCntNum + 1 + 1)) * RefNumPerFiled * 扫描数量  - RefNumPerFiled * H1GCLKperRef – RefNumPerFiled * H2GCLKperRef）/ 扫描数量
+            if (_refNumPerVs <= 0)
+            {
+                return 0;
+            }
             float unitsPerRef = (unitsOutOfOERef17 / _refNumPerVs - unitsBetweenRef17) / _scanCount;
 
             //每个参考点的GCLK数量 =  每参考点的时间的DCLK数量 - (BlankUnitNumPerScan + M2TranCntNum + 1 + 1)
