@@ -72,8 +72,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 NewGammaData = GammaTableInfo.GetGammaTableValue(gArray);
 
-                // Copies into the existing arrays, so each table must already be allocated and at
-                // least as long as NewGammaData.
+                // Copies into the existing arrays, allocating any table that is null; an existing
+                // table must be at least as long as NewGammaData.
+                if (scanBoardProp.RedGammaTable == null)
+                    scanBoardProp.RedGammaTable = new byte[NewGammaData.Length];
+                if (scanBoardProp.GreenGammaTable == null)
+                    scanBoardProp.GreenGammaTable = new byte[NewGammaData.Length];
+                if (scanBoardProp.BlueGammaTable == null)
+                    scanBoardProp.BlueGammaTable = new byte[NewGammaData.Length];
                 Array.Copy(NewGammaData, scanBoardProp.RedGammaTable, NewGammaData.Length);
                 Array.Copy(NewGammaData, scanBoardProp.GreenGammaTable, NewGammaData.Length);
                 Array.Copy(NewGammaData, scanBoardProp.BlueGammaTable, NewGammaData.Length);
