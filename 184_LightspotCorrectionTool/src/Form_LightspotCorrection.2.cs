@@ -90,6 +90,11 @@ namespace LightspotCorrectionTool
             else
             {
                 byte[] bg;
+                // Rebuilt tables use one table file for all three colours.
+                sendFileGreen = sendFile;
+                sendFileBlue = sendFile;
+                extendSendFileGreen = extendSendFile;
+                extendSendFileBlue = extendSendFile;
                 ScanBoardProperty scanBoardProperty = new ScanBoardProperty();
                 string chkCommPort = String.Empty;
                 ScanBoardRegionInfo sendPortScanBoardInfo = null;
@@ -178,7 +183,7 @@ namespace LightspotCorrectionTool
                 // config.
                 if (scanBoardProperty.StandardLedModuleProp.DriverChipType == ChipType.Chip_ICN2053 || scanBoardProperty.StandardLedModuleProp.DriverChipType == ChipType.Chip_ICN2050)
                 {
-                    this.Change2053IPCoreGammaTo1(ref scanBoardProperty);
+                    this.Change2053IPCoreGammaTo1(ref scanBoardProperty, sendFile);
                 }
                 else if (scanBoardProperty.StandardLedModuleProp.DriverChipType == ChipType.Chip_ICND2055 || scanBoardProperty.StandardLedModuleProp.DriverChipType == ChipType.Chip_ICN2065)
                 {
@@ -225,9 +230,9 @@ namespace LightspotCorrectionTool
             // are the colour tables, 9 is HD, 11 is brightness, 13 is the custom byte, and 15, 17
             // and 19 are the extend tables. The send handler reads them by these fixed positions.
             UI.CommonMethod.SendPortData(portScreenListArray, this.commonMethod_SendDataEvent, new object[] { "SetGammaBright_Gamma" + isEnterString, gamma, "SetRedGammaTable" + isEnterString, sendFile
-                      , "SetGreenGammaTable" + isEnterString, sendFile , "SetBlueGammaTable" + isEnterString, sendFile , "SetHDEnable" + isEnterString, hdEnable.ToString()
+                      , "SetGreenGammaTable" + isEnterString, sendFileGreen , "SetBlueGammaTable" + isEnterString, sendFileBlue , "SetHDEnable" + isEnterString, hdEnable.ToString()
                       ,"SetGammaBright_Bright" + isEnterString, bright, "SetCustomInfoData" + isEnterString, customGammaData,
-                      "SetExtendRedGammaTable" + isEnterString, extendSendFile, "SetExtendGreenGammaTable" + isEnterString, extendSendFile, "SetExtendBlueGammaTable" + isEnterString, extendSendFile });
+                      "SetExtendRedGammaTable" + isEnterString, extendSendFile, "SetExtendGreenGammaTable" + isEnterString, extendSendFileGreen, "SetExtendBlueGammaTable" + isEnterString, extendSendFileBlue });
             return true;
         }
 
@@ -360,10 +365,15 @@ namespace LightspotCorrectionTool
         }
 
 
-        private unsafe bool Change2053IPCoreGammaTo1(ref ScanBoardProperty scanBdProp)
+        private unsafe bool Change2053IPCoreGammaTo1(ref ScanBoardProperty scanBdProp, string tempGammaFile)
         {
             try
             {
+                // A null or empty path falls back to the shared temp gamma file.
+                if (string.IsNullOrEmpty(tempGammaFile))
+                {
+                    tempGammaFile = ConstValue.TEMP_GAMMA_FILE;
+                }
                 if (scanBdProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_ICN2053 || scanBdProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_ICN2050)
                 {
                     // 2220 is used only if neither refresh branch assigns a value.
@@ -379,7 +389,7 @@ namespace LightspotCorrectionTool
                     }
                     else
                     {
-                        RefreshRate = (int)(scanBdProp.RefNumPerVs * (UI.Frm_CorrectionConfig.SenderProp.FieldRate / UI.Frm_CorrectionConfig.SenderProp.FieldRate) * 60);
+                        RefreshRate = (int)(scanBdProp.RefNumPerVs * UI.Frm_CorrectionConfig.SenderProp.FieldRate);
                     }
 
                     // The chip table has 256 entries, each stored as 2 bytes, which gives 512
@@ -402,9 +412,7 @@ namespace LightspotCorrectionTool
                     // RedGammaTable must already hold at least 512 bytes, or Array.Copy throws.
                     // The catch then turns that into false.
                     Array.Copy(gammaData, 0, scanBdProp.RedGammaTable, 0, 512);
-                    // This writes to the fixed enter-time file no matter which file the caller
-                    // uses.
-                    GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, scanBdProp.RedGammaTable, true);
+                    GammaFileCreator.WriteGammaTable(tempGammaFile, scanBdProp.RedGammaTable, true);
                 }
                 return true;
             }
