@@ -135,9 +135,9 @@ namespace LightspotCorrectionTool
                     // covers 1827..1835.
                     int index1 = (rowNo * m_iCols + colNo) * 9;
                     Point p = new Point(colNo, rowNo);
-                    // The last of the nine slots must exist in the stored coefficients. Once a
-                    // selected pixel falls outside, the loop stops, and the rows after it are not
-                    // reset even if selected.
+                    // The last of the nine slots must exist in the stored coefficients. A
+                    // selected pixel that falls outside is skipped, and the rows after it are
+                    // still reset if selected.
                     if (index1 + 8 < _coefsDB.Length)
                     {
                         // Copies all nine stored coefficients back into the working set, not just
@@ -151,7 +151,7 @@ namespace LightspotCorrectionTool
                         dataGridView_SelectedPoint.Rows[i].Cells["gCoef"].Value = _coefsNew[index1 + m_iSubColorGreen];
                         dataGridView_SelectedPoint.Rows[i].Cells["bCoef"].Value = _coefsNew[index1 + m_iSubColorBlue];
                     }
-                    else { break; }
+                    else { continue; }
                 }
             }
             // Redraw once, after all selected rows are reset, rather than per pixel.
@@ -351,9 +351,8 @@ namespace LightspotCorrectionTool
                 //用来判断，（除掉网络过程中失败的情况）ReadRedGammaTable获取完成
                 if (strTag == "ReadRedGammaTable")
                 {
-                    // Count < _iSelectScreen still lets Count == _iSelectScreen through, so the
-                    // index below can be one past the end.
-                    if (_iSelectScreen == -1 || _lastInfoList == null || _lastInfoList.Count < _iSelectScreen)
+                    // An index at or past the end of the list is rejected.
+                    if (_iSelectScreen == -1 || _lastInfoList == null || _lastInfoList.Count <= _iSelectScreen)
                     {
                         _isSetGammaSuccessFul = false;
                         return;
@@ -385,7 +384,7 @@ namespace LightspotCorrectionTool
                 //用来判断，（除掉网络过程中失败的情况）ReadGreenGammaTable获取完成
                 if (strTag == "ReadGreenGammaTable")
                 {
-                    if (_iSelectScreen == -1 || _lastInfoList == null || _lastInfoList.Count < _iSelectScreen)
+                    if (_iSelectScreen == -1 || _lastInfoList == null || _lastInfoList.Count <= _iSelectScreen)
                     {
                         return;
                     }
@@ -410,7 +409,7 @@ namespace LightspotCorrectionTool
                 //用来判断，（除掉网络过程中失败的情况）ReadBlueGammaTable获取完成
                 if (strTag == "ReadBlueGammaTable")
                 {
-                    if (_iSelectScreen == -1 || _lastInfoList == null || _lastInfoList.Count < _iSelectScreen)
+                    if (_iSelectScreen == -1 || _lastInfoList == null || _lastInfoList.Count <= _iSelectScreen)
                     {
                         return;
                     }
@@ -434,7 +433,7 @@ namespace LightspotCorrectionTool
                 //用来判断，（除掉网络过程中失败的情况）ReadExtendRedGammaTable获取完成
                 if (strTag == "ReadExtendRedGammaTable")
                 {
-                    if (_iSelectScreen == -1 || _lastInfoList == null || _lastInfoList.Count < _iSelectScreen)
+                    if (_iSelectScreen == -1 || _lastInfoList == null || _lastInfoList.Count <= _iSelectScreen)
                     {
                         return;
                     }
@@ -457,7 +456,7 @@ namespace LightspotCorrectionTool
                 //用来判断，（除掉网络过程中失败的情况）ReadExtendGreenGammaTable获取完成
                 if (strTag == "ReadExtendGreenGammaTable")
                 {
-                    if (_iSelectScreen == -1 || _lastInfoList == null || _lastInfoList.Count < _iSelectScreen)
+                    if (_iSelectScreen == -1 || _lastInfoList == null || _lastInfoList.Count <= _iSelectScreen)
                     {
                         return;
                     }
@@ -480,7 +479,7 @@ namespace LightspotCorrectionTool
                 //用来判断，（除掉网络过程中失败的情况）ReadExtendBlueGammaTable获取完成
                 if (strTag == "ReadExtendBlueGammaTable")
                 {
-                    if (_iSelectScreen == -1 || _lastInfoList == null || _lastInfoList.Count < _iSelectScreen)
+                    if (_iSelectScreen == -1 || _lastInfoList == null || _lastInfoList.Count <= _iSelectScreen)
                     {
                         return;
                     }
