@@ -112,10 +112,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.MBI515xDeltaT = 0;
             scanBdProp.IsStarSwipPoint = false;
 
-            // Reads SerialDotsNumPerColor as scanBdProp already holds it. The answer from param is
-            // only written further down, so this uses the earlier value: 8 gives 10, anything else
-            // gives 28.
-            scanBdProp.GammaValue = (byte)((scanBdProp.StandardLedModuleProp.SerialDotsNumPerColor == 8) ? 10 : 28);
+            // Uses the dots-per-colour answer from param: 8 gives 10, anything else gives 28.
+            scanBdProp.GammaValue = (byte)((serialDotsNumPerColor == 8) ? 10 : 28);
             scanBdProp.Brightness = 0xFF;
             scanBdProp.RedBright = 0xFF;
             scanBdProp.GreenBright = 0xFF;
@@ -565,6 +563,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 scanBdProp.RefNumPerVs = 30;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
+                TotalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
             //RGBV扩展信号
             if (scanBdProp.ChipPropey != null && scanBdProp.ChipPropey is ChipHG2248RGBVExtendProperty)
