@@ -114,9 +114,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             obj2.GreenFirstReg4 = GreenFirstReg4;
             obj2.BlueFirstReg4 = BlueFirstReg4;
             obj2.VRedFirstReg4 = VRedFirstReg4;
-            // Assigns the same array reference, so the copy and the source share one
-            // RegisterArray, and a write through either shows in both.
-            obj2.RegisterArray = RegisterArray;
+            // Copies the array contents, so the copy and the source each keep their own
+            // RegisterArray.
+            obj2.RegisterArray = RegisterArray == null ? null : (ushort[])RegisterArray.Clone();
             return true;
         }
 
@@ -386,8 +386,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 value = (UShortOperation.GetBitsValue(RegisterArray[startIndex], (byte)endBitInRegister, (byte)startBitInRegister));
             }
-            value &= (ushort)(((1 << (BEndBit - channelStartBit + 1)) - 1) << channelStartBit);
-            value = (ushort)(value >> channelStartBit);
+            value &= (ushort)((1 << (channelEndBit - channelStartBit + 1)) - 1);
             return value;
         }
 
@@ -846,9 +845,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             switch (key)
             {
                 case "comboxBaudRateRZ_T":
-                    // A byte cast, so values above 255 throw OverflowException, unlike the ushort
-                    // casts.
-                    RZ_T = (byte)decimal.Parse(value);
+                    // A ushort cast, like the other numeric keys.
+                    RZ_T = (ushort)decimal.Parse(value);
                     break;
                 case "isOpenBaudRate":
                     // Convert.ToBoolean accepts True or False in any case. "1" throws
