@@ -140,13 +140,15 @@ namespace SyveTra.GigabitSystem.UI
             {
                 this.TextBox_GrayLevel.Text = (GrayScaleToString(_scanBdProperty.GrayDepth) == "8") ? "---" : GrayScaleToString(_scanBdProperty.GrayDepth);
             }
+            if (_scanBdProperty == null)
+                return;
             
-            MyCheckboxVisible(checkBox_myBTL.Checked);
             this.TextBox_GrayLevel.Text = _scanBdProperty.GrayDepth == 8 ? "---" : _scanBdProperty.GrayDepth.ToString();
             // The preset list must be built before UpdateShiftClock searches it, and
             // UpdateShiftClock sets _myclkUnitCycle, which the period, range and value steps below
             // all use.
             InitClockControl();
+            MyCheckboxVisible(checkBox_myBTL.Checked);
             UpdateShiftClock();
             UpdateSignalPeriod();
             UpdateSignalValueRange();
@@ -440,7 +442,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (_bInitControl)
                 return;
-            if (comboBox_ShiftClock.SelectedIndex == -1)
+            if (!this.checkBox_myBTL.Checked && comboBox_ShiftClock.SelectedIndex == -1)
             {
                 return;
             }
@@ -485,7 +487,7 @@ namespace SyveTra.GigabitSystem.UI
             if (_scanBdProperty == null)
                 return;
             int myNumUD_T1H = (int)numUD_T1H.Value;
-            (_scanBdProperty.ChipPropey as ChipHG2248RGBVExtendProperty).RZ_T1H = (byte)myNumUD_T1H;
+            (_scanBdProperty.ChipPropey as ChipHG2248RGBVExtendProperty).RZ_T1H = (ushort)myNumUD_T1H;
             // T1L is not stored; it is always the cycle minus T1H, e.g. 156 - 50 = 106.
             comboBox_T1L.Text = (_myclkUnitCycle - (int)numUD_T1H.Value).ToString();
             UpdateSignalValueCompany();
@@ -527,6 +529,7 @@ namespace SyveTra.GigabitSystem.UI
             (_scanBdProperty.ChipPropey as ChipHG2248RGBVExtendProperty).Open_BTL = this.checkBox_myBTL.Checked;
             MyCheckboxVisible(checkBox_myBTL.Checked);
             _scanBdProperty.DclkUnitCycle = 156;
+            this._scanBdProperty.GCLKRate = 0;
             if (this.checkBox_myBTL.Checked)
             {
                 SetNumericUpDownControlValue(this.numericUpDown_myShiftClock, 800);

@@ -80,6 +80,7 @@ namespace SyveTra.GigabitSystem.UI
             // Resets the cycle to 156 ticks (800 Kbps) before either branch picks a default rate.
             // Setting the control values raises their change events, which save the new rate.
             this._scanBdProperty.DclkUnitCycle = 156;
+            this._scanBdProperty.GCLKRate = 0;
             //修改默认波特率
             if (checkBox_myBTL.Checked)
             {
@@ -429,8 +430,8 @@ namespace SyveTra.GigabitSystem.UI
             if (!this._bInitControl)
             {
                 // With no preset selected there is no rate to save, so the stored cycle is left
-                // unchanged. This check also runs in custom mode.
-                if (this.comboBox_ShiftClock.SelectedIndex == -1)
+                // unchanged. Custom mode takes its rate from the spinner instead.
+                if (!this.checkBox_myBTL.Checked && this.comboBox_ShiftClock.SelectedIndex == -1)
                 {
                     return;
                 }
@@ -475,7 +476,7 @@ namespace SyveTra.GigabitSystem.UI
                     return;
                 }
                 int currentValue = (int)this.numUD_T1H.Value;
-                ((this._scanBdProperty.ChipPropey) as ChipICN3100RGBVExtendProperty).ICN3100_T1L = (byte)(currentValue);
+                ((this._scanBdProperty.ChipPropey) as ChipICN3100RGBVExtendProperty).ICN3100_T1L = (ushort)(currentValue);
                 this.comboBox_T1L.Text = (_myclkUnitCycle - (int)(numUD_T1H.Value)).ToString();
                 UpdateSignalValueCompany();
             }

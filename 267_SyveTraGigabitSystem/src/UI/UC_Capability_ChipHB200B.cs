@@ -404,8 +404,8 @@ namespace SyveTra.GigabitSystem.UI
             if (this._bInitControl == false )
             {
                 // With no preset selected there is no rate to save, so the stored clock is left
-                // unchanged.
-                if (this.comboBox_ShiftClock.SelectedIndex == -1)
+                // unchanged. Custom mode takes its rate from the spinner instead.
+                if (!checkBox_myBTL.Checked && this.comboBox_ShiftClock.SelectedIndex == -1)
                 {
                     return;
                 }
@@ -568,6 +568,7 @@ namespace SyveTra.GigabitSystem.UI
             // Both branches reset to 1000 Kbps, which is a cycle of 125: the custom spinner gets
             // 1000, and preset index 3 is 400 + 3*200.
             this._scanBdProperty.DclkUnitCycle = 125;
+            this._scanBdProperty.GCLKRate = 0;
             if (this.checkBox_myBTL.Checked)
             {
                 this.numericUpDown_myShiftClock.Value = 1000;
