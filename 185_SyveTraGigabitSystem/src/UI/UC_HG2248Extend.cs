@@ -126,7 +126,7 @@ namespace SyveTra.GigabitSystem.UI
             GetNormalFromUI();
             GetDataFromAdvaced();
             ResetScanBdPropData();
-            _scanBoardProperty.ChipPropey = _extendProperty;
+            _scanBoardProperty.ChipPropey = (ChipHG2248RGBVExtendProperty)_extendProperty.Clone();
             _extendProperty.CopyTo(this.ScanBdProp.ChipPropey as ChipHG2248RGBVExtendProperty);
         }
         /// <summary>
