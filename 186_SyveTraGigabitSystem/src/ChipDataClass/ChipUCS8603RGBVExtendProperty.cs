@@ -70,8 +70,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         }
         /// <summary>
-        /// Copies only the twelve register words. The open-channel flag and the gain mapping scale
-        /// are not copied, so a clone keeps their defaults.
+        /// Copies the twelve register words, the open-channel flag and the gain mapping scale.
         /// </summary>
         public override bool CopyTo(object obj)
         {
@@ -105,6 +104,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 tempProp.BlueFirstReg3 = this.BlueFirstReg3;
 
                 tempProp.VRedFirstReg3 = this.VRedFirstReg3;
+                tempProp.IsOpenChannelCheck = this.IsOpenChannelCheck;
+                tempProp.GainMappingScale = this.GainMappingScale;
                 return true;
             }
         }
@@ -569,11 +570,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnore]
         public CurrentGainStepInfo CurrentGainStepInfo
         {
-            // Every get returns a fresh default table. A value that was set is stored in the field
-            // the gain methods use, but it is never returned here.
+            // Returns the table stored in the field that the gain methods use.
             get
             {
-                return CreateDefineCurrentGainStepInfo();
+                return _currentGainStepInfo;
             }
             set
             {
