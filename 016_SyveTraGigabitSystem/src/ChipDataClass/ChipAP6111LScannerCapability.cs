@@ -140,6 +140,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Written back into the caller's property. The cast to ushort truncates results
                 // above 65535 or below zero.
                 scanBdProperty.TotalGclkUnitNumPerScan = (ushort)(_maxLoadedPixels - 3);
+                _totalGclkUintNumPerScan = scanBdProperty.TotalGclkUnitNumPerScan;
 
                 scanBdProperty.IsOpenClearBlankLine = false;
                 return true;

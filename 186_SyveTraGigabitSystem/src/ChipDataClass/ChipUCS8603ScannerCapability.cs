@@ -116,6 +116,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Stored as 3 less than the load limit, truncated to 16 bits. With the example
                 // above this is 13017.
                 scanBdProperty.TotalGclkUnitNumPerScan = (UInt16)(_maxLoadedPixels-3);
+                _totalGclkUintNumPerScan = (UInt16)(_maxLoadedPixels-3);
           
                 scanBdProperty.IsOpenClearBlankLine = false;
                 return true;

@@ -137,6 +137,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // The ushort cast keeps only the low 16 bits, so the value wraps once
                 // _maxLoadedPixels - 3 exceeds 65535.
                 scanBdProperty.TotalGclkUnitNumPerScan = (ushort)(_maxLoadedPixels-3);
+                _totalGclkUintNumPerScan = scanBdProperty.TotalGclkUnitNumPerScan;
 
                 // 不需要增开一个屏的开关
                 scanBdProperty.IsOpenClearBlankLine = false;

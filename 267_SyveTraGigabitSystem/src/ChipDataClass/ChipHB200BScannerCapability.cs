@@ -140,6 +140,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Three units are kept back from the maximum. A result outside 0..65535 wraps when
                 // cast to ushort.
                 scanBdProperty.TotalGclkUnitNumPerScan = (ushort)(_maxLoadedPixels - 3);
+                _totalGclkUintNumPerScan = scanBdProperty.TotalGclkUnitNumPerScan;
                 scanBdProperty.IsOpenClearBlankLine = false;
                 return true;
             }

@@ -115,6 +115,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     return false;
                 }
                 scanBdProperty.TotalGclkUnitNumPerScan = (ushort)(_maxLoadedPixels - 3);
+                _totalGclkUintNumPerScan = scanBdProperty.TotalGclkUnitNumPerScan;
                 scanBdProperty.IsOpenClearBlankLine = false; //不开启消隐场
                 scanBdProperty.GrayDepth = 16;
 
