@@ -291,8 +291,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
 
         /// <summary>
-        /// Only Red, Green and Blue are restored here, so VRedFirstReg3 and the advanced-mode flag
-        /// keep their current values. Because only null is checked, an array shorter than 6 bytes
+        /// Red, Green and Blue are restored here, and VRedFirstReg3 with the advanced-mode flag when
+        /// 8 bytes are given. Because only null is checked, an array shorter than 6 bytes
         /// throws IndexOutOfRangeException.
         /// </summary>
         public bool FromThirdGroupBytes(byte[] data)
@@ -301,6 +301,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             RedFirstReg3 = (ushort)(data[0] + (data[1] << 8));
             GreenFirstReg3 = (ushort)(data[2] + (data[3] << 8));
             BlueFirstReg3 = (ushort)(data[4] + (data[5] << 8));
+            if (data.Length >= RegistorDataLen)
+                VRedFirstReg3 = (ushort)(data[6] + (data[7] << 8));
             return true;
         }
 
