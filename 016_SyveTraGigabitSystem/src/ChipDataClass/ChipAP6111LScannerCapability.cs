@@ -134,7 +134,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 }
 
                 
-                if (key * 8 * scanBdProperty.StandardLedModuleProp.SerialDotsNumPerColor == 0)
+                if (key * 8 * scanBdProperty.StandardLedModuleProp.SerialDotsNumPerColor == 0 || float.IsInfinity(_fieldPeriod))
                     return false;
                 _maxLoadedPixels = (int)((_fieldPeriod - 0.35) * 1000000 / (key * 8 * scanBdProperty.StandardLedModuleProp.SerialDotsNumPerColor));
                 // Written back into the caller's property. The cast to ushort truncates results

@@ -131,9 +131,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 }
                 // The field period is changed from milliseconds to nanoseconds and divided by key
                 // × 8 × serial dots per colour. For example, 16.67 ms with key 10 and 16 dots
-                // gives 16,666,666 / 1280 = 13020. A zero divisor is integer division and throws,
-                // which the catch turns into false.
-                _maxLoadedPixels = (int)(_fieldPeriod * 1000000 / (key * 8 * scanBdProperty.StandardLedModuleProp.SerialDotsNumPerColor));
+                // gives 16,666,666 / 1280 = 13020. A zero divisor or an infinite field period
+                // returns false.
+                int divisor = key * 8 * scanBdProperty.StandardLedModuleProp.SerialDotsNumPerColor;
+                if (divisor == 0 || float.IsInfinity(_fieldPeriod)) return false;
+                _maxLoadedPixels = (int)(_fieldPeriod * 1000000 / divisor);
                 // Three units are kept back from the maximum. A result outside 0..65535 wraps when
                 // cast to ushort.
                 scanBdProperty.TotalGclkUnitNumPerScan = (ushort)(_maxLoadedPixels - 3);
