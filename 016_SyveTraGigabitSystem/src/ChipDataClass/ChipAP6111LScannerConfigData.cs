@@ -57,9 +57,18 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                     // Copies into the existing colour arrays, so each one must be at least as long
                     // as the generated table.
-                    Array.Copy(gammDatas, scanBoardProp.RedGammaTable, gammDatas.Length);
-                    Array.Copy(gammDatas, scanBoardProp.GreenGammaTable, gammDatas.Length);
-                    Array.Copy(gammDatas, scanBoardProp.BlueGammaTable, gammDatas.Length);
+                    if (scanBoardProp.RedGammaTable != null)
+                    {
+                        Array.Copy(gammDatas, scanBoardProp.RedGammaTable, gammDatas.Length);
+                    }
+                    if (scanBoardProp.GreenGammaTable != null)
+                    {
+                        Array.Copy(gammDatas, scanBoardProp.GreenGammaTable, gammDatas.Length);
+                    }
+                    if (scanBoardProp.BlueGammaTable != null)
+                    {
+                        Array.Copy(gammDatas, scanBoardProp.BlueGammaTable, gammDatas.Length);
+                    }
                 }
             }
             else

@@ -75,9 +75,18 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     retVal = Files.GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, maxValue / 10f, grayType, 1, isInterGray, isCorrect, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                     retVal = Files.GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, maxValue / 10f, grayType, 1, isInterGray, isCorrect, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                     retVal = Files.GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, maxValue / 10f, grayType, 1, isInterGray, isCorrect, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
-                    Array.Copy(retVal, scanBoardProp.RedGammaTable, retVal.Length);
-                    Array.Copy(retVal, scanBoardProp.GreenGammaTable, retVal.Length); ;
-                    Array.Copy(retVal, scanBoardProp.BlueGammaTable, retVal.Length);
+                    if (scanBoardProp.RedGammaTable != null)
+                    {
+                        Array.Copy(retVal, scanBoardProp.RedGammaTable, retVal.Length);
+                    }
+                    if (scanBoardProp.GreenGammaTable != null)
+                    {
+                        Array.Copy(retVal, scanBoardProp.GreenGammaTable, retVal.Length);
+                    }
+                    if (scanBoardProp.BlueGammaTable != null)
+                    {
+                        Array.Copy(retVal, scanBoardProp.BlueGammaTable, retVal.Length);
+                    }
                 }
 
             }
