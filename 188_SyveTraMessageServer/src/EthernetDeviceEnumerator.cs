@@ -93,6 +93,7 @@ namespace SyveTra.Message.Server
                         NICconnKey = baseSubKey + NICGuid + @"\Connection";
                         // Opened read-only; an adapter without a Connection key is skipped.
                         NICconn = Registry.LocalMachine.OpenSubKey(NICconnKey, false);
+                        using (NICconn)
                         if (NICconn != null)
                         {
                             string pnpInstanceID = NICconn.GetValue("PnpInstanceID", "").ToString();
