@@ -300,6 +300,8 @@ namespace SyveTra.GigabitSystem.Control
 
         public ScannerDataGridView(int scannerCols, int scannerRows)
         {
+            _scannerCols = scannerCols;
+            _scannerRows = scannerRows;
             // The cells here take the unscaled base size, since _zoomCount is still 1 at
             // construction.
             InitScannerDataGridViewSetting();
@@ -578,8 +580,7 @@ namespace SyveTra.GigabitSystem.Control
         }
 
         /// <summary>
-        /// This resizes all cells first and then refills the text in 15 x 15 blocks on the thread
-        /// pool.
+        /// This resizes all cells first and then refills the text in 15 x 15 blocks.
         /// </summary>
         public void ResetScannerRegionSize(float zoomCount) 
         {
@@ -628,12 +629,12 @@ namespace SyveTra.GigabitSystem.Control
                     // The zoom goes in with the parameters, because _zoomCount is only updated
                     // after the wait.
                     object[] param = new object[5] {start,end,startcol,endcol,zoomCount};
-                    ThreadPool.QueueUserWorkItem(Resize, param);                
+                    Resize(param);
                 }
             }
 
-            // This waits at most 3000 ms for the last block, then stores the zoom whether or not
-            // the signal came.
+            // The blocks ran on this thread, so the last one has already set the event and this
+            // wait only takes that signal back.
             myEvent.WaitOne(3000);
             _zoomCount = zoomCount;
         }
@@ -749,7 +750,8 @@ namespace SyveTra.GigabitSystem.Control
         {
             // Two pixels are added to each measured dimension, so text must fit with that margin
             // to count as fitting.
-            SizeF sz = CreateGraphics().MeasureString(GetScannerRegionInfoText(info), this.Font);
+            SizeF sz;
+            using (Graphics g = CreateGraphics()) sz = g.MeasureString(GetScannerRegionInfoText(info), this.Font);
             return new Size((int)(sz.Width + 2), (int)(sz.Height + 2));
         }
 
@@ -1033,7 +1035,7 @@ namespace SyveTra.GigabitSystem.Control
         /// </summary>
         private class ScannerRegionInfoTextFormatOneInEight : ScannerRegionInfoTextFormatBase
         {
-            public ScannerRegionInfoTextFormatOneInEight() : base(ScreenConfigModle.TwoInFour) { }
+            public ScannerRegionInfoTextFormatOneInEight() : base(ScreenConfigModle.OneInEight) { }
             /// <summary>
             /// Like TwoInFour, but the input source line is omitted with Is1600AndDp set. An
             /// ordinary card gets empty text.
@@ -1089,7 +1091,8 @@ namespace SyveTra.GigabitSystem.Control
 
         private Size GetScannerRegionShortInfoSize(ScanBoardRegionInfo info)
         {
-            SizeF sz = CreateGraphics().MeasureString(GetScannerRegionShortInfoText(info), this.Font);
+            SizeF sz;
+            using (Graphics g = CreateGraphics()) sz = g.MeasureString(GetScannerRegionShortInfoText(info), this.Font);
             return new Size((int)(sz.Width + 2), (int)(sz.Height + 2));
         }
 
