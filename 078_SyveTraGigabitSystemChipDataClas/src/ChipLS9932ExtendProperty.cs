@@ -114,11 +114,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             SDK.iniDLL6619(30/*9935IC个数*/);
             if (isFirstLoad || !PmDataIsValid(PmData))
             {
-                StreamReader sr = GetStreamReader(decodeType);
+                string text;
+                using (StreamReader sr = GetStreamReader(decodeType)) text = sr.ReadToEnd();
                 // The template is comma-separated hex words, with line breaks removed. Fewer than
                 // DataLength entries throws IndexOutOfRangeException, and a non-hex entry throws
                 // FormatException.
-                string[] br = sr.ReadToEnd().Trim().Replace("\r\n", "").Split(new char[] { ',' });
+                string[] br = text.Trim().Replace("\r\n", "").Split(new char[] { ',' });
 
                 byte[] buffer = new byte[Constants.DataLength * 2];
                 int j = 0;
@@ -163,12 +164,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             SDK.iniDLL6619(30/*9935IC个数*/);
             if (isFirstLoad || !PmDataIsValid(PmData))
             {
-                StreamReader sr = GetStreamReader(decodeType);
+                string text;
+                using (StreamReader sr = GetStreamReader(decodeType)) text = sr.ReadToEnd();
                 int temp = 0;
                 // The IP is only sent when the template is loaded, and it is sent before the
                 // buffer is handed to the SDK.
                 SDK.SetIPVersion(chipIP, &temp);//集群芯片需要传IP
-                string[] br = sr.ReadToEnd().Trim().Replace("\r\n", "").Split(new char[] { ',' });
+                string[] br = text.Trim().Replace("\r\n", "").Split(new char[] { ',' });
 
                 byte[] buffer = new byte[Constants.DataLength * 2];
                 int j = 0;

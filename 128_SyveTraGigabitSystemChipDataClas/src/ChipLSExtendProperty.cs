@@ -526,9 +526,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // The base GetStreamReader returns null, so a subclass must override it for this
                 // path. Otherwise ReadToEnd throws NullReferenceException.
-                StreamReader reader = GetStreamReader(decodeType);
-
-                string str2 = reader.ReadToEnd();
+                string str2;
+                using (StreamReader reader = GetStreamReader(decodeType)) str2 = reader.ReadToEnd();
                 str2 = str2.Trim();
                 str2 = str2.Replace("\r\n", "");
                 // The file is a comma-separated list of hexadecimal words. CRLF pairs are removed
@@ -601,8 +600,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // The IP version is set only when the table comes from the file. A cached buffer
                 // is loaded without this call.
                 SDK.SetIPVersion(chipIP, &numTemp);
-                StreamReader reader = GetStreamReader(decodeType);
-                string str2 = reader.ReadToEnd();
+                string str2;
+                using (StreamReader reader = GetStreamReader(decodeType)) str2 = reader.ReadToEnd();
                 str2 = str2.Trim();
                 str2 = str2.Replace("\r\n", "");
                 string[] strArray = str2.Split(',');

@@ -118,10 +118,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             SDK.iniDLL6619(6);
             if (isFirstLoad || !PmDataIsValid(PmData))
             {
-                var sr = GetStreamReader(decodeType);
+                string text;
+                using (var sr = GetStreamReader(decodeType)) text = sr.ReadToEnd();
                 // The line breaks are removed before splitting, so a value that spans a CRLF is
                 // joined with the next one.
-                var arrConfig = sr.ReadToEnd().Trim().Replace("\r\n", "").Split(',');
+                var arrConfig = text.Trim().Replace("\r\n", "").Split(',');
 
                 var buffer = new byte[Constants.DataLength];
                 int index = 0;
@@ -162,10 +163,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             SDK.iniDLL6619(6);
             if (isFirstLoad || !PmDataIsValid(PmData))
             {
-                var sr = GetStreamReader(decodeType);
+                string text;
+                using (var sr = GetStreamReader(decodeType)) text = sr.ReadToEnd();
                 var ipVersion = 0;
                 SDK.SetIPVersion(chipIP, &ipVersion);
-                var arrConfig = sr.ReadToEnd().Trim().Replace("\r\n", "").Split(',');
+                var arrConfig = text.Trim().Replace("\r\n", "").Split(',');
 
                 var buffer = new byte[Constants.DataLength];
                 int index = 0;
