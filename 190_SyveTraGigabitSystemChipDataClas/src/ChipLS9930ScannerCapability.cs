@@ -150,6 +150,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     ref scanBdProperty.RefNumPerVs,
                     ref scanBdProperty.GrayDepth
                     );
+            if (scanBdProperty.RefNumPerVs == 0)
+            {
+                return false;
+            }
             // The value is truncated to ushort, so a per-scan count above 65535 wraps.
             scanBdProperty.TotalGclkUnitNumPerScan = (ushort)_totalGclkUintNumPerScan;
             scanBdProperty.M1TranCntNum = _m1TranCntNum;
@@ -181,8 +185,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             #region 计算toe 和 必要黑点数的方法
             try
             {
-                // When the divisor is zero, the integer division throws. The empty catch then
-                // keeps the previous OE, unit count and efficiency values.
+                // When the divisor is zero, the integer division throws. The catch then
+                // clears the OE, unit count and efficiency values.
                 float x = ((int)((_fieldPeriod - 0.30f) * 125 * 1000 / dclkUnitCycle) - refNumPerVs * partNumPerRef * blackTime * _scanCount) / ((partNumPerRef * subfieldNumPerPart * _scanCount + 1) * refNumPerVs);
                 _minOE = (int)((x - 13) * dclkUnitCycle / 32f);
                 _totalUnitNumPerSubField = (int)x;
@@ -192,6 +196,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             catch
             {
+                _minOE = 0;
+                _totalUnitNumPerSubField = 0;
+                _brightEfficiency = 0f;
             }
             #endregion
 
