@@ -172,18 +172,20 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 return;
             }
-            OpenFileDialog openFileDialog = new OpenFileDialog();
-            string deviceProfileFilter = "";
-            // The prefix is empty, so the filter is just "(*.txt)|*.txt". Cancelling the dialog
-            // returns without loading anything.
-            openFileDialog.Filter = deviceProfileFilter + "(*.txt)|*.txt";
-            if (openFileDialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+            using (OpenFileDialog openFileDialog = new OpenFileDialog())
             {
-                return;
-            }
+                string deviceProfileFilter = "";
+                // The prefix is empty, so the filter is just "(*.txt)|*.txt". Cancelling the dialog
+                // returns without loading anything.
+                openFileDialog.Filter = deviceProfileFilter + "(*.txt)|*.txt";
+                if (openFileDialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                {
+                    return;
+                }
 
-            string fileName = openFileDialog.FileName;
-            _extendProperty.LoadTestMode(fileName);
+                string fileName = openFileDialog.FileName;
+                _extendProperty.LoadTestMode(fileName);
+            }
         }
 
         private void numericUpDown_PictureOptimization_ValueChanged(object sender, EventArgs e)

@@ -1031,18 +1031,19 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 return;
             }
             //打开
-            var fileDialog = new OpenFileDialog();
-
-            // Only .txt files are offered, and cancelling the dialog loads nothing.
-            string filter = "";
-            fileDialog.Filter = filter + "(*.txt)|*.txt";
-            if (fileDialog.ShowDialog() != DialogResult.OK)
+            using (var fileDialog = new OpenFileDialog())
             {
-                return;
-            }
+                // Only .txt files are offered, and cancelling the dialog loads nothing.
+                string filter = "";
+                fileDialog.Filter = filter + "(*.txt)|*.txt";
+                if (fileDialog.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
 
-            string path = fileDialog.FileName;
-            _extendProperty.LoadTestMode(path);
+                string path = fileDialog.FileName;
+                _extendProperty.LoadTestMode(path);
+            }
         }
 
         /// <summary>

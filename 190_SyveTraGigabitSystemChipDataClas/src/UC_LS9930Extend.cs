@@ -328,16 +328,18 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             if (null == _extendProperty || _isChangeValue)
                 return;
-            OpenFileDialog ofd = new OpenFileDialog();
-            string content = "";
-            ofd.Filter = content + "(*.txt)|*.txt";
-            // When the dialog is cancelled, no file is loaded and the model stays unchanged.
-            if (ofd.ShowDialog() != DialogResult.OK)
+            using (OpenFileDialog ofd = new OpenFileDialog())
             {
-                return ;
+                string content = "";
+                ofd.Filter = content + "(*.txt)|*.txt";
+                // When the dialog is cancelled, no file is loaded and the model stays unchanged.
+                if (ofd.ShowDialog() != DialogResult.OK)
+                {
+                    return ;
+                }
+                string loadTestFile = ofd.FileName;
+                _extendProperty.LoadTestMode(loadTestFile);
             }
-            string loadTestFile = ofd.FileName;
-            _extendProperty.LoadTestMode(loadTestFile);
         }
 
         private void numericUpDown_3DParam_ValueChanged(object sender, EventArgs e)

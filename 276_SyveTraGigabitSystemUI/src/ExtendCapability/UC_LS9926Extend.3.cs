@@ -466,18 +466,20 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             if (null == _ls9926Secial || (_isChangeValue == true))
                 return;
-            OpenFileDialog openFileDialog = new OpenFileDialog();
-            string title = "";
-            // The filter becomes "(*.txt)|*.txt", so the dialog lists only .txt files. The title
-            // variable only ends up holding the same filter string.
-            title = openFileDialog.Filter = title + "(*.txt)|*.txt";
-            DialogResult res = openFileDialog.ShowDialog();
-            if (res != DialogResult.OK)
-                return;
-            //strLibraryName即文件名称
-            string strLibraryName = openFileDialog.FileName;
-            // Parsing and error handling for the file are left entirely to LoadTestMode.
-            _ls9926Secial.LoadTestMode(strLibraryName);
+            using (OpenFileDialog openFileDialog = new OpenFileDialog())
+            {
+                string title = "";
+                // The filter becomes "(*.txt)|*.txt", so the dialog lists only .txt files. The title
+                // variable only ends up holding the same filter string.
+                title = openFileDialog.Filter = title + "(*.txt)|*.txt";
+                DialogResult res = openFileDialog.ShowDialog();
+                if (res != DialogResult.OK)
+                    return;
+                //strLibraryName即文件名称
+                string strLibraryName = openFileDialog.FileName;
+                // Parsing and error handling for the file are left entirely to LoadTestMode.
+                _ls9926Secial.LoadTestMode(strLibraryName);
+            }
         }
 
 

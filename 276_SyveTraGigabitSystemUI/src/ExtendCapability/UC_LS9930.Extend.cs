@@ -374,18 +374,20 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 return;
             }
-            OpenFileDialog ofd = new OpenFileDialog();
-            string filter = "";
-            // The filter string is "(*.txt)|*.txt", so only .txt calibration files are listed.
-            // Cancelling the dialog loads nothing.
-            ofd.Filter = filter + "(*.txt)|*.txt";
-
-            if (ofd.ShowDialog() != DialogResult.OK)
+            using (OpenFileDialog ofd = new OpenFileDialog())
             {
-                return;
+                string filter = "";
+                // The filter string is "(*.txt)|*.txt", so only .txt calibration files are listed.
+                // Cancelling the dialog loads nothing.
+                ofd.Filter = filter + "(*.txt)|*.txt";
+
+                if (ofd.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                string filename = ofd.FileName;
+                _ls9930Secial.LoadTestMode(filename);
             }
-            string filename = ofd.FileName;
-            _ls9930Secial.LoadTestMode(filename);
         }
         #endregion
 

@@ -662,17 +662,18 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 return;
             }
 
-            OpenFileDialog FileDialog = new OpenFileDialog();
+            using (OpenFileDialog FileDialog = new OpenFileDialog())
+            {
+                string filter = "";
+                // Set filter for file extension
+                FileDialog.Filter = filter + "(*.txt)|*.txt";
 
-            string filter = "";
-            // Set filter for file extension
-            FileDialog.Filter = filter + "(*.txt)|*.txt";
-
-            // A cancelled dialog loads nothing.
-            if (FileDialog.ShowDialog() != DialogResult.OK)
-                return;
-            string path = FileDialog.FileName;
-            _ls9935Secial.LoadTestMode(path);
+                // A cancelled dialog loads nothing.
+                if (FileDialog.ShowDialog() != DialogResult.OK)
+                    return;
+                string path = FileDialog.FileName;
+                _ls9935Secial.LoadTestMode(path);
+            }
         }
 
         private void checkBox_PassThrough_CheckedChanged(object sender, EventArgs e)

@@ -622,14 +622,16 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             if ((_extendProperty == null) || (_isChangeValue)) return;
 
-            OpenFileDialog openFileDialogLoadData = new OpenFileDialog();
-            string Filter = "";
-            openFileDialogLoadData.Filter = Filter + "(*.txt)|*.txt";
-            // Cancelling the dialog leaves the property untouched.
-            if (openFileDialogLoadData.ShowDialog() != DialogResult.OK) return;
-            string loadDataFileName = openFileDialogLoadData.FileName;
+            using (OpenFileDialog openFileDialogLoadData = new OpenFileDialog())
+            {
+                string Filter = "";
+                openFileDialogLoadData.Filter = Filter + "(*.txt)|*.txt";
+                // Cancelling the dialog leaves the property untouched.
+                if (openFileDialogLoadData.ShowDialog() != DialogResult.OK) return;
+                string loadDataFileName = openFileDialogLoadData.FileName;
 
-            this._extendProperty.LoadTestMode(loadDataFileName);
+                this._extendProperty.LoadTestMode(loadDataFileName);
+            }
         }
 
         private void checkBox_PassThrough_CheckedChanged(object sender, EventArgs e)
