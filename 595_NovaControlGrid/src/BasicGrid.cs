@@ -35,6 +35,7 @@ namespace Nova.Control.Grid
         protected Pen _pen = new Pen(Color.Black);       //画笔
         protected Font _font = new Font("宋体", 8);      //文本字体
         protected SolidBrush _brush = new SolidBrush(Color.Blue);    //文本刷
+        private Font _defaultFont;                       //控件自己创建的字体
         /// <summary>
         /// This is false until a row and column count is set. While it is false, paint only clears
         /// the panel and no scroll setup is done.
@@ -462,6 +463,7 @@ private void panel_drawZone_MouseWheel(object sender, MouseEventArgs e)
         /// </summary>
         public BasicGrid()
         {
+            _defaultFont = _font;
             InitializeComponent();
             this.vScrollBar.Scroll += new System.Windows.Forms.ScrollEventHandler(this.vScrollBar_Scroll);
             this.hScrollBar.Scroll += new System.Windows.Forms.ScrollEventHandler(this.hScrollBar_Scroll);
@@ -862,7 +864,7 @@ private void panel_drawZone_MouseWheel(object sender, MouseEventArgs e)
                     // the scroll range is the whole screen height, with one page equal to the
                     // panel height.
                     _height = _ModuleHeight;
-                    vScrollBar.Maximum = _screenH;
+                    vScrollBar.Maximum = _screenH - 1;
                     vScrollBar.LargeChange = panelH;
                     vScrollBar.SmallChange = 5;
                     vScrollBar.Show();
@@ -900,7 +902,7 @@ private void panel_drawZone_MouseWheel(object sender, MouseEventArgs e)
                 {
                     // This mirrors the vertical case, using the module width, _screenW and panelW.
                     _width = _ModuleWidth;
-                    hScrollBar.Maximum = _screenW;
+                    hScrollBar.Maximum = _screenW - 1;
                     hScrollBar.LargeChange = panelW;
                     hScrollBar.SmallChange = 5;
                     hScrollBar.Show();
@@ -1214,6 +1216,12 @@ private void panel_drawZone_MouseWheel(object sender, MouseEventArgs e)
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _pen.Dispose();
+                _brush.Dispose();
+                _defaultFont.Dispose();
             }
             base.Dispose(disposing);
         }
