@@ -102,9 +102,10 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             var nGridBegX = (columns - nBegCol) * fGridWidth + fGridWidth / 2 - numberSize.Width / 2 + fGridBegX;      //计算当前像素居中
             var nGridBegY = (rows - nBegRow) * fGridHeight + fGridHeight / 2 - numberSize.Height / 2 + fGridBegY;      //计算当前像素居中
 
+            using (var numberBrush = new SolidBrush(numberColor))
             drawGraphic.DrawString(number,                                                  //要写出的字符串
                 numberFont,                                                                 //字体
-                new SolidBrush(numberColor),                                                //字体颜色
+                numberBrush,                                                                //字体颜色
                 new PointF(nGridBegX, nGridBegY));                                          //写出的矩形坐标的左上角坐标
         }
 
@@ -136,7 +137,8 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                         _canvas.GridWidth - 2 * _canvas.LineWidth,
                         _canvas.GridHeight - 2 * _canvas.LineWidth));
 
-                drawGraphic.DrawRectangle(new Pen(Color.White, _canvas.LineWidth * 2), new Rectangle(nGridBegX + (int)(2 * _canvas.LineWidth),
+                using (var highlightPen = new Pen(Color.White, _canvas.LineWidth * 2))
+                drawGraphic.DrawRectangle(highlightPen, new Rectangle(nGridBegX + (int)(2 * _canvas.LineWidth),
                     nGridBegY + (int)(2 * _canvas.LineWidth),
                     (int)(_canvas.GridWidth - 3 * _canvas.LineWidth),
                     (int)(_canvas.GridHeight - 3 * _canvas.LineWidth)));
@@ -210,10 +212,12 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
         {
             _canvas.GetDisplayRegion(out int nBegRow, out int nBegCol, out int nCountRow, out int nCountColumn,
                             out float fBegX, out float fBegY, out float fWidth, out float fHeight);
+            var cellBrush = new SolidBrush(cellBackColor);
+            var borderPen = new Pen(borderColor, _canvas.LineWidth);
             if (_canvas.IsShowHScrollBar && _canvas.IsShowVScrollBar)
             {
                 // 先填充格子的背景色
-                drawGraphic.FillRectangle(new SolidBrush(cellBackColor),
+                drawGraphic.FillRectangle(cellBrush,
                     new RectangleF((fGridBegX + _canvas.LineWidth / 2f),
                     (fGridBegY + _canvas.LineWidth / 2f), fGridWidth - _canvas.LineWidth,
                     fGridHeight - _canvas.LineWidth));
@@ -222,13 +226,13 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                 if ((nRowNo + 1) == nCountRow)
                 {
                     // 如果是最后一行，高度需要特殊处理一下
-                    drawGraphic.DrawRectangle(new Pen(borderColor, _canvas.LineWidth), fGridBegX, fGridBegY,
+                    drawGraphic.DrawRectangle(borderPen, fGridBegX, fGridBegY,
                         fGridWidth, fGridHeight - _canvas.LineWidth / 4f);
                 }
                 else
                 {
                     // 其它的正常绘制
-                    drawGraphic.DrawRectangle(new Pen(borderColor, _canvas.LineWidth), fGridBegX, fGridBegY,
+                    drawGraphic.DrawRectangle(borderPen, fGridBegX, fGridBegY,
                         fGridWidth, fGridHeight);
                 }
             }
@@ -238,22 +242,22 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                 if ((nRowNo + 1) == nCountRow)
                 {
                     // 如果是最后一行，需要特殊处理
-                    drawGraphic.FillRectangle(new SolidBrush(cellBackColor),
+                    drawGraphic.FillRectangle(cellBrush,
                         new RectangleF((fGridBegX + _canvas.LineWidth / 2f),
                         (fGridBegY + _canvas.LineWidth / 2f), fGridWidth - _canvas.LineWidth,
                         fGridHeight - _canvas.LineWidth - 1f));
 
-                    drawGraphic.DrawRectangle(new Pen(borderColor, _canvas.LineWidth), fGridBegX, fGridBegY,
+                    drawGraphic.DrawRectangle(borderPen, fGridBegX, fGridBegY,
                         fGridWidth, fGridHeight - _canvas.LineWidth / 2f);
                 }
                 else
                 {
-                    drawGraphic.FillRectangle(new SolidBrush(cellBackColor),
+                    drawGraphic.FillRectangle(cellBrush,
                         new RectangleF((fGridBegX + _canvas.LineWidth / 2f),
                         (fGridBegY + _canvas.LineWidth / 2f), fGridWidth - _canvas.LineWidth,
                         fGridHeight - _canvas.LineWidth));
 
-                    drawGraphic.DrawRectangle(new Pen(borderColor, _canvas.LineWidth), fGridBegX, fGridBegY,
+                    drawGraphic.DrawRectangle(borderPen, fGridBegX, fGridBegY,
                         fGridWidth, fGridHeight);
                 }
             }
@@ -262,22 +266,22 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             {
                 if ((nColNo + 1) == nCountColumn)
                 {
-                    drawGraphic.FillRectangle(new SolidBrush(cellBackColor),
+                    drawGraphic.FillRectangle(cellBrush,
                         new RectangleF((fGridBegX + _canvas.LineWidth / 2f),
                         (fGridBegY + _canvas.LineWidth / 2f), fGridWidth - _canvas.LineWidth - 1f,
                         fGridHeight - _canvas.LineWidth));
 
-                    drawGraphic.DrawRectangle(new Pen(borderColor, _canvas.LineWidth), fGridBegX, fGridBegY,
+                    drawGraphic.DrawRectangle(borderPen, fGridBegX, fGridBegY,
                         fGridWidth - _canvas.LineWidth / 2f, fGridHeight);
                 }
                 else
                 {
-                    drawGraphic.FillRectangle(new SolidBrush(cellBackColor),
+                    drawGraphic.FillRectangle(cellBrush,
                         new RectangleF((fGridBegX + _canvas.LineWidth / 2f),
                         (fGridBegY + _canvas.LineWidth / 2f), fGridWidth - _canvas.LineWidth,
                         fGridHeight - _canvas.LineWidth));
 
-                    drawGraphic.DrawRectangle(new Pen(borderColor, _canvas.LineWidth), fGridBegX, fGridBegY,
+                    drawGraphic.DrawRectangle(borderPen, fGridBegX, fGridBegY,
                         fGridWidth, fGridHeight);
                 }
             }
@@ -286,46 +290,48 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             {
                 if ((nColNo + 1) != nCountColumn && (nRowNo + 1) != nCountRow)
                 {
-                    drawGraphic.FillRectangle(new SolidBrush(cellBackColor),
+                    drawGraphic.FillRectangle(cellBrush,
                         new RectangleF((fGridBegX + _canvas.LineWidth / 2f),
                         (fGridBegY + _canvas.LineWidth / 2f), fGridWidth - _canvas.LineWidth,
                         fGridHeight - _canvas.LineWidth));
 
-                    drawGraphic.DrawRectangle(new Pen(borderColor, _canvas.LineWidth), fGridBegX, fGridBegY,
+                    drawGraphic.DrawRectangle(borderPen, fGridBegX, fGridBegY,
                         fGridWidth, fGridHeight);
                 }
                 else if ((nColNo + 1) == nCountColumn && (nRowNo + 1) != nCountRow)
                 {
-                    drawGraphic.FillRectangle(new SolidBrush(cellBackColor),
+                    drawGraphic.FillRectangle(cellBrush,
                         new RectangleF((fGridBegX + _canvas.LineWidth / 2f),
                         (fGridBegY + _canvas.LineWidth / 2f), fGridWidth - _canvas.LineWidth - 1f,
                         fGridHeight - _canvas.LineWidth));
 
-                    drawGraphic.DrawRectangle(new Pen(borderColor, _canvas.LineWidth), fGridBegX, fGridBegY,
+                    drawGraphic.DrawRectangle(borderPen, fGridBegX, fGridBegY,
                         fGridWidth - _canvas.LineWidth / 2f, fGridHeight);
                 }
                 else if ((nColNo + 1) != nCountColumn && (nRowNo + 1) == nCountRow)
                 {
-                    drawGraphic.FillRectangle(new SolidBrush(cellBackColor),
+                    drawGraphic.FillRectangle(cellBrush,
                         new RectangleF((fGridBegX + _canvas.LineWidth / 2f),
                         (fGridBegY + _canvas.LineWidth / 2f), fGridWidth - _canvas.LineWidth,
                         fGridHeight - _canvas.LineWidth - 1f));
 
-                    drawGraphic.DrawRectangle(new Pen(borderColor, _canvas.LineWidth), fGridBegX, fGridBegY,
+                    drawGraphic.DrawRectangle(borderPen, fGridBegX, fGridBegY,
                         fGridWidth, fGridHeight - _canvas.LineWidth / 2f);
                 }
                 else
                 {
-                    drawGraphic.FillRectangle(new SolidBrush(cellBackColor),
+                    drawGraphic.FillRectangle(cellBrush,
                         new RectangleF((fGridBegX + _canvas.LineWidth / 2f),
                         (fGridBegY + _canvas.LineWidth / 2f), fGridWidth - _canvas.LineWidth - 1f,
                         fGridHeight - _canvas.LineWidth - 1f));
 
-                    drawGraphic.DrawRectangle(new Pen(borderColor, _canvas.LineWidth), fGridBegX,
+                    drawGraphic.DrawRectangle(borderPen, fGridBegX,
                         fGridBegY, fGridWidth - 1,
                         fGridHeight - 1);
                 }
             }
+            cellBrush.Dispose();
+            borderPen.Dispose();
         }
         #endregion
 
