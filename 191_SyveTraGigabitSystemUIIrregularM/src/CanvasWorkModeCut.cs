@@ -35,7 +35,9 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
         /// True between mouse-up and the next mouse-down; while false, mouse moves grow a drag box.
         /// </summary>
         private bool _isLeftMouseUp = true;
+        private bool _isCtrlBoxBlockAdded = false;  //当前拖动是否已添加了ctrl选框block
         protected SolidBrush _selectedGridBrush = new SolidBrush(Color.SkyBlue);
+        private SolidBrush _cutPointBrush = new SolidBrush(Color.Yellow);
 
         #region Constructor
         public CanvasWorkModeCut(ModuleDrawCanvas canvas)
@@ -136,15 +138,14 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
         /// <param name="nCurPixelY"></param>
         private void correctMouseRow(int nCurPixelY)
         {
-            // Same widening for rows; note the bound uses < Row - 1 here, while the column check
-            // allows <= Column - 1.
+            // Same widening for rows, with the same bound as the column check.
             if (_nCutMouseCurRow == _nCutMouseDownRow)
             {
-                if (nCurPixelY >= _nMouseDownPixelY && _nCutMouseCurRow < _canvas.Row - 1)
+                if (nCurPixelY >= _nMouseDownPixelY && _nCutMouseCurRow <= _canvas.Row - 1)
                 {
                     _nCutMouseCurRow++;
                 }
-                else if (nCurPixelY < _nMouseDownPixelY && _nCutMouseDownRow < _canvas.Row - 1)
+                else if (nCurPixelY < _nMouseDownPixelY && _nCutMouseDownRow <= _canvas.Row - 1)
                 {
                     _nCutMouseDownRow++;
                 }
@@ -161,6 +162,7 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             int nCurPixelX;
             int nCurPixelY;
             
+            getRowAndCol(_nMouseDownPixelX, _nMouseDownPixelY, out _nCutMouseDownCol, out _nCutMouseDownRow);   //重新取得鼠标按下时的行和列
             // Clamping must come before the row and column lookup so that a drag outside the
             // region still resolves to an edge grid.
             correctCurPixelPosition(pixelX, pixelY, out nCurPixelX, out nCurPixelY); //校正鼠标移动时的X轴和Y轴的坐标
@@ -541,6 +543,7 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             // Reset on every button, not only the left one, so any button held while moving starts
             // a drag box.
             _isLeftMouseUp = false;
+            _isCtrlBoxBlockAdded = false;
 
             int nDatumX;
             if (!_canvas.GetHScrollPosition(out nDatumX))
@@ -611,8 +614,8 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                         if (cutPoint.IsVirtualPoint())
                             continue;
 
-                        // A new brush is made for each point on every paint and is not disposed.
-                        this.DrawPointInfo(e.Graphics, cutPoint.X, cutPoint.Y, new SolidBrush(Color.Yellow));
+                        // One shared brush is used for every point on every paint.
+                        this.DrawPointInfo(e.Graphics, cutPoint.X, cutPoint.Y, _cutPointBrush);
                     }
                 }
             }
@@ -741,7 +744,7 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
         public override void OnMouseMoveEventHandler(object sender, MouseEventArgs e)
         {
             // Each move replaces the selection with the box from the mouse-down corner; with Ctrl
-            // held a new block is added on every move event, so blocks build up while dragging.
+            // held the block added by this drag is refilled on every move event.
             if (!_isLeftMouseUp)
             {
                 this.getChooseBoxInfo(e.X, e.Y);
@@ -751,12 +754,15 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                     if ((System.Windows.Forms.Control.ModifierKeys & Keys.Control) == Keys.Control)
                     {
                         //按住ctrl则将选框中的所有grid的block添加到选中集合
-                        CutSelectedBlock selectedBlock = new CutSelectedBlock();
+                        CutSelectedBlock selectedBlock = _isCtrlBoxBlockAdded ? getCutView().SelectedBlockManager.GetLastBlock() : new CutSelectedBlock();
+                        selectedBlock.GridInBlockList.Clear();
                         foreach (CutGrid selectedGrid in chooseGridList)
                         {
                             selectedBlock.GridInBlockList.Add(selectedGrid);
                         }
-                        getCutView().SelectedBlockManager.BlockList.Add(selectedBlock);
+                        if (!_isCtrlBoxBlockAdded)
+                            getCutView().SelectedBlockManager.BlockList.Add(selectedBlock);
+                        _isCtrlBoxBlockAdded = true;
                     }
                     else
                     {
