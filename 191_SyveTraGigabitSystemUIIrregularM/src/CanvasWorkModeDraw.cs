@@ -206,9 +206,11 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             }
             else if (e.KeyCode == Keys.Return)
             {
-                // Return always tries the fixed grid at column 32, row 2, whatever the last
-                // position is.
-                this.onKeyDownEventHandler(32, 2);
+                // Return tries the last placed grid; nothing happens before the first placement.
+                if (_nLastGridX == -1 || _nLastGridY == -1)
+                    return;
+
+                this.onKeyDownEventHandler(_nLastGridX, _nLastGridY);
             }
         }
 
