@@ -93,8 +93,9 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule.Controller {
 		/// <param name="cutRecords"></param>
 		public void AddCutRecord(List<CutRecordModel> cutRecords) {
 			this._cutRecordList.Add(cutRecords);
-			// Keeps only the newest 100 steps by dropping the oldest first; adding a record does
-			// not clear the redo list.
+			this._retracementRecordList.Clear();
+			// Keeps only the newest 100 steps by dropping the oldest first; adding a record
+			// clears the redo list.
 			while (this._cutRecordList.Count > 100) {
 				this._cutRecordList.RemoveAt(0);
 			}
