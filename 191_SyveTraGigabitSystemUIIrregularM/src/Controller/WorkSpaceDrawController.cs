@@ -242,11 +242,16 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule.Controller
                 return false;
             }
 
-            // (-1,-1) marks a virtual point. The backend result is ignored, so a rejected index
-            // still leaves the workspace point virtual.
+            // (-1,-1) marks a virtual point. If the backend rejects the index, the workspace point
+            // is reset so the two stay in step.
             drawPoint.X = -1;
             drawPoint.Y = -1;
-            BackendController.InsertPointHandler(drawPoint);
+            if (!BackendController.InsertPointHandler(drawPoint))
+            {
+                drawPoint.X = -5;
+                drawPoint.Y = -5;
+                return false;
+            }
             return true;
         }
 
