@@ -234,18 +234,20 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             // The branches depend on which scroll bars are shown. Cells in the last visible row or
             // column are shrunk, by half a line width or one pixel, so their border stays inside
             // the drawing area.
+            using (SolidBrush cellBrush = new SolidBrush(CellBackColor))
+            using (Pen borderPen = new Pen(BorderColor, LineWidth))
             if (IsShowHScrollBar && IsShowVScrollBar)
             {
-                drawGraphic.FillRectangle(new SolidBrush(CellBackColor), new RectangleF(fGridBegX + (LineWidth / 2), fGridBegY + (LineWidth / 2)
+                drawGraphic.FillRectangle(cellBrush, new RectangleF(fGridBegX + (LineWidth / 2), fGridBegY + (LineWidth / 2)
                     , GridWidth - LineWidth, GridHeight - LineWidth));
                 if (RowNo + 1 == iEndRow)
                 {
-                    drawGraphic.DrawRectangle(new Pen(BorderColor, LineWidth), fGridBegX, fGridBegY,
+                    drawGraphic.DrawRectangle(borderPen, fGridBegX, fGridBegY,
                         GridWidth, GridHeight - (LineWidth / 4));
                 }
                 else
                 {
-                    drawGraphic.DrawRectangle(new Pen(BorderColor, LineWidth), fGridBegX, fGridBegY,
+                    drawGraphic.DrawRectangle(borderPen, fGridBegX, fGridBegY,
                         GridWidth, GridHeight);
                 }
             }
@@ -253,16 +255,16 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             {
                 if (RowNo + 1 == iEndRow)
                 {
-                    drawGraphic.FillRectangle(new SolidBrush(CellBackColor), new RectangleF(fGridBegX + (LineWidth / 2), fGridBegY + (LineWidth / 2)
+                    drawGraphic.FillRectangle(cellBrush, new RectangleF(fGridBegX + (LineWidth / 2), fGridBegY + (LineWidth / 2)
                         , GridWidth - LineWidth, GridHeight - LineWidth - 1));
-                    drawGraphic.DrawRectangle(new Pen(BorderColor, LineWidth), fGridBegX, fGridBegY,
+                    drawGraphic.DrawRectangle(borderPen, fGridBegX, fGridBegY,
                         GridWidth, GridHeight - (LineWidth / 2));
                 }
                 else
                 {
-                    drawGraphic.FillRectangle(new SolidBrush(CellBackColor), new RectangleF(fGridBegX + (LineWidth / 2), fGridBegY + (LineWidth / 2)
+                    drawGraphic.FillRectangle(cellBrush, new RectangleF(fGridBegX + (LineWidth / 2), fGridBegY + (LineWidth / 2)
                         , GridWidth - LineWidth, GridHeight - LineWidth));
-                    drawGraphic.DrawRectangle(new Pen(BorderColor, LineWidth), fGridBegX, fGridBegY,
+                    drawGraphic.DrawRectangle(borderPen, fGridBegX, fGridBegY,
                         GridWidth, GridHeight);
                 }
             }
@@ -270,16 +272,16 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             {
                 if (ColNo + 1 == iEndCol)
                 {
-                    drawGraphic.FillRectangle(new SolidBrush(CellBackColor), new RectangleF(fGridBegX + (LineWidth / 2), fGridBegY + (LineWidth / 2)
+                    drawGraphic.FillRectangle(cellBrush, new RectangleF(fGridBegX + (LineWidth / 2), fGridBegY + (LineWidth / 2)
                         , GridWidth - LineWidth - 1, GridHeight - LineWidth));
-                    drawGraphic.DrawRectangle(new Pen(BorderColor, LineWidth), fGridBegX, fGridBegY,
+                    drawGraphic.DrawRectangle(borderPen, fGridBegX, fGridBegY,
                         GridWidth - (LineWidth / 2), GridHeight);
                 }
                 else
                 {
-                    drawGraphic.FillRectangle(new SolidBrush(CellBackColor), new RectangleF(fGridBegX + (LineWidth / 2), fGridBegY + (LineWidth / 2)
+                    drawGraphic.FillRectangle(cellBrush, new RectangleF(fGridBegX + (LineWidth / 2), fGridBegY + (LineWidth / 2)
                         , GridWidth - LineWidth, GridHeight - LineWidth));
-                    drawGraphic.DrawRectangle(new Pen(BorderColor, LineWidth), fGridBegX, fGridBegY,
+                    drawGraphic.DrawRectangle(borderPen, fGridBegX, fGridBegY,
                         GridWidth, GridHeight);
                 }
             }
@@ -287,30 +289,30 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             {
                 if (ColNo + 1 != iEndCol && RowNo + 1 != iEndRow)
                 {
-                    drawGraphic.FillRectangle(new SolidBrush(CellBackColor), new RectangleF(fGridBegX + (LineWidth / 2), fGridBegY + (LineWidth / 2)
+                    drawGraphic.FillRectangle(cellBrush, new RectangleF(fGridBegX + (LineWidth / 2), fGridBegY + (LineWidth / 2)
                         , GridWidth - LineWidth, GridHeight - LineWidth));
-                    drawGraphic.DrawRectangle(new Pen(BorderColor, LineWidth), fGridBegX, fGridBegY,
+                    drawGraphic.DrawRectangle(borderPen, fGridBegX, fGridBegY,
                         GridWidth, GridHeight);
                 }
                 else if (ColNo + 1 == iEndCol && RowNo + 1 != iEndRow)
                 {
-                    drawGraphic.FillRectangle(new SolidBrush(CellBackColor), new RectangleF(fGridBegX + (LineWidth / 2), fGridBegY + (LineWidth / 2)
+                    drawGraphic.FillRectangle(cellBrush, new RectangleF(fGridBegX + (LineWidth / 2), fGridBegY + (LineWidth / 2)
                         , GridWidth - LineWidth - 1, GridHeight - LineWidth));
-                    drawGraphic.DrawRectangle(new Pen(BorderColor, LineWidth), fGridBegX, fGridBegY,
+                    drawGraphic.DrawRectangle(borderPen, fGridBegX, fGridBegY,
                         GridWidth - (LineWidth / 2), GridHeight);
                 }
                 else if (RowNo + 1 == iEndRow && ColNo + 1 != iEndCol)
                 {
-                    drawGraphic.FillRectangle(new SolidBrush(CellBackColor), new RectangleF(fGridBegX + (LineWidth / 2), fGridBegY + (LineWidth / 2)
+                    drawGraphic.FillRectangle(cellBrush, new RectangleF(fGridBegX + (LineWidth / 2), fGridBegY + (LineWidth / 2)
                         , GridWidth - LineWidth, GridHeight - LineWidth - 1));
-                    drawGraphic.DrawRectangle(new Pen(BorderColor, LineWidth), fGridBegX, fGridBegY,
+                    drawGraphic.DrawRectangle(borderPen, fGridBegX, fGridBegY,
                         GridWidth, GridHeight - (LineWidth / 2));
                 }
                 else
                 {
-                    drawGraphic.FillRectangle(new SolidBrush(CellBackColor), new RectangleF(fGridBegX + (LineWidth / 2), fGridBegY + (LineWidth / 2)
+                    drawGraphic.FillRectangle(cellBrush, new RectangleF(fGridBegX + (LineWidth / 2), fGridBegY + (LineWidth / 2)
                         , GridWidth - LineWidth - 1, GridHeight - LineWidth - 1));
-                    drawGraphic.DrawRectangle(new Pen(BorderColor, LineWidth), fGridBegX, fGridBegY,
+                    drawGraphic.DrawRectangle(borderPen, fGridBegX, fGridBegY,
                         GridWidth - 1, GridHeight - 1);
                 }
             }
@@ -409,7 +411,8 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
 
             float fTop = (rows - iStartRow) * fGridHeight + (fGridHeight) / 2-szStringSize.Height / 2+fBeginY;
             PointF pt = new PointF(fLeft, fTop);
-            drawGraphic.DrawString(number, numberFont, new SolidBrush(numberColor), pt);//绘制虚拟节点字符
+            using (SolidBrush numberBrush = new SolidBrush(numberColor))
+            drawGraphic.DrawString(number, numberFont, numberBrush, pt);//绘制虚拟节点字符
         }
 
     }
