@@ -139,9 +139,9 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                     label.Size = new System.Drawing.Size(144, 18);
                     label.AutoEllipsis = true;
                     var str6 = "";
-                    // The fallback text has no "%1", so when the language table lacks this key,
-                    // every added row shows the same text.
-                    GetLanguageString("ChipNumOfDataGroupStr", "第1组芯片数量", out str6);
+                    // The fallback text carries the same "%1" placeholder as the language string,
+                    // so every added row shows its own group number.
+                    GetLanguageString("ChipNumOfDataGroupStr", "第%1组芯片数量", out str6);
                     // The "%1" placeholder in the language string takes the 1-based group number,
                     // so row index 2 shows group 3.
                     label.Text = str6.Replace("%1",(i+2+1).ToString());
@@ -335,10 +335,16 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             // thread; the task closes that window itself when the send returns.
             Task.Factory.StartNew(() => 
             {
-                _context.DrawController.LEDModuleProperty.SetDataGroupDriverChipNum(driverChipNumPairs);
-                // Called from the worker thread; CloseProcessForm marshals to the UI thread
-                // through Invoke.
-                CloseProcessForm();
+                try
+                {
+                    _context.DrawController.LEDModuleProperty.SetDataGroupDriverChipNum(driverChipNumPairs);
+                }
+                finally
+                {
+                    // Called from the worker thread; CloseProcessForm marshals to the UI thread
+                    // through Invoke.
+                    CloseProcessForm();
+                }
             });
 
             string _str = string.Empty;
