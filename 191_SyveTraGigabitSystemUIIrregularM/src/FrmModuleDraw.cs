@@ -812,7 +812,7 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             if (_context.DrawController.WorkSpaceDrawController.GetLastNoInvalidWorkAreaDrawPoint(out drawPoint))
             {
                 string strCurrentDrawPoint = "";
-                GetLanguageString("currentDrawPointStr", "当前正在描第【1】组数据的第【1】扫的第【1】点", out strCurrentDrawPoint);
+                GetLanguageString("currentDrawPointStr", "当前正在描第【%1】组数据的第【%2】扫的第【%3】点", out strCurrentDrawPoint);
                 // The language string uses %1, %2 and %3 for data group, scan and point. Each is
                 // zero-based in the model and shown one-based; for example, DataGroup 0, Scan 2
                 // and PointIndex 5 appear as 1, 3 and 6.
@@ -827,14 +827,14 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
         private void crystalButton_InsertVirtualPoint_Click(object sender, EventArgs e)
         {
             var virtualPointNum = (int)numericUpDown_VirtualPointNum.Value;
-            // Inserts up to the requested count, from 1 to 1024. It returns as soon as the table
-            // is complete or an insert fails, and that return skips the refresh and completion
-            // check below.
+            // Inserts up to the requested count, from 1 to 1024. It stops as soon as the table
+            // is complete; when an insert fails it returns, and that return skips the refresh and
+            // completion check below.
             for (int i = 0; i < virtualPointNum; i++)
             {
                 if (_context.DrawController.WorkSpaceDrawController.CheckCompleted())
                 {
-                    return;
+                    break;
                 }
 
                 if (!_context.DrawController.WorkSpaceDrawController.InsertVirtualPoint())
