@@ -33,6 +33,7 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
 
         protected Pen _pen = new Pen(Color.Black);                  // 格子线条颜色
         protected Font _font = new Font("宋体", 16);                // 序列号字体
+        private static readonly Font _labelFont = new Font("宋体", 10);  // 刻度小字体
         protected SolidBrush _brush = new SolidBrush(Color.Black);  // 序列号字体的颜色
 
         protected SolidBrush _currentBrush = new SolidBrush(Color.Orange);  // 十字线颜色
@@ -116,6 +117,9 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
 
                 // Cell size and scroll bars depend on the zoom, so they are recomputed at once.
                 // The value is clamped first, so zoom never goes below 0.1.
+                _screenW = (int)(_columns * _ModuleWidth * _zoom);
+                _screenH = (int)(_rows * _ModuleHeight * _zoom);
+                CaculatePanelSize();
                 panel_drawZone_SizeChanged(null, null);
             }
         }
@@ -268,7 +272,7 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                     // The module size sets the whole-grid pixel width, which decides whether a
                     // scroll bar is needed and the cell width.
                     _ModuleWidth = value;
-                    _screenW = _columns * _ModuleWidth;
+                    _screenW = (int)(_columns * _ModuleWidth * _zoom);
                     CaculatePanelSize();
                     System.Diagnostics.Debug.WriteLine("实际屏大小：" + _screenH.ToString() + "/" + _screenW.ToString());
 
@@ -316,7 +320,7 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                     // This mirrors ModuleWidth for the height: grid pixel height, layout, then the
                     // zoom state is reset.
                     _ModuleHeight = value;
-                    _screenH = _rows * _ModuleHeight;
+                    _screenH = (int)(_rows * _ModuleHeight * _zoom);
                     CaculatePanelSize();
                     System.Diagnostics.Debug.WriteLine("实际屏大小：" + _screenH.ToString() + "/" + _screenW.ToString());
 
@@ -506,8 +510,8 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
 
             _rows = rows;
             _columns = columns;
-            _screenW = _columns * _ModuleWidth;
-            _screenH = _rows * _ModuleHeight;
+            _screenW = (int)(_columns * _ModuleWidth * _zoom);
+            _screenH = (int)(_rows * _ModuleHeight * _zoom);
 
             CaculatePanelSize();
 
@@ -573,8 +577,8 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                 // then clamps them to the new size.
                 _rows = rows;
                 _columns = columns;
-                _screenW = _columns * _ModuleWidth;
-                _screenH = _rows * _ModuleHeight;
+                _screenW = (int)(_columns * _ModuleWidth * _zoom);
+                _screenH = (int)(_rows * _ModuleHeight * _zoom);
 
                 CaculatePanelSize();
 
@@ -883,16 +887,16 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
 
                 // If the full grid is taller than the panel, cells keep their module size and the
                 // bar scrolls over _screenH pixels. Otherwise cells are stretched to fill the
-                // panel. That uses integer division before the zoom: 188 / 10 rows = 18, times
-                // zoom 1.0 gives 18. This branch runs only while _isDraw is true, and that is set
-                // only after rows > 0 were accepted, so the division never sees zero rows.
+                // panel. That uses integer division: 188 / 10 rows gives 18. This branch runs
+                // only while _isDraw is true, and that is set only after rows > 0 were accepted,
+                // so the division never sees zero rows.
                 if (_screenH > panelH)
                 {
                     _height = _ModuleHeight * Zoom;
                     // 垂直滚动条可见
-                    vScrollBar.Maximum = _screenH;
-                    // With Maximum = _screenH and LargeChange = panelH, the user can drag to
-                    // _screenH - panelH + 1 at most. For example, 800 and 188 give 613.
+                    vScrollBar.Maximum = _screenH - 1;
+                    // With Maximum = _screenH - 1 and LargeChange = panelH, the user can drag to
+                    // _screenH - panelH at most. For example, 800 and 188 give 612.
                     vScrollBar.LargeChange = panelH;
                     vScrollBar.SmallChange = 5;
                     vScrollBar.Show();
@@ -908,7 +912,7 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                 else
                 {
                     //垂直滚动条隐藏
-                    _height = panelH / _rows * Zoom;
+                    _height = panelH / _rows;
                     vScrollBar.LargeChange = panelH;
                     // Maximum one less than LargeChange makes the thumb fill the track, so the
                     // only value is 0.
@@ -930,7 +934,7 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                 {
                     _width = _ModuleWidth * Zoom;
                     // 水平滚动条可见
-                    hScrollBar.Maximum = _screenW;
+                    hScrollBar.Maximum = _screenW - 1;
                     hScrollBar.LargeChange = panelW;
                     hScrollBar.SmallChange = 5;
                     hScrollBar.Show();
@@ -943,9 +947,8 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                 }
                 else
                 {
-                    // Integer division again: a 265 px panel with 10 columns gives 26, times the
-                    // zoom.
-                    _width = panelW / _columns * Zoom;
+                    // Integer division again: a 265 px panel with 10 columns gives 26.
+                    _width = panelW / _columns;
                     //水平滚动条隐藏
                     hScrollBar.LargeChange = panelW;
                     hScrollBar.Maximum = panelW - 1;
@@ -1061,7 +1064,6 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                     // The measured size of one label is used for every label. If it is taller than
                     // a cell, the labels fall back to a size-10 font.
                     SizeF sz = e.Graphics.MeasureString((baseRowIndex + 1).ToString(), _font);
-                    int rowIndex = 0;
                     for (int i = -1; i <= showRowCount; i++)
                     {
                         float offsety2 = i * _height + _height / 2 - sz.Height / 2 + offsety;
@@ -1083,19 +1085,17 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                         }
                         else
                         {
-                            // In this small-font branch the highlight compares the mouse row with
-                            // the loop counter, not with the label.
-                            if (nMouseCurrentRow == rowIndex && (LastMousePoint.X != 0 || LastMousePoint.Y != 0))
+                            // In this small-font branch the highlight compares the mouse row + 1
+                            // with the label, as above.
+                            if (nMouseCurrentRow + 1 == baseRowIndex + i + 2 && (LastMousePoint.X != 0 || LastMousePoint.Y != 0))
                             {
-                                e.Graphics.DrawString((baseRowIndex + i + 2).ToString(), new Font("宋体", 10), _currentBrush, 0, offsety2);
+                                e.Graphics.DrawString((baseRowIndex + i + 2).ToString(), _labelFont, _currentBrush, 0, offsety2);
                             }
                             else
                             {
-                                e.Graphics.DrawString((baseRowIndex + i + 2).ToString(), new Font("宋体", 10), _brush, 0, offsety2);
+                                e.Graphics.DrawString((baseRowIndex + i + 2).ToString(), _labelFont, _brush, 0, offsety2);
                             }
                         }
-
-                        rowIndex++;
                     }
                 }
             }
@@ -1145,14 +1145,14 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                         else
                         {
                             // In this small-font branch the highlight compares the mouse column
-                            // directly with the 1-based label.
-                            if (nMouseCurrentColumn == (baseColumnIndex + i + 2) && (LastMousePoint.X != 0 || LastMousePoint.Y != 0))
+                            // + 1 with the 1-based label.
+                            if (nMouseCurrentColumn + 1 == (baseColumnIndex + i + 2) && (LastMousePoint.X != 0 || LastMousePoint.Y != 0))
                             {
-                                e.Graphics.DrawString((baseColumnIndex + i + 2).ToString(), new Font("宋体", 10), _currentBrush, offsetx2, 0);
+                                e.Graphics.DrawString((baseColumnIndex + i + 2).ToString(), _labelFont, _currentBrush, offsetx2, 0);
                             }
                             else
                             {
-                                e.Graphics.DrawString((baseColumnIndex + i + 2).ToString(), new Font("宋体", 10), _brush, offsetx2, 0);
+                                e.Graphics.DrawString((baseColumnIndex + i + 2).ToString(), _labelFont, _brush, offsetx2, 0);
                             }
                         }
 
@@ -1198,7 +1198,7 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                 if (_screenW < (this.Width - panel_left.Width - vScrollBar.Width))
                 {
                     // 绘制区小于限定区域，固定宽度
-                    width = _columns * _ModuleWidth;
+                    width = _screenW;
 
                     // 绘图方式
                     if (_drawType == DrawLoationType.LeftTop)
@@ -1221,7 +1221,7 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
 
                 if (_screenH < (this.Height - panel_top.Height - hScrollBar.Height))
                 {
-                    height = _rows * _ModuleHeight;
+                    height = _screenH;
                     // 绘图方式
                     if (_drawType == DrawLoationType.LeftTop)
                     {
@@ -1307,13 +1307,13 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             int showRowCount = (int)((double)bufheight / (double)_height);
 
             //绘制列线
-            for (int i = -1; i < showColumnCount; i++)
+            for (int i = -1; i <= showColumnCount; i++)
             {
                 //绘制列线
                 g.DrawLine(_pen, _width * i + offsetx, 0, _width * i + offsetx, bufheight);
             }
             //绘制行线
-            for (int i = -1; i < showRowCount; i++)
+            for (int i = -1; i <= showRowCount; i++)
             {
                 // Line positions are floats, so zoomed cell sizes that are not whole numbers do
                 // not add up rounding drift.
@@ -1579,6 +1579,14 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _pen.Dispose();
+                _font.Dispose();
+                _brush.Dispose();
+                _currentBrush.Dispose();
+                _currentDrawBrush.Dispose();
             }
             base.Dispose(disposing);
         }
