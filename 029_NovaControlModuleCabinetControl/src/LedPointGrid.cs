@@ -635,7 +635,7 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                 firstPointList = null;
                 return false;
             }
-            else if (_firstScanPointList.Count + _invalidPointIndexList.Count == 0)
+            else if (_firstScanPointList.Count == 0)
             {
                 firstPointList = null;
                 return false;
@@ -874,20 +874,22 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             int curEndColumn, curEndRow, curRowBeginNo, curColBeginNo;
             float curFullLampWidth, curFullLampHeight, curFullLampBeginX, curFullLampBeginY;
             GetDisplayRegion(out curRowBeginNo, out curColBeginNo, out curEndRow, out curEndColumn, out curFullLampBeginX, out curFullLampBeginY, out curFullLampWidth, out curFullLampHeight);
+            using (SolidBrush cellBrush = new SolidBrush(CellBackColor))
+            using (Pen borderPen = new Pen(BorderColor, LineWidth))
             if (IsShowHScrollBar && IsShowVScrollBar)
             {
-                drawGraphic.FillRectangle(new SolidBrush(CellBackColor),
+                drawGraphic.FillRectangle(cellBrush,
                     new RectangleF(GridX + LineWidth / 2, GridY + LineWidth / 2,
                         (GridWidth - LineWidth), (GridHeight - LineWidth)));
 
                 if ((RowNo + 1) == curEndRow)
                 {
-                    drawGraphic.DrawRectangle(new Pen(BorderColor, LineWidth), GridX, GridY,
+                    drawGraphic.DrawRectangle(borderPen, GridX, GridY,
                         GridWidth, GridHeight - LineWidth / 4);
                 }
                 else
                 {
-                    drawGraphic.DrawRectangle(new Pen(BorderColor, LineWidth), GridX, GridY,
+                    drawGraphic.DrawRectangle(borderPen, GridX, GridY,
                         GridWidth, GridHeight);
                 }
             }
@@ -895,20 +897,20 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             {
                 if ((RowNo + 1) == curEndRow)
                 {
-                    drawGraphic.FillRectangle(new SolidBrush(CellBackColor),
+                    drawGraphic.FillRectangle(cellBrush,
                         new RectangleF(GridX + LineWidth / 2, GridY + LineWidth / 2,
                             (GridWidth - LineWidth), (GridHeight - LineWidth - 1)));
 
-                    drawGraphic.DrawRectangle(new Pen(BorderColor, LineWidth), GridX, GridY,
+                    drawGraphic.DrawRectangle(borderPen, GridX, GridY,
                         GridWidth, GridHeight - LineWidth / 2);
                 }
                 else
                 {
-                    drawGraphic.FillRectangle(new SolidBrush(CellBackColor),
+                    drawGraphic.FillRectangle(cellBrush,
                         new RectangleF(GridX + LineWidth / 2, GridY + LineWidth / 2,
                             (GridWidth - LineWidth), (GridHeight - LineWidth)));
 
-                    drawGraphic.DrawRectangle(new Pen(BorderColor, LineWidth), GridX, GridY,
+                    drawGraphic.DrawRectangle(borderPen, GridX, GridY,
                         GridWidth, GridHeight);
                 }
             }
@@ -916,20 +918,20 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             {
                 if ((ColNo + 1) == curEndColumn)
                 {
-                    drawGraphic.FillRectangle(new SolidBrush(CellBackColor),
+                    drawGraphic.FillRectangle(cellBrush,
                         new RectangleF(GridX + LineWidth / 2, GridY + LineWidth / 2,
                             (GridWidth - LineWidth - 1), (GridHeight - LineWidth)));
 
-                    drawGraphic.DrawRectangle(new Pen(BorderColor, LineWidth), GridX, GridY,
+                    drawGraphic.DrawRectangle(borderPen, GridX, GridY,
                         GridWidth - LineWidth / 2, GridHeight);
                 }
                 else
                 {
-                    drawGraphic.FillRectangle(new SolidBrush(CellBackColor),
+                    drawGraphic.FillRectangle(cellBrush,
                         new RectangleF(GridX + LineWidth / 2, GridY + LineWidth / 2,
                             (GridWidth - LineWidth), (GridHeight - LineWidth)));
 
-                    drawGraphic.DrawRectangle(new Pen(BorderColor, LineWidth), GridX, GridY,
+                    drawGraphic.DrawRectangle(borderPen, GridX, GridY,
                         GridWidth, GridHeight);
                 }
             }
@@ -937,38 +939,38 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             {
                 if (((ColNo + 1) != curEndColumn) && ((RowNo + 1) != curEndRow))
                 {
-                    drawGraphic.FillRectangle(new SolidBrush(CellBackColor),
+                    drawGraphic.FillRectangle(cellBrush,
                         new RectangleF(GridX + LineWidth / 2, GridY + LineWidth / 2,
                             (GridWidth - LineWidth), (GridHeight - LineWidth)));
 
-                    drawGraphic.DrawRectangle(new Pen(BorderColor, LineWidth), GridX, GridY,
+                    drawGraphic.DrawRectangle(borderPen, GridX, GridY,
                         GridWidth, GridHeight);
                 }
                 else if (((ColNo + 1) == curEndColumn) && ((RowNo + 1) != curEndRow))
                 {
-                    drawGraphic.FillRectangle(new SolidBrush(CellBackColor),
+                    drawGraphic.FillRectangle(cellBrush,
                         new RectangleF(GridX + LineWidth / 2, GridY + LineWidth / 2,
                             (GridWidth - LineWidth - 1), (GridHeight - LineWidth)));
 
-                    drawGraphic.DrawRectangle(new Pen(BorderColor, LineWidth), GridX, GridY,
+                    drawGraphic.DrawRectangle(borderPen, GridX, GridY,
                         GridWidth - LineWidth / 2, GridHeight);
                 }
                 else if (((RowNo + 1) == curEndRow) && ((ColNo + 1) != curEndColumn))
                 {
-                    drawGraphic.FillRectangle(new SolidBrush(CellBackColor),
+                    drawGraphic.FillRectangle(cellBrush,
                         new RectangleF(GridX + LineWidth / 2, GridY + LineWidth / 2,
                             (GridWidth - LineWidth), (GridHeight - LineWidth - 1)));
 
-                    drawGraphic.DrawRectangle(new Pen(BorderColor, LineWidth), GridX, GridY,
+                    drawGraphic.DrawRectangle(borderPen, GridX, GridY,
                         GridWidth, GridHeight - LineWidth / 2);
                 }
                 else
                 {
-                    drawGraphic.FillRectangle(new SolidBrush(CellBackColor),
+                    drawGraphic.FillRectangle(cellBrush,
                         new RectangleF(GridX + LineWidth / 2, GridY + LineWidth / 2,
                             (GridWidth - LineWidth - 1), (GridHeight - LineWidth - 1)));
 
-                    drawGraphic.DrawRectangle(new Pen(BorderColor, LineWidth), GridX, GridY,
+                    drawGraphic.DrawRectangle(borderPen, GridX, GridY,
                         GridWidth - 1, GridHeight - 1);
                 }
             }
@@ -1043,8 +1045,11 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             float fDrawNumBeginX = fPointBegX + fDiameter / 2 - numStringSize.Width / 2;
             float fDrawNumBeginY = fPointBegY + fDiameter / 2 - numStringSize.Height / 2;
 
-            drawGraphic.DrawString(number, numberFont, new SolidBrush(numberColor),
-                new PointF(fDrawNumBeginX, fDrawNumBeginY));
+            using (SolidBrush numberBrush = new SolidBrush(numberColor))
+            {
+                drawGraphic.DrawString(number, numberFont, numberBrush,
+                    new PointF(fDrawNumBeginX, fDrawNumBeginY));
+            }
         }
 
         private bool GetLedPointCenterXY(int ColNo, int RowNo, out float fCenterX, out float fCenterY)
@@ -1723,8 +1728,11 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
 
                 if (_IsHasFocusPoint) // 有焦点点的情况下，恢复原焦点点的绘画并重新画线
                 {
-                    DrawLedPointInfo(DrawPanel.CreateGraphics(), _FocusCol, _FocusRow, false);
-                    DrawConnectLine(DrawPanel.CreateGraphics(), _FocusCol, _FocusRow);
+                    using (Graphics focusGraphic = DrawPanel.CreateGraphics())
+                    {
+                        DrawLedPointInfo(focusGraphic, _FocusCol, _FocusRow, false);
+                        DrawConnectLine(focusGraphic, _FocusCol, _FocusRow);
+                    }
                     _IsHasFocusPoint = false;
                 }
 
@@ -1734,8 +1742,11 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                     _FocusCol = curColNo;
                     _FocusRow = curRowNo;
                     _IsHasFocusPoint = true;
-                    DrawLedPointInfo(DrawPanel.CreateGraphics(), _FocusCol, _FocusRow, true);
-                    DrawConnectLine(DrawPanel.CreateGraphics(), _FocusCol, _FocusRow);
+                    using (Graphics focusGraphic = DrawPanel.CreateGraphics())
+                    {
+                        DrawLedPointInfo(focusGraphic, _FocusCol, _FocusRow, true);
+                        DrawConnectLine(focusGraphic, _FocusCol, _FocusRow);
+                    }
                 }
                 else
                 {
@@ -1921,6 +1932,18 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _LedPtBrush.Dispose();
+                _LedPtEdgeBrush.Dispose();
+                _LedPtFocusBrush.Dispose();
+                _LedPtEdgeFocusBrush.Dispose();
+                _LedPtDistributeBrush.Dispose();
+                _FirstDistrtPtBrush.Dispose();
+                _DistrtNumberFont.Dispose();
+                _LedBorderPen.Dispose();
+                _ConnectLinePen.Dispose();
             }
             base.Dispose(disposing);
         }
