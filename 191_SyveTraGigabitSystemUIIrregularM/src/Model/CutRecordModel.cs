@@ -12,7 +12,7 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule.Model {
 		public Boolean IsCut { get; set; }
 
 		/// <summary>
-		/// IsCut is not copied here, so a clone has the default false.
+		/// IsCut is copied here along with the base fields.
 		/// </summary>
 		public new Boolean CopyTo(CutRecordModel obj) {
 			if (obj == null) {
@@ -23,6 +23,7 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule.Model {
 			if (!base.CopyTo(receiver)) {
 				return false;
 			}
+			receiver.IsCut = this.IsCut;
 
 			return true;
 		}
