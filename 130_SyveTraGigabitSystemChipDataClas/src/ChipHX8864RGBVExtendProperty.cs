@@ -27,7 +27,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return _scanType;
+                // Decoded from register 0 of Red, so it follows FromSpecialGroupBytes and
+                // SetChipRegisterDefaultValue.
+                return (byte)(UShortOperation.GetBitsValue(RedProperty.RegisterArray[0], 5, 0) + 1);
             }
             set
             {
@@ -270,8 +272,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public ChipHX8864ExtendProperty VRedProperty = new ChipHX8864ExtendProperty();
 
         /// <summary>
-        /// Only a backing cache; ScanType reads this field instead of decoding register 0, so after
-        /// FromSpecialGroupBytes or SetChipRegisterDefaultValue it may differ from the registers.
+        /// The last value given to ScanType; the getter decodes register 0 instead.
         /// </summary>
         private byte _scanType = 64;
         private int _gainMappingScale = 0;
@@ -301,7 +302,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             ChipHX8864RGBVExtendProperty _property = (ChipHX8864RGBVExtendProperty)obj;
             // These setters only rewrite register bits that the register CopyTo calls below
-            // overwrite again; ScanType is the exception, as it also copies the cached scan value.
+            // overwrite again.
             _property.GrayDepth = this.GrayDepth;
             _property.ScanType = this.ScanType;
             _property.GclkFreqP = this.GclkFreqP;

@@ -58,9 +58,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnore]
         public byte ScanType
         {
-            // Returns the last value set, not the register bits, so it does not follow registers
-            // loaded by FromSpecialGroupBytes or SetChipRegisterDefaultValue.
-            get { return _scanType; }
+            // Reads the register bits of Red, so it follows registers loaded by
+            // FromSpecialGroupBytes or SetChipRegisterDefaultValue.
+            get { return (byte)(UShortOperation.GetBitsValue(RedProperty.RegisterArray[0], 5, 0) + 1); }
             set
             {
                 _scanType = value;
@@ -288,8 +288,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Each setter writes its bits into the target's Red, Green and Blue registers before
             // the channel copies below run.
             chipProperty.GrayDepth = GrayDepth;
-            // ScanType has to go through its setter because its getter returns _scanType, which
-            // sits outside every register array.
+            // ScanType goes through its setter, which also writes the target's _scanType.
             chipProperty.ScanType = ScanType;
             chipProperty.P = P;
             chipProperty.M = M;
@@ -755,7 +754,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 (byte)(RedProperty.FirstRegValue),(byte)(RedProperty.FirstRegValue >> 8),
                 (byte)(GreenProperty.FirstRegValue),(byte)(GreenProperty.FirstRegValue >> 8),
                 (byte)(BlueProperty.FirstRegValue),(byte)(BlueProperty.FirstRegValue >> 8),
-                (byte)(VRedProperty.FirstRegValue),0
+                (byte)(VRedProperty.FirstRegValue),(byte)(VRedProperty.FirstRegValue >> 8)
             };
             return bytesArray;
         }
