@@ -162,9 +162,8 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
                 return false;
             }
 
-            // With SetConditions never called the conditions list is null and this throws. An
-            // empty condition set matches every source.
-            bool match = this.myConditions.All(x => x.Match(source));
+            // A null conditions list (SetConditions never called) or an empty one matches every source.
+            bool match = this.myConditions == null || this.myConditions.All(x => x.Match(source));
 
             if (match)
             {

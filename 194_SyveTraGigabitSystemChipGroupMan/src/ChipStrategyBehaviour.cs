@@ -95,9 +95,9 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
             {
                 return false;
             }
-            // Every condition must pass, and an empty list passes. SetConditions must have been
-            // called before this, because myConditions starts null.
-            if (myConditions.All(x => x.Match(source)))
+            // Every condition must pass, and an empty list passes. Without SetConditions the
+            // list is null and every source passes.
+            if (myConditions == null || myConditions.All(x => x.Match(source)))
             {
                 Object obj = middleFunc(source);
                 // A null from the action fails this pattern test, so it counts as no match even
