@@ -257,7 +257,7 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
                 }
                 else
                 {
-                    Console.WriteLine("存储的数据类型与泛型参数不匹配 SrcType:" + dataMap[key].GetType().Name + " DstType:" + typeof(T).Name);
+                    Console.WriteLine("存储的数据类型与泛型参数不匹配 SrcType:" + (dataMap[key]?.GetType().Name ?? "null") + " DstType:" + typeof(T).Name);
                     return default(T);
                 }
 

@@ -358,15 +358,15 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
             if (dataMap.ContainsKey(key))
             {
                 var val = dataMap[key];
-                // A stored null fails the is-test and reaches the mismatch branch, where calling
-                // GetType on it throws.
+                // A stored null fails the is-test and reaches the mismatch branch, which returns
+                // default(T).
                 if (val is T)
                 {
                     data = (T)val;
                 }
                 else
                 {
-                    Console.WriteLine("存储的数据类型与泛型参数不匹配 SrcType:" + (dataMap[key]).GetType().Name + " DstType:" + typeof(T).Name);
+                    Console.WriteLine("存储的数据类型与泛型参数不匹配 SrcType:" + (dataMap[key]?.GetType().Name ?? "null") + " DstType:" + typeof(T).Name);
                     return default(T);
                 }
 
