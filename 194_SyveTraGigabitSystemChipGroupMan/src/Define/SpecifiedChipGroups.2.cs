@@ -84,7 +84,7 @@ namespace SyveTra.GigabitSystem.ChipGroupManager.Define
 
             // The lookup compares the group ID with the raw chip code rather than the ChipType,
             // and it only matches main chips.
-            return defineChipGroups.Find(x => x.Id == mainChipType.ChipCode).GetChipMemberByIndex(index);
+            return defineChipGroups.Find(x => x.Id == mainChipType.ChipCode)?.GetChipMemberByIndex(index);
         }
 
         /// <summary>
@@ -224,12 +224,6 @@ namespace SyveTra.GigabitSystem.ChipGroupManager.Define
                     group.AttachingChips.Add(new ChipGroupMember((ChipType)328, "Chip_DP3256", "DP3256"));
                 });
 
-
-            Extensions.InitGroup(new ChipGroupMember((ChipType)281, "Chip_CFD455C")
-                , (group) =>
-                {
-                    group.AttachingChips.Add(new ChipGroupMember((ChipType)311, "Chip_C8455", "C8455"));
-                });
 
             Extensions.InitGroup(new ChipGroupMember((ChipType)241, "Chip_DP3265")
                 , (group) =>
