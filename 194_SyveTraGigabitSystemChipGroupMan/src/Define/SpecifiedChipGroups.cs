@@ -91,7 +91,7 @@ namespace SyveTra.GigabitSystem.ChipGroupManager.Define
         {
             if (!IsVaildGroupManagerChip(mainChipType))
                 return null;
-            return defineChipGroups.Find(x => x.Id == mainChipType.ChipCode).GetChipMemberByIndex(index);
+            return defineChipGroups.Find(x => x.Id == mainChipType.ChipCode)?.GetChipMemberByIndex(index);
         }
 
         #endregion
