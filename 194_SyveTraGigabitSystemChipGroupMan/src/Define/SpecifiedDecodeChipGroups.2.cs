@@ -62,8 +62,8 @@ namespace SyveTra.GigabitSystem.ChipGroupManager.Define
             }
 
             // Validity checks any membership, but this finds by main chip only. An attached chip
-            // type passes the check, Find returns null, and this throws NullReferenceException.
-            return defineChipGroups.Find(x => x.Id == (int)mainChipType).GetChipMemberByIndex(index);
+            // type passes the check, Find returns null, and this returns null.
+            return defineChipGroups.Find(x => x.Id == (int)mainChipType)?.GetChipMemberByIndex(index);
         }
 
         internal static DecodeChipGroupMember FindChipMember(DecodeType decodechipType)
