@@ -78,8 +78,10 @@ namespace SyveTra.GigabitSystem.ChipGroupManager.Define
             {
                 return null;
             }
-            // Find matches main chip ids only, so mainChipType must be a group's main chip type.
-            return defineChipGroups.Find(x => x.Id == (int)mainChipType).GetChipMemberByIndex(index);
+            // Find matches main chip ids only, so mainChipType must be a group's main chip type,
+            // otherwise null is returned.
+            DecodeChipGroup mainChipGroup = defineChipGroups.Find(x => x.Id == (int)mainChipType);
+            return mainChipGroup == null ? null : mainChipGroup.GetChipMemberByIndex(index);
         }
         #endregion
 
