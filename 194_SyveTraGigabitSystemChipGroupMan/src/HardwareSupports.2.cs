@@ -75,6 +75,7 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
                 }
                 else
                 {
+                    buffer[12] = 255;
                     buffer[503] = (byte)(((int)m_ChipType - 255) & 0xFF);
                     buffer[504] = (byte)(((int)m_ChipType - 255) >> 8);
                 }
@@ -187,6 +188,7 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
                 }
                 else
                 {
+                    buffer[12] = 255;
                     buffer[503] = (byte)(((int)chipType - 255) & 0xFF);
                     buffer[504] = (byte)(((int)chipType - 255) >> 8);
                 }
