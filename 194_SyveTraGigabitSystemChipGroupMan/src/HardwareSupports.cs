@@ -54,6 +54,7 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
             }
             else
             {
+                buffer[12] = 255;
                 buffer[503] = (byte)((int)mainChip - 255 & 0xFF);
                 buffer[504] = (byte)(((int)mainChip - 255) >> 8);
             }
@@ -164,6 +165,7 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
                 }
                 else
                 {
+                    buffer[12] = 255;
                     buffer[503] = (byte)((int)readyChipType - 255 & 0xFF);
                     buffer[504] = (byte)(((int)readyChipType - 255) >> 8);
                 }
