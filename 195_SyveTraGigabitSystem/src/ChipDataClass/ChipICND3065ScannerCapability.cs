@@ -319,15 +319,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         /// <summary>
         /// Ceiling is refresh count times lit gclk units, clamped to 65535 so it fits a 16-bit
-        /// value; also 65535 when no chip property is set.
+        /// value; also 65535 when the board has no chip property of this chip.
         /// </summary>
         private int GetMaxGammaValue(ScanBoardProperty scanBoardProp)
         {
-            if (scanBoardProp != null && scanBoardProp.ChipPropey != null)
+            if (scanBoardProp != null && scanBoardProp.ChipPropey is ChipICND3065RGBVExtendProperty)
             {
                 int refNumber = scanBoardProp.RefNumPerVs;
-                // Assumes ChipPropey is this chip's extended property; any other type makes the
-                // cast null and throws.
                 int gclkNumber = (scanBoardProp.ChipPropey as ChipICND3065RGBVExtendProperty).RedProperty.GclkNumber * 4;
                 if (refNumber * gclkNumber > 65535)
                 {
@@ -376,8 +374,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             CaculateAllParameters(ref refNumPerVs, partNumPerRef);
             this._scanBdProperty.RefNumPerVs = refNumPerVs;
-            (this._scanBdProperty.ChipPropey as ChipICND3065RGBVExtendProperty).RefNumPerVs = (ushort)refNumPerVs;
-            // Gray depth comes from _gclkNumPerRef, which nothing here assigns.
+            ChipICND3065RGBVExtendProperty extendProp = this._scanBdProperty.ChipPropey as ChipICND3065RGBVExtendProperty;
+            if (extendProp != null)
+            {
+                extendProp.RefNumPerVs = (ushort)refNumPerVs;
+            }
+            // The calculator takes the gray depth from the board's chip property and does not use
+            // _gclkNumPerRef.
             grayScale = this._chipCaculator.GetGrayScaleByGclkNumPerRef(this._scanBdProperty, this._gclkNumPerRef);
         }
         #endregion

@@ -329,17 +329,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             if (null != scanBoardProp)
             {
-                if (null != scanBoardProp.ChipPropey)
+                if (scanBoardProp.ChipPropey is ChipICND2168RGBVExtendProperty)
                 {
                     int refNumPerVs = scanBoardProp.RefNumPerVs;
-                    // The "as" cast gives null for any other chip property type, which makes this
-                    // line throw instead of falling back to 65535.
                     int gclkNumPerRef = (int)(scanBoardProp.ChipPropey as ChipICND2168RGBVExtendProperty).RedProperty.GclkNumber * 4;
 
                     return refNumPerVs * gclkNumPerRef;
                 }
             }
-            // 65535 is the full 16-bit range, returned when there is no board or chip property.
+            // 65535 is the full 16-bit range, returned when there is no board or chip property of
+            // this chip.
             return 65535;
         }
         /// <summary>
@@ -459,7 +458,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             CaculateAllParameters(ref refNumPerVs, partNumPerRef);
             _scanBdProperty.RefNumPerVs = refNumPerVs;
-            (_scanBdProperty.ChipPropey as ChipICND2168RGBVExtendProperty).RefNumPerVs = (ushort)refNumPerVs;
+            if (_scanBdProperty.ChipPropey is ChipICND2168RGBVExtendProperty)
+            {
+                (_scanBdProperty.ChipPropey as ChipICND2168RGBVExtendProperty).RefNumPerVs = (ushort)refNumPerVs;
+            }
             // 通过端口数计算出灰度值值
             grayScale = _chipCaculator.GetGrayScaleByGclkNumPerRef(_scanBdProperty, _gclkNumPerRef);
         }
