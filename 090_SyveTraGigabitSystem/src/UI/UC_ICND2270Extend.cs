@@ -112,9 +112,9 @@ namespace SyveTra.GigabitSystem.UI
             ResetScanBdPropData();
             UpdateAutoRefreshParam();
 
-            // _extendProperty becomes the scan board's chip property by reference. The CopyTo that
-            // follows goes through the ScanBdProp getter, which copies onto that same object.
-            _scanBoardProperty.ChipPropey = _extendProperty;
+            // A copy of _extendProperty becomes the scan board's chip property. The CopyTo that
+            // follows goes through the ScanBdProp getter, which copies onto that same copy.
+            _scanBoardProperty.ChipPropey = (ChipICND2270RGBVExtendProperty)_extendProperty.Clone();
             _extendProperty.CopyTo(ScanBdProp.ChipPropey as ChipICND2270RGBVExtendProperty);
         }
 

@@ -108,7 +108,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // Must come before reading ScanBdProp, because its getter casts ChipPropey to the
             // ICND2126 type.
-            _scanBoardProperty.ChipPropey = _extendProperty;
+            _scanBoardProperty.ChipPropey = (ChipICND2126RGBVExtendProperty)_extendProperty.Clone();
             _extendProperty.CopyTo(ScanBdProp.ChipPropey as ChipICND2126RGBVExtendProperty);
         }
 
@@ -369,7 +369,7 @@ namespace SyveTra.GigabitSystem.UI
                 // After reset, the defaults are pushed to the board property and only the visible
                 // view is refreshed. The hidden view is refreshed when modes are switched.
                 _extendProperty.SetChipRegisterDefaultValue();
-                _scanBoardProperty.ChipPropey = _extendProperty;
+                _scanBoardProperty.ChipPropey = (ChipICND2126RGBVExtendProperty)_extendProperty.Clone();
                 _extendProperty.CopyTo(ScanBdProp.ChipPropey as ChipICND2126RGBVExtendProperty);
                 if (panel_Expert.Visible)
                 {

@@ -162,9 +162,9 @@ namespace SyveTra.GigabitSystem.UI
             //将更新的项同步到扫描板类
             ResetScanBdPropData();
 
-            // The working object is attached to the scan board first. The next line then reads
-            // ScanBdProp, whose getter copies it once more into the same chip property.
-            _scanBoardProperty.ChipPropey = _extendProperty;
+            // A copy of the working object is attached to the scan board first. The next line then
+            // reads ScanBdProp, whose getter copies it once more into the same chip property.
+            _scanBoardProperty.ChipPropey = (ChipICND3065RGBVExtendProperty)_extendProperty.Clone();
             _extendProperty.CopyTo(ScanBdProp.ChipPropey as ChipICND3065RGBVExtendProperty);
         }
 

@@ -134,9 +134,9 @@ namespace SyveTra.GigabitSystem.UI
             // gclk fields override anything the register table carried.
             ResetScanBdPropData();
             UpdateAutoRefreshParam();
-            // The stored property is replaced by the working instance itself, and the getter then
-            // copies that instance onto itself.
-            _scanBoardProperty.ChipPropey = _extendProperty;
+            // The stored property is replaced by a copy of the working instance, and the getter
+            // then copies the instance onto that copy.
+            _scanBoardProperty.ChipPropey = (ChipICND2168RGBVExtendProperty)_extendProperty.Clone();
             _extendProperty.CopyTo(ScanBdProp.ChipPropey as ChipICND2168RGBVExtendProperty);
         }
 

@@ -136,8 +136,8 @@ namespace SyveTra.GigabitSystem.UI
 
             UpdateAutoRefreshParam();
 
-            // From here the property set holds this panel's object by reference.
-            _scanBoardProperty.ChipPropey = _extendProperty;
+            // The property set gets a copy of this panel's object, not the object itself.
+            _scanBoardProperty.ChipPropey = (ChipICND1068RGBVExtendProperty)_extendProperty.Clone();
             //解决FPGA和ICND转换后选择不同芯片搜索接收卡时获取数据类型转换不正常的问题,2016/1/25
             _extendProperty.CopyTo(ScanBdProp.ChipPropey as ChipICND1068RGBVExtendProperty);
         }

@@ -226,7 +226,7 @@ namespace SyveTra.GigabitSystem.UI
             ResetScanBdPropData();
             UpdateAutoRefreshParam();
 
-            _scanBoardProperty.ChipPropey = _extendProperty;
+            _scanBoardProperty.ChipPropey = (ChipICND2165RGBVExtendProperty)_extendProperty.Clone();
             _extendProperty.CopyTo(ScanBdProp.ChipPropey as ChipICND2165RGBVExtendProperty);
         }
 

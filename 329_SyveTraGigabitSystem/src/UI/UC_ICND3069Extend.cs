@@ -413,9 +413,9 @@ namespace SyveTra.GigabitSystem.UI
 
             // The board data is reset before the edited chip property is attached to it.
             ResetScanBdPropData();
-            // From here the board and the panel hold the same property object, so later edits to
-            // _extendProperty reach _scanBdProp directly.
-            _scanBdProp.ChipPropey = _extendProperty;
+            // The board gets a copy, so later edits to _extendProperty reach _scanBdProp only on
+            // the next save or ScanBdProp read.
+            _scanBdProp.ChipPropey = (ChipICND3069RGBVExtendProperty)_extendProperty.Clone();
             // Reading ScanBdProp runs the getter, which copies _extendProperty into the board's
             // chip property before this CopyTo runs.
             _extendProperty.CopyTo(ScanBdProp.ChipPropey as ChipICND3069RGBVExtendProperty);

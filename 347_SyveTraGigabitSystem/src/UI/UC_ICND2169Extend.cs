@@ -173,9 +173,9 @@ namespace SyveTra.GigabitSystem.UI
             // not from the panel.
             ResetScanBdPropData();
             UpdateAutoRefreshParam();
-            // From here on the board property holds the same instance the panel edits, so later
-            // edits reach it without another copy.
-            _scanBoardProperty.ChipPropey = _extendProperty;
+            // The board property gets a copy of the instance the panel edits, so later edits
+            // reach it only through another copy.
+            _scanBoardProperty.ChipPropey = (ChipICND2169RGBVExtendProperty)_extendProperty.Clone();
             _extendProperty.CopyTo((ScanBdProp.ChipPropey as ChipICND2169RGBVExtendProperty));
         }
 
