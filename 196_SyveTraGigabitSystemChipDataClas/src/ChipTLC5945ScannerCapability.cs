@@ -220,8 +220,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 _fieldWaitTime = 0.1f;
             }
 
-            // refNumPerVs and gclkRate are passed by reference but the overload never assigns
-            // them; only the single-scan branch changes the local refresh field.
+            // refNumPerVs and gclkRate are passed by reference; only the single-scan branch
+            // assigns refNumPerVs, setting it and the local refresh field to one.
             UpdateParameters(vsFreq, ref scanBdProperty.RefNumPerVs, ref scanBdProperty.GCLKRate);
 
             scanBdProperty.TotalUnitNum = _totalUnitNumPerSubField;
@@ -255,7 +255,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (_scanCount == 1)
             {
                 _blackingTime = 5;
-                _refNumPerVs = 1;
+                _refNumPerVs = refNumPerVs = 1;
             }
             else
             {
