@@ -222,7 +222,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // with 20 refs gives 256 * 20 - 1 = 5119. Products above 65535 become 65535.
             scnaBdProp.MaxGammaValue = maxGamaValue * _refNumPerVs > 65535 ? 65535 : (maxGamaValue * _refNumPerVs - 1);
             // 32768 and up gives depth 16; 16384 up to 32767 gives 15; 8192 up to 16383 gives 14.
-            // Anything below 8192 ends at 13.
+            // 4096 up to 8191 gives 13; 2048 up to 4095 gives 12; 1024 up to 2047 gives 11.
+            // Anything below 1024 ends at 13.
             byte depth = 13;
             int maxValueGray = scnaBdProp.MaxGammaValue;
             if (maxValueGray >= 65536)
@@ -241,15 +242,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 depth = 14;
             }
-            else if (maxValueGray < 8192 && maxValueGray <= 4096)
+            else if (maxValueGray < 8192 && maxValueGray >= 4096)
             {
                 depth = 13;
             }
-            else if (maxValueGray < 4096 && maxValueGray <= 2048)
+            else if (maxValueGray < 4096 && maxValueGray >= 2048)
             {
                 depth = 12;
             }
-            else if (maxValueGray < 2048 && maxValueGray <= 1024)
+            else if (maxValueGray < 2048 && maxValueGray >= 1024)
             {
                 depth = 11;
             }
@@ -502,13 +503,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         protected void CalculateAllParameters(ScanBoardProperty scanBdProperty, ChipC8325RGBVExtendProperty extendRGBVProperty)
         {
             _totalUnitNumPerSubField = _calculator.GetTotalUnitNumPerSubfield(); //(475-3）
-            _maxUnitNumPerScan = _totalGclkUintNumPerScan + 3;
             // Fixed order: the GCLK count and ref count feed the total GCLK units, and all three
             // feed efficiency, M2 count and gray depth. RefNumPerVs and GclkNumPerScan read from
             // the scan board are replaced here before they are used.
             _gclkNumPerRef = _calculator.GetGclkNumPerScan(extendRGBVProperty, scanBdProperty);
             _refNumPerVs = _calculator.GetRefNumPerVs();
             _totalGclkUintNumPerScan = _calculator.GetTotalGclkUnitNumPerScan();
+            _maxUnitNumPerScan = _totalGclkUintNumPerScan + 3;
             _brightEfficiency = _calculator.GetBrightEfficiency(extendRGBVProperty);
             _m2TranCntNum = _calculator.GetM2TranCntNum();
             _grayScale = _calculator.GetGrayDepth(extendRGBVProperty, scanBdProperty);
