@@ -35,8 +35,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             base.ChipType = Common.ChipType.C8325;
             // _currentGainStepInfo feeds GetDefaultGain, GetStepCurrentGain and GetGainRange. The
-            // CurrentGainStepInfo getter builds a fresh default table on every call, while its
-            // setter replaces this field.
+            // CurrentGainStepInfo getter returns this field, and its setter replaces it.
             _currentGainStepInfo = CreateDefineCurrentGainStepInfo();
         }
 
@@ -336,7 +335,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// 通用的电流步进与电流增益的映射关系
         /// </summary>
         [System.Xml.Serialization.XmlIgnore]
-        public CurrentGainStepInfo CurrentGainStepInfo { get { return CreateDefineCurrentGainStepInfo(); } set { _currentGainStepInfo = value; } }
+        public CurrentGainStepInfo CurrentGainStepInfo { get { return _currentGainStepInfo; } set { _currentGainStepInfo = value; } }
 
         /// <summary>
         /// 常见通用的电流步进与电流增益的映射关系
