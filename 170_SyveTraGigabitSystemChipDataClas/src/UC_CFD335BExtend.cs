@@ -267,6 +267,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
 
         /// <summary>
+        /// 列表位置与恒流拐点编码互换（两方向相同）
+        /// </summary>
+        private static int MapInflectionPoint(int value)
+        {
+            return value == 1 ? 2 : value == 2 ? 1 : value;
+        }
+
+        /// <summary>
         /// Initials the combox items.
         /// </summary>
         private void InitialComboxItems()
@@ -427,11 +435,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             extendProperty.BlueProperty.CurrentGear = ((byte)comboBox_BCurrentGear.SelectedIndex);
 
             extendProperty.RedProperty.ConstantCurrentInflectionPoint =
-                ((byte)comboBox_RConstantCurrentInflectionPoint.SelectedIndex);
+                ((byte)MapInflectionPoint(comboBox_RConstantCurrentInflectionPoint.SelectedIndex));
             extendProperty.GreenProperty.ConstantCurrentInflectionPoint =
-                ((byte)comboBox_GConstantCurrentInflectionPoint.SelectedIndex);
+                ((byte)MapInflectionPoint(comboBox_GConstantCurrentInflectionPoint.SelectedIndex));
             extendProperty.BlueProperty.ConstantCurrentInflectionPoint =
-                ((byte)comboBox_BConstantCurrentInflectionPoint.SelectedIndex);
+                ((byte)MapInflectionPoint(comboBox_BConstantCurrentInflectionPoint.SelectedIndex));
 
             extendProperty.RedProperty.OpenDetectionVoltage = ((byte)comboBox_OpenDetectionVoltageR.SelectedIndex);
             extendProperty.GreenProperty.OpenDetectionVoltage = ((byte)comboBox_OpenDetectionVoltageG.SelectedIndex);
@@ -535,11 +543,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             comboBox_BCurrentGear.SelectedIndex = extendProperty.BlueProperty.CurrentGear;
 
             comboBox_RConstantCurrentInflectionPoint.SelectedIndex =
-                extendProperty.RedProperty.ConstantCurrentInflectionPoint;
+                MapInflectionPoint(extendProperty.RedProperty.ConstantCurrentInflectionPoint);
             comboBox_GConstantCurrentInflectionPoint.SelectedIndex =
-                extendProperty.GreenProperty.ConstantCurrentInflectionPoint;
+                MapInflectionPoint(extendProperty.GreenProperty.ConstantCurrentInflectionPoint);
             comboBox_BConstantCurrentInflectionPoint.SelectedIndex =
-                extendProperty.BlueProperty.ConstantCurrentInflectionPoint;
+                MapInflectionPoint(extendProperty.BlueProperty.ConstantCurrentInflectionPoint);
 
             // These combos have four designer items, so the stored value must be 0 to 3.
             comboBox_OpenDetectionVoltageR.SelectedIndex = extendProperty.RedProperty.OpenDetectionVoltage;

@@ -126,6 +126,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                   new ComboBoxDataSet( "0.2V",3),
             };
         }
+
+        /// <summary>
+        /// 列表位置与恒流拐点编码互换（两方向相同）
+        /// </summary>
+        private static int MapInflectionPoint(int value)
+        {
+            return value == 1 ? 2 : value == 2 ? 1 : value;
+        }
         /// <summary>
         /// 初始化下拉框内容
         /// </summary>
@@ -223,9 +231,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             extendProperty.RedProperty.CurrentGear = (byte)comboBox_RCurrentGear.SelectedIndex;
             extendProperty.GreenProperty.CurrentGear = (byte)comboBox_GCurrentGear.SelectedIndex;
             extendProperty.BlueProperty.CurrentGear = (byte)comboBox_BCurrentGear.SelectedIndex;
-            extendProperty.RedProperty.ConstantCurrentInflectionPoint = (byte)comboBox_RConstantCurrentInflectionPoint.SelectedIndex;
-            extendProperty.GreenProperty.ConstantCurrentInflectionPoint = (byte)comboBox_GConstantCurrentInflectionPoint.SelectedIndex;
-            extendProperty.BlueProperty.ConstantCurrentInflectionPoint = (byte)comboBox_BConstantCurrentInflectionPoint.SelectedIndex;
+            extendProperty.RedProperty.ConstantCurrentInflectionPoint = (byte)MapInflectionPoint(comboBox_RConstantCurrentInflectionPoint.SelectedIndex);
+            extendProperty.GreenProperty.ConstantCurrentInflectionPoint = (byte)MapInflectionPoint(comboBox_GConstantCurrentInflectionPoint.SelectedIndex);
+            extendProperty.BlueProperty.ConstantCurrentInflectionPoint = (byte)MapInflectionPoint(comboBox_BConstantCurrentInflectionPoint.SelectedIndex);
             extendProperty.RedProperty.OpenDetectionVoltage = (byte)this.comboBox_OpenDetectionVoltageR.SelectedIndex;
             extendProperty.GreenProperty.OpenDetectionVoltage = (byte)this.comboBox_OpenDetectionVoltageG.SelectedIndex;
             extendProperty.BlueProperty.OpenDetectionVoltage = (byte)this.comboBox_OpenDetectionVoltageB.SelectedIndex;
@@ -277,9 +285,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             comboBox_RCurrentGear.SelectedIndex = extendProperty.RedProperty.CurrentGear;
             comboBox_GCurrentGear.SelectedIndex = extendProperty.GreenProperty.CurrentGear;
             comboBox_BCurrentGear.SelectedIndex = extendProperty.BlueProperty.CurrentGear;
-            comboBox_RConstantCurrentInflectionPoint.SelectedIndex = extendProperty.RedProperty.ConstantCurrentInflectionPoint;
-            comboBox_GConstantCurrentInflectionPoint.SelectedIndex = extendProperty.GreenProperty.ConstantCurrentInflectionPoint;
-            comboBox_BConstantCurrentInflectionPoint.SelectedIndex = extendProperty.BlueProperty.ConstantCurrentInflectionPoint;
+            comboBox_RConstantCurrentInflectionPoint.SelectedIndex = MapInflectionPoint(extendProperty.RedProperty.ConstantCurrentInflectionPoint);
+            comboBox_GConstantCurrentInflectionPoint.SelectedIndex = MapInflectionPoint(extendProperty.GreenProperty.ConstantCurrentInflectionPoint);
+            comboBox_BConstantCurrentInflectionPoint.SelectedIndex = MapInflectionPoint(extendProperty.BlueProperty.ConstantCurrentInflectionPoint);
             this.comboBox_OpenDetectionVoltageR.SelectedIndex = extendProperty.RedProperty.OpenDetectionVoltage;
             this.comboBox_OpenDetectionVoltageG.SelectedIndex = extendProperty.GreenProperty.OpenDetectionVoltage;
             this.comboBox_OpenDetectionVoltageB.SelectedIndex = extendProperty.BlueProperty.OpenDetectionVoltage;

@@ -402,6 +402,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
 
         /// <summary>
+        /// 列表位置与恒流拐点编码互换（两方向相同）
+        /// </summary>
+        private static int MapInflectionPoint(int value)
+        {
+            return value == 1 ? 2 : value == 2 ? 1 : value;
+        }
+
+        /// <summary>
         /// Items are cleared before adding, so a repeated load does not duplicate entries.
         /// </summary>
         private void InitialComboxItems()
@@ -492,7 +500,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// Copies every simple-view control into the per-colour properties. Combo fields store
         /// SelectedIndex, so list position rather than any ComboBoxDataSet value is what ends up in
         /// the property. For example, current gear "1".."4" is stored as 0..3 and pre-driver mode
-        /// "1","2" as 0,1.
+        /// "1","2" as 0,1. The constant-current inflection point is the exception: MapInflectionPoint
+        /// stores the item's code.
         /// </summary>
         private void GetOrdinaryFromUI(ChipCFD855ARGBVExtendProperty extendProperty)
         {
@@ -529,11 +538,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             extendProperty.GreenProperty.CurrentGear = (byte) comboBox_GCurrentGear.SelectedIndex;
             extendProperty.BlueProperty.CurrentGear = (byte) comboBox_BCurrentGear.SelectedIndex;
             extendProperty.RedProperty.ConstantCurrentInflectionPoint =
-                (byte) comboBox_RConstantCurrentInflectionPoint.SelectedIndex;
+                (byte) MapInflectionPoint(comboBox_RConstantCurrentInflectionPoint.SelectedIndex);
             extendProperty.GreenProperty.ConstantCurrentInflectionPoint =
-                (byte) comboBox_GConstantCurrentInflectionPoint.SelectedIndex;
+                (byte) MapInflectionPoint(comboBox_GConstantCurrentInflectionPoint.SelectedIndex);
             extendProperty.BlueProperty.ConstantCurrentInflectionPoint =
-                (byte) comboBox_BConstantCurrentInflectionPoint.SelectedIndex;
+                (byte) MapInflectionPoint(comboBox_BConstantCurrentInflectionPoint.SelectedIndex);
             extendProperty.RedProperty.OpenDetectionVoltage = (byte) comboBox_OpenDetectionVoltageR.SelectedIndex;
             extendProperty.GreenProperty.OpenDetectionVoltage = (byte) comboBox_OpenDetectionVoltageG.SelectedIndex;
             extendProperty.BlueProperty.OpenDetectionVoltage = (byte) comboBox_OpenDetectionVoltageB.SelectedIndex;
@@ -643,11 +652,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             comboBox_BCurrentGear.SelectedIndex = extendProperty.BlueProperty.CurrentGear;
             // 恒流拐点
             comboBox_RConstantCurrentInflectionPoint.SelectedIndex =
-                extendProperty.RedProperty.ConstantCurrentInflectionPoint;
+                MapInflectionPoint(extendProperty.RedProperty.ConstantCurrentInflectionPoint);
             comboBox_GConstantCurrentInflectionPoint.SelectedIndex =
-                extendProperty.GreenProperty.ConstantCurrentInflectionPoint;
+                MapInflectionPoint(extendProperty.GreenProperty.ConstantCurrentInflectionPoint);
             comboBox_BConstantCurrentInflectionPoint.SelectedIndex =
-                extendProperty.BlueProperty.ConstantCurrentInflectionPoint;
+                MapInflectionPoint(extendProperty.BlueProperty.ConstantCurrentInflectionPoint);
             // 开路检测电压
             comboBox_OpenDetectionVoltageR.SelectedIndex =
                 extendProperty.RedProperty.OpenDetectionVoltage;
