@@ -392,6 +392,10 @@ namespace SyveTra.GigabitSystem.UI
         private void comboBox_Phase_SelectedIndexChanged(object sender, EventArgs e)
         {
             SavePhase();
+            if (_bInitControl == false && _scanBdProperty != null)
+            {
+                SetParametesValid(SBCapNameType.DCLK_PHASE_INDEX, comboBox_Phase, _scanBdProperty.DclkPhase < _scanBdProperty.DclkUnitCycle);
+            }
             UpdateCapability();
         }
 
