@@ -105,7 +105,8 @@ namespace SyveTra.GigabitSystem.UI
             base.ChipLibVersion = 0;
             _scanCapability = new ChipYY6018ScannerCapability();
            // Called in the constructor, before Load runs Translate, so the items are built from
-           // the texts present at that point.
+           // the texts present at that point; Translate later replaces the algorithm and sync
+           // mode items with the translated texts.
            InitialComBoxItems();
         }
 
@@ -138,6 +139,14 @@ namespace SyveTra.GigabitSystem.UI
                 _strAlgorithm[3] = GetLangControlText(LanguageTable, "SuperClearMode", _strAlgorithm[3]);
                 _strSynMode[0] = GetLangControlText(LanguageTable, "AdaptiveMode", _strSynMode[0]);
                 _strSynMode[1] = GetLangControlText(LanguageTable, "FixedMode", _strSynMode[1]);
+                for (int i = 0; i < _algorithmSelect.Count && i < _strAlgorithm.Length; i++)
+                {
+                    _algorithmSelect[i] = new ComboBoxDataSet(_strAlgorithm[i], (byte)i);
+                }
+                for (int i = 0; i < _synMode.Count && i < _strSynMode.Length; i++)
+                {
+                    _synMode[i] = new ComboBoxDataSet(_strSynMode[i], (byte)i);
+                }
             }
         }
 
