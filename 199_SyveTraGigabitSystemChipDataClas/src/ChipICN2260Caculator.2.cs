@@ -13,7 +13,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int clkdate = maxValue;
             byte result = 13;
             // Picks the smallest bit depth whose range covers maxValue: 5000 gives 13. Above 65536
-            // the initial 13 is kept.
+            // the depth is 16.
             if (clkdate <= 4096)
             {
                 result = 12;
@@ -30,7 +30,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 result = 15;
             }
-            else if (clkdate > 32768 && clkdate <= 65536)
+            else if (clkdate > 32768)
             {
                 result = 16;
             }
@@ -101,9 +101,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                  * ICN2260不考虑内外扫描，定尾扫描的情况
                  */
                 int columnNumByScanType = 0;
-                // Only left-to-right data counts columns by width; all other directions use height
+                // Horizontal data counts columns by width; all other directions use height
                 // over module rows, so a zero module size throws.
-                if (ledModuleProp.DataDirectType == DataDirectionType.HorDirLeftToRight)
+                if (ledModuleProp.DataDirectType == DataDirectionType.HorDirLeftToRight || ledModuleProp.DataDirectType == DataDirectionType.HorDirRightToLeft)
                     columnNumByScanType = scanBdProperty.Width / ledModuleProp.ModulePixelCols;
                 else
                     columnNumByScanType = scanBdProperty.Height / ledModuleProp.ModulePixelRows;
