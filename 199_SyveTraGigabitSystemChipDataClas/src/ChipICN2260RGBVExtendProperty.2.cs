@@ -249,9 +249,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                // The setter always encodes 1, 2, 4 and 8 as one-hot codes regardless of
-                // GclkNumberEn, so in count mode reading back 1 gives 0x80 = 128.
-                if (value == 1)
+                // With GCLK number mode on the count is stored as is; otherwise 1, 2, 4 and 8
+                // are encoded as one-hot codes.
+                if (GclkNumberEn)
+                {
+                    ScanPropertyRegister.RegisterArray[1] = UShortOperation.SetBitsValue(ScanPropertyRegister.RegisterArray[1], 12, 0, value);
+                }
+                else if (value == 1)
                 {
                     ScanPropertyRegister.RegisterArray[1] = UShortOperation.SetBitsValue(ScanPropertyRegister.RegisterArray[1], 12, 0, 0x80);
                 }
