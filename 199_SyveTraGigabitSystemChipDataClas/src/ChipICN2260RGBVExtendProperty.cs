@@ -134,24 +134,24 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             if (scanProperty.IsIrRegular)
             {
-                // A missing infrared cabinet setting is replaced by a default one. Its largest
-                // module pixel row is then stored as a single byte.
+                // A missing infrared cabinet setting is replaced by a default one. The largest
+                // module pixel row of the cabinet is stored as a single byte.
                 if (scanProperty.IrCabinetProp == null)
                 {
                     // 触发红外格式校正的时候，如果红外格式校正属性还未设置，需要根据默认情况初始化相关属性值
                     scanProperty.IrCabinetProp = new IrRegularCabinetProperty();
+                }
 
-                    int verticalRowNum = 0;
-                    foreach (var module in scanProperty.IrCabinetProp.ModuleListInCabinet)
+                int verticalRowNum = 0;
+                foreach (var module in scanProperty.IrCabinetProp.ModuleListInCabinet)
+                {
+                    if (module.PixelRowInCabinet > verticalRowNum)
                     {
-                        if (module.PixelRowInCabinet > verticalRowNum)
-                        {
-                            verticalRowNum = module.PixelRowInCabinet;
-                        }
+                        verticalRowNum = module.PixelRowInCabinet;
                     }
+                }
 
-                    data[(int)ParameterTableOffset.IrVerticalModuleNum] = (byte)verticalRowNum;
-                }            
+                data[(int)ParameterTableOffset.IrVerticalModuleNum] = (byte)verticalRowNum;
             }
 
             return true;
