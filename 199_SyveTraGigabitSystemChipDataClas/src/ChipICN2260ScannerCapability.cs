@@ -133,7 +133,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // This must be stored before the private overload runs, because that overload and
             // CaculateAllParameters read the chip property and IsOpenClearBlankLine from it.
             this._scanBdProperty = scanBdProperty;
-			if (vsFreq == 0.01)
+			if (vsFreq == 0.01f)
             {
                 vsFreq = 60;
             }
