@@ -128,17 +128,19 @@ namespace SyveTra.GigabitSystem.UI
         private void crystalButton_LoadXMConfig_Click(object sender, EventArgs e)
         {
             //创建“打开文件对话框” ,定义“文件类型”及其后缀名。
-            OpenFileDialog dialogOpen = new OpenFileDialog();
-            dialogOpen.Filter = "Filter|*.xlsx;";
-            //如果打开成功
-            if (dialogOpen.ShowDialog() == DialogResult.OK)
+            using (OpenFileDialog dialogOpen = new OpenFileDialog())
             {
-                string filePath = dialogOpen.FileName;
-                // The import always lands under this one fixed name in the shared data folder. It
-                // replaces any earlier copy, whatever the source file was called.
-                string xmlPath = ConstValue.COMMONDATA_PATH + "2260s_TTL.xlsx";
-                byte[] temp = File.ReadAllBytes(filePath);
-                File.WriteAllBytes(xmlPath,temp);
+                dialogOpen.Filter = "Filter|*.xlsx;";
+                //如果打开成功
+                if (dialogOpen.ShowDialog() == DialogResult.OK)
+                {
+                    string filePath = dialogOpen.FileName;
+                    // The import always lands under this one fixed name in the shared data folder. It
+                    // replaces any earlier copy, whatever the source file was called.
+                    string xmlPath = ConstValue.COMMONDATA_PATH + "2260s_TTL.xlsx";
+                    byte[] temp = File.ReadAllBytes(filePath);
+                    File.WriteAllBytes(xmlPath,temp);
+                }
             }
         }
 
