@@ -46,45 +46,47 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns></returns>
         public static List<ushort> GetRow(string fileName, string fieldName)
         {
-            var workBook = new XLWorkbook(fileName);
-            var worksheet = workBook.Worksheet(1);
-           var firstRow= worksheet.FirstRow();
-            List<ushort> data = new List<ushort>();
-            IXLCell getCell = null;
-            // Searches only the first row for the header; cell indexes are 1-based.
-            for (int i = 1; i < firstRow.CellCount() + 1; i++)
+            using (var workBook = new XLWorkbook(fileName))
             {
-                var cell = firstRow.Cell(i);
-                if (!cell.IsEmpty() && cell.GetString() == fieldName)
+                var worksheet = workBook.Worksheet(1);
+               var firstRow= worksheet.FirstRow();
+                List<ushort> data = new List<ushort>();
+                IXLCell getCell = null;
+                // Searches only the first row for the header; cell indexes are 1-based.
+                for (int i = 1; i < firstRow.CellCount() + 1; i++)
                 {
-                    getCell = cell;
-                    break;
+                    var cell = firstRow.Cell(i);
+                    if (!cell.IsEmpty() && cell.GetString() == fieldName)
+                    {
+                        getCell = cell;
+                        break;
+                    }
                 }
-            }
-            // A missing header yields an empty list, which the caller then fails on.
-            if (getCell == null)
-            {
-                Console.WriteLine("找不到该字段:" + fieldName);
-            }
-            else
-            {
-                Console.WriteLine("\n");
-                Console.WriteLine(fieldName + " 字段的所有值:");
-                //获取该行所在的整个列，
-                var rowColumns = worksheet.Column(getCell.WorksheetColumn().ColumnNumber());
-                Console.WriteLine("数据个数:" + rowColumns.Cells().Count().ToString());
-                // Values start under the header and stop at the first empty cell, so a gap ends
-                // the list early.
-                for (int i = 2; !rowColumns.Cell(i).IsEmpty(); i++)
+                // A missing header yields an empty list, which the caller then fails on.
+                if (getCell == null)
                 {
-                    var value = rowColumns.Cell(i);
-                    // Cells must hold text in hex; "0x00ff" and "ff" both parse, and a numeric
-                    // cell makes the cast throw.
-                    ushort temp = (ushort)Convert.ToInt32((string)value.Value, 16);
-                    data.Add(temp);
+                    Console.WriteLine("找不到该字段:" + fieldName);
                 }
+                else
+                {
+                    Console.WriteLine("\n");
+                    Console.WriteLine(fieldName + " 字段的所有值:");
+                    //获取该行所在的整个列，
+                    var rowColumns = worksheet.Column(getCell.WorksheetColumn().ColumnNumber());
+                    Console.WriteLine("数据个数:" + rowColumns.Cells().Count().ToString());
+                    // Values start under the header and stop at the first empty cell, so a gap ends
+                    // the list early.
+                    for (int i = 2; !rowColumns.Cell(i).IsEmpty(); i++)
+                    {
+                        var value = rowColumns.Cell(i);
+                        // Cells must hold text in hex; "0x00ff" and "ff" both parse, and a numeric
+                        // cell makes the cast throw.
+                        ushort temp = (ushort)Convert.ToInt32((string)value.Value, 16);
+                        data.Add(temp);
+                    }
+                }
+                return data;
             }
-            return data;
         }
         #endregion
 
@@ -111,8 +113,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         }
                        
                        
+                        wb.SaveAs(fileName);
                     }
-                    wb.SaveAs(fileName);
                 }
 
                 
