@@ -98,7 +98,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             Row rowHeader = new Row();
             Cell cellIndex = new Cell(new CellValue(index));
-            Cell cellData = new Cell(new CellValue(data));
+            Cell cellData = new Cell(new CellValue(data)) { DataType = CellValues.String };
 
             rowHeader.Append(cellIndex);
             rowHeader.Append(cellData);
@@ -149,11 +149,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 //实例化一个Workbook对象
                 WorkbookPart workbookPart = spreadsheetDocument.AddWorkbookPart();
-                workbookPart.Workbook = new Workbook();
+                workbookPart.Workbook = new Workbook(new Sheets());
 
                 //实例化一个工作表对象
                 WorksheetPart worksheetPart = workbookPart.AddNewPart<WorksheetPart>();
                 worksheetPart.Worksheet = new Worksheet(new SheetData());
+                workbookPart.Workbook.GetFirstChild<Sheets>().Append(new Sheet { Id = workbookPart.GetIdOfPart(worksheetPart), SheetId = 1U, Name = "Sheet1" });
 
                 //保存Workbook到文件中
                 workbookPart.Workbook.Save();
