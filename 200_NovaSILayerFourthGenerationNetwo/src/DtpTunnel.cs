@@ -118,8 +118,8 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer
 
         public bool PostCmdWithSequence(Protocol.TLV[] tlvs, string dstMac = "", byte action = 0, byte group = 0, ushort deviceIndex = 0x0000)
         {
-            // The command carries the current sequence; it is incremented before sending, so a
-            // later WaitCmdAck with the default sequence looks for the next number, not this one.
+            // The command carries the current sequence; it is incremented before sending, and a
+            // later WaitCmdAck with the default sequence looks for this one.
             var cmd = new Protocol.CmdPackage(tlvs, 0, deviceIndex, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, _packageSequence, action).ToBytes();
             var head = new Protocol.DtpHead((ushort)cmd.Length, _tunnel, _priority, _protocol, _version, 0x00, group);
             if (dstMac == "")
@@ -140,14 +140,14 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer
         }
 
         /// <summary>
-        /// A sequence of 0 means "use the current counter", so an ack for a command that really
+        /// A sequence of 0 means "use the last sent sequence", so an ack for a command that really
         /// used sequence 0 cannot be asked for explicitly.
         /// </summary>
         public Protocol.CmdPackage WaitCmdAck(ushort sequence = 0x0000, byte action = 0x00, int timeout = 500)
         {
             if (sequence == 0x0000)
             {
-                sequence = _packageSequence;
+                sequence = (ushort)(_packageSequence == 0 ? 0x7FFF : _packageSequence - 1);
             }
             var package = _transceiver.Recv(sequence, timeout);
             if (package != null && package.Sequence == sequence && package.Action == action)
