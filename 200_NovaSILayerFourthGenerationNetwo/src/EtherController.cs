@@ -271,7 +271,7 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer
 
         /// <summary>
         /// Chunks carry no offset, so the device must take them in send order; every chunk needs an
-        /// ack, even on broadcast, where none arrives and the loop stops after the first chunk.
+        /// ack, except on broadcast, where none arrives and chunks always count as sent.
         /// </summary>
         public int SendDataWithoutOffset(Byte[] data, UInt32 protocolTag, int block, string dstMac = ""
             , int timeout = 500, byte group = 0x00, UInt16 deviceIndex = 0x0000)
@@ -309,10 +309,13 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer
 
                     var rsp = tnl.SendCmdAndGetAckPackage(tlvs, newDstMac, timeout , group , newDeviceIndex);
 
-                    var b = OnProcessWriteRspPackage(rsp);
-                    if (!b)
+                    if (newDstMac != "FF:FF:FF:FF:FF:FF")
                     {
-                        break;
+                        var b = OnProcessWriteRspPackage(rsp);
+                        if (!b)
+                        {
+                            break;
+                        }
                     }
                     index += residue;
                 }
