@@ -97,7 +97,7 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer
                 readback = false;
             }                       
             // The check is against the caller's original index, not the resolved one.
-            if (deviceIndex == 0xFFF)
+            if (deviceIndex == 0xFFFF)
             {
                 readback = false;
             }
