@@ -439,7 +439,7 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer
 
             if (null != OnSendProtocolPackageEvent)
             {
-                OnSendProtocolPackageEvent(cabinetInfo.CurrentCabinetShortName, protocolTag, true, data, delayTimeMs);
+                OnSendProtocolPackageEvent(cabinetInfo.CurrentCabinetShortName, protocolTag, baseOffset == 0, baseOffset == 0 ? data : ArrayUtils.Append(StringUtils.To4BytesStr(baseOffset).HexStringToByteArray(), data), delayTimeMs);
             }
 
             // This path sends through SendDataWith16Padding, while the tunnel variant calls
@@ -488,7 +488,7 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer
 
             if (null != OnSendProtocolPackageEvent)
             {
-                OnSendProtocolPackageEvent(cabinetInfo.CurrentCabinetShortName, protocolTag, true, data,delayTimeMs);
+                OnSendProtocolPackageEvent(cabinetInfo.CurrentCabinetShortName, protocolTag, baseOffset == 0, baseOffset == 0 ? data : ArrayUtils.Append(StringUtils.To4BytesStr(baseOffset).HexStringToByteArray(), data), delayTimeMs);
             }
 
             return NormalSingleton<EtherController>.Instance.SendData(data, protocolTag, block, dstMacAddress, baseOffset, timeout, group, deviceId);

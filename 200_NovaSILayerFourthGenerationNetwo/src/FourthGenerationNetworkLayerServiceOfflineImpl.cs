@@ -160,9 +160,9 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer
 
             if (OnSendProtocolPackageEvent != null)
             {
-                // Here the flag is true and the data goes through unchanged, while baseOffset is
-                // neither added to the bytes nor passed to the handler.
-                OnSendProtocolPackageEvent(receiverCardBaseProperties.CurrentCabinetShortName, protocolTag, true, data, 0);
+                // The handler has no offset argument (its last one is a delay), so a nonzero
+                // baseOffset goes in front of the data with the flag false, as in SendDataCmd.
+                OnSendProtocolPackageEvent(receiverCardBaseProperties.CurrentCabinetShortName, protocolTag, baseOffset == 0, baseOffset == 0 ? data : ArrayUtils.Append(StringUtils.To4BytesStr(baseOffset).HexStringToByteArray(), data), 0);
             }
             return data.Length;
         }
@@ -193,7 +193,7 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer
 
             if (OnSendProtocolPackageEvent != null)
             {
-                OnSendProtocolPackageEvent(receiverCardBaseProperties.CurrentCabinetShortName, protocolTag, true, data, 0);
+                OnSendProtocolPackageEvent(receiverCardBaseProperties.CurrentCabinetShortName, protocolTag, baseOffset == 0, baseOffset == 0 ? data : ArrayUtils.Append(StringUtils.To4BytesStr(baseOffset).HexStringToByteArray(), data), 0);
             }
             return data.Length;
         }
