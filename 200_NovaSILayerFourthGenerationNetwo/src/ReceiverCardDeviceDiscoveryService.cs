@@ -295,6 +295,11 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer
                     catch (Exception ep)
                     {
                         DefaultLogger.Instance.Log(Tag, "CaptureEthernetPacket Exception=" + ep.ToString());
+                        status = GetPacketStatus.Error;
+                    }
+                    if (status == GetPacketStatus.Error || status == GetPacketStatus.NoRemainingPackets)
+                    {
+                        break;
                     }
                     if (status == GetPacketStatus.ReadTimeout)
                     {
@@ -354,7 +359,7 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer
                 serialNo = String.Empty;
                 foreach (var val in arr)
                 {
-                    serialNo += val.ToString("X");
+                    serialNo += val.ToString("X2");
                 }
                 return true;
             }
