@@ -120,6 +120,7 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer
         {
             // The command carries the current sequence; it is incremented before sending, and a
             // later WaitCmdAck with the default sequence looks for this one.
+            _transceiver.DropReplies(_packageSequence);
             var cmd = new Protocol.CmdPackage(tlvs, 0, deviceIndex, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, _packageSequence, action).ToBytes();
             var head = new Protocol.DtpHead((ushort)cmd.Length, _tunnel, _priority, _protocol, _version, 0x00, group);
             if (dstMac == "")
@@ -173,6 +174,7 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer
             var rawData = new byte[0];
             rawData = ArrayUtils.Append(rawData, head.ToBytes());
             rawData = ArrayUtils.Append(rawData, rawPackage);
+            _transceiver.DropReplies(command.Sequence);
             try
             {
                 _transceiver.Send(rawData, dstMac);

@@ -34,6 +34,17 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer
             }
             return null;
         }
+        /// <summary>
+        /// Drops any reply still held for this sequence. Called before the sequence is sent again,
+        /// so a reply that came after its wait ended is not taken for the new command.
+        /// </summary>
+        public void RemovePackages(UInt16 sequence)
+        {
+            lock (_obj)
+            {
+                _packageList.RemoveAll(p => p.Sequence == sequence);
+            }
+        }
         CmdPackage GetPackage(UInt16 sequence)
         {
             lock (_obj)

@@ -89,6 +89,14 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer
         }
 
         /// <summary>
+        /// Drops replies still held for a sequence that is about to be sent again.
+        /// </summary>
+        public void DropReplies(ushort sequence)
+        {
+            _recvPackageList.RemovePackages(sequence);
+        }
+
+        /// <summary>
         /// Must run before Send, otherwise Send silently drops data. Any failure, including no
         /// adapter matching the friendly name, leaves capture off without an error.
         /// </summary>
