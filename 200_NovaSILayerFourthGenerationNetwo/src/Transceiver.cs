@@ -152,6 +152,11 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer
             }
             catch (Exception)
             {
+                if (_pcapDevice != null)
+                {
+                    _pcapDevice.OnPacketArrival -= new PacketArrivalEventHandler(OnPacketArrival);
+                    _pcapDevice = null;
+                }
             }
         }
 
