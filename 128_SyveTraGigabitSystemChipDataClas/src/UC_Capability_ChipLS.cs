@@ -125,7 +125,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             writer.Flush();
             try
             {
-                int[] gamaTable = _extendProperty.GetNewGammaTable(_scanBdProperty.GammaValue / 10, _extendProperty.GammaStartValue, _extendProperty.GammaShift, _extendProperty.GammaMaxValue, 0);
+                int[] gamaTable = _extendProperty.GetNewGammaTable(_scanBdProperty.GammaValue / 10d, _extendProperty.GammaStartValue, _extendProperty.GammaShift, _extendProperty.GammaMaxValue, 0);
                 writer.Write(_scanBdProperty.GammaValue.ToString() + GAMMADIVIDE);
                 writer.Write(0.ToString() + GAMMARANGEDIVIDE);
                 writer.Write(255.ToString() + GAMMARANGEDIVIDE);

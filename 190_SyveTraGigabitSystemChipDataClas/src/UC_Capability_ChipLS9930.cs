@@ -296,7 +296,8 @@ using System.Windows.Forms;
             ChipGroupManager.ChipGroupManagerCore.ScanBoardProp = _scanBdProperty.StandardLedModuleProp;
             // Rereads the chip property from the board in case it was replaced, for example by
             // SetLS9930DataToChipPropey.
-            _extendProperty = _scanBdProperty.ChipPropey as ChipLSExtendProperty;
+            if (_scanBdProperty.ChipPropey is ChipLSExtendProperty)
+                _extendProperty = _scanBdProperty.ChipPropey as ChipLSExtendProperty;
             type = _scanBdProperty.StandardLedModuleProp.DecType;
 
             _extendProperty.ReadParamaters(false, type);

@@ -110,7 +110,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 return;
             }
-            _extendProperty = _scanBdProperty.ChipPropey as ChipLSExtendProperty;
+            if (_scanBdProperty.ChipPropey is ChipLSExtendProperty)
+                _extendProperty = _scanBdProperty.ChipPropey as ChipLSExtendProperty;
             decType = _scanBdProperty.StandardLedModuleProp.DecType;
             _extendProperty.ReadParamaters(false, decType);
             UpdateParamtersUI();
@@ -139,9 +140,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 }
                 // The shift length always follows the points per driver, overriding any stored
                 // value; the box showing it is hidden.
-                _extendProperty.ShiftLenth = _scanBdProperty.PointNumberPerDriver;
                 _scanBdProperty.ShiftUnitNum = _scanBdProperty.PointNumberPerDriver;
-                this.textBox_moveStepLength.Text = _extendProperty.ShiftLenth.ToString();
+                if (_extendProperty != null)
+                {
+                    _extendProperty.ShiftLenth = _scanBdProperty.PointNumberPerDriver;
+                    this.textBox_moveStepLength.Text = _extendProperty.ShiftLenth.ToString();
+                }
             }
 
         }
@@ -159,9 +163,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             Debuglistener.Flush();
             try
             {
-                // The whole-number division drops the last digit of the stored gamma value, so a
-                // stored 28 gives 2.
-                int[] gammaArray = _extendProperty.GetNewGammaTable(_scanBdProperty.GammaValue / 10, _extendProperty.GammaStartValue, _extendProperty.GammaShift, _extendProperty.GammaMaxValue, 0);
+                // The stored gamma value is in tenths, so a stored 28 gives 2.8.
+                int[] gammaArray = _extendProperty.GetNewGammaTable(_scanBdProperty.GammaValue / 10d, _extendProperty.GammaStartValue, _extendProperty.GammaShift, _extendProperty.GammaMaxValue, 0);
                 // Header: the full gamma value, the range 0 to 200, and the start and maximum
                 // values, followed by the table entries.
                 Debuglistener.Write(_scanBdProperty.GammaValue.ToString() + GAMMADIVIDE);

@@ -113,7 +113,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 return;
             }
 
-            this._extendProperty = this._scanBdProperty.ChipPropey as ChipLSExtendProperty;
+            if (this._scanBdProperty.ChipPropey is ChipLSExtendProperty)
+                this._extendProperty = this._scanBdProperty.ChipPropey as ChipLSExtendProperty;
             decodeType = this._scanBdProperty.StandardLedModuleProp.DecType;
             this._extendProperty.ReadParamaters(false, decodeType);
 
@@ -145,12 +146,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     this.CapValueChanged(this, new EventArgs());
                 }
-                // This runs whenever both properties are set, even with _extendProperty null. The
-                // shift length is always forced to the points per driver and mirrored into
+                // The shift length is always forced to the points per driver and mirrored into
                 // ShiftUnitNum.
-                this._extendProperty.ShiftLenth = this._scanBdProperty.PointNumberPerDriver;
                 this._scanBdProperty.ShiftUnitNum = this._scanBdProperty.PointNumberPerDriver;
-                this.textBox_moveStepLength.Text = this._extendProperty.ShiftLenth.ToString();
+                if (this._extendProperty != null)
+                {
+                    this._extendProperty.ShiftLenth = this._scanBdProperty.PointNumberPerDriver;
+                    this.textBox_moveStepLength.Text = this._extendProperty.ShiftLenth.ToString();
+                }
                 
             }
         }
@@ -168,9 +171,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             try
             {
-                // GammaValue is stored at ten times scale. For example, 28 is passed as 2 through
-                // integer division, while the unscaled 28 is written to the header.
-                int[] adjustedGammaTable = this._extendProperty.GetNewGammaTable(this._scanBdProperty.GammaValue / 10, _extendProperty.GammaStartValue, _extendProperty.GammaShift, _extendProperty.GammaMaxValue, 0);
+                // GammaValue is stored at ten times scale. For example, 28 is passed as 2.8, while
+                // the unscaled 28 is written to the header.
+                int[] adjustedGammaTable = this._extendProperty.GetNewGammaTable(this._scanBdProperty.GammaValue / 10d, _extendProperty.GammaStartValue, _extendProperty.GammaShift, _extendProperty.GammaMaxValue, 0);
 
                 myWriter.Write((this._scanBdProperty.GammaValue).ToString() + GAMMADIVIDE.ToString());
                 // The fixed header order is gamma, 0, 200, start value, then max value. Readers of

@@ -135,7 +135,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             // Re-reads ChipPropey, so any object the scan board property now holds is the one that
             // gets refreshed.
-            _extendProperty = _scanBdProperty.ChipPropey as ChipLSExtendProperty;
+            if (_scanBdProperty.ChipPropey is ChipLSExtendProperty)
+                _extendProperty = _scanBdProperty.ChipPropey as ChipLSExtendProperty;
             decType = _scanBdProperty.StandardLedModuleProp.DecType;
             _extendProperty.ReadParamaters(false, decType);
             UpdateParamtersUI();

@@ -145,7 +145,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // Takes the extended property from the board again, because ChipPropey may have
                 // been replaced since it was last read.
-                _extendProperty = _scanBdProperty.ChipPropey as ChipLSExtendProperty;
+                if (_scanBdProperty.ChipPropey is ChipLSExtendProperty)
+                    _extendProperty = _scanBdProperty.ChipPropey as ChipLSExtendProperty;
                 decodeType = _scanBdProperty.StandardLedModuleProp.DecType;
             }
             _extendProperty.ReadParamaters(false, decodeType);

@@ -150,7 +150,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // The extend property is taken again from the box property, so the controls show what
             // is stored there and not an older reference.
-            _extendProperty = _scanBdProperty.ChipPropey as ChipLSExtendProperty;
+            if (_scanBdProperty.ChipPropey is ChipLSExtendProperty)
+                _extendProperty = _scanBdProperty.ChipPropey as ChipLSExtendProperty;
             decType = _scanBdProperty.StandardLedModuleProp.DecType;
             _extendProperty.ReadParamaters(false, decType);
             UpdateParamtersUI();

@@ -151,7 +151,7 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                 int[] vdataout;
                 // The table is built from the board gamma divided by 10. The header line below
                 // stores the undivided GammaValue.
-                vdataout = _extendProperty.GetNewGammaTable(_scanBdProperty.GammaValue/10, _extendProperty.GammaStartValue,
+                vdataout = _extendProperty.GetNewGammaTable(_scanBdProperty.GammaValue / 10d, _extendProperty.GammaStartValue,
                     _extendProperty.GammaShift, _extendProperty.GammaMaxValue, 0);
 
 
