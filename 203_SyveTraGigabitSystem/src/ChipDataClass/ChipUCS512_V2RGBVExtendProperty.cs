@@ -338,8 +338,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override bool ToArray(ScanBoardProperty scanProperty, ref byte[] data)
         {
 
-            // Writes byte 35, groups 1 and 2, and byte 400. Every other byte, including 245 to
-            // 250, keeps its existing contents.
+            // Writes byte 35, groups 1, 2 and 4, and byte 400. Every other byte keeps its
+            // existing contents.
             if (data != null && data.Length >= 512)
             {
                 data[35] = (byte)ScanDriverCapabilityLevel.Level15;
@@ -352,6 +352,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (bytes2 != null && bytes2.Length > 0)
                 {
                     Array.Copy(bytes2, 0, data, this.SecondRegisterAddr, bytes2.Length);
+                }
+                byte[] bytes4 = this.GetFourthGroupBytes();
+                if (bytes4 != null && bytes4.Length > 0)
+                {
+                    Array.Copy(bytes4, 0, data, this.FourthRegisterAddr, bytes4.Length);
                 }
                 data[400] = scanProperty.GCLKPhase;
                 return true;
