@@ -572,6 +572,7 @@ namespace SyveTra.GigabitSystem.Correction.CoefficientOperate
             }
             // Waits with no timeout, so the request's own timeout has to make the callback fire.
             locker.WaitOne();
+            locker.Close();
             return bRes;
         }
 
