@@ -76,8 +76,7 @@ namespace SyveTra.GigabitSystem.Correction.CoefficientOperate
             {
                 return false;
             }
-            MoveSlaveFlashToSdramParams(CurrentSceenPartAddrInfo, sendRequestParams);
-            return true;
+            return MoveSlaveFlashToSdramParams(CurrentSceenPartAddrInfo, sendRequestParams);
         }
         /// <summary>
         /// 响应模组Flash到SDRAM保存
@@ -88,8 +87,7 @@ namespace SyveTra.GigabitSystem.Correction.CoefficientOperate
             {
                 return false;
             }
-            MoveMasterFlashToSdramParams(CurrentSceenPartAddrInfo, sendRequestParams);
-            return true;
+            return MoveMasterFlashToSdramParams(CurrentSceenPartAddrInfo, sendRequestParams);
         }
 
         public bool SetSdramToSlaveFlashParams(Dictionary<string, List<ScreenPortAddrInfo>> CurrentSceenPartAddrInfo, SendRequestFrameParams sendRequestParams)
@@ -98,8 +96,7 @@ namespace SyveTra.GigabitSystem.Correction.CoefficientOperate
             {
                 return false;
             }
-            MoveSdramToSlaveFlashParams(CurrentSceenPartAddrInfo, sendRequestParams);
-            return true;
+            return MoveSdramToSlaveFlashParams(CurrentSceenPartAddrInfo, sendRequestParams);
         }
 
         public bool SetSdramToMasterFlashParams(Dictionary<string, List<ScreenPortAddrInfo>> CurrentSceenPartAddrInfo, SendRequestFrameParams sendRequestParams)
@@ -108,8 +105,7 @@ namespace SyveTra.GigabitSystem.Correction.CoefficientOperate
             {
                 return false;
             }
-            MoveSdramToMasterFlashParams(CurrentSceenPartAddrInfo, sendRequestParams);
-            return true;
+            return MoveSdramToMasterFlashParams(CurrentSceenPartAddrInfo, sendRequestParams);
         }
 
         /// <summary>
@@ -333,8 +329,13 @@ namespace SyveTra.GigabitSystem.Correction.CoefficientOperate
             {
                 return;
             }
-            // Raising the event with no subscriber throws a NullReferenceException.
-            CoefficientsOperateSuccessEvent(this, new CoefOperateResultEventArgs()
+            // The event is raised only when a handler is subscribed.
+            CoefficientsOperateResultEventHandle successHandler = CoefficientsOperateSuccessEvent;
+            if (successHandler == null)
+            {
+                return;
+            }
+            successHandler(this, new CoefOperateResultEventArgs()
             {
                 ResultType = resultType,
                 OperationType = operationType
@@ -365,8 +366,13 @@ namespace SyveTra.GigabitSystem.Correction.CoefficientOperate
                 return;
             }
 
-            // Needs a subscriber for the same reason as the success event.
-            CoefficientsOperateFailEvent(this, new CoefOperateResultEventArgs()
+            // Raised only when a handler is subscribed, as with the success event.
+            CoefficientsOperateResultEventHandle failHandler = CoefficientsOperateFailEvent;
+            if (failHandler == null)
+            {
+                return;
+            }
+            failHandler(this, new CoefOperateResultEventArgs()
             {
                 ResultType = resultType,
                 OperationType = operationType
