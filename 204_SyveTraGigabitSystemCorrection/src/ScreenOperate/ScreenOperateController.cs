@@ -270,6 +270,7 @@ namespace SyveTra.GigabitSystem.Correction.ScreenOperate
             {
                 res = false;
                 SystemLogCtrl.Error(string.Format("#LD >> ScreenOperateController >> SendLockSwitchCmd >> SendRequestWriteData False"));
+                locker.Close();
                 return res;
             }
 
@@ -279,6 +280,10 @@ namespace SyveTra.GigabitSystem.Correction.ScreenOperate
             {
                 res = false;
                 SystemLogCtrl.Error(string.Format("#LD >> ScreenOperateController >> SendLockSwitchCmd >> locker.WaitOne == false"));
+            }
+            else
+            {
+                locker.Close();
             }
 
             return res;
@@ -383,6 +388,7 @@ namespace SyveTra.GigabitSystem.Correction.ScreenOperate
             {
                 res = false;
                 SystemLogCtrl.Error(string.Format("#LD >> ScreenOperateController >> SendDisplaySwitchCmd >> SendRequestWriteData False"));
+                locker.Close();
                 return res;
             }
 
@@ -390,6 +396,10 @@ namespace SyveTra.GigabitSystem.Correction.ScreenOperate
             {
                 res = false;
                 SystemLogCtrl.Error(string.Format("#LD >> ScreenOperateController >> SendDisplaySwitchCmd >> locker.WaitOne == false"));
+            }
+            else
+            {
+                locker.Close();
             }
 
             return res;
