@@ -377,9 +377,8 @@ namespace ChipMY9758.MY9758
                 RedExtendProperty.RegisterArray[i + 2] = (ushort)(data[i * 8] + (data[i * 8 + 1] << 8));
                 GreenExtendProperty.RegisterArray[i + 2] = (ushort)(data[i * 8 + 2] + (data[i * 8 + 3] << 8));
                 BlueExtendProperty.RegisterArray[i + 2] = (ushort)(data[i * 8 + 4] + (data[i * 8 + 5] << 8));
-                // The extra red word in bytes 6..7 is not read back. The extra red registers of
-                // the special group are always reset to 0 here.
-                VRedExtendProperty.RegisterArray[i + 2] =0;
+                // The extra red word is read back from bytes 6..7.
+                VRedExtendProperty.RegisterArray[i + 2] = (ushort)(data[i * 8 + 6] + (data[i * 8 + 7] << 8));
             }
             return true;
         }
