@@ -71,11 +71,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     gammaTable = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, currentGain / 10f, desGray, 1, LowOverload, Linear, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                     gammaTable = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE,  currentGain / 10f, desGray, 1, LowOverload, Linear, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                     gammaTable = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, currentGain / 10f, desGray, 1, LowOverload, Linear, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
-                    // The last generated table is copied into all three colour tables. Each colour
-                    // table must already exist and be at least as long as the generated table.
-                    Array.Copy(gammaTable, scanBoardProp.RedGammaTable, gammaTable.Length);
-                    Array.Copy(gammaTable, scanBoardProp.GreenGammaTable, gammaTable.Length);
-                    Array.Copy(gammaTable, scanBoardProp.BlueGammaTable, gammaTable.Length);
+                    // The last generated table is copied into all three colour tables when they
+                    // exist. Each colour table must be at least as long as the generated table.
+                    if (scanBoardProp.RedGammaTable != null)
+                    {
+                        Array.Copy(gammaTable, scanBoardProp.RedGammaTable, gammaTable.Length);
+                        Array.Copy(gammaTable, scanBoardProp.GreenGammaTable, gammaTable.Length);
+                        Array.Copy(gammaTable, scanBoardProp.BlueGammaTable, gammaTable.Length);
+                    }
                 }
             }
             else
