@@ -581,8 +581,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // Builds a new table on every read and ignores any value that was set.
-                return CreateDefineCurrentGainStepInfo(); ;
+                // Returns the table built in the constructor or the value that was set.
+                return _currentGainStepInfo;
             }
             set
             {
