@@ -69,9 +69,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     {
                         gammaTableBytes = GammaTableInfo.GetGammaTableValue(gammaArray);
                     }
-                    // If table generation fails, gammaTableBytes is still null here and Array.Copy
-                    // throws.
-                    Array.Copy(gammaTableBytes, scanBoardProp.RedGammaTable, gammaTableBytes.Length);
+                    // If table generation fails, gammaTableBytes is still null here and the copy
+                    // is skipped.
+                    if (gammaTableBytes != null)
+                        Array.Copy(gammaTableBytes, scanBoardProp.RedGammaTable, gammaTableBytes.Length);
                 }
 
                 // The red table is always written to the temporary gamma file, whichever branch
@@ -86,7 +87,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     gammaTableBytes = GammaTableInfo.GetGammaTableValue(gammaArray);
                 }
-                Array.Copy(gammaTableBytes, scanBoardProp.RedGammaTable, gammaTableBytes.Length);
+                if (gammaTableBytes != null)
+                    Array.Copy(gammaTableBytes, scanBoardProp.RedGammaTable, gammaTableBytes.Length);
 
                 GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, scanBoardProp.RedGammaTable, true);
             }
