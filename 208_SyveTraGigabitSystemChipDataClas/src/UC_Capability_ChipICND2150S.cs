@@ -435,6 +435,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 comboBox_gclkFreq.Items.Clear();
                 stc_GCLKlockUnitCycle.Clear();
                 int pos = 10;
+                bool found = false;
                 int count = 0;
                 for (int i = max; i >= min; i--)
                 {
@@ -452,6 +453,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         if (_scanBdProperty.GCLKRate == i)
                         {
                             pos = count;
+                            found = true;
                         }
                     }
                     count++;
@@ -459,8 +461,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 if (comboBox_gclkFreq.Items.Count > pos)
                 {
+                    this._bInitControl = true;
                     comboBox_gclkFreq.SelectedIndex = pos;
+                    this._bInitControl = false;
                 }
+                SetParametesValid(SBCapNameType.GclkFreq, comboBox_gclkFreq, found);
             }
 
         }
@@ -614,6 +619,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                     //重建点频相位下拉框
                     int iphase = cb_Phase.SelectedIndex;
+                    if (iphase < 0)
+                        iphase = _scanBdProperty.DclkPhase;
                     InitPhaseControl();
                     if (iphase >= _scanBdProperty.DclkUnitCycle)
                         cb_Phase.SelectedIndex = cb_Phase.Items.Count-1;
