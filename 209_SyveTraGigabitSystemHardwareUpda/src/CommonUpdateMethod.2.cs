@@ -43,7 +43,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
                     // Each file gets a fresh temporary name from a new Guid, so two items never
                     // share a decrypted output path.
                     string outFileName = HardwareFileHandle.GetTampHardwareFilePath(Guid.NewGuid().ToString());
-                    string fileName = string.Format(sourceDirPath + "\\{0}", item);
+                    string fileName = string.Format("{0}\\{1}", sourceDirPath, item);
 
                     // The package entry is renamed before decryption, so if DecryptFile later
                     // returns false, entries already processed point at temporary names. An item
@@ -199,14 +199,9 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
                     //将扩展号为3的MCU文件排到最前
                     dataPack.FileConfigInfoList.Sort((a, b) =>
                     {
-                        // This comparer looks only at a, so it is not consistent and the order of
-                        // the other entries is not defined. Only the intent of putting extend-3
-                        // MCU files first is carried by it.
-                        if (a.ExtendNum == 3 && (a.IsMCUFile == true))
-                        {
-                            return -1;
-                        }
-                        return 1;
+                        // Extend-3 MCU files sort before all others; the order within each group
+                        // is not defined.
+                        return ((a.ExtendNum == 3 && a.IsMCUFile == true) ? 0 : 1).CompareTo((b.ExtendNum == 3 && b.IsMCUFile == true) ? 0 : 1);
                     });
                 }
                 else
@@ -290,11 +285,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
                             //将扩展号为3的MCU文件排到最前
                             dataPack.FileConfigInfoList.Sort((a, b) =>
                             {
-                                if (a.ExtendNum == 3 && (a.IsMCUFile == true))
-                                {
-                                    return -1;
-                                }
-                                return 1;
+                                return ((a.ExtendNum == 3 && a.IsMCUFile == true) ? 0 : 1).CompareTo((b.ExtendNum == 3 && b.IsMCUFile == true) ? 0 : 1);
                             });
                             break;
                         }

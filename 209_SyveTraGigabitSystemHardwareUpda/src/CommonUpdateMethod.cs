@@ -40,7 +40,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
                     // A fresh GUID for each file keeps two files, or two runs, from writing to the
                     // same temp path.
                     string decryptFilePath = HardwareFileHandle.GetTampHardwareFilePath(Guid.NewGuid().ToString());
-                    string sourceFilePath = string.Format(sourceDirPath + "\\{0}", fileName);
+                    string sourceFilePath = string.Format("{0}\\{1}", sourceDirPath, fileName);
                     // Only the first entry with this name is renamed. A name with no entry makes
                     // Find return null and throw, which the catch turns into false. The rename
                     // happens before decryption, so it stands even if decryption then fails.

@@ -208,7 +208,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
                 {
                     // 解密<临时文件夹>
                     string tampFilePath = HardwareFileHandle.GetTampHardwareFilePath(Guid.NewGuid().ToString());
-                    string destFilePath = string.Format(subPackDirPath + "\\{0}", item.FileName);
+                    string destFilePath = string.Format("{0}\\{1}", subPackDirPath, item.FileName);
 
                     if (!DataFileKeyCodec.DecryptFile(destFilePath, tampFilePath))
                     {
@@ -251,7 +251,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
                     {
                         // 解密<临时文件夹>
                         string tampFilePath = HardwareFileHandle.GetTampHardwareFilePath(Guid.NewGuid().ToString());
-                        string destFilePath = string.Format(subPackDirPath + "\\{0}", s);
+                        string destFilePath = string.Format("{0}\\{1}", subPackDirPath, s);
 
                         res = DataFileKeyCodec.DecryptFile(destFilePath, tampFilePath);
 

@@ -128,7 +128,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
         public static string GetHardwareConfigFilePath(string directoryPath)
         {
             // Plain concatenation, so directoryPath needs its own trailing separator.
-            return string.Format(directoryPath + "{0}", HWCommonPath.CONFIG_FILE);
+            return string.Format("{0}{1}", directoryPath, HWCommonPath.CONFIG_FILE);
         }
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
                 {
                     return false;
                 }
-                string configFilePath = string.Format(directoryPath + "{0}", HWCommonPath.CONFIG_FILE);
+                string configFilePath = string.Format("{0}{1}", directoryPath, HWCommonPath.CONFIG_FILE);
 
                 return File.Exists(configFilePath);
             }

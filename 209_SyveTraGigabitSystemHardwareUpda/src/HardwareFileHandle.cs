@@ -136,7 +136,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
         public static string GetHardwareConfigFilePath(string directoryPath)
         {
             // Plain concatenation with no separator added, so directoryPath must end with one.
-            return string.Format(directoryPath + "{0}", HWCommonPath.CONFIG_FILE);
+            return string.Format("{0}{1}", directoryPath, HWCommonPath.CONFIG_FILE);
         }
 
         /// <summary>
@@ -152,7 +152,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
                 {
                     return false;
                 }
-                string configFile = string.Format(directoryPath + "{0}", HWCommonPath.CONFIG_FILE);
+                string configFile = string.Format("{0}{1}", directoryPath, HWCommonPath.CONFIG_FILE);
                 return File.Exists(configFile);
             }
             catch (Exception ex)

@@ -133,7 +133,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
 
             // packPath is joined as text, e.g. "C:\pack" and "SoftwareTable.dat" give
             // "C:\pack\SoftwareTable.dat".
-            string t_FilePath = String.Format(packPath + "\\{0}", t_FileConfigInfo.FileName);
+            string t_FilePath = String.Format("{0}\\{1}", packPath, t_FileConfigInfo.FileName);
             if (File.Exists(t_FilePath))
                 return;
 
