@@ -163,7 +163,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
                     // of the rest, with no set order inside either group.
                     dataPack.FileConfigInfoList.Sort((a, b) =>
                      {
-                         return a.ExtendNum == 3 && a.IsMCUFile ? -1 : 1;
+                         return (a.ExtendNum == 3 && a.IsMCUFile ? 0 : 1).CompareTo(b.ExtendNum == 3 && b.IsMCUFile ? 0 : 1);
                      });
                 }
                 else
@@ -238,7 +238,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
                     case 255:
                         dataPack.FileConfigInfoList.Sort((a, b) =>
                         {
-                            return a.ExtendNum == 3 && a.IsMCUFile ? -1 : 1;
+                            return (a.ExtendNum == 3 && a.IsMCUFile ? 0 : 1).CompareTo(b.ExtendNum == 3 && b.IsMCUFile ? 0 : 1);
                         });
                         break;
                     default:
