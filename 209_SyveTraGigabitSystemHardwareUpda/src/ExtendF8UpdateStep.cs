@@ -61,6 +61,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
             }
 
             _updateStepQueue = new Queue<UpdataStepInfo>();
+            HashSet<DataPackage> resetPacks = new HashSet<DataPackage>();
 
             // The outer key is the sender address and the value holds that sender's cards. Each
             // package is matched against each sender's cards, so two senders and three packages
@@ -81,10 +82,9 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
                     }
 
                     // dataSendPack is the same object as item, so this call rewrites the package's
-                    // file list in place. A second sender would then see temp file names in
-                    // FileName and try to decrypt a path that does not exist under the package
-                    // folder.
-                    if (!ResetConfig(item.Path, ref dataSendPack))
+                    // file list in place. Each package is therefore decrypted only once, and later
+                    // senders reuse the temp files it already points at.
+                    if (resetPacks.Add(item) && !ResetConfig(item.Path, ref dataSendPack))
                     {
                         SystemLogCtrl.Info(string.Format("devlog >>>> ExtendF8UpdateStep >> InitHardwareUpdate >> Fail"));
                         return false;
