@@ -143,7 +143,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
 
                 // tampStartStep is never null here, because the flag is only set together with it.
                 // However, updateStep is null for an unknown non-common tag.
-                if (isInSpecialPackRange)
+                if (isInSpecialPackRange && null != updateStep)
                 {
                     updateStep.CompleteStepEvent += tampStartStep.CompleteSpStep;
                 }
