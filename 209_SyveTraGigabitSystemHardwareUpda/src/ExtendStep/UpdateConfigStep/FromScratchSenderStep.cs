@@ -53,9 +53,8 @@ namespace SyveTra.GigabitSystem.HardwareUpdate.ExtendStep.UpdateConfigStep
                 return null;
             }
             updataStepInfo.UpdateParam = updateParam;
-            // The assembled parameter is kept on updataStepInfo, but this method returns null on
-            // every path.
-            return null;
+            // The assembled parameter is kept on updataStepInfo, which this method returns.
+            return updataStepInfo;
         }
     }
 }
