@@ -69,15 +69,13 @@ namespace SyveTra.GigabitSystem.HardwareUpdate.ExtendStep.UpdateConfigStep
                             dataPack.FileConfigInfoList.RemoveAll(s => s.ExtendNum != 5 && s.ExtendNum != 0);
                             break;
                         case 255:
-                            // This comparer is not consistent and gives no stable order; it only
-                            // tends to move type-3 MCU files toward the front.
+                            // This comparer moves type-3 MCU files to the front; the order among
+                            // the other files is not kept.
                             dataPack.FileConfigInfoList.Sort((a, b) => 
                             {
-                                if (a.ExtendNum == 3 && a.IsMCUFile)
-                                {
-                                    return -1;
-                                }
-                                return 1;
+                                int ka = (a.ExtendNum == 3 && a.IsMCUFile) ? 0 : 1;
+                                int kb = (b.ExtendNum == 3 && b.IsMCUFile) ? 0 : 1;
+                                return ka.CompareTo(kb);
                             });
                             break;
                         default:
@@ -103,11 +101,9 @@ namespace SyveTra.GigabitSystem.HardwareUpdate.ExtendStep.UpdateConfigStep
                     {
                         dataPack.FileConfigInfoList.Sort((a, b) =>
                         {
-                            if (a.ExtendNum == 3 && a.IsMCUFile)
-                            {
-                                return -1;
-                            }
-                            return 1;
+                            int ka = (a.ExtendNum == 3 && a.IsMCUFile) ? 0 : 1;
+                            int kb = (b.ExtendNum == 3 && b.IsMCUFile) ? 0 : 1;
+                            return ka.CompareTo(kb);
                         });
                     }
                     else
