@@ -486,7 +486,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate.ExtendStep.UpdateConfigStep
             }
 
             updataStepInfo.UpdateParam = updateParam;
-            return null;
+            return updataStepInfo;
         }
     }
     #endregion
