@@ -18,6 +18,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
         private readonly uint FILELENGTH_ADDR_OFFSET = 12;
         public override void StartUpdateStep(object parameter, HardwareUpdateCompeletCallBack callBack)
         {
+            _compeletCallBackCallBack = callBack;
             if (!(parameter is FileDataLengthSendParam))
             {
                 NotifyCallback(StepResultType.Step_Fail);
@@ -27,7 +28,6 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
 
             _proxy = param.ServerProxy;
 
-            _compeletCallBackCallBack = callBack;
 
             int dataLen = 4;
             int totalFileLen = param.TotalFileLen;
