@@ -40,6 +40,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
         /// <param name="callBack"></param>
         public override void StartUpdateStep(object parameter, HardwareUpdateCompeletCallBack callBack)
         {
+            _compeletCallBackCallBack = callBack;
             if (!(parameter is FileDataLengthSendParam))
             {
                 NotifyCallback(StepResultType.Step_Fail);
@@ -50,7 +51,6 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
             _proxy = stepParam.ServerProxy;
 
 
-            _compeletCallBackCallBack = callBack;
 
 
             
