@@ -71,11 +71,14 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
         /// <param name="boundRate"></param>
         private void HandShakeWithBoundRate(ServerComBaudRateType boundRate, HardwareUpdateParamBase param)
         {
-            // If the baud change fails no handshake is sent and no result is reported, so the step
-            // never calls back.
+            // If the baud change fails no handshake is sent and the step reports failure.
             if (((LCTServerMessageProxy)_proxy).SendChangebaudRate(param.DeviceAddr.PortName, boundRate))
             {
                 EncryptHandShake(param);
+            }
+            else
+            {
+                NotifyCallback(StepResultType.Step_Fail);
             }
         }
 

@@ -63,6 +63,10 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
             {
                 EncryptHandShake(param);
             }
+            else
+            {
+                NotifyCallback(StepResultType.Step_Fail);
+            }
         }
 
         private void EncryptHandShake(HardwareUpdateParamBase param)
