@@ -324,7 +324,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
         {
             bool isMatch = false;
             // The package ModuleID is compared first as decimal and then as hexadecimal, so either
-            // form matches; a string neither parser accepts makes the catch block throw.
+            // form matches; a string neither parser accepts does not match.
             try
             {
                 if (_proxy.EquipmentTable[_portName].ModuleID ==Convert.ToUInt32(_finalDataSendPack.ModuleID))
@@ -335,9 +335,16 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
             catch(Exception ex)
             {
                 SystemLogCtrl.Error(string.Format("jsmith >>>> HardwareUpdateProcessorStep >> IsCurruntModuleID >> Exception:{0}", ex.Message));
-                if (_proxy.EquipmentTable[_portName].ModuleID == Convert.ToUInt32(_finalDataSendPack.ModuleID, 16))
+                try
                 {
-                    isMatch = true;
+                    if (_proxy.EquipmentTable[_portName].ModuleID == Convert.ToUInt32(_finalDataSendPack.ModuleID, 16))
+                    {
+                        isMatch = true;
+                    }
+                }
+                catch (Exception)
+                {
+                    isMatch = false;
                 }
             }
             if(isMatch)
@@ -355,9 +362,16 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
             catch (Exception ex)
             {
                 SystemLogCtrl.Error(string.Format("jsmith >>>> HardwareUpdateProcessorStep >> IsCurruntModuleID >> Exception:{0}", ex.Message));
-                if (_proxy.EquipmentTable[_portName].ModuleID == Convert.ToUInt32(_finalDataSendPack.ModuleID))
+                try
                 {
-                    isMatch = true;
+                    if (_proxy.EquipmentTable[_portName].ModuleID == Convert.ToUInt32(_finalDataSendPack.ModuleID))
+                    {
+                        isMatch = true;
+                    }
+                }
+                catch (Exception)
+                {
+                    isMatch = false;
                 }
             }
             
