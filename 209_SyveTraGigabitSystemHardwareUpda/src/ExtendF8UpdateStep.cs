@@ -134,9 +134,10 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
             }
             catch (Exception ex)
             {
-                // This hex parse is not guarded. If the ID is neither decimal nor hex, the
-                // exception leaves this method and reaches the caller.
-                subCar = table.Find(s => s.ModelId == UInt16.Parse(moduleID, NumberStyles.AllowHexSpecifier));
+                // An ID that is neither decimal nor hex matches no card.
+                ushort hexID;
+                if (UInt16.TryParse(moduleID, NumberStyles.AllowHexSpecifier, null, out hexID))
+                    subCar = table.Find(s => s.ModelId == hexID);
                 ex.ToString();
             }
             if (null != subCar)
@@ -153,7 +154,9 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
             }
             catch (Exception ex)
             {
-                subCar = table.Find(s => s.ModelId == UInt16.Parse(moduleID));
+                ushort decID;
+                if (UInt16.TryParse(moduleID, out decID))
+                    subCar = table.Find(s => s.ModelId == decID);
                 ex.ToString();
             }
             res = (null != subCar) ? true : false;

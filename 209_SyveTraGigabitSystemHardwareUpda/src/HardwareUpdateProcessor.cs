@@ -188,6 +188,10 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
 
         public bool IsSupportNCPSend(ILCTServerBaseProxy serverProxy, string commPort, ScanBoardPosition scanBoardPosition)
         {
+            if (scanBoardPosition.SenderIndex == -1)
+            {
+                return false;
+            }
             byte[] readData = ReceiveDataScan((int)Nova.Equipment.Protocol.TGProtocol.AddressMapping.NcpIsolateAddr, "IsSupportNcp", (int)Nova.Equipment.Protocol.TGProtocol.AddressMapping.NcpIsolateOccupancy, scanBoardPosition, serverProxy, commPort);
 
             if (readData == null || readData.Length == 0)
@@ -208,9 +212,10 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
         public SyveTra.GigabitSystem.Common.ScanBoardPosition GetCurLinkScanner(ILCTServerBaseProxy _serverProxy, string _selectedPortName)
         {
             SyveTra.GigabitSystem.Common.ScanBoardPosition scanBoardInfo = new SyveTra.GigabitSystem.Common.ScanBoardPosition();
+            scanBoardInfo.SenderIndex = -1;
 
             // The link status arrives through a callback, so the call waits on this event; after 5
-            // seconds without it the default position is returned.
+            // seconds without it the position is returned with SenderIndex -1 (no linked port).
             AutoResetEvent autoResetEvent = new AutoResetEvent(false);
 
             SenderPortLinkStatusAccessor senderPortLinkStatusAccessor = new SenderPortLinkStatusAccessor(_serverProxy);

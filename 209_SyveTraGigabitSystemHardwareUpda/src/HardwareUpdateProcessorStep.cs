@@ -154,6 +154,8 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
 
         public bool IsSupportNCPSend(ILCTServerBaseProxy serverProxy, string commPort,ScanBoardPosition scanBoardPosition)
         {
+            if (scanBoardPosition.SenderIndex == -1)
+                return false;
             // 获取数据报
             byte[] ncpSupData = ReceiveDataScan((int)TGProtocol.AddressMapping.NcpIsolateAddr, "IsSupportNcp" ,TGProtocol.AddressMapping.NcpIsolateOccupancy
                 ,scanBoardPosition, serverProxy,commPort);
@@ -178,6 +180,8 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
             ScanBoardPosition scanBoardInfo = new ScanBoardPosition();
             if (addr.SenderAddr == 255)
             {
+                // -1 marks "no linked port" when the query times out or returns nothing.
+                scanBoardInfo.SenderIndex = -1;
                 AutoResetEvent autoResetEvent = new AutoResetEvent(false);
                 SenderPortLinkStatusAccessor senderPortLinkStatusAccessor = new SenderPortLinkStatusAccessor(serverProxy);
                 senderPortLinkStatusAccessor.GetSenderPortStatusByCom(selectedPortName, delegate(List<SenderPortStatus> portLinkStatusList){
@@ -390,7 +394,8 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
             catch (Exception ex)
             {
                 SystemLogCtrl.Error(string.Format("tester >>>> HardwareUpdateProcessorStep >> IsCurruntModuleID >> Exception:{0}", ex.Message));
-                if (_proxy.EquipmentTable[_portName].ModuleID == Convert.ToUInt32(_finalDataSendPack.ModuleID, 16))
+                uint t_HexID;
+                if (UInt32.TryParse(_finalDataSendPack.ModuleID, System.Globalization.NumberStyles.HexNumber, null, out t_HexID) && _proxy.EquipmentTable[_portName].ModuleID == t_HexID)
                 {
                     isMatched = true;
                 }
@@ -407,7 +412,8 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
             catch (Exception ex)
             {
                 SystemLogCtrl.Error(string.Format("tester >>>> HardwareUpdateProcessorStep >> IsCurruntModuleID >> Exception:{0}", ex.Message));
-                if (_proxy.EquipmentTable[_portName].ModuleID == Convert.ToUInt32(_finalDataSendPack.ModuleID))
+                uint t_DecID;
+                if (UInt32.TryParse(_finalDataSendPack.ModuleID, out t_DecID) && _proxy.EquipmentTable[_portName].ModuleID == t_DecID)
                 {
                     isMatched = true;
                 }
