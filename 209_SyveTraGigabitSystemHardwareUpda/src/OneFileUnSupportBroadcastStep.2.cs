@@ -127,8 +127,9 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
                 OneFileUpdateBaseParam updateStepParam = param.GetClone();
                 updateStepParam.ServerProxy = param.ServerProxy;
                 // Sender addresses are assigned in reverse order. With 3 devices the queue runs
-                // senders 2, 1 and then 0.
-                updateStepParam.DeviceAddr.SenderAddr = (byte)(deviceCount - (i + 1));
+                // senders 2, 1 and then 0. A plug device's sub-cards all sit on the sender given.
+                if (!param.IsPlugDevice)
+                    updateStepParam.DeviceAddr.SenderAddr = (byte)(deviceCount - (i + 1));
                 updateStepParam.DeviceCount = deviceCount;
 
                 // SubCarIndexs is indexed by i, which runs up to its Count, so it always stays in

@@ -98,6 +98,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
         private bool CreateStartUpdateStepQueue(OneFileUpdateBaseParam param)
         {
             int deviceCount = param.DeviceCount;
+            bool bBroadcast = false;
 
             if (param.IsPlugDevice)
             {
@@ -113,41 +114,42 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
                 // True only for a COMM_PORT device whose DeviceAddr is set and whose sender
                 // address is not the broadcast address. Then a single step is queued and that
                 // sender address is kept as given.
-                bool bBroadcast = (param.DeviceTypes == DeviceTypes.COMM_PORT) && (null != param.DeviceAddr) && !(param.DeviceAddr.SenderAddr == SystemAddress.SENDER_BROADCAST_ADDRESS);
+                bBroadcast = (param.DeviceTypes == DeviceTypes.COMM_PORT) && (null != param.DeviceAddr) && !(param.DeviceAddr.SenderAddr == SystemAddress.SENDER_BROADCAST_ADDRESS);
 
                 if (bBroadcast)
                 {
                     deviceCount = 1;
                 }
+            }
 
-                for (int i = 0; i < deviceCount; i++)
+            for (int i = 0; i < deviceCount; i++)
+            {
+                UpdataStepInfo updataStepInfo = new UpdataStepInfo();
+                OneFileUpdateBaseParam fileUpdateParam = param.GetClone();
+
+                // The proxy is set again from the caller's parameter so every queued step uses
+                // that same proxy object.
+                fileUpdateParam.ServerProxy = param.ServerProxy;
+
+                // A plug device's sub-cards all sit on the sender given, so its address is kept.
+                if (!bBroadcast && !param.IsPlugDevice)
                 {
-                    UpdataStepInfo updataStepInfo = new UpdataStepInfo();
-                    OneFileUpdateBaseParam fileUpdateParam = param.GetClone();
-
-                    // The proxy is set again from the caller's parameter so every queued step uses
-                    // that same proxy object.
-                    fileUpdateParam.ServerProxy = param.ServerProxy;
-
-                    if (!bBroadcast)
-                    {
-                        // Example: deviceCount 3 queues sender addresses 2, 1, 0 in that order.
-                        // The byte cast keeps only the low 8 bits of the value.
-                        fileUpdateParam.DeviceAddr.SenderAddr = (byte)(deviceCount - (i + 1)); //倒序更新设备,更新的时候末尾的sender地址会有变化，导致面板一直轮询
-                    }
-
-
-                    fileUpdateParam.DeviceCount = deviceCount;
-                    fileUpdateParam.SubCarIndex = param.IsPlugDevice ? param.SubCarIndexs[i] : (byte)0;
-                    updataStepInfo.UpdateParam = fileUpdateParam;
-
-                    if (updataStepInfo.UpdateParam.UpdateProgramHelper != null)
-                    {
-                        updataStepInfo.UpdateParam.UpdateProgramHelper.ServerProxy = param.ServerProxy; 
-                    }
-                    updataStepInfo.UpdateStep = new OneFileUpdateBaseStep();
-                    _updateStepQueue.Enqueue(updataStepInfo);
+                    // Example: deviceCount 3 queues sender addresses 2, 1, 0 in that order.
+                    // The byte cast keeps only the low 8 bits of the value.
+                    fileUpdateParam.DeviceAddr.SenderAddr = (byte)(deviceCount - (i + 1)); //倒序更新设备,更新的时候末尾的sender地址会有变化，导致面板一直轮询
                 }
+
+
+                fileUpdateParam.DeviceCount = deviceCount;
+                fileUpdateParam.SubCarIndex = param.IsPlugDevice ? param.SubCarIndexs[i] : (byte)0;
+                updataStepInfo.UpdateParam = fileUpdateParam;
+
+                if (updataStepInfo.UpdateParam.UpdateProgramHelper != null)
+                {
+                    updataStepInfo.UpdateParam.UpdateProgramHelper.ServerProxy = param.ServerProxy; 
+                }
+                updataStepInfo.UpdateStep = new OneFileUpdateBaseStep();
+                _updateStepQueue.Enqueue(updataStepInfo);
             }
             return true;
         }
