@@ -36,7 +36,8 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
         /// <param name="callBack"></param>
         public override void StartUpdateStep(object parameter, HardwareUpdateCompeletCallBack callBack)
         {
-            // On a wrong parameter type the callback is not stored yet, so the caller is not told.
+            _compeletCallBackCallBack = callBack;
+            // On a wrong parameter type the caller is told of the failure through the stored callback.
             if (!(parameter is HardwareUpdateParamBase))
             {
                 NotifyCallback(StepResultType.Step_Fail);
@@ -44,7 +45,6 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
             }
             var param = parameter as HardwareUpdateParamBase;
             _proxy = param.ServerProxy;
-            _compeletCallBackCallBack = callBack;
             int waitTime = param.PackConfig.WaitTime;
 
             if (!SendSpecialPackage(param))

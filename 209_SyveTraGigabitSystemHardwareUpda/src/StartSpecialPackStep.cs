@@ -16,6 +16,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
 
         public override void StartUpdateStep(Object parameter, HardwareUpdateCompeletCallBack callBack)
         {
+            _compeletCallBackCallBack = callBack;
             if (!(parameter is HardwareUpdateParamBase))
             {
                 this.NotifyCallback(StepResultType.Step_Fail);
@@ -24,7 +25,6 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
 
             HardwareUpdateParamBase t_UpdateParameter = parameter as HardwareUpdateParamBase;
             _proxy = t_UpdateParameter.ServerProxy;
-            _compeletCallBackCallBack = callBack;
             int t_WaitTime = t_UpdateParameter.PackConfig.WaitTime;            
             if (!SendSpecialPackage(t_UpdateParameter))
             {                
