@@ -32,6 +32,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
         {
             SystemLogCtrl.Info(string.Format("devlog >>>> PlugCarUpdateStep"));
 
+            _compeletCallBackCallBack = callBack;
             if (!(parameter is PlugCarUpdateStepParam))
             {
                 NotifyCallback(StepResultType.Step_Fail);
@@ -39,7 +40,6 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
             }
             
 
-            _compeletCallBackCallBack = callBack;
             PlugCarUpdateStepParam param = parameter as PlugCarUpdateStepParam;
             _updateStepQueue = new Queue<UpdataStepInfo>();
 

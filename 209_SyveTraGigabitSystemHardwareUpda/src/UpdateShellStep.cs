@@ -31,13 +31,13 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
         {
             SystemLogCtrl.Info(string.Format("Date:{0} ### DV - UpdateShellStep", DateTime.Now));
 
+            _compeletCallBackCallBack = callBack;
             if (!(parameter is UpdateShellStepParam))
             {
                 NotifyCallback(StepResultType.Step_Fail);
                 return;
             }
 
-            _compeletCallBackCallBack = callBack;
             IUpdateStep step = null;
             UpdataStepInfo upInfo = new UpdataStepInfo();
             UpdateShellStepParam shellParam = parameter as UpdateShellStepParam;
