@@ -1975,7 +1975,11 @@ namespace SyveTra.GigabitSystem.UI {
            
              // The typed text is a percentage and is divided by 100 below. Example: "75" becomes
              // gain 0.75.
-             float fCurrentSet = Convert.ToSingle(setCurrent);
+             float fCurrentSet = 0;
+             if (!float.TryParse(setCurrent, out fCurrentSet))
+             {
+                 return false;
+             }
              float fResCurrentValue = 0;
   
             bool isStepIndexFind = false;

@@ -1716,9 +1716,9 @@ namespace SyveTra.GigabitSystem.UI
                         continue;
                     }
                     SenderRedundancyInfo redundancyInfo = _redundancyInfoDicDic[commPort][redundancyStr];
-                    // The backup command choice keys on isSecondRegChip; it matches the command the
-                    // master port received.
-                    if (isSecondRegChip)
+                    // The backup command choice keys on isMasterWrite3, so the backup card gets
+                    // the same command as its master port.
+                    if (isMasterWrite3)
                     {
                         request = TGProtocolParser.SetConfigRegisterWrite3(commPort, redundancyInfo.SlaveSenderIndex, redundancyInfo.SlavePortIndex,
                             SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
@@ -2158,7 +2158,11 @@ namespace SyveTra.GigabitSystem.UI
                                                   MessageBoxButtons.OK, MessageBoxIconType.Error);
                 return false;
             }
-            float fSetCurrent = Convert.ToSingle(setCurrent);
+            float fSetCurrent = 0;
+            if (!float.TryParse(setCurrent, out fSetCurrent))
+            {
+                return false;
+            }
             float currentValue = 0;
             bool isFind = false;
 
@@ -2641,24 +2645,30 @@ namespace SyveTra.GigabitSystem.UI
 
             if (button == crystalButton_model1)
             {
-                // Blue-only presets on the 255 scale: 77, 102 and 179 are about 30.2%, 40.0% and
-                // 70.2%, matching the button captions. Setting Value raises no Scroll event, so
-                // the handler is called as an EndScroll to send the preset.
-                hScrollBar_BBrightValue.Value = 77;
-                hScrollBar_BBrightValue_Scroll(this, new ScrollEventArgs(ScrollEventType.EndScroll, 77));
+                // Blue-only presets given on the 255 scale and scaled to the current maximum: 77,
+                // 102 and 179 are about 30.2%, 40.0% and 70.2%, matching the button captions.
+                // Setting Value raises no Scroll event, so the handler is called as an EndScroll
+                // to send the preset.
+                hScrollBar_BBrightValue.Value = GetLowBluePresetValue(77);
+                hScrollBar_BBrightValue_Scroll(this, new ScrollEventArgs(ScrollEventType.EndScroll, hScrollBar_BBrightValue.Value));
             }
             else if (button == crystalButton_model2)
             {
-                hScrollBar_BBrightValue.Value = 102;
-                hScrollBar_BBrightValue_Scroll(this, new ScrollEventArgs(ScrollEventType.EndScroll, 102));
+                hScrollBar_BBrightValue.Value = GetLowBluePresetValue(102);
+                hScrollBar_BBrightValue_Scroll(this, new ScrollEventArgs(ScrollEventType.EndScroll, hScrollBar_BBrightValue.Value));
             }
             else if (button == crystalButton_model3)
             {
-                hScrollBar_BBrightValue.Value = 179;
-                hScrollBar_BBrightValue_Scroll(this, new ScrollEventArgs(ScrollEventType.EndScroll, 179));
+                hScrollBar_BBrightValue.Value = GetLowBluePresetValue(179);
+                hScrollBar_BBrightValue_Scroll(this, new ScrollEventArgs(ScrollEventType.EndScroll, hScrollBar_BBrightValue.Value));
             }
         }
 
+
+        private int GetLowBluePresetValue(int presetValue)
+        {
+            return (int)(presetValue * GetMaxBrightValue() / MaxFixeledBrightValue);
+        }
 
         private void checkBox_BrightSynchronous_CheckedChanged(object sender, EventArgs e)
         {
