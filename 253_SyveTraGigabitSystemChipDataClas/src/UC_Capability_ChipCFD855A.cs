@@ -873,8 +873,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 SetNumericUpDownControlValue(numericUpDown_GCLKPhase, iGCLKPhase);
                 //更新GCLK占空比
                 int iGCLKDuty = (int)((float)_scanBdProperty.GCLKDuty / (float)_scanBdProperty.GCLKRate * 100);
-                // The stored duty becomes a truncated percentage snapped by GetRealValue, e.g.
-                // duty 1 of rate 3 gives 33, shown as 50; duty 3 of rate 4 gives 75.
+                foreach (int v in new int[] { 25, 50, 75 })
+                {
+                    if (Convert.ToByte(((float)v * _scanBdProperty.GCLKRate) / (100)) == _scanBdProperty.GCLKDuty)
+                    {
+                        iGCLKDuty = v;
+                    }
+                }
+                // A duty that SaveGclkOccupy stores for 25, 50 or 75 reads back as that choice, e.g.
+                // duty 1 of rate 3 gives 25; any other duty is a truncated percentage snapped by GetRealValue.
                 comboBoxWithTooltip_GCLKOccupy.Text = GetRealValue(iGCLKDuty).ToString();
             }
 

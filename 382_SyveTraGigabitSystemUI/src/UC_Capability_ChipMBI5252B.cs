@@ -1030,6 +1030,13 @@ namespace SyveTra.GigabitSystem.UI
                 // Grey clock duty as a percentage of GCLKRate cycles. For example, duty 5 of rate
                 // 10 gives 50. GetRealValue then snaps it to 25, 50 or 75.
                 int occupy = (int)((float)reverveDuty / (float)_scanBdProperty.GCLKRate * 100.0f);
+                foreach (int v in new int[] { 25, 50, 75 })
+                {
+                    if (Convert.ToByte(((float)v * _scanBdProperty.GCLKRate) / (100)) == reverveDuty)
+                    {
+                        occupy = v;
+                    }
+                }
 
                 comboBoxWithTooltip_GCLKOccupy.Text = GetRealValue(occupy).ToString();
 

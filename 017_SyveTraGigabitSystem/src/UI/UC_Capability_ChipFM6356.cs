@@ -1964,6 +1964,13 @@ namespace SyveTra.GigabitSystem.UI
                 // The stored duty count is turned back into a percentage, truncated. For example,
                 // 4 / 8 gives 50, and 3 / 10 gives 30.
                 int gclkOccupy = (int)((float)gclkDuty / (float)_scanBdProperty.GCLKRate * 100.0f);
+                foreach (int v in new int[] { 25, 50, 75 })
+                {
+                    if (Convert.ToByte(((float)v * _scanBdProperty.GCLKRate) / (100)) == gclkDuty)
+                    {
+                        gclkOccupy = v;
+                    }
+                }
                 this.comboBoxWithTooltip_GCLKOccupy.Text = GetRealValue(gclkOccupy).ToString();
             }
             _bInitControl = false;

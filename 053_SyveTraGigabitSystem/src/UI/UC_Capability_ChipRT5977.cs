@@ -659,6 +659,13 @@ namespace SyveTra.GigabitSystem.UI
                 // Truncating percentage of the GCLK cycle spent high. For example, duty 11 of rate
                 // 22 gives 50.
                 int occupy = (int)(((float)dHigh / (float)dUnitCyc) * 100);
+                foreach (int v in new int[] { 25, 50, 75 })
+                {
+                    if (Convert.ToByte(((float)v * dUnitCyc) / (100)) == dHigh)
+                    {
+                        occupy = v;
+                    }
+                }
                 this.comboBoxWithTooltip_GCLKOccupy.Text = GetRealValue(occupy).ToString();
             }
 

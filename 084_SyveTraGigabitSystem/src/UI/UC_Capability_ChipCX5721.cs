@@ -581,6 +581,13 @@ namespace SyveTra.GigabitSystem.UI
                 // truncated. Duty 11 of rate 22 gives 50. Duty 5 of 22 gives 22.7, truncated to
                 // 22, which GetRealValue turns into 50.
                 int nRealOccupy = (int)((float)nOccupy / _scanBdProperty.GCLKRate * 100);
+                foreach (int v in new int[] { 25, 50, 75 })
+                {
+                    if (Convert.ToByte(((float)v * _scanBdProperty.GCLKRate) / (100)) == nOccupy)
+                    {
+                        nRealOccupy = v;
+                    }
+                }
                 this.comboBoxWithTooltip_GCLKOccupy.Text = GetRealValue(nRealOccupy).ToString();
             }
 

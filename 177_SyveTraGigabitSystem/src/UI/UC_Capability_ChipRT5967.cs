@@ -598,8 +598,17 @@ namespace SyveTra.GigabitSystem.UI
                 int Duty = _scanBdProperty.GCLKDuty;
                 // The stored GCLK duty is in cycles, so it is turned back into a percent of the
                 // GCLK rate and snapped to 25, 50 or 75. For example, duty 8 at rate 16 gives 50
-                // %. A rate of 0 gives a float infinity or NaN before the int cast.
+                // %. A duty that SaveGclkOccupy stores for one of the three choices reads back as
+                // that choice, e.g. 6 at rate 22 (25 %, rounded up) gives 25, not 27 and then 50.
+                // A rate of 0 gives a float infinity or NaN before the int cast.
                 int occupy = (int)(((float)Duty / (float)_scanBdProperty.GCLKRate) * 100);          
+                foreach (int v in new int[] { 25, 50, 75 })
+                {
+                    if (Convert.ToByte(((float)v * _scanBdProperty.GCLKRate) / (100)) == Duty)
+                    {
+                        occupy = v;
+                    }
+                }
                 comboBoxWithTooltip_GCLKOccupy.Text = GetRealValue(occupy).ToString();
             }
 

@@ -2287,6 +2287,13 @@ namespace SyveTra.GigabitSystem.UI
                 int GclkDuanty = _scanBdProperty.GCLKDuty;
                 //GCLK占空比（显示转换成占百分比）
                 int GclkDan = (int)(((float)GclkDuanty / (float)_scanBdProperty.GCLKRate) * 100);
+                foreach (int v in new int[] { 25, 50, 75 })
+                {
+                    if (Convert.ToByte(((float)v * _scanBdProperty.GCLKRate) / (100)) == GclkDuanty)
+                    {
+                        GclkDan = v;
+                    }
+                }
 
                 // The displayed percent is snapped to 25, 50 or 75, so rounding losses from the
                 // save step do not show as odd numbers. The stored GCLKDuty is not changed.

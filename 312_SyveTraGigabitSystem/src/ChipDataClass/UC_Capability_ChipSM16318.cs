@@ -586,6 +586,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // This reverses the save: 4 units / divider 8 * 100 = 50%. Integer truncation can
                 // land a point off, which GetRealValue absorbs.
                 int iIntValue = (int)((float)iByteValue / _scanBdProperty.GCLKRate * 100);
+                foreach (int v in new int[] { 25, 50, 75 })
+                {
+                    if (Convert.ToByte(((float)v * _scanBdProperty.GCLKRate) / (100)) == iByteValue)
+                    {
+                        iIntValue = v;
+                    }
+                }
 
                 comboBoxWithTooltip_GCLKOccupy.Text = GetRealValue(iIntValue).ToString();
             }

@@ -2544,6 +2544,13 @@ namespace SyveTra.GigabitSystem.UI
                 // GCLK duty as a percentage of the GCLK divider, truncated. For example, 4/8 gives
                 // 50.
                 int gpulckOccupy = (int)((float)gclkDuty / (float)(_scanBdProperty.GCLKRate) * 100);
+                foreach (int v in new int[] { 25, 50, 75 })
+                {
+                    if (Convert.ToByte(((float)v * _scanBdProperty.GCLKRate) / (100)) == gclkDuty)
+                    {
+                        gpulckOccupy = v;
+                    }
+                }
 
                 this.comboBoxWithTooltip_GCLKOccupy.Text = GetRealValue(gpulckOccupy).ToString();
             }
