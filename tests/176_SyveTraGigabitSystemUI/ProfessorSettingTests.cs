@@ -117,6 +117,40 @@ namespace Tests.SyveTraGigabitSystemUI176
         }
 
         /// <summary>
+        /// The same 出厂设置 page with 12-bit bars: the 30% low-blue preset sends blue 77 of 255 scaled to 4095 (1236, 30.2%),
+        /// high byte 0x4D to byte 4 and low nibble 0x40 to 0x1E5.
+        /// </summary>
+        [Fact]
+        public void LowBluePresetIsScaledToTheTwelveBitBar()
+        {
+            string card = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\200");
+            ColorRestoreDefaultTests.WithShippedDefaultBlock(() => MainWindowsBTests.WithShippedFlash(() =>
+                {
+                    byte[] flash = File.ReadAllBytes(card);
+                    flash[0x230] |= 0x10;
+                    File.WriteAllBytes(card, flash);
+                    using (Nova.GigabitController.FormMain main = new Nova.GigabitController.FormMain())
+                    {
+                        LCTServerProxyTest demo = DemoScreenConfig.EnterDemo(main);
+                        main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { DemoScreenConfig.TwoByOneScreen() } } };
+                        typeof(Nova.GigabitController.FormMain).GetMethod("ToolStripMenuItem_expertConfigure_Click", DemoScreenConfig.Flags).Invoke(main, new object[] { null, EventArgs.Empty });
+                        Form_ProfessorSetting window = DemoScreenConfig.Field<Form_ProfessorSetting>(main, "_frmProfessor");
+                        Control panel = window.Controls.Find("panel_FactroySetting", true)[0];
+                        DemoScreenConfig.WaitFor(() => panel.Controls.Count > 0 && panel.Controls[0] is UC_FactroySetting);
+                        UC_FactroySetting page = (UC_FactroySetting)panel.Controls[0];
+                        MainWindowsBTests.WaitForQuiet(demo, 20);
+                        ((CheckBox)page.Controls.Find("checkBox_BrightSynchronous", true)[0]).Checked = false;
+                        typeof(Control).GetMethod("OnClick", DemoScreenConfig.Flags).Invoke(MainWindowsBTests.Find<Nova.Control.CrystalButton>(page, "crystalButton_model1"), new object[] { EventArgs.Empty });
+                        MainWindowsBTests.WaitForQuiet(demo, 20);
+                        Assert.Equal(1236, ((ScrollBar)page.Controls.Find("hScrollBar_BBrightValue", true)[0]).Value);
+                        byte[] held = File.ReadAllBytes(card);
+                        Assert.Equal(new byte[] { 0x4D, 0x40 }, new[] { held[4], held[0x1E5] });
+                        window.Close();
+                    }
+                }, @"Scanner\200", @"Sender\200"));
+        }
+
+        /// <summary>
         /// setting → expertConfigure on a 2 x 1 screen of COM99: 导出 of a 色温表 with one segment, the segment deleted,
         /// 导入 of that file (Yes) → 导入配置文件成功! and the segment's row back in the 色温表.
         /// </summary>

@@ -100,5 +100,24 @@ namespace Tests.ChipRT5967
             Assert.Equal(new byte[] { 0x0D, 0xFC }, write.Data.Skip(8).Take(2));
             Assert.Equal(((ChipRT5967RGBVExtendProperty)scan.ChipPropey).GetSpecialGroupBytes(), write.Data);
         }
+
+        [Fact]
+        public void GclkDutySavedAtTwentyFivePercentReadsBackAndIsKept()
+        {
+            var scan = new ScanBoardProperty { ChipPropey = Chip(), GCLKRate = 22, GCLKDuty = 6 };   // 25 % of 22, rounded up
+            var page = new UC_Capability_ChipRT5967();
+            using (var form = new Form())
+            {
+                form.Controls.Add(page);
+                form.Show();
+                page.SenderProperty = new SenderProperty { FieldRate = 60 };
+                page.ScanBdProperty = scan;
+                Assert.Equal("25", page.Controls.Find("comboBoxWithTooltip_GCLKOccupy", true).Single().Text);
+                page.SaveParameter();
+                form.Close();
+            }
+
+            Assert.Equal(6, scan.GCLKDuty);
+        }
     }
 }

@@ -42,5 +42,18 @@ namespace Tests.ChipCNS7253
             Assert.Equal(16, scan.GrayDepth);
             Assert.Equal(31 * (1034 - 10), scan.MaxGammaValue);
         }
+
+        [Fact]
+        public void VGainOfTheSecondGroupComesBackFromTheParameterTable()
+        {
+            var chip = new ChipCNS7253RGBVExtendProperty { RedGain = 20, VRedGain = 100 };
+            var scan = new ScanBoardProperty();
+            var data = new byte[MaxValueInfo.MAX_PARAMETER_TABLE_LEN];
+            Assert.True(chip.ToArray(scan, ref data));
+
+            var read = new ChipCNS7253RGBVExtendProperty();
+            Assert.True(read.FromArray(data, ref scan));
+            Assert.Equal(new[] { 20, 100 }, new[] { read.RedGain, read.VRedGain });
+        }
     }
 }

@@ -49,5 +49,20 @@ namespace Tests.ChipHG2248
             Assert.Equal(new[] { AutoSetStepType.AUTOSTEP_INPUTDATAGROUP, AutoSetStepType.AUTOSTEP_INPUTREFRESHSTRUCT, AutoSetStepType.AUTOSTEP_DECODECHIP,
                 AutoSetStepType.AUTOSTEP_ODDEVENSHIELD, AutoSetStepType.AUTOSTEP_INPUTHIGHORLOW, AutoSetStepType.AUTOSTEP_CONFIRM, AutoSetStepType.AUTOSTEP_END }.Select(s => (int)s), steps.Select(s => (int)s));
         }
+
+        [Fact]
+        public void GainsReadBackFromTheirBitRangesAndCopiesKeepTheirOwnRegisters()
+        {
+            // The default file's ranges: red 4..10, green 11..12, blue 15..15, all in word 0.
+            var chip = new ChipHG2248RGBVExtendProperty { RStartBit = 4, REndBit = 10, GStartBit = 11, GEndBit = 12, BStartBit = 15, BEndBit = 15 };
+            chip.RedGain = 100;
+            chip.GreenGain = 3;
+            chip.BlueGain = 1;
+            Assert.Equal(new[] { 100, 3, 1 }, new int[] { chip.RedGain, chip.GreenGain, chip.BlueGain });
+
+            var copy = (ChipHG2248RGBVExtendProperty)chip.Clone();
+            copy.RedGain = 7;
+            Assert.Equal(100, chip.RedGain);
+        }
     }
 }

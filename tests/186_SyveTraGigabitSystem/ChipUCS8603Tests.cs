@@ -99,5 +99,17 @@ namespace Tests.ChipUCS8603
             Assert.Equal("发送失败！", Send(proxy));
             Assert.Equal(new uint[] { 0x0200008D, 0x020000EA }, proxy.Writes.Select(AckProxy.Address).ToArray());
         }
+
+        [Fact]
+        public void ACopyWritesTheChannelCheckFlagOfItsSource()
+        {
+            var chip = Chip();
+            chip.IsOpenChannelCheck = true;
+            var data = new byte[MaxValueInfo.MAX_PARAMETER_TABLE_LEN];
+            data[56] = 0x85;
+
+            Assert.True(((ChipUCS8603RGBVExtendProperty)chip.Clone()).ToArray(new ScanBoardProperty(), ref data));
+            Assert.Equal(0x05, data[56]);   // check on: bit 7 clear
+        }
     }
 }
