@@ -108,5 +108,89 @@ namespace Tests.ScanBoardCapability179
                 ScanBoard5036Capability.OEDiscriptionItemList = saved;
             }
         }
+
+        [Fact]
+        public void DescriptionFileModeWithoutItsItemGivesNoSubFields()
+        {
+            var none = new List<OEDiscriptionItem>();
+            Assert.Equal(0, ScanBoard5036Capability.GetSubFieldNumPerRef(14, GrayModeType.GrayMode2,
+                GrayRealizeType.Video25Gray, LowGrayQueryMode.None, none));
+            Assert.Equal(0, ScanBoard9866CommonCapability.GetSubFieldNumPerRef(14, GrayModeType.GrayMode2,
+                GrayRealizeType.ENUM_INTENSE, LowGrayQueryMode.None, none));
+        }
+
+        [Fact]
+        public void GrayEnhancementOnAChipWithoutAGrayTableKeepsTheFixedLightTime()
+        {
+            var scanBdProp = new ScanBoardProperty { GrayDepth = 12, SubFields = 4, Mbi5166GrayEnhanced = true };
+            scanBdProp.StandardLedModuleProp.DriverChipType = ChipType.Chip_MBI5153;
+
+            Assert.True(new ScannerCapability5166().UpdateParameters(scanBdProp, 60));
+            Assert.Equal(810, scanBdProp.LightTime);
+        }
+
+        [Fact]
+        public void MBI6030FieldIsCountedInReferenceClocksOverTheDivisor()
+        {
+            var capability = new ScannerCapabilityMBI6030();
+            capability.UpdateParameters(new ScanBoardProperty { DclkUnitCycle = 20 }, 60);
+
+            // 125 / 20 clocks per microsecond over a 60 Hz field, less 200: 103966 clocks, 1856
+            // units of 56, 3 of them kept back.
+            Assert.Equal(1853, capability.MaxLoadedPixels);
+        }
+
+        [Fact]
+        public void GclkCountsPerRefreshFollowTheClockAndTheFrameRate()
+        {
+            // SCL8060 at DCLK 2 and 60 Hz: 125 / 2 * 4 * 1000 / 60 = 4167 GCLKs, 13 bits.
+            var scl = new ScanBoardProperty { DclkUnitCycle = 2 };
+            scl.StandardLedModuleProp.DriverChipType = ChipType.Chip_SCL8060;
+            new ScannerCapabilitySCL8060().UpdateParameters(scl, 60);
+            Assert.Equal(13, scl.GrayDepth);
+
+            // A static MY9266 module at GCLK cycle 3: 125 / 3 MHz over a 60 Hz field, with or
+            // without blank-line clearing.
+            foreach (bool clear in new[] { true, false })
+            {
+                var my = new ScanBoardProperty { GCLKRate = 3, IsOpenClearBlankLine = clear };
+                my.StandardLedModuleProp.DriverChipType = ChipType.Chip_MY9266;
+                my.StandardLedModuleProp.ScanType = ScanType.Scan_static;
+                var capability = new ScannerCapabilityMY9266();
+                capability.UpdateParameters(my, 60);
+                Assert.Equal(694444, capability.GclkNumPerRef);
+            }
+        }
+
+        [Fact]
+        public void MultiScanGclkCycleIsHeldAtTheByteLimit()
+        {
+            // Two scans, one refresh, DCLK 2 at 60 Hz: the sub-field time over 1027 is about 658,
+            // more than the byte holds.
+            var scanBdProp = new ScanBoardProperty { DclkUnitCycle = 2, RefNumPerVs = 1, OperatingMode = ChipOperatingMode.COLOR_DIMMING };
+            scanBdProp.StandardLedModuleProp.DriverChipType = ChipType.Chip_MBI5043;
+            scanBdProp.StandardLedModuleProp.ScanType = ScanType.Scan_2;
+
+            new ScannerCapability5043().UpdateParameters(scanBdProp, 60);
+            Assert.Equal(255, scanBdProp.GCLKRate);
+        }
+
+        [Fact]
+        public void SM16359WaitTimeFollowsBlankLineClearingOnEveryCall()
+        {
+            var capability = new ScanBoardCapability16359();
+            var cleared = new ScanBoardProperty { IsOpenClearBlankLine = true };
+            cleared.StandardLedModuleProp.DriverChipType = ChipType.Chip_SM16359;
+            capability.UpdateParameters(cleared, 60);
+            var plain = new ScanBoardProperty();
+            plain.StandardLedModuleProp.DriverChipType = ChipType.Chip_SM16359;
+            capability.UpdateParameters(plain, 60);
+
+            var fresh = new ScanBoardCapability16359();
+            var freshProp = new ScanBoardProperty();
+            freshProp.StandardLedModuleProp.DriverChipType = ChipType.Chip_SM16359;
+            fresh.UpdateParameters(freshProp, 60);
+            Assert.Equal(fresh.TotalUnitNumPerSubField, capability.TotalUnitNumPerSubField);
+        }
     }
 }
