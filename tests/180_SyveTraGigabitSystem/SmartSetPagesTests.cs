@@ -115,5 +115,16 @@ namespace Tests.SmartSetPages180
             Assert.Equal(-1, TypeConvertor.GetScanCount(ScanType.ErrorScan));
             Assert.Equal(16, TypeConvertor.GetScanCount(ScanType.Scan_16));
         }
+
+        [Fact]
+        public void GammaCurveIsScaledForTheGrayscaleAndEqualDriveTypesAreOneKey()
+        {
+            // Grayscale 14: entry 255 (65528) gives 65528 / 4 = 16382 -> 2047 * 32 + 6.
+            int[] curve = SyveTra.GigabitSystem.UI.GammaTableInfo.CountGammaCourve(14, 1f);
+            Assert.Equal(65510, curve[255]);
+            Assert.Equal(2, curve[1]);
+            var seen = new System.Collections.Generic.HashSet<ModuleDriveTypeInfo> { new ModuleDriveTypeInfo("A", ScreenDriveType.Serial, 3, 2) };
+            Assert.Contains(new ModuleDriveTypeInfo("B", ScreenDriveType.Serial, 3, 2), seen);
+        }
     }
 }

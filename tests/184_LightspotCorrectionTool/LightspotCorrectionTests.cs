@@ -48,6 +48,28 @@ namespace Tests.LightspotCorrectionTool
         }
 
         [Fact]
+        public void ResetSkipsAPixelOutsideTheCoefficientsAndGoesOnWithTheNextRows()
+        {
+            using (var form = new Form_LightspotCorrection(null, "COM1", null, null))
+            {
+                ushort[] db = Enumerable.Range(100, 18).Select(i => (ushort)i).ToArray();
+                form.LoadCoefs(db, 2);
+                ushort[] edited = Field<ushort[]>(form, "_coefsNew");
+                for (int i = 0; i < edited.Length; i++) edited[i] = 1;
+                var grid = Field<DataGridView>(form, "dataGridView_SelectedPoint");
+                // Row 5 lies beyond the one stored row of pixels.
+                grid.Rows.Add(true, 0, 5, 0, 0, 0);
+                grid.Rows.Add(true, 1, 0, 0, 0, 0);
+
+                form.GetType().GetMethod("button_Reset_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, EventArgs.Empty });
+
+                Assert.Equal(db.Skip(9), edited.Skip(9));
+                Assert.Equal((ushort)109, grid.Rows[1].Cells["rCoef"].Value);
+            }
+        }
+
+        [Fact]
         public void Ic2053GammaTableIsPackedLowByteFirst()
         {
             using (var form = new Form_LightspotCorrection(null, "COM1", null, null))

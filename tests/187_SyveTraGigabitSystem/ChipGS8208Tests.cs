@@ -34,6 +34,23 @@ namespace Tests.ChipGS8208
         }
 
         [Fact]
+        public void AdvancedModeIsReadBackAndAZeroUnitCycleIsRefused()
+        {
+            var chip = new ChipGS8208RGBVExtendProperty();
+            chip.IsAdvancedMode = true;
+            var data = new byte[512];
+            chip.ToArray(new ScanBoardProperty(), ref data);
+            var read = new ChipGS8208RGBVExtendProperty();
+            var scan = new ScanBoardProperty();
+            Assert.True(read.FromArray(data, ref scan));
+            Assert.True(read.IsAdvancedMode);
+
+            var board = new ScanBoardProperty { DclkUnitCycle = 0, TotalGclkUnitNumPerScan = 100 };
+            Assert.False(new ChipGS8208ScannerCapability().UpdateParameters(board, 60));
+            Assert.Equal(100, board.TotalGclkUnitNumPerScan);
+        }
+
+        [Fact]
         public void CaculatorCountsShiftUnitsAndGrayDepth()
         {
             var caculator = new ChipGS8208Caculator();

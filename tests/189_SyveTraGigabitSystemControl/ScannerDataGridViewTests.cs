@@ -34,6 +34,19 @@ namespace Tests.SyveTraGigabitSystemControl189
         }
 
         [Fact]
+        public void SizedGridReportsItsCardCountsAndZoomFillsTheCells()
+        {
+            using (var grid = new ScannerDataGridView(3, 2))
+            {
+                Assert.Equal(3, grid.ScannerCols);
+                Assert.Equal(2, grid.ScannerRows);
+                grid.SetScannerRegionInfo(2, 1, "used", new ScanBoardRegionInfo { SenderIndex = 1, PortIndex = 2, ConnectIndex = 3, Width = 128, Height = 64 });
+                grid.ResetScannerRegionSize(2f);
+                Assert.Equal("宽度:128", Lines(grid, 2, 1)[3]);
+            }
+        }
+
+        [Fact]
         public void BlankCellCountsAsRegionButEmptyCellDoesNot()
         {
             using (var grid = new ScannerDataGridView(2, 1))
