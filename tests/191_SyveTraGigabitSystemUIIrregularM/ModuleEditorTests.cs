@@ -1,9 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.Chip;
 using SyveTra.GigabitSystem.UI.IrregularModule;
+using SyveTra.GigabitSystem.UI.IrregularModule.Controller;
 using SyveTra.GigabitSystem.UI.IrregularModule.Model;
 using SyveTra.GigabitSystem.UI.IrregularModule.View;
 using Xunit;
@@ -89,6 +91,72 @@ namespace Tests.IrregularModule191
             Assert.Equal(new[] { 2, 1 }, At(cut.Apply(), 0, 1));
             cut.Redo();
             Assert.Equal(new[] { -1, -1 }, At(cut.Apply(), 0, 1));
+        }
+
+        [Fact]
+        public void RedoAfterANewCutDoesNotReplayTheUndoneStep()
+        {
+            var context = new ModuleContext();
+            context.InitCut(Module(new[] { 0, 0, 1, 1 }, new[] { 0, 1, 2, 1 }), true);
+            var cut = context.CutController;
+            cut.SelectedCutPointList.Add((CutPointModel)cut.GetPoint(2, 1));
+            cut.DeleteSelectedCutPoints();
+            cut.Retracement();
+
+            cut.SelectedCutPointList.Add((CutPointModel)cut.GetPoint(1, 1));
+            cut.DeleteSelectedCutPoints();
+            cut.Redo();
+
+            Assert.Equal(new[] { 2, 1 }, At(cut.Apply(), 0, 1));
+            Assert.Equal(new[] { -1, -1 }, At(cut.Apply(), 0, 0));
+        }
+
+        [Fact]
+        public void CutDragBoxKeepsThePressedColumnAndSelectsInTheBottomRow()
+        {
+            var context = new ModuleContext();
+            context.Mode = ModuleDrawMode.Cut;
+            context.InitCut(Module(), true);
+            using (var canvas = new ModuleDrawCanvas())
+            {
+                canvas.Size = new System.Drawing.Size(400, 400);
+                canvas.IsAutoZoom = false;
+                canvas.Context = context;
+                canvas.SetColumnAndRow(4, 4);
+                Assert.Equal(40f, canvas.GridWidth);
+                var cut = canvas.WorkModeCut;
+                Func<int, int, MouseEventArgs> at = (x, y) => new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
+                Func<string> selected = () => string.Join(" ", context.CutController.View.SelectedBlockManager.BlockList
+                    .SelectMany(b => b.GridInBlockList).Select(g => g.Columns + "," + g.Rows).OrderBy(t => t));
+
+                // Pressed in column 1, moved a little left in it, then right into column 3.
+                cut.OnMouseDownEventHandler(null, at(60, 20));
+                cut.OnMouseMoveEventHandler(null, at(50, 20));
+                cut.OnMouseMoveEventHandler(null, at(130, 20));
+                Assert.Equal("1,0 2,0", selected());
+                cut.OnMouseUpEventHandler(null, at(130, 20));
+
+                // Pressed and dragged within the bottom row.
+                cut.OnMouseDownEventHandler(null, at(20, 140));
+                cut.OnMouseMoveEventHandler(null, at(100, 150));
+                Assert.Equal("0,3 1,3", selected());
+            }
+        }
+
+        [Fact]
+        public void ZoomedGridScrollsOverItsZoomedSize()
+        {
+            using (var grid = new LedPointBasicGrid())
+            {
+                grid.Size = new System.Drawing.Size(300, 300);
+                grid.SetColumnAndRow(4, 4);
+                Assert.False(grid.IsShowHScrollBar);
+
+                grid.Zoom = 2f;
+                Assert.True(grid.IsShowHScrollBar);
+                Assert.True(grid.IsShowVScrollBar);
+                Assert.Equal(80f, grid.GridWidth);
+            }
         }
 
         [Fact]
