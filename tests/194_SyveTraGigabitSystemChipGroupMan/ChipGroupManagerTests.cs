@@ -56,6 +56,33 @@ namespace Tests.ChipGroupManager
         }
 
         [Fact]
+        public void TwoByteChipIdIsMarkedWith255InByte12()
+        {
+            // Writer: the main chip ICND2165 (274) goes to bytes 503/504.
+            byte[] buffer = new byte[512];
+            Assert.True(ChipGroupManagerCore.Hardware.PackageWriter(buffer, ChipType.Chip_ICND1069.ChipCode));
+            Assert.Equal(255, buffer[12]);
+
+            // Reader: main chip CFD135A (254, one byte) with member index 1 is CFD835A (273).
+            buffer = new byte[512];
+            buffer[12] = 254;
+            buffer[103] = 1;
+            ChipGroupManagerCore.Hardware.PackageReader(buffer);
+            Assert.Equal(255, buffer[12]);
+            Assert.Equal(273 - 255, buffer[503] + (buffer[504] << 8));
+        }
+
+        [Fact]
+        public void BehaviourWithoutConditionsMatchesEverySource()
+        {
+            var behaviour = new ChipStrategyBehaviour("noConditions");
+            behaviour.SetAction<object, int>(src => 7);
+
+            Assert.True(behaviour.Match<object, int>(new object(), out int result));
+            Assert.Equal(7, result);
+        }
+
+        [Fact]
         public void DecodeChipIsStoredAsGroupMainChipAndIndex()
         {
             ChipGroupManagerCore.GetChipGroup(ChipType.Chip_ICND2165); // wires the decode groups

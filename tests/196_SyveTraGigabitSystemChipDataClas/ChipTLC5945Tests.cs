@@ -97,6 +97,20 @@ namespace Tests.ChipTLC5945
         }
 
         [Fact]
+        public void SingleScanBoardIsGivenOneRefreshPerField()
+        {
+            var scan = new ScanBoardProperty { Width = 128, Height = 64, RefNumPerVs = 4, DclkUnitCycle = 10 };
+            scan.StandardLedModuleProp.ModulePixelCols = 64;
+            scan.StandardLedModuleProp.ModulePixelRows = 32;
+            scan.StandardLedModuleProp.TotalPointInTable = 128;
+            scan.StandardLedModuleProp.ScanType = ScanType.Scan_static;
+
+            Assert.True(new ChipTLC5945ScannerCapability().UpdateParameters(scan, 60f));
+
+            Assert.Equal(1, scan.RefNumPerVs);
+        }
+
+        [Fact]
         public void ParameterTableCarriesTheDriverFunctionCode()
         {
             var scan = new ScanBoardProperty();

@@ -54,6 +54,19 @@ namespace Tests.ChipC8325
         }
 
         [Fact]
+        public void FewRefsGiveTwelveBitGrayDepth()
+        {
+            var chip = new ChipC8325RGBVExtendProperty { SubField = 4 };
+            var scan = new ScanBoardProperty { RefNumPerVs = 10 };
+            var caculator = new ChipC8325Caculator();
+            caculator.UpdateCalParameters(scan, 60f, 0);
+
+            // 256 GCLKs per subfield x 10 refs - 1 = 2559: 12 bits.
+            Assert.Equal(12, caculator.GetGrayDepth(chip, scan));
+            Assert.Equal(4095, scan.MaxGammaValue);
+        }
+
+        [Fact]
         public void ShiftUnitsFollowTheDataDirection()
         {
             var caculator = new ChipC8325Caculator();

@@ -66,6 +66,25 @@ namespace Tests.ChipICN2260
         }
 
         [Fact]
+        public void IrregularCabinetTableCarriesTheTallestModule()
+        {
+            var chip = new ChipICN2260RGBVExtendProperty();
+            var cabinet = new IrRegularCabinetProperty();
+            foreach (int rows in new[] { 16, 32 })
+            {
+                var module = new IrRegularCabinetProperty.ModuleInIrRegularCabinet { PixelRowInCabinet = rows };
+                module.GroupInfoInCabinet.Add(new IrRegularCabinetProperty.ModuleGroupInCabinet { groupIndex = 0 });
+                cabinet.ModuleListInCabinet.Add(module);
+            }
+            var scan = new ScanBoardProperty { ChipPropey = chip, IsIrRegular = true, IrCabinetProp = cabinet };
+            var data = new byte[MaxValueInfo.MAX_PARAMETER_TABLE_LEN];
+
+            Assert.True(chip.ToArray(scan, ref data));
+
+            Assert.Equal(32, data[(int)ParameterTableOffset.IrVerticalModuleNum]);
+        }
+
+        [Fact]
         public void ShortParameterTableIsRefused()
         {
             var chip = new ChipICN2260RGBVExtendProperty();
