@@ -594,7 +594,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             if (!_bInitControl)
             {
-                if (_scanBdProperty != null)
+                if (_scanBdProperty != null && comboBox_Phase.SelectedIndex != -1)
                 {
                     _scanBdProperty.DclkPhase = (byte)comboBox_Phase.SelectedIndex;
                 }
@@ -835,10 +835,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Example: a stop value of 3 gives 3 * 20 + 24 = 84 counts.
             int gclkRefCount = gclkStopTime * 20 + 24;
 
-            // Both divisions are integer divisions, so DclkUnitCycle must be 1..125 for
-            // 125/DclkUnitCycle to be non-zero. Example: stop value 1 and DclkUnitCycle 4 give 44
-            // * (1000 / 31) = 44 * 32 = 1408, which is shown as "(1.41us)".
-            return gclkRefCount * (1000 / (125 / _scanBdProperty.DclkUnitCycle));
+            // One DCLK lasts 1000 * DclkUnitCycle / 125 ns. Example: stop value 1 and
+            // DclkUnitCycle 4 give 44 * 1000 * 4 / 125 = 1408, which is shown as "(1.41us)".
+            return gclkRefCount * 1000 * _scanBdProperty.DclkUnitCycle / 125;
         }
 
         private void numericUpDown_TB_ValueChanged(object sender, EventArgs e)

@@ -520,7 +520,7 @@ namespace ChipMY9758.MY9758UI
             //dclk周期(ns) 1000/(125/scanBdProperty.DclkUnitCycle)
             stopCount = (stopCount * 20 + 24);
 
-            return stopCount * (1000 / (125 / _scanBdProperty.DclkUnitCycle));
+            return stopCount * 1000 * _scanBdProperty.DclkUnitCycle / 125;
         }
 
         /// <summary>
@@ -668,7 +668,7 @@ namespace ChipMY9758.MY9758UI
                         }
                         // The phase is written back here because the new cycle may have clamped
                         // it.
-                        _scanBdProperty.DclkPhase = (byte)comboBox_Phase.SelectedIndex;
+                        SavePhase();
 
                         this.SetParametesValid(SBCapNameType.DCLKClock,
                             (Control)this.comboBox_ShiftClock, true);
@@ -813,7 +813,7 @@ namespace ChipMY9758.MY9758UI
         {
             if (!_bInitControl)
             {
-                if (null != this._scanBdProperty)
+                if ((null != this._scanBdProperty) && (comboBox_Phase.SelectedIndex != -1))
                 {
                     // SelectedIndex equals the phase value because the items are "0" upward in
                     // order.
