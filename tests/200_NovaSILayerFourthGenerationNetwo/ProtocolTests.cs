@@ -99,5 +99,15 @@ namespace Tests.FourthGenerationNetworkLayer
             Assert.Null(list.GetPackage(4, 20));
             Assert.Equal(3, list.GetPackage(3, 50).Sequence);
         }
+
+        [Fact]
+        public void AReplyLeftFromAnEarlierUseOfTheSequenceIsNotTakenForANewCommand()
+        {
+            var tnl = new DtpTunnel("h14-stale-adapter", "02:00:00:00:00:10", "02:00:00:00:00:01");
+            var replies = (RecvPackageList)typeof(Transceiver).GetField("_recvPackageList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tnl.Transceiver);
+            replies.AddPackage(new CmdPackage(new TLV[0], sequence: 0, action: 1));
+
+            Assert.Null(tnl.SendCmdAndGetAckPackage(new[] { new TLV(0x61u, new byte[] { 1 }) }, "", 20));
+        }
     }
 }

@@ -77,6 +77,38 @@ namespace Tests.FourthGenerationNetworkLayer
         }
 
         [Fact]
+        public void WholeCabinetIndexNeedsNoReply()
+        {
+            SetUpDirectConnection(2);
+
+            Assert.True(Preprocess(FirstCardMac, 0xFFFF, false, out _, out _, out var readback, out _));
+            Assert.False(readback);
+        }
+
+        [Fact]
+        public void OfflineWriteWithBaseOffsetPutsTheOffsetBeforeTheData()
+        {
+            SetUpDirectConnection(1);
+            var service = FourthGenerationNetworkLayerServiceOfflineImpl.Instance;
+            bool? withOffset = null;
+            byte[] sent = null;
+            int delay = -1;
+            OnSendProtocolPackageHandler handler = (name, tag, isOffset, data, delayTime) => { withOffset = isOffset; sent = data; delay = delayTime; };
+            service.OnSendProtocolPackageEvent += handler;
+            try
+            {
+                Assert.Equal(2, service.SendData(new byte[] { 0xAA, 0xBB }, 0x2Bu, 16, "", 0x100));
+                Assert.False(withOffset);
+                Assert.Equal(new byte[] { 0, 1, 0, 0, 0xAA, 0xBB }, sent);
+                Assert.Equal(0, delay);
+            }
+            finally
+            {
+                service.OnSendProtocolPackageEvent -= handler;
+            }
+        }
+
+        [Fact]
         public void OfflineWriteHandsOffsetAndDataToListener()
         {
             SetUpDirectConnection(1);
@@ -110,6 +142,14 @@ namespace Tests.FourthGenerationNetworkLayer
             int sent = NormalSingleton<EtherController>.Instance.SendData(new byte[10], 0x61u, 4, "FF:FF:FF:FF:FF:FF");
 
             Assert.Equal(10, sent);
+        }
+
+        [Fact]
+        public void BroadcastDataWithoutOffsetGoesOutInBlocksWithoutReplies()
+        {
+            SetUpDirectConnection(2);
+
+            Assert.Equal(10, NormalSingleton<EtherController>.Instance.SendDataWithoutOffset(new byte[10], 0x61u, 4, "FF:FF:FF:FF:FF:FF"));
         }
 
         [Fact]

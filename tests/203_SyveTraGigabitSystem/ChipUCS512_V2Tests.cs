@@ -38,6 +38,22 @@ namespace Tests.ChipUCS512_V2
             Assert.False(chip.ToArray(new ScanBoardProperty(), ref shortTable));
         }
 
+        [Fact]
+        public void ParameterTableCarriesTheFourthGroupDclkBothWays()
+        {
+            var chip = Chip();
+            chip.NewDclk = 0x23;
+            var data = new byte[MaxValueInfo.MAX_PARAMETER_TABLE_LEN];
+
+            Assert.True(chip.ToArray(new ScanBoardProperty(), ref data));
+            Assert.Equal(0x23, data[245]);
+
+            var read = new ChipUCS512_V2RGBVExtendProperty();
+            var scan = new ScanBoardProperty();
+            Assert.True(read.FromArray(data, ref scan));
+            Assert.Equal(0x23, read.NewDclk);
+        }
+
         [Theory]
         [InlineData(4096, 12)]
         [InlineData(4097, 13)]

@@ -65,6 +65,16 @@ namespace Tests.Correction204
         }
 
         [Fact]
+        public void SolidifyingWithNoPortsReportsThatNothingWasSent()
+        {
+            var accessor = new CoefficientsBackupAccessor(new AckProxy("COM1"));
+            var noPorts = new Dictionary<string, List<ScreenPortAddrInfo>>();
+
+            Assert.False(accessor.SetSlaveFlashToSdramParams(noPorts, new SendRequestFrameParams { Coef = CoefType.common }));
+            Assert.False(accessor.SetSdramToMasterFlashParams(noPorts, new SendRequestFrameParams { Coef = CoefType.common }));
+        }
+
+        [Fact]
         public void CorrectionSwitchIsWrittenToTheSenderAndRefusalIsReported()
         {
             var proxy = new AckProxy("COM1");

@@ -54,6 +54,17 @@ namespace Tests.MY9758
         }
 
         [Fact]
+        public void SpecialGroupReadsBackTheExtraRedGains()
+        {
+            var chip = Chip();
+            chip.VRedExtendProperty.RegisterArray[2] = 0x1234;
+            var read = Chip();
+
+            Assert.True(read.FromSpecialGroupBytes(chip.GetSpecialGroupBytes()));
+            Assert.Equal(0x1234, read.VRedExtendProperty.RegisterArray[2]);
+        }
+
+        [Fact]
         public void WizardWalksFromLoadingTheParametersToTheEnd()
         {
             var wizard = new ChipMY9758AutoSetProperty();
