@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using Nova.Codec.KeyCodec;
 using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.Device.Property;
 using SyveTra.GigabitSystem.HardwareUpdate;
 using SyveTra.GigabitSystem.UI;
 using Tests.HWConfigAccessor;
@@ -35,11 +36,17 @@ namespace Tests.HardwareUpdate
         // A program package as the loader reads it: Config.xml and the encrypted program files.
         private void WritePackage(DeviceTypes device, string moduleId, params KeyValuePair<string, byte[]>[] files)
         {
+            WritePackage(_packDir, device, moduleId, files);
+        }
+
+        private DataPackage WritePackage(string packDir, DeviceTypes device, string moduleId, params KeyValuePair<string, byte[]>[] files)
+        {
+            Directory.CreateDirectory(packDir);
             var pack = new DataPackage { DeviceTypes = device, ModuleID = moduleId, FileConfigInfoList = new List<FileConfigInfo>() };
             uint address = 0x08000000;
             foreach (var file in files)
             {
-                Assert.True(DataFileKeyCodec.EncryptDatatoFile(file.Value, Path.Combine(_packDir, file.Key)));
+                Assert.True(DataFileKeyCodec.EncryptDatatoFile(file.Value, Path.Combine(packDir, file.Key)));
                 pack.FileConfigInfoList.Add(new FileConfigInfo
                 {
                     FileName = file.Key, FileLabel = file.Key, Version = "1.0.0.0", IsSupportBroadcast = true,
@@ -47,7 +54,8 @@ namespace Tests.HardwareUpdate
                 });
                 address += 0x01000000;
             }
-            Assert.True(HardwareFileHandle.ParamSerializedXmlToFile(HardwareFileHandle.GetHardwareConfigFilePath(_packDir), pack));
+            Assert.True(HardwareFileHandle.ParamSerializedXmlToFile(Path.Combine(packDir, "Config.xml"), pack));
+            return pack;
         }
 
         private static byte[] Program(int length, int seed)
@@ -130,6 +138,79 @@ namespace Tests.HardwareUpdate
 
             Assert.Equal(StepResultType.Step_MatchingSenderModuleIDError, Update(card, _packDir, null).Last());
             Assert.Empty(card.Writes);
+        }
+
+        [Fact]
+        public void SenderPackage_WithAModuleIdThatIsNoNumber_IsRefused()
+        {
+            WritePackage(DeviceTypes.Sender, "none", new KeyValuePair<string, byte[]>("sender.bin", Program(10, 0)));
+            var card = new CardMemory(Port, 1);
+            card.Table[Port].ModuleID = 0x1234;
+
+            Assert.Equal(StepResultType.Step_MatchingSenderModuleIDError, Update(card, _packDir, null).Last());
+            Assert.Empty(card.Writes);
+        }
+
+        [Fact]
+        public void PackageInAFolderWithBracesInItsName_IsSent()
+        {
+            string packDir = Path.Combine(_packDir, "fw {v2}");
+            byte[] fpga = Program(300, 5);
+            WritePackage(packDir, DeviceTypes.Scanner, "4660", new KeyValuePair<string, byte[]>("fpga.bin", fpga));
+            var card = new CardMemory(Port, 1);
+
+            Assert.Equal(StepResultType.Step_Complete, Update(card, packDir, null).Last());
+            Assert.Equal(fpga, card.Read(0, 1, 2, 0x08000000, fpga.Length));
+        }
+
+        [Fact]
+        public void AllResolutionsPackage_PutsTheResolution3McuFilesFirst()
+        {
+            var pack = new DataPackage { FileConfigInfoList = new List<FileConfigInfo>() };
+            // 17 files, every fourth an MCU file of resolution 3, the rest FPGA files of resolution 5.
+            for (int i = 0; i < 17; i++)
+            {
+                pack.FileConfigInfoList.Add(new FileConfigInfo
+                {
+                    FileName = "f" + i + ".bin", ExtendNum = i % 4 == 0 ? 3 : 5, IsMCUFile = i % 4 == 0, CommandConfig = new List<PackConfig>(),
+                });
+            }
+            UpdataStepInfo info;
+            Assert.True(CommonUpdateMethod.InitN9UpdateStep(null, DeviceTypes.N9, 255, new ScannerInfo { PortName = Port }, pack, out info));
+
+            Func<FileConfigInfo, bool> mcu3 = f => f.ExtendNum == 3 && f.IsMCUFile;
+            int count = pack.FileConfigInfoList.Count(mcu3);
+            Assert.Equal(17, pack.FileConfigInfoList.Count);
+            Assert.All(pack.FileConfigInfoList.Take(count), f => Assert.True(mcu3(f)));
+        }
+
+        // Two sending cards carry the same plug-in card; its file is sent card by card.
+        [Fact]
+        public void PlugCardPackage_IsSentToThePlugCardOnEverySender()
+        {
+            byte[] program = Program(200, 9);
+            DataPackage pack = WritePackage(_packDir, DeviceTypes.SENDCARD, "16", new KeyValuePair<string, byte[]>("plug.bin", program));
+            pack.FileConfigInfoList[0].IsSupportBroadcast = false;
+            pack.Path = _packDir;
+            var card = new CardMemory(Port, 2);
+            var equipment = new Dictionary<int, List<SubCarInfo>>
+            {
+                { 0, new List<SubCarInfo> { new SubCarInfo { ModelId = 16, Postions = new List<byte> { 1 } } } },
+                { 1, new List<SubCarInfo> { new SubCarInfo { ModelId = 16, Postions = new List<byte> { 1 } } } },
+            };
+            var results = new BlockingCollection<StepResultType>();
+            new ExtendF8UpdateStep().StartUpdateStep(
+                new F8UpdateParam { PortName = Port, ServerProxy = card, HardwarePackDir = new List<DataPackage> { pack }, EquipmentInfo = equipment },
+                r => results.Add(r.StepResultType));
+            StepResultType last;
+            do
+            {
+                Assert.True(results.TryTake(out last, 30000), "no final result");
+            } while (last == StepResultType.Step_StartUpdate || last == StepResultType.Step_Going);
+
+            Assert.Equal(StepResultType.Step_CompleteEx, last);
+            Assert.Equal(program, card.Read(0, 0, 0, 0x08000000, program.Length));
+            Assert.Equal(program, card.Read(1, 0, 0, 0x08000000, program.Length));
         }
     }
 
