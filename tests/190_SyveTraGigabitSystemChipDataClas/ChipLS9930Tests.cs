@@ -32,6 +32,22 @@ namespace Tests.ChipLS9930
         }
 
         [Fact]
+        public void ZeroRefreshCountFailsTheUpdateAndClearsTheOldFigures()
+        {
+            var board = new ScanBoardProperty { IsIrRegular = true, ShiftUnitNum = 64 };
+            board.StandardLedModuleProp.ScanType = ScanType.Scan_16;
+            var capability = new ChipLS9930ScannerCapability();
+            Assert.True(capability.UpdateParameters(board, 60));
+            Assert.NotEqual(0, capability.MinimumOE);
+
+            board.RefNumPerVs = 0;
+
+            Assert.False(capability.UpdateParameters(board, 60));
+            Assert.Equal(0, capability.MinimumOE);
+            Assert.Equal(0, capability.TotalUnitNumPerSubField);
+        }
+
+        [Fact]
         public void PageShowsTheLeakageAndGrayPresetsAndThe6618PcbVersion()
         {
             var chip = new ChipLS9930ExtendProperty { IsNewPcbVersion = true, GammaMaxValue = 4095, GammaShift = 1,

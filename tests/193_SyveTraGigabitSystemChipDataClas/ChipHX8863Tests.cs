@@ -45,6 +45,18 @@ namespace Tests.ChipHX8863
             Assert.False(read.FromArray(new byte[200], ref scan));
         }
 
+        [Fact]
+        public void ScanTypeFollowsReadRegistersAndTheVRedFirstWordKeepsItsHighByte()
+        {
+            var read = new ChipHX8863RGBVExtendProperty();
+            Assert.True(read.FromSpecialGroupBytes(new ChipHX8863RGBVExtendProperty { ScanType = 32 }.GetSpecialGroupBytes()));
+            Assert.Equal(32, read.ScanType);
+
+            byte[] first = { 0x3A, 0x02, 0x3A, 0x02, 0x3A, 0x02, 0x34, 0x12 };
+            Assert.True(read.FromFirstGroupBytes(first));
+            Assert.Equal(first, read.GetFirstGroupBytes());
+        }
+
         private static byte[] Sub(byte[] data, int offset, int length)
         {
             var part = new byte[length];

@@ -69,6 +69,37 @@ namespace Tests.ChipICND3065
         }
 
         [Fact]
+        public void UpdateWithAnotherChipsPropertyTakesTheDefaults()
+        {
+            var scan = new ScanBoardProperty { ChipPropey = new ChipBaseExtendPropey(), IsIrRegular = true, ShiftUnitNum = 64 };
+            scan.StandardLedModuleProp.ScanType = ScanType.Scan_16;
+
+            Assert.True(new ChipICND3065ScannerCapability().UpdateParameters(scan, 60));
+            Assert.Equal(65535, scan.MaxGammaValue);
+        }
+
+        [Fact]
+        public void EditsAfterASaveReachTheBoardOnlyWithTheNextSave()
+        {
+            var chip = Chip();
+            chip.BadPointEnhanceModeEn = false;
+            var scan = new ScanBoardProperty { ChipPropey = chip };
+            var page = new UC_ICND3065Extend { ScanBdProp = scan };
+            using (var form = new Form())
+            {
+                form.Controls.Add(page);
+                form.Show();
+                page.SaveDataParam();
+                ((CheckBox)page.GetType().GetField("checkBox_EnableEnhancedMode", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page)).Checked = true;
+
+                Assert.False(((ChipICND3065RGBVExtendProperty)scan.ChipPropey).BadPointEnhanceModeEn);
+                page.SaveDataParam();
+                Assert.True(((ChipICND3065RGBVExtendProperty)scan.ChipPropey).BadPointEnhanceModeEn);
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void SendWritesTheSpecialGroupToEveryReceivingCard()
         {
             var proxy = new AckProxy("COM7");
