@@ -222,8 +222,6 @@ namespace LightspotCorrectionTool
                 else //COB系列，其他芯片的生成
                 {
                     GammaFileCreator.WriteGammaTable(sendFile, gamma / 10f, true, out bg);
-                    GammaFileCreator.WriteGammaTable(sendFileGreen, gamma / 10f, true, out bg);
-                    GammaFileCreator.WriteGammaTable(sendFileBlue, gamma / 10f, true, out bg);
                 }
             }
             // The array is laid out as command name and value pairs. Index 1 is gamma, 3, 5 and 7
