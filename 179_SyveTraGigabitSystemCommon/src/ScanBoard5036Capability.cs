@@ -426,7 +426,7 @@ namespace SyveTra.GigabitSystem.Common
             _subFieldNumPerRef = GetSubFieldNumPerRef(grayScale: _grayBits, grayMode: _grayMode, realizeMode: _grayRealize, queryMode: _queryMode, discItemList: OEDiscriptionItemList);
             // The minus one is applied only after the efficiency and min OE have been
             // worked out.
-            _totalUnitNumOfPerSubField = Math.Min(_totalUnitNumOfPerSubField, MAX_TOTALUNITNUM_COUNT) - 1;
+            _totalUnitNumOfPerSubField = _totalUnitNumOfPerSubField - 1;
         }
 
         //load -> subfld -> abort -> FPD 均需根据屏卡实际接入的灯板适配芯片进行计算和修改

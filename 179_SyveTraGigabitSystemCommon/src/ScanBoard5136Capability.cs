@@ -88,7 +88,7 @@ namespace SyveTra.GigabitSystem.Common
             // The unit count, capped at MAX_TOTALUNITNUM_COUNT above, is reduced by one. Together
             // with the decrement at the end of the method, the stored value is two below the
             // computed or capped count.
-            _totalUnitNumOfPerSubField = Math.Min(_totalUnitNumOfPerSubField, MAX_TOTALUNITNUM_COUNT) - 1;
+            _totalUnitNumOfPerSubField = _totalUnitNumOfPerSubField - 1;
 
             // 5166灰度增强
             scanBdPy.LightTime = 810;

@@ -76,7 +76,7 @@ namespace SyveTra.GigabitSystem.Common
             _subFieldNumPerRef = GetSubFieldNumPerRef(
                 _grayBits, _grayMode, _grayRealize, _queryMode, OEDiscriptionItemList);
             // The result is one below the 4095 cap or below the computed count.
-            _totalUnitNumOfPerSubField = Math.Min(_totalUnitNumOfPerSubField, MAX_TOTALUNITNUM_COUNT) - 1;
+            _totalUnitNumOfPerSubField = _totalUnitNumOfPerSubField - 1;
             scanBdProp.IsEnableTranCntNum = false;
 
             return true;
