@@ -499,9 +499,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 scanBdProp.PointNumberPerDriver = scanBdProp.LogicalShiftUnitNum = scanBdProp.ShiftUnitNum;
                 scanBdProp.ShiftUnitNum = (int)(scanBdProp.ShiftUnitNum * scanBdProp.StandardLedModuleProp.SerialColorNum);
             }
-            // This overwrites the PointNumberPerDriver set in the multifunctional branch, so it
-            // always ends equal to the final ShiftUnitNum.
-            scanBdProp.PointNumberPerDriver = scanBdProp.ShiftUnitNum;
+            // Otherwise the per-driver count equals the final ShiftUnitNum.
+            else
+            {
+                scanBdProp.PointNumberPerDriver = scanBdProp.ShiftUnitNum;
+            }
             // This must run after ShiftUnitNum and the group counts are final, since it reads them
             // from scanBdProp.
             scanBdProp.LogicalDataGroupNum = CustomTransform.RealDataGroupToLogical(scanBdProp);
@@ -575,6 +577,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 scanBdProp.RefNumPerVs = 30;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
+                totalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
 
             if (scanBdProp.ChipPropey is ChipICN2065RGBVExtendProperty)
@@ -584,8 +587,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 (scanBdProp.ChipPropey as ChipICN2065RGBVExtendProperty).RefNumPerVs = (ushort)scanBdProp.RefNumPerVs;
             }
 
-            // This stores the total read before any recomputation, not the one after the
-            // 30-refresh update.
+            // This stores the total read after any recomputation, including the 30-refresh
+            // update.
             scanBdProp.TotalUnitNum = totalUnitNumPerSubField;
 
             scanBdProp.SubFieldPart[0] = 16;
