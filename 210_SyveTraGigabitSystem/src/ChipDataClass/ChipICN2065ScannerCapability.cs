@@ -359,16 +359,19 @@ using System.Diagnostics;
                 other = (gclkNumPerRegPart + _blackingTime) * _scanCount * _dclkUnitCycle;
                 other = other + (_m2TranCntNum + 1) * _scanCount * 2 + _dclkUnitCycle + (_m2TranCntNum + 1);
                 // The refresh count is available ticks divided by the tick cost of one refresh
-                // across all scans, truncated toward zero and clamped to be at least 0.
+                // across all scans, truncated toward zero and clamped to be at least 0. A
+                // single-scan cabinet keeps exactly one refresh per frame.
                 float fRefNumPerVs = temp / other;
-                _refNumPerVs = (int)fRefNumPerVs;
+                _refNumPerVs = (_scanCount == 1) ? 1 : (int)fRefNumPerVs;
                 _refNumPerVs = Math.Max(0, _refNumPerVs);
                 refNumPerVs = _refNumPerVs;
 
                 // With zero refreshes, the later divisions by _refNumPerVs are skipped, and the
-                // GCLK-per-scan, M2 and efficiency values are left from the previous call.
+                // GCLK-per-scan and efficiency values are cleared to zero.
                 if (_refNumPerVs == 0)
                 {
+                    _totalGclkUintNumPerScan = 0;
+                    _brightEfficiency = 0;
                     return;
                 }
                 //行同步周期下灰度时钟总的时间（去掉消隐）/一个刷新周期内的灰度点数 -> 一个刷新周期内的有效灰度点数
