@@ -844,6 +844,10 @@ namespace SyveTra.GigabitSystem.UI
                 // The range is set before the value is written. Otherwise the setter would clamp a
                 // stored SM2019 potential (up to 15) to the designer maximum of 3. SM2012 allows
                 // mode 0..3 and potential 0..3. SM2019 allows mode 1..2 and potential 0..15.
+                // The stored values are read first, because a range change can clamp the control
+                // and its ValueChanged would write the clamped value into the property.
+                int storedMode = _scanBdProperty.EliminateMode;
+                int storedPotential = _scanBdProperty.EliminatePotential;
                 if (_scanBdProperty.StandardLedModuleProp.DecType == DecodeType.SM2012)
                 {
                     numericUpDown_EliminateMode.Minimum = 0;
@@ -857,8 +861,8 @@ namespace SyveTra.GigabitSystem.UI
                     numericUpDown_EliminatePotential.Maximum = 15;
                 }
 
-                NumericUpDown_EliminateModeValue = (ushort)_scanBdProperty.EliminateMode;
-                NumericUpDown_EliminatePotentialValue = (ushort)_scanBdProperty.EliminatePotential;
+                NumericUpDown_EliminateModeValue = (ushort)storedMode;
+                NumericUpDown_EliminatePotentialValue = (ushort)storedPotential;
             }
             else
             {
@@ -963,9 +967,9 @@ namespace SyveTra.GigabitSystem.UI
             bool isValid = false;
             if (_scanBdProperty.StandardLedModuleProp.DecType == DecodeType.SM5958 || _scanBdProperty.StandardLedModuleProp.DecType == DecodeType.SM5966)
             {
-                // This range uses GCLKDuty in place of DclkUnitCycle, unlike the other fine-tune
-                // range calculations in this file.
-                SetValidateControl(numericUpDown_lineOccation1, 0, _scanBdProperty.CtrlEndPoint * _scanBdProperty.GCLKDuty + _scanBdProperty.TinyAfterglowMoment - _scanBdProperty.RowChangePoint * _scanBdProperty.GCLKDuty,
+                // This range is measured in DCLK cycles, like the other fine-tune range
+                // calculations in this file.
+                SetValidateControl(numericUpDown_lineOccation1, 0, _scanBdProperty.CtrlEndPoint * _scanBdProperty.DclkUnitCycle + _scanBdProperty.TinyAfterglowMoment - _scanBdProperty.RowChangePoint * _scanBdProperty.DclkUnitCycle,
                    _scanBdProperty.TinyLineFeedMoment, ref isValid);
                 // Read back after SetValidateControl, which assigns the control Value.
                 _scanBdProperty.TinyLineFeedMoment = (int)numericUpDown_lineOccation1.Value;
@@ -1439,9 +1443,9 @@ namespace SyveTra.GigabitSystem.UI
             index = GetRFromPMN();//根据之前的pmn参数显示到下拉列表
             if (comboBox_ShiftClock.Items != null && comboBox_ShiftClock.SelectedIndex > -1)
             {
-                // Below 4 MHz, the R list 1.75, 2..6 in steps of 0.5, then 7..10 (14 items)
+                // Below 8 MHz, the R list 1.75, 2..6 in steps of 0.5, then 7..10 (14 items)
                 // matches PMNRStruct8Data index by index.
-                if (float.Parse(comboBox_ShiftClock.Text) < 4)
+                if (float.Parse(comboBox_ShiftClock.Text) < 8)
                 {
                     if (comboBox_GrayClockPMN.Items != null)
                     {
@@ -1498,8 +1502,8 @@ namespace SyveTra.GigabitSystem.UI
             int index = 0;
             if (this.comboBox_ShiftClock.Items != null && this.comboBox_ShiftClock.SelectedIndex > -1 && this.comboBox_GrayClockPMN.Items != null)
             {
-                // The table is chosen by shift clock against 8 here, while InitGclkR builds the
-                // list against 4.
+                // The table is chosen by shift clock against 8, the same threshold InitGclkR
+                // uses to build the list.
                 if (float.Parse(this.comboBox_ShiftClock.Text) < 8)
                 {
                     for (int i = 0; i < PMNRStruct8Data.Length; i++)
@@ -1669,7 +1673,7 @@ namespace SyveTra.GigabitSystem.UI
             bool isValid = true;
             // Row change must be below the afterglow end: 0..CtrlEndPoint-1.
             SetValidateControl(numericUpDown_lineOccation, 0, _scanBdProperty.CtrlEndPoint - 1,_scanBdProperty.RowChangePoint, ref isValid);
-            SetParametesValid(SBCapNameType.RowChangePoint, numericUpDown_lineBlank, isValid);
+            SetParametesValid(SBCapNameType.RowChangePoint, numericUpDown_lineOccation, isValid);
         }
         /// <summary>
         /// 余辉控制结束时刻
