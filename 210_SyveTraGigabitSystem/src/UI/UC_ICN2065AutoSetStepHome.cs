@@ -258,8 +258,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <returns></returns>
         private void FillScanBdPropDefaultContent()
         {
-            // The byte cast relies on CheckParamtersValid having run first. The control allows up
-            // to 256, and 256 does not fit in a byte.
+            // The control allows up to 255, so the value always fits in a byte.
             _moduleAutoSetParam.DriverNumPerColor = (byte)numericUpDown_driverNumPerColor.Value;
 
             ScreenDriveType standardModuleScreenDriveType;
@@ -1149,7 +1148,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.numericUpDown_driverNumPerColor.Location = new System.Drawing.Point(207, 6);
             this.numericUpDown_driverNumPerColor.Maximum = new decimal(new int[] {
-            256,
+            255,
             0,
             0,
             0});
