@@ -640,7 +640,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="dataAddr"></param>
         /// <param name="data"></param>
-        private void SendRegDataToHW(uint dataAddr, byte[] data, string strTag)
+        private bool SendRegDataToHW(uint dataAddr, byte[] data, string strTag)
         {
             // The 32-bit address is split into two 16-bit halves. For example, 0x1B000000 becomes
             // high 0x1B00 and low 0x0000, and 0x0100009E becomes high 0x0100 and low 0x009E.
@@ -655,7 +655,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // The send does not wait for a reply. The result arrives in
             // CompleteRequestSendExtendData, and the tag tells the calls apart.
-            ServerProxy.SendRequestWriteData(writeData);
+            return ServerProxy.SendRequestWriteData(writeData);
         }
 
         /// <summary>
@@ -691,7 +691,10 @@ namespace SyveTra.GigabitSystem.UI
                             // The reset command's own completion shows the final message.
                             CustomTransform.Delay(200, 5);
                             byte[] data = { 0x02 };
-                            SendRegDataToHW(0x0100009E, data, "RemovePointResetCmd");
+                            if (!SendRegDataToHW(0x0100009E, data, "RemovePointResetCmd"))
+                            {
+                                crystalButton_GetRidOfTheBadPoints.Enabled = true;
+                            }
                         }
                         else
                         {
@@ -720,6 +723,10 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         strValue = "发送失败！";
                     }
+                    if (e.Request.Tag == "RemoveBadPointEn" || e.Request.Tag == "RemovePointResetCmd")
+                    {
+                        crystalButton_GetRidOfTheBadPoints.Enabled = checkBox_EnableToRemoveBadPoints.Checked;
+                    }
                     CustomMessageBox.ShowCustomMessageBox(this.ParentForm, strValue, "", MessageBoxButtons.OK, MessageBoxIconType.Stop);
                 }
             }
@@ -746,7 +753,11 @@ namespace SyveTra.GigabitSystem.UI
             byte[] dataGroup = _extendProperty.GetSpecialGroupBytes();
             if ((this.checkBox_EnableToRemoveBadPoints.Checked) && (dataGroup != null))
             {
-                SendRegDataToHW(0x1B000000, dataGroup, "RemoveBadPointEn");
+                crystalButton_GetRidOfTheBadPoints.Enabled = false;
+                if (!SendRegDataToHW(0x1B000000, dataGroup, "RemoveBadPointEn"))
+                {
+                    crystalButton_GetRidOfTheBadPoints.Enabled = true;
+                }
             }
         }
 
