@@ -85,8 +85,13 @@ namespace ScanBoardAccessor
                 });
                 return needRetValue;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LogHelper.WriteLog(new MsgInfo()
+                {
+                     Content= "获取Gamma表异常：" + ex.ToString(),
+                     ErrLevel= ErrLevel.Debug
+                });
                 return null;
             }
         }
