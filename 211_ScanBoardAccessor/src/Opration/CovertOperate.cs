@@ -296,8 +296,7 @@ namespace ScanBoardAccessor.Opration
         /// <param name="card"></param>
         public static void UpdateSoftWareInfoToCard(ReceiverCard card)
         {
-            // DetectPointConfig and TempCalibrationInfo are used below without a null check, so
-            // they must be set as well.
+            // DetectPointConfig and TempCalibrationInfo are updated below only when they are set.
             if (card == null || card.ConstData == null || card.ConstData.CabinetConstructionInfo == null ||
                 card.NcpSpace == null)
                 return;
@@ -314,24 +313,25 @@ namespace ScanBoardAccessor.Opration
             card.ConstData.CabinetConstructionInfo.VsFreMax = card.NcpSpace.VsFreMax / 100.0f;
             card.ConstData.CabinetConstructionInfo.PropertySet.FunctionFlagPropertySet.IsSupportVolDetection =
                 card.NcpSpace.IsSupportVolDetection > 0;
-            card.DetectPointConfig.IsOpenDetectPoint = (card.NcpSpace.DetectPointSupport & 0x80) == 0x80;
+            if (card.DetectPointConfig != null)
+                card.DetectPointConfig.IsOpenDetectPoint = (card.NcpSpace.DetectPointSupport & 0x80) == 0x80;
             // Low-7-bit values other than 0–3 leave DetectPointType as it was.
-            if ((card.NcpSpace.DetectPointSupport & 0x7f) == 0)
+            if (card.DetectPointConfig != null && (card.NcpSpace.DetectPointSupport & 0x7f) == 0)
             {
                 card.DetectPointConfig.DetectPointType = HWDetectPointType.Row;
             }
 
-            if ((card.NcpSpace.DetectPointSupport & 0x7f) == 1)
+            if (card.DetectPointConfig != null && (card.NcpSpace.DetectPointSupport & 0x7f) == 1)
             {
                 card.DetectPointConfig.DetectPointType = HWDetectPointType.Column;
             }
 
-            if ((card.NcpSpace.DetectPointSupport & 0x7f) == 2)
+            if (card.DetectPointConfig != null && (card.NcpSpace.DetectPointSupport & 0x7f) == 2)
             {
                 card.DetectPointConfig.DetectPointType = HWDetectPointType.RowHorizontal;
             }
 
-            if ((card.NcpSpace.DetectPointSupport & 0x7f) == 3)
+            if (card.DetectPointConfig != null && (card.NcpSpace.DetectPointSupport & 0x7f) == 3)
             {
                 card.DetectPointConfig.DetectPointType = HWDetectPointType.ColumnHorizontal;
             }
@@ -340,7 +340,8 @@ namespace ScanBoardAccessor.Opration
             card.ConstData.CabinetConstructionInfo.FilePropertySet.Manufacturer = card.NcpSpace.ManufactureName;
             card.ConstData.CabinetConstructionInfo.PropertySet.FunctionFlagPropertySet.IsSupportVolDetection =
                 card.NcpSpace.IsSupportVolDetection > 0;
-            card.TempCalibrationInfo.IsSwitchEnable = card.NcpSpace.TempCalibrationSupport == 5;
+            if (card.TempCalibrationInfo != null)
+                card.TempCalibrationInfo.IsSwitchEnable = card.NcpSpace.TempCalibrationSupport == 5;
             card.ConstData.CabinetConstructionInfo.PropertySet.FunctionFlagPropertySet.CabinetLCDSupport =
                 card.NcpSpace.CabinetLCDSupport == 5;
             card.ConstData.CabinetConstructionInfo.FilePropertySet.NewState = CabinetFileStatusNew.Saved;
