@@ -82,8 +82,8 @@ namespace ScanBoardAccessor.Opration
 
 
                     // Under the V4 protocol every table entry is multiplied by 4. For example,
-                    // 1000 becomes 4000. Here the scaling applies whether or not XBit mode is on.
-                    if(SendScanBoardParameters.Instance.Param is ProtocolLibV4Command)
+                    // 1000 becomes 4000. As in GetGammaTable, the scaling is skipped when XBit mode is on.
+                    if(SendScanBoardParameters.Instance.Param is ProtocolLibV4Command && !param.IsXBit)
                     {
                         json = json.ToList().Select(r => r * 4).ToArray();
                     }
@@ -127,7 +127,7 @@ namespace ScanBoardAccessor.Opration
                     return null;
                 }
                 var json = JsonConvert.DeserializeObject<uint[]>(obj.ToString());
-                // Unlike GettGammaTable, this method skips the 4x V4 scaling when XBit mode is on.
+                // Like GettGammaTable, this method skips the 4x V4 scaling when XBit mode is on.
                 if(SendScanBoardParameters.Instance.Param is ProtocolLibV4Command && !param.IsXBit)
                 {
                     json = json.ToList().Select(r => r * 4).ToArray();
