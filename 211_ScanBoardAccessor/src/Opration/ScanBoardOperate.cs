@@ -317,7 +317,7 @@ namespace ScanBoardAccessor.Opration
                 if (flashTopology == null) return flashDataBytes;
                 flashDataBytes = new byte[16];
                 #region packing flash List data
-                int flashTotalNum = flashTopology.FlashMessages.Length;
+                int flashTotalNum = flashTopology.FlashMessages?.Length ?? 0;
                 flashTotalNum = flashTotalNum > 255 ? 225 : flashTotalNum;
                 if (flashTopology.TopOInfoValidL == 2 && flashTopology.TopOInfoValidH == 5 &&
                   flashTopology.FlashMessages != null)
@@ -340,6 +340,10 @@ namespace ScanBoardAccessor.Opration
                     var flashList = flashTopology.FlashMessages.ToList().OrderBy(r => r.FlashX).ThenBy(r => r.FlashY).ToList(); 
                     foreach (var flashMessage in flashList)
                     {
+                        if (index > flashTotalNum)
+                        {
+                            break;
+                        }
                         // 0x5 marks an existing flash. Coordinates and sizes are 16-bit
                         // little-endian, and bytes 1, 14 and 15 of each record stay zero.
                         flashDataBytes[16 * index + 0] = flashMessage.FlashExist ? (byte)0x5 : (byte)0x0;
