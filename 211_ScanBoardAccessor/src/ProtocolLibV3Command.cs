@@ -379,7 +379,7 @@ namespace ScanBoardAccessor
 
 
             //热失衡
-            byte flag = (card.TempCalibrationInfo.IsThermaCalEn || card.TemperatureCalibrationInfoNew.IsSwitch) ? (byte)0x51 : (byte)0x50;
+            byte flag = (card.TempCalibrationInfo.IsThermaCalEn || card.TemperatureCalibrationInfoNew?.IsSwitch == true) ? (byte)0x51 : (byte)0x50;
             var thermaSwitch = card.TempCalibrationInfo.ThermaCalEn;
             // Bit 1 (0x2) of the thermal switch follows LowGrayCorrectEn: set when it is on, and
             // cleared with the mask 0xfd when it is off. For example, 0x51 becomes 0x53 or stays
@@ -618,7 +618,7 @@ namespace ScanBoardAccessor
                 // check fails as well.
                 foreach (var package in binPackAge)
                 {
-                    result = dataAccessor.SendData(package, true);
+                    result = dataAccessor.SendData(package, isPublicD, listEquip, isBroad, 30 * 1000);
                     if (result != PackageResult.OK)
                     {
                         break;
@@ -647,27 +647,27 @@ namespace ScanBoardAccessor
 
             if (gammaTable.Item1 != null && gammaTable.Item1.Length > 0)
             {
-                SendPackage(GetPackage(gammaTable.Item1, 0x2A000000, 0, 0, 0), true, listEquipment, isBroadcast, 2000);
+                SendPackage(GetPackage(gammaTable.Item1, 0x2A000000, 0, 0, 0), isPublicDevice, listEquipment, isBroadcast, clientTimeout);
             }
             if (gammaTable.Item2 != null && gammaTable.Item2.Length > 0)
             {
-                SendPackage(GetPackage(gammaTable.Item2, 0x2A000200, 0, 0, 0), true, listEquipment, isBroadcast, 2000);
+                SendPackage(GetPackage(gammaTable.Item2, 0x2A000200, 0, 0, 0), isPublicDevice, listEquipment, isBroadcast, clientTimeout);
             }
             if (gammaTable.Item3 != null && gammaTable.Item3.Length > 0)
             {
-                SendPackage(GetPackage(gammaTable.Item3, 0x2A000400, 0, 0, 0), true, listEquipment, isBroadcast, 2000);
+                SendPackage(GetPackage(gammaTable.Item3, 0x2A000400, 0, 0, 0), isPublicDevice, listEquipment, isBroadcast, clientTimeout);
             }
             if (gammaTable.Item4 != null && gammaTable.Item4.Length > 0)
             {
-                SendPackage(GetPackage(gammaTable.Item4, 0x2A000800, 0, 0, 0), true, listEquipment, isBroadcast, 2000);
+                SendPackage(GetPackage(gammaTable.Item4, 0x2A000800, 0, 0, 0), isPublicDevice, listEquipment, isBroadcast, clientTimeout);
             }
             if (gammaTable.Item5 != null && gammaTable.Item5.Length > 0)
             {
-                SendPackage(GetPackage(gammaTable.Item5, 0x2A000A00, 0, 0, 0), true, listEquipment, isBroadcast, 2000);
+                SendPackage(GetPackage(gammaTable.Item5, 0x2A000A00, 0, 0, 0), isPublicDevice, listEquipment, isBroadcast, clientTimeout);
             }
             if (gammaTable.Item6 != null && gammaTable.Item6.Length > 0)
             {
-                SendPackage(GetPackage(gammaTable.Item6, 0x2A000C00, 0, 0, 0), true, listEquipment, isBroadcast, 2000);
+                SendPackage(GetPackage(gammaTable.Item6, 0x2A000C00, 0, 0, 0), isPublicDevice, listEquipment, isBroadcast, clientTimeout);
             }
 
             return PackageResult.OK;
@@ -881,7 +881,7 @@ namespace ScanBoardAccessor
 
                 foreach (var package in binPackAge)
                 {
-                    res = dataAccessor.SendData(package, true);
+                    res = dataAccessor.SendData(package, isPublicD, listEquip, isBroad, 30 * 1000);
                     if (res != PackageResult.OK)
                     {
                         break;
@@ -937,10 +937,8 @@ namespace ScanBoardAccessor
             {
                 chip.InitParam(ChipCommon.Enums.TransferState.LoadFreq);
                 // SetMutiModeData clears binPackAge, sends or collects its own batch and leaves
-                // isSaveFile false. The send below then works on what remains of that batch: in
-                // direct mode the packages are sent a second time, and in FileNewPackage mode an
-                // already-sent batch is packed again.
-                SetMutiModeData(false, true);
+                // isSaveFile false. Its result is returned directly, so the send below is skipped.
+                return SetMutiModeData(false, isPublicD, listEquip, isBroad);
             }
 
             SaveCommand("Freq_Three.txt");
@@ -972,7 +970,7 @@ namespace ScanBoardAccessor
 
                 foreach (var package in binPackAge)
                 {
-                    result = dataAccessor.SendData(package, true);
+                    result = dataAccessor.SendData(package, isPublicD, listEquip, isBroad, 30 * 1000);
                     if (result != PackageResult.OK)
                     {
                         isSaveFile = false;
@@ -1584,8 +1582,8 @@ namespace ScanBoardAccessor
                     }
                     var data18 = new Tuple<byte[], byte[], byte[], byte[], byte[], byte[]>(data1, data1, data1, data2, data2, data2);
 
-                    // Set18BitGammaTable ignores isPublicD and sends to the public device with a 2
-                    // s timeout.
+                    // Set18BitGammaTable sends to the target given by isPublicD, listEquip and
+                    // isBroad.
                     Set18BitGammaTable(data18, isPublicD, listEquip, isBroad);
 
                     SendPackage(GetPackage(new byte[] { 0x12 }, 33554469, 0, 0, 0), isPublicD, listEquip, isBroad, 30 * 1000);
@@ -1870,7 +1868,7 @@ namespace ScanBoardAccessor
 
                 foreach (var package in binPackAge)
                 {
-                    result = dataAccessor.SendData(package, true);
+                    result = dataAccessor.SendData(package, isPublicD, listEquip, isBroad, 30 * 1000);
                     if (result != PackageResult.OK)
                     {
                         break;
