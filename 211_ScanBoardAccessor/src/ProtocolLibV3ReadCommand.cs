@@ -65,12 +65,12 @@ namespace ScanBoardAccessor
                 request.Length = 256;
                 request.ScanboardAddr = 0x800_0000;
                 request.DataThree = dataAccessor.ReadData(request, false, equip).Data;
-                info.FPGANote = System.Text.Encoding.ASCII.GetString(request.DataThree, 8, 120).Trim().Replace("\0", "");
+                info.FPGANote = System.Text.Encoding.ASCII.GetString(request.DataThree, 8, 120).Replace("\0", "").Trim();
                 info.FPGAVersion = request.DataThree[4].ToString("x") + "." + request.DataThree[5].ToString("x") + "." + request.DataThree[6].ToString("x") + "." + request.DataThree[7].ToString("x");
 
                 request.ScanboardAddr = 0x900_0000;
                 request.DataThree = dataAccessor.ReadData(request, false, equip).Data;
-                info.MCUNote = System.Text.Encoding.ASCII.GetString(request.DataThree, 8, 120).Trim().Replace("\0", "");
+                info.MCUNote = System.Text.Encoding.ASCII.GetString(request.DataThree, 8, 120).Replace("\0", "").Trim();
                 info.MCUVersion = request.DataThree[4].ToString("x") + "." + request.DataThree[5].ToString("x") + "." + request.DataThree[6].ToString("x") + "." + request.DataThree[7].ToString("x");
 
                 equip.FPGANote = info.FPGANote;
