@@ -316,6 +316,15 @@ namespace ScanBoardAccessor
                             // therefore padded at the front and all groups end at the same slot.
                             int pointIndexTemp = subGroupPointTableList[i][j].PositionIndex + connectPoint + offsetPoint;
 
+                            // A point whose slot lies outside the run-line table is left out, and
+                            // the remaining points are still placed.
+                            if (groupIndexTemp < 0 || groupIndexTemp >= pointTableArrayListListList.Count ||
+                                scanPointIndexTemp < 0 || scanPointIndexTemp >= pointTableArrayListListList[groupIndexTemp].Count ||
+                                pointIndexTemp < 0 || pointIndexTemp >= pointTableArrayListListList[groupIndexTemp][scanPointIndexTemp].Count)
+                            {
+                                continue;
+                            }
+
                             pointTableArrayListListList[groupIndexTemp][scanPointIndexTemp][pointIndexTemp][0] = flagXValue;
                             pointTableArrayListListList[groupIndexTemp][scanPointIndexTemp][pointIndexTemp][1] = flagYValue;
                         }
