@@ -339,10 +339,9 @@ namespace SyveTra.GigabitSystem.NCPManager
             }
             catch (Exception ee)
             {
-                // Any exception gives a null table, and the caller then reports it as a save
-                // failure.
+                // Any exception is passed on to the caller with its original cause.
                 ee.ToString();
-                return null;
+                throw;
             }
         }
       
