@@ -276,6 +276,10 @@ namespace SyveTra.GigabitSystem.UI
                 while ((entry = zipInputStream.GetNextEntry()) != null)
                 {
                     string target = Path.Combine(unZipDir, entry.Name);
+                    if (!Path.GetFullPath(target).StartsWith(Path.GetFullPath(unZipDir).TrimEnd('/', '\\') + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase))
+                    {
+                        continue;
+                    }
                     if (entry.IsDirectory)
                     {
                         Directory.CreateDirectory(target);

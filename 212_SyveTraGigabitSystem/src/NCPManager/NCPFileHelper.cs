@@ -272,6 +272,11 @@ namespace SyveTra.GigabitSystem.NCPManager
 
                     while ((ze = zipInputStream.GetNextEntry()) != null)
                     {
+                        string entryFullPath = Path.GetFullPath(Path.Combine(unZipDir, ze.Name));
+                        if (!entryFullPath.StartsWith(Path.GetFullPath(unZipDir), StringComparison.OrdinalIgnoreCase))
+                        {
+                            continue;
+                        }
                         var unZipFileDirectoryPath = Path.GetDirectoryName(ze.Name);
                         string unZipFileName = Path.GetFileName(ze.Name);
 
@@ -359,7 +364,7 @@ namespace SyveTra.GigabitSystem.NCPManager
         {
             try
             {
-                return GetScannerAddrAllAndSendConfigArray(false, ServerProxy, comPort, scanBoardPosition, array);
+                return GetScannerAddrAllAndSendConfigArray(isModel, ServerProxy, comPort, scanBoardPosition, array);
             }
             catch(Exception ex)
             {
@@ -559,16 +564,15 @@ namespace SyveTra.GigabitSystem.NCPManager
                     locker.Set();
 
                 });
-            res = ServerProxy.SendRequestWriteData(writeRequest);
-            if (!res)
+            if (!ServerProxy.SendRequestWriteData(writeRequest))
             {
                 LogHelper.WriteLog("WriteParamFromScanBorad：ServerProxy.SendRequestWriteData 失败", "NCP_BinSend");
-                return res;
+                return false;
             }
             LogHelper.WriteLog("WriteParamFromScanBorad：开始等待结果返回", "NCP_BinSend");
 
             //等待
-            res = locker.WaitOne(500000);
+            res = locker.WaitOne(500000) && res;
             LogHelper.WriteLog(string.Format("WriteParamFromScanBorad：结果返回:res={0}", res), "NCP_BinSend");
 
             if (res)
@@ -582,6 +586,7 @@ namespace SyveTra.GigabitSystem.NCPManager
                 {
                     return false;
                 }
+                Thread.Sleep(pollingWaitTime);
             }
 
             return res;
@@ -621,16 +626,15 @@ namespace SyveTra.GigabitSystem.NCPManager
                     locker.Set();
 
                 });
-            res = ServerProxy.SendRequestWriteFile(writeFileRequest);
-            if (!res)
+            if (!ServerProxy.SendRequestWriteFile(writeFileRequest))
             {
                 LogHelper.WriteLog("WriteParamFromScanBorad_File：ServerProxy.SendRequestWriteData 失败", "NCP_BinSend");
-                return res;
+                return false;
             }
             LogHelper.WriteLog("WriteParamFromScanBorad_File：开始等待结果返回", "NCP_BinSend");
 
             //等待
-            res = locker.WaitOne(500000);
+            res = locker.WaitOne(500000) && res;
             LogHelper.WriteLog(string.Format("WriteParamFromScanBorad_File：结果返回:res={0}", res), "NCP_BinSend");
 
             if (res)
@@ -937,7 +941,7 @@ namespace SyveTra.GigabitSystem.NCPManager
         /// <param name="_scanBoardAddr"></param>
         private static void MakeScannerCountRequestReadPack(string _selectedPortName, byte _addr, byte _portAddr, ushort _scanBoardAddr)
         {
-            byte addr = 0;
+            byte addr = _addr;
             byte portAddr = _portAddr;
             ushort scanBoardAddr = _scanBoardAddr;
             if (_addr == 255)
