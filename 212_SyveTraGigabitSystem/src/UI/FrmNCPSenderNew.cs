@@ -283,6 +283,7 @@ namespace SyveTra.GigabitSystem.UI
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "NCP管理";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Frm_ProProgramLoader_FormClosed);
+            this.Load += new System.EventHandler(this.Frm_ProProgramLoader_Load);
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Frm_ProProgramLoader_KeyPress);
             this.ResumeLayout(false);
 
