@@ -94,8 +94,9 @@ namespace Nova.IO.Communication
                         }
                     }
                     // When the file holds only the 6-byte header, _registerData is still null, so
-                    // Clone throws here and the exception handler logs it.
-                    _registerDataClone = (Byte[])_registerData.Clone();
+                    // no snapshot is taken.
+                    if (_registerData != null)
+                        _registerDataClone = (Byte[])_registerData.Clone();
                 }
                 catch (Exception e)
                 {
@@ -161,7 +162,7 @@ namespace Nova.IO.Communication
                 }
                 // The snapshot is refreshed to the data just written, so the next partial update
                 // builds on it.
-                _registerDataClone = (Byte[])_registerData.Clone();
+                _registerDataClone = _registerData == null ? null : (Byte[])_registerData.Clone();
             }
             catch (Exception e)
             {
