@@ -37,9 +37,10 @@ namespace Nova.IO.Communication
              //请求字符串
              string strquery = "SELECT * From Win32_NetworkAdapter";
              //根据请求获取管理
-             ManagementObjectSearcher moSearcher = new ManagementObjectSearcher(strquery);
+             using (ManagementObjectSearcher moSearcher = new ManagementObjectSearcher(strquery))
              //获取符合请求的集合
-             ManagementObjectCollection moCollection = moSearcher.Get();
+             using (ManagementObjectCollection moCollection = moSearcher.Get())
+             {
            
              // One entry per adapter in WMI enumeration order; adapters sharing a name appear more
              // than once.
@@ -51,6 +52,7 @@ namespace Nova.IO.Communication
                  net.Add(mo["Name"].ToString());
              }
              return net ;
+             }
          }
         //禁用网卡
          public static bool DisableNetWork(ManagementObject network)
@@ -59,10 +61,8 @@ namespace Nova.IO.Communication
              // rather than thrown.
              try
              {
-                 // Calls the WMI Disable method; the method's own return code is not checked, so
-                 // true only means the call did not throw.
-                 network.InvokeMethod("Disable", null);
-                 return true;
+                 // Calls the WMI Disable method; true only when it returns 0.
+                 return (uint)network.InvokeMethod("Disable", null) == 0;
              }
              catch
              {
@@ -74,10 +74,8 @@ namespace Nova.IO.Communication
          {
              try
              {
-                 // Calls the WMI Enable method; as with disabling, true only means no exception
-                 // was raised.
-                 network.InvokeMethod("Enable", null);
-                 return true;
+                 // Calls the WMI Enable method; as with disabling, true only when it returns 0.
+                 return (uint)network.InvokeMethod("Enable", null) == 0;
              }
              catch
              {
@@ -90,9 +88,10 @@ namespace Nova.IO.Communication
              //请求字符串
              string strquery = "SELECT * From Win32_NetworkAdapter";
              //根据请求获取管理
-             ManagementObjectSearcher moSearcher = new ManagementObjectSearcher(strquery);
+             using (ManagementObjectSearcher moSearcher = new ManagementObjectSearcher(strquery))
              //获取符合请求的集合
-             ManagementObjectCollection moCollection = moSearcher.Get();
+             using (ManagementObjectCollection moCollection = moSearcher.Get())
+             {
              //遍历集合
              foreach (ManagementObject mo in moCollection)
              {
@@ -103,6 +102,7 @@ namespace Nova.IO.Communication
                  }
              }
              return false;
+             }
          }
 
         /// <summary>
@@ -115,9 +115,10 @@ namespace Nova.IO.Communication
              //请求字符串
              string strquery = "SELECT * From Win32_NetworkAdapter";
              //根据请求获取管理
-             ManagementObjectSearcher moSearcher = new ManagementObjectSearcher(strquery);
+             using (ManagementObjectSearcher moSearcher = new ManagementObjectSearcher(strquery))
              //获取符合请求的集合
-             ManagementObjectCollection moCollection = moSearcher.Get();
+             using (ManagementObjectCollection moCollection = moSearcher.Get())
+             {
              //遍历集合
              foreach (ManagementObject mo in moCollection)
              {
@@ -129,6 +130,7 @@ namespace Nova.IO.Communication
              }
              // Null when no adapter has this name.
              return null;
+             }
          }
 
         /// <summary>
@@ -212,9 +214,8 @@ namespace Nova.IO.Communication
         }
         public static string Fun_IsNetworkAlive()
         {
-            // With a mask of 0, (flag & 0) == 0 always holds, so this branch is always taken when
-            // the call succeeds.
-            int NETWORK_ALIVE_LAN = 0;
+            // Bit 1 marks a LAN connection.
+            int NETWORK_ALIVE_LAN = 1;
             int NETWORK_ALIVE_WAN = 2;
             int NETWORK_ALIVE_AOL = 4;
             string str = null;
