@@ -485,7 +485,7 @@ namespace CloudConfigManager
 
         public bool IsLeaf(TreePath treePath)
         {
-            return treePath.LastNode is FileItem;
+            return treePath.LastNode is FileItem || (treePath.LastNode is BaseItem && ((BaseItem)treePath.LastNode).IsLeaf);
         }
 
         public event EventHandler<TreeModelEventArgs> NodesChanged;
