@@ -69,8 +69,7 @@ namespace CloudConfigManager
             DataGridViewRow row;
             for (var i = 0; i < fileList.Count; i++)
             {
-                // Entries without a file name are skipped, because the name is the dictionary key
-                // and the value that later clicks look up.
+                // Entries without a file name are skipped, because the name is the dictionary key.
                 if (string.IsNullOrEmpty(fileList[i].FileName)) continue;
                 row = new DataGridViewRow(); //先添加一个空行
                 var index =dataGridView_rcfgx.Rows.Add(row);
@@ -87,10 +86,10 @@ namespace CloudConfigManager
                 dataGridView_rcfgx.Rows[index].Cells[4].ReadOnly = true;
                 dataGridView_rcfgx.Rows[index].Cells[5].ReadOnly = true;
                 ((DataGridViewImageCell)dataGridView_rcfgx.Rows[index].Cells[5]).Value = Resources.icon_download;
+                dataGridView_rcfgx.Rows[index].Tag = fileList[i];
 
                 // Duplicate file names overwrite earlier entries, so the last one wins. Each
-                // duplicate still gets its own row, and every such row then downloads that last
-                // entry.
+                // duplicate still gets its own row, and each row keeps its own entry in its Tag.
                 if (_fileDic.ContainsKey(fileList[i].FileName))
                 {
                     _fileDic[fileList[i].FileName] = fileList[i];
@@ -170,7 +169,7 @@ namespace CloudConfigManager
         private void CrystalButton_SendToBD_Click(object sender, EventArgs e)
         {
             //添加埋点
-            reportShenceData("云端加载", this.SelectNode.TreeID, this.SelectNode.FileContent.FilePath);
+            reportShenceData("云端加载", this.SelectNode.TreeID, this.SelectNode.FileContent?.FilePath);
             this.DialogResult = DialogResult.OK;
             this.Close(); 
         }
@@ -188,9 +187,9 @@ namespace CloudConfigManager
             {
                 return;
             }
-            // This uses the current row rather than e.RowIndex. With full-row selection, clicking
-            // a cell normally makes its row current first.
-            int rowIndex =dataGridView_rcfgx.CurrentRow.Index;
+            // This uses the clicked row. The header row reports index -1 and is ignored.
+            if (row < 0) return;
+            int rowIndex = row;
             //下载并加载文件到载入界面
             DownLoadAndLoadFile(true, rowIndex);
         }
@@ -204,18 +203,15 @@ namespace CloudConfigManager
             string str = "";
             FirmwareInfo firmwareInfo = null;
             #region 下载该文件
-            // Column 0 holds the file name, which is the key into _fileDic. Only rows with a
-            // non-empty name are added, so every row's key is present, but the lookup throws if
-            // the grid and the dictionary ever drift apart.
-            firmwareInfo = _fileDic[(string)dataGridView_rcfgx.Rows[index].Cells[0].Value];
+            // Each row's Tag holds the firmware entry it was built from.
+            firmwareInfo = dataGridView_rcfgx.Rows[index].Tag as FirmwareInfo;
             #endregion  
             if (firmwareInfo == null) return;
 
             // Everything after the last dot becomes the save filter. For example "fw.v2.bin" gives
-            // "bin", and a name with no dot keeps ".zip". The filter then reads "*..zip", because
-            // the default already carries its dot.
+            // "bin", and a name with no dot keeps "zip".
             var fileExt = firmwareInfo.FileName.Split('.');
-            var zipExt = ".zip";
+            var zipExt = "zip";
             if (fileExt != null && fileExt.Length > 1)
             {
                 zipExt = fileExt[fileExt.Length - 1];

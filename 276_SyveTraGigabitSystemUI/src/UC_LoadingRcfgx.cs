@@ -129,6 +129,7 @@ namespace SyveTra.GigabitSystem.UI
                     dataGridView_rcfgx.Rows[index].Cells[1].ReadOnly = true;
                     dataGridView_rcfgx.Rows[index].Cells[2].ReadOnly = true;
                     ((DataGridViewImageCell)dataGridView_rcfgx.Rows[index].Cells[2]).Value = Resources.icon_download;
+                    dataGridView_rcfgx.Rows[index].Tag = fileList[i];
                     if (_fileDic.ContainsKey(fileList[i].FileName))
                     {
                         _fileDic[fileList[i].FileName] = fileList[i];
@@ -186,9 +187,9 @@ namespace SyveTra.GigabitSystem.UI
             {
                 return;
             }
-            if (e.ColumnIndex == 2)
+            if (e.ColumnIndex == 2 && e.RowIndex >= 0)
             {
-                int index = dataGridView_rcfgx.CurrentRow.Index;
+                int index = e.RowIndex;
                 DownLoadAndLoadFile(true,index);
             }
         }
@@ -200,7 +201,7 @@ namespace SyveTra.GigabitSystem.UI
             string path = "";
             string filename = "";
             RcfgxFileInfo info = null;
-            info = _fileDic[(string)dataGridView_rcfgx.Rows[index].Cells[0].Value];
+            info = dataGridView_rcfgx.Rows[index].Tag as RcfgxFileInfo;
    
             if (info == null)
             {
