@@ -68,17 +68,19 @@ namespace CloudConfigManager
             t.ContinueWith((task) =>
             {
                 // Invoke needs a window handle. This spins until the form's handle exists, in case
-                // the task finishes before the form is fully created.
+                // the task finishes before the form is fully created, and stops if the form is disposed.
                 while (!IsHandleCreated)
                 {
+                    if (IsDisposed) return;
                     System.Threading.Thread.Sleep(0);
                 }
                 Invoke(new Action(() =>
                 {
                     treeView.Visible = true;
-                    crystalButton_Download.Enabled = true;
-                    crystalButton_Filter.Enabled = true;
-                    crystalButton_Search.Enabled = true;
+                    bool loaded = managerService != null && treeView.Model != null;
+                    crystalButton_Download.Enabled = loaded;
+                    crystalButton_Filter.Enabled = loaded;
+                    crystalButton_Search.Enabled = loaded;
                     pnlLoadFile.Visible = false;
                 }));
             });
@@ -179,7 +181,7 @@ namespace CloudConfigManager
             if (sourceNode == null) return;
             var curNode = folderModel.TreeCacheV2["ROOT"];
             var currentNode = FindClickTreeNode(sourceNode, curNode);
-            if (currentNode.NodeType != TreeNodeType.Folder)
+            if (currentNode != null && currentNode.NodeType != TreeNodeType.Folder)
             {
                 string msgInfo = "";
                 // The package is downloaded first. The detail or firmware dialog opens only after
@@ -422,7 +424,7 @@ namespace CloudConfigManager
             {
                 if (item is CheckBox cb)
                 {
-                    if (cb.Name == "item_ALL")
+                    if (cb.Name == "cb_ItemAll")
                     {
                         continue;
                     }
@@ -497,6 +499,7 @@ namespace CloudConfigManager
             flowLayoutPanel.SuspendLayout();
             var flag = flowLayoutPanel.Visible;
             flowLayoutPanel.Visible = !flag;
+            flowLayoutPanel.ResumeLayout();
         }
 
         private void textBox_Keyword_MouseClick(object sender, MouseEventArgs e)
