@@ -531,7 +531,7 @@ namespace CloudConfigManager
                     var checkbox = item as CheckBox;
                     if (checkbox != null)
                     {
-                        if (checkbox.Name == "item_ALL")
+                        if (checkbox.Name == "cb_ItemAll")
                         {
                             continue;
                         }
@@ -550,8 +550,10 @@ namespace CloudConfigManager
                 // A new model is created on each search, and its "ROOT" cache is replaced by the
                 // filtered result before RefreshTreeNode redraws it. Later clicks look nodes up in
                 // that filtered cache.
+                var oldModel = folderModel;
                 folderModel = new FolderBrowserModel(managerService, this.TreeNodeType, this.mIsOpmtmizied,true);
                 treeView.Model = new SortedTreeModel(folderModel);
+                oldModel?.Dispose();
 
                 folderModel.TreeCacheV2["ROOT"] = FolderBrowserModel.existInfoAll.FilterTreeNodes(screenInfo, keyWord);
                 folderModel.RefreshTreeNode();
@@ -569,6 +571,7 @@ namespace CloudConfigManager
             flowLayoutPanel.SuspendLayout();
             var oldVisible = flowLayoutPanel.Visible;
             flowLayoutPanel.Visible = !oldVisible;
+            flowLayoutPanel.ResumeLayout();
         }
 
         private void textBox_Keyword_MouseClick(object sender, MouseEventArgs e)
