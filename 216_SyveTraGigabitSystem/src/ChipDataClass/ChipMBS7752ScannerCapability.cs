@@ -234,7 +234,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     return;
                 }
-                this._refNumPerVs = this.GetRefNumPerVs(extendRGBVProperty);
+                this._refNumPerVs = this._scanCount == 1 ? 1 : this.GetRefNumPerVs(extendRGBVProperty);
                 this._totalUnitNumPerSubField = this.GetTotalUnitNumPerSubfield();
                 this._gclkNumPerScan = this.GetGclkNumPerScan(extendRGBVProperty);
                 this._totalGclkUnitNumPerScan = this.GetTotalGclkUnitNumPerScan(extendRGBVProperty);
