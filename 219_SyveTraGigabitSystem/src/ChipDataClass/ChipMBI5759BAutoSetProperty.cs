@@ -636,8 +636,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             //根据场频判断有效周期数是否足够(刷新权限为空时默认300Hz)
             param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, fieldRate);
-            // This is read before any fallback update below, so TotalUnitNum keeps the first
-            // result. LightTime is read after the fallback.
+            // This is read again after any fallback update below, so TotalUnitNum and LightTime
+            // come from the same result.
             int feasibleTotalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
 
             // When the usable units per sub-field do not exceed the shift length, the refresh
@@ -646,6 +646,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 scanBdProp.RefNumPerVs = ConstValue.DEFAULT_CONTROLREFRESH_RATE_FOR_AUTOSET;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, ConstValue.DEFAULT_C_CONTROLREFRESH_60HZ);
+                feasibleTotalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
 
             ((ChipMBI5759BExtendProperty)scanBdProp.ChipPropey).subField = (byte)scanBdProp.SubFields;

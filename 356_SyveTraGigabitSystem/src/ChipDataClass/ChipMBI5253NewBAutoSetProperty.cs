@@ -612,6 +612,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 scanBdProp.RefNumPerVs = 30;
                 //计算消隐下降沿超前
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
+                TotalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
             scanBdProp.GrayDepth = 14;
             // Compares the enum's numeric values. Every scan type numbered above the GS603LSB
