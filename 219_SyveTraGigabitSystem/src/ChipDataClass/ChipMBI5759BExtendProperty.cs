@@ -348,9 +348,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // Every read builds a new default table; a value assigned through the setter is
-                // stored but never returned here.
-                return CreateDefineCurrentGainStepInfo();
+                // Returns the table used by the step lookups, including one assigned through the
+                // setter.
+                return _currentGainStepInfo;
             }
             set
             {

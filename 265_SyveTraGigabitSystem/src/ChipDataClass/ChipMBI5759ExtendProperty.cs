@@ -344,11 +344,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnore]
         public CurrentGainStepInfo CurrentGainStepInfo
         {
-            // Each call builds a fresh default table. A value assigned through the setter is
-            // stored in _currentGainStepInfo but is not what this getter returns.
+            // Returns the table used by the step lookups, including one assigned through the
+            // setter.
             get
             {
-                return CreateDefineCurrentGainStepInfo();
+                return _currentGainStepInfo;
             }
             set
             {
