@@ -237,9 +237,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (1 == _scanCount)
                 {
                     _totalGclkUintNumPerScan = gclkNumPerScan;
-                    // Integer division 125 / _gclkUnitCycle runs before the float math, so e.g. a
-                    // cycle of 3 gives 41, not 41.67. A cycle of 0 throws.
-                    _gclkNumPerRef = Convert.ToInt32(125 / _gclkUnitCycle * 1000000 / _vsFreq);
+                    // 125 / _gclkUnitCycle is the GCLK rate in MHz, e.g. a cycle of 3 gives 41.67.
+                    // A cycle of 0 throws.
+                    _gclkNumPerRef = Convert.ToInt32(125.0 / _gclkUnitCycle * 1000000 / _vsFreq);
                 }
                 else
                 {

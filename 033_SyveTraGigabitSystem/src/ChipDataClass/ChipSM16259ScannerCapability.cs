@@ -435,9 +435,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (this._scanCount == 1)
                 {
                     this._totalGclkUintNumPerScan = gclkNumPerScan;
-                    // 125 / _gclkUnitCycle is integer division done first. For example, a cycle of
-                    // 3 gives 41 × 1,000,000 / 60 ≈ 683,333.
-                    this._gclkNumPerRef = System.Convert.ToInt32(125 / this._gclkUnitCycle * 1000000 / this._vsFreq);
+                    // 125 / _gclkUnitCycle is the GCLK rate in MHz. For example, a cycle of 3 gives
+                    // 41.67 × 1,000,000 / 60 ≈ 694,444.
+                    this._gclkNumPerRef = System.Convert.ToInt32(125.0 / this._gclkUnitCycle * 1000000 / this._vsFreq);
                 }
                 else
                 {
@@ -513,7 +513,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (this._scanCount == 1)
                 {
                     this._totalGclkUintNumPerScan = gclkNumPerScan;
-                    this._gclkNumPerRef = System.Convert.ToInt32(125 / this._gclkUnitCycle * 1000000 / this._vsFreq);
+                    this._gclkNumPerRef = System.Convert.ToInt32(125.0 / this._gclkUnitCycle * 1000000 / this._vsFreq);
                 }
                 else
                 {

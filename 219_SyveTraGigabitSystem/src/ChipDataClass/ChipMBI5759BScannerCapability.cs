@@ -386,7 +386,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 _totalGclkUintNumPerScan = PartNumPerRow;
 
                 //根据铜柱间隔设置GCLK分频
-                _gclkNumPerRef = Convert.ToInt32(125 / _gclkUnitCycle * 1000000 / _vsFreq);
+                _gclkNumPerRef = Convert.ToInt32(125.0 / _gclkUnitCycle * 1000000 / _vsFreq);
             }
             else
             {
@@ -484,7 +484,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 _totalGclkUintNumPerScan = PartNumPerRow;
 
                 //根据铜柱间隔设置GCLK分频
-                _gclkNumPerRef = Convert.ToInt32(125 / _gclkUnitCycle * 1000000 / _vsFreq);
+                _gclkNumPerRef = Convert.ToInt32(125.0 / _gclkUnitCycle * 1000000 / _vsFreq);
             }
             else
             {

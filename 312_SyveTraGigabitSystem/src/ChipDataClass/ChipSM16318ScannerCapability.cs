@@ -318,10 +318,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (_scanCount == 1)
             {
                 _totalGclkUintNumPerScan = shiftUnitNumPerRef;
-                // Integer division happens first: 125 / _gclkUnitCycle truncates, for example 125
-                // / 10 = 12, and the result is then scaled by 1,000,000 / vsFreq. A Gclk cycle of
-                // zero throws here.
-                _gclkNumPerRef = System.Convert.ToInt32(125 / _gclkUnitCycle * 1000000 / _vsFreq); 
+                // 125 / _gclkUnitCycle is the GCLK rate in MHz, for example 125 / 10 = 12.5, and it
+                // is then scaled by 1,000,000 / vsFreq. A Gclk cycle of zero throws here.
+                _gclkNumPerRef = System.Convert.ToInt32(125.0 / _gclkUnitCycle * 1000000 / _vsFreq); 
             }
             else
             {

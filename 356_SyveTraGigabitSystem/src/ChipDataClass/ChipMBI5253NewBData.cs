@@ -448,10 +448,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (_scanCount == 1)
             {
                 _totalGclkUintNumPerScan = gclkNumPerScan;
-                // 125 and _gclkUnitCycle are both integers, so the quotient is truncated before
-                // scaling. A cycle of 2 gives 62, then 62 000 000 / 60 ≈ 1 033 333. A cycle of 0
-                // throws DivideByZeroException.
-                _gclkNumPerRef = Convert.ToInt32(125 / _gclkUnitCycle * 1000000 / _vsFreq);
+                // 125 / _gclkUnitCycle is the GCLK rate in MHz. A cycle of 2 gives 62.5, then
+                // 62 500 000 / 60 ≈ 1 041 667. A cycle of 0 throws.
+                _gclkNumPerRef = Convert.ToInt32(125.0 / _gclkUnitCycle * 1000000 / _vsFreq);
             }
             else
             {
