@@ -85,7 +85,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                     // Array.Copy needs the existing tables to be at least ret.Length long. It
                     // throws if a table is null or too short.
-                    Array.Copy(ret, scanBoardProp.RedGammaTable, ret.Length);
+                    if (scanBoardProp.RedGammaTable != null)
+                    {
+                        Array.Copy(ret, scanBoardProp.RedGammaTable, ret.Length);
+                    }
                     Array.Copy(ret, scanBoardProp.GreenGammaTable, ret.Length);
                     Array.Copy(ret, scanBoardProp.BlueGammaTable, ret.Length);
                 }
