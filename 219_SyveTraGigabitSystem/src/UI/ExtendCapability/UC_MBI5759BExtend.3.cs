@@ -172,8 +172,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                     else if (e.Request.Tag == "SetMBI5252AutoOrManualReset")
                     {
                         // Enabling or disabling the automatic reset from the checkbox sends this
-                        // tag. Returning here shows no message box for that toggle, on success or
-                        // on failure.
+                        // tag. Returning here shows no message box for a successful toggle.
                         return;//为后面使用的代码许，不可删除。
                     }
                     CustomMessageBox.ShowCustomMessageBox(this.ParentForm, info, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
@@ -211,8 +210,16 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                     #endregion
                     else if (e.Request.Tag == "SetMBI5252AutoOrManualReset")
                     {
-                        // This is the failure branch for the checkbox tag. It is also silent, so a
-                        // failed toggle gives no message.
+                        // This is the failure branch for the checkbox tag. The previous mode is
+                        // restored without sending again, and a message is shown.
+                        info = _scanBdProp.AutoOrManual5252ResetSwitch ? Restoration[5] : Restoration[4];
+                        checkBox_AutoRester.CheckedChanged -= checkBox_AutoRester_CheckedChanged;
+                        checkBox_AutoRester.Checked = !_scanBdProp.AutoOrManual5252ResetSwitch;
+                        checkBox_AutoRester.CheckedChanged += checkBox_AutoRester_CheckedChanged;
+                        _scanBdProp.AutoOrManual5252ResetSwitch = checkBox_AutoRester.Checked;
+                        this.crystalButton_AutoResterSet.Enabled = _scanBdProp.AutoOrManual5252ResetSwitch;
+                        this.crystalButton_Rester.Enabled = !_scanBdProp.AutoOrManual5252ResetSwitch;
+                        CustomMessageBox.ShowCustomMessageBox(this.ParentForm, info, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
                         return;//为后面使用的代码许，不可删除。
                     }
                     CustomMessageBox.ShowCustomMessageBox(this.ParentForm, info, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
