@@ -424,8 +424,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             uC_CustomScan_Scan.SetScanValue(scanValue);
             checkBox_CustomScan.Checked = enable;
             // Out-of-range swap levels are clamped before assignment because NumericUpDown.Value
-            // throws ArgumentOutOfRangeException outside Minimum..Maximum. Red and blue fall back
-            // to Minimum; green falls back to Maximum.
+            // throws ArgumentOutOfRangeException outside Minimum..Maximum. Red, green and blue fall
+            // back to Minimum.
             if (rerrorPoint >= this.numericUpDown_RSwapErrorPoint.Minimum &&
                 rerrorPoint <= this.numericUpDown_RSwapErrorPoint.Maximum)
                 this.numericUpDown_RSwapErrorPoint.Value = rerrorPoint;
@@ -434,7 +434,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             if (gerrorPoint >= this.numericUpDown_GSwapErrorPoint.Minimum &&
                 gerrorPoint <= this.numericUpDown_GSwapErrorPoint.Maximum)
                 this.numericUpDown_GSwapErrorPoint.Value = gerrorPoint;
-            else this.numericUpDown_GSwapErrorPoint.Value = this.numericUpDown_GSwapErrorPoint.Maximum;
+            else this.numericUpDown_GSwapErrorPoint.Value = this.numericUpDown_GSwapErrorPoint.Minimum;
 
             if (berrorPoint >= this.numericUpDown_BSwapErrorPoint.Minimum &&
                 berrorPoint <= this.numericUpDown_BSwapErrorPoint.Maximum)

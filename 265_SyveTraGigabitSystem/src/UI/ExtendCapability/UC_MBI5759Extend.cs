@@ -435,8 +435,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 			//自动纠错
 			this.checkBox_SetConfig.Checked = extendProperty.GetStarSwipPointEenble();
 			// A stored grade outside the control's range would make NumericUpDown.Value throw, so
-			// it is clamped. Red and blue fall back to the minimum, but green falls back to the
-			// maximum.
+			// it is clamped. Red, green and blue fall back to the minimum.
 			if (punctuation >= numericUpDown_RSwapErrorPoint.Minimum && punctuation <= numericUpDown_RSwapErrorPoint.Maximum)
 			{
 				numericUpDown_RSwapErrorPoint.Value = punctuation;
@@ -451,7 +450,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 			}
 			else
 			{
-				numericUpDown_GSwapErrorPoint.Value = numericUpDown_GSwapErrorPoint.Maximum;
+				numericUpDown_GSwapErrorPoint.Value = numericUpDown_GSwapErrorPoint.Minimum;
 			}
 			if (blue >= numericUpDown_BSwapErrorPoint.Minimum && blue <= numericUpDown_BSwapErrorPoint.Maximum)
 			{
