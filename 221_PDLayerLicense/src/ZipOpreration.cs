@@ -21,6 +21,8 @@ namespace PDLayer.License
             Crc32 crc32 = new Crc32();
             FileStream fsOut = File.Create(destinationPath);
             ZipOutputStream zipoutputstream = new ZipOutputStream(fsOut);
+            try
+            {
             // This sets a process-wide SharpZipLib default, so entry names are written as UTF-8
             // for every archive the process handles afterwards, not only this one.
             ZipConstants.DefaultCodePage = Encoding.UTF8.CodePage;
@@ -55,8 +57,12 @@ namespace PDLayer.License
             // Finish writes the archive's central directory. Without it the zip file cannot be
             // read back.
             zipoutputstream.Finish();
-            fsOut.Dispose();
-            zipoutputstream.Close();
+            }
+            finally
+            {
+                zipoutputstream.Close();
+                fsOut.Dispose();
+            }
         }
         /// <summary>  
         /// 解压压缩文件到指定目录  
