@@ -675,7 +675,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
 
             regIndex = 344;
-            for (int i = 0; i < 6; i += 2)
+            for (int i = 0; i < 6 && regIndex + i + 1 < data.Length; i += 2)
             {
                 data[regIndex + i] = 0x55;
                 data[regIndex + i + 1] = 0x01;
