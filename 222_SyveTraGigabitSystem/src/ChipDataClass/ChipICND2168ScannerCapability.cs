@@ -234,7 +234,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 //计算实际Refresh次数和亮度效率
                 float allTime = Convert.ToSingle(125.0f * (_fieldPeriod - _fieldWaitTime) * 1000
-                   - (5 * (_scanBdProperty.ShiftUnitNum + 8) + 20 + 9) * ((float)_dclkUnitCycle) - 20 * ((float)_dclkUnitCycle) - 8 * (_m1TranCntNum + 1));
+                   - (5 * (_shiftNumPerSubField + 8) + 20 + 9) * ((float)_dclkUnitCycle) - 20 * ((float)_dclkUnitCycle) - 8 * (_m1TranCntNum + 1));
 
                 float numer2 = (float)_dclkUnitCycle + (_m1TranCntNum + 1);
 
