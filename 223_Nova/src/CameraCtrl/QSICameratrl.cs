@@ -716,11 +716,10 @@ namespace CameraCtrl
                     if (_currentCamera.Connected)
                     {
                         List<string> lstTv = new List<string>();
-                        // MinExposureTime is truncated to an int before being multiplied by 1000.
-                        // For example, 0.03 becomes 0, then 0, then is raised to the floor of 100.
+                        // MinExposureTime is multiplied by 1000 before being truncated to an int.
+                        // For example, 0.03 becomes 30, then is raised to the floor of 100.
                         // The list is then 100, 200 … 3200, which is 32 entries.
-                        int minTv = (int)_currentCamera.MinExposureTime;
-                        minTv = minTv * 1000;
+                        int minTv = (int)(_currentCamera.MinExposureTime * 1000);
                         if (minTv < 100)
                         {
                             minTv = 100;
@@ -1014,6 +1013,8 @@ namespace CameraCtrl
         {
             if (_currentCamera.Connected)
             {
+                lock (_lockCapture)
+                {
                 try
                 {
                     // Binning is forced to 1×1 and the region to the full model size. This makes
@@ -1079,6 +1080,7 @@ namespace CameraCtrl
                     ErrMessageWrite.OutputErrorString("startExposure异常：" + ex.Message);
                     ErrMessageWrite.OutputErrorString(ex.StackTrace);
                     return false;
+                }
                 }
             }
             else
@@ -1166,8 +1168,8 @@ namespace CameraCtrl
                             if (time > 20 + delay)
                             {
                                 ErrMessageWrite.OutputErrorString("拍照超时！");
-                                // isCapturing is cleared on timeout and after a good readout, but
-                                // not in the catch path or the not-connected path.
+                                // isCapturing is cleared on timeout, after a good readout, in the
+                                // catch path and in the not-connected path.
                                 isCapturing = false;
                                 OnCapture(new CaptureEventArgs((string)szFile, false, false));
                                 return;
@@ -1184,6 +1186,7 @@ namespace CameraCtrl
                     }
                     catch (Exception ex)
                     {
+                        isCapturing = false;
                         ErrMessageWrite.OutputErrorString("HHHHHHHHHHHHHHHHHHHHHHH------------" + ex.Message);
                         ErrMessageWrite.OutputErrorString("拍照失败---------" + ex.Message);
                         ErrMessageWrite.OutputErrorString(ex.StackTrace);
@@ -1196,7 +1199,8 @@ namespace CameraCtrl
                         else
                         {
                             if (SendCaptureDataEvent != null)
-                                SendCaptureDataEvent.BeginInvoke(null, (string)szFile, null, null);
+                                foreach (SendCaptureData handler in SendCaptureDataEvent.GetInvocationList())
+                                    handler.BeginInvoke(null, (string)szFile, null, null);
                         }
 
                         return;
@@ -1204,6 +1208,7 @@ namespace CameraCtrl
                 }
                 else
                 {
+                    isCapturing = false;
                     ErrMessageWrite.OutputErrorString("Unable to connect to camera\n");
                     if (!string.IsNullOrEmpty((string)szFile))
                     {
@@ -1215,6 +1220,8 @@ namespace CameraCtrl
 
         private void Exposure(object szFile)
         {
+            lock (_lockCapture)
+            {
             if (_currentCamera.Connected)
             {
                 try
@@ -1254,6 +1261,7 @@ namespace CameraCtrl
             {
                 ErrMessageWrite.OutputErrorString("Unable to connect to camera\n");
                 OnCapture(new CaptureEventArgs((string)szFile, false, false));
+            }
             }
         }
 
@@ -1304,11 +1312,17 @@ namespace CameraCtrl
                 }
 
                 BinaryFormatter formatter = new BinaryFormatter();
-                // If Serialize throws, it escapes to Exposure's catch, and the stream is not
-                // disposed there.
+                // If Serialize throws, the stream is disposed and the exception escapes to
+                // Exposure's catch.
                 FileStream fs = new FileStream(szFile, FileMode.Create);
-                formatter.Serialize(fs, data);
-                fs.Dispose();
+                try
+                {
+                    formatter.Serialize(fs, data);
+                }
+                finally
+                {
+                    fs.Dispose();
+                }
                 data = null;
                 pixels = null;
             }
@@ -1360,8 +1374,8 @@ namespace CameraCtrl
             }
 
             // The preview buffer is the same object passed out by CaptureByData. Listeners get
-            // this shared instance, which the next capture overwrites while they may still be
-            // reading it asynchronously.
+            // a copy of it, so the next capture does not overwrite the frame they read
+            // asynchronously.
             if(priewData==null|| priewData.Length!=numX*numY)
             {
                 priewData = new ushort[numX * numY];
@@ -1378,7 +1392,11 @@ namespace CameraCtrl
                 Debug.WriteLine("$$$$$$$$$$$$$$$$$$$$$$$$$$$$$$$$$$SendCaptureDataEvent  priewData"+priewData);
                 // Listeners are called asynchronously and get the frame even when no file is to be
                 // written.
-                SendCaptureDataEvent.BeginInvoke(priewData, szFile,null,null);
+                ushort[] frame = (ushort[])priewData.Clone();
+                foreach (SendCaptureData handler in SendCaptureDataEvent.GetInvocationList())
+                {
+                    handler.BeginInvoke(frame, szFile, null, null);
+                }
             }
 
             // With no file name, no CaptureImageEvent fires. pixels and data are also kept for
@@ -1481,9 +1499,9 @@ namespace CameraCtrl
         }
         public bool AbortCapture()
         {
-            // AbortExposure is called here without the CanAbortExposure check that EndLiveView
-            // makes.
-            if (_currentCamera.Connected)
+            // AbortExposure is only called when the camera reports it can abort, as in
+            // EndLiveView.
+            if (_currentCamera.Connected && _currentCamera.CanAbortExposure)
             {
                 _currentCamera.AbortExposure();
                 return true;
