@@ -96,6 +96,8 @@ namespace Nova.Correct.CameraInterface
         /// 线程锁
         /// </summary>
         private object _mutexWait = new Object();
+        private int _shutterCount = 0;
+        private int _objectCount = 0;
         private InContext context = new InContext(0, IntPtr.Zero, IntPtr.Zero);
         public static bool SettingRes = false;
         private static string StrCurrentCaptureImageFileName = "";
@@ -601,6 +603,7 @@ namespace Nova.Correct.CameraInterface
                     // object event even though no image was taken.
                     lock (_mutexwaitThread)
                     {
+                        _shutterCount++;
                         Monitor.Pulse(_mutexwaitThread);
                     }
                     return true;
@@ -645,6 +648,7 @@ namespace Nova.Correct.CameraInterface
                 // It is sent only after the press succeeded.
                 lock (_mutexwaitThread)
                 {
+                    _shutterCount++;
                     Monitor.Pulse(_mutexwaitThread);
                 }
                 return true;
@@ -714,6 +718,7 @@ namespace Nova.Correct.CameraInterface
             err = EDSDKLib.EDSDK.EdsGetPropertySize(camera, EDSDKLib.EDSDK.PropID_Av, 0, out dataType, out temp);
             IntPtr pData1 = System.Runtime.InteropServices.Marshal.AllocHGlobal(temp);
             byte[] data = new byte[temp];
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(pData1);
             pData1 = System.Runtime.InteropServices.Marshal.AllocHGlobal(temp);
             data = new byte[temp];
 
@@ -740,12 +745,19 @@ namespace Nova.Correct.CameraInterface
         public bool SetCameraAv(string av)
         {
             // Queues the request for the command thread. The loop below pumps Windows messages so
-            // the UI stays responsive while waiting for _isCommandOver. _isCommandOk then holds
-            // the result of whichever command finished last.
+            // the UI stays responsive while waiting for _isCommandOver. A queued EndLiveView does
+            // not set that flag, so _isCommandOk then holds the result of this setter's command.
+            if (_threadCommand == null || !_threadCommand.IsAlive)
+            {
+                return false;
+            }
             _commandAv = av;
-            _commandsList.Add("SetAv");
-            _manualResetEvent.Reset();
             _isCommandOver = false;
+            lock (_commandsList)
+            {
+                _commandsList.Add("SetAv");
+            }
+            _manualResetEvent.Reset();
             while (!_isCommandOver)
             {
                 Thread.Sleep(5);
@@ -772,6 +784,7 @@ namespace Nova.Correct.CameraInterface
             err = EDSDKLib.EDSDK.EdsGetPropertySize(camera, EDSDKLib.EDSDK.PropID_Tv, 0, out dataType, out temp);
             IntPtr pData1 = System.Runtime.InteropServices.Marshal.AllocHGlobal(temp);
             byte[] data = new byte[temp];
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(pData1);
             pData1 = System.Runtime.InteropServices.Marshal.AllocHGlobal(temp);
             data = new byte[temp];
 
@@ -798,10 +811,17 @@ namespace Nova.Correct.CameraInterface
         {
             // Same handshake as SetCameraAv: queue the command, pump messages until the command
             // thread reports it done.
+            if (_threadCommand == null || !_threadCommand.IsAlive)
+            {
+                return false;
+            }
             _commandTv = tv;
-            _commandsList.Add("SetTv");
-            _manualResetEvent.Reset();
             _isCommandOver = false;
+            lock (_commandsList)
+            {
+                _commandsList.Add("SetTv");
+            }
+            _manualResetEvent.Reset();
             while (!_isCommandOver)
             {
                 Thread.Sleep(5);
@@ -828,6 +848,7 @@ namespace Nova.Correct.CameraInterface
             err = EDSDKLib.EDSDK.EdsGetPropertySize(camera, EDSDKLib.EDSDK.PropID_ISOSpeed, 0, out dataType, out temp);
             IntPtr pData1 = System.Runtime.InteropServices.Marshal.AllocHGlobal(temp);
             byte[] data = new byte[temp];
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(pData1);
             pData1 = System.Runtime.InteropServices.Marshal.AllocHGlobal(temp);
             data = new byte[temp];
 
@@ -854,10 +875,17 @@ namespace Nova.Correct.CameraInterface
         {
             // Same handshake as SetCameraAv; the ISO string must be a key of ISOModeValue, or the
             // command fails.
+            if (_threadCommand == null || !_threadCommand.IsAlive)
+            {
+                return false;
+            }
             _commandIso = iso;
-            _commandsList.Add("SetIso");
-            _manualResetEvent.Reset();
             _isCommandOver = false;
+            lock (_commandsList)
+            {
+                _commandsList.Add("SetIso");
+            }
+            _manualResetEvent.Reset();
             while (!_isCommandOver)
             {
                 Thread.Sleep(5);
@@ -1269,7 +1297,10 @@ namespace Nova.Correct.CameraInterface
             {
                 // Stopping is queued to the command thread, so this returns before live view has
                 // actually stopped. Nothing is queued when live view was not on.
-                _commandsList.Add("EndLiveView");
+                lock (_commandsList)
+                {
+                    _commandsList.Add("EndLiveView");
+                }
             }
             return true;
         }
@@ -1290,8 +1321,8 @@ namespace Nova.Correct.CameraInterface
         public bool IsConnect
         {
             get { return bSDKLoad; }
-            // Any assignment sets the flag to true, whatever value is given.
-            set { bSDKLoad = true; }
+            // Assignment stores the given value.
+            set { bSDKLoad = value; }
         }
         /// <summary>
         /// 是否正在采图
@@ -1299,8 +1330,8 @@ namespace Nova.Correct.CameraInterface
         public bool IsCapturing
         {
             get { return isCapturing; }
-            // Any assignment sets the flag to true, whatever value is given.
-            set { isCapturing = true; }
+            // Assignment stores the given value.
+            set { isCapturing = value; }
         }
         /// <summary>
         /// 采图设置 没有判断参数矩阵下的采图
@@ -1361,12 +1392,13 @@ namespace Nova.Correct.CameraInterface
             // attached returns 0 and shuts the SDK down.
             if (count == 0)
             {
-                EDSDKLib.EDSDK.EdsTerminateSDK();
                 err = EDSDKLib.EDSDK.EDS_ERR_DEVICE_NOT_FOUND;
             }
             if (0 != err) //获得设备个数失败
             {
+                EDSDKLib.EDSDK.EdsRelease(list);
                 EDSDKLib.EDSDK.EdsTerminateSDK();
+                bSDKLoad = false;
                 return 0;
             }
 
@@ -1419,13 +1451,22 @@ namespace Nova.Correct.CameraInterface
 
         public void FreeCamera()
         {
-            // The command thread is stopped first so it cannot send SDK calls while the handlers
-            // and session are being torn down.
+            // Queued commands are let finish, then the command thread is stopped so it cannot send
+            // SDK calls while the handlers and session are being torn down.
+            while (_threadCommand != null && _threadCommand.IsAlive && _commandsList.Count > 0)
+            {
+                Thread.Sleep(5);
+                Application.DoEvents();
+            }
             _isCommandContinue = false;
             if (_threadCommand != null)
             {
                 _threadCommand.Abort();
                 _threadCommand = null;
+            }
+            lock (_commandsList)
+            {
+                _commandsList.Clear();
             }
 
             // Each teardown step is retried once if it fails; the result of the retry is not
@@ -1544,6 +1585,7 @@ namespace Nova.Correct.CameraInterface
                 context.inContext = inContext;
                 lock (_mutexWait)
                 {
+                    _objectCount++;
                     Monitor.Pulse(_mutexWait);
                 }
             }
@@ -1702,6 +1744,8 @@ namespace Nova.Correct.CameraInterface
 
             //产生线程对象
             _bTeminateThread = false;
+            _shutterCount = 0;
+            _objectCount = 0;
             #region 下载线程启动
             _starttrans = new Thread(StartImageTransFun);
             _starttrans.Start();
@@ -2252,7 +2296,10 @@ namespace Nova.Correct.CameraInterface
             {
                 if (LiveViewUpdated != null)
                 {
-                    LiveViewUpdated(System.Drawing.Image.FromStream(st1));
+                    using (System.Drawing.Image frame = System.Drawing.Image.FromStream(st1))
+                    {
+                        LiveViewUpdated(new System.Drawing.Bitmap(frame));
+                    }
                 }
             }
             catch (Exception ex)
@@ -2324,11 +2371,14 @@ namespace Nova.Correct.CameraInterface
                 ErrMessageWrite.OutputErrorString("下载1");
                 lock (_mutexwaitThread)
                 {
-                    // This thread has to be parked here before Capture or AutoAutoFocus pulses
-                    // _mutexwaitThread. Monitor.Pulse is not remembered when no thread is waiting,
-                    // so a pulse sent while this loop is busy saving the previous image is lost,
-                    // and the next capture then waits for one more pulse.
-                    Monitor.Wait(_mutexwaitThread);
+                    // Capture and AutoAutoFocus count each press in _shutterCount before pulsing
+                    // _mutexwaitThread, so a press made while this loop is busy saving the
+                    // previous image is still handled on the next pass.
+                    while (_shutterCount == 0)
+                    {
+                        Monitor.Wait(_mutexwaitThread);
+                    }
+                    _shutterCount--;
                 }
                 ErrMessageWrite.OutputErrorString("下载2");
                 // The second wait is released only by ObjectEventHandler, after it has filled in
@@ -2336,7 +2386,11 @@ namespace Nova.Correct.CameraInterface
                 // event. Swapping them would leave SaveImage reading a stale context.InRef.
                 lock (_mutexWait)
                 {
-                    Monitor.Wait(_mutexWait);
+                    while (_objectCount == 0)
+                    {
+                        Monitor.Wait(_mutexWait);
+                    }
+                    _objectCount--;
                 }
                 ErrMessageWrite.OutputErrorString("下载3");
                 // SaveImage reads context.InRef, so the image is saved while holding the lock on
@@ -2430,6 +2484,7 @@ namespace Nova.Correct.CameraInterface
             if (0 != err) //相机中图像数据下载失败
             {
                 ErrMessageWrite.OutputErrorString("________________________EdsDownload 失败__________________________");
+                EDS.EdsRelease(stream);
                 return false;
             }
 
@@ -2442,6 +2497,7 @@ namespace Nova.Correct.CameraInterface
 
             if (0 != err) //图像已经传输到PC机上后通知相机图像下载完成失败“
             {
+                EDS.EdsRelease(stream);
                 return false;
             }
 
@@ -2452,11 +2508,13 @@ namespace Nova.Correct.CameraInterface
             err = EDS.EdsGetPointer(stream, out pData);
             if (0 != err) //获得内存数据区指针失败
             {
+                EDS.EdsRelease(stream);
                 return false;
             }
             err = EDS.EdsGetLength(stream, out length);
             if (0 != err) //获得内存数据长度失败
             {
+                EDS.EdsRelease(stream);
                 return false;
             }
             byte[] data = new byte[dirItemInfo.Size];
@@ -2476,11 +2534,22 @@ namespace Nova.Correct.CameraInterface
             // ".cr2" is always appended, whatever the image quality setting is. The caller passes
             // a name without an extension.
             path1 = StrCurrentCaptureImageFileName + index;
-            streamFile = new System.IO.FileStream(path1, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
-            streamFile.Write(data, 0, (int)dirItemInfo.Size);
-            EDS.EdsRelease(pData);
-            streamFile.Close();
-            EDS.EdsRelease(stream);
+            try
+            {
+                streamFile = new System.IO.FileStream(path1, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
+                try
+                {
+                    streamFile.Write(data, 0, (int)dirItemInfo.Size);
+                }
+                finally
+                {
+                    streamFile.Close();
+                }
+            }
+            finally
+            {
+                EDS.EdsRelease(stream);
+            }
             if (data != null) //20120823释放内存
             {
                 data = null;
@@ -2509,7 +2578,11 @@ namespace Nova.Correct.CameraInterface
                 if (_commandsList.Count > 0)
                 {
                     ErrMessageWrite.OutputErrorString("__________________cameraCommand___________");
-                    string str = _commandsList[0];
+                    string str;
+                    lock (_commandsList)
+                    {
+                        str = _commandsList[0];
+                    }
                     if (str == "SetAv") //设置光圈值
                     {
                         _isCommandOk = SetAvCommand();
@@ -2531,9 +2604,15 @@ namespace Nova.Correct.CameraInterface
                     // The command is removed before _isCommandOver is set. That way a waiting
                     // setter that is released sees an empty head rather than its own command being
                     // run twice.
-                    _commandsList.RemoveAt(0);
+                    lock (_commandsList)
+                    {
+                        _commandsList.RemoveAt(0);
+                    }
 
-                    _isCommandOver = true;
+                    if (str != "EndLiveView")
+                    {
+                        _isCommandOver = true;
+                    }
                 }
                 else
                 {
