@@ -139,8 +139,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // The extended property is built here, after DecType and the module fields above are
             // set, because GetChipExtendProperty reads DecType and PhysicalDataGroupNum from
-            // scanBdProp. PhysicalDataGroupNum is still whatever it held on entry at this point,
-            // since it is only set to 8 further down.
+            // scanBdProp. PhysicalDataGroupNum is set to 8 just before the call so the port phase
+            // uses it.
+            scanBdProp.PhysicalDataGroupNum = 8;
             scanBdProp.ChipPropey = this.GetChipExtendProperty(scanBdProp, param);
 
             if (scanBdProp.ChipPropey != null)
