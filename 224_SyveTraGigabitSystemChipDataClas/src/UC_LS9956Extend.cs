@@ -395,7 +395,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             if (_extendProperty == null || _isChangeValue) return;
 
-            OpenFileDialog openFileDialog1 = new OpenFileDialog();
+            using (OpenFileDialog openFileDialog1 = new OpenFileDialog())
+            {
             string filterStr = "";
             filterStr += "(*.txt)|*.txt";
             openFileDialog1.Filter = filterStr;
@@ -405,6 +406,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             string path = openFileDialog1.FileName;
 
             _extendProperty.LoadTestMode(path);
+            }
         }
 
         /// <summary>
@@ -608,7 +610,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         //更新控件中的值到电流增益
         private int UpdateCurrentGain(Nova.Control.FloatNumberTextbox textbox)
         {
-            int value = Convert.ToInt32(textbox.Text);
+            double parsed;
+            if (!double.TryParse(textbox.Text, out parsed))
+            {
+                return textbox == floatNumberTextbox_RCurrentGain ? hScrollBar_RCurrentGain.Value
+                    : textbox == floatNumberTextbox_GCurrentGain ? hScrollBar_GCurrentGain.Value
+                    : hScrollBar_BCurrentGain.Value;
+            }
+            int value = (int)Math.Max(0, Math.Min(200, parsed));
             // The value is clamped to the scroll bar range 0..200. For example, 250 becomes 200
             // and -5 becomes 0.
             value = (value < 0 ? 0 : value);
@@ -750,6 +759,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             numericUpDown_FirstLineRed.Value = numericUpDown_RTheFirstScanDarkCompensation.Value;
             numericUpDown_FirstLineGreen.Value = numericUpDown_GTheFirstScanDarkCompensation.Value;
             numericUpDown_FirstLineBlue.Value = numericUpDown_BTheFirstScanDarkCompensation.Value;
+            if (_extendProperty == null || _isChangeValue) return;
 
             int r = (int)numericUpDown_RTheFirstScanDarkCompensation.Value;
             int g = (int)numericUpDown_GTheFirstScanDarkCompensation.Value;
@@ -888,6 +898,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
         {
+            if (_extendProperty == null || _isChangeValue) return;
             int nValue = checkBox1.Checked ? 1 : 0;
             // The model's stored status is set to whatever UpdateHighFrequenceStatus returns, not
             // directly to the checkbox state.
