@@ -459,8 +459,8 @@ namespace BRARARIO.ControllerNetworkLayer.UServer
                     });
                     resultDic["cabinetIDs"] = cabinetIDs.ToArray();
                     resultDic["binData"] = bin;
-                    // notRefreshCard is always sent as 0, whatever isRefreshCard holds.
-                    resultDic["notRefreshCard"] = 0;
+                    // notRefreshCard is sent as 0 when isRefreshCard is true, otherwise 1.
+                    resultDic["notRefreshCard"] = isRefreshCard ? 0 : 1;
                     var jsonStr = JsonUtils.ToJson(resultDic);
 
                     var httpResult = HttpRequestAccesser.HttpRequestNew(baseUrl, jsonStr,

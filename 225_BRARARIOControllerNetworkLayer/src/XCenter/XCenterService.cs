@@ -64,7 +64,7 @@ namespace BRARARIO.ControllerNetworkLayer.XCenter
         /// <summary>
         /// Writes bin data (Base64) to the receiving cards with the given ids behind the
         /// controller at ip, with the same body as the UServer's cabinet bin write (ids as
-        /// decimal strings, notRefreshCard 0). True when XCenter answers OK.
+        /// decimal strings, notRefreshCard 0 when isRefreshCard, else 1). True when XCenter answers OK.
         /// </summary>
         public bool MxPutBinAsyncXCenter(string ip, System.Collections.Generic.List<ulong> idList, string bin, bool isRefreshCard = true)
         {
@@ -75,7 +75,7 @@ namespace BRARARIO.ControllerNetworkLayer.XCenter
                 idList?.ForEach(id => cabinetIDs.Add(id.ToString()));
                 body["cabinetIDs"] = cabinetIDs.ToArray();
                 body["binData"] = bin;
-                body["notRefreshCard"] = 0;
+                body["notRefreshCard"] = isRefreshCard ? 0 : 1;
 
                 RestClient client = new RestClient(BaseUrl);
                 RestRequest restRequest = new RestRequest(CabinetBin, Method.PUT);
