@@ -176,7 +176,7 @@ namespace BRARARIO.ControllerNetworkLayer
                         Dictionary<string, object> bodyMap = new Dictionary<string, object>();
                         bodyMap["idList"] = idList;
                         bodyMap["bin"] = bin;
-                        bodyMap["notRefreshCard"] = isRefreshCard;
+                        bodyMap["notRefreshCard"] = !isRefreshCard;
 
                         string contentPost = JsonUtils.ToJson(bodyMap);
                         HttpResult result = HttpRequestAccesser.HttpRequestNew(baseUrl + "/api/v1/device/cabinet/rvcardbin", contentPost, "PUT", "application/json");
