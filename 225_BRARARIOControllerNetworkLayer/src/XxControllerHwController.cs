@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Newtonsoft.Json;
 using System.Text.RegularExpressions;
 using Nova.SampleFrameWork.Log;
@@ -77,8 +78,8 @@ namespace BRARARIO.ControllerNetworkLayer
                 }
                 double dversion = 1.0;
                 // Substring(1) drops the leading "V" before parsing, and the parse follows the
-                // current culture's number format.
-                if (double.TryParse(protocolVersion.Substring(1), out dversion) && dversion >= 1.1)
+                // invariant culture's number format.
+                if (double.TryParse(protocolVersion.Substring(1), NumberStyles.Float, CultureInfo.InvariantCulture, out dversion) && dversion >= 1.1)
                 {
                     return true;
                 }
