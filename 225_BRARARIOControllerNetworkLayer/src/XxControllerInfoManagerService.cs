@@ -49,8 +49,9 @@ namespace BRARARIO.ControllerNetworkLayer
         /// </summary>
         public XxControllerInfo GetControllerInfo(string ip)
         {
-            if (_xxControllerInfoTable.ContainsKey(ip))
-                return _xxControllerInfoTable[ip];
+            XxControllerInfo info;
+            if (_xxControllerInfoTable.TryGetValue(ip, out info))
+                return info;
             return null;
         }
         /// <summary>
@@ -354,7 +355,7 @@ namespace BRARARIO.ControllerNetworkLayer
                             }
                             // The name is taken from byte 8 onward, with NUL characters removed.
                             string name = System.Text.Encoding.ASCII.GetString(
-                                unionData.Skip(8).ToArray()).Replace("\0", "").Trim();
+                                (unionData ?? new byte[0]).Skip(8).ToArray()).Replace("\0", "").Trim();
 
                             // The module id is little-endian from bytes 0 and 1, so 0x34, 0x12
                             // gives 0x1234.
@@ -438,7 +439,7 @@ namespace BRARARIO.ControllerNetworkLayer
                                 + "." + unionData[6].ToString("x") + "." + unionData[7].ToString("x");
                             }
                             string name = System.Text.Encoding.ASCII.GetString(
-                                unionData.Skip(8).ToArray()).Replace("\0", "").Trim();
+                                (unionData ?? new byte[0]).Skip(8).ToArray()).Replace("\0", "").Trim();
 
                             var moduleID = (ushort)(fixedInfo[0] | (fixedInfo[1] << 8));
                             string rvCardName = NormalSingleton<BRARARIO.ControllerMode.Device.ScanBoardProgramVersionReader>.
