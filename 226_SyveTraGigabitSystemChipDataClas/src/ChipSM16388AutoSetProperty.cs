@@ -331,6 +331,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 scanBdProp.RefNumPerVs = 30;
                 // 增加60Hz刷新率
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
+                totalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
             List<byte> wPacktParam;
             OEFileCreator.DivideSubFieldNumPerRef(scanBdProp.LowGrayQuery,
