@@ -354,9 +354,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 this.RedExtendProperty.RegisterArray[i] = (ushort)(data[i * 8] | (data[i * 8 + 1] << 8));
                 this.GreenExtendProperty.RegisterArray[i] = (ushort)(data[i * 8 + 2] | (data[i * 8 + 3] << 8));
                 this.BlueExtendProperty.RegisterArray[i] = (ushort)(data[i * 8 + 4] | (data[i * 8 + 5] << 8));
-                // Bytes 6 and 7 of each group are not read, and the second red copy is set to
-                // zero.
-                this.VRedExtendProperty.RegisterArray[i] = 0;
+                // Bytes 6 and 7 of each group hold the second red copy.
+                this.VRedExtendProperty.RegisterArray[i] = (ushort)(data[i * 8 + 6] | (data[i * 8 + 7] << 8));
             }
 
             return true;
@@ -634,7 +633,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     }
                 }
             };
-            return null;
+            return cmds;
         }
     }
 }
