@@ -119,7 +119,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 _refNumPerVs = extendProp.LowGrayHighRefresh;
 
-                int showPeriod = Convert.ToInt32(_fieldPeriod/((_totalGclkNumPerScan * _scanCount * _refNumPerVs * _dclkUnitCycle * 8) / 1000000.0f));
+                int showPeriod = (int)(_fieldPeriod/((_totalGclkNumPerScan * _scanCount * _refNumPerVs * _dclkUnitCycle * 8) / 1000000.0f));
                 _refNumPerVs *= showPeriod;
             }    
 
