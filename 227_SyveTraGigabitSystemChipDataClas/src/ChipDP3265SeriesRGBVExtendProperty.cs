@@ -347,6 +347,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             property.RemoveBadPoints = RemoveBadPoints;
             property.IsGammaDllMode = IsGammaDllMode;
             property.IsAdvancedMode = IsAdvancedMode;
+            property.GammaStepSize = GammaStepSize;
+            property.GammaMaxRatio = GammaMaxRatio;
+            property.RomoveBadPointsRedGain = RomoveBadPointsRedGain;
+            property.RomoveBadPointsGreenGain = RomoveBadPointsGreenGain;
+            property.RomoveBadPointsBlueGain = RomoveBadPointsBlueGain;
+            property.RomoveBadPointsVRedGain = RomoveBadPointsVRedGain;
+            property.GainMappingScale = GainMappingScale;
+            property.CurrentGainStepInfo = _currentGainStepInfo;
 
             if (RedProperty.CopyTo(property.RedProperty) && GreenProperty.CopyTo(property.GreenProperty)
                 && BlueProperty.CopyTo(property.BlueProperty) && VRedProperty.CopyTo(property.VRedProperty))
@@ -398,15 +406,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             data[94] = (byte)(scanProperty.MaxGammaValue >> 8);
             data[350] = (byte)(HighGrayIndependentRefresh == 0? 0:0x55);
             // In mode 3 the asynchronous rate is written to bytes 39..40; mode 1 writes the
-            // low-gray rate there instead. For any mode other than 1, byte 130 ends up as 2, which
-            // overwrites the 0 set for mode 3.
+            // low-gray rate there instead. For any mode other than 1 or 3, byte 130 ends up as 2.
             if(HighGrayIndependentRefresh == 3)
             {
                 data[39] = (byte)AsynchronousRefresh;
                 data[40] = (byte)(AsynchronousRefresh >> 8);
                 data[130] = 0;
             }
-            if(HighGrayIndependentRefresh == 1)
+            else if(HighGrayIndependentRefresh == 1)
             {
                 data[39] = (byte)LowGrayHighRefresh;
                 data[40] = (byte)(LowGrayHighRefresh >> 8);
@@ -609,9 +616,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // The getter builds a fresh default table every time, so a table assigned through
-                // the setter is used only by the private methods.
-                return CreateDefineCurrentGainStepInfo();
+                // The getter returns the table currently in use, including one assigned through
+                // the setter.
+                return _currentGainStepInfo;
             }
             set => _currentGainStepInfo = value;
         }
