@@ -897,7 +897,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 SetValidateControl(numUD_lineOccation, 0, _scanBdProperty.CtrlEndPoint - 1, _scanBdProperty.RowChangePoint, ref isValid);
             }
-            SetParametesValid(SBCapNameType.RowChangePoint, numUD_lineBlank, isValid);
+            SetParametesValid(SBCapNameType.RowChangePoint, numUD_lineOccation, isValid);
         }
 
         /// <summary>
@@ -1605,10 +1605,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     {
                         SetParametesValid(SBCapNameType.FreqGrayClk, this.textBox_gclkFreq, true);
                     }
-                    // GCLKRate is taken from the rounded text and truncated to a byte. Example:
-                    // 25.00 gives 5. 12.50 gives 10.
+                    // GCLKRate is the cycle count divided by (coefficient+1), truncated to a byte. Example:
+                    // cycle 10 with coefficient 1 gives 5, cycle 7 with coefficient 0 gives 7.
                     _scanBdProperty.GCLKRate =
-                        (byte)(125.0f / float.Parse(textBox_gclkFreq.Text));
+                        (byte)(_scanBdProperty.DclkUnitCycle / (chipPropey.GclkFrequencyCoefficient + 1));
 
                     //单位消隐时间
                     this.label_blankTimeUnit.Text = "(=" + (_scanBdProperty.GCLKRate *
