@@ -522,6 +522,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             0,
             0,
             0});
+            this.numUD_ctrlEndPoint.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
             this.numUD_ctrlEndPoint.Name = "numUD_ctrlEndPoint";
             this.numUD_ctrlEndPoint.Size = new System.Drawing.Size(82, 21);
             this.numUD_ctrlEndPoint.TabIndex = 147;
