@@ -1013,16 +1013,21 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             SendRegDataToHW(0x02000158, _extendProperty.GetRegDataByIndex(10), "SendFifthReg");
         }
         /// <summary>
-        /// Turning the feature on always resets the mode to the first item, which is stored as 1.
+        /// Turning the feature on from off resets the mode to the first item, which is stored as 1;
+        /// a mode already stored is kept.
         /// </summary>
         private void CheckBox_BlackScreenDynamicConserveEnergy_CheckedChanged(object sender, EventArgs e)
         {
             bool chk = CheckBox_BlackScreenDynamicConserveEnergy.Checked;
             ComboBox_BlackScreenDynamicConserveEnergy.Visible = chk;
             textBox_BlackScreenDynamicConserveEnergy.Visible = !chk;
-            _extendProperty.BlackScreenDynamicConserveEnergy = (byte)(chk ? 1 : 0);
-            if (chk)
+            if (!chk)
+                _extendProperty.BlackScreenDynamicConserveEnergy = 0;
+            else if (_extendProperty.BlackScreenDynamicConserveEnergy == 0)
+            {
+                _extendProperty.BlackScreenDynamicConserveEnergy = 1;
                 ComboBox_BlackScreenDynamicConserveEnergy.SelectedIndex = 0;
+            }
         }
 
         private void ComboBox_RConstantCurrentOutputInflectPointLevel_SelectedIndexChanged(object sender, EventArgs e)
