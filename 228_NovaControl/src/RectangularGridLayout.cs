@@ -994,6 +994,8 @@ namespace Nova.Control
             // keeps the dotted style set for normal cells from staying on the field after the
             // call.
             DashStyle drawDashStyle = this._gridBorderLinePen.DashStyle;
+            Pen oldPen = this._gridBorderLinePen;
+            SolidBrush oldBrush = this._gridBrush;
 
             // A scale of zero or less draws nothing.
             if (_lengthForOnePixel <= 0)
@@ -1073,6 +1075,8 @@ namespace Nova.Control
                     curGird.DrawRegion.Y + this._gridBorderLinePen.Width / 2, curGird.DrawRegion.Width - this._gridBorderLinePen.Width, 
                     curGird.DrawRegion.Height - this._gridBorderLinePen.Width);
                 this._gridBorderLinePen.DashStyle = drawDashStyle;
+                oldPen.Dispose();
+                oldBrush.Dispose();
                 #endregion
             }
         }
@@ -1580,7 +1584,7 @@ namespace Nova.Control
                 }
 
                 // The mode is set by KeyDown while Ctrl is held. A press toggles the cell at once,
-                // and the release is handled in MouseUp under the same mode.
+                // and the mode is then cleared so the release does not toggle it back.
                 if (_mouseOperateType == MouseOperateType.CtrlKeySelectGrid)
                 {
                     if (!_isCtrlUse)
@@ -1591,7 +1595,7 @@ namespace Nova.Control
                     // With multi-select off, a Ctrl-click acts only when nothing is selected or
                     // the clicked cell is the selected one, so it can only select or deselect that
                     // single cell.
-                    if (this._isCanSelectMore || (!_isCanSelectMore && (this._selectGridKeyList == null || this._selectGridKeyList.Count == 0 || this._selectGridKeyList.Contains(_curTempOperateGrid.Key))))
+                    if (this._isCanSelectMore || (!_isCanSelectMore && (this._selectGridKeyList == null || this._selectGridKeyList.Count == 0 || (_curTempOperateGrid != null && this._selectGridKeyList.Contains(_curTempOperateGrid.Key)))))
                     {
                         if (GetCtrlDownGridInfo(e.X, e.Y))
                         {
@@ -1606,6 +1610,7 @@ namespace Nova.Control
 
                     _leftMouseDownX = e.X;
                     _leftMouseDownY = e.Y;
+                    _mouseOperateType = MouseOperateType.None;
                 }
                 else if (e.Button == MouseButtons.Left)//左键单击
                 {
