@@ -89,8 +89,9 @@ namespace SyveTra.GigabitSystem.UI
                 drawFormat);   // 其他效果
             // 释放资源
             drawFont.Dispose();
-            // A new StringFormat is also created per call and is not disposed here.
+            // A new StringFormat is also created per call and is disposed here.
             drawBrush.Dispose();
+            drawFormat.Dispose();
         }
 
         /// <summary>
