@@ -31,12 +31,13 @@ namespace SyveTra.GigabitSystem.UI
         public Color ErrorPointColor
         {
             get { return this._errorPointColor; }
-            // Only the label text is refreshed here. The dot picks up the new colour the next time
-            // the picture box paints.
+            // The label text is refreshed and the control is invalidated so the dot repaints
+            // with the new colour.
             set
             {
                 this._errorPointColor = value;
                 this.ChangeErrorPointCountText();
+                this.Invalidate(true);
             }
         }
         /// <summary>
@@ -76,12 +77,12 @@ namespace SyveTra.GigabitSystem.UI
 
         #region 窗体事件函数
         /// <summary>
-        /// The dot is filled from the stored colour on every paint, using the paint event's clip
+        /// The dot is filled from the stored colour on every paint, using the picture box's client
         /// rectangle as the ellipse bounds. The brush is created and disposed within each paint.
         /// </summary>
         private void pictureBox_errorPointColor_Paint(object sender, PaintEventArgs e)
         {
-            Rectangle rectangle = e.ClipRectangle;
+            Rectangle rectangle = ((Control)sender).ClientRectangle;
             using (Brush brushColor = new SolidBrush(this._errorPointColor))
             {
                 e.Graphics.FillEllipse(brushColor, rectangle);

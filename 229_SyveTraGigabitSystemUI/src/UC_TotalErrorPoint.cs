@@ -15,6 +15,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 this._errorPointColor = value;
                 ChangeErrorPointCountText();
+                this.Invalidate(true);
             }
             get
             {
@@ -62,12 +63,12 @@ namespace SyveTra.GigabitSystem.UI
 
         #region 事件
         /// <summary>
-        /// Fills a circle of the current color inside the area being painted; the brush is disposed
+        /// Fills a circle of the current color inside the picture box; the brush is disposed
         /// after every paint.
         /// </summary>
         private void pictureBox_errorPointColor_Paint(object sender, PaintEventArgs e)
         {
-            System.Drawing.Rectangle rc = e.ClipRectangle;
+            System.Drawing.Rectangle rc = ((Control)sender).ClientRectangle;
             using (System.Drawing.Brush brush = new System.Drawing.SolidBrush(this._errorPointColor))
             {
                 e.Graphics.FillEllipse(brush, rc);
