@@ -137,8 +137,10 @@ namespace SyveTra.GigabitSystem.UI
         private void crystalButton_PreviewLog_Click(object sender, EventArgs e)
         {
             // The log opens for the time given to the constructor, not for the selected row.
-            Frm_PreviewCtrlLog frmPreviewLog = new Frm_PreviewCtrlLog(_logFileName, _ctrlTime);
-            frmPreviewLog.ShowDialog(this);
+            using (Frm_PreviewCtrlLog frmPreviewLog = new Frm_PreviewCtrlLog(_logFileName, _ctrlTime))
+            {
+                frmPreviewLog.ShowDialog(this);
+            }
         }
 
         #endregion
