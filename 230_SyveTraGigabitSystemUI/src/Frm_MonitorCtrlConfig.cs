@@ -236,9 +236,9 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         if ((tempPortCntOfSender == 0) || (portNumOfSender == null))
                         {
-                            // This returns from the whole method, not just this sender, so senders
-                            // later in senderAddrList on this port are not read.
-                            return;
+                            // Only this sender is skipped; senders later in senderAddrList on this
+                            // port are still read.
+                            continue;
                         }
 
                         //获取每个端口下的功能卡信息
@@ -756,6 +756,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         _isEmailConfigChanged = true;
                         _emailConfigInfo = (EMailNotifyConfig)addForm.EmailConfigInfo.Clone();
+                        UpdateCurAllCtrlInfo();
                     }
 
                     UpdateOneRowDisplayInfo(curInfo, e.RowIndex);
@@ -777,6 +778,7 @@ namespace SyveTra.GigabitSystem.UI
                 // mapping to list entry i. Column clicks index the list by the row number.
                 _configInfo.MonitorCtrlInfoList.RemoveAt(e.RowIndex);
                 dbfDataGridView_CtrlInfo.Rows.RemoveAt(e.RowIndex);
+                UpdateCurAllCtrlInfo();
 
                 // Removing the last rule switches back to the empty-state link.
                 if (dbfDataGridView_CtrlInfo.RowCount <= 0)
