@@ -420,7 +420,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (InvokeRequired)
             {
-                CompleteRefreshAllCommPortEventHandler mc =
+                EventHandler mc =
                     MonitorHWStatus_BeginRefreshAllCommPortEvent;
                 Invoke(mc, sender, e);
                 return;
