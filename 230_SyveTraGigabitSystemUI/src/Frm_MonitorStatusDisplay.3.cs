@@ -138,7 +138,10 @@ namespace SyveTra.GigabitSystem.UI
             }
             catch (Exception)
             {
-                this._ctrlConfigInfo = new MonitorCtrlConfigInfo();
+                if (this._ctrlConfigInfo == null)
+                {
+                    this._ctrlConfigInfo = new MonitorCtrlConfigInfo();
+                }
                 if (this._ctrlConfigInfo.MonitorCtrlInfoList == null)
                 {
                     this._ctrlConfigInfo.MonitorCtrlInfoList = new List<IMonitorCtrlInfo>();
