@@ -435,8 +435,8 @@ namespace SyveTra.GigabitSystem.UI
                     if (_emailSender != null)
                     {
                         _emailSender.Dispose();
-                        _emailSender = new EMailSendError(_emailConfig, out bool errYou);
                     }
+                    _emailSender = new EMailSendError(_emailConfig, out bool errYou);
                 }
 
                 //判断监控信息是否发生改变
@@ -588,10 +588,14 @@ namespace SyveTra.GigabitSystem.UI
 
                 for (int i = 0; i < info.Length; i++)
                 {
+                    if (string.Equals(info[i].Name, "Record.xml", StringComparison.OrdinalIgnoreCase))
+                    {
+                        continue;
+                    }
                     // The "*.xml" filter guarantees a dot, so LastIndexOf never returns -1 here.
                     int counter = info[i].Name.LastIndexOf(".");
                     string fileName = info[i].Name.Substring(0, counter);
-                    // A file whose name without the extension is not a date is deleted.
+                    // Apart from the run record, a file whose name without the extension is not a date is deleted.
                     if (!DateTime.TryParse(fileName, out DateTime dt))
                     {
                         info[i].Delete();

@@ -950,16 +950,15 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (_emailConfig.EnableNotify)
             {
-                // The sender is rebuilt once after a configuration change, and only if one already
-                // exists.
+                // The sender is rebuilt once after a configuration change.
                 if (_isEMailConfigChanged)
                 {
                     _isEMailConfigChanged = false;
                     if (_emailSender != null)
                     {
                         _emailSender.Dispose();
-                        _emailSender = new EMailSendError(_emailConfig, out bool isSuccess);
                     }
+                    _emailSender = new EMailSendError(_emailConfig, out bool isSuccess);
                 }
 
                 string msgInfo = GetLangControlText("DisplayPowerOffNotification", "显示屏断电通知");
