@@ -52,7 +52,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else if (_emailConfig.SendMailModel == EMailSendModel.Mouthly) //每月
             {
-                DateTime sendTime = _emailConfig.SendTimer.Date;
+                DateTime sendTime = _emailConfig.SendTimer;
                 // In monthly mode, only the day of SendTimer is used for the day test. The hour
                 // and minute are still checked by CompareIsOverTime.
                 if (now.Day == sendTime.Day)
@@ -66,9 +66,9 @@ namespace SyveTra.GigabitSystem.UI
                 else
                 {
                     // The configured day does not exist in this month, for example day 31 in a
-                    // 30-day month. In that case every day of the month passes the day test, and
-                    // only the send time and _isSend decide whether the report goes out.
-                    bool isover = DayIsOverDay(sendTime.Day);
+                    // 30-day month. In that case the last day of the month passes the day test, and
+                    // the send time and _isSend then decide whether the report goes out.
+                    bool isover = DayIsOverDay(sendTime.Day) && now.Day == DateTime.DaysInMonth(now.Year, now.Month);
                     if (isover)
                     {
                         bool isOver1 = CompareIsOverTime(sendTime);
