@@ -518,8 +518,11 @@ namespace SyveTra.GigabitSystem.UI
                     _physicalDisplayInfoList = physicalInfoList;
                     _isSettingDisplayInfo = false;
                 }
-                catch (System.Exception)
-                { }
+                catch (System.Exception ex)
+                {
+                    _isSettingDisplayInfo = false;
+                    UpdateStatusStripInfo(Color.Red, ex.Message);
+                }
             }
             else
             {
@@ -839,8 +842,11 @@ namespace SyveTra.GigabitSystem.UI
                     // and _marsMonitorDisplayList aligned. The second argument only matches
                     // OperOneScreenInfDele, which this method shares with AddOneScreenInf; it is
                     // not read here.
+                    TabPage removedPage = this.tabControl_ScreenLayout.TabPages[screenIndex];
                     this.tabControl_ScreenLayout.TabPages.RemoveAt(screenIndex);
+                    _marsMonitorDisplayList[screenIndex].Dispose();
                     _marsMonitorDisplayList.RemoveAt(screenIndex);
+                    removedPage.Dispose();
                 }
             }
             #endregion
