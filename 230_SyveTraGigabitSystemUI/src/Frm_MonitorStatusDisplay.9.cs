@@ -173,7 +173,8 @@ namespace SyveTra.GigabitSystem.UI
 		}
 		private void crystalButton_MonitorSetting_Click(object sender, EventArgs e)
 		{
-			Frm_MonitorSetting frm_MonitorSetting = new Frm_MonitorSetting(this._physicalDisplayInfoList, this._monitorSysData);
+			using (Frm_MonitorSetting frm_MonitorSetting = new Frm_MonitorSetting(this._physicalDisplayInfoList, this._monitorSysData))
+			{
 			bool flag = frm_MonitorSetting.ShowDialog(this) == DialogResult.OK;
 			if (flag)
 			{
@@ -239,19 +240,22 @@ namespace SyveTra.GigabitSystem.UI
 					}
 				}
 				int selectedIndex = this.tabControl_ScreenLayout.SelectedIndex;
-				this.GetCurDisplayPages(selectedIndex);
-				this.SetPopButtonAndControlStyle(this._curType);
-				this.SetPopbuttonEnable(selectedIndex);
-				this._marsMonitorDisplayList[selectedIndex].CurType = this._curType;
-				this.SetUCMonitorInfo(selectedIndex);
-				flag = (selectedIndex < this._marsMonitorDisplayList.Count);
+				// GetCurDisplayPages, SetPopbuttonEnable and SetUCMonitorInfo index the display
+				// lists too, so the whole page update needs a selected tab.
+				flag = (selectedIndex >= 0 && selectedIndex < this._marsMonitorDisplayList.Count);
 				if (flag)
 				{
+					this.GetCurDisplayPages(selectedIndex);
+					this.SetPopButtonAndControlStyle(this._curType);
+					this.SetPopbuttonEnable(selectedIndex);
+					this._marsMonitorDisplayList[selectedIndex].CurType = this._curType;
+					this.SetUCMonitorInfo(selectedIndex);
 					this._marsMonitorDisplayList[selectedIndex].RefreshDisplayAndStatisticsInfo();
 				}
 				this.GetAllFaultAndAlarmInfo(true);
 				this.UpdateFaultAndAlarmInfo(false);
 				this.SaveConfigFile();
+			}
 			}
 		}
 		private void tabControl_ScreenLayout_SelectedIndexChanged(object sender, EventArgs e)
@@ -372,7 +376,8 @@ namespace SyveTra.GigabitSystem.UI
 		{
 			// The dialog receives a clone of the e-mail settings, which is adopted only when it
 			// reports IsEmailConfigChanged.
-			Frm_MonitorCtrlConfig frm_MonitorCtrlConfig = new Frm_MonitorCtrlConfig(this._ctrlConfigInfo, this._physicalDisplayInfoList.Count, (EMailNotifyConfig)this._emailConfig.Clone());
+			using (Frm_MonitorCtrlConfig frm_MonitorCtrlConfig = new Frm_MonitorCtrlConfig(this._ctrlConfigInfo, this._physicalDisplayInfoList.Count, (EMailNotifyConfig)this._emailConfig.Clone()))
+			{
 			bool flag = frm_MonitorCtrlConfig.ShowDialog(this) == DialogResult.OK;
 			if (flag)
 			{
@@ -385,12 +390,15 @@ namespace SyveTra.GigabitSystem.UI
 				}
 				this._isCtrlConfigInfoChanged = true;
 			}
+			}
 		}
 		private void crystalButton_MonitorCtrlLog_Click(object sender, EventArgs e)
 		{
 			this.DeleteInvalidCtrlLog();
-			Frm_PreviewCtrlLog frm_PreviewCtrlLog = new Frm_PreviewCtrlLog(this._ctrlLogFolderName, this._lastCtrlInfoDisplayTime);
-			frm_PreviewCtrlLog.ShowDialog(this);
+			using (Frm_PreviewCtrlLog frm_PreviewCtrlLog = new Frm_PreviewCtrlLog(this._ctrlLogFolderName, this._lastCtrlInfoDisplayTime))
+			{
+				frm_PreviewCtrlLog.ShowDialog(this);
+			}
 		}
 		private void linkLabel_LastCtrlInfo_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
