@@ -573,6 +573,11 @@ namespace SyveTra.GigabitSystem.UI
                 return;
             }
             this._isMonitorThreadStart = true;
+            // StopMonitorThread nulls the monitor and the DVI reader; InitMonitorThread builds both.
+            if (null == this._monitorHWStatus)
+            {
+                this.InitMonitorThread();
+            }
             this._monitorHWStatus.Initialize();
             // The countdown timer starts in next-refresh mode together with the thread.
             this.SetTimeIntervalAndEnableTimer(TimerRunType.DisplayNextRefreshTime);
