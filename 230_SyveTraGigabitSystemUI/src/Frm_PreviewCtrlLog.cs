@@ -131,6 +131,8 @@ namespace SyveTra.GigabitSystem.UI
             }
             catch (Exception)
             {
+                string hintMsg = Frm_MonitorStatusDisplay.GetLangControlText("LoadLogFailed", "载入日志信息失败!");
+                Nova.Windows.Forms.CustomMessageBox.ShowTopMostCustomMessageBox(this, hintMsg, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Warning);
             }
         }
 
