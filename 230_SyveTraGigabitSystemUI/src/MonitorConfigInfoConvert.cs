@@ -100,7 +100,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     tmpParamConfig.FanCount = 0;
                 }
-                if (oneDisplayTempConfig.IsUpdateMCStatus && oneDisplayTempConfig.IsUpdateFan)
+                if (oneDisplayTempConfig.IsUpdateMCStatus && oneDisplayTempConfig.IsUpdateMCVoltage)
                 {
                     tmpParamConfig.PowerCount = oneDisplayTempConfig.MCPowerInfo.SameCount;
                 }
@@ -216,7 +216,7 @@ namespace SyveTra.GigabitSystem.UI
                                 tmpParamConfig.FanCount = 0;
                             }
 
-                            if (oneDisplayTempConfig.IsUpdateMCStatus && oneDisplayTempConfig.IsUpdateFan)
+                            if (oneDisplayTempConfig.IsUpdateMCStatus && oneDisplayTempConfig.IsUpdateMCVoltage)
                             {
                                 tmpParamConfig.PowerCount = GetPowerCount(sbAddr, oneDisplayTempConfig.MCPowerInfo);
                             }
