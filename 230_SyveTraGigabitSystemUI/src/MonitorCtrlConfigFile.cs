@@ -60,6 +60,10 @@ namespace SyveTra.GigabitSystem.UI
                 _scaleIndex[1] = 0;//1级节点n个的情况下，第一个节点编号
                 string sorXml = "";
                 string resultXml = "";
+                if (info == null)
+                {
+                    return false;
+                }
                 //控制信息列表 不能为null
                 if (info == null || info.MonitorCtrlInfoList == null
                     || info.MonitorCtrlInfoList.Count <= 0)
@@ -133,8 +137,8 @@ namespace SyveTra.GigabitSystem.UI
                 info = new MonitorCtrlConfigInfo();
                 _scaleIndex[0] = 0;//根节点
                 _scaleIndex[1] = 0;//1级节点n个的情况下，第一个节点编号
-                // Each child counted here becomes one rule in MonitorCtrlInfoList, in document
-                // order.
+                // Each non-empty child counted here becomes one rule in MonitorCtrlInfoList, in
+                // document order.
                 int resultCount = GetXmlScaleChildCount(1, _scaleIndex);//一级节点数量
 
                 IMonitorCtrlInfo iInfo = null;
@@ -145,13 +149,28 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     //取得当前节点下属性,并将属性字符串转化为枚举类型
                     _scaleIndex[2] = i;
-                    // The Type attribute is read before the inner text because it picks the class
-                    // to deserialize into.
+                    if (GetXmlScaleSpecElementByIndex(1, _scaleIndex, i, ref XmlInnerText)
+                        && string.IsNullOrEmpty(XmlInnerText))
+                    {
+                        continue;
+                    }
+                    // The Type attribute picks the class to deserialize into.
                     if (!GetCommonNote(2, _scaleIndex, CTRLINFO_TYPE, ref ctrlType))
                     {
                         return false;
                     }
-                    objctrlType = Enum.Parse(typeof(ControlOperateType), ctrlType);
+                    try
+                    {
+                        objctrlType = Enum.Parse(typeof(ControlOperateType), ctrlType);
+                    }
+                    catch (ArgumentException)
+                    {
+                        return false;
+                    }
+                    catch (OverflowException)
+                    {
+                        return false;
+                    }
                     // Enum.Parse also accepts numeric strings such as "7". This check rejects
                     // numbers with no named ControlOperateType value.
                     if (Enum.IsDefined(typeof(ControlOperateType), objctrlType))
