@@ -74,7 +74,10 @@ namespace SyveTra.GigabitSystem.UI
             Bitmap bitMap = new Bitmap(_curImageWidth, _curImageHeight);
             Graphics g = Graphics.FromImage(bitMap);
             // Areas not covered by any scan board stay gray.
-            g.FillRectangle(new SolidBrush(System.Drawing.Color.Gray), 0, 0, bitMap.Width, bitMap.Height);
+            using (SolidBrush grayBrush = new SolidBrush(System.Drawing.Color.Gray))
+            {
+                g.FillRectangle(grayBrush, 0, 0, bitMap.Width, bitMap.Height);
+            }
 
             for (int i = 0; i < _physcalDisplayInfo.LedInfoDic.Keys.Count; i++)
             {
@@ -173,6 +176,8 @@ namespace SyveTra.GigabitSystem.UI
 
                 }
             }
+
+            g.Dispose();
 
             // The bitmap passes to the listener, and this method keeps no reference to it.
             if (_mornitorImageShowEvent != null)
@@ -310,7 +315,7 @@ namespace SyveTra.GigabitSystem.UI
 
             int height = 0;
             int width = 0;
-            bool ret = ucfColor.GetUsrColorInfo(MonitorSetting.OwnGrabImageFilePath, imageWidth, imageHeight, ref result);
+            bool ret = ucfColor.GetUsrColorInfo(imagePath, imageWidth, imageHeight, ref result);
             if (ret)
             {
                 for (height = 0; height < imageHeight; height++)
@@ -794,7 +799,8 @@ namespace SyveTra.GigabitSystem.UI
             }
 
             int aveValue = 0;
-            if (BoardColorFunction.GetBoardRedNum(sbinfo.BoardType) == 2)
+            if (BoardColorFunction.GetBoardColorPointNum(sbinfo.BoardType) - BoardColorFunction.GetBoardRedNum(sbinfo.BoardType)
+                - BoardColorFunction.GetBoardGreenNum(sbinfo.BoardType) == 2)
             {
                 aveValue = GrayLightConvert.Convert100PercentLightValueTo8Bit(_oneDisplayImageMonitoringConfigInfo.BlueValue) / 2;
             }
@@ -982,12 +988,12 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else if (BoardColorFunction.FindCombinationColorPosition(sbinfo.BoardType, ConstValue.BLUE, sbinfo.LedOrderType.ToString()) == ColorCombinationType.RIGHTDOWN)
                 {
-                    // Lit every 24 entries starting at 14.
+                    // Lit every 24 entries starting at 8.
                     for (int i = 0; i < colorArray.Length; i++)
                     {
                         if ((i + 1) % 3 == 0)
                         {
-                            if (((i + 1) - 15) % 8 == 0)
+                            if (((i + 1) - 17) % 8 == 0)
                             {
                                 colorArray[i] = (byte)aveValue;
                             }
