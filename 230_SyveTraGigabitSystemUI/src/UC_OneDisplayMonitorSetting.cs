@@ -31,6 +31,9 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private bool _isSetTempCtrlInfo = false;
 
+        /// <summary>True once the user has changed the temperature threshold.</summary>
+        private bool _isTempThresholdEdited = false;
+
         #region 读属性
 
         /// <summary>
@@ -59,7 +62,11 @@ namespace SyveTra.GigabitSystem.UI
                 // e.g. 176 gives (176 - 32) / 1.8 = 80.
                 float tempThresholdValue = Convert.ToSingle(numericUpDown_TemperatureThreshold.Value);
 
-                if (_sysData.TempDisplayType == TemperatureType.Celsius)
+                if (!_isTempThresholdEdited)
+                {
+                    // Not edited since loading, so the loaded threshold is kept as it is.
+                }
+                else if (_sysData.TempDisplayType == TemperatureType.Celsius)
                 {
                     _sysData.TemperatureThreshold = tempThresholdValue;
                 }
@@ -97,9 +104,12 @@ namespace SyveTra.GigabitSystem.UI
 
 
                 // The box is clamped to 0..12 by its TextChanged handler, so the saved value stays
-                // in that range.
-                _sysData.MCPowerInfo.AlarmThreshold =
-                    Convert.ToSingle(floatNumberTextbox_ValtageThreshold.Text);
+                // in that range. An empty or unreadable box keeps the stored threshold.
+                float valtageThreshold;
+                if (float.TryParse(floatNumberTextbox_ValtageThreshold.Text, out valtageThreshold))
+                {
+                    _sysData.MCPowerInfo.AlarmThreshold = valtageThreshold;
+                }
                 #endregion
 
                 return (OneDisplayMonitorSysData)_sysData.Clone();
@@ -398,14 +408,16 @@ namespace SyveTra.GigabitSystem.UI
             commInfo.IconImage = Properties.Resources.Fan;
             commInfo.MaxCount = (byte)(MaxFanCount + 4);
 
-            Frm_FanPowerAdvanceSetting frm = new Frm_FanPowerAdvanceSetting(_physicalDisplayInfo,
-                _sysData.MCFanInfo.CountDicOfScanBd, commInfo);
-            frm.UpdateFont(Frm_MonitorStatusDisplay.CurrentFont);
-            frm.UpdateLanguage(Frm_MonitorSetting.LangFileName);
-            if (frm.ShowDialog() == DialogResult.OK)
+            using (Frm_FanPowerAdvanceSetting frm = new Frm_FanPowerAdvanceSetting(_physicalDisplayInfo,
+                _sysData.MCFanInfo.CountDicOfScanBd, commInfo))
             {
-                // On any other result the previous per-card dictionary is kept.
-                _sysData.MCFanInfo.CountDicOfScanBd = frm.CurAllSettingDic;
+                frm.UpdateFont(Frm_MonitorStatusDisplay.CurrentFont);
+                frm.UpdateLanguage(Frm_MonitorSetting.LangFileName);
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    // On any other result the previous per-card dictionary is kept.
+                    _sysData.MCFanInfo.CountDicOfScanBd = frm.CurAllSettingDic;
+                }
             }
         }
 
@@ -418,13 +430,15 @@ namespace SyveTra.GigabitSystem.UI
             commInfo.IconImage = Properties.Resources.Power_Setting;
             commInfo.MaxCount = (byte)(MaxPowerCount + 4);
 
-            Frm_FanPowerAdvanceSetting frm = new Frm_FanPowerAdvanceSetting(_physicalDisplayInfo,
-                _sysData.MCPowerInfo.CountDicOfScanBd, commInfo);
-            frm.UpdateFont(Frm_MonitorStatusDisplay.CurrentFont);
-            frm.UpdateLanguage(Frm_MonitorSetting.LangFileName);
-            if (frm.ShowDialog() == DialogResult.OK)
+            using (Frm_FanPowerAdvanceSetting frm = new Frm_FanPowerAdvanceSetting(_physicalDisplayInfo,
+                _sysData.MCPowerInfo.CountDicOfScanBd, commInfo))
             {
-                _sysData.MCPowerInfo.CountDicOfScanBd = frm.CurAllSettingDic;
+                frm.UpdateFont(Frm_MonitorStatusDisplay.CurrentFont);
+                frm.UpdateLanguage(Frm_MonitorSetting.LangFileName);
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    _sysData.MCPowerInfo.CountDicOfScanBd = frm.CurAllSettingDic;
+                }
             }
         }
 
@@ -505,6 +519,8 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Out-of-range text is replaced by the nearest limit, which raises TextChanged once
             // more with a value already inside 0..12.
+            float valtageValue;
+            if (!float.TryParse(floatNumberTextbox_ValtageThreshold.Text, out valtageValue)) { return; }
             if (Convert.ToSingle(floatNumberTextbox_ValtageThreshold.Text) < MinValtageValue)
             {
                 floatNumberTextbox_ValtageThreshold.Text = MinValtageValue.ToString();
@@ -533,7 +549,12 @@ namespace SyveTra.GigabitSystem.UI
             this.numericUpDown_TemperatureThreshold.Maximum = (int)GetMonitorColorAndValue.GetDisplayTempValueByCelsius(TemperatureType.Fahrenheit, MaxTempValue);
             this.numericUpDown_TemperatureThreshold.Minimum = (int)GetMonitorColorAndValue.GetDisplayTempValueByCelsius(TemperatureType.Fahrenheit, MinTempValue);
 
-            this.numericUpDown_TemperatureThreshold.Value = (int)GetMonitorColorAndValue.GetDisplayTempValueByCelsius(TemperatureType.Fahrenheit, _sysData.TemperatureThreshold);
+            int tempValue = (int)GetMonitorColorAndValue.GetDisplayTempValueByCelsius(TemperatureType.Fahrenheit, _sysData.TemperatureThreshold);
+            if ((tempValue >= numericUpDown_TemperatureThreshold.Minimum)
+                && (tempValue <= numericUpDown_TemperatureThreshold.Maximum))
+            {
+                this.numericUpDown_TemperatureThreshold.Value = tempValue;
+            }
             _isSetTempCtrlInfo = false;
         }
 
@@ -553,7 +574,10 @@ namespace SyveTra.GigabitSystem.UI
             this.numericUpDown_TemperatureThreshold.Maximum = MaxTempValue;
             this.numericUpDown_TemperatureThreshold.Minimum = MinTempValue;
             // Truncated for display; the guard keeps the stored fraction.
-            this.numericUpDown_TemperatureThreshold.Value = (int)_sysData.TemperatureThreshold;
+            if ((_sysData.TemperatureThreshold >= MinTempValue) && (_sysData.TemperatureThreshold <= MaxTempValue))
+            {
+                this.numericUpDown_TemperatureThreshold.Value = (int)_sysData.TemperatureThreshold;
+            }
             _isSetTempCtrlInfo = false;
 
         }
@@ -574,6 +598,7 @@ namespace SyveTra.GigabitSystem.UI
                 if ((tempthresholdValue >= Convert.ToInt32(numericUpDown_TemperatureThreshold.Minimum))
                 && (tempthresholdValue <= Convert.ToInt32(numericUpDown_TemperatureThreshold.Maximum)))
                 {
+                    _isTempThresholdEdited = true;
                     if (_sysData.TempDisplayType == TemperatureType.Celsius)
                     {
                         _sysData.TemperatureThreshold = tempthresholdValue;
