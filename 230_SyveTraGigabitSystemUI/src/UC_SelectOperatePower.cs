@@ -202,11 +202,13 @@ namespace SyveTra.GigabitSystem.UI
             }
 
             // The current selection is passed in. It is replaced only on OK, and Cancel keeps it.
-            Frm_AllPowerList allPowerForm = new Frm_AllPowerList(_curAllFCList, _selectedPowerList);
-            if (allPowerForm.ShowDialog(this) == DialogResult.OK)
+            using (Frm_AllPowerList allPowerForm = new Frm_AllPowerList(_curAllFCList, _selectedPowerList))
             {
-                UpdatePowerList(allPowerForm.SelectedPowerList);
+                if (allPowerForm.ShowDialog(this) == DialogResult.OK)
+                {
+                    UpdatePowerList(allPowerForm.SelectedPowerList);
 
+                }
             }
         }
 
