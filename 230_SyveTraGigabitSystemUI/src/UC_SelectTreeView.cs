@@ -37,7 +37,7 @@ namespace SyveTra.GigabitSystem.UI
                             e.Node.Nodes[i].Checked = true;
                         }
                     }
-                    e.Node.ForeColor = Color.Gray;
+                    e.Node.ForeColor = Color.Black;
                     _isNodeChecked = false;
                 }
 
