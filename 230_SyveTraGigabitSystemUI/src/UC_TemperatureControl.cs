@@ -200,6 +200,8 @@ namespace SyveTra.GigabitSystem.UI
                 radioButton_PowerOn.Checked = true;
 
                 _selectOnPowerUC.SelectPowerList = powerOnConfigInfo.CtrlPowerList;
+                checkBox_CloseCooling.Checked = powerOnConfigInfo.IsPowerOff;
+                numericUpDown_CloseCoolingTempValue.Value = powerOnConfigInfo.PowerOffTempThreshold;
             }
             else if (ctrlInfo.OperateType == ControlOperateType.PowerOff)
             {
