@@ -72,10 +72,19 @@ namespace SyveTra.GigabitSystem.ChipFile
                     FileAccess.Read, FileShare.ReadWrite))
                 {
                     scanBdProp.OEData = new byte[fs.Length];
-                    fs.Read(scanBdProp.OEData, 0, scanBdProp.OEData.Length);
+                    int offset = 0;
+                    while (offset < scanBdProp.OEData.Length)
+                    {
+                        int count = fs.Read(scanBdProp.OEData, offset, scanBdProp.OEData.Length - offset);
+                        if (count <= 0)
+                        {
+                            return false;
+                        }
+                        offset += count;
+                    }
                 }
             }
-            // Returns true even when no data was loaded.
+            // Returns true even when no data was loaded, false when the file ended early.
             return true;
         }
         #endregion

@@ -56,7 +56,8 @@ namespace SyveTra.GigabitSystem.ChipFile
 
         /// <summary>
         /// Loads whatever GetNewOETableData last wrote to the temp OE file into scanBdProp.OEData.
-        /// If the file is absent, OEData is left unchanged. The result is true either way.
+        /// If the file is absent, OEData is left unchanged. The result is false only when the file
+        /// ends before its length is read.
         /// </summary>
         public override bool SaveAsOETableFile(string filename, ref ScanBoardProperty scanBdProp)
         {
@@ -69,7 +70,16 @@ namespace SyveTra.GigabitSystem.ChipFile
                 using (FileStream fs = new FileStream(tempOeFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     scanBdProp.OEData = new byte[fs.Length];
-                    fs.Read(scanBdProp.OEData, 0, scanBdProp.OEData.Length);
+                    int offset = 0;
+                    while (offset < scanBdProp.OEData.Length)
+                    {
+                        int count = fs.Read(scanBdProp.OEData, offset, scanBdProp.OEData.Length - offset);
+                        if (count <= 0)
+                        {
+                            return false;
+                        }
+                        offset += count;
+                    }
                 }
             }
             return true;

@@ -68,10 +68,19 @@ namespace SyveTra.GigabitSystem.ChipFile
                     // The buffer is sized from the whole file, so OEData always matches the file
                     // length. An empty file gives a zero-length array.
                     scanBdProp.OEData = new byte[fs.Length];
-                    fs.Read(scanBdProp.OEData, 0, scanBdProp.OEData.Length);
+                    int offset = 0;
+                    while (offset < scanBdProp.OEData.Length)
+                    {
+                        int count = fs.Read(scanBdProp.OEData, offset, scanBdProp.OEData.Length - offset);
+                        if (count <= 0)
+                        {
+                            return false;
+                        }
+                        offset += count;
+                    }
                 }
             }
-            // Always true, including when no table was loaded.
+            // True also when no table was loaded; false only when the file ended early.
             return true;
         }
     }

@@ -57,7 +57,7 @@ namespace SyveTra.GigabitSystem.ChipFile
         /// </summary>
         /// <param name="filename">拼接好名字的存储OE文件</param>
         /// <param name="scanBdProp">扫描板属性</param>
-        /// <returns>结果 总是返回true</returns>
+        /// <returns>结果 读取不全时返回false，否则返回true</returns>
         public override bool SaveAsOETableFile(string filename, ref ScanBoardProperty scanBdProp)
         {
             // The result is ignored; any temporary file left from an earlier save is still loaded
@@ -72,9 +72,18 @@ namespace SyveTra.GigabitSystem.ChipFile
                 using (FileStream tempfs = new FileStream( ConstValue.TEMP_OE_FILE, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     scanBdProp.OEData = new byte[tempfs.Length];
-                    // A single Read call may return fewer bytes than requested; the count is not
-                    // checked.
-                    tempfs.Read(scanBdProp.OEData, 0, scanBdProp.OEData.Length);
+                    // Read calls may return fewer bytes than requested, so they repeat until the
+                    // buffer is full.
+                    int offset = 0;
+                    while (offset < scanBdProp.OEData.Length)
+                    {
+                        int count = tempfs.Read(scanBdProp.OEData, offset, scanBdProp.OEData.Length - offset);
+                        if (count <= 0)
+                        {
+                            return false;
+                        }
+                        offset += count;
+                    }
                 }
             }
             return true;

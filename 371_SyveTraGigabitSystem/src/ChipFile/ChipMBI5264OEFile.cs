@@ -70,7 +70,16 @@ namespace SyveTra.GigabitSystem.ChipFile
                     // bytes. If the temp file does not exist, OEData keeps its previous value and
                     // the method still returns true.
                     scanBdProp.OEData = new byte[fs.Length];
-                    fs.Read(scanBdProp.OEData, 0, scanBdProp.OEData.Length);
+                    int offset = 0;
+                    while (offset < scanBdProp.OEData.Length)
+                    {
+                        int count = fs.Read(scanBdProp.OEData, offset, scanBdProp.OEData.Length - offset);
+                        if (count <= 0)
+                        {
+                            return false;
+                        }
+                        offset += count;
+                    }
                 }
             }
 

@@ -83,7 +83,16 @@ namespace SyveTra.GigabitSystem.ChipFile
                     // The OEData buffer is sized from the file length, so its size always equals
                     // the temporary file's size.
                     scanBdProp.OEData = new byte[fs.Length];
-                    fs.Read(scanBdProp.OEData, 0, scanBdProp.OEData.Length);
+                    int offset = 0;
+                    while (offset < scanBdProp.OEData.Length)
+                    {
+                        int count = fs.Read(scanBdProp.OEData, offset, scanBdProp.OEData.Length - offset);
+                        if (count <= 0)
+                        {
+                            return false;
+                        }
+                        offset += count;
+                    }
                 }
             }
             return true;
