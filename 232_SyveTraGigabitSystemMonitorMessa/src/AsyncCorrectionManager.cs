@@ -180,9 +180,10 @@ namespace SyveTra.GigabitSystem.Monitor.Message.Correction
             // The callback is looked up when the device answers, not when the command is sent, so
             // a callback registered or replaced in between is the one that runs.
             AsyncCorrectionHelper.CloseDisplay(_sn, res => { if (_msgTable.ContainsKey(item.Tag)) {
-                if (_msgTable[item.Tag] != null)
+                var callBack = _msgTable[item.Tag] as Action<MsgResultBase>;
+                if (callBack != null)
                 {
-                    (_msgTable[item.Tag] as Action<MsgResultBase>)(new MsgResultBase(res.IsSucess));
+                    callBack(new MsgResultBase(res.IsSucess));
 
                     TraceDebugInfo("CloseDisplay Res", string.Format("Code:{0}; Res: {1}", res.ErrorCode, res.IsSucess.ToString()));
                 }
@@ -204,9 +205,10 @@ namespace SyveTra.GigabitSystem.Monitor.Message.Correction
 
             DisplayInfo dInfo = item.Msg as DisplayInfo;
             AsyncCorrectionHelper.ShowDisplay(_sn, dInfo, res => { if (_msgTable.ContainsKey(item.Tag)) {
-                if (_msgTable[item.Tag] != null)
+                var callBack = _msgTable[item.Tag] as Action<MsgResultBase>;
+                if (callBack != null)
                 {
-                    (_msgTable[item.Tag] as Action<MsgResultBase>)(new MsgResultBase(res.IsSucess));
+                    callBack(new MsgResultBase(res.IsSucess));
 
                     TraceDebugInfo("ShowDisplay Res", string.Format("Code:{0}; Res: {1}", res.ErrorCode, res.IsSucess.ToString()));
                 }
