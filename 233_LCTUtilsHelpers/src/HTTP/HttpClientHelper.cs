@@ -2,6 +2,7 @@ using SyveTra.GigabitSystem.Log;
 using System;
 using System.IO;
 using System.Net;
+using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 
@@ -19,7 +20,6 @@ namespace LCT.Utils.Helpers.HTTP
             if (!String.IsNullOrEmpty(token))
             {
                 request.Headers.Add(HttpRequestHeader.Authorization, "Bearer " + token);
-                request.Headers.Add("Authorization", token);
             }
 
             string responseStr = HttpResponseResult(request);
@@ -135,7 +135,6 @@ namespace LCT.Utils.Helpers.HTTP
             if (!String.IsNullOrEmpty(token))
             {
                 request.Headers.Add(HttpRequestHeader.Authorization, "Bearer " + token);
-                request.Headers.Add("Authorization", token);
             }
             byte[] postBytes = Encoding.UTF8.GetBytes(content);
             request.ContentLength = postBytes.Length;
@@ -155,7 +154,7 @@ namespace LCT.Utils.Helpers.HTTP
             {
                 using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
                 {
-                    if (response.StatusCode == HttpStatusCode.OK)
+                    if ((int)response.StatusCode >= 200 && (int)response.StatusCode < 300)
                     {
                         using (StreamReader async = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
                         {
@@ -183,7 +182,7 @@ namespace LCT.Utils.Helpers.HTTP
             haveCer = true;
             _cert509 = new X509Certificate2(buffer);
             ServicePointManager.ServerCertificateValidationCallback =
-                (sender, certificate, chain, sslPolicyErrors) => true;
+                (sender, certificate, chain, sslPolicyErrors) => sslPolicyErrors == SslPolicyErrors.None;
         }
         void HttpCer(HttpWebRequest client)
         {
