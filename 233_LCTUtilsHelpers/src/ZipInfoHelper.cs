@@ -52,7 +52,7 @@ namespace LCT.Utils.Helpers
                     {
                         byte[] buffer = new byte[4096];
                         //打开文件，去掉前缀staticfile
-                        ZipEntry entry = new ZipEntry(file.Replace(staticfile, string.Empty).Replace(_pathStr, "/"));
+                        ZipEntry entry = new ZipEntry(file.Replace(staticfile, string.Empty).Replace(_pathStr, "/").TrimStart('/'));
                         entry.DateTime = DateTime.Now;
                         s.PutNextEntry(entry);
                         //实现压缩数据
@@ -257,7 +257,7 @@ namespace LCT.Utils.Helpers
                         string fileName = Path.GetFileName(theEntry.Name);
                         if (string.IsNullOrEmpty(fileName))
                         {
-                            return false;
+                            continue;
                         }
                         string unzipfilepath = GetUnZipPath(theEntry.Name, entryPath, fileName);
                         if (dd1 == dir)
@@ -281,20 +281,30 @@ namespace LCT.Utils.Helpers
 
         public void UnZipfile(string zipFilePath, string entryFilePath)
         {
-            FileStream streamReader = new FileStream(zipFilePath, FileMode.Open, FileAccess.Read);
-            ZipInputStream fileStreamIn = new ZipInputStream(streamReader);
-            ZipEntry fileEntry = fileStreamIn.GetNextEntry();
-            CheckEntryName(fileEntry.Name);
-            FileStream streamWriter = new FileStream(entryFilePath + _pathStr + fileEntry.Name, FileMode.Create, FileAccess.Write);
-            int size;
-            do
+            using (FileStream streamReader = new FileStream(zipFilePath, FileMode.Open, FileAccess.Read))
+            using (ZipInputStream fileStreamIn = new ZipInputStream(streamReader))
             {
-                size = fileStreamIn.Read(_buffer, 0, _bufSize);
-                streamWriter.Write(_buffer, 0, size);
-            } while (size > 0);
-            fileStreamIn.Close();
-            streamWriter.Close();
-            streamReader.Close();
+                ZipEntry fileEntry = fileStreamIn.GetNextEntry();
+                if (fileEntry == null)
+                {
+                    return;
+                }
+                CheckEntryName(fileEntry.Name);
+                string targetPath = entryFilePath + _pathStr + fileEntry.Name;
+                Directory.CreateDirectory(Path.GetDirectoryName(targetPath));
+                using (FileStream streamWriter = new FileStream(targetPath, FileMode.Create, FileAccess.Write))
+                {
+                    int size;
+                    do
+                    {
+                        size = fileStreamIn.Read(_buffer, 0, _bufSize);
+                        streamWriter.Write(_buffer, 0, size);
+                    } while (size > 0);
+                    fileStreamIn.Close();
+                    streamWriter.Close();
+                    streamReader.Close();
+                }
+            }
         }
         #region 函数方法
         //压缩文件夹
@@ -356,7 +366,7 @@ namespace LCT.Utils.Helpers
                 {
                     if (Directory.Exists(file))
                     {
-                        ZipFolder(file, zipFilePath);
+                        AddFolderToZip(s, file, file.Substring(strFile.LastIndexOf(_pathStr) + 1));
                     }
                     else
                     {

@@ -65,8 +65,8 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         /// <summary>
-        /// Packs the top level of a folder into one archive at compression level 6. Entry names are
-        /// taken relative to the folder.
+        /// Packs a folder and its subfolders into one archive at compression level 6. Entry names
+        /// are taken relative to the folder.
         /// </summary>
         private bool ZipFolder(string strFile, string zipFilePath)
         {
@@ -78,38 +78,10 @@ namespace SyveTra.GigabitSystem.UI
             }
             try
             {
-                Crc32 crc = new Crc32();
-                string[] fileSystemEntries = Directory.GetFileSystemEntries(strFile);
                 using (ZipOutputStream stream = new ZipOutputStream(File.Create(zipFilePath)))
                 {
                     stream.SetLevel(6);
-                    foreach (string str2 in fileSystemEntries)
-                    {
-                        if (Directory.Exists(str2))
-                        {
-                            this.ZipFolder(str2, zipFilePath);
-                        }
-                        else
-                        {
-                            FileStream stream2 = File.OpenRead(str2);
-                            // The CRC is reset per file, so each entry gets the checksum of its
-                            // own bytes only.
-                            crc.Reset();
-                            ZipEntry entry = new ZipEntry(str2.Substring(strFile.LastIndexOf(@"\") + 1));
-                            entry.DateTime = DateTime.Now;
-                            stream.PutNextEntry(entry);
-                            int count = 0;
-                            do
-                            {
-                                count = stream2.Read(this._buffer, 0, 0x1000);
-                                crc.Update(new ArraySegment<byte>(this._buffer, 0, count));
-                                stream.Write(this._buffer, 0, count);
-                            }
-                            while (count > 0);
-                            entry.Crc = crc.Value;
-                            stream2.Close();
-                        }
-                    }
+                    this.AddFolderEntries(stream, strFile, strFile, new Crc32());
                     stream.Finish();
                     stream.Close();
                 }
@@ -120,6 +92,40 @@ namespace SyveTra.GigabitSystem.UI
             {
                 SystemLogCtrl.Error(exception.Message);
                 return false;
+            }
+        }
+
+        /// <summary>
+        /// Adds the files of folder and of its subfolders to the open stream, named from strFile on.
+        /// </summary>
+        private void AddFolderEntries(ZipOutputStream stream, string folder, string strFile, Crc32 crc)
+        {
+            foreach (string str2 in Directory.GetFileSystemEntries(folder))
+            {
+                if (Directory.Exists(str2))
+                {
+                    this.AddFolderEntries(stream, str2, strFile, crc);
+                }
+                else
+                {
+                    FileStream stream2 = File.OpenRead(str2);
+                    // The CRC is reset per file, so each entry gets the checksum of its
+                    // own bytes only.
+                    crc.Reset();
+                    ZipEntry entry = new ZipEntry(str2.Substring(strFile.LastIndexOf(@"\") + 1));
+                    entry.DateTime = DateTime.Now;
+                    stream.PutNextEntry(entry);
+                    int count = 0;
+                    do
+                    {
+                        count = stream2.Read(this._buffer, 0, 0x1000);
+                        crc.Update(new ArraySegment<byte>(this._buffer, 0, count));
+                        stream.Write(this._buffer, 0, count);
+                    }
+                    while (count > 0);
+                    entry.Crc = crc.Value;
+                    stream2.Close();
+                }
             }
         }
 
