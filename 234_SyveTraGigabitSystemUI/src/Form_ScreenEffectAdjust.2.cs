@@ -132,6 +132,16 @@ namespace SyveTra.GigabitSystem.UI
             return true;
         }
 
+        private void DisposeScreenTabs()
+        {
+            foreach (UC_OneScreenEffectAdjust ctrl in _screenEffectAdjustList)
+            {
+                if (ctrl.Parent != null) ctrl.Parent.Dispose();
+                ctrl.Dispose();
+            }
+            _screenEffectAdjustList.Clear();
+        }
+
         private void PhysicalDisplayChanged()
         {
             if (this.InvokeRequired)
@@ -143,7 +153,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 if (_physicalDisplayInfoList != null && _physicalDisplayInfoList.Count > 0)
                 {
-                    _screenEffectAdjustList.Clear();
+                    DisposeScreenTabs();
                     label_LEDListNullNotice.Visible = false;
                     tabControl_ScreenCtrl.TabPages.Clear();
                     // After the Clear above the count is zero and the list is non-empty, so the
@@ -194,6 +204,12 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
+                    DisposeScreenTabs();
+                    TabPage notePage = label_LEDListNullNotice.Parent as TabPage;
+                    if (notePage != null && !tabControl_ScreenCtrl.TabPages.Contains(notePage))
+                    {
+                        tabControl_ScreenCtrl.TabPages.Add(notePage);
+                    }
                     label_LEDListNullNotice.Visible = true;
                 }
                 // Sizes the form and selects the display for whichever tab is current once the
@@ -212,7 +228,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 int invalidCnt = 0;
                 int index = tabControl_ScreenCtrl.SelectedIndex;
-                if (_physicalDisplayInfoList.Count > index)
+                if (_physicalDisplayInfoList != null && _physicalDisplayInfoList.Count > index)
                 {
                     ScreenIsValidForDisplay screenIsValid = StaticFunction.DetectScreenInfoIsValid(_physicalDisplayInfoList[index], out invalidCnt);
                     if (screenIsValid == ScreenIsValidForDisplay.AllScreenInvalid)
