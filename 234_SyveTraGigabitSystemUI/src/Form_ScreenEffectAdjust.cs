@@ -125,7 +125,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     _screenEffectAdjustList.Clear();
                     label_LEDListNullNotice.Visible = false;
-                    tabControl_ScreenCtrl.TabPages.Clear();
+                    ClearScreenTabs();
                     // TabPages was just cleared, so this holds whenever the list is non-empty and
                     // every call rebuilds all tabs.
                     if (tabControl_ScreenCtrl.TabPages.Count != _physicalDisplayInfoList.Count)
@@ -170,6 +170,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
+                    ClearScreenTabs();
                     label_LEDListNullNotice.Visible = true;
                 }
                 // Called directly so the selected tab is handled even when no selection event
@@ -178,6 +179,25 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+
+        /// <summary>
+        /// Removes and releases all tab pages and their panels, keeping the notice label on the form.
+        /// </summary>
+        private void ClearScreenTabs()
+        {
+            if (label_LEDListNullNotice.Parent is TabPage)
+            {
+                label_LEDListNullNotice.Parent = tabControl_ScreenCtrl.Parent;
+                label_LEDListNullNotice.BringToFront();
+            }
+            _screenEffectAdjustList.Clear();
+            while (tabControl_ScreenCtrl.TabPages.Count > 0)
+            {
+                TabPage page = tabControl_ScreenCtrl.TabPages[0];
+                tabControl_ScreenCtrl.TabPages.RemoveAt(0);
+                page.Dispose();
+            }
+        }
 
         private void tabControl_ScreenCtrl_SelectedIndexChanged(object sender, EventArgs e)
         {
