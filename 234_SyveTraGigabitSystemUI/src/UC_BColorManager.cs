@@ -622,7 +622,8 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="e"></param>
         private void numberTextBox_ColorTemp_EnterKeyDownEvent(object sender, KeyEventArgs e)
         {
-            int value = Convert.ToInt32(this.numberTextBox_ColorTemp.Text);
+            int value;
+            int.TryParse(this.numberTextBox_ColorTemp.Text, out value);
             // The upper limit matches the highest value the user can reach on the slider (9600 −
             // 100). An out-of-range entry is replaced by the current slider value.
             if (value > (this.hScrollBar_ColorTemp.Maximum - 100) || value < this.hScrollBar_ColorTemp.Minimum)
@@ -819,9 +820,9 @@ namespace SyveTra.GigabitSystem.UI
                 rebackBrighInfo.BlueGain = tmpList[mindiffIndex].BlueGain;
                 rebackBrighInfo.GreenGain = tmpList[mindiffIndex].GreenGain;
                 rebackBrighInfo.RedGain = tmpList[mindiffIndex].RedGain;
-                // BrightValue still holds 255 from above, so this scales 255 by 255 over the
-                // chosen entry's BrightValue.
-                rebackBrighInfo.BrightValue = (byte)(rebackBrighInfo.BrightValue * MaxFixeledBrightValue / mindiffValue);
+                // BrightValue still holds 255 from above, so this scales 255 by the current
+                // percentage over the chosen entry's BrightValue, capped at 255.
+                rebackBrighInfo.BrightValue = (byte)Math.Min(MaxFixeledBrightValue, rebackBrighInfo.BrightValue * tmpBright / (float)mindiffValue);
             }
 
             return rebackBrighInfo;
@@ -848,6 +849,7 @@ namespace SyveTra.GigabitSystem.UI
                 _frmProfessor.PhysicalDisplayInfoList = new List<PhysicalDisplayInfo>() { _physicalDisplayInfo };
 
             }
+            _frmProfessor.ShowDialog();
             // The preset table is reloaded from disk on every click and the buttons are rebuilt.
             _colorTempTable = this.SetCommunicateResultWithBT(_colorTempTableFilePath);
             InitColorTempTableUI(_colorTempTable);
