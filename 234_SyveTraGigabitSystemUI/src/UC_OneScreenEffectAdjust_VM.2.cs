@@ -671,15 +671,22 @@ namespace SyveTra.GigabitSystem.UI
         {
             try
             {
-                // Waits 1000 ms in 100 ms steps before it raises SaveSuccse. The save result res
-                // is not checked.
+                // Waits 1000 ms in 100 ms steps before it raises SaveSuccse. A failed save is
+                // reported first; SaveSuccse is still raised, as it closes the progress box.
                 CustomTransform.Delay(1000, 100);
+                if (!res)
+                {
+                    NotifyCommInfo(GetLangText("SaveParamsFail", "固化失败!"), Color.Red);
+                }
                 if (SaveSuccseEventHandler != null)
                 {
                     SaveSuccseEventHandler();
                 }
             }
-            catch (Exception) { }
+            catch (Exception e)
+            {
+                SystemLogCtrl.Error("固化系数出现异常:" + e.ToString());
+            }
         }
 
         public void CmdUpLoadCoef(byte[] data)
@@ -758,6 +765,7 @@ namespace SyveTra.GigabitSystem.UI
             EnableSetting = false;
             VideoCfgEnableSetting = false;
             CheckBox3DEnable = false;
+            curHDREnableInfo = HDRStateEnable;
             IsSvaeSetting(true);
             string info = GetLangText("Set3DParams", "正在设置3D参数...");
             NotifyCommInfo(info, Color.Green);
@@ -784,11 +792,12 @@ namespace SyveTra.GigabitSystem.UI
                     string info = GetLangText("Set3DParamsFail", "发送失败!");
                     NotifyCommInfo(info, Color.Red);
                 }
-                // Restores the page from the 18-bit support found at read time, then unlocks the
-                // HDR controls and the 3D UI.
+                // Restores the page from the 18-bit support found at read time, then restores the
+                // HDR controls to their state before the write and unlocks the 3D UI.
                 EnableSetting = _isSupport18bit ;
                 CheckBox3DEnable = true;
                 IsSvaeSetting(false);
+                HDRStateEnable = curHDREnableInfo;
                 Set3DChange();   //发送完成 更新UI
             }
             else
@@ -1609,7 +1618,7 @@ namespace SyveTra.GigabitSystem.UI
                         // succeeds.
                         NotifySetHlgRadioButtonEnable(result); //读取后自行使能设置按钮
                         if (result) { info.GrayDepth = info1.GrayDepth; info.Gray18BitEn = info1.Gray18BitEn; sendData(); }
-                        else { OnCompleteWriteHDRInfo(result, info1); }
+                        else { OnCompleteSetHDRType(result, info); }
                     });
                 });
             }

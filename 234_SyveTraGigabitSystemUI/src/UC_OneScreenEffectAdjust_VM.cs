@@ -697,14 +697,18 @@ namespace SyveTra.GigabitSystem.UI
 
 
         /// <summary>
-        /// Runs on whichever thread the accessor calls back on. The result flag is not checked
-        /// before SaveSuccseEventHandler is raised.
+        /// Runs on whichever thread the accessor calls back on. A failed save is reported first;
+        /// SaveSuccseEventHandler is still raised, as it closes the progress box.
         /// </summary>
         private void OnCompleteSaveCoefToHW(bool res)
         {
             try
             {
                 CustomTransform.Delay(1000, 100);
+                if (!res)
+                {
+                    NotifyCommInfo(GetLangText("SaveParamsFail", "固化失败!"), Color.Red);
+                }
                 if (SaveSuccseEventHandler != null)
                 {
                     SaveSuccseEventHandler();
@@ -808,6 +812,7 @@ namespace SyveTra.GigabitSystem.UI
             EnableSetting = false;
             VideoCfgEnableSetting = false;
             CheckBox3DEnable = false;
+            curHDREnableInfo = HDRStateEnable;
             IsSvaeSetting(true);
             string info = GetLangText("Set3DParams", "正在设置3D参数...");
             NotifyCommInfo(info, Color.Green);
@@ -839,6 +844,7 @@ namespace SyveTra.GigabitSystem.UI
                 EnableSetting = _isSupport18bit;
                 CheckBox3DEnable = true;
                 IsSvaeSetting(false);
+                HDRStateEnable = curHDREnableInfo;
                 Set3DChange();
             }
             else
@@ -1761,8 +1767,8 @@ namespace SyveTra.GigabitSystem.UI
                     this._effectAccessor.ReadHLGGrayDepthAndBit(commPort, screenInfo, (bool result, ScreenHDREffectInfo info) =>
                     {
                         // The HLG radio buttons are enabled only when that readback succeeds. When
-                        // it fails, nothing is sent and the failure is reported through the HDR
-                        // write callback.
+                        // it fails, nothing is sent and the failure is reported as a failed type
+                        // write.
                         NotifySetHlgRadioButtonEnable(result);
                         if (result)
                         {
@@ -1772,7 +1778,7 @@ namespace SyveTra.GigabitSystem.UI
                         }
                         else
                         {
-                            OnCompleteWriteHDRInfo(result, info);
+                            OnCompleteSetHDRType(result, effInfo);
                         }
                     });
 
