@@ -889,12 +889,11 @@ namespace SyveTra.GigabitSystem.UI
                     }
                     else
                     {
-                        // The failure branch leaves EnableSetting unchanged. It still reads
-                        // info.ColorData, so the accessor has to pass a non-null info even on
-                        // failure.
+                        // The failure branch leaves EnableSetting unchanged. It reads
+                        // info.ColorData only when the accessor passes an info.
                         SetColorEnale();
                         string errInfo = GetLangText("ReadParamsFail", "读取失败!");
-                        GetColorState(info.ColorData, info.ColorCoefData);
+                        if (info != null) GetColorState(info.ColorData, info.ColorCoefData);
                         NotifyCommInfo(errInfo, Color.Red);
                     }
                     // Stores the support result from this read. OnCompleteSetScreen3DEffec and
@@ -903,7 +902,7 @@ namespace SyveTra.GigabitSystem.UI
                     _isSupport18bit = EnableSetting;
                     // Starts the next read in the chain only after the screen-effect result has
                     // been applied. An exception thrown earlier in this block skips this call,
-                    // because the catch below is empty.
+                    // and the catch below logs it and clears the busy flag.
                     this.CmdReadSenderLowDelayToHW();
 
                 }
@@ -913,8 +912,10 @@ namespace SyveTra.GigabitSystem.UI
                     this._ucCtrl.Invoke(cb, new object[] { result, info });
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                SystemLogCtrl.Error("读屏体参数出现异常:" + ex.ToString());
+                IsSettingLowDelayModeEnd = true;
             }
         }
 
@@ -1390,13 +1391,13 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     //根据串口遍历字典里面的list
                     List<ILEDDisplayInfo> screenInfoList1 = physicalDisplayInfo.LedInfoDic[commPort];
-                    if (!(screenInfoList1.Count > 0))
+                    if (screenInfoList1 == null || !(screenInfoList1.Count > 0))
                     {
                         continue;//此串口为空串口
                     }
                     for (int j = 0; j < screenInfoList1.Count; j++)
                     {
-                        screenInfo = screenInfoList1[0];
+                        screenInfo = screenInfoList1[j];
                         screenInfoList.Add(screenInfo);
                         screenInfo.GetScreenPortAddrInfo(out screenPortAddrList);
                     }
@@ -1855,7 +1856,7 @@ namespace SyveTra.GigabitSystem.UI
                 foreach (string comPort in this._physicalDisplayInfo.LedInfoDic.Keys)
                 {
                     List<ILEDDisplayInfo> screenInfoList = this._physicalDisplayInfo.LedInfoDic[comPort];
-                    if (screenInfoList.Count > 0)
+                    if (screenInfoList != null && screenInfoList.Count > 0)
                     {
                         recvListPortResult = true;
                         commPort = comPort;
