@@ -25,6 +25,21 @@ namespace SyveTra.LCTCommandManager
             _managerBaseInfo = managerBaseInfo;
         }
 
+        /// <summary>
+        /// The broadcast addresses of the screen, empty when it has no boards.
+        /// </summary>
+        protected List<ScannerAddr> ScannersBcastAddrs
+        {
+            get
+            {
+                if (_managerBaseInfo.ScreenManagerInfos == null || _managerBaseInfo.ScreenManagerInfos.ScannersBcastAddrs == null)
+                {
+                    return new List<ScannerAddr>();
+                }
+                return _managerBaseInfo.ScreenManagerInfos.ScannersBcastAddrs;
+            }
+        }
+
 
         /// <summary>
         ///  发送扫描板数据

@@ -40,11 +40,9 @@ namespace SyveTra.LCTCommandManager.Manager
             {
                 WriteDataStruct brightDataStruct = new WriteDataStruct(0x02000001, new byte[] { brightValue }, "SendBright");
 
-                var specifySendScannerDatas = (from oneScanner in _managerBaseInfo.ScreenManagerInfos.ScannersBcastAddrs
+                var specifySendScannerDatas = (from oneScanner in ScannersBcastAddrs
                                               select new SpecifySendScannerData(oneScanner, brightDataStruct)).ToList();
-                // ToList never returns null, so this branch is not reached; an empty address list
-                // goes on to SendScannerData.
-                if (null == specifySendScannerDatas)
+                if (specifySendScannerDatas.Count == 0)
                 {
                     completeOrderEventHandler(OrderResults.NoScreenInfo);
                     return;

@@ -73,10 +73,10 @@ namespace SyveTra.LCTCommandManager.Manager
                     return;
                 }
 
-                var specifySendScannerDatas = (from addr in _managerBaseInfo.ScreenManagerInfos.ScannersBcastAddrs
+                var specifySendScannerDatas = (from addr in ScannersBcastAddrs
                                               from data in tempList
                                               select new SpecifySendScannerData(addr, data)).ToList();
-                if (null == specifySendScannerDatas)
+                if (specifySendScannerDatas.Count == 0)
                 {
                     completeOrderEventHandler(OrderResults.NoScreenInfo);
                     return;
@@ -113,9 +113,9 @@ namespace SyveTra.LCTCommandManager.Manager
 
                 WriteDataStruct colorAdjustEnableAddr = new WriteDataStruct(ColorAdjustEnableAddr, enableValue, "colorAdjustEnableAddr");
 
-                var specifySendScannerDatas = (from oneScanner in _managerBaseInfo.ScreenManagerInfos.ScannersBcastAddrs
+                var specifySendScannerDatas = (from oneScanner in ScannersBcastAddrs
                                               select new SpecifySendScannerData(oneScanner, colorAdjustEnableAddr)).ToList();
-                if (null == specifySendScannerDatas)
+                if (specifySendScannerDatas.Count == 0)
                 {
                     completeOrderEventHandler(OrderResults.NoScreenInfo);
                     return;

@@ -129,8 +129,8 @@ namespace SyveTra.LCTCommandManager.Manager
                 // Five bytes go to 0x02000001 in the order overall, R, G, B, V. This is the same
                 // block that r_rgbvBrightDataReadStruct reads back with length 5.
                 WriteDataStruct rgbvBrightDataStruct = new WriteDataStruct(0x02000001u, gRGBVBrightInfo.ToArray(), "SendGRGBVBright");
-                var specifySendScannerDatas = _managerBaseInfo.ScreenManagerInfos.ScannersBcastAddrs.Select(oneScanner => new SpecifySendScannerData(oneScanner, rgbvBrightDataStruct)).ToList();
-                if (specifySendScannerDatas == null)
+                var specifySendScannerDatas = ScannersBcastAddrs.Select(oneScanner => new SpecifySendScannerData(oneScanner, rgbvBrightDataStruct)).ToList();
+                if (specifySendScannerDatas.Count == 0)
                 {
                     completeOrderEventHandler(OrderResults.NoScreenInfo);
                     return;
@@ -174,8 +174,8 @@ namespace SyveTra.LCTCommandManager.Manager
                 // 0x02000002 is one byte past the five-byte block at 0x02000001. Writing here
                 // changes R, G, B and V and leaves the overall brightness byte untouched.
                 WriteDataStruct rgbvBrightDataStruct = new WriteDataStruct(r_rgbvBrightnessAddr, rgbvBrightData, "SendRGBVBright");
-                var specifySendScannerDatas = _managerBaseInfo.ScreenManagerInfos.ScannersBcastAddrs.Select(oneScanner => new SpecifySendScannerData(oneScanner, rgbvBrightDataStruct)).ToList();
-                if (specifySendScannerDatas == null)
+                var specifySendScannerDatas = ScannersBcastAddrs.Select(oneScanner => new SpecifySendScannerData(oneScanner, rgbvBrightDataStruct)).ToList();
+                if (specifySendScannerDatas.Count == 0)
                 {
                     completeOrderEventHandler(OrderResults.NoScreenInfo);
                     return;

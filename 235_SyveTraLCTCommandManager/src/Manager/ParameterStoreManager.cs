@@ -37,11 +37,11 @@ namespace SyveTra.LCTCommandManager.Manager
             try
             {
                 var specifySendScannerDatas =
-                    _managerBaseInfo.ScreenManagerInfos.ScannersBcastAddrs.Select(
+                    ScannersBcastAddrs.Select(
                         oneScanner => new SpecifySendScannerData(oneScanner, r_SendSaveParameters)).ToList();
                 // Each scanner broadcast address gets the same save write. The handler is called
                 // from a pool thread.
-                if (specifySendScannerDatas == null)
+                if (specifySendScannerDatas.Count == 0)
                 {
                     completeOrderEventHandler(OrderResults.NoScreenInfo);
                     return;
