@@ -41,6 +41,8 @@ namespace SyveTra.LCTCommandManager.Manager
             {
                 Task.Factory.StartNew(() =>
                 {
+                    try
+                    {
                     // Only the first linked scanner is read. Its ScanIndex is set to 0 on the
                     // returned address object.
                     ScannerAddr scannerAddr = FirstLinkedScanner();
@@ -67,11 +69,16 @@ namespace SyveTra.LCTCommandManager.Manager
                         }
                     }
                     completeReadSBEventHandler(new ReadSBArgs(OrderResults.Fail));
+                    }
+                    catch (Exception)
+                    {
+                        completeReadSBEventHandler(new ReadSBArgs(OrderResults.Exception));
+                    }
                 });
             }
             catch (Exception)
             {
-                // Only exceptions raised while starting the task are reported as Exception.
+                // Exceptions raised while starting the task are reported as Exception.
                 completeReadSBEventHandler(new ReadSBArgs(OrderResults.Exception));
             }
         }
