@@ -99,21 +99,25 @@ namespace SyveTra.LCTCommandManager
             }
             else
             {
-                // With redundancy, only the records matter. Boards on this port that are not named
-                // as a master in any record are left out.
+                // With redundancy, boards named as a master in a record get a backup. Other boards
+                // on this port are added without one.
                 senderRedundancy.ForEach(w =>
                 {
-                    // Only the first board on the master sender and port is taken, so each record
-                    // gives at most one entry. A record with no matching board is dropped.
-                    var masterScannerAddr = scannerAddrs.Find(scan => scan.SenderIndex == w.MasterSenderIndex && scan.PortIndex == w.MasterPortIndex);
-                    if (masterScannerAddr != null)
+                    // Every board on the master sender and port is taken, each giving one entry.
+                    // A record with no matching board is dropped.
+                    var masterScannerAddrs = scannerAddrs.FindAll(scan => scan.SenderIndex == w.MasterSenderIndex && scan.PortIndex == w.MasterPortIndex);
+                    masterScannerAddrs.ForEach(masterScannerAddr =>
                     {
                         // The backup address reuses the scan index of the master board. For
                         // example, master (COM3, sender 0, port 1, scan 2) with slave sender 1 and
                         // port 0 gives backup (COM3, 1, 0, 2).
                         mSSannersAddrs.Add(new ScreenManagerInfo.M_SSannersAddr(masterScannerAddr, new ScannerAddr(com, w.SlaveSenderIndex, w.SlavePortIndex, masterScannerAddr.ScanIndex)));
-                    }
+                    });
                 });
+                mSSannersAddrs.AddRange(scannerAddrs.Where(one => one.SenderIndex != 255 && !senderRedundancy.Any(w =>
+                    (one.SenderIndex == w.MasterSenderIndex && one.PortIndex == w.MasterPortIndex) ||
+                    (one.SenderIndex == w.SlaveSenderIndex && one.PortIndex == w.SlavePortIndex)))
+                    .Select(one => new ScreenManagerInfo.M_SSannersAddr(one, null)));
             }
 
             return mSSannersAddrs;
