@@ -25,9 +25,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCX5720.ServiceUtils
                 return;
             }
             isProcessing = true;
-            buttonClickAction.Invoke();
-            Thread.Sleep(1000);
-            isProcessing = false;
+            try
+            {
+                buttonClickAction.Invoke();
+                Thread.Sleep(1000);
+            }
+            finally
+            {
+                isProcessing = false;
+            }
         }
     }
 }
