@@ -520,9 +520,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // Each read builds a new default table and ignores the value the setter stored.
-                // The methods below use the stored field.
-                return CreateDefineCurrentGainStepInfo();
+                // Each read returns the stored table, which the methods below also use.
+                return _currentGainStepInfo;
             }
 
             set
