@@ -135,7 +135,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // The calculator reads _extendProperty, so chip settings must be copied in before the
             // timing pass.
-            if (!_scanBdProperty.ChipPropey.Equals(null) && _scanBdProperty.ChipPropey is  ChipCX5720RGBVExtendProperty)
+            if (_scanBdProperty.ChipPropey != null && _scanBdProperty.ChipPropey is  ChipCX5720RGBVExtendProperty)
             {
                 (_scanBdProperty.ChipPropey as ChipCX5720RGBVExtendProperty).CopyTo(_extendProperty);
             }
@@ -195,9 +195,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // Must follow the RefNumPerVs update because it divides by _refNumPerVs.
             _totalGclkUnitNumPerScan = GetTotalGclkUnitNumPerScan(vsFreq);
-            // Float division. E.g. 60 Hz: (16.67-0.1)/16.67 ≈ 0.994, times GCLKs per ref over scan
+            // Float division. E.g. 60 Hz with a 0.1 ms wait: (16.67-0.1)/16.67 ≈ 0.994, times GCLKs per ref over scan
             // units plus blanking.
-            _brightEfficiency = ((_fieldPeriod - 0.1f) / _fieldPeriod) * _gclkNumPerRef / (_totalGclkUnitNumPerScan + _blackingTime);
+            _brightEfficiency = ((_fieldPeriod - _fieldWaitTime) / _fieldPeriod) * _gclkNumPerRef / (_totalGclkUnitNumPerScan + _blackingTime);
 
             // Only the field update is used; it sets the M2 count copied to the board afterwards.
             GetM2TranCntNum(vsFreq);
