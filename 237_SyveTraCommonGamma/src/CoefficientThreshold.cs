@@ -102,7 +102,7 @@ namespace SyveTra.Common.Gamma
             // with R taken from indexes 0 and 8.
             int coufsPerLayer = multiLightLayers * 4;
 
-            if (coefsUInt16.Length % coufsPerLayer != 0)
+            if (coefsUInt16.Length == 0 || coefsUInt16.Length % coufsPerLayer != 0)
                 return null;
 
             // At least one full record is required, because the fixed statements below take the
@@ -182,7 +182,8 @@ namespace SyveTra.Common.Gamma
 
         public static float[] ProcessChromaCoefs(ushort[] coefsUInt16, int ledWidth, int ledHeight)
         {
-            if (coefsUInt16 == null || ledWidth <= 0 || ledHeight <= 0)
+            if (coefsUInt16 == null || ledWidth <= 0 || ledHeight <= 0 ||
+                coefsUInt16.Length / 3 < (long)ledWidth * ledHeight)
                 return null;
 
             // Both nine-entry tables start zeroed and are handed to the native routine with the
