@@ -284,7 +284,7 @@ namespace SyveTra.Common.Gamma
                 // 找到首个大于目标值的位置
                 if ((index < gammaValue) && (gammaTable[i] > gammaValue))
                 {
-                    grayValue = (i - 1 > 0) ? i : 0;
+                    grayValue = (i > 0) ? i : 0;
 
                     break;
                 }
@@ -378,12 +378,12 @@ namespace SyveTra.Common.Gamma
             for (int i = 0, j = 0; i < data.Length; i += 4, j++)
             {
                 // The four bytes are read little-endian. Example: 0x00FF0000 shifted by 16 gives
-                // 255, and by 14 gives 1020. A top byte of 0x80 or more makes the value negative,
-                // and the right shift keeps the sign.
+                // 255, and by 14 gives 1020. The right shift is unsigned, so a top byte of 0x80 or
+                // more still gives a positive value.
                 srcGammaTable[j] = data[i + 3] << 24 | data[i + 2] << 16 | data[i + 1] << 8 | data[i];
 
                 //去重复位
-                srcGammaTable[j] >>= shiftVal;
+                srcGammaTable[j] = (int)((uint)srcGammaTable[j] >> shiftVal);
             }
 
             return srcGammaTable;
