@@ -85,14 +85,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns>是否执行成功</returns>
         public override bool ToArray(ScanBoardProperty scanProperty, ref byte[] data)
         {
-            // Returns true only when data is null or longer than 399 bytes; the buffer is left
+            // Returns false when data is null or shorter than 399 bytes; the buffer is left
             // unchanged in every case.
-            if (data == null || data.Length > 399) // MARS  399 byte
+            if (data == null || data.Length < 399) // MARS  399 byte
             {
-                return true;
+                return false;
             }
 
-            return false;
+            return true;
         }
 
         /// <summary>
