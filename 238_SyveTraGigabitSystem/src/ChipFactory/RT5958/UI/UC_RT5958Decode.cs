@@ -139,9 +139,9 @@ namespace SyveTra.GigabitSystem.ChipFactory.RT5958.UI
               + _scanBdProp.TinyAfterglowMoment;
             this.label_lineCPCount1.Text = string.Format("(0~{0})", maxValue);
             this.numericUpDown_lineOccation1.Maximum = maxValue;
-            // The data flows from the control to the model: the current control value is written
-            // into TinyLineFeedMoment rather than read from it.
-            this._scanBdProp.TinyLineFeedMoment = (int)this.numericUpDown_lineOccation1.Value;
+            // The data flows from the model to the control: the stored TinyLineFeedMoment is shown
+            // in the control, at the nearest bound when it lies outside the range.
+            this.numericUpDown_lineOccation1.Value = Math.Max(this.numericUpDown_lineOccation1.Minimum, Math.Min(this.numericUpDown_lineOccation1.Maximum, (decimal)_scanBdProp.TinyLineFeedMoment));
         }      
 
         #endregion
