@@ -176,9 +176,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private void UC_VB5658Decode_Load(object sender, EventArgs e)
         {
             this.checkBox_EliminateShadowEnhance.Checked = _decodeChipProperty.EliminateShadowEnhance;
-            // The control limits the level to 1..8. A stored level outside that range makes
-            // setting Value throw.
-            this.numericUpDown_EliminateShadowElectricPotentialLevel.Value = _decodeChipProperty.EliminateShadowElectricPotentialLevel;
+            // The control limits the level to 1..8. A stored level outside that range is
+            // shown at the nearest bound.
+            this.numericUpDown_EliminateShadowElectricPotentialLevel.Value = Math.Max(this.numericUpDown_EliminateShadowElectricPotentialLevel.Minimum, Math.Min(this.numericUpDown_EliminateShadowElectricPotentialLevel.Maximum, (decimal)_decodeChipProperty.EliminateShadowElectricPotentialLevel));
         }
 
         private void Bt_Send_Click(object sender, EventArgs e)
