@@ -497,9 +497,9 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 data[0] = 0;
             }
             // The second header byte carries the group count, one group per 4 bytes of
-            // groupSwapInfo; for example 8 bytes give 2 groups, "02" and 2. The older
+            // groupSwapInfo; for example 8 bytes give 2 groups, written as 2. The older
             // WriteSourceBackupInfo always writes 3 here instead.
-            data[1] = byte.Parse((groupSwapInfo.Length / 4).ToString("X2"));
+            data[1] = (byte)(groupSwapInfo.Length / 4);
             Array.Copy(groupSwapInfo, 0, data, 16, groupSwapInfo.Length);
 
             UInt16 startAddressHighWord = (UInt16)(AddressMapping.SourceBackupAddr >> 16);
