@@ -214,7 +214,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             PackageRequestWriteData pack = new PackageRequestWriteData(
                    portName, ComputerAddr, addr, 0, 0, 0,
                    uAreaAddressH, uAreaAddressL, 0, timeout, tag, bBroadcast,
-                   data, AddressMapping.Enable3DOccupancy,
+                   data, AddressMapping.HDREnableInfoOccupancy,
                    beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -329,7 +329,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             PackageRequestWriteData pack = new PackageRequestWriteData(
                    portName, ComputerAddr, addr, 0, 0, 0,
                    uAreaAddressH, uAreaAddressL, 0, timeout, tag, bBroadcast,
-                   data, AddressMapping.Enable3DOccupancy,
+                   data, AddressMapping.HDRAmbientLightOccupancy,
                    beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -372,7 +372,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             // An incomplete packet returns false before any data is read, so ParseData never sees
             // a short buffer.
-            if (!IsPackageIntegrated(pack, AddressMapping.GrayDepthOccupancy))
+            if (!IsPackageIntegrated(pack, AddressMapping.HLGModelOccupancy))
             {
                 return false;
             }
