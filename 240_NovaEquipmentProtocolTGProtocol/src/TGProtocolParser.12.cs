@@ -89,7 +89,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             }
             //亮度分段数
             index = (Int32)(AddressMapping.Sender_BrightSegemntCntAddr - AddressMapping.Sender_HWProgramAllInfoAddr);
-            if (pack.Data[0] == 0xFF)
+            if (pack.Data[index] == 0xFF)
             {
                 validSegement = 0;
             }
