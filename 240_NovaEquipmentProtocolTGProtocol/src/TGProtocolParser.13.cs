@@ -579,9 +579,9 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             //设置加密KEY
             shift = (int)(AddressMapping.Sender_EncryptKeyAddr - AddressMapping.Sender_EncryptAllInfoAddr);
-            // The copy always takes the full key area, whatever keyLength says. The key array must
-            // therefore hold at least Sender_EncryptKeyOccupancy bytes, or Array.Copy throws.
-            Array.Copy(key, 0, content, shift, AddressMapping.Sender_EncryptKeyOccupancy);
+            // The copy takes the key array's bytes, up to the full key area, whatever keyLength
+            // says. Any unused part of the key area stays zero.
+            Array.Copy(key, 0, content, shift, Math.Min(key.Length, AddressMapping.Sender_EncryptKeyOccupancy));
 
             //设置DVI加密显示区域
             shift = (int)(AddressMapping.Sender_EncryptKeyRegionAddr - AddressMapping.Sender_EncryptAllInfoAddr);
