@@ -534,10 +534,11 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 return false;
             }
 
-            // Support is signalled by 0xA8 in the first reply byte. The return value, not
-            // isSupport, carries that result.
+            // Support is signalled by 0xA8 in the first reply byte. Both the return value and
+            // isSupport carry that result.
             if (pack.Data[0] == 0xA8)
             {
+                isSupport = true;
                 return true;
             }
             return false;
