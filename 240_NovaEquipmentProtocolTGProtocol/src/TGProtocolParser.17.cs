@@ -515,7 +515,7 @@ public partial class TGProtocolParser
 
     /// <summary>
     /// Builds a write of the flash check result register from a result object. A passed check is
-    /// written as 0x05 and a failed one as 0x00, at offset 0. The correction code goes to offsets 4
+    /// written as 0x05 and a failed one as 0x00, at offset 2. The correction code goes to offsets 4
     /// and 5, low byte first. Bytes not set here stay 0 in the 15-byte buffer.
     /// </summary>
     public static PackageRequestWriteData SetCheckModuleFlashResult(string portName, byte addr, byte portAddr, ushort scanBoardAddr, int timeout, string tag,
@@ -524,7 +524,7 @@ public partial class TGProtocolParser
         // The buffer is 15 bytes long. Only the register occupancy is passed to the package as the
         // length that is sent.
         byte[] bytes = new byte[15];
-        bytes[0] = (byte)((checkModuleFlashResultInfo.IsCheckResult) ? 0x05 : 0x00);
+        bytes[2] = (byte)((checkModuleFlashResultInfo.IsCheckResult) ? 0x05 : 0x00);
         // The cast to byte keeps the low 8 bits, and the shifted value on the next line gives the
         // high 8 bits. For example, 0x1234 becomes 0x34 and then 0x12.
         bytes[4] = (byte)(checkModuleFlashResultInfo.CorrectionCode);
