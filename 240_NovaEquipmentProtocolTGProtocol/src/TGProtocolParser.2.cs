@@ -768,8 +768,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
             masterOrSlave[6] = pack.Data[153];
             masterOrSlave[7] = pack.Data[154];
 
-            masterOrSlave = (byte[])pack.Data.Clone();
-
             return true;
         } 
         #endregion
