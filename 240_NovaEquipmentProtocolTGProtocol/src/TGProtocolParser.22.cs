@@ -544,7 +544,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             BeginPackageRequestEventHandler beginRequestEvent = null, CompletePackageRequestEventHandler recvReplyEvent = null)
         {
             byte[] data;
-            PatchDataWithoutUnLockCodes(out data, AddressMapping.PhysicalTotalDataGroupNumOccupancy, totalDataGroupNum);
+            PatchDataWithoutUnLockCodes(out data, AddressMapping.HalfFreqSetModeOccupancy, totalDataGroupNum);
             // The target address here is HalfFreqSetModeAddr, and the declared length below is
             // HalfFreqSetModeOccupancy.
             ushort addrH = (ushort)(AddressMapping.HalfFreqSetModeAddr >> 16);
