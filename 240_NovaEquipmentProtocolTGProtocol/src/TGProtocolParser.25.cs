@@ -43,9 +43,9 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // becomes high 0x0123 and low 0x0456.
             UInt16 writeStatusAddrHigh = (UInt16)(AddressMapping.LowlumCorrectionOnAddr >> 16);
             UInt16 writeStatusAddrLow = (UInt16)AddressMapping.LowlumCorrectionOnAddr;
-            // The packet length passed here is CorrectionOnOccupancy, while the buffer was sized
-            // by LowlumCorrectionOnOccupancy.
-            PackageRequestWriteData request = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, writeStatusAddrHigh, writeStatusAddrLow, 0x00, timeout, tag, bBroadcast, dataBytes, AddressMapping.CorrectionOnOccupancy, beginRequestEvent, recvReplyEvent);
+            // The packet length passed here is LowlumCorrectionOnOccupancy, the same size the
+            // buffer was allocated with.
+            PackageRequestWriteData request = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, writeStatusAddrHigh, writeStatusAddrLow, 0x00, timeout, tag, bBroadcast, dataBytes, AddressMapping.LowlumCorrectionOnOccupancy, beginRequestEvent, recvReplyEvent);
 
             return request;
         }
