@@ -940,7 +940,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addressL = (ushort)((AddressMapping.ColorAdjustMatrixAndEnableAddr >> 0) & 0xFFFF);
 
             var pack = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)(NetCmdType.WWW), portAddr, scanBoardAddr,
-                addressH, addressL, 0, timeout, tag, AddressMapping.ColorAdjustEnableOccupancy, beginRequestEvent, recvReplyEvent);
+                addressH, addressL, 0, timeout, tag, AddressMapping.ColorAdjustMatrixAndEnableOccupancy, beginRequestEvent, recvReplyEvent);
 
             return pack;
         }
