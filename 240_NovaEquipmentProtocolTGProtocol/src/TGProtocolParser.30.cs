@@ -186,7 +186,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             PackageRequestReadFile package = new PackageRequestReadFile(portName, ComputerAddr, addr, 1,
                 portAddr, scanBoardAddr, registerAddrHeight,
                 registerAddrLow, 0, timeout, tag,
-                AddressMapping.GreenGammaTableOccupancy, fileName, beginRequestEvent, recvReplyEvent);
+                AddressMapping.ExtendGreenGammaTableOccupancy, fileName, beginRequestEvent, recvReplyEvent);
             return package;
         }
 
@@ -270,7 +270,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             PackageRequestReadFile package = new PackageRequestReadFile(portName, ComputerAddr, addr, 1,
                 portAddr, scanBoardAddr, registerAddrHeight,
                 registerAddrLow, 0, timeout, tag,
-                AddressMapping.BlueGammaTableOccupancy, fileName, beginRequestEvent, recvReplyEvent);
+                AddressMapping.ExtendBlueGammaTableOccupancy, fileName, beginRequestEvent, recvReplyEvent);
             return package;
         }
 
