@@ -662,7 +662,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 AddrH = (UInt16)(AddressMapping.Scanner_2038SBlankOptimizationLevelAddr1 >> 16);
             UInt16 AddrL = (UInt16)(AddressMapping.Scanner_2038SBlankOptimizationLevelAddr1);
             PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, AddrH, AddrL, 0x00,
-                timeout, tag, AddressMapping.LowAshCompensationOne5253Occupancy, beginRequestEvent, recvReplyEvent);
+                timeout, tag, AddressMapping.Scanner_BlankOptimizationLevelOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
 
