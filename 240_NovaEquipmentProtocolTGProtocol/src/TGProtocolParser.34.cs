@@ -41,7 +41,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort com_addr = (ushort)(AddressMapping.Scanner_2038SBlankOptimizationLevelAddr2 >> 16);
             ushort dat_num = (ushort)AddressMapping.Scanner_2038SBlankOptimizationLevelAddr2;
             PackageRequestReadData pack = new PackageRequestReadData(portName,
-                  TGProtocolParser.ComputerAddr, addr, (byte)ScannerCommNo.Comm, portAddr, scanBoardAddr, com_addr, dat_num, (byte)Command.Write, timeout, tag,
+                  TGProtocolParser.ComputerAddr, addr, (byte)ScannerCommNo.Comm, portAddr, scanBoardAddr, com_addr, dat_num, (byte)Command.Read, timeout, tag,
                   AddressMapping.Scanner_BlankOptimizationLevelOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -130,7 +130,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort com_addr = (ushort)(AddressMapping.Scanner_9868ABlankOptimizationLevelAddr1 >> 16);
             ushort dat_num = (ushort)AddressMapping.Scanner_9868ABlankOptimizationLevelAddr1;
             PackageRequestReadData pack = new PackageRequestReadData(portName,
-                  TGProtocolParser.ComputerAddr, addr, (byte)ScannerCommNo.Comm, portAddr, scanBoardAddr, com_addr, dat_num, (byte)Command.Write, timeout, tag,
+                  TGProtocolParser.ComputerAddr, addr, (byte)ScannerCommNo.Comm, portAddr, scanBoardAddr, com_addr, dat_num, (byte)Command.Read, timeout, tag,
                   AddressMapping.Scanner_BlankOptimizationLevelOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -179,7 +179,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort com_addr = (ushort)(AddressMapping.Scanner_9868ABlankOptimizationLevelAddr2 >> 16);
             ushort dat_num = (ushort)AddressMapping.Scanner_9868ABlankOptimizationLevelAddr2;
             PackageRequestReadData pack = new PackageRequestReadData(portName,
-                  TGProtocolParser.ComputerAddr, addr, (byte)ScannerCommNo.Comm, portAddr, scanBoardAddr, com_addr, dat_num, (byte)Command.Write, timeout, tag,
+                  TGProtocolParser.ComputerAddr, addr, (byte)ScannerCommNo.Comm, portAddr, scanBoardAddr, com_addr, dat_num, (byte)Command.Read, timeout, tag,
                   AddressMapping.Scanner_BlankOptimizationLevelOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
