@@ -143,11 +143,11 @@ namespace Nova.Equipment.Protocol.TGProtocol
             data[0] = (byte)workType;
             data[1] = (byte)(highTemp * 2);
             data[2] = (byte)(lowTemp * 2);
-            // This writes to SingleChipMicyocoSpaceAddr, but uses the length from
-            // SingleChipMicyocoSpaceAutoOccupancy, while the matching read uses
-            // SingleChipMicyocoSpaceAutoAddr. Both addresses come from AddressMapping.
-            ushort vHighAddr = (ushort)(AddressMapping.SingleChipMicyocoSpaceAddr >> 16);
-            ushort vLowAddr = (ushort)AddressMapping.SingleChipMicyocoSpaceAddr;
+            // This writes to SingleChipMicyocoSpaceAutoAddr with the length from
+            // SingleChipMicyocoSpaceAutoOccupancy, as the matching read does. Both come from
+            // AddressMapping.
+            ushort vHighAddr = (ushort)(AddressMapping.SingleChipMicyocoSpaceAutoAddr >> 16);
+            ushort vLowAddr = (ushort)AddressMapping.SingleChipMicyocoSpaceAutoAddr;
             PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 1, portAddr, scanBoardAddr, vHighAddr, vLowAddr, 0, timeout, tag, bBroadcast,
                         data, AddressMapping.SingleChipMicyocoSpaceAutoOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
