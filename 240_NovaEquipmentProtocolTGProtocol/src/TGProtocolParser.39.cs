@@ -205,8 +205,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort AddrH = (ushort)(AddressMapping.CustomGammaConfigInfoAddr >> 16);
             ushort AddrL = (ushort)AddressMapping.CustomGammaConfigInfoAddr;
             // This reads the same address that SetCustomGammaConfigInfo writes. The requested
-            // length is DelayTimeOccupancy.
-            var packageRequestReadData = new PackageRequestReadData(portName, ComputerAddr, addr, 1, portAddr,scanBoardAddr, AddrH, AddrL, 0, timeout, tag, AddressMapping.DelayTimeOccupancy, beginRequestEvent, recvReplyEvent);
+            // length is GammaConfigInfoOccupancy.
+            var packageRequestReadData = new PackageRequestReadData(portName, ComputerAddr, addr, 1, portAddr,scanBoardAddr, AddrH, AddrL, 0, timeout, tag, AddressMapping.GammaConfigInfoOccupancy, beginRequestEvent, recvReplyEvent);
             return packageRequestReadData;
         }
 
@@ -383,7 +383,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         {
             // The output is false until a complete reply proves otherwise.
             enableLowDelay = false;
-            if (IsPackageIntegrated(packageRequestReadData, AddressMapping.LoadModeOccupancy) == false) return false;
+            if (IsPackageIntegrated(packageRequestReadData, AddressMapping.LowDelayOccupancy) == false) return false;
             // 0x78 is the only byte that reads as enabled for the sending card. This differs from
             // the receiving-card code 0x55, so the two checks cannot be shared.
             if (packageRequestReadData.Data[0] == 0x78)
