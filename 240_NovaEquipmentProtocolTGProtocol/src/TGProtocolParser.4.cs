@@ -28,12 +28,16 @@ namespace Nova.Equipment.Protocol.TGProtocol
             if (index >= AddressMapping.NewPortOccupancy)//后40位端口区域
             {
                 index = (int)((dwAddr - AddressMapping.PortEnableNextAddr) / AddressMapping.PortOccupancy) + AddressMapping.NewPortOccupancy;
-                // Same staging one level deeper. A reply from the third region first lands at or
-                // beyond New16PortOccupancy when measured against PortEnableNextAddr, and is then
-                // measured again from PortEnableNext16Addr.
-                if (index >= AddressMapping.New16PortOccupancy)
+                // Same staging one level deeper. The 16- and 32-port bases lie below
+                // PortEnableNextAddr, so their replies come out negative when measured against it
+                // and are then measured again from PortEnableNext16Addr.
+                if (index < 0 || index >= AddressMapping.New16PortOccupancy)
                 {
                     index = (int)((dwAddr - AddressMapping.PortEnableNext16Addr) / AddressMapping.PortOccupancy) + AddressMapping.New16PortOccupancy;
+                    if (index >= AddressMapping.New32PortOccupancy)
+                    {
+                        index = (int)((dwAddr - AddressMapping.PortEnableNext32Addr) / AddressMapping.PortOccupancy) + AddressMapping.New32PortOccupancy;
+                    }
                 }
             }
 
@@ -238,7 +242,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         {
             // On a length failure the array stays null rather than empty, so callers must test the
             // return value before indexing.
-            if (!IsPackageIntegrated(pack, AddressMapping.PortEnableOccupancy))
+            if (!IsPackageIntegrated(pack, AddressMapping.Sender_AllDataSpaceOccupancy))
             {
                 // 解析数据长度是否正确
                 PortEnable = null;
@@ -429,9 +433,13 @@ namespace Nova.Equipment.Protocol.TGProtocol
             if (index >= AddressMapping.NewPortOccupancy)//后40位端口区域
             {
                 index = (int)((dwAddr - AddressMapping.PortWidthNewAddr) / AddressMapping.PortOccupancy + AddressMapping.NewPortOccupancy);
-                if (index >= AddressMapping.New16PortOccupancy)
+                if (index < 0 || index >= AddressMapping.New16PortOccupancy)
                 {
                     index = (int)((dwAddr - AddressMapping.PortWidthNew16Addr) / AddressMapping.PortOccupancy + AddressMapping.New16PortOccupancy);
+                    if (index >= AddressMapping.New32PortOccupancy)
+                    {
+                        index = (int)((dwAddr - AddressMapping.PortWidthNew32Addr) / AddressMapping.PortOccupancy + AddressMapping.New32PortOccupancy);
+                    }
                 }
             }
             // The index is filled in even when the length check fails.
@@ -713,9 +721,13 @@ namespace Nova.Equipment.Protocol.TGProtocol
             if (index >= AddressMapping.NewPortOccupancy)//后40位端口区域
             {
                 index = (int)((dwAddr - AddressMapping.PortHeightNewAddr) / AddressMapping.PortOccupancy + AddressMapping.NewPortOccupancy);
-                if (index >= AddressMapping.New16PortOccupancy)
+                if (index < 0 || index >= AddressMapping.New16PortOccupancy)
                 {
                     index = (int)((dwAddr - AddressMapping.PortHeightNew16Addr) / AddressMapping.PortOccupancy + AddressMapping.New16PortOccupancy);
+                    if (index >= AddressMapping.New32PortOccupancy)
+                    {
+                        index = (int)((dwAddr - AddressMapping.PortHeightNew32Addr) / AddressMapping.PortOccupancy + AddressMapping.New32PortOccupancy);
+                    }
                 }
             }
             // The index is set before this check, so it is valid even when false is returned.

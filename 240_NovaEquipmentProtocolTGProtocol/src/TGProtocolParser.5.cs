@@ -130,9 +130,13 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 // Adding NewPortOccupancy undoes the subtraction done when the address was built,
                 // so the caller gets back the same port number it asked for.
                 index = (int)((addr - AddressMapping.PortOffsetXNewAddr) / AddressMapping.PortOccupancy + AddressMapping.NewPortOccupancy);
-                if (index >= AddressMapping.New16PortOccupancy)
+                if (index < 0 || index >= AddressMapping.New16PortOccupancy)
                 {
                     index = (int)((addr - AddressMapping.PortOffsetXNew16Addr) / AddressMapping.PortOccupancy + AddressMapping.New16PortOccupancy);
+                    if (index >= AddressMapping.New32PortOccupancy)
+                    {
+                        index = (int)((addr - AddressMapping.PortOffsetXNew32Addr) / AddressMapping.PortOccupancy + AddressMapping.New32PortOccupancy);
+                    }
                 }
             }
             // The index is set before this check, so it is filled in even when the data is
@@ -417,9 +421,13 @@ namespace Nova.Equipment.Protocol.TGProtocol
             if(index >= AddressMapping.NewPortOccupancy)
             {
                 index = (int)((addr - AddressMapping.PortOffsetYNewAddr) / AddressMapping.PortOccupancy + AddressMapping.NewPortOccupancy);
-                if (index >= AddressMapping.New16PortOccupancy)
+                if (index < 0 || index >= AddressMapping.New16PortOccupancy)
                 {
                     index = (int)((addr - AddressMapping.PortOffsetYNew16Addr) / AddressMapping.PortOccupancy + AddressMapping.New16PortOccupancy);
+                    if (index >= AddressMapping.New32PortOccupancy)
+                    {
+                        index = (int)((addr - AddressMapping.PortOffsetYNew32Addr) / AddressMapping.PortOccupancy + AddressMapping.New32PortOccupancy);
+                    }
                 }
             }
             
