@@ -164,8 +164,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
         /// </summary>
         public static PackageRequestReadFile FuncCard_ReadFuncCardFPGAData(string portName, byte addr, byte portAddr, ushort funcCardAddr, string tag, int timeout, string fileName, int fileLength, BeginPackageRequestEventHandler beginRequestEvent, CompletePackageRequestEventHandler recvReplyEvent)
         {
-            ushort memoryAddrHigh = (ushort)(AddressMapping.FuncCard_FPGADataAddr >> 16);
-            ushort memoryAddrLow = (ushort)AddressMapping.FuncCard_FPGADataAddr;
+            ushort memoryAddrHigh = (ushort)(AddressMapping.FuncCard_FPGALengthAddr >> 16);
+            ushort memoryAddrLow = (ushort)AddressMapping.FuncCard_FPGALengthAddr;
             PackageRequestReadFile pack = new PackageRequestReadFile(portName, ComputerAddr, addr, 0x02, portAddr, funcCardAddr, memoryAddrHigh, memoryAddrLow, 0, timeout, tag, fileLength, fileName, beginRequestEvent, recvReplyEvent);
 
             return pack;
