@@ -428,9 +428,16 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             // Each field is BCD, so 0x25 reads as 25. The year byte is added to YearBaseValue. A
             // BCD month, day or hour outside the range DateTime accepts makes this constructor
-            // throw ArgumentOutOfRangeException instead of returning false.
-            timeOnfuncCard = new DateTime(YearBaseValue + BCD2INT(pack.Data[AddressMapping.FuncCard_TimeYearStartIndex]), BCD2INT(pack.Data[AddressMapping.FuncCard_TimeMonthStartIndex]), BCD2INT(pack.Data[AddressMapping.FuncCard_TimeDayStartIndex])
+            // throw ArgumentOutOfRangeException, and the method then returns false.
+            try
+            {
+                timeOnfuncCard = new DateTime(YearBaseValue + BCD2INT(pack.Data[AddressMapping.FuncCard_TimeYearStartIndex]), BCD2INT(pack.Data[AddressMapping.FuncCard_TimeMonthStartIndex]), BCD2INT(pack.Data[AddressMapping.FuncCard_TimeDayStartIndex])
                                         , BCD2INT(pack.Data[AddressMapping.FuncCard_TimeHourStartIndex]), BCD2INT(pack.Data[AddressMapping.FuncCard_TimeMinuteStartIndex]), BCD2INT(pack.Data[AddressMapping.FuncCard_TimeSecondStartIndex]));
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             // The card counts days 1 to 7 and DayOfWeek counts 0 to 6, so subtracting 1 maps card
             // day 1 to Sunday and 7 to Saturday.
             dayOfWeek = (DayOfWeek)(BCD2INT(pack.Data[AddressMapping.FuncCard_TimeWeekDayStartIndex]) - 1);
