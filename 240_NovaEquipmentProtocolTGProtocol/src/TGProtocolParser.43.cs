@@ -155,8 +155,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
            
             int index = 0;
             PowerOperateTime ctrlInfo = new PowerOperateTime();
-            // One shared PowerOperateTime instance is filled on every pass and added each time, so
-            // every entry in the list refers to the same object and shows the last entry's times.
+            // PowerOperateTime is a struct, so each Add stores a copy and every entry in the list
+            // keeps its own times.
             for (int i = 0; i < AddressMapping.FuncCard_OperPowerNum; i++)
             {
                 try
