@@ -285,8 +285,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             byte[] data;
 
             // The two axes are packed into one int before they are laid into the combined X+Y slot
-            // width. For example, X=1 and Y=2 give 0x00010002.
-            int tmp = (ethernetPortScannerX << 16) + ethernetPortScannerY;
+            // width. For example, X=1 and Y=2 give 0x00020001.
+            int tmp = (ethernetPortScannerY << 16) + ethernetPortScannerX;
 
             PatchDataWithoutUnLockCodes(out data, AddressMapping.DistributeEthernetPortScannerXOccupancy
                 + AddressMapping.DistributeEthernetPortScannerYOccupancy, tmp);
@@ -719,7 +719,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         static private void MakeCtrlModeBytes(List<PowerOperateType> powerCtrleList, out byte[] data)
         {
             // There is one byte per list entry, holding the PowerOperateType value cast to byte.
-            data = new byte[powerCtrleList.Count];
+            data = new byte[powerCtrleList == null ? 0 : powerCtrleList.Count];
 
             if (powerCtrleList != null)
             {

@@ -324,8 +324,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
         {
             byte[] data = null;
             // Both coordinates are combined into one integer so they can be written in a single
-            // frame. For example, X=1 and Y=2 give 0x00010002.
-            int xy = (ethernetPortScannerX << 16) + ethernetPortScannerY;
+            // frame. For example, X=1 and Y=2 give 0x00020001.
+            int xy = (ethernetPortScannerY << 16) + ethernetPortScannerX;
             // The payload length is X plus Y, so both fields are written together.
             PatchDataWithoutUnLockCodes(out data, AddressMapping.EthernetPortScannerXOccupancy + AddressMapping.EthernetPortScannerYOccupancy, xy);
 
