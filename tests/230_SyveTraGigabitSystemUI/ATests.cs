@@ -31,7 +31,12 @@ namespace Tests.MonitorStatus230
         // One screen on COM3 with the cards of senders 0 and 1.
         private static MarsScreenMonitorDataViewer Viewer()
         {
-            var display = new PhysicalDisplayInfo
+            return new MarsScreenMonitorDataViewer(Display());
+        }
+
+        private static PhysicalDisplayInfo Display()
+        {
+            return new PhysicalDisplayInfo
             {
                 LedInfoDic = new Dictionary<string, List<ILEDDisplayInfo>>
                 {
@@ -39,7 +44,32 @@ namespace Tests.MonitorStatus230
                 },
                 CurConfigLedInfoIndexDic = new Dictionary<string, List<byte>> { { "COM3", new List<byte> { 0 } } }
             };
-            return new MarsScreenMonitorDataViewer(display);
+        }
+
+        [Fact]
+        public void PowerCountFollowsThePowerFlagNotTheFanFlag()
+        {
+            var display = Display();
+            var config = new MonitorSysData();
+            config.SameMonitorSysData.MCPowerInfo.SameCount = 3;
+            config.SameMonitorSysData.IsUpdateMCVoltage = true;
+            Dictionary<string, Dictionary<string, ParametersConfig>> result;
+            Assert.True(MonitorConfigInfoConvert.ConvertConfigInfo(new List<PhysicalDisplayInfo> { display }, display.LedInfoDic, config, out result));
+            Assert.All(result["COM3"].Values, p => Assert.Equal(3, p.PowerCount));
+
+            config.SameMonitorSysData.IsUpdateMCVoltage = false;
+            config.SameMonitorSysData.IsUpdateFan = true;
+            MonitorConfigInfoConvert.ConvertConfigInfo(new List<PhysicalDisplayInfo> { display }, display.LedInfoDic, config, out result);
+            Assert.All(result["COM3"].Values, p => Assert.Equal(0, p.PowerCount));
+        }
+
+        [Fact]
+        public void LoadedTemperatureThresholdIsKeptWhenNotEdited()
+        {
+            using (var setting = new UC_OneDisplayMonitorSetting(Display(), false, new OneDisplayMonitorSysData { TemperatureThreshold = 65.5f }))
+            {
+                Assert.Equal(65.5f, setting.SysData.TemperatureThreshold);
+            }
         }
 
         [Fact]

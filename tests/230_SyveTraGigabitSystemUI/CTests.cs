@@ -39,6 +39,25 @@ namespace Tests.MonitorCtrl230
         }
 
         [Fact]
+        public void RuleListWithAnEmptySlotLoadsTheOtherRules()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            MonitorCtrlConfigInfo info = new MonitorCtrlConfigInfo();
+            info.MonitorCtrlInfoList.Add(null);
+            info.MonitorCtrlInfoList.Add(new CtrlPowerOffConfigInfo { CtrlMonitorReason = ControlReasonType.SmokeAlarm, CtrlThreshold = 3 });
+            try
+            {
+                Assert.True(new MonitorCtrlConfigFile(file, Nova.Xml.XmlFile.XmlFileFlag.Overwrite, out _).SaveCtrlConfigInfo(info));
+                Assert.True(new MonitorCtrlConfigFile(file, Nova.Xml.XmlFile.XmlFileFlag.ReadOnly, out _).LoadCtrlConfigInfo(out MonitorCtrlConfigInfo loaded));
+                Assert.Equal(3, Assert.IsType<CtrlPowerOffConfigInfo>(Assert.Single(loaded.MonitorCtrlInfoList)).CtrlThreshold);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void SmokePowerOffLogLineTakesTheFailedSwitch()
         {
             CtrlPowerOffRes res = new CtrlPowerOffRes { CtrlMonitorReason = ControlReasonType.SmokeAlarm, CtrlThreshold = 2 };
