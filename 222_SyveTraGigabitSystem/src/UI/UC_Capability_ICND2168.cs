@@ -95,7 +95,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
-        private static List<ShiftClockMapTable> stc_ShiftClockUnitCycle = new List<ShiftClockMapTable>();
+        private List<ShiftClockMapTable> stc_ShiftClockUnitCycle = new List<ShiftClockMapTable>();
 
         /// <summary>
         /// 容量计算对象
@@ -364,9 +364,8 @@ namespace SyveTra.GigabitSystem.UI
                 }
 
                 this.comboBox_ShiftClock.Items.Clear();
-                // This table is static and therefore shared by every instance of the panel. It is
-                // cleared and rebuilt on each initialisation, so it always matches the most
-                // recently built list.
+                // This table belongs to this instance of the panel. It is cleared and rebuilt on
+                // each initialisation, so it always matches the list built here.
                 stc_ShiftClockUnitCycle.Clear();
 
                 float clockMHZ;
@@ -443,6 +442,8 @@ namespace SyveTra.GigabitSystem.UI
                     this.checkBox_SettingMySelf.Checked = chip.GclkNumberEn;
                     SetNumericUpDownControlValue(this.numericUpDown_SettingMyself, chip.RedProperty.GclkNumber);
                     this.chb_PMNRExtremeEnabled.Checked = chip.FractionalFrequencyProEn;
+                    ChipCoreICND2168.IsPMNRPlusMode = chip.FractionalFrequencyProEn;
+                    this.InitGclkR();
                 }
             }
         }
@@ -713,9 +714,10 @@ namespace SyveTra.GigabitSystem.UI
             if (_scanBdProperty.ChipPropey != null)
             {
                 var chipSB = _scanBdProperty.ChipPropey as ChipICND2168RGBVExtendProperty;
-                if (chipSB != null)
+                if (chipSB != null && !chipSB.GclkNumberEn)
                 {
-                    // The per-line grayscale clock count follows the split count: 1 gives 255, and
+                    // Outside manual mode the per-line grayscale clock count follows the split
+                    // count: 1 gives 255, and
                     // every other value gives 256 divided by the split count (2 gives 128 and 32
                     // gives 8). A split count outside the list leaves the count at 0.
                     switch (subFields)
