@@ -434,10 +434,10 @@ namespace SyveTra.GigabitSystem.UI
             SetNumericUpDownControlValue(numericUpDown_BLowGrayColorCompensation,
                 _extendProperty.BlueProperty.LowGrayColorCompensation);
 
-            // The maximum of coupling optimisation one is taken from the red gclk number for all
-            // three colours. It must be set before the value, or a stored value above the old
+            // The maximum of coupling optimisation one is taken from the red gclk number, capped at
+            // 255, for all three colours. It must be set before the value, or a stored value above the old
             // maximum would be clamped.
-            int gclkNumber = _extendProperty.RedProperty.GclkNumber;
+            int gclkNumber = Math.Min(_extendProperty.RedProperty.GclkNumber, byte.MaxValue);
             numericUpDown_RCouplingOptimizationOne.Maximum = gclkNumber;
             numericUpDown_GCouplingOptimizationOne.Maximum = gclkNumber;
             numericUpDown_BCouplingOptimizationOne.Maximum = gclkNumber;
@@ -504,7 +504,10 @@ namespace SyveTra.GigabitSystem.UI
 
             checkBox_CurrentVerifiCationMode.Checked = _extendProperty.CurrentVerifiCationMode;
 
+            bool isInitial = _isInitial;
+            _isInitial = true;
             comboBox_RemoveBadPointsMode.SelectedIndex = Convert.ToInt32(_extendProperty.RemoveBadPointsMode);
+            _isInitial = isInitial;
 
             uC_ChipCurrentGain1.SetCurrentGain(_extendProperty.RedGain, _extendProperty.GreenGain,
                 _extendProperty.BlueGain);
@@ -516,7 +519,7 @@ namespace SyveTra.GigabitSystem.UI
         private void GetDataFromOrdinary()
         {
             // Casting to byte is safe within the designer limits, all at most 255. The coupling
-            // one maximum comes from the gclk number and could exceed that at runtime.
+            // one maximum comes from the gclk number and is capped at 255 as well.
             _extendProperty.RedProperty.BlankingGrade = (byte)numericUpDown_RBlankingGrade.Value;
             _extendProperty.GreenProperty.BlankingGrade = (byte)numericUpDown_GBlankingGrade.Value;
             _extendProperty.BlueProperty.BlankingGrade = (byte)numericUpDown_BBlankingGrade.Value;
@@ -992,23 +995,26 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void comboBox_RemoveBadPointsMode_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            // Index 0 means the mode is off, so the bad-point button is disabled and nothing is
-            // sent to the hardware.
-            if (comboBox_RemoveBadPointsMode.SelectedIndex == 0)
+            // Index 0, or no selection, means the mode is off, so the bad-point button is disabled
+            // and nothing is sent to the hardware.
+            if (comboBox_RemoveBadPointsMode.SelectedIndex <= 0)
             {
                 crystalButton_GetRidOfTheBadPoints.Enabled = false;
             }
             else
             {
                 crystalButton_GetRidOfTheBadPoints.Enabled = true;
+                if (_isInitial)
+                {
+                    return;
+                }
 
                 // Mode 1 writes 99 and mode 2 writes 192 to the same three addresses, A8, AA and
                 // AC, one request per address.
                 if (comboBox_RemoveBadPointsMode.SelectedIndex == 1)
                 {
                     // This handler also fires when UpdateOrdinaryUI sets SelectedIndex during load
-                    // or a mode switch, so a stored non-zero mode sends these writes without any
-                    // click.
+                    // or a mode switch; _isInitial is held true then, so no writes are sent.
                     SendRegDataToHW(0x1B0000A8, new byte[] { 99 }, "");
                     SendRegDataToHW(0x1B0000AA, new byte[] { 99 }, "");
                     SendRegDataToHW(0x1B0000AC, new byte[] { 99 }, "");
