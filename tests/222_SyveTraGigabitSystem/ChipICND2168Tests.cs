@@ -36,6 +36,24 @@ namespace Tests.ChipICND2168
         }
 
         [Fact]
+        public void LoadingAStoredBadPointModeSendsNothingToTheHardware()
+        {
+            var chip = new ChipICND2168RGBVExtendProperty();
+            chip.SetChipRegisterDefaultValue();
+            chip.RemoveBadPointsMode = 1;
+            var proxy = new RecordingProxy();
+            var page = new UC_ICND2168Extend { ServerProxy = proxy, SelectedPortName = "COM3", ScanBdProp = new ScanBoardProperty { ChipPropey = chip } };
+            using (var form = new Form())
+            {
+                form.Controls.Add(page);
+                form.Show();
+                form.Close();
+            }
+
+            Assert.Empty(proxy.Writes);
+        }
+
+        [Fact]
         public void WizardGoesFromCabinetToIrregularPointsThenPointDistribution()
         {
             var wizard = new ChipICND2168AutoSetProperty();

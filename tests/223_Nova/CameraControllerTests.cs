@@ -1,3 +1,4 @@
+using System.Threading;
 using CameraCtrl;
 using Xunit;
 using NovaCameraCtrl = Nova.Correct.CameraInterface.CameraCtrl;
@@ -28,6 +29,15 @@ namespace Tests.NovaCorrectCameraInterface
             Assert.Equal(0, qsi.GetCameraCount());
             Assert.Equal("-1", qsi.EnumCamera(0));
             Assert.False(qsi.ConnectToCamera(0));
+        }
+
+        [Fact]
+        public void ACaptureWithNoCameraConnectedEndsTheCapturingState()
+        {
+            var qsi = new QSICameratrl();
+            Assert.True(qsi.Capture(""));
+            for (int i = 0; i < 100 && qsi.IsCapturing; i++) Thread.Sleep(20);
+            Assert.False(qsi.IsCapturing);
         }
     }
 }

@@ -108,6 +108,40 @@ namespace Tests.BRARARIOControllerNetworkLayer
         }
 
         [Fact]
+        public void ProtocolOnePointZeroIsOldUnderACommaDecimalCulture()
+        {
+            _controller.Routes["GET /api/protocol/version"] = LocalController.Ok("\"V1.0\"");
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.False(XxControllerHwController.Instance.GetHwVersion(_device));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void ReceiverCardBinAskedToRefreshSendsNotRefreshCardFalse()
+        {
+            XxControllerInfo info = new XxControllerInfo
+            {
+                ControllerInfo = new ControllerDetailInfo { IpAddress = Ip },
+                CabinetBaseinfoList = new List<JsonCabinetBasicProp> { new JsonCabinetBasicProp { Id = 1 } },
+                CabinetInfoList = new List<JsonCabinetInfo> { new JsonCabinetInfo { ID = 1 } },
+                LockState = new LockState()
+            };
+            EquipmentManagerService.Instance.ControllerInfoList.Add(info);
+            XxControllerInfoManagerService.Instance.AddControllerInfo(info);
+            _controller.Routes["PUT /api/v1/device/cabinet/rvcardbin"] = LocalController.Ok("null");
+
+            Assert.True(XxControllerCabinetController.Instance.MxPutCabinetRvCardBinAsync(Ip, new List<ulong> { 1 }, "AA", true));
+            Assert.Contains("\"notRefreshCard\":false", Assert.Single(_controller.Requests));
+        }
+
+        [Fact]
         public void UServerControllerIsReadWithItsLoginToken()
         {
             _controller.Routes["POST /unico/v1/system/auth/login"] = LocalController.Ok("{\"token\":\"tk1\"}");
