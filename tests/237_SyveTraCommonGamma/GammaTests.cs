@@ -34,6 +34,13 @@ namespace Tests.SyveTraCommonGamma
             Assert.Equal(2, _common.GetGrayValue(table, 15));
             Assert.Equal(3, _common.GetGrayValue(table, 35));
             Assert.Equal(-1, _common.GetGrayIndex(new int[0], 5));
+            Assert.Equal(1, _common.GetGrayValue(table, 5));
+        }
+
+        [Fact]
+        public void ScanGammaWithTopBitSetStaysPositive()
+        {
+            Assert.Equal(new[] { 0x8000 }, _common.GetBit10ScanGammaTable(new byte[] { 0, 0, 0, 0x80 }, false));
         }
 
         [Fact]
@@ -93,6 +100,7 @@ namespace Tests.SyveTraCommonGamma
         {
             Assert.Null(CoefficientThresholdInterop.ProcessMultilayerCoefs(0, new ushort[8]));
             Assert.Null(CoefficientThresholdInterop.ProcessMultilayerCoefs(2, new ushort[12]));
+            Assert.Null(CoefficientThresholdInterop.ProcessMultilayerCoefs(1, new ushort[0]));
             Assert.Null(CoefficientThresholdInterop.ProcessChromaCoefs(new ushort[24], 0, 2));
             Assert.Null(CoefficientThresholdInterop.ProcessChromaCoefs(null, 4, 2));
             Assert.Null(CoefficientThresholdInterop.CalTotalDecay(new float[3], new float[2]));

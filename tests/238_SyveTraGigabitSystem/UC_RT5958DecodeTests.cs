@@ -1,5 +1,6 @@
 using System.Reflection;
 using System.Windows.Forms;
+using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.ChipFactory.RT5958.UI;
 using SyveTra.GigabitSystem.Common;
 using Tests.LCTCommandManager;
@@ -47,6 +48,21 @@ namespace Tests.DecodeRT5958
             Assert.Equal(new byte[] { 9, 40 }, write.Data);
             Assert.Equal(SystemAddress.SENDER_BROADCAST_ADDRESS, write.DesAddr);
             Assert.Equal(SystemAddress.SCANBOARD_BROADCAST_ADDRESS, write.ScanBoardAddr);
+        }
+
+        [Fact]
+        public void PageShowsTheStoredLineFeedMoment()
+        {
+            var board = new ScanBoardProperty { BlankUnitNumPerScan = 25, CtrlEndPoint = 20, RowChangePoint = 3, GCLKDuty = 2, TinyAfterglowMoment = 7, TinyLineFeedMoment = 12 };
+            var page = new UC_RT5958Decode { ScanBdProp = board };
+            using (var form = new Form())
+            {
+                form.Controls.Add(page);
+                form.Show();
+                Assert.Equal(12, Field<NumericUpDown>(page, "numericUpDown_lineOccation1").Value);
+                form.Close();
+            }
+            Assert.Equal(12, board.TinyLineFeedMoment);
         }
     }
 }
