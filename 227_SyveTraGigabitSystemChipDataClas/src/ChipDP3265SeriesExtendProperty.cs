@@ -72,9 +72,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
 
 
-            // The target gets a fresh array unless it already shares this instance's array, so
-            // after copying the two objects never share register storage.
-            if (property.RegValue == null || property.RegValue != RegValue)
+            // The target gets a fresh array unless it is this instance itself, so
+            // after copying two distinct objects never share register storage.
+            if (property.RegValue == null || property != this)
             {
                 property.RegValue = new ushort[REGLENTH];
             }
