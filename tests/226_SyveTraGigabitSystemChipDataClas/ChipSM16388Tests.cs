@@ -64,5 +64,37 @@ namespace Tests.ChipSM16388
             // 131 valid GCLKs a scan at 8 subfields, times the refreshes a field, give the gray depth.
             Assert.Equal(new ChipSM16388Caculator().GetGrayScaleByGclkNumPerRef(board, board.RefNumPerVs * 131), board.GrayDepth);
         }
+
+        [Fact]
+        public void ReadBackKeepsTheSecondRedGroupAndTheGainReadIsBuilt()
+        {
+            var chip = new ChipSM16388RGBVExtendProperty();
+            chip.SetChipRegisterDefaultValue();
+            chip.VRedExtendProperty.RegisterArray[2] = 0x1234;
+            var read = new ChipSM16388RGBVExtendProperty();
+            Assert.True(read.FromSpecialGroupBytes(chip.GetSpecialGroupBytes()));
+            Assert.Equal((ushort)0x1234, read.VRedExtendProperty.RegisterArray[2]);
+            Assert.Equal((ushort)0x1B00, Assert.Single(read.GetCurrentGainReadCmds()).Address.HightAddress);
+        }
+
+        [Fact]
+        public void BadPointRemovalSendsTheGradeGainInEachColour()
+        {
+            var chip = new ChipSM16388RGBVExtendProperty();
+            chip.SetChipRegisterDefaultValue();
+            var proxy = new RecordingProxy();
+            var panel = new UC_SM16388Extend { ScanBdProp = new ScanBoardProperty { ChipPropey = chip, GammaValue = 255 }, ServerProxy = proxy };
+            using (var form = new Form())
+            {
+                form.Controls.Add(panel);
+                form.Show();
+                Field<NumericUpDown>(panel, "numericUpDown_CurrentGainGrade").Value = 1;   // gain 48
+                var button = Field<Control>(panel, "crystalButton_SetConfig");
+                button.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+                form.Close();
+            }
+            byte[] sent = proxy.Writes.Single(w => w.Tag == "RemoveBadPointCmd").Data;
+            Assert.Equal(new[] { 48, 48, 48 }, new[] { sent[0] & 0x3F, sent[2] & 0x3F, sent[4] & 0x3F });
+        }
     }
 }

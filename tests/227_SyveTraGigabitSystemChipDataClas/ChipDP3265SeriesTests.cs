@@ -94,5 +94,19 @@ namespace Tests.ChipDP3265Series
             Assert.Equal(8191, board.MaxGammaValue);
             Assert.Equal(13, board.GrayDepth);
         }
+
+        [Fact]
+        public void Mode3KeepsByte130ClearAndCloneKeepsTheBadPointGains()
+        {
+            var chip = new ChipDP3265SeriesRGBVExtendProperty();
+            chip.SetChipRegisterDefaultValue();
+            chip.HighGrayIndependentRefresh = 3;
+            chip.RomoveBadPointsRedGain = 40;
+            byte[] data = new byte[400];
+            data[130] = 7;
+            Assert.True(chip.ToArray(new ScanBoardProperty(), ref data));
+            Assert.Equal(0, data[130]);
+            Assert.Equal(40, ((ChipDP3265SeriesRGBVExtendProperty)chip.Clone()).RomoveBadPointsRedGain);
+        }
     }
 }

@@ -137,5 +137,20 @@ namespace Tests.NovaControl228
                 Assert.Equal(new Rectangle(10, 10, 60, 40), layout["a"].Region);
             }
         }
+
+        [Fact]
+        public void ACtrlClickTogglesTheCellOnce()
+        {
+            using (RectangularGridLayout layout = NewLayout(out Control panel))
+            {
+                layout.AddOneSelectedGrid("a");
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(panel, new object[] { new KeyEventArgs(Keys.ControlKey | Keys.Control) });
+                Mouse(panel, "MouseDown", 120, 30);
+                Mouse(panel, "MouseUp", 120, 30);
+
+                Assert.Equal(new[] { "a", "b" }, layout.SelectedGrid.Select(g => g.Key).OrderBy(k => k).ToArray());
+            }
+        }
     }
 }
