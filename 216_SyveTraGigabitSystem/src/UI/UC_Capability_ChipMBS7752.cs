@@ -1134,9 +1134,9 @@ namespace SyveTra.GigabitSystem.UI
                     label_ShadowEliminationTimeUnit, true);
             }
 
-            // When the data clock text parses, this block sets all six flags together, overriding
-            // the Dclk and blanking-time results above. Those results only stand when the text
-            // does not parse.
+            // When the data clock text parses, this block sets all six flags together. On a pass
+            // the Dclk and blanking-time flags keep the results above; on a failure all six are
+            // cleared.
             float fTmpUIClockValue;
             if (float.TryParse(this.comboBox_ShiftClock.Text, out fTmpUIClockValue))
             {
@@ -1155,13 +1155,13 @@ namespace SyveTra.GigabitSystem.UI
 
                     SetParametesValid(SBCapNameType.DIV, numericUpDown_DIV, true);
 
-                    SetParametesValid(SBCapNameType.Dclk, comboBox_ShiftClock, true);
+                    SetParametesValid(SBCapNameType.Dclk, comboBox_ShiftClock, dclk > 5.0f && dclk < 20.0f);
 
                     SetParametesValid(SBCapNameType.GradualTransitionOptimizationTimeTNum,
-                        label_GradualTransitionOptimizationUnit, true);
+                        label_GradualTransitionOptimizationUnit, (1000 * extendProp.GradualTransitionOptimizationTimeTNum / gclkFeq) > 600.0f);
 
                     SetParametesValid(SBCapNameType.ShadowEliminationTimeTNum,
-                        label_ShadowEliminationTimeUnit, true);
+                        label_ShadowEliminationTimeUnit, (1000 * extendProp.ShadowEliminationTimeTNum / gclkFeq) > 600.0f);
 
                 }
                 else
