@@ -457,7 +457,6 @@ namespace SyveTra.GigabitSystem.UI
 				return;
 			}
 			checkBox_dllmode.Checked= (_scanBdProperty.ChipPropey as ChipMBI5759BExtendProperty).GRGBExtendProperty.IsOpenDLLMode;
-			numericUpDown__DLLMode.Value = (_scanBdProperty.ChipPropey as ChipMBI5759BExtendProperty).GRGBExtendProperty.DLLMode;
 			comboBox_DLL_N.Items.Clear();
 			comboBox_DLL_N.Items.Add(12);
 			comboBox_DLL_N.Items.Add(14);
@@ -465,6 +464,7 @@ namespace SyveTra.GigabitSystem.UI
 			comboBox_DLL_N.Items.Add(18);
 			comboBox_DLL_N.Items.Add(20);
 			comboBox_DLL_N.SelectedIndex = (_scanBdProperty.ChipPropey as ChipMBI5759BExtendProperty).GRGBExtendProperty.N;
+			numericUpDown__DLLMode.Value = (_scanBdProperty.ChipPropey as ChipMBI5759BExtendProperty).GRGBExtendProperty.DLLMode;
 			numericUpDown_BlankingTime.Value = (_scanBdProperty.ChipPropey as ChipMBI5759BExtendProperty).GRGBExtendProperty.BlankingTime;
 			numericUpDown_GradientTime.Value = (_scanBdProperty.ChipPropey as ChipMBI5759BExtendProperty).GRGBExtendProperty.GradientTime;
 			
@@ -667,11 +667,11 @@ namespace SyveTra.GigabitSystem.UI
 				        }
 
 				        // The phase list length equals DclkUnitCycle, so it is rebuilt after the
-				        // cycle changes. A phase that no longer fits is clamped to the last entry.
+				        // cycle changes. A phase that no longer fits, or none, is clamped to the last entry.
 				        int nPhaze = comboBox_Phase.SelectedIndex;
 
 				        InitPhaseControl();
-				        if (nPhaze >= _scanBdProperty.DclkUnitCycle)
+				        if (nPhaze >= _scanBdProperty.DclkUnitCycle || nPhaze < 0)
 				        {
 				            comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
 				        }
