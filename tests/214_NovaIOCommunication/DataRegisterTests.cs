@@ -265,5 +265,20 @@ namespace Tests.IOCommunicationRegisters
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void EmptyRegisterSavesItsBaseAddressAndLoadsItBack()
+        {
+            string file = TempFile();
+            try
+            {
+                SaveRegister(file, 0x1234, null);
+                Assert.Equal(0x1234u, new BaseDataRegister(file).BaseAddr);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }

@@ -102,5 +102,14 @@ namespace Tests.ChipMBS7752
             Assert.True(board.SubFields > 1);
             Assert.Equal(2, chip.DIV);
         }
+
+        [Fact]
+        public void SingleScanKeepsOneRefreshPerField()
+        {
+            var board = new ScanBoardProperty { ChipPropey = Chip(), DclkUnitCycle = 9 };
+            board.StandardLedModuleProp.ScanType = ScanType.Scan_1;
+            Assert.True(new ChipMBS7752ScannerCapability().UpdateParameters(board, 60f));
+            Assert.Equal(1, board.RefNumPerVs);
+        }
     }
 }

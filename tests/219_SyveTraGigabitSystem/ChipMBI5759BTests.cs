@@ -36,5 +36,15 @@ namespace Tests.ChipMBI5759B
             Assert.True(sent.FromSpecialGroupBytes(write.Data));
             Assert.Equal(7, sent.GRGBExtendProperty.RLowGrayCompsentionOne);
         }
+
+        [Fact]
+        public void StaticPanelCountsGclksFromTheExactGclkRate()
+        {
+            var board = new ScanBoardProperty { ChipPropey = new ChipMBI5759BExtendProperty(), DclkUnitCycle = 9, GCLKRate = 3 };
+            board.StandardLedModuleProp.ScanType = ScanType.Scan_1;
+            var cap = new ChipMBI5759BScannerCapability();
+            Assert.True(cap.UpdateParameters(board, 60f));
+            Assert.Equal(694444, cap.GclkNumPerRef);   // 125 / 3 MHz over 1/60 s
+        }
     }
 }
