@@ -126,5 +126,22 @@ namespace Tests.ChipICN2065
             Assert.Equal(new byte[] { 10, 1, 4 }, new[] { board.GclkFreqP, board.GclkFreqM, board.GclkFreqN });
             Assert.Equal(10, chip.GclkFreqP);
         }
+
+        [Fact]
+        public void CapabilityPageOffersTheLowTableRatiosBelowEightMhz()
+        {
+            var board = new ScanBoardProperty { ChipPropey = Chip() };
+            using (var page = new UC_Capability_DriverChipICN2065())
+            {
+                page.ScanBdProperty = board;
+                var shift = Field<ComboBox>(page, "comboBox_ShiftClock");
+                var ratio = Field<ComboBox>(page, "comboBox_GrayClockPMN");
+                shift.SelectedIndex = shift.Items.IndexOf((125f / 25).ToString("f1"));   // 5 MHz: between 4 and 8
+                Assert.Contains(8f, ratio.Items.Cast<float>());   // only the low table has 8
+                ratio.SelectedIndex = ratio.Items.IndexOf(8f);
+            }
+
+            Assert.Equal(new byte[] { 8, 1, 1 }, new[] { board.GclkFreqP, board.GclkFreqM, board.GclkFreqN });
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using BRARARIO.ControllerMode;
 using BRARARIO.ControllerMode.Equipment;
 using Nova.DMLayer.Common;
@@ -204,6 +205,24 @@ namespace Tests.ScanBoardAccess
             Assert.Equal(0x12, table[slot + 6]);
             Assert.Equal(9, table[slot + 14]);
             Assert.Equal(0, table[0]);
+        }
+
+        [Fact]
+        public void FlashDataKeepsItsHeaderWithoutMessagesAndStopsAtTheRecordCount()
+        {
+            var card = new ReceiverCard();
+            card.ConstData.ModuleFlashInfo = new Nova.DMLayer.Object.ModuleFlash.ModuleFlashInfo { TopOInfoValidL = 2, TopOInfoValidH = 5, FlashRows = 1, FlashCols = 1 };
+            var pack = typeof(ScanBoardOperate).GetMethod("GetLightPlankFlashData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            var operate = Nova.SampleFrameWork.Common.NormalSingleton<ScanBoardOperate>.Instance;
+
+            byte[] header = (byte[])pack.Invoke(operate, new object[] { card });
+            Assert.Equal(new byte[] { 2, 5, 1, 1 }, header.Take(4));
+
+            card.ConstData.ModuleFlashInfo.FlashMessages = Enumerable.Range(0, 300)
+                .Select(i => new Nova.DMLayer.Object.ModuleFlash.FlashMessageInfo { FlashExist = true, FlashX = (ushort)i }).ToArray();
+            byte[] data = (byte[])pack.Invoke(operate, new object[] { card });
+            Assert.Equal((225 + 1) * 16, data.Length);
+            Assert.Equal(5, data[16 * 225]);
         }
     }
 }
