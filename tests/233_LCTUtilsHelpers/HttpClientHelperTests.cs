@@ -63,5 +63,11 @@ namespace Tests.LCTUtilsHelpers
         {
             Assert.Null(Serve((http, url) => http.Post(url + "missing", "{}"), HttpStatusCode.NotFound));
         }
+
+        [Fact]
+        public void ACreatedReplyIsASuccess()
+        {
+            Assert.StartsWith("POST /new", Serve((http, url) => http.Post(url + "new", "{}"), HttpStatusCode.Created));
+        }
     }
 }

@@ -116,5 +116,22 @@ namespace Tests.LCTUtilsHelpers
             Assert.False(helper.UnZipBytes(File.ReadAllBytes(zip), dest, true));
             Assert.False(File.Exists(Path.Combine(parent, "escaped.txt")));
         }
+
+        [Fact]
+        public void AnArchiveInMemoryWithAFolderEntryIsExtractedWhole()
+        {
+            var bytes = new MemoryStream();
+            using (var zipOut = new ZipOutputStream(bytes))
+            {
+                zipOut.PutNextEntry(new ZipEntry("sub/"));
+                zipOut.PutNextEntry(new ZipEntry("sub/b.txt"));
+                zipOut.Write(new byte[] { 7 }, 0, 1);
+                zipOut.Finish();
+            }
+            string dest = NewFolder();
+
+            Assert.True(new ZipInfoHelper().UnZipBytes(bytes.ToArray(), dest, true));
+            Assert.Equal(new byte[] { 7 }, File.ReadAllBytes(Path.Combine(dest, "sub", "b.txt")));
+        }
     }
 }

@@ -110,5 +110,28 @@ namespace Tests.LCTCommandManager
             Assert.Equal(0x12008000u, AckProxy.Address(proxy.Writes[1]));
             Assert.Equal(info.ToArray(), proxy.Writes[1].Data);
         }
+
+        [Fact]
+        public void WithRedundancyBoardsOutsideTheRecordStillGetCommands()
+        {
+            AckProxy proxy = new AckProxy("COM1");
+            var redundancy = new Dictionary<string, List<SenderRedundancyInfo>> { { "COM1", new List<SenderRedundancyInfo> { new SenderRedundancyInfo(0, 0, 1, 0) } } };
+            CommandCommander commander = new CommandCommander(proxy, Display(), redundancy);
+
+            Assert.Equal(OrderResults.Success, Wait(h => commander.SendBright(10, h)));
+            Assert.Equal(new[] { "0/0", "0/1", "1/0" }, proxy.Writes.Select(w => w.DesAddr + "/" + w.PortAddr).OrderBy(p => p).ToArray());
+        }
+
+        [Fact]
+        public void SavingAScreenWithoutBoardsReportsNoScreenInfo()
+        {
+            StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
+            screen.SetScreenSbColsAndRows(0, 0);
+            var display = new PhysicalDisplayInfo { LedInfoDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM1", new List<ILEDDisplayInfo> { screen } } } };
+            AckProxy proxy = new AckProxy("COM1");
+
+            Assert.Equal(OrderResults.NoScreenInfo, Wait(h => new CommandCommander(proxy, display).SendSaveParameters(h)));
+            Assert.Empty(proxy.Writes);
+        }
     }
 }
