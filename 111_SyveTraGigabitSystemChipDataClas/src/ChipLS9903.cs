@@ -41,15 +41,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // The buffer takes the whole file length, which is 512 bytes when the file
                     // came from GetNewOETableData.
                     scanBdProp.OEData = new byte[fs.Length];
-                    int offset = 0;
-                    while (offset < scanBdProp.OEData.Length)
+                    if (!ReadWhole(fs, scanBdProp.OEData))
                     {
-                        int count = fs.Read(scanBdProp.OEData, offset, scanBdProp.OEData.Length - offset);
-                        if (count <= 0)
-                        {
-                            return false;
-                        }
-                        offset += count;
+                        return false;
                     }
                 }
             }

@@ -20,15 +20,9 @@ namespace SyveTra.GigabitSystem.ChipFile
                 using (FileStream fs = new System.IO.FileStream(ConstValue.TEMP_OE_FILE, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     scanBdProp.OEData = new Byte[fs.Length];
-                    int offset = 0;
-                    while (offset < scanBdProp.OEData.Length)
+                    if (!ReadWhole(fs, scanBdProp.OEData))
                     {
-                        int count = fs.Read(scanBdProp.OEData, offset, scanBdProp.OEData.Length - offset);
-                        if (count <= 0)
-                        {
-                            return false;
-                        }
-                        offset += count;
+                        return false;
                     }
                 }
             }

@@ -300,9 +300,6 @@ namespace LCT.Utils.Helpers
                         size = fileStreamIn.Read(_buffer, 0, _bufSize);
                         streamWriter.Write(_buffer, 0, size);
                     } while (size > 0);
-                    fileStreamIn.Close();
-                    streamWriter.Close();
-                    streamReader.Close();
                 }
             }
         }

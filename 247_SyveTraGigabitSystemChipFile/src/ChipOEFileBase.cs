@@ -15,6 +15,25 @@ namespace SyveTra.GigabitSystem.ChipFile
         }
 
         /// <summary>
+        /// Fills data from the stream. One Read call may return fewer bytes than asked, so Read
+        /// repeats until the buffer is full; false when the stream ends first.
+        /// </summary>
+        protected static bool ReadWhole(System.IO.Stream stream, byte[] data)
+        {
+            int offset = 0;
+            while (offset < data.Length)
+            {
+                int count = stream.Read(data, offset, data.Length - offset);
+                if (count <= 0)
+                {
+                    return false;
+                }
+                offset += count;
+            }
+            return true;
+        }
+
+        /// <summary>
         /// 写入默认的OE
         /// </summary>
         public virtual void WriteDefaultOETable(string fileName)

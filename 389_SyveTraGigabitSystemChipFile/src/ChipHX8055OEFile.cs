@@ -72,15 +72,9 @@ namespace SyveTra.GigabitSystem.ChipFile
                     FileAccess.Read, FileShare.ReadWrite))
                 {
                     scanBdProp.OEData = new byte[fs.Length];
-                    int offset = 0;
-                    while (offset < scanBdProp.OEData.Length)
+                    if (!ReadWhole(fs, scanBdProp.OEData))
                     {
-                        int count = fs.Read(scanBdProp.OEData, offset, scanBdProp.OEData.Length - offset);
-                        if (count <= 0)
-                        {
-                            return false;
-                        }
-                        offset += count;
+                        return false;
                     }
                 }
             }

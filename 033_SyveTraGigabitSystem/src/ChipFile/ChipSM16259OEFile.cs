@@ -68,15 +68,9 @@ namespace SyveTra.GigabitSystem.ChipFile
                     // The buffer is sized from the whole file, so OEData always matches the file
                     // length. An empty file gives a zero-length array.
                     scanBdProp.OEData = new byte[fs.Length];
-                    int offset = 0;
-                    while (offset < scanBdProp.OEData.Length)
+                    if (!ReadWhole(fs, scanBdProp.OEData))
                     {
-                        int count = fs.Read(scanBdProp.OEData, offset, scanBdProp.OEData.Length - offset);
-                        if (count <= 0)
-                        {
-                            return false;
-                        }
-                        offset += count;
+                        return false;
                     }
                 }
             }

@@ -74,15 +74,9 @@ namespace SyveTra.GigabitSystem.ChipFile
                     scanBdProp.OEData = new byte[tempfs.Length];
                     // Read calls may return fewer bytes than requested, so they repeat until the
                     // buffer is full.
-                    int offset = 0;
-                    while (offset < scanBdProp.OEData.Length)
+                    if (!ReadWhole(tempfs, scanBdProp.OEData))
                     {
-                        int count = tempfs.Read(scanBdProp.OEData, offset, scanBdProp.OEData.Length - offset);
-                        if (count <= 0)
-                        {
-                            return false;
-                        }
-                        offset += count;
+                        return false;
                     }
                 }
             }

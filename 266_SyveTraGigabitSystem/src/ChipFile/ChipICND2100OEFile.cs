@@ -83,15 +83,9 @@ namespace SyveTra.GigabitSystem.ChipFile
                     scanBdProp.OEData = new byte[fs.Length];
                     // The buffer is sized from fs.Length, so OEData always matches the file size
                     // at the moment it was opened.
-                    int offset = 0;
-                    while (offset < scanBdProp.OEData.Length)
+                    if (!ReadWhole(fs, scanBdProp.OEData))
                     {
-                        int count = fs.Read(scanBdProp.OEData, offset, scanBdProp.OEData.Length - offset);
-                        if (count <= 0)
-                        {
-                            return false;
-                        }
-                        offset += count;
+                        return false;
                     }
                 }
             }

@@ -83,15 +83,9 @@ namespace SyveTra.GigabitSystem.ChipFile
                     // The OEData buffer is sized from the file length, so its size always equals
                     // the temporary file's size.
                     scanBdProp.OEData = new byte[fs.Length];
-                    int offset = 0;
-                    while (offset < scanBdProp.OEData.Length)
+                    if (!ReadWhole(fs, scanBdProp.OEData))
                     {
-                        int count = fs.Read(scanBdProp.OEData, offset, scanBdProp.OEData.Length - offset);
-                        if (count <= 0)
-                        {
-                            return false;
-                        }
-                        offset += count;
+                        return false;
                     }
                 }
             }
