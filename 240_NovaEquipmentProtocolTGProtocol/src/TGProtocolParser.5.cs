@@ -303,10 +303,10 @@ namespace Nova.Equipment.Protocol.TGProtocol
         /// <returns>读包</returns>
         public static PackageRequestReadData ReadAllPortOffsetX(string portName, byte addr, int timeout, string tag, int index, BeginPackageRequestEventHandler beginRequestEvent, CompletePackageRequestEventHandler recvReplyEvent)
         {
-            // The high half comes from the block's base address alone. The low half below also
-            // adds index slots.
+            // The high half comes from the block's base address alone. The low half below is
+            // also taken from the base address.
             UInt16 highAddr = (UInt16)(AddressMapping.Sender_AllDataAddr >> 16);
-            UInt16 lowAddr = (UInt16)(AddressMapping.Sender_AllDataAddr + AddressMapping.PortOccupancy * index);
+            UInt16 lowAddr = (UInt16)(AddressMapping.Sender_AllDataAddr);
             // One request fetches the whole Sender_AllDataSpaceOccupancy block.
             // ParseAllPortHeight, ParseAllPortOffsetX and ParseAllPortOffsetY can all be fed from
             // a reply of this size.
