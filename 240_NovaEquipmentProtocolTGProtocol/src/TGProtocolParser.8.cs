@@ -201,7 +201,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static bool ParseSenderLowDelayMode(PackageRequestReadData pack, out LowDelayMode selectLowDelayMode)
         {
             selectLowDelayMode = LowDelayMode.Off;
-            if (!IsPackageIntegrated(pack, AddressMapping.LoadModeOccupancy))
+            if (!IsPackageIntegrated(pack, AddressMapping.LowDelayOccupancy))
             {
                 return false;
             }
@@ -242,7 +242,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static PackageRequestWriteData SetLowDelayMode(string portName, byte addr, int timeout, string tag, bool bBroadcast, LowDelayMode lowDelayMode, BeginPackageRequestEventHandler beginRequestEvent, CompletePackageRequestEventHandler recvReplyEvent)
         {
             byte[] value;
-            TGProtocolParser.PatchDataWithoutUnLockCodes(out value, AddressMapping.LoadModeOccupancy, (int)lowDelayMode);
+            TGProtocolParser.PatchDataWithoutUnLockCodes(out value, AddressMapping.LowDelayOccupancy, (int)lowDelayMode);
             ushort addrHigh = (ushort)(AddressMapping.LowDelayAddr >> 16);
             ushort addrLow = (ushort)(AddressMapping.LowDelayAddr);
             PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0, 0, 0, addrHigh, addrLow, 0, timeout, tag, bBroadcast, value, AddressMapping.LowDelayOccupancy, beginRequestEvent, recvReplyEvent);
@@ -879,9 +879,9 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static PackageRequestWriteData SetSender_FPGAProgramEdition(string portName, byte addr, byte portAddr, ushort scanBoardAddr, int timeout, string tag, bool bBroadcast, int sender_FPGAProgramEdition, BeginPackageRequestEventHandler beginRequestEvent, CompletePackageRequestEventHandler recvReplyEvent)
         {
             byte[] value;
-            // The value is packed to Scanner_FPGAProgramEditionOccupancy, while the packet
-            // declares Sender_FPGAProgramEditionOccupancy as its length.
-            TGProtocolParser.PatchDataWithoutUnLockCodes(out value, AddressMapping.Scanner_FPGAProgramEditionOccupancy, sender_FPGAProgramEdition);
+            // The value is packed to Sender_FPGAProgramEditionOccupancy, the same length the
+            // packet declares.
+            TGProtocolParser.PatchDataWithoutUnLockCodes(out value, AddressMapping.Sender_FPGAProgramEditionOccupancy, sender_FPGAProgramEdition);
             ushort addrHigh = (ushort)(AddressMapping.Sender_FPGAProgramEditionAddr >> 16);
             ushort addrLow = (ushort)(AddressMapping.Sender_FPGAProgramEditionAddr);
             PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0, portAddr, scanBoardAddr, addrHigh, addrLow, 0, timeout, tag, bBroadcast, value, AddressMapping.Sender_FPGAProgramEditionOccupancy, beginRequestEvent, recvReplyEvent);
