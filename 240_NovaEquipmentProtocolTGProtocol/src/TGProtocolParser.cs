@@ -388,8 +388,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // The occupancy declared on the write request is ReturnFactoryValuesOccupancy.
             int occupancy = AddressMapping.ReturnFactoryValuesOccupancy;
             byte[] data;
-            // The data buffer is sized from AddressMapping.SortOrderOccupancy.
-            PatchDataWithoutUnLockCodes(out data, AddressMapping.SortOrderOccupancy, returnFactoryValues);
+            // The data buffer is sized from AddressMapping.ReturnFactoryValuesOccupancy.
+            PatchDataWithoutUnLockCodes(out data, AddressMapping.ReturnFactoryValuesOccupancy, returnFactoryValues);
 
             UInt16 fromReg = (UInt16)(AddressMapping.ReturnFactoryValuesAddr >> 16);
             UInt16 toReg = (UInt16)(AddressMapping.ReturnFactoryValuesAddr & 0xffff);
