@@ -838,7 +838,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     {
                         if (occupy > 75 || occupy < 25)
                         {
-                            occupy = 75;
+                            occupy = occupy > 75 ? 75 : 25;
                             SetParametesValid(SBCapNameType.DClockHigh, comboBox_Occupy, false);
                         }
                         else
