@@ -828,7 +828,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnore]
         public CurrentGainStepInfo CurrentGainStepInfo
         {
-            get { return CreateDefineCurrentGainStepInfo(); }
+            get { return _currentGainStepInfo; }
             set { _currentGainStepInfo = value; }
         }
         public int ChipMemberIndex => ChipCoreMBI5262.CurrentChipIdPro;
@@ -979,7 +979,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     }
                 }
             };
-            return null;
+            return cmds;
         }
         #endregion
 
