@@ -668,7 +668,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return CreateDefineCurrentGainStepInfo(); ;
+                return _currentGainStepInfo;
             }
             set { _currentGainStepInfo = value; }
         }
