@@ -223,7 +223,8 @@ namespace SyveTra.GigabitSystem.UI
         private void numericUpDown_OneCodeCycle_ValueChanged(object sender, EventArgs e)
         {
             ChipTA8028RGBVExtendProperty sbProp = (_scanBdProperty.ChipPropey as ChipTA8028RGBVExtendProperty);
-            sbProp.CodeCycle = (ushort)numericUpDown_CodeCycle.Value;
+            if (sbProp != null)
+                sbProp.CodeCycle = (ushort)numericUpDown_CodeCycle.Value;
 
             UpdateCapability();
         }
@@ -231,7 +232,8 @@ namespace SyveTra.GigabitSystem.UI
         private void numericUpDown_T1H_ValueChanged(object sender, EventArgs e)
         {
             ChipTA8028RGBVExtendProperty sbProp = (_scanBdProperty.ChipPropey as ChipTA8028RGBVExtendProperty);
-            sbProp.T1H = (ushort)numericUpDown_T1H.Value;
+            if (sbProp != null)
+                sbProp.T1H = (ushort)numericUpDown_T1H.Value;
 
             UpdateCapability();
         }
@@ -239,7 +241,8 @@ namespace SyveTra.GigabitSystem.UI
         private void numericUpDown_T0H_ValueChanged(object sender, EventArgs e)
         {
             ChipTA8028RGBVExtendProperty sbProp = (_scanBdProperty.ChipPropey as ChipTA8028RGBVExtendProperty);
-            sbProp.T0H = (ushort)numericUpDown_T0H.Value;
+            if (sbProp != null)
+                sbProp.T0H = (ushort)numericUpDown_T0H.Value;
 
             UpdateCapability();
         }
