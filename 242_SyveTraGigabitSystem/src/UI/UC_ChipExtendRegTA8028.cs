@@ -272,7 +272,7 @@ namespace SyveTra.GigabitSystem.UI
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 65F));
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
-            this.tableLayoutPanel1.Controls.Add(this.textBox_fourthHigh, 0, 5);
+            this.tableLayoutPanel1.Controls.Add(this.textBox_fourthHigh, 1, 5);
             this.tableLayoutPanel1.Controls.Add(this.textBox_blueLowReg, 2, 3);
             this.tableLayoutPanel1.Controls.Add(this.textBox_greenHighReg, 1, 2);
             this.tableLayoutPanel1.Controls.Add(this.textBox_blueHighReg, 1, 3);
@@ -285,8 +285,8 @@ namespace SyveTra.GigabitSystem.UI
             this.tableLayoutPanel1.Controls.Add(this.label_twos, 0, 2);
             this.tableLayoutPanel1.Controls.Add(this.label_threes, 0, 3);
             this.tableLayoutPanel1.Controls.Add(this.textBox_fourthLow, 2, 5);
-            this.tableLayoutPanel1.Controls.Add(this.textBox_fourH, 1, 6);
-            this.tableLayoutPanel1.Controls.Add(this.textBox_fourL, 2, 6);
+            this.tableLayoutPanel1.Controls.Add(this.textBox_fourH, 1, 7);
+            this.tableLayoutPanel1.Controls.Add(this.textBox_fourL, 2, 7);
             this.tableLayoutPanel1.Controls.Add(this.label_fours, 0, 5);
             this.tableLayoutPanel1.Controls.Add(this.label_fives, 0, 7);
             this.tableLayoutPanel1.Dock = DockStyle.Fill;
