@@ -36,6 +36,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // 设置PWM信息
             InitializeComponent();
+            UpdateCapability();
             _chipInfo = new ChipTA8028Info();
             this.IsPWMChip = _chipInfo.IsPWMChip;
         }
