@@ -432,23 +432,37 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         isSuccess = true;
                     }
-                    evt.Set();
+                    try
+                    {
+                        evt.Set();
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                        // A reply arriving after the wait has ended finds the handle already closed.
+                    }
                 });
 
-            // If the request is not queued, the callback is never expected, so return at once
-            // instead of waiting out the timeout.
-            if (!this.ServerProxy.SendRequestWriteData(request))
+            try
             {
-                return false;
-            }
+                // If the request is not queued, the callback is never expected, so return at once
+                // instead of waiting out the timeout.
+                if (!this.ServerProxy.SendRequestWriteData(request))
+                {
+                    return false;
+                }
 
-            // On timeout this returns false, even if the reply comes later.
-            if (!evt.WaitOne(5 * 1000))
+                // On timeout this returns false, even if the reply comes later.
+                if (!evt.WaitOne(5 * 1000))
+                {
+                    return false;
+                }
+
+                return isSuccess;
+            }
+            finally
             {
-                return false;
+                evt.Close();
             }
-
-            return isSuccess;
         }
     }
 }
