@@ -170,9 +170,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 (byte)GreenProperty.FirstRegValue, (byte)(GreenProperty.FirstRegValue >> 8),
                 (byte)BlueProperty.FirstRegValue, (byte)(BlueProperty.FirstRegValue >> 8),
                 (byte)VRedProperty.FirstRegValue, (byte)(VRedProperty.FirstRegValue >> 8)};
-            // Byte 6 is replaced entirely by the advanced flag, so bits 7..1 of the VRed low byte
-            // are never sent. For example, VRed 0xCC7F with the flag set gives byte 6 = 0x01.
-            firstGroup[6] = (byte)(IsAdvancedMode ? 1 : 0);
+            // Bit 0 of byte 6 carries the advanced flag; bits 7..1 of the VRed low byte are kept.
+            firstGroup[6] = (byte)((firstGroup[6] & 0xFE) | (IsAdvancedMode ? 1 : 0));
 
             return firstGroup;
         }
@@ -291,12 +290,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [System.Xml.Serialization.XmlIgnore]
         public CurrentGainStepInfo CurrentGainStepInfo
         {
-            // Builds a new 128-step table on every read, so the setter and the field do not affect
-            // what this getter returns.
+            // Returns the table held in the field, built in the constructor or assigned by the setter.
             get
             {
                 // 电流调光改变 
-                return CreateDefineCurrentGainStepInfo();
+                return _currentGainStepInfo;
             }
             set
             {
