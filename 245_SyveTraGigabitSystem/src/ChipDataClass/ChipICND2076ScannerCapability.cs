@@ -207,9 +207,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         private int GetMaxGammaValue(ScanBoardProperty scanBoardProp)
         {
-            // Falls back to 65535 when the property or chip data is null. If ChipPropey is not the
-            // ICND2076 type, the 'as' cast yields null and the next line throws.
-            if(scanBoardProp!=null&&scanBoardProp.ChipPropey !=null)
+            // Falls back to 65535 when the property is null or the chip data is null or not the
+            // ICND2076 type.
+            if(scanBoardProp!=null&&scanBoardProp.ChipPropey is ChipICND2076RGBVExtendProperty)
             {
                 int refNumPerVs = scanBoardProp.RefNumPerVs;
                 ChipICND2076RGBVExtendProperty exChip = scanBoardProp.ChipPropey as ChipICND2076RGBVExtendProperty;
@@ -323,7 +323,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // when the module driver chip is ICND2076.
                 ChipICND2076RGBVExtendProperty exChipProp = new ChipICND2076RGBVExtendProperty();
                 // S1DriverChiptype 对RGB进行调整
-                if (_scanBdProperty.StandardLedModuleProp.DriverChipType == ChipType.ICND2076)
+                if (_scanBdProperty.StandardLedModuleProp.DriverChipType == ChipType.ICND2076 && _scanBdProperty.ChipPropey is ChipICND2076RGBVExtendProperty)
                 {
                     (_scanBdProperty.ChipPropey as ChipICND2076RGBVExtendProperty).CopyTo(exChipProp);
                 }
@@ -373,10 +373,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     refNumPerVs = _refNumPerVs;
                 }
 
-                // Leaves _totalGclkUintNumPerScan and _brightEfficiency unchanged from the
-                // previous call.
+                // Clears _totalGclkUintNumPerScan and _brightEfficiency when no refresh fits.
                 if (_refNumPerVs == 0)
                 {
+                    _totalGclkUintNumPerScan = 0;
+                    _brightEfficiency = 0;
                     return;
                 }
 
