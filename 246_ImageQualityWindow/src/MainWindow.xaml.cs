@@ -160,6 +160,10 @@ namespace ImageQualityWindow
                             }
                             finally
                             {
+                                if (!closeWindow)
+                                {
+                                    NormalSingleton<Discovery.Discovery>.Instance.RemoveEventListener(CustomEventEnum.FoundMarsController, OnMarsControllerScanCompleted);
+                                }
                                 // An empty selection is checked whatever the loop ended with. The
                                 // splash only closes when no scan was started, and then the device
                                 // button shows a prompt to refresh.
@@ -338,12 +342,12 @@ namespace ImageQualityWindow
                                     }
                                 }
                             }
-                            // colorDataResult.Item2 is used here without the null check applied
-                            // above, so a failed read lands in the catch and is logged.
-                            Common.Log.LogHelper.WriteLog(new Common.Log.MsgInfo() { Content = "画质引擎色域状态获取完成，" + string.Join(" ", colorDataResult.Item2), FileNamePath = Common.Log.PathEnum.System });
                             // Send is enabled only when the device supports fine grayscale v3 or
                             // colour control v2.
                             btnSend.IsEnabled = ConstFunctionList.Instance.FineGrayScale3 || ConstFunctionList.Instance.ColorControl2;
+                            // colorDataResult.Item2 is used here without the null check applied
+                            // above, so a failed read lands in the catch and is logged.
+                            Common.Log.LogHelper.WriteLog(new Common.Log.MsgInfo() { Content = "画质引擎色域状态获取完成，" + string.Join(" ", colorDataResult.Item2), FileNamePath = Common.Log.PathEnum.System });
                         }
                     }
                 }
@@ -603,7 +607,7 @@ namespace ImageQualityWindow
                     if (import.LEDBrightInfo != null) ((ImageQualityRight_VM)((ImageQualityLeft_VM)vm).SelectCollectModel.UserControl.DataContext).ReturnResurt(new ImageQualityEngine.Collection.BrightnessCollect(), import.LEDBrightInfo, "");
                     // A collection counts as complete only when both gamut and fine gray data were
                     // imported. Brightness alone does not make it complete.
-                    if (import.ColorGamutInfo != null && import.FineGrayInfo != null)
+                    if (import.ColorGamutInfo != null && import.ColorGamutInfo.LEDColorGamnut != null && import.FineGrayInfo != null)
                         ((ImageQualityLeft_VM)vm).SelectCollectModel.IsComplete = true;
                     else
                         ((ImageQualityLeft_VM)vm).SelectCollectModel.IsComplete = false;
@@ -799,6 +803,11 @@ namespace ImageQualityWindow
                 NovaMessageBox.ShowError(LangStrResource.ModeBase.GetLangStrEx("上传Magnitude系数失败！", "img_UpMgDataFailed"));
                 return;
             }
+            if (send.LEDBrightInfo == null)
+            {
+                NovaMessageBox.Show(LangStrResource.ModeBase.GetLangStrEx("发送成功", "CabinetStr_SendSucess"), NovaMessageBoxImage.Information);
+                return;
+            }
             // The whole software space is read first and only the four brightness bytes are
             // patched, so that all other bytes go back to the card unchanged. The read uses the
             // first selected device only.
@@ -811,8 +820,8 @@ namespace ImageQualityWindow
                 return;
             }
             // The cast to UInt16 is unchecked: a brightness above 65535 wraps, and a fractional
-            // value is truncated, so 1200.9 is sent as 1200. LEDBrightInfo is read here with no
-            // null check, although import only fills it when the file held brightness data.
+            // value is truncated, so 1200.9 is sent as 1200. LEDBrightInfo was checked for null
+            // above, since import only fills it when the file held brightness data.
             var peakMax = BitConverter.GetBytes((UInt16)send.LEDBrightInfo.PeakBrightness);
             // Bytes 460..463 of the scan-card software space carry two brightness limits as
             // little-endian UInt16 pairs (BitConverter on Windows): 460/461 peak brightness,
@@ -861,8 +870,9 @@ namespace ImageQualityWindow
                 // sequence stops at its first failure.
                 if (ScanBoardAccessor.SendScanBoardParameters.Instance.Param.SolidParam(true, null, false, new byte[4] { 0, 1, 0, 0 }) != PackageResult.Sucess)
                 {
-                    // On these failure paths the splash shown above is not closed before
-                    // returning, and it is not closed on success either.
+                    // The splash shown above is closed before every message, on failure and
+                    // on success.
+                    Nova.Base.SplashToWPF.Splasher.Close();
                     NovaMessageBox.ShowError(LangStrResource.ModeBase.GetLangStrEx("固化失败。", "CabinetStr_SolidifyFail"));
                     return;
                 }
@@ -871,6 +881,7 @@ namespace ImageQualityWindow
             {
                 if (ScanBoardAccessor.SendScanBoardParameters.Instance.Param.SolidParam(true, null, false, new byte[] { 0x05 }) != PackageResult.Sucess)
                 {
+                    Nova.Base.SplashToWPF.Splasher.Close();
                     NovaMessageBox.ShowError(LangStrResource.ModeBase.GetLangStrEx("固化失败。", "CabinetStr_SolidifyFail"));
                     return;
                 }
@@ -878,9 +889,11 @@ namespace ImageQualityWindow
 
             if (ScanBoardAccessor.SendScanBoardParameters.Instance.Param.SolidParam(true, null, false, null) != PackageResult.Sucess)
             {
+                Nova.Base.SplashToWPF.Splasher.Close();
                 NovaMessageBox.ShowError(LangStrResource.ModeBase.GetLangStrEx("固化失败。", "CabinetStr_SolidifyFail"));
                 return;
             }
+            Nova.Base.SplashToWPF.Splasher.Close();
             NovaMessageBox.Show(LangStrResource.ModeBase.GetLangStrEx("固化成功。", "CabinetStr_SolidifySucess"), NovaMessageBoxImage.Information);
         }
 
