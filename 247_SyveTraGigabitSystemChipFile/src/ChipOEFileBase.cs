@@ -47,7 +47,7 @@ namespace SyveTra.GigabitSystem.ChipFile
             {
                 // The folder is created first because FileMode.Create throws when the target
                 // directory does not exist.
-                if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(fileName)))
+                if (!string.IsNullOrEmpty(System.IO.Path.GetDirectoryName(fileName)) && !System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(fileName)))
                 {
                     System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fileName));
                 }
