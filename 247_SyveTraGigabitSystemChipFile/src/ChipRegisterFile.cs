@@ -25,7 +25,7 @@ namespace SyveTra.GigabitSystem.ChipFile
                     data[index] = (byte)readData;
                     readData = fs.ReadByte();
                     index++;
-                    if (index >= registerDataLen - 1) break;
+                    if (index >= registerDataLen) break;
                 }
                 fs.Close();
                 return true;
