@@ -280,7 +280,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     {
                         bFlag = false;
                     }
-                    autoEvent.Set();
+                    try
+                    {
+                        autoEvent.Set();
+                    }
+                    catch (System.ObjectDisposedException)
+                    {
+                    }
                 });
 
 
@@ -298,6 +304,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 bFlag = false;
                 autoEvent.Set();
             }
+
+            autoEvent.Close();
 
             string strResult = string.Empty;
             if (bFlag)
