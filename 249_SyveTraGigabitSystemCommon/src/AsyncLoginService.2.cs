@@ -116,10 +116,13 @@ namespace SyveTra.GigabitSystem.Common
             }
             // Only the SN registered by VerifyAndDone is recorded, and the waiting thread is
             // released only for that SN.
-            if (_loginConnect.ContainsKey(e.SN))
+            lock (_loginConnect)
             {
-                _loginConnect[e.SN] = e.IsConnect;
-                _waiteEvent.Set();
+                if (_loginConnect.ContainsKey(e.SN))
+                {
+                    _loginConnect[e.SN] = e.IsConnect;
+                    _waiteEvent.Set();
+                }
             }
         }
         /// <summary>
@@ -175,22 +178,35 @@ namespace SyveTra.GigabitSystem.Common
             }
         }
         /// <summary>
-        /// Blocks the calling thread until a connect event for sn arrives, with no timeout. If sn
-        /// is already connected, no connect is started here, so the wait ends only when some later
-        /// event for sn comes in. Connect() targets _loginInfo.SN, not sn.
+        /// Returns true at once if sn is already connected. Otherwise connects sn and blocks the
+        /// calling thread until a connect event for sn arrives, with no timeout.
         /// </summary>
         public bool VerifyAndDone(string sn)
         {
             // Clearing first means only the SN from the latest call is watched.
-            _loginConnect.Clear();
-            _loginConnect.Add(sn, false);
-            if (!search.IsConnect(sn))
+            lock (_loginConnect)
             {
-                Connect();
+                _loginConnect.Clear();
+                if (search.IsConnect(sn))
+                {
+                    return true;
+                }
+                _loginConnect.Add(sn, false);
+                _waiteEvent.Reset();
             }
+            Task.Factory.StartNew(() =>
+            {
+                search.Connect(sn);
+            });
             _waiteEvent.WaitOne();
             // Holds the IsConnect value from the event that released the wait.
-            return _loginConnect[sn];
+            lock (_loginConnect)
+            {
+                bool connected;
+                _loginConnect.TryGetValue(sn, out connected);
+                _loginConnect.Remove(sn);
+                return connected;
+            }
         }
 
         /// <summary>
