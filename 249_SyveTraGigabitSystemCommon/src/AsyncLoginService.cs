@@ -110,10 +110,13 @@ namespace SyveTra.GigabitSystem.Common
                 }
             }
             //syn connect
-            if (_loginConnect.ContainsKey(e.SN))
+            lock (_loginConnect)
             {
-                _loginConnect[e.SN] = e.IsConnect;
-                _waiteEvent.Set();
+                if (_loginConnect.ContainsKey(e.SN))
+                {
+                    _loginConnect[e.SN] = e.IsConnect;
+                    _waiteEvent.Set();
+                }
             }
         }
 
@@ -175,21 +178,36 @@ namespace SyveTra.GigabitSystem.Common
         }
 
         /// <summary>
-        /// Resets tracking to just this SN, then blocks the calling thread until OnConnect reports
-        /// this SN. Returns the connect state from that event.
+        /// Returns true at once if this SN is already connected. Otherwise resets tracking to just
+        /// this SN, then blocks the calling thread until OnConnect reports this SN. Returns the
+        /// connect state from that event.
         /// </summary>
         public bool VerifyAndDone(string sn)
         {
             //再次重连下
-            _loginConnect.Clear();
-            _loginConnect.Add(sn,false);
+            lock (_loginConnect)
+            {
+                _loginConnect.Clear();
+                if (search.IsConnect(sn))
+                {
+                    return true;
+                }
+                _loginConnect.Add(sn,false);
+                _waiteEvent.Reset();
+            }
             if (!search.IsConnect(sn))
             {
-                Connect();
+                Task.Factory.StartNew(() =>
+                {
+                    search.Connect(sn);
+                });
             }
             // There is no timeout. The wait only ends when a connect event for this SN arrives.
             _waiteEvent.WaitOne();
-            return _loginConnect[sn];
+            lock (_loginConnect)
+            {
+                return _loginConnect[sn];
+            }
         }
 
         public string GetLoginSn()
