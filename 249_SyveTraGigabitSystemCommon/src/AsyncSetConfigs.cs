@@ -289,10 +289,10 @@ namespace SyveTra.GigabitSystem.Common
                 {
                     if (getResultHandle != null)
                     {
-                        // The success mapping reads result.t.SenderOnly directly.
+                        // The success mapping reads result.t.SenderOnly, or false when no payload arrived.
                         getResultHandle(new GetSenderModeResult()
                         {
-                            IsOnlySender = result.t.SenderOnly,
+                            IsOnlySender = result.t?.SenderOnly ?? false,
                             Sn = result.Sn,
                             IsSucess = true,
                             ErrorCode = result.ErrorCode,
