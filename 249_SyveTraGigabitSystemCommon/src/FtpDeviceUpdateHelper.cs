@@ -166,13 +166,18 @@ namespace SyveTra.GigabitSystem.Common
                     });
                 }
             });
+            if (progressSn == sn)
+            {
+                progress = 0;
+            }
         }
 
         /// <summary>
-        /// Holds the last progress seen by any successful GetUpdateState poll. It is shared across
-        /// all devices, and the failure branch below reads it.
+        /// Holds the last progress seen by any successful GetUpdateState poll, and progressSn the
+        /// device it came from; the failure branch below reads it only for that device.
         /// </summary>
         public static int progress = 0;
+        private static string progressSn;
         /// <summary>
         /// 断连重连
         /// </summary>
@@ -219,6 +224,7 @@ namespace SyveTra.GigabitSystem.Common
                         // progress is only updated when a handler was passed. With a null handler,
                         // the takeover below never sees new values.
                         progress = result.t.progress;
+                        progressSn = sn;
                         // Writes the whole state as JSON to the console on every successful poll.
                         Console.WriteLine(Newtonsoft.Json.JsonConvert.SerializeObject(result.t));
                     }
@@ -228,10 +234,10 @@ namespace SyveTra.GigabitSystem.Common
                 if (getResultHandle != null)
                 {
                     // A failed poll is turned into a completed update (progress 100, stage 3,
-                    // status 0, ErrorCode 0) only when the last progress exceeded 48 and the TCP
-                    // connection is down. For example, a last progress of 49 with a lost
+                    // status 0, ErrorCode 0) only when the last progress of this same sn exceeded 48
+                    // and the TCP connection is down. For example, a last progress of 49 with a lost
                     // connection reports 100. A last progress of 48 passes the error through.
-                    if (progress > 48 && !GetConectState(sn))
+                    if (progress > 48 && (progressSn == null || progressSn == sn) && !GetConectState(sn))
                     {
                         UpdateState updateState = new UpdateState();
                         updateState.progress = 100;
