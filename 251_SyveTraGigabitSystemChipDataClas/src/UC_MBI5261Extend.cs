@@ -445,9 +445,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             SetNumericUpDownControlValue(numericUpDown_GGhostShadowReomveLevel, _extendProperty.GreenProperty.GhostShadowReomveLevel);
             SetNumericUpDownControlValue(numericUpDown_BGhostShadowReomveLevel, _extendProperty.BlueProperty.GhostShadowReomveLevel);
 
-            SetNumericUpDownControlValue(numericUpDown_RDarkBlockCompensationOne, _extendProperty.RedProperty.DarkBlockCompensationOne);
-            SetNumericUpDownControlValue(numericUpDown_GDarkBlockCompensationOne, _extendProperty.GreenProperty.DarkBlockCompensationOne);
-            SetNumericUpDownControlValue(numericUpDown_BDarkBlockCompensationOne, _extendProperty.BlueProperty.DarkBlockCompensationOne);
+            checkBox_RLowGrayCrossGrainElimination.Checked = _extendProperty.RedProperty.LowGrayCrossGrainElimination;
+            checkBox_GLowGrayCrossGrainElimination.Checked = _extendProperty.GreenProperty.LowGrayCrossGrainElimination;
+            checkBox_BLowGrayCrossGrainElimination.Checked = _extendProperty.BlueProperty.LowGrayCrossGrainElimination;
 
             SetNumericUpDownControlValue(numericUpDown_RLowGrayCompensation, _extendProperty.RedProperty.LowGrayCompensation);
             SetNumericUpDownControlValue(numericUpDown_GLowGrayCompensation, _extendProperty.GreenProperty.LowGrayCompensation);
