@@ -288,15 +288,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // Order matters here. The subfield unit count must exist before GetBrightEfficiency
             // and GetMinOE, which read TotalUnitNumPerSubField.
-            _totalUnitNumPerSubField = GetTotalUnitNumPerSubFieldNew();
+            _totalUnitNumPerSubField = Math.Min(GetTotalUnitNumPerSubFieldNew(), MAX_TOTALUNITNUM_COUNT);
 
             _brightEfficiency = GetBrightEfficiency();
             // The OE value is kept in units 8 times finer than GetMinOE returns.
             _minOE = GetMinOE() * 8;
 
             _subFieldNumPerRef = GetSubFieldNumPerRef(_grayDepth, _grayMode, _grayRealize, _queryMode);
-            // The clamp to 4095 comes after the efficiency and min OE were computed from the
-            // unclamped value.
+            // The count was already clamped to 4095 above, before the efficiency and min OE
+            // were computed.
             _totalUnitNumPerSubField = Math.Min(_totalUnitNumPerSubField, MAX_TOTALUNITNUM_COUNT);
 
             //GCLK
