@@ -853,7 +853,7 @@ namespace SyveTra.GigabitSystem.UI
                     // with 8 cycles becomes 7.
                     int sel = this.comboBox_Phase.SelectedIndex;
                     InitPhaseControl();
-                    if (sel >= _scanBdProperty.DclkUnitCycle)
+                    if (sel < 0 || sel >= _scanBdProperty.DclkUnitCycle)
                     {
                         this.comboBox_Phase.SelectedIndex = this.comboBox_Phase.Items.Count - 1;
                     }
@@ -958,7 +958,7 @@ namespace SyveTra.GigabitSystem.UI
             if (_scanBdProperty.GrayRealize == GrayRealizeType.BlackMode)
             {
                 int temp = 2;
-                if (Int32.TryParse(this.textBox_staticPartNum.Text, out temp))
+                if (Int32.TryParse(this.textBox_staticPartNum.Text, out temp) && temp > 0)
                 {
                     value = temp;
                 }
@@ -1075,7 +1075,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         this.comboBox_partNumPerRef.SelectedIndex = 0;
                     }
-                    if (index > this.comboBox_partNumPerRef.Items.Count - 1)
+                    else if (index > this.comboBox_partNumPerRef.Items.Count - 1)
                     {
                         comboBox_partNumPerRef.SelectedIndex = this.comboBox_partNumPerRef.Items.Count - 1;
                     }
