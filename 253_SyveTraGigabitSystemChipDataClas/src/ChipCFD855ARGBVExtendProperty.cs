@@ -294,9 +294,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // Builds a new default table on every read; a table passed to the setter is stored
-                // but never returned here.
-                return this.CreateDefineCurrentGainStepInfo();
+                // Returns the stored table, the same one the gain lookup methods read.
+                return this._currentGainStepInfo;
             }
             set
             {
