@@ -444,8 +444,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         /// <summary>
         /// Packs the six register controls into one 48-byte buffer, group i at offset i*8. A group
-        /// shorter than 8 bytes leaves zeros behind it, and a longer one makes CopyTo throw
-        /// ArgumentException.
+        /// shorter than 8 bytes keeps the property's own bytes behind it, and a longer one makes
+        /// CopyTo throw ArgumentException.
         /// </summary>
         private void GetAdvancedFromUI(ChipCFD855ARGBVExtendProperty extendProperty)
         {
@@ -456,7 +456,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 return;
             }
 
-            byte[] allRegBytes = new byte[6 * 8];
+            byte[] allRegBytes = extendProperty.GetSpecialGroupBytes();
             byte[][] bytes =
             {
                 ChipExtReg1.GetRegValue(),
@@ -492,7 +492,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 //修改UC控件中的数值。
                 //需要从寄存器组中提取出来对应的寄存器分组
-                RegUIRow[i].UpdataRegValue(regList.Skip(i * 8).Take(6).ToArray());
+                RegUIRow[i].UpdataRegValue(regList.Skip(i * 8).Take(8).ToArray());
             }
         }
 
@@ -870,7 +870,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             var grayDepth = (int) (_extendProperty.RedProperty.GrayScaleEnhancementEnable
                 ? _scanBdProp.GrayDepth - 1
                 : _scanBdProp.GrayDepth);
-            if (_extendProperty.SubField < 8)
+            if (_extendProperty.SubField < 2)
             {
                 grayDepth = grayDepth < 13 ? 13 : grayDepth;
                 _extendProperty.GrayDepth = (byte) (16 - grayDepth);
@@ -1008,11 +1008,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             SendRegDataToHW(0x1B000300, _extendProperty.GetGroupBytes(1), "");
 
             _extendProperty.GreenProperty.OpenProtectEnable = Isopen;
-            _extendProperty.RedProperty.OpenCircuitDetectionSuspends = false;
+            _extendProperty.GreenProperty.OpenCircuitDetectionSuspends = false;
             SendRegDataToHW(0x1B000308, _extendProperty.GetGroupBytes(1), "");
 
             _extendProperty.BlueProperty.OpenProtectEnable = Isopen;
-            _extendProperty.RedProperty.OpenCircuitDetectionSuspends = false;
+            _extendProperty.BlueProperty.OpenCircuitDetectionSuspends = false;
             SendRegDataToHW(0x1B000310, _extendProperty.GetGroupBytes(1), "");
         }
 
@@ -1033,7 +1033,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             else
             {
-                SendSpecial(!checkBox_SetConfig.Checked);
+                SendSpecial(checkBox_SetConfig.Checked);
                 SendRegDataToHW(0x020001A9, new byte[] { 0x04 }, "");
             }
             // After the branch, group bytes are also written to 0x1B000008.
