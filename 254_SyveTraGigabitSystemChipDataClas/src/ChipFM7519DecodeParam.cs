@@ -108,8 +108,9 @@ namespace  SyveTra.GigabitSystem.ChipDataClass
                 return false;
             }
 
-            // Only the three fields are copied, so bit 7 of the target byte keeps its own value.
+            // The whole register byte is copied, bit 7 included.
             ChipFM7519DecodeParam decodeChipParam = (ChipFM7519DecodeParam)obj;
+            decodeChipParam.Registor = Registor;
             decodeChipParam.ShadowEliminationEnhancedEnable = ShadowEliminationEnhancedEnable;
             decodeChipParam.BlankVoltage = BlankVoltage;
             decodeChipParam.BlankMoudle = BlankMoudle;
@@ -123,7 +124,7 @@ namespace  SyveTra.GigabitSystem.ChipDataClass
         /// <returns>新对象</returns>
         public override object Clone()
         {
-            // A new object starts at 0x0A, so the clone's bit 7 is 0 whatever this object holds.
+            // A new object starts at 0x0A; CopyTo then overwrites the whole byte with this object's value.
             ChipFM7519DecodeParam decodeChipParam = new ChipFM7519DecodeParam();
 
             if (this.CopyTo(decodeChipParam))
