@@ -22,6 +22,8 @@ namespace Nova.Resource.Language
                 return false;
             else
                 r = new XmlTextReader(langResFile);
+            try
+            {
             XmlDocument docular = new XmlDocument();
             docular.Load(r);
             XmlNode root = docular.DocumentElement;
@@ -33,7 +35,7 @@ namespace Nova.Resource.Language
                 {
                     XmlNode name = node.SelectSingleNode("@name"); //控件的Name
                     XmlNode text = node.SelectSingleNode("@text"); //控件的text值
-                    if (name != null)
+                    if (name != null && text != null)
                         result[name.InnerText.ToLower()] = text.InnerText;
                 }
                 catch (FormatException)
@@ -41,7 +43,11 @@ namespace Nova.Resource.Language
                     continue;
                 }
             }
-            r.Close();
+            }
+            finally
+            {
+                r.Close();
+            }
 
             // The event fires only after a successful read, with the form name as the sender and
             // the filled table.
