@@ -92,8 +92,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             bool isColorTemperatureMode;
             bool isDecGammaMode, isCutOutStartGray;
-            // The default 28 is overwritten at once by the conversion below; only the out flags
-            // and the conversion's side effects matter here.
+            // The default 28 is overwritten at once by the conversion below; the converted value
+            // sets the curve and the out flags choose the branch.
             byte gammaValue = 28;
             gammaValue = CustomTransform.RealGammaToLogicalGamma(scanBoardProp.GammaValue, out isColorTemperatureMode, out isDecGammaMode, out isCutOutStartGray);
             // Calibration, or colour-temperature mode with a red table present, writes the tables
@@ -114,10 +114,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     return null;
                 }
                 ChipLS9928ExtendProperty chipPropey = scanBoardProp.ChipPropey as ChipLS9928ExtendProperty;
-                // Example: GammaValue 28 gives a gamma of 2.8, and GammaMaxValue 4000 at
+                // Example: a logical gamma of 28 gives 2.8, and GammaMaxValue 4000 at
                 // MaxBrightness 50 gives a top value of 2000. The integer cast truncates the
                 // product.
-                int[] gammaArray = (scanBoardProp.ChipPropey as ChipLS9928ExtendProperty).GetNewGammaTable(scanBoardProp.GammaValue / 10f, chipPropey.GammaStartValue, chipPropey.GammaShift, (int)(chipPropey.GammaMaxValue * chipPropey.MaxBrightness / 100f), 0);
+                int[] gammaArray = (scanBoardProp.ChipPropey as ChipLS9928ExtendProperty).GetNewGammaTable(gammaValue / 10f, chipPropey.GammaStartValue, chipPropey.GammaShift, (int)(chipPropey.GammaMaxValue * chipPropey.MaxBrightness / 100f), 0);
                 if (gammaArray != null)
                 {
                     gammaTable = GammaFileCreator.GammaInts2Bytes(gammaArray);
