@@ -50,12 +50,12 @@ namespace SyveTra.GigabitSystem.ChipFile
 
         public override bool SaveAsOETableFile(string filename, ref ScanBoardProperty scanBdProp)
         {
-            bool retCode = true;
-            // The result is not checked; OEData is filled from whatever file already exists at the
-            // temporary path.
+            // OEData is filled from the table that GetNewOETableData left at the temporary path;
+            // without that file nothing is loaded and false is returned.
             SaveSpecialChipOE(ConstValue.TEMP_OE_FILE);
+            bool retCode = File.Exists(ConstValue.TEMP_OE_FILE);
 
-            if (File.Exists(ConstValue.TEMP_OE_FILE))
+            if (retCode)
             {
                 // FileShare.ReadWrite lets the file be opened here even while another handle on it
                 // is still open.
