@@ -409,6 +409,10 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
             catch (Exception)
             {
             }
+            finally
+            {
+                _isChange = false;
+            }
         }
 
         public virtual void UpdateCapability()
@@ -970,6 +974,11 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
 
         private void SetBankPreset()
         {
+            if (_extendProperty == null || _isChange)
+            {
+                return;
+            }
+
             // Passes null and 0 so the chip rebuilds its bank presets from its own current values.
             // The result is copied straight to the card.
             _extendProperty.UpdateBankPreset(null, 0);
