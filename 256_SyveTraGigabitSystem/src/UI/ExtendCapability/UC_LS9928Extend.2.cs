@@ -166,7 +166,10 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 }
 
                 this.numericUpDown_ROScale.Value = (decimal)extendProp.ROScale;
-                this.numericUpDown_FixValue.Value = extendProp.FixValue;
+                if (extendProp.FixValue >= this.numericUpDown_FixValue.Minimum && extendProp.FixValue <= this.numericUpDown_FixValue.Maximum)
+                {
+                    this.numericUpDown_FixValue.Value = extendProp.FixValue;
+                }
                 SetNumericUpDownControlValue(this.numericUpDown_FixValue, extendProp.FixValue);
                 SetNumericUpDownControlValue(this.numericUpDown_ColEliminateUpPointOne, extendProp.ColEliminateUpPointOne);
                 SetNumericUpDownControlValue(this.numericUpDown_ColEliminateUpPointTwo, extendProp.ColEliminateUpPointTwo);
