@@ -73,7 +73,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private bool GetCurrentGain(string setCurrent, out int currentStepIndex)
         {
             currentStepIndex = 0;
-            // An empty entry is the only case that shows a message and returns false; callers must
+            // An empty or unparsable entry shows a message and returns false; callers must
             // check the return value before using currentStepIndex, which is 0 here.
             if (setCurrent == "")
             {
@@ -103,9 +103,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             }
             catch
             {
-                // Text that cannot be parsed as a number falls back to step 100 and the method
-                // still returns true; only an empty entry is reported to the user and rejected.
-                currentStepIndex = 0x64;
+                // Text that cannot be parsed as a number is reported to the user and rejected in
+                // the same way as an empty entry.
+                currentStepIndex = 0;
+                string txt = "";
+                if (!CustomTransform.GetLanguageString("InputDataFormat", _hsTable, out txt))
+                { txt = "格式不正确！（请输入0x00~0xFF之间两位十六进制数）"; }
+                CustomMessageBox.ShowTopMostCustomMessageBox(this.ParentForm, txt, "", MessageBoxButtons.OK, MessageBoxIconType.Alert);
+                return false;
             }
             return true;  
         }
