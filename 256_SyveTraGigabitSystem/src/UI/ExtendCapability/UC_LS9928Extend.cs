@@ -339,20 +339,32 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         }
         private void SetRGBJump()
         {
-            double rj0 = Convert.ToDouble(textBox_redJumpOne.Text);
-            double rj1 = Convert.ToDouble(textBox_redJumpTwo.Text);
-            double rj2 = Convert.ToDouble(textBox_redJumpThree.Text);
-            double rj3 = Convert.ToDouble(textBox_redJumpFour.Text);
+            double rj0, rj1, rj2, rj3, gj0, gj1, gj2, gj3, bj0, bj1, bj2, bj3;
+            try
+            {
+                rj0 = Convert.ToDouble(textBox_redJumpOne.Text);
+                rj1 = Convert.ToDouble(textBox_redJumpTwo.Text);
+                rj2 = Convert.ToDouble(textBox_redJumpThree.Text);
+                rj3 = Convert.ToDouble(textBox_redJumpFour.Text);
 
-            double gj0 = Convert.ToDouble(textBox_greenJumpOne.Text);
-            double gj1 = Convert.ToDouble(textBox_greenJumpTwo.Text);
-            double gj2 = Convert.ToDouble(textBox_greenJumpThree.Text);
-            double gj3 = Convert.ToDouble(textBox_greenJumpFour.Text);
+                gj0 = Convert.ToDouble(textBox_greenJumpOne.Text);
+                gj1 = Convert.ToDouble(textBox_greenJumpTwo.Text);
+                gj2 = Convert.ToDouble(textBox_greenJumpThree.Text);
+                gj3 = Convert.ToDouble(textBox_greenJumpFour.Text);
 
-            double bj0 = Convert.ToDouble(textBox_blueJumpOne.Text);
-            double bj1 = Convert.ToDouble(textBox_blueJumpTwo.Text);
-            double bj2 = Convert.ToDouble(textBox_blueJumpThree.Text);
-            double bj3 = Convert.ToDouble(textBox_blueJumpFour.Text);
+                bj0 = Convert.ToDouble(textBox_blueJumpOne.Text);
+                bj1 = Convert.ToDouble(textBox_blueJumpTwo.Text);
+                bj2 = Convert.ToDouble(textBox_blueJumpThree.Text);
+                bj3 = Convert.ToDouble(textBox_blueJumpFour.Text);
+            }
+            catch (FormatException)
+            {
+                return;
+            }
+            catch (OverflowException)
+            {
+                return;
+            }
             //0:red,1:green,2:blue
             _extendProperty.FixedJump(0, rj1, rj2, rj3, rj0);
             _extendProperty.FixedJump(1, gj1, gj2, gj3, gj0);
