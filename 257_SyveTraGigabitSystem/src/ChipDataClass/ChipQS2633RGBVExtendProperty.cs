@@ -231,6 +231,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             tmp.Soft_RST = Soft_RST;
             tmp.TimeOut_Dis = TimeOut_Dis;
             tmp.WorkMode = WorkMode;
+            tmp.T1 = T1;
+            tmp.T0 = T0;
+            tmp.BaudRate = BaudRate;
+            tmp.DataGroupNumber = DataGroupNumber;
+            tmp.Duration = Duration;
+            tmp.LampNumPerData = LampNumPerData;
             // Goes through the clamping setter, so the target always ends up in 1..12.
             tmp.SerieConnICNumPerGroupPowerSupply = SerieConnICNumPerGroupPowerSupply;
             return true;
