@@ -25,10 +25,10 @@ namespace SyveTra.GigabitSystem.Assistant
 				if (isWriteErrorLog)
 				{
 					var stackTrace = new System.Diagnostics.StackTrace();
-					// Frame 1 is the caller of this method, but the log path is built from the
-					// frame object's own type, not from the caller's type.
+					// Frame 1 is the caller of this method; the log path is built from the
+					// caller's declaring type.
 					var stackFrame = stackTrace.GetFrame(1);
-					LCTClassLog.GetInstance().WriteToFileAutoPath(stackFrame.GetType(), 
+					LCTClassLog.GetInstance().WriteToFileAutoPath(stackFrame.GetMethod().DeclaringType, 
 						string.Format("PackResult：{0} |CommResult：{1} |AckCode：{2} |DesAddr：{3} |DesAddr：{4}",
 						requestpack.PackResult, requestpack.CommResult, requestpack.AckCode, requestpack.DeviceType,requestpack.DesAddr));
 				}
