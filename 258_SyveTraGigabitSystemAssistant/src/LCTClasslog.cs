@@ -64,11 +64,11 @@ namespace SyveTra.GigabitSystem.Assistant
             // levels. For example, type A.B.C writes to {RootPath}/A/B/C/ in a file named by the
             // current yyyy-MM-dd.
             string path = string.Format("{0}/{1}/{2}.txt", this.RootPath, t.FullName.Replace(".", "/"), DateTime.Now.ToString("yyyy-MM-dd"));
-            if (!_locks.ContainsKey(path))
-                lock (lockRootPath2)
-                {
+            lock (lockRootPath2)
+            {
+                if (!_locks.ContainsKey(path))
                     _locks.Add(path, path);
-                }
+            }
             // The stamp is taken at the moment of writing and joined to the text with "::".
             content = hasDataStamp ? string.Format("{0}::{1}", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), content) : content;
             this.WriteToFile(path, new string[] { content });
@@ -84,11 +84,11 @@ namespace SyveTra.GigabitSystem.Assistant
         public void WriteToFileAutoPath(Type t, IList<string> contents, bool hasDataStamp = true)
         {
             string path = string.Format("{0}/{1}/{2}.txt", this.RootPath, t.FullName.Replace(".", "/"), DateTime.Now.ToString("yyyy-MM-dd"));
-            if (!_locks.ContainsKey(path))
-                lock (lockRootPath3)
-                {
+            lock (lockRootPath2)
+            {
+                if (!_locks.ContainsKey(path))
                     _locks.Add(path, path);
-                }
+            }
             for (int i = 0; i < contents.Count; i++)
             {
                 // This edits the caller's list in place, so the caller sees the stamped lines
@@ -109,7 +109,10 @@ namespace SyveTra.GigabitSystem.Assistant
             {
                 try
                 {
-                    count++;
+                    lock (objWriteToFile)
+                    {
+                        count++;
+                    }
                     // One static lock serialises writes for every class and every day. The
                     // directory is created first because AppendAllLines does not create missing
                     // folders.
@@ -131,11 +134,19 @@ namespace SyveTra.GigabitSystem.Assistant
             {
                 // On the 21st call after the last reset, this forces a full garbage collection,
                 // waits for finalizers and restarts the count.
-                if (count > 20)
+                bool collect = false;
+                lock (objWriteToFile)
+                {
+                    if (count > 20)
+                    {
+                        collect = true;
+                        count = 0;
+                    }
+                }
+                if (collect)
                 {
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
-                    count = 0;
                 }
             }
         }
