@@ -343,6 +343,7 @@ namespace SyveTra.GigabitSystem.Assistant
             // by contrast, returns null.
             if (scannerAddr == null || readDataStructs == null)
             {
+                locker.Dispose();
                 return res;
             }
             PackageRequestReadData requestData = new PackageRequestReadData(scannerAddr.PortName,
@@ -360,6 +361,7 @@ namespace SyveTra.GigabitSystem.Assistant
                 locker.Set();
             }
             locker.WaitOne();
+            locker.Dispose();
             return res;
         }
 
