@@ -63,6 +63,7 @@ namespace SyveTra.GigabitSystem.Assistant
 
             if (scannerAddr == null || writeDataStruct == null)
             {
+                locker.Dispose();
                 return res;
             }
             PackageRequestWriteData packageRequestWriteData = new PackageRequestWriteData(scannerAddr.PortName, 254, scannerAddr.SenderIndex, 1, scannerAddr.PortIndex, scannerAddr.ScanIndex, writeDataStruct.RegisterHighAddr, writeDataStruct.RegisterLowAddr, 0, writeDataStruct.TimeOut, writeDataStruct.Tag, false, writeDataStruct.Data, writeDataStruct.Data.Length, null, (sender, e) =>
@@ -89,6 +90,7 @@ namespace SyveTra.GigabitSystem.Assistant
             }
 
             locker.WaitOne();
+            locker.Dispose();
             return res;
         }
 
