@@ -143,7 +143,7 @@ namespace Nova.IO.Communication
                 }
                 else
                 {
-                    index = 0;
+                    index = buffer[i] == flag[0] ? 1 : 0;
                 }
 
                 if (index == flag.Length)
