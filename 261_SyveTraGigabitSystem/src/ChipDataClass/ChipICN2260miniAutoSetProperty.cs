@@ -554,7 +554,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int length = Math.Min(paraListLength, MaxValue.MAX_SUBFIELDPART_COUNT);
             for (int i = 0; i < length; i++)
             {
-                scanBdProp.SubFieldPart[i] = 0x10;
+                scanBdProp.SubFieldPart[i] = paragraphTimeList[i];
             }
             scanBdProp.SubFields = (byte)paraListLength;
 
