@@ -295,10 +295,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                double a = Math.Ceiling(this.LowGrayLev / 2f);
-                // LowGrayLev / 2f keeps the fraction, so Ceiling rounds odd levels up: level 5
-                // gives a = 3, and 5 != 6 selects bits 13..8 of register 99, while level 4 gives a
-                // = 2 and bits 5..0 of register 98.
+                double a = Math.Ceiling((double)(this.LowGrayLev / 2));
+                // LowGrayLev / 2 is integer division, so level 5 gives a = 2, and 5 != 4 selects
+                // bits 13..8 of register 98, while level 4 gives a = 2 and bits 5..0 of register
+                // 98.
                 if (this.LowGrayLev == (byte)(a * 2))
                 {
                     return (byte)RegisterArray[96 + (byte)a].GetBitsValue(5, 0);
@@ -313,7 +313,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // The setter must repeat the getter's index and half-word choice so that a value
                 // written is read back from the same bits; LowGrayLev has to be set before this
                 // property.
-                double a = Math.Ceiling(this.LowGrayLev / 2f);
+                double a = Math.Ceiling((double)(this.LowGrayLev / 2));
                 if (this.LowGrayLev == (byte)(a * 2))
                 {
                     RegisterArray[96 + (byte)a] = RegisterArray[96 + (byte)a].SetBitsValue(5, 0, value);
@@ -331,7 +331,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // Unlike the R channel, LowGrayLev / 2 is integer division, so the fraction is
+                // As for the R channel, LowGrayLev / 2 is integer division, so the fraction is
                 // dropped before Ceiling and a * 2 equals the level only when it is even: level 5
                 // gives a = 2 and bits 13..8 of register 114, level 4 gives bits 5..0 of register
                 // 114.
@@ -887,13 +887,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // The getter reads bit 8 of register 2 while the setter writes bit 1, so a written
-                // value is not read back from the same bit.
+                // The getter and the setter both use bit 8 of register 2.
                 return ((byte)RegisterArray[2].GetBitsValue(8, 8)==(byte)1);
             }
             set
             {
-                RegisterArray[2] = RegisterArray[2].SetBitsValue(1, 1, (byte)(value?1:0));
+                RegisterArray[2] = RegisterArray[2].SetBitsValue(8, 8, (byte)(value?1:0));
                 // Enabling writes 10 into bits 11..8 of register 80 and 12 into bits 11..8 of
                 // register 81; disabling clears both.
                 RegisterArray[80] = RegisterArray[80].SetBitsValue(11, 8, (byte)(value ? 10 : 0));
@@ -907,13 +906,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // The stored 5-bit field is offset by 32 on read, so the getter returns 32..63.
-                return (byte)(RegisterArray[43].GetBitsValue(4, 0) + 32);
+                // The stored 5-bit field holds 32 - value, so the getter returns 32 - field (1..32).
+                return (byte)(32 - RegisterArray[43].GetBitsValue(4, 0));
             }
             set
             {
-                // The setter stores 32 - value, not value - 32, so a written value is not returned
-                // as written: writing 30 stores 2 and reads back 34.
+                // The setter stores 32 - value, the inverse of the getter: writing 30 stores 2
+                // and reads back 30.
                 RegisterArray[43] = RegisterArray[43].SetBitsValue(4, 0, (ushort)(32 - value));
             }
         }
@@ -924,8 +923,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // Same +32 read offset and 32 - value write as LevelTenR, on register 59.
-                return (byte)(RegisterArray[59].GetBitsValue(4, 0) + 32);
+                // Same 32 - field read and 32 - value write as LevelTenR, on register 59.
+                return (byte)(32 - RegisterArray[59].GetBitsValue(4, 0));
             }
             set
             {
@@ -939,8 +938,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // Same +32 read offset and 32 - value write as LevelTenR, on register 75.
-                return (byte)(RegisterArray[75].GetBitsValue(4, 0) + 32);
+                // Same 32 - field read and 32 - value write as LevelTenR, on register 75.
+                return (byte)(32 - RegisterArray[75].GetBitsValue(4, 0));
             }
             set
             {
