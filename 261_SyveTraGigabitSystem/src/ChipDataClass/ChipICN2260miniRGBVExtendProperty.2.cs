@@ -168,9 +168,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public override void SetChipRegisterDefaultValue()
         {
-            // The result flag is ignored; on failure ScanPropertyRegister is still replaced by a
-            // fresh default object whose values were not loaded.
-            var res = XM2260miniFileReadAndWrite.ReadRegisterDataFromFile(ConstValue.COMMONDATA_PATH + "2260s.xlsx", out ScanPropertyRegister);
+            // On failure ScanPropertyRegister keeps its current values.
+            var res = XM2260miniFileReadAndWrite.ReadRegisterDataFromFile(ConstValue.COMMONDATA_PATH + "2260s.xlsx", out ChipICN2260miniExtendProperty register);
+            if (res)
+            {
+                ScanPropertyRegister = register;
+            }
         }
 
         #region ChipICN2265direct ic 寄存器属性
