@@ -243,10 +243,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public override void SetChipRegisterDefaultValue()
         {
-            // The out argument is this field, so it is replaced as soon as the read starts. The
-            // bool result is ignored, so if the read fails the field keeps whatever registers were
-            // filled before the failure.
-            XM2260miniFileReadAndWrite.ReadRegisterDataFromFile(ConstValue.COMMONDATA_PATH + "2260s_LVDS.xlsx", out ScanPropertyRegister);
+            // On failure ScanPropertyRegister keeps its current values.
+            if (XM2260miniFileReadAndWrite.ReadRegisterDataFromFile(ConstValue.COMMONDATA_PATH + "2260s_LVDS.xlsx", out ChipICN2260miniExtendProperty register))
+            {
+                ScanPropertyRegister = register;
+            }
         }
 
         /// <summary>
@@ -471,11 +472,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns>byte[] data[0]=扫描数,data[1]=扫描数 >> 8,data[6]=子场数自动,data[7]=子场数自动 >> 8</returns>
         public byte[] GetFirstGroupBytes()
         {
-            // The scan count is the sum of both ICs' scan numbers, cast to a byte, so sums above
-            // 255 wrap. Bytes 2 to 5 are always zero.
-            byte val = (byte)(ScanPropertyRegister.ScanNumIC1 + ScanPropertyRegister.ScanNumIC2);
+            // The scan count is the sum of both ICs' scan numbers, stored little-endian in bytes
+            // 0 and 1. Bytes 2 to 5 are always zero.
+            int val = ScanPropertyRegister.ScanNumIC1 + ScanPropertyRegister.ScanNumIC2;
             return new byte[RegistorDataLen]
-            { val, (byte)(val >> 8),
+            { (byte)val, (byte)(val >> 8),
                 0,
                 0,
                 0,
