@@ -161,6 +161,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 scanBdProperty.SubFields,
                 ref scanBdProperty.RefNumPerVs,
                 ref scanBdProperty.GrayDepth);
+            if (_refNumPerVs == 0) return false;
 
             // Runs after the timing pass has written GclkNumPerScan, MaxGammaValue, GrayDepth and
             // M2TranCntNum into the property.
@@ -221,6 +222,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             // Must run before the next two lines, which read _gclkNumPerRef.
             CaculateAllParameters(ref refNumPerVs, partNumPerRef);
+            if (_refNumPerVs == 0) return;
 
             _scanBdProperty.MaxGammaValue = _gclkNumPerRef;
             grayScale = _chipCaculator.GetGrayScaleByGclkNumPerRef(_scanBdProperty, _gclkNumPerRef);
@@ -258,7 +260,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // For example, res 64, blanking 5, 32 scans and DCLK 2 give 4416 + 262 per ref, so
             // 2,070,761 / 4678 truncates to 442. Negatives become 0.
             float refNumperVs = extraTime / (refTime + refExtraTime);
-            _refNumPerVs = (int)refNumperVs;
+            _refNumPerVs = _scanCount == 1 ? 1 : (int)refNumperVs;
             _refNumPerVs = Math.Max(0, _refNumPerVs);
             refNumPerVs = _refNumPerVs;
 
