@@ -272,6 +272,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // counts and the gray depth that later steps read.
             UpdateParameters(scanBdProperty.DclkUnitCycle, scanBdProperty.GCLKRate, (int)scanBdProperty.StandardLedModuleProp.ScanType,
                 vsFreq, scanBdProperty.BlankUnitNumPerScan, scanBdProperty.SubFields, ref scanBdProperty.RefNumPerVs, ref scanBdProperty.GrayDepth);
+            if (_refNumPerVs == 0) return false;
 
             _shiftNumPerSubField = _chipCaculator.CaculateShiftUnitNum(scanBdProperty);
             scanBdProperty.ShiftUnitNum = _shiftNumPerSubField;
@@ -347,9 +348,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
 
             CaculateAllParameters(ref refNumPerVs, partNumPerRef);
+            if (_refNumPerVs == 0) return;
 
-            // Gray depth follows the clocks per reference period worked out above; when
-            // refNumPerVs came out 0 that value is left over from the previous run.
+            // Gray depth follows the clocks per reference period worked out above.
             grayScale = _chipCaculator.GetGrayScaleByGclkNumPerRef(_scanBdProperty, _gclkNumPerRef); ;
 
         }
@@ -387,7 +388,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Reference periods per field = time available / time per period, rounded down and
             // floored at 0.
             float m = referenceTime / (period + fixPeriod);
-            _refNumPerVs = (int)m;
+            _refNumPerVs = _scanCount == 1 ? 1 : (int)m;
             //小于0的时候清零
             _refNumPerVs = Math.Max(0, _refNumPerVs);
             refNumPerVs = _refNumPerVs;
@@ -396,7 +397,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 return;
             }
-            _maxLoadedPixels = (int)((125 * (_fieldPeriod - _fieldWaitTime) * 1000 - 756 * _dclkUnitCycle * 8 / 1000) / (16 * _dclkUnitCycle * 8 / 1000));
+            _maxLoadedPixels = (int)((125 * (_fieldPeriod - _fieldWaitTime) * 1000 - 756 * _dclkUnitCycle * 8 / 1000) / (16 * _dclkUnitCycle * 8 / 1000f));
 
             (_scanBdProperty.ChipPropey as ChipICN2260miniRGBVExtendProperty).ScanPropertyRegister.Agent = (byte)(_refNumPerVs - 1);
 
