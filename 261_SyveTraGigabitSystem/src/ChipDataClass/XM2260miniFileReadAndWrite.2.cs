@@ -46,7 +46,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 // 打开工作簿
-                var workbook = new XLWorkbook(fileName);
+                using (var workbook = new XLWorkbook(fileName))
+                {
                 var worksheet = workbook.Worksheet(1); // 获取第一个工作表
 
                 // 查找指定字段名的列B
@@ -91,6 +92,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     }
                 }
                 return list;
+                }
             }
             catch (Exception e)
             {
