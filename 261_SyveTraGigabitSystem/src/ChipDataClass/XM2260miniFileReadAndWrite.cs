@@ -104,10 +104,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             Row row = new Row();
 
-            // These cells carry no DataType, so GetValue uses their text directly without the
-            // shared string table.
+            // These cells carry no shared-string DataType, so GetValue uses their text directly
+            // without the shared string table.
             Cell c1 = new Cell(new CellValue(index));
-            Cell c2 = new Cell(new CellValue(data));
+            Cell c2 = new Cell(new CellValue(data)) { DataType = CellValues.String };
 
             row.Append(c1);
             row.Append(c2);
@@ -173,6 +173,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 workbookPart.Workbook = new Workbook();
                 WorksheetPart worksheetPart = workbookPart.AddNewPart<WorksheetPart>();
                 worksheetPart.Worksheet = new Worksheet(new SheetData());
+                workbookPart.Workbook.AppendChild(new Sheets(new Sheet() { Id = workbookPart.GetIdOfPart(worksheetPart), SheetId = 1U, Name = "Sheet1" }));
                 workbookPart.Workbook.Save();
                 xls.Close();
             }
