@@ -213,12 +213,12 @@ namespace SyveTra.GigabitSystem.UI
                 // Hz gives 960.
                 numTextBox_RefreshRate.Text =
                     ((p.ScanPropertyRegister.Agent + 1) * _senderProperty.FieldRate).ToString();
-                // Both calls write to the same frame_point flag, so the second (Agent >= 15)
-                // overrides the first; the RefNumPerVs test never decides the final state.
+                // Both calls write to the same frame_point flag, so the second, which tests both
+                // Agent >= 15 and RefNumPerVs < 128, decides the final state.
                 SetParametesValid(SBCapNameType.frame_point, numTextBox_RefreshRate,
                     _scanBdProperty.RefNumPerVs < 128);
                 SetParametesValid(SBCapNameType.frame_point, numTextBox_RefreshRate,
-                    p.ScanPropertyRegister.Agent >= 15);
+                    p.ScanPropertyRegister.Agent >= 15 && _scanBdProperty.RefNumPerVs < 128);
             }
         }
 
@@ -453,9 +453,9 @@ namespace SyveTra.GigabitSystem.UI
                     // In automatic mode the line count is 128 divided by the part count, e.g. 4
                     // parts gives 32. Any other count forces manual mode and keeps the current
                     // p.SubFields.
-                    if (checkBox_SettingMySelf.Checked)
+                    if (p.GclkNumberEn)
                     {
-                        tmpVal = (byte) numericUpDown_SettingMyself.Value;
+                        tmpVal = (byte) p.SubFields;
                     }
                     else if (subFields == 1)
                     {
