@@ -11,7 +11,7 @@ using System.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.UI
 {
-    public class UC_ICN2260miniAutoSetStepHome : UC_AutoSetStepHomeBase
+    public partial class UC_ICN2260miniAutoSetStepHome : UC_AutoSetStepHomeBase
     {
         private ChipICN2260miniInfo _chipInfo;
 
