@@ -139,9 +139,9 @@ namespace SyveTra.GigabitSystem.UI
             // refresh-rate entry below keeps a reference to the clone, so it sees the same values.
             ResetScanBdPropData();
             UpdateAutoRefreshParam();
-            // Points the board at the working instance itself and then copies it onto the same
-            // object through ScanBdProp. Both end up holding the same reference.
-            _scanBoardProperty.ChipPropey = _extendProperty;
+            // Points the board at its own copy of the working instance and then fills it through
+            // ScanBdProp.
+            _scanBoardProperty.ChipPropey = (ChipICN2260miniRGBVExtendProperty)_extendProperty.Clone();
             _extendProperty.CopyTo(ScanBdProp.ChipPropey as ChipICN2260miniRGBVExtendProperty);
         }
 
@@ -189,6 +189,9 @@ namespace SyveTra.GigabitSystem.UI
             // Called with null arguments to run the scan-split logic once at load. It clamps the
             // first chip's count to the module rows and derives the second chip's count without
             // any user event.
+            var storedScanNumIC1 = _extendProperty.ScanPropertyRegister.ScanNumIC1;
+            numericUpDown_ScanNumIC1.Maximum = ScanBdProp.StandardLedModuleProp.ModulePixelRows;
+            SetNumericUpDownControlValue(numericUpDown_ScanNumIC1, storedScanNumIC1);
             numericUpDown_ScanNumIC1_ValueChanged(null, null);
         }
 
@@ -476,8 +479,8 @@ namespace SyveTra.GigabitSystem.UI
             _extendProperty.ScanPropertyRegister.FirstLineDarkCompensationTimeR = (byte)numericUpDown_RTime.Value;
             _extendProperty.ScanPropertyRegister.FirstLineDarkCompensationTimeG = (byte)numericUpDown_GTime.Value;
             _extendProperty.ScanPropertyRegister.FirstLineDarkCompensationTimeB = (byte)numericUpDown_BTime.Value;
-            _extendProperty.ScanPropertyRegister.Line_len = (byte)numericUpDown_LineTime1.Value;
-            _extendProperty.ScanPropertyRegister.Line_len2 = (byte)numericUpDown_LineTime2.Value;
+            _extendProperty.ScanPropertyRegister.Line_len = (byte)Math.Min(numericUpDown_LineTime1.Value, byte.MaxValue);
+            _extendProperty.ScanPropertyRegister.Line_len2 = (byte)Math.Min(numericUpDown_LineTime2.Value, byte.MaxValue);
             _extendProperty.ScanPropertyRegister.LineBlankLevel = (byte)numericUpDown_RKneeVoltage.Value;
             _extendProperty.ScanPropertyRegister.SleepMode = checkBox_RestMode.Checked;
             _extendProperty.ScanPropertyRegister.BlackEconmic = checkBox_GradientoptimizationG.Checked;
@@ -801,20 +804,20 @@ namespace SyveTra.GigabitSystem.UI
                 openFileDialog.Filter = "Filter|*.xlsx;";
                 if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    // The file reader writes straight into the property's register field through
-                    // out. This only works if ScanPropertyRegister is a field and not a property.
-                    if (XM2260miniFileReadAndWrite.ReadRegisterDataFromFile(openFileDialog.FileName, out _extendProperty.ScanPropertyRegister))
+                    // The register object is replaced only when the read succeeds.
+                    if (XM2260miniFileReadAndWrite.ReadRegisterDataFromFile(openFileDialog.FileName, out ChipICN2260miniExtendProperty register))
                     {
-                        // Only the ordinary view is redrawn. If the register table is visible it
-                        // keeps the old bytes until the next mode switch.
+                        _extendProperty.ScanPropertyRegister = register;
+                        // Both the ordinary view and the register table are redrawn.
                         UpdateOrdinaryUI();
+                        UpdateRegUIControl();
                         System.Windows.Forms.MessageBox.Show("加载配置文件成功");
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
 
