@@ -135,10 +135,10 @@ namespace SyveTra.GigabitSystem.UI
             ResetScanBdPropData();
             UpdateAutoRefreshParam();
 
-            _scanBoardProperty.ChipPropey = _extendProperty;
-            // After the assignment above, ChipPropey and _extendProperty are one instance, so the
-            // getter's CopyTo here copies the object onto itself. Later edits to the working copy
-            // show up in the board property with no further save.
+            _scanBoardProperty.ChipPropey = (ChipICN2260miniRGBVExtendProperty)_extendProperty.Clone();
+            // After the assignment above, ChipPropey holds its own copy, which the getter's CopyTo
+            // here fills from the working copy. Later edits to the working copy reach the board
+            // property only through the getter or a further save.
             _extendProperty.CopyTo(ScanBdProp.ChipPropey as ChipICN2260miniRGBVExtendProperty);
         }
 
@@ -374,10 +374,11 @@ namespace SyveTra.GigabitSystem.UI
 
             this.checkBox_GradientoptimizationG.Checked = _extendProperty.ScanPropertyRegister.BlackEconmic;
 
-            // After Load this handler is attached. If setting Checked here changes its state, the
-            // register group is sent to hardware and the UI thread sleeps, during mode switches,
-            // defaults and file loads too.
+            // The handler is detached while Checked is set, so refreshing this view does not send
+            // the register group to hardware.
+            this.checkBox_Low.CheckedChanged -= checkBox_Low_CheckedChanged;
             this.checkBox_Low.Checked = (_extendProperty.ScanPropertyRegister.LowGrayCorrectionMode == 2) ? true : false;
+            this.checkBox_Low.CheckedChanged += checkBox_Low_CheckedChanged;
             SetNumericUpDownControlValue(this.numericUpDown1, _extendProperty.ScanPropertyRegister.LowGrayCorrectionMode);
 
             this.checkBox_GEnableCouplingToAdjust.Checked = _extendProperty.ScanPropertyRegister.SleepMode;
@@ -410,9 +411,11 @@ namespace SyveTra.GigabitSystem.UI
             UpdateIgain();
 
             this.Frm_ExtendPropertyNew.Checked = _extendProperty.ScanPropertyRegister.ExtendMode;
-            // checkBox_SelfRight has a CheckedChanged handler wired in the designer. Changing its
-            // state here broadcasts the self-calibration write at once.
+            // checkBox_SelfRight has a CheckedChanged handler wired in the designer. It is detached
+            // while the state is set here, so no self-calibration write is broadcast.
+            checkBox_SelfRight.CheckedChanged -= checkBox_SelfRight_CheckedChanged;
             checkBox_SelfRight.Checked = _extendProperty.IsOpenICCorrect;
+            checkBox_SelfRight.CheckedChanged += checkBox_SelfRight_CheckedChanged;
         }
 
         private void UpdateIgain()
@@ -486,8 +489,8 @@ namespace SyveTra.GigabitSystem.UI
             _extendProperty.ScanPropertyRegister.FirstLineDarkCompensationTimeG = (byte)this.numericUpDown_GTime.Value;
             _extendProperty.ScanPropertyRegister.FirstLineDarkCompensationTimeB = (byte)this.numericUpDown_BTime.Value;
 
-            _extendProperty.ScanPropertyRegister.Line_len = (byte)this.numericUpDown_LineTime1.Value;
-            _extendProperty.ScanPropertyRegister.Line_len2 = (byte)this.numericUpDown_LineTime2.Value;
+            _extendProperty.ScanPropertyRegister.Line_len = (byte)Math.Min(this.numericUpDown_LineTime1.Value, byte.MaxValue);
+            _extendProperty.ScanPropertyRegister.Line_len2 = (byte)Math.Min(this.numericUpDown_LineTime2.Value, byte.MaxValue);
 
             _extendProperty.ScanPropertyRegister.LineBlankLevel = (byte)this.numericUpDown_RKneeVoltage.Value;
 
@@ -848,13 +851,13 @@ namespace SyveTra.GigabitSystem.UI
                 dialog.Filter = "Filter|*.xlsx;";
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    // The reader writes straight into the field through the out argument, so the
-                    // register object can be replaced even when false is returned. Only the simple
-                    // view is refreshed here, and the register table is refilled on the next
-                    // switch to it.
-                    if (XM2260miniFileReadAndWrite.ReadRegisterDataFromFile(dialog.FileName, out _extendProperty.ScanPropertyRegister))
+                    // The register object is replaced only when the read succeeds. Both the simple
+                    // view and the register table are refreshed here.
+                    if (XM2260miniFileReadAndWrite.ReadRegisterDataFromFile(dialog.FileName, out ChipICN2260miniExtendProperty register))
                     {
+                        _extendProperty.ScanPropertyRegister = register;
                         UpdateOrdinaryUI();
+                        UpdateRegUIControl();
                         MessageBox.Show("加载配置文件成功");
                     }
                 }
