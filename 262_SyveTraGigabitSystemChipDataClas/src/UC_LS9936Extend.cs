@@ -415,8 +415,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
 
             // 1. 打开txt文档
+            using (OpenFileDialog openFileDialog = new OpenFileDialog())
             {
-                OpenFileDialog openFileDialog = new OpenFileDialog();
 
                 // With an empty title the filter text is just "(*.txt)", so only .txt files are
                 // offered.
