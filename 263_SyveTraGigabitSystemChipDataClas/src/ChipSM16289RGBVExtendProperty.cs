@@ -246,7 +246,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 			// Values above 1 are stored as (value + 2) / 2, and a field above 1 reads back as
 			// field * 2 - 2. For example, 4 is stored as 3 and reads back as 4, while an odd value
 			// such as 5 is also stored as 3 and reads back as 4. A stored 0 or 1 reads back as 1.
-			get { return (byte)(UShortOperation.GetBitsValue(BlueProperty.RegValue[6], 1, 0) > 1 ? UShortOperation.GetBitsValue(BlueProperty.RegValue[6], 1, 0) * 2 - 2 : 1); }
+			get { return (byte)(UShortOperation.GetBitsValue(BlueProperty.RegValue[6], 4, 0) > 1 ? UShortOperation.GetBitsValue(BlueProperty.RegValue[6], 4, 0) * 2 - 2 : 1); }
 			set { SetRegValue(6, 4, 0, value > 1 ? ((value + 2) / 2) : value); }
 		}
 
@@ -400,14 +400,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
 		#region 转换接口
 		/// <summary>
-		/// Returns false and leaves the buffer untouched unless it is longer than 256 bytes.
+		/// Returns false and leaves the buffer untouched unless it is longer than 360 bytes.
 		/// Otherwise it overwrites fixed offsets, with the highest at 360.
 		/// </summary>
 		public override bool ToArray(ScanBoardProperty scanProperty, ref byte[] data)
 		{
 			if (data != null)
 			{
-				if (data.Length > 256)
+				if (data.Length > 360)
 				{
 					// Each call writes length pairs, low byte first. For example, this call puts
 					// AA 00 AA 00 AA 00 into bytes 141..146.
@@ -623,10 +623,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 		[XmlIgnore]
 		public CurrentGainStepInfo CurrentGainStepInfo
 		{
-			// Each get builds a fresh default table. A value passed to set replaces the table that
-			// GetDefaultGain, GetStepCurrentGain and GetGainRange read, but it is never returned
-			// by this getter.
-			get { return CreateDefineCurrentGainStepInfo(); }
+			// Get returns the table in use. A value passed to set replaces the table that
+			// GetDefaultGain, GetStepCurrentGain and GetGainRange read.
+			get { return _currentGainStepInfo; }
 			set { _currentGainStepInfo = value; }
 		}
 
