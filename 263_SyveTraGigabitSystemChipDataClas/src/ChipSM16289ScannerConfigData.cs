@@ -71,6 +71,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (null != tmpExtendProp)
                     extendProp = tmpExtendProp;
 
+                var originalMaxGammaValue = scanBoardProp.MaxGammaValue;
                 int maxGammaValue = scanBoardProp.MaxGammaValue;
                 // Capped at 65535 before scaling.
                 maxGammaValue = maxGammaValue > 65535 ? 65535 : maxGammaValue;
@@ -85,7 +86,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Stored back because GenerateGammaTable reads the limit from scanBoardProp.
                 scanBoardProp.MaxGammaValue = maxGammaValue;
 
-                if (GammaCoreProcess.GammaDealCore.GenerateGammaTable(out rawData, scanBoardProp))
+                bool generated = GammaCoreProcess.GammaDealCore.GenerateGammaTable(out rawData, scanBoardProp);
+                scanBoardProp.MaxGammaValue = originalMaxGammaValue;
+
+                if (generated)
                 {
                     gammaTable = GammaTableInfo.GetGammaTableValue(rawData);
                     // The one table goes to all three colours. Each destination must be at least
