@@ -79,8 +79,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 else
                 {
                     // All three colours get the same curve, and each call overwrites g. The last
-                    // table is copied into all three colour tables, which must already be
-                    // allocated and at least g.Length long.
+                    // table is copied into each colour table that is allocated, which must be
+                    // at least g.Length long.
                     g = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, GammaValue / (float)10, scanBoardProp.GrayDepth, 1,
                        isNegative, isAbLogic, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                     g = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, GammaValue / (float)10, scanBoardProp.GrayDepth, 1,
@@ -88,9 +88,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     g = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, GammaValue / (float)10, scanBoardProp.GrayDepth, 1,
                        isNegative, isAbLogic, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
 
-                    Array.Copy(g, scanBoardProp.RedGammaTable, g.Length);
-                    Array.Copy(g, scanBoardProp.GreenGammaTable, g.Length);
-                    Array.Copy(g, scanBoardProp.BlueGammaTable, g.Length);
+                    if (scanBoardProp.RedGammaTable != null)
+                        Array.Copy(g, scanBoardProp.RedGammaTable, g.Length);
+                    if (scanBoardProp.GreenGammaTable != null)
+                        Array.Copy(g, scanBoardProp.GreenGammaTable, g.Length);
+                    if (scanBoardProp.BlueGammaTable != null)
+                        Array.Copy(g, scanBoardProp.BlueGammaTable, g.Length);
                 }
             }
             else
