@@ -768,12 +768,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             //消影时间放到这个地方设置
             DecodeType decodeType = scanBdProp.StandardLedModuleProp.DecType;
             // The blank time is recalculated only for serial decoders, using the final scan type
-            // and repeat count. Unlike GetDefaultBlinkTime, this result is not raised to 25.
+            // and repeat count. Like GetDefaultBlinkTime, this result is raised to at least 25.
             if (CustomTransform.IsSerialDecode(decodeType))
             {
                 ScanType scanType = scanBdProp.StandardLedModuleProp.ScanType;
-                scanBdProp.BlankUnitNumPerScan = CustomTransform.GetSerialDecodeDefalutBlankTime(scanType,
-                                                                                              scanBdProp.SerialDecodeRepeatTimes);
+                scanBdProp.BlankUnitNumPerScan = Math.Max(CustomTransform.GetSerialDecodeDefalutBlankTime(scanType,
+                                                                                              scanBdProp.SerialDecodeRepeatTimes), 25);
             }
             return true;
         }
@@ -807,6 +807,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 scanBdProp.RefNumPerVs = 1;
                 //计算公式 UnitNumPerRefMax << 2 OR UnitMaxNum
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
+                unitNumPerScan = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
 
             //获取每个子场的曝光分割表
