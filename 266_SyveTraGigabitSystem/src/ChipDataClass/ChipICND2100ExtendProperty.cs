@@ -8,7 +8,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     public class ChipICND2100ExtendProperty : ChipBaseExtendPropey
     {
         /// <summary>
-        /// Not copied by CopyTo, so a copy or clone always keeps the default false here.
+        /// Copied by CopyTo, so a copy or clone keeps the same value here.
         /// </summary>
         private bool _isAdvanceModel = false;       //采用高级模式，指第一桢的数据
         private bool _isEliminateShadow = false;     //消除残影
@@ -118,6 +118,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             ChipICND2100ExtendProperty thisobj = (ChipICND2100ExtendProperty)obj;
             thisobj.ChipType = this.ChipType;
+            thisobj.IsAdvanceModel = this.IsAdvanceModel;
             thisobj.IsEliminateShadow = this.IsEliminateShadow;
             thisobj.TurningPointVoltage = this.TurningPointVoltage;
             thisobj.RedRegValueConfigFirst = this.RedRegValueConfigFirst;
