@@ -148,15 +148,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             //green
             isEliminateShadow = GetIsEliminateShadow(_greenChipICND2100Extend.IsEliminateShadow);
-            // tempValue still holds the red word, so its bits are OR-ed into the green word.
-            tempValue = (ushort)((isEliminateShadow << 3) | _greenChipICND2100Extend.TurningPointVoltage | tempValue);
+            // The green word is built from the green settings alone.
+            tempValue = (ushort)((isEliminateShadow << 3) | _greenChipICND2100Extend.TurningPointVoltage);
             frameBytes[5] = (byte)tempValue;
             frameBytes[6] = (byte)(tempValue >> 8);
 
             //blue
             isEliminateShadow = GetIsEliminateShadow(_blueChipICND2100Extend.IsEliminateShadow);
-            // Likewise the blue word carries the bits already set for red and green.
-            tempValue = (ushort)((isEliminateShadow << 3) | _blueChipICND2100Extend.TurningPointVoltage | tempValue);
+            // Likewise the blue word is built from the blue settings alone.
+            tempValue = (ushort)((isEliminateShadow << 3) | _blueChipICND2100Extend.TurningPointVoltage);
             frameBytes[7] = (byte)tempValue;
             frameBytes[8] = (byte)(tempValue >> 8);
 
@@ -275,13 +275,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             //green
             isEliminateShadow = GetIsEliminateShadow(_greenChipICND2100Extend.IsEliminateShadow);
-            tempValue = (ushort)((isEliminateShadow << 3) | _greenChipICND2100Extend.TurningPointVoltage | tempValue);
+            tempValue = (ushort)((isEliminateShadow << 3) | _greenChipICND2100Extend.TurningPointVoltage);
             data[5] = (byte)tempValue;
             data[6] = (byte)(tempValue >> 8);
 
             //blue
             isEliminateShadow = GetIsEliminateShadow(_blueChipICND2100Extend.IsEliminateShadow);
-            tempValue = (ushort)((isEliminateShadow << 3) | _blueChipICND2100Extend.TurningPointVoltage | tempValue);
+            tempValue = (ushort)((isEliminateShadow << 3) | _blueChipICND2100Extend.TurningPointVoltage);
             data[7] = (byte)tempValue;
             data[8] = (byte)(tempValue >> 8);
 
