@@ -276,18 +276,21 @@ namespace SyveTra.GigabitSystem.UI
                                                                         {
                                                                             isSuccess = true;
                                                                         }
-                                                                        autoEvent.Set();
+                                                                        try { autoEvent.Set(); } catch (ObjectDisposedException) { }
                                                                     });
             bool resule = ServerProxy.SendRequestWriteData(req);
             if (!resule)
             {
+                autoEvent.Dispose();
                 return false;
             }
 
             if (!autoEvent.WaitOne(5 * 1000))
             {
+                autoEvent.Dispose();
                 return false;
             }
+            autoEvent.Dispose();
             return isSuccess;
         }
 
