@@ -92,7 +92,7 @@ namespace Nova.GigabitController
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (DviWidth << 16) | DviHeight;
         }
         #region ICopy 成员
 
