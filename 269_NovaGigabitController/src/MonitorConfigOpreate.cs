@@ -136,7 +136,8 @@ namespace Nova.GigabitController
         /// <returns></returns>
         public static MonitorEdition GetMonitorEdition()
         {
-            return Instance().LastMonitorExtern;
+            MonitorConfig config = Instance();
+            return config != null ? config.LastMonitorExtern : new MonitorConfig().LastMonitorExtern;
         }
 
         /// <summary>
@@ -160,7 +161,11 @@ namespace Nova.GigabitController
         public static bool SetMonitorConfig(MonitorEdition monitorEd)
         {
             // Updates the cached singleton first, then persists the whole instance, so memory and
-            // file agree only if the save succeeds.
+            // file agree only if the save succeeds. A config that failed to load is replaced.
+            if (Instance() == null)
+            {
+                _monitorConfig = new MonitorConfig();
+            }
             Instance().LastMonitorExtern = monitorEd;
             return SetMonitorRunPath(monitorEd);
         }
