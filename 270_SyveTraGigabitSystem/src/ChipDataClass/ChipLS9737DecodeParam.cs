@@ -160,6 +160,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 RegistorList[6].Registor_D1 = (RegistorList[6].Registor_D1.SetBitsValue(5, 0, (ushort)(value - 1)));
                 RegistorList[6].Registor_D2 = (RegistorList[6].Registor_D2.SetBitsValue(5, 0, (ushort)(value - 1)));
                 RegistorList[6].Registor_D3 = (RegistorList[6].Registor_D3.SetBitsValue(5, 0, (ushort)(value - 1)));
+                NotifyPropertyChanged("ScanCount");
             }
         }
 
