@@ -101,12 +101,12 @@ namespace SyveTra.GigabitSystem.UI
         {
             get
             {
-                return (byte)((ComboBoxDataSet)comboBox_EliminationVoltage.SelectedItem).Data;
+                return _eliminationVoltageMapTableList[comboBox_EliminationVoltage.SelectedIndex].Value;
             }
             set
             {
-                // The index is set first when it is in range, then replaced by the item whose Data
-                // equals the value, if there is one.
+                // The index is set first when it is in range, then replaced by the item whose mapped
+                // code equals the value, if there is one.
                 if (comboBox_EliminationVoltage.Items.Count > value)
                 {
                     comboBox_EliminationVoltage.SelectedIndex = value;
@@ -114,7 +114,7 @@ namespace SyveTra.GigabitSystem.UI
                 for (int i = 0; i < (int)comboBox_EliminationVoltage.Items.Count; i++)
                 {
                     Object _obj = comboBox_EliminationVoltage.Items[i];
-                    if ((byte)((ComboBoxDataSet)_obj).Data == value)
+                    if (_eliminationVoltageMapTableList[i].Value == value)
                     {
                         comboBox_EliminationVoltage.SelectedItem = _obj;
                         break;
