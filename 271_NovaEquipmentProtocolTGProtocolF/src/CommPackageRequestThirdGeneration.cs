@@ -126,8 +126,8 @@ namespace Nova.Equipment.Protocol.TGProtocolFramework
             int replyDataLength, byte[] data, int dataLength, int timeout,
             BeginRequestEventHandler beginRequestEvent, RecvedReplyEventHandler completeRequestEvent)
         {
-            // Next(0, 255) excludes the upper bound, so 255 is never chosen, but 0 can be.
-            byte SerialNum = (byte)_serialNumRandom.Next(0, 255);
+            // Next(1, 255) excludes the upper bound, so 255 is never chosen, and 0 is never chosen.
+            byte SerialNum = (byte)_serialNumRandom.Next(1, 255);
 
             AssignmentPackage(opCode, ack, deviceType,
                 SerialNum, scrAddr, desAddr, portAddr, scanBoardAddr, highAddr, lowAddr, reserved2, replyDataLength,
