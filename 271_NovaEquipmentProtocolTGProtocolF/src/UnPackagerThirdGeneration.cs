@@ -60,7 +60,7 @@ namespace Nova.Equipment.Protocol.TGProtocolFramework
                         ParseResult = _request.GetIntactDatagram(rawDatagramBuf, ref beststart, rawDatagramBufLength,
                          obj, out findLength);
                     }
-                    else if (findResult == ParsePackResults.FindedIntactPackageWithoutTail||findResult == ParsePackResults.NoPackHeadFound)
+                    else if (findResult == ParsePackResults.FindedIntactPackageWithoutTail)
                         ParseResult = findResult;
                 }
                 // Only a complete packet stops the scan and moves offset to where it starts;
@@ -71,7 +71,7 @@ namespace Nova.Equipment.Protocol.TGProtocolFramework
                     return ParseResult;
                 }
             }
-            // When the scan ends, this holds the result from the last position tried, and offset
+            // When the scan ends, this holds the result from the last header found, and offset
             // stays unchanged.
             return ParseResult;
         }
