@@ -161,7 +161,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             // This must run first. Brightness efficiency and minimum OE both read the unit count
             // it stores, and it also writes both transfer counts to the board.
-            this._totalUnitNumPerSubField = GetTotalUnitNumPerSubFieldNew();
+            this._totalUnitNumPerSubField = Math.Min(GetTotalUnitNumPerSubFieldNew(), MAX_TOTALUNITNUM_COUNT);
             this._brightEfficiency = GetBrightEfficiency();
             // The result of GetMinOE is multiplied by 8 here, so 49 is stored as 392. A missing
             // Precision description yields 0.
@@ -261,8 +261,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 OEDiscriptionItem oeDiscriptionItem;
                 FindOEDiscriptionItemParams findOEDIParams = new FindOEDiscriptionItemParams(realizeMode, (byte)grayScale, grayMode);
-                OEFileCreator.GetSpecifyDiscriptionItem(OEDiscriptionItemList, findOEDIParams, out oeDiscriptionItem);
-                subFieldNumPerRef = (int)oeDiscriptionItem.TotalSubFieldsNum;
+                if (OEDiscriptionItemList != null &&
+                    OEFileCreator.GetSpecifyDiscriptionItem(OEDiscriptionItemList, findOEDIParams, out oeDiscriptionItem))
+                {
+                    subFieldNumPerRef = (int)oeDiscriptionItem.TotalSubFieldsNum;
+                }
             }
             return subFieldNumPerRef;
         }
