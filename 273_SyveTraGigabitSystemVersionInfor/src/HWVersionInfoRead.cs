@@ -184,6 +184,7 @@ namespace SyveTra.GigabitSystem.VersionInformation
             _byteSendMcu = _sendAddr;
             _bytePortMcu = _portAddr;
             _byteScanderMcu = _scanderAddr;
+            _scanderMCUReadFailCount = 0;
 
             _byteSendFPGA = _sendAddr;
             _bytePortFPGA = _portAddr;
@@ -698,7 +699,7 @@ namespace SyveTra.GigabitSystem.VersionInformation
                 {
                     // Module reads also advance on failure, but they have no retry. With no
                     // further linked port the chain just stops.
-                    if (_isRefreshAll && e.Request.PortAddr < this.portCount && _isReadModuleMCUFile)
+                    if (_isRefreshAll && e.Request.PortAddr < (this.portCount - 1) && _isReadModuleMCUFile)
                     {
                         _byteScanderModule = 0;
                         _bytePortModule++;
@@ -1368,11 +1369,9 @@ namespace SyveTra.GigabitSystem.VersionInformation
                 }
                 else
                 {
-                    // In single-card mode the chosen port must be linked. This check indexes the
-                    // list directly instead of going through CheckCurrentPortLinkStatus.
-                    if (_senderPortLinkStatus.Count > 0
-                        && _senderPortLinkStatus[_byteSendFPGA] != null
-                        && _senderPortLinkStatus[_byteSendFPGA].LinkList[_bytePortFPGA])
+                    // In single-card mode the chosen port must be linked. This check goes through
+                    // CheckCurrentPortLinkStatus.
+                    if (CheckCurrentPortLinkStatus(this._byteSendFPGA, this._bytePortFPGA))
                     {
                         this.SendReadScander_FPGAProgramInfo(this._strCurrentComPort, _byteSendFPGA, _bytePortFPGA, _byteScanderFPGA);
                         if (_isReadModuleMCUFile)
@@ -1434,6 +1433,7 @@ namespace SyveTra.GigabitSystem.VersionInformation
             // to further ports only through failure replies.
             if (_isRefreshAll)
             {
+                _scanderMCUReadFailCount = 0;
                 this.SendReadScander_McuProgramInfo(this._strCurrentComPort, _byteSendMcu, _bytePortMcu, ++_byteScanderMcu);
             }
             else
@@ -1677,7 +1677,7 @@ namespace SyveTra.GigabitSystem.VersionInformation
                         item.VersionType = EVersionType.ModuleMcu;
                         item.BusIndex = perBus;
                         item.PerNumberIndex = perNum;
-                        item.Remark = Encoding.UTF8.GetString(remark, 0, remark.Length).Trim();
+                        item.Remark = Encoding.UTF8.GetString(remark, 0, remark.Length).Trim('\0').Trim();
                         item.VersionName = this.GetVerInfo(this.BytesToInt(recvCardVer));
                         item.IsMainVersion = false;
                         versionCont.VersionList.Add(item);
