@@ -113,11 +113,13 @@ namespace Nova.Correct.Application
         /// <returns></returns>
         public override bool Equals(object o)
         {
-            // Casts without a type check, so any argument that is not a LedZoneInfo throws
-            // InvalidCastException. Only the listed fields take part; StructBorder, BlockSize,
+            // Returns false for null or any argument that is not a LedZoneInfo. Only the listed
+            // fields take part; StructBorder, BlockSize,
             // cabRow, cabCol and lstCabNames are ignored, so two zones that differ only there
             // compare equal.
-            LedZoneInfo other = (LedZoneInfo)o;
+            LedZoneInfo other = o as LedZoneInfo;
+            if (other == null)
+                return false;
             // AreaID uses string equality, so two null IDs match while a null and an empty ID do
             // not.
             if (this.CurrentState == other.CurrentState
@@ -147,8 +149,7 @@ namespace Nova.Correct.Application
         /// <returns></returns>
         public LedZoneInfo Clone()
         {
-            // A shallow copy that copies only the fields listed below; cabRow and cabCol fall back
-            // to 1 and lstCabNames stays null on the copy.
+            // A copy of the fields listed below; lstCabNames is copied into a new list.
             LedZoneInfo value = new LedZoneInfo();
             value.CurrentState = this.CurrentState;
             value.AreaID = this.AreaID;
@@ -166,6 +167,9 @@ namespace Nova.Correct.Application
             value.BlockSize = this.BlockSize;
             value.MoudleCol = this.MoudleCol;
             value.MoudleRow = this.MoudleRow;
+            value.cabRow = this.cabRow;
+            value.cabCol = this.cabCol;
+            value.lstCabNames = this.lstCabNames == null ? null : new List<string>(this.lstCabNames);
             return value;
         }
     }
