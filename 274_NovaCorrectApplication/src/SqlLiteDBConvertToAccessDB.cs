@@ -119,17 +119,16 @@ namespace Nova.Correct.Application
          ole_command.CommandText=strSql;
          ole_command.Connection=ole_connection;
          ole_reader=ole_command.ExecuteReader(CommandBehavior.Default);
-         // dt is a field, so if this query fails the method returns the previous call's result or
-         // null.
+         // dt is a field; it is reset to null when this query fails.
          dt=ConvertOleDbReaderToDataTable(ref ole_reader);
          ole_reader.Close();
          ole_reader.Dispose();
       }
       catch(Exception ex)
        {
-         // Errors are only written to the console; the caller cannot tell a failed query from a
-         // stale result.
+         // Errors are only written to the console and null is returned.
          Console.WriteLine(ex.ToString());
+         dt = null;
        }
       finally
       {
@@ -167,6 +166,8 @@ namespace Nova.Correct.Application
                ADODB.Connection p_objConnection = new ADODB.ConnectionClass();
                //初始化一个连接到数据库的链接字符串
                p_objConnection.Open("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + _filePath, null, null, -1);
+               try
+               {
                p_objCatalog.ActiveConnection = p_objConnection;
 
                Table objTable = new ADOX.TableClass();
@@ -177,12 +178,16 @@ namespace Nova.Correct.Application
                    // ModleID is created as a long text column; every other column becomes an
                    // unsigned small integer.
                    if (col.ColumnName.Equals("ModleID"))
-                       objTable.Columns.Append(col, ADOX.DataTypeEnum.adLongVarChar, 10);
+                       objTable.Columns.Append(col.ColumnName, ADOX.DataTypeEnum.adLongVarChar, 10);
                    else
-                       objTable.Columns.Append(col, ADOX.DataTypeEnum.adUnsignedSmallInt, 20);
+                       objTable.Columns.Append(col.ColumnName, ADOX.DataTypeEnum.adUnsignedSmallInt, 20);
                }
                p_objCatalog.Tables.Append(objTable);		//创建数据		
-               p_objConnection.Close();
+               }
+               finally
+               {
+                   p_objConnection.Close();
+               }
            }
            return isSuccess;
        }
@@ -251,6 +256,7 @@ namespace Nova.Correct.Application
          catch(Exception er)
          {
           Console.WriteLine(er.ToString());
+          throw;
       }
          finally
          {
