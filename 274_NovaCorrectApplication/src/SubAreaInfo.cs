@@ -157,9 +157,9 @@ namespace Nova.Correct.Application
         public override bool Equals(object obj)
         {
             bool b;
-            // GetType on a null obj throws, so Equals(null) does not return false. Subclasses
+            // A null obj returns false. Subclasses
             // never compare equal to a SubAreaInfo.
-            b = (obj.GetType() == typeof(SubAreaInfo));
+            b = (obj != null && obj.GetType() == typeof(SubAreaInfo));
             if (!b)
             {
                 return false;
