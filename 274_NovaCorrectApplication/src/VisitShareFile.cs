@@ -416,9 +416,10 @@ namespace Nova.Correct.Application
             catch
             {
                 string writeData = "Transport 异常 ...;" + VisitShareFile.SysteDate;
-                // A failure is only logged locally, and the log write itself swallows errors, so
-                // the caller never learns the copy failed.
+                // A failure is logged locally, where the log write itself swallows errors, and is
+                // then passed on to the caller.
                 VisitShareFile.WriteData(string.Format(VisitShareFile.LocaPath, VisitShareFile.CommandLogName), writeData, true);
+                throw;
             }
         }
 
