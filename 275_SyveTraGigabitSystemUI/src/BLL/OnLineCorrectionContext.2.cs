@@ -384,7 +384,10 @@ namespace SyveTra.GigabitSystem.UI.BLL
                     // a 24-byte fixed part followed by a variable pattern body.
                     fs.Seek(0, SeekOrigin.Begin);
                     byte[] infoHeader = new byte[5];
-                    fs.Read(infoHeader, 0, infoHeader.Length);
+                    if (fs.Read(infoHeader, 0, infoHeader.Length) != infoHeader.Length)
+                    {
+                        return false;
+                    }
                     int len;
                     byte patternNum;
 
@@ -398,7 +401,10 @@ namespace SyveTra.GigabitSystem.UI.BLL
                     // The length in the header includes the 5 header bytes, so the body is len -
                     // 5. For example, len 129 gives a 124-byte body.
                     byte[] data = new byte[len - 5];
-                    fs.Read(data, 0, data.Length);
+                    if (fs.Read(data, 0, data.Length) != data.Length)
+                    {
+                        return false;
+                    }
 
                     SystemLogCtrl.Error("DataLen:" + len.ToString() + ",PatternNum:" + patternNum);
                     SystemLogCtrl.Error(CommonHelper.ByteArrayToStringNew(data));
