@@ -806,11 +806,12 @@ namespace SyveTra.GigabitSystem.UI.BLL
 
             SystemLogCtrl.Info("HTTP >> 开始保存文件，CommPort:" + commPort);
             string filePath;
-            // This failure returns before the try, so only the pattern status is turned off here.
+            // This failure returns before the try, so the pattern status and speed-up are turned off here.
             if (!this.TryCreateHttpPayloadFile(agreementDataList, out filePath))
             {
                 SystemLogCtrl.Error("HTTP >> 保存文件失败");
                 this.SetSenderPatternStatus(sendIndexs, false, serverProxy, commPort);
+                this.SetSenderSpeedUpInstruct(sendIndexs, false, serverProxy, commPort);
                 return false;
             }
 
