@@ -143,6 +143,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadStrategy.Stable
             // No timeout here; it relies on the callback always firing when the request is
             // accepted.
             locker.WaitOne();
+            locker.Dispose();
 
             return bRes;
         }
