@@ -128,8 +128,9 @@ namespace SyveTra.GigabitSystem.UI.CoefGetNew
             }
 
             var temp = CorrectionGlobal.GetSelectAreaWidthAndHeight(_selectedDic.ElementAt(0).Value);
-            // The total is sized from the first screen's selection only. It is reset on every
-            // call, so progress restarts for each coefficient type.
+            // The total is sized from the first screen's selection here; GetFromSource sizes it
+            // again for each screen it reads. It is reset on every call, so progress restarts for
+            // each coefficient type.
             _totalGetBytes = temp.Item1 * temp.Item2 * this._pixelCoefLen;
         }
 
@@ -151,13 +152,13 @@ namespace SyveTra.GigabitSystem.UI.CoefGetNew
             }
             _workThread = new Thread(this.Run);
             _workThread.IsBackground = true;
+            // _isStopped is cleared before the thread starts. GetFromSource tests this flag, so a
+            // check that ran before this line would report a cancel.
+            this._isStopped = false;
             if (_workThread.ThreadState != ThreadState.Running)
             {
                 _workThread.Start();
             }
-            // _isStopped is cleared after the thread starts. GetFromSource tests this flag, so a
-            // check that runs before this line would report a cancel.
-            this._isStopped = false;
         }
         #endregion
         #region Stop
@@ -197,7 +198,7 @@ namespace SyveTra.GigabitSystem.UI.CoefGetNew
 
                     _allAdjustCoefsDic = null;
                     {
-                        if (!ReadMulitCoef())
+                        if (!ReadMulitCoef() && this._resultData == null)
                         {
                             this._resultData = new ResultData()
                             {
@@ -324,6 +325,9 @@ namespace SyveTra.GigabitSystem.UI.CoefGetNew
         protected virtual Tuple<bool, BaseCoef> GetFromSource(KeyValuePair<LedScreenInfo, List<ScanBoardSelectedAreaInfo>> selectedDicKeyValuePair)
         {
             BaseCoef sbCoefs = new BaseCoef(_coefType);
+            var screenArea = CorrectionGlobal.GetSelectAreaWidthAndHeight(selectedDicKeyValuePair.Value);
+            this._totalGetBytes = screenArea.Item1 * screenArea.Item2 * this._pixelCoefLen;
+            this._currentGetBytes = 0;
             sbCoefs.LedScreenInfo = selectedDicKeyValuePair.Key;
             sbCoefs.Coefs = new List<SelectedAreaCoefs>();
 
@@ -426,16 +430,15 @@ namespace SyveTra.GigabitSystem.UI.CoefGetNew
                     }
 
                     {
-                        // Progress counts bytes as twice the number of decoded ushorts, not as the
-                        // raw bytes received.
-                        int getBytes = coefArray.Length * Marshal.SizeOf(typeof(ushort));
+                        // Progress counts the raw bytes read for the rectangle.
+                        int getBytes = (int)(tempScanBoardAreaInfo.SelectedRectInSB[j].Width * tempScanBoardAreaInfo.SelectedRectInSB[j].Height) * this._pixelCoefLen;
                         this._currentGetBytes += getBytes;
 
-                        // Percent is the bytes read so far divided by the total, scaled by the
-                        // share of screens reached. For example, 5000 of 10000 bytes on the first
-                        // of two screens gives 0.5 * 0.5 * 100 = 25.
-                        int tempPercent = (int)(this._currentGetBytes * 1.0f / this._totalGetBytes
-                             * ((_currentCoefIndex + 1) * _currentPercentBase) * 100);
+                        // Percent is the screens already done plus the share of the current screen
+                        // read so far, scaled by each screen's share. For example, 5000 of 10000
+                        // bytes on the first of two screens gives (0 + 0.5) * 0.5 * 100 = 25.
+                        int tempPercent = (int)((_currentCoefIndex + this._currentGetBytes * 1.0f / this._totalGetBytes)
+                             * _currentPercentBase * 100);
                         this.OnCoefGetPercentChanged(this, new CoefGetPercentChangedEventArgs(tempPercent));
                     }
                 }
