@@ -129,12 +129,11 @@ namespace SyveTra.GigabitSystem.UI.CoefUpload
                 _workThread = new Thread(Run);
                 _workThread.IsBackground = true;
             }
+            // Cleared before the thread is started, so the worker never sees a stale true and
+            // treats the first packet as cancelled.
+            _isStopped = false;
             if(_workThread.ThreadState!=System.Threading.ThreadState.Running)
                 _workThread.Start();
-
-            // Set after the thread is started, so the worker can see _isStopped still true for a
-            // moment and treat the first packet as cancelled.
-            _isStopped = false;
         }
         /// <summary>
         /// 结束
