@@ -133,7 +133,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUpload
                 #region 检查扫描板接受情况，10分钟内检查扫描板回复结果
                 // Waits up to 10 minutes, polling every 2 seconds for up to 300 tries, for the
                 // first board to be idle before any packet is sent.
-                ResultData result = CorrectionGlobal.CheckScannerIsFree(_serverProxy, _commPort, coefList[0].ScanBdInfo, 1000 * 60 * 10, 1000 *2, 30*10);
+                ResultData result = coefList.Count == 0 ? new ResultData() { ReplyPackageResult = ReplyPackageResult.Success } : CorrectionGlobal.CheckScannerIsFree(_serverProxy, _commPort, coefList[0].ScanBdInfo, 1000 * 60 * 10, 1000 *2, 30*10);
                 if (result.ReplyPackageResult != ReplyPackageResult.Success)
                 {
                     _resultData = result;
@@ -161,6 +161,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUpload
             catch(Exception ex)
             {
                 Log.LogException(ex);
+                _resultData = new ResultData() { ReplyPackageResult = FailedReplyResult, ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" };
                 return false;
             }
         }
@@ -220,9 +221,9 @@ namespace SyveTra.GigabitSystem.UI.CoefUpload
 
                     key = GetScanKey(selectedAreaCoefs.ScanBdInfo);
                     if (_scanCountDic.Value.ContainsKey(key))
-                        _scanCountDic.Value[key] = j;
+                        _scanCountDic.Value[key] = _subPartCoefsList.Value.Count - 1;
                     else
-                        _scanCountDic.Value.Add(key, j);
+                        _scanCountDic.Value.Add(key, _subPartCoefsList.Value.Count - 1);
                 }
                 else
                 {
@@ -245,9 +246,9 @@ namespace SyveTra.GigabitSystem.UI.CoefUpload
 
                     key = GetScanKey(selectedAreaCoefs.ScanBdInfo);
                     if (_scanCountDic.Value.ContainsKey(key))
-                        _scanCountDic.Value[key] = (addrRowStart- selectedAreaCoefs.SelectedRectInScanBd.Y) * (j+1) -1;
+                        _scanCountDic.Value[key] = _subPartCoefsList.Value.Count - 1;
                     else
-                        _scanCountDic.Value.Add(key, (addrRowStart - selectedAreaCoefs.SelectedRectInScanBd.Y) * (j+1) -1);
+                        _scanCountDic.Value.Add(key, _subPartCoefsList.Value.Count - 1);
                 }
                 #endregion
             }
@@ -263,7 +264,12 @@ namespace SyveTra.GigabitSystem.UI.CoefUpload
             else
             {
                 _currentWritePart = 0;
-                WriteOneSubPart(_subPartCoefsList.Value[0]);
+                int sentPart;
+                do
+                {
+                    sentPart = _currentWritePart;
+                    WriteOneSubPart(_subPartCoefsList.Value[_currentWritePart]);
+                } while (_currentWritePart != sentPart);
             }
             #endregion
         }
@@ -305,6 +311,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUpload
             // Blocks with no timeout until the reply callback fires; if it never fires, this
             // thread waits forever.
             autoResetEvent.WaitOne();
+            autoResetEvent.Dispose();
 
 
             // A null package means no request came back in the callback, so nothing is reported
@@ -344,9 +351,9 @@ namespace SyveTra.GigabitSystem.UI.CoefUpload
             int totalbytsByCurrentSend = _subPartCoefsList.Value[_currentWritePart].Coefs.Length;
             _currentUploadBytes += totalbytsByCurrentSend;
             float prec = _currentUploadBytes * 1.0f / _totalUploadBytes;
-            // Example: half the bytes of the 2nd of 4 coefficients gives 0.5*(2*0.25)*100 = 25.
-            // This is not offset by the coefficients already finished.
-            int percentCurrent = (int)(prec * ((_currentCoefIndex + 1) * _currentPercentBase) * 100);
+            // Example: half the bytes of the 2nd of 4 coefficients gives (1+0.5)*0.25*100 = 37.
+            // This is offset by the coefficients already finished.
+            int percentCurrent = (int)((_currentCoefIndex + prec) * _currentPercentBase * 100);
             // On the last packet, the board is polled until idle before success is reported. Busy
             // or timed-out replies become the result.
             if (_currentWritePart >= _subPartCoefsList.Value.Count - 1)
@@ -373,9 +380,8 @@ namespace SyveTra.GigabitSystem.UI.CoefUpload
                 //上传下一包
                 //结果OK->写下一个数据包
                 _currentWritePart++;
-                // Recursion goes one level deeper per packet, so the stack depth grows with the
-                // packet count, one per row in row mode.
-                WriteOneSubPart(_subPartCoefsList.Value[_currentWritePart]);
+                // The loop in WriteCoefs sends the next packet, so the stack depth does not grow
+                // with the packet count.
             }
             #endregion
         }
