@@ -45,6 +45,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUpload.UploadStrategy.BrightDarkLineFixSt
                 locker.Set();
             }
             locker.WaitOne();
+            locker.Close();
             return res;
         }
         #region IBrightDarkLineFixStableUploadStrategy 成员
