@@ -32,6 +32,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUpload.UploadStrategy.CommonCorrectionSta
             }
             // Same blocking pattern: the result is known only after the callback or a failed send.
             locker.WaitOne();
+            locker.Dispose();
             return res;
         }
         public void ExecuteBeforeWriteCoefsStrategy(BaseSingleLayerCoefUpload baseCoefUpload, UploadTypeImp.IUploadTypeImp uploadTypeImp, List<ScreenPortAddrInfo> screenPortInfos)
