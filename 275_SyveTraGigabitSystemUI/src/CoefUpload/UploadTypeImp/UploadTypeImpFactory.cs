@@ -14,11 +14,12 @@ namespace SyveTra.GigabitSystem.UI.CoefUpload.UploadTypeImp
         internal static IUploadTypeImp GetImp(CoefType2 coefType, CustomType customType)
         {
             IUploadTypeImp imp = null;
-            // Instances are cached by coefType alone, so the customType of the first request stays
-            // for later calls with another customType. The dictionary is not locked.
+            // Instances are cached by coefType alone, and the customType of each request is set
+            // on the cached instance. The dictionary is not locked.
             if (_uploadTypeImpMap.Value.ContainsKey(coefType))
             {
                 imp = _uploadTypeImpMap.Value[coefType];
+                imp.CustomType = customType;
             }
             else
             {
