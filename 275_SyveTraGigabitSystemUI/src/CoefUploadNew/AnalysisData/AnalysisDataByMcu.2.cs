@@ -476,8 +476,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 bool isGroupLstPackage = false;
                 bool isLstPackage = false;
                 bool result = true;
-                // The database is closed on every exit path below except cancellation, which
-                // returns without closing it.
+                // The database is closed on every exit path below, cancellation included.
                 multiLayerCorrectionFileOperate.OpenDataBase(CorrectionGlobal.FilePath);
                 int screenId, cabinetId, dataBaseType, cabinetCoefType;
                 multiLayerCorrectionFileOperate.ReadScreenInfo(out screenId, out cabinetId, out dataBaseType, out cabinetCoefType);
@@ -485,7 +484,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 // In regional upload, coordinates are taken relative to the first selected area.
                 // For example, a first area at 100,50 makes an area at 164,50 read from 64,0.
                 // Otherwise coordinates are screen-absolute, and screenX/screenY are not added.
-                Point pt = CorrectionGlobal.IsRegionalUpload ? new Point(screenX + selectedAreaCoefsList[0].SelectedSbPosInScreen.X + selectedAreaCoefsList[0].SelectedRectInScanBd.X, screenY + selectedAreaCoefsList[0].SelectedSbPosInScreen.Y + selectedAreaCoefsList[0].SelectedRectInScanBd.Y) : new Point(0, 0);
+                Point pt = CorrectionGlobal.IsRegionalUpload ? new Point(selectedAreaCoefsList[0].SelectedSbPosInScreen.X + selectedAreaCoefsList[0].SelectedRectInScanBd.X, selectedAreaCoefsList[0].SelectedSbPosInScreen.Y + selectedAreaCoefsList[0].SelectedRectInScanBd.Y) : new Point(0, 0);
 
                 for (int i = 0; i < selectedAreaCoefsList.Count; i++)
                 {
@@ -496,6 +495,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                             ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult.CorrectionCancelled,
                             ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"
                         };
+                        multiLayerCorrectionFileOperate.CloseDataBase();
                         return false;
                     }
 
