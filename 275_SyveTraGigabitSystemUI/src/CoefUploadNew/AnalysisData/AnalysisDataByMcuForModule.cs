@@ -151,8 +151,9 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         internal void Stop()
         {
             _isStopped = true;
-            if (_threadCoefSendByMars != null)
-                _threadCoefSendByMars.IsStop = true;
+            var sendThread = _threadCoefSendByMars;
+            if (sendThread != null)
+                sendThread.IsStop = true;
         }
 
         #endregion
