@@ -21,13 +21,13 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
             }
 
             // A thread that has been created but not started is Unstarted | Background. That state
-            // falls through to Start, while a thread parked in WaitSleepJoin is woken with
-            // Interrupt instead.
+            // falls through to Start, while a thread parked in WaitSleepJoin is woken by
+            // setting WhEvent instead.
             if (_workThread.ThreadState != ThreadState.Background)
             {
                 if (_workThread.ThreadState == (ThreadState.Background | ThreadState.WaitSleepJoin))
                 {
-                    _workThread.Interrupt();
+                    WhEvent.Set();
                 }
                 else
                 {
