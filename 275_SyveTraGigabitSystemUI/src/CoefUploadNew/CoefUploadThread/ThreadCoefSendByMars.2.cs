@@ -168,6 +168,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
             }
             else
             {
+                bool allRowsOk = true;
                 for (int y = queueCorrectionCofe.SelectedRectInScanBd.Y; y < endY; y++)
                 {
                     string tag = $"{_tagPart}{Index}-{y}";
@@ -188,12 +189,16 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
 
                     if (isSuccess)
                     {
-                        // Progress for a partial board is reported only when the last row
-                        // succeeds. If the final row fails, the board is never counted.
-                        AfterAction(key, endY, y);
+                        // Progress for a partial board is reported only when every row,
+                        // through the last, succeeds. If any row fails, the board is never counted.
+                        if (allRowsOk)
+                        {
+                            AfterAction(key, endY, y);
+                        }
                     }
                     else
                     {
+                        allRowsOk = false;
                         SystemLogCtrl.Error($"ThreadCoefSendByMars>> ProtocolEncapsulation>> 局部上传系数失败：硬件回包异常：{key}-{queueCorrectionCofe.ScanBoardAddr}");
                     }
                 }
