@@ -164,6 +164,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
             else
             {
                 int y = 0;
+                bool rowFailed = false;
                 y = queueCorrectionCofe.SelectedRectInScanBd.Y;
                 for (; y < endY; y++)
                 {
@@ -182,12 +183,15 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
                     sendSuccessful = SendRequestWriteData(queueCorrectionCofe.CommPort, queueCorrectionCofe.SenderIndex, queueCorrectionCofe.PortIndex, queueCorrectionCofe.ConnectIndex, scanBoardAddr, tag, writeBuffer, key);
                     if (sendSuccessful)
                     {
-                        // Progress depends only on the last row succeeding. Failures on earlier
-                        // rows are logged but do not hold it back.
-                        AfterAction(key, endY, y);
+                        // Progress is reported at the last row only if no row of the card failed.
+                        if (!rowFailed)
+                        {
+                            AfterAction(key, endY, y);
+                        }
                     }
                     else
                     {
+                        rowFailed = true;
                         SystemLogCtrl.Error("ThreadCoefSendByMars>> ProtocolEncapsulation>> 局部上传系数失败：硬件回包异常：" + key + "-" + queueCorrectionCofe.ScanBoardAddr.ToString());
                     }
                 }
