@@ -212,7 +212,15 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
         {
             if (this.IsStop)
             {
-                _queueCorrectionCofe.Clear();
+                lock (this._lockerCorrectionCofe)
+                {
+                    bool hasStopMarker = _queueCorrectionCofe.Contains(null);
+                    _queueCorrectionCofe.Clear();
+                    if (hasStopMarker)
+                    {
+                        _queueCorrectionCofe.Enqueue(null);
+                    }
+                }
                 return;
             }
 
@@ -253,11 +261,11 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
                 // the completion callback counts the module once.
                 for (var i = queueCorrectionCofe.SelectedRectInScanBd.Y; i < endY; i++)
                 {
-                    string tag = "";
+                    string tag = "~" + queueCorrectionCofe.ModuleIndex + "~" + queueCorrectionCofe.ModuleId;
                     //标记结束点
                     if (i == endY - 1)
                     {
-                        tag += GetTag(queueCorrectionCofe, _tagModule);
+                        tag = GetTag(queueCorrectionCofe, _tagModule);
                     }
 
                     // Source offset is the row relative to the selection times the row byte
