@@ -144,10 +144,10 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
                 {
                     byte[] bytes = agreementList.ToArray();
 
-                    // The file name has a time component down to 1/10000 s on a 12-hour clock, so
-                    // two saves at the same instant, or twelve hours apart on the same day, can
-                    // reuse a name. OpenOrCreate does not truncate an existing file.
-                    _path = string.Format($"{SAVE_COFE_BASE_PATH}\\{DateTime.Now.ToString("yyyyMMdd")}\\CorrectionCofe{ DateTime.Now.ToString("hhmmssffff")}");
+                    // The file name has a time component down to 1/10000 s on a 24-hour clock, so
+                    // only two saves at the same instant can reuse a name. Create truncates an
+                    // existing file.
+                    _path = string.Format($"{SAVE_COFE_BASE_PATH}\\{DateTime.Now.ToString("yyyyMMdd")}\\CorrectionCofe{ DateTime.Now.ToString("HHmmssffff")}");
 
                     string dictory = Path.GetDirectoryName(_path);
 
@@ -156,7 +156,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
                         Directory.CreateDirectory(dictory);
                     }
 
-                    fs = new FileStream(_path, FileMode.OpenOrCreate, FileAccess.Write);
+                    fs = new FileStream(_path, FileMode.Create, FileAccess.Write);
                     fs.Write(bytes, 0, bytes.Length);
 
                     if (fs != null)
