@@ -163,13 +163,13 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
                     byte[] data = agreementList.ToArray();
                     // Files go into one folder per day. The file name uses the time of day down to
                     // ten-thousandths of a second.
-                    _path = $"{SAVE_COFE_BASE_PATH}\\{DateTime.Now.ToString("yyyyMMdd")}\\CorrectionCofe{DateTime.Now.ToString("hhmmssffff")}";
+                    _path = $"{SAVE_COFE_BASE_PATH}\\{DateTime.Now.ToString("yyyyMMdd")}\\CorrectionCofe{DateTime.Now.ToString("HHmmssffff")}";
                     string dirPath = Path.GetDirectoryName(_path);
                     if (!Directory.Exists(dirPath))
                     {
                         Directory.CreateDirectory(dirPath);
                     }
-                    fs = new FileStream(_path, FileMode.OpenOrCreate, System.IO.FileAccess.Write);
+                    fs = new FileStream(_path, FileMode.Create, System.IO.FileAccess.Write);
                     fs.Write(data, 0, data.Length);
                     if (fs != null)
                     {
