@@ -516,13 +516,13 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
                     {
                         Directory.CreateDirectory(imageTempFile);
                     }
-                    // The Bitmap and Graphics here are never disposed, so one of each remains per
-                    // saved step.
-                    Image ig = new Bitmap(_screenSize.Width, _screenSize.Height);
-
-                    Graphics og = Graphics.FromImage(ig);
-                    og.CopyFromScreen(_position, new Point(0, 0), new Size(_screenSize.Width, _screenSize.Height));
-                    ig.Save(imageTempFile + "\\" + index.ToString() + ".bmp", ImageFormat.Bmp);
+                    // The Bitmap and Graphics here are disposed after each saved step.
+                    using (Image ig = new Bitmap(_screenSize.Width, _screenSize.Height))
+                    using (Graphics og = Graphics.FromImage(ig))
+                    {
+                        og.CopyFromScreen(_position, new Point(0, 0), new Size(_screenSize.Width, _screenSize.Height));
+                        ig.Save(imageTempFile + "\\" + index.ToString() + ".bmp", ImageFormat.Bmp);
+                    }
                 }
 
 
