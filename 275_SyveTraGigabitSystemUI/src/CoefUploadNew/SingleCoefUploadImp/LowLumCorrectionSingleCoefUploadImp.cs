@@ -361,8 +361,8 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
             string isCorrectionSteting_DVI_SaveSettingScreenFile = ConfigurationManager.AppSettings["DVI_CorrectScreenSavePictrue"];
             CustomTransform.Delay(delayTimeChangeBlock, 10);
             AutoResetEvent locker = new AutoResetEvent(false);
-            // With a coefficient size of 4, each step adds 25 percent.
-            var percentDegree =  100f / GetCoefSize(singleCoefCompressStrategy);
+            // Progress is spread evenly over the 32 steps.
+            var percentDegree =  100f / 32;
             // Assumes baseSingleCoefUpload is a FastSingleCoefUpload; otherwise the cast yields
             // null and this line throws.
             if ((baseSingleCoefUpload as FastSingleCoefUpload).ScannerRegisterAcc == null)
@@ -408,6 +408,8 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
                     // frame the cards were told to read.
                     graphics.CopyFromScreen(location, new Point(0, 0), new System.Drawing.Size(size.Width, size.Height));
                     image.Save(dviTempFolder + "\\" + i + ".bmp", ImageFormat.Bmp);
+                    graphics.Dispose();
+                    image.Dispose();
                 }
                 (baseSingleCoefUpload as FastSingleCoefUpload).ScannerRegisterAcc
                     .CheckOneScreenScannerState(baseSingleCoefUpload.CommPort, (byte)(9), 200, 50, displayInfo)
