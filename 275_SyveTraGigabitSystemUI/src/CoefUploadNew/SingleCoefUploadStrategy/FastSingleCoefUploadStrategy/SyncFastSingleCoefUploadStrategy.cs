@@ -220,8 +220,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadStrategy.FastSi
             uploadTypeImp.AfterWriteCoefs(singleCoefUpload, screenPortInfos);
         }
         /// <summary>
-        /// Any exception from the write is logged and swallowed, so the caller never sees the
-        /// failure.
+        /// Any exception from the write is logged and then passed on to the caller.
         /// </summary>
         public void WriteCoefs(BaseSingleCoefUpload baseSingleCoefUpload, BaseCoef coef, ISingleCoefUploadImp singleCoefUploadImp, SingleCoefCompressStrategy.ISingleCoefCompressStrategy singleCoefCompressStrategy)
         {
@@ -236,6 +235,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadStrategy.FastSi
             catch (Exception ex)
             {
                 Log.SystemLogCtrl.Error(ex.Message);
+                throw;
             }
         }
         public void ExecuteAfterWriteCoefsStrategy(BaseSingleCoefUpload singleCoefUpload, ISingleCoefUploadImp uploadTypeImp, ScanBoardRegionInfo scanBoardRegionInfo)
