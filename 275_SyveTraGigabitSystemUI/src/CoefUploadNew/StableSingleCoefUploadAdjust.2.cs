@@ -165,9 +165,8 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                         _subPartCoefsList.Value.Add(subPartCoef);
                         _totalUploadBytes += allBytes.Length;
                         scanKey = GetScanKey(selectedAreaCoef.ScanBdInfo);
-                        // For the first area the last part index is 0; otherwise it is one past
-                        // the index stored for the previously added key.
-                        count = i == 0 ? i : 1 + _scanCountDic.Value.Last().Value;
+                        // The last part index for this board is the index of the part just added.
+                        count = _subPartCoefsList.Value.Count - 1;
                         if (_scanCountDic.Value.ContainsKey(scanKey))
                         {
                             _scanCountDic.Value[scanKey] = count;
@@ -200,11 +199,9 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                         _totalUploadBytes += tempBytes.Length;
                     }
                     scanKey = GetScanKey(selectedAreaCoef.ScanBdInfo);
-                    // The last row-part index for this board: for the first area, rows minus one;
-                    // otherwise rows plus the previous stored index. For example 16 rows after a
-                    // stored index 5 gives 21.
-                    count = i == 0 ? ((m - selectedAreaCoef.SelectedRectInScanBd.Y) * (i + 1))- 1 :
-                        m- selectedAreaCoef.SelectedRectInScanBd.Y + _scanCountDic.Value.Last().Value;
+                    // The last row-part index for this board is the index of the last part added.
+                    // For example 16 rows added after 6 earlier parts gives 21.
+                    count = _subPartCoefsList.Value.Count - 1;
                     if (_scanCountDic.Value.ContainsKey(scanKey))
                     {
                         _scanCountDic.Value[scanKey] = count;
@@ -217,9 +214,16 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                 }
                 catch (Exception ex)
                 {
-                    // A failed area is logged and skipped; remaining areas still build their
-                    // parts.
+                    // A failed area is logged and the upload is reported as failed.
                     SystemLogCtrl.Error(ex.Message);
+                    _resultData = new ResultData
+                    {
+                        ReplyPackageResult = ReplyPackageResult.Fail,
+                        ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") +
+                            Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！",
+                    };
+                    _uploadEvent.Set();
+                    return;
                 }
             }
             #endregion 
