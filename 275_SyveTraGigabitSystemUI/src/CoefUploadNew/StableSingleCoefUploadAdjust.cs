@@ -137,18 +137,24 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                 int coefsBaseAddr = _uploadTypeImp.GetCoefsBaseAddr(_uploadStrategy, _nowUploadIndexForCompsite);
                 try
                 {
-                    // A failure in one area is logged and that area adds no sub-part; the other
-                    // areas still upload.
+                    // A failure in one area is logged and the upload is reported as failed.
                     GetAllCabinetCoef(curSelectedAreaCoef, coefsBaseAddr, i);
                 }
                 catch (Exception ex)
                 {
                     //无损压缩,压缩报错
                     SystemLogCtrl.Error(ex.Message);
+                    _resultData = new ResultData
+                    {
+                        ReplyPackageResult = ReplyPackageResult.Failed,
+                        ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！"
+                    };
+                    _uploadEvent.Set();
+                    return;
                 }
             }
 
-            // Reached when the list was empty or every area failed. Nothing is sent and the result
+            // Reached when the list was empty or every area was null. Nothing is sent and the result
             // is DataRejected.
             if (_subPartCoefsList.Value.Count == 0)
             {
@@ -197,8 +203,8 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                 //CreatFinalAppropriateView_old也有本异常，使用if不会导致错误关闭
                 coefs = new ushort[rectWidthInScanBd * rectHeightInScanBd * _uploadTypeImp.GetWidthRate()];
                 // Copies only the first coefs.Length values and drops any extra. A source shorter
-                // than that makes Array.Copy throw, and WriteCoefs then logs the error and skips
-                // this area.
+                // than that makes Array.Copy throw, and WriteCoefs then logs the error and fails
+                // the upload.
                 Array.Copy(info.SelectedRectCoefs, 0, coefs, 0, coefs.Length);
             }
 
@@ -210,9 +216,9 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
             _totalUploadBytes += curCoefs.Length;
             string scanBoardKey = GetScanKey(info.ScanBdInfo);
             // Records, per scanning card key, the index in _subPartCoefsList of that card's latest
-            // sub-part. The first area starts at 0, and later ones count up from the last entry.
-            // For areas on cards A, A, B the result is A=1, B=2.
-            var curValue = i == 0 ? i : _scanCountDic.Value.Last().Value + 1;
+            // sub-part, i.e. the index of the sub-part just added. For areas on cards A, A, B
+            // the result is A=1, B=2.
+            var curValue = _subPartCoefsList.Value.Count - 1;
             if (_scanCountDic.Value.ContainsKey(scanBoardKey))
             {
                 _scanCountDic.Value[scanBoardKey] = curValue;
