@@ -304,39 +304,47 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
         {
             byte[] cmdBytes = null;
             bool flag = false;
-            for (int i = 0; i < maxCount; i++)
+            // Every sender card in the list is read in turn; each must report completion. An
+            // empty list returns false.
+            foreach (byte senderIndex in senderIndexs)
             {
-                // Only the first sender card in the list is read; the others are not queried. An
-                // empty list throws, and WriteCoefs reports that as an exception.
-                cmdBytes = CorrectionGlobal.CommonReceiveCommand_Sender(_serverProxy, _commPort, senderIndexs[0], 0x132F0030, "GetCoefStatus", 1);
-                if (cmdBytes != null && cmdBytes.Length > 0)
+                flag = false;
+                for (int i = 0; i < maxCount; i++)
                 {
-                    SystemLogCtrl.Info($"系数是否处理完成，第{i}次系数处理状态回读结果{cmdBytes[0]}");
-                    // Both 0x01 and 0x10 keep waiting here. Running out of reads leaves flag
-                    // false.
-                    if (cmdBytes[0] == 0x01 || cmdBytes[0] == 0x10)
+                    cmdBytes = CorrectionGlobal.CommonReceiveCommand_Sender(_serverProxy, _commPort, senderIndex, 0x132F0030, "GetCoefStatus", 1);
+                    if (cmdBytes != null && cmdBytes.Length > 0)
                     {
-                        Thread.Sleep(oneTime);
-                        continue;
-                    }
-                    else if (cmdBytes[0] == 0x03)
-                    {
-                        // Only 0x03 counts as success; any other value stops the poll with
-                        // failure.
-                        flag = true;
+                        SystemLogCtrl.Info($"系数是否处理完成，第{i}次系数处理状态回读结果{cmdBytes[0]}");
+                        // Both 0x01 and 0x10 keep waiting here. Running out of reads leaves flag
+                        // false.
+                        if (cmdBytes[0] == 0x01 || cmdBytes[0] == 0x10)
+                        {
+                            Thread.Sleep(oneTime);
+                            continue;
+                        }
+                        else if (cmdBytes[0] == 0x03)
+                        {
+                            // Only 0x03 counts as success; any other value stops the poll with
+                            // failure.
+                            flag = true;
+                        }
+                        else
+                        {
+                            flag = false;
+                        }
+                        break;
                     }
                     else
                     {
+                        // A missing or empty reply fails at once, without retry.
+                        SystemLogCtrl.Info($"系数是否处理完成，第{i}次系数处理状态回读失败");
                         flag = false;
+                        break;
                     }
-                    break;
                 }
-                else
+                if (!flag)
                 {
-                    // A missing or empty reply fails at once, without retry.
-                    SystemLogCtrl.Info($"系数是否处理完成，第{i}次系数处理状态回读失败");
-                    flag = false;
-                    break;
+                    return false;
                 }
             }
             return flag;
@@ -352,34 +360,42 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
         {
             byte[] cmdBytes = null;
             bool flag = false;
-            for (int i = 0; i < maxCount; i++)
+            foreach (byte senderIndex in senderIndexs)
             {
-                cmdBytes = CorrectionGlobal.CommonReceiveCommand_Sender(_serverProxy, _commPort, senderIndexs[0], 0x132F0030, "GetCoefStatus", 1);
-                if (cmdBytes != null && cmdBytes.Length > 0)
+                flag = false;
+                for (int i = 0; i < maxCount; i++)
                 {
-                    SystemLogCtrl.Info($"文件是否全部接收完成，第{i}次系数处理状态回读结果{cmdBytes[0]}");
-                    // Unlike CoefficientProcessingStatus, here 0x10 ends the poll with success and
-                    // 0x03 counts as failure. Only 0x01 keeps waiting.
-                    if (cmdBytes[0] == 0x01)
+                    cmdBytes = CorrectionGlobal.CommonReceiveCommand_Sender(_serverProxy, _commPort, senderIndex, 0x132F0030, "GetCoefStatus", 1);
+                    if (cmdBytes != null && cmdBytes.Length > 0)
                     {
-                        Thread.Sleep(oneTime);
-                        continue;
-                    }
-                    else if (cmdBytes[0] == 0x10)
-                    {
-                        flag = true;
+                        SystemLogCtrl.Info($"文件是否全部接收完成，第{i}次系数处理状态回读结果{cmdBytes[0]}");
+                        // Unlike CoefficientProcessingStatus, here 0x10 ends the poll with success and
+                        // 0x03 counts as failure. Only 0x01 keeps waiting.
+                        if (cmdBytes[0] == 0x01)
+                        {
+                            Thread.Sleep(oneTime);
+                            continue;
+                        }
+                        else if (cmdBytes[0] == 0x10)
+                        {
+                            flag = true;
+                        }
+                        else
+                        {
+                            flag = false;
+                        }
+                        break;
                     }
                     else
                     {
+                        SystemLogCtrl.Info($"文件是否全部接收完成，第{i}次系数处理状态回读失败");
                         flag = false;
+                        break;
                     }
-                    break;
                 }
-                else
+                if (!flag)
                 {
-                    SystemLogCtrl.Info($"文件是否全部接收完成，第{i}次系数处理状态回读失败");
-                    flag = false;
-                    break;
+                    return false;
                 }
             }
             return flag;
