@@ -96,9 +96,9 @@ namespace SyveTra.GigabitSystem.UI
                     ComplexLEDDisplayInfo complexInfo = lEDDisplayInfo as ComplexLEDDisplayInfo;
                     List<ScanBoardRegionInfo> sbInfoList = complexInfo.ScanBoardRegionInfoList.FindAll(info =>
                     {
-                        // In this branch board rectangles are only made relative to the screen
-                        // position, with no offset for the screen within the joined display.
-                        Rectangle screenRect = new Rectangle(info.X - screenPosition.X, info.Y - screenPosition.Y,
+                        // In this branch board rectangles are made relative to the screen
+                        // position and shifted by the screen's offset within the joined display.
+                        Rectangle screenRect = new Rectangle(info.X - screenPosition.X + screen.ScreenX, info.Y - screenPosition.Y + screen.ScreenY,
                                 (int)info.Width, (int)info.Height);
                         if (screenRect.IntersectsWith(rect))
                         {
@@ -115,15 +115,15 @@ namespace SyveTra.GigabitSystem.UI
                         for (int i = 0; i < sbInfoList.Count; i++)
                         {
                             Point sbPosition = new Point(sbInfoList[i].X - screenPosition.X, sbInfoList[i].Y - screenPosition.Y);
-                            Rectangle sbRegion = new Rectangle(sbPosition.X, sbPosition.Y, (int)sbInfoList[i].Width, (int)sbInfoList[i].Height);
+                            Rectangle sbRegion = new Rectangle(sbPosition.X + screen.ScreenX, sbPosition.Y + screen.ScreenY, (int)sbInfoList[i].Width, (int)sbInfoList[i].Height);
                             // After Intersect, sbRegion is only the overlap. The filter above
                             // guarantees it is not empty.
                             sbRegion.Intersect(rect);
                             List<Rectangle> selectedList = new List<Rectangle>();
-                            // Subtracting the board origin turns the overlap into board-local
-                            // coordinates. For example, a board at (32, 16) and an overlap at (40,
-                            // 20) gives a local origin of (8, 4).
-                            selectedList.Add(new Rectangle(sbRegion.X - sbPosition.X, sbRegion.Y - sbPosition.Y,
+                            // Subtracting the screen offset and the board origin turns the overlap
+                            // into board-local coordinates. For example, a board at (32, 16) and an
+                            // overlap at (40, 20) on a screen at the origin gives a local origin of (8, 4).
+                            selectedList.Add(new Rectangle(sbRegion.X - sbPosition.X - screen.ScreenX, sbRegion.Y - sbPosition.Y - screen.ScreenY,
                                 sbRegion.Width, sbRegion.Height));
                             areaList.Add(new ScanBoardSelectedAreaInfo(sbInfoList[i], selectedList, sbPosition));
                         }
