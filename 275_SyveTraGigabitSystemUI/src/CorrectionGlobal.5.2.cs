@@ -503,26 +503,31 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else if (type == 5)
                 {
-                    // This branch writes res directly and then falls into the shared wait below.
-                    // If the wait succeeds, res is overwritten with that callback's result instead
-                    // of the value returned here.
+                    // This branch is synchronous and returns on the first sender that fails.
+                    // Senders earlier in the list may already be switched by then.
                     res = SetEighteenBitSwitch(serverProxy, selectedPortName, senderInfoList[i], isopen);
+                    if (!res)
+                    {
+                        return false;
+                    }
                 }
                 else
                 {
                     return false;
                 }
-                // For every type except 3, the method waits on the first sender's reply and then
-                // returns. The loop therefore never gets past the first sender on those paths.
-                // Only type 3 visits every sender.
-                if (type != 3)
+                // For types 0 and 1, the method waits on each sender's reply and returns false on
+                // the first failure. Types 3 and 5 are checked in their own branches.
+                if (type != 3 && type != 5)
                 {
                     // The wait is limited to 2000 ms. A missing reply gives false rather than
                     // blocking the caller, which is why the result of SendRequestWriteData is not
                     // checked above.
                     if (waitEvent.WaitOne(2000, false) == true)
                     {
-                        return res;
+                        if (!res)
+                        {
+                            return false;
+                        }
                     }
                     else
                     {
