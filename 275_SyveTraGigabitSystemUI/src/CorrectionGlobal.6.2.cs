@@ -132,6 +132,7 @@ namespace SyveTra.GigabitSystem.UI
                 locker.Set();
             }
             locker.WaitOne();
+            locker.Dispose();
             return request;
         }
 
