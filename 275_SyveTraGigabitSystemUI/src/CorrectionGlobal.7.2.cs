@@ -252,7 +252,7 @@ namespace SyveTra.GigabitSystem.UI
 
             List<ModuleTopologyInfo> retInfo = new List<ModuleTopologyInfo>();
             readIndex = 0;
-            if (readRquest_data != null)
+            if (readRquest_data != null && scanBp != null && scanBp.FlashPTopology != null && scanBp.FlashPTopology.FlashTopologyAndMeaasges != null)
             {
 
                 // Each entry in the flash topology list consumes one fixed 256-byte block of the
