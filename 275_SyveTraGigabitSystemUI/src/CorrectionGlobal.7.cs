@@ -61,6 +61,7 @@ namespace SyveTra.GigabitSystem.UI
             // Blocks the calling thread with no timeout until the callback fires or the send
             // fails.
             locker.WaitOne();
+            locker.Dispose();
 
             if (readData != null && readData.Length > 0)
             {
@@ -749,7 +750,7 @@ namespace SyveTra.GigabitSystem.UI
 
             System.Threading.Thread.Sleep(50);
 
-            SenderSpeedUpInstruct(serverProxy, commPort, screenPortInfos, true);
+            SenderSpeedUpInstruct(serverProxy, commPort, screenPortInfos, onOff);
         }
 
         /// <summary>
