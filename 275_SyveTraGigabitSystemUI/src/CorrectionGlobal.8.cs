@@ -418,7 +418,11 @@ namespace SyveTra.GigabitSystem.UI
             //读取扫描卡亮度控制寄存器
             byte[] replayData = GetBrightModel(serverProxy, selectedPortName, scanBoardPosition, true,
                                         (int)TGProtocol.AddressMapping.LowCorrectionModeAddr, 1);
-            // The reply is not checked for null or empty, so a failed read throws here. Only the
+            if (replayData == null || replayData.Length == 0)
+            {
+                return 0;
+            }
+            // A failed or empty read returns 0. Only the
             // low nibble is kept, and the high nibble is replaced with the new mode.
             replayData[0] &= 0x0f;
 
