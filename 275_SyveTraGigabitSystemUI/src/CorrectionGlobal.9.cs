@@ -322,7 +322,12 @@ namespace SyveTra.GigabitSystem.UI
                     // The wait is capped at 300000 ms, five minutes. On a timeout, pollResult is
                     // still Success and exMessage is empty, so the final else branch is the one
                     // that picks HardWareTimeout.
-                    if ((!pollAutoResetEvent.WaitOne(300000, false)) || pollResult != CheckResult.Success || !string.IsNullOrEmpty(exMessage))
+                    bool signaled = pollAutoResetEvent.WaitOne(300000, false);
+                    if (signaled)
+                    {
+                        pollAutoResetEvent.Dispose();
+                    }
+                    if ((!signaled) || pollResult != CheckResult.Success || !string.IsNullOrEmpty(exMessage))
                     {
                         ReplyPackageResult packageResult;
                         string resultMsg = string.Empty;
@@ -363,6 +368,7 @@ namespace SyveTra.GigabitSystem.UI
                         return;
                     }
                 }
+                pollAutoResetEvent.Dispose();
                 // Success is reported both after a passed poll and when no promise was returned.
                 resultAction(new ResultData { ReplyPackageResult = ReplyPackageResult.Success, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Success") + "！" });
 
@@ -464,7 +470,12 @@ namespace SyveTra.GigabitSystem.UI
                             SystemLogCtrl.Error(ex.Message);
                             pollAutoResetEvent.Set();
                         });
-                        if ((!pollAutoResetEvent.WaitOne(300000, false)) || pollResult != CheckResult.Success || !string.IsNullOrEmpty(exMessage))
+                        bool signaled = pollAutoResetEvent.WaitOne(300000, false);
+                        if (signaled)
+                        {
+                            pollAutoResetEvent.Dispose();
+                        }
+                        if ((!signaled) || pollResult != CheckResult.Success || !string.IsNullOrEmpty(exMessage))
                         {
                             ReplyPackageResult packageResult;
                             string resultMsg = string.Empty;
@@ -503,6 +514,7 @@ namespace SyveTra.GigabitSystem.UI
                             Thread.Sleep(wateTime);
                         }
                     }
+                    pollAutoResetEvent.Dispose();
                     #endregion
                 }
                 resultActions(new ResultData { ReplyPackageResult = ReplyPackageResult.Success, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Success") + "！" });
@@ -554,6 +566,7 @@ namespace SyveTra.GigabitSystem.UI
                     byte rSender = 0;
                     byte rPort = 0;
                     ushort rScanner = 0;
+                    string rCom = selectedPortName;
                     for (int j = 0; j < (isFullScreenSelected ? screenPortInfos.Count : 1); j++)
                     {
                         List<ScreenPortAddrInfo> portInfoList = isFullScreenSelected ? screenPortInfos.Values.ElementAt(j) : null;
@@ -563,7 +576,7 @@ namespace SyveTra.GigabitSystem.UI
                             bool alias = isLast && j == (isFullScreenSelected ? screenPortInfos.Count : 1) - 1;
                             if (alias)
                             {
-
+                                rCom = isFullScreenSelected ? screenPortInfos.ElementAt(j).Key : selectedPortName;
                                 rSender = isFullScreenSelected ? portInfoList[i].SenderIndex : (byte)selectAreaList[i].SenderIndex;
                                 rPort = isFullScreenSelected ? portInfoList[i].PortIndex : (byte)selectAreaList[i].PortIndex;
                                 rScanner = isFullScreenSelected ? (ushort)portInfoList[i].MaxConnectIndex : (ushort)selectAreaList[i].ScanBdIndex;
@@ -574,7 +587,7 @@ namespace SyveTra.GigabitSystem.UI
                                 // resultActions.
                                 return;
                             }
-                            if (!sendFuncList[k](serverProxy, selectedPortName, (isFullScreenSelected ? portInfoList[i].SenderIndex : (byte)selectAreaList[i].SenderIndex),
+                            if (!sendFuncList[k](serverProxy, isFullScreenSelected ? screenPortInfos.ElementAt(j).Key : selectedPortName, (isFullScreenSelected ? portInfoList[i].SenderIndex : (byte)selectAreaList[i].SenderIndex),
                                 (isFullScreenSelected ? portInfoList[i].PortIndex : (byte)selectAreaList[i].PortIndex),
                                 isFullScreenSelected ? Common.SystemAddress.SCANBOARD_BROADCAST_ADDRESS : (ushort)selectAreaList[i].ScanBdIndex, isLast, (exArgsList != null && exArgsList.Count != 0) ? exArgsList[k] : null))
                             {
@@ -593,7 +606,7 @@ namespace SyveTra.GigabitSystem.UI
                     // The last target may carry -1 or 255 as a sender or port, or -1 or 65535 as a
                     // scanner index. It is resolved to a live receiving card before polling, so
                     // the poll goes to a real address.
-                    scanBoardPosition = GetScanBoardPositionAlive(new ScanBoardPosition() { SenderIndex = rSender, PortIndex = rPort, ScanBdIndex = rScanner }, serverProxy, selectedPortName, ledDisplayInfoList[curScreenIndex]);//获取单组接口卡信息
+                    scanBoardPosition = GetScanBoardPositionAlive(new ScanBoardPosition() { SenderIndex = rSender, PortIndex = rPort, ScanBdIndex = rScanner }, serverProxy, rCom, ledDisplayInfoList[curScreenIndex]);//获取单组接口卡信息
 
                     #region 轮训等待
                     AutoResetEvent pollAutoResetEvent = new AutoResetEvent(false);
@@ -604,10 +617,10 @@ namespace SyveTra.GigabitSystem.UI
                          new SyveTra.GigabitSystem.PollingScannerRegister.PollingScannerRegisterAccessor(serverProxy);
                     Promise<CheckResult> promise = paccessor.ExcuteCheck(serverProxy, new SyveTra.GigabitSystem.PollingScannerRegister.PollingScannerRegisterAccessor.PackInfo
                     {
-                        Com = selectedPortName,
+                        Com = rCom,
                         Sender = (byte)scanBoardPosition.SenderIndex,
                         Port = (byte)scanBoardPosition.PortIndex,
-                        Scanner = (ushort)((byte)scanBoardPosition.ScanBdIndex),
+                        Scanner = (ushort)scanBoardPosition.ScanBdIndex,
                     }, 500, 600);
 
                     if (promise != null)
@@ -626,7 +639,12 @@ namespace SyveTra.GigabitSystem.UI
                         // the other two send paths. A timeout, a non-success result or a caught
                         // exception each end the whole send with an error and skip any remaining
                         // send functions.
-                        if ((!pollAutoResetEvent.WaitOne(600000, false)) || pollResult != CheckResult.Success || !string.IsNullOrEmpty(exMessage))
+                        bool signaled = pollAutoResetEvent.WaitOne(600000, false);
+                        if (signaled)
+                        {
+                            pollAutoResetEvent.Dispose();
+                        }
+                        if ((!signaled) || pollResult != CheckResult.Success || !string.IsNullOrEmpty(exMessage))
                         {
                             ReplyPackageResult packageResult;
                             string resultMsg = string.Empty;
@@ -664,6 +682,7 @@ namespace SyveTra.GigabitSystem.UI
                             return;
                         }
                     }
+                    pollAutoResetEvent.Dispose();
                     #endregion
                 }
                 if (resultActions != null)
