@@ -400,7 +400,12 @@ namespace SyveTra.GigabitSystem.UI
                     // The wait gives up after 300000 ms, that is 5 minutes. On a timeout
                     // pollResult still holds its initial Success and exMessage is still empty, so
                     // the branches below treat it as HardWareTimeout.
-                    if (!pollAutoResetEvent.WaitOne(300000) || pollResult != CheckResult.Success || !string.IsNullOrEmpty(exMessage))
+                    bool signaled = pollAutoResetEvent.WaitOne(300000);
+                    if (signaled)
+                    {
+                        pollAutoResetEvent.Dispose();
+                    }
+                    if (!signaled || pollResult != CheckResult.Success || !string.IsNullOrEmpty(exMessage))
                     {
                         ReplyPackageResult replyResult;
                         string message = string.Empty;
@@ -443,6 +448,7 @@ namespace SyveTra.GigabitSystem.UI
                         return;
                     }
                 }
+                pollAutoResetEvent.Dispose();
 
                 resultAction(new ResultData()
                 {
@@ -642,6 +648,7 @@ namespace SyveTra.GigabitSystem.UI
                     byte pollSender = 0;
                     byte pollPort = 0;
                     ushort pollScanner = 0;
+                    string pollCom = selectedPortName;
                     ScanBoardPosition screenScanBdPosition;
                     for (int j = 0; j < (isFullScreenSelected ? screenPortInfos.Count : 1); j++)
                     {
@@ -653,6 +660,7 @@ namespace SyveTra.GigabitSystem.UI
                             bool isLastAddr = isLast && (j == (isFullScreenSelected ? screenPortInfos.Count : 1) - 1);
                             if (isLastAddr)
                             {
+                                pollCom = isFullScreenSelected ? screenPortInfos.ElementAt(j).Key : selectedPortName;
                                 pollSender = isFullScreenSelected ? value[k].SenderIndex : (byte)selectAreaList[k].SenderIndex;
                                 pollPort = isFullScreenSelected ? value[k].PortIndex : (byte)selectAreaList[k].PortIndex;
                                 pollScanner = isFullScreenSelected ? (ushort)value[k].MaxConnectIndex : (ushort)selectAreaList[k].ScanBdIndex;
@@ -660,9 +668,9 @@ namespace SyveTra.GigabitSystem.UI
 
                             if (sendFuncList[i] == null) return;
 
-                            // Every send goes to selectedPortName, even in full-screen mode, where
-                            // the other overloads use each dictionary key.
-                            if (!sendFuncList[i](serverProxy, selectedPortName, isFullScreenSelected ? value[k].SenderIndex : (byte)selectAreaList[k].SenderIndex, isFullScreenSelected ? value[k].PortIndex : (byte)selectAreaList[k].PortIndex, isFullScreenSelected ? SystemAddress.SCANBOARD_BROADCAST_ADDRESS : (ushort)selectAreaList[k].ScanBdIndex, isLast, exArgsList != null && exArgsList.Count != 0 ? exArgsList[i] : null))
+                            // Full-screen sends go to each dictionary key, as in the other
+                            // overloads; partial mode uses selectedPortName.
+                            if (!sendFuncList[i](serverProxy, isFullScreenSelected ? screenPortInfos.ElementAt(j).Key : selectedPortName, isFullScreenSelected ? value[k].SenderIndex : (byte)selectAreaList[k].SenderIndex, isFullScreenSelected ? value[k].PortIndex : (byte)selectAreaList[k].PortIndex, isFullScreenSelected ? SystemAddress.SCANBOARD_BROADCAST_ADDRESS : (ushort)selectAreaList[k].ScanBdIndex, isLast, exArgsList != null && exArgsList.Count != 0 ? exArgsList[i] : null))
                             {
                                 // In this overload resultActions may be null, so each report is
                                 // guarded.
@@ -676,7 +684,7 @@ namespace SyveTra.GigabitSystem.UI
                     }
                     // The poll target is the position returned by GetScanBoardPositionAlive, not
                     // the raw last address picked by the loop.
-                    screenScanBdPosition = GetScanBoardPositionAlive(new ScanBoardPosition() { SenderIndex = pollSender, PortIndex = pollPort, ScanBdIndex = pollScanner }, serverProxy, selectedPortName, ledDisplayInfoList[curScreenIndex]);
+                    screenScanBdPosition = GetScanBoardPositionAlive(new ScanBoardPosition() { SenderIndex = pollSender, PortIndex = pollPort, ScanBdIndex = pollScanner }, serverProxy, pollCom, ledDisplayInfoList[curScreenIndex]);
                     //轮询
                     AutoResetEvent pollAutoResetEvent = new AutoResetEvent(false);
                     CheckResult pollResult = CheckResult.Success;
@@ -684,10 +692,10 @@ namespace SyveTra.GigabitSystem.UI
                     PollingScannerRegisterAccessor accessor = new PollingScannerRegisterAccessor(serverProxy);
                     var promise = accessor.ExcuteCheck(serverProxy, new PollingScannerRegisterAccessor.PackInfo()
                     {
-                        Com = selectedPortName,
+                        Com = pollCom,
                         Sender = (byte)screenScanBdPosition.SenderIndex,
                         Port = (byte)screenScanBdPosition.PortIndex,
-                        Scanner = (byte)screenScanBdPosition.ScanBdIndex
+                        Scanner = (ushort)screenScanBdPosition.ScanBdIndex
                     }, 500, 1200);
                     if (promise != null)
                     {
@@ -703,7 +711,12 @@ namespace SyveTra.GigabitSystem.UI
                         });
                         // Same check as the other overloads, but the wait is 600000 ms, that is 10
                         // minutes.
-                        if (!pollAutoResetEvent.WaitOne(600000) || pollResult != CheckResult.Success || !string.IsNullOrEmpty(exMessage))
+                        bool signaled = pollAutoResetEvent.WaitOne(600000);
+                        if (signaled)
+                        {
+                            pollAutoResetEvent.Dispose();
+                        }
+                        if (!signaled || pollResult != CheckResult.Success || !string.IsNullOrEmpty(exMessage))
                         {
                             ReplyPackageResult replyResult;
                             string message = string.Empty;
@@ -740,6 +753,7 @@ namespace SyveTra.GigabitSystem.UI
                             return;
                         }
                     }
+                    pollAutoResetEvent.Dispose();
 
                     // A positive delayTime adds a pause after each function's successful poll,
                     // including the last one. Zero or less skips it.
