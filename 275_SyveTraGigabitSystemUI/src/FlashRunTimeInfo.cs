@@ -68,6 +68,7 @@ namespace SyveTra.GigabitSystem.UI
             flashInfo.ConnectFlashIndex = this.ConnectFlashIndex;
             flashInfo.XInScanBd = this.XInScanBd;
             flashInfo.YInScanBd = this.YInScanBd;
+            flashInfo.ModuleIndex = this.ModuleIndex;
 
             // ScanBd is the only reference field that needs a copy. A null ScanBd leaves the
             // target's field as it was.
