@@ -1274,10 +1274,13 @@ namespace SyveTra.GigabitSystem.UI
         {
             try
             {
-                // On fault or cancel the rows and column visibility stay as they were. The finally
-                // block still re-enables the checkbox.
+                // On fault or cancel the error is observed and the box is unchecked, which restores
+                // the original rows and hides the column. The finally block still re-enables the
+                // checkbox.
                 if (task.IsFaulted || task.IsCanceled)
                 {
+                    _ = task.Exception;
+                    checkBox_CheckCoefOk.Checked = false;
                     return;
                 }
 
