@@ -64,9 +64,8 @@ namespace SyveTra.GigabitSystem.UI
 
         private void Button_Import_Click(object sender, EventArgs e)
         {
-            // A single differing ID does not prompt; only two or more changed cabinets need
-            // confirmation before import.
-            if (_warningCount > 1)
+            // Any changed cabinet ID needs confirmation before import.
+            if (_warningCount > 0)
             {
                 //存在{0}个箱体ID信息不一致，是否继续导入？
                 string tip = "";
