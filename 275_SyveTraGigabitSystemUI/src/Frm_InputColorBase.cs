@@ -152,7 +152,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="e"></param>
         private void Frm_InputColorBase_Load(object sender, EventArgs e)
         {
-            // Any other bit length, six included, keeps the designer maximum of 65535.
+            // Any other bit length keeps the designer maximum of 65535.
             if (ConstValue.CorrectionCoefsBitLength == 16)
             {
                 numericUpDown_red.Maximum = numericUpDown_green.Maximum = numericUpDown_blue.Maximum = 65535;
@@ -160,6 +160,10 @@ namespace SyveTra.GigabitSystem.UI
             else if (ConstValue.CorrectionCoefsBitLength == 8)
             {
                 numericUpDown_red.Maximum = numericUpDown_green.Maximum = numericUpDown_blue.Maximum = 255;
+            }
+            else if (ConstValue.CorrectionCoefsBitLength == 6)
+            {
+                numericUpDown_red.Maximum = numericUpDown_green.Maximum = numericUpDown_blue.Maximum = 63;
             }
 
             // Must run after the maximums are set, because ReadData caps against them.
