@@ -227,10 +227,12 @@ namespace SyveTra.GigabitSystem.UI
                                 scanBoardRegionInfo.CabinetCorrectLocationSize.Height = height;
                                 scanBoardRegionInfo.RowIndexInScreen = row;
                                 scanBoardRegionInfo.ColIndexInScreen = col;
-                                // Widths and heights are summed over every cabinet. Example: a 2×2
-                                // grid of 100×100 cabinets gives 400×400.
-                                ScannerWidth += width;
-                                scannerHeight += height;
+                                // Widths are summed along the first row and heights down the first
+                                // column. Example: a 2×2 grid of 100×100 cabinets gives 200×200.
+                                if (row == 0)
+                                    ScannerWidth += width;
+                                if (col == 0)
+                                    scannerHeight += height;
                                 Nova.Equipment.Protocol.TGProtocol.ScannerIDInfo scannerIDInfo = new Nova.Equipment.Protocol.TGProtocol.ScannerIDInfo();
                                 scannerIDInfo.UserModeID = MrvID;
                                 //已验证
