@@ -50,13 +50,13 @@ namespace SyveTra.GigabitSystem.UI
         internal static extern void GlobalMemoryStatus(ref MemoryInfo32 memoryInfo);
 
         /// <summary>
-        /// Returns available physical memory in bytes. The struct is picked by OS bitness, not by
-        /// process bitness.
+        /// Returns available physical memory in bytes. The struct is picked by process bitness, not by
+        /// OS bitness.
         /// </summary>
         internal static double GetResidueMemory()
         {
             double residue;
-            if (Environment.Is64BitOperatingSystem)
+            if (!Environment.Is64BitProcess)
             {
                 MemoryInfo64 memoryInfo = new MemoryInfo64();
                 GlobalMemoryStatus(ref memoryInfo);
