@@ -151,8 +151,15 @@ namespace SyveTra.GigabitSystem.UI
                     return Color.FromArgb(0, 0, bright);
                 case DisplayColorType.white:
                     return Color.FromArgb(bright, bright, bright);
-                // Only Red, Green, Blue and White are scaled here. Yellow, Cyan, Magenta, Black
-                // and any other value all fall through to red at the given brightness.
+                case DisplayColorType.black:
+                    return Color.FromArgb(0, 0, 0);
+                case DisplayColorType.yellow:
+                    return Color.FromArgb(bright, bright, 0);
+                case DisplayColorType.cyan:
+                    return Color.FromArgb(0, bright, bright);
+                case DisplayColorType.magenta:
+                    return Color.FromArgb(bright, 0, bright);
+                // Any other value falls through to red at the given brightness.
                 default:
                     return Color.FromArgb(bright, 0, 0);
             }
