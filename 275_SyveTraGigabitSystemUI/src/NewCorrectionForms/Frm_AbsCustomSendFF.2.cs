@@ -339,7 +339,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
             }
             // As in SendAllData, this trailing call is evaluated before flag, so it runs even when
             // conversion or sending failed.
-            return SendAcceleratingChannel(comPort, true) && flag;
+            return SendAcceleratingChannel(comPort, false) && flag;
 
         }
 
@@ -758,12 +758,13 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
             if (GetPositionInfo(ref sendmode))
             {
                 // The send runs off the UI thread. Its only UI work, closing the progress form,
-                // goes through Invoke in CloseProcessForm.
-                Task.Factory.StartNew(() =>
+                // goes through Invoke in CloseProcessForm. It is started from the dialog's message
+                // loop, so the progress form exists before the task can close it.
+                BeginInvoke(new MethodInvoker(() => Task.Factory.StartNew(() =>
                 {
                     flag = SendResult(sendmode, isSuportSpeed);
                     CloseProcessForm();
-                });
+                })));
 
             }
             else
@@ -992,6 +993,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
         private void dataGridViewBaseEx_ScanBoard_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             DataGridViewTextBoxEditingControl indexTextBox = (DataGridViewTextBoxEditingControl)e.Control;
+            indexTextBox.TextChanged -= new EventHandler(CellTextChange);
             indexTextBox.TextChanged += new EventHandler(CellTextChange);
         }
         /// <summary>
@@ -1143,19 +1145,23 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
                 else
                 {
                     MessageShowBox(false);
-                    CloseProcessForm();
+                    BeginInvoke(new CloseProcessFormDele(CloseProcessForm));
                     return;
                 }
 
 
+                bool solidified = true;
                 foreach (var comPort in ComPorts)
                 {
-                    SendSaveDB(comPort, 16777220,
-                        new byte[1], 255, 255, 65535);
+                    if (!SendSaveDB(comPort, 16777220,
+                        new byte[1], 255, 255, 65535))
+                    {
+                        solidified = false;
+                    }
                 }
                 Thread.Sleep(5000);
                 CloseProcessForm();
-                MessageShowBox(true);
+                MessageShowBox(solidified);
             });
             string message = "正在固化...";
             ShowProcessForm(message, false);
@@ -1266,7 +1272,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
         /// </summary>
         private ushort[] GetCabinetCommonCorrectionCoefsFromFileNew(string filePath, int width, int height, EnumFileType fileType)
         {
-            // Only SQLite files yield coefficients, read for the first cabinet name over the area
+            // Only SQLite files yield coefficients, read for the first cabinet name after sorting, as in GetDatabaseInfo, over the area
             // from 0,0 with the given width and height. Unknown or unopenable files, Access files
             // and files with no corrected cabinet give null.
             string password = string.Empty;
@@ -1287,6 +1293,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
             {
                 return null;
             }
+            cabinetNames.Sort();
             ushort[] coefs = null;
             List<Point> emptyCoefsPoints = null;
             if (fileType == EnumFileType.Access)
