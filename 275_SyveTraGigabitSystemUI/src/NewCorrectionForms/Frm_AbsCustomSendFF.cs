@@ -384,7 +384,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
             Task.Factory.StartNew(() =>
             {
                 isTrue = SendResult(sendMode, isSuportSpeed);
-                CloseProcessForm();
+                this.BeginInvoke(new CloseProcessFormDele(CloseProcessForm));
             });
             string msg = "正在下发...";
             ShowProcessForm(msg, false);
@@ -640,6 +640,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
         {
             // The cast assumes text box columns, which is all InitScanBoardSendList adds.
             DataGridViewTextBoxEditingControl dataGridViewTextBoxEditingControl = (DataGridViewTextBoxEditingControl)e.Control;
+            dataGridViewTextBoxEditingControl.TextChanged -= CellTextChange;
             dataGridViewTextBoxEditingControl.TextChanged += new EventHandler(CellTextChange);
 
         }
@@ -840,18 +841,19 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
                 else
                 {            
                     MessageShowBox(false);
-                    CloseProcessForm();
+                    this.BeginInvoke(new CloseProcessFormDele(CloseProcessForm));
                     return;
                 }
+                bool isSaved = true;
                 foreach (var item in ComPorts)
                 {
-                    SendSaveDB(item, 0x01000004, new byte[1], 0xFF, 0xFF, 0xFFFF);
+                    isSaved = SendSaveDB(item, 0x01000004, new byte[1], 0xFF, 0xFF, 0xFFFF) && isSaved;
                 }
 
                 // The fixed wait runs before the progress dialog closes and success is shown.
                 System.Threading.Thread.Sleep(5000);
                 CloseProcessForm();
-                MessageShowBox(true);
+                MessageShowBox(isSaved);
 
 
 
@@ -987,7 +989,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
 
             // `&` makes this channel write run even when conversion or sending failed, and the
             // result folds in both outcomes.
-            return SendAcceleratingChannel(comPort, true) & ret;
+            return SendAcceleratingChannel(comPort, false) & ret;
         }
 
         /// <summary>
@@ -1524,10 +1526,11 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
             {
                 password = "<COEF_DB_PASSWORD>";
             }
-            // The first name is taken as returned, with no sort. An empty list gives null.
+            // The first name after sorting is taken, as in GetDatabaseInfo. An empty list gives null.
             List<string> cabinetNameList = DataManager.CorrectionDataManagerApiLayer.GetCorrectedCabNameList_sqlLite(filePath, password);
             if (cabinetNameList.Count == 0)
                 return null;
+            cabinetNameList.Sort();
 
             ushort[] valueArray = null;
             List<Point> emptyPointList = null;
