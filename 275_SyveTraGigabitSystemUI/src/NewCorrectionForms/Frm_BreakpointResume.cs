@@ -198,8 +198,8 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
                         ShowText(selectrows.Length, coefResume.SuccessData.Count, selectCorrectionCofeOriginal.Count - coefResume.SuccessData.Count);
                         dataGridViewDeviceList.DataSource = newdt;
                         lblUploadTip.Visible = false;
-                        // The progress handler disables the form on every update, and only these
-                        // branches enable it again.
+                        // The progress handler disables the form on every update, and these
+                        // branches and the catch enable it again.
                         this.Enabled = true;
                     }
                     else
@@ -247,6 +247,8 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
             }
             catch (System.Exception ex)
             {
+                lblUploadTip.Visible = false;
+                this.Enabled = true;
                 MessageBox.Show(ex.Message);
             }
         }
