@@ -42,13 +42,11 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms.MultiLayerCoefAdjust
                                     // word and bits 8-11 from the second word's 0x0F00 nibble; for
                                     // example 0x0034 and 0x0200 give 0x234.
                                     ushort valueR_23 = (ushort)((valueR_24_23 & 0x00FF) | (valueR_22_21 & 0x0F00));
-                                    // The scaled value is rounded and parsed back as ushort, so a
-                                    // product above 65535 throws an OverflowException rather than
-                                    // wrapping.
-                                    valueR_23 = ushort.Parse(Math.Round(valueR_23 * gammaRanges.Item1).ToString());
+                                    // The scaled value is rounded, held at the 12-bit maximum and
+                                    // parsed back as ushort.
+                                    valueR_23 = ushort.Parse(Math.Min(0x0FFF, Math.Round(valueR_23 * gammaRanges.Item1)).ToString());
                                     // Only the low byte and one nibble are written back, so the
-                                    // other bits of each word keep their old values and any scaled
-                                    // bits above bit 11 are dropped.
+                                    // other bits of each word keep their old values.
                                     _adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[Width * num] = (ushort)(valueR_24_23 & 0xFF00 | (valueR_23 & 0x00FF));
                                     _adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[1 + Width * num] = (ushort)((valueR_22_21 & 0xF0FF) | (valueR_23 & 0x0F00));
 
@@ -59,7 +57,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms.MultiLayerCoefAdjust
                                     // word, so the nibble is shifted left by 4 on read and right
                                     // by 4 on write.
                                     ushort valueG_11 = (ushort)((valueG_12_11 & 0x00FF) | ((valueG_10_9 & 0x00F0) << 4));
-                                    valueG_11 = ushort.Parse(Math.Round(valueG_11 * gammaRanges.Item2).ToString());
+                                    valueG_11 = ushort.Parse(Math.Min(0x0FFF, Math.Round(valueG_11 * gammaRanges.Item2)).ToString());
                                     _adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[3 + Width * num] = (ushort)(valueG_12_11 & 0xFF00 | (valueG_11 & 0x00FF));
                                     _adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[4 + Width * num] = (ushort)((valueG_10_9 & 0xFF0F) | ((valueG_11 & 0x0F00) >> 4));
 
@@ -68,7 +66,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms.MultiLayerCoefAdjust
                                     ushort valueB_0_1 = _adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[6 + Width * num];
                                     ushort valueB_2_3 = _adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[7 + Width * num];
                                     ushort valueB_1 = (ushort)((valueB_0_1 & 0x00FF) | (valueB_2_3 & 0x0F00));
-                                    valueB_1 = ushort.Parse(Math.Round(valueB_1 * gammaRanges.Item3).ToString());
+                                    valueB_1 = ushort.Parse(Math.Min(0x0FFF, Math.Round(valueB_1 * gammaRanges.Item3)).ToString());
                                     _adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[6 + Width * num] = (ushort)(valueB_0_1 & 0xFF00 | (valueB_1 & 0x00FF));
                                     _adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[7 + Width * num] = (ushort)((valueB_2_3 & 0xF0FF) | (valueB_1 & 0x0F00));
                                 }
@@ -93,17 +91,17 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms.MultiLayerCoefAdjust
                                         for (int id = 0; id < Height; id++)
                                         {
                                             ushort valueR_24_23 = _adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[(num - 1) * step + Width * id];
-                                            double valueR_24_23_mul = Math.Round(valueR_24_23 * gammaRanges.Item1);
+                                            double valueR_24_23_mul = Math.Min(ushort.MaxValue, Math.Round(valueR_24_23 * gammaRanges.Item1));
                                             var vR_24_23 = ushort.Parse(valueR_24_23_mul.ToString());
                                             _adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[(num - 1) * step + Width * id] = vR_24_23;
 
                                             ushort valueG_12_11 = _adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[1 + (num - 1) * step + Width * id];
-                                            double valueG_12_11_mul = Math.Round(valueG_12_11 * gammaRanges.Item2);
+                                            double valueG_12_11_mul = Math.Min(ushort.MaxValue, Math.Round(valueG_12_11 * gammaRanges.Item2));
                                             var vG_12_11 = ushort.Parse(valueG_12_11_mul.ToString());
                                             _adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[1 + (num - 1) * step + Width * id] = vG_12_11;
 
                                             ushort valueB_0_1 = _adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[2 + (num - 1) * step + Width * id];
-                                            double valueB_0_1_mul = Math.Round(valueB_0_1 * gammaRanges.Item3);
+                                            double valueB_0_1_mul = Math.Min(ushort.MaxValue, Math.Round(valueB_0_1 * gammaRanges.Item3));
                                             var vB_0_1 = ushort.Parse(valueB_0_1_mul.ToString());
                                             _adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[2 + (num - 1) * step + Width * id] = vB_0_1;
                                         }
@@ -117,9 +115,9 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms.MultiLayerCoefAdjust
                                     var num = CorrectionGlobal.SelectLayerEnum.GetHashCode() + 1;
                                     for (int id = 0; id < Height; id++)
                                     {
-                                        _adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[(num - 1) * step + Width * id] = ushort.Parse(Math.Round(_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[(num - 1) * step + Width * id] * gammaRanges.Item1).ToString());
-                                        _adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[1 + (num - 1) * step + Width * id] = ushort.Parse(Math.Round(_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[1 + (num - 1) * step + Width * id] * gammaRanges.Item2).ToString());
-                                        _adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[2 + (num - 1) * step + Width * id] = ushort.Parse(Math.Round(_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[2 + (num - 1) * step + Width * id] * gammaRanges.Item3).ToString());
+                                        _adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[(num - 1) * step + Width * id] = ushort.Parse(Math.Min(ushort.MaxValue, Math.Round(_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[(num - 1) * step + Width * id] * gammaRanges.Item1)).ToString());
+                                        _adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[1 + (num - 1) * step + Width * id] = ushort.Parse(Math.Min(ushort.MaxValue, Math.Round(_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[1 + (num - 1) * step + Width * id] * gammaRanges.Item2)).ToString());
+                                        _adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[2 + (num - 1) * step + Width * id] = ushort.Parse(Math.Min(ushort.MaxValue, Math.Round(_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[n].SelectedRectCoefs[2 + (num - 1) * step + Width * id] * gammaRanges.Item3)).ToString());
                                     }
                                 }
                             }
