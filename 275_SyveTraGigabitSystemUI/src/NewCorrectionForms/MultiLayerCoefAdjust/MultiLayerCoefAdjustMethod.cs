@@ -45,10 +45,9 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms.MultiLayerCoefAdjust
 									// bits 8–11 of element 1. For example, 0x0034 and 0x0200 give
 									// 0x234.
 									UInt16 Uint16ValueR = (UInt16)((Uint16ValueR1 & 0xFF) | (Uint16ValueR2 & 0x0F00));
-									// UInt16.Parse throws OverflowException if the rounded product
-									// exceeds 65535. Bits above 11 are dropped by the masks on
-									// write-back.
-									Uint16ValueR = UInt16.Parse(Math.Round(Uint16ValueR * gammaRanges.Item1).ToString());
+									// The rounded product is capped at 0xFFF so it fits the 12
+									// bits kept by the masks on write-back.
+									Uint16ValueR = UInt16.Parse(Math.Min(Math.Round(Uint16ValueR * gammaRanges.Item1), 0xFFF).ToString());
 									// Only the bits that held the value are replaced; the other
 									// bits of both elements are kept.
 									_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[selectedNum].SelectedRectCoefs[0 + rate * h] = (UInt16)((Uint16ValueR1 & 0xFF00) | (Uint16ValueR & 0xFF));
@@ -62,7 +61,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms.MultiLayerCoefAdjust
 									// shifted up to bits 8–11. For example, 0x0010 and 0x0030 give
 									// 0x310.
 									UInt16 Uint16ValueG = (UInt16)((Uint16ValueG1 & 0xFF) | ((Uint16ValueG2 & 0xF0) << 4));
-									Uint16ValueG = UInt16.Parse(Math.Round(Uint16ValueG * gammaRanges.Item2).ToString());
+									Uint16ValueG = UInt16.Parse(Math.Min(Math.Round(Uint16ValueG * gammaRanges.Item2), 0xFFF).ToString());
 									_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[selectedNum].SelectedRectCoefs[3 + rate * h] = (UInt16)((Uint16ValueG1 & 0xFF00) | (Uint16ValueG & 0xFF));
 									// The high nibble is shifted back down to bits 4–7 so it lands
 									// where it was read from.
@@ -74,7 +73,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms.MultiLayerCoefAdjust
 									UInt16 Uint16ValueB2 = _adjustCoefsDic.Values.ElementAt(i)[j].Coefs[selectedNum].SelectedRectCoefs[7 + rate * h];
 									// Same packing as the first value, using elements 6 and 7.
 									UInt16 Uint16ValueB = (UInt16)((Uint16ValueB1 & 0xFF) | (Uint16ValueB2 & 0x0F00));
-									Uint16ValueB = UInt16.Parse(Math.Round(Uint16ValueB * gammaRanges.Item3).ToString());
+									Uint16ValueB = UInt16.Parse(Math.Min(Math.Round(Uint16ValueB * gammaRanges.Item3), 0xFFF).ToString());
 									_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[selectedNum].SelectedRectCoefs[6 + rate * h] = (UInt16)((Uint16ValueB1 & 0xFF00) | (Uint16ValueB & 0xFF));
 									_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[selectedNum].SelectedRectCoefs[7 + rate * h] = (UInt16)((Uint16ValueB2 & 0xF0FF) | ((Uint16ValueB & 0x0F00)));
 								}
@@ -101,17 +100,17 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms.MultiLayerCoefAdjust
 											// element, not packed as in H_Layer.
 											UInt16 Uint16ValueR1 = _adjustCoefsDic.Values.ElementAt(i)[j].Coefs[selectedNum].SelectedRectCoefs[0 + (x - 1) * rangeRate + rate * f];
 
-											double value1 = Math.Round(Uint16ValueR1 * gammaRanges.Item1);
+											double value1 = Math.Min(Math.Round(Uint16ValueR1 * gammaRanges.Item1), UInt16.MaxValue);
 											UInt16 Uint16ValueR11 = UInt16.Parse(value1.ToString());
 											_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[selectedNum].SelectedRectCoefs[0 + (x - 1) * rangeRate + rate * f] = Uint16ValueR11;
 
 											UInt16 Uint16ValueR2 = _adjustCoefsDic.Values.ElementAt(i)[j].Coefs[selectedNum].SelectedRectCoefs[1 + (x - 1) * rangeRate + rate * f];
-											double value2 = Math.Round(Uint16ValueR2 * gammaRanges.Item2);
+											double value2 = Math.Min(Math.Round(Uint16ValueR2 * gammaRanges.Item2), UInt16.MaxValue);
 											UInt16 Uint16ValueR22 = UInt16.Parse(value2.ToString());
 											_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[selectedNum].SelectedRectCoefs[1 + (x - 1) * rangeRate + rate * f] = Uint16ValueR22;
 
 											UInt16 Uint16ValueR3 = _adjustCoefsDic.Values.ElementAt(i)[j].Coefs[selectedNum].SelectedRectCoefs[2 + (x - 1) * rangeRate + rate * f];
-											double value3 = Math.Round(Uint16ValueR3 * gammaRanges.Item3);
+											double value3 = Math.Min(Math.Round(Uint16ValueR3 * gammaRanges.Item3), UInt16.MaxValue);
 											UInt16 Uint16ValueR33 = UInt16.Parse(value3.ToString());
 											_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[selectedNum].SelectedRectCoefs[2 + (x - 1) * rangeRate + rate * f] = Uint16ValueR33;
 										}
@@ -127,11 +126,11 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms.MultiLayerCoefAdjust
 										// The layer number comes from SelectLayerEnum's hash code
 										// plus 1, and its values start at offset (layerIndex - 1)
 										// * rangeRate.
-										_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[selectedNum].SelectedRectCoefs[0 + (layerIndex - 1) * rangeRate + rate * f] = UInt16.Parse(Math.Round(_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[selectedNum].SelectedRectCoefs[0 + (layerIndex - 1) * rangeRate + rate * f] * gammaRanges.Item1).ToString());
+										_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[selectedNum].SelectedRectCoefs[0 + (layerIndex - 1) * rangeRate + rate * f] = UInt16.Parse(Math.Min(Math.Round(_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[selectedNum].SelectedRectCoefs[0 + (layerIndex - 1) * rangeRate + rate * f] * gammaRanges.Item1), UInt16.MaxValue).ToString());
 
-										_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[selectedNum].SelectedRectCoefs[1 + (layerIndex - 1) * rangeRate + rate * f] = UInt16.Parse(Math.Round(_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[selectedNum].SelectedRectCoefs[1 + (layerIndex - 1) * rangeRate + rate * f] * gammaRanges.Item2).ToString());
+										_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[selectedNum].SelectedRectCoefs[1 + (layerIndex - 1) * rangeRate + rate * f] = UInt16.Parse(Math.Min(Math.Round(_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[selectedNum].SelectedRectCoefs[1 + (layerIndex - 1) * rangeRate + rate * f] * gammaRanges.Item2), UInt16.MaxValue).ToString());
 
-										_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[selectedNum].SelectedRectCoefs[2 + (layerIndex - 1) * rangeRate + rate * f] = UInt16.Parse(Math.Round(_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[selectedNum].SelectedRectCoefs[2 + (layerIndex - 1) * rangeRate + rate * f] * gammaRanges.Item3).ToString());
+										_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[selectedNum].SelectedRectCoefs[2 + (layerIndex - 1) * rangeRate + rate * f] = UInt16.Parse(Math.Min(Math.Round(_adjustCoefsDic.Values.ElementAt(i)[j].Coefs[selectedNum].SelectedRectCoefs[2 + (layerIndex - 1) * rangeRate + rate * f] * gammaRanges.Item3), UInt16.MaxValue).ToString());
 									}
 								}
 							}
