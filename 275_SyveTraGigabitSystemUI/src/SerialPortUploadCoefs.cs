@@ -210,20 +210,21 @@ namespace SyveTra.GigabitSystem.UI
                         // From here curSelectRect is only the overlap. wci.areaRect still holds
                         // the full area, and the source offsets are taken from it.
                         curSelectRect.Intersect(scanRect);
-                        // 每个点9个系数，计算交叉区域的系数集合
-                        ushort[] intersectCoefs = new ushort[curSelectRect.Width * curSelectRect.Height * 9];
+                        // 每个点的系数个数由区域系数长度得出（普通9个，蓝白4个），计算交叉区域的系数集合
+                        int valuesPerPixel = wci.Coefficient.Length / (wci.areaRect.Width * wci.areaRect.Height);
+                        ushort[] intersectCoefs = new ushort[curSelectRect.Width * curSelectRect.Height * valuesPerPixel];
                         int intersectCoefsIndex = 0;
                         for (int row = curSelectRect.Y; row < curSelectRect.Y + curSelectRect.Height; row++)
                         {
                             int absRow = row - wci.areaRect.Y;
                             int absCol = curSelectRect.X - wci.areaRect.X;
 
-                            // Source data is row-major, 9 values per pixel, over the full area
-                            // width. Example: area 100 wide, overlap starting at area row 2 and
-                            // column 10 gives offset (2*100+10)*9 = 1890, then width*9 values are
-                            // copied.
-                            int curRowStartPostion = (absRow * wci.areaRect.Width + absCol) * 9;
-                            int curRowSize = curSelectRect.Width * 9;
+                            // Source data is row-major, valuesPerPixel values per pixel, over the
+                            // full area width. Example: area 100 wide, 9 values per pixel, overlap
+                            // starting at area row 2 and column 10 gives offset (2*100+10)*9 = 1890,
+                            // then width*9 values are copied.
+                            int curRowStartPostion = (absRow * wci.areaRect.Width + absCol) * valuesPerPixel;
+                            int curRowSize = curSelectRect.Width * valuesPerPixel;
 
                             Array.Copy(wci.Coefficient, curRowStartPostion, intersectCoefs, intersectCoefsIndex, curRowSize);
                             intersectCoefsIndex = intersectCoefsIndex + curRowSize;
@@ -620,6 +621,31 @@ namespace SyveTra.GigabitSystem.UI
                     CompleteRequestDealing);
 
             bool ok = _serverProxy.SendRequestWriteFile(writeRequest);
+            if (!ok)
+            {
+                CoefType failedType = tag == "WriteOneSubPartLowlum" ? CoefType.lowlum
+                    : (tag == "WriteOneSubPartBluewhite" ? CoefType.bluewhite : CoefType.common);
+                if (failedType == CoefType.common && _isSupportNewHWCoefs)
+                {
+                    System.Threading.Tasks.Task.Factory.StartNew(() =>
+                    {
+                        SetSenderFlagEnableAccelerate(_subPartCoefsList[0].ScanBdInfo.SenderIndex, false); //关闭快速模式
+                    });
+                }
+                OnCoefUploadCompleted(this, new CoefUploadCompletedEventArgs(_currentScreenIndex,
+                    CoefOperationResult.CommunicationError, _isSupportNewHWCoefs, _isSupportCompressCoefs, failedType, UploadMode.SerialPort));
+                try
+                {
+                    if (System.IO.File.Exists(curFileName))
+                    {
+                        System.IO.File.Delete(curFileName);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    Log.SystemLogCtrl.Error(ex.ToString());
+                }
+            }
         }
 
 
