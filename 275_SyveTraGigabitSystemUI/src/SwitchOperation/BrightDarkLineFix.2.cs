@@ -40,6 +40,8 @@ namespace SyveTra.GigabitSystem.UI.SwitchOperation
             {
                 Task.Factory.StartNew(() =>
                 {
+                    try
+                    {
                     string curCp = string.Empty;
                     ILEDDisplayInfo curLedDisplayInfo = null;
                     for (int cp = 0; cp < screenPortInfos.Count; cp++)
@@ -143,9 +145,20 @@ namespace SyveTra.GigabitSystem.UI.SwitchOperation
                         ResultData resultData = new ResultData()
                         {
                             ReplyPackageResult = ReplyPackageResult.Succeed,
-                            ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("SetBrightDarkLineFixState") + Frm_CorrectionConfig.GetLanguageInfo("RaiseAnException") + "！"
+                            ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("SetBrightDarkLineFixState") + Frm_CorrectionConfig.GetLanguageInfo("Success") + "！"
                         };
                         resultAction.Invoke(resultData);
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        SystemLogCtrl.Error(ex.Message);
+                        ResultData resultData = new ResultData()
+                        {
+                            ReplyPackageResult = ReplyPackageResult.ExceptionIn,
+                            ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("SetBrightDarkLineFixState") + Frm_CorrectionConfig.GetLanguageInfo("RaiseAnException") + "！"
+                        };
+                        resultAction(resultData);
                     }
                 });
             }
