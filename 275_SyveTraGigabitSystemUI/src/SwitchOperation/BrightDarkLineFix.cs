@@ -151,10 +151,18 @@ namespace SyveTra.GigabitSystem.UI.SwitchOperation
                     ResultData resultData = new ResultData()
                   {
                       ReplyPackageResult = ReplyPackageResult.Success,
-                      ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("SetBrightDarkLineFixState") + Frm_CorrectionConfig.GetLanguageInfo("RaiseAnException") + "！"
+                      ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("SetBrightDarkLineFixState") + Frm_CorrectionConfig.GetLanguageInfo("Success") + "！"
                   };
                     resultAction(resultData);
-                });
+                }).ContinueWith(t =>
+                {
+                    Log.SystemLogCtrl.Error(t.Exception.GetBaseException().Message);
+                    resultAction(new ResultData()
+                    {
+                        ReplyPackageResult = ReplyPackageResult.ExceptionIn,
+                        ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("SetBrightDarkLineFixState") + Frm_CorrectionConfig.GetLanguageInfo("RaiseAnException") + "！"
+                    });
+                }, TaskContinuationOptions.OnlyOnFaulted);
             }
             catch (Exception ex)
             {
