@@ -39,6 +39,8 @@ namespace SyveTra.GigabitSystem.UI.SwitchOperation
             {
                 Task.Factory.StartNew(() =>
                 {
+                    try
+                    {
                     string curCp = string.Empty;
                     ILEDDisplayInfo curLedDisplayInfo = null;
                     SystemLogCtrl.Info(string.Format("CP_SET_MULTILAYER_CORRECTION_STATE通讯口个数：" + screenPortInfos.Count));
@@ -154,9 +156,20 @@ namespace SyveTra.GigabitSystem.UI.SwitchOperation
                         ResultData resultData = new ResultData()
                         {
                             ReplyPackageResult = ReplyPackageResult.Succeed,
-                            ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("MultiLayerCorrectionState") + Frm_CorrectionConfig.GetLanguageInfo("RaiseAnException") + "！"
+                            ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("MultiLayerCorrectionState") + Frm_CorrectionConfig.GetLanguageInfo("Success") + "！"
                         };
                         resultAction.Invoke(resultData);
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        SystemLogCtrl.Error(string.Format("CP_SET_MULTILAYER_CORRECTION_STATE：多层校正开关状态设置出现异常！"));
+                        SystemLogCtrl.Error(ex.Message);
+                        resultAction.Invoke(new ResultData()
+                        {
+                            ReplyPackageResult = ReplyPackageResult.ExceptionIn,
+                            ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("MultiLayerCorrectionState") + Frm_CorrectionConfig.GetLanguageInfo("RaiseAnException") + "！"
+                        });
                     }
                 });
             }
