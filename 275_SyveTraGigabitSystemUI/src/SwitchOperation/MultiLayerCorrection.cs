@@ -187,10 +187,15 @@ namespace SyveTra.GigabitSystem.UI.SwitchOperation
                     {
                         ResultData ret = new ResultData();
                         ret.ReplyPackageResult = ReplyPackageResult.Success;
-                        ret.ResultMsg = (Frm_CorrectionConfig.GetLanguageInfo("MultiLayerCorrectionState") + Frm_CorrectionConfig.GetLanguageInfo("RaiseAnException") + "！");
+                        ret.ResultMsg = (Frm_CorrectionConfig.GetLanguageInfo("MultiLayerCorrectionState") + Frm_CorrectionConfig.GetLanguageInfo("Success") + "！");
                         resultAction.Invoke(ret);
                     }
-                });
+                }).ContinueWith(t =>
+                {
+                    SystemLogCtrl.Error("CP_SET_MULTILAYER_CORRECTION_STATE：多层校正开关状态设置出现异常！");
+                    SystemLogCtrl.Error(t.Exception.GetBaseException().Message);
+                    resultAction.Invoke(new ResultData() { ReplyPackageResult = ReplyPackageResult.ExceptionIn, ResultMsg = (Frm_CorrectionConfig.GetLanguageInfo("MultiLayerCorrectionState") + Frm_CorrectionConfig.GetLanguageInfo("RaiseAnException") + "！") });
+                }, TaskContinuationOptions.OnlyOnFaulted);
             }
             catch (Exception ex)
             {
