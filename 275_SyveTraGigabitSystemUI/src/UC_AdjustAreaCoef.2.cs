@@ -122,7 +122,7 @@ namespace SyveTra.GigabitSystem.UI
                     uc_DestSelect.LEDDisplayInfo = _ledDisplayInfo;
                     uc_AdjustMode.LEDDisplayInfo = _ledDisplayInfo;
                     uc_StartUploadCoefs.LEDDisplayInfo = _ledDisplayInfo;
-                    uc_AdjustMode.LEDDisplayInfo = _ledDisplayInfo;
+                    uc_CoefsAdjust.LEDDisplayInfo = _ledDisplayInfo;
                 }
             }
         }
@@ -302,6 +302,7 @@ namespace SyveTra.GigabitSystem.UI
                     threadParameters.coefficientInfo = e.CoefsInfoList;
                     threadParameters.IsShowProcessBar = true;
 
+                    _isComplete = false;
                     StartUploadCoefsToHW(threadParameters);
                 }
                 else
@@ -438,7 +439,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     // Any of the four upload or save tags can fail separately. _isComplete makes
                     // sure the failure box and closing of the progress form happen only once. The
-                    // flag is never reset here.
+                    // flag is cleared when an upload starts.
                     if (!_isComplete)
                     {
                         _isComplete = true;
@@ -575,6 +576,7 @@ namespace SyveTra.GigabitSystem.UI
                     crystalButton_lastStep.Visible = true;
                     CurStep = AdjustCoefsStep.GetCoefs;
                     //回读箱体ID并在箱体微调界面显示出来
+                    _isExitReadID = false;
                     Task tsk = new Task(() => GetScannerID(selectedAreaInfo));
                     tsk.Start();
                     tsk.ContinueWith(t => CloseProcessForm(DialogResult.OK));
@@ -822,10 +824,10 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    // If the control is no longer on a form, it returns without ExitGet or
-                    // CloseProcessForm, so the processor and the progress form are left open.
-                    if (this.ParentForm == null) return;
-                    ShowCustomMessageBox(this.ParentForm,resultData.ResultMsg, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
+                    // If the control is no longer on a form, the message box is skipped, and the
+                    // processor and the progress form are still closed below.
+                    if (this.ParentForm != null)
+                        ShowCustomMessageBox(this.ParentForm,resultData.ResultMsg, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                 }
                 //进度条窗口处理
                 ExitGet();
@@ -985,6 +987,7 @@ namespace SyveTra.GigabitSystem.UI
                               }
                               _waitForScannerIDMetux.Set();
                           });
+                        _scannerCabinetCorrectLocationSize = null;
                         _waitForScannerIDMetux.Reset();
                         _serverProxy.SendRequestReadData(readRequest1);
                         if (!_waitForScannerIDMetux.WaitOne(
@@ -1310,14 +1313,14 @@ namespace SyveTra.GigabitSystem.UI
             {
                 langStr = CustomTransform.GetLanguageStringDefault("MultiLayerCoefAdjusting", Frm_CorrectionConfig.HsLangTable, "正在调整全灰阶校正系数，请稍后......");
             }
-            // This BeginInvoke is posted from a throwaway thread, so it is not ordered with the
-            // work below. The control is disabled and the progress text shown at some point while,
-            // or after, the coefficients are adjusted.
-            new Thread(new ThreadStart(() => this.BeginInvoke(new Action(() =>
+            // This BeginInvoke is posted before the work below starts, so it runs ahead of the
+            // completion handler's post. The control is disabled and the progress text shown
+            // while, or after, the coefficients are adjusted.
+            this.BeginInvoke(new Action(() =>
             {
                 this.Enabled = false;
                 SetProcCtrlText(langStr, false);
-            })))).Start();
+            }));
             try
             {
                 // The upload dictionary is cleared before each run. The combined H_And_L_Layer
@@ -1349,8 +1352,8 @@ namespace SyveTra.GigabitSystem.UI
                     }
                     else
                     {
-                        // Exceptions in the combined branch are swallowed here, so
-                        // _isAdjustCoefsFailed is still set to false below. A failure partway
+                        // Exceptions in the combined branch are passed on to the outer handler,
+                        // which records the run as failed. A failure partway
                         // through leaves only the brightness half in the upload dictionary.
                         try
                         {
@@ -1368,6 +1371,7 @@ namespace SyveTra.GigabitSystem.UI
                         }
                         catch (Exception)
                         {
+                            throw;
                         }
                         finally
                         {
