@@ -171,6 +171,7 @@ namespace SyveTra.GigabitSystem.UI
                     parameters.screenIndex = 0;
                     parameters.coefficientInfo = e.CoefsInfoList;
                     parameters.IsShowProcessBar = true;
+                    _isComplete = false;
                     StartUploadCoefsToHW(parameters);
                 }
                 else
@@ -274,7 +275,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     // Only the first failing reply with one of these tags shows the message and
                     // closes the progress form; later failures are ignored while _isComplete is
-                    // true.
+                    // true. It is cleared when an upload starts.
                     if (!_isComplete)
                     {
                         _isComplete = true;
@@ -444,6 +445,7 @@ namespace SyveTra.GigabitSystem.UI
                     CurStep = AdjustCoefsStep.GetCoefs;
                     // Scanner IDs and locations are read on a background task; the progress form
                     // is closed when the task ends, whether it finished or returned early.
+                    _isExitReadID = false;
                     Task task = new Task(() => GetScannerID(selectedAreaInfo));
                     task.Start();
                     task.ContinueWith((t) => { CloseProcessForm(DialogResult.OK); });
@@ -788,12 +790,11 @@ namespace SyveTra.GigabitSystem.UI
                         CloseProcessForm();
                         return;
                     }
-                    // Without a ParentForm the method returns before the message is shown.
-                    if (this.ParentForm == null)
+                    // Without a ParentForm the message is skipped; the read is still ended below.
+                    if (this.ParentForm != null)
                     {
-                        return;
+                        CustomMessageBox.ShowCustomMessageBox(this.ParentForm, resultData.ResultMsg, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                     }
-                    CustomMessageBox.ShowCustomMessageBox(this.ParentForm, resultData.ResultMsg, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                 }
                 // Reached on success and after a shown failure; it clears _coefGetProcessor so the
                 // next GetCoefs call starts a new read.
@@ -932,6 +933,7 @@ namespace SyveTra.GigabitSystem.UI
                             _waitForScannerIDMetux.Set();
                         });
                     // Reset again because the same event is reused for the second request.
+                    _scannerCabinetCorrectLocationSize = null;
                     _waitForScannerIDMetux.Reset();
                     _serverProxy.SendRequestReadData(readRequest2);
                     if (!_waitForScannerIDMetux.WaitOne(CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT + 1000))
@@ -1319,7 +1321,7 @@ namespace SyveTra.GigabitSystem.UI
                         }
                         catch (Exception)
                         {
-
+                            throw;
                         }
                         finally
                         {
@@ -1740,7 +1742,7 @@ namespace SyveTra.GigabitSystem.UI
                 uc_DestSelect.LEDDisplayInfo = this._ledDisplayInfo;
                 uc_AdjustMode.LEDDisplayInfo = this._ledDisplayInfo;
                 uc_StartUploadCoefs.LEDDisplayInfo = this._ledDisplayInfo;
-                uc_AdjustMode.LEDDisplayInfo = this._ledDisplayInfo;
+                uc_CoefsAdjust.LEDDisplayInfo = this._ledDisplayInfo;
 
             }
         }
