@@ -183,17 +183,18 @@ namespace SyveTra.GigabitSystem.UI
                 _numericUpDownChange = false;
                 int iValue = 0;
                 // Thousandths of the box value, so a box value of 1.2 moves the slider to 1200.
-                iValue = (int)(numericUpDown.Value * 1000);
+                iValue = Math.Max(hScrollBar.Minimum, Math.Min(hScrollBar.Maximum, (int)(numericUpDown.Value * 1000)));
                 hScrollBar.Value = iValue;
             }
             else
             {
                 int decimalNum = GetDecimalNum((double)numericUpDown.Increment);
                 // Slider value 1234 with a step of 0.01 gives 1.234 rounded to 1.23; the result is
-                // capped at the box maximum but not raised to its minimum.
+                // capped at the box maximum and raised to its minimum.
                 decimal value =
                     Math.Round((decimal)hScrollBar.Value / 1000, decimalNum);
-                numericUpDown.Value = (value > numericUpDown.Maximum) ? numericUpDown.Maximum : value;
+                numericUpDown.Value = (value > numericUpDown.Maximum) ? numericUpDown.Maximum
+                    : (value < numericUpDown.Minimum) ? numericUpDown.Minimum : value;
             }
         }
         /// <summary>
