@@ -51,7 +51,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 CompletedAdjustLineEvent(sender, e);
             }
-            BeginInvoke(null,false);
+            BeginInvoke(new CloseDatabaseDele(CloseDatabase),false);
         }
         /// <summary>
         /// 获取读取的数据库中的系数类型
@@ -425,6 +425,11 @@ namespace SyveTra.GigabitSystem.UI
             // keeps every area. This filtered list is also the one the completion handler indexes,
             // so both must stay the same list.
             _readSbSelectedAreaList = selectScanbdAreaInfo.FindAll(a => a.ScanBoardInfo.SenderIndex != 255);
+            if (_readSbSelectedAreaList.Count == 0)
+            {
+                OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.NOSELECTRECT, null, null));
+                return;
+            }
             _currentReadIndex = 0;
             // Only the first selected rect of each board is read. The read is asynchronous, and
             // its result arrives through OnFullScreenReadCoefsCompletedEvent, which issues the
