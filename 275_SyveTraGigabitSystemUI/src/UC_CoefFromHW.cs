@@ -182,9 +182,16 @@ namespace SyveTra.GigabitSystem.UI
             {
                 List<ScanBoardSelectedAreaInfo> selectedAreaInfo = new List<ScanBoardSelectedAreaInfo>();
                 selectedAreaInfo.Add(_selectAreaInfoList[_curSelectedArea]);
-                // Reads go straight to ReadScannerRectCoef here, so a failed send shows no warning
-                // and sets no progress text.
-                this.ReadScannerRectCoef(selectedAreaInfo);
+                // Reads go straight to ReadScannerRectCoef here, so no progress text is set. A
+                // failed send warns, reports an error and ends the run.
+                if (!this.ReadScannerRectCoef(selectedAreaInfo))
+                {
+                    _curSelectedArea = 0;
+                    _selectAreaInfoList = null;
+                    string strMsg = Frm_CorrectionConfig.GetLanguageInfo("ReadCoefFail");
+                    CustomMessageBox.ShowCustomMessageBox(this.ParentForm, strMsg, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
+                    OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.HW_READCOEFSERROR, null, null));
+                }
             }
             else
             {
