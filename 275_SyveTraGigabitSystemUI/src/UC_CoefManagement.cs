@@ -295,6 +295,7 @@ namespace SyveTra.GigabitSystem.UI
             // Every click builds a new page, makes it a child of this control and docks it to
             // fill. The field then refers to the most recent page. The page starts hidden and is
             // shown by the click handler.
+            if (_uploadCoef != null) { _uploadCoef.Dispose(); }
             _uploadCoef = new UC_UploadCoef(_ledDisplayInfo);
             _uploadCoef.ServerProxy = _serverProxy;
             _uploadCoef.SelectedPortName = _selectedPortName;
@@ -311,6 +312,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void InitSaveToDatabase()
         {
+            if (_saveToDb != null) { _saveToDb.Dispose(); }
             _saveToDb = new UC_SaveToDatabase();
             _saveToDb.SelectedPortName = _selectedPortName;
             _saveToDb.ServerProxy = _serverProxy;
@@ -326,6 +328,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void IniChangeScanBd(string uploadString)
         {
+            if (_changeScabd != null) { _changeScabd.Dispose(); }
             _changeScabd = new UC_ChangeScanBD();
             _changeScabd.ServerProxy = _serverProxy;
             _changeScabd.SelectedPortName = _selectedPortName;
@@ -340,6 +343,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void IniChangeMode(string uploadString)
         {
+            if (_changeMode != null) { _changeMode.Dispose(); }
             _changeMode = new UC_ChangeModule();
             _changeMode.ServerProxy = _serverProxy;
             _changeMode.SelectedPortName = _selectedPortName;
@@ -355,6 +359,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void IniAdjustAreaCoef(string uploadString)
         {
+            if (_adjustAreaCoef != null) { _adjustAreaCoef.Dispose(); }
             _adjustAreaCoef = new UC_AdjustAreaCoef();
             _adjustAreaCoef.ServerProxy = _serverProxy;
             _adjustAreaCoef.SelectedPortName = _selectedPortName;
@@ -367,6 +372,7 @@ namespace SyveTra.GigabitSystem.UI
 
         private void InitEraseCoefs(string HeadText)
         {
+            if (_ucEraseCoefs != null) { _ucEraseCoefs.Dispose(); }
             _ucEraseCoefs = new UC_ErasesCoefs();
             _ucEraseCoefs.ServerProxy = _serverProxy;
             _ucEraseCoefs.SelectedPortName = _selectedPortName;
@@ -378,6 +384,7 @@ namespace SyveTra.GigabitSystem.UI
 
         private void InitReSetCoefs(string HeadText)
         {
+            if (_ucReSetCoefs != null) { _ucReSetCoefs.Dispose(); }
             _ucReSetCoefs = new UC_ReSetCoefs();
             _ucReSetCoefs.ServerProxy = _serverProxy;
             _ucReSetCoefs.SelectedPortName = _selectedPortName;
@@ -393,6 +400,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void InitSetMultiLayerCorrectionThreshold(string HeadTest = "")
         {
+            if (_multiLayerCorrectionThresholdAdjust != null) { _multiLayerCorrectionThresholdAdjust.Dispose(); }
             _multiLayerCorrectionThresholdAdjust = new UC_MultiLayerCorrectionThresholdAdjust();
             _multiLayerCorrectionThresholdAdjust.ServerProxy = _serverProxy;
             _multiLayerCorrectionThresholdAdjust.SelectedPortName = _selectedPortName;
@@ -416,6 +424,7 @@ namespace SyveTra.GigabitSystem.UI
 
         private void IniteReSetUploadCoefFactory(string HeadText)
         {
+            if (_ucUploadCoefFactory != null) { _ucUploadCoefFactory.Dispose(); }
             _ucUploadCoefFactory = new UC_UploadCoefFactory();
             _ucUploadCoefFactory.ServerProxy = _serverProxy;
             _ucUploadCoefFactory.SelectedPortName = _selectedPortName;
@@ -427,6 +436,7 @@ namespace SyveTra.GigabitSystem.UI
 
         private void IniteReSetSwitch(string p)
         {
+            if (_ucSwitch != null) { _ucSwitch.Dispose(); }
             _ucSwitch = new UC_Switch();
             _ucSwitch.SelectedPortName = _selectedPortName;
             _ucSwitch.ServerProxy = _serverProxy;
@@ -438,13 +448,14 @@ namespace SyveTra.GigabitSystem.UI
 
         /// <summary>
         /// The flash page is created only when AllCommPortLedDisplayDic has an entry for the
-        /// selected port. If it has none, _ucLightPlankFlash keeps its previous value. The
-        /// dictionary itself must be set before this is called.
+        /// selected port. If the dictionary is unset or has none, _ucLightPlankFlash is left
+        /// null.
         /// </summary>
         private void IniteLightPlankFlash()
         {
+            if (_ucLightPlankFlash != null) { _ucLightPlankFlash.Dispose(); _ucLightPlankFlash = null; }
 
-            if (AllCommPortLedDisplayDic.ContainsKey(_selectedPortName))
+            if (AllCommPortLedDisplayDic != null && AllCommPortLedDisplayDic.ContainsKey(_selectedPortName))
             {
                 // The full list of screens on the selected port is passed in, along with start
                 // index 0 and the automatic light upload handler.
@@ -800,6 +811,10 @@ namespace SyveTra.GigabitSystem.UI
 
             CorrectionGlobal.IsResendCoefModuleClick = false;
             IniteLightPlankFlash();
+            if (_ucLightPlankFlash == null)
+            {
+                return;
+            }
             this.groupBox_operationSelect.Visible = false;
             _ucLightPlankFlash.SetScreenOperationMode();
             // The list given to the page holds only the current screen, so index 0 always refers
@@ -944,6 +959,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // The thermal page takes the proxy through its constructor. Like the others, it is
             // recreated on every click.
+            if (temperatureCoefs != null) { temperatureCoefs.Dispose(); }
             temperatureCoefs = new UC_TemperatureCoefs(_serverProxy);
             temperatureCoefs.SelectedPortName = _selectedPortName;
             temperatureCoefs.Visible = false;
