@@ -72,7 +72,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 是否显示选取MDB中的CaseID
         /// </summary>
-        [DisplayName("IsShowSelectCaseidFromFile"), Browsable(true), DefaultValue(2)]
+        [DisplayName("IsShowSelectCaseidFromFile"), Browsable(true), DefaultValue(false)]
         public bool IsShowSelectCaseidFromFile
         {
             get
@@ -634,6 +634,10 @@ namespace SyveTra.GigabitSystem.UI
             else if (coefsType == CoefsSourceType.NearModule)
             {
                 radioButton_nearModules.Checked = true;
+            }
+            else if (coefsType == CoefsSourceType.SelfCoef)
+            {
+                radioButton_itself.Checked = true;
             }
         }
 
