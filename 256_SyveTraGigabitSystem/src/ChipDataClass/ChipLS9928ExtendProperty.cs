@@ -2408,6 +2408,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 RedJumpOne = val1;
                 RedJumpTwo = val2;
                 RedJumpThree = val3;
+                RedCompsentionOne = val3;
                 RedJumpFour = val4;
                 SetError(0, 0, val2, val3, val4, val1);
             }
@@ -2416,6 +2417,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 GreenJumpOne = val1;
                 GreenJumpTwo = val2;
                 GreenJumpThree = val3;
+                GreenCompsentionOne = val3;
                 GreenJumpFour = val4;
                 SetError(1, 1, val2, val3, val4, val1);
             }
@@ -2424,6 +2426,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 BlueJumpOne = val1;
                 BlueJumpTwo = val2;
                 BlueJumpThree = val3;
+                BlueCompsentionOne = val3;
                 BlueJumpFour = val4;
                 SetError(2, 2, val2, val3, val4, val1);
             }
@@ -2522,8 +2525,20 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             double blueLowGrayFirstLine = 0;
             double flag = 0;
             GetError(0, &redLowGrayFirstLine, &greenLowGrayFirstLine, &blueLowGrayFirstLine, &flag);
+            RedJumpOne = flag;
+            RedJumpTwo = redLowGrayFirstLine;
+            RedCompsentionOne = greenLowGrayFirstLine;
+            RedJumpFour = blueLowGrayFirstLine;
             GetError(1, &redLowGrayFirstLine, &greenLowGrayFirstLine, &blueLowGrayFirstLine, &flag);
+            GreenJumpOne = flag;
+            GreenJumpTwo = redLowGrayFirstLine;
+            GreenCompsentionOne = greenLowGrayFirstLine;
+            GreenJumpFour = blueLowGrayFirstLine;
             GetError(2, &redLowGrayFirstLine, &greenLowGrayFirstLine, &blueLowGrayFirstLine, &flag);
+            BlueJumpOne = flag;
+            BlueJumpTwo = redLowGrayFirstLine;
+            BlueCompsentionOne = greenLowGrayFirstLine;
+            BlueJumpFour = blueLowGrayFirstLine;
             int lineChareResult = 0;
             GetColBankingTime(&lineChareResult);
             LineCharge = lineChareResult;
