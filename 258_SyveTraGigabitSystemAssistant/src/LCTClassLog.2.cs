@@ -55,11 +55,9 @@ namespace SyveTra.GigabitSystem.Assistant
 		{
 			string filePath = string.Format("{0}/{1}/{2}.txt", this.RootPath, t.FullName.Replace(".", "/"), DateTime.Now.ToString("yyyy-MM-dd"));
 
-			// The ContainsKey check runs outside the lock, so two threads can both try to add the
-			// same path.
-			if (!_locks.ContainsKey(filePath))
+			lock (lockRootPath2)
 			{
-				lock (lockRootPath2)
+				if (!_locks.ContainsKey(filePath))
 				{
 					_locks.Add(filePath, filePath);
 				}
@@ -77,9 +75,9 @@ namespace SyveTra.GigabitSystem.Assistant
 		{
 			string filePath = string.Format("{0}/{1}/{2}.txt", this.RootPath, t.FullName.Replace(".", "/"), DateTime.Now.ToString("yyyy-MM-dd"));
 
-			if (!_locks.ContainsKey(filePath))
+			lock (lockRootPath2)
 			{
-				lock (lockRootPath3)
+				if (!_locks.ContainsKey(filePath))
 				{
 					_locks.Add(filePath, filePath);
 				}
@@ -101,9 +99,9 @@ namespace SyveTra.GigabitSystem.Assistant
 		{
 			try
 			{
-				count++;
 				lock (objWriteToFile)
 				{
+					count++;
 					new FileInfo(filePath).Directory.Create();
 					File.AppendAllLines(filePath, content, Encoding.UTF8);
 				}
@@ -116,12 +114,20 @@ namespace SyveTra.GigabitSystem.Assistant
 			}
 			finally
 			{
-				// Every 21st call forces a full collection; count is incremented outside the lock.
-				if (count > 20)
+				// Every 21st call forces a full collection.
+				bool collect = false;
+				lock (objWriteToFile)
+				{
+					if (count > 20)
+					{
+						collect = true;
+						count = 0;
+					}
+				}
+				if (collect)
 				{
 					GC.Collect();
 					GC.WaitForPendingFinalizers();
-					count = 0;
 				}
 			}
 		}
