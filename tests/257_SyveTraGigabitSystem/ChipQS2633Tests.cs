@@ -34,6 +34,19 @@ namespace Tests.ChipQS2633
         }
 
         [Fact]
+        public void CloneKeepsTheTimingAndDataGroupSettings()
+        {
+            var chip = new ChipQS2633RGBVExtendProperty { T1 = 300, T0 = 7, BaudRate = 1000, DataGroupNumber = 32, Duration = 80, LampNumPerData = 3 };
+
+            var clone = (ChipQS2633RGBVExtendProperty)chip.Clone();
+
+            Assert.Equal(chip.GetThirdGroupBytes(), clone.GetThirdGroupBytes());
+            Assert.Equal(32, clone.DataGroupNumber);
+            Assert.Equal(80, clone.Duration);
+            Assert.Equal(3, clone.LampNumPerData);
+        }
+
+        [Fact]
         public void ScanBoardArrayCarriesTheSeriesCount()
         {
             var chip = new ChipQS2633RGBVExtendProperty { SerieConnICNumPerGroupPowerSupply = 9 };
