@@ -54,6 +54,15 @@ namespace Tests.IOCommunicationUsb
             buf[100] = 0x55; buf[101] = 0x53; buf[102] = 0x42; buf[103] = 0x53;
             Assert.Equal(113, UsbCmdMaker.FindValidDataLend(buf));
         }
+
+        [Fact]
+        public void ValidDataLength_FindsTheMarkerRightAfterAStrayMarkerByte()
+        {
+            byte[] buf = new byte[200];
+            buf[99] = 0x55;
+            buf[100] = 0x55; buf[101] = 0x53; buf[102] = 0x42; buf[103] = 0x53;
+            Assert.Equal(113, UsbCmdMaker.FindValidDataLend(buf));
+        }
     }
 
     public class UsbControllerTests
