@@ -30,6 +30,33 @@ namespace Tests.ChipSM16289
         }
 
         [Fact]
+        public void ChargeIntervalReadsBackTheValueSet()
+        {
+            var chip = new ChipSM16289RGBVExtendProperty();
+            chip.SetChipRegisterDefaultValue();
+
+            chip.GclkFreqP3 = 10;
+
+            Assert.Equal(10, chip.GclkFreqP3);
+        }
+
+        [Fact]
+        public void RegeneratingTheGammaTableKeepsTheGammaMaximumSentToTheCard()
+        {
+            var chip = new ChipSM16289RGBVExtendProperty { GammaMinen = true, GammaMinValue = 80 };
+            var board = new ScanBoardProperty { ChipPropey = chip, GammaValue = 28, MaxGammaValue = 4096 };
+            var config = new ChipSM16289ScannerConfigData();
+
+            // (the table itself comes from a native gamma library these machines lack)
+            config.GetGammaTableCreateFile(false, false, null, board);
+            config.GetGammaTableCreateFile(false, false, null, board);
+
+            var data = new byte[512];
+            Assert.True(chip.ToArray(board, ref data));
+            Assert.Equal(4096, data[93] | (data[94] << 8));
+        }
+
+        [Fact]
         public void WizardGoesFromScanTypeThroughTheMappingsToPointDistribution()
         {
             var wizard = new SyveTra.GigabitSystem.ChipDataClass.ChipSM16289.智能设置.ChipSM16289AutoSetProperty();
