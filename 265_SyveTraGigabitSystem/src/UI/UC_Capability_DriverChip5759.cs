@@ -582,18 +582,24 @@ namespace SyveTra.GigabitSystem.UI
             if (_scanBdProperty == null)
                 return;
             // DHT is clamped to the control range of 2 to 32. The Value write raises
-            // numericUpDown_DHT_ValueChanged, which stores the value back.
-            if (_scanBdProperty.MBI515xDhT < numericUpDown_DHT.Minimum)
+            // numericUpDown_DHT_ValueChanged, which stores the value back; for MBI5252 the stored
+            // value includes GCLKDuty, so it is taken off here.
+            int dht = _scanBdProperty.MBI515xDhT;
+            if (_scanBdProperty.StandardLedModuleProp.DriverChipType == ChipType.Chip_MBI5252)
+            {
+                dht -= _scanBdProperty.GCLKDuty;
+            }
+            if (dht < numericUpDown_DHT.Minimum)
             {
                 numericUpDown_DHT.Value = numericUpDown_DHT.Minimum;
             }
-            else if (_scanBdProperty.MBI515xDhT > numericUpDown_DHT.Maximum)
+            else if (dht > numericUpDown_DHT.Maximum)
             {
                 numericUpDown_DHT.Value = numericUpDown_DHT.Maximum;
             }
             else
             {
-                numericUpDown_DHT.Value = _scanBdProperty.MBI515xDhT;
+                numericUpDown_DHT.Value = dht;
             }
             label_DHTValue.Text = "(" + numericUpDown_DHT.Minimum.ToString() + "~" + numericUpDown_DHT.Maximum.ToString() + ")";
         }
@@ -960,6 +966,10 @@ namespace SyveTra.GigabitSystem.UI
                         //如果保存前相位小于新保存的PDCLK，则使用保存前相位，
                         //否则相位置为最大相位
                         int nPhaseIndex = comboBox_Phase.SelectedIndex;
+                        if (nPhaseIndex == -1)
+                        {
+                            nPhaseIndex = _scanBdProperty.DclkPhase;
+                        }
                         // The phase index is read before InitPhaseControl clears the items,
                         // because clearing resets the selection. A phase that no longer fits the
                         // new cycle becomes the last one; phase 7 with a new cycle of 5 becomes 4.
@@ -1078,7 +1088,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (_bInitControl == false)
             {
-                if (_scanBdProperty != null)
+                if (_scanBdProperty != null && comboBox_Phase.SelectedIndex != -1)
                 {
                     _scanBdProperty.DclkPhase = (byte)comboBox_Phase.SelectedIndex;
                 }
@@ -1191,7 +1201,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (realValue > maxValue)
                 {
                     numCombox.Maximum = realValue;
-                    if (_scanBdProperty.StandardLedModuleProp.DriverChipType != ChipType.MBI9348 ||
+                    if (_scanBdProperty.StandardLedModuleProp.DriverChipType != ChipType.MBI9348 &&
                         _scanBdProperty.StandardLedModuleProp.DriverChipType != ChipType.MBI5366)
                     {
                         isRed = true;
@@ -1200,7 +1210,7 @@ namespace SyveTra.GigabitSystem.UI
                 else if (realValue < minValue)
                 {
                     numCombox.Minimum = realValue;
-                    if (_scanBdProperty.StandardLedModuleProp.DriverChipType != ChipType.MBI9348 ||
+                    if (_scanBdProperty.StandardLedModuleProp.DriverChipType != ChipType.MBI9348 &&
                         _scanBdProperty.StandardLedModuleProp.DriverChipType != ChipType.MBI5366)
                     {
                         isRed = true;
