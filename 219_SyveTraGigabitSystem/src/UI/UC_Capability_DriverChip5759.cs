@@ -751,7 +751,7 @@ namespace SyveTra.GigabitSystem.UI
 		{
 			if (!_bInitControl)
 			{
-				if (_scanBdProperty != null)
+				if (_scanBdProperty != null && comboBox_Phase.SelectedIndex != -1)
 				{
 					_scanBdProperty.DclkPhase = (byte)comboBox_Phase.SelectedIndex;
 				}
