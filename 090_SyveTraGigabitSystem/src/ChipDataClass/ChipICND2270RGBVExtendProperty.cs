@@ -144,9 +144,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public override void SetChipRegisterDefaultValue()
         {
-            // Replaces ScanPropertyRegister with a fresh object even when reading fails, so a
-            // failed read leaves registers at the new object's values.
-            XM2270FileReadAndWrite.ReadRegisterDataFromFile(ConstValue.COMMONDATA_PATH + "2270.xlsx", out ScanPropertyRegister);
+            // On failure ScanPropertyRegister keeps its current values.
+            if (XM2270FileReadAndWrite.ReadRegisterDataFromFile(ConstValue.COMMONDATA_PATH + "2270.xlsx", out ChipICND2270ExtendProperty register))
+            {
+                ScanPropertyRegister = register;
+            }
         }
         #endregion
 
