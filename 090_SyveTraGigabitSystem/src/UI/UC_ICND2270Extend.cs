@@ -796,11 +796,11 @@ namespace SyveTra.GigabitSystem.UI
                 dlg.Filter = @"Filter|*.xlsx;";
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
-                    // The register set is replaced by the out parameter. Both the ordinary view and
-                    // the register grid are refreshed afterwards. Exceptions are written to the console only, and the
-                    // user sees no message.
-                    if (XM2270FileReadAndWrite.ReadRegisterDataFromFile(dlg.FileName, out _extendProperty.ScanPropertyRegister))
+                    // The register set is replaced only when the read succeeds. Both the ordinary
+                    // view and the register grid are refreshed afterwards.
+                    if (XM2270FileReadAndWrite.ReadRegisterDataFromFile(dlg.FileName, out ChipICND2270ExtendProperty register))
                     {
+                        _extendProperty.ScanPropertyRegister = register;
                         UpdateOrdinaryUI();
                         UpdateRegUIControl();
                         MessageBox.Show("加载配置文件成功");
@@ -810,7 +810,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
