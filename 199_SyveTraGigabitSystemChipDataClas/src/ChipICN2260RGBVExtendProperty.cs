@@ -176,9 +176,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public override void SetChipRegisterDefaultValue()
         {
-            // ScanPropertyRegister is always replaced. If the file cannot be read, it becomes a
-            // fresh default instance and the previous registers are lost.
-            XM2260FileReadAndWrite.ReadRegisterDataFromFile(ConstValue.COMMONDATA_PATH + "2260s_TTL.xlsx", out ScanPropertyRegister);
+            // On failure ScanPropertyRegister keeps its current values.
+            if (XM2260FileReadAndWrite.ReadRegisterDataFromFile(ConstValue.COMMONDATA_PATH + "2260s_TTL.xlsx", out ChipICN2260ExtendProperty register))
+            {
+                ScanPropertyRegister = register;
+            }
         }
 
         /// <summary>
