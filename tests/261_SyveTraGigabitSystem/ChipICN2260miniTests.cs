@@ -48,5 +48,46 @@ namespace Tests.ChipICN2260mini
             Assert.Equal(new[] { AutoSetStepType.AUTO_SET_SCANTYPE, AutoSetStepType.AUTO_SET_DATEGROUP, AutoSetStepType.AUTO_SET_POINTDISTRIBUTE,
                 AutoSetStepType.AUTO_SET_RGB, AutoSetStepType.AUTO_END }.Select(s => (int)s), steps);
         }
+
+        [Fact]
+        public void LevelTenRoundTripsAndStoresThirtyTwoMinusTheValue()
+        {
+            var reg = new ChipICN2260miniExtendProperty();
+            reg.LevelTenR = 30;
+            reg.LevelTenG = 1;
+            reg.LevelTenB = 32;
+
+            // The page offers 1..32; the chip field holds 32 - value.
+            Assert.Equal(2, reg.RegisterArray[43] & 0x1F);
+            Assert.Equal(31, reg.RegisterArray[59] & 0x1F);
+            Assert.Equal(0, reg.RegisterArray[75] & 0x1F);
+            Assert.Equal(30, reg.LevelTenR);
+            Assert.Equal(1, reg.LevelTenG);
+            Assert.Equal(32, reg.LevelTenB);
+        }
+
+        [Fact]
+        public void RemoveBadEnWritesBitEightOfRegisterTwo()
+        {
+            var reg = new ChipICN2260miniExtendProperty();
+            reg.RemoveBadEn = true;
+
+            Assert.Equal(0x0100, reg.RegisterArray[2]);
+            Assert.True(reg.RemoveBadEn);
+        }
+
+        [Fact]
+        public void LowGrayLevROnAnOddLevelUsesTheSameRegisterAsGreenAndBlue()
+        {
+            var reg = new ChipICN2260miniExtendProperty();
+            reg.LowGrayLev = 5;
+            reg.LowGrayLevR = 7;
+            reg.LowGrayLevG = 9;
+
+            // Level 5 is the high half of register 96 + 2 for red, as 112 + 2 for green.
+            Assert.Equal(7 << 8, reg.RegisterArray[98]);
+            Assert.Equal(0, reg.RegisterArray[99]);
+            Assert.Equal(9 << 8, reg.RegisterArray[114]);
+        }
     }
 }
