@@ -417,8 +417,8 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
 
                 bool result = true;
 
-                // The database is closed on every exit path below, including a failed enqueue and
-                // an exception. A cancel returns without closing it.
+                // The database is closed on every exit path below, including a failed enqueue, an
+                // exception and a cancel.
                 multiCoefFile.OpenDataBase(CorrectionGlobal.FilePath);
 
                 int curScreenWidth = 0; // 当前屏宽度
@@ -429,7 +429,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
 
                 //选择的矩形区域是否跨箱体了。记录第一个点的位置
                 Point point1 = CorrectionGlobal.IsRegionalUpload
-                    ? new Point(screenX + selectedAreaCoefsList[0].SelectedSbPosInScreen.X + selectedAreaCoefsList[0].SelectedRectInScanBd.X, screenY + selectedAreaCoefsList[0].SelectedSbPosInScreen.Y + selectedAreaCoefsList[0].SelectedRectInScanBd.Y)
+                    ? new Point(selectedAreaCoefsList[0].SelectedSbPosInScreen.X + selectedAreaCoefsList[0].SelectedRectInScanBd.X, selectedAreaCoefsList[0].SelectedSbPosInScreen.Y + selectedAreaCoefsList[0].SelectedRectInScanBd.Y)
                     : new Point(0, 0);
 
                 for (int i = 0; i < MaxCount; i++)
@@ -448,6 +448,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                                  ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                                  ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！",
                              };
+                            multiCoefFile.CloseDataBase();
                             return false;
                         }
 
