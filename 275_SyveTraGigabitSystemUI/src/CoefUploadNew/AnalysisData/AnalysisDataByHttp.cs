@@ -441,7 +441,8 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
       bool isGroupLstPackage = false;                                                                  //是否一组中最后一包数据
       bool isLstPackage = false;                                                                       //是否全屏最后一包数据
       bool result = true;                                                                              //协议组装结果
-      // The database is opened here and closed when the loop completes or when queueing fails.
+      // The database is opened here and closed when the loop completes, when queueing fails or
+      // on a cancel.
       correctionFileOperate.OpenDataBase(CorrectionGlobal.FilePath);
       int screenInfo;
       int baseAddr;int steps;int oType;
@@ -464,6 +465,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
               ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
               ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"
             };
+            correctionFileOperate.CloseDataBase();
             return false;
           }
 
