@@ -22,7 +22,7 @@ namespace Tests.SyveTraGigabitSystemUI275
         [Fact]
         public void PartialCardWithAFailedEarlierRowIsNotReportedAsSent()
         {
-            var proxy = new WriteProxy { AckFor = pack => pack.Tag.EndsWith("-0") ? (byte)1 : (byte)0 };
+            var proxy = new CoefWriteProxy { AckFor = pack => pack.Tag.EndsWith("-0") ? (byte)1 : (byte)0 };
             var sender = new ThreadCoefSendByMars { ServerProxy = proxy };
             ProtocolEncapsulationSendDataResultChangedEventArgs result = null;
             var done = new ManualResetEvent(false);
@@ -40,56 +40,61 @@ namespace Tests.SyveTraGigabitSystemUI275
             Assert.Empty(result.SuccessData);
             Assert.Single(result.FailData);
         }
+    }
 
-        /// <summary>Answers every write from another thread with the ack code AckFor gives.</summary>
-        private class WriteProxy : ILCTServerBaseProxy
+    /// <summary>Answers every write from another thread with the ack code AckFor gives; an exception
+    /// thrown by the reply handler is kept in Errors.</summary>
+    internal class CoefWriteProxy : ILCTServerBaseProxy
+    {
+        public List<PackageRequestWriteData> Writes = new List<PackageRequestWriteData>();
+        public Func<PackageRequestWriteData, byte> AckFor = pack => 0;
+        public List<Exception> Errors = new List<Exception>();
+        public int Replies;
+
+        public bool SendRequestWriteData(PackageRequestWriteData pack)
         {
-            public List<PackageRequestWriteData> Writes = new List<PackageRequestWriteData>();
-            public Func<PackageRequestWriteData, byte> AckFor = pack => 0;
-
-            public bool SendRequestWriteData(PackageRequestWriteData pack)
+            lock (Writes) { Writes.Add(pack); }
+            byte ack = AckFor(pack);
+            new Thread(() =>
             {
-                lock (Writes) { Writes.Add(pack); }
-                byte ack = AckFor(pack);
-                new Thread(() =>
-                {
-                    pack.AckCode = ack;
-                    pack.PackResult = PackageResults.ok;
-                    pack.CommResult = CommResults.Ok;
-                    pack.OnCompletePackageRequest(this, new CompletePackageRequestEventArgs(pack));
-                }).Start();
-                return true;
-            }
-
-            public bool IsRegisted { get { return true; } }
-            public int HandshakeServerProviderInterval { get; set; }
-            public object EquimentObject { get { return this; } }
-            public Dictionary<string, EquipmentInfo> EquipmentTable { get { return new Dictionary<string, EquipmentInfo>(); } }
-            public void Initalize() { }
-            public void Terminate() { }
-            public bool ConnectController() { return false; }
-            public bool ConnectController(string port) { return false; }
-            public bool SendRequestReadData(PackageRequestReadData pack) { return false; }
-            public bool SendRequestReadFile(PackageRequestReadFile pack) { return false; }
-            public bool SendRequestReadMemData(PackageRequestReadMemData pack) { return false; }
-            public bool SendRequestWriteFile(PackageRequestWriteFile pack) { return false; }
-            public bool SendRequestWriteMemData(PackageRequestWriteMemData pack) { return false; }
-            public bool SendCombinationRequest(PackageRequestCombination pack) { return false; }
-            public bool CancelServerAllSend() { return false; }
-            public bool CancelServerSend(string portName) { return false; }
-            public bool SendStartRequestSpecialPacke(SpecialPackageRequest pack, out int result) { result = 0; return false; }
-            public bool SendEndRequestSpecialPacke(SpecialPackageRequest pack, out int result) { result = 0; return false; }
-            public bool SetAutoConnectSwitch(bool isOpen) { return false; }
-#pragma warning disable 67
-            public event BeginPackageRequestEventHandler BroadcastBeginRequestEvent;
-            public event CompletePackageRequestEventHandler BroadcastRecvedReplyEvent;
-            public event NotifyRegisterErrEventHandler NotifyRegisterErrEvent;
-            public event ConnectEquipmentEventHandler BeginConnectEquipment;
-            public event ConnectEquipmentEventHandler CompleteConnectEquipment;
-            public event EventHandler BeginConnectAllController;
-            public event EventHandler CompleteConnectAllController;
-            public event EventHandler EquipmentChangeEvent;
-#pragma warning restore 67
+                pack.AckCode = ack;
+                pack.PackResult = PackageResults.ok;
+                pack.CommResult = CommResults.Ok;
+                try { pack.OnCompletePackageRequest(this, new CompletePackageRequestEventArgs(pack)); }
+                catch (Exception ex) { lock (Errors) { Errors.Add(ex); } }
+                Interlocked.Increment(ref Replies);
+            }).Start();
+            return true;
         }
+
+        public bool IsRegisted { get { return true; } }
+        public int HandshakeServerProviderInterval { get; set; }
+        public object EquimentObject { get { return this; } }
+        public Dictionary<string, EquipmentInfo> EquipmentTable { get { return new Dictionary<string, EquipmentInfo>(); } }
+        public void Initalize() { }
+        public void Terminate() { }
+        public bool ConnectController() { return false; }
+        public bool ConnectController(string port) { return false; }
+        public bool SendRequestReadData(PackageRequestReadData pack) { return false; }
+        public bool SendRequestReadFile(PackageRequestReadFile pack) { return false; }
+        public bool SendRequestReadMemData(PackageRequestReadMemData pack) { return false; }
+        public bool SendRequestWriteFile(PackageRequestWriteFile pack) { return false; }
+        public bool SendRequestWriteMemData(PackageRequestWriteMemData pack) { return false; }
+        public bool SendCombinationRequest(PackageRequestCombination pack) { return false; }
+        public bool CancelServerAllSend() { return false; }
+        public bool CancelServerSend(string portName) { return false; }
+        public bool SendStartRequestSpecialPacke(SpecialPackageRequest pack, out int result) { result = 0; return false; }
+        public bool SendEndRequestSpecialPacke(SpecialPackageRequest pack, out int result) { result = 0; return false; }
+        public bool SetAutoConnectSwitch(bool isOpen) { return false; }
+#pragma warning disable 67
+        public event BeginPackageRequestEventHandler BroadcastBeginRequestEvent;
+        public event CompletePackageRequestEventHandler BroadcastRecvedReplyEvent;
+        public event NotifyRegisterErrEventHandler NotifyRegisterErrEvent;
+        public event ConnectEquipmentEventHandler BeginConnectEquipment;
+        public event ConnectEquipmentEventHandler CompleteConnectEquipment;
+        public event EventHandler BeginConnectAllController;
+        public event EventHandler CompleteConnectAllController;
+        public event EventHandler EquipmentChangeEvent;
+#pragma warning restore 67
     }
 }
