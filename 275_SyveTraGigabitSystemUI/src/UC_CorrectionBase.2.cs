@@ -1403,11 +1403,9 @@ namespace SyveTra.GigabitSystem.UI
                         caculateBase = 172;
                     }
 
-                    // Unlike the average-matrix wait, this one is divided by a further 1000. With
-                    // the default base of 172, _maxScanBordCardArea must exceed 5952 (5952 × 172 /
-                    // 1024 = 999.75) before waitHW becomes non-zero. Below that, the fallback of
-                    // _caculateRealTime seconds is used.
-                    int waitHW = ((_maxScanBordCardArea * caculateBase) / 32 / 32) / 1000; // 计算需要等待时间
+                    // Like the average-matrix wait, this one is in milliseconds. When the product
+                    // rounds down to 0, the fallback of _caculateRealTime seconds is used.
+                    int waitHW = ((_maxScanBordCardArea * caculateBase) / 32 / 32); // 计算需要等待时间
                     if (waitHW != 0)
                     {
                         CustomTransform.Delay(waitHW, 30);
