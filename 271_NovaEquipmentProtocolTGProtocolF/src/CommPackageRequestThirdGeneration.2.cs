@@ -145,8 +145,8 @@ namespace Nova.Equipment.Protocol.TGProtocolFramework
             {
                 if(_serialNumRandom == null)
                     _serialNumRandom = new Random();
-                // Next(255) returns 0 to 254, so a drawn serial number is never 255.
-                byte serialNum = (byte)_serialNumRandom.Next(255);
+                // Next(1, 255) returns 1 to 254, so a drawn serial number is never 0 or 255.
+                byte serialNum = (byte)_serialNumRandom.Next(1, 255);
 
                 // Assignment stays inside the lock, so the drawn number and the stored header
                 // fields are set as one step.
