@@ -55,5 +55,25 @@ namespace Tests.ChipICND2100
             var shortTable = new byte[8];
             Assert.False(chip.ToArray(scan, ref shortTable));
         }
+
+        [Fact]
+        public void SecondRegisterWordsCarryEachColoursOwnSettings()
+        {
+            var red = new ChipICND2100ExtendProperty { IsEliminateShadow = true, TurningPointVoltage = 5 };
+            var green = new ChipICND2100ExtendProperty { IsEliminateShadow = false, TurningPointVoltage = 2 };
+            var blue = new ChipICND2100ExtendProperty { IsEliminateShadow = false, TurningPointVoltage = 1 };
+            var type = typeof(ChipICND2100Info).Assembly.GetType("SyveTra.GigabitSystem.ChipDataClass.ChipICND2100RegistorConfig");
+            object cfg = System.Activator.CreateInstance(type,
+                new object[] { ScanType.Scan_16, false, 0, false, red, green, blue, new ChipICND2100ExtendProperty() });
+
+            var bytes = (byte[])type.GetMethod("ToBytes").Invoke(cfg, null);
+            Assert.Equal(new byte[] { 0x0D, 0, 0x02, 0, 0x01, 0, 0x0D, 0 }, new System.ArraySegment<byte>(bytes, 3, 8));
+
+            var args = new object[] { null };
+            Assert.True((bool)type.GetMethod("GetMask").Invoke(cfg, args));
+            var mask = (byte[])args[0];
+            Assert.Equal(0x02, mask[5]);
+            Assert.Equal(0x01, mask[7]);
+        }
     }
 }
