@@ -48,5 +48,27 @@ namespace Tests.LS9737Decode
             Assert.Equal(0x018E, proxy.Writes[1].LowAddr);
             Assert.Equal(new[] { param.FirstLineEliminationCompsention }, proxy.Writes[1].Data);
         }
+
+        [Fact]
+        public void EliminationVoltageValueReadsAndSetsTheChosenCode()
+        {
+            var param = new ChipLS9737DecodeParam();
+            param.SetDecodeChipDefaultParam();
+            var board = new ScanBoardProperty { DecodeChipParamExtendProp = param };
+            board.StandardLedModuleProp.ScanType = ScanType.Scan_16;
+            using (var form = new Form())
+            {
+                var page = new UC_LS9737Decode { ServerProxy = new RecordingProxy(), ScanBdProp = board, SelectedPortName = "COM3" };
+                form.Controls.Add(page);
+                form.Show();
+                var combo = Field<ComboBox>(page, "comboBox_EliminationVoltage");
+                combo.SelectedIndex = 3;
+                Assert.Equal(3, page.comboBox_EliminationVoltageValue);
+                page.comboBox_EliminationVoltageValue = 35;
+                Assert.Equal(9, combo.SelectedIndex);
+                Assert.Equal(35, page.comboBox_EliminationVoltageValue);
+                form.Close();
+            }
+        }
     }
 }
