@@ -156,5 +156,16 @@ namespace Tests.NovaCorrectApplication
             copy.PixelBegCol = 1;
             Assert.False(copy.Equals(zone));
         }
+
+        [Fact]
+        public void LedZoneCloneKeepsTheCabinetLayout()
+        {
+            var zone = new LedZoneInfo { AreaID = "Z", cabRow = 2, cabCol = 3 };
+            zone.lstCabNames = new System.Collections.Generic.List<string> { "C1", "C2" };
+            LedZoneInfo copy = zone.Clone();
+            Assert.Equal(2, copy.cabRow);
+            Assert.Equal(3, copy.cabCol);
+            Assert.Equal(new[] { "C1", "C2" }, copy.lstCabNames);
+        }
     }
 }
