@@ -414,7 +414,7 @@ namespace SyveTra.GigabitSystem.UI
                         // the previous index is kept or clamped to the last entry. For example,
                         // index 6 becomes 3 when the divisor drops to 4.
                         InitPhaseControl();                                                    //相位范围因为ShiftClock的改变而改变，因此要重新初始化
-                        if (phaseIndex >= _scanBdProperty.DclkUnitCycle)
+                        if (phaseIndex < 0 || phaseIndex >= _scanBdProperty.DclkUnitCycle)
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         else
                             comboBox_Phase.SelectedIndex = phaseIndex;
@@ -445,11 +445,11 @@ namespace SyveTra.GigabitSystem.UI
                     float per;
                     if (float.TryParse(comboBox_Occupy.Text, out per))
                     {
-                        // An out-of-range duty cycle is stored as 75 and the field is marked
+                        // An out-of-range duty cycle is stored as the nearest bound and the field is marked
                         // invalid.
                         if (per > 75 || per < 25)
                         {
-                            per = 75;
+                            per = per > 75 ? 75 : 25;
                             SetParametesValid(SBCapNameType.DCLKDUTY, comboBox_Occupy, false);
                         }
                         else
