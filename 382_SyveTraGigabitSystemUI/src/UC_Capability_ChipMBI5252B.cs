@@ -918,10 +918,10 @@ namespace SyveTra.GigabitSystem.UI
 
                 if (float.TryParse(comboBox_Occupy.Text, out occupy))
                 {
-                    // Out-of-range duty is flagged and replaced by 75, not by the nearest bound.
+                    // Out-of-range duty is flagged and replaced by the nearest bound.
                     if (occupy > 75 || occupy < 25)
                     {
-                        occupy = 75;
+                        occupy = occupy > 75 ? 75 : 25;
                         SetParametesValid(SBCapNameType.DclkHighRatio, comboBox_Occupy, false);
                     }
                     else
