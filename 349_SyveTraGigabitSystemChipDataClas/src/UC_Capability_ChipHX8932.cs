@@ -465,11 +465,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     float occupy;
                     if (float.TryParse(this.cb_Occupy.Text, out occupy))
                     {
-                        // A parsed value outside 25 to 75 is stored as 75 and the control is
+                        // A parsed value outside 25 to 75 is stored as the nearest bound and the control is
                         // marked invalid.
                         if (occupy > 75 || occupy < 25)
                         {
-                            occupy = 75;
+                            occupy = occupy > 75 ? 75 : 25;
                             SetParametesValid(SBCapNameType.DclkHighRatio, this.cb_Occupy, false);
                         }
                         else
