@@ -618,10 +618,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 if (float.TryParse(comboBox_Occupy.Text, out float occupy))
                 {
-                    // An out-of-range duty cycle is stored as 75 but left marked invalid.
+                    // An out-of-range duty cycle is stored as the nearest bound but left marked invalid.
                     if (occupy > 75 || occupy < 25)
                     {
-                        occupy = 75;
+                        occupy = occupy > 75 ? 75 : 25;
                         SetParametesValid(SBCapNameType.DCLK_RATIO, comboBox_Occupy, false);
                     }
                     else
