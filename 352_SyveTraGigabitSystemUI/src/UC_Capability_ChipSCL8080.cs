@@ -864,9 +864,9 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (occupy > 75 || occupy < 25)
                     {
-                        // An out-of-range duty is saved as 75 and the combo box is marked invalid,
+                        // An out-of-range duty is saved as the nearest bound and the combo box is marked invalid,
                         // rather than the input being rejected.
-                        occupy = 75;
+                        occupy = occupy > 75 ? 75 : 25;
                         SetParametesValid(SBCapNameType.Occupy, comboBox_Occupy, false);
                     }
                     else
