@@ -1740,7 +1740,7 @@ namespace SyveTra.GigabitSystem.UI
                         // the end moves to the last phase. Example: phase 9 with 8 cycles becomes
                         // 7.
                         InitPhaseControl();
-                        if (oldIndex >= _scanBdProperty.DclkUnitCycle)
+                        if (oldIndex < 0 || oldIndex >= _scanBdProperty.DclkUnitCycle)
                         {
                             this.comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
@@ -1772,10 +1772,10 @@ namespace SyveTra.GigabitSystem.UI
                     float occupy;
                     if (float.TryParse(this.comboBox_Occupy.Text, out occupy))
                     {
-                        // An out-of-range duty is saved as 75 and flagged red.
+                        // An out-of-range duty is saved as the nearest bound and flagged red.
                         if (occupy > 75 || occupy < 25)
                         {
-                            occupy = 75;
+                            occupy = occupy > 75 ? 75 : 25;
                             SetParametesValid(SBCapNameType.DclkHighRatio, this.comboBox_Occupy, false);
                         }
                         else
