@@ -528,7 +528,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         // 4.
                         int phaseOld = comboBox_Phase.SelectedIndex;
                         InitPhaseControl();
-                        if (phaseOld >= ScanBdProperty.DclkUnitCycle)
+                        if (phaseOld < 0 || phaseOld >= ScanBdProperty.DclkUnitCycle)
                         {
                              comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
@@ -583,8 +583,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     //数据时钟规定为25%—75%-占空比
                     else if (occupy > 75 || occupy < 25)
                     {
-                        // A ratio outside 25–75 is flagged red and written as 75.
-                        occupy = 75;
+                        // A ratio outside 25–75 is flagged red and written as the nearest bound.
+                        occupy = occupy > 75 ? 75 : 25;
                         SetParametesValid(SBCapNameType.sbcap_Ocupy, comboBox_Occupy, false);                 
                     }
                     else
