@@ -1190,10 +1190,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     float occupy;
                     if (float.TryParse(this.comboBox_Occupy.Text, out occupy))
                     {
-                        // A value outside 25 to 75 is stored as 75 and marked invalid.
+                        // A value outside 25 to 75 is stored as the nearest bound and marked invalid.
                         if (occupy > 75 || occupy < 25)
                         {
-                            occupy = 75f;
+                            occupy = occupy > 75 ? 75f : 25f;
                             SetParametesValid(SBCapNameType.OccupyPercent, comboBox_Occupy, false);
                         }
                         else
