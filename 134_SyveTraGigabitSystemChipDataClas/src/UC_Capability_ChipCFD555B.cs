@@ -562,7 +562,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         int curPosition = comboBox_Phase.SelectedIndex;
                         InitPhaseControl();
 
-                        if (curPosition >= _scanBdProperty.DclkUnitCycle)
+                        if (curPosition < 0 || curPosition >= _scanBdProperty.DclkUnitCycle)
                         {
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
@@ -603,11 +603,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     float occupy;
                     if (float.TryParse(comboBox_Occupy.Text, out occupy))
                     {
-                        // Out-of-range duty cycles are stored as 75 but flagged invalid.
+                        // Out-of-range duty cycles are stored as the nearest bound but flagged invalid.
                         // Unparsable text is flagged invalid and nothing is stored.
                         if (occupy > 75 || occupy < 25)
                         {
-                            occupy = 75;
+                            occupy = occupy > 75 ? 75 : 25;
                             SetParametesValid(SBCapNameType.iOccupySpace, comboBox_Occupy, false);
                         }
                         else
