@@ -77,5 +77,15 @@ namespace Tests.TGProtocol
             Assert.Equal(read.HighAddr, write.HighAddr);
             Assert.Equal(read.LowAddr, write.LowAddr);
         }
+
+        [Fact]
+        public void AllPortOffsetXIsReadFromTheBlockBase()
+        {
+            PackageRequestReadData read = TGProtocolParser.ReadAllPortOffsetX("COM1", 0, 1000, "ox", 1, null, null);
+            PackageRequestReadData height = TGProtocolParser.ReadAllPortHeight("COM1", 0, 1000, "h", 1, null, null);
+
+            Assert.Equal(height.HighAddr, read.HighAddr);
+            Assert.Equal(height.LowAddr, read.LowAddr);
+        }
     }
 }

@@ -30,5 +30,15 @@ namespace Tests.ChipMBI5269
 
             Assert.Equal(2 * 4 * 128, new ChipMBI5269Caculator().CaculateShiftUnitNum(board));
         }
+
+        [Fact]
+        public void CurrentGainReadCommandsAreReturned()
+        {
+            var chip = new ChipMBI5269RGBVExtendProperty();
+
+            var cmd = Assert.Single(chip.GetCurrentGainReadCmds());
+            Assert.Equal(0x1b00, cmd.Address.HightAddress);
+            Assert.Equal(chip.SpecialDataLen, cmd.ReadParamDataLength);
+        }
     }
 }

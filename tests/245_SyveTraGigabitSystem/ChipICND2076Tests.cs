@@ -116,5 +116,34 @@ namespace Tests.ChipICND2076
             Array.Copy(data, offset, part, 0, length);
             return part;
         }
+
+        [Fact]
+        public void ScannerCapabilityWithAnotherChipPropertyUsesDefaults()
+        {
+            var scan = new ScanBoardProperty
+            {
+                Width = 128,
+                Height = 64,
+                DclkUnitCycle = 10,
+                BlankUnitNumPerScan = 25,
+                GclkFreqP = 12,
+                GclkFreqM = 3,
+                GclkFreqN = 2,
+            };
+            scan.StandardLedModuleProp.DriverChipType = ChipType.ICND2076;
+            scan.ChipPropey = new ChipBaseExtendPropey();
+            scan.StandardLedModuleProp.ModulePixelCols = 32;
+            scan.StandardLedModuleProp.ModulePixelRows = 16;
+            scan.StandardLedModuleProp.TotalPointInTable = 64;
+            scan.StandardLedModuleProp.DataDirectType = DataDirectionType.LeftUp;
+            scan.StandardLedModuleProp.ScreenDriveType = ScreenDriveType.Concurrent;
+            scan.StandardLedModuleProp.ScanType = ScanType.Scan_16;
+
+            Assert.True(new ChipICND2076ScannerCapability().UpdateParameters(scan, 60));
+
+            // The default registers give the same refresh count as an ICND2076 property.
+            Assert.Equal(69, scan.RefNumPerVs);
+            Assert.Equal(65535, scan.MaxGammaValue);
+        }
     }
 }

@@ -68,5 +68,38 @@ namespace Tests.ChipFile
             Assert.False(ChipRegisterFile.CompareGegisterData(new byte[0], new byte[0]));
             Assert.False(ChipRegisterFile.CompareGegisterData(null, new byte[] { 1 }));
         }
+
+        [Fact]
+        public void AFullLengthRegisterFileIsReadToItsLastByte()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "Reg_" + Guid.NewGuid().ToString("N") + ".bin");
+            File.WriteAllBytes(file, new byte[] { 1, 2, 3, 4, 5 });
+            try
+            {
+                byte[] data;
+                Assert.True(ChipRegisterFile.ReadRegisterDataFromFile(file, 4, out data));
+                Assert.Equal(new byte[] { 1, 2, 3, 4 }, data);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void TheDefaultOETableIsWrittenForAFileNameWithoutAFolder()
+        {
+            string file = "OE_" + Guid.NewGuid().ToString("N") + ".bin";
+            try
+            {
+                new ChipOEFileBase().WriteDefaultOETable(file);
+
+                Assert.Equal(512, File.ReadAllBytes(file).Length);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }
