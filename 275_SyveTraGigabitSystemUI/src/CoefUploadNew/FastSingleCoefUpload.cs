@@ -133,7 +133,24 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
             // The as cast gives null if the factory returns a different strategy type, and the
             // next line would then throw a NullReferenceException.
             var fastSingleCoefUploadStrategy = GetSingleCoefUploadStrategy() as SingleCoefUploadStrategy.FastSingleCoefUploadStrategy.IFastSingleCoefUploadStrategy;
-            fastSingleCoefUploadStrategy.WriteCoefs(this, coef, _uploadTypeImp, _compressStrategy);
+            try
+            {
+                fastSingleCoefUploadStrategy.WriteCoefs(this, coef, _uploadTypeImp, _compressStrategy);
+            }
+            catch (Exception)
+            {
+                // A failed write is reported as such; Upload still runs the after-write steps
+                // that restore the screen.
+                _resultData = new ResultData
+                {
+                    ReplyPackageResult = ReplyPackageResult.ExceptionIn,
+                    ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") +
+                    "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")"
+                };
+                _uploadReturnFlag = false;
+                _uploadEvent.Set();
+                return;
+            }
             #endregion
 
             // Success is reported once the strategy returns without throwing; _uploadEvent.Set
