@@ -251,24 +251,33 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
         /// </summary>
         private bool CoefficientProcessingStatus(int maxCount, int oneTime, List<byte> senderIndexs)
         {
-            // Only the first sender is queried. 0x01 or 0x10 means keep waiting, 0x03 means done,
-            // and any other byte or an empty reply fails at once. Running out of attempts returns
-            // false.
+            // Every sender is queried in turn and each must finish. 0x01 or 0x10 means keep
+            // waiting, 0x03 means done, and any other byte or an empty reply fails at once. Running
+            // out of attempts returns false.
             byte[] recvData = null;
             bool bResult = false;
-            for (int i = 0; i < maxCount; i++)
+            foreach (byte senderIndex in senderIndexs)
             {
-                recvData = CorrectionGlobal.CommonReceiveCommand_Sender(_serverProxy, _commPort, senderIndexs[0], 0x132F0030, "GetCoefStatus", 1);
-                if (recvData != null && recvData.Length != 0)
+                bResult = false;
+                for (int i = 0; i < maxCount; i++)
                 {
-                    if (recvData[0] == 0x01 || recvData[0] == 0x10)
+                    recvData = CorrectionGlobal.CommonReceiveCommand_Sender(_serverProxy, _commPort, senderIndex, 0x132F0030, "GetCoefStatus", 1);
+                    if (recvData != null && recvData.Length != 0)
                     {
-                        System.Threading.Thread.Sleep(oneTime);  //单位：ms
-                    }
-                    else if (recvData[0] == 0x03)
-                    {
-                        bResult = true;
-                        break;
+                        if (recvData[0] == 0x01 || recvData[0] == 0x10)
+                        {
+                            System.Threading.Thread.Sleep(oneTime);  //单位：ms
+                        }
+                        else if (recvData[0] == 0x03)
+                        {
+                            bResult = true;
+                            break;
+                        }
+                        else
+                        {
+                            bResult = false;
+                            break;
+                        }
                     }
                     else
                     {
@@ -276,10 +285,9 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                         break;
                     }
                 }
-                else
+                if (!bResult)
                 {
-                    bResult = false;
-                    break;
+                    return false;
                 }
             }
 
@@ -293,19 +301,28 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
             // Same query as above, but here 0x10 is the success state and only 0x01 keeps waiting.
             byte[] recvData = null;
             bool bResult = false;
-            for (int i = 0; i < maxCount; i++)
+            foreach (byte senderIndex in senderIndexs)
             {
-                recvData = CorrectionGlobal.CommonReceiveCommand_Sender(_serverProxy, _commPort, senderIndexs[0], 0x132F0030, "GetCoefStatus", 1);
-                if (recvData != null && recvData.Length != 0)
+                bResult = false;
+                for (int i = 0; i < maxCount; i++)
                 {
-                    if (recvData[0] == 0x01)
+                    recvData = CorrectionGlobal.CommonReceiveCommand_Sender(_serverProxy, _commPort, senderIndex, 0x132F0030, "GetCoefStatus", 1);
+                    if (recvData != null && recvData.Length != 0)
                     {
-                        System.Threading.Thread.Sleep(oneTime);
-                    }
-                    else if (recvData[0] == 0x10)
-                    {
-                        bResult = true;
-                        break;
+                        if (recvData[0] == 0x01)
+                        {
+                            System.Threading.Thread.Sleep(oneTime);
+                        }
+                        else if (recvData[0] == 0x10)
+                        {
+                            bResult = true;
+                            break;
+                        }
+                        else
+                        {
+                            bResult = false;
+                            break;
+                        }
                     }
                     else
                     {
@@ -313,10 +330,9 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                         break;
                     }
                 }
-                else
+                if (!bResult)
                 {
-                    bResult = false;
-                    break;
+                    return false;
                 }
             }
 
