@@ -309,7 +309,7 @@ public class UC_Capability_ChipMBI5261 : UC_Capability_Base, ICapabilityUserCont
                     // still fits, and otherwise moved to the last phase.
                     int iTempIndex = comboBox_Phase.SelectedIndex;
                     InitPhaseControl();
-                    if (iTempIndex >= _scanBdProperty.DclkUnitCycle)
+                    if (iTempIndex < 0 || iTempIndex >= _scanBdProperty.DclkUnitCycle)
                     {
                         comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                     }
@@ -563,6 +563,10 @@ public class UC_Capability_ChipMBI5261 : UC_Capability_Base, ICapabilityUserCont
     #region 新增控件初始化
     private void InitCheckBox()
     {
+        if (_scanBdProperty == null)
+        {
+            return;
+        }
         checkBox_DoubleFreq.Checked = (_scanBdProperty.ChipPropey as ChipMBI5261RGBVExtendProperty).DoubleFreq;
         // Only a SubField of exactly 2 checks the box; any other value shows unchecked.
         checkBox_DoubleSubField.Checked = (_scanBdProperty.ChipPropey as ChipMBI5261RGBVExtendProperty).SubField == 2 ? true : false;
@@ -570,6 +574,10 @@ public class UC_Capability_ChipMBI5261 : UC_Capability_Base, ICapabilityUserCont
 
     private void InitNumericUpDown()
     {
+        if (_scanBdProperty == null)
+        {
+            return;
+        }
         // The up-down controls accept values from 1 to 255. Stored values below 1 are raised to 1
         // before they are shown.
         if (_scanBdProperty.LowAshCompensationOne5253 < 1)
