@@ -268,7 +268,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 ChipCFD855AScannerCapability cap = _scanBdCapability;
                 // The GCLK box is invalid above 200 MHz or when the GCLK units needed per scan
                 // exceed what the capability provides.
-                if (Convert.ToDouble(comboBox_gclkFreq.Text) > 200 || ScanBdProperty.GclkNumPerScan > cap.TotalGclkUnitNumPerScan)
+                double dGclkFreq;
+                if (!double.TryParse(comboBox_gclkFreq.Text, out dGclkFreq) || dGclkFreq > 200 || ScanBdProperty.GclkNumPerScan > cap.TotalGclkUnitNumPerScan)
                 {
                     SetParametesValid(SBCapNameType.EN_SB_GCLK, this.comboBox_gclkFreq, false);
                 }
@@ -276,7 +277,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     SetParametesValid(SBCapNameType.EN_SB_GCLK, this.comboBox_gclkFreq, true);
                 }
-                if (cap != null && ScanBdProperty.GclkNumPerScan > cap.TotalGclkUnitNumPerScan && _scanBdProperty.RefNumPerVs > 255)
+                if (cap != null && ScanBdProperty.GclkNumPerScan > cap.TotalGclkUnitNumPerScan && tmpRef > 255)
                 {
                     SetParametesValid(SBCapNameType.EN_SBShareClockLockScanNumberMax, comboBox_partNumPerRef, false);
                     SetParametesValid(SBCapNameType.EN_SBShareClockLockScanNumberMax, numTextBox_RefreshRate1, false);
@@ -643,7 +644,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         // 5 becomes 4.
                         int iSelectIDx = this.comboBox_Phase.SelectedIndex;
                         InitPhaseControl();
-                        if (iSelectIDx >= _scanBdProperty.DclkUnitCycle)
+                        if (iSelectIDx < 0 || iSelectIDx >= _scanBdProperty.DclkUnitCycle)
                         {
                             this.comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
