@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
+using Nova.Message.Common;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
 using Tests.UINewChip094;
@@ -50,6 +51,92 @@ namespace Tests.ChipCFD855A
             var sent = new ChipCFD855ARGBVExtendProperty();
             Assert.True(sent.FromSpecialGroupBytes(write.Data));
             Assert.Equal(2, sent.RedProperty.PreDriverStrength);
+        }
+
+        private static uint Address(PackageRequestWriteData w) => ((uint)w.HighAddr << 16) | w.LowAddr;
+
+        [Fact]
+        public void ExpertViewSendKeepsTheVRedRegisters()
+        {
+            var proxy = new RecordingProxy();
+            var board = Board();
+            var chip = (ChipCFD855ARGBVExtendProperty)board.ChipPropey;
+            chip.IsAdvancedMode = true;
+            chip.VRedProperty.RegisterArray[2] = 0x1234;
+            var page = new UC_CFD855AExtend { ServerProxy = proxy, SelectedPortName = "COM6", ScanBdProp = board };
+            using (var form = new Form())
+            {
+                form.Controls.Add(page);
+                form.Show();
+                page.GetType().GetMethod("CrystalBt_SendData_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(page, new object[] { null, EventArgs.Empty });
+                form.Close();
+            }
+
+            var write = Assert.Single(proxy.Writes, w => Address(w) == 0x1B000000u);
+            Assert.Equal(0x34, write.Data[2 * 8 + 6]);
+            Assert.Equal(0x12, write.Data[2 * 8 + 7]);
+        }
+
+        [Fact]
+        public void RemoveDeadPixelBoxWritesEachColoursProtectAndSuspendBits()
+        {
+            var proxy = new RecordingProxy();
+            var board = Board();
+            var chip = (ChipCFD855ARGBVExtendProperty)board.ChipPropey;
+            chip.IsAdvancedMode = false;
+            foreach (var colour in new[] { chip.RedProperty, chip.GreenProperty, chip.BlueProperty })
+            {
+                colour.OpenProtectEnable = false;
+                colour.OpenCircuitDetectionSuspends = true;
+            }
+            var page = new UC_CFD855AExtend { ServerProxy = proxy, SelectedPortName = "COM6", ScanBdProp = board };
+            using (var form = new Form())
+            {
+                form.Controls.Add(page);
+                form.Show();
+                var box = Field<CheckBox>(page, "checkBox_SetConfig");
+                proxy.Writes.Clear();
+                box.Checked = true;
+                // red at 0x1B000300 (byte 0), green at 0x1B000308 (byte 2), blue at 0x1B000310 (byte 4)
+                for (int c = 0; c < 3; c++)
+                {
+                    var w = Assert.Single(proxy.Writes, x => Address(x) == 0x1B000300u + (uint)(c * 8));
+                    Assert.Equal(0x10, w.Data[c * 2] & 0x10);   // open protection on
+                    Assert.Equal(0, w.Data[c * 2] & 0x08);      // detection suspend cleared
+                }
+
+                proxy.Writes.Clear();
+                box.Checked = false;
+                for (int c = 0; c < 3; c++)
+                {
+                    var w = Assert.Single(proxy.Writes, x => Address(x) == 0x1B000300u + (uint)(c * 8));
+                    Assert.Equal(0, w.Data[c * 2] & 0x10);      // open protection off
+                }
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ResetToDefaultsKeepsTheGrayDepthFieldOfTwoSubFields()
+        {
+            var board = Board();
+            var chip = (ChipCFD855ARGBVExtendProperty)board.ChipPropey;
+            chip.IsAdvancedMode = false;
+            chip.SubField = 2;
+            var page = new UC_CFD855AExtend { ServerProxy = new RecordingProxy(), SelectedPortName = "COM6", ScanBdProp = board };
+            using (var form = new Form())
+            {
+                form.Controls.Add(page);
+                form.Show();
+                var working = Field<ChipCFD855ARGBVExtendProperty>(page, "_extendProperty");
+                Assert.Equal(0, working.GrayDepth);   // 14 - 14, as the ScanBdProp setter computes it
+                page.GetType().GetMethod("crystalBt_SetDefaultVaule_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(page, new object[] { null, EventArgs.Empty });
+                Assert.Equal(2, working.SubField);
+                Assert.Equal(0, working.GrayDepth);
+                form.Close();
+            }
         }
 
         [Fact]
