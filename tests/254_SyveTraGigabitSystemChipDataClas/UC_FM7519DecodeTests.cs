@@ -67,5 +67,14 @@ namespace Tests.FM7519Decode
             Assert.Equal(398, cmd.Address.LowAddress);
             Assert.Equal(new byte[] { 0x73 }, cmd.ScanParamDataBytes);
         }
+
+        [Fact]
+        public void CloneKeepsTheWholeRegisterByte()
+        {
+            // bit 7 set, as read back from stored data
+            var param = new ChipFM7519DecodeParam { Registor = 0xC5 };
+            var clone = (ChipFM7519DecodeParam)param.Clone();
+            Assert.Equal(0xC5, clone.Registor);
+        }
     }
 }
