@@ -120,5 +120,26 @@ namespace Tests.NovaResourceLanguage
                 Assert.Equal("OK", ok.Text);
             }
         }
+
+        [Fact]
+        public void AControlWithoutTextIsSkippedAndTheRestIsRead()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "lang_" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(file,
+                "<Language><Form><Name>FrmMain</Name><Controls>" +
+                "<Control name=\"lblNoText\"/>" +
+                "<Control name=\"btnOk\" text=\"OK\"/>" +
+                "</Controls></Form></Language>");
+            try
+            {
+                Assert.True(MultiLanguageUtils.ReadLanguageResource(file, "FrmMain", out Hashtable table));
+                Assert.Equal("OK", table["btnok"]);
+                Assert.Single(table);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }
