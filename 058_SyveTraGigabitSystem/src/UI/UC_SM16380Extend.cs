@@ -1180,8 +1180,8 @@ namespace SyveTra.GigabitSystem.UI
         /// thread, so each call can freeze the panel for up to five seconds. The address holds the
         /// module type in its high 16 bits and the register in its low 16. For example, 0x020000EA
         /// gives module 0x0200 and register 0x00EA. The method returns false when the request is
-        /// not queued, when the wait times out, or when the callback reports failure. A callback
-        /// that arrives after the timeout only sets an event that nobody waits on.
+        /// not queued, when the wait times out, or when the callback reports failure. The event is
+        /// closed after the wait; a callback that arrives after the timeout is ignored.
         /// </summary>
         private bool SendSynchronizeCmd(uint address, byte[] data)
         {
@@ -1215,15 +1215,24 @@ namespace SyveTra.GigabitSystem.UI
                                                                             // Every path of the callback must reach this Set.
                                                                             // Otherwise each call ends as a 5-second timeout
                                                                             // that returns false.
-                                                                            autoEvent.Set();
+                                                                            try
+                                                                            {
+                                                                                autoEvent.Set();
+                                                                            }
+                                                                            catch (System.ObjectDisposedException)
+                                                                            {
+                                                                            }
 
                                                                         });
             if (!ServerProxy.SendRequestWriteData(request))
             {
+                autoEvent.Close();
                 return false;
             }
 
-            if (!autoEvent.WaitOne(5000))
+            bool signalled = autoEvent.WaitOne(5000);
+            autoEvent.Close();
+            if (!signalled)
             {
                 return false;
             }
