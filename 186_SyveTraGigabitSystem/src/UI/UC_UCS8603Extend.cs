@@ -395,7 +395,13 @@ namespace SyveTra.GigabitSystem.UI
                                                                                   isSuccess = true;
                                                                               }
 
-                                                                              autoEvent.Set();
+                                                                              try
+                                                                              {
+                                                                                  autoEvent.Set();
+                                                                              }
+                                                                              catch (System.ObjectDisposedException)
+                                                                              {
+                                                                              }
                                                                           }
                                                                         );
 
@@ -403,12 +409,15 @@ namespace SyveTra.GigabitSystem.UI
             // event.
             if (!this.ServerProxy.SendRequestWriteData(request))
             {
+                autoEvent.Close();
                 return false;
             }
 
             // The wait blocks the calling thread for up to 5 seconds; a reply arriving later is
             // reported as failure.
-            if (!autoEvent.WaitOne(5000))
+            bool signalled = autoEvent.WaitOne(5000);
+            autoEvent.Close();
+            if (!signalled)
             {
                 return false;
             }
