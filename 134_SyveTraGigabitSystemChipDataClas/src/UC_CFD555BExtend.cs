@@ -303,7 +303,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 return;
             }
-            byte[] tmpByte = new byte[48];
+            byte[] tmpByte = extendProperty.GetSpecialGroupBytes();
             byte[][] group = new byte[6][];
             group[0] = ChipExtReg1.GetRegValue();
             group[1] = ChipExtReg2.GetRegValue();
