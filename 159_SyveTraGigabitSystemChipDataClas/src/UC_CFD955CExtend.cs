@@ -202,7 +202,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 return;
             }
-            byte[] byRegBlockSet = new byte[REG_LENGTH * 8];
+            byte[] byRegBlockSet = _extendProperty.GetSpecialGroupBytes();
             byte[][] arrays = { ChipExtReg1.GetRegValue(), ChipExtReg2.GetRegValue(), ChipExtReg3.GetRegValue(),
                                   ChipExtReg4.GetRegValue(), ChipExtReg5.GetRegValue(), ChipExtReg6.GetRegValue()};
             for (int i = 0; i < arrays.Length; i++)
