@@ -349,7 +349,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Six groups of 8 bytes each, with group i copied to offset i*8; for example, the
             // third group starts at byte 16. CopyTo throws if a row returns more bytes than its
             // slot leaves room for.
-            byte[] specGroupBytes = new byte[48];
+            byte[] specGroupBytes = extendProperty.GetSpecialGroupBytes();
             byte[][] tempGroupBytes ={
                                              ChipExtReg1.GetRegValue(),
                                              ChipExtReg2.GetRegValue(),
