@@ -171,7 +171,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 return;
             }
-            byte[] groupBytes = new byte[32];
+            byte[] groupBytes = extendProperty.GetSpecialGroupBytes();
             byte[][] datas = new byte[][] { ChipExtReg1.GetRegValue(), ChipExtReg2.GetRegValue(), ChipExtReg3.GetRegValue(), ChipExtReg4.GetRegValue() };
             for (int i = 0; i < datas.Length; i++)
             {
