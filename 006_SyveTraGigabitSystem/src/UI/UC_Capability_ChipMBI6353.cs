@@ -568,7 +568,7 @@ namespace SyveTra.GigabitSystem.UI
                     //刷新相位
                     int index = this.comboBox_Phase.SelectedIndex;
                     this.InitPhaseControl();
-                    if (index >= this._scanBdProperty.DclkUnitCycle)
+                    if (index < 0 || index >= this._scanBdProperty.DclkUnitCycle)
                     {
                         //设置索引为最后一个元素
                         this.comboBox_Phase.SelectedIndex = this.comboBox_Phase.Items.Count - 1;
