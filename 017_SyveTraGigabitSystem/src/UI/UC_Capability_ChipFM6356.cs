@@ -1579,7 +1579,7 @@ namespace SyveTra.GigabitSystem.UI
                         int curIndex = comboBox_Phase.SelectedIndex;
                         //重新初始化相位控件
                         InitPhaseControl();
-                        if (curIndex >= _scanBdProperty.DclkUnitCycle)
+                        if (curIndex < 0 || curIndex >= _scanBdProperty.DclkUnitCycle)
                         {
                             comboBox_Phase.SelectedIndex = this.comboBox_Phase.Items.Count - 1;
                         }
