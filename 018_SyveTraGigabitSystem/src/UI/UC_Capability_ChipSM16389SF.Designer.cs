@@ -573,7 +573,7 @@ namespace SyveTra.GigabitSystem.UI
                         #region 更新相位
                         int selectIndex = this.comboBox_Phase.SelectedIndex;
                         this.InitPhaseControl();
-                        if (selectIndex >= _scanBdProperty.DclkUnitCycle)
+                        if (selectIndex < 0 || selectIndex >= _scanBdProperty.DclkUnitCycle)
                         {
                             // 防止超出范围，直接取Max值
                             this.comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
