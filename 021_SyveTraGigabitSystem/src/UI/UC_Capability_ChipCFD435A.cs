@@ -1680,7 +1680,7 @@ namespace SyveTra.GigabitSystem.UI
                         // becomes 3.
                         int nSeleIndex = comboBox_Phase.SelectedIndex;
                         InitPhaseControl();
-                        if (nSeleIndex >= _scanBdProperty.DclkUnitCycle)
+                        if (nSeleIndex < 0 || nSeleIndex >= _scanBdProperty.DclkUnitCycle)
                         {
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
