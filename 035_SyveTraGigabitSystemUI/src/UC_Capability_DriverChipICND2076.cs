@@ -1317,7 +1317,7 @@ namespace SyveTra.GigabitSystem.UI
                         // still fits; otherwise the last (largest) phase is chosen.
                         int selectIndex = this.comboBox_Phase.SelectedIndex;
                         InitPhaseControl();
-                        if (selectIndex >= _scanBdProperty.DclkUnitCycle)
+                        if (selectIndex < 0 || selectIndex >= _scanBdProperty.DclkUnitCycle)
                         {
                             this.comboBox_Phase.SelectedIndex = this.comboBox_Phase.Items.Count - 1;
                         }
