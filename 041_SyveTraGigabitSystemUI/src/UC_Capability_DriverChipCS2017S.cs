@@ -2071,7 +2071,7 @@ namespace SyveTra.GigabitSystem.UI
                     int selectedDclkUnitCycle = comboBox_Phase.SelectedIndex;
                     InitPhaseControl();
 
-                    if (selectedDclkUnitCycle >= _scanBdProperty.DclkUnitCycle)
+                    if (selectedDclkUnitCycle < 0 || selectedDclkUnitCycle >= _scanBdProperty.DclkUnitCycle)
                     {
                         comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                     }
