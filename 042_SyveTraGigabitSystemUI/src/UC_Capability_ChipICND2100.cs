@@ -444,7 +444,7 @@ namespace SyveTra.GigabitSystem.UI
                         // The phase list now holds 0 to DclkUnitCycle - 1. An old index that no
                         // longer fits drops to the last item, e.g. phase 10 with a new cycle of 8
                         // becomes 7.
-                        if (iPreIndex >= _scanBdProperty.DclkUnitCycle)
+                        if (iPreIndex < 0 || iPreIndex >= _scanBdProperty.DclkUnitCycle)
                         {//相位最大为移位时钟-1
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count-1;
                         }
