@@ -936,7 +936,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                         // After the phase list shrinks, an out-of-range phase is clamped to the
                         // last valid index and saved.
-                        if (iPrePhaseIndex >= _scanBdProperty.DclkUnitCycle)
+                        if (iPrePhaseIndex < 0 || iPrePhaseIndex >= _scanBdProperty.DclkUnitCycle)
                         {
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;  //根据Shifclock更新相位信息
                         }
