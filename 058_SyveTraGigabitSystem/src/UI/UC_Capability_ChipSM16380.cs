@@ -735,7 +735,7 @@ namespace SyveTra.GigabitSystem.UI
                         // The phase list is rebuilt for the new cycle count. A phase that no
                         // longer fits is clamped to the last entry, n-1. Example: phase 7 with a
                         // new cycle count of 5 becomes 4.
-                        if (currentPhase >= _scanBdProperty.DclkUnitCycle)
+                        if (currentPhase < 0 || currentPhase >= _scanBdProperty.DclkUnitCycle)
                         {
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
