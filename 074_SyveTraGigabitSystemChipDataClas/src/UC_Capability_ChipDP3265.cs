@@ -610,7 +610,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // it is still below the cycle and is otherwise clamped to the last phase. For
                 // example, phase 9 becomes 5 when the cycle goes from 10 to 6.
                 InitPhaseControl();
-                if (oriPhase >= this._scanBdProperty.DclkUnitCycle)
+                if (oriPhase < 0 || oriPhase >= this._scanBdProperty.DclkUnitCycle)
                 {
                     this.comboBox_Phase.SelectedIndex = this.comboBox_Phase.Items.Count - 1;
                 }
