@@ -1626,7 +1626,7 @@ namespace SyveTra.GigabitSystem.UI
                         // new end moves to the last entry.
                         int tempClock = comboBox_Phase.SelectedIndex;//记录下设置前的第一级移位相位值
                         InitPhaseControl();//每次重新初始化
-                        if (tempClock >= _scanBdProperty.DclkUnitCycle)
+                        if (tempClock < 0 || tempClock >= _scanBdProperty.DclkUnitCycle)
                         {
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;//当选中的移位相位索引值超出范围，则选中最后一项                                             
                         }
