@@ -336,7 +336,7 @@ namespace SyveTra.GigabitSystem.UI
                         // is clamped to the last step and then stored.
                         int select = this.comboBox_Phase.SelectedIndex;
                         this.InitDclkPhaseControl();
-                        if (select >= this._scanBdProp.DclkUnitCycle)
+                        if (select < 0 || select >= this._scanBdProp.DclkUnitCycle)
                         {
                             this.comboBox_Phase.SelectedIndex = this.comboBox_Phase.Items.Count - 1;
                         }
