@@ -426,7 +426,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         // the new cycle. A phase that no longer fits is moved to the last entry.
                         var phase = this.comboBox_Phase.SelectedIndex; // 更新数据时钟相位属性
                         this.InitPhaseControl();
-                        if (phase >= _scanBdProperty.DclkUnitCycle)
+                        if (phase < 0 || phase >= _scanBdProperty.DclkUnitCycle)
                         {
                             this.comboBox_Phase.SelectedIndex = this.comboBox_Phase.Items.Count - 1;
                         }
