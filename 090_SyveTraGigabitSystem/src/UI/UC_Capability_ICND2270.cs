@@ -546,7 +546,7 @@ namespace SyveTra.GigabitSystem.UI
                         // fits moves to the last entry, so phase 5 with a cycle of 4 becomes 3.
                         InitPhaseControl();
 
-                        if (tempDclkPhase >= _scanBdProperty.DclkUnitCycle)
+                        if (tempDclkPhase < 0 || tempDclkPhase >= _scanBdProperty.DclkUnitCycle)
                         {
                             this.comboBox_Phase.SelectedIndex = this.comboBox_Phase.Items.Count - 1;
                         }
