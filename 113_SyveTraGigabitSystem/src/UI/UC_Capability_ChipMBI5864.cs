@@ -640,7 +640,7 @@ namespace SyveTra.GigabitSystem.UI
                         int tPhaseLastSelectedIndex = this.comboBox_Phase.SelectedIndex;
                         InitPhaseControl();
 
-                        if (tPhaseLastSelectedIndex >= _scanBdProperty.DclkUnitCycle)
+                        if (tPhaseLastSelectedIndex < 0 || tPhaseLastSelectedIndex >= _scanBdProperty.DclkUnitCycle)
                         {
                             this.comboBox_Phase.SelectedIndex = this.comboBox_Phase.Items.Count - 1;
                         }
