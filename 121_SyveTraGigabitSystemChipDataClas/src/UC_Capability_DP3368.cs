@@ -423,7 +423,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         // The phase list has to be rebuilt first, because it holds exactly
                         // DclkUnitCycle entries (0 to cycle - 1).
                         InitPhaseControl();
-                        if (oldDclkPhraseValue >= _scanBdProperty.DclkUnitCycle)
+                        if (oldDclkPhraseValue < 0 || oldDclkPhraseValue >= _scanBdProperty.DclkUnitCycle)
                         {
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
