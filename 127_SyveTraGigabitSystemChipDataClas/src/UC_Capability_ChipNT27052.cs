@@ -338,7 +338,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         int nOldPhase = comboBox_Phase.SelectedIndex;
                         InitPhaseControl();
 
-                        if (nOldPhase >= _scanBdProperty.DclkUnitCycle )
+                        if (nOldPhase < 0 || nOldPhase >= _scanBdProperty.DclkUnitCycle )
                         {
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
