@@ -1020,7 +1020,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // DclkUnitCycle, the same rule UpdatePhase checks.
                     var oldPhase = comboBox_Phase.SelectedIndex;
                     InitPhaseControl();
-                    if (oldPhase >= _scanBdProperty.DclkUnitCycle)
+                    if (oldPhase < 0 || oldPhase >= _scanBdProperty.DclkUnitCycle)
                     {
                         comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                     }
