@@ -603,7 +603,7 @@ namespace SyveTra.GigabitSystem.UI
                         int phaseTemp = comboBox_Phase.SelectedIndex;
                         InitPhaseControl();
 
-                        if (phaseTemp >= _scanBdProperty.DclkUnitCycle)
+                        if (phaseTemp < 0 || phaseTemp >= _scanBdProperty.DclkUnitCycle)
                         {
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
