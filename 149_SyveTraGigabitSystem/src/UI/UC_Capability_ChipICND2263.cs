@@ -508,7 +508,7 @@ namespace SyveTra.GigabitSystem.UI
                         // phase always stays below the cycle.
                         int iSelIndex = comboBox_Phase.SelectedIndex;
                         InitPhaseControl();//DCLK相位的选项
-                        if (iSelIndex >= _scanBdProperty.DclkUnitCycle)
+                        if (iSelIndex < 0 || iSelIndex >= _scanBdProperty.DclkUnitCycle)
                         {
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
