@@ -349,7 +349,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         // only after DclkUnitCycle has been updated above.
                         InitPhaseControl();
                         //先扩大范围，再缩小范围。
-                        if (nOldPhaseValue >= _scanBdProperty.DclkUnitCycle)
+                        if (nOldPhaseValue < 0 || nOldPhaseValue >= _scanBdProperty.DclkUnitCycle)
                         {
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
