@@ -419,7 +419,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         // at cycle 10 becomes 5 at cycle 6.
                         int iSelectIndex = comboBox_Phase.SelectedIndex;
                         InitPhaseControl();
-                        if (iSelectIndex >= _scanBdProperty.DclkUnitCycle)
+                        if (iSelectIndex < 0 || iSelectIndex >= _scanBdProperty.DclkUnitCycle)
                         {
                             // Setting SelectedIndex raises cb_Phase_SelectedIndexChanged, which
                             // saves the phase and recalculates.
