@@ -591,7 +591,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // InitPhaseControl clears the phase items, so the old index is read first and then
                 // restored or clamped. Example: phase 10 with a new DclkUnitCycle of 8 becomes 7.
                 this.InitPhaseControl();
-                if (phaseSelectedIndex >= this._scanBdProperty.DclkUnitCycle)
+                if (phaseSelectedIndex < 0 || phaseSelectedIndex >= this._scanBdProperty.DclkUnitCycle)
                 {
                     this.comboBox_Phase.SelectedIndex = this.comboBox_Phase.Items.Count - 1;
                 }
