@@ -655,7 +655,7 @@ namespace SyveTra.GigabitSystem.UI
                 InitPhaseControl();
 
                 //当时钟发生较大改变时相位会超出原有设置，为防止超出，则默认设为最后一个
-                if (iDclkPhaseIndex >= _scanBdProperty.DclkUnitCycle)
+                if (iDclkPhaseIndex < 0 || iDclkPhaseIndex >= _scanBdProperty.DclkUnitCycle)
                 {
                     comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                 }
