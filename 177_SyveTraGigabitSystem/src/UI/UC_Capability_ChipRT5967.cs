@@ -679,7 +679,7 @@ namespace SyveTra.GigabitSystem.UI
                         // during this call.
                         int oldPhaseIndex = comboBox_Phase.SelectedIndex;
                         InitPhaseControl();
-                        if (oldPhaseIndex >= _scanBdProperty.DclkUnitCycle)
+                        if (oldPhaseIndex < 0 || oldPhaseIndex >= _scanBdProperty.DclkUnitCycle)
                         {
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
