@@ -521,7 +521,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // so DclkPhase stays below DclkUnitCycle.
                     int preSelectIndex = comboBox_Phase.SelectedIndex;
                     InitPhaseControl();
-                    if (preSelectIndex >= _scanBdProperty.DclkUnitCycle)
+                    if (preSelectIndex < 0 || preSelectIndex >= _scanBdProperty.DclkUnitCycle)
                     {
                         comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                     }
