@@ -611,7 +611,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         int iOldPhaseSelectedIndex = this.comboBox_Phase.SelectedIndex;
 
                         InitPhaseControl();
-                        if (iOldPhaseSelectedIndex >= _scanBdProperty.DclkUnitCycle)
+                        if (iOldPhaseSelectedIndex < 0 || iOldPhaseSelectedIndex >= _scanBdProperty.DclkUnitCycle)
                         {
                             this.comboBox_Phase.SelectedIndex = this.comboBox_Phase.Items.Count - 1;
                         }
