@@ -694,7 +694,7 @@ namespace SyveTra.GigabitSystem.UI
                 int iTempIndex = comboBox_Phase.SelectedIndex;
 
                 InitPhaseControl();
-                if (iTempIndex >= this._scanBdProperty.DclkUnitCycle)
+                if (iTempIndex < 0 || iTempIndex >= this._scanBdProperty.DclkUnitCycle)
                 {
                     this.comboBox_Phase.SelectedIndex = this.comboBox_Phase.Items.Count - 1;
                 }
