@@ -647,7 +647,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         // the last entry. Example: phase 10 with a new unit cycle of 8 becomes 7.
                         int oldPhaseIndex = this.comboBox_Phase.SelectedIndex;
                         this.InitPhaseControl();
-                        if (oldPhaseIndex >= this._scanBdProperty.DclkUnitCycle)
+                        if (oldPhaseIndex < 0 || oldPhaseIndex >= this._scanBdProperty.DclkUnitCycle)
                         {
                             this.comboBox_Phase.SelectedIndex = this.comboBox_Phase.Items.Count - 1;
                         }
