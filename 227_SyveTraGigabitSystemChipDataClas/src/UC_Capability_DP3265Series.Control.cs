@@ -278,7 +278,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         int comPhase = this.comboBox_Phase.SelectedIndex;
                         InitPhaseControl();
                         // Example: phase 7 with a new cycle of 5 gives index 4.
-                        if (comPhase >= _scanBdProperty.DclkUnitCycle)
+                        if (comPhase < 0 || comPhase >= _scanBdProperty.DclkUnitCycle)
                         {
                             this.comboBox_Phase.SelectedIndex = this.comboBox_Phase.Items.Count - 1;
                         }
