@@ -397,7 +397,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         // example, phase 7 with a new cycle of 5 becomes 4.
                         int iTempSelectIndex = comboBox_Phase.SelectedIndex;
                         InitPhaseControl();
-                        comboBox_Phase.SelectedIndex = iTempSelectIndex >= _scanBdProperty.DclkUnitCycle ? comboBox_Phase.Items.Count - 1 : iTempSelectIndex;
+                        comboBox_Phase.SelectedIndex = iTempSelectIndex < 0 || iTempSelectIndex >= _scanBdProperty.DclkUnitCycle ? comboBox_Phase.Items.Count - 1 : iTempSelectIndex;
                         _scanBdProperty.DclkPhase = (byte)comboBox_Phase.SelectedIndex;
 
                         SetParametesValid(SBCapNameType.SCT_DClk, comboBox_ShiftClock, true);
