@@ -819,7 +819,7 @@ namespace SyveTra.GigabitSystem.UI
                     // with a new cycle of 8 becomes 7.
                     int oldphase = this.comboBox_Phase.SelectedIndex;
                     InitPhaseControl();
-                    if (oldphase >= _scanBdProperty.DclkUnitCycle)
+                    if (oldphase < 0 || oldphase >= _scanBdProperty.DclkUnitCycle)
                     {
                         this.comboBox_Phase.SelectedIndex = this.comboBox_Phase.Items.Count - 1;
                     }
