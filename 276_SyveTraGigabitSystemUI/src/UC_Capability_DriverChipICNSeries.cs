@@ -860,7 +860,7 @@ namespace SyveTra.GigabitSystem.UI
 
                         InitPhaseControl();
 
-                        if (temp >= _scanBdProperty.DclkUnitCycle)
+                        if (temp < 0 || temp >= _scanBdProperty.DclkUnitCycle)
                         {
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
