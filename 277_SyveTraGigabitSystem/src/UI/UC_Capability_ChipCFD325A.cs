@@ -655,7 +655,7 @@ namespace SyveTra.GigabitSystem.UI
                         int oldPhaseValue = this.comboBox_Phase.SelectedIndex;
                         InitPhaseControl();
 
-                        if (oldPhaseValue >= this._scanBdProperty.DclkUnitCycle)
+                        if (oldPhaseValue < 0 || oldPhaseValue >= this._scanBdProperty.DclkUnitCycle)
                         {
                             this.comboBox_Phase.SelectedIndex = this.comboBox_Phase.Items.Count - 1;
                         }
