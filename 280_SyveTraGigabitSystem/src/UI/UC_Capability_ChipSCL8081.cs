@@ -385,7 +385,7 @@ namespace SyveTra.GigabitSystem.UI
                         // DclkUnitCycle.
                         int phaseValue = comboBox_Phase.SelectedIndex;
                         InitPhaseControl();
-                        if (phaseValue >= _scanBdProperty.DclkUnitCycle)
+                        if (phaseValue < 0 || phaseValue >= _scanBdProperty.DclkUnitCycle)
                         {
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
