@@ -535,7 +535,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // the last entry. For example, old index 9 with a new cycle of 6 becomes index 5.
             // Setting SelectedIndex also fires the phase handler, which saves the phase and
             // recomputes the capability.
-            if (oldIndex >= _scanBdProperty.DclkUnitCycle)
+            if (oldIndex < 0 || oldIndex >= _scanBdProperty.DclkUnitCycle)
             {
                 this.comboBox_Phase.SelectedIndex = this.comboBox_Phase.Items.Count - 1;
             }
