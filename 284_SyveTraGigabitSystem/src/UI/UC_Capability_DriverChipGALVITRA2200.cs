@@ -307,7 +307,7 @@ namespace SyveTra.GigabitSystem.UI
             // old index past the end is moved to the last phase.
             int oldIndex = this.comboBox_Phase.SelectedIndex;
             InitPhaseControl();
-            if (oldIndex >= _scanBdProperty.DclkUnitCycle)
+            if (oldIndex < 0 || oldIndex >= _scanBdProperty.DclkUnitCycle)
             {
                 this.comboBox_Phase.SelectedIndex = this.comboBox_Phase.Items.Count - 1;
             }
