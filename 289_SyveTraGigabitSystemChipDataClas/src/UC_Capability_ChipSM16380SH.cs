@@ -293,7 +293,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Example: phase 7 with a new unit cycle of 5 becomes phase 4.
                 int nSelectIndex = this.comboBox_Phase.SelectedIndex;
                 InitPhaseControl();    //移位时钟修改了，相位必须要重新设置
-                if (nSelectIndex >= _scanBdProperty.DclkUnitCycle)
+                if (nSelectIndex < 0 || nSelectIndex >= _scanBdProperty.DclkUnitCycle)
                 {
                     this.comboBox_Phase.SelectedIndex = this.comboBox_Phase.Items.Count - 1;
                 }
