@@ -373,7 +373,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         // Phase = _scanBdProperty.DclkUnitCycle - 1
                         int iPhase = comboBox_Phase.SelectedIndex;
                         InitPhaseControl();
-                        if (iPhase >= _scanBdProperty.DclkUnitCycle)
+                        if (iPhase < 0 || iPhase >= _scanBdProperty.DclkUnitCycle)
                         {
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
