@@ -888,7 +888,7 @@ namespace SyveTra.GigabitSystem.UI
                     // The phase list has just been rebuilt as 0..cycle-1. An old phase index that
                     // no longer fits is moved to the last entry. For example, phase 10 with a new
                     // cycle of 8 becomes 7.
-                    if (phaseSelected >= _scanBdProperty.DclkUnitCycle)  //原来已经选择了DCLK相位，新的DCLK比必须小于已选择值，从而保证PG升级不会因为此项值的不合法而阻止升级
+                    if (phaseSelected < 0 || phaseSelected >= _scanBdProperty.DclkUnitCycle)  //原来已经选择了DCLK相位，新的DCLK比必须小于已选择值，从而保证PG升级不会因为此项值的不合法而阻止升级
                     {
                         comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                     }
