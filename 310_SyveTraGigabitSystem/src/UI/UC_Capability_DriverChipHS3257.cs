@@ -1320,7 +1320,7 @@ namespace SyveTra.GigabitSystem.UI
                         // clamped to the last phase if it is now too large.
                         InitPhaseControl();
 
-                        if (nPhaseSaveIndex >= _scanBdProperty.DclkUnitCycle)
+                        if (nPhaseSaveIndex < 0 || nPhaseSaveIndex >= _scanBdProperty.DclkUnitCycle)
                         {
                             this.comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
