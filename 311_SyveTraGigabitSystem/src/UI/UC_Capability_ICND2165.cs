@@ -753,7 +753,7 @@ namespace SyveTra.GigabitSystem.UI
                         // The phase list holds 0..DclkUnitCycle-1. A phase at or above the new
                         // unit count is clamped to the last entry. Example: phase 10 with a new
                         // unit count of 8 becomes 7.
-                        if (phaseSelect >= _scanBdProperty.DclkUnitCycle)
+                        if (phaseSelect < 0 || phaseSelect >= _scanBdProperty.DclkUnitCycle)
                         {//当相位选项大于单元数的时候,默认选择最大的相位
                             this.comboBox_Phase.SelectedIndex = this.comboBox_Phase.Items.Count - 1;
                         }
