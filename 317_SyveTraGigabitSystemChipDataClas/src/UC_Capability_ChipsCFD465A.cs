@@ -491,7 +491,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         InitPhaseControl();
 
                         // Phase index 0 is always present, since the unit cycle is at least 4.
-                        if (iPhase >= _scanBdProperty.DclkUnitCycle)
+                        if (iPhase < 0 || iPhase >= _scanBdProperty.DclkUnitCycle)
                         {
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
