@@ -552,7 +552,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         // the phase handler.
                         int phaseBuf = this.comboBox_Phase.SelectedIndex;
                         InitPhaseControl();
-                        if (phaseBuf >= _scanBdProperty.DclkUnitCycle)
+                        if (phaseBuf < 0 || phaseBuf >= _scanBdProperty.DclkUnitCycle)
                         {
                             this.comboBox_Phase.SelectedIndex = this.comboBox_Phase.Items.Count - 1;
                         }
