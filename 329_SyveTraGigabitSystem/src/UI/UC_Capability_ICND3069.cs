@@ -390,7 +390,7 @@ namespace SyveTra.GigabitSystem.UI
                         // selected.
                         int index2 = comboBox_Phase.SelectedIndex;
                         InitPhaseControl();
-                        if (index2 >= _scanBdProperty.DclkUnitCycle)
+                        if (index2 < 0 || index2 >= _scanBdProperty.DclkUnitCycle)
                         {
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
