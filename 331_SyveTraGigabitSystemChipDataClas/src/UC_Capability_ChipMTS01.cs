@@ -588,7 +588,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                         InitPhaseControl();
 
-                        if (iPhase >= _scanBdProperty.DclkUnitCycle)
+                        if (iPhase < 0 || iPhase >= _scanBdProperty.DclkUnitCycle)
                         {
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
