@@ -418,7 +418,7 @@ namespace SyveTra.GigabitSystem.UI
                         // becomes 4.
                         int nLastPhase = comboBox_Phase.SelectedIndex;
                         InitPhaseControl();
-                        if (nLastPhase >= _scanBdProperty.DclkUnitCycle)
+                        if (nLastPhase < 0 || nLastPhase >= _scanBdProperty.DclkUnitCycle)
                         {
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
