@@ -512,7 +512,7 @@ namespace SyveTra.GigabitSystem.UI
                 int phase = comboBox_Phase.SelectedIndex;
 
                 InitPhaseControl();
-                if (phase >= _scanBdProperty.DclkUnitCycle)
+                if (phase < 0 || phase >= _scanBdProperty.DclkUnitCycle)
                 {
                     comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                 }
