@@ -2140,7 +2140,7 @@ namespace SyveTra.GigabitSystem.UI
                         // example, phase 6 with a new cycle of 4 becomes 3.
                         int lastPhase = this.comboBox_Phase.SelectedIndex;
                         this.InitPhaseControl();
-                        if (lastPhase >= _scanBdProperty.DclkUnitCycle)
+                        if (lastPhase < 0 || lastPhase >= _scanBdProperty.DclkUnitCycle)
                         {
                             this.comboBox_Phase.SelectedIndex = this.comboBox_Phase.Items.Count - 1;
                         }
