@@ -806,7 +806,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         // phase 10 with cycle 8 becomes 7.
                         int phase = comboBox_Phase.SelectedIndex;
                         InitPhaseControl();
-                        if (phase >= _scanBdProperty.DclkUnitCycle)
+                        if (phase < 0 || phase >= _scanBdProperty.DclkUnitCycle)
                         {
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
