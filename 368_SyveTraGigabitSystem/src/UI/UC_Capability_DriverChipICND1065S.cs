@@ -563,7 +563,7 @@ namespace SyveTra.GigabitSystem.UI
                         // the new range is clamped to the last entry before it is saved.
                         int currentindex = comboBox_Phase.SelectedIndex;
                         InitPhaseControl();
-                        if (currentindex >= _scanBdProperty.DclkUnitCycle)
+                        if (currentindex < 0 || currentindex >= _scanBdProperty.DclkUnitCycle)
                         {
                             comboBox_Phase.SelectedIndex = ((ComboBox)comboBox_Phase).Items.Count - 1;
                         }
