@@ -650,7 +650,7 @@ namespace SyveTra.GigabitSystem.UI
                         int phase = this.comboBox_Phase.SelectedIndex;
                         this.InitPhaseControl();
 
-                        if (phase >= _scanBdProperty.DclkUnitCycle)      //扫描板相位值
+                        if (phase < 0 || phase >= _scanBdProperty.DclkUnitCycle)      //扫描板相位值
                         {
                             this.comboBox_Phase.SelectedIndex = this.comboBox_Phase.Items.Count - 1;
                         }
