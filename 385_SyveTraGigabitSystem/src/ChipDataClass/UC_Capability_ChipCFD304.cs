@@ -472,7 +472,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     int tempPhaseIndex                                  = this.comboBox_Phase.SelectedIndex;
                     this.InitPhaseControl();        // 更改初始化相位控件的内容，此操作会产生相位控件改变也会进而改变相位UI值
                     // 判断是否越界，必须使用_scanBdProperty.DclkUnitCycle 而不是UnitCycle控件的下拉长度
-                    if (tempPhaseIndex >= _scanBdProperty.DclkUnitCycle)
+                    if (tempPhaseIndex < 0 || tempPhaseIndex >= _scanBdProperty.DclkUnitCycle)
                     {
                         this.comboBox_Phase.SelectedIndex               = this.comboBox_Phase.Items.Count - 1;       // 选择最大值
                     }
