@@ -745,7 +745,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     int selIndex = this.comboBox_Phase.SelectedIndex;
                     InitPhaseControl();
 
-                    if (selIndex >= _scanBdProperty.DclkUnitCycle)
+                    if (selIndex < 0 || selIndex >= _scanBdProperty.DclkUnitCycle)
                     {
                         this.comboBox_Phase.SelectedIndex = this.comboBox_Phase.Items.Count - 1;
                     }
