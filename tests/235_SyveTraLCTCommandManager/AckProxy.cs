@@ -34,7 +34,7 @@ namespace Tests.LCTCommandManager
             return ((uint)pack.HighAddr << 16) | pack.LowAddr;
         }
 
-        public bool SendRequestWriteData(PackageRequestWriteData pack)
+        public virtual bool SendRequestWriteData(PackageRequestWriteData pack)
         {
             lock (Writes) { Writes.Add(pack); }
             if (Refuse(pack)) return false;

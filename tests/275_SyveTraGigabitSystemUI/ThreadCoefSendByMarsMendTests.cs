@@ -6,6 +6,7 @@ using System.Threading;
 using Nova.IO.Port;
 using Nova.Message.Common;
 using SyveTra.Message.Client;
+using Tests.LCTCommandManager;
 using UI275::SyveTra.GigabitSystem.UI;
 using UI275::SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread;
 using UI275::SyveTra.GigabitSystem.UI.Model;
@@ -44,14 +45,13 @@ namespace Tests.SyveTraGigabitSystemUI275
 
     /// <summary>Answers every write from another thread with the ack code AckFor gives; an exception
     /// thrown by the reply handler is kept in Errors.</summary>
-    internal class CoefWriteProxy : ILCTServerBaseProxy
+    internal class CoefWriteProxy : AckProxy
     {
-        public List<PackageRequestWriteData> Writes = new List<PackageRequestWriteData>();
         public Func<PackageRequestWriteData, byte> AckFor = pack => 0;
         public List<Exception> Errors = new List<Exception>();
         public int Replies;
 
-        public bool SendRequestWriteData(PackageRequestWriteData pack)
+        public override bool SendRequestWriteData(PackageRequestWriteData pack)
         {
             lock (Writes) { Writes.Add(pack); }
             byte ack = AckFor(pack);
@@ -66,35 +66,5 @@ namespace Tests.SyveTraGigabitSystemUI275
             }).Start();
             return true;
         }
-
-        public bool IsRegisted { get { return true; } }
-        public int HandshakeServerProviderInterval { get; set; }
-        public object EquimentObject { get { return this; } }
-        public Dictionary<string, EquipmentInfo> EquipmentTable { get { return new Dictionary<string, EquipmentInfo>(); } }
-        public void Initalize() { }
-        public void Terminate() { }
-        public bool ConnectController() { return false; }
-        public bool ConnectController(string port) { return false; }
-        public bool SendRequestReadData(PackageRequestReadData pack) { return false; }
-        public bool SendRequestReadFile(PackageRequestReadFile pack) { return false; }
-        public bool SendRequestReadMemData(PackageRequestReadMemData pack) { return false; }
-        public bool SendRequestWriteFile(PackageRequestWriteFile pack) { return false; }
-        public bool SendRequestWriteMemData(PackageRequestWriteMemData pack) { return false; }
-        public bool SendCombinationRequest(PackageRequestCombination pack) { return false; }
-        public bool CancelServerAllSend() { return false; }
-        public bool CancelServerSend(string portName) { return false; }
-        public bool SendStartRequestSpecialPacke(SpecialPackageRequest pack, out int result) { result = 0; return false; }
-        public bool SendEndRequestSpecialPacke(SpecialPackageRequest pack, out int result) { result = 0; return false; }
-        public bool SetAutoConnectSwitch(bool isOpen) { return false; }
-#pragma warning disable 67
-        public event BeginPackageRequestEventHandler BroadcastBeginRequestEvent;
-        public event CompletePackageRequestEventHandler BroadcastRecvedReplyEvent;
-        public event NotifyRegisterErrEventHandler NotifyRegisterErrEvent;
-        public event ConnectEquipmentEventHandler BeginConnectEquipment;
-        public event ConnectEquipmentEventHandler CompleteConnectEquipment;
-        public event EventHandler BeginConnectAllController;
-        public event EventHandler CompleteConnectAllController;
-        public event EventHandler EquipmentChangeEvent;
-#pragma warning restore 67
     }
 }
