@@ -75,7 +75,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             currentStepIndex = 0;
             // An empty or unparsable entry shows a message and returns false; callers must
             // check the return value before using currentStepIndex, which is 0 here.
-            if (setCurrent == "")
+            double value;
+            if (!double.TryParse(setCurrent, out value))
             {
                 string txt = "";
                 if (!CustomTransform.GetLanguageString("InputDataFormat", _hsTable, out txt))
@@ -83,34 +84,19 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 CustomMessageBox.ShowTopMostCustomMessageBox(this.ParentForm, txt, "", MessageBoxButtons.OK, MessageBoxIconType.Alert);
                 return false;
             }
-            try
-            {
-                double value = Convert.ToDouble(setCurrent);
-                // The entry is read as a percentage and mapped onto 0..50 steps; 100 gives 50,
-                // 37.5 gives 18. The cast truncates toward zero, so fractional steps are dropped.
-                currentStepIndex =(int)(value / 100.0*50.0);
+            // The entry is read as a percentage and mapped onto 0..50 steps; 100 gives 50,
+            // 37.5 gives 18. The cast truncates toward zero, so fractional steps are dropped.
+            currentStepIndex =(int)(value / 100.0*50.0);
 
-                // The result is held to 0..100 before it is used as a step index, so negative or
-                // oversized entries never reach the chip data.
-                if (currentStepIndex < 0)
-                {
-                    currentStepIndex = 0;
-                }
-                else if (currentStepIndex > 100)
-                {
-                    currentStepIndex = 100;
-                }
-            }
-            catch
+            // The result is held to 0..100 before it is used as a step index, so negative or
+            // oversized entries never reach the chip data.
+            if (currentStepIndex < 0)
             {
-                // Text that cannot be parsed as a number is reported to the user and rejected in
-                // the same way as an empty entry.
                 currentStepIndex = 0;
-                string txt = "";
-                if (!CustomTransform.GetLanguageString("InputDataFormat", _hsTable, out txt))
-                { txt = "格式不正确！（请输入0x00~0xFF之间两位十六进制数）"; }
-                CustomMessageBox.ShowTopMostCustomMessageBox(this.ParentForm, txt, "", MessageBoxButtons.OK, MessageBoxIconType.Alert);
-                return false;
+            }
+            else if (currentStepIndex > 100)
+            {
+                currentStepIndex = 100;
             }
             return true;  
         }
