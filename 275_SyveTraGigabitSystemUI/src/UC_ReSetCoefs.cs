@@ -248,7 +248,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     // The box is modal: given its result and hidden, its ShowDialog ends (also when the task's
                     // close comes while ShowDialog is still making it); ShowProcessForm disposes it with the next
-                    // box. Disposed inside its ShowDialog, Mono's modal loop ran on for ever (as issue 89's tip).
+                    // box. Disposed inside its ShowDialog, Mono's modal loop ran on for ever.
                     _processForm.DialogResult = DialogResult.Cancel;
                     _processForm.Hide();
                 }

@@ -539,7 +539,7 @@ namespace Tests.NovaGigabitController.MainWindowsB
         /// control → 预存画面: one page per screen of the port; its function settings (start picture, the
         /// no-signal modes) go to the demo cards, and once they answer the setting is kept in the program config
         /// under the screen's key: 预存画面 for 网线断开 is 0x02 at Scanner 200 0x53, 显示上一帧画面 with 预存画面
-        /// for 无DVI信号 is 0x01 | 0x08. The screen stands in for one the screen configuration (issue 44) would make.
+        /// for 无DVI信号 is 0x01 | 0x08. The screen stands in for one the screen configuration would make.
         /// </summary>
         [Fact]
         public void PrestorePicture_SendsAScreensStartPictureSetting_AndKeepsIt()
