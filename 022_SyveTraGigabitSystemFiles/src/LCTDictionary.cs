@@ -41,8 +41,8 @@ namespace SyveTra.GigabitSystem.Files
                     // them. Substring(4) drops the "Item" prefix.
                     uint type = Convert.ToUInt32(nodes[i].Name.Substring(4), 16);
 
-                    Type type1 = typeof(MonitorDataType.VersionTypeEnum);
-                    bool reInt = Enum.IsDefined(type1, type);
+                    Type versionEnumType = typeof(MonitorDataType.VersionTypeEnum);
+                    bool reInt = Enum.IsDefined(versionEnumType, type);
                     if (reInt)
                     {
                         count++;
@@ -71,12 +71,12 @@ namespace SyveTra.GigabitSystem.Files
             if (root != null)
             {
                 XmlNodeList nodes = root.ChildNodes;
-                Type type1 = typeof(MonitorDataType.VersionTypeEnum);
+                Type versionEnumType = typeof(MonitorDataType.VersionTypeEnum);
 
                 for (int i = 0; i < nodes.Count; ++i)
                 {
                     uint type = Convert.ToUInt32(nodes[i].Name.Substring(4), 16);
-                    bool reInt = Enum.IsDefined(type1, type);
+                    bool reInt = Enum.IsDefined(versionEnumType, type);
 
                     // itemIndex is offset by 7 from the stored tag: itemIndex 0 matches tag 7,
                     // i.e. "Item00000007". IsHasStrKey uses the same offset.
@@ -121,22 +121,22 @@ namespace SyveTra.GigabitSystem.Files
 
         private string IsHasStrKey(string[] strs, string[] proValue, string str)
         {
-            uint num1;
+            uint tag;
             bool reInt;
-            Type type1 = typeof(MonitorDataType.VersionTypeEnum);
+            Type versionEnumType = typeof(MonitorDataType.VersionTypeEnum);
 
             // HexNumber accepts bare hex digits without a "0x" prefix, for example "1A" gives 26.
-            reInt = UInt32.TryParse(str, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out num1);
+            reInt = UInt32.TryParse(str, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out tag);
             if (reInt)
             {
-                num1 = Convert.ToUInt32(str, 16);
-                reInt = Enum.IsDefined(type1, num1);
+                tag = Convert.ToUInt32(str, 16);
+                reInt = Enum.IsDefined(versionEnumType, tag);
                 if (reInt)
                 {
                     // proValue must hold one entry per defined tag, starting at tag 7. For
                     // example, tag 0x0A reads proValue[3]. Non-hex or undefined strings are
                     // returned unchanged.
-                    return proValue[num1 - 7];
+                    return proValue[tag - 7];
                 }
             }
             return str;
