@@ -138,8 +138,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 			{
 				// Gives the first two decimals of the fraction rounded to three places. For
 				// example, 12.345 becomes "0.345", then "345", then "34", which is sent as 34.
-				string str2 = (value - (int)value).ToString("0.000").Remove(0, 2).Substring(0, 2);
-				return byte.Parse(str2);
+				string fractionDigits = (value - (int)value).ToString("0.000").Remove(0, 2).Substring(0, 2);
+				return byte.Parse(fractionDigits);
 			}
 		}
 		private byte[] GetCabinetByteInfo(CabinetInfomation cabinetInfo)

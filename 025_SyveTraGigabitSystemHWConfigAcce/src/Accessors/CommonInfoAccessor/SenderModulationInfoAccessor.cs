@@ -110,12 +110,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                 base.OutputDebugInfo(str);
                 return false;
             }
-            ushort num2 = 0;
-            flag = SoftWareSpaceAnalyser.ArrayToSenderModulationInfo(buffer, ref senderModulationInfoList, out num2);
+            ushort modulationInfoVersion = 0;
+            flag = SoftWareSpaceAnalyser.ArrayToSenderModulationInfo(buffer, ref senderModulationInfoList, out modulationInfoVersion);
             if (!flag)
             {
-                string str2 = "读取发送卡特性息失败！";
-                base.OutputDebugInfo(str2);
+                string errorMessage = "读取发送卡特性息失败！";
+                base.OutputDebugInfo(errorMessage);
                 return false;
             }
             return true;
@@ -206,17 +206,17 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
             }
             else if (strTag == "ReadModulationWholeInfo")
             {
-                byte[] buffer3;
-                if (!TGProtocolParser.ParseSender_SoftwareSpace((PackageRequestReadData)request, out buffer3) || (buffer3 == null))
+                byte[] wholeInfoBuffer;
+                if (!TGProtocolParser.ParseSender_SoftwareSpace((PackageRequestReadData)request, out wholeInfoBuffer) || (wholeInfoBuffer == null))
                 {
                     this.OnLoadComplete(this, new CommonInfoCompeleteArgs(CommonInfoCompeleteResult.NoResponseData, null), null, null);
                     return;
                 }
-                ushort num2;
+                ushort modulationInfoVersion;
                 List<SenderModulationInfo> senderModulationInfoList = new List<SenderModulationInfo>();
                 // The parser receives the full buffer, header included, just as it does when
                 // loading from a file.
-                if (!SoftWareSpaceAnalyser.ArrayToSenderModulationInfo(buffer3, ref senderModulationInfoList, out num2))
+                if (!SoftWareSpaceAnalyser.ArrayToSenderModulationInfo(wholeInfoBuffer, ref senderModulationInfoList, out modulationInfoVersion))
                 {
                     this.OnLoadComplete(this, new CommonInfoCompeleteArgs(CommonInfoCompeleteResult.FileFormatError, null), null, null);
                     return;
@@ -274,14 +274,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                 }
                 if (!flag)
                 {
-                    string str2 = "冗余信息文件保存失败！";
-                    base.OutputDebugInfo(str2);
+                    string saveFailedMessage = "冗余信息文件保存失败！";
+                    base.OutputDebugInfo(saveFailedMessage);
                     return false;
                 }
                 return true;
             }
-            string str3 = "没有冗余信息！";
-            base.OutputDebugInfo(str3);
+            string noInfoMessage = "没有冗余信息！";
+            base.OutputDebugInfo(noInfoMessage);
             return false;
         }
 
