@@ -48,13 +48,13 @@ namespace SyveTra.GigabitSystem.UI
             {
                 return false;
             }
-            // The target must be a CabinetHubInfo; any other type leaves obj2 null and the next
+            // The target must be a CabinetHubInfo; any other type leaves target null and the next
             // line throws.
-            CabinetHubInfo obj2 = obj as CabinetHubInfo;
+            CabinetHubInfo target = obj as CabinetHubInfo;
 
-            obj2.HubIndex = HubIndex;
-            obj2.OriginDataGroupIndex = OriginDataGroupIndex;
-            obj2.DataGroupIndex = DataGroupIndex;
+            target.HubIndex = HubIndex;
+            target.OriginDataGroupIndex = OriginDataGroupIndex;
+            target.DataGroupIndex = DataGroupIndex;
             return true;
         }
 
