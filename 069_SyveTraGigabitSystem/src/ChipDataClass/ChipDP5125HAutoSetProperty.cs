@@ -175,44 +175,44 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // The ScanType cast is taken as the entry count. Each pass writes four bytes, so
                 // ScanType / 4 passes fill that many entries. Any remainder entries are left as
                 // they were.
-                for (int num2 = 0; num2 < (((int)scanBdProp.StandardLedModuleProp.ScanType) / 4); num2++)
+                for (int blockIndex = 0; blockIndex < (((int)scanBdProp.StandardLedModuleProp.ScanType) / 4); blockIndex++)
                 {
-                    scanBdProp.StandardLedModuleProp.NewScanABCDCode[num2 * 4] = (byte)0xe;
-                    scanBdProp.StandardLedModuleProp.NewScanABCDCode[(num2 * 4) + 1] = (byte)0xd;
-                    scanBdProp.StandardLedModuleProp.NewScanABCDCode[(num2 * 4) + 2] = (byte)11;
-                    scanBdProp.StandardLedModuleProp.NewScanABCDCode[(num2 * 4) + 3] = (byte)7;
+                    scanBdProp.StandardLedModuleProp.NewScanABCDCode[blockIndex * 4] = (byte)0xe;
+                    scanBdProp.StandardLedModuleProp.NewScanABCDCode[(blockIndex * 4) + 1] = (byte)0xd;
+                    scanBdProp.StandardLedModuleProp.NewScanABCDCode[(blockIndex * 4) + 2] = (byte)11;
+                    scanBdProp.StandardLedModuleProp.NewScanABCDCode[(blockIndex * 4) + 3] = (byte)7;
                 }
             }
             else
             {
                 // Otherwise each scan line gets its own index as its code.
-                for (int num3 = 0; num3 < ((int)scanBdProp.StandardLedModuleProp.ScanType); num3++)
+                for (int scanLine = 0; scanLine < ((int)scanBdProp.StandardLedModuleProp.ScanType); scanLine++)
                 {
-                    scanBdProp.StandardLedModuleProp.NewScanABCDCode[num3] = (byte)num3;
+                    scanBdProp.StandardLedModuleProp.NewScanABCDCode[scanLine] = (byte)scanLine;
                 }
             }
             CustomTransform.ByteToRGBCode(0xe4, ref scanBdProp.StandardLedModuleProp.RGBCode);
             // Index 0, 5, 10, 15 and so on get 0x7ff, and every other entry gets 0.
-            for (int num4 = 0; num4 < scanBdProp.ColorMatrix.Length; num4++)
+            for (int matrixIndex = 0; matrixIndex < scanBdProp.ColorMatrix.Length; matrixIndex++)
             {
-                if ((num4 % 5) == 0)
+                if ((matrixIndex % 5) == 0)
                 {
-                    scanBdProp.ColorMatrix[num4] = 0x7ff;
+                    scanBdProp.ColorMatrix[matrixIndex] = 0x7ff;
                     continue;
                 }
-                scanBdProp.ColorMatrix[num4] = 0;
+                scanBdProp.ColorMatrix[matrixIndex] = 0;
             }
-            ushort num5 = 0;
-            scanBdProp.RedNoCorrectionThreshold = num5;
-            scanBdProp.GreenNoCorrectionThreshold = num5;
-            scanBdProp.BlueNoCorrectionThreshold = num5;
-            scanBdProp.VirRedNoCorrectionThreshold = num5;
-            ushort num6 = 0x75b;
+            ushort noCorrectionThreshold = 0;
+            scanBdProp.RedNoCorrectionThreshold = noCorrectionThreshold;
+            scanBdProp.GreenNoCorrectionThreshold = noCorrectionThreshold;
+            scanBdProp.BlueNoCorrectionThreshold = noCorrectionThreshold;
+            scanBdProp.VirRedNoCorrectionThreshold = noCorrectionThreshold;
+            ushort noCorrectionAttenuation = 0x75b;
             int[] destination = new int[4];
-            scanBdProp.RedNoCorrectionAttenuation = num6;
-            scanBdProp.GreenNoCorrectionAttenuation = num6;
-            scanBdProp.BlueNoCorrectionAttenuation = num6;
-            scanBdProp.VirRedNoCorrectionAttenuation = num6;
+            scanBdProp.RedNoCorrectionAttenuation = noCorrectionAttenuation;
+            scanBdProp.GreenNoCorrectionAttenuation = noCorrectionAttenuation;
+            scanBdProp.BlueNoCorrectionAttenuation = noCorrectionAttenuation;
+            scanBdProp.VirRedNoCorrectionAttenuation = noCorrectionAttenuation;
             scanBdProp.CtrlEndPoint = (byte)20;
             // This uses the wizard's scan type and repeat count, not the scan type set on the
             // property above.
@@ -223,9 +223,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.AddrExtend = 0;
             scanBdProp.TwentyDataGroupEnable = false;
             scanBdProp.GroupSwapEnable = false;
-            for (int num8 = 0; num8 < scanBdProp.GroupSwapInfo.Length; num8++)
+            for (int swapIndex = 0; swapIndex < scanBdProp.GroupSwapInfo.Length; swapIndex++)
             {
-                scanBdProp.GroupSwapInfo[num8] = (byte)num8;
+                scanBdProp.GroupSwapInfo[swapIndex] = (byte)swapIndex;
             }
             scanBdProp.StandardLedModuleProp.SerialColorNum = serialColorNum;
             scanBdProp.StandardLedModuleProp.SerialDotsNumPerColor = serialDotsNumPerColor;
@@ -265,17 +265,17 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             Array.Clear(scanBdProp.SubFieldPart, 0, scanBdProp.SubFieldPart.Length);
             scanBdProp.SubFieldPart[0] = (byte)2;
             // Every subfield part ends as 2, whatever the clear above did.
-            for (int num9 = 1; num9 < scanBdProp.SubFieldPart.Length; num9++)
+            for (int partIndex = 1; partIndex < scanBdProp.SubFieldPart.Length; partIndex++)
             {
-                scanBdProp.SubFieldPart[num9] = (byte)2;
+                scanBdProp.SubFieldPart[partIndex] = (byte)2;
             }
             scanBdProp.TotalGclkUnitNumPerScan = 0xb8;
             // Every data group is set to control 16 rows.
             int length = scanBdProp.StandardLedModuleProp.RowsCtrlByDataGroup.Length;
             Array.Clear(scanBdProp.StandardLedModuleProp.RowsCtrlByDataGroup, 0, length);
-            for (int num10 = 0; num10 < length; num10++)
+            for (int dataGroupIndex = 0; dataGroupIndex < length; dataGroupIndex++)
             {
-                scanBdProp.StandardLedModuleProp.RowsCtrlByDataGroup[num10] = (byte)0x10;
+                scanBdProp.StandardLedModuleProp.RowsCtrlByDataGroup[dataGroupIndex] = (byte)0x10;
             }
             scanBdProp.CabinetRotateAngle = RotateAngle.ZeroAngle;
             scanBdProp.IsOpen5958Exchange = false;
@@ -297,14 +297,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // virtual red alike.
             if (scanBdProp.ChipPropey is ChipInterface.ICurrentGainChip)
             {
-                int num11;
-                int num12;
-                float num13;
-                (scanBdProp.ChipPropey as ChipInterface.ICurrentGainChip).GetDefaultGain(out num11, out num12, out num13);
-                scanBdProp.RedGain = num12;
-                scanBdProp.GreenGain = num12;
-                scanBdProp.BlueGain = num12;
-                scanBdProp.VRedGain = num12;
+                int defaultStep;
+                int gainRegisterValue;
+                float currentGain;
+                (scanBdProp.ChipPropey as ChipInterface.ICurrentGainChip).GetDefaultGain(out defaultStep, out gainRegisterValue, out currentGain);
+                scanBdProp.RedGain = gainRegisterValue;
+                scanBdProp.GreenGain = gainRegisterValue;
+                scanBdProp.BlueGain = gainRegisterValue;
+                scanBdProp.VRedGain = gainRegisterValue;
             }
             return true;
         }
@@ -368,15 +368,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 list.Add(i);
             }
-            List<SyveTra.GigabitSystem.Common.ScanType> list2 = new List<SyveTra.GigabitSystem.Common.ScanType>();
-            foreach (int num2 in list)
+            List<SyveTra.GigabitSystem.Common.ScanType> supportedScanTypes = new List<SyveTra.GigabitSystem.Common.ScanType>();
+            foreach (int scanValue in list)
             {
-                if (Enum.IsDefined(typeof(SyveTra.GigabitSystem.Common.ScanType), num2))
+                if (Enum.IsDefined(typeof(SyveTra.GigabitSystem.Common.ScanType), scanValue))
                 {
-                    list2.Add((SyveTra.GigabitSystem.Common.ScanType)Enum.Parse(typeof(SyveTra.GigabitSystem.Common.ScanType), num2.ToString()));
+                    supportedScanTypes.Add((SyveTra.GigabitSystem.Common.ScanType)Enum.Parse(typeof(SyveTra.GigabitSystem.Common.ScanType), scanValue.ToString()));
                 }
             }
-            return list2;
+            return supportedScanTypes;
         }
 
         /// <summary>
@@ -408,14 +408,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             if (isNornalModule)
             {
-                int num4 = 0;
-                int num5 = scanBdProp.StandardLedModuleProp.DataGroup * num;
-                num4 = scanBdProp.StandardLedModuleProp.ModulePixelCols * scanBdProp.StandardLedModuleProp.ModulePixelRows;
+                int modulePixels = 0;
+                int pointsDivisor = scanBdProp.StandardLedModuleProp.DataGroup * num;
+                modulePixels = scanBdProp.StandardLedModuleProp.ModulePixelCols * scanBdProp.StandardLedModuleProp.ModulePixelRows;
                 // Points per table are module pixels divided by data groups times scan count. For
                 // example, a 64x32 module with 2 groups at 1/16 scan gives 2048 / 32 = 64. Integer
                 // division drops any remainder, and a zero data group or zero scan value throws
                 // DivideByZeroException.
-                scanBdProp.StandardLedModuleProp.TotalPointInTable = num4 / num5;
+                scanBdProp.StandardLedModuleProp.TotalPointInTable = modulePixels / pointsDivisor;
             }
             else
             {
@@ -490,7 +490,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.LightTime = (ushort)0xd95;
             scanBdProp.TotalLightCdfResault = param.ChipInfo.ScanBdCap.TotalLightCdfResault;
             scanBdProp.TotalUnitNum = 0x84;
-            int num2 = Math.Min(subFieldsPerRefN.Count, MaxValue.MAX_SUBFIELDPART_COUNT);
+            int subFieldPartCount = Math.Min(subFieldsPerRefN.Count, MaxValue.MAX_SUBFIELDPART_COUNT);
             scanBdProp.SubFieldPart[0] = (byte)2;
             Array.Clear(scanBdProp.SubFieldPart, 0, scanBdProp.SubFieldPart.Length);
             // After this loop only the first 8 subfield parts are 2 and the rest stay 0, matching
