@@ -91,17 +91,17 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // by the serial color count for Common drive and halved for symmetrical output.
             if (!scanBdProperty.IsIrRegular)
             {
-                int num2 = 0;
+                int moduleCount = 0;
                 if (property.DataDirectType == DataDirectionType.Horizontal)
                 {
                     // Integer division drops any partial module.
-                    num2 = scanBdProperty.Width / property.ModulePixelCols;
+                    moduleCount = scanBdProperty.Width / property.ModulePixelCols;
                 }
                 else
                 {
-                    num2 = scanBdProperty.Height / property.ModulePixelRows;
+                    moduleCount = scanBdProperty.Height / property.ModulePixelRows;
                 }
-                num = num2 * property.TotalPointInTable;
+                num = moduleCount * property.TotalPointInTable;
                 if (property.ScreenDriveType == ScreenDriveType.Common)
                 {
                     num = property.SerialColorNum * num;
