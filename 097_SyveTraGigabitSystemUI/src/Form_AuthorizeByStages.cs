@@ -411,9 +411,9 @@ namespace SyveTra.GigabitSystem.UI
 
             if (!DataFileKeyCodec.DecryptData(data, ref befordata))
             {
-                string str1 = "载入文件不是有效文件！";
-                CustomTransform.GetLanguageString("LoadFileInvalid", HsLangTable, out str1);
-                ShowCustomMessageBox(this, str1, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
+                string message = "载入文件不是有效文件！";
+                CustomTransform.GetLanguageString("LoadFileInvalid", HsLangTable, out message);
+                ShowCustomMessageBox(this, message, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                 return false;
             }
             else
