@@ -49,14 +49,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             set
             {
                 value -= 1;
-                byte value2 = (byte)(value & 0x1F);
-                ushort value3 = (ushort)(value >> 5 & 1);
-                RedProperty.RegValue[0] = UShortOperation.SetBitsValue(RedProperty.RegValue[0], 12, 8, value2);
-                GreenProperty.RegValue[0] = UShortOperation.SetBitsValue(GreenProperty.RegValue[0], 12, 8, value2);
-                BlueProperty.RegValue[0] = UShortOperation.SetBitsValue(BlueProperty.RegValue[0], 12, 8, value2);
-                RedProperty.RegValue[6] = UShortOperation.SetBitsValue(RedProperty.RegValue[6], 2, 2, value3);
-                GreenProperty.RegValue[6] = UShortOperation.SetBitsValue(GreenProperty.RegValue[6], 2, 2, value3);
-                BlueProperty.RegValue[6] = UShortOperation.SetBitsValue(BlueProperty.RegValue[6], 2, 2, value3);
+                byte lowBits = (byte)(value & 0x1F);
+                ushort highBit = (ushort)(value >> 5 & 1);
+                RedProperty.RegValue[0] = UShortOperation.SetBitsValue(RedProperty.RegValue[0], 12, 8, lowBits);
+                GreenProperty.RegValue[0] = UShortOperation.SetBitsValue(GreenProperty.RegValue[0], 12, 8, lowBits);
+                BlueProperty.RegValue[0] = UShortOperation.SetBitsValue(BlueProperty.RegValue[0], 12, 8, lowBits);
+                RedProperty.RegValue[6] = UShortOperation.SetBitsValue(RedProperty.RegValue[6], 2, 2, highBit);
+                GreenProperty.RegValue[6] = UShortOperation.SetBitsValue(GreenProperty.RegValue[6], 2, 2, highBit);
+                BlueProperty.RegValue[6] = UShortOperation.SetBitsValue(BlueProperty.RegValue[6], 2, 2, highBit);
             }
         }
 
@@ -103,10 +103,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                int value2 = (value - 10) / 2 - 1;
-                RedProperty.RegValue[13] = UShortOperation.SetBitsValue(RedProperty.RegValue[13], 3, 1, (ushort)value2);
-                GreenProperty.RegValue[13] = UShortOperation.SetBitsValue(GreenProperty.RegValue[13], 3, 1, (ushort)value2);
-                BlueProperty.RegValue[13] = UShortOperation.SetBitsValue(BlueProperty.RegValue[13], 3, 1, (ushort)value2);
+                int fieldValue = (value - 10) / 2 - 1;
+                RedProperty.RegValue[13] = UShortOperation.SetBitsValue(RedProperty.RegValue[13], 3, 1, (ushort)fieldValue);
+                GreenProperty.RegValue[13] = UShortOperation.SetBitsValue(GreenProperty.RegValue[13], 3, 1, (ushort)fieldValue);
+                BlueProperty.RegValue[13] = UShortOperation.SetBitsValue(BlueProperty.RegValue[13], 3, 1, (ushort)fieldValue);
             }
         }
 
@@ -199,29 +199,29 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                int num = UShortOperation.GetBitsValue(RedProperty.RegValue[1], 12, 11);
-                int num2 = UShortOperation.GetBitsValue(RedProperty.RegValue[5], 11, 11);
-                int num3 = UShortOperation.GetBitsValue(RedProperty.RegValue[5], 0, 0);
-                int num4 = UShortOperation.GetBitsValue(RedProperty.RegValue[8], 1, 0);
-                int num5 = UShortOperation.GetBitsValue(RedProperty.RegValue[8], 5, 5);
-                return num + (num2 << 2) + (num3 << 3) + (num4 << 4) + (num5 << 6);
+                int bits0To1 = UShortOperation.GetBitsValue(RedProperty.RegValue[1], 12, 11);
+                int bit2 = UShortOperation.GetBitsValue(RedProperty.RegValue[5], 11, 11);
+                int bit3 = UShortOperation.GetBitsValue(RedProperty.RegValue[5], 0, 0);
+                int bits4To5 = UShortOperation.GetBitsValue(RedProperty.RegValue[8], 1, 0);
+                int bit6 = UShortOperation.GetBitsValue(RedProperty.RegValue[8], 5, 5);
+                return bits0To1 + (bit2 << 2) + (bit3 << 3) + (bits4To5 << 4) + (bit6 << 6);
             }
             set
             {
-                int value2 = value & 3;
-                int value3 = (value & 4) >> 2;
-                int value4 = (value & 8) >> 3;
-                int value5 = (value & 0x30) >> 4;
-                int value6 = (value & 0x40) >> 6;
-                RedProperty.RegValue[1] = UShortOperation.SetBitsValue(RedProperty.RegValue[1], 12, 11, (ushort)value2);
-                RedProperty.RegValue[5] = UShortOperation.SetBitsValue(UShortOperation.SetBitsValue(RedProperty.RegValue[5], 11, 11, (ushort)value3), 0, 0, (ushort)value4);
-                RedProperty.RegValue[8] = UShortOperation.SetBitsValue(UShortOperation.SetBitsValue(RedProperty.RegValue[8], 1, 0, (ushort)value5), 5, 5, (ushort)value6);
-                GreenProperty.RegValue[1] = UShortOperation.SetBitsValue(GreenProperty.RegValue[1], 12, 11, (ushort)value2);
-                GreenProperty.RegValue[5] = UShortOperation.SetBitsValue(UShortOperation.SetBitsValue(GreenProperty.RegValue[5], 11, 11, (ushort)value3), 0, 0, (ushort)value4);
-                GreenProperty.RegValue[8] = UShortOperation.SetBitsValue(UShortOperation.SetBitsValue(GreenProperty.RegValue[8], 1, 0, (ushort)value5), 5, 5, (ushort)value6);
-                BlueProperty.RegValue[1] = UShortOperation.SetBitsValue(BlueProperty.RegValue[1], 12, 11, (ushort)value2);
-                BlueProperty.RegValue[5] = UShortOperation.SetBitsValue(UShortOperation.SetBitsValue(BlueProperty.RegValue[5], 11, 11, (ushort)value3), 0, 0, (ushort)value4);
-                BlueProperty.RegValue[8] = UShortOperation.SetBitsValue(UShortOperation.SetBitsValue(BlueProperty.RegValue[8], 1, 0, (ushort)value5), 5, 5, (ushort)value6);
+                int bits0To1 = value & 3;
+                int bit2 = (value & 4) >> 2;
+                int bit3 = (value & 8) >> 3;
+                int bits4To5 = (value & 0x30) >> 4;
+                int bit6 = (value & 0x40) >> 6;
+                RedProperty.RegValue[1] = UShortOperation.SetBitsValue(RedProperty.RegValue[1], 12, 11, (ushort)bits0To1);
+                RedProperty.RegValue[5] = UShortOperation.SetBitsValue(UShortOperation.SetBitsValue(RedProperty.RegValue[5], 11, 11, (ushort)bit2), 0, 0, (ushort)bit3);
+                RedProperty.RegValue[8] = UShortOperation.SetBitsValue(UShortOperation.SetBitsValue(RedProperty.RegValue[8], 1, 0, (ushort)bits4To5), 5, 5, (ushort)bit6);
+                GreenProperty.RegValue[1] = UShortOperation.SetBitsValue(GreenProperty.RegValue[1], 12, 11, (ushort)bits0To1);
+                GreenProperty.RegValue[5] = UShortOperation.SetBitsValue(UShortOperation.SetBitsValue(GreenProperty.RegValue[5], 11, 11, (ushort)bit2), 0, 0, (ushort)bit3);
+                GreenProperty.RegValue[8] = UShortOperation.SetBitsValue(UShortOperation.SetBitsValue(GreenProperty.RegValue[8], 1, 0, (ushort)bits4To5), 5, 5, (ushort)bit6);
+                BlueProperty.RegValue[1] = UShortOperation.SetBitsValue(BlueProperty.RegValue[1], 12, 11, (ushort)bits0To1);
+                BlueProperty.RegValue[5] = UShortOperation.SetBitsValue(UShortOperation.SetBitsValue(BlueProperty.RegValue[5], 11, 11, (ushort)bit2), 0, 0, (ushort)bit3);
+                BlueProperty.RegValue[8] = UShortOperation.SetBitsValue(UShortOperation.SetBitsValue(BlueProperty.RegValue[8], 1, 0, (ushort)bits4To5), 5, 5, (ushort)bit6);
             }
         }
 
