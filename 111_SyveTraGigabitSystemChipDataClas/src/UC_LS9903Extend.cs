@@ -933,8 +933,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 return;
             }
-            int num1 = (int)this.numericUpDown_GearCurrent.Value;
-            this._extendProperty.UpdateGearCurrent(num1);
+            int gearCurrent = (int)this.numericUpDown_GearCurrent.Value;
+            this._extendProperty.UpdateGearCurrent(gearCurrent);
         }
 
         /// <summary>
@@ -969,13 +969,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (false == _isChangeValue
                 && _extendProperty != null)
             {
-                int num1 = (int)this.numericUpDown_redPersentGain.Value;
-                int num2 = (int)this.numericUpDown_greenPersentGain.Value;
-                int num3 = (int)this.numericUpDown_bluePersentGain.Value;
-                this._extendProperty.RedPresentGain = num1;
-                this._extendProperty.GreenPresentGain = num2;
-                this._extendProperty.BluePresentGain = num3;
-                this._extendProperty.UpdatePreCurrent(num1, num2, num3);
+                int redGain = (int)this.numericUpDown_redPersentGain.Value;
+                int greenGain = (int)this.numericUpDown_greenPersentGain.Value;
+                int blueGain = (int)this.numericUpDown_bluePersentGain.Value;
+                this._extendProperty.RedPresentGain = redGain;
+                this._extendProperty.GreenPresentGain = greenGain;
+                this._extendProperty.BluePresentGain = blueGain;
+                this._extendProperty.UpdatePreCurrent(redGain, greenGain, blueGain);
 
                 // Unlike the other handlers, pre-pull changes are also copied straight into the
                 // scan board's chip property, so that property holds them before ApplyData runs.
