@@ -477,13 +477,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (tmp < 25 || tmp > 75)
             {
                 e.Cancel = true;
-                string text2 = @"";
-                if (!CustomTransform.GetLanguageString("OccupyMustBe20T75", _hsTable, out text2))
+                string rangeMessage = @"";
+                if (!CustomTransform.GetLanguageString("OccupyMustBe20T75", _hsTable, out rangeMessage))
                 {
-                    text2 = "占空比必须在25-75之间！";
+                    rangeMessage = "占空比必须在25-75之间！";
                 }
                 Windows.Forms.CustomMessageBox.ShowCustomMessageBox(
-                    ParentForm, text2,
+                    ParentForm, rangeMessage,
                     "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Error);
 
                 return;
