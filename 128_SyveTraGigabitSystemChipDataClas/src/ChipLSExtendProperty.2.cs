@@ -756,16 +756,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             FileStream sw1 = new FileStream(filePath, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
             StreamWriter sr1 = new StreamWriter(sw1);
 
-            string str1 = "";
+            string wordHex = "";
             int nTotal = 0;
             // Only whole groups of four bytes are handled. If the count is not a multiple of four,
             // the last one to three bytes are not written to the file and not copied, and they
             // stay zero in pBuf.
             for (int m = 0; m < nPara[tempCount]; m++)
             {
-                // Each byte's hex is put in front of the string, so after four bytes str1 holds
+                // Each byte's hex is put in front of the string, so after four bytes wordHex holds
                 // the word with its last byte first. The bytes 01 02 03 04 give "04030201".
-                str1 = dataFrom9935IC[m + index].ToString("X2") + str1;
+                wordHex = dataFrom9935IC[m + index].ToString("X2") + wordHex;
                 if ((m + 1) % 4 == 0)
                 {
                     if (4 * nTotal + 3 < pBuf.Length)
@@ -773,17 +773,17 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         // Reading the pairs from the end of the string restores the original
                         // order. For that example pBuf gets 01 02 03 04, while the file line shows
                         // the reversed word.
-                        pBuf[4 * nTotal] = Convert.ToByte(int.Parse(str1.Substring(6, 2).ToString(), System.Globalization.NumberStyles.HexNumber));
-                        pBuf[4 * nTotal + 1] = Convert.ToByte(int.Parse(str1.Substring(4, 2).ToString(), System.Globalization.NumberStyles.HexNumber));
-                        pBuf[4 * nTotal + 2] = Convert.ToByte(int.Parse(str1.Substring(2, 2).ToString(), System.Globalization.NumberStyles.HexNumber));
-                        pBuf[4 * nTotal + 3] = Convert.ToByte(int.Parse(str1.Substring(0, 2).ToString(), System.Globalization.NumberStyles.HexNumber));
+                        pBuf[4 * nTotal] = Convert.ToByte(int.Parse(wordHex.Substring(6, 2).ToString(), System.Globalization.NumberStyles.HexNumber));
+                        pBuf[4 * nTotal + 1] = Convert.ToByte(int.Parse(wordHex.Substring(4, 2).ToString(), System.Globalization.NumberStyles.HexNumber));
+                        pBuf[4 * nTotal + 2] = Convert.ToByte(int.Parse(wordHex.Substring(2, 2).ToString(), System.Globalization.NumberStyles.HexNumber));
+                        pBuf[4 * nTotal + 3] = Convert.ToByte(int.Parse(wordHex.Substring(0, 2).ToString(), System.Globalization.NumberStyles.HexNumber));
                     }
                     nTotal++;
 
                     // Each word ends with a comma and CRLF, for example "04030201,\r\n".
-                    str1 = str1 + ",\r\n";
-                    sr1.Write(str1);
-                    str1 = "";
+                    wordHex = wordHex + ",\r\n";
+                    sr1.Write(wordHex);
+                    wordHex = "";
                 }
             }
             sr1.Close();

@@ -526,14 +526,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // The base GetStreamReader returns null, so a subclass must override it for this
                 // path. Otherwise ReadToEnd throws NullReferenceException.
-                string str2;
-                using (StreamReader reader = GetStreamReader(decodeType)) str2 = reader.ReadToEnd();
-                str2 = str2.Trim();
-                str2 = str2.Replace("\r\n", "");
+                string fileText;
+                using (StreamReader reader = GetStreamReader(decodeType)) fileText = reader.ReadToEnd();
+                fileText = fileText.Trim();
+                fileText = fileText.Replace("\r\n", "");
                 // The file is a comma-separated list of hexadecimal words. CRLF pairs are removed
                 // first so that a line break does not stay inside an entry. The file must hold at
                 // least DataLength entries, or the loop below throws IndexOutOfRangeException.
-                string[] strArray = str2.Split(',');
+                string[] strArray = fileText.Split(',');
                 byte[] buffer = new byte[Constants.DataLength * 2];
                 int index = 0;
                 for (int i = 0; i < Constants.DataLength; i++)
@@ -600,11 +600,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // The IP version is set only when the table comes from the file. A cached buffer
                 // is loaded without this call.
                 SDK.SetIPVersion(chipIP, &numTemp);
-                string str2;
-                using (StreamReader reader = GetStreamReader(decodeType)) str2 = reader.ReadToEnd();
-                str2 = str2.Trim();
-                str2 = str2.Replace("\r\n", "");
-                string[] strArray = str2.Split(',');
+                string fileText;
+                using (StreamReader reader = GetStreamReader(decodeType)) fileText = reader.ReadToEnd();
+                fileText = fileText.Trim();
+                fileText = fileText.Replace("\r\n", "");
+                string[] strArray = fileText.Split(',');
                 byte[] buffer = new byte[Constants.DataLength * 2];
                 int index = 0;
                 for (int i = 0; i < Constants.DataLength; i++)

@@ -631,8 +631,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 return;
 
             }
-            int num5;
-            if (!int.TryParse(this.textBox_moveStepLength.Text, out num5))
+            int parsedStepLength;
+            if (!int.TryParse(this.textBox_moveStepLength.Text, out parsedStepLength))
             {
                 this.textBox_moveStepLength.Text = "64";
             }
@@ -871,7 +871,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                             textBox_BrightEfficiency.Text = _extendProperty.BrightnessEfficiency.ToString();
                         }
                     }
-                    int sel1 = 0;
+                    int maxRefreshIndex = 0;
                     comboBox_MaxRefresh.Items.Clear();
                     foreach (int val in _extendProperty.MaxRefreshRateList)
                     {
@@ -884,7 +884,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         string strVal = val.ToString();
                         if (strVal != _extendProperty.MaxRefreshRate.ToString())
                         {
-                            sel1++;
+                            maxRefreshIndex++;
                         }
                         else
                         {
@@ -894,13 +894,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     }
                     if (comboBox_MaxRefresh.Items.Count > 0)
                     {
-                        if (sel1 == _extendProperty.MaxRefreshRateList.Count)
+                        if (maxRefreshIndex == _extendProperty.MaxRefreshRateList.Count)
                         {
-                            comboBox_MaxRefresh.SelectedIndex = sel1 - 1;
+                            comboBox_MaxRefresh.SelectedIndex = maxRefreshIndex - 1;
                         }
                         else
                         {
-                            comboBox_MaxRefresh.SelectedIndex = sel1;
+                            comboBox_MaxRefresh.SelectedIndex = maxRefreshIndex;
                         }
 
                     }
