@@ -399,11 +399,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // one met, which is the larger divider, is kept, so each displayed frequency
                     // maps back to exactly one divider.
                     float ftmp = 125.0f / clk;
-                    string str1 = ftmp.ToString("f1");
+                    string frequencyText = ftmp.ToString("f1");
 
-                    if (!comboBox_ShiftClock.Items.Contains(str1))
+                    if (!comboBox_ShiftClock.Items.Contains(frequencyText))
                     {
-                        comboBox_ShiftClock.Items.Add(str1);
+                        comboBox_ShiftClock.Items.Add(frequencyText);
 
                         ShiftClockMapTable map = new ShiftClockMapTable();
                         map.Value = clk;
@@ -411,7 +411,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         // ftmp. SaveShiftClock matches float.Parse of the combo text against it
                         // with ==, and that only succeeds if both sides come from the same
                         // one-decimal string.
-                        map.UIValue = float.Parse(str1);
+                        map.UIValue = float.Parse(frequencyText);
                         stc_ShiftClockUnitCycle.Add(map);
                     }
                 }
@@ -1406,12 +1406,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     SetParametesValid(SBCapNameType.SB_ROW_CHANGE_MOMENT, numUD_lineOccation, isValid);
                     label_ctrlEndPointMax1.Text = "(0~" + (_scanBdProperty.BlankUnitNumPerScan * _scanBdProperty.DclkUnitCycle - _scanBdProperty.CtrlEndPoint * _scanBdProperty.DclkUnitCycle).ToString() + ")";
                     label_lineCPCount501.Text = "(0~" + (_scanBdProperty.CtrlEndPoint * _scanBdProperty.DclkUnitCycle + _scanBdProperty.TinyAfterglowMoment - _scanBdProperty.RowChangePoint * _scanBdProperty.DclkUnitCycle).ToString() + ")";
-                    bool isValid1 = new bool();
-                    SetValidateControl(numUD_ctrlEndPoint1, 0, _scanBdProperty.BlankUnitNumPerScan * _scanBdProperty.DclkUnitCycle - _scanBdProperty.CtrlEndPoint * _scanBdProperty.DclkUnitCycle, _scanBdProperty.TinyAfterglowMoment, ref isValid1);
-                    SetParametesValid(SBCapNameType.SB_CONTROLL_END_MOMENT, numUD_ctrlEndPoint1, isValid1);
+                    bool tinyMomentValid = new bool();
+                    SetValidateControl(numUD_ctrlEndPoint1, 0, _scanBdProperty.BlankUnitNumPerScan * _scanBdProperty.DclkUnitCycle - _scanBdProperty.CtrlEndPoint * _scanBdProperty.DclkUnitCycle, _scanBdProperty.TinyAfterglowMoment, ref tinyMomentValid);
+                    SetParametesValid(SBCapNameType.SB_CONTROLL_END_MOMENT, numUD_ctrlEndPoint1, tinyMomentValid);
 
-                    SetValidateControl(numUD_lineOccation1, 0, _scanBdProperty.CtrlEndPoint * _scanBdProperty.DclkUnitCycle + _scanBdProperty.TinyAfterglowMoment - _scanBdProperty.RowChangePoint * _scanBdProperty.DclkUnitCycle, _scanBdProperty.TinyLineFeedMoment, ref isValid1);
-                    SetParametesValid(SBCapNameType.SB_ROW_CHANGE_MOMENT, numUD_lineOccation1, isValid1);
+                    SetValidateControl(numUD_lineOccation1, 0, _scanBdProperty.CtrlEndPoint * _scanBdProperty.DclkUnitCycle + _scanBdProperty.TinyAfterglowMoment - _scanBdProperty.RowChangePoint * _scanBdProperty.DclkUnitCycle, _scanBdProperty.TinyLineFeedMoment, ref tinyMomentValid);
+                    SetParametesValid(SBCapNameType.SB_ROW_CHANGE_MOMENT, numUD_lineOccation1, tinyMomentValid);
                 }
             }
         }
@@ -2219,7 +2219,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         // The displayed modes 1 to 4 map to stored values 1, 4, 5 and 6. A
                         // repeated stored value would be skipped, keeping the map one-to-one.
                         byte type = (byte)(i + 2);
-                        string str1 = i.ToString();
+                        string modeText = i.ToString();
                         if (i == 1)
                         {
                             type = (byte)(i);
@@ -2237,11 +2237,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                         if (!bFound)
                         {
-                            cb_EliminationMode.Items.Add(str1);
+                            cb_EliminationMode.Items.Add(modeText);
 
                             EliminationModeMapTable map = new EliminationModeMapTable();
                             map.Value = type;
-                            map.UIValue = str1;
+                            map.UIValue = modeText;
                             stc_EliminationModeMap.Add(map);
                         }
                     }
