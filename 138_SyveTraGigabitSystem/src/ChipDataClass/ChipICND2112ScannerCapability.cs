@@ -268,10 +268,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The numerator is the useful GCLK time per line, which is 32 * 2^EffectiveBits. The
             // denominator adds the line idle time. For example, 10 bits with LineFreeTime 100
             // gives 32768 / 32868, or about 99.7%.
-            float num = (float)(32 * Math.Pow(2, pro.RedProperty.EffectiveBits) * _dclkUnitCycle);
-            float num2 = (float)((32 * Math.Pow(2, pro.RedProperty.EffectiveBits) + pro.RedProperty.LineFreeTime) * _dclkUnitCycle);
+            float usefulTime = (float)(32 * Math.Pow(2, pro.RedProperty.EffectiveBits) * _dclkUnitCycle);
+            float lineTime = (float)((32 * Math.Pow(2, pro.RedProperty.EffectiveBits) + pro.RedProperty.LineFreeTime) * _dclkUnitCycle);
 
-            return (float)(num / num2);
+            return (float)(usefulTime / lineTime);
         }
 
         // 获取Ref的数量，每个场产生的 Ref 数量
@@ -284,15 +284,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ChipICND2112RGBVExtendPropey pro = (scanBoardProp.ChipPropey as ChipICND2112RGBVExtendPropey);
 
             // This is the number of clocks available per second for the chosen DCLK divider.
-            double num1 = (125.0 / _dclkUnitCycle) * 1000000.0;
-            double num2 = 32 * Math.Pow(2, pro.RedProperty.EffectiveBits) + pro.RedProperty.LineFreeTime + 1;
+            double clocksPerSecond = (125.0 / _dclkUnitCycle) * 1000000.0;
+            double clocksPerRef = 32 * Math.Pow(2, pro.RedProperty.EffectiveBits) + pro.RedProperty.LineFreeTime + 1;
             // REFs per field = clocks per second / clocks per REF / scan count / field rate. A
             // ScanCount of 0 gives infinity.
-            float num3 = (float)(num1 / num2 / pro.ScanCount / _vsFreq);
-            // GCLK per REF counts only the whole REFs. num3 is truncated before it is multiplied.
-            _gclkNumPerRef = (int)((int)num3 * 32 * Math.Pow(2, pro.RedProperty.EffectiveBits));
+            float refNumPerVs = (float)(clocksPerSecond / clocksPerRef / pro.ScanCount / _vsFreq);
+            // GCLK per REF counts only the whole REFs. refNumPerVs is truncated before it is multiplied.
+            _gclkNumPerRef = (int)((int)refNumPerVs * 32 * Math.Pow(2, pro.RedProperty.EffectiveBits));
 
-            return (int)num3;
+            return (int)refNumPerVs;
         }
         #endregion
 
