@@ -58,12 +58,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public override object Clone()
         {
-            ChipICND2263ExtendProperty obj2 = new ChipICND2263ExtendProperty();
+            ChipICND2263ExtendProperty clone = new ChipICND2263ExtendProperty();
             // Returns null only when CopyTo refuses, which cannot happen for a new instance of
             // this type.
-            if (this.CopyTo(obj2))
+            if (this.CopyTo(clone))
             {
-                return obj2;
+                return clone;
             }
             return null;
         }
