@@ -22,31 +22,31 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Product of the 16-bit count, the same bit field of register 0x15 and GrayCount; the
             // depth returned below is read from this product.
             int num = n1 * ((byte) UlongOperation.GetBitsValue(property.RegisterArray[0x15], ((byte) 0x27), ((byte) 0x20))) * property.GrayCount;
-            byte num2 = 15;
+            byte grayDepth = 15;
             // Above 0x7fff the depth is 16; each lower range drops one bit, down to a floor of 13.
             // A product of 0 or less also gives 13.
             if (num > 0x7fff)
             {
-                num2 = 0x10;
-                return num2;
+                grayDepth = 0x10;
+                return grayDepth;
             }
             if ((num > 0x3fff) && (num <= 0x7fff))
             {
-                num2 = 15;
-                return num2;
+                grayDepth = 15;
+                return grayDepth;
             }
             if ((num > 0x2000) && (num <= 0x3fff))
             {
-                num2 = 14;
-                return num2;
+                grayDepth = 14;
+                return grayDepth;
             }
             if ((num > 0x1000) && (num <= 0x2000))
             {
-                num2 = 13;
-                return num2;
+                grayDepth = 13;
+                return grayDepth;
             }
-            num2 = 13;
-            return num2;
+            grayDepth = 13;
+            return grayDepth;
         }
 
         /// <summary>
@@ -77,27 +77,27 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public int GetShiftNumPerSubField(ScanBoardProperty scanBdProperty)
         {
-            int num2;
+            int shiftNum;
             LEDModuleProperty standardLedModuleProp = scanBdProperty.StandardLedModuleProp;
             if (!scanBdProperty.IsIrRegular)
             {
-                int num = 0;
+                int moduleCount = 0;
                 if (standardLedModuleProp.DataDirectType == DataDirectionType.Row)
                 {
                     // Integer division, so a partial module at the edge is not counted; zero
                     // ModulePixelCols throws.
-                    num = scanBdProperty.Width / standardLedModuleProp.ModulePixelCols;
+                    moduleCount = scanBdProperty.Width / standardLedModuleProp.ModulePixelCols;
                 }
                 else
                 {
-                    num = scanBdProperty.Height / standardLedModuleProp.ModulePixelRows;
+                    moduleCount = scanBdProperty.Height / standardLedModuleProp.ModulePixelRows;
                 }
-                num2 = num * standardLedModuleProp.TotalPointInTable;
+                shiftNum = moduleCount * standardLedModuleProp.TotalPointInTable;
                 if (standardLedModuleProp.ScreenDriveType == ScreenDriveType.Serial)
                 {
-                    num2 = standardLedModuleProp.SerialColorNum * num2;
+                    shiftNum = standardLedModuleProp.SerialColorNum * shiftNum;
                 }
-                return num2;
+                return shiftNum;
             }
             return scanBdProperty.ShiftUnitNum;
         }
