@@ -366,7 +366,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
         private void GetRamtable(DecodeRam decodeRam, ref char[] resultArrayTwo, ref char[] resultArrayThree)
         {
             List<Tuple<int, int, int>> paramLists = new List<Tuple<int, int, int>>();
-            Dictionary<string, int> variablesParam5958 = new Dictionary<string, int>
+            Dictionary<string, int> formulaVariables = new Dictionary<string, int>
                     {
                         { "A", (int)((_receiverCard.ConstData.DecodeParamCBB.BlankTime ) / _receiverCard.ConstData.DecodeParamCBB.TimingTableScanSwitchMultiple) },
                         { "B", (int)(_receiverCard.ConstData.DecodeParamCBB.RowChangPointEndLabCbb / _receiverCard.ConstData.DecodeParamCBB.TimingTableScanSwitchMultiple) },
@@ -375,7 +375,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
                 };
             foreach (var tuple in decodeRam.Tuples)
             {
-                paramLists.Add(Tuple.Create(tuple.A, tuple.B, CalculateDynamicFormula(tuple.C, variablesParam5958)));
+                paramLists.Add(Tuple.Create(tuple.A, tuple.B, CalculateDynamicFormula(tuple.C, formulaVariables)));
             }
 
             resultArrayTwo = ProcessArray(decodeRam.RamTableA.ToCharArray(), paramLists);

@@ -610,8 +610,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
                                 DataTable dt = RegsSets.DicToDataTable(boxName, frameList);
                                 // The last three field names become the headers of the element
                                 // table, matching the tuple order.
-                                List<string> list2 = new List<string> { paramNames[totalBlocks - 3], paramNames[totalBlocks - 2], paramNames[totalBlocks - 1] };
-                                NpoiHelper.ToExcel(dt, saveFileName, ValueList, list2.ToArray());
+                                List<string> elementHeaders = new List<string> { paramNames[totalBlocks - 3], paramNames[totalBlocks - 2], paramNames[totalBlocks - 1] };
+                                NpoiHelper.ToExcel(dt, saveFileName, ValueList, elementHeaders.ToArray());
                                 Controls.MessageBox.NovaMessageBox.Show(ModeBase.GetLangStrEx("导出完成。", "exportexcel_finish"), Controls.MessageBox.NovaMessageBoxImage.Information, false);
                                 res = true;
                                 ThreadNewUtils.Delay(1000, 20);

@@ -981,12 +981,12 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
         /// </summary>
         private bool CheckModeNameIsSame(ModeModel mode)
         {
-            var list1 = new List<ModeModel> { selectMode };
+            var selectedOnly = new List<ModeModel> { selectMode };
             // 筛选剔除需要比较的item后的list
-            var diff1 = Modes.Except(list1);
+            var otherModes = Modes.Except(selectedOnly);
             // 存储比较相同的项的索引
-            int diffIndex1 = diff1.ToList().FindIndex(item => item.ModeName == mode.ModeName);
-            if (diffIndex1 < 0)
+            int sameNameIndex = otherModes.ToList().FindIndex(item => item.ModeName == mode.ModeName);
+            if (sameNameIndex < 0)
             {
                 return false;
             }
