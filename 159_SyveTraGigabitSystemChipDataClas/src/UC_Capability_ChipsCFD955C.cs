@@ -367,10 +367,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (timingValue < 25 || timingValue > 75)
             {
                 e.Cancel = true;
-                string str2 = "";
-                if (!CustomTransform.GetLanguageString("OccupyMustBe20T75", this._hsTable, out str2))
-                    str2 = "占空比必须在25-75之间！";
-                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, str2, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
+                string rangeMessage = "";
+                if (!CustomTransform.GetLanguageString("OccupyMustBe20T75", this._hsTable, out rangeMessage))
+                    rangeMessage = "占空比必须在25-75之间！";
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, rangeMessage, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
             }
         }
 
