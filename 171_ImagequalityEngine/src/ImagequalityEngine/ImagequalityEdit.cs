@@ -155,29 +155,29 @@ namespace ImagequalityEngine
 							{
 								JObject objParent = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
 								Color color = Color.White;
-								string text8 = "";
+								string colorName = "";
 								switch (objParent["data"]["rgbMode"].ToString())
 								{
 								case "0":
 									color = Color.Red;
-									text8 = GetLanguageInfo("Red", "红色");
+									colorName = GetLanguageInfo("Red", "红色");
 									break;
 								case "1":
 									color = Color.Green;
-									text8 = GetLanguageInfo("Green", "绿色");
+									colorName = GetLanguageInfo("Green", "绿色");
 									break;
 								case "2":
 									color = Color.Blue;
-									text8 = GetLanguageInfo("Blue", "蓝色");
+									colorName = GetLanguageInfo("Blue", "蓝色");
 									break;
 								case "3":
 									color = Color.White;
-									text8 = GetLanguageInfo("White", "白色");
+									colorName = GetLanguageInfo("White", "白色");
 									break;
 								}
 								text = GetLanguageInfo("GrayScaleCreateImage", "灰阶打图：");
 								string languageInfo = GetLanguageInfo("Gray", "灰度");
-								UpdateRecv(text + text8 + "，" + languageInfo + "：" + objParent["data"]["gray"]);
+								UpdateRecv(text + colorName + "，" + languageInfo + "：" + objParent["data"]["gray"]);
 								isSuccess = ((color != Color.White) ? GrayScaleCreateImage(color, ushort.Parse(objParent["data"]["gray"].ToString())) : WhiteGrayScaleCreateImage(int.Parse(objParent["data"]["gray"].ToString())));
 							}
 							else
@@ -197,18 +197,18 @@ namespace ImagequalityEngine
 						case 8:
 							if (!string.IsNullOrEmpty(args.Request.Data))
 							{
-								JObject objParent2 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
-								int num = int.Parse(objParent2["data"]["r"].ToString());
-								int num2 = int.Parse(objParent2["data"]["g"].ToString());
-								int num3 = int.Parse(objParent2["data"]["b"].ToString());
+								JObject requestJson = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+								int red = int.Parse(requestJson["data"]["r"].ToString());
+								int green = int.Parse(requestJson["data"]["g"].ToString());
+								int blue = int.Parse(requestJson["data"]["b"].ToString());
 								isSuccess = SetScannerRGBColor(new byte[3]
 								{
-									(byte)num,
-									(byte)num2,
-									(byte)num3
+									(byte)red,
+									(byte)green,
+									(byte)blue
 								});
 								text = GetLanguageInfo("ColorGamutCreateImage", "色域打图");
-								UpdateRecv(string.Format(text + "RGB({0},{1},{2})", num, num2, num3));
+								UpdateRecv(string.Format(text + "RGB({0},{1},{2})", red, green, blue));
 								if (isSuccess)
 								{
 									json = "{\"cmd\": " + 8 + ",\"error\": 0}";
@@ -227,7 +227,7 @@ namespace ImagequalityEngine
 						case 9:
                             {
                                 isSuccess = true;
-                                string text11 = (ConstValue.CONFIG_FOLDER + "bin").Replace("\\", "\\\\");
+                                string binFolder = (ConstValue.CONFIG_FOLDER + "bin").Replace("\\", "\\\\");
                                 LEDDisplayInfoList[_curSelectScreenIndex].GetScreenPortAddrInfo(out List<ScreenPortAddrInfo> scrPortAddrInfo);
                                 if (scrPortAddrInfo.Count < 1)
                                 {
@@ -239,7 +239,7 @@ namespace ImagequalityEngine
                                 if (isSuccess)
                                 {
                                     ScannerAddr scannerAddr = new ScannerAddr(_selectedPortName, scrPortAddrInfo[0].SenderIndex, scrPortAddrInfo[0].PortIndex, 0);
-                                    ScannerConfigManager.CopyAllScannerParameter(_serverProxy, scannerAddr, text11, delegate (ReasultCallBack T)
+                                    ScannerConfigManager.CopyAllScannerParameter(_serverProxy, scannerAddr, binFolder, delegate (ReasultCallBack T)
                                     {
                                         if (T == ReasultCallBack.Success)
                                         {
@@ -254,52 +254,52 @@ namespace ImagequalityEngine
                                 }
                                 if (isSuccess)
                                 {
-                                    json = "{\"cmd\": " + 9 + ",\"error\": 0,\"data\":\"" + text11 + "\"}";
+                                    json = "{\"cmd\": " + 9 + ",\"error\": 0,\"data\":\"" + binFolder + "\"}";
                                 }
                                 else
                                 {
-                                    json = "{\"cmd\": " + 9 + ",\"error\": 1,\"data\":\"" + text11 + "\"}";
+                                    json = "{\"cmd\": " + 9 + ",\"error\": 1,\"data\":\"" + binFolder + "\"}";
                                 }
                                 handler.Send(GetReComMessage(json));
                                 break;
                             }
 						case 10:
 							{
-                                bool flag5 = false;
+                                bool uploadSucceeded = false;
 								if (!string.IsNullOrEmpty(args.Request.Data))
 								{
-									JObject objParent3 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
-									string text3 = objParent3["data"].ToString();
-									if (File.Exists(text3))
+									JObject requestJson = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+									string coefFilePath = requestJson["data"].ToString();
+									if (File.Exists(coefFilePath))
 									{
 										text = GetLanguageInfo("BusyToSendingCoef", "正在上传系数……！");
 										UpdateRecv(text);
-										isSuccess = UploadToCoef(text3);
+										isSuccess = UploadToCoef(coefFilePath);
 										if (isSuccess)
 										{
 											text = GetLanguageInfo("CoefSendSuccess", "系数上传成功");
 											UpdateRecv(text);
-											flag5 = true;
+											uploadSucceeded = true;
 										}
 										else
 										{
 											text = GetLanguageInfo("CoefSendFild", "系数上传失败");
 											UpdateRecv(text);
-											flag5 = false;
+											uploadSucceeded = false;
 										}
 									}
 									else
 									{
 										text = GetLanguageInfo("NoFile", "上传失败：系数文件不存在");
 										UpdateRecv(text);
-										flag5 = false;
+										uploadSucceeded = false;
 									}
 								}
 								else
 								{
-									flag5 = false;
+									uploadSucceeded = false;
 								}
-								if (flag5)
+								if (uploadSucceeded)
 								{
 									json = "{\"cmd\": " + 10 + ",\"error\": 0}";
 								}
@@ -315,28 +315,28 @@ namespace ImagequalityEngine
 								isSuccess = false;
 								if (!string.IsNullOrEmpty(args.Request.Data))
 								{
-									JObject objParent5 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
-									string text5 = objParent5["data"].ToString();
+									JObject requestJson = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+									string switchValue = requestJson["data"].ToString();
 									text = GetLanguageInfo("SetGrayCoefSwitch", "设置精细灰度开关：");
-									bool enable = ((text5 == "1") ? true : false);
+									bool enable = ((switchValue == "1") ? true : false);
 									if (SetGrayCoeffSwitchStatue(enable))
 									{
 										if (enable)
 										{
-											string languageInfo3 = GetLanguageInfo("Open", "开启");
-											UpdateRecv(text + languageInfo3);
+											string openText = GetLanguageInfo("Open", "开启");
+											UpdateRecv(text + openText);
 										}
 										else
 										{
-											string languageInfo4 = GetLanguageInfo("Close", "关闭");
-											UpdateRecv(text + languageInfo4);
+											string closeText = GetLanguageInfo("Close", "关闭");
+											UpdateRecv(text + closeText);
 										}
 										isSuccess = true;
 									}
 									else
 									{
-										string languageInfo5 = GetLanguageInfo("Fild", "失败");
-										UpdateRecv(text + languageInfo5);
+										string failText = GetLanguageInfo("Fild", "失败");
+										UpdateRecv(text + failText);
 										isSuccess = false;
 									}
 								}
@@ -356,10 +356,10 @@ namespace ImagequalityEngine
                                 isSuccess = false;
 								if (!string.IsNullOrEmpty(args.Request.Data))
 								{
-									JObject objParent4 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
-									int num4 = int.Parse(objParent4["data"].ToString());
+									JObject requestJson = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+									int matrixType = int.Parse(requestJson["data"].ToString());
 									text = GetLanguageInfo("ColorManageChangeIndex", "查看色域效果：");
-									isSuccess = SetColorAdjustMatrixType(num4);
+									isSuccess = SetColorAdjustMatrixType(matrixType);
 									if (isSuccess)
 									{
 										string languageInfo = GetLanguageInfo("Success", "成功");
@@ -367,8 +367,8 @@ namespace ImagequalityEngine
 									}
 									else
 									{
-										string languageInfo2 = GetLanguageInfo("Fild", "失败");
-										UpdateRecv(text + languageInfo2);
+										string failText = GetLanguageInfo("Fild", "失败");
+										UpdateRecv(text + failText);
 									}
 								}
 								else
@@ -391,19 +391,19 @@ namespace ImagequalityEngine
 							text = GetLanguageInfo("SetColorManageSwitch", "设置色域效果开关：");
 							if (!string.IsNullOrEmpty(args.Request.Data))
 							{
-								JObject objParent6 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
-								int num5 = int.Parse(objParent6["data"].ToString());
-								if (num5 == 0)
+								JObject requestJson = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+								int enableValue = int.Parse(requestJson["data"].ToString());
+								if (enableValue == 0)
 								{
-									string languageInfo6 = GetLanguageInfo("Close", "关闭");
+									string closeText = GetLanguageInfo("Close", "关闭");
 									isSuccess = SetColorAdjustMatrixAndEnableNew(false);
-									UpdateRecv(text + languageInfo6);
+									UpdateRecv(text + closeText);
 								}
 								else
 								{
-									string languageInfo7 = GetLanguageInfo("Open", "开启");
+									string openText = GetLanguageInfo("Open", "开启");
 									isSuccess = SetColorAdjustMatrixAndEnableNew(true);
-									UpdateRecv(text + languageInfo7);
+									UpdateRecv(text + openText);
 								}
 							}
 							else
@@ -426,10 +426,10 @@ namespace ImagequalityEngine
 								if (!string.IsNullOrEmpty(args.Request.Data))
                                 {                                    
                                     byte result = 0;
-                                    JObject objParent7 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+                                    JObject requestJson = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
                                     byte bitmode2nd = 0;
-                                    int xbitMode = int.Parse(((JValue)objParent7["data"]["xbitMode"]).Value.ToString());
-                                    string xbitEn= ((JValue)objParent7["data"]["xbitEn"]).Value.ToString();
+                                    int xbitMode = int.Parse(((JValue)requestJson["data"]["xbitMode"]).Value.ToString());
+                                    string xbitEn= ((JValue)requestJson["data"]["xbitEn"]).Value.ToString();
                                     if (xbitEn == "1")
                                     {
                                         bitmode2nd = 1;
@@ -446,11 +446,11 @@ namespace ImagequalityEngine
                                             bitmode2nd = 4;
                                         }
                                     }
-                                    int xbitWidth = int.Parse(((JValue)objParent7["data"]["xbitWidth"]).Value.ToString())<<4;
+                                    int xbitWidth = int.Parse(((JValue)requestJson["data"]["xbitWidth"]).Value.ToString())<<4;
                                     result = (byte)(bitmode2nd | xbitWidth);
-                                    byte xbitTwinkleOpti = (byte)int.Parse(((JValue)objParent7["data"]["xbitTwinkleOpti"]).Value.ToString());
-                                    int xbitGrayDepth = int.Parse(((JValue)objParent7["data"]["xbitGrayDepth"]).Value.ToString());
-                                    int highValidEn = int.Parse(((JValue)objParent7["data"]["highValidEn"]).Value.ToString());
+                                    byte xbitTwinkleOpti = (byte)int.Parse(((JValue)requestJson["data"]["xbitTwinkleOpti"]).Value.ToString());
+                                    int xbitGrayDepth = int.Parse(((JValue)requestJson["data"]["xbitGrayDepth"]).Value.ToString());
+                                    int highValidEn = int.Parse(((JValue)requestJson["data"]["highValidEn"]).Value.ToString());
                                     byte graydepth = 0;
                                     if (xbitGrayDepth == 0)
                                     {
@@ -476,14 +476,14 @@ namespace ImagequalityEngine
                                         if (xbitEn == "1")
                                         {
                                             _isopen22bit = true;
-                                            string languageInfo13 = GetLanguageInfo("Open", "开启");
-                                            UpdateRecv(text + languageInfo13);
+                                            string openText = GetLanguageInfo("Open", "开启");
+                                            UpdateRecv(text + openText);
                                         }
                                         else
                                         {
                                             _isopen22bit = false;
-                                            string languageInfo14 = GetLanguageInfo("Close", "关闭");
-                                            UpdateRecv(text + languageInfo14);
+                                            string closeText = GetLanguageInfo("Close", "关闭");
+                                            UpdateRecv(text + closeText);
                                         }
                                     }
                                     else
@@ -513,18 +513,18 @@ namespace ImagequalityEngine
 							break;
 						case 17:
 							{
-								int num7 = _lastInfoList.HighLowEnable;
+								int level = _lastInfoList.HighLowEnable;
 								string result;
-								if (num7 >= 128)
+								if (level >= 128)
 								{
 									result = "1";
-									num7 -= 128;
+									level -= 128;
 								}
 								else
 								{
 									result = "0";
 								}
-								json = "{\"cmd\": " + 17 + ",\"error\": 0,\"data\":{\"level\":" + num7 + ",\"mode\":" + result + "}}";
+								json = "{\"cmd\": " + 17 + ",\"error\": 0,\"data\":{\"level\":" + level + ",\"mode\":" + result + "}}";
 								handler.Send(GetReComMessage(json));
 								break;
 							}
@@ -540,7 +540,7 @@ namespace ImagequalityEngine
 								ScanBoardProperty scanBdProp = (ScanBoardProperty)_lastInfoList.ScanBdProp.Clone();
 								isSuccess = false;
 								int[] gammaData = GetGammaData();
-								string text9 = string.Empty;
+								string gammaText = string.Empty;
 								if (gammaData == null)
 								{
 									isSuccess = false;
@@ -549,17 +549,17 @@ namespace ImagequalityEngine
 								{
 									for (int i = 0; i < gammaData.Length; i++)
 									{
-										if (!string.IsNullOrEmpty(text9))
+										if (!string.IsNullOrEmpty(gammaText))
 										{
-											text9 += ",";
+											gammaText += ",";
 										}
-										text9 += gammaData[i];
+										gammaText += gammaData[i];
 									}
 									isSuccess = true;
 								}
 								if (isSuccess)
 								{
-									json = "{\"cmd\": " + 19 + ",\"error\": 0,\"data\":{\"graybit\":" + _lastInfoList.Graybit + ",\"gamma\":\"" + text9 + "\"}}";
+									json = "{\"cmd\": " + 19 + ",\"error\": 0,\"data\":{\"graybit\":" + _lastInfoList.Graybit + ",\"gamma\":\"" + gammaText + "\"}}";
 								}
 								else
 								{
@@ -583,16 +583,16 @@ namespace ImagequalityEngine
 							break;
 						case 22:
 							{
-								ScanBoardProperty scanBdProp2 = (ScanBoardProperty)_lastInfoList.ScanBdProp.Clone();
-								json = "{\"cmd\": " + 22 + ",\"error\": 0,\"data\":" + scanBdProp2.MaxGammaValue + "}";
+								ScanBoardProperty scanBdProp = (ScanBoardProperty)_lastInfoList.ScanBdProp.Clone();
+								json = "{\"cmd\": " + 22 + ",\"error\": 0,\"data\":" + scanBdProp.MaxGammaValue + "}";
 								handler.Send(GetReComMessage(json));
 								break;
 							}
 						case 11:
 							{
 								byte b = ReadGrayCoeffSwitchStatue();
-								string text2 = (b == 3) ? "1" : "0";
-								json = "{\"cmd\": " + 11 + ",\"error\": 0,\"data\":\"" + text2 + "\"}";
+								string switchState = (b == 3) ? "1" : "0";
+								json = "{\"cmd\": " + 11 + ",\"error\": 0,\"data\":\"" + switchState + "\"}";
 								handler.Send(GetReComMessage(json));
 								break;
 							}
@@ -657,11 +657,11 @@ namespace ImagequalityEngine
 								ColorGamut colorGamut = _colorGamuts.Find((ColorGamut c) => c.ColorGamutName == _curOriginalName);
 								if (colorGamut != null)
 								{
-									ColorItem colorItem = colorGamut.ColorItemList.Find((ColorItem c) => c.ColLedType == LedType.RedLed);
-									ColorItem colorItem2 = colorGamut.ColorItemList.Find((ColorItem c) => c.ColLedType == LedType.GreenLed);
-									ColorItem colorItem3 = colorGamut.ColorItemList.Find((ColorItem c) => c.ColLedType == LedType.BlueLed);
-									ColorItem colorItem4 = colorGamut.ColorItemList.Find((ColorItem c) => c.ColLedType == LedType.WhiteLed);
-									json = "{\"cmd\": " + 24 + ",\"error\": 0,\"data\":{\"name\":\"" + _curOriginalName + "\",\"rLxy\":{\"lum\":" + colorItem.LedLum + ",\"cx\":" + colorItem.LedCx + ",\"cy\":" + colorItem.LedCy + "},\"gLxy\":{\"lum\":" + colorItem2.LedLum + ",\"cx\":" + colorItem2.LedCx + ",\"cy\":" + colorItem2.LedCy + "},\"bLxy\":{\"lum\":" + colorItem3.LedLum + ",\"cx\":" + colorItem3.LedCx + ",\"cy\":" + colorItem3.LedCy + "},\"wLxy\":{\"lum\":" + colorItem4.LedLum + ",\"cx\":" + colorItem4.LedCx + ",\"cy\":" + colorItem4.LedCy + "}}}";
+									ColorItem redItem = colorGamut.ColorItemList.Find((ColorItem c) => c.ColLedType == LedType.RedLed);
+									ColorItem greenItem = colorGamut.ColorItemList.Find((ColorItem c) => c.ColLedType == LedType.GreenLed);
+									ColorItem blueItem = colorGamut.ColorItemList.Find((ColorItem c) => c.ColLedType == LedType.BlueLed);
+									ColorItem whiteItem = colorGamut.ColorItemList.Find((ColorItem c) => c.ColLedType == LedType.WhiteLed);
+									json = "{\"cmd\": " + 24 + ",\"error\": 0,\"data\":{\"name\":\"" + _curOriginalName + "\",\"rLxy\":{\"lum\":" + redItem.LedLum + ",\"cx\":" + redItem.LedCx + ",\"cy\":" + redItem.LedCy + "},\"gLxy\":{\"lum\":" + greenItem.LedLum + ",\"cx\":" + greenItem.LedCx + ",\"cy\":" + greenItem.LedCy + "},\"bLxy\":{\"lum\":" + blueItem.LedLum + ",\"cx\":" + blueItem.LedCx + ",\"cy\":" + blueItem.LedCy + "},\"wLxy\":{\"lum\":" + whiteItem.LedLum + ",\"cx\":" + whiteItem.LedCx + ",\"cy\":" + whiteItem.LedCy + "}}}";
 								}
 								else
 								{
@@ -674,51 +674,51 @@ namespace ImagequalityEngine
 							if (!string.IsNullOrEmpty(args.Request.Data))
 							{
 								JObject jObject = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
-								ColorGamut temp2 = new ColorGamut
+								ColorGamut newGamut = new ColorGamut
 								{
 									ColorGamutName = _originalName
 								};
-								temp2.ColorItemList = new List<ColorItem>();
-								ColorItem item2 = new ColorItem
+								newGamut.ColorItemList = new List<ColorItem>();
+								ColorItem item = new ColorItem
 								{
 									ColLedType = LedType.RedLed,
 									LedCx = Convert.ToSingle(jObject["data"]["rLxy"]["cx"].ToString()),
 									LedCy = Convert.ToSingle(jObject["data"]["rLxy"]["cy"].ToString()),
 									LedLum = Convert.ToDouble(jObject["data"]["rLxy"]["lum"].ToString())
 								};
-								temp2.ColorItemList.Add(item2);
-								item2 = new ColorItem
+								newGamut.ColorItemList.Add(item);
+								item = new ColorItem
 								{
 									ColLedType = LedType.GreenLed,
 									LedCx = Convert.ToSingle(jObject["data"]["gLxy"]["cx"].ToString()),
 									LedCy = Convert.ToSingle(jObject["data"]["gLxy"]["cy"].ToString()),
 									LedLum = Convert.ToDouble(jObject["data"]["gLxy"]["lum"].ToString())
 								};
-								temp2.ColorItemList.Add(item2);
-								item2 = new ColorItem
+								newGamut.ColorItemList.Add(item);
+								item = new ColorItem
 								{
 									ColLedType = LedType.BlueLed,
 									LedCx = Convert.ToSingle(jObject["data"]["bLxy"]["cx"].ToString()),
 									LedCy = Convert.ToSingle(jObject["data"]["bLxy"]["cy"].ToString()),
 									LedLum = Convert.ToDouble(jObject["data"]["bLxy"]["lum"].ToString())
 								};
-								temp2.ColorItemList.Add(item2);
-								item2 = new ColorItem
+								newGamut.ColorItemList.Add(item);
+								item = new ColorItem
 								{
 									ColLedType = LedType.WhiteLed,
 									LedCx = Convert.ToSingle(jObject["data"]["wLxy"]["cx"].ToString()),
 									LedCy = Convert.ToSingle(jObject["data"]["wLxy"]["cy"].ToString()),
 									LedLum = Convert.ToDouble(jObject["data"]["wLxy"]["lum"].ToString())
 								};
-								temp2.ColorItemList.Add(item2);
-								ColorGamut colorGamut2 = _colorCoordinatesSource.Find((ColorGamut c) => c.ColorGamutName == _originalName);
-								if (colorGamut2 == null)
+								newGamut.ColorItemList.Add(item);
+								ColorGamut sourceGamut = _colorCoordinatesSource.Find((ColorGamut c) => c.ColorGamutName == _originalName);
+								if (sourceGamut == null)
 								{
-									colorGamut2 = new ColorGamut();
-									colorGamut2.ColorGamutName = _originalName;
-									_colorCoordinatesSource.Add(colorGamut2);
+									sourceGamut = new ColorGamut();
+									sourceGamut.ColorGamutName = _originalName;
+									_colorCoordinatesSource.Add(sourceGamut);
 								}
-								temp2.CopyTo(colorGamut2);
+								newGamut.CopyTo(sourceGamut);
 								isSuccess = true;
 							}
 							else
@@ -737,24 +737,24 @@ namespace ImagequalityEngine
 							break;
 						case 26:
                             {
-                                ColorGamut temp3 = _colorCoordinatesSource.Find((ColorGamut c) => c.ColorGamutName == _originalName);
-                                ColorItem val10 = temp3.ColorItemList.Find(c => c.ColLedType == LedType.RedLed);
-                                ColorItem val11 = temp3.ColorItemList.Find((ColorItem c) => c.ColLedType == LedType.GreenLed);
-                                ColorItem val12 = temp3.ColorItemList.Find((ColorItem c) => c.ColLedType == LedType.BlueLed);
-                                ColorItem val13 = temp3.ColorItemList.Find((ColorItem c) => c.ColLedType == LedType.WhiteLed);
-								json = "{\"cmd\": " + 26 + ",\"error\": 0,\"data\":{\"rLxy\":{\"lum\":" + val10.LedLum + ",\"cx\":" + val10.LedCx + ",\"cy\":" + val10.LedCy + "},\"gLxy\":{\"lum\":" + val11.LedLum + ",\"cx\":" + val11.LedCx + ",\"cy\":" + val11.LedCy + "},\"bLxy\":{\"lum\":" + val12.LedLum + ",\"cx\":" + val12.LedCx + ",\"cy\":" + val12.LedCy + "},\"wLxy\":{\"lum\":" + val13.LedLum + ",\"cx\":" + val13.LedCx + ",\"cy\":" + val13.LedCy + "}}}";
+                                ColorGamut sourceGamut = _colorCoordinatesSource.Find((ColorGamut c) => c.ColorGamutName == _originalName);
+                                ColorItem redItem = sourceGamut.ColorItemList.Find(c => c.ColLedType == LedType.RedLed);
+                                ColorItem greenItem = sourceGamut.ColorItemList.Find((ColorItem c) => c.ColLedType == LedType.GreenLed);
+                                ColorItem blueItem = sourceGamut.ColorItemList.Find((ColorItem c) => c.ColLedType == LedType.BlueLed);
+                                ColorItem whiteItem = sourceGamut.ColorItemList.Find((ColorItem c) => c.ColLedType == LedType.WhiteLed);
+								json = "{\"cmd\": " + 26 + ",\"error\": 0,\"data\":{\"rLxy\":{\"lum\":" + redItem.LedLum + ",\"cx\":" + redItem.LedCx + ",\"cy\":" + redItem.LedCy + "},\"gLxy\":{\"lum\":" + greenItem.LedLum + ",\"cx\":" + greenItem.LedCx + ",\"cy\":" + greenItem.LedCy + "},\"bLxy\":{\"lum\":" + blueItem.LedLum + ",\"cx\":" + blueItem.LedCx + ",\"cy\":" + blueItem.LedCy + "},\"wLxy\":{\"lum\":" + whiteItem.LedLum + ",\"cx\":" + whiteItem.LedCx + ",\"cy\":" + whiteItem.LedCy + "}}}";
 								handler.Send(GetReComMessage(json));
 								break;
 							}
 						case 27:
 							{
-								byte[] array3 = default(byte[]);
-								isSuccess = ReadColorManageCoefData(out array3, 256, 1);
+								byte[] coefData = default(byte[]);
+								isSuccess = ReadColorManageCoefData(out coefData, 256, 1);
 								if (isSuccess)
 								{
-									byte b4 = ((array3[0] == 5) ? ((byte)1) : ((byte)0));
-									byte b5 = ((array3[1] == 5) ? ((byte)1) : ((byte)0));
-									json = "{\"cmd\": " + 27 + ",\"error\": 0,\"data\":{\"hasGray\":" + b5 + ",\"hasNicc\":" + b4 + "}}";
+									byte hasNicc = ((coefData[0] == 5) ? ((byte)1) : ((byte)0));
+									byte hasGray = ((coefData[1] == 5) ? ((byte)1) : ((byte)0));
+									json = "{\"cmd\": " + 27 + ",\"error\": 0,\"data\":{\"hasGray\":" + hasGray + ",\"hasNicc\":" + hasNicc + "}}";
 									handler.Send(GetReComMessage(json));
 								}
 								else
@@ -766,27 +766,27 @@ namespace ImagequalityEngine
 							}
 						case 28:
 							{
-                                byte[] array = default(byte[]);
-								byte[] array2 = null;
-								byte[] array3 = null;                              
-                                isSuccess = ReadScannerGrayScaleCoef(0, out array, 2048) && ReadScannerGrayScaleCoef(1, out array2, 2048) && ReadScannerGrayScaleCoef(2, out array3, 2048);
+                                byte[] redCoefs = default(byte[]);
+								byte[] greenCoefs = null;
+								byte[] blueCoefs = null;                              
+                                isSuccess = ReadScannerGrayScaleCoef(0, out redCoefs, 2048) && ReadScannerGrayScaleCoef(1, out greenCoefs, 2048) && ReadScannerGrayScaleCoef(2, out blueCoefs, 2048);
                            
-								StringBuilder stringBuilder = new StringBuilder();
-								StringBuilder stringBuilder2 = new StringBuilder();
-								StringBuilder stringBuilder3 = new StringBuilder();
-								for (int i = 0; i < array.Length; i++)
+								StringBuilder redCoefsText = new StringBuilder();
+								StringBuilder greenCoefsText = new StringBuilder();
+								StringBuilder blueCoefsText = new StringBuilder();
+								for (int i = 0; i < redCoefs.Length; i++)
 								{
-									if (i == array.Length - 1)
+									if (i == redCoefs.Length - 1)
 									{
-										stringBuilder.Append(array[i]);
-										stringBuilder2.Append(array2[i]);
-										stringBuilder3.Append(array3[i]);
+										redCoefsText.Append(redCoefs[i]);
+										greenCoefsText.Append(greenCoefs[i]);
+										blueCoefsText.Append(blueCoefs[i]);
 									}
 									else
 									{
-										stringBuilder.Append(array[i] + ",");
-										stringBuilder2.Append(array2[i] + ",");
-										stringBuilder3.Append(array3[i] + ",");
+										redCoefsText.Append(redCoefs[i] + ",");
+										greenCoefsText.Append(greenCoefs[i] + ",");
+										blueCoefsText.Append(blueCoefs[i] + ",");
 									}
 								}
 								byte[] magnitudes = null;
@@ -807,7 +807,7 @@ namespace ImagequalityEngine
 								}
 								if (isSuccess)
 								{
-									json = "{\"cmd\": " + 28 + ",\"error\": 0,\"data\":{\"rGrayCoeffs\":\"" + stringBuilder.ToString() + "\",\"gGrayCoeffs\":\"" + stringBuilder2.ToString() + "\",\"bGrayCoeffs\":\"" + stringBuilder3.ToString() + "\",\"magnitude\":\"" + _mgnitude.ToString() + "\"}}";
+									json = "{\"cmd\": " + 28 + ",\"error\": 0,\"data\":{\"rGrayCoeffs\":\"" + redCoefsText.ToString() + "\",\"gGrayCoeffs\":\"" + greenCoefsText.ToString() + "\",\"bGrayCoeffs\":\"" + blueCoefsText.ToString() + "\",\"magnitude\":\"" + _mgnitude.ToString() + "\"}}";
                                     handler.Send(GetReComMessage(json));
                                 }  
                                 else
@@ -823,10 +823,10 @@ namespace ImagequalityEngine
                                 if (!string.IsNullOrEmpty(args.Request.Data))
 								{                                    
                                     JObject objParent_AlvPath = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
-									string text8 = objParent_AlvPath["data"].ToString();
-									if (File.Exists(text8))
+									string coefFilePath = objParent_AlvPath["data"].ToString();
+									if (File.Exists(coefFilePath))
 									{
-										isSuccess = UploadTwoCoef(text8);
+										isSuccess = UploadTwoCoef(coefFilePath);
                                        
                                     }
 									else
@@ -849,29 +849,29 @@ namespace ImagequalityEngine
 							}
 						case 30:
 							{
-                                string text4 = _colorPath.Replace("\\", "\\\\");
-                                json = "{\"cmd\": " + 30 + ",\"error\": 0,\"data\":\"" + text4 + "\"}";
+                                string escapedColorPath = _colorPath.Replace("\\", "\\\\");
+                                json = "{\"cmd\": " + 30 + ",\"error\": 0,\"data\":\"" + escapedColorPath + "\"}";
                                 handler.Send(GetReComMessage(json));                                
                                 break;
 							}
 						case 31:
 							{
-								int num6 = (ReadAdjustMatrixAndEnable() ? 1 : 0);
-								json = "{\"cmd\": " + 31 + ",\"error\": 0,\"data\":" + num6 + "}";
+								int matrixEnabled = (ReadAdjustMatrixAndEnable() ? 1 : 0);
+								json = "{\"cmd\": " + 31 + ",\"error\": 0,\"data\":" + matrixEnabled + "}";
 								handler.Send(GetReComMessage(json));
 								break;
 							}
 						case 32:
 							{
 								byte b = ReadXbitSwitchStatue();
-								int num8 = ((b == 101) ? 1 : 0);
+								int xbitEnabled = ((b == 101) ? 1 : 0);
 								string gammaMode = "0";
-								byte b2 = ReadGammaType();
-								if (b2 == 81)
+								byte gammaType = ReadGammaType();
+								if (gammaType == 81)
 								{
 									gammaMode = "1";
 								}
-								else if (b2 == 82)
+								else if (gammaType == 82)
 								{
 									gammaMode = "2";
 								}
@@ -879,7 +879,7 @@ namespace ImagequalityEngine
 								{
 									gammaMode = "0";
 								}
-                                json = "{\"cmd\": " + 32 + ",\"error\": 0,\"data\":{\"enable\":" + num8 + ",\"type\":" + gammaMode + "}}";
+                                json = "{\"cmd\": " + 32 + ",\"error\": 0,\"data\":{\"enable\":" + xbitEnabled + ",\"type\":" + gammaMode + "}}";
                                 handler.Send(GetReComMessage(json));
 								break;
 							}
@@ -935,14 +935,14 @@ namespace ImagequalityEngine
                                         if (enable == 1)
                                         {
                                             _isopen22bit2 = true;
-                                            string languageInfo15 = GetLanguageInfo("Open", "开启");
-                                            UpdateRecv(text + languageInfo15);
+                                            string openText = GetLanguageInfo("Open", "开启");
+                                            UpdateRecv(text + openText);
                                         }
                                         else
                                         {
                                             _isopen22bit2 = false;
-                                            string languageInfo16 = GetLanguageInfo("Close", "关闭");
-                                            UpdateRecv(text + languageInfo16);
+                                            string closeText = GetLanguageInfo("Close", "关闭");
+                                            UpdateRecv(text + closeText);
                                         }
                                     }
                                     else
@@ -1011,9 +1011,9 @@ namespace ImagequalityEngine
 								if (!string.IsNullOrEmpty(args.Request.Data))
 								{
 									JObject objParent_ = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
-									string text8 = objParent_["data"].ToString();
-									bool enable2 = ((text8 == "1") ? true : false);
-									isSuccess = Set18bitSwitchStatue(enable2);
+									string switchValue = objParent_["data"].ToString();
+									bool enable = ((switchValue == "1") ? true : false);
+									isSuccess = Set18bitSwitchStatue(enable);
 								}
 								if (isSuccess)
 								{
@@ -1028,18 +1028,18 @@ namespace ImagequalityEngine
 							}
 						case 39:
 							{
-								int num10 = 8;
-								byte[] array4 = ReadABLStatue(GetFirstSenderIndexByScreen(LEDDisplayInfoList[_curSelectScreenIndex]));
-								if (array4 != null)
+								int currentBitDepth = 8;
+								byte[] ablStatus = ReadABLStatue(GetFirstSenderIndexByScreen(LEDDisplayInfoList[_curSelectScreenIndex]));
+								if (ablStatus != null)
 								{
-                                    bool ABLPt = array4[6] == 90;
-									int maxValue = (int)array4[7] + ((int)array4[8] << 8);
+                                    bool ABLPt = ablStatus[6] == 90;
+									int maxValue = (int)ablStatus[7] + ((int)ablStatus[8] << 8);
 
-                                    int lightingTestvalue = array4[2];
-                                    int PeakBrightness = array4[3];
+                                    int lightingTestvalue = ablStatus[2];
+                                    int PeakBrightness = ablStatus[3];
 
-                                    int ex_statue = array4[4] / 8;
-                                    bool blnTrue = GetABLState(array4);
+                                    int ex_statue = ablStatus[4] / 8;
+                                    bool blnTrue = GetABLState(ablStatus);
 									bool supGrayswitch = false;
 									bool FincGrayswitch = ReadGrayCoeffSwitchStatue() == 3;
 									bool Xswitch = ReadXbitSwitchStatue() == 101;
@@ -1062,21 +1062,21 @@ namespace ImagequalityEngine
 
                                     bool ABLGraySwitch = false;
                                     
-                                    if (ReadCorrectType(out var type2))
+                                    if (ReadCorrectType(out var correctType))
 									{
-										ABLGraySwitch = type2 == CorrectTypeInfo.layer;
-                                        json = "{\"cmd\": " + 39 + ",\"error\": 0,\"data\":{\"currentBiteD\":" + num10 + ",\"isPeakValid\":" + (ABLPt ? "1" : "0") + ",\"screenPara\":{\"peakMeasure\":" + maxValue + ",\"maxLum\":" + lightingTestvalue + ",\"peakLum\":" + PeakBrightness + "},\"supGraySwitch\":" + (supGrayswitch ? "1" : "0") + ",\"xbitMode\":" + xbitMode + ",\"fineGraySwitch\":" + (FincGrayswitch ? "1" : "0") + ",\"xbitSwitch\":" + (Xswitch ? "1" : "0") + ",\"iQEswitch\":" + (blnTrue ? "1" : "0") + ",\"edeLevel\":" + ex_statue + ",\"grayCorrectSwitch\":" + (ABLGraySwitch ? "1" : "0") + "}}";
+										ABLGraySwitch = correctType == CorrectTypeInfo.layer;
+                                        json = "{\"cmd\": " + 39 + ",\"error\": 0,\"data\":{\"currentBiteD\":" + currentBitDepth + ",\"isPeakValid\":" + (ABLPt ? "1" : "0") + ",\"screenPara\":{\"peakMeasure\":" + maxValue + ",\"maxLum\":" + lightingTestvalue + ",\"peakLum\":" + PeakBrightness + "},\"supGraySwitch\":" + (supGrayswitch ? "1" : "0") + ",\"xbitMode\":" + xbitMode + ",\"fineGraySwitch\":" + (FincGrayswitch ? "1" : "0") + ",\"xbitSwitch\":" + (Xswitch ? "1" : "0") + ",\"iQEswitch\":" + (blnTrue ? "1" : "0") + ",\"edeLevel\":" + ex_statue + ",\"grayCorrectSwitch\":" + (ABLGraySwitch ? "1" : "0") + "}}";
                                         handler.Send(GetReComMessage(json));
 									}
 									else
 									{
-                                        json = "{\"cmd\": " + 39 + ",\"error\": 1,\"data\":{\"currentBiteD\":" + num10 + ",\"isPeakValid\":" + (ABLPt ? "1" : "0") + ",\"screenPara\":{\"peakMeasure\":" + maxValue + ",\"maxLum\":" + lightingTestvalue + ",\"peakLum\":" + PeakBrightness + "},\"supGraySwitch\":" + (supGrayswitch ? "1" : "0") + ",\"xbitMode\":" + xbitMode + ",\"fineGraySwitch\":" + (FincGrayswitch ? "1" : "0") + ",\"xbitSwitch\":" + (Xswitch ? "1" : "0") + ",\"iQEswitch\":" + (blnTrue ? "1" : "0") + ",\"edeLevel\":" + ex_statue + ",\"grayCorrectSwitch\":" + (ABLGraySwitch ? "1" : "0") + "}}";
+                                        json = "{\"cmd\": " + 39 + ",\"error\": 1,\"data\":{\"currentBiteD\":" + currentBitDepth + ",\"isPeakValid\":" + (ABLPt ? "1" : "0") + ",\"screenPara\":{\"peakMeasure\":" + maxValue + ",\"maxLum\":" + lightingTestvalue + ",\"peakLum\":" + PeakBrightness + "},\"supGraySwitch\":" + (supGrayswitch ? "1" : "0") + ",\"xbitMode\":" + xbitMode + ",\"fineGraySwitch\":" + (FincGrayswitch ? "1" : "0") + ",\"xbitSwitch\":" + (Xswitch ? "1" : "0") + ",\"iQEswitch\":" + (blnTrue ? "1" : "0") + ",\"edeLevel\":" + ex_statue + ",\"grayCorrectSwitch\":" + (ABLGraySwitch ? "1" : "0") + "}}";
                                         handler.Send(GetReComMessage(json));
 									}
 								}
 								else
 								{
-                                    json = "{\"cmd\": " + 39 + ",\"error\": 0,\"data\":{\"currentBiteD\":" + num10 + ",\"isPeakValid\":" + 1 + ",\"screenPara\":{\"peakMeasure\":1000,\"maxLum\":255,\"peakLum\":255},\"supGraySwitch\":1,\"fineGraySwitch\":1,\"xbitSwitch\":1,\"iQEswitch\":1,\"edeLevel\":6,\"grayCorrectSwitch\":1}}";
+                                    json = "{\"cmd\": " + 39 + ",\"error\": 0,\"data\":{\"currentBiteD\":" + currentBitDepth + ",\"isPeakValid\":" + 1 + ",\"screenPara\":{\"peakMeasure\":1000,\"maxLum\":255,\"peakLum\":255},\"supGraySwitch\":1,\"fineGraySwitch\":1,\"xbitSwitch\":1,\"iQEswitch\":1,\"edeLevel\":6,\"grayCorrectSwitch\":1}}";
                                     handler.Send(GetReComMessage(json));
 								}
 								break;
@@ -1087,8 +1087,8 @@ namespace ImagequalityEngine
 								if (!string.IsNullOrEmpty(args.Request.Data))
 								{
 									JObject jObject = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
-									string text8 = jObject["data"].ToString();
-									bool isEnable = ((text8 == "0") ? true : false);
+									string switchValue = jObject["data"].ToString();
+									bool isEnable = ((switchValue == "0") ? true : false);
 									isSuccess = PrepareMGCollection(LEDDisplayInfoList[_curSelectScreenIndex], isEnable);
 								}
 								if (isSuccess)
@@ -1131,10 +1131,10 @@ namespace ImagequalityEngine
 						case 42:
 							if (!string.IsNullOrEmpty(args.Request.Data))
 							{
-								JObject jObject2 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
-								string text8 = jObject2["data"].ToString();
-								bool enable3 = ((text8 == "0") ? true : false);
-								isSuccess = ExitMGCollectionOp(LEDDisplayInfoList[_curSelectScreenIndex], enable3);
+								JObject requestJson = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+								string switchValue = requestJson["data"].ToString();
+								bool enable = ((switchValue == "0") ? true : false);
+								isSuccess = ExitMGCollectionOp(LEDDisplayInfoList[_curSelectScreenIndex], enable);
 							}
 							if (isSuccess)
 							{
@@ -1149,13 +1149,13 @@ namespace ImagequalityEngine
 						case 43:
 							if (!string.IsNullOrEmpty(args.Request.Data))
 							{
-								JObject jObject3 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
-								byte[] mgCoeDataLUT = FromStringToByte(jObject3["data"]["compGainLUT"].ToString());
-								byte[] mgCoeDataLUTOdd = FromStringToByte(jObject3["data"]["comGainLUTOdd"].ToString());
-								byte[] mgCoeDataLUTEven = FromStringToByte(jObject3["data"]["comGainLUTEven"].ToString());
-								int mgGainDataMagPar1 = int.Parse(jObject3["data"]["compBase"].ToString());
-								int mgGainDataMagPar2 = int.Parse(jObject3["data"]["maxDataShiftBase"].ToString());
-								int mgGainMaxBlendRatio = int.Parse(jObject3["data"]["maxBlendRatio"].ToString());
+								JObject requestJson = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+								byte[] mgCoeDataLUT = FromStringToByte(requestJson["data"]["compGainLUT"].ToString());
+								byte[] mgCoeDataLUTOdd = FromStringToByte(requestJson["data"]["comGainLUTOdd"].ToString());
+								byte[] mgCoeDataLUTEven = FromStringToByte(requestJson["data"]["comGainLUTEven"].ToString());
+								int mgGainDataMagPar1 = int.Parse(requestJson["data"]["compBase"].ToString());
+								int mgGainDataMagPar2 = int.Parse(requestJson["data"]["maxDataShiftBase"].ToString());
+								int mgGainMaxBlendRatio = int.Parse(requestJson["data"]["maxBlendRatio"].ToString());
                                 
                                 isSuccess = UploadMGCoefs(mgCoeDataLUT, mgCoeDataLUTOdd, mgCoeDataLUTEven, mgGainDataMagPar1, mgGainDataMagPar2, mgGainMaxBlendRatio);
 								if (isSuccess)
@@ -1229,14 +1229,14 @@ namespace ImagequalityEngine
 						case 47:
 							if (!string.IsNullOrEmpty(args.Request.Data))
 							{
-                                JObject jObject9 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
-                                int w = Convert.ToInt32(((JToken)jObject9["data"]["size"])["w"].ToString());
-                                int h = Convert.ToInt32(((JToken)jObject9["data"]["size"])["h"].ToString());
-                                int x = Convert.ToInt32(((JToken)jObject9["data"]["point"])["x"].ToString());
-                                int y = Convert.ToInt32(((JToken)jObject9["data"]["point"])["y"].ToString());
+                                JObject requestJson = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+                                int w = Convert.ToInt32(((JToken)requestJson["data"]["size"])["w"].ToString());
+                                int h = Convert.ToInt32(((JToken)requestJson["data"]["size"])["h"].ToString());
+                                int x = Convert.ToInt32(((JToken)requestJson["data"]["point"])["x"].ToString());
+                                int y = Convert.ToInt32(((JToken)requestJson["data"]["point"])["y"].ToString());
                                 List<SenderAreaInformation> screenSectionInfo = null;
                                 LEDDisplayInfoList[_curSelectScreenIndex].GetSenderAreaInfo(out screenSectionInfo);
-                                isSuccess = SetSenderHWScreen(screenSectionInfo, w, h, x, y, Convert.ToInt32(((JToken)jObject9["data"])["r"].ToString()), Convert.ToInt32(((JToken)jObject9["data"])["g"].ToString()), Convert.ToInt32(((JToken)jObject9["data"])["b"].ToString()));
+                                isSuccess = SetSenderHWScreen(screenSectionInfo, w, h, x, y, Convert.ToInt32(((JToken)requestJson["data"])["r"].ToString()), Convert.ToInt32(((JToken)requestJson["data"])["g"].ToString()), Convert.ToInt32(((JToken)requestJson["data"])["b"].ToString()));
                             }
 							else
 							{
@@ -1267,9 +1267,9 @@ namespace ImagequalityEngine
 						case 49:
 							if (!string.IsNullOrEmpty(args.Request.Data))
 							{
-									JObject jObject4 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
-									int MaxLum = int.Parse(((JValue)jObject4["data"]["maxLum"]).Value.ToString());
-									int PeakLum = int.Parse(((JValue)jObject4["data"]["peakLum"]).Value.ToString());
+									JObject requestJson = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+									int MaxLum = int.Parse(((JValue)requestJson["data"]["maxLum"]).Value.ToString());
+									int PeakLum = int.Parse(((JValue)requestJson["data"]["peakLum"]).Value.ToString());
                                     int VD_LCD = 280;
                                     if (_lastInfoList != null && _lastInfoList.ScanBdProp != null)
                                     {
@@ -1296,13 +1296,13 @@ namespace ImagequalityEngine
 							isSuccess = false;
 							if (!string.IsNullOrEmpty(args.Request.Data))
 							{
-								JObject jObject5 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
-								int num11 = Convert.ToInt32(jObject5["data"].ToString());
+								JObject requestJson = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+								int peakLum = Convert.ToInt32(requestJson["data"].ToString());
 								isSuccess = SetScreenPeakLum(LEDDisplayInfoList[_curSelectScreenIndex], new byte[3]
 								{
 									90,
-									(byte)num11,
-									(byte)(num11 >> 8)
+									(byte)peakLum,
+									(byte)(peakLum >> 8)
 								});
 							}
 							if (isSuccess)
@@ -1319,9 +1319,9 @@ namespace ImagequalityEngine
 							isSuccess = false;
 							if (!string.IsNullOrEmpty(args.Request.Data))
 							{
-								JObject jObject6 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
-								bool enable4 = ((jObject6["data"].ToString() == "1") ? true : false);
-								isSuccess = SetMGStatue(enable4);
+								JObject requestJson = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+								bool enable = ((requestJson["data"].ToString() == "1") ? true : false);
+								isSuccess = SetMGStatue(enable);
 							}
 							if (isSuccess)
 							{
@@ -1337,10 +1337,10 @@ namespace ImagequalityEngine
 							isSuccess = true;
                             if (!string.IsNullOrEmpty(args.Request.Data))
 							{
-								JObject jObject7 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
-								bool enable5 = ((((JValue)jObject7["data"]["enable"]).Value.ToString() == "1") ? true : false);
-								int xbitMode = int.Parse(((JValue)jObject7["data"]["xbitMode"]).Value.ToString());
-								SetSuperGray3State(enable5, xbitMode);
+								JObject requestJson = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+								bool enable = ((((JValue)requestJson["data"]["enable"]).Value.ToString() == "1") ? true : false);
+								int xbitMode = int.Parse(((JValue)requestJson["data"]["xbitMode"]).Value.ToString());
+								SetSuperGray3State(enable, xbitMode);
 							}
 							if (isSuccess)
 							{
@@ -1356,9 +1356,9 @@ namespace ImagequalityEngine
 							isSuccess = true;
 							if (!string.IsNullOrEmpty(args.Request.Data))
 							{
-								JObject jObject8 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
-								bool enable6 = ((jObject8["data"].ToString() == "1") ? true : false);
-								isSuccess = SetImageQualityEn3State(enable6);
+								JObject requestJson = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+								bool enable = ((requestJson["data"].ToString() == "1") ? true : false);
+								isSuccess = SetImageQualityEn3State(enable);
 							}
 							if (isSuccess)
 							{
@@ -1374,8 +1374,8 @@ namespace ImagequalityEngine
 							isSuccess = true;
 							if (!string.IsNullOrEmpty(args.Request.Data))
 							{
-								JObject jObject9 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
-								bool enable7 = ((jObject9["data"].ToString() == "1") ? true : false);
+								JObject requestJson = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+								bool enable = ((requestJson["data"].ToString() == "1") ? true : false);
 							}
 							if (isSuccess)
 							{
@@ -1391,17 +1391,17 @@ namespace ImagequalityEngine
 							isSuccess = false;
 							if (!string.IsNullOrEmpty(args.Request.Data))
 							{
-								JObject jObject10 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
-								byte[] rGrayCoeffs = FromStringToByte(jObject10["data"]["rGrayCoeffs"].ToString());
-								byte[] gGrayCoeffs = FromStringToByte(jObject10["data"]["gGrayCoeffs"].ToString());
-								byte[] bGrayCoeffs = FromStringToByte(jObject10["data"]["bGrayCoeffs"].ToString());
-								byte[] magnitude2 = FromStringToByte(jObject10["data"]["magnitude"].ToString());
-								bool flag6 = SetGrayScaleState(0, rGrayCoeffs, false);
-								bool flag7 = SetGrayScaleState(1, gGrayCoeffs, false);
-								bool flag8 = SetGrayScaleState(2, bGrayCoeffs, false);
-								if (flag6 && flag7 && flag8)
+								JObject requestJson = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+								byte[] rGrayCoeffs = FromStringToByte(requestJson["data"]["rGrayCoeffs"].ToString());
+								byte[] gGrayCoeffs = FromStringToByte(requestJson["data"]["gGrayCoeffs"].ToString());
+								byte[] bGrayCoeffs = FromStringToByte(requestJson["data"]["bGrayCoeffs"].ToString());
+								byte[] magnitudes = FromStringToByte(requestJson["data"]["magnitude"].ToString());
+								bool redSet = SetGrayScaleState(0, rGrayCoeffs, false);
+								bool greenSet = SetGrayScaleState(1, gGrayCoeffs, false);
+								bool blueSet = SetGrayScaleState(2, bGrayCoeffs, false);
+								if (redSet && greenSet && blueSet)
 								{
-									if (SetMagnitudes(magnitude2))
+									if (SetMagnitudes(magnitudes))
 									{
 										SaveToHardware(5);
 										byte[] data = null;
@@ -1437,10 +1437,10 @@ namespace ImagequalityEngine
                                 if (!string.IsNullOrEmpty(args.Request.Data))
                                 {
                                     JObject obj_BFPath = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
-                                    string text8 = obj_BFPath["data"].ToString();
-                                    if (File.Exists(text8))
+                                    string filePath = obj_BFPath["data"].ToString();
+                                    if (File.Exists(filePath))
                                     {
-                                        isSuccess = UploadThreePath(text8);
+                                        isSuccess = UploadThreePath(filePath);
                                     }
                                 }
                                 if (isSuccess)
@@ -1460,9 +1460,9 @@ namespace ImagequalityEngine
 							isSuccess = false;
 							if (!string.IsNullOrEmpty(args.Request.Data))
 							{
-								JObject jObject11 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
-								int num12 = Convert.ToInt32(jObject11["data"].ToString());
-                                isSuccess = SetEDEData(LEDDisplayInfoList[_curSelectScreenIndex], (byte)(num12 * 8));
+								JObject requestJson = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+								int edeLevel = Convert.ToInt32(requestJson["data"].ToString());
+                                isSuccess = SetEDEData(LEDDisplayInfoList[_curSelectScreenIndex], (byte)(edeLevel * 8));
                             }
 							if (isSuccess)
 							{
@@ -1479,8 +1479,8 @@ namespace ImagequalityEngine
                                 isSuccess = false;
                                 if (!string.IsNullOrEmpty(args.Request.Data))
                                 {
-                                    JObject jObject12 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
-                                    int num13 = Convert.ToInt32(jObject12["data"].ToString());
+                                    JObject requestJson = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+                                    int num13 = Convert.ToInt32(requestJson["data"].ToString());
                                     ContronlFormShow(isShow: true);
                                     json = "{\"cmd\": " + 58 + ",\"error\": 0}";
                                     handler.Send(GetReComMessage(json));
