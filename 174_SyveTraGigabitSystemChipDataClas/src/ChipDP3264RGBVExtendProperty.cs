@@ -24,10 +24,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // The value is reduced by one and masked to six bits, so 64 is stored as 63 and 0
                 // wraps round to 63. Only the red, green and blue registers are written. The
                 // extra-red register keeps its own word.
-                byte value1 = (byte)((value - 1) & 0X3F);
-                RedProperty.RegisterArray[0] = RedProperty.RegisterArray[0].SetBitsValue(5, 0, value1);
-                GreenProperty.RegisterArray[0] = GreenProperty.RegisterArray[0].SetBitsValue(5, 0, value1);
-                BlueProperty.RegisterArray[0] = BlueProperty.RegisterArray[0].SetBitsValue(5, 0, value1);
+                byte storedScanValue = (byte)((value - 1) & 0X3F);
+                RedProperty.RegisterArray[0] = RedProperty.RegisterArray[0].SetBitsValue(5, 0, storedScanValue);
+                GreenProperty.RegisterArray[0] = GreenProperty.RegisterArray[0].SetBitsValue(5, 0, storedScanValue);
+                BlueProperty.RegisterArray[0] = BlueProperty.RegisterArray[0].SetBitsValue(5, 0, storedScanValue);
             }
         }
 
@@ -266,34 +266,34 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
 
             //设置高灰刷新参数
-            byte[] list = GetGroupBytes(0);
-            if (list != null && list.Length != 0)
+            byte[] highGrayRefreshBytes = GetGroupBytes(0);
+            if (highGrayRefreshBytes != null && highGrayRefreshBytes.Length != 0)
             {
-                System.Array.Copy(list, 0, data, 141, list.Length);
+                System.Array.Copy(highGrayRefreshBytes, 0, data, 141, highGrayRefreshBytes.Length);
             }
             //低灰刷新参数
-            byte[] list1 = GetGroupBytes(1);
-            if (list1 != null && list1.Length != 0)
+            byte[] lowGrayRefreshBytes = GetGroupBytes(1);
+            if (lowGrayRefreshBytes != null && lowGrayRefreshBytes.Length != 0)
             {
-                System.Array.Copy(list1, 0, data, 234, list1.Length);
+                System.Array.Copy(lowGrayRefreshBytes, 0, data, 234, lowGrayRefreshBytes.Length);
             }
-            byte[] list4 = GetGroupBytes(9);
-            if (list4 != null && list4.Length != 0)
+            byte[] register9Bytes = GetGroupBytes(9);
+            if (register9Bytes != null && register9Bytes.Length != 0)
             {
-                System.Array.Copy(list4, 0, data, 113, list4.Length);
+                System.Array.Copy(register9Bytes, 0, data, 113, register9Bytes.Length);
             }
             //高灰刷新保护
-            byte[] list7 = GetGroupBytes(10);
-            if (list7 != null && list7.Length != 0)
+            byte[] highGrayProtectBytes = GetGroupBytes(10);
+            if (highGrayProtectBytes != null && highGrayProtectBytes.Length != 0)
             {
-                System.Array.Copy(list7, 0, data, 344, list4.Length);
+                System.Array.Copy(highGrayProtectBytes, 0, data, 344, register9Bytes.Length);
             }
 
-            byte[] list11 = GetFourthGroupBytes();
-            if (list11!=null&&list11.Length>0)
+            byte[] fourthGroupBytes = GetFourthGroupBytes();
+            if (fourthGroupBytes!=null&&fourthGroupBytes.Length>0)
             {
                 // The fourth-group bytes go at the fixed offset 245 in the parameter block.
-                System.Array.Copy(list11, 0, data, FourthRegisterAddr, list11.Length);
+                System.Array.Copy(fourthGroupBytes, 0, data, FourthRegisterAddr, fourthGroupBytes.Length);
             }
 
             return true;
