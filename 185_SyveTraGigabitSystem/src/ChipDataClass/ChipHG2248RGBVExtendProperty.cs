@@ -97,26 +97,26 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 return false;
             }
-            ChipHG2248RGBVExtendProperty obj2 = (ChipHG2248RGBVExtendProperty)obj;
-            obj2.RedFirstReg1 = RedFirstReg1;
-            obj2.GreenFirstReg1 = GreenFirstReg1;
-            obj2.BlueFirstReg1 = BlueFirstReg1;
-            obj2.VRedFirstReg1 = VRedFirstReg1;
-            obj2.RedFirstReg2 = RedFirstReg2;
-            obj2.GreenFirstReg2 = GreenFirstReg2;
-            obj2.BlueFirstReg2 = BlueFirstReg2;
-            obj2.VRedFirstReg2 = VRedFirstReg2;
-            obj2.RedFirstReg3 = RedFirstReg3;
-            obj2.GreenFirstReg3 = GreenFirstReg3;
-            obj2.BlueFirstReg3 = BlueFirstReg3;
-            obj2.VRedFirstReg3 = VRedFirstReg3;
-            obj2.RedFirstReg4 = RedFirstReg4;
-            obj2.GreenFirstReg4 = GreenFirstReg4;
-            obj2.BlueFirstReg4 = BlueFirstReg4;
-            obj2.VRedFirstReg4 = VRedFirstReg4;
+            ChipHG2248RGBVExtendProperty target = (ChipHG2248RGBVExtendProperty)obj;
+            target.RedFirstReg1 = RedFirstReg1;
+            target.GreenFirstReg1 = GreenFirstReg1;
+            target.BlueFirstReg1 = BlueFirstReg1;
+            target.VRedFirstReg1 = VRedFirstReg1;
+            target.RedFirstReg2 = RedFirstReg2;
+            target.GreenFirstReg2 = GreenFirstReg2;
+            target.BlueFirstReg2 = BlueFirstReg2;
+            target.VRedFirstReg2 = VRedFirstReg2;
+            target.RedFirstReg3 = RedFirstReg3;
+            target.GreenFirstReg3 = GreenFirstReg3;
+            target.BlueFirstReg3 = BlueFirstReg3;
+            target.VRedFirstReg3 = VRedFirstReg3;
+            target.RedFirstReg4 = RedFirstReg4;
+            target.GreenFirstReg4 = GreenFirstReg4;
+            target.BlueFirstReg4 = BlueFirstReg4;
+            target.VRedFirstReg4 = VRedFirstReg4;
             // Copies the array contents, so the copy and the source each keep their own
             // RegisterArray.
-            obj2.RegisterArray = RegisterArray == null ? null : (ushort[])RegisterArray.Clone();
+            target.RegisterArray = RegisterArray == null ? null : (ushort[])RegisterArray.Clone();
             return true;
         }
 
