@@ -82,29 +82,29 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                 return;
             }
 
-            string str = null;
-            GetLanguageString("FrmDriverChipNum_String", "芯片配置", out str);
-            this.Text = str;
+            string titleText = null;
+            GetLanguageString("FrmDriverChipNum_String", "芯片配置", out titleText);
+            this.Text = titleText;
 
-            string str1 = null;
-            GetLanguageString("groupBox1", "输入每组芯片数量", out str1);
-            groupBox1.Text = str1;
+            string groupBoxText = null;
+            GetLanguageString("groupBox1", "输入每组芯片数量", out groupBoxText);
+            groupBox1.Text = groupBoxText;
 
-            string str2 = null;
-            GetLanguageString("crystalButton_OK", "确定", out str2);
-            this.crystalButton_OK.Text = str2;
+            string okButtonText = null;
+            GetLanguageString("crystalButton_OK", "确定", out okButtonText);
+            this.crystalButton_OK.Text = okButtonText;
 
-            string str3 = null;
-            GetLanguageString("crystalButton_cancel", "取消", out str3);
-            this.crystalButton_cancel.Text = str3;
+            string cancelButtonText = null;
+            GetLanguageString("crystalButton_cancel", "取消", out cancelButtonText);
+            this.crystalButton_cancel.Text = cancelButtonText;
 
-            string str4 = null;
-            GetLanguageString("label_DataGroup0DriverChipNum", "第1组芯片数量:", out str4);
-            this.label_DataGroup0DriverChipNum.Text = str4;
+            string group0LabelText = null;
+            GetLanguageString("label_DataGroup0DriverChipNum", "第1组芯片数量:", out group0LabelText);
+            this.label_DataGroup0DriverChipNum.Text = group0LabelText;
 
-            string str5 = null;
-            GetLanguageString("label_DataGroup1DriverChipNum", "第2组芯片数量:", out str5);
-            this.label_DataGroup1DriverChipNum.Text = str5;
+            string group1LabelText = null;
+            GetLanguageString("label_DataGroup1DriverChipNum", "第2组芯片数量:", out group1LabelText);
+            this.label_DataGroup1DriverChipNum.Text = group1LabelText;
             this.label_DataGroup1DriverChipNum.Visible = true;
             this.numericUpDown_DataGroup1DriverChipNum.Visible = true;
             //默认值2
@@ -138,13 +138,13 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                     label.Name = $"label_DataGroup{i+2}DriverChipNum";
                     label.Size = new System.Drawing.Size(144, 18);
                     label.AutoEllipsis = true;
-                    var str6 = "";
+                    var labelTextTemplate = "";
                     // The fallback text carries the same "%1" placeholder as the language string,
                     // so every added row shows its own group number.
-                    GetLanguageString("ChipNumOfDataGroupStr", "第%1组芯片数量", out str6);
+                    GetLanguageString("ChipNumOfDataGroupStr", "第%1组芯片数量", out labelTextTemplate);
                     // The "%1" placeholder in the language string takes the 1-based group number,
                     // so row index 2 shows group 3.
-                    label.Text = str6.Replace("%1",(i+2+1).ToString());
+                    label.Text = labelTextTemplate.Replace("%1",(i+2+1).ToString());
                     groupBox1.Controls.Add(label);
                     label.Left = groupPairX_0;
                     // Row i+2 is placed two steps below row 0 plus i more steps.
