@@ -241,23 +241,23 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             fieldPeriod = 125f * (_fieldPeriod - _fieldWaitTime) * 1000;
 
-            float num4 = 48 * _dclkUnitCycle + _gclkUnitCycle + 4 * (_m2TranCntNum + 1);
-            float num5 = 4 + 4 * _gclkUnitCycle;
-            float num6 = (fieldPeriod - (num4 + num5));
-            float num7 = _gclkUnitCycle + (_m2TranCntNum + 1) + 1;
-            float num8 = num6 / _refNumPerVs - num7;
+            float fixedTicks = 48 * _dclkUnitCycle + _gclkUnitCycle + 4 * (_m2TranCntNum + 1);
+            float extraFixedTicks = 4 + 4 * _gclkUnitCycle;
+            float refTicks = (fieldPeriod - (fixedTicks + extraFixedTicks));
+            float perRefOverhead = _gclkUnitCycle + (_m2TranCntNum + 1) + 1;
+            float ticksPerRef = refTicks / _refNumPerVs - perRefOverhead;
             // The ticks left for each ref are split over the scan lines and turned into GCLK
             // units, with the blanking units taken off.
-            _totalGclkUintNumPerScan = (int)((num8 / _scanCount - 2 * (_m2TranCntNum + 1) - 2) / _gclkUnitCycle - _blackingTime);
+            _totalGclkUintNumPerScan = (int)((ticksPerRef / _scanCount - 2 * (_m2TranCntNum + 1) - 2) / _gclkUnitCycle - _blackingTime);
 
             _gclkNumPerRef = _refNumPerVs * gclkNumPerRef;
 
-            float num1 = (fieldPeriod - 48 * _dclkUnitCycle - _gclkUnitCycle - 4 * _gclkUnitCycle);
-            float num2 = _refNumPerVs * _gclkUnitCycle + (_totalGclkUintNumPerScan + _blackingTime) * _gclkUnitCycle * _scanCount * _refNumPerVs;
-            float num3 = 4 + _refNumPerVs + 2 * _refNumPerVs * _scanCount;
+            float availableTicks = (fieldPeriod - 48 * _dclkUnitCycle - _gclkUnitCycle - 4 * _gclkUnitCycle);
+            float usedTicks = _refNumPerVs * _gclkUnitCycle + (_totalGclkUintNumPerScan + _blackingTime) * _gclkUnitCycle * _scanCount * _refNumPerVs;
+            float ticksPerM2Step = 4 + _refNumPerVs + 2 * _refNumPerVs * _scanCount;
             // Any spare ticks after the refs and scan lines are spread into a larger M2 transfer
             // count.
-            _m2TranCntNum = (int)((num1 - num2) / num3 - 1);
+            _m2TranCntNum = (int)((availableTicks - usedTicks) / ticksPerM2Step - 1);
             if (_m2TranCntNum < 3)//M2TranCntNum至少为3，遵照数据手册
             {
                 _m2TranCntNum = 3;
