@@ -132,31 +132,31 @@ namespace ScanBoardAccessor
         public static int search(int[] arr)
         {
             int length = arr.Length;
-            int num2 = 0;
-            int num3 = 0;
+            int maxCount = 0;
+            int mostFrequentValue = 0;
             List<int> list = new List<int>();
 
             for (int i = 0; i < length; i++)
             {
                 if (!list.Contains(arr[i]))
                 {
-                    int num5 = 0;
+                    int count = 0;
                     for (int j = 0; j < length; j++)
                     {
                         if (arr[i] == arr[j])
                         {
-                            num5++;
+                            count++;
                         }
                     }
-                    if (num5 > num2)
+                    if (count > maxCount)
                     {
-                        num2 = num5;
-                        num3 = arr[i];
+                        maxCount = count;
+                        mostFrequentValue = arr[i];
                     }
                     list.Add(arr[i]);
                 }
             }
-            return num2;
+            return maxCount;
         }
 
         public static byte[] GetBytesFromString(string IcRamString)
@@ -164,27 +164,27 @@ namespace ScanBoardAccessor
             byte[] dst = new byte[0x200];
             // The string is read as hex pairs, and an odd trailing character is ignored. Invalid
             // hex throws a FormatException.
-            byte[] buffer2 = new byte[IcRamString.Length / 2];
-            for (int i = 0; i < buffer2.Length; i++)
+            byte[] bytes = new byte[IcRamString.Length / 2];
+            for (int i = 0; i < bytes.Length; i++)
             {
-                buffer2[i] = Convert.ToByte(IcRamString.Substring(i * 2, 2), 0x10);
+                bytes[i] = Convert.ToByte(IcRamString.Substring(i * 2, 2), 0x10);
             }
             // Each 4-byte word is reversed in place. The byte count must be a multiple of 4, or
             // indexing past the end throws. For example, "01020304" becomes bytes 04 03 02 01.
-            for (int j = 0; j < buffer2.Length; j += 4)
+            for (int j = 0; j < bytes.Length; j += 4)
             {
-                byte num3 = buffer2[j];
-                buffer2[j] = buffer2[j + 3];
-                buffer2[j + 3] = num3;
-                num3 = buffer2[j + 1];
-                buffer2[j + 1] = buffer2[j + 2];
-                buffer2[j + 2] = num3;
+                byte temp = bytes[j];
+                bytes[j] = bytes[j + 3];
+                bytes[j + 3] = temp;
+                temp = bytes[j + 1];
+                bytes[j + 1] = bytes[j + 2];
+                bytes[j + 2] = temp;
             }
             // The result is copied into a fixed 512-byte buffer with trailing zeros. More than 512
             // bytes of input throws.
             for (int k = 0; k < (IcRamString.Length / 2); k++)
             {
-                dst[k] = buffer2[k];
+                dst[k] = bytes[k];
             }
             return dst;
         }
@@ -192,19 +192,19 @@ namespace ScanBoardAccessor
         public static byte[] GetBytesFromStringLen100(string IcRamString)
         {
             byte[] dst = new byte[0x100];
-            byte[] buffer2 = new byte[IcRamString.Length / 2];
-            for (int i = 0; i < buffer2.Length; i++)
+            byte[] bytes = new byte[IcRamString.Length / 2];
+            for (int i = 0; i < bytes.Length; i++)
             {
-                buffer2[i] = Convert.ToByte(IcRamString.Substring(i * 2, 2), 0x10);
+                bytes[i] = Convert.ToByte(IcRamString.Substring(i * 2, 2), 0x10);
             }
-            for (int j = 0; j < buffer2.Length; j += 4)
+            for (int j = 0; j < bytes.Length; j += 4)
             {
-                byte num3 = buffer2[j];
-                buffer2[j] = buffer2[j + 3];
-                buffer2[j + 3] = num3;
-                num3 = buffer2[j + 1];
-                buffer2[j + 1] = buffer2[j + 2];
-                buffer2[j + 2] = num3;
+                byte temp = bytes[j];
+                bytes[j] = bytes[j + 3];
+                bytes[j + 3] = temp;
+                temp = bytes[j + 1];
+                bytes[j + 1] = bytes[j + 2];
+                bytes[j + 2] = temp;
             }
             for (int k = 0; k < (IcRamString.Length / 2); k++)
             {
@@ -213,7 +213,7 @@ namespace ScanBoardAccessor
                 {
                     break;
                 }
-                dst[k] = buffer2[k];
+                dst[k] = bytes[k];
             }
             return dst;
         }
