@@ -145,8 +145,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 byte num = (byte) UShortOperation.GetBitsValue(this.Global3_Register2, 4, 2);
-                int num2 = (num <= 4) ? num : 4;
-                return (byte) num2;
+                int clampedValue = (num <= 4) ? num : 4;
+                return (byte) clampedValue;
             }
             set
             {
