@@ -198,12 +198,12 @@ namespace BRARARIO.ControllerNetworkLayer
             }
             else
             {
-                int num2 = cabinets.Count;
-                if (num2 > NormalSingleton<EquipmentAuthorizingService>.Instance.Authorizing())
+                int cabinetCount = cabinets.Count;
+                if (cabinetCount > NormalSingleton<EquipmentAuthorizingService>.Instance.Authorizing())
                 {
-                    num2 = NormalSingleton<EquipmentAuthorizingService>.Instance.Authorizing();
+                    cabinetCount = NormalSingleton<EquipmentAuthorizingService>.Instance.Authorizing();
                 }
-                for (int index = 0; index < num2; index++)
+                for (int index = 0; index < cabinetCount; index++)
                 {
                     limitedCabinets.Add(cabinets[index]);
                 }
@@ -392,14 +392,14 @@ namespace BRARARIO.ControllerNetworkLayer
                             cabinetBasicProp.ModelId = moduleID;
                             cabinetBasicProp.UserVer = version;
 
-                            MarsControllerEquipment equipment1 = new MarsControllerEquipment(controllerInfo, cabinetInfo, cabinetBasicProp);
+                            MarsControllerEquipment cabinetEquipment = new MarsControllerEquipment(controllerInfo, cabinetInfo, cabinetBasicProp);
                             // Id2 is name_sender_link_output, for example "P_0_1_5". The middle
                             // part is the position in linkStates, not the port number.
-                            equipment1.Id2 = controllerInfo.ControllerInfo.CustomName +
+                            cabinetEquipment.Id2 = controllerInfo.ControllerInfo.CustomName +
                             string.Format("_{0}_{1}_{2}", senderIndex, linkIndex, outputIndex);
-                            equipment1.SenderIndex = senderIndex;
+                            cabinetEquipment.SenderIndex = senderIndex;
 
-                            cabinets.Add(equipment1);
+                            cabinets.Add(cabinetEquipment);
                         }
                         outputIndex++;
                     }
@@ -471,11 +471,11 @@ namespace BRARARIO.ControllerNetworkLayer
                             JsonCabinetBasicProp cabinetBasicProp = new JsonCabinetBasicProp();
                             cabinetBasicProp.ModelId = moduleID;
                             cabinetBasicProp.UserVer = version;
-                            MarsControllerEquipment equipment1 = new MarsControllerEquipment(controllerInfo, cabinetInfo, cabinetBasicProp);
-                            equipment1.Id2 = controllerInfo.ControllerInfo.CustomName +
+                            MarsControllerEquipment cabinetEquipment = new MarsControllerEquipment(controllerInfo, cabinetInfo, cabinetBasicProp);
+                            cabinetEquipment.Id2 = controllerInfo.ControllerInfo.CustomName +
                             string.Format("_{0}_{1}_{2}", senderIndex, portIndex, outputIndex);
-                            equipment1.SenderIndex = senderIndex;
-                            cabinets.Add(equipment1);
+                            cabinetEquipment.SenderIndex = senderIndex;
+                            cabinets.Add(cabinetEquipment);
                         }
                         outputIndex++;
                     }

@@ -379,49 +379,49 @@ namespace BRARARIO.ControllerNetworkLayer.UServer
                 // The list is sorted by id before it is cut, so the cabinets that are kept are
                 // always the lowest ids, whatever order the controller sent.
                 cabinetBasicPropList.Sort((basicProp1, basicProp2) => basicProp1.Id.CompareTo(basicProp2.Id));
-                List<JsonCabinetBasicProp> list1 = new List<JsonCabinetBasicProp>();
+                List<JsonCabinetBasicProp> keptBasicPropList = new List<JsonCabinetBasicProp>();
                 // A value of -1 from Authorizing means no limit, and every cabinet is kept. Any
                 // other value caps how many cabinets are kept.
                 if (EquipmentAuthorizingService.Instance.Authorizing() == -1)
                 {
-                    list1 = cabinetBasicPropList;
+                    keptBasicPropList = cabinetBasicPropList;
                 }
                 else
                 {
-                    int count1 = cabinetBasicPropList.Count;
+                    int keptBasicPropCount = cabinetBasicPropList.Count;
                     // Example: 12 cabinets with an authorised count of 5 keep the 5 with the
                     // lowest ids; with a count of 20 all 12 are kept.
-                    if (count1 > EquipmentAuthorizingService.Instance.Authorizing())
+                    if (keptBasicPropCount > EquipmentAuthorizingService.Instance.Authorizing())
                     {
-                        count1 = EquipmentAuthorizingService.Instance.Authorizing();
+                        keptBasicPropCount = EquipmentAuthorizingService.Instance.Authorizing();
                     }
-                    for (int index = 0; index < count1; ++index)
-                        list1.Add(cabinetBasicPropList[index]);
+                    for (int index = 0; index < keptBasicPropCount; ++index)
+                        keptBasicPropList.Add(cabinetBasicPropList[index]);
                 }
 
                 // This list is sorted and cut the same way as the basic-property list, so both
                 // truncated lists hold the same ids when every id is distinct.
                 cabinetInfoList.Sort((cabinetInfo1, cabinetInfo2) => cabinetInfo1.ID.CompareTo(cabinetInfo2.ID));
-                List<JsonCabinetInfo> list2 = new List<JsonCabinetInfo>();
+                List<JsonCabinetInfo> keptCabinetInfoList = new List<JsonCabinetInfo>();
                 if (EquipmentAuthorizingService.Instance.Authorizing() == -1)
                 {
-                    list2 = cabinetInfoList;
+                    keptCabinetInfoList = cabinetInfoList;
                 }
                 else
                 {
-                    int count2 = cabinetInfoList.Count;
-                    if (count2 > EquipmentAuthorizingService.Instance.Authorizing())
+                    int keptCabinetInfoCount = cabinetInfoList.Count;
+                    if (keptCabinetInfoCount > EquipmentAuthorizingService.Instance.Authorizing())
                     {
-                        count2 = EquipmentAuthorizingService.Instance.Authorizing();
+                        keptCabinetInfoCount = EquipmentAuthorizingService.Instance.Authorizing();
                     }
-                    for (int index = 0; index < count2; ++index)
-                        list2.Add(cabinetInfoList[index]);
+                    for (int index = 0; index < keptCabinetInfoCount; ++index)
+                        keptCabinetInfoList.Add(cabinetInfoList[index]);
                 }
                 // The "All" lists keep every cabinet and are stored sorted; the other two lists
                 // are capped by the authorised count.
-                controllerInfo.CabinetBaseinfoList = list1;
+                controllerInfo.CabinetBaseinfoList = keptBasicPropList;
                 controllerInfo.CabinetBaseinfoListAll = cabinetBasicPropList;
-                controllerInfo.CabinetInfoList = list2;
+                controllerInfo.CabinetInfoList = keptCabinetInfoList;
                 controllerInfo.CabinetInfoListAll = cabinetInfoList;
             }
             catch (Exception e)
