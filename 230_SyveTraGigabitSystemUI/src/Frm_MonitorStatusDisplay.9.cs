@@ -60,19 +60,19 @@ namespace SyveTra.GigabitSystem.UI
 				{
 					this.VisibleAllControl(false);
 				}
-				bool flag2 = false;
-				// The live values in _monitorHWStatus win over the saved settings. flag2 records
+				bool restartCountdown = false;
+				// The live values in _monitorHWStatus win over the saved settings. restartCountdown records
 				// that something differed, so the countdown is restarted further down.
 				flag = (this._monitorHWStatus.IsCycleMonitor != this._monitorSysData.IsCycleMonitor);
 				if (flag)
 				{
-					flag2 = true;
+					restartCountdown = true;
 					this._monitorSysData.IsCycleMonitor = this._monitorHWStatus.IsCycleMonitor;
 				}
 				flag = (this._monitorHWStatus.MonitorCycle != this._monitorSysData.MonitorPeriod);
 				if (flag)
 				{
-					flag2 = true;
+					restartCountdown = true;
 					this._monitorSysData.MonitorPeriod = this._monitorHWStatus.MonitorCycle;
 				}
 				this._monitorSysData.RetryReadTimes = this._monitorHWStatus.ReadFailedRetryTimes;
@@ -100,15 +100,15 @@ namespace SyveTra.GigabitSystem.UI
 				{
 					// The first show after reading has finished forces a countdown start even when
 					// no cycle setting changed.
-					flag = (this._isFirstVisibe && !flag2);
+					flag = (this._isFirstVisibe && !restartCountdown);
 					if (flag)
 					{
 						this._isFirstVisibe = false;
-						flag2 = true;
+						restartCountdown = true;
 					}
 					// If cyclic monitoring is on and nothing changed, the timer is left running so
 					// an ongoing countdown is not reset.
-					flag = (!this._monitorHWStatus.IsCycleMonitor || flag2);
+					flag = (!this._monitorHWStatus.IsCycleMonitor || restartCountdown);
 					if (flag)
 					{
 						this.SetTimeIntervalAndEnableTimer(Frm_MonitorStatusDisplay.TimerRunType.DisplayNextRefreshTime);
@@ -183,18 +183,18 @@ namespace SyveTra.GigabitSystem.UI
 				flag = (this._monitorHWStatus != null);
 				if (flag)
 				{
-					bool flag2 = false;
-					bool flag3 = false;
+					bool periodChanged = false;
+					bool cycleModeChanged = false;
 					this._monitorHWStatus.ReadFailedRetryTimes = this._monitorSysData.RetryReadTimes;
 					flag = (this._monitorHWStatus.MonitorCycle != this._monitorSysData.MonitorPeriod);
 					if (flag)
 					{
-						flag2 = true;
+						periodChanged = true;
 					}
 					flag = (this._monitorHWStatus.IsCycleMonitor != this._monitorSysData.IsCycleMonitor);
 					if (flag)
 					{
-						flag3 = true;
+						cycleModeChanged = true;
 					}
 					this._monitorHWStatus.MonitorCycle = this._monitorSysData.MonitorPeriod;
 					this._monitorHWStatus.IsCycleMonitor = this._monitorSysData.IsCycleMonitor;
@@ -206,7 +206,7 @@ namespace SyveTra.GigabitSystem.UI
 						// Switching to manual refresh after the first read stops the countdown
 						// timer. While the first read is still in progress the timer keeps driving
 						// the progress bar.
-						flag = (this._updateStatusFinish && flag3);
+						flag = (this._updateStatusFinish && cycleModeChanged);
 						if (flag)
 						{
 							this.timer_ReadPercent.Enabled = false;
@@ -216,7 +216,7 @@ namespace SyveTra.GigabitSystem.UI
 					{
 						// In cyclic mode after the first read, any change to the period or mode
 						// restarts the countdown with the new interval.
-						flag = (this._updateStatusFinish && (flag2 || flag3));
+						flag = (this._updateStatusFinish && (periodChanged || cycleModeChanged));
 						if (flag)
 						{
 							this.SetTimeIntervalAndEnableTimer(Frm_MonitorStatusDisplay.TimerRunType.DisplayNextRefreshTime);
@@ -225,7 +225,7 @@ namespace SyveTra.GigabitSystem.UI
 						{
 							// While the first read is still running, only the labels are updated
 							// and the timer stays on the progress bar.
-							flag = (flag2 || flag3);
+							flag = (periodChanged || cycleModeChanged);
 							if (flag)
 							{
 								this._nextRefreshTime = this._monitorSysData.MonitorPeriod / 1000;
