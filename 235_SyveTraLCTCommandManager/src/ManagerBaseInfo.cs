@@ -189,10 +189,10 @@ namespace SyveTra.LCTCommandManager
 
                 // Backup ports get their own broadcast entries, so commands also reach boards
                 // through the redundant link. A port already listed is not added twice.
-                var list2 = scannersAddrs.Where(o => o.SlaveScannerAddr != null);
-                if (list2 != null)
+                var withSlaveAddr = scannersAddrs.Where(o => o.SlaveScannerAddr != null);
+                if (withSlaveAddr != null)
                 {
-                    foreach (var item in list2)
+                    foreach (var item in withSlaveAddr)
                     {
                         ScannerAddr oneInfo = new ScannerAddr(item.SlaveScannerAddr.PortName,
                             item.SlaveScannerAddr.SenderIndex, item.SlaveScannerAddr.PortIndex,
