@@ -51,9 +51,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             if (!(obj is ChipVB5658DecodeParam))
                 return false;
-            ChipVB5658DecodeParam obj2 = (ChipVB5658DecodeParam)obj;
-            obj2.EliminateShadowEnhance = EliminateShadowEnhance;
-            obj2.EliminateShadowElectricPotentialLevel = EliminateShadowElectricPotentialLevel;
+            ChipVB5658DecodeParam target = (ChipVB5658DecodeParam)obj;
+            target.EliminateShadowEnhance = EliminateShadowEnhance;
+            target.EliminateShadowElectricPotentialLevel = EliminateShadowElectricPotentialLevel;
             return true;
         }
         public override object Clone()
