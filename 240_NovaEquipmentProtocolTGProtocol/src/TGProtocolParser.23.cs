@@ -69,10 +69,10 @@ namespace Nova.Equipment.Protocol.TGProtocol
             #region check if grayMode is Defined
             // Enum.Parse on a numeric string succeeds even when no member has that value, so the
             // IsDefined test below is what actually rejects unknown modes.
-            object obj1 = Enum.Parse(typeof(SyveTra.GigabitSystem.Common.GrayModeType), intGrayMode.ToString());
-            if (Enum.IsDefined(typeof(SyveTra.GigabitSystem.Common.GrayModeType), obj1))
+            object parsedGrayMode = Enum.Parse(typeof(SyveTra.GigabitSystem.Common.GrayModeType), intGrayMode.ToString());
+            if (Enum.IsDefined(typeof(SyveTra.GigabitSystem.Common.GrayModeType), parsedGrayMode))
             {
-                grayMode = (SyveTra.GigabitSystem.Common.GrayModeType)obj1;
+                grayMode = (SyveTra.GigabitSystem.Common.GrayModeType)parsedGrayMode;
             }
             else
             {
@@ -86,10 +86,10 @@ namespace Nova.Equipment.Protocol.TGProtocol
             #region check if grayRealize is Defined
             // The same parse-then-IsDefined check runs for the realize nibble. Its failure path
             // leaves grayMode already holding a valid decoded mode while still returning false.
-            object obj2 = Enum.Parse(typeof(SyveTra.GigabitSystem.Common.GrayRealizeType), intGrayRealize.ToString());
-            if (Enum.IsDefined(typeof(SyveTra.GigabitSystem.Common.GrayRealizeType), obj2))
+            object parsedGrayRealize = Enum.Parse(typeof(SyveTra.GigabitSystem.Common.GrayRealizeType), intGrayRealize.ToString());
+            if (Enum.IsDefined(typeof(SyveTra.GigabitSystem.Common.GrayRealizeType), parsedGrayRealize))
             {
-                grayRealize = (SyveTra.GigabitSystem.Common.GrayRealizeType)obj2;
+                grayRealize = (SyveTra.GigabitSystem.Common.GrayRealizeType)parsedGrayRealize;
             }
             else
             {
@@ -209,10 +209,10 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ParseData(pack, out intData);
             // The whole parsed integer must match a defined GhostRemoveModeType member. Any other
             // value yields 255 and false.
-            object obj1 = Enum.Parse(typeof(SyveTra.GigabitSystem.Common.GhostRemoveModeType), intData.ToString());
-            if (Enum.IsDefined(typeof(SyveTra.GigabitSystem.Common.GhostRemoveModeType), obj1))
+            object parsedGhostRemoveMode = Enum.Parse(typeof(SyveTra.GigabitSystem.Common.GhostRemoveModeType), intData.ToString());
+            if (Enum.IsDefined(typeof(SyveTra.GigabitSystem.Common.GhostRemoveModeType), parsedGhostRemoveMode))
             {
-                ghostRemoveMode = (SyveTra.GigabitSystem.Common.GhostRemoveModeType)obj1;
+                ghostRemoveMode = (SyveTra.GigabitSystem.Common.GhostRemoveModeType)parsedGhostRemoveMode;
             }
             else
             {

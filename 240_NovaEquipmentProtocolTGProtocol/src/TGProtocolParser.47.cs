@@ -585,11 +585,11 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // Enum.Parse on a numeric string succeeds even for numbers with no named member. The
             // IsDefined check below therefore decides the result, and undefined values fall back
             // to CLOSE while still returning true.
-            object obj2 = Enum.Parse(typeof(StandbyMode), data.ToString());
+            object parsedValue = Enum.Parse(typeof(StandbyMode), data.ToString());
             StandbyMode mode = StandbyMode.CLOSE;
-            if (System.Enum.IsDefined(typeof(StandbyMode), obj2))
+            if (System.Enum.IsDefined(typeof(StandbyMode), parsedValue))
             {
-                mode = (StandbyMode) obj2;
+                mode = (StandbyMode) parsedValue;
             }
             standbyMode = mode;
             return true;
