@@ -74,8 +74,8 @@ namespace Nova.GigabitController
         {
             if (obj is DviResolutionInfo)
             {
-                DviResolutionInfo obj2 = (DviResolutionInfo)obj;
-                if (obj2.DviWidth == DviWidth && obj2.DviHeight == DviHeight)
+                DviResolutionInfo other = (DviResolutionInfo)obj;
+                if (other.DviWidth == DviWidth && other.DviHeight == DviHeight)
                 {
                     return true;
                 }
@@ -100,12 +100,12 @@ namespace Nova.GigabitController
         {
             if (obj is DviResolutionInfo)
             {
-                DviResolutionInfo obj2 = (DviResolutionInfo)obj;
+                DviResolutionInfo target = (DviResolutionInfo)obj;
                 // DisplayString is copied first, and the width and height setters after it rebuild
                 // it, so the target ends with the formatted text, not a custom value.
-                obj2.DisplayString = DisplayString;
-                obj2.DviHeight = DviHeight;
-                obj2.DviWidth = DviWidth;
+                target.DisplayString = DisplayString;
+                target.DviHeight = DviHeight;
+                target.DviWidth = DviWidth;
                 return true;
             }
             else
