@@ -902,11 +902,11 @@ namespace SyveTra.GigabitSystem.UI
                     }
 
                     tmp.IsHasMrvID = _scannerIDInfo.IsValid;
-                    string str1 = _scannerIDInfo.UserModeID;
-                    tmp.MrvID = str1;
+                    string userModeId = _scannerIDInfo.UserModeID;
+                    tmp.MrvID = userModeId;
                     tmp.MrvIDObject = _scannerIDInfo;
 
-                    PackageRequestReadData readRequest2 = TGProtocolParser.ReadScannerCabinetCorrectLocationSize(_selectedPortName, tmp.SenderIndex, tmp.PortIndex, tmp.ConnectIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT
+                    PackageRequestReadData locationSizeRequest = TGProtocolParser.ReadScannerCabinetCorrectLocationSize(_selectedPortName, tmp.SenderIndex, tmp.PortIndex, tmp.ConnectIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT
                         , "", null,
                         (object sender, CompletePackageRequestEventArgs e) =>
                         {
@@ -935,7 +935,7 @@ namespace SyveTra.GigabitSystem.UI
                     // Reset again because the same event is reused for the second request.
                     _scannerCabinetCorrectLocationSize = null;
                     _waitForScannerIDMetux.Reset();
-                    _serverProxy.SendRequestReadData(readRequest2);
+                    _serverProxy.SendRequestReadData(locationSizeRequest);
                     if (!_waitForScannerIDMetux.WaitOne(CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT + 1000))
                     {
                         continue;
@@ -1621,19 +1621,19 @@ namespace SyveTra.GigabitSystem.UI
                 return;
             }
 
-            foreach (var dic1 in _allMultiLayerCorrectionCoefDic)
+            foreach (var correctionEntry in _allMultiLayerCorrectionCoefDic)
             {
-                if (dic1.Value == null)
+                if (correctionEntry.Value == null)
                 {
                     continue;
                 }
-                foreach (var dic2 in dic1.Value)
+                foreach (var coefListEntry in correctionEntry.Value)
                 {
-                    if (dic2.Value == null)
+                    if (coefListEntry.Value == null)
                     {
                         continue;
                     }
-                    foreach (var coef in dic2.Value)
+                    foreach (var coef in coefListEntry.Value)
                     {
                         if (coef == null)
                         {
@@ -1642,9 +1642,9 @@ namespace SyveTra.GigabitSystem.UI
 
                         coef.Coefs?.Clear();
                     }
-                    dic2.Value.Clear();
+                    coefListEntry.Value.Clear();
                 }
-                dic1.Value.Clear();
+                correctionEntry.Value.Clear();
             }
             _allMultiLayerCorrectionCoefDic.Clear();
             _allMultiLayerCorrectionCoefDic = null;

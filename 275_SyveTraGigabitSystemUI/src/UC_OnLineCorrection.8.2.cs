@@ -702,10 +702,10 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                ColorZoneInfo info2;
+                ColorZoneInfo oldZone;
                 // The old zone-0 bitmap is disposed only after the new bitmap is shown, so the
                 // screen is never drawn with a disposed image.
-                bool flag2 = this._colorZoneFrm.GetZoneInfo(0, out info2);
+                bool hasOldZone = this._colorZoneFrm.GetZoneInfo(0, out oldZone);
                 if (File.Exists(e.BitmapFileName))
                 {
                     SystemLogCtrl.Info("文件可访问");
@@ -726,9 +726,9 @@ namespace SyveTra.GigabitSystem.UI
                     zoneInfo.BackColor = Color.FromArgb(0, 0, 0);
                     zoneInfo.DrawBitMap = bitMap;
                     this.ShowScreenByScreenInfo(true, Color.Black, zoneInfo, false);
-                    if (flag2 && info2.DrawBitMap != null)
+                    if (hasOldZone && oldZone.DrawBitMap != null)
                     {
-                        info2.DrawBitMap.Dispose();
+                        oldZone.DrawBitMap.Dispose();
                     }
                     e.EventRes = ReplyPackageResult.Success;
                 }

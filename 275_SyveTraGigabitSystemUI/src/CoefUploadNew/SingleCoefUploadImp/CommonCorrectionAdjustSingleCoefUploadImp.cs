@@ -67,18 +67,18 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
 
         private byte[] UshortArrayToByteArray(ushort[] array)
         {
-            byte[] array2 = new byte[array.Length * 2];
+            byte[] byteArray = new byte[array.Length * 2];
             // i advances twice per pass (once in the body, once in the header) while k advances
             // once, so each ushort fills two consecutive bytes.
-            for (long i = 0L, k = 0L; i < array2.Length; i++)
+            for (long i = 0L, k = 0L; i < byteArray.Length; i++)
             {
                 byte[] bytes = UshortToBytes(array[k++]);
-                array2[i] = bytes[0];
+                byteArray[i] = bytes[0];
                 i++;
-                array2[i] = bytes[1];
+                byteArray[i] = bytes[1];
             }
 
-            return array2;
+            return byteArray;
         }
 
         private byte[] UshortToBytes(ushort input)
