@@ -220,12 +220,12 @@ namespace SyveTra.GigabitSystem.UI
             if (args.Result != CommonInfoCompeleteResult.Success)
             {
                 CloseProcessForm();
-                string str1 = "";
-                if (!CustomTransform.GetLanguageString("ReturnSenderParaFault", HsLangTable, out str1))
+                string message = "";
+                if (!CustomTransform.GetLanguageString("ReturnSenderParaFault", HsLangTable, out message))
                 {
-                    str1 = "返回出厂设置失败！";
+                    message = "返回出厂设置失败！";
                 }
-                ShowCustomMessageBox(this, str1, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
+                ShowCustomMessageBox(this, message, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
 
                 EnsureBottomBarEnabledAfterReturnFactoryFlow();
                 return;
@@ -237,12 +237,12 @@ namespace SyveTra.GigabitSystem.UI
             if (theRes != HWSoftwareSpaceRes.OK)
             {
                 CloseProcessForm();
-                string str1 = "";
-                if (!CustomTransform.GetLanguageString("ReturnSenderParaFault", HsLangTable, out str1))
+                string message = "";
+                if (!CustomTransform.GetLanguageString("ReturnSenderParaFault", HsLangTable, out message))
                 {
-                    str1 = "返回出厂设置失败！";
+                    message = "返回出厂设置失败！";
                 }
-                ShowCustomMessageBox(this, str1, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
+                ShowCustomMessageBox(this, message, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
 
                 EnsureBottomBarEnabledAfterReturnFactoryFlow();
             }
@@ -305,12 +305,12 @@ namespace SyveTra.GigabitSystem.UI
             // empty list for this port.
             _senderModulationInfoList.Clear();
             OnSenderModulationInfoChanged(this, new SenderModulationInfoChangedEventArgs(_senderModulationInfoList, true, _selectedPortName));
-            string str1 = "";
-            if (!CustomTransform.GetLanguageString("ReturnSenderParaSuccessful", HsLangTable, out str1))
+            string message = "";
+            if (!CustomTransform.GetLanguageString("ReturnSenderParaSuccessful", HsLangTable, out message))
             {
-                str1 = "返回出厂设置成功,请重新配置显示屏和冗余信息!";
+                message = "返回出厂设置成功,请重新配置显示屏和冗余信息!";
             }
-            ShowCustomMessageBox(this, str1, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
+            ShowCustomMessageBox(this, message, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
 
             // Clearing the screen and redundancy UI only after the success message keeps it intact
             // on every failure path.
@@ -698,15 +698,15 @@ namespace SyveTra.GigabitSystem.UI
             var saveFileName = "";
 
             bool canWrite = true;
-            string str1 = string.Empty;
+            string localizedText = string.Empty;
             using (SaveFileDialog saveFileDialog = new SaveFileDialog())
             {
-                if (!CustomTransform.GetLanguageString("SystemProfiles", HsLangTable, out str1))
+                if (!CustomTransform.GetLanguageString("SystemProfiles", HsLangTable, out localizedText))
                 {
-                    str1 = "系统配置文件";
+                    localizedText = "系统配置文件";
                 }
 
-                saveFileDialog.Filter = str1 + "(*.scfg)|*.scfg";
+                saveFileDialog.Filter = localizedText + "(*.scfg)|*.scfg";
                 saveFileDialog.DefaultExt = ".scfg";
                 // A cancelled dialog returns before the try block, so no success or failure
                 // message is shown.
@@ -755,11 +755,11 @@ namespace SyveTra.GigabitSystem.UI
             {
                 if (!canWrite)
                 {
-                    if (!CustomTransform.GetLanguageString("SaveSysProfilesFailed", HsLangTable, out str1))
+                    if (!CustomTransform.GetLanguageString("SaveSysProfilesFailed", HsLangTable, out localizedText))
                     {
-                        str1 = "保存系统配置文件失败！";
+                        localizedText = "保存系统配置文件失败！";
                     }
-                    ShowCustomMessageBox(this, str1, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
+                    ShowCustomMessageBox(this, localizedText, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
                 }
                 else
                 {

@@ -73,29 +73,29 @@ namespace SyveTra.GigabitSystem.UI
 				return;
 			}
 			List<object> allObjectData = scannerDataGridView_scannerCollection.GetAllObjectData();
-			List<int> list = new List<int>();
-			int num = 0;
-			List<FlashTopologyAndMeaasge> list2 = new List<FlashTopologyAndMeaasge>();
-			foreach (object item2 in allObjectData)
+			List<int> seenSerials = new List<int>();
+			int cabinetGroupNum = 0;
+			List<FlashTopologyAndMeaasge> busFlashList = new List<FlashTopologyAndMeaasge>();
+			foreach (object rowData in allObjectData)
 			{
-				// Each row is cloned, so the list handed to the group-order dialog is a copy and
+				// Each row is cloned, so the seenSerials handed to the group-order dialog is a copy and
 				// edits made there don't reach the grid's objects.
-				FlashTopologyAndMeaasge flashTopologyAndMeaasge2 = (item2 as FlashTopologyAndMeaasge).Clone() as FlashTopologyAndMeaasge;
+				FlashTopologyAndMeaasge rowCopy = (rowData as FlashTopologyAndMeaasge).Clone() as FlashTopologyAndMeaasge;
 				// Counts each bus serial number once, so several rows sharing a serial add their
 				// group count only the first time. Two serials with 4 and 6 groups give a cabinet
 				// total of 10.
-				if (!list.Contains(flashTopologyAndMeaasge2.SerialNumOfThisBus))
+				if (!seenSerials.Contains(rowCopy.SerialNumOfThisBus))
 				{
-					num += flashTopologyAndMeaasge2.GroupNumInModule;
-					list.Add(flashTopologyAndMeaasge2.SerialNumOfThisBus);
-					list2.Add(flashTopologyAndMeaasge2);
+					cabinetGroupNum += rowCopy.GroupNumInModule;
+					seenSerials.Add(rowCopy.SerialNumOfThisBus);
+					busFlashList.Add(rowCopy);
 				}
 			}
 			Form_FlashGroupOrder form_FlashGroupOrder = new Form_FlashGroupOrder(flashTopologyAndMeaasge.GroupNumInModule, flashTopologyAndMeaasge.GroupOrderInModule);
 			form_FlashGroupOrder.Owner = ParentForm;
 			form_FlashGroupOrder.StartPosition = FormStartPosition.CenterParent;
-			form_FlashGroupOrder.CabinetGroupNum = num;
-			form_FlashGroupOrder.FlashOfOneBusList = list2;
+			form_FlashGroupOrder.CabinetGroupNum = cabinetGroupNum;
+			form_FlashGroupOrder.FlashOfOneBusList = busFlashList;
 			form_FlashGroupOrder.BusIndex = flashTopologyAndMeaasge.SerialNumOfThisBus;
 			form_FlashGroupOrder.ShowInTaskbar = false;
 			// The order dialog reads its strings from this form's language file, named by swapping

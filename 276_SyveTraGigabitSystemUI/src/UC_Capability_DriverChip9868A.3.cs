@@ -495,12 +495,12 @@ using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
             else if ((result < 0x19) || (result > 0x4b))
             {
                 e.Cancel = true;
-                string str2;
-                if (!CustomTransform.GetLanguageString("OccupyMustBe20T75", _hsTable, out str2))
+                string rangeMessage;
+                if (!CustomTransform.GetLanguageString("OccupyMustBe20T75", _hsTable, out rangeMessage))
                 {
-                    str2 = "占空比必须在25-75之间！";
+                    rangeMessage = "占空比必须在25-75之间！";
                 }
-                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, str2, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, rangeMessage, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
             }
         }
 

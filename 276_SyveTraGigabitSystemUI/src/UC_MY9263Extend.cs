@@ -928,8 +928,8 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Turns the table's fractional gain into the percentage shown beside the "%" label.
             // 0.875 becomes "87.50".
-            string str2 = (fCurrentGain * 100).ToString("f2");
-            return str2;
+            string displayText = (fCurrentGain * 100).ToString("f2");
+            return displayText;
         }
 
         /// <summary>

@@ -40,19 +40,19 @@ namespace SyveTra.GigabitSystem.UI
                     ZipEntry entry = new ZipEntry(Path.GetFileName(srcFilePath));
                     entry.DateTime = DateTime.Now;
                     stream.PutNextEntry(entry);
-                    FileStream stream2 = File.OpenRead(srcFilePath);
+                    FileStream sourceFile = File.OpenRead(srcFilePath);
                     int count = 0;
                     do
                     {
                         // The do/while writes the final zero-length read as well. Writing 0 bytes
                         // has no effect, so the loop ends cleanly on an empty file.
-                        count = stream2.Read(this._buffer, 0, 0x1000);
+                        count = sourceFile.Read(this._buffer, 0, 0x1000);
                         stream.Write(this._buffer, 0, count);
                     }
                     while (count > 0);
                     stream.Finish();
                     stream.Close();
-                    stream2.Close();
+                    sourceFile.Close();
                 }
                 SystemLogCtrl.Info("压缩文件完成！");
                 return true;
@@ -100,31 +100,31 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void AddFolderEntries(ZipOutputStream stream, string folder, string strFile, Crc32 crc)
         {
-            foreach (string str2 in Directory.GetFileSystemEntries(folder))
+            foreach (string fileSystemEntry in Directory.GetFileSystemEntries(folder))
             {
-                if (Directory.Exists(str2))
+                if (Directory.Exists(fileSystemEntry))
                 {
-                    this.AddFolderEntries(stream, str2, strFile, crc);
+                    this.AddFolderEntries(stream, fileSystemEntry, strFile, crc);
                 }
                 else
                 {
-                    FileStream stream2 = File.OpenRead(str2);
+                    FileStream sourceFile = File.OpenRead(fileSystemEntry);
                     // The CRC is reset per file, so each entry gets the checksum of its
                     // own bytes only.
                     crc.Reset();
-                    ZipEntry entry = new ZipEntry(str2.Substring(strFile.LastIndexOf(@"\") + 1));
+                    ZipEntry entry = new ZipEntry(fileSystemEntry.Substring(strFile.LastIndexOf(@"\") + 1));
                     entry.DateTime = DateTime.Now;
                     stream.PutNextEntry(entry);
                     int count = 0;
                     do
                     {
-                        count = stream2.Read(this._buffer, 0, 0x1000);
+                        count = sourceFile.Read(this._buffer, 0, 0x1000);
                         crc.Update(new ArraySegment<byte>(this._buffer, 0, count));
                         stream.Write(this._buffer, 0, count);
                     }
                     while (count > 0);
                     entry.Crc = crc.Value;
-                    stream2.Close();
+                    sourceFile.Close();
                 }
             }
         }
@@ -170,17 +170,17 @@ namespace SyveTra.GigabitSystem.UI
                 using (ZipOutputStream stream = new ZipOutputStream(File.Create(zipFilePath)))
                 {
                     stream.SetLevel(9);
-                    foreach (string str3 in list)
+                    foreach (string filePath in list)
                     {
-                        ZipEntry entry = new ZipEntry(Path.GetFileName(str3));
+                        ZipEntry entry = new ZipEntry(Path.GetFileName(filePath));
                         entry.DateTime = DateTime.Now;
                         stream.PutNextEntry(entry);
-                        using (FileStream stream2 = File.OpenRead(str3))
+                        using (FileStream sourceFile = File.OpenRead(filePath))
                         {
                             int count;
                             do
                             {
-                                count = stream2.Read(this._buffer, 0, 0x1000);
+                                count = sourceFile.Read(this._buffer, 0, 0x1000);
                                 stream.Write(this._buffer, 0, count);
                             }
                             while (count > 0);
@@ -214,7 +214,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 ZipEntry nextEntry;
                 string path = entryPath;
-                string str2 = " ";
+                string firstFolder = " ";
                 while ((nextEntry = stream.GetNextEntry()) != null)
                 {
                     if (!IsInsideFolder(entryPath, nextEntry.Name))
@@ -222,13 +222,13 @@ namespace SyveTra.GigabitSystem.UI
                         SystemLogCtrl.Error("解压路径超出目标文件夹：" + nextEntry.Name);
                         continue;
                     }
-                    // str2 keeps only the first folder segment plus its backslash. For example,
+                    // firstFolder keeps only the first folder segment plus its backslash. For example,
                     // "a\b" becomes "a\". A single-level name such as "a" has no backslash, so it
                     // stays as it is and equals directoryName below.
-                    str2 = Path.GetDirectoryName(nextEntry.Name);
-                    if (str2.IndexOf(@"\") >= 0)
+                    firstFolder = Path.GetDirectoryName(nextEntry.Name);
+                    if (firstFolder.IndexOf(@"\") >= 0)
                     {
-                        str2 = str2.Substring(0, str2.IndexOf(@"\") + 1);
+                        firstFolder = firstFolder.Substring(0, firstFolder.IndexOf(@"\") + 1);
                     }
                     string directoryName = Path.GetDirectoryName(nextEntry.Name);
                     string fileName = Path.GetFileName(nextEntry.Name);
@@ -250,9 +250,9 @@ namespace SyveTra.GigabitSystem.UI
                     }
                     // When the entry's folder is one level deep, the target resolves to entryPath
                     // plus that folder. This overrides the branches above.
-                    if (directoryName == str2)
+                    if (directoryName == firstFolder)
                     {
-                        path = entryPath + @"\" + str2;
+                        path = entryPath + @"\" + firstFolder;
                     }
                     if (fileName != string.Empty)
                     {
@@ -264,15 +264,15 @@ namespace SyveTra.GigabitSystem.UI
                             }
                             File.Delete(path + @"\" + fileName);
                         }
-                        FileStream stream2 = File.Create(path + @"\" + fileName);
+                        FileStream outputFile = File.Create(path + @"\" + fileName);
                         int count = 0;
                         // The Read call returns 0 at the end of the current entry, not the end of
                         // the archive. That is how each file's bytes stay separate.
                         while ((count = stream.Read(this._buffer, 0, 0x1000)) > 0)
                         {
-                            stream2.Write(this._buffer, 0, count);
+                            outputFile.Write(this._buffer, 0, count);
                         }
-                        stream2.Close();
+                        outputFile.Close();
                     }
                 }
                 stream.Close();
@@ -305,7 +305,7 @@ namespace SyveTra.GigabitSystem.UI
                 ZipInputStream stream = new ZipInputStream(new MemoryStream(buffer));
                 ZipEntry nextEntry;
                 string path = entryPath;
-                string str2 = " ";
+                string firstFolder = " ";
                 while ((nextEntry = stream.GetNextEntry()) != null)
                 {
                     if (!IsInsideFolder(entryPath, nextEntry.Name))
@@ -313,10 +313,10 @@ namespace SyveTra.GigabitSystem.UI
                         SystemLogCtrl.Error("解压路径超出目标文件夹：" + nextEntry.Name);
                         continue;
                     }
-                    str2 = Path.GetDirectoryName(nextEntry.Name);
-                    if (str2.IndexOf(@"\") >= 0)
+                    firstFolder = Path.GetDirectoryName(nextEntry.Name);
+                    if (firstFolder.IndexOf(@"\") >= 0)
                     {
-                        str2 = str2.Substring(0, str2.IndexOf(@"\") + 1);
+                        firstFolder = firstFolder.Substring(0, firstFolder.IndexOf(@"\") + 1);
                     }
                     string directoryName = Path.GetDirectoryName(nextEntry.Name);
                     string fileName = Path.GetFileName(nextEntry.Name);
@@ -336,11 +336,11 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         path = entryPath + @"\" + directoryName;
                     }
-                    if (directoryName == str2)
+                    if (directoryName == firstFolder)
                     {
-                        path = entryPath + @"\" + str2;
+                        path = entryPath + @"\" + firstFolder;
                     }
-                    FileStream stream2 = null;
+                    FileStream outputFile = null;
                     try
                     {
                         if (fileName != string.Empty)
@@ -353,11 +353,11 @@ namespace SyveTra.GigabitSystem.UI
                                 }
                                 File.Delete(path + @"\" + fileName);
                             }
-                            stream2 = File.Create(path + @"\" + fileName);
+                            outputFile = File.Create(path + @"\" + fileName);
                             int count = 0;
                             while ((count = stream.Read(this._buffer, 0, 0x1000)) > 0)
                             {
-                                stream2.Write(this._buffer, 0, count);
+                                outputFile.Write(this._buffer, 0, count);
                             }
                         }
                     }
@@ -367,9 +367,9 @@ namespace SyveTra.GigabitSystem.UI
                     }
                     finally
                     {
-                        if (stream2 != null)
+                        if (outputFile != null)
                         {
-                            stream2.Close();
+                            outputFile.Close();
                         }
                     }
                 }
@@ -391,25 +391,25 @@ namespace SyveTra.GigabitSystem.UI
         private void UnZipfile(string zipFilePath, string entryFilePath)
         {
             FileStream stream = new FileStream(zipFilePath, FileMode.Open, FileAccess.Read);
-            ZipInputStream stream2 = new ZipInputStream(stream);
-            ZipEntry entry = stream2.GetNextEntry();
+            ZipInputStream zipStream = new ZipInputStream(stream);
+            ZipEntry entry = zipStream.GetNextEntry();
             if (!IsInsideFolder(entryFilePath, entry.Name))
             {
                 SystemLogCtrl.Error("解压路径超出目标文件夹：" + entry.Name);
-                stream2.Close();
+                zipStream.Close();
                 stream.Close();
                 return;
             }
-            FileStream stream3 = new FileStream(entryFilePath + @"\" + entry.Name, FileMode.Create, FileAccess.Write);
+            FileStream outputFile = new FileStream(entryFilePath + @"\" + entry.Name, FileMode.Create, FileAccess.Write);
             int count = 0;
             do
             {
-                count = stream2.Read(this._buffer, 0, 0x1000);
-                stream3.Write(this._buffer, 0, count);
+                count = zipStream.Read(this._buffer, 0, 0x1000);
+                outputFile.Write(this._buffer, 0, count);
             }
             while (count > 0);
-            stream2.Close();
-            stream3.Close();
+            zipStream.Close();
+            outputFile.Close();
             stream.Close();
         }
 
@@ -489,9 +489,9 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 while (this._unZipFile.Count >= 1)
                 {
-                    object obj3;
+                    object lockZipFileObj;
                     ZipInfo info3;
-                    lock (obj3 = this.LockZipFileObj)
+                    lock (lockZipFileObj = this.LockZipFileObj)
                     {
                         info3 = this._unZipFile[0];
                     }
@@ -501,16 +501,16 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         this.OneEntryEndZipEvent(info3.FilePathList, info3.DirFilePath, this._bResult);
                     }
-                    lock (obj3 = this.LockZipFileObj)
+                    lock (lockZipFileObj = this.LockZipFileObj)
                     {
                         this._unZipFile.Remove(info3);
                     }
                 }
                 while (this._unZipByteList.Count >= 1)
                 {
-                    object obj4;
+                    object lockZipFileObj;
                     UnZipByteList list;
-                    lock (obj4 = this.LockZipFileObj)
+                    lock (lockZipFileObj = this.LockZipFileObj)
                     {
                         list = this._unZipByteList[0];
                     }
@@ -521,7 +521,7 @@ namespace SyveTra.GigabitSystem.UI
                         // Byte jobs have no source path, so the handler gets null for the list.
                         this.OneEntryEndZipEvent(null, list.DirfilePath, this._bResult);
                     }
-                    lock (obj4 = this.LockZipFileObj)
+                    lock (lockZipFileObj = this.LockZipFileObj)
                     {
                         this._unZipByteList.Remove(list);
                     }
@@ -840,7 +840,7 @@ namespace SyveTra.GigabitSystem.UI
             try
             {
                 ZipInputStream stream = new ZipInputStream(new MemoryStream(buffer));
-                MemoryStream stream2 = new MemoryStream();
+                MemoryStream outputStream = new MemoryStream();
                 int count = 0;
                 if (stream.GetNextEntry() != null)
                 {
@@ -853,7 +853,7 @@ namespace SyveTra.GigabitSystem.UI
                             {
                                 break;
                             }
-                            stream2.Write(this._buffer, 0, count);
+                            outputStream.Write(this._buffer, 0, count);
                         }
                         catch (Exception)
                         {
@@ -861,8 +861,8 @@ namespace SyveTra.GigabitSystem.UI
                         }
                     }
                 }
-                desByteArray = stream2.ToArray();
-                stream2.Close();
+                desByteArray = outputStream.ToArray();
+                outputStream.Close();
                 stream.Close();
                 SystemLogCtrl.Info("解压文件完成！");
                 return true;

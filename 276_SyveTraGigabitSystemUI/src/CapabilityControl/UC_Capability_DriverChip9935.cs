@@ -983,13 +983,13 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
             {
                 return;
             }
-            int num1 = (int)numericUpDown_RowDownVoltagePointOne.Value;
-            int num2 = (int)numericUpDown_RowDownVoltagePointTwo.Value;
-            int num3 = (int)numericUpDown_RowDownVoltagePointThree.Value;
-            _ls9935Special.ls9935Data.RowDownVoltagePointOne = num1;
-            _ls9935Special.ls9935Data.RowDownVoltagePointTwo = num2;
-            _ls9935Special.ls9935Data.RowDownVoltagePointThree = num3;
-            _ls9935Special.UpdateRowDownVoltagePoint(num1, num2, num3);
+            int pointOne = (int)numericUpDown_RowDownVoltagePointOne.Value;
+            int pointTwo = (int)numericUpDown_RowDownVoltagePointTwo.Value;
+            int pointThree = (int)numericUpDown_RowDownVoltagePointThree.Value;
+            _ls9935Special.ls9935Data.RowDownVoltagePointOne = pointOne;
+            _ls9935Special.ls9935Data.RowDownVoltagePointTwo = pointTwo;
+            _ls9935Special.ls9935Data.RowDownVoltagePointThree = pointThree;
+            _ls9935Special.UpdateRowDownVoltagePoint(pointOne, pointTwo, pointThree);
             _ls9935Special.ls9935Data.CopyTo(_scanBdProperty.LS9935Data);
 
         }
@@ -1000,13 +1000,13 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
             {
                 return;
             }
-            int num1 = (int)numericUpDown_RowDownClampOne.Value;
-            int num2 = (int)numericUpDown_RowDownClampTwo.Value;
-            int num3 = (int)numericUpDown_RowDownClampThree.Value;
-            _ls9935Special.ls9935Data.RowDownVoltageClampPointOne = num1;
-            _ls9935Special.ls9935Data.RowDownVoltageClampPointTwo = num2;
-            _ls9935Special.ls9935Data.RowDownVoltageClampPointThree = num3;
-            _ls9935Special.UpdateRowDownVoltageClampPoint(num1, num2, num3);
+            int clampOne = (int)numericUpDown_RowDownClampOne.Value;
+            int clampTwo = (int)numericUpDown_RowDownClampTwo.Value;
+            int clampThree = (int)numericUpDown_RowDownClampThree.Value;
+            _ls9935Special.ls9935Data.RowDownVoltageClampPointOne = clampOne;
+            _ls9935Special.ls9935Data.RowDownVoltageClampPointTwo = clampTwo;
+            _ls9935Special.ls9935Data.RowDownVoltageClampPointThree = clampThree;
+            _ls9935Special.UpdateRowDownVoltageClampPoint(clampOne, clampTwo, clampThree);
             _ls9935Special.ls9935Data.CopyTo(_scanBdProperty.LS9935Data);
         }
 
@@ -1077,13 +1077,13 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                 return;
             }
 
-            int num1 = comboBox_RowEliminateModeOne.SelectedIndex;
-            int num2 = comboBox_RowEliminateModeTwo.SelectedIndex;
-            int num3 = comboBox_RowEliminateModeThree.SelectedIndex;
-            _ls9935Special.ls9935Data.RowEliminateModeOne = num1;
-            _ls9935Special.ls9935Data.RowEliminateModeTwo = num2;
-            _ls9935Special.ls9935Data.RowEliminateModeThree = num3;
-            _ls9935Special.UpdateRowEliminateMode(num1, num2, num3);
+            int modeOne = comboBox_RowEliminateModeOne.SelectedIndex;
+            int modeTwo = comboBox_RowEliminateModeTwo.SelectedIndex;
+            int modeThree = comboBox_RowEliminateModeThree.SelectedIndex;
+            _ls9935Special.ls9935Data.RowEliminateModeOne = modeOne;
+            _ls9935Special.ls9935Data.RowEliminateModeTwo = modeTwo;
+            _ls9935Special.ls9935Data.RowEliminateModeThree = modeThree;
+            _ls9935Special.UpdateRowEliminateMode(modeOne, modeTwo, modeThree);
             _ls9935Special.ls9935Data.CopyTo(_scanBdProperty.LS9935Data);
         }
 

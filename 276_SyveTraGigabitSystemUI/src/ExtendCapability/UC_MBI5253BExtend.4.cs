@@ -33,46 +33,46 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // Each channel gain is reduced to a 6-bit field as (gain - 2) / 4 with integer
             // division. For example, gain 130 gives 32, and gain 2 gives 0. Gains 0 and 1 also
             // give 0, because C# integer division truncates toward zero (-2 / 4 == 0).
-            byte b = (byte)((this._sendGainInfo.RedGain - 2) / 4);
-            byte b2 = (byte)((this._sendGainInfo.GreenGain - 2) / 4);
-            byte b3 = (byte)((this._sendGainInfo.BlueGain - 2) / 4);
+            byte redGainField = (byte)((this._sendGainInfo.RedGain - 2) / 4);
+            byte greenGainField = (byte)((this._sendGainInfo.GreenGain - 2) / 4);
+            byte blueGainField = (byte)((this._sendGainInfo.BlueGain - 2) / 4);
             // Gain 255 is handled on its own as (255 - 1 - 2) / 4. This gives 63, the largest
             // value that fits in the 6-bit field.
             if (this._sendGainInfo.RedGain == 255)
             {
-                b = (byte)((this._sendGainInfo.RedGain - 1 - 2) / 4);
+                redGainField = (byte)((this._sendGainInfo.RedGain - 1 - 2) / 4);
             }
             if (this._sendGainInfo.GreenGain == 255)
             {
-                b2 = (byte)((this._sendGainInfo.GreenGain - 1 - 2) / 4);
+                greenGainField = (byte)((this._sendGainInfo.GreenGain - 1 - 2) / 4);
             }
             if (this._sendGainInfo.BlueGain == 255)
             {
-                b3 = (byte)((this._sendGainInfo.BlueGain - 1 - 2) / 4);
+                blueGainField = (byte)((this._sendGainInfo.BlueGain - 1 - 2) / 4);
             }
             // Only the low 6 bits (mask 63) of byte 3 take the red gain field. The top two bits
             // (mask 192) keep whatever the register mask already had. For example, mask byte 0xC5
-            // with b = 32 becomes 0xE0.
-            firstRegData[3] = (byte)((int)(b & 63) | (firstRegData[3] & 192));
+            // with redGainField = 32 becomes 0xE0.
+            firstRegData[3] = (byte)((int)(redGainField & 63) | (firstRegData[3] & 192));
             // The green gain field goes into the low 6 bits of byte 5, with the top two bits of
             // that byte kept.
-            firstRegData[5] = (byte)((int)(b2 & 63) | (firstRegData[5] & 192));
+            firstRegData[5] = (byte)((int)(greenGainField & 63) | (firstRegData[5] & 192));
             // The blue gain field goes into the low 6 bits of byte 7, with the top two bits of
             // that byte kept.
-            firstRegData[7] = (byte)((int)(b3 & 63) | (firstRegData[7] & 192));
-            byte[] array;
-            chipRegistorConfig.GetMaskSecondReg(out array);
-            byte[] array2;
-            chipRegistorConfig.GetMaskThirdReg(out array2);
-            byte[] array3;
-            chipRegistorConfig.GetMaskFourReg(out array3);
-            byte[] array4;
-            chipRegistorConfig.GetMaskFiveReg(out array4);
-            byte[] array5;
-            chipRegistorConfig.GetMaskSixReg(out array5);
-            byte[] array6;
-            chipRegistorConfig.GetMaskSpecialReg(out array6);
-            this.Initialize(isInital, firstRegData, array, array2, array3, array4, array5, array6);
+            firstRegData[7] = (byte)((int)(blueGainField & 63) | (firstRegData[7] & 192));
+            byte[] secondRegData;
+            chipRegistorConfig.GetMaskSecondReg(out secondRegData);
+            byte[] thirdRegData;
+            chipRegistorConfig.GetMaskThirdReg(out thirdRegData);
+            byte[] fourRegData;
+            chipRegistorConfig.GetMaskFourReg(out fourRegData);
+            byte[] fiveRegData;
+            chipRegistorConfig.GetMaskFiveReg(out fiveRegData);
+            byte[] sixRegData;
+            chipRegistorConfig.GetMaskSixReg(out sixRegData);
+            byte[] specialRegData;
+            chipRegistorConfig.GetMaskSpecialReg(out specialRegData);
+            this.Initialize(isInital, firstRegData, secondRegData, thirdRegData, fourRegData, fiveRegData, sixRegData, specialRegData);
             // Restores the advanced-mode flag cleared at the start. Any exception in between
             // leaves it false.
             if (!isInital)
@@ -248,72 +248,72 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             // Register arrays are 11 bytes long. Byte 0 carries the driver chip type, and bytes 3
             // to 8 carry the low/high pairs in red, green, blue order.
-            byte[] array = new byte[11];
-            byte[] array2 = new byte[11];
-            byte[] array3 = new byte[11];
-            byte[] array4 = new byte[11];
-            byte[] array5 = new byte[11];
-            byte[] array6 = new byte[11];
-            byte[] array7 = new byte[9];
+            byte[] firstRegData = new byte[11];
+            byte[] secondRegData = new byte[11];
+            byte[] thirdRegData = new byte[11];
+            byte[] fourRegData = new byte[11];
+            byte[] fiveRegData = new byte[11];
+            byte[] sixRegData = new byte[11];
+            byte[] specialRegData = new byte[9];
             // Byte 0 takes the driver chip type from the live ScanBdProp, not from a clone.
-            array[0] = (byte)this.ScanBdProp.StandardLedModuleProp.DriverChipType;
-            array[3] = Convert.ToByte(this.textBox_redLowReg.Text, 16);
-            array[4] = Convert.ToByte(this.textBox_redHighReg.Text, 16);
-            array[5] = Convert.ToByte(this.textBox_greenLowReg.Text, 16);
-            array[6] = Convert.ToByte(this.textBox_greenHighReg.Text, 16);
-            array[7] = Convert.ToByte(this.textBox_blueLowReg.Text, 16);
-            array[8] = Convert.ToByte(this.textBox_blueHighReg.Text, 16);
-            array2[0] = (byte)this.ScanBdProp.StandardLedModuleProp.DriverChipType;
-            array2[3] = Convert.ToByte(this.textBox_redLowRegs.Text, 16);
-            array2[4] = Convert.ToByte(this.textBox_redHighRegs.Text, 16);
-            array2[5] = Convert.ToByte(this.textBox_greenLowRegs.Text, 16);
-            array2[6] = Convert.ToByte(this.textBox_greenHighRegs.Text, 16);
-            array2[7] = Convert.ToByte(this.textBox_blueLowRegs.Text, 16);
-            array2[8] = Convert.ToByte(this.textBox_blueHighRegs.Text, 16);
-            array3[0] = (byte)this.ScanBdProp.StandardLedModuleProp.DriverChipType;
-            array3[3] = Convert.ToByte(this.textBox_RthirdlowByte.Text, 16);
-            array3[4] = Convert.ToByte(this.textBox_RthirdhightByte.Text, 16);
-            array3[5] = Convert.ToByte(this.textBox_GthirdLowByte.Text, 16);
-            array3[6] = Convert.ToByte(this.textBox_GthirdhightByte.Text, 16);
-            array3[7] = Convert.ToByte(this.textBox_BthirdLowByte.Text, 16);
-            array3[8] = Convert.ToByte(this.textBox_BthirdhightByte.Text, 16);
-            array4[0] = (byte)this.ScanBdProp.StandardLedModuleProp.DriverChipType;
-            array4[3] = Convert.ToByte(this.textBox_FirstGroupLow.Text, 16);
-            array4[4] = Convert.ToByte(this.textBox_FirstGroupHigh.Text, 16);
-            array4[5] = Convert.ToByte(this.textBox_SecondGroupLow.Text, 16);
-            array4[6] = Convert.ToByte(this.textBox_SecondGroupHigh.Text, 16);
-            array4[7] = Convert.ToByte(this.textBox_ThirdGroupLow.Text, 16);
-            array4[8] = Convert.ToByte(this.textBox_ThirdGroupHigh.Text, 16);
-            array5[0] = (byte)this.ScanBdProp.StandardLedModuleProp.DriverChipType;
-            array5[3] = Convert.ToByte(this.textBox_RfivelowByte.Text, 16);
-            array5[4] = Convert.ToByte(this.textBox_RfivehightByte.Text, 16);
-            array5[5] = Convert.ToByte(this.textBox_GfivelowByte.Text, 16);
-            array5[6] = Convert.ToByte(this.textBox_GfivehightByte.Text, 16);
-            array5[7] = Convert.ToByte(this.textBox_BfivelowByte.Text, 16);
-            array5[8] = Convert.ToByte(this.textBox_BfivehightByte.Text, 16);
-            array6[0] = (byte)this.ScanBdProp.StandardLedModuleProp.DriverChipType;
-            array6[3] = Convert.ToByte(this.textBox_RsixlowByte.Text, 16);
-            array6[4] = Convert.ToByte(this.textBox_RsixhightByte.Text, 16);
-            array6[5] = Convert.ToByte(this.textBox_GsixlowByte.Text, 16);
-            array6[6] = Convert.ToByte(this.textBox_GsixhightByte.Text, 16);
-            array6[7] = Convert.ToByte(this.textBox_BsixlowByte.Text, 16);
-            array6[8] = Convert.ToByte(this.textBox_BsixhightByte.Text, 16);
-            array7[0] = (byte)this.ScanBdProp.StandardLedModuleProp.DriverChipType;
-            array7[3] = Convert.ToByte(this.textBox_FirstGroupLow.Text, 16);
-            array7[4] = Convert.ToByte(this.textBox_FirstGroupHigh.Text, 16);
-            array7[5] = Convert.ToByte(this.textBox_SecondGroupLow.Text, 16);
-            array7[6] = Convert.ToByte(this.textBox_SecondGroupHigh.Text, 16);
-            array7[7] = Convert.ToByte(this.textBox_ThirdGroupLow.Text, 16);
-            array7[8] = Convert.ToByte(this.textBox_ThirdGroupHigh.Text, 16);
+            firstRegData[0] = (byte)this.ScanBdProp.StandardLedModuleProp.DriverChipType;
+            firstRegData[3] = Convert.ToByte(this.textBox_redLowReg.Text, 16);
+            firstRegData[4] = Convert.ToByte(this.textBox_redHighReg.Text, 16);
+            firstRegData[5] = Convert.ToByte(this.textBox_greenLowReg.Text, 16);
+            firstRegData[6] = Convert.ToByte(this.textBox_greenHighReg.Text, 16);
+            firstRegData[7] = Convert.ToByte(this.textBox_blueLowReg.Text, 16);
+            firstRegData[8] = Convert.ToByte(this.textBox_blueHighReg.Text, 16);
+            secondRegData[0] = (byte)this.ScanBdProp.StandardLedModuleProp.DriverChipType;
+            secondRegData[3] = Convert.ToByte(this.textBox_redLowRegs.Text, 16);
+            secondRegData[4] = Convert.ToByte(this.textBox_redHighRegs.Text, 16);
+            secondRegData[5] = Convert.ToByte(this.textBox_greenLowRegs.Text, 16);
+            secondRegData[6] = Convert.ToByte(this.textBox_greenHighRegs.Text, 16);
+            secondRegData[7] = Convert.ToByte(this.textBox_blueLowRegs.Text, 16);
+            secondRegData[8] = Convert.ToByte(this.textBox_blueHighRegs.Text, 16);
+            thirdRegData[0] = (byte)this.ScanBdProp.StandardLedModuleProp.DriverChipType;
+            thirdRegData[3] = Convert.ToByte(this.textBox_RthirdlowByte.Text, 16);
+            thirdRegData[4] = Convert.ToByte(this.textBox_RthirdhightByte.Text, 16);
+            thirdRegData[5] = Convert.ToByte(this.textBox_GthirdLowByte.Text, 16);
+            thirdRegData[6] = Convert.ToByte(this.textBox_GthirdhightByte.Text, 16);
+            thirdRegData[7] = Convert.ToByte(this.textBox_BthirdLowByte.Text, 16);
+            thirdRegData[8] = Convert.ToByte(this.textBox_BthirdhightByte.Text, 16);
+            fourRegData[0] = (byte)this.ScanBdProp.StandardLedModuleProp.DriverChipType;
+            fourRegData[3] = Convert.ToByte(this.textBox_FirstGroupLow.Text, 16);
+            fourRegData[4] = Convert.ToByte(this.textBox_FirstGroupHigh.Text, 16);
+            fourRegData[5] = Convert.ToByte(this.textBox_SecondGroupLow.Text, 16);
+            fourRegData[6] = Convert.ToByte(this.textBox_SecondGroupHigh.Text, 16);
+            fourRegData[7] = Convert.ToByte(this.textBox_ThirdGroupLow.Text, 16);
+            fourRegData[8] = Convert.ToByte(this.textBox_ThirdGroupHigh.Text, 16);
+            fiveRegData[0] = (byte)this.ScanBdProp.StandardLedModuleProp.DriverChipType;
+            fiveRegData[3] = Convert.ToByte(this.textBox_RfivelowByte.Text, 16);
+            fiveRegData[4] = Convert.ToByte(this.textBox_RfivehightByte.Text, 16);
+            fiveRegData[5] = Convert.ToByte(this.textBox_GfivelowByte.Text, 16);
+            fiveRegData[6] = Convert.ToByte(this.textBox_GfivehightByte.Text, 16);
+            fiveRegData[7] = Convert.ToByte(this.textBox_BfivelowByte.Text, 16);
+            fiveRegData[8] = Convert.ToByte(this.textBox_BfivehightByte.Text, 16);
+            sixRegData[0] = (byte)this.ScanBdProp.StandardLedModuleProp.DriverChipType;
+            sixRegData[3] = Convert.ToByte(this.textBox_RsixlowByte.Text, 16);
+            sixRegData[4] = Convert.ToByte(this.textBox_RsixhightByte.Text, 16);
+            sixRegData[5] = Convert.ToByte(this.textBox_GsixlowByte.Text, 16);
+            sixRegData[6] = Convert.ToByte(this.textBox_GsixhightByte.Text, 16);
+            sixRegData[7] = Convert.ToByte(this.textBox_BsixlowByte.Text, 16);
+            sixRegData[8] = Convert.ToByte(this.textBox_BsixhightByte.Text, 16);
+            specialRegData[0] = (byte)this.ScanBdProp.StandardLedModuleProp.DriverChipType;
+            specialRegData[3] = Convert.ToByte(this.textBox_FirstGroupLow.Text, 16);
+            specialRegData[4] = Convert.ToByte(this.textBox_FirstGroupHigh.Text, 16);
+            specialRegData[5] = Convert.ToByte(this.textBox_SecondGroupLow.Text, 16);
+            specialRegData[6] = Convert.ToByte(this.textBox_SecondGroupHigh.Text, 16);
+            specialRegData[7] = Convert.ToByte(this.textBox_ThirdGroupLow.Text, 16);
+            specialRegData[8] = Convert.ToByte(this.textBox_ThirdGroupHigh.Text, 16);
             // The parser is created from a clone so that FromBytes never alters the board property
             // directly.
             SyveTra.GigabitSystem.Common.ChipRegistorConfigBase chipRegistorConfig = SyveTra.GigabitSystem.Common.ChipRegistorConfigFactory.GetChipRegistorConfig((SyveTra.GigabitSystem.Common.ScanBoardProperty)this.ScanBdProp.Clone());
-            chipRegistorConfig.FromBytes(array);
-            chipRegistorConfig.FromBytesSecondReg(array2);
-            chipRegistorConfig.FromBytesThirdReg(array3);
-            chipRegistorConfig.FromBytesFourReg(array4);
-            chipRegistorConfig.FromBytesFiveReg(array5);
-            chipRegistorConfig.FromBytesSixReg(array6);
+            chipRegistorConfig.FromBytes(firstRegData);
+            chipRegistorConfig.FromBytesSecondReg(secondRegData);
+            chipRegistorConfig.FromBytesThirdReg(thirdRegData);
+            chipRegistorConfig.FromBytesFourReg(fourRegData);
+            chipRegistorConfig.FromBytesFiveReg(fiveRegData);
+            chipRegistorConfig.FromBytesSixReg(sixRegData);
             // ExtendProperty is updated only when the factory returns the MBI5253B config type.
             // For any other chip, the parsed bytes are dropped.
             if (chipRegistorConfig is SyveTra.GigabitSystem.Common.ChipMBI5253BRegistorConfig)
