@@ -105,12 +105,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Field time after the 0.1 ms wait, in units. For example, at 60 Hz: 125 × (16.667 −
             // 0.1) × 1000 ≈ 2,070,833.
-            float num2 = 125f * (_fieldPeriod - _fieldWaitTime) * 1000f;
-            float num3 = 9 * (_m1TranCntNum + 1) + (29 + 6 * (_shiftUnitNum + 8) + 1) * _dclkUnitCycle;
-            float num4 = _m1TranCntNum + 1 + _dclkUnitCycle;
-            float num5 = _m1TranCntNum + 1;
+            float fieldUnits = 125f * (_fieldPeriod - _fieldWaitTime) * 1000f;
+            float fieldOverhead = 9 * (_m1TranCntNum + 1) + (29 + 6 * (_shiftUnitNum + 8) + 1) * _dclkUnitCycle;
+            float scanOverhead = _m1TranCntNum + 1 + _dclkUnitCycle;
+            float subfieldOverhead = _m1TranCntNum + 1;
             // All division is done in float, and the cast to int truncates toward zero.
-            return (int)((((num2 - num3) / _scanCount - num4) / 16 - num5) / _dclkUnitCycle);
+            return (int)((((fieldUnits - fieldOverhead) / _scanCount - scanOverhead) / 16 - subfieldOverhead) / _dclkUnitCycle);
         }
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public int GetTotalGclkUnitNumPerScan(ChipSM16380SHRGBVExtendProperty extendProp
             , ScanBoardProperty scnaBdProp)
         {
-            float num2 = 0;
+            float totalGclkNum = 0;
             // With photo optimization, the total comes from the gray scale setting instead of from
             // the field time.
             if (extendProp.TakePhotosOptimization)
@@ -146,21 +146,21 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 // For example, max eliminate time 4, register 2 and divisor 2 give 4 + 64 × 4 / 2
                 // = 132.
-                num2 = Convert.ToSingle(maxEliminateTime + 64 * Math.Pow(2, rowScanGrayScaleReg) / frequencyDivisionFactor);
+                totalGclkNum = Convert.ToSingle(maxEliminateTime + 64 * Math.Pow(2, rowScanGrayScaleReg) / frequencyDivisionFactor);
             }
             else
             {
-                float num3 = 125000f * (_fieldPeriod - _fieldWaitTime);
-                float num4 = 3 * (_m2TranCntNum + 1) + (9 + _blankUnitNum + 1) * _dclkUnitCycle;
-                float num5 = _m2TranCntNum + 1 + _dclkUnitCycle;
-                float num6 = 2 * (_m2TranCntNum + 1);
+                float fieldUnits = 125000f * (_fieldPeriod - _fieldWaitTime);
+                float fieldOverhead = 3 * (_m2TranCntNum + 1) + (9 + _blankUnitNum + 1) * _dclkUnitCycle;
+                float refreshOverhead = _m2TranCntNum + 1 + _dclkUnitCycle;
+                float scanOverhead = 2 * (_m2TranCntNum + 1);
                 // Depends on the _refNumPerVs stored by GetRefNumPerVs.
-                num2 = ((((num3 - num4) / _refNumPerVs) - num5) / _scanCount - num6) / _dclkUnitCycle - _blankUnitNum;
+                totalGclkNum = ((((fieldUnits - fieldOverhead) / _refNumPerVs) - refreshOverhead) / _scanCount - scanOverhead) / _dclkUnitCycle - _blankUnitNum;
             }
 
             // Stored for GetBrightEfficiency and GetM2TranCntNum.
-            _totalGclkNumPerScan = (int)num2;
-            return (int)num2;
+            _totalGclkNumPerScan = (int)totalGclkNum;
+            return (int)totalGclkNum;
         }
 
         /// <summary>
@@ -176,9 +176,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int rowScanGrayScaleReg = extendProp.RowScanGrayScaleReg;
             int frequencyDivisionFactor = extendProp.FrequencyDivisionFactor;
 
-            float num2 = Convert.ToSingle(maxEliminateTimes + extendProp.RowScanGrayScale / frequencyDivisionFactor + _blankUnitNum);
-            _gclkNumPerScan = (int)num2;
-            return (int)num2;
+            float gclkNum = Convert.ToSingle(maxEliminateTimes + extendProp.RowScanGrayScale / frequencyDivisionFactor + _blankUnitNum);
+            _gclkNumPerScan = (int)gclkNum;
+            return (int)gclkNum;
         }
 
         /// <summary>
@@ -199,13 +199,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns>M2TranCntNum,16bit</returns>
         public int GetM2TranCntNum()
         {
-            float num = 125 * (_fieldPeriod - _fieldWaitTime) * 1000;
-            float num2 = (_totalGclkNumPerScan + _blankUnitNum) * _scanCount * _refNumPerVs * _gclkUnitCycle;
-            float num3 = _refNumPerVs * _gclkUnitCycle;
-            float num4 = 2 * _scanCount * _refNumPerVs + _refNumPerVs + 4;
+            float fieldUnits = 125 * (_fieldPeriod - _fieldWaitTime) * 1000;
+            float gclkUnits = (_totalGclkNumPerScan + _blankUnitNum) * _scanCount * _refNumPerVs * _gclkUnitCycle;
+            float refreshUnits = _refNumPerVs * _gclkUnitCycle;
+            float transferCount = 2 * _scanCount * _refNumPerVs + _refNumPerVs + 4;
             // Time left after the GCLK periods, shared out over the per-scan and per-refresh
             // transfers, minus one.
-            return (int)((num - num2 - num3) / num4 - 1);
+            return (int)((fieldUnits - gclkUnits - refreshUnits) / transferCount - 1);
         }
 
         /// <summary>
@@ -219,41 +219,41 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // For example, register 4 with RefNumPerVs 16 gives 64 × 16 × 16 = 16384, which maps
             // to depth 15.
-            int num = Convert.ToInt32(64 * Math.Pow(2, extendProp.RowScanGrayScaleReg)) * extendProp.RefNumPerVs;
-            if (num == 65536)
+            int grayLevels = Convert.ToInt32(64 * Math.Pow(2, extendProp.RowScanGrayScaleReg)) * extendProp.RefNumPerVs;
+            if (grayLevels == 65536)
             {
-                num -= 1;
+                grayLevels -= 1;
             }
 
             // Each doubling adds one bit: below 2048 gives 11, 4096 to 8191 gives 13. Values above
             // 65536 match no branch and keep this default of 13.
-            byte num2 = 13;
-            if (num < 2048)
+            byte grayDepth = 13;
+            if (grayLevels < 2048)
             {
-                num2 = 11;
+                grayDepth = 11;
             }
-            else if (num < 4096)
+            else if (grayLevels < 4096)
             {
-                num2 = 12;
+                grayDepth = 12;
             }
-            else if (num < 8192)
+            else if (grayLevels < 8192)
             {
-                num2 = 13;
+                grayDepth = 13;
             }
-            else if (num < 16384)
+            else if (grayLevels < 16384)
             {
-                num2 = 14;
+                grayDepth = 14;
             }
-            else if (num < 32768)
+            else if (grayLevels < 32768)
             {
-                num2 = 15;
+                grayDepth = 15;
             }
-            else if (num <= 65536)
+            else if (grayLevels <= 65536)
             {
-                num2 = 16;
+                grayDepth = 16;
             }
 
-            return num2;
+            return grayDepth;
         }
 
         /// <summary>
