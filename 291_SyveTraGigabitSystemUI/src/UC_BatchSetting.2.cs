@@ -1739,7 +1739,7 @@ namespace SyveTra.GigabitSystem.UI
                     // other path (failed poll, failed request, empty result) leaves it false.
                     isReadOk = false;
                     ReadCoefsAverageMatrix(lsDic.Key, lsDic.Value, Frm_MultiBatchControl.CommonData.BatchSData[lsDic.Key][0].SerialPort);
-                    int num1 = 0;
+                    int waitSlices = 0;
                     // Waits in 200 ms slices and pumps messages with DoEvents between them. This
                     // is needed because the code runs on the UI thread and the read chain reports
                     // back through _waitDBCompleteMetux. The limit is 600 slices per scan-board
@@ -1747,9 +1747,9 @@ namespace SyveTra.GigabitSystem.UI
                     // Reaching the limit leaves isReadOk false, which counts as a read failure.
                     while (!_waitDBCompleteMetux.WaitOne(200, false))
                     {
-                        num1++;
+                        waitSlices++;
                         System.Windows.Forms.Application.DoEvents();
-                        if (num1 == 600 * lsDic.Value.Count)
+                        if (waitSlices == 600 * lsDic.Value.Count)
                         {
                             isReadOk = false;
                             break;
