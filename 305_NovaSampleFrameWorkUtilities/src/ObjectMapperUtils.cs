@@ -161,21 +161,21 @@ namespace Nova.SampleFrameWork.Utilities
             if (destValue == null) return true;
             if (pi.PropertyType == typeof(byte[]))
             {
-                byte[] b1 = (byte[])value;
-                byte[] b2 = (byte[])destValue;
+                byte[] sourceVersion = (byte[])value;
+                byte[] destVersion = (byte[])destValue;
                 // Byte array versions must match element by element; a differing length also
                 // counts as a mismatch.
-                if (!b1.SequenceEqual(b2)) return false;
+                if (!sourceVersion.SequenceEqual(destVersion)) return false;
             }
             else if (pi.PropertyType == typeof(DateTime))
             {
-                DateTime dt1 = (DateTime)value;
-                DateTime dt2 = (DateTime)destValue;
+                DateTime sourceDate = (DateTime)value;
+                DateTime destDate = (DateTime)destValue;
                 // A date at or below DefaultMinDate on either side counts as never saved, so the
                 // comparison is skipped, yet the value is still stamped with the current time.
-                if (dt1 > DateTimeUtils.DefaultMinDate && dt2 > DateTimeUtils.DefaultMinDate)
+                if (sourceDate > DateTimeUtils.DefaultMinDate && destDate > DateTimeUtils.DefaultMinDate)
                 {
-                    if (dt1 != dt2) return false;
+                    if (sourceDate != destDate) return false;
                 }
                 //只要是修改了数据，就会修改其版本
                 value = DateTime.Now;
@@ -189,24 +189,24 @@ namespace Nova.SampleFrameWork.Utilities
         /// </summary>
         public static void Map<T1, T2>(T1 source, T2 dest)
         {
-            Type type = typeof(T1);
-            if (source == null) throw new Exception(string.Format("ObjectMapper {0}：source不能为空", type.FullName));
-            Type type2 = typeof(T2);
-            if (dest == null) throw new Exception(string.Format("ObjectMapper {0}：destination不能为空", type2.FullName));
+            Type sourceType = typeof(T1);
+            if (source == null) throw new Exception(string.Format("ObjectMapper {0}：source不能为空", sourceType.FullName));
+            Type destType = typeof(T2);
+            if (dest == null) throw new Exception(string.Format("ObjectMapper {0}：destination不能为空", destType.FullName));
 
             //反射解析类的属性
-            List<PropertyInfo> pis = GetCachedProperties(type);
-            List<PropertyInfo> pis2 = GetCachedProperties(type2);
+            List<PropertyInfo> sourceProperties = GetCachedProperties(sourceType);
+            List<PropertyInfo> destProperties = GetCachedProperties(destType);
 
-            foreach (var pi2 in pis2)
+            foreach (var destProperty in destProperties)
             {
-                var pi = pis.FirstOrDefault(a => a.Name == pi2.Name);
-                if (pi == null) continue;
+                var sourceProperty = sourceProperties.FirstOrDefault(a => a.Name == destProperty.Name);
+                if (sourceProperty == null) continue;
                 // An int and an int? with the same name are treated as different types and
                 // skipped.
-                if (pi.PropertyType != pi2.PropertyType) continue;
-                object value = pi.GetValue(source, null);
-                pi2.SetValue(dest, value, null);
+                if (sourceProperty.PropertyType != destProperty.PropertyType) continue;
+                object value = sourceProperty.GetValue(source, null);
+                destProperty.SetValue(dest, value, null);
             }
 
         }
@@ -291,18 +291,18 @@ namespace Nova.SampleFrameWork.Utilities
 
             foreach (var pi in typePis)
             {
-                object value1 = pi.GetValue(src, null);
-                object value2 = pi.GetValue(dest, null);
+                object srcValue = pi.GetValue(src, null);
+                object destValue = pi.GetValue(dest, null);
                 // Values are compared with object.Equals, except byte[] values, which are compared
                 // element by element.
-                if (value1 == null && value2 == null)
+                if (srcValue == null && destValue == null)
                     continue;
-                else if (value1 is byte[] && value2 is byte[])
+                else if (srcValue is byte[] && destValue is byte[])
                 {
-                    if (!((byte[])value1).SequenceEqual((byte[])value2))
+                    if (!((byte[])srcValue).SequenceEqual((byte[])destValue))
                         return DataRowState.Modified;
                 }
-                else if (!object.Equals(value1, value2))
+                else if (!object.Equals(srcValue, destValue))
                     return DataRowState.Modified;
             }
             return DataRowState.Unchanged;
@@ -341,7 +341,7 @@ namespace Nova.SampleFrameWork.Utilities
 
         void RunCompareSample()
         {
-            Test t1 = new Test()
+            Test vo = new Test()
             {
                 Id = Guid.NewGuid(),
                 No = 1,
@@ -349,26 +349,26 @@ namespace Nova.SampleFrameWork.Utilities
                 Date = DateTime.Today,
                 Price = (decimal)0.1
             };
-            List<Test> list1 = new List<Test>();
-            list1.Add(t1);
+            List<Test> voList = new List<Test>();
+            voList.Add(vo);
 
-            Test t2 = new Test()
+            Test po = new Test()
             {
-                Id = t1.Id,
+                Id = vo.Id,
                 No = 1,
                 Name = "A",
                 Date = DateTime.Today,
                 Price = (decimal)0.1
             };
-            List<Test> list2 = new List<Test>();
-            list2.Add(t2);
+            List<Test> poList = new List<Test>();
+            poList.Add(po);
 
             IList<Test> addedList = new List<Test>();
             IList<Test> deletedList = new List<Test>();
             IList<Test> modifiedList = new List<Test>();
             IList<Test> unchangedList = new List<Test>();
 
-            ObjectMapperUtils.Compare(list1, list2, a => a.Id,
+            ObjectMapperUtils.Compare(voList, poList, a => a.Id,
                 out addedList, out deletedList, out modifiedList, out unchangedList);
         }
 
