@@ -256,8 +256,8 @@ namespace SyveTra.GigabitSystem.EDID
             if (!this.InvokeRequired)
             {
 
-                string str1 = this.GetLanguageInfo("CurrentAddress", "当前控制器地址");
-                string str = str1 + e.Request.DesAddr.ToString() + " " + this.GetLanguageInfo("Begin", "开始") +
+                string addressPrefix = this.GetLanguageInfo("CurrentAddress", "当前控制器地址");
+                string str = addressPrefix + e.Request.DesAddr.ToString() + " " + this.GetLanguageInfo("Begin", "开始") +
                                 _protocalLan.GetProtocalParseString(ParseProtocalInterface(e.Request.Tag)) + "......";
                 StateShow(str, Color.Black);
                 VisibleProgressBar(true);
@@ -275,8 +275,8 @@ namespace SyveTra.GigabitSystem.EDID
             {
                 VisibleProgressBar(false);
 
-                String str1 = this.GetLanguageInfo("CurrentAddress", "当前控制器地址");
-                String str = str1 + e.Request.DesAddr.ToString() + " " +
+                String addressPrefix = this.GetLanguageInfo("CurrentAddress", "当前控制器地址");
+                String str = addressPrefix + e.Request.DesAddr.ToString() + " " +
                              _protocalLan.GetProtocalParseString(ParseProtocalInterface(e.Request.Tag)) + " " + _protocalLan.GetPackageResultInfo(e.Request);
 
                 // Any failed packet, port error or nonzero ack shows the error and returns, so no
@@ -338,8 +338,8 @@ namespace SyveTra.GigabitSystem.EDID
         {
             if (!this.InvokeRequired)
             {
-                String str1 = this.GetLanguageInfo("CurrentAddress", "当前控制器地址");
-                String str = str1 + e.Request.DesAddr.ToString() + " " + this.GetLanguageInfo("Begin", "开始") +
+                String addressPrefix = this.GetLanguageInfo("CurrentAddress", "当前控制器地址");
+                String str = addressPrefix + e.Request.DesAddr.ToString() + " " + this.GetLanguageInfo("Begin", "开始") +
                              _protocalLan.GetProtocalParseString(ParseProtocalInterface(e.Request.Tag)) + "......";
                 StateShow(str, Color.Black);
                 VisibleProgressBar(true);
@@ -357,8 +357,8 @@ namespace SyveTra.GigabitSystem.EDID
             {
                 VisibleProgressBar(false);
 
-                String str1 = this.GetLanguageInfo("CurrentAddress", "当前控制器地址");
-                String str = str1 + e.Request.DesAddr.ToString() + " " +
+                String addressPrefix = this.GetLanguageInfo("CurrentAddress", "当前控制器地址");
+                String str = addressPrefix + e.Request.DesAddr.ToString() + " " +
                              _protocalLan.GetProtocalParseString(ParseProtocalInterface(e.Request.Tag)) + " " + _protocalLan.GetPackageResultInfo(e.Request);
 
                 if ((e.Request.PackResult != PackageResults.ok) ||
@@ -432,8 +432,8 @@ namespace SyveTra.GigabitSystem.EDID
         {
             if (!this.InvokeRequired)
             {
-                String str1 = this.GetLanguageInfo("CurrentAddress", "当前控制器地址");
-                String str = str1 + e.Request.DesAddr.ToString() + " " + this.GetLanguageInfo("Begin", "开始") +
+                String addressPrefix = this.GetLanguageInfo("CurrentAddress", "当前控制器地址");
+                String str = addressPrefix + e.Request.DesAddr.ToString() + " " + this.GetLanguageInfo("Begin", "开始") +
                              _protocalLan.GetProtocalParseString(ParseProtocalInterface(e.Request.Tag)) + "......";
                 StateShow(str, Color.Black);
                 VisibleProgressBar(true);
@@ -451,8 +451,8 @@ namespace SyveTra.GigabitSystem.EDID
             {
                 VisibleProgressBar(false);
 
-                String str1 = this.GetLanguageInfo("CurrentAddress", "当前控制器地址");
-                String str = str1 + e.Request.DesAddr.ToString() + " " +
+                String addressPrefix = this.GetLanguageInfo("CurrentAddress", "当前控制器地址");
+                String str = addressPrefix + e.Request.DesAddr.ToString() + " " +
                              _protocalLan.GetProtocalParseString(ParseProtocalInterface(e.Request.Tag)) + " " + _protocalLan.GetPackageResultInfo(e.Request);
                 if ((e.Request.PackResult != PackageResults.ok) ||
                     (e.Request.CommResult != Nova.IO.Port.CommResults.OK) ||
