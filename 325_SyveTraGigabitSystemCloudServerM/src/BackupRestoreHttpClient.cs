@@ -387,8 +387,8 @@ namespace SyveTra.GigabitSystem.CloudServerManager
                     SystemLogCtrl.Info("获取最终上传文件URL失败：" + url);
                     throw new Exception("");
                 }
-                JObject obj2 = JObject.Parse(result);
-                fileUrlPath = obj2.GetValue("data").ToObject<string>();
+                JObject urlReply = JObject.Parse(result);
+                fileUrlPath = urlReply.GetValue("data").ToObject<string>();
                 return true;
             }
             catch (Exception ex)
