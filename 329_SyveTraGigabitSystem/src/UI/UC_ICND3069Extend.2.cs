@@ -248,7 +248,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             Byte[] data1 = new Byte[] { 170, 0, 170, 0, 170, 0, 0, 0 };
             Byte[] data2 = new Byte[] { 170, 1, 170, 1, 170, 1, 0, 0 };
-            Byte[] array = new Byte[]
+            Byte[] badPixelGainRegData = new Byte[]
             {
                 (Byte)this._extendProperty.BadPixelGainR,
                 42,
@@ -259,7 +259,7 @@ namespace SyveTra.GigabitSystem.UI
             };
             // Null here stops all seven writes below.
             Byte[] removePointsRegValue = this._extendProperty.GetRemovePointsRegValue();
-            Byte[] array2 = new Byte[]
+            Byte[] gainRegData = new Byte[]
             {
                 (Byte)this._extendProperty.RedGain,
                 42,
@@ -276,11 +276,11 @@ namespace SyveTra.GigabitSystem.UI
             {
                 this.SendRegDataToHW(0x1B000300, data1, "");
                 this.SendRegDataToHW(0x1B000308, data2, "");
-                this.SendRegDataToHW(0x1B000310, array, "");
+                this.SendRegDataToHW(0x1B000310, badPixelGainRegData, "");
                 // The next block starts at 0x1B000338, which leaves 32 bytes from here for this
                 // block. The blocks around it are 8 bytes apart.
                 this.SendRegDataToHW(0x1B000318, removePointsRegValue, "");
-                this.SendRegDataToHW(0x1B000338, array2, "");
+                this.SendRegDataToHW(0x1B000338, gainRegData, "");
                 this.SendRegDataToHW(0x1B000340, data3, "");
                 this.SendRegDataToHW(0x1B000348, data4, "");
             }
