@@ -2183,26 +2183,26 @@ namespace SyveTra.GigabitSystem.DataBase
             // Items are separated by '-', the same character used between coordinates of different
             // modules, so a value written with a minus sign splits into extra pieces and parsing
             // of that item fails.
-            string[] str = infoString.Split(SEPARATOR);
-            if (moduleIndex >= str.Length)
+            string[] items = infoString.Split(SEPARATOR);
+            if (moduleIndex >= items.Length)
             {
                 return false;
             }
-            string[] str1 = str[moduleIndex].Split(',');
-            if (str1.Length != 2)
+            string[] coordParts = items[moduleIndex].Split(',');
+            if (coordParts.Length != 2)
             {
                 return false;
             }
 
             // Each item looks like "(12,34)". Split on ',' gives "(12" and "34)"; Substring(1,
             // Length-1) drops the '(' to give "12", and Remove drops the ')' to give "34".
-            string str2 = str1[0].Substring(1, str1[0].Length - 1);
-            string str3 = str1[1].Remove(str1[1].Length - 1);
-            if (!int.TryParse(str2, out XInCabinet))
+            string xText = coordParts[0].Substring(1, coordParts[0].Length - 1);
+            string yText = coordParts[1].Remove(coordParts[1].Length - 1);
+            if (!int.TryParse(xText, out XInCabinet))
             {
                 return false;
             }
-            if (!int.TryParse(str3, out YInCabinet))
+            if (!int.TryParse(yText, out YInCabinet))
             {
                 return false;
             }
@@ -2225,27 +2225,27 @@ namespace SyveTra.GigabitSystem.DataBase
             PixelRowInCabinet = 0;
             // ItemArray[10] is ModuleSizeList. AddCabinet writes the (cols,rows) list there.
             string infoString = dataSet.Tables[0].Rows[index].ItemArray[10].ToString();
-            string[] str = infoString.Split(SEPARATOR);
-            // moduleIndex equal to str.Length passes this check and then indexes past the array.
+            string[] items = infoString.Split(SEPARATOR);
+            // moduleIndex equal to items.Length passes this check and then indexes past the array.
             // The resulting exception is caught by GetIrRegularCabinetByIndex, which returns
             // false.
-            if (moduleIndex > str.Length)
+            if (moduleIndex > items.Length)
             {
                 return false;
             }
-            string[] str1 = str[moduleIndex].Split(',');
-            if (str1.Length != 2)
+            string[] sizeParts = items[moduleIndex].Split(',');
+            if (sizeParts.Length != 2)
             {
                 return false;
             }
 
-            string str2 = str1[0].Substring(1, str1[0].Length - 1);
-            string str3 = str1[1].Remove(str1[1].Length - 1);
-            if (!int.TryParse(str2, out PixelColInCabinet))
+            string colText = sizeParts[0].Substring(1, sizeParts[0].Length - 1);
+            string rowText = sizeParts[1].Remove(sizeParts[1].Length - 1);
+            if (!int.TryParse(colText, out PixelColInCabinet))
             {
                 return false;
             }
-            if (!int.TryParse(str3, out PixelRowInCabinet))
+            if (!int.TryParse(rowText, out PixelRowInCabinet))
             {
                 return false;
             }
