@@ -93,12 +93,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 return false;
             if (!(obj is ChipHX8932ExtendProperty))
                 return false;
-            ChipHX8932ExtendProperty obj1 = (ChipHX8932ExtendProperty)obj;
+            ChipHX8932ExtendProperty target = (ChipHX8932ExtendProperty)obj;
             if (RegisterArray != null)
             {
                 // Only the two register words are copied. FirstRegValue, SecondRegValue and
                 // inherited state stay as they are on the target.
-                Array.Copy(RegisterArray, obj1.RegisterArray, RegisterArray.Length);
+                Array.Copy(RegisterArray, target.RegisterArray, RegisterArray.Length);
             }
             return true;
         }
