@@ -241,24 +241,24 @@ namespace SyveTra.GigabitSystem.UI
 
             // The upper limit for the first coupling value is 16 when SubField is 0x10, otherwise
             // 255.
-            int num1 = _extendProperty.SubField == 0x10 ? 0x10 : 255;
+            int couplingMax = _extendProperty.SubField == 0x10 ? 0x10 : 255;
 
             var valueR = numericUpDown_RCouplingOptimizationFirst.Value;
             var valueG = numericUpDown_GCouplingOptimizationFirst.Value;
             var valueB = numericUpDown_BCouplingOptimizationFirst.Value;
             // The current values are clamped first, so no value is above the limit that is about
             // to be set. For example, with SubField 0x10 a value of 40 becomes 16.
-            valueR = valueR > num1 ? num1 : valueR;
-            valueG = valueG > num1 ? num1 : valueG;
-            valueB = valueB > num1 ? num1 : valueB;
+            valueR = valueR > couplingMax ? couplingMax : valueR;
+            valueG = valueG > couplingMax ? couplingMax : valueG;
+            valueB = valueB > couplingMax ? couplingMax : valueB;
 
             numericUpDown_RCouplingOptimizationFirst.Value = valueR;
             numericUpDown_GCouplingOptimizationFirst.Value = valueG;
             numericUpDown_BCouplingOptimizationFirst.Value = valueB;
 
-            numericUpDown_RCouplingOptimizationFirst.Maximum = num1;
-            numericUpDown_GCouplingOptimizationFirst.Maximum = num1;
-            numericUpDown_BCouplingOptimizationFirst.Maximum = num1;
+            numericUpDown_RCouplingOptimizationFirst.Maximum = couplingMax;
+            numericUpDown_GCouplingOptimizationFirst.Maximum = couplingMax;
+            numericUpDown_BCouplingOptimizationFirst.Maximum = couplingMax;
         }
         /// <summary>
         /// Called after reading or resetting data. Its body is empty, so it changes nothing.
@@ -599,16 +599,16 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void SendDataToHW(Int32 Addr, String Tag, Byte[] Data)
         {
-            string str3;
+            string sendingMessage;
             //正在发送数据，请稍后...
-            if (!CustomTransform.GetLanguageString("Is_sending_parameters", base.LanguageTable, out str3))
+            if (!CustomTransform.GetLanguageString("Is_sending_parameters", base.LanguageTable, out sendingMessage))
             {
-                str3 = "正在发送数据，请稍后...";
+                sendingMessage = "正在发送数据，请稍后...";
             }
 
             // Runs SendToHW through the async command template with a progress text. The result is
             // reduced to a single success flag.
-            Global.AsyncCommandTemplateMethod(new object[] { new List<Func<Object[], ResultData>>() { new Func<object[], ResultData>(SendToHW) }, new List<string>() { str3 }, new Func<ResultData, object[]>(delegate(ResultData res) { return new object[] { (res.ReplyPackageResult == ReplyPackageResult.Success) }; }), new object[] { this.ServerProxy, base.SelectedPortName, Addr, Tag, Data }, base.ParentForm, false }, AsyncCommandType.SendCommand);
+            Global.AsyncCommandTemplateMethod(new object[] { new List<Func<Object[], ResultData>>() { new Func<object[], ResultData>(SendToHW) }, new List<string>() { sendingMessage }, new Func<ResultData, object[]>(delegate(ResultData res) { return new object[] { (res.ReplyPackageResult == ReplyPackageResult.Success) }; }), new object[] { this.ServerProxy, base.SelectedPortName, Addr, Tag, Data }, base.ParentForm, false }, AsyncCommandType.SendCommand);
         }
 
         /// <summary>
