@@ -480,9 +480,9 @@ namespace Nova.Control
             {
                 rectTop = new Rectangle(border, border, this.ClientRectangle.Width - border * 2, this.ClientRectangle.Height - border * 2);
             }
-            GraphicsPath path1 = CreateRoundRectangle(rectTop, _radius);
-            LinearGradientBrush brush1 = new LinearGradientBrush(rectTop, Color.FromArgb(topTrans, alphacolor), Color.FromArgb(topTrans, alphacolor), LinearGradientMode.Vertical);
-            g.FillPath(brush1, path1);
+            GraphicsPath topPath = CreateRoundRectangle(rectTop, _radius);
+            LinearGradientBrush topBrush = new LinearGradientBrush(rectTop, Color.FromArgb(topTrans, alphacolor), Color.FromArgb(topTrans, alphacolor), LinearGradientMode.Vertical);
+            g.FillPath(topBrush, topPath);
         }
         /// <summary>
         /// 绘制按钮控件底部渐变部分
@@ -492,7 +492,7 @@ namespace Nova.Control
         protected virtual void DrawButtonBottomStatus(Graphics g,Color alphacolor)
         {
             #region 矩形框的位置变化
-            Rectangle rectBottom1;
+            Rectangle glossRect;
             if (this.ClientRectangle.Width <= _minWidth
                 && this.ClientRectangle.Height <= _minHeight)
             {
@@ -500,19 +500,19 @@ namespace Nova.Control
                 // side is at or below it.
                 this.Height = _minHeight;
                 this.Width = _minWidth;
-                rectBottom1 = new Rectangle(border, border * 2,_minWidth - border * 2, _minHeight - border * 3);
+                glossRect = new Rectangle(border, border * 2,_minWidth - border * 2, _minHeight - border * 3);
             }
             else if (this.ClientRectangle.Height <= _minHeight)
             {
                 this.Height = _minHeight;
-                rectBottom1 = new Rectangle(border, border * 2, this.ClientRectangle.Width - border * 2, _minHeight - border * 3);
+                glossRect = new Rectangle(border, border * 2, this.ClientRectangle.Width - border * 2, _minHeight - border * 3);
             }
             else if (this.ClientRectangle.Width <= _minWidth)
             {
                 this.Width = _minWidth;
                 int BY = (int)(this.ClientRectangle.Height * (1.0 - scale));
                 int BHeight = (int)((this.ClientRectangle.Height - border * 2) * scale);
-                rectBottom1 = new Rectangle(border, BY, _minWidth - border * 2, BHeight);
+                glossRect = new Rectangle(border, BY, _minWidth - border * 2, BHeight);
             }
             else
             {
@@ -521,15 +521,15 @@ namespace Nova.Control
                 // second layer below starts border lower, at 15.
                 int BY = (int)(this.ClientRectangle.Height * (1 - scale));
                 int BHeight = (int)((this.ClientRectangle.Height - border * 2) * scale);
-                rectBottom1 = new Rectangle(border, BY, this.ClientRectangle.Width - border * 2, BHeight);
+                glossRect = new Rectangle(border, BY, this.ClientRectangle.Width - border * 2, BHeight);
             }
             #endregion
-            GraphicsPath path2 = CreateRoundRectangle(rectBottom1, this._radius);
-            LinearGradientBrush brush2 = new LinearGradientBrush(rectBottom1, Color.FromArgb(0, alphacolor), Color.FromArgb(180, alphacolor), LinearGradientMode.Vertical);
-            // Concentrates the alpha ramp into a narrow bell around the middle of rectBottom1,
+            GraphicsPath glossPath = CreateRoundRectangle(glossRect, this._radius);
+            LinearGradientBrush glossBrush = new LinearGradientBrush(glossRect, Color.FromArgb(0, alphacolor), Color.FromArgb(180, alphacolor), LinearGradientMode.Vertical);
+            // Concentrates the alpha ramp into a narrow bell around the middle of glossRect,
             // which gives the glossy band.
-            brush2.SetSigmaBellShape(0.09f);
-            g.FillPath(brush2, path2);
+            glossBrush.SetSigmaBellShape(0.09f);
+            g.FillPath(glossBrush, glossPath);
             #region 矩形框的位置变化
             Rectangle rectBottom;
             if (this.ClientRectangle.Width <= _minWidth
@@ -558,11 +558,11 @@ namespace Nova.Control
                 rectBottom = new Rectangle(border, BY, this.ClientRectangle.Width - border * 2, BHeight);
             }
             #endregion
-            GraphicsPath path3 = CreateRoundRectangle(rectBottom, this._radius);
+            GraphicsPath bottomPath = CreateRoundRectangle(rectBottom, this._radius);
             // The second lower layer fades from MidTrans down to bottomTrans, so it is most opaque
             // at its top edge.
-            LinearGradientBrush brush3 = new LinearGradientBrush(rectBottom, Color.FromArgb(MidTrans, alphacolor), Color.FromArgb(bottomTrans, alphacolor), LinearGradientMode.Vertical);
-            g.FillPath(brush3, path3);
+            LinearGradientBrush bottomBrush = new LinearGradientBrush(rectBottom, Color.FromArgb(MidTrans, alphacolor), Color.FromArgb(bottomTrans, alphacolor), LinearGradientMode.Vertical);
+            g.FillPath(bottomBrush, bottomPath);
         }
         /// <summary>
         /// 绘制按钮边框的渐变效果
@@ -581,9 +581,9 @@ namespace Nova.Control
             {
                 rectBottom = this.ClientRectangle;
             }
-            GraphicsPath path3 = CreateRoundRectangle(rectBottom, this._radius);
-            LinearGradientBrush brush3 = new LinearGradientBrush(rectBottom, Color.FromArgb(borderTrans, alphacolor), Color.FromArgb(borderTrans, alphacolor), LinearGradientMode.ForwardDiagonal);
-            g.FillPath(brush3, path3);
+            GraphicsPath borderPath = CreateRoundRectangle(rectBottom, this._radius);
+            LinearGradientBrush borderBrush = new LinearGradientBrush(rectBottom, Color.FromArgb(borderTrans, alphacolor), Color.FromArgb(borderTrans, alphacolor), LinearGradientMode.ForwardDiagonal);
+            g.FillPath(borderBrush, borderPath);
         }
         /// <summary>
         /// 绘制按钮不可用时候的显示
@@ -637,12 +637,12 @@ namespace Nova.Control
                     //显示省略号
                     for (int i = 0; i < this.Text.Length; i++)
                     {
-                        string str1 = this.Text.Substring(0, i + 1);
-                        string str2 = str1 + "...";
-                        Size s1 = System.Windows.Forms.TextRenderer.MeasureText(g, str2, this.Font, s, flag);
-                        if (s1.Width <= this.Width && s1.Height <= this.Height)
+                        string prefix = this.Text.Substring(0, i + 1);
+                        string ellipsized = prefix + "...";
+                        Size ellipsizedSize = System.Windows.Forms.TextRenderer.MeasureText(g, ellipsized, this.Font, s, flag);
+                        if (ellipsizedSize.Width <= this.Width && ellipsizedSize.Height <= this.Height)
                         {
-                            _str = str2;
+                            _str = ellipsized;
                         }
                         else
                         {
