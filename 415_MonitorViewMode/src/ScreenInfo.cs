@@ -26,9 +26,9 @@ namespace Monitor.View.Mode
 
         public override bool Equals(object obj)
         {
-            var obj1 = obj as ScreenInfo;
+            var other = obj as ScreenInfo;
             // Only the address decides equality; name, serial number and settings are ignored.
-            return obj1 == null ? false : this.ScreenAddress == obj1.ScreenAddress;
+            return other == null ? false : this.ScreenAddress == other.ScreenAddress;
         }
         public override int GetHashCode()
         {
