@@ -35,8 +35,8 @@ namespace SyveTra.GigabitSystem.UI
                 CustomMessageBox.ShowCustomMessageBox(base.ParentForm, str, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                 return;
             }
-            string str2 = GetLanguageInfo("EnterChange");
-            DialogResult result = CustomMessageBox.ShowCustomMessageBox(base.ParentForm, str2, "", MessageBoxButtons.OKCancel, MessageBoxIconType.Information);
+            string confirmMessage = GetLanguageInfo("EnterChange");
+            DialogResult result = CustomMessageBox.ShowCustomMessageBox(base.ParentForm, confirmMessage, "", MessageBoxButtons.OKCancel, MessageBoxIconType.Information);
             if (result == DialogResult.Cancel)
             {
                 return;
@@ -112,10 +112,10 @@ namespace SyveTra.GigabitSystem.UI
             }
             if (this.checkBox_SenderMCU.Checked)
             {
-                string str3 = this.textBox_ProgramPath.Text + @"\" + this._versionInfo.SenderMCUFileName;
-                if ((str3 == "") || !File.Exists(str3))
+                string senderMcuFile = this.textBox_ProgramPath.Text + @"\" + this._versionInfo.SenderMCUFileName;
+                if ((senderMcuFile == "") || !File.Exists(senderMcuFile))
                 {
-                    str = GetLanguageInfo("NotFindLoadFile") + str3;
+                    str = GetLanguageInfo("NotFindLoadFile") + senderMcuFile;
                     CustomMessageBox.ShowCustomMessageBox(base.ParentForm, str, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                     return;
                 }
@@ -128,9 +128,9 @@ namespace SyveTra.GigabitSystem.UI
                 // The temp name is fixed, so each click overwrites the previous decrypted MCU
                 // file. The send steps presumably read it through _senderMCUTempFilePath.
                 this._senderMCUTempFilePath = this._tempFile + "~tempSenderMCU";
-                if (!DataFileKeyCodec.DecryptFile(str3, this._senderMCUTempFilePath))
+                if (!DataFileKeyCodec.DecryptFile(senderMcuFile, this._senderMCUTempFilePath))
                 {
-                    str = GetLanguageInfo("ParseFilError") + str3;
+                    str = GetLanguageInfo("ParseFilError") + senderMcuFile;
                     CustomMessageBox.ShowCustomMessageBox(base.ParentForm, str, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                     return;
                 }
@@ -172,10 +172,10 @@ namespace SyveTra.GigabitSystem.UI
             }
             if (this.checkBox_SenderFPGA.Checked)
             {
-                string str4 = this.textBox_ProgramPath.Text + @"\" + this._versionInfo.SenderFPGAFileName;
-                if ((str4 == "") || !File.Exists(str4))
+                string senderFpgaFile = this.textBox_ProgramPath.Text + @"\" + this._versionInfo.SenderFPGAFileName;
+                if ((senderFpgaFile == "") || !File.Exists(senderFpgaFile))
                 {
-                    str = GetLanguageInfo("NotFindLoadFile") + str4;
+                    str = GetLanguageInfo("NotFindLoadFile") + senderFpgaFile;
                     CustomMessageBox.ShowCustomMessageBox(base.ParentForm, str, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                     return;
                 }
@@ -186,9 +186,9 @@ namespace SyveTra.GigabitSystem.UI
                     return;
                 }
                 this._senderFPGATempFilePath = this._tempFile + "~tempSenderFPGA";
-                if (!DataFileKeyCodec.DecryptFile(str4, this._senderFPGATempFilePath))
+                if (!DataFileKeyCodec.DecryptFile(senderFpgaFile, this._senderFPGATempFilePath))
                 {
-                    str = GetLanguageInfo("ParseFilError") + str4;
+                    str = GetLanguageInfo("ParseFilError") + senderFpgaFile;
                     CustomMessageBox.ShowCustomMessageBox(base.ParentForm, str, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                     return;
                 }
@@ -198,12 +198,12 @@ namespace SyveTra.GigabitSystem.UI
                     CustomMessageBox.ShowCustomMessageBox(base.ParentForm, str, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                     return;
                 }
-                FileStream stream2 = null;
+                FileStream senderFpgaStream = null;
                 try
                 {
-                    stream2 = new FileStream(this._senderFPGATempFilePath, FileMode.Open, FileAccess.Read);
-                    stream2.Seek(4L, SeekOrigin.Begin);
-                    stream2.Read(buffer, 0, 4);
+                    senderFpgaStream = new FileStream(this._senderFPGATempFilePath, FileMode.Open, FileAccess.Read);
+                    senderFpgaStream.Seek(4L, SeekOrigin.Begin);
+                    senderFpgaStream.Read(buffer, 0, 4);
                     this.label_SendFPGAVer.Text = "V" + Conversion.Hex(buffer[0]) + "." + Conversion.Hex(buffer[1]) + "." + Conversion.Hex(buffer[2]) + "." + Conversion.Hex(buffer[3]);
                 }
                 catch (Exception)
@@ -211,19 +211,19 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 finally
                 {
-                    if (stream2 != null)
+                    if (senderFpgaStream != null)
                     {
-                        stream2.Close();
+                        senderFpgaStream.Close();
                     }
                 }
                 // The second sender FPGA file is optional and is only handled when the version
                 // data names one.
                 if (this._versionInfo.SenderAnotherFPGAFileName != "")
                 {
-                    string str5 = this.textBox_ProgramPath.Text + @"\" + this._versionInfo.SenderAnotherFPGAFileName;
-                    if ((str5 == "") || !File.Exists(str5))
+                    string anotherFpgaFile = this.textBox_ProgramPath.Text + @"\" + this._versionInfo.SenderAnotherFPGAFileName;
+                    if ((anotherFpgaFile == "") || !File.Exists(anotherFpgaFile))
                     {
-                        str = GetLanguageInfo("NotFindLoadFile") + str5;
+                        str = GetLanguageInfo("NotFindLoadFile") + anotherFpgaFile;
                         CustomMessageBox.ShowCustomMessageBox(base.ParentForm, str, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                         return;
                     }
@@ -234,9 +234,9 @@ namespace SyveTra.GigabitSystem.UI
                         return;
                     }
                     this._senderAnotherFPGATempFilePath = this._tempFile + "~tempsAnotherSenderFPGA";
-                    if (!DataFileKeyCodec.DecryptFile(str5, this._senderAnotherFPGATempFilePath))
+                    if (!DataFileKeyCodec.DecryptFile(anotherFpgaFile, this._senderAnotherFPGATempFilePath))
                     {
-                        str = GetLanguageInfo("ParseFilError") + str5;
+                        str = GetLanguageInfo("ParseFilError") + anotherFpgaFile;
                         CustomMessageBox.ShowCustomMessageBox(base.ParentForm, str, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                         return;
                     }
@@ -246,12 +246,12 @@ namespace SyveTra.GigabitSystem.UI
                         CustomMessageBox.ShowCustomMessageBox(base.ParentForm, str, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                         return;
                     }
-                    FileStream stream3 = null;
+                    FileStream anotherFpgaStream = null;
                     try
                     {
-                        stream3 = new FileStream(this._senderAnotherFPGATempFilePath, FileMode.Open, FileAccess.Read);
-                        stream3.Seek(4L, SeekOrigin.Begin);
-                        stream3.Read(buffer, 0, 4);
+                        anotherFpgaStream = new FileStream(this._senderAnotherFPGATempFilePath, FileMode.Open, FileAccess.Read);
+                        anotherFpgaStream.Seek(4L, SeekOrigin.Begin);
+                        anotherFpgaStream.Read(buffer, 0, 4);
                         // This writes to the same label as the first sender FPGA file, so when
                         // both exist the label ends up showing the second file's version.
                         this.label_SendFPGAVer.Text = "V" + Conversion.Hex(buffer[0]) + "." + Conversion.Hex(buffer[1]) + "." + Conversion.Hex(buffer[2]) + "." + Conversion.Hex(buffer[3]);
@@ -261,19 +261,19 @@ namespace SyveTra.GigabitSystem.UI
                     }
                     finally
                     {
-                        if (stream3 != null)
+                        if (anotherFpgaStream != null)
                         {
-                            stream3.Close();
+                            anotherFpgaStream.Close();
                         }
                     }
                 }
             }
             if (this.checkBox_ScanBoardFPGA.Checked)
             {
-                string str6 = this.textBox_ProgramPath.Text + @"\" + this._versionInfo.ScanBoardFPGAFileName;
-                if ((str6 == "") || !File.Exists(str6))
+                string scanBoardFpgaFile = this.textBox_ProgramPath.Text + @"\" + this._versionInfo.ScanBoardFPGAFileName;
+                if ((scanBoardFpgaFile == "") || !File.Exists(scanBoardFpgaFile))
                 {
-                    str = GetLanguageInfo("NotFindLoadFile") + str6;
+                    str = GetLanguageInfo("NotFindLoadFile") + scanBoardFpgaFile;
                     CustomMessageBox.ShowCustomMessageBox(base.ParentForm, str, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                     return;
                 }
@@ -284,9 +284,9 @@ namespace SyveTra.GigabitSystem.UI
                     return;
                 }
                 this._scanBoardFPGATempFilePath = this._tempFile + "~tempScanBoardFPGA";
-                if (!DataFileKeyCodec.DecryptFile(str6, this._scanBoardFPGATempFilePath))
+                if (!DataFileKeyCodec.DecryptFile(scanBoardFpgaFile, this._scanBoardFPGATempFilePath))
                 {
-                    str = GetLanguageInfo("ParseFilError") + str6;
+                    str = GetLanguageInfo("ParseFilError") + scanBoardFpgaFile;
                     CustomMessageBox.ShowCustomMessageBox(base.ParentForm, str, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                     return;
                 }
@@ -296,12 +296,12 @@ namespace SyveTra.GigabitSystem.UI
                     CustomMessageBox.ShowCustomMessageBox(base.ParentForm, str, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                     return;
                 }
-                FileStream stream4 = null;
+                FileStream scanBoardFpgaStream = null;
                 try
                 {
-                    stream4 = new FileStream(this._scanBoardFPGATempFilePath, FileMode.Open, FileAccess.Read);
-                    stream4.Seek(4L, SeekOrigin.Begin);
-                    stream4.Read(buffer, 0, 4);
+                    scanBoardFpgaStream = new FileStream(this._scanBoardFPGATempFilePath, FileMode.Open, FileAccess.Read);
+                    scanBoardFpgaStream.Seek(4L, SeekOrigin.Begin);
+                    scanBoardFpgaStream.Read(buffer, 0, 4);
                     this.label_ScanFPGAVer.Text = "V" + Conversion.Hex(buffer[0]) + "." + Conversion.Hex(buffer[1]) + "." + Conversion.Hex(buffer[2]) + "." + Conversion.Hex(buffer[3]);
                 }
                 catch (Exception)
@@ -309,9 +309,9 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 finally
                 {
-                    if (stream4 != null)
+                    if (scanBoardFpgaStream != null)
                     {
-                        stream4.Close();
+                        scanBoardFpgaStream.Close();
                     }
                 }
             }
@@ -519,8 +519,8 @@ namespace SyveTra.GigabitSystem.UI
                 this._bReconnect = true;
                 if (!this._lctServerProxy.ConnectController(this._portName))
                 {
-                    string str2 = GetLanguageInfo("ConnectControllerFail");
-                    CustomMessageBox.ShowCustomMessageBox(base.ParentForm, str2, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
+                    string failMessage = GetLanguageInfo("ConnectControllerFail");
+                    CustomMessageBox.ShowCustomMessageBox(base.ParentForm, failMessage, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                 }
             }
         }
