@@ -3,7 +3,7 @@ using System;
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {
     /// <summary>
-    /// Event data that its handler delegate in HWConfigAccessor.2.cs passes (written for the build: the
+    /// Event data that its handler delegate in HWConfigAccessorEnumsAndDelegates.cs passes (written for the build: the
     /// tree does not hold this class, and no caller reads a member of it).
     /// </summary>
     public class GetMarsDisplayInfoEventArgs : EventArgs

@@ -5,7 +5,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
     /// <summary>
     /// Members of ScannerPropertyDataProcess that only the other copy of the class,
     /// ScannerPropertyDataProcess.cs (left out of the build as a repeat of
-    /// ScannerPropertyDataProcess.2.cs), holds; taken over from it unchanged.
+    /// ScannerPropertyDataProcess.ScanBoardData.cs), holds; taken over from it unchanged.
     /// </summary>
     partial class ScannerPropertyDataProcess
     {
