@@ -37,7 +37,7 @@ namespace SyveTra.GigabitSystem.UI
 
         private Point _lastAddModulePos = Point.Empty;
 #if MODULECOMMINFO_SHORT
-        // repeats ModuleCommInfo, which FrmIrregularCabinetNew1.2.cs holds with the fields the form sets
+        // repeats ModuleCommInfo, which FrmIrregularCabinetNew1.StaticFields.cs holds with the fields the form sets
         private struct ModuleCommInfo
         {
             public EnumDataDirectType DataDirect;
