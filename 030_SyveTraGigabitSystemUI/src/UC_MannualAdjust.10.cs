@@ -816,7 +816,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.Brightness.cs holds
         /// <summary>
         /// 设置绿的亮度，向所有端口发送这个命令
         /// </summary>

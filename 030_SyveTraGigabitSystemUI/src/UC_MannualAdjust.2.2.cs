@@ -24,7 +24,7 @@ namespace SyveTra.GigabitSystem.UI
     {
         #region Private Methods
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.Brightness.cs holds
         /// <summary>
         /// 发送蓝亮度调节
         /// </summary>
@@ -95,7 +95,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.Brightness.cs holds
         /// <summary>
         /// 发送全局亮度调节
         /// </summary>
@@ -195,7 +195,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.Brightness.cs holds
         /// <summary>
         /// 发送自适应四系统所需参数
         /// </summary>
@@ -221,7 +221,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.Brightness.cs holds
         /// <summary>
         /// 发送亮度灰度
         /// </summary>
@@ -351,7 +351,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.3.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.ConfigRegisterNew.cs holds
         /// <summary>
         /// 新发送配置帧的方法
         /// </summary>

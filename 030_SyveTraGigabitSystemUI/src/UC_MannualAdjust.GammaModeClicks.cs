@@ -25,7 +25,7 @@ namespace SyveTra.GigabitSystem.UI
 {
     public partial class UC_MannualAdjust : UserControl
     {
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.ColorTemp.cs holds
         /// <summary>
         /// With a working link, this rebuilds the colour temperature board from the table file. If
         /// the file is missing or unreadable, the selection is cleared and an empty table is used.
@@ -124,7 +124,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.ColorTemp.cs holds
         private void SetSelectClrTempIsEmpty()
         {
             _selectedColorTempIndex = -1;
@@ -142,7 +142,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.ColorTemp.cs holds
         /// <summary>
         /// Clears the same selection fields as SetSelectClrTempIsEmpty, but resets the borders on
         /// popButtonBoard_LayoutTable.
@@ -164,7 +164,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.ColorTemp.cs holds
         private void LoadTheColorTempFile()
         {
             _colorTempList.Clear();
@@ -188,7 +188,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.ColorTemp.cs holds
         /// <summary>
         /// Sends per-colour gains and brightness for the selected colour temperature, if any, then
         /// always sends global brightness and notifies listeners.
@@ -250,7 +250,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.ColorTemp.cs holds
         /// <summary>
         /// Returns false when there is no table, the index is -1 or past the end, or the segment
         /// has no brightness list. Otherwise it fills per-colour brightness and gains from the
@@ -341,7 +341,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.ColorTemp.cs holds
         private void popButtonBoard_LayoutColorTempTable_PopButtonClick(object serder, PopButtonClickEventArgs e)
         {
             if (popButtonBoard_LayoutColorTempTable.PopButtonCount == e.Index + 1)//点击从色温表弹出窗口的添加按钮
@@ -387,7 +387,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.ColorTemp.cs holds
         private void button_AddColorTemp_Click(object sender, EventArgs e)
         {
             // The dialog is built and configured only when none exists or the old one was
@@ -421,7 +421,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.ColorTemp.cs holds
         public GammaAdjustmentType GammaAdjustType
         {
             get
@@ -436,7 +436,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.ColorTemp.cs holds
         /// <summary>
         /// This and the five table properties below store a copy on set, so later changes to the
         /// caller's array do not reach the stored table. A null value leaves the current table in
@@ -462,7 +462,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.ColorTemp.cs holds
         public byte[] GreenGammaTable
         {
             get
@@ -483,7 +483,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.ColorTemp.cs holds
         public byte[] BlueGammaTable
         {
             get
@@ -504,7 +504,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.ColorTemp.cs holds
         public byte[] ExtendGammaTable
         {
             get
@@ -525,7 +525,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.ColorTemp.cs holds
         public byte[] ExtendGreenGammaTable
         {
             get
@@ -546,7 +546,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.ColorTemp.cs holds
         public byte[] ExtendBlueGammaTable
         {
             get
@@ -567,7 +567,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.ColorTemp.cs holds
         public byte GammaValue
         {
             get
@@ -597,7 +597,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.ColorTemp.cs holds
         /// <summary>
         /// true shows the custom gamma controls and the last button of each board, and false hides
         /// them.
@@ -668,7 +668,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.ColorTemp.cs holds
         private void crystalButton_CustomConfig_Click(object sender, EventArgs e)
         {
             SystemLogCtrl.Info("自定义gamma 打开配置！");
@@ -730,7 +730,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.ColorTemp.cs holds
         private void FrmCustomGamma_SendGammaTableToHW(object sender, EventArgs e)
         {
             // When called from another thread, the call is re-run on the UI thread through Invoke,
@@ -848,7 +848,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.ColorTemp.cs holds
         private void hScrollBar_GammaValue_Scroll(object sender, ScrollEventArgs e)
         {
             // The bar holds gamma times ten, so 22 shows as 2.2.
@@ -857,7 +857,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.ColorTemp.cs holds
         private void HScrollBarAction_Gamma(object sender, ScrollEventArgs e)
         {
             // RealGammaValue follows the bar even in custom mode, where GammaValue stays at 0xfe.
@@ -885,7 +885,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.ColorTemp.cs holds
         private void radioButton_Soft_Click(object sender, EventArgs e)
         {
             if (radioButton_Soft.Checked)

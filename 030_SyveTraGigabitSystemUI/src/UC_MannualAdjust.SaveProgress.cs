@@ -20,7 +20,7 @@ namespace SyveTra.GigabitSystem.UI
     {
         #region 发送数据到硬件
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.3.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.SaveToHW.cs holds
         /// <summary>
         /// 发送配置增益到所有接收卡
         /// </summary>
@@ -299,7 +299,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.3.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.SaveToHW.cs holds
         /// <summary>
         /// 保存数据到硬件
         /// 2020/11/13  逻辑变更
@@ -511,7 +511,7 @@ namespace SyveTra.GigabitSystem.UI
             return scanBoardPositionNew;
         }
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.3.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.SaveToHW.cs holds
         /// <summary>
         /// 保存数据到硬件完成
         /// </summary>
@@ -723,7 +723,7 @@ namespace SyveTra.GigabitSystem.UI
         #region 事件
 
         //高级设置页切换
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.3.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.SaveToHW.cs holds
         private void button_AdvanceClick(object sender, EventArgs e)
         {
             // The sender must be a Button. Any other type throws InvalidCastException.

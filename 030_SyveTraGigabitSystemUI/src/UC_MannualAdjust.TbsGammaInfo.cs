@@ -25,7 +25,7 @@ namespace SyveTra.GigabitSystem.UI
     public partial class UC_MannualAdjust : UserControl
     {
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.6.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.GammaTable.cs holds
         /// <summary>
         ///     根据帧率设置调节Gamm的模式
         /// </summary>
@@ -48,7 +48,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.6.2.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.GammaTable.cs holds
         private void checkBox_GammaBright_MouseHover(object sender, EventArgs e)
         {
             // The tooltip text is looked up again from the language resources on each hover.

@@ -40,7 +40,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 是否每个网口都有发送Gamma值数据
         /// </summary>
         bool _bGammaSend = false;
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.TbsGammaInfo.cs holds
         /// <summary>
         /// 更新TBSGammaUI界面
         /// </summary>
@@ -99,7 +99,7 @@ namespace SyveTra.GigabitSystem.UI
 #endif
 
         TBSGammaOperateProcessor tbsGammaOperateProcessor = null;
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.TbsGammaInfo.cs holds
         void BeginTbsGammaOperate()
         {
             //TBSGamma参数
@@ -145,7 +145,7 @@ namespace SyveTra.GigabitSystem.UI
             tbsGammaOperateProcessor.Start();
         }
 #endif
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.TbsGammaInfo.cs holds
        /// <summary>
        /// Maps slider grade 0–6 to a label in sixths (grade 2 → 33.3%). It must stay aligned with
        /// ConvertLowGreyPullGrade, and out-of-range grades show the grade 2 label.
@@ -188,7 +188,7 @@ namespace SyveTra.GigabitSystem.UI
             return percent;
         }
 #endif
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.TbsGammaInfo.cs holds
        /// <summary>
        /// Grade n ≥ 1 gives 2^(n-6), so grade 3 → 0.125. Out-of-range grades fall back to the grade
        /// 2 value, 0.0625.
@@ -232,7 +232,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.TbsGammaInfo.cs holds
         /// <summary>
         /// 将自定义gamma表输出到文档上
         /// </summary>
@@ -285,7 +285,7 @@ namespace SyveTra.GigabitSystem.UI
             writer.Dispose();
         }
 #endif
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.TbsGammaInfo.cs holds
         /// <summary>
         /// 将自定义Gamma表（int类型）写在文档上
         /// </summary>
@@ -328,7 +328,7 @@ namespace SyveTra.GigabitSystem.UI
             writer.Dispose();
         }
 #endif
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.TbsGammaInfo.cs holds
         /// <summary>
         /// 获得当前模组计算Gamma值的高位深
         /// </summary>
@@ -357,7 +357,7 @@ namespace SyveTra.GigabitSystem.UI
             return -1;
         }
 #endif
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.TbsGammaInfo.cs holds
         public int GetPanel_Bit_Depth22bitOpen()
         {
             byte[] data;
@@ -384,7 +384,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.TbsGammaInfo.cs holds
         void Commpleted_Gamma(object e, ResultData resultData)
         {
             SystemLogCtrl.Info("发送TBSGamma完成！");
@@ -420,7 +420,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 #endif
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.TbsGammaInfo.cs holds
         /// <summary>
         /// 获得筛选屏功能列表
         /// </summary>
@@ -450,7 +450,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 #endif
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.TbsGammaInfo.cs holds
         /// <summary>
         /// 通用接受指令请求（半同步）
         /// </summary>
@@ -511,7 +511,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <returns></returns>
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.TbsGammaInfo.cs holds
         List<Tuple<int, int, int, int>> GetCustomGammaAdd()
         {
             var list = new List<Tuple<int, int, int, int>>();
@@ -568,7 +568,7 @@ namespace SyveTra.GigabitSystem.UI
             return list;
         }
 #endif
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.TbsGammaInfo.cs holds
         /// <summary>
         /// 获取视频源与Gamma位深
         /// </summary>
@@ -614,7 +614,7 @@ namespace SyveTra.GigabitSystem.UI
 
 
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.TbsGammaInfo.cs holds
         /// <summary>
         /// 获取低灰斜率
         /// </summary>
@@ -652,7 +652,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.TbsGammaInfo.cs holds
         /// <summary>
         /// 回读Gamma模组的Gamma表，通过封装固件内部转换，解决高位深问题
         /// </summary>
