@@ -327,14 +327,14 @@ namespace Nova.GigabitController
                 toolStripButton_ImagequalityEngine.Visible = false;
             }
         }
-#if FORMMAIN_COPY // repeats FormMain.2.cs's SetAutoUpgradeEnable; built from there
+#if FORMMAIN_COPY // repeats FormMain.Load.cs's SetAutoUpgradeEnable; built from there
         private void SetAutoUpgradeEnable()
         {
             ToolStripMenuItem_AutoUpdate.Visible = IsSupportOnlineUpgrade();
         }
 #endif
 
-#if FORMMAIN_COPY // repeats FormMain.2.cs's IsSupportOnlineUpgrade; built from there
+#if FORMMAIN_COPY // repeats FormMain.Load.cs's IsSupportOnlineUpgrade; built from there
         /// <summary>
         /// Returns true only when the SupportOnlineUpgrader key exists and parses as a boolean
         /// "true" in any letter case. A missing key or an unparsable value both give false.
@@ -358,7 +358,7 @@ namespace Nova.GigabitController
 
         #region 任务函数
 
-#if FORMMAIN_COPY // repeats FormMain.2.cs's FormMain_Load_AsyncBusiness_MarsStart; built from there
+#if FORMMAIN_COPY // repeats FormMain.Load.cs's FormMain_Load_AsyncBusiness_MarsStart; built from there
         /// <summary>
         /// 异步处理Mars服务
         /// </summary>
@@ -433,7 +433,7 @@ namespace Nova.GigabitController
         }
 #endif
 
-#if FORMMAIN_COPY // repeats FormMain.2.cs's FormMain_Load_AsyncBusiness_Chip; built from there
+#if FORMMAIN_COPY // repeats FormMain.Load.cs's FormMain_Load_AsyncBusiness_Chip; built from there
         private void FormMain_Load_AsyncBusiness_Chip()
         {
             //扫描卡配置信息文件读取

@@ -174,7 +174,7 @@ namespace Nova.GigabitController
         public static uint SWP_SHOWWINDOW = 64u;
         public static uint SWP_HIDEWINDOW = 128u;
         public static uint SWP_NOZORDER = 4u;
-#if FORMMAIN_COPY // repeats FormMain.2.cs's field (with its initial list)
+#if FORMMAIN_COPY // repeats FormMain.Load.cs's field (with its initial list)
         private static List<OEDiscriptionItem> _oeDiscriptionItemList = null;
 #endif
         private static readonly object _imagequalityObj = new object();
