@@ -14,7 +14,7 @@ namespace SyveTra.GigabitSystem.UI
 
     /// <summary>
     /// 快速调整线单元：构造、字段与辅助方法（the piece of the form no file held; written from its
-    /// callers in Form_AdjustLines.cs/.2.cs/.3.cs）。
+    /// callers in Form_AdjustLines.cs/.MouseHandlers.cs/.SaveHandlers.cs）。
     /// </summary>
     public partial class Form_AdjustLines : Form, ILCTFunctionForm
     {
