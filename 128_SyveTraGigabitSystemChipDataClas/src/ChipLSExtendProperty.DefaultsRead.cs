@@ -14,7 +14,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// </summary>
     public partial class ChipLSExtendProperty : ChipBaseExtendPropey, ILSChipParamRegistor
     {
-#if LSEXTEND_AUTOPROPERTY_COPY // repeats the properties that ChipLSExtendProperty.2.cs holds over its fields
+#if LSEXTEND_AUTOPROPERTY_COPY // repeats the properties that ChipLSExtendProperty.Properties.cs holds over its fields
         /// <summary>
         /// 第1组起始扫描，默认0
         /// </summary>
