@@ -150,7 +150,7 @@ namespace SyveTra.GigabitSystem.UI
             NoChange = 2
         }
 
-#if FRM_MONITORSTATUSDISPLAY_COPY // repeats TimerRunType of .8.cs (which also has RunNothing); built from there
+#if FRM_MONITORSTATUSDISPLAY_COPY // repeats TimerRunType of Frm_MonitorStatusDisplay.FormSetup.cs (which also has RunNothing); built from there
         /// <summary>
         /// 定时器定义的任务类型
         /// </summary>

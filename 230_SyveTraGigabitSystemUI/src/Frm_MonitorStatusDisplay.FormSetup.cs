@@ -165,7 +165,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// Lets SetPopButtonAndControlStyle re-post itself to the UI thread with the same argument.
         /// </summary>
-#if FRM_MONITORSTATUSDISPLAY_COPY // repeats the delegate of .11.cs; built from there
+#if FRM_MONITORSTATUSDISPLAY_COPY // repeats the delegate of Frm_MonitorStatusDisplay.Types.cs; built from there
         delegate void SetPopButtonAndControlStyleDele(MonitorDisplayType curDisplayType);
 #endif
 
