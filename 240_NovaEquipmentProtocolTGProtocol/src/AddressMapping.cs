@@ -63,7 +63,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int CabinetOccupancy = 16;
         public static readonly uint CheckModuleFlashResultAddr = 0x03003000;
         public static readonly int CheckModuleFlashResultOccupancy = 15;
-        // The save of the coefficients to flash: 0x01000004, one byte (275 CorrectionGlobal.5.cs and 025 CorrectionGlobal.cs
+        // The save of the coefficients to flash: 0x01000004, one byte (275 CorrectionGlobal.CoefFlash.cs and 025 CorrectionGlobal.cs
         // SaveCommonCorrectionCoefsToFlash; 275 OnLineCorrectionContext sends the same save there).
         public static readonly uint CoefficientStore2SpiFlashAddr = 0x01000004;
         public static readonly int CoefficientStore2SpiFlashOccupancy = 1;

@@ -8,7 +8,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
     /// the pattern of the other register requests of this class: the 32-bit register address is
     /// split into its high and low halves, a write sends the caller's bytes with their own length,
     /// a read asks for the register's occupancy. The addresses are those of AddressMapping
-    /// (AddressMapping.025.cs names which of them are placeholders).
+    /// (AddressMapping.HWConfig.cs names which of them are placeholders).
     /// </summary>
     public partial class TGProtocolParser
     {

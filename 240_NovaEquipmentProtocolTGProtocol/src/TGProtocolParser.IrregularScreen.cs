@@ -6,7 +6,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
 {
     // The request builders the correction UI (275) calls for the irregular-screen (YXP) hardware display of the
     // sending card and the dynamic coefficient read; laid out as their siblings WriteSender_HWScreenDisplayInfo and
-    // ReadCoefficientByOffset, at the (placeholder) addresses of AddressMapping.275.cs.
+    // ReadCoefficientByOffset, at the (placeholder) addresses of AddressMapping.IrregularScreen.cs.
     public partial class TGProtocolParser
     {
         /// <summary>
