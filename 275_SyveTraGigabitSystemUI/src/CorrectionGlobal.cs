@@ -193,7 +193,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="selectedPortName"></param>
         /// <param name="screenPortInfos"></param>
         /// <returns></returns>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.9.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.CommonSend.cs holds fuller
         internal static bool GetSendCurrentSceenPartAddrInfo(ScreenOperationMode screenOperationMode, List<ILEDDisplayInfo> ledDisplayInfoList, List<PhysicalDisplayInfo> phyDisplayInfoList, int curScreenIndex, string selectedPortName, out Dictionary<string, List<ScreenPortAddrInfo>> screenPortInfos)
         {
             screenPortInfos = null;
@@ -474,7 +474,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="selectAreaList">选中的部分区域信息(当isFullScreenSelected为false时必须传入此参数)</param>
         /// <param name="resultActions">通讯结果返回处理</param>
         /// <param name="tipStr">提示消息</param>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.9.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.CommonSend.cs holds fuller
         internal static void CommonSendEx(LctServerBaseProxy serverProxy, ScreenOperationMode screenOperationMode, List<ILEDDisplayInfo> ledDisplayInfoList, List<PhysicalDisplayInfo> phyDisplayInfoList, int curScreenIndex, string selectedPortName, List<Func<LctServerBaseProxy, string, byte, byte, ushort, bool, object[], bool>> sendFuncList, List<object[]> exArgsList, bool isFullScreenSelected, List<ScanBoardSelectedAreaInfo> selectAreaList, Action<ResultData> resultActions, string tipStr = "")
         {
             Dictionary<string, List<ScreenPortAddrInfo>> screenPortInfos = null;

@@ -61,7 +61,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 初始化DataGridView控件表头及数据
         /// </summary>
-#if FRM_ERRORCOEFSCANNER_COPY // repeats members that Frm_ErrorCoefScanner.2.cs holds fuller
+#if FRM_ERRORCOEFSCANNER_COPY // repeats members that Frm_ErrorCoefScanner.GridInit.cs holds fuller
         private void InitialGrid()
         {
             // Headers are copied only here at Load, so a later UpdateLanguage call changes
@@ -171,7 +171,7 @@ namespace SyveTra.GigabitSystem.UI
             return true;
         }
 
-#if FRM_ERRORCOEFSCANNER_COPY // repeats members that Frm_ErrorCoefScanner.2.cs holds fuller
+#if FRM_ERRORCOEFSCANNER_COPY // repeats members that Frm_ErrorCoefScanner.GridInit.cs holds fuller
         private void Frm_ErrorCoefScanner_Load(object sender, EventArgs e)
         {
             InitialGrid();

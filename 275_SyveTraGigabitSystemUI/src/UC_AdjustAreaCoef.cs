@@ -28,7 +28,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Wizard steps in order. MultiLayer goes from GetDestArea straight to Adjust and finishes
         /// there; LowLum uses GetCoefs for fine-tuning and then Apply.
         /// </summary>
-#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.2.cs holds fuller
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.Steps.cs holds fuller
         enum AdjustCoefsStep
         {
             GetDestArea,
@@ -387,7 +387,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Also hides the coefficient-type selector; it reappears only on the area-selection step,
         /// so the type cannot change once the wizard has moved on.
         /// </summary>
-#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.2.cs holds fuller
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.Steps.cs holds fuller
         private void HideAllCtrl()
         {
             uc_DestSelect.Visible = false;
@@ -403,7 +403,7 @@ namespace SyveTra.GigabitSystem.UI
 #endif
 
         AdjustCoefsStep CurStep = AdjustCoefsStep.GetDestArea;
-#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.2.cs holds fuller
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.Steps.cs holds fuller
         private void SetNextStep()
         {
             string msg = "";
@@ -642,7 +642,7 @@ namespace SyveTra.GigabitSystem.UI
         /// entry is built for the current display and port. Any other mode returns true with a null
         /// dictionary.
         /// </summary>
-#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.2.cs holds fuller
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.Steps.cs holds fuller
         private bool GetSelectArea(out Dictionary<LedScreenInfo, List<ScanBoardSelectedAreaInfo>> selectedDic)
         {
             selectedDic = null;
@@ -821,7 +821,7 @@ namespace SyveTra.GigabitSystem.UI
         /// reply on one shared ManualResetEvent, and writes the results into that board's
         /// ScanBoardInfo.
         /// </summary>
-#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.2.cs holds fuller
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.Steps.cs holds fuller
         private void GetScannerID(object selectedAreaInfo)
         {
             try
@@ -985,7 +985,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Normal returns to Adjust and LowLum to fine-tuning; from Adjust, MultiLayer returns
         /// straight to area selection, mirroring the forward jump.
         /// </summary>
-#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.2.cs holds fuller
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.Steps.cs holds fuller
         private void SetLastStep()
         {
             HideAllCtrl();
@@ -1055,7 +1055,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Only these three controls are toggled, matched by Name. uc_AdjustMode, uc_CoefsAdjust
         /// and uC_CoefAdjustNew are left as they are, so callers hide those with HideAllCtrl first.
         /// </summary>
-#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.2.cs holds fuller
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.Steps.cs holds fuller
         private void ShowOnlyOne(Control control)
         {
             Control[] controlArray = new Control[] { uc_FinetuningCoef, uc_DestSelect, uc_StartUploadCoefs };
@@ -1075,7 +1075,7 @@ namespace SyveTra.GigabitSystem.UI
 
         #endregion 窗体交换
 
-#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.2.cs holds fuller
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.Steps.cs holds fuller
         private void UC_AdjustAreaCoef_Load(object sender, EventArgs e)
         {
             InitUI();
@@ -1143,7 +1143,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         #region 全灰阶校正
-#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.2.cs holds fuller
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.Steps.cs holds fuller
         private void InitCoefTypeCombox()
         {
             var corStr = CustomTransform.GetLanguageStringDefault("CorrectTypeStrCommon", Frm_CorrectionConfig.HsLangTable, "正常系数");
@@ -1265,7 +1265,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Runs off the UI thread, so UI changes are posted with BeginInvoke. A single-layer run
         /// adjusts one key; H_And_L_Layer runs the L and H passes in turn.
         /// </summary>
-#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.2.cs holds fuller
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.Steps.cs holds fuller
         private void bWorker_DoWork_Adjust(object sender, DoWorkEventArgs e)
         {
             string str = "";
@@ -1750,7 +1750,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 服务代理对象
         /// </summary>
-#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.2.cs holds fuller
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.Steps.cs holds fuller
         [Browsable(false)]
         public ILCTServerBaseProxy ServerProxy
         {

@@ -18,7 +18,7 @@ namespace SyveTra.GigabitSystem.UI
     /// </summary>
     public partial class UC_CoefFromHW : UC_CorrectionBase
     {
-#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.2.cs holds fuller
+#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.ReadCoefs.cs holds fuller
         public SyveTra.GigabitSystem.Common.ILEDDisplayInfo LEDDisplayInfo
         {
             get
@@ -65,7 +65,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 完成读取系数事件
         /// </summary>
         public event CompletedCoefsEventHandler CompletedGetCoefsEvent;
-#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.2.cs holds fuller
+#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.ReadCoefs.cs holds fuller
         private void OnCompletedGetCoefsEvent(object sender, CompletedCoefsEventArgs e)
         {
             if (CompletedGetCoefsEvent != null)
@@ -203,7 +203,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         //获取选中区域信息
-#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.2.cs holds fuller
+#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.ReadCoefs.cs holds fuller
         public List<ScanBoardSelectedAreaInfo> GetSelectAreaInfoList()
         {
             List<ScanBoardSelectedAreaInfo>  selectAreaInfoList = new List<ScanBoardSelectedAreaInfo>();
@@ -318,7 +318,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 读取系数完成时发生
         /// </summary>
         /// <param name="readRes">是否读取成功</param>
-#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.2.cs holds fuller
+#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.ReadCoefs.cs holds fuller
         protected override void OnCompleteReadCoefs(bool readRes, List<WriteCoefficientInfo> readCoefInfo)
         {
             // A failed read reports HW_READCOEFSERROR with no data. Only success passes
@@ -453,7 +453,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 
 
-#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.2.cs holds fuller
+#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.ReadCoefs.cs holds fuller
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -471,7 +471,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary> 
         /// 初始化组件
         /// </summary>
-#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.2.cs holds fuller
+#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.ReadCoefs.cs holds fuller
         private void InitializeComponent()
         {
             this.uC_ScreenAreaAcquirer_screenInfo = new UC_ScreenAreaAcquirer();

@@ -60,7 +60,7 @@ namespace SyveTra.GigabitSystem.UI
         private NSCardType _nsCardType = (NSCardType) 0xFFFF;
 
         //Save the nscard type information
-#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.ReadCoefs.cs holds fuller
         protected NSCardType HWCardType
         {
             get { return _nsCardType; }
@@ -79,7 +79,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Keep this fixed from ReadScannerRectCoef until OnCompleteReadCoefs, because the point
         /// size, read command and conversion each read it at a different moment.
         /// </summary>
-#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.ReadCoefs.cs holds fuller
         protected CoefType CoefType
         {
             get { return m_CoefType; }
@@ -158,7 +158,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// Forwarded only to the serial uploader, and ignored until Load has created it.
         /// </summary>
-#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.ReadCoefs.cs holds fuller
         public bool IsExitUpload
         {
             set
@@ -266,7 +266,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
-#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.ReadCoefs.cs holds fuller
         public int CaculateDelayExpectTime
         {
             get { return _caculateDelayExpectTime; }
@@ -294,7 +294,7 @@ namespace SyveTra.GigabitSystem.UI
 
         #region Constructor / Destructor
 
-#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.ReadCoefs.cs holds fuller
         public UC_CorrectionBase()
         {
             InitializeComponent();
@@ -669,7 +669,7 @@ namespace SyveTra.GigabitSystem.UI
         /// is shown, and the result last given to CloseProcessForm is returned. Exceptions give
         /// DialogResult.None.
         /// </summary>
-#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.ReadCoefs.cs holds fuller
         protected virtual DialogResult SetProcCtrlText(string text, bool showCancelButton)
         {
             if (!InvokeRequired)
@@ -784,7 +784,7 @@ namespace SyveTra.GigabitSystem.UI
 
         protected delegate void CloseProcessFormDele(DialogResult dlgRes);
 
-#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.ReadCoefs.cs holds fuller
         protected virtual void CloseProcessForm(DialogResult dlgRes)
         {
             try
@@ -823,7 +823,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// Once these flags are reset, ReadScannerRectCoef accepts a new read.
         /// </summary>
-#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.ReadCoefs.cs holds fuller
         private void SetCompleteReadCoef()
         {
             if (!InvokeRequired)
@@ -869,7 +869,7 @@ namespace SyveTra.GigabitSystem.UI
         ///     Parse receive card coefficients
         /// </summary>
         /// <param name="readCoefInfo">接收卡系数。每个系数文件信息</param>
-#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.ReadCoefs.cs holds fuller
         protected void ParseScannerReadCoefInfo(List<ScannerReadCoefInfo> readCoefInfo)
         {
             //一个点多少字节
@@ -1089,7 +1089,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Coordinates are relative to screenPoint, which is first remapped on an extended screen.
         /// With no matching entry nothing changes.
         /// </summary>
-#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.ReadCoefs.cs holds fuller
         protected void ScreenAdjustLineMerger(
             Point screenPoint,
             WriteCoefficientInfo writeInfo,
@@ -1217,7 +1217,7 @@ namespace SyveTra.GigabitSystem.UI
         /// width, and any other X becomes 0. Example with a 1920-wide working area: X 2000 becomes
         /// 80, and X 1920 becomes 0. Y is unchanged. Without extension the point is returned as is.
         /// </summary>
-#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.ReadCoefs.cs holds fuller
         protected Point GetScreenDisplayLocation(bool isExpand, Point screenPosition)
         {
             if (isExpand)
@@ -1296,7 +1296,7 @@ namespace SyveTra.GigabitSystem.UI
         /// counted per receiving card until the count reaches _scanBoardCount. Replies with any
         /// other tag only clear isSuccess when they fail.
         /// </summary>
-#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.ReadCoefs.cs holds fuller
         protected virtual void RequestComplete(
             PackageResults packageRes,
             CommResults comRes,
@@ -1939,7 +1939,7 @@ namespace SyveTra.GigabitSystem.UI
         /// selected rect is sent. The given bytes start at offset 9, so at most 32 fit; more makes
         /// Array.Copy throw.
         /// </summary>
-#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.ReadCoefs.cs holds fuller
         protected virtual void SetAreaSpecifyCoefs(
             ScanBoardSelectedAreaInfo scanBoardAreaInfo,
             byte[] coefsAverMatrix,
@@ -2294,7 +2294,7 @@ namespace SyveTra.GigabitSystem.UI
         /// These values are byte 0 of the 41-byte area packets: 0 in SendCoefsAverageMatrix, 1 in
         /// SetAreaAdjustMatrix and 2 in SetAreaSpecifyCoefs.
         /// </summary>
-#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.ReadCoefs.cs holds fuller
         protected enum AreaCoefsOperateType
         {
             HWCaclCoefsAver = 0x00,
@@ -2326,7 +2326,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// One card in a chained read. ScanBdPosInScreen shifts its rects into screen coordinates.
         /// </summary>
-#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.ReadCoefs.cs holds fuller
         protected class ScannerReadCoefInfo
         {
             public ScanBoardRegionInfo ScanBoardInfo;
@@ -2351,7 +2351,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// Coefs is set by RequestComplete and cleared by ParseScannerReadCoefInfo.
         /// </summary>
-#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.ReadCoefs.cs holds fuller
         protected class ScanBoardSubPartInfo
         {
             public CutMapInfo CutMap;

@@ -502,7 +502,7 @@ namespace SyveTra.GigabitSystem.UI
 
         #region Delegate Methods
 
-#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.2.cs holds fuller
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.FlashCheck.cs holds fuller
         private delegate void ShowFlashCheckResDele(System.Collections.Generic.List<SyveTra.GigabitSystem.Common.ErrorFlashCoefScannerInfo> erroScanInfo);
         private delegate void ShowProcessFormDele(string msg, bool isShowCancelButton);
 #endif

@@ -898,7 +898,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
-#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.2.cs holds fuller
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.FlashCheck.cs holds fuller
         private void radioButton_AllScanBoard_CheckedChanged(object sender, EventArgs e)
         {
             this.tabControl_ModeSelect.Visible = true;
@@ -1980,7 +1980,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             });
 
-#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.2.cs holds fuller
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.FlashCheck.cs holds fuller
         private void ExecuteOldWait()
         {
             var str = System.Configuration.ConfigurationManager.AppSettings["SetCoefficientStore2SpiFlashTimeBase"];
@@ -2144,7 +2144,7 @@ namespace SyveTra.GigabitSystem.UI
 
         #region //界面元素初始化
         // 初始化接收卡数据网格布局
-#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.2.cs holds fuller
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.FlashCheck.cs holds fuller
         private void InitScanBoardSendList()
         {
             DataGridViewTextBoxColumn SendCardIndex = new DataGridViewTextBoxColumn();
@@ -2338,7 +2338,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 启用校正开关
         /// </summary>
-#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.2.cs holds fuller
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.FlashCheck.cs holds fuller
         private void SetHWCorrectionSwitchState()
         {
             this.SetHWCorrectionSwitchState(true, CorrectType.Coeff);

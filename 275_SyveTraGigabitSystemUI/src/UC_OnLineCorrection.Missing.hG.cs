@@ -226,7 +226,7 @@ namespace SyveTra.GigabitSystem.UI
                     return;
                 }
                 // The uploaders of WriteCoefficientCallBack: their completion and progress go to the
-                // page's handlers (UC_OnLineCorrection.6.cs).
+                // page's handlers (UC_OnLineCorrection.UploaderEvents.cs).
                 _serUploader = new SerialPortUploadCoefs(value, _selectedPortName);
                 _serUploader.CoefUploadCompleted += SerialPortUploader_CoefUploadCompleted;
                 _serUploader.CoefUploadPercentChanged += SerUploader_CoefUploadPercentChanged;

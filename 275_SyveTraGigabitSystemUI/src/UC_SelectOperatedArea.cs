@@ -27,7 +27,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 构造函数
         /// </summary>
-#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.2.cs holds fuller
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.AdjustMatrix.cs holds fuller
         public UC_SelectOperatedArea()
         {
             InitializeComponent();
@@ -41,7 +41,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// Write-only; the value lives only in the acquirer.
         /// </summary>
-#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.2.cs holds fuller
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.AdjustMatrix.cs holds fuller
         public bool IsViewSelectType
         {
             set { uC_ScreenAreaAcquirer_screenArea.IsViewSelectType = value; }
@@ -113,7 +113,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 发送卡类型
         /// </summary>
-#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.2.cs holds fuller
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.AdjustMatrix.cs holds fuller
         [Browsable(false)]
         public NSCardType NsCardType
         {
@@ -144,7 +144,7 @@ namespace SyveTra.GigabitSystem.UI
 
         public event CompletedAdjustMatrixEventHandler CompletedGetAdjustMatrixEvent;
 
-#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.2.cs holds fuller
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.AdjustMatrix.cs holds fuller
         private void OnCompletedAdjustMatrixEvent(object sender, CompletedAdjustMatrixEventArgs e)
         {
             if (CompletedGetAdjustMatrixEvent != null)
@@ -161,7 +161,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 设置操作模式
         /// </summary>
-#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.2.cs holds fuller
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.AdjustMatrix.cs holds fuller
         public void SetScreenOperationMode()
         {
             uC_ScreenAreaAcquirer_screenArea.SetScreenOperationMode(CorrectionGlobal.ScreenOperationMode);
@@ -264,7 +264,7 @@ namespace SyveTra.GigabitSystem.UI
             this.uC_ScreenAreaAcquirer_screenArea.GetAllSBSelectedAreaInfo(out selectedDic);
         }
 
-#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.2.cs holds fuller
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.AdjustMatrix.cs holds fuller
         public void GetAllSBSelectedAreaInfo(out List<ScanBoardSelectedAreaInfo> sbSelectedAreaInfoList)
         {
             sbSelectedAreaInfoList = new List<ScanBoardSelectedAreaInfo>();
@@ -419,7 +419,7 @@ namespace SyveTra.GigabitSystem.UI
             return val;
         }
 
-#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.2.cs holds fuller
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.AdjustMatrix.cs holds fuller
         public void ShowLEDSelected(bool isShow)
         {
             // Passes the stored display info, which is null until LEDDisplayInfo has been set.
@@ -438,7 +438,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="areaID"></param>
         /// <param name="readRes"></param>
         /// <param name="readCoefAverMatrix"></param>
-#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.2.cs holds fuller
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.AdjustMatrix.cs holds fuller
         protected override void OnCompleteReadAverageMatrix(int areaID, bool readRes, List<WriteCoefficientInfo> readCoefAverMatrix)
         {
             // The base handler runs before subscribers are told. On failure both matrices are
@@ -475,7 +475,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Key events wired in the designer are forwarded so the acquirer sees keys pressed while
         /// this control has focus.
         /// </summary>
-#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.2.cs holds fuller
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.AdjustMatrix.cs holds fuller
         public void UC_SelectOperatedArea_KeyUp(object sender, KeyEventArgs e)
         {
             this.uC_ScreenAreaAcquirer_screenArea.UC_ScreenAreaAcquirer_KeyUp(sender, e);

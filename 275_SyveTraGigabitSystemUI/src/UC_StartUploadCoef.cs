@@ -52,7 +52,7 @@ namespace SyveTra.GigabitSystem.UI
         private Dictionary<LedScreenInfo, List<List<ScanBoardSelectedAreaInfo>>> _subAreaForLargestMemoryListDic = null;
 
         //获取选中的模组列表信息
-#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.2.cs holds fuller
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.UploadResult.cs holds fuller
         private Func<LedScreenInfo, List<ScanBoardSelectedAreaInfo>, Dictionary<byte, List<BaseCoef>>> _getMultiLayerCorrectionCoefs = null;
 #endif
         //设置该接口是为了不改变原先的界面代码
@@ -415,7 +415,7 @@ namespace SyveTra.GigabitSystem.UI
         /// any control or message box is touched. The tag tells which command finished, and a
         /// _Complete suffix marks the last request of a batch.
         /// </summary>
-#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.2.cs holds fuller
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.UploadResult.cs holds fuller
         protected override void RequestComplete(PackageResults packageRes, CommResults comRes, AckResults ackType, string strTag, PackageBase request)
         {
             if (this.InvokeRequired)
@@ -1065,7 +1065,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Does nothing once the upload has stopped. Otherwise it detaches the single-upload
         /// handlers, stops the upload, and drops the instance.
         /// </summary>
-#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.2.cs holds fuller
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.UploadResult.cs holds fuller
         private void ExitCoefUpload()
         {
             if (_coefUpload != null && !_coefUpload.IsStopped())
@@ -1099,7 +1099,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="sender"></param>
         /// <param name="e"></param>
         /// <returns></returns>
-#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.2.cs holds fuller
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.UploadResult.cs holds fuller
         private ResultData ResumeChanged(object sender, ResumeChangedEventArgs e)
         {
             ResultData resultData = new ResultData();
@@ -1132,7 +1132,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Logs how long the upload took since the button was pressed, then tears down the upload
         /// and shows its result.
         /// </summary>
-#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.2.cs holds fuller
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.UploadResult.cs holds fuller
         private void CoefUploadResultHandle(ResultData resultData)
         {
             var ts = CorrectionGlobal.DateDiff(_datetime, DateTime.Now);
@@ -1201,7 +1201,7 @@ namespace SyveTra.GigabitSystem.UI
 
         #endregion
 
-#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.2.cs holds fuller
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.UploadResult.cs holds fuller
         private void execSetAdjust_SetAdjustResultEvent(bool isResult)
         {
             ShowCustomMessageBox(ParentForm, Frm_CorrectionConfig.GetLanguageInfo("CofesUpload" + (isResult ? "OK" : "Fail")),

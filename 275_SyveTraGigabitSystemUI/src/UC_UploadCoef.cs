@@ -64,7 +64,7 @@ namespace SyveTra.GigabitSystem.UI
         /// LED箱体信息
         /// </summary>
         private ILEDDisplayInfo _ledDisplayInfo = null;
-#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.2.cs holds fuller
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.SubAreaUpload.cs holds fuller
         [System.ComponentModel.Browsable(false)]
         public ILEDDisplayInfo LEDDisplayInfo
         {
@@ -87,7 +87,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 物理大屏信息
         /// </summary>
         private PhysicalDisplayInfo _phyDisplayInfo = null;
-#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.2.cs holds fuller
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.SubAreaUpload.cs holds fuller
         [System.ComponentModel.Browsable(false)]
         public PhysicalDisplayInfo PhyDisplayInfo
         {
@@ -108,7 +108,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 目的需要显示的标题的头部字符
         /// </summary>
         private string _headString = string.Empty;
-#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.2.cs holds fuller
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.SubAreaUpload.cs holds fuller
         public string HeadString
         {
             set { _headString = value; }
@@ -151,7 +151,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 选中的端口名
         /// </summary>
-#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.2.cs holds fuller
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.SubAreaUpload.cs holds fuller
         [System.ComponentModel.Browsable(false)]
         public String SelectedPortName
         {
@@ -648,7 +648,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
-#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.2.cs holds fuller
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.SubAreaUpload.cs holds fuller
         private void ShowResults(int resultStatus)
         {
             string errorMsg = Frm_CorrectionConfig.GetLanguageInfo("MultilayerCorrectionObtainFail");
@@ -1029,7 +1029,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 提示用户是否保存校正系数
         /// </summary>
-#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.2.cs holds fuller
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.SubAreaUpload.cs holds fuller
         private void AskForSaveCoefs()
         {
             if (uc_StartUploadCoef.IsUploadedCoefs)
@@ -1167,7 +1167,7 @@ namespace SyveTra.GigabitSystem.UI
 
         #region 界面显示部份的代码
 
-#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.2.cs holds fuller
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.SubAreaUpload.cs holds fuller
         public override void UpdateLanguage(Hashtable hsTable, Hashtable hsProtocalTable)
         {
             string findString = "";
@@ -1219,7 +1219,7 @@ namespace SyveTra.GigabitSystem.UI
 
         #endregion
 
-#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.2.cs holds fuller
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.SubAreaUpload.cs holds fuller
         private void UC_UploadCoef_Load(object sender, EventArgs e)
         {
             InitUI();

@@ -52,7 +52,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
 
         #region 打开用于在线校正的扫描板开关
 
-#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.2.cs holds fuller
+#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.CorrectionSwitches.cs holds fuller
         public bool SetScannerSolid(ILCTServerBaseProxy serverProxy, Dictionary<string, List<ScreenPortAddrInfo>> screenPortInfos, int solidCommand)
         {
             if (screenPortInfos == null || screenPortInfos.Count == 00)
@@ -141,7 +141,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
 
         #region 设置校正系数开关
 
-#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.2.cs holds fuller
+#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.CorrectionSwitches.cs holds fuller
         public bool SetCorrectionSwitch(ILCTServerBaseProxy serverProxy, Dictionary<string, List<ScreenPortAddrInfo>> screenPortInfos, byte[] data,
             CoefType coefType, bool ISlow)
         {
@@ -242,7 +242,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
             }
         }
 
-#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.2.cs holds fuller
+#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.CorrectionSwitches.cs holds fuller
         private ScanBoardPositionNew GetlinkScanBoard(ILCTServerBaseProxy serverProxy, string comPort, ScreenPortAddrInfo screenPortAddrInfo)
         {
             ScanBoardPositionNew linkScanBoard;
@@ -415,7 +415,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
             return threshold < 0 || threshold > 262143;
         }
 
-#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.2.cs holds fuller
+#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.CorrectionSwitches.cs holds fuller
         public bool SetThreshold(ILCTServerBaseProxy serverProxy, Dictionary<string, List<ScreenPortAddrInfo>> screenPortInfos,
             ThresholdSwitchType switchType, int upThreshold, int downThreshold, ScanBoardPositionNew linkScanBoard)
         {
@@ -478,7 +478,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
 
         #region YXP
 
-#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.2.cs holds fuller
+#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.CorrectionSwitches.cs holds fuller
         public bool DataStringSplit(string data, out string[] strArray)
         {
             strArray = null;
@@ -507,7 +507,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
 
         }
 
-#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.2.cs holds fuller
+#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.CorrectionSwitches.cs holds fuller
         public bool GetYXPDotScreenInfo(string filePath, out List<DotScreenYiXingPingInfo> dotScreenYiXingPingInfos)
         {
             dotScreenYiXingPingInfos = new List<DotScreenYiXingPingInfo>();
@@ -855,7 +855,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
                 this.SetSenderSpeedUpInstruct(sendIndexs, false, serverProxy, commPort);
             }
         }
-#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.2.cs holds fuller
+#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.CorrectionSwitches.cs holds fuller
         private void SendOtherYXPParams(SenderHWScreenParam senderHWScreenParam, int tagIndex, int sendCount, ILCTServerBaseProxy serverProxy)
         {
 

@@ -56,7 +56,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
     /// This constructor leaves the workers unwired and unstarted, and it leaves _uploadTypeImp and
     /// _compressStrategy null.
     /// </summary>
-#if ANALYSISDATABYHTTP_COPY // repeats members that AnalysisDataByHttp.2.cs holds fuller
+#if ANALYSISDATABYHTTP_COPY // repeats members that AnalysisDataByHttp.CoefReading.cs holds fuller
     internal AnalysisDataByHttp() { }
 #endif
 
@@ -74,7 +74,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
     }
 
     internal event CoefUploadPercentChangedEventHandler CoefUploadPercentChanged;
-#if ANALYSISDATABYHTTP_COPY // repeats members that AnalysisDataByHttp.2.cs holds fuller
+#if ANALYSISDATABYHTTP_COPY // repeats members that AnalysisDataByHttp.CoefReading.cs holds fuller
     private void OnCoefUploadPercentChanged(object sender, CoefUploadPercentChangedEventArgs e)
     {
       if (CoefUploadPercentChanged != null)
@@ -88,7 +88,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
     /// <summary>
     /// 三层线程初始化
     /// </summary>
-#if ANALYSISDATABYHTTP_COPY // repeats members that AnalysisDataByHttp.2.cs holds fuller
+#if ANALYSISDATABYHTTP_COPY // repeats members that AnalysisDataByHttp.CoefReading.cs holds fuller
     private void ThreadInitialization()
     {
       // Each stage gets its downstream stage and its result handler before it is started. The

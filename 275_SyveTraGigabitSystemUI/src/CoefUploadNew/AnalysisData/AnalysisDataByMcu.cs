@@ -111,7 +111,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         /// <summary>
         /// Leaves the compress strategy null, the port empty and the scan board count at 1.
         /// </summary>
-#if ANALYSISDATABYMCU_COPY // repeats members that AnalysisDataByMcu.2.cs holds fuller
+#if ANALYSISDATABYMCU_COPY // repeats members that AnalysisDataByMcu.CoefReading.cs holds fuller
         internal AnalysisDataByMcu()
         { }
 
@@ -173,7 +173,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="args"></param>
-#if ANALYSISDATABYMCU_COPY // repeats members that AnalysisDataByMcu.2.cs holds fuller
+#if ANALYSISDATABYMCU_COPY // repeats members that AnalysisDataByMcu.CoefReading.cs holds fuller
         private void ProtocolEncapsulationResult(object sender, ProtocolEncapsulationSendDataResultChangedEventArgs args)
         {
             // _result, the lists and the message are written before the event is set. The waiting
@@ -215,7 +215,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         /// <summary>
         /// 线程停止
         /// </summary>
-#if ANALYSISDATABYMCU_COPY // repeats members that AnalysisDataByMcu.2.cs holds fuller
+#if ANALYSISDATABYMCU_COPY // repeats members that AnalysisDataByMcu.CoefReading.cs holds fuller
         private void ThreadStop()
         {
             if (!_isDispose)
@@ -918,7 +918,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         /// <param name="isLstPackage">是否最后一包（需等待最后一包数据返回时，才可以进行下一屏数据的协议封装和发送）</param>
         /// <param name="resultData">返回的结果数据</param>
         /// <returns>是否发送成功</returns>
-#if ANALYSISDATABYMCU_COPY // repeats members that AnalysisDataByMcu.2.cs holds fuller
+#if ANALYSISDATABYMCU_COPY // repeats members that AnalysisDataByMcu.CoefReading.cs holds fuller
         private bool rotocolEncapsulationEnqueueTask(SelectedAreaCoefs selectedAreaCoef, int baseAddr, ushort[] coefArray, int singlePointByteLength, bool isGroupLstPackage, bool isLstPackage, out ResultData resultData)
         {
             resultData = new ResultData();

@@ -471,7 +471,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// Builds a BaseCoef of coefType by reading each area through readAreaCoefFromFile.
         /// </summary>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.3.2.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.AreaCoefFiles.cs holds fuller
         internal static BaseCoef GetCoefsFromAreaFile(string filePath,
             CoefType2 coefType,
             List<ScanBoardSelectedAreaInfo> selectScanbdAreaInfos, LedScreenInfo ledScreenInfo, CorrectionDelegate.ReadAreaCoefFromFile readAreaCoefFromFile)

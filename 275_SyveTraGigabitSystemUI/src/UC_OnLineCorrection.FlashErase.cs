@@ -481,7 +481,7 @@ namespace SyveTra.GigabitSystem.UI
                 (ushort)scanBoardPosition.ScanBdIndex, addr, tag, len);
         }
 
-#if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.4.2.cs holds fuller
+#if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.ImageEngine.cs holds fuller
         private Dictionary<string, FlashTopologyAndMeaasge> AnayTopology(byte[] data)
         {
             Dictionary<string, FlashTopologyAndMeaasge> topology = new Dictionary<string, FlashTopologyAndMeaasge>();
@@ -584,7 +584,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 判断硬件flash核查状态
         /// </summary>
         /// <param name="scanBoardPosition"></param>
-#if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.4.2.cs holds fuller
+#if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.ImageEngine.cs holds fuller
         private void IsCheckHWFlash(ScanBoardPosition scanBoardPosition)
         {
             foreach (FlashCheckResultInfo info in flashCheckResultInfos)

@@ -30,7 +30,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="selectedPortName">当前通讯口</param>
         /// <param name="ledDisplay"></param>
         /// <returns></returns>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.9.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.CommonSend.cs holds fuller
         public static SyveTra.GigabitSystem.Common.ScanBoardPosition GetScanBoardPositionAlive(ScanBoardPosition scanBoard, ILCTServerBaseProxy serverProxy, string selectedPortName, ILEDDisplayInfo ledDisplay)
         {
             // Sender -1/0xff triggers a full lookup. Port -1/0xff triggers a port lookup and
@@ -368,7 +368,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="flashTopology"></param>
         /// <param name="selectedPortName"></param>
         /// <param name="serverProxy"></param>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.2.2.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.ScanFunctions.cs holds fuller
         internal static bool SendModuleIDToScan(List<ScanBoardSelectedAreaInfo> selectedAreaInfos, FlashTopology flashTopology,
             string selectedPortName, ILCTServerBaseProxy serverProxy)
         {
@@ -471,7 +471,7 @@ namespace SyveTra.GigabitSystem.UI
             return true;
         }
 
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.2.2.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.ScanFunctions.cs holds fuller
         private static byte[] GetCheckAndMark(byte[] data)
         {
             // Checksum layout with N = C_MODULEIDSTR: bytes 0..N-17 are summed, and the sum goes
@@ -502,7 +502,7 @@ namespace SyveTra.GigabitSystem.UI
             return total;
         }
 
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.2.2.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.ScanFunctions.cs holds fuller
         internal static UInt32[] GetGrayScaleList(ILCTServerBaseProxy serverProxy, string selectedPortName,
             ILEDDisplayInfo ledDisplay, int uploadLayer)
         {
@@ -658,7 +658,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="selectedPortName"></param>
         /// <param name="sendindex"></param>
         /// <returns></returns>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.2.2.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.ScanFunctions.cs holds fuller
         public static int GetSenderLink(ILCTServerBaseProxy serverProxy, string selectedPortName, int sendindex)
         {
             SenderPortLinkStatusAccessor senderPortLinkStatusAccessor = new SenderPortLinkStatusAccessor(serverProxy);
@@ -721,7 +721,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         //是否支持某功能
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.2.2.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.ScanFunctions.cs holds fuller
         private static bool IsSupportForSenderFunction(byte data, byte functionIndex)
         {
             // Indexes outside 0..7 count as unsupported. A byte is never negative, so only the

@@ -30,7 +30,7 @@ namespace SyveTra.GigabitSystem.UI
         /// set, the tag gets the _Complete suffix so that the final board of a batch can be
         /// recognised.
         /// </summary>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.5.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.CoefFlash.cs holds fuller
         internal static bool SaveMultiLayerCorrectionCoefsToFlash(ILCTServerBaseProxy serverProxy, String commPort, Byte senderIndex, Byte portIndex, UInt16 scanBdIndex, bool isLast, params object[] exArgs)
         {
             return CommonSendCommand(serverProxy, commPort, senderIndex, portIndex, scanBdIndex,
@@ -141,7 +141,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Returns 0xff when the read fails, times out or throws. Callers can therefore tell an
         /// unread state from any value the card actually returned.
         /// </summary>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.5.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.CoefFlash.cs holds fuller
         internal static byte ReadCorrectionStateByte(ILCTServerBaseProxy serverProxy, String selectedPortName, ILEDDisplayInfo ledInfo)
         {
             byte res = 0xff;

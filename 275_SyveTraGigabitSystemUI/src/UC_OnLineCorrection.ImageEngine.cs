@@ -217,7 +217,7 @@ namespace SyveTra.GigabitSystem.UI
             _CorrectionTransactor.ReturnResultForMultiLayer(args.EventRes, string.Empty, recvRequestEventArgs);
         }
 
-#if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.5.cs holds fuller
+#if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.FlashErase.cs holds fuller
         private bool ConsolidationFlash(CoefType coefModel, Dictionary<string, List<ScreenPortAddrInfo>> screenPortInfos)
         {
             bool res = true;
@@ -506,7 +506,7 @@ namespace SyveTra.GigabitSystem.UI
             _errorScanInfo.Add(info);
         }
 
-#if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.5.cs holds fuller
+#if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.FlashErase.cs holds fuller
         public bool ParseCheckModuleFlashResult(byte[] bLightPlankFlashCheck, int rows, out List<FlashCheckResultInfo> flashCheckResultInfos)
         {
             flashCheckResultInfos = new List<FlashCheckResultInfo>();

@@ -468,7 +468,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// Reports, for the located scan board, whether color management and fine gray are done.
         /// </summary>
-#if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.4.2.cs holds fuller
+#if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.ImageEngine.cs holds fuller
         private void _CorrectionTransactor_ImagEngiIsDoneEvent(object sender, ImagEngiIsDoneEventArgs args, RecvRequestEventArgs recvRequestEventArgs)
         {
             // This object is serialised into the reply even when the board cannot be located or

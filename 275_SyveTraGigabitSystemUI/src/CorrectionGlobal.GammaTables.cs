@@ -514,7 +514,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="filePath"></param>
         /// <param name="areaHeaderLen"></param>
         /// <returns></returns>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.6.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.XbitSwitch.cs holds fuller
         internal static T GetAreaFileHeaderFromFile<T>(string filePath, int areaHeaderLen)
         {
             byte[] bTemp = new byte[areaHeaderLen];
@@ -702,7 +702,7 @@ namespace SyveTra.GigabitSystem.UI
         #endregion
 
         #region 逐点校正相关
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.6.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.XbitSwitch.cs holds fuller
         internal static int ReadPointToPointCoefFromFile_Common(string filePath, long startX, long startY, long width, long height, out UInt16[] coefArray)
         {
             // The common and low-luminance files both use 18-byte pixels. Blue-white files use 8.

@@ -31,7 +31,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="screenX"></param>
         /// <param name="screenY"></param>
         /// <returns></returns>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.2.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.ScanBoardLink.cs holds fuller
         internal static List<ModuleIDInfoSetting> GetOneScanModuleInfo(ScanBoardSelectedAreaInfo scanBoardInfo, int moduleWidth, int moduleHeight, int screenX, int screenY)
         {
             List<ModuleIDInfoSetting> modelList = new List<ModuleIDInfoSetting>();
@@ -241,7 +241,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         //发数据到接收卡通用方法
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.2.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.ScanBoardLink.cs holds fuller
         private static bool SendDataToScan(ILCTServerBaseProxy serverProxy, ScanBoardPositionNew scanBoardPosition, uint addr, string strTag, byte[] data)
         {
             var flag = TGDataManager.MarsDataSend.SendCommandByScanner(serverProxy, scanBoardPosition, addr, strTag, data);
@@ -279,7 +279,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         //校验
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.2.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.ScanBoardLink.cs holds fuller
         private static ushort GetCheck(byte[] data)
         {
             ushort ret = 0;
@@ -348,7 +348,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="ledDisplay"></param>
         /// <returns></returns>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.2.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.ScanBoardLink.cs holds fuller
         internal static ScanBoardRegionInfo GetScanBoardLink(ILCTServerBaseProxy serverProxy, string selectedPortName, ILEDDisplayInfo ledDisplay)
         {
             var packinfo = CorrectionGlobal.GetAliveScan(serverProxy, selectedPortName, ledDisplay);
@@ -443,7 +443,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="senderIndex"></param>
         /// <param name="tag"></param>
         /// <returns></returns>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.2.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.ScanBoardLink.cs holds fuller
         internal static bool isSupportVirtualMode(ILCTServerBaseProxy serverProxy, string commPort, byte senderIndex, string tag)
         {
             // Reads one byte of sender feature flags. A failed read counts as not supported.

@@ -285,7 +285,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 0x00012345 gives 0x45, 0x23. GetExtendGammaTable gives the high half (0x01, 0x00), so
         /// the two tables together carry the full 32-bit value.
         /// </summary>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.6.2.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.GammaTables.cs holds fuller
         public static byte[] GetGammaTable(int[] gammaArray)
         {
             byte[] resultArray = new byte[gammaArray.Length * 2];
@@ -515,7 +515,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="value"></param>
         /// <param name="effectGradeOpeDescription"></param>
         /// <returns></returns>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.6.2.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.GammaTables.cs holds fuller
         internal static bool IsXbitEffectOpen(ILCTServerBaseProxy serverProxy, string commPort,
                                           byte senderIndex, byte portIndex, ushort scanBdIndex, byte bitIndex)
         {
@@ -768,7 +768,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 获取某个屏中所有的接受卡的信息
         /// </summary>
         /// <returns></returns>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.7.2.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.ScanBoardData.cs holds fuller
         internal static bool GetOneScreenScanners(ILEDDisplayInfo screenInfo, out List<ScanBoardRegionInfo> scanLis)
         {
             // scanLis is never null, and the method returns false only when screenInfo is null.
@@ -832,7 +832,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="selectedPortName"></param>
         /// <param name="tempScanBoardInfo"></param>
         /// <returns></returns>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.7.2.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.ScanBoardData.cs holds fuller
         internal static ScanBoardProperty ReadOneScanBoardData(ILCTServerBaseProxy serverProxy, string selectedPortName, ScanBoardRegionInfo tempScanBoardInfo)
         {
             ScanBoardProperty scanBoardProperty = null;

@@ -31,7 +31,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="singleCoefUpload"></param>
         /// <param name="bKill"></param>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.6.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.XbitSwitch.cs holds fuller
         internal static bool SetKillScreenDisplay(BaseSingleCoefUpload singleCoefUpload, bool bKill)
         {
             // 255 turns the blackout on and 0 turns it off.
@@ -135,7 +135,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="scanBp"></param>
         /// <returns></returns>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.6.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.XbitSwitch.cs holds fuller
         internal static int GetReadScanBdInfoLength(ScanBoardProperty scanBp)
         {
             int readScanBdInfoLen = 256;
@@ -329,7 +329,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="selectedPortName"></param>
         /// <param name="ledDisplay"></param>
         /// <returns></returns>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.7.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.SenderModes.cs holds fuller
         internal static bool ReadXbitSwitchStatue(ILCTServerBaseProxy serverProxy, string selectedPortName, ILEDDisplayInfo ledDisplay)
         {
             bool isMirrorX = false;
@@ -668,7 +668,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 
 
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.7.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.SenderModes.cs holds fuller
         private static int BytesToInt(byte[] bytesData)
         {
             int result = 0;
@@ -735,7 +735,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="remark"></param>
         /// <returns></returns>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.7.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.SenderModes.cs holds fuller
         private static string GetScanBoardNameFromRemakInfo(string remark)
         {
             string str = "";
@@ -795,7 +795,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="selectedPortName"></param>
         /// <param name="ledInfo"></param>
         /// <returns></returns>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.7.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.SenderModes.cs holds fuller
         internal static byte ReadCorrectionStateByteLow(ILCTServerBaseProxy serverProxy, string selectedPortName, ILEDDisplayInfo ledInfo)
         {
             byte result = 0;

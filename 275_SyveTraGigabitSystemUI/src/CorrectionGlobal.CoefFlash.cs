@@ -184,7 +184,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Broadcasts one state byte to every receiving card on the port, at register base 0x200
         /// offset 0x51.
         /// </summary>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.5.2.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.CorrectionState.cs holds fuller
         internal static bool SetCorrectionStateByteToHW(ILCTServerBaseProxy serverProxy, string commPort, byte senderIndex, byte portIndex,
           byte stateByte)
         {
@@ -596,7 +596,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Only builds the request; the caller must send it. data must not be null, because its
         /// Length sets the write size.
         /// </summary>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.5.2.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.CorrectionState.cs holds fuller
         public static Nova.Message.Common.PackageRequestWriteData SetMaskOpreation(string portName, 
             byte Sender, byte portAddr, ushort scanBoardAddr, int timeout,
             string tag, byte[] data, bool bBroadcast, BeginPackageRequestEventHandler beginRequestEvent,CompletePackageRequestEventHandler recvReplyEvent)

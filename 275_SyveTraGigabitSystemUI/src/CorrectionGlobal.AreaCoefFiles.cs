@@ -293,7 +293,7 @@ namespace SyveTra.GigabitSystem.UI
 		/// <param name="selectScanbdAreaInfos">选区范围信息</param>
 		/// <param name="ledScreenInfo">屏体信息</param>
 		/// <returns>如果读取失败则返回非 0 值，否则返回 0</returns>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.3.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.MultiLayerCoefs.cs holds fuller
 		public static int GetMultiLayerCorrectionCoefsFromFileNew(string dirPath,
 			ref MultiLayerAreaCoefFileHeader multiLayerAreaCoefFileHeader,
 			ref MultiLayerBrightCorrectionCoef multiLayerBrightCoef,

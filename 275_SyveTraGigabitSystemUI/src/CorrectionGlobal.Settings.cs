@@ -462,7 +462,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="scanBdIndex"></param>
         /// <param name="data"></param>
         /// <returns></returns>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.7.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.SenderModes.cs holds fuller
         internal static bool SetBrightMode(ILCTServerBaseProxy serverProxy, string commPort, byte senderIndex, byte portIndex,
                                                      ushort scanBdIndex, bool isLast, byte[] data)
         {

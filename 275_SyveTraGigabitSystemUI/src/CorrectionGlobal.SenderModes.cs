@@ -601,7 +601,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 设置发送卡校正加速
         /// </summary>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.7.2.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.ScanBoardData.cs holds fuller
         internal static void SenderSpeedUpInstruct(ILCTServerBaseProxy serverProxy, string commPort, List<ScreenPortAddrInfo> screenPortInfos, bool onOff)
         {
             // Skipped only when second-generation speed-up is supported and the first generation
@@ -756,7 +756,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 获取扫描板低灰校正等亮度模式
         /// </summary>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.8.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.Settings.cs holds fuller
         internal static int GetBrightModel(ILCTServerBaseProxy serverProxy,  ScanBoardPosition scanBoardPosition, string selectedPortName)
         {
             byte[] data = GetBrightModel(serverProxy, selectedPortName, scanBoardPosition, true, (int)Nova.Equipment.Protocol.TGProtocol.AddressMapping.LowCorrectionModeAddr, 1);
@@ -857,7 +857,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 下载红色寄存器
         /// </summary>
-#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.8.cs holds fuller
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.Settings.cs holds fuller
         internal static bool SetRedGamma(ILCTServerBaseProxy serverProxy, string commPort, byte senderIndex, byte portIndex,
             ushort scanBdIndex, bool isLast, byte[] data)
         {

@@ -31,7 +31,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 修改上载方式
         /// </summary>
         /// <param name="mode"></param>
-#if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.7.cs holds fuller
+#if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.ScanBoardConfig.cs holds fuller
         private delegate void UpdateCoefsUploadModeDele(UploadCoefsMode mode);
 #endif
 
@@ -91,7 +91,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="frmPosition">窗体的位置</param>
         /// <param name="frmSize">窗体的大小</param>
         /// <param name="bShow">是否显示</param>
-#if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.7.cs holds fuller
+#if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.ScanBoardConfig.cs holds fuller
         private delegate void ShowCoefficientFormDele(bool bShow, Point frmPosition, Size frmSize);
 #endif
         #endregion
@@ -122,7 +122,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 显示这是哪个消息框的代理
         /// </summary>
         /// <param name="msg"></param>
-#if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.7.cs holds fuller
+#if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.ScanBoardConfig.cs holds fuller
         private delegate void delegateUpdateRecv(string msg);
 #endif
     }
