@@ -621,7 +621,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         //保存配置到接收卡和发送卡
-#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.5.cs holds fuller
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.SaveToHardwareButton.cs holds fuller
         private void crystalButton_saveToHW_Click(object sender, EventArgs e)
         {
             // _solidify stays true for the whole synchronous SaveToHardware call. Completion

@@ -30,7 +30,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="type"></param>
         /// <param name="weidth"></param>
         /// <param name="height"></param>
-#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.4.cs holds fuller
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.FlashMap.cs holds fuller
         private void GetModelWH(FlashTopType type, out int weidth, out int height)
         {
             // Types not listed below keep the standard module's pixel size from
@@ -173,7 +173,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 数据更新后的事件处理
         /// </summary>
         /// <param name="keyPostion"></param>
-#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.4.cs holds fuller
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.FlashMap.cs holds fuller
         private void scannerDataGridView_scannerCollection_ExecutionRightAfterEvent(string keyPostion, Object info)
         {
             // Only bus numbers 1 to 32 have a popButton_Bus button. Find(...)[0] throws if the
@@ -194,7 +194,7 @@ namespace SyveTra.GigabitSystem.UI
 
 
 
-#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.4.cs holds fuller
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.FlashMap.cs holds fuller
         private void scannerDataGridView_scannerCollection_UpdateDisplayNoDataDataEvent(int col, int row, Dictionary<string, int> keyCount, Object info, out string strDisplayColor)
         {
             (info as FlashTopologyAndMeaasge).SerialNumOfThisBus = _busSelectedIndex;
@@ -210,7 +210,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.4.cs holds fuller
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.FlashMap.cs holds fuller
         private void scannerDataGridView_scannerCollection_UpdateDisplayDataEvent(int col, int row, Object info)
         {
             string strAlert = "";
@@ -239,7 +239,7 @@ namespace SyveTra.GigabitSystem.UI
 
 
 
-#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.4.cs holds fuller
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.FlashMap.cs holds fuller
         private object scannerDataGridView_scannerCollection_GetInitialObjectEvent(int colIndex, int rowIndex)
         {
             FlashTopologyAndMeaasge info = new FlashTopologyAndMeaasge();
@@ -289,7 +289,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.4.cs holds fuller
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.FlashMap.cs holds fuller
         private void btn_Save_Click(object sender, EventArgs e)
         {
 
@@ -460,7 +460,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.4.cs holds fuller
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.FlashMap.cs holds fuller
         private void crystalButton_Clear_Click(object sender, EventArgs e)
         {
             _isInital = true;
@@ -634,7 +634,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 允许港口单行
         /// </summary>
         /// <param name="popButton"></param>
-#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.4.cs holds fuller
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.FlashMap.cs holds fuller
         private void AllowPortSingleRidge(PopButton popButton)
         {
             // The foreach casts every control in groupBox_Bus to PopButton, so the group box must
@@ -715,7 +715,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="scannerCols"></param>
         /// <param name="scannerRows"></param>
-#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.4.cs holds fuller
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.FlashMap.cs holds fuller
         private void ResetScanBoardControl(int scannerCols, int scannerRows)
         {
             // If the size is unchanged, the grid keeps its contents and no progress form is shown.
@@ -827,7 +827,7 @@ namespace SyveTra.GigabitSystem.UI
 
         #region ILCTFucntionForm成员
 
-#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.4.cs holds fuller
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.FlashMap.cs holds fuller
         public bool UpdateFont(Font font)
         {
             FontAdjuster.UpdateCtrlFont(this, font);
@@ -882,7 +882,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
-#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.4.cs holds fuller
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.FlashMap.cs holds fuller
         private void crystalButton_SaveConfig_Click(object sender, EventArgs e)
         {
         }

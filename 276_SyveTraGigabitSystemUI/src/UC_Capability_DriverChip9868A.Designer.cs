@@ -26,7 +26,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 设计器支持所需的方法 - 不要
         /// 使用代码编辑器修改此方法的内容。
         /// </summary>
-#if UC_CAPABILITY_DRIVERCHIP9868A_COPY // repeats members that UC_Capability_DriverChip9868A.2.Designer.cs holds fuller
+#if UC_CAPABILITY_DRIVERCHIP9868A_COPY // repeats members that UC_Capability_DriverChip9868A.InitControls.Designer.cs holds fuller
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();

@@ -537,7 +537,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Returns RefreshRate unchanged as text and always sets IsSend to true; chiptype is not
         /// read.
         /// </summary>
-#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.2.Designer.cs holds fuller
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.GclkBlankInit.Designer.cs holds fuller
         public string SetRefreshRateLimit(ChipType chiptype, int RefreshRate, out bool IsSend)
         {
             var refreshRateString = RefreshRate.ToString();

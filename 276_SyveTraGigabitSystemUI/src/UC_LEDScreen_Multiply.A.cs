@@ -19,7 +19,7 @@ namespace SyveTra.GigabitSystem.UI
     /// </summary>
     public partial class UC_LEDScreen_Multiply
     {
-        // Tab bar sizes of the designer (UC_LEDScreen_Multiply.5.cs): the buttons are 90×28, the
+        // Tab bar sizes of the designer (UC_LEDScreen_Multiply.Designer.cs): the buttons are 90×28, the
         // tab strip 26 high.
         private const int ScreenTabItemMinWidth = 90;
         private const int ScreenTabItemPadding = 28;

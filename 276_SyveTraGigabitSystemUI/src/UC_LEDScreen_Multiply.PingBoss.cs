@@ -30,7 +30,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.6.2.cs holds fuller
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.PingBossSend.cs holds fuller
         private void SendScreenIfoCallBack_PingBoss(object state)
         {
             if (!SendScreenInfoToHW_PingBoss(true,true))
@@ -307,7 +307,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.6.2.cs holds fuller
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.PingBossSend.cs holds fuller
         private void SendReduInfoCompletedCallBack_PingBoss(WriteConfigRes res)
         {
             if (res != WriteConfigRes.Success)
@@ -430,7 +430,7 @@ namespace SyveTra.GigabitSystem.UI
         /// over 1024 (or total over 20480), duplicate address within a screen, duplicate address
         /// across screens, then numbering that starts from 1 and has no gaps.
         /// </summary>
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.6.2.cs holds fuller
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.PingBossSend.cs holds fuller
         private bool CheckScreenInfoValidate_PingBoss(List<ILEDDisplayInfo> screenList,
             List<SenderDVIRegionInfo> realDviRegionList, Dictionary<int, List<ScanBoardRegionInfo>> screenScanBdRegionDict, out string ErrorMessage)
         {

@@ -34,7 +34,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="screenIndex"></param>
         /// <param name="displayInfo"></param>
         /// <returns></returns>
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.8.cs holds fuller
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.ScreenInfoSync.cs holds fuller
         private bool CheckScrReduInfoConflict(int screenIndex, ILEDDisplayInfo displayInfo)
         {
             List<SyveTra.GigabitSystem.Common.ScreenPortAddrInfo> scrPortInfoList = new List<ScreenPortAddrInfo>();
@@ -132,7 +132,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 显示正在检测的进度
         /// </summary>
         /// <param name="info">检测的卡信息</param>
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.8.cs holds fuller
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.ScreenInfoSync.cs holds fuller
         private void ShowCheckingScreenProcess(CheckScreenInfo info)
         {
             if (this.InvokeRequired)//在非UI线程中运行的话
@@ -201,7 +201,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="ledDisplayInfoList"></param>
         /// <param name="senderReduInfoList"></param>
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.8.cs holds fuller
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.ScreenInfoSync.cs holds fuller
         private bool CheckReduSenderExist(List<ILEDDisplayInfo> ledDisplayInfoList, List<SenderRedundancyInfo> senderReduInfoList, out string errMsg)
         {
             errMsg = "";
@@ -906,7 +906,7 @@ namespace SyveTra.GigabitSystem.UI
             return bRes;
         }
 
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.2.2.cs holds fuller
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.SendScanBoard.cs holds fuller
         private bool IsCompleteOK(PackageBase pack)
         {
             // Success requires all three: the package result, the communication result and a zero

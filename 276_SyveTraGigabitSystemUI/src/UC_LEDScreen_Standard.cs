@@ -421,7 +421,7 @@ namespace SyveTra.GigabitSystem.UI
             return true;
         }
 
-#if UC_LEDSCREEN_STANDARD_COPY // repeats members that UC_LEDScreen_Standard.3.cs holds fuller
+#if UC_LEDSCREEN_STANDARD_COPY // repeats members that UC_LEDScreen_Standard.ConnectLines.cs holds fuller
         bool UpdateConnectLine(Graphics graphics)
         {
             Dictionary<string, List<ScanBoardRegionLocation>> scanerInfoList;
@@ -993,7 +993,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="maxScanerIndexInfo"></param>
         /// <param name="colRow"></param>
         /// <returns></returns>
-#if UC_LEDSCREEN_STANDARD_COPY // repeats members that UC_LEDScreen_Standard.3.cs holds fuller
+#if UC_LEDSCREEN_STANDARD_COPY // repeats members that UC_LEDScreen_Standard.ConnectLines.cs holds fuller
         private bool FindMaxScanerConnectIndexBySenderAndPort(int senderIndex, int portIndex,
             out ScanBoardRegionInfo maxScanerIndexInfo, out string colRow)
         {

@@ -105,7 +105,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             _badPointEnToHW.SetBadPointEnToHW(checkBox_SetConfig.Checked);
         }
 
-#if UC_ICN2038SEXTEND_COPY // repeats members that UC_ICN2038SExtend.3.cs holds fuller
+#if UC_ICN2038SEXTEND_COPY // repeats members that UC_ICN2038SExtend.RegisterSync.cs holds fuller
         private void crystalButton_BadPoints_Click(object sender, EventArgs e)
         {
             // Both controls stay disabled until the chain reaches regTag5 or a step fails, which
@@ -302,7 +302,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         #endregion
 
         #region 根据输入的红色设值进行增益
-#if UC_ICN2038SEXTEND_COPY // repeats members that UC_ICN2038SExtend.3.cs holds fuller
+#if UC_ICN2038SEXTEND_COPY // repeats members that UC_ICN2038SExtend.RegisterSync.cs holds fuller
         private void floatNumberTextbox_RedGain_EnterKeyDownEvent(object sender, KeyEventArgs e)
         {
             int index = 0;
@@ -484,7 +484,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.hScrollBar_BWhiteBalance_Scroll(null, null);
         }
 
-#if UC_ICN2038SEXTEND_COPY // repeats members that UC_ICN2038SExtend.3.cs holds fuller
+#if UC_ICN2038SEXTEND_COPY // repeats members that UC_ICN2038SExtend.RegisterSync.cs holds fuller
         private bool GetWhiteBalance(string setCurrent, out byte scrollValue)
         {
             scrollValue = 0x10;
@@ -526,7 +526,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// <summary>
         /// 蓝色高64点
         /// </summary>        
-#if UC_ICN2038SEXTEND_COPY // repeats members that UC_ICN2038SExtend.3.cs holds fuller
+#if UC_ICN2038SEXTEND_COPY // repeats members that UC_ICN2038SExtend.RegisterSync.cs holds fuller
         private void textBox_blueHighRegFirst_Validated(object sender, EventArgs e)
         {
             // Does nothing while the expert panel is hidden or values are being loaded, so filling

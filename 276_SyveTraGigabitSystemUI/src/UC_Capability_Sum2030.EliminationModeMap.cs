@@ -14,7 +14,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Static, so every panel instance shares one list. These start empty and stay empty until
         /// other code fills them, and any lookup done before then finds no entry.
         /// </summary>
-#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.2.cs holds fuller
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.GclkBlankInit.cs holds fuller
         private static List<ShiftClockMapTable> stc_ShiftClockUnitCycle = new List<ShiftClockMapTable>();
         private static List<ShiftClockMapTable> stc_GCLKlockUnitCycle = new List<ShiftClockMapTable>();
 #endif

@@ -260,7 +260,7 @@ namespace SyveTra.GigabitSystem.UI
             UpdateLanguage(Form_LEDScreenConfig.LanguageFileName, Form_LEDScreenConfig.ProxyLangName);
         }
 
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.4.2.cs holds fuller
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.RequestInfo.cs holds fuller
         private string GetActureName(string[] files, ScanBoardRegionInfo scanBoardRegionInfo)
         {
             string actureName = "";

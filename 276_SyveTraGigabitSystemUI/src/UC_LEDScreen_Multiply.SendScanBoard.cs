@@ -541,7 +541,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 检查单串口下所有扫描板是否为空闲状态，一次查询请求中，处理完串口中的所有扫描板，完成轮询状态判断
         /// </summary>
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.2.cs, UC_LEDScreen_Multiply.cs holds fuller
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.SendHelpers.cs, UC_LEDScreen_Multiply.cs holds fuller
         private bool CheckOneComScannerIsFree(ILCTServerBaseProxy serverProxy, string selectedPortName, int timeout, int Internal, int excutCount)
         {
             AutoResetEvent pollAutoResetEvent = new AutoResetEvent(false);

@@ -526,7 +526,7 @@ namespace SyveTra.GigabitSystem.UI
         /// records itself under the shared lock. Whichever finishes second triggers the save, so
         /// SendSaveParams runs once per pair.
         /// </summary>
-#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.2.cs holds fuller
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.SaveCallbacks.cs holds fuller
         private void OnSaveReduInfoComplete(object sender, CommonInfoCompeleteArgs args)
         {
             bool sendFlag = false;
@@ -739,7 +739,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Any earlier progress form is closed first, so only one is ever referenced. ShowDialog
         /// blocks until CloseProcessForm ends it.
         /// </summary>
-#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.2.cs holds fuller
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.SaveCallbacks.cs holds fuller
         protected virtual void ShowProcessForm(string msg, bool isShowCancelButton)
         {
             if (!InvokeRequired)

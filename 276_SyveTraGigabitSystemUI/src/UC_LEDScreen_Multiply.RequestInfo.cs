@@ -195,7 +195,7 @@ namespace SyveTra.GigabitSystem.UI
             _frmScreenAutoTest.BringToFront();
             _frmScreenAutoTest.ShowDialog();
         }
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.4.cs holds fuller
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.OpenScreenFile.cs holds fuller
         private void crystalButton1Open_Click(object sender, EventArgs e)
         {
             OpenFileDialog ofd = new OpenFileDialog();
@@ -496,7 +496,7 @@ namespace SyveTra.GigabitSystem.UI
             cbm_OnePortMaxLoad.Visible = visibFalse;
         }
 
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.4.cs holds fuller
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.OpenScreenFile.cs holds fuller
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)

@@ -476,7 +476,7 @@ namespace SyveTra.GigabitSystem.UI
 				_isStopMonitor = false;
 			}
 		}
-#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.3.2.cs holds fuller
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.BackupProgress.cs holds fuller
 		private void ProcessFrmShow(ShowType showType, string info)
 		{
 			string MessageToShow = string.Empty;
@@ -553,7 +553,7 @@ namespace SyveTra.GigabitSystem.UI
 				_isStopMonitor = false;
 			}
 		}
-#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.3.2.cs holds fuller
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.BackupProgress.cs holds fuller
 		private void CloseBackUpProcessForm()
 		{
 			if (InvokeRequired)
@@ -610,7 +610,7 @@ namespace SyveTra.GigabitSystem.UI
 
 		#region Initial
 
-#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.4.cs holds fuller
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.Navigation.cs holds fuller
 		public void UpdateLEDScreenConfigSelectedTab()
 		{
 			// Marshals the call to the UI thread because the tab control may only be changed
@@ -657,7 +657,7 @@ namespace SyveTra.GigabitSystem.UI
 		/// Collects the current receiver, sender, screen and chip settings into the parameter
 		/// object used for a system backup.
 		/// </summary>
-#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.4.cs holds fuller
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.Navigation.cs holds fuller
 		private BackUpFromParam createCareParam()
 		{
 			string time = string.Empty;
@@ -705,7 +705,7 @@ namespace SyveTra.GigabitSystem.UI
 
 		#region Ncp
 
-#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.4.cs holds fuller
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.Navigation.cs holds fuller
 		private void crystalButton_NcpManager_Click(object sender, EventArgs e)
 		{
 			UC_NcpManager.Visible = true;

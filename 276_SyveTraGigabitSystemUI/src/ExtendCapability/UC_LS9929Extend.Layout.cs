@@ -7,7 +7,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
     {
         /// <summary>
         /// The page's designer code is not in the tree (UC_LS9929Extend.Designer.cs holds only the
-        /// fields): built from the sibling LS9935 page's InitializeComponent (UC_LS9935Extend.5.cs),
+        /// fields): built from the sibling LS9935 page's InitializeComponent (UC_LS9935Extend.Layout.cs),
         /// which has 152 of this page's 165 controls with the same names and types, without the
         /// LS9935-only controls and handlers; the controls that page keeps in a hidden holder box or
         /// lacks are placed as the LS9926 page places them. PLACEHOLDER layout.

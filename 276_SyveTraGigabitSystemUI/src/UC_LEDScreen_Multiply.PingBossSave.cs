@@ -17,7 +17,7 @@ namespace SyveTra.GigabitSystem.UI
 {
     public partial class UC_LEDScreen_Multiply : UC_ScreenConfigBase
     {
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.6.cs holds fuller
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.Members.cs holds fuller
         private static readonly string CONNECTION_TEST_COMMAND = "ConnectionTestCommand";
         private static readonly string CONNECTION_READFRAMERATE = "ReadFrameRate";
         private static readonly string CONNECTION_SETFRAMERATE = "SetFrameRate";
@@ -28,7 +28,7 @@ namespace SyveTra.GigabitSystem.UI
 
         #region private vars
 
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.6.cs holds fuller
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.Members.cs holds fuller
         internal class ScreenScanBdMapping
         {
             public int ScreenIndex;
@@ -44,7 +44,7 @@ namespace SyveTra.GigabitSystem.UI
             Disconnected = 2      // 断开
         }
 
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.6.cs holds fuller
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.Members.cs holds fuller
         public class CheckScreenInfo
         {
             public int ScreenIndex;
@@ -74,7 +74,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 检查同步
         /// </summary>
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.6.cs holds fuller
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.Members.cs holds fuller
         private void SetSendVideoSyncData_PingBoss(List<ILEDDisplayInfo> ledDisplayInfos)
         {
             bool isSync = false;
@@ -241,7 +241,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.6.cs holds fuller
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.Members.cs holds fuller
         private bool CheckScreenConfigIsEmpety_PingBoss(List<ILEDDisplayInfo> displayInfoList)
         {
             string strMsg = PingBossHelperExt.GetLanguageString("HaveNoConfigScreen", _hsLangTable, "存在没配置的显示屏！");
@@ -391,7 +391,7 @@ namespace SyveTra.GigabitSystem.UI
             SendSaveParams_PingBoss();
         }
 
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.6.cs holds fuller
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.Members.cs holds fuller
         private void OnSaveSenderModulationInfoCompelete_PingBoss(object sender, CommonInfoCompeleteArgs args)
         {
             lock (_isReduOrScreenInfoCpMetuc)
@@ -549,7 +549,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 是否是PingBoss 刷新数据请求。
         /// </summary>
         /// <param name="_IsPingBossReloadShow"> 如果__IsPingBossReloadShow为true  是PingBossReload 则隐藏按钮 </param>
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.6.cs holds fuller
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.Members.cs holds fuller
         private void HideCtrl_UC_LEDScreen_Multiply(bool _IsPingBossReloadShow)
         {
             if (_IsPingBossReloadShow)

@@ -313,7 +313,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 绑定恢复配置结果映射表
         /// </summary>
-#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.3.cs holds fuller
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.RestoreSteps.cs holds fuller
         private void IntialRecoverRes()
         {
             if (_retoreSateFuncMapping == null)
@@ -862,7 +862,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.3.cs holds fuller
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.RestoreSteps.cs holds fuller
         private void ExitBackUpSystemConfig(object sender, EventArgs e)
         {
             // Leaving the backup dialog resumes monitoring only if it is still paused. A terminal
@@ -932,7 +932,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="mark"></param>
         /// <returns></returns>
-#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.3.cs holds fuller
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.RestoreSteps.cs holds fuller
         private string GetLanguageInfo(string mark)
         {
             // Keys are looked up in lower case, so table keys must be stored in lower case. A

@@ -204,7 +204,7 @@ namespace SyveTra.GigabitSystem.UI
         /// becomes 95, and above 100 is capped at 100. Zero efficiency passes through as zero,
         /// which makes every budget zero.
         /// </summary>
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.2.cs holds fuller
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.SendHelpers.cs holds fuller
         private void LoadBandwidthAndEfficiency(out int iLoadBandwidth, out int iLoadEfficiency)
         {
             string loadBandwidth = ConfigurationManager.AppSettings["LoadBandwidth"];
@@ -795,7 +795,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 发配屏
         /// </summary>
         /// <returns></returns>
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.3.cs holds fuller
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.HardwareSend.cs holds fuller
         private bool SendScreenParameters()
         {
             SystemLogCtrl.Info("SendScreenParameters开始");

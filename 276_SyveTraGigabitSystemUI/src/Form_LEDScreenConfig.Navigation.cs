@@ -49,7 +49,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="scanBoard"></param>
-#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.3.cs holds fuller
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.RestoreSteps.cs holds fuller
         private void UC_ScanBoardConfig_ReturnToQuickConfig(object sender, ScanBoardProperty scanBoard)
         {
             // The event is raised only when a handler is attached, so with no subscriber the
@@ -183,7 +183,7 @@ namespace SyveTra.GigabitSystem.UI
         }
         #endregion
 
-#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.3.cs holds fuller
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.RestoreSteps.cs holds fuller
         protected override void Dispose(bool disposing)
         {
             // The designer-created components are disposed only on an explicit Dispose call, not

@@ -15,7 +15,7 @@ namespace SyveTra.GigabitSystem.UI
     {
         #region Contants
 
-#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.2.cs holds fuller
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.GclkBlankInit.cs holds fuller
         private static List<ShiftClockMapTable> stc_ShiftClockUnitCycle;
         private static List<ShiftClockMapTable> stc_GCLKlockUnitCycle;
 #endif
@@ -226,7 +226,7 @@ namespace SyveTra.GigabitSystem.UI
 		/// <summary>
 		/// 初始化GCLK频率的控件
 		/// </summary>
-#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.2.cs holds fuller
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.GclkBlankInit.cs holds fuller
 		private void InitGclkClockControl()
 		{
             if (_scanBdProperty != null)
@@ -333,7 +333,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 初始化各个与消隐相关控件的范围、值等
         /// </summary>
-#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.2.cs holds fuller
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.GclkBlankInit.cs holds fuller
         private void InitLinkBlankControl()
         {
             if (_scanBdProperty == null)

@@ -102,7 +102,7 @@ namespace SyveTra.GigabitSystem.UI
         /// bandwidth, the card model, HDR, 3D and the work mode. It returns false when the operator
         /// cancels or the card refuses.
         /// </summary>
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.3.2.cs holds fuller
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.SendButton.cs holds fuller
         private bool MaxLoadHandle(List<SenderPortLoadedAreaInfo> rectResult, int iLoadBandwidth, int iLoadEfficiency, bool is3DEnable)
         {
             foreach (SenderPortLoadedAreaInfo rect in rectResult)
@@ -310,7 +310,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.3.2.cs holds fuller
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.SendButton.cs holds fuller
         private void crystalButton_SendToScanBd_Click(object sender, EventArgs e)
         {
             SystemLogCtrl.Info("开始发送到硬件");

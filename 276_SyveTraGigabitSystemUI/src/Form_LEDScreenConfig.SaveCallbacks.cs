@@ -25,7 +25,7 @@ namespace SyveTra.GigabitSystem.UI
         /// This can be called from worker threads; a call off the UI thread is marshalled back to
         /// this method on this form's thread.
         /// </summary>
-#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.5.cs holds fuller
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.SaveToHardwareButton.cs holds fuller
         private void ShowCustomMessageBox(System.Windows.Forms.Form parent, string sMsg, string sTitle, System.Windows.Forms.MessageBoxButtons Button,  Nova.Windows.Forms.MessageBoxIconType messageType)
         {
             if (this.InvokeRequired)
@@ -420,7 +420,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 设置等待窗口信息
         /// </summary>
-#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.2.2.cs holds fuller
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.TabsAndBackup.cs holds fuller
         protected virtual void SetProcessInfo(string msg)
         {
             if (this.InvokeRequired)
@@ -507,7 +507,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 选中页改变
         /// </summary>
-#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.2.2.cs holds fuller
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.TabsAndBackup.cs holds fuller
         private void tabControl_LEDSCreenConfig_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Tab changes made during the online check are ignored completely, so the buttons and
@@ -649,7 +649,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 设置备份与还原按钮可见性
         /// </summary>
-#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.2.2.cs holds fuller
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.TabsAndBackup.cs holds fuller
         void RecoverVisible()
         {
             // Ports not in the equipment table leave the backup and restore buttons as they were.
@@ -776,7 +776,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 保存系统配置
         /// </summary>
         /// <param name="saveFileName">保存文件的文件名</param>
-#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.2.2.cs holds fuller
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.TabsAndBackup.cs holds fuller
         public void SaveSystemConfig(string saveFileName)
         {
             // Errors here are only logged; nothing is shown to the user or returned to the caller.

@@ -200,7 +200,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 保存所有的配置到上位机和相应的控制器,PingBoss使用
         /// </summary>
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.7.2.cs holds fuller
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.PingBossSave.cs holds fuller
         public void SaveToHardware_PingBoss()
         {
             //保存发送卡的调光信息
@@ -329,7 +329,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.7.2.cs holds fuller
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.PingBossSave.cs holds fuller
         private void SendMasterPortFlag_PingBoss(bool isMaster)
         {
             //发送卡默认是4个端口，其他类型的有可能呢多端口，所有在这里必须进行相应的处理

@@ -48,7 +48,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 关闭显示进度对话框
         /// </summary>
-#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.2.cs holds fuller
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.SaveCallbacks.cs holds fuller
         protected virtual void CloseProcessForm()
         {
             if (_processForm != null)
@@ -307,7 +307,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 保存系统配置文件
         /// </summary>
-#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.2.cs holds fuller
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.SaveCallbacks.cs holds fuller
         private void SaveSystemConfig()
         {
             string saveFileName = "";
@@ -433,7 +433,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 导出屏体监控数据
         /// </summary>
-#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.2.cs holds fuller
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.SaveCallbacks.cs holds fuller
         private void crystalButton_exportScreenConfig_Click(object sender, EventArgs e)
         {
             // Terminals that are too old are blocked before any export or save is started.

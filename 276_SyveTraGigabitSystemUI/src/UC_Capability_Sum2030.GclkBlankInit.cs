@@ -20,7 +20,7 @@ namespace SyveTra.GigabitSystem.UI
         private static List<ShiftClockMapTable> stc_ShiftClockUnitCycle = new List<ShiftClockMapTable>();
         private static List<ShiftClockMapTable> stc_GCLKlockUnitCycle = new List<ShiftClockMapTable>();
 
-#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.4.cs holds fuller
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.RefreshClockInit.cs holds fuller
         private void InitRefreshRateControl(int partNum)
         {
             if ((_scanBdProperty.StandardLedModuleProp.ScanType == ScanType.DoubleScan) &&
@@ -310,7 +310,7 @@ namespace SyveTra.GigabitSystem.UI
 
         }
 
-#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.4.cs holds fuller
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.RefreshClockInit.cs holds fuller
         private void ShowtoolTipBlankTime()
         {
             string moveInfoTips = null;
@@ -461,7 +461,7 @@ namespace SyveTra.GigabitSystem.UI
                 this.SetParametesValid(SBCapNameType.BlankTime, this.numericUpDown_lineBlank, isvalid);
             }
         }
-#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.4.cs holds fuller
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.RefreshClockInit.cs holds fuller
         private void InitialLineMomentRange()
         {
             if (null == this._scanBdProperty)
