@@ -4,7 +4,7 @@ namespace LCT.DataManager.TGDataManager
 {
     /// <summary>
     /// Receiving-card registers that the hardware-config accessors of part 025 write and read by
-    /// address; each forwards to AddressMapping (AddressMapping.025.cs names the placeholders).
+    /// address; each forwards to AddressMapping (AddressMapping.HWConfig.cs names the placeholders).
     /// </summary>
     public static partial class AddressMappingScanner
     {
