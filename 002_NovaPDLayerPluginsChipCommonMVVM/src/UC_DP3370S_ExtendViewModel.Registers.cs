@@ -1380,7 +1380,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
             byte a1 = ByteOperation.GetBitsValue(reglow, 7, 5);
             byte a2 = ByteOperation.GetBitsValue(reglow, 0, 0);
             if (a2 == 0 && d == 0)
-                value = (byte)(a1);
+                value = a1;
             else
             {
                 if (GAMMAOPT == 0)

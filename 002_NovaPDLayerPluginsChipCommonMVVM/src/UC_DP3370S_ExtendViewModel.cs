@@ -472,7 +472,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                     RGBType = RGBType.R,
                     StartBitIndex = 7,
                     EndBitIndex = 0,
-                    Value = (int)UICurrentValueToRegValue(value)
+                    Value = UICurrentValueToRegValue(value)
                 });
 
                 UCPropertyNotify?.Invoke(list);
@@ -513,7 +513,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                     RGBType = RGBType.G,
                     StartBitIndex = 7,
                     EndBitIndex = 0,
-                    Value = (int)UICurrentValueToRegValue(value)
+                    Value = UICurrentValueToRegValue(value)
                 });
 
                 UCPropertyNotify?.Invoke(list);
@@ -552,7 +552,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                     RGBType = RGBType.B,
                     StartBitIndex = 7,
                     EndBitIndex = 0,
-                    Value = (int)UICurrentValueToRegValue(value)
+                    Value = UICurrentValueToRegValue(value)
                 });
 
                 UCPropertyNotify?.Invoke(list);
