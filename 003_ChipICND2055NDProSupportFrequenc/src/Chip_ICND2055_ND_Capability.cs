@@ -422,10 +422,10 @@ namespace Chip_ICND2055_ND_Pro.SupportFrequency
                 // never converted.
                 var value = Convert.ToByte(PartNumPerRef.Value);
                 _receiverCard.ConstData.CapabilityParam.SubFields = value;
-                WriteRegisterHelper.WriteRegister(Registers, RGBType.GREEN, 5, 7, 0, (uint)ChipHelper.GetGclkNumBySubField(value));
-                WriteRegisterHelper.WriteReceiverRegister(_receiverCard, RGBType.GREEN, 5, 7, 0, (uint)ChipHelper.GetGclkNumBySubField(value));
-                WriteRegisterHelper.WriteRegister(Registers, RGBType.GREEN, 6, 7, 0, (uint)ChipHelper.GetGclkNumBySubField(value));
-                WriteRegisterHelper.WriteReceiverRegister(_receiverCard, RGBType.GREEN, 6, 7, 0, (uint)ChipHelper.GetGclkNumBySubField(value));
+                WriteRegisterHelper.WriteRegister(Registers, RGBType.GREEN, 5, 7, 0, ChipHelper.GetGclkNumBySubField(value));
+                WriteRegisterHelper.WriteReceiverRegister(_receiverCard, RGBType.GREEN, 5, 7, 0, ChipHelper.GetGclkNumBySubField(value));
+                WriteRegisterHelper.WriteRegister(Registers, RGBType.GREEN, 6, 7, 0, ChipHelper.GetGclkNumBySubField(value));
+                WriteRegisterHelper.WriteReceiverRegister(_receiverCard, RGBType.GREEN, 6, 7, 0, ChipHelper.GetGclkNumBySubField(value));
             }
             else
             {
