@@ -40,10 +40,10 @@ namespace Chip_ICND2069S_Pro.SupportFrequency
             new PMNRStruct {R = (float) 10/2, P = 10, M = 1, N = 2},
             new PMNRStruct {R = (float) 11/2, P = 11, M = 1, N = 2},
             new PMNRStruct {R = (float) 12/2, P = 12, M = 1, N = 2},
-            new PMNRStruct {R = (float) 7, P = 7, M = 1, N = 1},
-            new PMNRStruct {R = (float) 8, P = 8, M = 1, N = 1},
-            new PMNRStruct {R = (float) 9, P = 9, M = 1, N = 1},
-            new PMNRStruct {R = (float) 10, P = 10, M = 1, N = 1},
+            new PMNRStruct {R =  7, P = 7, M = 1, N = 1},
+            new PMNRStruct {R =  8, P = 8, M = 1, N = 1},
+            new PMNRStruct {R =  9, P = 9, M = 1, N = 1},
+            new PMNRStruct {R =  10, P = 10, M = 1, N = 1},
         };
 
         /// <summary>
@@ -412,7 +412,7 @@ namespace Chip_ICND2069S_Pro.SupportFrequency
                 {
                     var control = ExpandHelper.FindFrequencyControl("LineStartTime", FreqyencyGroupEnum.PartNumPerRef) as NovaNumberField;
 
-                    var lineMaxLength = (int)(Math.Ceiling((double) receiverCard.ConstData.DecodeParamCBB.BlankTime /
+                    var lineMaxLength = (int)(Math.Ceiling(receiverCard.ConstData.DecodeParamCBB.BlankTime /
                         (double) (int) receiverCard.ConstData.CapabilityParam.DclkUnitCycle));
 
                     if (control != null)
@@ -519,7 +519,7 @@ namespace Chip_ICND2069S_Pro.SupportFrequency
                 GclkClock =
                     (decimal)
                         Convert.ToDouble((125*1.0/receiverCard.ConstData.CapabilityParam.DclkUnitCycle*
-                                          ((float) receiverCard.ConstData.CapabilityParam.GclkFreqP/
+                                          (receiverCard.ConstData.CapabilityParam.GclkFreqP /
                                            (float) (receiverCard.ConstData.CapabilityParam.GclkFreqM*
                                                     receiverCard.ConstData.CapabilityParam.GclkFreqN))).ToString("f2"));
                 if (DoubleGclkEnable)
@@ -776,7 +776,7 @@ namespace Chip_ICND2069S_Pro.SupportFrequency
             var currRatio = Convert.ToSingle((int) ((clrD*1.0/(clrMLow*clrN*1.0)*1000)) / 1000d);
             foreach (var val in PMN_ItemSourse)
             {
-                if (float.Parse(((object) val.Value).ToString())*1000 == (int) (currRatio*1000))
+                if (float.Parse(val.Value.ToString())*1000 == (int) (currRatio*1000))
                 {
                     PMN = val;
                     break;
@@ -1289,7 +1289,7 @@ namespace Chip_ICND2069S_Pro.SupportFrequency
             receiverCard.ConstData.CapabilityParam.MaxGamma = (uint) (maxGamma);
             // This reads the MaxGamma written just above, so the two assignments must stay in this
             // order. It also needs capability, which UpdateCapability creates.
-            receiverCard.ConstData.CapabilityParam.GrayDepth = (uint) (capability.GetGrayDepth(receiverCard));
+            receiverCard.ConstData.CapabilityParam.GrayDepth = capability.GetGrayDepth(receiverCard);
             GrayDepth = (int) receiverCard.ConstData.CapabilityParam.GrayDepth;
         }
 
@@ -1310,7 +1310,7 @@ namespace Chip_ICND2069S_Pro.SupportFrequency
             }
             if (brightEff != null)
             {
-                brightEff.IsError = BrightEfficiency > (decimal) 100;
+                brightEff.IsError = BrightEfficiency > 100;
                 RaisePropertyChanged("BrightEfficiency");
             }
             if (novaComboBox != null)
@@ -1328,7 +1328,7 @@ namespace Chip_ICND2069S_Pro.SupportFrequency
             if (gclkClock != null)
             {
                 // GclkClock is flagged above 180 MHz. BrightEfficiency is flagged above 100%.
-                gclkClock.IsError = GclkClock > (decimal) 180;
+                gclkClock.IsError = GclkClock > 180;
                 RaisePropertyChanged("GclkClock");
             }
         }
