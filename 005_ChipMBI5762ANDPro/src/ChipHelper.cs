@@ -75,9 +75,9 @@ namespace Chip_MBI5762A_ND_Pro
             data[67] = 40;
             data[76] = (byte)receiverCard.ConstData.CapabilityParam.ShiftUnitCount;                        //D_Phy_Row_Scan_Line
             data[77] = (byte)(receiverCard.ConstData.CapabilityParam.ShiftUnitCount >> 8);                    //D_Phy_Row_Scan_Line
-            data[80] = (byte)37;
-            data[82] = (byte)37;
-            data[84] = (byte)37;
+            data[80] = 37;
+            data[82] = 37;
+            data[84] = 37;
             // Gclk count per scan, split low then high. The same value is added into fields 95/96
             // and 115/116.
             data[91] = (byte)receiverCard.ConstData.CapabilityParam.TotalGclkUintCountPerScan;                        //pwm周期，每段是10.24ms

@@ -2209,7 +2209,7 @@ namespace Chip_MBI5762A_ND_Pro.ExtendProperties
                 return;
             // Assumes ChipList is a List<object> and that the selected entry is a ChipAbstract for
             // this capability. Otherwise the casts throw.
-            List<RegisterModel> registers = ((ChipAbstract<SupportFrequency.Chip_MBI5762A_ND_Capability>)((List<object>)CommonConstValue.Instance.ReceiverCardInstance.ChipList)[CommonConstValue.Instance.ReceiverCardInstance.SelectChipModelIndex]).Register;
+            List<RegisterModel> registers = ((ChipAbstract<SupportFrequency.Chip_MBI5762A_ND_Capability>)CommonConstValue.Instance.ReceiverCardInstance.ChipList[CommonConstValue.Instance.ReceiverCardInstance.SelectChipModelIndex]).Register;
             for (int index = 0; index < registers.Count; index++)
             {
                 List<Register> registerList = registers[index].Registers;//先获取寄存器组对象

@@ -508,7 +508,7 @@ namespace Chip_MBI5762A_ND_Pro.SupportFrequency
 
             for (byte i = 0; i < _receiverCard.ConstData.CapabilityParam.DclkUnitCycle; i++)
             {
-                _dclkPhase_ItemSourse.Add((uint)i);
+                _dclkPhase_ItemSourse.Add(i);
             }
 
             DclkPhase_ItemSourse = _dclkPhase_ItemSourse;
@@ -594,7 +594,7 @@ namespace Chip_MBI5762A_ND_Pro.SupportFrequency
             // The ref-count list has 16 × 2^n entries, where n is Red register 0 bits 3..2 (log2
             // of PartNumPerRef). For example, PartNumPerRef 4 gives n = 2, so the list holds
             // 0..63.
-            uint maxRefNum = ((uint)16 * (uint)Math.Pow(2, UIntOperation.GetBitsValue(Registers[0].R, 3, 2)));
+            uint maxRefNum = (16 * (uint)Math.Pow(2, UIntOperation.GetBitsValue(Registers[0].R, 3, 2)));
 
             for (uint i = 0; i < maxRefNum; i++)
             {
@@ -946,7 +946,7 @@ namespace Chip_MBI5762A_ND_Pro.SupportFrequency
         private void SaveDclkHighRatioToReceiverCard()
         {
             if (_receiverConstData == null || Registers == null || Registers.Count <= 0) return;
-            _receiverConstData.CapabilityParam.DclkHighRatio = (uint)DclkHighRatio;
+            _receiverConstData.CapabilityParam.DclkHighRatio = DclkHighRatio;
             //寄存器
             WriteRegisterHelper.WriteRegister(Registers, RGBType.VRed, 0, 8, 2, DclkHighRatio);
             WriteRegisterHelper.WriteReceiverRegister(_receiverCard, RGBType.VRed, 0, 8, 2, DclkHighRatio);
@@ -1087,7 +1087,7 @@ namespace Chip_MBI5762A_ND_Pro.SupportFrequency
             var s = (byte)_receiverCard.ConstData.CabinetConstructionInfo.ModuleScanType;
 
             // The module scan type is stored minus one in Red register 0 bits 12..8.
-            WriteRegisterHelper.SaveRegister(_receiverCard, registers, RGBType.Red, 0, 12, 8, (uint)(ushort)(s - 1));
+            WriteRegisterHelper.SaveRegister(_receiverCard, registers, RGBType.Red, 0, 12, 8, (ushort)(s - 1));
         }
 
         public override void RegisterUpdateCapability(float vsfreq = -1)
@@ -1103,7 +1103,7 @@ namespace Chip_MBI5762A_ND_Pro.SupportFrequency
             if (CommonConstValue.Instance.IsCaculateChipParam)
                 return;
 
-            var tmpModel_ST = ((List<object>)_receiverCard.ChipList)?[_receiverCard.SelectChipModelIndex] as IChipCommon;
+            var tmpModel_ST = _receiverCard.ChipList?[_receiverCard.SelectChipModelIndex] as IChipCommon;
             var tmpModel_MT = Chip as IChipCommon;
 
             // This runs only when the card's selected chip model has the same mode name as this
@@ -1214,7 +1214,7 @@ namespace Chip_MBI5762A_ND_Pro.SupportFrequency
             try
             {
                 // Refresh rate is refreshes per frame × frame rate, so 16 × 60 gives 960 Hz.
-                RefreshRate = (int)((float)_receiverCard.ConstData.CapabilityParam.RefNumPerVs * fixedValue);
+                RefreshRate = (int)(_receiverCard.ConstData.CapabilityParam.RefNumPerVs * fixedValue);
                 if (DclkFreq != null && DclkFreq.Value != null)
                 {
                     var dclk = DclkFreq.DispalyName.Substring(0, DclkFreq.DispalyName.Length - 3);

@@ -99,7 +99,7 @@ namespace Chip_MBI5762A_ND_Pro.SupportFrequency2_1
                 uint gclkCntPreRow = UIntOperation.GetBitsValue(receiverCard.ConstData.ChipRegisterGroups[0].Green, 9, 0);
                 // Subtracts the row's GCLK count expressed in DCLK units. For example, 26 -
                 // floor(40 / 2.0) = 6.
-                int lineOpUnitNumPerScan = (int)(totalGclkUnitNumPerScan - Math.Floor((float)gclkCntPreRow / GetR(receiverCard)));
+                int lineOpUnitNumPerScan = (int)(totalGclkUnitNumPerScan - Math.Floor(gclkCntPreRow / GetR(receiverCard)));
                 // Clamped to a floor of 2 units, so a short blank time never gives a zero or
                 // negative reserve.
                 lineOpUnitNumPerScan = lineOpUnitNumPerScan >= 2 ? lineOpUnitNumPerScan : 2;
@@ -135,7 +135,7 @@ namespace Chip_MBI5762A_ND_Pro.SupportFrequency2_1
             {
                 receiverCard.ConstData.CapabilityParam.GclkFreqM = (byte)(12 + (Math.Min(UIntOperation.GetBitsValue(receiverCard.ConstData.ChipRegisterGroups[1].Red, 12, 10), 4) * 2));
                 receiverCard.ConstData.CapabilityParam.GclkFreqDIV = (byte)(UIntOperation.GetBitsValue(receiverCard.ConstData.ChipRegisterGroups[0].Blue, 10, 8) + 1);
-                r = (int)receiverCard.ConstData.CapabilityParam.GclkFreqM / (float)receiverCard.ConstData.CapabilityParam.GclkFreqDIV;
+                r = receiverCard.ConstData.CapabilityParam.GclkFreqM / (float)receiverCard.ConstData.CapabilityParam.GclkFreqDIV;
                 return r;
             }
             catch (Exception ex)
