@@ -463,14 +463,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 			// the list, at 0.5 V per index plus 0.3 V and a further 0.1 V per entry. With index 0
 			// the list runs from 0.4V to 1.1V. With index 2 it runs from 1.4V to 2.1V. The text
 			// uses the current culture's decimal separator.
-			dataSources.Add(new ComboBoxDataSet(((double)comboBox_RVL.SelectedIndex * 0.5 + 0.3 + 0.1).ToString() + "V", 0));
-			dataSources.Add(new ComboBoxDataSet(((double)comboBox_RVL.SelectedIndex * 0.5 + 0.3 + 0.2).ToString() + "V", 1));
-			dataSources.Add(new ComboBoxDataSet(((double)comboBox_RVL.SelectedIndex * 0.5 + 0.3 + 0.3).ToString() + "V", 2));
-			dataSources.Add(new ComboBoxDataSet(((double)comboBox_RVL.SelectedIndex * 0.5 + 0.3 + 0.4).ToString() + "V", 3));
-			dataSources.Add(new ComboBoxDataSet(((double)comboBox_RVL.SelectedIndex * 0.5 + 0.3 + 0.5).ToString() + "V", 4));
-			dataSources.Add(new ComboBoxDataSet(((double)comboBox_RVL.SelectedIndex * 0.5 + 0.3 + 0.6).ToString() + "V", 5));
-			dataSources.Add(new ComboBoxDataSet(((double)comboBox_RVL.SelectedIndex * 0.5 + 0.3 + 0.7).ToString() + "V", 6));
-			dataSources.Add(new ComboBoxDataSet(((double)comboBox_RVL.SelectedIndex * 0.5 + 0.3 + 0.8).ToString() + "V", 7));
+			dataSources.Add(new ComboBoxDataSet((comboBox_RVL.SelectedIndex * 0.5 + 0.3 + 0.1).ToString() + "V", 0));
+			dataSources.Add(new ComboBoxDataSet((comboBox_RVL.SelectedIndex * 0.5 + 0.3 + 0.2).ToString() + "V", 1));
+			dataSources.Add(new ComboBoxDataSet((comboBox_RVL.SelectedIndex * 0.5 + 0.3 + 0.3).ToString() + "V", 2));
+			dataSources.Add(new ComboBoxDataSet((comboBox_RVL.SelectedIndex * 0.5 + 0.3 + 0.4).ToString() + "V", 3));
+			dataSources.Add(new ComboBoxDataSet((comboBox_RVL.SelectedIndex * 0.5 + 0.3 + 0.5).ToString() + "V", 4));
+			dataSources.Add(new ComboBoxDataSet((comboBox_RVL.SelectedIndex * 0.5 + 0.3 + 0.6).ToString() + "V", 5));
+			dataSources.Add(new ComboBoxDataSet((comboBox_RVL.SelectedIndex * 0.5 + 0.3 + 0.7).ToString() + "V", 6));
+			dataSources.Add(new ComboBoxDataSet((comboBox_RVL.SelectedIndex * 0.5 + 0.3 + 0.8).ToString() + "V", 7));
 
 			return dataSources;
 		}
