@@ -53,7 +53,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)0;
+                return 0;
             }
         }
 
@@ -112,13 +112,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return UShortOperation.GetBitsValue(this._regFrist, (byte)6, (byte)0);
+                return UShortOperation.GetBitsValue(this._regFrist, 6, 0);
             }
 
             set
             {
                 this._regFrist =
-                    UShortOperation.SetBitsValue(this._regFrist, (byte)6, (byte)0, value);
+                    UShortOperation.SetBitsValue(this._regFrist, 6, 0, value);
             }
         }
         #endregion //Gain

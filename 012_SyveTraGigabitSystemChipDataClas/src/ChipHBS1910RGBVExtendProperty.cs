@@ -40,12 +40,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (UShortOperation.GetBitsValue(this.VRedProperty.RegFirst, (byte)0, (byte)0) > 0 ? true : false);
+                return (UShortOperation.GetBitsValue(this.VRedProperty.RegFirst, 0, 0) > 0 ? true : false);
             }
             set
             {
                 this.VRedProperty.RegFirst = UShortOperation.SetBitsValue(this.VRedProperty.RegFirst,
-                                                                                                         (byte)0, (byte)0, (ushort)(value ? 1 : 0));
+                                                                                                         0, 0, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -67,7 +67,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)0;
+                return 0;
             }
         }
 
@@ -177,7 +177,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // Stores this instance itself, not a clone, so later edits to it are visible through
             // scanProperty.
-            scanProperty.ChipPropey = (ChipBaseExtendPropey)this;
+            scanProperty.ChipPropey = this;
             
             return true;
         }

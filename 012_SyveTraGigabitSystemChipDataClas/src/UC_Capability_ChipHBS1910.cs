@@ -171,7 +171,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // A DclkUnitCycle outside the table is shown as Clock / DclkUnitCycle and
                     // marked invalid, e.g. a Clock of 25000 with DclkUnitCycle 50 shows "500.00".
-                    this.comboBox_ShiftClock.Text = ((float)(_clkAndPhase.Clock) / (float)_scanBdProperty.DclkUnitCycle).ToString("f2");
+                    this.comboBox_ShiftClock.Text = (_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle).ToString("f2");
                     SetParametesValid(SBCapNameType.SBCap_ShiftClock, this.comboBox_ShiftClock, false);
                 }
                 else

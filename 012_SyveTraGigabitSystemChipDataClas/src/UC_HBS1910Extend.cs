@@ -420,9 +420,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The address is split into 16-bit halves: 0x0200008D becomes 0x0200 and 0x008D.
             Nova.Message.Common.PackageRequestWriteData request = new Nova.Message.Common.PackageRequestWriteData(
                     SelectedPortName,
-                    (Byte)254,
+                    254,
                     SystemAddress.SENDER_BROADCAST_ADDRESS,
-                    (Byte)1,            // 客户端数据通道
+                    1,            // 客户端数据通道
                     SystemAddress.PORT_BROADCAST_ADDRESS, // 向所有的端口发送
                     SystemAddress.SCANBOARD_BROADCAST_ADDRESS,                        // 向所有扫描板发送
                     (UInt16)(address >> 16),     // 寄存器组地址高16位
