@@ -72,7 +72,7 @@ namespace SyveTra.GigabitSystem.UI
                 // The getter writes the edited chip settings into the scan board's own chip
                 // property object before returning the scan board. Callers therefore get the
                 // current edits.
-                _extendProperty.CopyTo((object)(_scanBoardProperty.ChipPropey as ChipFM6565RGBVExtendProperty));
+                _extendProperty.CopyTo(_scanBoardProperty.ChipPropey as ChipFM6565RGBVExtendProperty);
                 return _scanBoardProperty;
             }
             set
@@ -80,7 +80,7 @@ namespace SyveTra.GigabitSystem.UI
                 // Only a chip property of the FM6565 type is taken over, and it is stored as a
                 // clone. Edits in this panel do not touch the caller's object until ScanBdProp is
                 // read again.
-                if ((object)(value.ChipPropey as ChipFM6565RGBVExtendProperty) != null)
+                if (value.ChipPropey as ChipFM6565RGBVExtendProperty != null)
                 {
                     ChipFM6565RGBVExtendProperty copyTo = value.ChipPropey as ChipFM6565RGBVExtendProperty;
                     _extendProperty = (ChipFM6565RGBVExtendProperty)copyTo.Clone();
@@ -153,7 +153,7 @@ namespace SyveTra.GigabitSystem.UI
         private void InitCurrentGain(ChipFM6565RGBVExtendProperty extendProperty)
         {
             // When no chip property has been assigned, the gain control keeps its designer state.
-            if ((object)extendProperty == null)
+            if (extendProperty == null)
             {
                 return;
             }
@@ -233,7 +233,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // The column width is a quarter of the grid width left after the row header, minus 5.
             // For example, a width of 629 with a row header of 41 gives 588 / 4 - 5 = 142.
-            int width = (int)((dataGridView_RegistorList.Width - dataGridView_RegistorList.RowHeadersWidth) / 4 - 5);
+            int width = (dataGridView_RegistorList.Width - dataGridView_RegistorList.RowHeadersWidth) / 4 - 5;
 
             this.dataGridView_RegistorList.Columns.Clear();
             DataGridViewTextBoxColumn col = new DataGridViewTextBoxColumn();
@@ -524,7 +524,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void SendRegData()
         {
-            if ((object)_extendProperty == null)
+            if (_extendProperty == null)
             {
                 return;
             }
@@ -556,7 +556,7 @@ namespace SyveTra.GigabitSystem.UI
             // The tag string is the only thing CompleteRequestSendExtendData uses to tell the
             // replies apart. A new tag needs a matching branch there, or a successful send shows
             // no message at all.
-            PackageRequestWriteData requestWriteData = new PackageRequestWriteData(base.SelectedPortName, (byte)254, (byte)255, (byte)1, (byte)255, ushort.MaxValue, regsH, regsL, (byte)0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, false, data, data.Length, null, new CompletePackageRequestEventHandler(CompleteRequestSendExtendData));
+            PackageRequestWriteData requestWriteData = new PackageRequestWriteData(base.SelectedPortName, 254, 255, 1, 255, ushort.MaxValue, regsH, regsL, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, false, data, data.Length, null, new CompletePackageRequestEventHandler(CompleteRequestSendExtendData));
             base.ServerProxy.SendRequestWriteData(requestWriteData);
         }
 
@@ -646,7 +646,7 @@ namespace SyveTra.GigabitSystem.UI
         private void crystalButton_GetRidOfTheBadPoints_Click(object sender, EventArgs e)
         {
             // Nothing is sent without a selected port and a server proxy.
-            if (string.IsNullOrEmpty(base.SelectedPortName) || (object)base.ServerProxy == null)
+            if (string.IsNullOrEmpty(base.SelectedPortName) || ServerProxy == null)
             {
                 return;
             }
@@ -751,7 +751,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void checkBox_RFineTuning_CheckedChanged(object sender, EventArgs e)
         {
-            if ((object)_extendProperty != null && !this._isInitial)
+            if (_extendProperty != null && !this._isInitial)
             {
                 this._extendProperty.RedProperty.LowAshFirstLineDarkCompensationTimeFineTuningEn = this.checkBox_RFineTuning.Checked;
 
@@ -761,7 +761,7 @@ namespace SyveTra.GigabitSystem.UI
 
         private void checkBox_GFineTuning_CheckedChanged(object sender, EventArgs e)
         {
-            if ((object)_extendProperty != null && !this._isInitial)
+            if (_extendProperty != null && !this._isInitial)
             {
                 this._extendProperty.GreenProperty.LowAshFirstLineDarkCompensationTimeFineTuningEn = this.checkBox_GFineTuning.Checked;
 
@@ -771,7 +771,7 @@ namespace SyveTra.GigabitSystem.UI
 
         private void checkBox_BFineTuning_CheckedChanged(object sender, EventArgs e)
         {
-            if ((object)_extendProperty != null && !this._isInitial)
+            if (_extendProperty != null && !this._isInitial)
             {
                 this._extendProperty.BlueProperty.LowAshFirstLineDarkCompensationTimeFineTuningEn = this.checkBox_BFineTuning.Checked;
 
@@ -785,7 +785,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void numericUpDown_RLowGrayFirstLineDarkCompsention_ValueChanged(object sender, EventArgs e)
         {
-            if ((object)_extendProperty != null && !this._isInitial)
+            if (_extendProperty != null && !this._isInitial)
             {
                 this._extendProperty.RedProperty.LowAshFirstLineDarkCompensation = (byte)this.numericUpDown_RLowGrayFirstLineDarkCompsention.Value;
             }   
@@ -793,7 +793,7 @@ namespace SyveTra.GigabitSystem.UI
 
         private void numericUpDown_GLowGrayFirstLineDarkCompsention_ValueChanged(object sender, EventArgs e)
         {
-            if ((object)_extendProperty != null && !this._isInitial)
+            if (_extendProperty != null && !this._isInitial)
             {
                 this._extendProperty.GreenProperty.LowAshFirstLineDarkCompensation = (byte)this.numericUpDown_GLowGrayFirstLineDarkCompsention.Value;
             }
@@ -801,7 +801,7 @@ namespace SyveTra.GigabitSystem.UI
 
         private void numericUpDown_BLowGrayFirstLineDarkCompsention_ValueChanged(object sender, EventArgs e)
         {
-            if ((object)_extendProperty != null && !this._isInitial)
+            if (_extendProperty != null && !this._isInitial)
             {
                 this._extendProperty.BlueProperty.LowAshFirstLineDarkCompensation = (byte)this.numericUpDown_BLowGrayFirstLineDarkCompsention.Value;
             }
