@@ -390,12 +390,12 @@ namespace SyveTra.GigabitSystem.UI
             AutoResetEvent _autoResetHandler = new AutoResetEvent(false);
             PackageRequestWriteData request = new PackageRequestWriteData(
             this.SelectedPortName,
-            (byte)254,
+            254,
             SystemAddress.SENDER_BROADCAST_ADDRESS,
-            (byte)1,
+            1,
             SystemAddress.PORT_BROADCAST_ADDRESS,
             SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-            (ushort)(address >> 16),(ushort)(address),(byte)0,
+            (ushort)(address >> 16),(ushort)(address), 0,
             CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
             null, false, data, data.Length,
             null, (sender, obj) =>
