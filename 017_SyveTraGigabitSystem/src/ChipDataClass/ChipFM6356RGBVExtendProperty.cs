@@ -143,11 +143,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             set
             {
                 RedProperty.RegFirst = UShortOperation.SetBitsValue(RedProperty.RegFirst, 7,
-                    6, (ushort)value);
+                    6, value);
                 GreenProperty.RegFirst = UShortOperation.SetBitsValue(GreenProperty.RegFirst, 7,
-                    6, (ushort)value);
+                    6, value);
                 BlueProperty.RegFirst = UShortOperation.SetBitsValue(BlueProperty.RegFirst, 7,
-                    6, (ushort)value);
+                    6, value);
             }
         }
 
@@ -868,7 +868,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ChipFM6356RGBVExtendProperty prop = scanProperty.ChipPropey as ChipFM6356RGBVExtendProperty;
             data[95] = prop.EnhancedModeGrade;
             // Bit 7 is always set alongside the 2-bit grade. For example, grade 2 gives 0x82.
-            data[95] |= (byte)0x80;
+            data[95] |= 0x80;
             byte[] bTemp = GetFirstGroupBytes();
 
             if (bTemp != null && bTemp.Length > 0)

@@ -67,7 +67,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 bool isHighGrayOpen;
                 bool isLowGrayOpen;
                 // The 28 set here is overwritten by the conversion on the next line.
-                byte realGamma = (byte)28; //模拟计算时，为0x1c,实际为2.8
+                byte realGamma = 28; //模拟计算时，为0x1c,实际为2.8
                 realGamma = CustomTransform.RealGammaToLogicalGamma(scanBoardProp.GammaValue, out isCustomGamma, out isHighGrayOpen, out isLowGrayOpen);
                 // Custom gamma or calibration writes the stored per-colour tables unchanged, and
                 // this branch returns null.
@@ -93,9 +93,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     {
                         // Otherwise a table is built from the logical gamma divided by 10 and the
                         // gray depth, and the blue result is the one kept.
-                        gammaTable = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, realGamma/10.0f, (int)scanBoardProp.GrayDepth, 1.0, isHighGrayOpen, isLowGrayOpen, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
-                        gammaTable = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, realGamma/10.0f, (int)scanBoardProp.GrayDepth, 1.0, isHighGrayOpen, isLowGrayOpen, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
-                        gammaTable = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, realGamma/10.0f, (int)scanBoardProp.GrayDepth, 1.0, isHighGrayOpen, isLowGrayOpen, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                        gammaTable = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, realGamma/10.0f, scanBoardProp.GrayDepth, 1.0, isHighGrayOpen, isLowGrayOpen, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                        gammaTable = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, realGamma/10.0f, scanBoardProp.GrayDepth, 1.0, isHighGrayOpen, isLowGrayOpen, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                        gammaTable = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, realGamma/10.0f, scanBoardProp.GrayDepth, 1.0, isHighGrayOpen, isLowGrayOpen, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                     }
 
                     // The same table is copied into all three colour tables, which must be at

@@ -690,7 +690,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else if (this._scanBdProperty.LineScanTime < numericUpDown_TDelayNum.Minimum)
             {
-                numericUpDown_TDelayNum.Value = (decimal)numericUpDown_TDelayNum.Minimum;
+                numericUpDown_TDelayNum.Value = numericUpDown_TDelayNum.Minimum;
             }
             else
             {
@@ -1074,7 +1074,7 @@ namespace SyveTra.GigabitSystem.UI
                     // A unit cycle that is not in the table is still shown, as the real clock
                     // divided by that cycle, and marked invalid. For example, Clock 125 with cycle
                     // 3 shows "41.7".
-                    float shiftClock = (float)realValue / (float)curUnitCycle;
+                    float shiftClock = realValue / (float)curUnitCycle;
                     this.comboBox_ShiftClock.Text = shiftClock.ToString("f1");
                     SetParametesValid(SBCapNameType.SB_CAP_SHIFTCLK, comboBox_ShiftClock, false);
                 }
@@ -1541,7 +1541,7 @@ namespace SyveTra.GigabitSystem.UI
                         // RefNumPerVs is never less than 1. A rate below the field rate divides to
                         // 0 and is raised here. Quotients above 255 make Convert.ToByte throw, and
                         // the exception is logged without changing the value.
-                        _scanBdProperty.RefNumPerVs = Math.Max((byte)1, _scanBdProperty.RefNumPerVs);
+                        _scanBdProperty.RefNumPerVs = Math.Max(1, _scanBdProperty.RefNumPerVs);
                     }
                 }
                 catch (Exception errorInfo)
@@ -1963,7 +1963,7 @@ namespace SyveTra.GigabitSystem.UI
                 int gclkDuty = _scanBdProperty.GCLKDuty;
                 // The stored duty count is turned back into a percentage, truncated. For example,
                 // 4 / 8 gives 50, and 3 / 10 gives 30.
-                int gclkOccupy = (int)((float)gclkDuty / (float)_scanBdProperty.GCLKRate * 100.0f);
+                int gclkOccupy = (int)(gclkDuty / (float)_scanBdProperty.GCLKRate * 100.0f);
                 foreach (int v in new int[] { 25, 50, 75 })
                 {
                     if (Convert.ToByte(((float)v * _scanBdProperty.GCLKRate) / (100)) == gclkDuty)

@@ -33,7 +33,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             get
             {
-                return (byte)0;
+                return 0;
             }
         }
 
