@@ -208,17 +208,17 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // A 10-bit value split across two registers: bits 1..0 of register 11 are the high
                 // two bits and bits 7..0 of register 12 the low eight. For example, 0x2A5 (677)
                 // stores 2 in register 11 and 0xA5 in register 12.
-                return (UShortOperation.GetBitsValue(RegisterArray[11], (byte)1, (byte)0) << 8)
-                    + UShortOperation.GetBitsValue(RegisterArray[12], (byte)7, (byte)0);
+                return (UShortOperation.GetBitsValue(RegisterArray[11], 1, 0) << 8)
+                    + UShortOperation.GetBitsValue(RegisterArray[12], 7, 0);
             }
             set
             {
                 // Values above 0x3FF lose their upper bits through the masks, so the largest value
                 // that reads back the same is 1023.
                 RegisterArray[11] = UShortOperation.SetBitsValue(RegisterArray[11],
-                    (byte)1, (byte)0, (ushort)((value >> 8) & 0x3));
+                    1, 0, (ushort)((value >> 8) & 0x3));
                 RegisterArray[12] = UShortOperation.SetBitsValue(RegisterArray[12],
-                    (byte)7, (byte)0, (ushort)(value & 0xFF));
+                    7, 0, (ushort)(value & 0xFF));
             }
         }
 

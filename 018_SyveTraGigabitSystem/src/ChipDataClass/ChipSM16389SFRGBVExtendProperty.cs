@@ -785,7 +785,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     val2 = 1;
                 }
                 // 寄存器值
-                val3 = 1 + (float)(i % 16) / 16.0f;
+                val3 = 1 + i % 16 / 16.0f;
 
                 gainMapping.CurrentGain = val1 * val2 * val3;
                 gainMapping.RegistorValue = i;
