@@ -264,7 +264,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // when it is of this chip's type; otherwise the previous values stay.
                 if (value.ChipPropey is ChipLS9001HExtendProperty)
                 {
-                    ((ChipBaseExtendPropey)(value.ChipPropey as ChipLS9001HExtendProperty)).CopyTo(extendProperty);
+                    (value.ChipPropey as ChipLS9001HExtendProperty).CopyTo(extendProperty);
                 }
                 _scanBdProp = value;
             }
@@ -303,15 +303,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 this.numericUpDown_greenJumpThree.Text = extendProp.GreenJumpThree.ToString();
                 this.numericUpDown_blueJumpThree.Text = extendProp.BlueJumpThree.ToString();
 
-                this.numericUpDown_maxBrightValue.Value = (decimal)(extendProp.MaxBrightness);
+                this.numericUpDown_maxBrightValue.Value = extendProp.MaxBrightness;
 
                 // 输入方向
                 extendProp.GetOutCon();             //20140115,输入方向的设定和设置标号和初始化参数标号修改
-                ((ComboBox)comboBoxWith_rection).Items.Clear();
-                ((ComboBox)comboBoxWith_rection).Items.Add(_eliminateModle[0]);
-                ((ComboBox)comboBoxWith_rection).Items.Add(_eliminateModle[1]);
-                ((ComboBox)comboBoxWith_rection).Items.Add(_eliminateModle[2]);
-                ((ComboBox)comboBoxWith_rection).Items.Add(_eliminateModle[3]);
+                comboBoxWith_rection.Items.Clear();
+                comboBoxWith_rection.Items.Add(_eliminateModle[0]);
+                comboBoxWith_rection.Items.Add(_eliminateModle[1]);
+                comboBoxWith_rection.Items.Add(_eliminateModle[2]);
+                comboBoxWith_rection.Items.Add(_eliminateModle[3]);
                 // Each combo index packs two bits: NLR is bit 0 and NCoutCon is bit 1. For
                 // example, NLR = 1 and NCoutCon = 1 give index 3, the fourth entry of
                 // _eliminateModle. Both must be 0 or 1, or the index falls outside the four items.
@@ -354,7 +354,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 this.textBox_Frame.Text = extendProp.FriedFreuquance.ToString();
 
                 // 系统时钟和相位
-                this.numericUpDown_sysClkAndPhase.Value = (decimal)(extendProp.SystemClock);
+                this.numericUpDown_sysClkAndPhase.Value = extendProp.SystemClock;
 
                 // 补偿
                 this.numericUpDown_Conpensate.Value = (decimal)(extendProp.CompensateValue);
@@ -391,11 +391,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 }
 
                 #region 扩展参数
-                SetNumericUpDownControlValue(this.numericUpDown_extendParm1, ((int)extendProp.CaterpillarOptimizationOne));
-                SetNumericUpDownControlValue(this.numericUpDown_extendParm2, ((int)extendProp.CouplingOptimizationOneOne));
-                SetNumericUpDownControlValue(this.numericUpDown_extendParm3, ((int)extendProp.BlankingLevelOne));
+                SetNumericUpDownControlValue(this.numericUpDown_extendParm1, extendProp.CaterpillarOptimizationOne);
+                SetNumericUpDownControlValue(this.numericUpDown_extendParm2, extendProp.CouplingOptimizationOneOne);
+                SetNumericUpDownControlValue(this.numericUpDown_extendParm3, extendProp.BlankingLevelOne);
                 SetNumericUpDownControlValue(this.numericUpDown_extendParm4, extendProp.VC1One);
-                SetNumericUpDownControlValue(this.numericUpDown_extendParm5, ((int)extendProp.SlowOpen1One));
+                SetNumericUpDownControlValue(this.numericUpDown_extendParm5, extendProp.SlowOpen1One);
                 SetNumericUpDownControlValue(this.numericUpDown_extendParm6, extendProp.SlowOpen2One);
 
                 SetNumericUpDownControlValue(this.numericUpDown_CourrentThresholdVoltageOne, extendProp.CurrentThresholdVoltateOne);
@@ -411,11 +411,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 extendProp.GetCorrectionDispersion();
 
                 extendProp.GetCommonCurrents();
-                SetNumericUpDownControlValue(this.numericUpDown_Gears, (int)extendProp.GainStepVal);
+                SetNumericUpDownControlValue(this.numericUpDown_Gears, extendProp.GainStepVal);
                 this.checkBox_Gears.Checked = extendProp.GainStepEn;
 
                 extendProp.GetGearCurrent();
-                SetNumericUpDownControlValue(this.numericUpDown_GareOption, (int)extendProp.GearCurrent);
+                SetNumericUpDownControlValue(this.numericUpDown_GareOption, extendProp.GearCurrent);
                 SetNumericUpDownControlValue(this.numericUpDownVal0, extendProp.ShadowZeroVal0);
                 SetNumericUpDownControlValue(this.numericUpDownVal1, extendProp.ShadowZeroVal1);
                 SetNumericUpDownControlValue(this.numericUpDownVal2, extendProp.ShadowZeroVal2);
@@ -602,13 +602,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (extendProperty == null)
                 return;
             // The cast truncates, so 99.7 shows as 99.
-            this.hScrollBar_RCurrentGain.Value = (int)((extendProperty.CurrentRed));
-            this.hScrollBar_GCurrentGain.Value = (int)((extendProperty.CurrentGreen));
-            this.hScrollBar_BCurrentGain.Value = (int)((extendProperty.CurrentBlue));
+            this.hScrollBar_RCurrentGain.Value = (extendProperty.CurrentRed);
+            this.hScrollBar_GCurrentGain.Value = (extendProperty.CurrentGreen);
+            this.hScrollBar_BCurrentGain.Value = (extendProperty.CurrentBlue);
 
-            this.floatNumberTextbox_RCurrentGain.Text = ((int)(extendProperty.CurrentRed)).ToString();
-            this.floatNumberTextbox_GCurrentGain.Text = ((int)(extendProperty.CurrentGreen)).ToString();
-            this.floatNumberTextbox_BCurrentGain.Text = ((int)(extendProperty.CurrentBlue)).ToString();
+            this.floatNumberTextbox_RCurrentGain.Text = extendProperty.CurrentRed.ToString();
+            this.floatNumberTextbox_GCurrentGain.Text = extendProperty.CurrentGreen.ToString();
+            this.floatNumberTextbox_BCurrentGain.Text = extendProperty.CurrentBlue.ToString();
         }
 
         private void SendDataThreadCabllBack(object state)
