@@ -772,7 +772,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             AutoResetEvent eventRespon = new AutoResetEvent(false);
             // The 32-bit address is split into high and low 16-bit halves; for example, 0x02000168
             // gives 0x0200 and 0x0168.
-            PackageRequestWriteData requestData = new PackageRequestWriteData(SelectedPortName, (byte)0xFE,
+            PackageRequestWriteData requestData = new PackageRequestWriteData(SelectedPortName, 0xFE,
                               SystemAddress.SENDER_BROADCAST_ADDRESS, 1, SystemAddress.PORT_BROADCAST_ADDRESS,
                               SystemAddress.SCANBOARD_BROADCAST_ADDRESS, (ushort)(address >> 16), (ushort)address, 0x00,
                               CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, null, false, data, data.Length,

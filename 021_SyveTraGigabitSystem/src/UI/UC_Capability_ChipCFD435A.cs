@@ -262,7 +262,7 @@ namespace SyveTra.GigabitSystem.UI
                     checkBox_ShadowEliminationEnhancedEnable.Visible = true;
                     numericUpDown_ShadowEliminationPotentialLevel.Visible = true;
          
-                    CheckBox_ShadowEliminationEnhancedEnableValue =  (bool)_scanBdProperty.ShadowEliminationEnhancedEnable;
+                    CheckBox_ShadowEliminationEnhancedEnableValue = _scanBdProperty.ShadowEliminationEnhancedEnable;
                     NumericUpDown_ShadowEliminationPotentialLevelValue = _scanBdProperty.ShadowEliminationPotentialLevel;
                 }
                 else
@@ -852,11 +852,11 @@ namespace SyveTra.GigabitSystem.UI
                     numericUpDown_lineOccation.Text = numericUpDown_lineOccation.Value.ToString();
                     return;
                 }
-                if ((decimal)value > numericUpDown_lineOccation.Maximum)
+                if (value > numericUpDown_lineOccation.Maximum)
                 {
                     numericUpDown_lineOccation.Value = numericUpDown_lineOccation.Maximum;
                 }
-                else if ((decimal)value < numericUpDown_lineOccation.Minimum)
+                else if (value < numericUpDown_lineOccation.Minimum)
                 {
                     numericUpDown_lineOccation.Value = numericUpDown_lineOccation.Minimum;
                 }
@@ -884,11 +884,11 @@ namespace SyveTra.GigabitSystem.UI
                     numericUpDown_lineBlank.Text = numericUpDown_lineBlank.Value.ToString();
                     return;
                 }
-                if ((decimal)value > numericUpDown_lineBlank.Maximum)
+                if (value > numericUpDown_lineBlank.Maximum)
                 {
                     numericUpDown_lineBlank.Value = numericUpDown_lineBlank.Maximum;
                 }
-                else if ((decimal)value < numericUpDown_lineBlank.Minimum)
+                else if (value < numericUpDown_lineBlank.Minimum)
                 {
                     numericUpDown_lineBlank.Value = numericUpDown_lineBlank.Minimum;
                 }
@@ -916,11 +916,11 @@ namespace SyveTra.GigabitSystem.UI
                     numericUpDown_ctrlEndPoint.Text = numericUpDown_ctrlEndPoint.Value.ToString();
                     return;
                 }
-                if ((decimal)value > numericUpDown_ctrlEndPoint.Maximum)
+                if (value > numericUpDown_ctrlEndPoint.Maximum)
                 {
                     numericUpDown_ctrlEndPoint.Value = numericUpDown_ctrlEndPoint.Maximum;
                 }
-                else if ((decimal)value < numericUpDown_ctrlEndPoint.Minimum)
+                else if (value < numericUpDown_ctrlEndPoint.Minimum)
                 {
                     numericUpDown_ctrlEndPoint.Value = numericUpDown_ctrlEndPoint.Minimum;
                 }
@@ -948,11 +948,11 @@ namespace SyveTra.GigabitSystem.UI
                     numericUpDown_LineBlankVoltage.Text = numericUpDown_LineBlankVoltage.Value.ToString();
                     return;
                 }
-                if ((decimal)value > numericUpDown_LineBlankVoltage.Maximum)
+                if (value > numericUpDown_LineBlankVoltage.Maximum)
                 {
                     numericUpDown_LineBlankVoltage.Value = numericUpDown_LineBlankVoltage.Maximum;
                 }
-                else if ((decimal)value < numericUpDown_LineBlankVoltage.Minimum)
+                else if (value < numericUpDown_LineBlankVoltage.Minimum)
                 {
                     numericUpDown_LineBlankVoltage.Value = numericUpDown_LineBlankVoltage.Minimum;
                 }
@@ -980,11 +980,11 @@ namespace SyveTra.GigabitSystem.UI
                     numericUpDown_StartScan1.Text = numericUpDown_StartScan1.Value.ToString();
                     return;
                 }
-                if ((decimal)value > numericUpDown_StartScan1.Maximum)
+                if (value > numericUpDown_StartScan1.Maximum)
                 {
                     numericUpDown_StartScan1.Value = numericUpDown_StartScan1.Maximum;
                 }
-                else if ((decimal)value < numericUpDown_StartScan1.Minimum)
+                else if (value < numericUpDown_StartScan1.Minimum)
                 {
                     numericUpDown_StartScan1.Value = numericUpDown_StartScan1.Minimum;
                 }
@@ -1011,11 +1011,11 @@ namespace SyveTra.GigabitSystem.UI
                     numericUpDown_StartScan2.Text = numericUpDown_StartScan2.Value.ToString();
                     return;
                 }
-                if ((decimal)value > numericUpDown_StartScan2.Maximum)
+                if (value > numericUpDown_StartScan2.Maximum)
                 {
                     numericUpDown_StartScan2.Value = numericUpDown_StartScan2.Maximum;
                 }
-                else if ((decimal)value < numericUpDown_StartScan2.Minimum)
+                else if (value < numericUpDown_StartScan2.Minimum)
                 {
                     numericUpDown_StartScan2.Value = numericUpDown_StartScan2.Minimum;
                 }
@@ -1043,11 +1043,11 @@ namespace SyveTra.GigabitSystem.UI
                     numericUpDown_ctrlEndPoint1.Text = numericUpDown_ctrlEndPoint1.Value.ToString();
                     return;
                 }
-                if ((decimal)value > numericUpDown_ctrlEndPoint1.Maximum)
+                if (value > numericUpDown_ctrlEndPoint1.Maximum)
                 {
                     numericUpDown_ctrlEndPoint1.Value = numericUpDown_ctrlEndPoint1.Maximum;
                 }
-                else if ((decimal)value < numericUpDown_ctrlEndPoint1.Minimum)
+                else if (value < numericUpDown_ctrlEndPoint1.Minimum)
                 {
                     numericUpDown_ctrlEndPoint1.Value = numericUpDown_ctrlEndPoint1.Minimum;
                 }
@@ -1074,11 +1074,11 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     return;
                 }
-                if ((decimal)value > numericUpDown_lineOccation1.Maximum)
+                if (value > numericUpDown_lineOccation1.Maximum)
                 {
                     numericUpDown_lineOccation1.Value = numericUpDown_lineOccation1.Maximum;
                 }
-                else if ((decimal)value < numericUpDown_lineOccation1.Minimum)
+                else if (value < numericUpDown_lineOccation1.Minimum)
                 {
                     numericUpDown_lineOccation1.Value = numericUpDown_lineOccation1.Minimum;
                 }
@@ -1105,11 +1105,11 @@ namespace SyveTra.GigabitSystem.UI
                     numericUpDown_EliminateMode.Text = numericUpDown_EliminateMode.Value.ToString();
                     return;
                 }
-                if ((decimal)value > numericUpDown_EliminateMode.Maximum)
+                if (value > numericUpDown_EliminateMode.Maximum)
                 {
                     numericUpDown_EliminateMode.Value = numericUpDown_EliminateMode.Maximum;
                 }
-                else if ((decimal)value < numericUpDown_EliminateMode.Minimum)
+                else if (value < numericUpDown_EliminateMode.Minimum)
                 {
                     numericUpDown_EliminateMode.Value = numericUpDown_EliminateMode.Minimum;
                 }
@@ -1136,11 +1136,11 @@ namespace SyveTra.GigabitSystem.UI
                     numericUpDown_EliminatePotential.Text = numericUpDown_EliminatePotential.Value.ToString();
                     return;
                 }
-                if ((decimal)value > numericUpDown_EliminatePotential.Maximum)
+                if (value > numericUpDown_EliminatePotential.Maximum)
                 {
                     numericUpDown_EliminatePotential.Value = numericUpDown_EliminatePotential.Maximum;
                 }
-                else if ((decimal)value < numericUpDown_EliminatePotential.Minimum)
+                else if (value < numericUpDown_EliminatePotential.Minimum)
                 {
                     numericUpDown_EliminatePotential.Value = numericUpDown_EliminatePotential.Minimum;
                 }
@@ -1182,11 +1182,11 @@ namespace SyveTra.GigabitSystem.UI
                     numericUpDown_ShadowEliminationPotentialLevel.Text = numericUpDown_ShadowEliminationPotentialLevel.Value.ToString();
                     return;
                 }
-                if ((decimal)value > numericUpDown_ShadowEliminationPotentialLevel.Maximum)
+                if (value > numericUpDown_ShadowEliminationPotentialLevel.Maximum)
                 {
                     numericUpDown_ShadowEliminationPotentialLevel.Value = numericUpDown_ShadowEliminationPotentialLevel.Maximum;
                 }
-                else if ((decimal)value < numericUpDown_ShadowEliminationPotentialLevel.Minimum)
+                else if (value < numericUpDown_ShadowEliminationPotentialLevel.Minimum)
                 {
                     numericUpDown_ShadowEliminationPotentialLevel.Value = numericUpDown_ShadowEliminationPotentialLevel.Minimum;
                 }
@@ -1215,11 +1215,11 @@ namespace SyveTra.GigabitSystem.UI
                     numericUpDown_TDelayNum.Text = numericUpDown_TDelayNum.Value.ToString();
                     return;
                 }
-                if ((decimal)value > numericUpDown_TDelayNum.Maximum)
+                if (value > numericUpDown_TDelayNum.Maximum)
                 {
                     numericUpDown_TDelayNum.Value = numericUpDown_TDelayNum.Maximum;
                 }
-                else if ((decimal)value < numericUpDown_TDelayNum.Minimum)
+                else if (value < numericUpDown_TDelayNum.Minimum)
                 {
                     numericUpDown_TDelayNum.Value = numericUpDown_TDelayNum.Minimum;
                 }
@@ -1382,11 +1382,11 @@ namespace SyveTra.GigabitSystem.UI
                     }
                     else
                     {
-                        label_ctrlEndPointMax.Text = "(1~" + (int)(_scanBdProperty.BlankUnitNumPerScan - 1) + ")";
+                        label_ctrlEndPointMax.Text = "(1~" + (_scanBdProperty.BlankUnitNumPerScan - 1) + ")";
                     }
 
                     //换行时刻
-                    label_lineCPCount50.Text = "(0~" + (int)(_scanBdProperty.CtrlEndPoint - 1) + ")";
+                    label_lineCPCount50.Text = "(0~" + (_scanBdProperty.CtrlEndPoint - 1) + ")";
                     NumericUpDown_ctrlEndPointValue = _scanBdProperty.CtrlEndPoint;
 
                 }
@@ -2036,7 +2036,7 @@ namespace SyveTra.GigabitSystem.UI
                 // Inverse of SaveGclkOccupy, truncated and clamped to 25..75 for display.
                 // Examples: duty 4 of rate 8 shows 50, duty 2 of rate 6 shows 33, and duty 1 of
                 // rate 8 (12) shows 25.
-                int realOccupy = (int)(((float)gclkDuty) / (float)_scanBdProperty.GCLKRate * 100);
+                int realOccupy = (int)(gclkDuty / (float)_scanBdProperty.GCLKRate * 100);
                 if (realOccupy < 25)
                 {
                     realOccupy = 25;
