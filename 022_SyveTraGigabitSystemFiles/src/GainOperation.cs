@@ -69,7 +69,7 @@ namespace SyveTra.GigabitSystem.Files
             }
 
             //芯片域
-            bool IsChipDomain = ((IChipDomainDataSupportsBase)ChipDomainHWCore.DataSP).IsChipDomainChipType((int)(scanBdProperty.StandardLedModuleProp.DriverChipType));
+            bool IsChipDomain = ChipDomainHWCore.DataSP.IsChipDomainChipType((int)(scanBdProperty.StandardLedModuleProp.DriverChipType));
             var chipInfo = ChipMaker.ChipDataMaker.GetChipInfo(scanBdProperty.StandardLedModuleProp.DriverChipType);
 
             if (null != chipInfo)
@@ -126,7 +126,7 @@ namespace SyveTra.GigabitSystem.Files
             var chipInfo = ChipMaker.ChipDataMaker.GetChipInfo(scanBdProperty.StandardLedModuleProp.DriverChipType);
             if (null != chipInfo)   //结构式芯片
             {
-                bool IsChipDomain = ((IChipDomainDataSupportsBase)ChipDomainHWCore.DataSP).IsChipDomainChipType((int)(scanBdProperty.StandardLedModuleProp.DriverChipType));
+                bool IsChipDomain = ChipDomainHWCore.DataSP.IsChipDomainChipType((int)(scanBdProperty.StandardLedModuleProp.DriverChipType));
                 if (IsChipDomain)
                 {
                     if (ChipDomainHWCore.DataSP.IsChipSupportCurrentGain((int)(scanBdProperty.StandardLedModuleProp.DriverChipType)))
@@ -170,7 +170,7 @@ namespace SyveTra.GigabitSystem.Files
             var chipInfo = ChipMaker.ChipDataMaker.GetChipInfo(scanBdProperty.StandardLedModuleProp.DriverChipType);
             if (null != chipInfo)   //结构式芯片
             {
-                bool IsChipDomain = ((IChipDomainDataSupportsBase)ChipDomainHWCore.DataSP).IsChipDomainChipType((int)(scanBdProperty.StandardLedModuleProp.DriverChipType));
+                bool IsChipDomain = ChipDomainHWCore.DataSP.IsChipDomainChipType((int)(scanBdProperty.StandardLedModuleProp.DriverChipType));
                 if (IsChipDomain)
                 {
                     if (ChipDomainHWCore.DataSP.IsChipSupportCurrentGain((int)(scanBdProperty.StandardLedModuleProp.DriverChipType)))
@@ -258,14 +258,14 @@ namespace SyveTra.GigabitSystem.Files
                     // write below is built from them.
                     AutoResetEvent waitEvent = new AutoResetEvent(false);
                     uint addr = ((ISpecialGroupRegistor)scanBoardProperty.ChipPropey).SpecialRegisterAddr;
-                    PackageRequestReadData readRequest = new PackageRequestReadData(commPort, (Byte)(0XFe),
+                    PackageRequestReadData readRequest = new PackageRequestReadData(commPort, 0XFe,
                                                                                     scanBoardInfo.SenderIndex,
-                                                                                    (Byte)1,
+                                                                                    1,
                                                                                     scanBoardInfo.PortIndex,
                                                                                     scanBoardInfo.ConnectIndex,
                                                                                     (UInt16)(addr >> 16),
                                                                                     (UInt16)addr,
-                                                                                    (Byte)0,
+                                                                                    0,
                                                                                     CommandTimeOut.
                                                                                     SENDER_SIMPLYCOMMAND_TIMEOUT,
                                                                                     "",
@@ -366,9 +366,9 @@ namespace SyveTra.GigabitSystem.Files
                 for (int j = 0; j < registerCmds.Count;j ++)
                 {
                     writeRequest = new PackageRequestWriteData(commPort,
-                                                              (Byte)(0XFE),
+                                                              0XFE,
                                                               scrPortAddrInfos[i].SenderIndex,
-                                                              (Byte)(1),
+                                                              1,
                                                               scrPortAddrInfos[i].PortIndex,
                                                               SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                                                               registerCmds[j].Address.HightAddress,
@@ -586,14 +586,14 @@ namespace SyveTra.GigabitSystem.Files
                 {
                     AutoResetEvent waitEvent = new AutoResetEvent(false);
                     uint addr = ((ISpecialGroupRegistor)scanBoardProperty.ChipPropey).SpecialRegisterAddr;
-                    PackageRequestReadData readRequest = new PackageRequestReadData(commPort, (Byte)(0XFe),
+                    PackageRequestReadData readRequest = new PackageRequestReadData(commPort, 0XFe,
                                                                                     scanBoardInfo.SenderIndex,
-                                                                                    (Byte)1,
+                                                                                    1,
                                                                                     scanBoardInfo.PortIndex,
                                                                                     scanBoardInfo.ConnectIndex,
                                                                                     (UInt16)(addr >> 16),
                                                                                     (UInt16)addr,
-                                                                                    (Byte)0,
+                                                                                    0,
                                                                                     CommandTimeOut.
                                                                                     SENDER_SIMPLYCOMMAND_TIMEOUT,
                                                                                     "",
@@ -690,9 +690,9 @@ namespace SyveTra.GigabitSystem.Files
 
                     //发送命令
                     writeRequest = new PackageRequestWriteData(commPort,
-                                                               (Byte)(0XFE),
+                                                               0XFE,
                                                                scrPortAddrInfos[i].SenderIndex,
-                                                               (Byte)(1),
+                                                               1,
                                                                scrPortAddrInfos[i].PortIndex,
                                                                 SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                                                                 0x1B00,
@@ -720,9 +720,9 @@ namespace SyveTra.GigabitSystem.Files
                     for (int j = 0; j < registerCmds.Count; j++)
                     {
                         writeRequest = new PackageRequestWriteData(commPort,
-                                                                  (Byte)(0XFE),
+                                                                  0XFE,
                                                                   scrPortAddrInfos[i].SenderIndex,
-                                                                  (Byte)(1),
+                                                                  1,
                                                                   scrPortAddrInfos[i].PortIndex,
                                                                   SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                                                                   registerCmds[j].Address.HightAddress,
@@ -790,14 +790,14 @@ namespace SyveTra.GigabitSystem.Files
                 {
                     AutoResetEvent waitEvent = new AutoResetEvent(false);
                     uint addr = ((ISpecialGroupRegistor)scanBdProperty.ChipPropey).SpecialRegisterAddr;
-                    PackageRequestReadData readRequest = new PackageRequestReadData(commPort, (Byte)(0XFe),
+                    PackageRequestReadData readRequest = new PackageRequestReadData(commPort, 0XFe,
                                                                                     scanBoardInfo.SenderIndex,
-                                                                                    (Byte)1,
+                                                                                    1,
                                                                                     scanBoardInfo.PortIndex,
                                                                                     scanBoardInfo.ConnectIndex,
                                                                                     (UInt16)(addr >> 16),
                                                                                     (UInt16)addr,
-                                                                                    (Byte)0,
+                                                                                    0,
                                                                                     CommandTimeOut.
                                                                                     SENDER_SIMPLYCOMMAND_TIMEOUT,
                                                                                     "",

@@ -347,7 +347,7 @@ namespace SyveTra.GigabitSystem.Files
                 }
                 return newByte;
             }
-            return new byte[1] { (byte)0x00 };
+            return new byte[1] { 0x00 };
         }
 
         /// <summary>
