@@ -79,7 +79,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte ConstantCurrentPointSetting
         {
             get { return (byte)UShortOperation.GetBitsValue(FirstRegValue, 7, 6); }
-            set { FirstRegValue = UShortOperation.SetBitsValue(FirstRegValue, 7, 6, (ushort)value); }
+            set { FirstRegValue = UShortOperation.SetBitsValue(FirstRegValue, 7, 6, value); }
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte ConstantCurrentLevelSetting
         {
             get { return (byte)UShortOperation.GetBitsValue(FirstRegValue, 9, 8); }
-            set { FirstRegValue = UShortOperation.SetBitsValue(FirstRegValue, 9, 8, (ushort)value); }
+            set { FirstRegValue = UShortOperation.SetBitsValue(FirstRegValue, 9, 8, value); }
         }
 
         public bool ResponseSetting
@@ -104,7 +104,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte BlankLineStrength
         {
             get { return (byte)UShortOperation.GetBitsValue(FirstRegValue, 14, 12); }
-            set { FirstRegValue = UShortOperation.SetBitsValue(FirstRegValue, 14, 12, (ushort)value); }
+            set { FirstRegValue = UShortOperation.SetBitsValue(FirstRegValue, 14, 12, value); }
         }
 
         /// <summary>

@@ -385,7 +385,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 mapping.RegistorValue = i;
                 // Linear mapping from step to gain: step 0 gives 0, step 32 about 0.508, and step
                 // 63 gives 1.0.
-                mapping.CurrentGain = (float)i / 63.0f;
+                mapping.CurrentGain = i / 63.0f;
                 info.GainStepMapping.Add(i, mapping);
 
             }
