@@ -275,7 +275,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 bytesTime[3] = (byte)(time.Hour);
                 for (int i = 0; i < bytesTime.Length; i++)
                 {
-                    bytesTime[i] = CustomTransform.INT2BCD((int)bytesTime[i]);
+                    bytesTime[i] = CustomTransform.INT2BCD(bytesTime[i]);
                 }
             }
         }

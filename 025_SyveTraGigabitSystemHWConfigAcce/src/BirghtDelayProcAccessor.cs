@@ -313,7 +313,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         private void OnReadFirstScreenSupportAllAdjust(object sender, CompletePackageRequestEventArgs e)
         {
             List<string> ports = (List<string>)e.Request.UserToken;
-            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.OK || (e.Request.AckCode != (byte)AckCodes.OK))
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.OK || (e.Request.AckCode != AckCodes.OK))
             {
                 // A failed port counts as unsupported, and the next port is tried. The first port
                 // that answers decides the flag for the whole run.
@@ -564,7 +564,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         private void OnWriteGlobalBrightnessNew(object sender, CompletePackageRequestEventArgs e)
         {
             ProcParams procParams = (ProcParams)e.Request.UserToken;
-            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.OK || (e.Request.AckCode != (byte)AckCodes.OK))
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.OK || (e.Request.AckCode != AckCodes.OK))
             {
                 if (e.Request.Tag == "SetBrightToScreen")
                 {
@@ -681,24 +681,24 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 // The per-colour brightness values come from the brightness entry found for the
                 // target level in GetPortNeedProc.
                 data = TGProtocolParser.SetRedBrightness(portName, addrInfo.SenderIndex, addrInfo.PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-                    CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendRedBrightTag", false, (int)procParams.ColorTempInfoValue.AdjustBrightInfo.RedBright, null, OnWriteResultInfo);
+                    CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendRedBrightTag", false, procParams.ColorTempInfoValue.AdjustBrightInfo.RedBright, null, OnWriteResultInfo);
                 data.UserToken = procParams;
                 _serverProxy.SendRequestWriteData(data);
 
                 data = TGProtocolParser.SetVRedBrightness(portName, addrInfo.SenderIndex, addrInfo.PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-                    CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendVRedBrightTag", false, (int)procParams.ColorTempInfoValue.AdjustBrightInfo.RedBright, null, OnWriteResultInfo);
+                    CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendVRedBrightTag", false, procParams.ColorTempInfoValue.AdjustBrightInfo.RedBright, null, OnWriteResultInfo);
                 data.UserToken = procParams;
                 _serverProxy.SendRequestWriteData(data);
 
 
                 data = TGProtocolParser.SetGreenBrightness(portName, addrInfo.SenderIndex, addrInfo.PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-                    CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendGreenBrightTag", false, (int)procParams.ColorTempInfoValue.AdjustBrightInfo.GreenBright, null, OnWriteResultInfo);
+                    CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendGreenBrightTag", false, procParams.ColorTempInfoValue.AdjustBrightInfo.GreenBright, null, OnWriteResultInfo);
                 data.UserToken = procParams;
                 _serverProxy.SendRequestWriteData(data);
 
 
                 data = TGProtocolParser.SetBlueBrightness(portName, addrInfo.SenderIndex, addrInfo.PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-                    CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendBlueBrightTag", false, (int)procParams.ColorTempInfoValue.AdjustBrightInfo.BlueBright, null, OnWriteResultInfo);
+                    CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendBlueBrightTag", false, procParams.ColorTempInfoValue.AdjustBrightInfo.BlueBright, null, OnWriteResultInfo);
                 data.UserToken = procParams;
                 _serverProxy.SendRequestWriteData(data);
             }       
@@ -801,24 +801,24 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
             
                     data = TGProtocolParser.SetRedBrightness(portName, addrInfo.SenderIndex, addrInfo.PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendRedBrightTag", false, (int)procParams.ColorTempInfoValue.AdjustBrightInfo.RedBright, null, OnWriteResultInfo);
+                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendRedBrightTag", false, procParams.ColorTempInfoValue.AdjustBrightInfo.RedBright, null, OnWriteResultInfo);
                     data.UserToken = procParams;
                     _serverProxy.SendRequestWriteData(data);
 
                     data = TGProtocolParser.SetVRedBrightness(portName, addrInfo.SenderIndex, addrInfo.PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendVRedBrightTag", false, (int)procParams.ColorTempInfoValue.AdjustBrightInfo.RedBright, null, OnWriteResultInfo);
+                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendVRedBrightTag", false, procParams.ColorTempInfoValue.AdjustBrightInfo.RedBright, null, OnWriteResultInfo);
                     data.UserToken = procParams;
                     _serverProxy.SendRequestWriteData(data);
 
 
                     data = TGProtocolParser.SetGreenBrightness(portName, addrInfo.SenderIndex, addrInfo.PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendGreenBrightTag", false, (int)procParams.ColorTempInfoValue.AdjustBrightInfo.GreenBright, null, OnWriteResultInfo);
+                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendGreenBrightTag", false, procParams.ColorTempInfoValue.AdjustBrightInfo.GreenBright, null, OnWriteResultInfo);
                     data.UserToken = procParams;
                     _serverProxy.SendRequestWriteData(data);
 
 
                     data = TGProtocolParser.SetBlueBrightness(portName, addrInfo.SenderIndex, addrInfo.PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendBlueBrightTag", false, (int)procParams.ColorTempInfoValue.AdjustBrightInfo.BlueBright, null, OnWriteResultInfo);
+                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendBlueBrightTag", false, procParams.ColorTempInfoValue.AdjustBrightInfo.BlueBright, null, OnWriteResultInfo);
                     data.UserToken = procParams;
                     _serverProxy.SendRequestWriteData(data);
                 }
@@ -832,7 +832,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
         private void OnWriteResultInfo(object sender, CompletePackageRequestEventArgs e)
         {
-            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.OK || (e.Request.AckCode != (byte)AckCodes.OK))
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.OK || (e.Request.AckCode != AckCodes.OK))
             {
                 OnOutputEvent(e.Request.Tag,false);
             }
@@ -929,7 +929,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             ProcParams procParams = (ProcParams)e.Request.UserToken;
 
-            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.OK || (e.Request.AckCode != (byte)AckCodes.OK))
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.OK || (e.Request.AckCode != AckCodes.OK))
             {
                 if (e.Request.Tag == "OnReadGlobalBrightness")
                 {

@@ -48,15 +48,15 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 // The area is the rectangle of the first LED screen in ScreenCombineInfo, and
                 // every scan board found in it becomes a selected area anchored at its own X and
                 // Y.
-                List<ScanBoardRegionInfo> scanBoardInfos = physicalDisplayInfo.LedInfoDic[commPort][0].GetAreaScanBdList(new Rectangle((int)physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList[0].ScreenX,
-                    (int)physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList[0].ScreenY,
-                    (int)physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList[0].ScreenWidth,
-                    (int)physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList[0].ScreenHeight));
+                List<ScanBoardRegionInfo> scanBoardInfos = physicalDisplayInfo.LedInfoDic[commPort][0].GetAreaScanBdList(new Rectangle(physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList[0].ScreenX,
+                    physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList[0].ScreenY,
+                    physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList[0].ScreenWidth,
+                    physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList[0].ScreenHeight));
                 // The caller's list is replaced, not appended to.
                 selectAreaList = new List<ScanBoardSelectedAreaInfo>();
                 for (int i = 0; i < scanBoardInfos.Count; i++)
                 {
-                    selectAreaList.Add(new ScanBoardSelectedAreaInfo(scanBoardInfos[i], null, new Point((int)scanBoardInfos[i].X, (int)scanBoardInfos[i].Y)));
+                    selectAreaList.Add(new ScanBoardSelectedAreaInfo(scanBoardInfos[i], null, new Point(scanBoardInfos[i].X, scanBoardInfos[i].Y)));
                 }
                 
                 //以下赋值会影响整个方法内的调用选择逻辑，如发送某发送Q10阈值会影响下方轮询单接收卡取消阈值
@@ -652,7 +652,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             ushort loWord = (ushort)(addr & 0x0000FFFF);
 
             //发送函数中，将addr中的Hi和Low分别付值
-            return serverProxy.Send(systemType, dataType, commPort, (byte)254, senderIndex,
+            return serverProxy.Send(systemType, dataType, commPort, 254, senderIndex,
               (byte)deviceType, portIndex, scanBdIndex, highWord, loWord, reserved2, timeout, strTag, bBroadcast, data, fileNameWithPath, offset);
         }
 
@@ -683,7 +683,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             ushort loWord = (ushort)(addr & 0x0000FFFF);
 
             //接收函数中，将addr中的Hi和Low分别付值
-            return serverProxy.Receive(systemType, dataType, commPort, (byte)254, senderIndex,
+            return serverProxy.Receive(systemType, dataType, commPort, 254, senderIndex,
               (byte)deviceType, portIndex, scanBdIndex, highWord, loWord, reserved2, timeout, strTag, replayDataLen, fileNameWithPath);
         }
 

@@ -138,7 +138,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         public object Clone()
         {
             Configuration660DataPrams config660Data = new Configuration660DataPrams();
-            if (this.CopyTo((object)config660Data))
+            if (this.CopyTo(config660Data))
             {
                 return config660Data;
             }

@@ -211,7 +211,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     break;
                 }
                 locker.Reset();
-                PackageRequestReadData regionRequest = new PackageRequestReadData(_selectedPortName, (byte)254, info.SenderIndex, (byte)1, info.PortIndex, info.ConnectIndex, regionAddrH, regionAddrL, (byte)0, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT, "", size, null, new Nova.Message.Common.CompletePackageRequestEventHandler(
+                PackageRequestReadData regionRequest = new PackageRequestReadData(_selectedPortName, 254, info.SenderIndex, 1, info.PortIndex, info.ConnectIndex, regionAddrH, regionAddrL, 0, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT, "", size, null, new Nova.Message.Common.CompletePackageRequestEventHandler(
                   (object sender, Nova.Message.Common.CompletePackageRequestEventArgs readResult) =>
                   {
                       if (readResult.Request.PackResult != PackageResults.ok
@@ -589,9 +589,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     // 1, so the packet needs at least 16 * (rows * cols) + 13 bytes for every
                     // field read here.
                     flashAndMea.ThisFlashExist = dataPackage[16 * flashSeek] == 0x05 ? true : false;
-                    flashAndMea.SerialNumOfThisBus = (int)dataPackage[16 * flashSeek + 2];
-                    flashAndMea.TotalFlashCascadedOnThisBus = (int)dataPackage[16 * flashSeek + 3];
-                    flashAndMea.FlashSerialNumOnThisBus = (int)dataPackage[16 * flashSeek + 4];
+                    flashAndMea.SerialNumOfThisBus = dataPackage[16 * flashSeek + 2];
+                    flashAndMea.TotalFlashCascadedOnThisBus = dataPackage[16 * flashSeek + 3];
+                    flashAndMea.FlashSerialNumOnThisBus = dataPackage[16 * flashSeek + 4];
 
                     // Two-byte fields are low byte first: bytes 0x40 and 0x01 at offsets 5 and 6
                     // give StartX = 0x0140 = 320.
@@ -913,7 +913,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 }
                 else
                 {
-                    data = (ushort)(((int)(data / 2)) * 2);
+                    data = (ushort)(data / 2 * 2);
                 }
             }
             else if (byteType == 6)
@@ -925,7 +925,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 }
                 else
                 {
-                    data = (ushort)(((int)(data / 2)) * 2);
+                    data = (ushort)(data / 2 * 2);
                 }
             }
             return data;

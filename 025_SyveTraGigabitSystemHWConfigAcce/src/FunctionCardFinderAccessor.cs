@@ -39,7 +39,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             {
                 foreach (KeyValuePair<string, EquipmentInfo> equipmentInfo in _serverProxy.EquipmentTable)
                 {
-                    if (CustomTransform.IsSystemController((int)equipmentInfo.Value.ModuleID))
+                    if (CustomTransform.IsSystemController(equipmentInfo.Value.ModuleID))
                     {
                         EquipmentInfo newTemp = new EquipmentInfo()
                         {
@@ -72,7 +72,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             {
                 foreach (KeyValuePair<string, EquipmentInfo> equipmentInfo in _serverProxy.EquipmentTable)
                 {
-                    if (equipmentInfo.Key == comName && CustomTransform.IsSystemController((int)equipmentInfo.Value.ModuleID))
+                    if (equipmentInfo.Key == comName && CustomTransform.IsSystemController(equipmentInfo.Value.ModuleID))
                     {
                         EquipmentInfo newTemp = new EquipmentInfo()
                         {
@@ -201,7 +201,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 e.Request.AckCode != 0)
             {
                 //判断一个端口设定完毕没有
-                int portNumber = CustomTransform.GetPortNumber((int)param.CurReadEquipment.Value.EqInfo.ModuleID);
+                int portNumber = CustomTransform.GetPortNumber(param.CurReadEquipment.Value.EqInfo.ModuleID);
                 param.CurPortIndex += 1;
 
                 if (param.CurPortIndex < portNumber)

@@ -40,7 +40,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             {
                 foreach (var varItem in _serverProxy.EquipmentTable)
                 {
-                    if (CustomTransform.IsSystemController((int)varItem.Value.ModuleID))
+                    if (CustomTransform.IsSystemController(varItem.Value.ModuleID))
                     {
                         EquipmentInfo equip = new EquipmentInfo();
                         equip.ModuleID = varItem.Value.ModuleID;
@@ -71,7 +71,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             {
                 foreach (var varItem in _serverProxy.EquipmentTable)
                 {
-                    if ((varItem.Key == comName) && (CustomTransform.IsSystemController((int)varItem.Value.ModuleID)))
+                    if ((varItem.Key == comName) && (CustomTransform.IsSystemController(varItem.Value.ModuleID)))
                     {
                         EquipmentInfo equip = new EquipmentInfo();
                         equip.ModuleID = varItem.Value.ModuleID;
@@ -103,7 +103,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             {
                 foreach (var varItem in _serverProxy.EquipmentTable)
                 {
-                    if (CustomTransform.IsSystemController((int)varItem.Value.ModuleID))
+                    if (CustomTransform.IsSystemController(varItem.Value.ModuleID))
                     {
                         EquipmentInfo equip = new EquipmentInfo();
                         equip.ModuleID = varItem.Value.ModuleID;
@@ -153,9 +153,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             bool isModuleSupportReadFirstSenderSN = false;
             // 先判断是否是ArrayControllerCard类型
             if (param.CurReadEquipment.Value != null && param.CurReadEquipment.Value.EqInfo != null &&
-                CustomTransform.IsSystemController((int)param.CurReadEquipment.Value.EqInfo.ModuleID))
+                CustomTransform.IsSystemController(param.CurReadEquipment.Value.EqInfo.ModuleID))
             {
-                NSCardType curCardType = CustomTransform.ModelIdToNSCarType((int)param.CurReadEquipment.Value.EqInfo.ModuleID);
+                NSCardType curCardType = CustomTransform.ModelIdToNSCarType(param.CurReadEquipment.Value.EqInfo.ModuleID);
                 if (curCardType != NSCardType.NSArrayControllerCard)
                 { isModuleSupportReadFirstSenderSN = true; }
             }
@@ -286,7 +286,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 lock (_serverProxy.EquimentObject)
                 {
                     portPresent = _serverProxy.EquipmentTable.ContainsKey(e.Request.PortName);
-                    if (portPresent) { portModuleId = (int)_serverProxy.EquipmentTable[e.Request.PortName].ModuleID; }
+                    if (portPresent) { portModuleId = _serverProxy.EquipmentTable[e.Request.PortName].ModuleID; }
                 }
                 if (portPresent)
                 {
@@ -333,7 +333,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             // function reset to 0. After the last sender, it moves to the next communication port.
             if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.Success || e.Request.AckCode != 0)
             {
-                int ports = CustomTransform.GetPortNumber((int)param.CurReadEquipment.Value.EqInfo.ModuleID);
+                int ports = CustomTransform.GetPortNumber(param.CurReadEquipment.Value.EqInfo.ModuleID);
                 param.CurPortIndex++;
                 if (param.CurPortIndex < ports)
                 {
@@ -534,7 +534,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         useablePeripheralInfo.SensorType = param.CurReadPeripheralType;
                         // The sender index comes from the request's destination address, not from
                         // param, because in re-read mode CurSenderIndex holds the list position.
-                        useablePeripheralInfo.SenderIndex = (int)e.Request.DesAddr;
+                        useablePeripheralInfo.SenderIndex = e.Request.DesAddr;
                         useablePeripheralInfo.SensorValue = valueInfo.Value;
                         useablePeripheralInfo.FirstSenderSN = param.CurReadEquipment.Value.FirstSenderSN;
                         useablePeripheralInfo.CommPort = e.Request.PortName;
@@ -552,7 +552,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     {
                         UseablePeripheral useablePeripheralInfo = new UseablePeripheral();
                         useablePeripheralInfo.SensorType = param.CurReadPeripheralType;
-                        useablePeripheralInfo.SenderIndex = (int)e.Request.DesAddr;
+                        useablePeripheralInfo.SenderIndex = e.Request.DesAddr;
                         useablePeripheralInfo.SensorValue = valueInfo.Value;
                         useablePeripheralInfo.SensorIndex = param.CurSensorIndex;
                         useablePeripheralInfo.FirstSenderSN = param.CurReadEquipment.Value.FirstSenderSN;
@@ -574,7 +574,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                             UseablePeripheral useablePeripheralInfo = new UseablePeripheral();
                             useablePeripheralInfo.FirstSenderSN = param.CurReadEquipment.Value.FirstSenderSN;
                             useablePeripheralInfo.SensorType = param.CurReadPeripheralType;
-                            useablePeripheralInfo.SenderIndex = (int)e.Request.DesAddr;
+                            useablePeripheralInfo.SenderIndex = e.Request.DesAddr;
                             useablePeripheralInfo.PortIndex = param.CurPortIndex;
                             useablePeripheralInfo.FuncCardIndex = param.CurFuncIndex;
                             useablePeripheralInfo.SensorIndex = param.CurSensorIndex;

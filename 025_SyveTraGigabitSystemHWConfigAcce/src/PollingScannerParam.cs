@@ -262,7 +262,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         info.PortName = senderPortList[sender].Com;
                         info.SenderAddr = (byte)senderPortList[sender].SenderIndex;
                         info.PortAddr = (byte)link;
-                        info.ScanBoardAddr = (ushort)0;
+                        info.ScanBoardAddr = 0;
                         senderInfoList.Add(info);
                     }
                 }
@@ -332,14 +332,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             ushort baseAddrL = (ushort)REGISTERSTATE_ADDR;
             PackageRequestReadData readPack = new PackageRequestReadData(
                         item.PortName,
-                        (byte)254,
+                        254,
                         item.SenderAddr,
-                        (byte)1,
+                        1,
                         item.PortAddr,
                         item.ScanBoardAddr,
                         baseAddrH,
                          baseAddrL,
-                        (byte)0,
+                        0,
                         CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT,
                         "",
                         REGISTERSTATE_LEN,

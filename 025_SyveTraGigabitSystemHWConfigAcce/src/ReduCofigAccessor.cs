@@ -163,7 +163,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 // Each entry marks its master card and port. Only the last request carries
                 // _writeMasterFlagComplete, and its successful acknowledgement starts the read of
                 // all master senders in SendSlaveReduInfo.
-                PackageRequestWriteData request = TGProtocolParser.SetMasterOrSlave(_selectedPortName, reduInfo.MasterSenderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, writeMaster, false, (int)(reduInfo.MasterPortIndex), true, BeginRequestDealing, CompleteRequestDealing, false, "MasterOrBackUpSateConfig");
+                PackageRequestWriteData request = TGProtocolParser.SetMasterOrSlave(_selectedPortName, reduInfo.MasterSenderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, writeMaster, false, reduInfo.MasterPortIndex, true, BeginRequestDealing, CompleteRequestDealing, false, "MasterOrBackUpSateConfig");
                 _serverProxy.SendRequestWriteData(request);
 
                 // Spaces out the mark requests on the port by about 20 between sends.

@@ -46,7 +46,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             {
                 // In non-smart mode the board is put in kill mode before parameters arrive. The
                 // delay after it lets the command settle before the threshold packets follow.
-                packReq = TGProtocolParser.SetRcfgxKillMode(_selectedPortName, senderAddr, portAddr, scanBdAddr, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetKillMode_BlackScreen", bBroadcast, (int)AddressMapping.RcfgxKillModeValue, new BeginPackageRequestEventHandler(BeginRequestDealing), new CompletePackageRequestEventHandler(OnWriteCompleteRequest));
+                packReq = TGProtocolParser.SetRcfgxKillMode(_selectedPortName, senderAddr, portAddr, scanBdAddr, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetKillMode_BlackScreen", bBroadcast, AddressMapping.RcfgxKillModeValue, new BeginPackageRequestEventHandler(BeginRequestDealing), new CompletePackageRequestEventHandler(OnWriteCompleteRequest));
                 SendRequestWritePack(packReq, 100);
                 CustomTransform.Delay(100, 5);
             }
@@ -297,12 +297,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     // With enhancement on, the byte is the level plus 8, so level 3 gives 11. With
                     // it off, bit 16 is ORed with the level, so level 3 gives 19. param1[0] is 0
                     // on entry to this branch.
-                    param1[0] |= (byte)((byte)_scanBdProperty.ShadowEliminationPotentialLevel + 8);
+                    param1[0] |= (byte)(_scanBdProperty.ShadowEliminationPotentialLevel + 8);
                 }
                 else
                 {
                     param1[0] |= 16;
-                    param1[0] |= (byte)_scanBdProperty.ShadowEliminationPotentialLevel;
+                    param1[0] |= _scanBdProperty.ShadowEliminationPotentialLevel;
                 }
                 packReq = TGProtocolParser.SetSpecialParam(SelectedPortName, senderAddr, portAddr, scanBdAddr, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendScannerParamsDecodeData", false, param1[0],
                                                         new BeginPackageRequestEventHandler(BeginRequestDealing), new CompletePackageRequestEventHandler(OnWriteCompleteRequest));

@@ -25,7 +25,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
             // This first request carries only LowGrayXbitClose, sent to the card at scanBdAddr, or
             // to all cards when bBroadcast is true.
-            PackageRequestWrite subPackage = (PackageRequestWrite)TGProtocolParser.SetLowGrayPull(
+            PackageRequestWrite subPackage = TGProtocolParser.SetLowGrayPull(
             this._selectedPortName,
             senderAddr,
             portAddr,
@@ -36,11 +36,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             _scanBdProperty.LowGrayXbitClose,
             BeginRequestDealing,
             OnWriteCompleteRequest);
-            SendRequestWritePack((PackageRequestWrite)subPackage, 0);
+            SendRequestWritePack(subPackage, 0);
             // Byte order is LowPay close, LowGray open, LowPay open; in smart mode this gives {0,
             // 2, 0}.
             byte[] lowpaydata = new byte[] { _scanBdProperty.LowPayXbitClose, _scanBdProperty.LowGrayXbitOpen, _scanBdProperty.LowPayXbitOpen };
-            subPackage = (PackageRequestWrite)TGProtocolParser.SetSoftSpacePull(
+            subPackage = TGProtocolParser.SetSoftSpacePull(
                    this._selectedPortName,
                    senderAddr,
                    portAddr,
@@ -50,7 +50,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                  bBroadcast, lowpaydata,
                  BeginRequestDealing,
                  OnWriteCompleteRequest);
-            SendRequestWritePack((PackageRequestWrite)subPackage, 0);
+            SendRequestWritePack(subPackage, 0);
         }
 
     }

@@ -47,7 +47,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 if (false == isSmartMode)
                 {
                     writeReqPack = TGProtocolParser.SetRcfgxKillMode(_selectedPortName, senderAddr, portAddr, scanBdAddr,
-                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetKillMode_BlackScreen", bBroadcast, (int)AddressMapping.RcfgxKillModeValue, BeginRequestDealing, OnWriteCompleteRequest);
+                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetKillMode_BlackScreen", bBroadcast, AddressMapping.RcfgxKillModeValue, BeginRequestDealing, OnWriteCompleteRequest);
                     SendRequestWritePack(writeReqPack, 100);
 
                     CustomTransform.Delay(100, 5);
@@ -160,7 +160,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 //第一包
                 ScannerPropertyDataProcess.SendDataGroup sendGroup = sendDataGroups[0];
                 //重新构造可携带2个，策略：一个连贯地址+1次长度
-                writeReqPack = new PackageRequestWriteData(_selectedPortName, (byte)0xFE, senderAddr, 0x01, portAddr, scanBdAddr, sendGroup.AddrHigh, sendGroup.AddrLow,
+                writeReqPack = new PackageRequestWriteData(_selectedPortName, 0xFE, senderAddr, 0x01, portAddr, scanBdAddr, sendGroup.AddrHigh, sendGroup.AddrLow,
                 0x00, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendScannerParams", bBroadcast, sendGroup.Data, sendGroup.Data.Length, BeginRequestDealing, OnWriteCompleteRequest);
                 OutputDebugInfo("设置SendScannerParams");
                 SendRequestWritePack(writeReqPack);
@@ -169,35 +169,35 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
                 sendGroup = sendDataGroups[1];
                 //重新构造可携带2个，策略：一个连贯地址+1次长度
-                writeReqPack = new PackageRequestWriteData(_selectedPortName, (byte)0xFE, senderAddr, (byte)0x01, portAddr, scanBdAddr, sendGroup.AddrHigh, (ushort)(sendGroup.AddrLow),
+                writeReqPack = new PackageRequestWriteData(_selectedPortName, 0xFE, senderAddr, 0x01, portAddr, scanBdAddr, sendGroup.AddrHigh, sendGroup.AddrLow,
                 0x00, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendScannerParams1", bBroadcast, sendGroup.Data, sendGroup.Data.Length, BeginRequestDealing, OnWriteCompleteRequest);
                 OutputDebugInfo("设置SendScannerParams");
                 SendRequestWritePack(writeReqPack);
 
                 sendGroup = sendDataGroups[2];
                 //重新构造可携带2个，策略：一个连贯地址+1次长度
-                writeReqPack = new PackageRequestWriteData(_selectedPortName, (byte)0xFE, senderAddr, (byte)0x01, portAddr, scanBdAddr, sendGroup.AddrHigh, (ushort)(sendGroup.AddrLow),
+                writeReqPack = new PackageRequestWriteData(_selectedPortName, 0xFE, senderAddr, 0x01, portAddr, scanBdAddr, sendGroup.AddrHigh, sendGroup.AddrLow,
                 0x00, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendScannerParams2", bBroadcast, sendGroup.Data, sendGroup.Data.Length, BeginRequestDealing, OnWriteCompleteRequest);
                 OutputDebugInfo("设置SendScannerParams");
                 SendRequestWritePack(writeReqPack);
 
                 sendGroup = sendDataGroups[3];
                 //重新构造可携带2个，策略：一个连贯地址+1次长度
-                writeReqPack = new PackageRequestWriteData(_selectedPortName, (byte)0xFE, senderAddr, (byte)0x01, portAddr, scanBdAddr, sendGroup.AddrHigh, (ushort)(sendGroup.AddrLow),
+                writeReqPack = new PackageRequestWriteData(_selectedPortName, 0xFE, senderAddr, 0x01, portAddr, scanBdAddr, sendGroup.AddrHigh, sendGroup.AddrLow,
                 0x00, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendScannerParams3", bBroadcast, sendGroup.Data, sendGroup.Data.Length, BeginRequestDealing, OnWriteCompleteRequest);
                 OutputDebugInfo("设置SendScannerParams");
                 SendRequestWritePack(writeReqPack);
 
                 sendGroup = sendDataGroups[4];
                 //重新构造可携带2个，策略：一个连贯地址+1次长度
-                writeReqPack = new PackageRequestWriteData(_selectedPortName, (byte)0xFE, senderAddr, (byte)0x01, portAddr, scanBdAddr, sendGroup.AddrHigh, (ushort)(sendGroup.AddrLow),
+                writeReqPack = new PackageRequestWriteData(_selectedPortName, 0xFE, senderAddr, 0x01, portAddr, scanBdAddr, sendGroup.AddrHigh, sendGroup.AddrLow,
                 0x00, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendScannerParams4", bBroadcast, sendGroup.Data, sendGroup.Data.Length, BeginRequestDealing, OnWriteCompleteRequest);
                 OutputDebugInfo("设置高低位及灰度级数有效");
                 SendRequestWritePack(writeReqPack);
 
                 sendGroup = sendDataGroups[5];
                 //重新构造可携带2个，策略：一个连贯地址+1次长度
-                writeReqPack = new PackageRequestWriteData(_selectedPortName, (byte)0xFE, senderAddr, (byte)0x01, portAddr, scanBdAddr, sendGroup.AddrHigh, (ushort)(sendGroup.AddrLow),
+                writeReqPack = new PackageRequestWriteData(_selectedPortName, 0xFE, senderAddr, 0x01, portAddr, scanBdAddr, sendGroup.AddrHigh, sendGroup.AddrLow,
                 0x00, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendScannerParams6", bBroadcast, sendGroup.Data, sendGroup.Data.Length, BeginRequestDealing, OnWriteCompleteRequest);
                 OutputDebugInfo("设置ABCDE信号延迟时间");
                 SendRequestWritePack(writeReqPack);
@@ -210,7 +210,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     for (int i = 0; i < sendDataGroups.Count - 6; i++)
                     {
                         sendGroup = sendDataGroups[i + 6];
-                        writeReqPack = new PackageRequestWriteData(_selectedPortName, (byte)0xFE, senderAddr, (byte)0x01, portAddr, scanBdAddr, sendGroup.AddrHigh, (ushort)(sendGroup.AddrLow),
+                        writeReqPack = new PackageRequestWriteData(_selectedPortName, 0xFE, senderAddr, 0x01, portAddr, scanBdAddr, sendGroup.AddrHigh, sendGroup.AddrLow,
                         0x00, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", bBroadcast, sendGroup.Data, sendGroup.Data.Length, null, null);
                         SendRequestWritePack(writeReqPack);
                     }
@@ -264,9 +264,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 byte[] dataBuff = new byte[1];
                 dataBuff[0] = _scanBdProperty.DisplayMode;
                 // The display mode goes to address 0x0200:0x168 as a single byte.
-                writeReqPack = new PackageRequestWriteData(_selectedPortName, (byte)0xFE, senderAddr, (byte)0x01, portAddr, scanBdAddr,
-                                                            (UInt16)(0x0200), (UInt16)(0x168), //这地址根FPGA无用，但是传给FPGA的
-                                                            (byte)0x00, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendScannerParamsDisplayMode", bBroadcast,
+                writeReqPack = new PackageRequestWriteData(_selectedPortName, 0xFE, senderAddr, 0x01, portAddr, scanBdAddr,
+                                                            0x0200, 0x168, //这地址根FPGA无用，但是传给FPGA的
+                                                            0x00, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendScannerParamsDisplayMode", bBroadcast,
                                                             dataBuff, 1, BeginRequestDealing, OnWriteCompleteRequest);
                 OutputDebugInfo("设置SendScannerParams");
                 SendRequestWritePack(writeReqPack);
@@ -301,7 +301,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         dataBuff[0] = (byte)((byte)_scanBdProperty.EliminateMode << 1 | _scanBdProperty.EliminatePotential << 2);
                     }
                     writeReqPack = TGProtocolParser.SetSpecialParam(SelectedPortName, senderAddr, portAddr, scanBdAddr,
-                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetSatrtScan1", false, (int)dataBuff[0], BeginRequestDealing, OnWriteCompleteRequest);
+                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetSatrtScan1", false, dataBuff[0], BeginRequestDealing, OnWriteCompleteRequest);
                     OutputDebugInfo("设置SendScannerParams");
                     SendRequestWritePack(writeReqPack);
                 }
@@ -313,7 +313,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         // Because + binds tighter than |, this computes 0 | (level + 8). For level
                         // 3 the byte is 0x0B. The &= 0x00 above already zeroed the byte, so
                         // nothing from earlier steps survives.
-                        dataBuff[0] = (byte)(dataBuff[0] | _scanBdProperty.ShadowEliminationPotentialLevel + (byte)8);
+                        dataBuff[0] = (byte)(dataBuff[0] | _scanBdProperty.ShadowEliminationPotentialLevel + 8);
                     }
 
                     else
@@ -324,7 +324,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         dataBuff[0] = (byte)(dataBuff[0] | _scanBdProperty.ShadowEliminationPotentialLevel);
                     }
                     writeReqPack = TGProtocolParser.SetSpecialParam(SelectedPortName, senderAddr, portAddr, scanBdAddr,
-                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendScannerParamsDecodeData", false, (int)(dataBuff[0]), BeginRequestDealing, OnWriteCompleteRequest);
+                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendScannerParamsDecodeData", false, dataBuff[0], BeginRequestDealing, OnWriteCompleteRequest);
                     OutputDebugInfo("设置SendScannerParamsDecodeData");
                     SendRequestWritePack(writeReqPack);
                 }
@@ -335,7 +335,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     // value of 40 is sent as 8, and 31 is the largest value that passes unchanged.
                     dataBuff[0] = (byte)(dataBuff[0] | _scanBdProperty.StartScan2 & 0x1f);
                     writeReqPack = TGProtocolParser.SetSpecialParam(SelectedPortName, senderAddr, portAddr, scanBdAddr,
-                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendScannerParamsDecodeData", false, (int)(dataBuff[0]), BeginRequestDealing, OnWriteCompleteRequest);
+                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendScannerParamsDecodeData", false, dataBuff[0], BeginRequestDealing, OnWriteCompleteRequest);
                     OutputDebugInfo("设置SendScannerParamsDecodeData");
                     SendRequestWritePack(writeReqPack);
                 }
@@ -501,7 +501,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     // There is no completion handler here, so this write is not reported through
                     // OnWriteCompleteRequest.
                     writeReqPack = TGProtocolParser.Set2038SDelayTime(_selectedPortName, senderAddr, portAddr, scanBdAddr,
-                    CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "Set2038SDelayTime", bBroadcast, (int)ScanBoardProp.ICNumber, BeginRequestDealing, null);
+                    CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "Set2038SDelayTime", bBroadcast, ScanBoardProp.ICNumber, BeginRequestDealing, null);
                     SendRequestWritePack(writeReqPack);
                 }
 
@@ -1227,13 +1227,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 // 0x3808:配置KILL模式
                 writeReqPack = TGProtocolParser.SetKillMode(_selectedPortName, senderAddr, portAddr, scanBdAddr,
                     CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetKillMode", bBroadcast,
-                    (int)ScannerPropertyDataProcess.Instance.GetSetKillModeData, BeginRequestDealing, OnWriteCompleteRequest);
+                    ScannerPropertyDataProcess.Instance.GetSetKillModeData, BeginRequestDealing, OnWriteCompleteRequest);
                 SendRequestWritePack(writeReqPack);
 
                 // 0x380a:配置Lock模式 
                 writeReqPack = TGProtocolParser.SetLockMode(_selectedPortName, senderAddr, portAddr, scanBdAddr,
                     CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetLockMode", bBroadcast,
-                    (int)ScannerPropertyDataProcess.Instance.GetSetLockModeData, BeginRequestDealing, OnWriteCompleteRequest);
+                    ScannerPropertyDataProcess.Instance.GetSetLockModeData, BeginRequestDealing, OnWriteCompleteRequest);
                 SendRequestWritePack(writeReqPack);
 
 

@@ -305,7 +305,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         // 组成一个扫描板链
                         if (_scanBdPosList[i].SenderIndex == -1 ||
                             _scanBdPosList[i].SenderIndex == 0xFF ||
-                            (int) _scanBdPosList[i].SenderIndex == 255)
+                             _scanBdPosList[i].SenderIndex == 255)
                         {
                             sender = 0xFF;
                         }
@@ -318,10 +318,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         // never sent under a wildcard sender.
                         if (_scanBdPosList[i].SenderIndex == -1 ||
                             _scanBdPosList[i].SenderIndex == 0xFF ||
-                            (int) _scanBdPosList[i].SenderIndex == 255 ||
+                             _scanBdPosList[i].SenderIndex == 255 ||
                             _scanBdPosList[i].PortIndex == -1 ||
                             _scanBdPosList[i].PortIndex == 0xFF ||
-                            (int) _scanBdPosList[i].PortIndex == 255)
+                             _scanBdPosList[i].PortIndex == 255)
                         {
                             port = 0xFF;
                         }
@@ -339,10 +339,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                             _scanBdPosList[i].ScanBdIndex == -1 ||
                             _scanBdPosList[i].SenderIndex == 0xFF ||
                             _scanBdPosList[i].PortIndex == 0xFF ||
-                            (int) _scanBdPosList[i].ScanBdIndex == 0xFFFF ||
-                            (int) _scanBdPosList[i].SenderIndex == 255 ||
-                            (int) _scanBdPosList[i].PortIndex == 255 ||
-                            (int) _scanBdPosList[i].ScanBdIndex == 65535)
+                             _scanBdPosList[i].ScanBdIndex == 0xFFFF ||
+                             _scanBdPosList[i].SenderIndex == 255 ||
+                             _scanBdPosList[i].PortIndex == 255 ||
+                             _scanBdPosList[i].ScanBdIndex == 65535)
                         {
                             scanIndex = 0xFFFF;
                         }

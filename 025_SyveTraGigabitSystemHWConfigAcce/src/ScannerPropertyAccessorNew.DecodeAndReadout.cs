@@ -45,7 +45,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 {
                     decodeParamData[0] &= 0x00;
                     // Adding 8 sets bit 3 for small levels. For example, level 3 gives 11.
-                    decodeParamData[0] |= (byte)((byte)accessParam.ScanBdProperty.ShadowEliminationPotentialLevel + 8);
+                    decodeParamData[0] |= (byte)(accessParam.ScanBdProperty.ShadowEliminationPotentialLevel + 8);
                 }
                 else
                 {

@@ -108,11 +108,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 ushort tmpAddresLow = (ushort)tmpAddres;
 
                 // ICNumber is cast to a byte, so values above 255 wrap around.
-                byte[] scannerOvertimeData = new byte[] { (Byte)accessParam.ScanBdProperty.ICNumber };
+                byte[] scannerOvertimeData = new byte[] { accessParam.ScanBdProperty.ICNumber };
                 // The task name SendScannerParams4 can match the name of group index 4 from the
                 // loop above.
                 threadSend.EnqueueTask(new ModelSend(_selectPortName, scanBd.SenderIndex, scanBd.PortIndex, scanBd.ScanBdIndex,
-                    (UInt32)(((UInt32)tmpAddresHigh << 16) | tmpAddresLow),
+                    ((UInt32)tmpAddresHigh << 16) | tmpAddresLow,
                     scannerOvertimeData, "SendScannerParams4", DeviceTypes.Scanner, SendType.WriteData));
                 OutputDebugInfo("设置SendScannerParams" );
                 #endregion
@@ -431,7 +431,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
                 if (!accessParam.IsSmartMode && accessParam.IsSmartNoSend)
                 {
-                    byte[] releaseData = new byte[] { (Byte)0x05 };
+                    byte[] releaseData = new byte[] { 0x05 };
                     threadSend.EnqueueTask(new ModelSend(_selectPortName, scanBd.SenderIndex, scanBd.PortIndex, scanBd.ScanBdIndex, AddressMapping.FlashCabinetAddr, releaseData, "SaveCabinetInfo", DeviceTypes.Scanner, SendType.WriteData));
                 } 
  

@@ -182,9 +182,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     // packet passes BeginRequestDealing.
                     PackageRequestWriteData writeData = new PackageRequestWriteData(_selectPortName,
 
-                                        (byte)254,
+                                        254,
                                         (byte)scanBd.SenderIndex,
-                                        (byte)1,
+                                        1,
                                         (byte)scanBd.PortIndex,
                             (ushort)scanBd.ScanBdIndex,
                              groupData.AddrHigh,
@@ -210,9 +210,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             byte[] aryStatus = new byte[] { accessParam.ScanBdProperty.ICNumber };
             PackageRequestWriteData writeData1 = new PackageRequestWriteData(_selectPortName,
 
-                                        (byte)254,
+                                        254,
                                         (byte)scanBd.SenderIndex,
-                                        (byte)1,
+                                        1,
                                         (byte)scanBd.PortIndex,
                             (ushort)scanBd.ScanBdIndex,
                              addrHigh,
@@ -314,14 +314,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             // The 32-bit address is split the same way as in the group packet, with the high 16
             // bits first and then the low 16 bits.
             PackageRequestWriteData writeData = new PackageRequestWriteData(_selectPortName,
-                (byte)254,
+                254,
                 (byte)scanBd.SenderIndex,
-                (byte)1,
+                1,
                 (byte)scanBd.PortIndex,
                 (ushort)scanBd.ScanBdIndex,
                 (ushort)(address >> 16),
                 (ushort)address,
-                (byte)0,// 0为仅接收应答
+                0,// 0为仅接收应答
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 "SendChipAutoRefreshData",
                 false,//是否根据接收的应答数据来判断
@@ -375,14 +375,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             {
                 PackageRequestWriteData writeData = new PackageRequestWriteData(_selectPortName,
 
-                       (byte)254,
+                       254,
                        (byte)scanBd.SenderIndex,
-                       (byte)1,
+                       1,
                        (byte)scanBd.PortIndex,
                        (ushort)scanBd.ScanBdIndex,
                        outputList[i].Address.HightAddress,
                        outputList[i].Address.LowAddress,
-                       (byte)0,// 0为仅接收应答
+                       0,// 0为仅接收应答
                         CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                        "SendScannerDecodeParams",
                       false,//是否根据接收的应答数据来判断
@@ -416,14 +416,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             {
                 PackageRequestWriteData writeData = new PackageRequestWriteData(_selectPortName,
 
-                       (byte)254,
+                       254,
                        (byte)scanBd.SenderIndex,
-                       (byte)1,
+                       1,
                        (byte)scanBd.PortIndex,
                        (ushort)scanBd.ScanBdIndex,
                        sendData.DecodeChipParam[i].Address.HightAddress,
                        sendData.DecodeChipParam[i].Address.LowAddress,
-                       (byte)0,// 0为仅接收应答
+                       0,// 0为仅接收应答
                         CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                        "SendScannerDecodeParams",
                       false,//是否根据接收的应答数据来判断

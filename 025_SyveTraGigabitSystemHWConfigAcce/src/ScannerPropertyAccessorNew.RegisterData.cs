@@ -294,8 +294,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             // twice, first from the image and then as 0. Byte 370 is sent as 0.
             if (isSupport22BitModel)
             {
-                groupDatas.Add(new GroupData() { AddrHigh = MODULERUNLINETABLEMAXPOINTS, AddrLow = (ushort)effectiveLowPoint, Data = new byte[1] {(byte)(0) } });
-                groupDatas.Add(new GroupData() { AddrHigh = MODULERUNLINETABLEMAXPOINTS, AddrLow = (ushort)(370), Data = new byte[1] { (byte)(0) } });
+                groupDatas.Add(new GroupData() { AddrHigh = MODULERUNLINETABLEMAXPOINTS, AddrLow = (ushort)effectiveLowPoint, Data = new byte[1] { 0 } });
+                groupDatas.Add(new GroupData() { AddrHigh = MODULERUNLINETABLEMAXPOINTS, AddrLow = 370, Data = new byte[1] { 0 } });
             }
             currentIndex = 458;  //添加速度相关参数
             groupDatas.Add(new GroupData() { AddrHigh = MODULERUNLINETABLEMAXPOINTS, AddrLow = (ushort)currentIndex, Data = new byte[] { baseRegisterValues[458] } });
@@ -335,7 +335,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 groupDatas.Add(new GroupData()
                 {
                     AddrHigh = MODULERUNLINETABLEMAXPOINTS,  //490 keep
-                    AddrLow = (ushort)(490),//490 keep
+                    AddrLow = 490,//490 keep
                     Data = extra //keep
                 });
                 if (chipInfo.RegDataIsIn02Addr)
@@ -355,7 +355,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     groupDatas.Add(new GroupData()
                     {
                         AddrHigh = 6912,
-                        AddrLow = (ushort)(0x00),   //子地址从0x00开始,配合手动选择 
+                        AddrLow = 0x00,   //子地址从0x00开始,配合手动选择 
                         Data = formatpreData //keep
                     });
                 }
@@ -366,7 +366,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 groupDatas.Add(new GroupData()
                 {
                     AddrHigh = MODULERUNLINETABLEMAXPOINTS,  //490 keep
-                    AddrLow = (ushort)(490),//490 keep
+                    AddrLow = 490,//490 keep
                     Data = new byte[]{baseRegisterValues[490],baseRegisterValues[491],baseRegisterValues[492],baseRegisterValues[493]}
                 });
             }

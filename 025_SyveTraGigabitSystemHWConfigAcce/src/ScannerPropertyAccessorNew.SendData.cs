@@ -47,7 +47,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 				// example, HighAddr 0x0001 with LowAddr 0x0002 gives 0x00010002.
 				var writeFilePack = onePackage as PackageRequestWriteFile;
 				// 注意：扫描板下发支持提速下发：GM6232 + 同组低灰
-                var fullAddr = (uint)writeFilePack.LowAddr | ((uint)writeFilePack.HighAddr << 16);
+                var fullAddr = writeFilePack.LowAddr | ((uint)writeFilePack.HighAddr << 16);
                 // 配置加速开关为开
                 if (global::LCT.Global.Global.CommonGlobal.IsScanboardAccelerateSend)
                 {

@@ -53,7 +53,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             if (e.Request.Tag == "SetRecaculateParameter_Complete")
             {
                 // Wait the recalculation timeout before sending the end special packet.
-                CustomTransform.Delay((int)(SpecialPackTimeOut.RECACULATE_PARAMS * 1000), 30);
+                CustomTransform.Delay(SpecialPackTimeOut.RECACULATE_PARAMS * 1000, 30);
                 SpecialPackageRequest spRequest = new SpecialPackageRequest(SpecialPackID.RECACULATE_PARAMS_ID,
                     SpecialPackTimeOut.RECACULATE_PARAMS);
                 int endCrc;

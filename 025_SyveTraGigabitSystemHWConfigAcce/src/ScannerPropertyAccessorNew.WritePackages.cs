@@ -253,12 +253,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 return null;
             }
             PackageRequestWriteData writePack = new PackageRequestWriteData(_selectPortName,
-                    (byte)254,
+                    254,
                     (byte)scanBd.SenderIndex,
                     Nova.Equipment.Protocol.TGProtocol.DeviceAddrType.SCAN_BOARD_ADDR,
                     (byte)scanBd.PortIndex,
                     (ushort)scanBd.ScanBdIndex,
-                    (ushort)(registerAddress >> 16), (ushort)registerAddress, (byte)0,
+                    (ushort)(registerAddress >> 16), (ushort)registerAddress, 0,
                     CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                     tag, false, data, data.Length, null, OnWriteCompleteRequest);
             SendRequestWritePack(writePack, 0, isRecordNoSend);
@@ -443,14 +443,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     else
                         tag = "SetRecaculateFreParameter";
                     PackageRequestWriteData packWrite = new PackageRequestWriteData(_selectPortName,
-                            (byte)254,
+                            254,
                             SS,
                             Nova.Equipment.Protocol.TGProtocol.DeviceAddrType.SCAN_BOARD_ADDR,
                             PP,
                             RR, // 扫描板接收卡索引
                             (ushort)(TGProtocol.AddressMapping.RecaculateFreParameterAddr >> 16),
                             (ushort)TGProtocol.AddressMapping.RecaculateFreParameterAddr,
-                            (byte)0,
+                            0,
                             CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                             tag,
                             false,
@@ -508,7 +508,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 {
                     return false;
                 }
-                return _serverProxyOfNew.SendRequestWriteData(packageRequestWriteData as PackageRequestWriteData);
+                return _serverProxyOfNew.SendRequestWriteData(packageRequestWriteData);
             }
             else
             {

@@ -598,7 +598,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                             , Lct.Framework.Common.CommonHelper.GetEnum<Common.DeviceTypes>(item.DeviceType.ToString())
                             , item.DesAddr, item.PortAddr
                             , item.ScanBoardAddr
-                            , (int)(item.LowAddr | (item.HighAddr << 16))
+                            , item.LowAddr | (item.HighAddr << 16)
                             , item.Timeout
                             , item.Tag
                             , isBroadcast
@@ -623,7 +623,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     // command is sent.
                     if (!bRet)
                     {
-                        SystemLogCtrl.Error(string.Format("发送接收卡参数失败，寄存器地址为:{0}", (int)(item.LowAddr | (item.HighAddr << 16))));
+                        SystemLogCtrl.Error(string.Format("发送接收卡参数失败，寄存器地址为:{0}", item.LowAddr | (item.HighAddr << 16)));
                         return new ResultData() { ReplyPackageResult = (ReplyPackageResult)(-1) };
                     }
                 }
@@ -656,18 +656,18 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
                 if (scanBdPos.SenderIndex == -1)
                 {
-                    senderIndex = (byte)255;
-                    portIndex = (byte)255;
-                    scanBoardIndex = (ushort)65535;
+                    senderIndex = 255;
+                    portIndex = 255;
+                    scanBoardIndex = 65535;
                 }
                 else if (scanBdPos.PortIndex == -1)
                 {
-                    portIndex = (byte)255;
-                    scanBoardIndex = (ushort)65535;
+                    portIndex = 255;
+                    scanBoardIndex = 65535;
                 }
                 else if (scanBdPos.ScanBdIndex == -1)
                 {
-                    scanBoardIndex = (ushort)65535;
+                    scanBoardIndex = 65535;
                 }
 
                 // Cabinet-tool chips first get a field-frequency recalculation and a wait until
@@ -722,7 +722,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
             // This gives the cards time to recalculate before the end packet. The same constant
             // sets both this wait and the end packet's timeout.
-            SyveTra.GigabitSystem.Common.CustomTransform.Delay((int)SpecialPackTimeOut.RECACULATE_PARAMS * 1000, 30);
+            SyveTra.GigabitSystem.Common.CustomTransform.Delay(SpecialPackTimeOut.RECACULATE_PARAMS * 1000, 30);
             bRet = ApplicationService.Instance().SendEndRequestSpecialPackeToMars(_systemType, SpecialPackID.RECACULATE_PARAMS_ID, SpecialPackTimeOut.RECACULATE_PARAMS, out errFlag);
             if (!bRet)
             {
@@ -761,7 +761,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     }
 
                     // 给发送卡发送：灰度表和物理表都要发送的指令
-                    if (!SendSenderRegisterByteForRunLine(writeFilePkg, (byte)0x1, "SendToSenderSpeedCmd"))
+                    if (!SendSenderRegisterByteForRunLine(writeFilePkg, 0x1, "SendToSenderSpeedCmd"))
                     {
                         success = false;
                     }
@@ -771,7 +771,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         success = false;
                     }
 
-                    if (!SendSenderRegisterByteForRunLine(writeFilePkg, (byte)0x0, "SendToSenderSpeedCmd"))
+                    if (!SendSenderRegisterByteForRunLine(writeFilePkg, 0x0, "SendToSenderSpeedCmd"))
                     {
                         success = false;
                     }
@@ -804,22 +804,22 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             // step failed.
             bool success = true;
             //Nova.Equipment.Protocol.TGProtocol.AddressMapping.Scanner_FpgaAccelerateEnableRunLine = 0x200007, 两个字节：LCT发送上行量控制使能，高字节固定为0xAB,低字节为1时，FPGA复位
-            if (!SendScannerRegisterByteForRunLine(pkg, (uint)2101255, (byte)0x2, "SetFpgaAccelerateEnable_RunLine"))
+            if (!SendScannerRegisterByteForRunLine(pkg, 2101255, 0x2, "SetFpgaAccelerateEnable_RunLine"))
             {
                 success = false;
             }
             //Nova.Equipment.Protocol.TGProtocol.AddressMapping.Scanner_UploadTypeLogical = 0x200020, 上行量类型，高字节固定为0xAF，低7位分别为“物理灰度”、 “重算场表”、 “接收卡图像” 、 “发送卡图像”为“重算场表”分别用不同位进行类型区分
             //先清除上一次保存的类型
-            if (!SendScannerRegisterByteForRunLine(pkg, (uint)2101259, (byte)0x0, "ClearUploadType_RunLine"))
+            if (!SendScannerRegisterByteForRunLine(pkg, 2101259, 0x0, "ClearUploadType_RunLine"))
             {
                 success = false;
             }
-            if (!SendScannerRegisterByteForRunLine(pkg, (uint)2101259, (byte)uploadDataType, "SetUploadTypeFourByteLogical_RunLine"))
+            if (!SendScannerRegisterByteForRunLine(pkg, 2101259, (byte)uploadDataType, "SetUploadTypeFourByteLogical_RunLine"))
             {
                 success = false;
             }
             //Scanner_AccelerateReceiveRunLine = 0x20004c, LCT准备好接收场表上行量使能，高字节固定为0xFD,低字节为0x00 表示LCT未准备好接收，为0x01时表示LCT准备好接收场表，EPGA收到的场表分量，会直接通过服务器返回；为0x02，表示LCT录制数据，不发送；为0x03表示，预留.
-            if (!SendScannerRegisterByteForRunLine(pkg, (uint)2101324, (byte)0x1, "PrepareReceiveAcceleratedRunLine"))
+            if (!SendScannerRegisterByteForRunLine(pkg, 2101324, 0x1, "PrepareReceiveAcceleratedRunLine"))
             {
                 success = false;
             }
@@ -828,24 +828,24 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     , DataType.Parameter
                     , pkg.PortName
                     , Nova.Lct.Framework.Common.CommonHelper.GetEnum<Common.DeviceTypes>(pkg.DeviceType.ToString())
-                    , (byte)pkg.DesAddr, (byte)pkg.PortAddr
+                    , pkg.DesAddr, pkg.PortAddr
                     , pkg.ScanBoardAddr
                     , 0x320FFF00  // Nova.Equipment.Protocol.TGProtocol.AddressMapping.ScanBoardRunLineTableAddr = 0x3FFF00,
                     , pkg.Timeout
                     , pkg.Tag
-                    , (pkg as PackageRequestWrite).bBroadcast
+                    , pkg.bBroadcast
                     , null
                     , pkg.FileNameWithPath, pkg.Offset, pkg.Reserved2))
             {
                 success = false;
             }
             //Nova.Equipment.Protocol.TGProtocol.AddressMapping.Scanner_AccelerateReceiveRunLine = 0x20004c, LCT完成接收场表上行量使能，高字节固定为0xFD,低字节为0x00 表示LCT处于正常空闲状态；为0x05时表示已将物理场表全部接收完成。
-            if (!SendScannerRegisterByteForRunLine(pkg, (uint)2101324, (byte)0x0, "CompleteReceiveAcceleratedRunLine"))
+            if (!SendScannerRegisterByteForRunLine(pkg, 2101324, 0x0, "CompleteReceiveAcceleratedRunLine"))
             {
                 success = false;
             }
             //Nova.Equipment.Protocol.TGProtocol.AddressMapping.Scanner_FpgaAccelerateEnableRunLine = 0x200007, 两个字节：LCT发送上行量控制使能，高字节固定为0xAB,低字节为2时，FPGA正常工作
-            if (!SendScannerRegisterByteForRunLine(pkg, (uint)2101255, (byte)0x0, "ClearFpgaAccelerateEnable_RunLine"))
+            if (!SendScannerRegisterByteForRunLine(pkg, 2101255, 0x0, "ClearFpgaAccelerateEnable_RunLine"))
             {
                 success = false;
             }
@@ -867,7 +867,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     , (int)regAddr
                     , CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT
                     , tag
-                    , (pkg as PackageRequestWrite).bBroadcast
+                    , pkg.bBroadcast
                     , new byte[1] { value }
                     , "", 0, pkg.Reserved2);
         }
@@ -887,7 +887,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     , 0x20001E9
                     , CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT
                     , tag
-                    , (pkg as PackageRequestWrite).bBroadcast
+                    , pkg.bBroadcast
                     , new byte[1] { value }
                     , "", 0, pkg.Reserved2);
         }

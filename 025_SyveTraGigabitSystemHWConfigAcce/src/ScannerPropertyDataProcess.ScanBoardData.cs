@@ -375,7 +375,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     {
                         // A gray depth below 8 is mapped to 16 minus the depth. For example, 6
                         // becomes 10, while 12 stays 12.
-                        int tempRealGrayDepth = (int)((scanBoardProp.GrayDepth < 8) ? (16 - scanBoardProp.GrayDepth) : (scanBoardProp.GrayDepth));
+                        int tempRealGrayDepth = (scanBoardProp.GrayDepth < 8) ? (16 - scanBoardProp.GrayDepth) : (scanBoardProp.GrayDepth);
                         gammaData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, (double)(tempGammaLogicalValue / 10.0f), tempRealGrayDepth, 1, bDisablePwm, bRemoveOutOffset, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                     }
                     else if (scanBoardProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_ICND2055 || scanBoardProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_ICN2065)
@@ -394,7 +394,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     }
                     else
                     {
-                        gammaData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, (double)(tempGammaLogicalValue / 10.0f), (int)scanBoardProp.GrayDepth, 1, bDisablePwm, bRemoveOutOffset, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                        gammaData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, (double)(tempGammaLogicalValue / 10.0f), scanBoardProp.GrayDepth, 1, bDisablePwm, bRemoveOutOffset, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                     }
                     // For ICND2055, ICN2065, ICN2053 and ICN2050 this repeats the copy already
                     // made above. It is harmless, but it requires RedGammaTable to be at least 512
@@ -416,7 +416,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, (double)(scanBoardProp.GammaValue / 10.0f), true, out byteGammaTemp);
 
                     int[] gamma = GammaFileCreator.GetGammaArray(byteGammaTemp);
-                    gammaData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, gamma, (int)scanBoardProp.GrayDepth);
+                    gammaData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, gamma, scanBoardProp.GrayDepth);
                     Array.Copy(gammaData, scanBoardProp.RedGammaTable, gammaData.Length);
                 }
                 else if (scanBoardProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_LS9929)
@@ -564,7 +564,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 }              
                 else
                 {
-                    gammaData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, (double)(tempGammaLogicalValue / 10.0f), (int)scanBoardProp.GrayDepth, 1, bDisablePwm, bRemoveOutOffset, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    gammaData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, (double)(tempGammaLogicalValue / 10.0f), scanBoardProp.GrayDepth, 1, bDisablePwm, bRemoveOutOffset, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                     Array.Copy(gammaData, scanBoardProp.GreenGammaTable, gammaData.Length);
                 }
             }
@@ -579,7 +579,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, (double)(scanBoardProp.GammaValue / 10.0f), true, out byteGammaTemp);
 
                     int[] gamma = GammaFileCreator.GetGammaArray(byteGammaTemp);
-                    gammaData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, gamma, (int)scanBoardProp.GrayDepth);
+                    gammaData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, gamma, scanBoardProp.GrayDepth);
                     Array.Copy(gammaData, scanBoardProp.GreenGammaTable, gammaData.Length);
                 }
                 else if (scanBoardProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_LS9929)
@@ -681,7 +681,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 }               
                 else
                 {
-                    gammaData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, (double)(tempGammaLogicalValue / 10.0f), (int)scanBoardProp.GrayDepth, 1, bDisablePwm, bRemoveOutOffset, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    gammaData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, (double)(tempGammaLogicalValue / 10.0f), scanBoardProp.GrayDepth, 1, bDisablePwm, bRemoveOutOffset, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                     Array.Copy(gammaData, scanBoardProp.BlueGammaTable, gammaData.Length);
                 }
             }
@@ -696,7 +696,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, (double)(scanBoardProp.GammaValue / 10.0f), true, out byteGammaTemp);
 
                     int[] gamma = GammaFileCreator.GetGammaArray(byteGammaTemp);
-                    gammaData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, gamma, (int)scanBoardProp.GrayDepth);
+                    gammaData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, gamma, scanBoardProp.GrayDepth);
                     Array.Copy(gammaData, scanBoardProp.BlueGammaTable, gammaData.Length);
                 }
                 else if (scanBoardProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_LS9929)
@@ -1120,7 +1120,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 if (scanBoardProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_MBI5359)
                 {
                     // Only MBI5359 sets byte 2. For every other chip it stays 0.
-                    arrayValue[2] = (byte)5;
+                    arrayValue[2] = 5;
                 }
                 rets.Add(new SendDataGroup() { AddrHigh = highAddr, AddrLow = 0x01EA, Data = arrayValue });
 
@@ -1138,7 +1138,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     Array.Copy(pbData, 350, arrayContex, 40, 6);
 
                     // The high address 27 << 8 is 0x1B00.
-                    rets.Add(new SendDataGroup() { AddrHigh = (ushort)(27 << 8), AddrLow = 0x00, Data = arrayContex });
+                    rets.Add(new SendDataGroup() { AddrHigh = 27 << 8, AddrLow = 0x00, Data = arrayContex });
                 }
             }
             #endregion
@@ -1187,10 +1187,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
 
             ushort defaultNc = CommonCaculator.CaculateNoCorrectionThreshold(scanBoardProp.StandardLedModuleProp.DriverChipType,
-                minOE, (int)scanBoardProp.GrayDepth, 5, 100f, 16f); // factor and OE thresholds as ScannerPropertyAccessorNew gives them
+                minOE, scanBoardProp.GrayDepth, 5, 100f, 16f); // factor and OE thresholds as ScannerPropertyAccessorNew gives them
             // The default attenuation is 7 * 256 + 91 = 1883. It is applied to all four colours
             // regardless of the threshold flag.
-            ushort defaultAtten = (ushort)( 7 * 256 + 91);
+            ushort defaultAtten = 7 * 256 + 91;
             if (scanBoardProp.IsNoCorrectionThresholdEable == false)
             {
                 // Thresholds are overwritten with the computed default only when the custom
@@ -1244,7 +1244,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     }
                     else if (scanBoardProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_MBI5253)
                     {
-                        result = CommonCaculator.Get5253GclkInfoByPartNumPerRef(scanBoardProp.StandardLedModuleProp.DriverChipType, scanBoardProp.SubFields, (int)(scanBoardProp.ReduceHighContrast), ((Chip5253RGBExtendPropety)scanBoardProp.ChipPropey).EnDoubleRefresh, ((Chip5253RGBExtendPropety)scanBoardProp.ChipPropey).EnGCLKMutiRate, scanBoardProp.IsOpenLowAshCompensation, out gclkNum, out group, out moduleGrayClk);
+                        result = CommonCaculator.Get5253GclkInfoByPartNumPerRef(scanBoardProp.StandardLedModuleProp.DriverChipType, scanBoardProp.SubFields, scanBoardProp.ReduceHighContrast, ((Chip5253RGBExtendPropety)scanBoardProp.ChipPropey).EnDoubleRefresh, ((Chip5253RGBExtendPropety)scanBoardProp.ChipPropey).EnGCLKMutiRate, scanBoardProp.IsOpenLowAshCompensation, out gclkNum, out group, out moduleGrayClk);
                     }
                     else if (scanBoardProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_SUM2033
                         || scanBoardProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_SUM2131
@@ -1255,12 +1255,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     }
                     else if (scanBoardProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_MBI5359)
                     {
-                        result = CommonCaculator.Get5359GclkInfoByPartNumPerRef(scanBoardProp.StandardLedModuleProp.DriverChipType, scanBoardProp.SubFields, (int)(scanBoardProp.ReduceHighContrast)
+                        result = CommonCaculator.Get5359GclkInfoByPartNumPerRef(scanBoardProp.StandardLedModuleProp.DriverChipType, scanBoardProp.SubFields, scanBoardProp.ReduceHighContrast
                             , ((Chip5359RGBExtendProperty)scanBoardProp.ChipPropey).EnDoubleRefresh, false, scanBoardProp.IsOpenLowAshCompensation, out gclkNum, out group, out moduleGrayClk);
                     }
                     else if (scanBoardProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_MBI5253B)
                     {
-                        result = CommonCaculator.Get5253GclkInfoByPartNumPerRef(scanBoardProp.StandardLedModuleProp.DriverChipType, scanBoardProp.SubFields, (int)(scanBoardProp.ReduceHighContrast), ((Chip5253BRGBExtendPropety)scanBoardProp.ChipPropey).EnDoubleRefresh, ((Chip5253BRGBExtendPropety)scanBoardProp.ChipPropey).EnGCLKMutiRate, scanBoardProp.IsOpenLowAshCompensation, out gclkNum, out group, out moduleGrayClk);
+                        result = CommonCaculator.Get5253GclkInfoByPartNumPerRef(scanBoardProp.StandardLedModuleProp.DriverChipType, scanBoardProp.SubFields, scanBoardProp.ReduceHighContrast, ((Chip5253BRGBExtendPropety)scanBoardProp.ChipPropey).EnDoubleRefresh, ((Chip5253BRGBExtendPropety)scanBoardProp.ChipPropey).EnGCLKMutiRate, scanBoardProp.IsOpenLowAshCompensation, out gclkNum, out group, out moduleGrayClk);
                     }
                     else
                     {
@@ -1673,7 +1673,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     Directory.CreateDirectory(Path.GetDirectoryName(fileName));
                 }
                 fileStream = new FileStream(fileName, FileMode.Create, FileAccess.ReadWrite);
-                fileStream.Write(num, 0, (int)num.Length);
+                fileStream.Write(num, 0, num.Length);
                 fileStream.Close();
             }
             catch (Exception ex)

@@ -176,13 +176,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             {
                 // The 32-bit address is sent as two 16-bit halves. PARAMS_ADDR 0x02000000 becomes
                 // high 0x0200 and low 0x0000, and the cast keeps only the low 16 bits.
-                PackageRequestReadData request = new PackageRequestReadData(_selectedPortName, (byte)0xFE,
+                PackageRequestReadData request = new PackageRequestReadData(_selectedPortName, 0xFE,
                                                                          senderAddr,
-                                                                         (byte)0x01,
+                                                                         0x01,
                                                                          portAddr, scanBdAddr,
                                                                          (ushort)(PARAMS_ADDR >> 16),
                                                                          (ushort)(PARAMS_ADDR),
-                                                                         (byte)0,
+                                                                         0,
                                                                          CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                                                          STR_TAG_ReadScannerParameters, MaxValueInfo.MAX_PARAMETER_TABLE_LEN, null, CompleteRequestDealing);
 
@@ -203,13 +203,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         private void ReadModuleRunLine(byte senderAddr, byte portAddr, ushort scanBdAddr,int readLen)
         {
             // readLen comes from the irregular cabinet step as TotalPointInTable * 2.
-            PackageRequestReadData request = new PackageRequestReadData(_selectedPortName, (byte)0xFE,
+            PackageRequestReadData request = new PackageRequestReadData(_selectedPortName, 0xFE,
                                                                      senderAddr,
-                                                                     (byte)0x01,
+                                                                     0x01,
                                                                      portAddr, scanBdAddr,
                                                                      (ushort)(MODULE_RUNLINE_ADDR >> 16),
                                                                      (ushort)(MODULE_RUNLINE_ADDR),
-                                                                     (byte)0,
+                                                                     0,
                                                                      CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                                                      STR_TAG_ReadModuleRunLine, readLen, null, CompleteRequestDealing);
             _serverProxy.SendRequestReadData(request);
@@ -458,13 +458,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             // A register address splits into a high and a low 16-bit half. For example, 0x12345678
             // gives 0x1234 and 0x5678.
-            PackageRequestReadData request = new PackageRequestReadData(_selectedPortName, (byte)0xFE,
+            PackageRequestReadData request = new PackageRequestReadData(_selectedPortName, 0xFE,
                                                                         senderAddr,
-                                                                        (byte)0x01,
+                                                                        0x01,
                                                                         portAddr, scanBdAddr,
                                                                         (ushort)((regAddr >> 16) & 0xFFFF),
                                                                         (ushort)((regAddr) & 0xFFFF),
-                                                                        (byte)0,
+                                                                        0,
                                                                         CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                                                         STR_TAG_IDecodeChipSpecialRegister, dataLength, null, CompleteRequestDealing);
 
@@ -480,13 +480,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// <param name="dataLength"></param>
         private void ReadChipAutoAdjustRefreshRateData(byte senderAddr, byte portAddr, ushort scanBdAddr, uint regAddr, int dataLength)
         {
-            PackageRequestReadData request = new PackageRequestReadData(_selectedPortName, (byte)0xFE,
+            PackageRequestReadData request = new PackageRequestReadData(_selectedPortName, 0xFE,
                                                                         senderAddr,
-                                                                        (byte)0x01,
+                                                                        0x01,
                                                                         portAddr, scanBdAddr,
                                                                         (ushort)((regAddr >> 16) & 0xFFFF),
                                                                         (ushort)((regAddr) & 0xFFFF),
-                                                                        (byte)0,
+                                                                        0,
                                                                         CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                                                         STR_TAG_IChipAutoAdjustRefreshRateParam, dataLength, null, CompleteRequestDealing);
 
@@ -831,7 +831,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         _scanBdProperty.OpenEMCFunValue2 = bArrScanBdProperty[356]; //EMC参数之后保存
                         // Only 0x55 means the LCD backlight is not closed. Any other value,
                         // including 0, sets IsCloseLcdBacklight to true.
-                        _scanBdProperty.IsCloseLcdBacklight = bArrScanBdProperty[357] == (byte)0x55 ? false : true;
+                        _scanBdProperty.IsCloseLcdBacklight = bArrScanBdProperty[357] == 0x55 ? false : true;
 
                         if (EndTag != strTag)
                         {
@@ -872,13 +872,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                                 }
                                 uint regAddr = ((ISpecialGroupRegistor)_scanBdProperty.ChipPropey).SpecialRegisterAddr;
 
-                                PackageRequestReadData sendPack = new PackageRequestReadData(_selectedPortName, (byte)0xFE,
+                                PackageRequestReadData sendPack = new PackageRequestReadData(_selectedPortName, 0xFE,
                                                                                             pack.DesAddr,
-                                                                                            (byte)0x01,
+                                                                                            0x01,
                                                                                             pack.PortAddr, pack.ScanBoardAddr,
                                                                                             (ushort)((regAddr >> 16) & 0xFFFF),
                                                                                             (ushort)((regAddr) & 0xFFFF),
-                                                                                            (byte)0,
+                                                                                            0,
                                                                                             CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                                                                             STR_TAG_ISpecialRegister, dataLength, null, CompleteRequestDealing);
 
@@ -890,12 +890,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                                 uint regAddr = ((ILSChipParamRegistor)_scanBdProperty.ChipPropey).ReadPMDataRegisterAddr;
 
                                 PackageRequestReadData sendPack = new PackageRequestReadData(_selectedPortName,
-                                                (byte)0xFE, pack.DesAddr,
-                                                (byte)0x01, pack.PortAddr,
+                                                0xFE, pack.DesAddr,
+                                                0x01, pack.PortAddr,
                                                 pack.ScanBoardAddr,
                                                 (ushort)((regAddr >> 16) & 0xFFFF),
                                                 (ushort)((regAddr) & 0xFFFF),
-                                                (byte)0,
+                                                0,
                                                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                                 STR_TAG_ILSChipParamRegister, dataLength, null, CompleteRequestDealing);
 
@@ -2032,7 +2032,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             ushort[] vredUshort = new ushort[Common.ChipICND2055ExtendProperty.RegLength];
             for (int i = 0; i < Common.ChipICND2055ExtendProperty.RegLength; ++i)
             {
-                vredUshort[i] = (ushort)(data[i * 8 + 7 - 1]);
+                vredUshort[i] = data[i * 8 + 7 - 1];
                 vredUshort[i] += (ushort)((data[i * 8 + 7]) << 8);
             }
             ((Common.ChipICND2055RGBVExtendProperty)_scanBdProperty.ChipPropey).VRedProperty.RegValue = vredUshort;
@@ -2053,7 +2053,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             ushort[] rRedUshort = new ushort[Common.ChipICND2055ExtendProperty.RegLength];
             for (int i = 0; i < Common.ChipICND2055ExtendProperty.RegLength; ++i)
             {
-                rRedUshort[i] = (ushort)(data[i * 8]);
+                rRedUshort[i] = data[i * 8];
                 rRedUshort[i] += (ushort)((data[i * 8 + 1]) << 8);
             }
             ((Common.ChipICND2055RGBVExtendProperty)_scanBdProperty.ChipPropey).RedProperty.IsAdvancedMode = true;
@@ -2066,7 +2066,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             ushort[] rGreenUshort = new ushort[Common.ChipICND2055ExtendProperty.RegLength];
             for (int i = 0; i < Common.ChipICND2055ExtendProperty.RegLength; ++i)
             {
-                rGreenUshort[i] = (ushort)(data[i * 8 + 2]);
+                rGreenUshort[i] = data[i * 8 + 2];
                 rGreenUshort[i] += (ushort)((data[i * 8 + 3]) << 8);
             }
             ((Common.ChipICND2055RGBVExtendProperty)_scanBdProperty.ChipPropey).GreenProperty.IsAdvancedMode = true;
@@ -2079,7 +2079,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             ushort[] rBlueUshort = new ushort[Common.ChipICND2055ExtendProperty.RegLength];
             for (int i = 0; i < Common.ChipICND2055ExtendProperty.RegLength; ++i)
             {
-                rBlueUshort[i] = (ushort)(data[i * 8 + 4]);
+                rBlueUshort[i] = data[i * 8 + 4];
                 rBlueUshort[i] += (ushort)((data[i * 8 + 5]) << 8);
             }
             ((Common.ChipICND2055RGBVExtendProperty)_scanBdProperty.ChipPropey).BlueProperty.IsAdvancedMode = true;
@@ -2138,7 +2138,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             ushort[] vredUshort = new ushort[Common.ChipICN2065ExtendProperty.RegLength];
             for (int i = 0; i < Common.ChipICN2065ExtendProperty.RegLength; ++i)
             {
-                vredUshort[i] = (ushort)(data[i * 8 + 7 - 1]);
+                vredUshort[i] = data[i * 8 + 7 - 1];
                 vredUshort[i] += (ushort)((data[i * 8 + 7]) << 8);
             }
             ((Common.ChipICN2065RGBVExtendProperty)_scanBdProperty.ChipPropey).VRedProperty.RegValue = vredUshort;
@@ -2157,7 +2157,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             ushort[] rRedUshort = new ushort[Common.ChipICN2065ExtendProperty.RegLength];
             for (int i = 0; i < Common.ChipICN2065ExtendProperty.RegLength; ++i)
             {
-                rRedUshort[i] = (ushort)(data[i * 8]);
+                rRedUshort[i] = data[i * 8];
                 rRedUshort[i] += (ushort)((data[i * 8 + 1]) << 8);
             }
 
@@ -2175,7 +2175,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             ushort[] rGreenUshort = new ushort[Common.ChipICN2065ExtendProperty.RegLength];
             for (int i = 0; i < Common.ChipICN2065ExtendProperty.RegLength; ++i)
             {
-                rGreenUshort[i] = (ushort)(data[i * 8 + 2]);
+                rGreenUshort[i] = data[i * 8 + 2];
                 rGreenUshort[i] += (ushort)((data[i * 8 + 3]) << 8);
             }
             ((Common.ChipICN2065RGBVExtendProperty)_scanBdProperty.ChipPropey).GreenProperty.IsAdvancedMode = true;
@@ -2188,7 +2188,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             ushort[] rBlueUshort = new ushort[Common.ChipICN2065ExtendProperty.RegLength];
             for (int i = 0; i < Common.ChipICN2065ExtendProperty.RegLength; ++i)
             {
-                rBlueUshort[i] = (ushort)(data[i * 8 + 4]);
+                rBlueUshort[i] = data[i * 8 + 4];
                 rBlueUshort[i] += (ushort)((data[i * 8 + 5]) << 8);
             }
             ((Common.ChipICN2065RGBVExtendProperty)_scanBdProperty.ChipPropey).BlueProperty.IsAdvancedMode = true;

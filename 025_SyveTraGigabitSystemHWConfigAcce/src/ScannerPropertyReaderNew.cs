@@ -90,7 +90,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             // The second stage relies on the chip types, lengths and tables loaded into
             // _scanBdProperty by the first. Any nonzero result from the first ends the read here.
-            ResultData resultData = this.ReadScanBd200ParasInfo((object[])paras);
+            ResultData resultData = this.ReadScanBd200ParasInfo(paras);
             if(resultData.ReplyPackageResult != 0)
             {
                 return resultData;
@@ -571,7 +571,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 length = 48 + _scanBdProperty.ICNumber * 4 + 4;
             }
 
-            uint getter14RegStartAddr = (uint)(_scanBdProperty.ChipPropey as ISpecialGroupRegistor).SpecialRegisterAddr;
+            uint getter14RegStartAddr = (_scanBdProperty.ChipPropey as ISpecialGroupRegistor).SpecialRegisterAddr;
             byte[] getProbeBuffer = ApplicationService.Instance().CommonReceiveCommand(_systemType, DataType.SPECIAL_DATA, _selectedPortName, (byte)DeviceTypes.SendingCard, senderAddr, portAddr,
                                                                                        scanBdAddr, (int)getter14RegStartAddr, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                                                                        STR_TAG_ISpecialRegister, length, "", 0);
@@ -597,7 +597,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             // ChipPropey is ILSChipParamRegistor.
             int regiseterLength = (_scanBdProperty.ChipPropey as ILSChipParamRegistor).ReadPMDataLen;
 
-            uint regsterAddr = (uint)(_scanBdProperty.ChipPropey as ILSChipParamRegistor).ReadPMDataRegisterAddr;
+            uint regsterAddr = (_scanBdProperty.ChipPropey as ILSChipParamRegistor).ReadPMDataRegisterAddr;
 
             byte[] pmDataRegBuffer = ApplicationService.Instance().CommonReceiveCommand(_systemType, DataType.SPECIAL_DATA, _selectedPortName, (byte)DeviceTypes.SendingCard, senderAddr, portAddr,
                                                                                        scanBdAddr, (int)regsterAddr, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
@@ -629,7 +629,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             // first.
             int length = (_scanBdProperty.DecodeChipParamExtendProp as IDecodeChipSpecialRegistor).SpecialDataLen;
 
-            uint addr = (uint)(_scanBdProperty.DecodeChipParamExtendProp as IDecodeChipSpecialRegistor).SpecialRegisterAddr;
+            uint addr = (_scanBdProperty.DecodeChipParamExtendProp as IDecodeChipSpecialRegistor).SpecialRegisterAddr;
 
             byte[] decodeChipData = ApplicationService.Instance().CommonReceiveCommand(_systemType, DataType.SPECIAL_DATA, _selectedPortName, (byte)DeviceTypes.SendingCard, senderAddr, portAddr,
                                                                                        scanBdAddr, (int)addr, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
@@ -757,7 +757,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             byte[] pointTableData = ApplicationService.Instance().CommonReceiveCommand(_systemType, DataType.SPECIAL_DATA, _selectedPortName, (byte)DeviceTypes.SendingCard, senderAddr, portAddr,
                                                                                        scanBdAddr, 0x03000000,
                                                                                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
-                                                                                       STR_TAG_ReadModuleRunLine, (int)_scanBdProperty.StandardLedModuleProp.TotalPointInTable * 2, "", 0);
+                                                                                       STR_TAG_ReadModuleRunLine, _scanBdProperty.StandardLedModuleProp.TotalPointInTable * 2, "", 0);
 
             if (pointTableData == null)
             {
@@ -906,7 +906,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         bool ReadLowParams(byte senderAddr, byte portAddr, ushort scanBdAddr, ref ReplyPackageResult result, ref string resultMsgLanguageKey)
         {
             byte[] readBuffer = ApplicationService.Instance().CommonReceiveCommand(_systemType, DataType.SPECIAL_DATA, _selectedPortName, (byte)DeviceTypes.SendingCard, senderAddr, portAddr,
-                                             scanBdAddr, (int)TGProtocol.AddressMapping.ScannerSoftSpace, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT,
+                                             scanBdAddr, TGProtocol.AddressMapping.ScannerSoftSpace, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT,
                                              "STR_TAG_ReadLowParams", TGProtocol.AddressMapping.ScannerSoftSpaceOccupancy, "", 0);
             // An empty reply counts as a failure here, as does null, and reports ReadLowGrayError.
             if (readBuffer == null || readBuffer.Length == 0)
@@ -1637,8 +1637,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 cabinetinfo.Width = RestoreByteArray(databyte, 6);
                 cabinetinfo.Height = RestoreByteArray(databyte, 8);
                 // Pixel sizes are big-endian 16-bit values: bytes 0x01, 0x40 give 256 + 64 = 320.
-                cabinetinfo.PixelWidth = ((int)databyte[10] << 8) + (int)databyte[11];
-                cabinetinfo.PixelHeight = ((int)databyte[12] << 8) + (int)databyte[13];
+                cabinetinfo.PixelWidth = (databyte[10] << 8) + databyte[11];
+                cabinetinfo.PixelHeight = (databyte[12] << 8) + databyte[13];
             }
 
             return cabinetinfo;

@@ -640,7 +640,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 else
                 {
                     shadowParam |= (1 << 4);
-                    shadowParam |= (byte)(_scanBdProperty.ShadowEliminationPotentialLevel);
+                    shadowParam |= _scanBdProperty.ShadowEliminationPotentialLevel;
                 }
                 bDecode = new[] { shadowParam };
             }
@@ -968,7 +968,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 // carry ScanBoardRunLineTableAddrNew.
                 if (global::LCT.Global.Global.CommonGlobal.IsThreeBytesPointTable && global::LCT.Global.Global.CommonGlobal.IsThreeBytesPointTableByConfig && !_isRecordNoSend && !_scanBdProperty.TwentyDataGroupEnable)
                 {
-                    regAddr = (uint)TGDataManager.AddressMappingScanner.Sender_ThreeBytePhysicalTableData;
+                    regAddr = TGDataManager.AddressMappingScanner.Sender_ThreeBytePhysicalTableData;
                 }
 
                 if (!SendRequestWritePack(0, DataType.File, _selectedPortName, DeviceTypes.Scanner,
@@ -2156,11 +2156,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 //加速下发仅用于扫描板运行线表与3字节物理点表
                 if (dataType == DataType.File && global::LCT.Global.Global.CommonGlobal.IsScanboardAccelerateSend
                     && (addr == AddressMapping.ScanBoardRunLineTableAddr
-                        || addr == (uint)TGDataManager.AddressMappingScanner.Sender_ThreeBytePhysicalTableData))
+                        || addr == TGDataManager.AddressMappingScanner.Sender_ThreeBytePhysicalTableData))
                 {
                     // The three-byte physical table travels as LargeTable and the run-line table
                     // as SmallTable.
-                    TGDataManager.UploadDataType acceleratedDataType = addr == (uint)TGDataManager.AddressMappingScanner.Sender_ThreeBytePhysicalTableData
+                    TGDataManager.UploadDataType acceleratedDataType = addr == TGDataManager.AddressMappingScanner.Sender_ThreeBytePhysicalTableData
                         ? TGDataManager.UploadDataType.LargeTable
                         : TGDataManager.UploadDataType.SmallTable;
                     bool isRunLineAccelerated = false;

@@ -737,12 +737,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 if (screenInfo.ScrAdjustParams.ScreenXZoomType != ZoomType.NO_ZOOM)
                 {
                     isContainReducInfo = true;
-                    byStartScalePoint |= (byte)(0x01 << 4);
+                    byStartScalePoint |= 0x01 << 4;
                 }
                 if (screenInfo.ScrAdjustParams.ScreenYZoomType != ZoomType.NO_ZOOM)
                 {
                     isContainReducInfo = true;
-                    byStartScalePoint |= (byte)(0x01 << 6);
+                    byStartScalePoint |= 0x01 << 6;
                 }
 
                 if (isContainReducInfo)

@@ -593,7 +593,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 for (int i = 0; i < newPortRegionLists.Count; i++)
                 {
                     var senderPortCount = new byte[TGProtocol.AddressMapping.NumberOfCardOrBoardInPortOccupancy];
-                    Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out senderPortCount, TGProtocol.AddressMapping.NumberOfCardOrBoardInPortOccupancy, (int)newPortRegionLists[i].LoadScanBoardCount);
+                    Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out senderPortCount, TGProtocol.AddressMapping.NumberOfCardOrBoardInPortOccupancy, newPortRegionLists[i].LoadScanBoardCount);
                     // Counts are written at FreeVirtualNetPortAddr + PortIndex * 2, a 2-byte slot
                     // per port on the sender card.
                     succeed = CommonMarsTransportOperate.CommonSendCommand(_serverProxy,
@@ -654,8 +654,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
                         singleScanRegionList.ForEach(s =>
                         {
-                            topX = Math.Min(topX, (int) (s.X));
-                            topY = Math.Min(topY, (int) (s.Y));
+                            topX = Math.Min(topX, s.X);
+                            topY = Math.Min(topY, s.Y);
                         });
 
                         int singleShowTotalCount = singleScanRegionList.Count;
@@ -742,8 +742,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
                         singleScanRegionList.ForEach(s =>
                         {
-                            topX = Math.Min(topX, (int) (s.X));
-                            topY = Math.Min(topY, (int) (s.Y));
+                            topX = Math.Min(topX, s.X);
+                            topY = Math.Min(topY, s.Y);
                         });
 
                         int singleShowTotalCount = singleScanRegionList.Count;
@@ -850,7 +850,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     + "的接收卡" + scanBdRegionList[i].ConnectIndex.ToString()
                     + "的SetControlWidth = " + scanBdRegionList[i].Width.ToString());
                 byte[] controlWidth = new byte[TGProtocol.AddressMapping.ControlWidthOccupancy];
-                Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out controlWidth, TGProtocol.AddressMapping.ControlWidthOccupancy, (int)scanBdRegionList[i].Width);
+                Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out controlWidth, TGProtocol.AddressMapping.ControlWidthOccupancy, scanBdRegionList[i].Width);
                 succeed = CommonMarsTransportOperate.CommonSendCommand(_serverProxy,
                                                      _selectedPortName,
                                                      DeviceTypes.DEVICE_TYPE_SCANBOARD,
@@ -872,7 +872,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     + "的接收卡" + scanBdRegionList[i].ConnectIndex.ToString()
                     + "的SetControlHeight = " + scanBdRegionList[i].Height.ToString());
                 byte[] controlHeight = new byte[TGProtocol.AddressMapping.ControlHeightOccupancy];
-                Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out controlHeight, TGProtocol.AddressMapping.ControlHeightOccupancy, (int)scanBdRegionList[i].Height);
+                Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out controlHeight, TGProtocol.AddressMapping.ControlHeightOccupancy, scanBdRegionList[i].Height);
                 succeed = CommonMarsTransportOperate.CommonSendCommand(_serverProxy,
                                                      _selectedPortName,
                                                      DeviceTypes.DEVICE_TYPE_SCANBOARD,
@@ -979,8 +979,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             // The per-port address is EthernetPortOccupancy * port + EthernetPortScannerXAddr,
             // split into high and low 16-bit halves. A sum of 0x00120340 gives addrH 0x0012 and
             // addrL 0x0340.
-            ushort addrH = (ushort)((TGProtocol.AddressMapping.EthernetPortOccupancy * port + (long)TGProtocol.AddressMapping.EthernetPortScannerXAddr) >> 16);
-            ushort addrL = (ushort)(TGProtocol.AddressMapping.EthernetPortOccupancy * port + (uint)TGProtocol.AddressMapping.EthernetPortScannerXAddr);
+            ushort addrH = (ushort)((TGProtocol.AddressMapping.EthernetPortOccupancy * port + TGProtocol.AddressMapping.EthernetPortScannerXAddr) >> 16);
+            ushort addrL = (ushort)(TGProtocol.AddressMapping.EthernetPortOccupancy * port + TGProtocol.AddressMapping.EthernetPortScannerXAddr);
 
             succeed = CommonMarsTransportOperate.CommonSendCommandEx(Lct.Framework.Common.DataType.FileData,
                 _serverProxy,
@@ -1028,7 +1028,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
             Log.SystemLogCtrl.Info("设置发送卡" + senderIndex.ToString() + "的网口 " + port.ToString() + "的SetPortOffsetX = " + portRegion.X.ToString());
             byte[] portOffsetX = new byte[TGProtocol.AddressMapping.PortOffsetXOccupancy];
-            Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out portOffsetX, TGProtocol.AddressMapping.PortOffsetXOccupancy, (int)portRegion.X);
+            Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out portOffsetX, TGProtocol.AddressMapping.PortOffsetXOccupancy, portRegion.X);
             Tuple<ushort, ushort> addrSet = TGProtocol.TGProtocolParser.GetPortOffsetXHighAndLowAddr(port);
             // The high and low 16-bit halves from the parser are joined into one 32-bit address.
             succeed = CommonMarsTransportOperate.CommonSendCommand(_serverProxy,
@@ -1045,7 +1045,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
             Log.SystemLogCtrl.Info("设置发送卡" + senderIndex.ToString() + "的网口 " + port.ToString() + "的SetPortOffsetY = " + portRegion.Y.ToString());
             byte[] portOffsetY = new byte[TGProtocol.AddressMapping.PortOffsetYOccupancy];
-            Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out portOffsetY, TGProtocol.AddressMapping.PortOffsetYOccupancy, (int)portRegion.Y);
+            Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out portOffsetY, TGProtocol.AddressMapping.PortOffsetYOccupancy, portRegion.Y);
             addrSet = TGProtocol.TGProtocolParser.GetPortOffsetYHighAndLowAddr(port);
             succeed = CommonMarsTransportOperate.CommonSendCommand(_serverProxy,
                                                  _selectedPortName,
@@ -1061,7 +1061,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
             Log.SystemLogCtrl.Info("设置发送卡" + senderIndex.ToString() + "的网口 " + port.ToString() + "的SetPortWidth = " + portRegion.Width.ToString());
             byte[] portWidth = new byte[TGProtocol.AddressMapping.PortWidthOccupancy];
-            Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out portWidth, TGProtocol.AddressMapping.PortWidthOccupancy, (int)portRegion.Width);
+            Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out portWidth, TGProtocol.AddressMapping.PortWidthOccupancy, portRegion.Width);
             addrSet = TGProtocol.TGProtocolParser.GetPortWidthHighAndLowAddr(port);
             succeed = CommonMarsTransportOperate.CommonSendCommand(_serverProxy,
                                                  _selectedPortName,
@@ -1077,7 +1077,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
             Log.SystemLogCtrl.Info("设置发送卡" + senderIndex.ToString() + "的网口 " + port.ToString() + "的SetPortHeight = " + portRegion.Height.ToString());
             byte[] portHeight = new byte[TGProtocol.AddressMapping.PortHeightOccupancy];
-            Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out portHeight, TGProtocol.AddressMapping.PortHeightOccupancy, (int)portRegion.Height);
+            Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out portHeight, TGProtocol.AddressMapping.PortHeightOccupancy, portRegion.Height);
             addrSet = TGProtocol.TGProtocolParser.GetPortHeightHighAndLowAddr(port);
             succeed = CommonMarsTransportOperate.CommonSendCommand(_serverProxy,
                                                  _selectedPortName,
@@ -1093,7 +1093,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
             Log.SystemLogCtrl.Info("设置发送卡" + senderIndex.ToString() + "的网口 " + port.ToString() + "的带载个数 = " + portRegion.LoadScanBoardCount.ToString());
             byte[] loadScanBoardCount = new byte[TGProtocol.AddressMapping.NumberOfCardOrBoardInPortOccupancy];
-            Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out loadScanBoardCount, TGProtocol.AddressMapping.NumberOfCardOrBoardInPortOccupancy, (int)portRegion.LoadScanBoardCount);
+            Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out loadScanBoardCount, TGProtocol.AddressMapping.NumberOfCardOrBoardInPortOccupancy, portRegion.LoadScanBoardCount);
             addrSet = TGProtocol.TGProtocolParser.GetNumberOfCardOrScanBoardInPortAddr(CardType.CT_SCANBOARD, port);
             return CommonMarsTransportOperate.CommonSendCommand(_serverProxy,
                                                  _selectedPortName,
@@ -1746,7 +1746,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             Log.SystemLogCtrl.Info("设置发送卡" + senderIndex.ToString() + "的SetDviHeight = " + realDviRegion.Height.ToString());
             byte[] dviHeight = new byte[TGProtocol.AddressMapping.DviHeightOccupancy];
-            Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out dviHeight, TGProtocol.AddressMapping.DviHeightOccupancy, (int)realDviRegion.Height);
+            Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out dviHeight, TGProtocol.AddressMapping.DviHeightOccupancy, realDviRegion.Height);
             bool succeed = CommonMarsTransportOperate.CommonSendCommand(_serverProxy,
                                                                         _selectedPortName,
                                                                         DeviceTypes.DEVICE_TYPE_SENDER,
@@ -1761,7 +1761,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
             Log.SystemLogCtrl.Info("往2c, 2d地址发送实际宽度" + senderIndex.ToString() + "SetRealDviWidth = " + realDviRegion.Width.ToString());
             byte[] realDviWidth = new byte[TGProtocol.AddressMapping.RealDviWidthOccupancy];
-            Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out realDviWidth, TGProtocol.AddressMapping.RealDviWidthOccupancy, (int)realDviRegion.Width);
+            Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out realDviWidth, TGProtocol.AddressMapping.RealDviWidthOccupancy, realDviRegion.Width);
             succeed = CommonMarsTransportOperate.CommonSendCommand(_serverProxy,
                                                                         _selectedPortName,
                                                                         DeviceTypes.DEVICE_TYPE_SENDER,
@@ -1812,7 +1812,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             Log.SystemLogCtrl.Info("设置发送卡" + senderIndex.ToString() + "的SetDviOffsetX = " + dviRegion.X.ToString());
             byte[] dviOffsetX = new byte[TGProtocol.AddressMapping.DviOffsetXOccupancy];
-            Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out dviOffsetX, TGProtocol.AddressMapping.DviOffsetXOccupancy, (int)dviRegion.X);
+            Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out dviOffsetX, TGProtocol.AddressMapping.DviOffsetXOccupancy, dviRegion.X);
             bool succeed = CommonMarsTransportOperate.CommonSendCommand(_serverProxy,
                                                                         _selectedPortName,
                                                                         DeviceTypes.DEVICE_TYPE_SENDER,
@@ -1827,7 +1827,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
             Log.SystemLogCtrl.Info("设置发送卡" + senderIndex.ToString() + "的SetDviOffsetY = " + dviRegion.Y.ToString());
             byte[] dviOffsetY = new byte[TGProtocol.AddressMapping.DviOffsetYOccupancy];
-            Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out dviOffsetY, TGProtocol.AddressMapping.DviOffsetYOccupancy, (int)dviRegion.Y);
+            Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out dviOffsetY, TGProtocol.AddressMapping.DviOffsetYOccupancy, dviRegion.Y);
             succeed = CommonMarsTransportOperate.CommonSendCommand(_serverProxy,
                                                                         _selectedPortName,
                                                                         DeviceTypes.DEVICE_TYPE_SENDER,
@@ -1863,7 +1863,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
             Log.SystemLogCtrl.Info("设置发送卡" + senderIndex.ToString() + "的SetDviHeight = " + dviRegion.Height.ToString());
             byte[] dviHeight = new byte[TGProtocol.AddressMapping.DviHeightOccupancy];
-            Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out dviHeight, TGProtocol.AddressMapping.DviHeightOccupancy, (int)dviRegion.Height);
+            Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out dviHeight, TGProtocol.AddressMapping.DviHeightOccupancy, dviRegion.Height);
             succeed = CommonMarsTransportOperate.CommonSendCommand(_serverProxy,
                                                                         _selectedPortName,
                                                                         DeviceTypes.DEVICE_TYPE_SENDER,
@@ -1881,7 +1881,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
            
             // The real width is written unrounded, so a width of 1921 sends 1928 as DVI width and
             // 1921 as real width.
-            Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out realDviWidth, TGProtocol.AddressMapping.RealDviWidthOccupancy, (int)dviRegion.Width);
+            Lct.Framework.Global.Global.PatchDataWithoutUnLockCodes(out realDviWidth, TGProtocol.AddressMapping.RealDviWidthOccupancy, dviRegion.Width);
             succeed = CommonMarsTransportOperate.CommonSendCommand(_serverProxy,
                                                                         _selectedPortName,
                                                                         DeviceTypes.DEVICE_TYPE_SENDER,

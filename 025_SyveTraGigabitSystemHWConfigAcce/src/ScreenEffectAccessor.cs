@@ -283,17 +283,17 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             List<AllPortListInfo> portInfoList = GetAllScreenPortList(allComScreenInfoList);
             ScanBoardPositionNew scanInfo = new ScanBoardPositionNew()
             {
-                ScanBdIndex = (int)SystemAddress.SCANBOARD_BROADCAST_ADDRESS
+                ScanBdIndex = SystemAddress.SCANBOARD_BROADCAST_ADDRESS
             };
             foreach (var port in portInfoList)
             {
                 scanInfo.SenderIndex = port.PortAddrInfo.SenderIndex;
                 scanInfo.PortIndex = port.PortAddrInfo.PortIndex;
                 scanInfo.SelectedPortName = port.CommPort;
-                byte[] openBytes = { (byte)0x05 };
+                byte[] openBytes = { 0x05 };
                 if (isOpen)
                 {
-                    openBytes = new byte[] { (byte)0x01 };
+                    openBytes = new byte[] { 0x01 };
                     // Peak brightness is written first, and only when opening. The engine register
                     // then gets 0x01 to open or 0x05 to close. A failure stops at that port, and
                     // earlier ports keep the new state.
@@ -361,7 +361,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
             byte[] gammaBytes = GammaTableInfo.GetGammaTableValue(gramArray);
 
-            int data18BitMode = GammaDealCore.TransforGrayDepth18Bit(_scanBdProperty, (int)_scanBdProperty.GrayDepth);
+            int data18BitMode = GammaDealCore.TransforGrayDepth18Bit(_scanBdProperty, _scanBdProperty.GrayDepth);
             // The transformed gray depth is cut to one byte, so values above 255 lose their high
             // bits.
             byte[] grayDepthBytes = new byte[] { (byte)data18BitMode };
@@ -371,7 +371,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
             ScanBoardPositionNew scanInfo = new ScanBoardPositionNew()
             {
-                ScanBdIndex = (int)SystemAddress.SCANBOARD_BROADCAST_ADDRESS
+                ScanBdIndex = SystemAddress.SCANBOARD_BROADCAST_ADDRESS
             };
             foreach (var port in portInfoList)
             {
@@ -1079,7 +1079,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 {
                     // data[3] is the ambient light, data[1] and data[2] the peak brightness low
                     // byte first (0xE8, 0x03 gives 1000), and data[0] the HDR type.
-                    readParams.EffectInfo.AmbientLightValue = (int)data[3];
+                    readParams.EffectInfo.AmbientLightValue = data[3];
                     readParams.EffectInfo.ScreenPeakLightValue = (data[2] << 8) + data[1];
 
                     if (data[0] == (byte)HDRType.HDR10)

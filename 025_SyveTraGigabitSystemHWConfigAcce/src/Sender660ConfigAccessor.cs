@@ -256,7 +256,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                                                                null,
                                                                (object send, CompletePackageRequestEventArgs args) =>
                                                                {
-                                                                   PackageRequestReadData packackReadData = ((RecvedPackageRequestEventArgs)args).Request as PackageRequestReadData;
+                                                                   PackageRequestReadData packackReadData = args.Request as PackageRequestReadData;
                                                                    if (Nova.Lct.Framework.Global.Global.IsCompleteOK(packackReadData))
                                                                    {
                                                                        //PayInfo扩展区域大小
@@ -605,7 +605,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             // The event args must be RecvedPackageRequestEventArgs, or the cast throws
             // InvalidCastException. A null request is ignored.
-            PackageBase request = ((RecvedPackageRequestEventArgs)e).Request;
+            PackageBase request = e.Request;
             if (request != null)
             {
                 string strTag = request.Tag;

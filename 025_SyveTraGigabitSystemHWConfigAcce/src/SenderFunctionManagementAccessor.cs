@@ -134,7 +134,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 null,
                 (object send, CompletePackageRequestEventArgs completeArgs) =>
                 {
-                    PackageRequestReadData req = ((RecvedPackageRequestEventArgs)completeArgs).Request as PackageRequestReadData;
+                    PackageRequestReadData req = completeArgs.Request as PackageRequestReadData;
                     if (Nova.Lct.Framework.Global.Global.IsCompleteOK(req))
                     {
                         // Only a first reply byte of 0x5A counts as support. Any other value, or a
@@ -209,7 +209,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 null,
                 (object send, CompletePackageRequestEventArgs completeArgs) =>
                 {
-                    PackageRequestReadData readedRequest = ((RecvedPackageRequestEventArgs)completeArgs).Request as PackageRequestReadData;
+                    PackageRequestReadData readedRequest = completeArgs.Request as PackageRequestReadData;
                     if (Nova.Lct.Framework.Global.Global.IsCompleteOK(readedRequest))
                     {
                         // Exactly MAX_SENDER_FUNCTION_TABLE_LEN bytes are copied, so the reply

@@ -179,8 +179,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// <param name="desAddr"></param>
         private void ReadSenderProConfig(int desAddr)
         {
-            ushort cellIndex = (ushort)0x0F80;
-            ushort paraLen = (ushort)0;
+            ushort cellIndex = 0x0F80;
+            ushort paraLen = 0;
 
             int commandTimeOut = CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT;
             // Must cover what the parser reads: the name at bytes 256 to 319 and the pseudo code
@@ -188,8 +188,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             int readLen = 12288;
             // The card index travels in the tag after its only '-', because the completion handler
             // parses it back to know which card answered.
-            PackageRequestReadData readReq = new PackageRequestReadData(_selectedPortName, (byte)0xFE,
-                (byte)desAddr, (byte)0, (byte)0, (ushort)0, cellIndex, paraLen, (byte)0, commandTimeOut,
+            PackageRequestReadData readReq = new PackageRequestReadData(_selectedPortName, 0xFE,
+                (byte)desAddr, 0, 0, 0, cellIndex, paraLen, 0, commandTimeOut,
                 "ReadSenderProConfig-" + desAddr, readLen, null, CompleteRequestDealing);
 
             _serverProxy.SendRequestReadData(readReq);
@@ -227,14 +227,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             // One byte 0x01 to cell 0x0FF0 marks the write as finished; its acknowledgement gives
             // Succeed, its failure CommunicateError.
-            ushort cellIndex = (ushort)0x0FF0;
-            ushort paraLen = (ushort)1;
+            ushort cellIndex = 0x0FF0;
+            ushort paraLen = 1;
             byte[] data = new byte[] { 0x01 };
 
             int commandTimeOut = CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT;
             uint writeLen = 1;
-            PackageRequestWriteData writeReq = new PackageRequestWriteData(portName, (byte)0xFE,
-                senderAddr, (byte)0, (byte)0xFF, (ushort)0xFFFF, cellIndex, paraLen, (byte)0, commandTimeOut,
+            PackageRequestWriteData writeReq = new PackageRequestWriteData(portName, 0xFE,
+                senderAddr, 0, 0xFF, 0xFFFF, cellIndex, paraLen, 0, commandTimeOut,
                 "SetFileSendCompleted", false, data, (int)writeLen , null, CompleteRequestDealing);
             _serverProxy.SendRequestWriteData(writeReq);
         }
@@ -311,8 +311,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 ushort cellIndex = (ushort)(rdParams.ScanBdAddr >> 16);
                 ushort paraLen = (ushort)rdParams.ScanBdAddr;
                 int commandTimeOut = CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT;
-                PackageRequestWriteData writeReq = new PackageRequestWriteData(_selectedPortName, (byte)0xFE, (byte)loopParams.CurrentIndex,
-                    (byte)0, (byte)0xFF, (ushort)0xFFFF, cellIndex, paraLen, (byte)0, commandTimeOut, tag, false, rdParams.ParamsData,
+                PackageRequestWriteData writeReq = new PackageRequestWriteData(_selectedPortName, 0xFE, (byte)loopParams.CurrentIndex,
+                    0, 0xFF, 0xFFFF, cellIndex, paraLen, 0, commandTimeOut, tag, false, rdParams.ParamsData,
                     rdParams.ParamsData.Length, null, CompleteRequestDealing);
 
                 // Carries the loop state so the completion handler knows which card to advance.
@@ -383,15 +383,15 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     // sent and WriteFileError is reported.
                     if (_isHasError)
                     {
-                        SetFileSendCompleted(request.PortName, (byte)0xFF);
+                        SetFileSendCompleted(request.PortName, 0xFF);
                     }
                     else
                     {
                         // A last chunk sent to address 0xFF ends the write with the completion
                         // marker instead of advancing.
-                        if (request.DesAddr == (byte)0xFF)
+                        if (request.DesAddr == 0xFF)
                         {
-                            SetFileSendCompleted(request.PortName, (byte)0xFF);
+                            SetFileSendCompleted(request.PortName, 0xFF);
                             return;
                         }
                         //繼續下一個
@@ -400,7 +400,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         if (loopParams.CurrentIndex >= loopParams.ParamsList.Count)
                         {
                             //完成
-                            SetFileSendCompleted(request.PortName, (byte)0xFF);
+                            SetFileSendCompleted(request.PortName, 0xFF);
                         }
                         else
                         {

@@ -85,7 +85,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
         public void ReadAndSaveBackUpParam(string fileName)
         {
             _backUpFileName = fileName;
-            _curReadLength = (UInt32)0; //初始化4次读取的数据的总长度
+            _curReadLength = 0; //初始化4次读取的数据的总长度
             _scandParamStartIndex = 256;
             _sendParamStartIndex = 256;
             // Any earlier file is removed so that the header written next is the first content of
@@ -332,7 +332,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                _scandParamStartIndex = (int)(_sendParamStartIndex + _checkOutParam.SenderParamLen);
                //计算校验信息
                UInt16 sendSum = GetCheckSum(_backUpFileName, (uint)_sendParamStartIndex, _checkOutParam.SenderParamLen);
-               UInt16 scanSum = GetCheckSum(_backUpFileName, (uint)(256 + _checkOutParam.SenderParamLen), _checkOutParam.ScanderParamLen);
+               UInt16 scanSum = GetCheckSum(_backUpFileName, 256 + _checkOutParam.SenderParamLen, _checkOutParam.ScanderParamLen);
                // Both checksums must equal the values stored in the header.
                if (sendSum != _checkOutParam.SenderCheckSum || scanSum != _checkOutParam.ScanCheckSum)
                {
@@ -350,7 +350,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             var dataSum = BackUpFileCreator.GetSendDataFromFile(filePath, startIndex, readLen);
             // The sum starts at 21845, adds every byte, and only its low 16 bits are kept. Bytes 1
             // and 2 give 21848, and a null read returns the seed unchanged.
-            UInt32 sum = (UInt32)21845;
+            UInt32 sum = 21845;
             if (dataSum != null)
             {
                 for (int i = 0; i < dataSum.Length; i++)
@@ -395,7 +395,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             System.Array.Copy(Packet.Data, 0, buffData, 0, 256);
             // Bytes 2 to 5 are combined with byte 2 as the least significant. Bytes 14 05 00 00
             // give 0x514 = 1300.
-            _totalLength = (((UInt32)buffData[5]) << 24) + (((UInt32)buffData[4]) << 16) + (((UInt32)buffData[3]) << 8) + (UInt32)(buffData[2]);   //大字节序
+            _totalLength = (((UInt32)buffData[5]) << 24) + (((UInt32)buffData[4]) << 16) + (((UInt32)buffData[3]) << 8) + buffData[2];   //大字节序
             return BackUpFileCreator.SaveBackUpParamToFile(_backUpFileName, buffData);
         }
 
@@ -433,11 +433,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                     // the scanner's at 64 and 68.
                     if (BackUpFileCreator.ReadChekOutDataFromFile(filePath, _fileTotalLength - 128u, 128u, out buf))
                     {
-                        checkOutParam.SenderParamIntegrityTag = (((UInt32)buf[3]) << 24) + (((UInt32)buf[2]) << 16) + (((UInt32)buf[1]) << 8) + (UInt32)(buf[0]);
-                        checkOutParam.SenderParamLen = (((UInt32)buf[7]) << 24) + (((UInt32)buf[6]) << 16) + (((UInt32)buf[5]) << 8) + (UInt32)(buf[4]);
+                        checkOutParam.SenderParamIntegrityTag = (((UInt32)buf[3]) << 24) + (((UInt32)buf[2]) << 16) + (((UInt32)buf[1]) << 8) + buf[0];
+                        checkOutParam.SenderParamLen = (((UInt32)buf[7]) << 24) + (((UInt32)buf[6]) << 16) + (((UInt32)buf[5]) << 8) + buf[4];
 
-                        checkOutParam.ScanParamIntegrityTag = (((UInt32)buf[67]) << 24) + (((UInt32)buf[66]) << 16) + (((UInt32)buf[65]) << 8) + (UInt32)(buf[64]);
-                        checkOutParam.ScanderParamLen = (((UInt32)buf[71]) << 24) + (((UInt32)buf[70]) << 16) + (((UInt32)buf[69]) << 8) + (UInt32)(buf[68]);
+                        checkOutParam.ScanParamIntegrityTag = (((UInt32)buf[67]) << 24) + (((UInt32)buf[66]) << 16) + (((UInt32)buf[65]) << 8) + buf[64];
+                        checkOutParam.ScanderParamLen = (((UInt32)buf[71]) << 24) + (((UInt32)buf[70]) << 16) + (((UInt32)buf[69]) << 8) + buf[68];
                     }
                     else { return false; }
                     return true;

@@ -247,9 +247,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                         // Tail layout, all 32-bit little-endian: sender integrity tag at 0-3,
                         // sender length at 4-7, scan integrity tag at 64-67, scan length at 68-71.
                         checkOutParam.SenderParamIntegrityTag = (uint)((checkData2[3] << 24) + (checkData2[2] << 16) + (checkData2[1] << 8) + (checkData2[0]));
-                        checkOutParam.SenderParamLen = ((uint)checkData2[7] << 24) + ((uint)checkData2[6] << 16) + ((uint)checkData2[5] << 8) + (uint)checkData2[4];
+                        checkOutParam.SenderParamLen = ((uint)checkData2[7] << 24) + ((uint)checkData2[6] << 16) + ((uint)checkData2[5] << 8) + checkData2[4];
                         checkOutParam.ScanParamIntegrityTag = (uint)((checkData2[67] << 24) + (checkData2[66] << 16) + (checkData2[65] << 8) + (checkData2[64]));
-                        checkOutParam.ScanderParamLen = ((uint)checkData2[71] << 24) + ((uint)checkData2[70] << 16) + ((uint)checkData2[69] << 8) + (uint)checkData2[68];
+                        checkOutParam.ScanderParamLen = ((uint)checkData2[71] << 24) + ((uint)checkData2[70] << 16) + ((uint)checkData2[69] << 8) + checkData2[68];
                         // The sum is widened to ulong so that a huge length cannot wrap around in
                         // uint and slip past the file-size check.
                         if ((ulong)_senderParamStartIndex + checkOutParam.SenderParamLen > _fileTotalLength)
@@ -608,7 +608,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             // the same time.
             if (item.DelayMillsecond > 0)
             {
-                Thread.Sleep((int)item.DelayMillsecond);
+                Thread.Sleep(item.DelayMillsecond);
             }
 
         }

@@ -250,7 +250,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                 Array.Copy(recordData, 32, recordParams, 0, recordParams.Length);
                 scanCapPacketOffset += intPacketLength;
 
-                uint scanBdAddr = (uint)recordData[6] + ((uint)recordData[7] << 8) + ((uint)recordData[8] << 16) + ((uint)recordData[9] << 24);
+                uint scanBdAddr = recordData[6] + ((uint)recordData[7] << 8) + ((uint)recordData[8] << 16) + ((uint)recordData[9] << 24);
                 // Records addressed to 0x02000200 are skipped and never written.
                 if (scanBdAddr == 0x02000200u)
                 {
@@ -355,15 +355,15 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, (uint)TGProtocol.AddressMapping.Sender_DeviceDataWrite, new byte[] { 2 }, 1, 0);
             WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, (uint)TGProtocol.AddressMapping.Sender_TableDataType, new byte[] { (byte)uploadType }, 1, 0);
             //数据准备完成
-            WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, (uint)TGProtocol.AddressMapping.Sender_SDATransmitState, new byte[] { (byte)5 }, 1, 0);
+            WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, (uint)TGProtocol.AddressMapping.Sender_SDATransmitState, new byte[] { 5 }, 1, 0);
             // This pause lets the transmit state set above take effect before the table data is
             // sent.
             Thread.Sleep(50);
             bRes = WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, (uint)TGProtocol.AddressMapping.Sender_RealTimeDataOutput, buffer, buffer.Length, delayTime);
             //数据准备完成
-            WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, (uint)TGProtocol.AddressMapping.Sender_SDATransmitState, new byte[1] { (byte)0 }, 1, 0);
-            WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, (uint)TGProtocol.AddressMapping.Sender_TableDataType, new byte[1] { (byte)0 }, 1, 0);
-            WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, (uint)TGProtocol.AddressMapping.Sender_DeviceDataWrite, new byte[1] { (byte)0 }, 1, 0);
+            WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, (uint)TGProtocol.AddressMapping.Sender_SDATransmitState, new byte[1] { 0 }, 1, 0);
+            WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, (uint)TGProtocol.AddressMapping.Sender_TableDataType, new byte[1] { 0 }, 1, 0);
+            WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, (uint)TGProtocol.AddressMapping.Sender_DeviceDataWrite, new byte[1] { 0 }, 1, 0);
             SendToSenderSpeedCmd(com, senderIndex, portIndex, scannerIndex, false);
             return bRes;
         }
@@ -407,7 +407,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             ushort hi = (ushort)(addr >> 16);
             ushort lo = (ushort)(addr);
             PackageRequestReadData request = new PackageRequestReadData(com,
-                (byte)254,
+                254,
                 senderIndex, (byte)DeviceTypes.ScanBoard,
                 port, scanIndex, hi, lo,
                 _lockID,
@@ -496,7 +496,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             ushort hi = (ushort)(ctx.Addr >> 16);
             ushort lo = (ushort)(ctx.Addr);
             PackageRequestWriteData request = new PackageRequestWriteData(ctx.Com,
-                (byte)254,
+                254,
                 ctx.SenderIndex,
                 ctx.DeviceType,
                 ctx.Port, ctx.ScanIndex, hi, lo,

@@ -244,7 +244,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                     return false;
                 }
                 ushort fileSize = (ushort)fileStream.Length;
-                data = new byte[(int)fileSize];
+                data = new byte[fileSize];
                 fileStream.Read(data, 0, fileSize);
             }
             return true;

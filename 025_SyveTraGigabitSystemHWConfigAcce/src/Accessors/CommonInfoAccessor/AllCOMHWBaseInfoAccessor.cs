@@ -94,7 +94,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                 _serverProxy.EquipmentTable.Keys.CopyTo(portNames, 0);
                 for (int i = 0; i < portNames.Length; i++)
                 {
-                    if (CustomTransform.IsSystemController((int)(this._serverProxy.EquipmentTable[portNames[i]].ModuleID)))
+                    if (CustomTransform.IsSystemController(_serverProxy.EquipmentTable[portNames[i]].ModuleID))
                     {
                         this._allValidPort.Add(portNames[i]);
                     }
@@ -134,13 +134,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
         {
             // The SN is stored only when the packet, the transfer and the ack all succeed. On
             // failure FirstSenderSN stays unset, but the chain still moves on.
-            if ((e as RecvedPackageRequestEventArgs).Request.PackResult == PackageResults.ok
-                && (e as RecvedPackageRequestEventArgs).Request.CommResult == CommResults.OK
-                && (e as RecvedPackageRequestEventArgs).Request.AckCode == 0)
+            if (e.Request.PackResult == PackageResults.ok
+                && e.Request.CommResult == CommResults.OK
+                && e.Request.AckCode == 0)
             {
                 byte[] snBuf;
                 int snLen = 0;
-                if (TGProtocolParser.ParseControllerSnHigh((e as RecvedPackageRequestEventArgs).Request as PackageRequestReadData, out snBuf, out snLen))
+                if (TGProtocolParser.ParseControllerSnHigh(e.Request as PackageRequestReadData, out snBuf, out snLen))
                 {
                     // This entry exists because ReadOnePortScreenCompleted added it for the same
                     // index.

@@ -638,7 +638,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                 FileInfoObject fileInfoObjectTmp = null;
                 try
                 {
-                    fileInfoObjectTmp = (FileInfoObject)_fileInfoList[curFileIndex];
+                    fileInfoObjectTmp = _fileInfoList[curFileIndex];
                     FileObject tmpFileObject = new FileObject();
                     tmpFileObject.FileType = fileInfoObjectTmp.FileType;
                     tmpFileObject.Version = fileInfoObjectTmp.Version;
@@ -700,9 +700,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                                                 0,
                                                 0x00,
                                                 0,
-                                                (ushort)addrHigh16,
-                                                (ushort)addrLow16,
-                                                (byte)0,
+                                                addrHigh16,
+                                                addrLow16,
+                                                0,
                                                 CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT,
                                                 "",
                                                 false,

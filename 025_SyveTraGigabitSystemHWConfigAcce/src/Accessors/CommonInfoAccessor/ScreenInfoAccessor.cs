@@ -1053,7 +1053,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                                         else if (connectType == ScanBoardConnectType.Tree_Structure_TopToDown
                                                     || connectType == ScanBoardConnectType.Tree_Structure_TopToDownLeftReverse)
                                         {
-                                            remainTemp.ScanBdBegRowNo = (ushort)0;
+                                            remainTemp.ScanBdBegRowNo = 0;
                                         }
                                         remainTemp.ScanBdEndRowNo = (ushort)(remainTemp.ScanBdBegRowNo + remainWidth / colCount);
                                         portScanBoardInfo.Add(remainTemp);

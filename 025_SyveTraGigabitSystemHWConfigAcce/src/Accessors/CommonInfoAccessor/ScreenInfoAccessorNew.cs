@@ -709,8 +709,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                         {
                             // Bytes 2–3 and 4–5 are stored as the X and Y of the first screen's
                             // position. 40 01 and F0 00 give (320, 240).
-                            int width = (int)(data[2] + (data[3] << 8));
-                            int height = (int)(data[4] + (data[5] << 8));
+                            int width = data[2] + (data[3] << 8);
+                            int height = data[4] + (data[5] << 8);
                             if (_displayInfoList != null && _displayInfoList.Count > 0)
                             {
                                 _displayInfoList[0].SetScreenPosition(new Point(width, height));
@@ -763,8 +763,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                                 var scanboardInfo = new ScanBoardRegionInfo
                                 {
                                     SenderIndex = i,
-                                    PortIndex = (byte)0,
-                                    ConnectIndex = (ushort)0
+                                    PortIndex = 0,
+                                    ConnectIndex = 0
                                 };
                                 _tvCardScreenInfo.ScanBoardRegionInfoList.Add(scanboardInfo);
 
@@ -1008,13 +1008,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                     var readRequest = new PackageRequestReadData(
                                     _selectedPortName,
                                     0xFE,
-                                    (byte)0,
-                                    (byte)0,
-                                    (byte)0,
+                                    0,
+                                    0,
+                                    0,
                                     0,
                                     nHigh16Bit,
                                     nLow16Bit,
-                                    (byte)0,
+                                    0,
                                     CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                     "",
                                     nReadDatalen,
@@ -1138,31 +1138,31 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
         /// </summary>
         private ScanBoardConnectType GetScanBoardConnectType(byte selstVaslue)
         {
-            if (selstVaslue == (byte)0)
+            if (selstVaslue == 0)
             {
                 return ScanBoardConnectType.LeftUpHorizontal;
             }
-            else if (selstVaslue == (byte)1)
+            else if (selstVaslue == 1)
             {
                 return ScanBoardConnectType.LeftUpVertical;
             }
-            else if (selstVaslue == (byte)2)
+            else if (selstVaslue == 2)
             {
                 return ScanBoardConnectType.LeftDownHorizontal;
             }
-            else if (selstVaslue == (byte)3)
+            else if (selstVaslue == 3)
             {
                 return ScanBoardConnectType.LeftDownVertical;
             }
-            else if (selstVaslue == (byte)4)
+            else if (selstVaslue == 4)
             {
                 return ScanBoardConnectType.RightUpHorizontal;
             }
-            else if (selstVaslue == (byte)5)
+            else if (selstVaslue == 5)
             {
                 return ScanBoardConnectType.RightUpVertical;
             }
-            else if (selstVaslue == (byte)6)
+            else if (selstVaslue == 6)
             {
                 return ScanBoardConnectType.RightDownHorizontal;
             }
@@ -1520,7 +1520,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
         {
             byte[] flagData = new byte[] { 0x55, 0x00 };
             PackageRequestWriteData request = TGProtocolParser.SetSender_ScreenConfigFlagSpace(_selectedPortName,
-                                        (byte)0,
+                                        0,
                                         CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                         "SetSender_ScreenConfigFlagSpace",
                                         false,
@@ -1627,12 +1627,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                                 _selectedPortName,
                                 0xFE,
                                 (byte)_curSender,
-                                (byte)0,
-                                (byte)0,
+                                0,
+                                0,
                                 0,
                                 nHigh16Bit,
                                 nLow16Bit,
-                                (byte)0,
+                                0,
                                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                 "",
                                 nReadDatalen,
@@ -2011,8 +2011,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                         }
                         else if (recvData != null && recvData.Length != 0 && recvData[0] == 0x03)
                         {
-                            int width = (int)(recvData[2] + (recvData[3] << 8));
-                            int height = (int)(recvData[4] + (recvData[5] << 8));
+                            int width = recvData[2] + (recvData[3] << 8);
+                            int height = recvData[4] + (recvData[5] << 8);
                             if (_displayInfoList != null && _displayInfoList.Count > 0)
                             {
                                 _displayInfoList[0].SetScreenPosition(new Point(width, height));
@@ -2330,13 +2330,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                 var scanboardInfo = new ScanBoardRegionInfo
                 {
                     SenderIndex = senderIndex,
-                    PortIndex = (byte)0,
-                    ConnectIndex = (ushort)0
+                    PortIndex = 0,
+                    ConnectIndex = 0
                 };
                 _tvCardScreenInfo.ScanBoardRegionInfoList.Add(scanboardInfo);
 
                 readRequest =
-                TGProtocolParser.ReadTVCardDVI0Width(_selectedPortName, senderIndex, (byte)0, (ushort)0,
+                TGProtocolParser.ReadTVCardDVI0Width(_selectedPortName, senderIndex, 0, 0,
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 ReadTVCardWidthTag,
                 BeginRequestDealing,
@@ -2346,7 +2346,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
             else if (readTypeStr == ReadTVCardHeightTag)
             {
                 readRequest =
-                TGProtocolParser.ReadTVCardDVI0Height(_selectedPortName, senderIndex, (byte)0, (ushort)0,
+                TGProtocolParser.ReadTVCardDVI0Height(_selectedPortName, senderIndex, 0, 0,
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 ReadTVCardHeightTag,
                 BeginRequestDealing,
@@ -2356,7 +2356,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
             else if (readTypeStr == ReadTVCardOffsetXTag)
             {
                 readRequest =
-                TGProtocolParser.ReadTVCardDVI0OffsetX(_selectedPortName, senderIndex, (byte)0, (ushort)0,
+                TGProtocolParser.ReadTVCardDVI0OffsetX(_selectedPortName, senderIndex, 0, 0,
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 ReadTVCardOffsetXTag,
                 BeginRequestDealing,
@@ -2366,7 +2366,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
             else if (readTypeStr == ReadTVCardOffsetYTag)
             {
                 readRequest =
-                TGProtocolParser.ReadTVCardDVI0OffsetY(_selectedPortName, senderIndex, (byte)0, (ushort)0,
+                TGProtocolParser.ReadTVCardDVI0OffsetY(_selectedPortName, senderIndex, 0, 0,
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 ReadTVCardOffsetYTag,
                 BeginRequestDealing,

@@ -312,7 +312,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
         private byte GetSenderIndex()
         {
             if ((this._serverProxy != null) && this._serverProxy.EquipmentTable.ContainsKey(this._selectedPortName)
-                && CustomTransform.IsBigHttp((int)this._serverProxy.EquipmentTable[this._selectedPortName].ModuleID))
+                && CustomTransform.IsBigHttp(_serverProxy.EquipmentTable[_selectedPortName].ModuleID))
             {
                 return 0xff;
             }

@@ -250,13 +250,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                 ILEDDisplayInfo ledDisplayInfo = physicalDisplayInfo.LedInfoDic[commPort][0];
                 // The area asked for is the first combined-screen entry's X, Y, width and height,
                 // cast to int; only boards inside that rectangle end up in the selection.
-                List<ScanBoardRegionInfo> scanBoardList = ledDisplayInfo.GetAreaScanBdList(new Rectangle((int)physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList[0].ScreenX, (int)physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList[0].ScreenY, (int)physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList[0].ScreenWidth, (int)physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList[0].ScreenHeight));
+                List<ScanBoardRegionInfo> scanBoardList = ledDisplayInfo.GetAreaScanBdList(new Rectangle(physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList[0].ScreenX, physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList[0].ScreenY, physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList[0].ScreenWidth, physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList[0].ScreenHeight));
                 selectAreaList = new List<ScanBoardSelectedAreaInfo>();
                 for (int i = 0; i < scanBoardList.Count; i++)
                 {
                     // Each selection carries a null rectangle list, meaning the whole board, and
                     // the board's own X and Y as its position.
-                    selectAreaList.Add(new ScanBoardSelectedAreaInfo(scanBoardList[i], null, new Point((int)scanBoardList[i].X, (int)scanBoardList[i].Y)));
+                    selectAreaList.Add(new ScanBoardSelectedAreaInfo(scanBoardList[i], null, new Point(scanBoardList[i].X, scanBoardList[i].Y)));
                 }
                 // Switching to per-board mode: CommonSend will then address each board by its
                 // connect index instead of broadcasting per port.
@@ -892,7 +892,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                 ScanBoardRegionInfo currentScanBoardRegionInfo = ledDisplayInfo[i];
                 // Board rectangle in display coordinates, taken relative to the display's screen
                 // position.
-                Rectangle currentScanBoardRectInScreen = new Rectangle(currentScanBoardRegionInfo.X - ledDisplayScreenPos.X, currentScanBoardRegionInfo.Y - ledDisplayScreenPos.Y, (int)currentScanBoardRegionInfo.Width, (int)currentScanBoardRegionInfo.Height);
+                Rectangle currentScanBoardRectInScreen = new Rectangle(currentScanBoardRegionInfo.X - ledDisplayScreenPos.X, currentScanBoardRegionInfo.Y - ledDisplayScreenPos.Y, currentScanBoardRegionInfo.Width, currentScanBoardRegionInfo.Height);
                 foreach (SelectedAreaCoefs item in coefficientInfo.Coefs)
                 {
                     Rectangle selectRectInScanBoard = item.SelectedRectInScanBd;
@@ -901,7 +901,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                     {
                         // Exact match: the whole board is covered and the block's array is reused
                         // as is.
-                        SelectedAreaCoefs selectedAreaCoefs = new SelectedAreaCoefs(currentScanBoardRegionInfo, new Rectangle(0, 0, (int)currentScanBoardRegionInfo.Width, (int)currentScanBoardRegionInfo.Height), new Point(currentScanBoardRegionInfo.X - ledDisplayScreenPos.X, currentScanBoardRegionInfo.Y - ledDisplayScreenPos.Y), item.SelectedRectCoefs, null, null);
+                        SelectedAreaCoefs selectedAreaCoefs = new SelectedAreaCoefs(currentScanBoardRegionInfo, new Rectangle(0, 0, currentScanBoardRegionInfo.Width, currentScanBoardRegionInfo.Height), new Point(currentScanBoardRegionInfo.X - ledDisplayScreenPos.X, currentScanBoardRegionInfo.Y - ledDisplayScreenPos.Y), item.SelectedRectCoefs, null, null);
                         uploadScanBdCoefListUnits.Value.Add(selectedAreaCoefs);
                     }
                     //部分重合情况
@@ -1303,11 +1303,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                 // This lookup result is not used in this loop; a port name missing from the
                 // dictionary still throws.
                 int curInfoIndex = phyDisplayInfo.CurConfigLedInfoIndexDic[item.CommPortName].FindIndex(portIndex => portIndex == index);
-                screenXRmin = Math.Min(screenXRmin, (int)item.ScreenX);
+                screenXRmin = Math.Min(screenXRmin, item.ScreenX);
                 // Right edge is X plus width, so width here is right minus left. For example,
                 // screens at X 0 width 128 and X 128 width 128 give width 256.
                 screenXLmax = Math.Max(screenXLmax, item.ScreenX + item.ScreenWidth);
-                screenYDmin = Math.Min(screenYDmin, (int)item.ScreenY);
+                screenYDmin = Math.Min(screenYDmin, item.ScreenY);
                 screenYUmax = Math.Max(screenYUmax, item.ScreenY + item.ScreenHeight);
             }
             screenSize.Height = screenYUmax - screenYDmin;
@@ -2159,7 +2159,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
             AutoResetEvent locker = new AutoResetEvent(false);
             byte[] data = new byte[1];
             data[0] = valueByte; //OTHER_CMD_SET_CORRECTION_FUNCTION
-            PackageRequestWriteData writeQuest = TGProtocolParser.SetUpdateCorrectionCoefficientCmd(commPort, screenPortAddrInfo.SenderIndex, screenPortAddrInfo.PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false, (Int32)valueByte, null, delegate (object sender, CompletePackageRequestEventArgs readResult)
+            PackageRequestWriteData writeQuest = TGProtocolParser.SetUpdateCorrectionCoefficientCmd(commPort, screenPortAddrInfo.SenderIndex, screenPortAddrInfo.PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false, valueByte, null, delegate (object sender, CompletePackageRequestEventArgs readResult)
             {
                 var request = readResult.Request as PackageRequestWriteData;
                 res = Global.IsCompleteOK(readResult.Request);
@@ -2188,7 +2188,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
             AutoResetEvent locker = new AutoResetEvent(false);
             byte[] data = new byte[1];
             data[0] = valueByte; //OTHER_CMD_SET_CORRECTION_FUNCTION
-            PackageRequestWriteData writeQuest = TGProtocolParser.SetUpdateCorrectionCoefficientCmd(commPort, scanBoardRegionInfo.SenderIndex, scanBoardRegionInfo.PortIndex, scanBoardRegionInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false, (Int32)valueByte, null, delegate (object sender, CompletePackageRequestEventArgs readResult)
+            PackageRequestWriteData writeQuest = TGProtocolParser.SetUpdateCorrectionCoefficientCmd(commPort, scanBoardRegionInfo.SenderIndex, scanBoardRegionInfo.PortIndex, scanBoardRegionInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false, valueByte, null, delegate (object sender, CompletePackageRequestEventArgs readResult)
             {
                 var request = readResult.Request as PackageRequestWriteData;
                 res = Global.IsCompleteOK(readResult.Request);
@@ -2305,7 +2305,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                 (Byte)SpecialSenderAddr.GlobalBroadcast,
                 addr,
                 (Byte)SpecialDeviceAddr.sender,
-                (Byte)0,
+                0,
                 0,
                 reghigh,
                 reglower,
@@ -2480,7 +2480,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                     CheckFristScannerIsFree(serverProxy, commPort, scanBoardRegionInfo) &&
                     SetGrayBit(serverProxy, commPort, screenSenderAddrInfo) &&
                     CheckFristScannerIsFree(serverProxy, commPort, scanBoardRegionInfo) &&
-                    SetScannerxBit1d9(serverProxy, commPort, screenSenderAddrInfo, (byte)gray18BitValue) &&
+                    SetScannerxBit1d9(serverProxy, commPort, screenSenderAddrInfo, gray18BitValue) &&
                     CheckFristScannerIsFree(serverProxy, commPort, scanBoardRegionInfo) &&
                     SetXbitSwitchStatue(serverProxy, commPort, screenSenderAddrInfo, isopen) &&
                     CheckFristScannerIsFree(serverProxy, commPort, scanBoardRegionInfo);
@@ -3407,7 +3407,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
         /// </summary>
         public static void SendGetModuleTopologyInfoReadCmd(ILCTServerBaseProxy serverProxy,string _selectedCommport)
         {
-            ushort length = (ushort)(256);
+            ushort length = 256;
             // Byte 1 is left at 0.
             byte[] data = new byte[11];
             data[0] = 0;//读
@@ -3622,8 +3622,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
             {
                 ScanBoardRegionInfo scanBoardInfo = new ScanBoardRegionInfo()
                 {
-                    X = (ushort)0,
-                    Y = (ushort)0,
+                    X = 0,
+                    Y = 0,
                     Width = (ushort)width,
                     Height = (ushort)height,
                     SenderIndex = (byte)(scanBoardPositions[i].SenderIndex == -1 ? SystemAddress.SENDER_BROADCAST_ADDRESS : scanBoardPositions[i].SenderIndex),

@@ -116,7 +116,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ScreenConfigHelper
             // little-endian value. For a width of 1920 (0x0780), bytes 1 and 2 are 0x80 and 0x07.
             // Values above 65535 lose their high bits.
             byte[] regionData = new byte[9];
-            regionData[0] = (byte)(0);
+            regionData[0] = 0;
             regionData[1] = (byte)(senderSingleDVIPortRegion.PortWidth);
             regionData[2] = (byte)(senderSingleDVIPortRegion.PortWidth >> 8);
             regionData[3] = (byte)(senderSingleDVIPortRegion.PortHeight);
@@ -134,7 +134,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ScreenConfigHelper
             // The scan board count goes out as a separate command for the same port, after the
             // region write.
             PackageRequestWriteData portScanBDCountData = TGProtocolParser.SetNumberOfCardOrScanBoardInPort(
-                com, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetNumberOfCardOrScanBoardInPort", false, portIndex, CardType.SCANBOARD, (int)senderSingleDVIPortRegion.ScanBDCount);
+                com, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetNumberOfCardOrScanBoardInPort", false, portIndex, CardType.SCANBOARD, senderSingleDVIPortRegion.ScanBDCount);
             
             //数据包放入对应的序列中
             packageDatas.Add(packageRequestWriteData);
@@ -173,7 +173,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ScreenConfigHelper
                     // sender and port indices.
                     PackageRequestWriteData slavePortScanBDCountData = TGProtocolParser.SetNumberOfCardOrScanBoardInPort(
                         com, senderRedundancyInfo.SlaveSenderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
-                        "SetNumberOfCardOrScanBoardInPort", false, senderRedundancyInfo.SlavePortIndex, CardType.SCANBOARD, (int)senderSingleDVIPortRegion.ScanBDCount);
+                        "SetNumberOfCardOrScanBoardInPort", false, senderRedundancyInfo.SlavePortIndex, CardType.SCANBOARD, senderSingleDVIPortRegion.ScanBDCount);
 
                     //数据包放入对应的序列中
                     packageDatas.Add(slavePackageRequestWriteData);

@@ -93,7 +93,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ScreenConfigHelper
                     // are not rolled back, so the hardware can be left partly updated.
                     for (int i = 0; i < writeInfos.Count; i++)
                     {
-                        PackageBase request = (PackageBase)writeInfos[i];
+                        PackageBase request = writeInfos[i];
                         if (CommonMethod.SendPackage(SoftwareSystemType.LEDController, request).ReplyPackageResult != Lct.Framework.Common.ReplyPackageResult.Success)
                         {
                             return false;
@@ -277,8 +277,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ScreenConfigHelper
                                     tempX += dVIDeviationInfoDic[dVIIndex[index].SenderIndex][dVIIndex[index].DVIIndex].X;
                                     tempY += dVIDeviationInfoDic[dVIIndex[index].SenderIndex][dVIIndex[index].DVIIndex].Y;
                                 }
-                                minX = (ushort)Math.Min(minX, tempX);
-                                minY = (ushort)Math.Min(minY, tempY);
+                                minX = Math.Min(minX, tempX);
+                                minY = Math.Min(minY, tempY);
                             }
                         }
                     }

@@ -50,14 +50,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ScreenConfigHelper
             PackageRequestWriteData result;
             result = new PackageRequestWriteData(
                                                     senderAddr.PortName,
-                                                    (byte)254,
+                                                    254,
                                                     senderAddr.SenderIndex,
                                                     0x00,
                                                     0x00,
                                                     0x00,
                                                     writeDataStruct.RegisterHighAddr,
                                                     writeDataStruct.RegisterLowAddr,
-                                                    (byte)0,
+                                                    0,
                                                     CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                                     "GetOneportInfoWriteDatas",
                                                     false,

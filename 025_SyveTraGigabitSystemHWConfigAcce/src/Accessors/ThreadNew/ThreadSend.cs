@@ -326,8 +326,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ThreadNew
             AutoResetEvent locker = new AutoResetEvent(false);
             // The 32-bit address is split into halves, e.g. 0x020001E9 gives high 0x0200 and low
             // 0x01E9.
-            ushort high_ushortaddr = (ushort)(((modelSend.Addr) & (uint)0xFFFF0000) >> 16);
-            ushort low_ushortaddr = (ushort)((modelSend.Addr) & (uint)0xFFFF);
+            ushort high_ushortaddr = (ushort)(((modelSend.Addr) & 0xFFFF0000) >> 16);
+            ushort low_ushortaddr = (ushort)((modelSend.Addr) & 0xFFFF);
 
             Nova.Message.Common.PackageRequestWriteData req = new PackageRequestWriteData(
                 modelSend.SelectPortName,
@@ -431,8 +431,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ThreadNew
 
             bool bRes = false;
             AutoResetEvent locker = new AutoResetEvent(false);
-            ushort high_ushortaddr = (ushort)(((modelSend.Addr) & (uint)0xFFFF0000) >> 16);
-            ushort low_ushortaddr = (ushort)((modelSend.Addr) & (uint)0xFFFF);
+            ushort high_ushortaddr = (ushort)(((modelSend.Addr) & 0xFFFF0000) >> 16);
+            ushort low_ushortaddr = (ushort)((modelSend.Addr) & 0xFFFF);
             Nova.Message.Common.PackageRequestWriteFile req = new PackageRequestWriteFile(
                 modelSend.SelectPortName,
                 254,

@@ -171,7 +171,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
             var equipmetDic = ((LCTServerMessageProxyAsyncDevice)_serverProxy).EquipmentTable;
             if (equipmetDic != null && equipmetDic.Count > 0
                 && (!string.IsNullOrEmpty(_commPort)) && equipmetDic.ContainsKey(_commPort) &&
-                SyveTra.GigabitSystem.Common.HardwareInfo.HardwareInfoList.IsAsynchronous((int)equipmetDic[_commPort].ModuleID)
+                SyveTra.GigabitSystem.Common.HardwareInfo.HardwareInfoList.IsAsynchronous(equipmetDic[_commPort].ModuleID)
                 )
                 return true;
             else return false;

@@ -126,8 +126,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
           // A selection covering the whole scan board is contiguous in board memory and goes out
           // as one sub-part. Otherwise each row becomes its own sub-part, because rows are spaced
           // by the board width in the address.
-          if (width.Equals((int)areaCoefs.ScanBdInfo.Width) &&
-              height.Equals((int)areaCoefs.ScanBdInfo.Height))
+          if (width.Equals(areaCoefs.ScanBdInfo.Width) &&
+              height.Equals(areaCoefs.ScanBdInfo.Height))
           {
             // C18不是16-bit，无需克隆数组
             ushort[] tempArray = null;

@@ -115,7 +115,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
                 realStep = step - 30;
             }
             else
-            { color = (ushort)0xFFFE; return; }
+            { color = 0xFFFE; return; }
 
 
             

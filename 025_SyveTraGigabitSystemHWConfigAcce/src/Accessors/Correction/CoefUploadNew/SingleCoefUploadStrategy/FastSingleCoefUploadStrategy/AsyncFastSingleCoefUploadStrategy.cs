@@ -176,8 +176,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
                     foreach (ScreenPortAddrInfo port in actulScreenPortInfos)
                     {
                         PortInfo currentPort = new PortInfo();
-                        currentPort.SenderIndex = (int)port.SenderIndex;
-                        currentPort.PortIndex = (int)port.PortIndex;
+                        currentPort.SenderIndex = port.SenderIndex;
+                        currentPort.PortIndex = port.PortIndex;
                         uploadInfo.PortInfos.Add(currentPort);
                     }
 

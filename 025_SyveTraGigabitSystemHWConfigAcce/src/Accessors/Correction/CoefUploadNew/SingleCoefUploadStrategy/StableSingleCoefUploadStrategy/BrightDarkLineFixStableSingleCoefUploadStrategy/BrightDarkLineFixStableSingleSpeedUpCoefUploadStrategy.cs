@@ -44,7 +44,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
                 {
                     if (!completeSenderIndex.Contains(screenPortInfos[i].SenderIndex))
                     {
-                        CorrectionGlobal.SetSenderSpeedUpUpload(baseCoefUpload.ServerProxy, baseCoefUpload.CommPort, screenPortInfos[i].SenderIndex, (byte)1);
+                        CorrectionGlobal.SetSenderSpeedUpUpload(baseCoefUpload.ServerProxy, baseCoefUpload.CommPort, screenPortInfos[i].SenderIndex, 1);
                         completeSenderIndex.Add(screenPortInfos[i].SenderIndex);
                     }
                 }
@@ -70,7 +70,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
             {
                 if (!completeSenderID.Contains(screenPortInfos[j].SenderIndex))
                 {
-                    CorrectionGlobal.SetSenderSpeedUpUpload(baseCoefUpload.ServerProxy, baseCoefUpload.CommPort, screenPortInfos[j].SenderIndex, (byte)0);
+                    CorrectionGlobal.SetSenderSpeedUpUpload(baseCoefUpload.ServerProxy, baseCoefUpload.CommPort, screenPortInfos[j].SenderIndex, 0);
                     completeSenderID.Add(screenPortInfos[j].SenderIndex);
                 }
             }
