@@ -43,7 +43,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (_processForm == null || _processForm.IsDisposed)
                     {
-                        _processForm = new Form_ProcessingEx() as Form_ProcessingEx;
+                        _processForm = new Form_ProcessingEx();
                     }
                     else
                     {

@@ -1031,7 +1031,7 @@ namespace SyveTra.GigabitSystem.UI
 				_moduleProperty = moduleProperty;
 				OneHubDataGruop = _moduleProperty.DataGroup;
 				InitHUBPopButtonList(_moduleProperty.ScreenDriveType);
-				irRegularCabinetConstruction_build.OneHubGroupCunt = (int)OneHubDataGruop;
+				irRegularCabinetConstruction_build.OneHubGroupCunt = OneHubDataGruop;
 			}
 
 			//添加灯板

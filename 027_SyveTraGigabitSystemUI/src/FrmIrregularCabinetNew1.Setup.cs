@@ -334,7 +334,7 @@ namespace SyveTra.GigabitSystem.UI
             this.MouseWheel += FrmIrregularCabinet_MouseWheel;
             // When no module property is given, one data group per hub is assumed. The
             // construction control must get the same value, so both are set together.
-            OneHubDataGruop = (null == _moduleProperty) ? (byte)1 : (byte)_moduleProperty.DataGroup;
+            OneHubDataGruop = (null == _moduleProperty) ? (byte)1 : _moduleProperty.DataGroup;
             irRegularCabinetConstruction_build.OneHubGroupCunt = OneHubDataGruop;
             UpdateDataGroupMode(_moduleProperty);
         }
@@ -580,7 +580,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             // Only cabinets with CommonIrCabinetMode 0 are merged. Any other mode is ignored
             // without a message.
-            if ((int)(scanBoard.CommonIrCabinetMode) != 0)
+            if (scanBoard.CommonIrCabinetMode != 0)
                 return;
             LEDModuleProperty module = scanBoard.StandardLedModuleProp;
             // Once the cabinet has modules, a new one must match the existing data direction,

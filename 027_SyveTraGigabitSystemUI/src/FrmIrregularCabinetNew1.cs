@@ -89,7 +89,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             for (int i = 0; i < this.popButtonBoard_popButtonShow.PopButtonCount; i++)
             {
-                PopButton popButton = (PopButton)this.popButtonBoard_popButtonShow.GetPopButton(i);
+                PopButton popButton = this.popButtonBoard_popButtonShow.GetPopButton(i);
                 // _currentSelectedHUB is zero-based and button text is one-based, so index 0
                 // matches "J1". RightButtonBorder marks the selected button.
                 if (popButton.Text.Equals("J" + (_currentSelectedHUB + 1).ToString()))
@@ -111,7 +111,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             for (int i = 0; i < this.popButtonBoard_popButtonShow.PopButtonCount; i++)
             {
-                PopButton popButton = (PopButton)this.popButtonBoard_popButtonShow.GetPopButton(i);
+                PopButton popButton = this.popButtonBoard_popButtonShow.GetPopButton(i);
                 popButton.ButtonBorderStyle = ButtonBorderStyleType.LetfButtonBorder;
             }
         }

@@ -472,8 +472,8 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // doubleBufferPanel_DataLib
             // 
-            this.doubleBufferPanel_DataLib.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.doubleBufferPanel_DataLib.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.doubleBufferPanel_DataLib.Controls.Add(this.textBox_DataLibPath);
             this.doubleBufferPanel_DataLib.Controls.Add(this.crystalButton_DataLibBrowse);
             this.doubleBufferPanel_DataLib.Controls.Add(this.label_DataLibPath);
@@ -484,8 +484,8 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // textBox_DataLibPath
             // 
-            this.textBox_DataLibPath.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.textBox_DataLibPath.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.textBox_DataLibPath.Enabled = false;
             this.textBox_DataLibPath.Location = new System.Drawing.Point(97, 3);
             this.textBox_DataLibPath.Name = "textBox_DataLibPath";
@@ -526,8 +526,8 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // groupBox_SelectPath
             // 
-            this.groupBox_SelectPath.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox_SelectPath.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_SelectPath.Controls.Add(this.radioButton_SaveToDataBase);
             this.groupBox_SelectPath.Controls.Add(this.doubleBufferPanel_File);
             this.groupBox_SelectPath.Controls.Add(this.doubleBufferPanel_DataLib);
