@@ -129,9 +129,9 @@ namespace BRARARIO.MarsProxy.Mars
                     headIndex, portNum, cardIndex, (ushort)(address >> 16), (ushort)(address), 0, timeout, tag, readLength,
                   null, (sender, readResult) =>
                   {
-                      var req = (readResult as RecvedPackageRequestEventArgs).Request as PackageRequestReadData;
+                      var req = readResult.Request as PackageRequestReadData;
 
-                      res = IsCompleteOK((readResult as RecvedPackageRequestEventArgs).Request);
+                      res = IsCompleteOK(readResult.Request);
                       tempData = req.Data;
                       try { locker.Set(); } catch (ObjectDisposedException) { }
                   });
@@ -203,7 +203,7 @@ namespace BRARARIO.MarsProxy.Mars
                 PackageRequestWriteData writeData = new PackageRequestWriteData(equipment.PortName, pacakgeIndex, senderIndex,
                     headIndex, portNum, cardIndex, (ushort)(address >> 16), (ushort)(address), 0, timeout, tag, false, data, data.Length, null, (sender, writeResult) =>
                     {
-                        res = IsCompleteOK((writeResult as RecvedPackageRequestEventArgs).Request);
+                        res = IsCompleteOK(writeResult.Request);
                         try { locker.Set(); } catch (ObjectDisposedException) { }
                     });
 
@@ -380,7 +380,7 @@ namespace BRARARIO.MarsProxy.Mars
                 AutoResetEvent locker = new AutoResetEvent(false);
                 var rd = new PackageRequestReadData(equipment.PortName, 254, (byte)equipment.Index, 0, 0, 0, highAddr, lowAddr, 0, timeout, "", readLen, null, (s, readResult) =>
                     {
-                        controllerData = ((PackageRequestReadData)((RecvedPackageRequestEventArgs)readResult).Request).Data;
+                        controllerData = ((PackageRequestReadData)readResult.Request).Data;
                         locker.Set();
                     });
                 if (!Proxy.SendRequestReadData(rd))
