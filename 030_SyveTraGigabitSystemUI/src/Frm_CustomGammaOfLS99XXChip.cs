@@ -157,7 +157,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    this.numericUpDown_MinGamma.Value = (decimal)value;
+                    this.numericUpDown_MinGamma.Value = value;
                 }
             }
         }
@@ -184,7 +184,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    this.numericUpDown_GammaStep.Value = (decimal)value;
+                    this.numericUpDown_GammaStep.Value = value;
                 }
             }
         }
@@ -212,7 +212,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    this.numericUpDown_maxBright.Value = (decimal)value;
+                    this.numericUpDown_maxBright.Value = value;
                 }
             }
         }

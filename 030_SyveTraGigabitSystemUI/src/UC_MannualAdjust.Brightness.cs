@@ -46,7 +46,7 @@ namespace SyveTra.GigabitSystem.UI
                 for (int i = 0; i < _curAllScreenPortAddrDic[commPort].Count; i++)
                 {
                     writeData = TGProtocolParser.SetGreenBrightness(commPort, _curAllScreenPortAddrDic[commPort][i].SenderIndex,
-                        (Byte)_curAllScreenPortAddrDic[commPort][i].PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
+                        _curAllScreenPortAddrDic[commPort][i].PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                         CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, StaticValue.SendGreenBrightTag, false, sendData,
                         SetBeginRequest, SetCompleteRequestWriteData);
                     _serverProxy.SendRequestWriteData(writeData);
@@ -55,11 +55,11 @@ namespace SyveTra.GigabitSystem.UI
                     // sender and port.
                     if (_redundancyInfoDicDic.ContainsKey(commPort))
                     {
-                        string addKey = GetRedundancyAddStr(_curAllScreenPortAddrDic[commPort][i].SenderIndex, (Byte)_curAllScreenPortAddrDic[commPort][i].PortIndex);
+                        string addKey = GetRedundancyAddStr(_curAllScreenPortAddrDic[commPort][i].SenderIndex, _curAllScreenPortAddrDic[commPort][i].PortIndex);
                         if (_redundancyInfoDicDic[commPort].ContainsKey(addKey))
                         {
                             writeData = TGProtocolParser.SetGreenBrightness(commPort,
-                                _redundancyInfoDicDic[commPort][addKey].SlaveSenderIndex, (Byte)_redundancyInfoDicDic[commPort][addKey].SlavePortIndex,
+                                _redundancyInfoDicDic[commPort][addKey].SlaveSenderIndex, _redundancyInfoDicDic[commPort][addKey].SlavePortIndex,
                                 SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                 StaticValue.SendGreenBrightTag, false, sendData, SetBeginRequest, SetCompleteRequestWriteData);
                             _serverProxy.SendRequestWriteData(writeData);
@@ -104,7 +104,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
 
                     writeData = TGProtocolParser.SetBlueBrightness(commPort, _curAllScreenPortAddrDic[commPort][i].SenderIndex,
-                        (Byte)_curAllScreenPortAddrDic[commPort][i].PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
+                        _curAllScreenPortAddrDic[commPort][i].PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                         CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, StaticValue.SendBlueBrightTag, false, sendData,
                         SetBeginRequest, SetCompleteRequestWriteData);
                     _serverProxy.SendRequestWriteData(writeData);
@@ -113,11 +113,11 @@ namespace SyveTra.GigabitSystem.UI
                     // green path.
                     if (_redundancyInfoDicDic.ContainsKey(commPort))
                     {
-                        string addKey = GetRedundancyAddStr(_curAllScreenPortAddrDic[commPort][i].SenderIndex, (Byte)_curAllScreenPortAddrDic[commPort][i].PortIndex);
+                        string addKey = GetRedundancyAddStr(_curAllScreenPortAddrDic[commPort][i].SenderIndex, _curAllScreenPortAddrDic[commPort][i].PortIndex);
                         if (_redundancyInfoDicDic[commPort].ContainsKey(addKey))
                         {
                             writeData = TGProtocolParser.SetBlueBrightness(commPort,
-                                _redundancyInfoDicDic[commPort][addKey].SlaveSenderIndex, (Byte)_redundancyInfoDicDic[commPort][addKey].SlavePortIndex,
+                                _redundancyInfoDicDic[commPort][addKey].SlaveSenderIndex, _redundancyInfoDicDic[commPort][addKey].SlavePortIndex,
                                  SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                 StaticValue.SendBlueBrightTag, false, sendData, SetBeginRequest, SetCompleteRequestWriteData);
                             _serverProxy.SendRequestWriteData(writeData);
@@ -142,7 +142,7 @@ namespace SyveTra.GigabitSystem.UI
 
 
             PackageRequestWriteData writeData;
-            writeData = TGProtocolParser.SetGlobalBrightness(commPort, senderAddr, (byte)portAddr,
+            writeData = TGProtocolParser.SetGlobalBrightness(commPort, senderAddr, portAddr,
                 SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, StaticValue.SendGlobalBrightTag, false, valTosend,
                 SetBeginRequest, SetCompleteRequestWriteData);
             _serverProxy.SendRequestWriteData(writeData);
@@ -185,7 +185,7 @@ namespace SyveTra.GigabitSystem.UI
                     Byte senderAddr = _curAllScreenSenderAddrDic[commPort][m].SenderIndex;
                     // Every non-null item in _senderAddrInfoList must be a ScreenSenderAddrInfo,
                     // or the cast throws.
-                    SenderAddrInfo senderInfo = _senderAddrInfoList.Find(item => item != null && item.Commport == commPort && ((ScreenSenderAddrInfo)item).SenderIndex == senderAddr);
+                    SenderAddrInfo senderInfo = _senderAddrInfoList.Find(item => item != null && item.Commport == commPort && item.SenderIndex == senderAddr);
                     if (senderInfo != null && senderInfo.IsBroadcastSend)
                     {
                         // One frame to the port broadcast address covers all ports of this sender.
@@ -204,8 +204,8 @@ namespace SyveTra.GigabitSystem.UI
                 for (int i = 0; i < _curAllScreenPortAddrDic[commPort].Count; i++)
                 {
                     Byte senderAddr = _curAllScreenPortAddrDic[commPort][i].SenderIndex;
-                    SenderAddrInfo senderInfo = senderAddrLst.Find(item => item != null && item.Commport == commPort && ((ScreenSenderAddrInfo)item).SenderIndex == senderAddr);
-                    Byte portAddr = (Byte)(_curAllScreenPortAddrDic[commPort][i].PortIndex);
+                    SenderAddrInfo senderInfo = senderAddrLst.Find(item => item != null && item.Commport == commPort && item.SenderIndex == senderAddr);
+                    Byte portAddr = _curAllScreenPortAddrDic[commPort][i].PortIndex;
                     if (senderInfo == null)
                     {
                         SendBrightnessData(commPort, senderAddr, portAddr, sendData);
@@ -219,7 +219,7 @@ namespace SyveTra.GigabitSystem.UI
                         if (_redundancyInfoDicDic[commPort].ContainsKey(addKey))
                         {
                             SendBrightnessData(commPort, _redundancyInfoDicDic[commPort][addKey].SlaveSenderIndex,
-                                (Byte)_redundancyInfoDicDic[commPort][addKey].SlavePortIndex, sendData);
+                                _redundancyInfoDicDic[commPort][addKey].SlavePortIndex, sendData);
                         }
                     }
                 }
@@ -274,7 +274,7 @@ namespace SyveTra.GigabitSystem.UI
                 // (127.5) with sendData 100 pick 50%.
                 for (int j = 0; j < count; j++)
                 {
-                    BrightModeMappingItem temp = (BrightModeMappingItem)modeMappings.BrightModeMappingList[j];
+                    BrightModeMappingItem temp = modeMappings.BrightModeMappingList[j];
                     if (temp.BrightPercent * 255.0f / 100.0f >= sendData)
                     {
                         item = temp;
@@ -299,9 +299,9 @@ namespace SyveTra.GigabitSystem.UI
                     // ICurrentGainChip path instead of a direct register frame.
                     if (null == registor)
                     {
-                        (_scanBoardProp.ChipPropey as ICurrentGainChip).BlueGain = (int)(ushort)item.BlueGain;
-                        (_scanBoardProp.ChipPropey as ICurrentGainChip).RedGain = (int)(ushort)item.RedGain;
-                        (_scanBoardProp.ChipPropey as ICurrentGainChip).GreenGain = (int)(ushort)item.GreenGain;
+                        (_scanBoardProp.ChipPropey as ICurrentGainChip).BlueGain = (ushort)item.BlueGain;
+                        (_scanBoardProp.ChipPropey as ICurrentGainChip).RedGain = (ushort)item.RedGain;
+                        (_scanBoardProp.ChipPropey as ICurrentGainChip).GreenGain = (ushort)item.GreenGain;
                         List<RegisterCmdInfo> cmdInfoLst = (_scanBoardProp.ChipPropey as ICurrentGainChip).GetCurrentGainSendCmds();
                         _sendGainInfo.BlueGain = (ushort)item.BlueGain;
                         _sendGainInfo.RedGain = (ushort)item.RedGain;

@@ -765,7 +765,7 @@ namespace SyveTra.GigabitSystem.UI
                 double x10 = 0, y10 = 0;
                 // If no xy point exists for this temperature, the method returns and
                 // _colorTempBrightInfo keeps its earlier values.
-                if (!GetXYFromTemperature((double)value, out x10, out y10))
+                if (!GetXYFromTemperature(value, out x10, out y10))
                 {
                     return;
                 }

@@ -349,7 +349,7 @@ namespace SyveTra.GigabitSystem.UI
                     sendBrightInfo.GreenGain = colorBrightInfoList[colorBrightIndex].GreenGain;
                     sendBrightInfo.RedGain = colorBrightInfoList[colorBrightIndex].RedGain;
 
-                    tempBright = (int)colorBrightInfoList[colorBrightIndex].BrightValue;
+                    tempBright = colorBrightInfoList[colorBrightIndex].BrightValue;
 
                     // Interpolates from the nearest table brightness at or above the requested
                     // one: with MaxFixeledBrightValue 255 and a requested 40 against a table entry
@@ -617,7 +617,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (value <= this.hScrollBar_GammaValue.Maximum && value >= this.hScrollBar_GammaValue.Minimum)
                     {
                         _curGammaAdjustInfo.GammaValue = value;
-                        this.hScrollBar_GammaValue.Value = (int)value;
+                        this.hScrollBar_GammaValue.Value = value;
                         // Called with null event args, so only the label and gamma values update;
                         // nothing is sent, because sending happens only on EndScroll.
                         this.hScrollBar_GammaValue_Scroll(null, null);

@@ -58,9 +58,9 @@ namespace SyveTra.GigabitSystem.UI
 
             if(_newChipSystem.ChipExtendPropey is ICurrentGainChip)
             {
-                (_curDisplayChipInfo.NewChipGain.NewChipGain.ChipExtendPropey as ICurrentGainChip).RedGain = (int)sendGainInfo.RedGain;
-                    (_curDisplayChipInfo.NewChipGain.NewChipGain.ChipExtendPropey as ICurrentGainChip).GreenGain = (int)sendGainInfo.GreenGain;
-                    (_curDisplayChipInfo.NewChipGain.NewChipGain.ChipExtendPropey as ICurrentGainChip).BlueGain = (int)sendGainInfo.BlueGain;
+                (_curDisplayChipInfo.NewChipGain.NewChipGain.ChipExtendPropey as ICurrentGainChip).RedGain = sendGainInfo.RedGain;
+                    (_curDisplayChipInfo.NewChipGain.NewChipGain.ChipExtendPropey as ICurrentGainChip).GreenGain = sendGainInfo.GreenGain;
+                    (_curDisplayChipInfo.NewChipGain.NewChipGain.ChipExtendPropey as ICurrentGainChip).BlueGain = sendGainInfo.BlueGain;
             }
 
             // Each entry pairs a register group with the bytes to write; the group decides which

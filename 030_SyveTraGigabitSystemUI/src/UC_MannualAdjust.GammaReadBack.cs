@@ -924,7 +924,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     //校正系数设置亮度
                     GetColorTempInfoAndSendData();
-                     MonitorClient.Instance().SetManualBrightResult(_physicalDisplayInfo.PhysicalScreenSN, (int)_globalBright, (float)System.Math.Round(hScrollBar_BrightValue.Value * MaxBrightPercent / MaxFixeledBrightValue, 1));
+                     MonitorClient.Instance().SetManualBrightResult(_physicalDisplayInfo.PhysicalScreenSN, _globalBright, (float)System.Math.Round(hScrollBar_BrightValue.Value * MaxBrightPercent / MaxFixeledBrightValue, 1));
                 }
             }
         }

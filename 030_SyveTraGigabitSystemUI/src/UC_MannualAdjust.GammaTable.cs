@@ -86,7 +86,7 @@ namespace SyveTra.GigabitSystem.UI
                             // cast throw inside the callback, outside this try block.
                             ReadSender12bitGammaValue(portName, (byte)desAddr, (s, e) =>
                             {
-                                UpdateSenderGammaValue((PackageRequestReadData)((RecvedPackageRequestEventArgs)e).Request);
+                                UpdateSenderGammaValue((PackageRequestReadData)e.Request);
                             });
                             break;
                         }
@@ -99,7 +99,7 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             ReadSender10bitGammaValue(portName, (byte)desAddr, (s, e) =>
                             {
-                                UpdateSenderGammaValue((PackageRequestReadData)((RecvedPackageRequestEventArgs)e).Request);
+                                UpdateSenderGammaValue((PackageRequestReadData)e.Request);
                             });
                             break;
                         }
@@ -200,7 +200,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Each control is set only when its state differs. This avoids raising extra
             // CheckedChanged events, and the two radio buttons always end in opposite states.
-            Action action = (Action)(() =>
+            Action action = () =>
       {
           if (gammaAdjustmentType == GammaAdjustmentType.CustomValue)
           {
@@ -225,7 +225,7 @@ namespace SyveTra.GigabitSystem.UI
                   this.radioButton_CurveAdjust.Checked = true;
               }
           }
-      });
+      };
 
             // Completion callbacks can arrive off the UI thread, so the change is marshalled to
             // the control's thread.
@@ -550,8 +550,8 @@ namespace SyveTra.GigabitSystem.UI
         }
         private void SetBeginRequest(object sender, BeginPackageRequestEventArgs e)
         {
-            SystemLogCtrl.Info("开始发送数据：" + ((RecvedPackageRequestEventArgs)e).Request.Tag +
-                ((RecvedPackageRequestEventArgs)e).Request.PortName + ((RecvedPackageRequestEventArgs)e).Request.DeviceType.ToString());
+            SystemLogCtrl.Info("开始发送数据：" + e.Request.Tag +
+                e.Request.PortName + e.Request.DeviceType.ToString());
         }
 
         /// <summary>
@@ -573,13 +573,13 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     string message = "";
                     //非广播且成功
-                    if (((RecvedPackageRequestEventArgs)e).Request.PackResult == PackageResults.ok && ((RecvedPackageRequestEventArgs)e).Request.CommResult == Nova.IO.Port.CommResults.Ok
-                            && ((RecvedPackageRequestEventArgs)e).Request.AckCode == (byte)AckResults.OK)
+                    if (e.Request.PackResult == PackageResults.ok && e.Request.CommResult == Nova.IO.Port.CommResults.Ok
+                            && e.Request.AckCode == (byte)AckResults.OK)
                     {
                         // Only the end-of-table package shows a message, and only in custom mode.
                         // isSendFailed carries failures from earlier table packages to this
                         // message.
-                        if (((RecvedPackageRequestEventArgs)e).Request.Tag == StaticValue.SendGammaTableEndTag)
+                        if (e.Request.Tag == StaticValue.SendGammaTableEndTag)
                         {
                             if (_gammaAdjustType == GammaAdjustmentType.CustomValue)
                             {
@@ -603,11 +603,11 @@ namespace SyveTra.GigabitSystem.UI
                     }
                     else
                     {
-                        string status = "PackResult:" + ((RecvedPackageRequestEventArgs)e).Request.PackResult.ToString() + ",CommResult:" + ((RecvedPackageRequestEventArgs)e).Request.CommResult.ToString()
-                          + ",AckCode:" + ((AckResults)((RecvedPackageRequestEventArgs)e).Request.AckCode).ToString();
-                        SystemLogCtrl.Info("发送数据失败XXXX" + ((RecvedPackageRequestEventArgs)e).Request.Tag
-                            + ((RecvedPackageRequestEventArgs)e).Request.DesAddr.ToString() + ((RecvedPackageRequestEventArgs)e).Request.PortAddr + ((RecvedPackageRequestEventArgs)e).Request.ScanBoardAddr + status);
-                        if (((RecvedPackageRequestEventArgs)e).Request.Tag == StaticValue.SendGammaTableEndTag)
+                        string status = "PackResult:" + e.Request.PackResult.ToString() + ",CommResult:" + e.Request.CommResult.ToString()
+                          + ",AckCode:" + ((AckResults)e.Request.AckCode).ToString();
+                        SystemLogCtrl.Info("发送数据失败XXXX" + e.Request.Tag
+                            + e.Request.DesAddr.ToString() + e.Request.PortAddr + e.Request.ScanBoardAddr + status);
+                        if (e.Request.Tag == StaticValue.SendGammaTableEndTag)
                         {
                             if (_gammaAdjustType == GammaAdjustmentType.CustomValue)
                             {
@@ -643,38 +643,38 @@ namespace SyveTra.GigabitSystem.UI
                 if (!this.InvokeRequired)
                 {
                     //新增的只用来输出Gamma日志输出，
-                    if (((RecvedPackageRequestEventArgs)e).Request.Tag == StaticValue.SendGammaTableTag ||
-                        ((RecvedPackageRequestEventArgs)e).Request.Tag == StaticValue.SendGammaTableEndTag ||
-                        ((RecvedPackageRequestEventArgs)e).Request.Tag == SetGreenGammaTableTag ||
-                        ((RecvedPackageRequestEventArgs)e).Request.Tag == SetBlueGammaTableTag)
+                    if (e.Request.Tag == StaticValue.SendGammaTableTag ||
+                        e.Request.Tag == StaticValue.SendGammaTableEndTag ||
+                        e.Request.Tag == SetGreenGammaTableTag ||
+                        e.Request.Tag == SetBlueGammaTableTag)
                     {
-                        if (((RecvedPackageRequestEventArgs)e).Request.PackResult == PackageResults.ok && ((RecvedPackageRequestEventArgs)e).Request.CommResult == Nova.IO.Port.CommResults.Ok
-                                && ((RecvedPackageRequestEventArgs)e).Request.AckCode == (byte)AckResults.OK)
+                        if (e.Request.PackResult == PackageResults.ok && e.Request.CommResult == Nova.IO.Port.CommResults.Ok
+                                && e.Request.AckCode == (byte)AckResults.OK)
                         {
                             // The cast with as assumes a gamma-tagged request is always a
                             // PackageRequestWriteFile. Otherwise the bBroadcast access throws, and
                             // the catch below logs it.
-                            PackageRequestWriteFile packWriteFile = ((RecvedPackageRequestEventArgs)e).Request as PackageRequestWriteFile;
+                            PackageRequestWriteFile packWriteFile = e.Request as PackageRequestWriteFile;
 
                             if (packWriteFile.bBroadcast)
                             {
-                                SystemLogCtrl.Info("广播发送Gamma表成功====" + ((RecvedPackageRequestEventArgs)e).Request.Tag +
-                                ((RecvedPackageRequestEventArgs)e).Request.DesAddr.ToString() + ((RecvedPackageRequestEventArgs)e).Request.PortAddr + ((RecvedPackageRequestEventArgs)e).Request.ScanBoardAddr + packWriteFile.FileNameWithPath);
+                                SystemLogCtrl.Info("广播发送Gamma表成功====" + e.Request.Tag +
+                                e.Request.DesAddr.ToString() + e.Request.PortAddr + e.Request.ScanBoardAddr + packWriteFile.FileNameWithPath);
                             }
                             else
                             {
-                                SystemLogCtrl.Info("非广播发送Gamma表成功====" + ((RecvedPackageRequestEventArgs)e).Request.Tag +
-                                ((RecvedPackageRequestEventArgs)e).Request.DesAddr.ToString() + ((RecvedPackageRequestEventArgs)e).Request.PortAddr + ((RecvedPackageRequestEventArgs)e).Request.ScanBoardAddr + packWriteFile.FileNameWithPath);
+                                SystemLogCtrl.Info("非广播发送Gamma表成功====" + e.Request.Tag +
+                                e.Request.DesAddr.ToString() + e.Request.PortAddr + e.Request.ScanBoardAddr + packWriteFile.FileNameWithPath);
                             }
                         }
                         else
                         {
                             isSendFailed = true;
 
-                            string status = "PackResult:" + ((RecvedPackageRequestEventArgs)e).Request.PackResult.ToString() + "CommResult:" + ((RecvedPackageRequestEventArgs)e).Request.CommResult.ToString()
-                                 + "AckCode:" + ((AckResults)((RecvedPackageRequestEventArgs)e).Request.AckCode).ToString();
-                            SystemLogCtrl.Info("发送Gamma表失败XXXX" + ((RecvedPackageRequestEventArgs)e).Request.Tag +
-                                ((RecvedPackageRequestEventArgs)e).Request.DesAddr.ToString() + ((RecvedPackageRequestEventArgs)e).Request.PortAddr + ((RecvedPackageRequestEventArgs)e).Request.ScanBoardAddr + status);
+                            string status = "PackResult:" + e.Request.PackResult.ToString() + "CommResult:" + e.Request.CommResult.ToString()
+                                 + "AckCode:" + ((AckResults)e.Request.AckCode).ToString();
+                            SystemLogCtrl.Info("发送Gamma表失败XXXX" + e.Request.Tag +
+                                e.Request.DesAddr.ToString() + e.Request.PortAddr + e.Request.ScanBoardAddr + status);
                         }
                     }
                 }
@@ -720,7 +720,7 @@ namespace SyveTra.GigabitSystem.UI
         private void checkBox_GammaBright_MouseHover(object sender, EventArgs e)
         {
             string tips = FrmMain_DisplayAdjustment.GetLangControlText("toolTipGammaLink", "");
-            this.toolTip_ShowOperate.SetToolTip((System.Windows.Forms.Control)this.checkBox_GammaBright, tips);
+            this.toolTip_ShowOperate.SetToolTip(checkBox_GammaBright, tips);
         }
     }
 }

@@ -338,7 +338,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void ParseAndUpdateGlobalBright(ScanBoardProperty info)
         {
-            hScrollBar_BrightValue.Value = Math.Max(hScrollBar_BrightValue.Minimum, Math.Min(hScrollBar_BrightValue.Maximum, (int)info.Brightness));
+            hScrollBar_BrightValue.Value = Math.Max(hScrollBar_BrightValue.Minimum, Math.Min(hScrollBar_BrightValue.Maximum, info.Brightness));
             numberTextBox_Bright.Text = hScrollBar_BrightValue.Value.ToString();
             label_BrightValue.Text = "(" + Math.Round(hScrollBar_BrightValue.Value * MaxBrightPercent / MaxFixeledBrightValue, 1) + "%)";
         }
@@ -358,7 +358,7 @@ namespace SyveTra.GigabitSystem.UI
             Task.Factory.StartNew(() =>
             {
                 GetLowGreySlopeValue();
-                int lowGray = Math.Max(hScrollBar_LowGreyPull.Minimum, Math.Min(hScrollBar_LowGreyPull.Maximum, (int)(_scanBoardProp.Enable22BitModel ? _scanBoardProp.LowGrayXbitOpen : _scanBoardProp.LowGrayXbitClose)));
+                int lowGray = Math.Max(hScrollBar_LowGreyPull.Minimum, Math.Min(hScrollBar_LowGreyPull.Maximum, _scanBoardProp.Enable22BitModel ? _scanBoardProp.LowGrayXbitOpen : _scanBoardProp.LowGrayXbitClose));
                 BeginInvoke((MethodInvoker)(() => { hScrollBar_LowGreyPull.Value = lowGray; label_LowGreyNum.Text = ConverthGradeToValue(lowGray); }));
             });
         }

@@ -160,8 +160,8 @@ namespace SyveTra.GigabitSystem.UI
                                                                                              SENDER_SIMPLYCOMMAND_TIMEOUT,
                                                                                          StaticValue.SendConfigRegisterTag,
                                                                                          false, sendBytes,
-                                                                                         (int)
-                                                                                         ChipICND2055ExtendProperty.
+
+                                                                                         ChipICN2065ExtendProperty.
                                                                                              GainReg,
                                                                                          SetBeginRequest,
                                                                                          SetCompleteRequestWriteData);
@@ -247,8 +247,8 @@ namespace SyveTra.GigabitSystem.UI
                                                                                          StaticValue.
                                                                                              SendConfigRegisterTag,
                                                                                          false, sendBytes,
-                                                                                         (int)
-                                                                                         ChipICND2055ExtendProperty.
+
+                                                                                         ChipICN2065ExtendProperty.
                                                                                              GainReg,
                                                                                          SetBeginRequest,
                                                                                          SetCompleteRequestWriteData);
@@ -353,8 +353,8 @@ namespace SyveTra.GigabitSystem.UI
                                                                                                      SENDER_SIMPLYCOMMAND_TIMEOUT,
                                                                                                  StaticValue.SendConfigRegisterTag,
                                                                                                  false, sendBytes,
-                                                                                                 (int)
-                                                                                                 ChipICND2055ExtendProperty.
+
+                                                                                                 ChipICN2065ExtendProperty.
                                                                                                      GainReg,
                                                                                                  SetBeginRequest,
                                                                                                  SetCompleteRequestWriteData);

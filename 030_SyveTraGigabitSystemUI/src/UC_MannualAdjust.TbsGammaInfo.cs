@@ -354,7 +354,7 @@ namespace SyveTra.GigabitSystem.UI
                     readData = CommonReceiveCommand(_serverProxy, key,
                         _curAllScreenPortAddrDic[key][i].SenderIndex,
                         _curAllScreenPortAddrDic[key][i].PortIndex, 0,
-                        (int)AddressMapping.ScannerGrayScaleSeries22bitClose, "GetGrayScaleSeries22bitClose", 1);
+                        AddressMapping.ScannerGrayScaleSeries22bitClose, "GetGrayScaleSeries22bitClose", 1);
                     if (readData != null && readData.Length != 0)
                     {
                         return readData[0];
@@ -381,7 +381,7 @@ namespace SyveTra.GigabitSystem.UI
                     readData = CommonReceiveCommand(_serverProxy, key,
                         _curAllScreenPortAddrDic[key][i].SenderIndex,
                         _curAllScreenPortAddrDic[key][i].PortIndex, 0,
-                        (int)AddressMapping.ScannerGrayScaleSeries22bitOpen, "GetGrayScaleSeries22bitOpen", 1);
+                        AddressMapping.ScannerGrayScaleSeries22bitOpen, "GetGrayScaleSeries22bitOpen", 1);
                     if (readData != null && readData.Length != 0)
                     {
                         // The top bit is masked off, so the depth read with 22-bit open is 0–127.
@@ -615,7 +615,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     data = CommonReceiveCommand(_serverProxy, key,
                                 _curAllScreenPortAddrDic[key][i].SenderIndex,
-                                _curAllScreenPortAddrDic[key][i].PortIndex, 0, (int)AddressMapping.ScannerSoftSpace,
+                                _curAllScreenPortAddrDic[key][i].PortIndex, 0, AddressMapping.ScannerSoftSpace,
                                 "GetLowGreySlopeValue", AddressMapping.ScannerSoftSpaceOccupancy);
                     if (_scanBoardProp != null && data != null && data.Length != 0)
                     {

@@ -538,7 +538,7 @@ namespace SyveTra.GigabitSystem.UI
                                     radioButton_CurveAdjust.Enabled = false;
                                     radioButton_CustomGammaAdjust.Checked = true;
                                     radioButton_CustomGammaAdjust.Enabled = false;
-                                    ((Control)crystalButton_CustomConfig).Enabled = false;
+                                    crystalButton_CustomConfig.Enabled = false;
                                 }
 
                                 // Decorator chips take the new path. All other chips go through
@@ -580,11 +580,11 @@ namespace SyveTra.GigabitSystem.UI
                             // Only gamma mode 2 turns 22-bit off, or mode 1 on an ICN2053. Nothing
                             // here turns it on. The extended tables were already copied above, so
                             // the change takes effect from the next read.
-                            if (2 == (int)gammaModeType)
+                            if (2 == gammaModeType)
                             {
                                 _IsOpen22Bit = false;
                             }
-                            else if (1 == (int)gammaModeType && null != info.StandardLedModuleProp && ChipType.Chip_ICN2053 == info.StandardLedModuleProp.DriverChipType)
+                            else if (1 == gammaModeType && null != info.StandardLedModuleProp && ChipType.Chip_ICN2053 == info.StandardLedModuleProp.DriverChipType)
                             {
                                 _IsOpen22Bit = false;
                             }
@@ -678,7 +678,7 @@ namespace SyveTra.GigabitSystem.UI
 
             foreach (string key in _curAllScreenPortAddrDic.Keys)
             {
-                _senderFunction = sendFunctionList.GetSenderFunction(_serverProxy, key, (byte)(0));
+                _senderFunction = sendFunctionList.GetSenderFunction(_serverProxy, key, 0);
                 if (null != _senderFunction && _senderFunction.Count != 0)
                 {
                     return;
