@@ -327,7 +327,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
 
             // Copies the GCLK period set above; changing GCLKRate earlier changes this too.
-            scanBdProp.MBI515xDhT = (byte)scanBdProp.GCLKRate;
+            scanBdProp.MBI515xDhT = scanBdProp.GCLKRate;
             scanBdProp.CabinetRotateAngle = RotateAngle.Angle_0;
 
             scanBdProp.Mbi5166GrayEnhanced = false;

@@ -486,7 +486,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 configvalue = configvalue & 0xFF3F | ((((extendProperty.LowAshCompensationTwo)) << 6) & 0xC0);
                 // The 6-bit gain lives in bits 0..5, matching the 64 steps in the gain table.
                 // Higher bits of Gain are dropped.
-                configvalue = configvalue & 0xFFC0 | ((byte)(extendProperty.Gain) & 0x3F);
+                configvalue = configvalue & 0xFFC0 | (extendProperty.Gain & 0x3F);
             }
             // BitConverter writes in machine byte order; the readers use BitConverter.ToUInt16, so
             // both sides assume the same order.

@@ -354,7 +354,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this._gclkUnitCycle = gclkUnitCycle;
             this._scanCount = scanCnt;
             // vsFreq must be non-zero. The period is in milliseconds, so 60 Hz gives about 16.667.
-            this._fieldPeriod = (float)1000 / vsFreq;
+            this._fieldPeriod = 1000 / vsFreq;
             this._vsFreq = vsFreq;
 
             if (this._scanCount == 1)
