@@ -141,7 +141,7 @@ namespace SyveTra.GigabitSystem.UI
                     Point pos = new Point(sbRegionInfo.X - screenPos.X, sbRegionInfo.Y - screenPos.Y);
 
                     List<Rectangle> rectList = new List<Rectangle>();
-                    rectList.Add(new Rectangle(0, 0, (int)sbRegionInfo.Width, (int)sbRegionInfo.Height));
+                    rectList.Add(new Rectangle(0, 0, sbRegionInfo.Width, sbRegionInfo.Height));
 
                     sbSelectedAreaInfoList.Add(new ScanBoardSelectedAreaInfo(sbRegionInfo, rectList, pos));
                 }
@@ -283,7 +283,7 @@ namespace SyveTra.GigabitSystem.UI
                         gridInfo.Style = normalstyle;
                         gridInfo.Key = GetGridKey(ScreenSelectType.Cabinet, sbInfo, 0, 0);
 
-                        gridInfo.Region = new Rectangle(sbInfo.X - screenPos.X, sbInfo.Y - screenPos.Y, (int)sbInfo.Width, (int)sbInfo.Height);
+                        gridInfo.Region = new Rectangle(sbInfo.X - screenPos.X, sbInfo.Y - screenPos.Y, sbInfo.Width, sbInfo.Height);
 
                         ScreenSelectAreaInfo selAreaInfo = new ScreenSelectAreaInfo();
                         selAreaInfo.ScanBDInfo = sbInfo;
@@ -320,7 +320,7 @@ namespace SyveTra.GigabitSystem.UI
                         gridInfo.Style = normalstyle;
                         gridInfo.Key = GetGridKey(ScreenSelectType.Cabinet, sbInfo, 0, 0);
 
-                        gridInfo.Region = new Rectangle(sbInfo.X - screenPos.X, sbInfo.Y - screenPos.Y, (int)sbInfo.Width, (int)sbInfo.Height);
+                        gridInfo.Region = new Rectangle(sbInfo.X - screenPos.X, sbInfo.Y - screenPos.Y, sbInfo.Width, sbInfo.Height);
 
                         ScreenSelectAreaInfo selAreaInfo = new ScreenSelectAreaInfo();
                         selAreaInfo.ScanBDInfo = sbInfo;
@@ -388,7 +388,7 @@ namespace SyveTra.GigabitSystem.UI
             rectGridLayout_moduleSelect.Visible = true;
 
             rectGridLayout_moduleSelect.Location = new Point(scanRegionInfo.X - screenPos.X, scanRegionInfo.Y - screenPos.Y);
-            rectGridLayout_moduleSelect.Size = new Size((int)scanRegionInfo.Width, (int)scanRegionInfo.Height);
+            rectGridLayout_moduleSelect.Size = new Size(scanRegionInfo.Width, scanRegionInfo.Height);
 
             int startX = 0, startY = 0;                         //记录开始坐标
             int modColNum = scanRegionInfo.Width / ModuleSize.Width;

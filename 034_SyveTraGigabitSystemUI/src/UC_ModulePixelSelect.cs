@@ -55,7 +55,7 @@ namespace SyveTra.GigabitSystem.UI
                 _scanBoardRegionInfo = value;
 
                 // The grid is rebuilt with the current mode and the new region size.
-                ChangeDisplayMode(_curDisplayMode, new Size((int)value.Width, (int)value.Height));
+                ChangeDisplayMode(_curDisplayMode, new Size(value.Width, value.Height));
             }
         }
 
@@ -386,7 +386,7 @@ namespace SyveTra.GigabitSystem.UI
                 return;
             }
 
-            ChangeDisplayMode(_curDisplayMode, new Size((int)_scanBoardRegionInfo.Width, (int)_scanBoardRegionInfo.Height));
+            ChangeDisplayMode(_curDisplayMode, new Size(_scanBoardRegionInfo.Width, _scanBoardRegionInfo.Height));
         }
 
         /// <summary>
@@ -408,7 +408,7 @@ namespace SyveTra.GigabitSystem.UI
                 return;
             }
 
-            ChangeDisplayMode(_curDisplayMode, new Size((int)_scanBoardRegionInfo.Width, (int)_scanBoardRegionInfo.Height));
+            ChangeDisplayMode(_curDisplayMode, new Size(_scanBoardRegionInfo.Width, _scanBoardRegionInfo.Height));
         }
 
         /// <summary>

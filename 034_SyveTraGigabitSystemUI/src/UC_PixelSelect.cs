@@ -292,7 +292,7 @@ namespace SyveTra.GigabitSystem.UI
                             // screen's place. With info.X = 200, screenPosition.X = 100 and
                             // ScreenX = 512, the board starts at 612.
                             Rectangle depRect = new Rectangle(info.X - screenPosition.X + screen.ScreenX,
-                                info.Y - screenPosition.Y + screen.ScreenY, (int)info.Width, (int)info.Height);
+                                info.Y - screenPosition.Y + screen.ScreenY, info.Width, info.Height);
                             if (depRect.IntersectsWith(rect))
                                 return true;
                             else return false;
@@ -304,7 +304,7 @@ namespace SyveTra.GigabitSystem.UI
                             Point scanBdPos = new Point(scanBdRegionInfoList[bdnum].X - screenPosition.X + screen.ScreenX,
                                 scanBdRegionInfoList[bdnum].Y - screenPosition.Y + screen.ScreenY);
                             Rectangle depRect = new Rectangle(scanBdPos.X, scanBdPos.Y,
-                                (int)scanBdRegionInfoList[bdnum].Width, (int)scanBdRegionInfoList[bdnum].Height);
+                                scanBdRegionInfoList[bdnum].Width, scanBdRegionInfoList[bdnum].Height);
                             depRect.Intersect(rect);
                             List<Rectangle> selPixelAreaList = new List<Rectangle>();
                             // After Intersect, depRect is the clipped overlap. scanBdPos becomes
@@ -337,7 +337,7 @@ namespace SyveTra.GigabitSystem.UI
                             // depRect carries the combined-display offset.
                             Point scanBdPos = new Point(scanBdRegionInfo.X - screenPosition.X, scanBdRegionInfo.Y - screenPosition.Y);
                             Rectangle depRect = new Rectangle(scanBdPos.X + screen.ScreenX, scanBdPos.Y + screen.ScreenY,
-                                (int)scanBdRegionInfo.Width, (int)scanBdRegionInfo.Height);
+                                scanBdRegionInfo.Width, scanBdRegionInfo.Height);
                             if (depRect.IntersectsWith(rect))
                             {
                                 depRect.Intersect(rect);
@@ -362,7 +362,7 @@ namespace SyveTra.GigabitSystem.UI
                             ScanBoardRegionInfo scanBdRegionInfo = standLEDInfo[h, w];
                             Point scanBdPos = new Point(scanBdRegionInfo.X - screenPosition.X, scanBdRegionInfo.Y - screenPosition.Y);
                             Rectangle depRect = new Rectangle(scanBdPos.X + screen.ScreenX, scanBdPos.Y + screen.ScreenY,
-                                (int)scanBdRegionInfo.Width, (int)scanBdRegionInfo.Height);
+                                scanBdRegionInfo.Width, scanBdRegionInfo.Height);
                             if (depRect.IntersectsWith(rect))
                             {
                                 depRect.Intersect(rect);
@@ -424,7 +424,7 @@ namespace SyveTra.GigabitSystem.UI
                     delegate(ScanBoardRegionInfo info)
                     {
                         Rectangle depRect = new Rectangle(info.X - screenPosition.X, info.Y - screenPosition.Y,
-                            (int)info.Width, (int)info.Height);
+                            info.Width, info.Height);
                         if (depRect.IntersectsWith(rect))
                             return true;
                         else return false;
@@ -434,7 +434,7 @@ namespace SyveTra.GigabitSystem.UI
                     for (int bdnum = 0; bdnum < scanBdRegionInfoList.Count; bdnum++)
                     {
                         Point scanBdPos = new Point(scanBdRegionInfoList[bdnum].X - screenPosition.X, scanBdRegionInfoList[bdnum].Y - screenPosition.Y);
-                        Rectangle depRect = new Rectangle(scanBdPos.X, scanBdPos.Y, (int)scanBdRegionInfoList[bdnum].Width, (int)scanBdRegionInfoList[bdnum].Height);
+                        Rectangle depRect = new Rectangle(scanBdPos.X, scanBdPos.Y, scanBdRegionInfoList[bdnum].Width, scanBdRegionInfoList[bdnum].Height);
                         // The FindAll filter above guarantees every board here overlaps, so the
                         // intersection is never empty.
                         depRect.Intersect(rect);
@@ -458,8 +458,8 @@ namespace SyveTra.GigabitSystem.UI
                         if (scanBdRegionInfo.SenderIndex == 255)    //当发送卡编号为0xff（255）时 为异形卡
                             continue;
                         Point scanBdPos = new Point(scanBdRegionInfo.X - screenPosition.X, scanBdRegionInfo.Y - screenPosition.Y);
-                        Rectangle depRect = new Rectangle(scanBdPos.X, scanBdPos.Y, (int)scanBdRegionInfo.Width,
-                            (int)scanBdRegionInfo.Height);
+                        Rectangle depRect = new Rectangle(scanBdPos.X, scanBdPos.Y, scanBdRegionInfo.Width,
+                            scanBdRegionInfo.Height);
                         if (depRect.IntersectsWith(rect))
                         {
                             depRect.Intersect(rect);
@@ -483,8 +483,8 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         ScanBoardRegionInfo scanBdRegionInfo = standLEDInfo[h, w];
                         Point scanBdPos = new Point(scanBdRegionInfo.X - screenPosition.X, scanBdRegionInfo.Y - screenPosition.Y);
-                        Rectangle depRect = new Rectangle(scanBdPos.X, scanBdPos.Y, (int)scanBdRegionInfo.Width,
-                            (int)scanBdRegionInfo.Height);
+                        Rectangle depRect = new Rectangle(scanBdPos.X, scanBdPos.Y, scanBdRegionInfo.Width,
+                            scanBdRegionInfo.Height);
                         if (depRect.IntersectsWith(rect))
                         {
                             depRect.Intersect(rect);

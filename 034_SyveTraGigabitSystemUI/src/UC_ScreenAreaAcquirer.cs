@@ -1559,10 +1559,10 @@ namespace SyveTra.GigabitSystem.UI
             bdInfo = new BoardAreaInfo();
             bdInfo.ModuleAreaInfo = new List<ModuleAreaInfo>();
             Evtavo.Platform.DAL.Player.Access.SyveTra.CommonData.CRectangle myRect= new Evtavo.Platform.DAL.Player.Access.SyveTra.CommonData.CRectangle();
-            myRect.X = (int)tampInfo.X;
-            myRect.Y = (int)tampInfo.Y;
-            myRect.Width = (int)tampInfo.Width;
-            myRect.Height = (int)tampInfo.Height;
+            myRect.X = tampInfo.X;
+            myRect.Y = tampInfo.Y;
+            myRect.Width = tampInfo.Width;
+            myRect.Height = tampInfo.Height;
             bdInfo.Rect = myRect;
             Evtavo.Platform.DAL.Player.Access.SyveTra.Correction.BorderLineInfo line=new Evtavo.Platform.DAL.Player.Access.SyveTra.Correction.BorderLineInfo();
             line.Color = Color.Green.ToArgb();

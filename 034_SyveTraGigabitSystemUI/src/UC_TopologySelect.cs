@@ -236,7 +236,7 @@ namespace SyveTra.GigabitSystem.UI
                         // In the combined view, regions are shifted by the screen's place in the
                         // combination (added). The single-screen view instead subtracts
                         // GetScreenPosition.
-                        Point toPos = new Point((int)srcPos.ScreenX, (int)srcPos.ScreenY);
+                        Point toPos = new Point(srcPos.ScreenX, srcPos.ScreenY);
                         if (lDisplayInfo.Type == LEDDisplyType.Complex) //复杂异型屏
                         {
                             isComplexScreen = true;
@@ -624,7 +624,7 @@ namespace SyveTra.GigabitSystem.UI
             sbSelectedAreaInfoList = new Dictionary<LedScreenInfo, List<ScanBoardSelectedAreaInfo>>();
             foreach (OneScreenInfoOfSupperDisplay lefAboutResolutionRatio in _physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList)
             {
-                int index = (int)lefAboutResolutionRatio.ScreenIndex;
+                int index = lefAboutResolutionRatio.ScreenIndex;
                 int findIndex = _physicalDisplayInfo.CurConfigLedInfoIndexDic[lefAboutResolutionRatio.CommPortName].FindIndex(a => a == index);
                 ILEDDisplayInfo curLedDisplayInfo = _physicalDisplayInfo.LedInfoDic[lefAboutResolutionRatio.CommPortName][findIndex];
                 Point curPos = curLedDisplayInfo.GetScreenPosition();
@@ -635,8 +635,8 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (curLedDisplayInfo.Type == LEDDisplyType.Complex) //复杂异型屏
                     {
-                        var selScreenRect = new Rectangle((int)lefAboutResolutionRatio.ScreenX, (int)lefAboutResolutionRatio.ScreenY,
-                            (int)lefAboutResolutionRatio.ScreenWidth, (int)lefAboutResolutionRatio.ScreenHeight); ;
+                        var selScreenRect = new Rectangle(lefAboutResolutionRatio.ScreenX, lefAboutResolutionRatio.ScreenY,
+                            lefAboutResolutionRatio.ScreenWidth, lefAboutResolutionRatio.ScreenHeight); ;
 
                         foreach (DataGridViewRow selRow in dataGridView_scanBdInfo.SelectedRows)
                         {
@@ -649,7 +649,7 @@ namespace SyveTra.GigabitSystem.UI
                             selSb.ConnectIndex--;
                             Point curScaPoint = new Point(selSb.X - curPos.X, selSb.Y - curPos.Y);
                             List<Rectangle> rects = new List<Rectangle>();
-                            var scaRect = new Rectangle(curScaPoint.X, curScaPoint.Y, (int)selSb.Width, (int)selSb.Height);
+                            var scaRect = new Rectangle(curScaPoint.X, curScaPoint.Y, selSb.Width, selSb.Height);
                             // A table row that does not overlap this screen's rectangle in the
                             // combination belongs to another screen and is skipped.
                             if (!selScreenRect.IntersectsWith(scaRect))
@@ -659,7 +659,7 @@ namespace SyveTra.GigabitSystem.UI
                             curScaPoint = new Point(curScaPoint.X - lefAboutResolutionRatio.ScreenX, curScaPoint.Y - lefAboutResolutionRatio.ScreenY);
                             // Selecting a cabinet in the table selects the whole card. The
                             // rectangle therefore starts at 0,0 and has the card's size.
-                            scaRect = new Rectangle(0, 0, (int)selSb.Width, (int)selSb.Height);
+                            scaRect = new Rectangle(0, 0, selSb.Width, selSb.Height);
                             rects.Add(scaRect);
                             sbSelectedAreaInfoListOfSingleScreen.Add(new ScanBoardSelectedAreaInfo(selSb, rects, curScaPoint));
                         }
@@ -680,7 +680,7 @@ namespace SyveTra.GigabitSystem.UI
                                 // it can be compared with grid regions, which were stored in
                                 // combined coordinates.
                                 Point curSbPoint = new Point(curSb.X - curPos.X, curSb.Y - curPos.Y);
-                                var curSbScreenRect = new Rectangle(curSbPoint.X + lefAboutResolutionRatio.ScreenX, curSbPoint.Y + lefAboutResolutionRatio.ScreenY, (int)curSb.Width, (int)curSb.Height);
+                                var curSbScreenRect = new Rectangle(curSbPoint.X + lefAboutResolutionRatio.ScreenX, curSbPoint.Y + lefAboutResolutionRatio.ScreenY, curSb.Width, curSb.Height);
                                 foreach (var sb in sgs)
                                 {
                                     var foreSbRect = sb.Region;
