@@ -737,10 +737,10 @@ namespace SyveTra.GigabitSystem.UI
             // GCLK frequency in MHz = 125 / (DclkUnitCycle * 2) * P / (M * N). For example, cycle
             // 5, P = 8, M = 1, N = 2 give 12.5 * 8 / 2 = 50.00. M and N come from the PMN tables
             // and are never zero there.
-            textBox_gclkFreq.Text = ((125.0 / (_scanBdProperty.DclkUnitCycle * 2)) * ((float)_scanBdProperty.GclkFreqP) / (_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN)).ToString("f2");
+            textBox_gclkFreq.Text = ((125.0 / (_scanBdProperty.DclkUnitCycle * 2)) * _scanBdProperty.GclkFreqP / (_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN)).ToString("f2");
             // This value is stored as float on the property, alongside the displayed text, and
             // drives the blank time label on the next line.
-            _scanBdProperty.GCLKRate2055 =(float)(125.0 / (_scanBdProperty.DclkUnitCycle * 2) * ((float)_scanBdProperty.GclkFreqP) / (_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN));
+            _scanBdProperty.GCLKRate2055 =(float)(125.0 / (_scanBdProperty.DclkUnitCycle * 2) * _scanBdProperty.GclkFreqP / (_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN));
             label_blankTimeUnit.Text = "(=" + (_scanBdProperty.GCLKRate2055 * _scanBdProperty.BlankUnitNumPerScan * 8 / 1000F).ToString("f2") + "us)";
 
             // 刷新率
@@ -1742,7 +1742,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 // Same frequency formula as UpdateCapability. For example, cycle 4, P = 8, M = 2,
                 // N = 1 give 15.625 * 4 = 62.50.
-                textBox_gclkFreq.Text = (125.0 / (_scanBdProperty.DclkUnitCycle * 2) * ((float)_scanBdProperty.GclkFreqP) / (_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN)).ToString("f2");
+                textBox_gclkFreq.Text = (125.0 / (_scanBdProperty.DclkUnitCycle * 2) * _scanBdProperty.GclkFreqP / (_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN)).ToString("f2");
                 UpdateCapability();
             }
         }
