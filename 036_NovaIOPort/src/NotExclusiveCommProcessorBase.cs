@@ -430,7 +430,7 @@ namespace Nova.IO.Port
                         {
                             if (_sendListRequest.Count > 0)
                             {
-                                findRequest = _sendListRequest[0] as CommPackageRequestBase;
+                                findRequest = _sendListRequest[0];
                             }
                             else
                                 findRequest = null;
