@@ -336,7 +336,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 //REG0X13[7:0] == 0x14 时为功耗优先
-                if ((RegValue[0x13] & ((int)0x00FF)) == 0x14)
+                if ((RegValue[0x13] & 0x00FF) == 0x14)
                 {
                     return 1;
                 }

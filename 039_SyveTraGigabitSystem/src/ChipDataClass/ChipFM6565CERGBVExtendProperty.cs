@@ -291,10 +291,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             for (int i = 0; i < REG_LENGTH; i++)
             {
-                this.RedProperty.RegValue[i] = (UInt16)(data[i * 8] | ((UInt16)data[i * 8 + 1] << 8));
-                this.GreenProperty.RegValue[i] = (UInt16)(data[i * 8 + 2] | ((UInt16)data[i * 8 + 3] << 8));
-                this.BlueProperty.RegValue[i] = (UInt16)(data[i * 8 + 4] | ((UInt16)data[i * 8 + 5] << 8));
-                this.VRedProperty.RegValue[i] = (UInt16)(data[i * 8 + 6] | ((UInt16)data[i * 8 + 7] << 8));
+                this.RedProperty.RegValue[i] = (UInt16)(data[i * 8] | (data[i * 8 + 1] << 8));
+                this.GreenProperty.RegValue[i] = (UInt16)(data[i * 8 + 2] | (data[i * 8 + 3] << 8));
+                this.BlueProperty.RegValue[i] = (UInt16)(data[i * 8 + 4] | (data[i * 8 + 5] << 8));
+                this.VRedProperty.RegValue[i] = (UInt16)(data[i * 8 + 6] | (data[i * 8 + 7] << 8));
             }
 
             return true;
@@ -486,7 +486,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // This reads the table cached by the constructor. A table assigned through
             // CurrentGainStepInfo's setter replaces it, and then it must contain key 124.
             RegistorGainMapping registorGainMapping = _currentGainStepInfo.GainStepMapping[(defalutStep)];
-            registorValue = (int)registorGainMapping.RegistorValue;
+            registorValue = registorGainMapping.RegistorValue;
             currentGain = registorGainMapping.CurrentGain;
 
         }

@@ -355,7 +355,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 // 计算亮度效率
                 double tempa = Convert.ToDouble(UShortOperation.GetBitsValue((_scanBdProperty.ChipPropey as ChipFM6565CERGBVExtendProperty).RedProperty.RegValue[7], 7, 0) * 4);         // PwmBitWidth
-                double tempb = 125.0 / this._scanBdProperty.DclkUnitCycle * ((float)this._scanBdProperty.GclkFreqP / (float)(this._scanBdProperty.GclkFreqM * this._scanBdProperty.GclkFreqN));
+                double tempb = 125.0 / this._scanBdProperty.DclkUnitCycle * (_scanBdProperty.GclkFreqP / (float)(this._scanBdProperty.GclkFreqM * this._scanBdProperty.GclkFreqN));
                 double tempc = 125.0 / this._scanBdProperty.DclkUnitCycle;
                 double tempd = (_totalGclkUintNumPerScan + this._blackingTime) / tempc;
                 // The frame share here always uses a fixed 0.1 ms, not _fieldWaitTime. The ratio
@@ -390,7 +390,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 try
                 {
                     //1个GCLK时钟周期对应的DCLK数
-                    float param = (float)extendProp.GclkFreqP / (float)(extendProp.GclkFreqM * extendProp.GclkFreqN);
+                    float param = extendProp.GclkFreqP / (float)(extendProp.GclkFreqM * extendProp.GclkFreqN);
                     // Register widths are summed, divided by P/(M·N), and then one is added. Any
                     // exception returns 0.
                     int t_r0 =

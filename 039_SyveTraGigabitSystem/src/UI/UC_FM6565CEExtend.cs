@@ -626,10 +626,10 @@ namespace SyveTra.GigabitSystem.UI
             ushort dataAddrHigh = (ushort)(dataAddr >> 16);
             ushort dataAddrLow = (ushort)dataAddr;
             PackageRequestWriteData requestWriteData = new PackageRequestWriteData(SelectedPortName,
-                                                                    (byte)254,
-                                                                    (byte)255,
-                                                                    (byte)1,
-                                                                    (byte)255,
+                                                                    254,
+                                                                    255,
+                                                                    1,
+                                                                    255,
                                                                     ushort.MaxValue,
                                                                     dataAddrHigh, dataAddrLow, 0x00,
                                                                     CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
@@ -654,14 +654,14 @@ namespace SyveTra.GigabitSystem.UI
 
             PackageRequestWriteData packReq = new PackageRequestWriteData(
                 SelectedPortName,
-                (byte)254,
+                254,
                 SystemAddress.SENDER_BROADCAST_ADDRESS,
-                (byte)1,
+                1,
                 SystemAddress.PORT_BROADCAST_ADDRESS,
                 SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                 (ushort)(address >> 16),
                 (ushort)(address),
-                (byte)0,
+                0,
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 null, false,
                 data, data.Length, null,
@@ -1680,7 +1680,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_DefalutValue
             // 
-            this.crystalButton_DefalutValue.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.crystalButton_DefalutValue.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.crystalButton_DefalutValue.AutoEllipsis = true;
             this.crystalButton_DefalutValue.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_DefalutValue.BottonActivatedColor = System.Drawing.Color.LimeGreen;
