@@ -609,14 +609,14 @@ namespace SyveTra.GigabitSystem.UI
                         // example, MinimumOE 40 at 90 % shows 36 ns. Negative values are treated
                         // as 0.
                         int mieOEValue = (ScanBdCapability.MinimumOE > 0) ? ScanBdCapability.MinimumOE : 0;
-                        label_MinOEVaue.Text = ((float)mieOEValue * (float)numericUpDown_lightTime.Value / 100).ToString() + " ns";
+                        label_MinOEVaue.Text = (mieOEValue * (float)numericUpDown_lightTime.Value / 100).ToString() + " ns";
 
                         comboBox_RefreshRate.Enabled = true;
 
                     }
                     // Blank time in microseconds is DclkUnitCycle × BlankUnitNumPerScan × 8 /
                     // 1000. For example, cycle 8 and blank 10 give 8 × 10 × 8 / 1000 = 0.64 µs.
-                    label_blankTimeUnit.Text = "(=" + ((float)_scanBdProperty.DclkUnitCycle * (float)_scanBdProperty.BlankUnitNumPerScan * 8 / 1000f).ToString("f2") + "us)";
+                    label_blankTimeUnit.Text = "(=" + (_scanBdProperty.DclkUnitCycle * (float)_scanBdProperty.BlankUnitNumPerScan * 8 / 1000f).ToString("f2") + "us)";
                     if (_scanBdProperty.StandardLedModuleProp.DriverChipType == ChipType.eMBI5124 ||
                         _scanBdProperty.StandardLedModuleProp.DriverChipType == ChipType.eTLC5958)
                     {
@@ -1395,7 +1395,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                int selectedIndex = comboBox_partNumPerRef.Items.IndexOf((int)_scanBdProperty.SubFields);
+                int selectedIndex = comboBox_partNumPerRef.Items.IndexOf(_scanBdProperty.SubFields);
                 if (selectedIndex == -1)
                 {
                     // A count that is not in the list falls back to 8, which is selected by value
@@ -1610,7 +1610,7 @@ namespace SyveTra.GigabitSystem.UI
             GrayLightScale grayScale = (GrayLightScale)comboBox_GrayScale.SelectedValue;
             byte grayBits = grayScale.GrayBit;
             GrayModeType grayMode = grayScale.GrayMode;
-            bool isSupport = CustomTransform.IsSupportPartNumPerRef((int)grayBits, partNumPerRef, _scanBdProperty.StandardLedModuleProp.DriverChipType);
+            bool isSupport = CustomTransform.IsSupportPartNumPerRef(grayBits, partNumPerRef, _scanBdProperty.StandardLedModuleProp.DriverChipType);
             return isSupport;
         }
 
@@ -1618,7 +1618,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             GrayLightScale grayScale = (GrayLightScale)comboBox_GrayScale.SelectedValue;
             byte grayBits = grayScale.GrayBit;
-            bool isSupport = CustomTransform.IsSupportLowGrayQuery((int)grayBits, _lowGrayQueryMode);
+            bool isSupport = CustomTransform.IsSupportLowGrayQuery(grayBits, _lowGrayQueryMode);
             return isSupport;
         }
 
@@ -2198,7 +2198,7 @@ namespace SyveTra.GigabitSystem.UI
             REFRESH_MULTIPLY = partNumber;
             InitRefreshRateControl(partNumber);
             comboBox_RefreshRate.SelectedIndex = selectedIndex;
-            int subFieldNumPerRef = GetSubFieldNumPerRef((int)_scanBdProperty.GrayDepth, _scanBdProperty.GrayMode
+            int subFieldNumPerRef = GetSubFieldNumPerRef(_scanBdProperty.GrayDepth, _scanBdProperty.GrayMode
                 , _scanBdProperty.GrayRealize, _scanBdProperty.LowGrayQuery, OEDiscriptionItemList);
             List<byte> subFieldValues;
             // The total subfield count is split across the parts. SubFieldPart is zeroed first so
@@ -2715,7 +2715,7 @@ namespace SyveTra.GigabitSystem.UI
             // The property is synced from the control after its range changes. NumericUpDown
             // clamps Value when Minimum or Maximum moves past it.
             _scanBdProperty.BlankUnitNumPerScan = (int)numericUpDown_lineBlank.Value;
-            label_blankTimeUnit.Text = "(=" + ((float)_scanBdProperty.DclkUnitCycle * (float)numericUpDown_lineBlank.Value * 8 / 1000f).ToString("f2") + "us)";
+            label_blankTimeUnit.Text = "(=" + (_scanBdProperty.DclkUnitCycle * (float)numericUpDown_lineBlank.Value * 8 / 1000f).ToString("f2") + "us)";
         }
 
         private void SetCtrEndPointRange()
@@ -3156,7 +3156,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.label_18BitModel.AutoSize = true;
             this.label_18BitModel.BackColor = System.Drawing.Color.LimeGreen;
-            this.label_18BitModel.Font = new System.Drawing.Font("宋体", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_18BitModel.Font = new System.Drawing.Font("宋体", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label_18BitModel.Location = new System.Drawing.Point(216, 32);
             this.label_18BitModel.Name = "label_18BitModel";
             this.label_18BitModel.Size = new System.Drawing.Size(39, 15);
