@@ -401,7 +401,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     // A divisor missing from the table is still shown, computed from the clock
                     // value, and marked invalid. For example, Clock 125 with cycle 3 shows "41.7".
-                    float val = (float)uiValue / (float)value;
+                    float val = uiValue / (float)value;
                     comboBox_ShiftClock.Text = val.ToString("f1");
                     SetParametesValid(SBCapNameType.DCLKFrequency, comboBox_ShiftClock, false);    //不在可选列表中则提示错误.
                 }

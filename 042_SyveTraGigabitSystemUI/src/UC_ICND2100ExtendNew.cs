@@ -301,9 +301,9 @@ namespace SyveTra.GigabitSystem.UI
                 string str = string.Empty;
                 // Success needs all three: ack code 0, successful communication and a successful
                 // package result.
-                if (((RecvedPackageRequestEventArgs)e).Request.AckCode == 0 &&
-              ((RecvedPackageRequestEventArgs)e).Request.CommResult == Nova.IO.Port.CommResults.Success
-              && ((RecvedPackageRequestEventArgs)e).Request.PackResult == PackageResults.ok)
+                if (e.Request.AckCode == 0 &&
+              e.Request.CommResult == Nova.IO.Port.CommResults.Success
+              && e.Request.PackResult == PackageResults.ok)
                 {
                     // The Chinese text is used only when the language table has no entry for the
                     // key.
@@ -515,8 +515,8 @@ namespace SyveTra.GigabitSystem.UI
             firstGroupBytes[4] = (Byte)(Convert.ToInt16(textBox_BLow.Text, 16));
             firstGroupBytes[5] = (Byte)(Convert.ToInt16(textBox_BHigh.Text, 16));
 
-            firstGroupBytes[6] = (Byte)(firstGroupBytes[0]);
-            firstGroupBytes[7] = (Byte)(firstGroupBytes[1]);
+            firstGroupBytes[6] = firstGroupBytes[0];
+            firstGroupBytes[7] = firstGroupBytes[1];
 
             _chip2100RGBVExtendPropey.FromFirstGroupBytes(firstGroupBytes);
         }
@@ -569,7 +569,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_Send
             // 
-            this.crystalButton_Send.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_Send.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_Send.AutoEllipsis = true;
             this.crystalButton_Send.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_Send.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -833,7 +833,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_Advance
             // 
-            this.crystalButton_Advance.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_Advance.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_Advance.AutoEllipsis = true;
             this.crystalButton_Advance.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_Advance.BottonActivatedColor = System.Drawing.Color.LimeGreen;
