@@ -584,7 +584,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if ((scanBdProp.ChipPropey != null) && (scanBdProp.ChipPropey is ChipCNS7153RGBVExtendProperty))
             {
                 (scanBdProp.ChipPropey as ChipCNS7153RGBVExtendProperty).ScanType =
-                    (byte)(ScanType)(scanBdProp.StandardLedModuleProp.ScanType);
+                    (byte)scanBdProp.StandardLedModuleProp.ScanType;
                 (scanBdProp.ChipPropey as ChipCNS7153RGBVExtendProperty).SubField = (byte)scanBdProp.SubFields;
             }
 

@@ -98,7 +98,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte KeenPointVoltage
         {
             get { return (byte)UShortOperation.GetBitsValue(RegThird, 14, 12); }
-            set { RegThird = UShortOperation.SetBitsValue(RegThird, 14, 12, (ushort)value); }
+            set { RegThird = UShortOperation.SetBitsValue(RegThird, 14, 12, value); }
         }
 
         /// <summary>
@@ -130,11 +130,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             if (gain <= 193)
             {
-                return (int)(gain + 63);
+                return gain + 63;
             }
             else
             {
-                return (int)((gain - 131) | 256);
+                return (gain - 131) | 256;
             }
         }
 
@@ -147,11 +147,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             if (regValue <= 256)
             {
-                return (int)(regValue - 63);
+                return regValue - 63;
             }
             else
             {
-                return (int)((regValue & 0xfeff) + 131);
+                return (regValue & 0xfeff) + 131;
             }
         }
 

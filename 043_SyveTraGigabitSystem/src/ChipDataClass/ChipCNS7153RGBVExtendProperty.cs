@@ -552,8 +552,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 return false;
             }
 
-            data[35] = (byte)3;
-            data[130] = (byte)2;
+            data[35] = 3;
+            data[130] = 2;
 
             data[93] = (byte)(scanProperty.MaxGammaValue);
             data[94]= (byte)(scanProperty.MaxGammaValue >> 8);

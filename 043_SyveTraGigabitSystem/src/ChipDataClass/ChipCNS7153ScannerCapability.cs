@@ -412,7 +412,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             //场周期扣除场等待时间后，剩余的时间占用整个场周期的比例
             float ratioA = (float)((_fieldPeriod - _fieldWaitTime) / (_fieldPeriod));
             //灯放个数占总GCLK个数的比例
-            float ratioB = (float)gclkNumPerPart / (float)(_totalGclkUnitNumPerScan + _blackingTime);
+            float ratioB = gclkNumPerPart / (float)(_totalGclkUnitNumPerScan + _blackingTime);
              
             return ratioA * ratioB;
         }

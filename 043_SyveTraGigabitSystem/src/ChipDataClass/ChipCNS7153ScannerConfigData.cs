@@ -126,9 +126,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (isSmartMode == true)
             {
                 // 2 is the smart-mode flag value, and 0 means it is off.
-                return (byte)2;
+                return 2;
             }
-            return (byte)0;
+            return 0;
         }
 
         /// <summary>
