@@ -2065,7 +2065,7 @@ namespace Nova.Control
                 // A vertical segment divides by zero, which gives ±Infinity, whose arctangent is
                 // 90 degrees. Identical points give NaN, but the method returns before the angle
                 // is used.
-                double clintecV = (double)(p2.Y - p1.Y) / (double)(p2.X - p1.X);
+                double clintecV = (p2.Y - p1.Y) / (double)(p2.X - p1.X);
                 double stageNum = Math.Atan(clintecV);
                 double angleNum = stageNum * 180.0 / Math.PI;
                 // The triangle points up before rotation, and the angle turns it clockwise on
