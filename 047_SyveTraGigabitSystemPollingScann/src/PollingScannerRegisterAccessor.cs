@@ -103,7 +103,7 @@ namespace SyveTra.GigabitSystem.PollingScannerRegister
                              List<ILEDDisplayInfo> lis = new List<ILEDDisplayInfo>();
                              lis.Add(led);
                              com_led.Add(com, lis);
-                             GetAllScreenPortLinkInfo((byte)0, com_led).Then(res =>
+                             GetAllScreenPortLinkInfo(0, com_led).Then(res =>
                              {
                                  if (res.Result != CheckResult.Success)
                                  {
@@ -185,7 +185,7 @@ namespace SyveTra.GigabitSystem.PollingScannerRegister
         {
             return new RSG.Promise<CheckResult>(
                          (resolver, reject) => {
-                             GetAllScreenPortLinkInfo((byte)0, led).Then(res =>
+                             GetAllScreenPortLinkInfo(0, led).Then(res =>
                              {
                                  if (res.Result != CheckResult.Success)
                                  {
@@ -245,7 +245,7 @@ namespace SyveTra.GigabitSystem.PollingScannerRegister
                 List<ILEDDisplayInfo> lis = new List<ILEDDisplayInfo>();
                 lis.Add(led);
                 com_led.Add(com, lis);
-                GetAllScreenPortLinkInfo((byte)0, com_led).Then(res =>
+                GetAllScreenPortLinkInfo(0, com_led).Then(res =>
                 {
                     if (res.Result != CheckResult.Success)
                     {
@@ -283,7 +283,7 @@ namespace SyveTra.GigabitSystem.PollingScannerRegister
                 List<ILEDDisplayInfo> lis = new List<ILEDDisplayInfo>();
                 lis.Add(led);
                 com_led.Add(com, lis);
-                GetAllScreenPortLinkInfoNew((byte)0, com_led,senderIndex).Then(res =>
+                GetAllScreenPortLinkInfoNew(0, com_led,senderIndex).Then(res =>
                 {
                     if (res.Result != CheckResult.Success)
                     {
@@ -322,7 +322,7 @@ namespace SyveTra.GigabitSystem.PollingScannerRegister
                 }
                 SenderPortLinkStatusAccessor accessor = new SenderPortLinkStatusAccessor(_proxy)
                 {
-                    PackLockID = (byte)0
+                    PackLockID = 0
                 };
 
                 if (!accessor.GetSenderPortStatusByCom(portName, s =>
