@@ -134,7 +134,7 @@ namespace SyveTra.GigabitSystem.UI
         public DialogResult MessageBoxShowNoInvoke(string message,
             MessageBoxButtons buttonType, MessageBoxIconType iconType = MessageBoxIconType.Information)
         {
-            return (DialogResult)CustomMessageBox.ShowCustomMessageBox(this, message,
+            return CustomMessageBox.ShowCustomMessageBox(this, message,
                 "", buttonType, iconType);
         }
 
