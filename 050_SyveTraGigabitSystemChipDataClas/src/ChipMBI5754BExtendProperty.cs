@@ -337,7 +337,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 			}
 			set
 			{
-				RegisterArray[2] = UShortOperation.SetBitsValue(RegisterArray[2], 14, 10, (ushort)value);
+				RegisterArray[2] = UShortOperation.SetBitsValue(RegisterArray[2], 14, 10, value);
 			}			
 		}
 
@@ -352,7 +352,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 			}
 			set
 			{
-				RegisterArray[2] = UShortOperation.SetBitsValue(RegisterArray[2], 9, 5, (ushort)value);
+				RegisterArray[2] = UShortOperation.SetBitsValue(RegisterArray[2], 9, 5, value);
 			}			
 		}
 
@@ -367,7 +367,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 			}
 			set
 			{
-				RegisterArray[2] = UShortOperation.SetBitsValue(RegisterArray[2], 4, 0, (ushort)value);
+				RegisterArray[2] = UShortOperation.SetBitsValue(RegisterArray[2], 4, 0, value);
 			}			
 		}
 
@@ -566,7 +566,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 			}
 			set
 			{
-				RegisterArray[0] = UShortOperation.SetBitsValue(RegisterArray[0], 5, 0, (ushort)value);
+				RegisterArray[0] = UShortOperation.SetBitsValue(RegisterArray[0], 5, 0, value);
 			}
 		}
     }

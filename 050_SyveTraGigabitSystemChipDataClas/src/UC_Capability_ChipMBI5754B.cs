@@ -203,7 +203,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // RefNumPerVs: 64 when it is 1, otherwise 32. For example, 64 × 60 Hz shows 3840.
                 if (((((_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty)).RedProperty).GrayDepth == Convert.ToByte(13)))
                 {
-                    int refreshRate = (int)_scanBdProperty.RefNumPerVs;
+                    int refreshRate = _scanBdProperty.RefNumPerVs;
                     if (((((_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty)).RedProperty).RefrashDouble == Convert.ToByte(1)))
                         refreshRate = 64;
                     else
@@ -341,12 +341,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if ((Convert.ToByte(this.numericUpDown_GrayDepth.Value) == 13))
             {
                 if (((_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).RedProperty.RefrashDouble == 1))
-                    this.numericUpDown_partNumPerRef.Value = (int)2;
+                    this.numericUpDown_partNumPerRef.Value = 2;
                 else
                     this.numericUpDown_partNumPerRef.Value = 1;
             }
             else
-                this.numericUpDown_partNumPerRef.Value = (int)(_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).RedProperty.RefrashDouble;
+                this.numericUpDown_partNumPerRef.Value = (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).RedProperty.RefrashDouble;
             UpdateCapability();
         }
 
@@ -571,15 +571,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // channels from the GCLK frequency. Running it therefore changes the stored property.
             if (gClockFreq <= 100)
             {
-                (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).RedProperty.TableLab = (byte)0;
-                (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).GreenProperty.TableLab = (byte)0;
-                (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).BlueProperty.TableLab = (byte)0;
+                (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).RedProperty.TableLab = 0;
+                (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).GreenProperty.TableLab = 0;
+                (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).BlueProperty.TableLab = 0;
             }
             else if (gClockFreq > 100 || gClockFreq <= 180)
             {
-                (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).RedProperty.TableLab = (byte)1;
-                (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).GreenProperty.TableLab = (byte)1;
-                (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).BlueProperty.TableLab = (byte)1;
+                (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).RedProperty.TableLab = 1;
+                (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).GreenProperty.TableLab = 1;
+                (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).BlueProperty.TableLab = 1;
             }
             else
                 return false;
@@ -880,9 +880,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     numericUpDown_partNumPerRef.Value = 1;
             }
             else
-                numericUpDown_partNumPerRef.Value = (int)(_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).RedProperty.RefrashDouble;
-            SetNumericUpDownControlValue(numericUpDown_G, (int)(_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).RedProperty.G);
-            SetNumericUpDownControlValue(numericUpDown_GrayDepth, (int)(_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).RedProperty.GrayDepth);
+                numericUpDown_partNumPerRef.Value = (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).RedProperty.RefrashDouble;
+            SetNumericUpDownControlValue(numericUpDown_G, (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).RedProperty.G);
+            SetNumericUpDownControlValue(numericUpDown_GrayDepth, (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).RedProperty.GrayDepth);
             SetNumericUpDownControlValue(numericUpDown_GradientTransitionOptimizationTime, (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).RedProperty.GradualTransitionOptimizationTime);
             SetNumericUpDownControlValue(numericUpDown_CompsentionTime, (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).RedProperty.LineBlankingTime);
             SetNumericUpDownControlValue(numericUpDown_GclkAdd, (_scanBdProperty.ChipPropey as ChipMBI5754BRGBVExtendProperty).RedProperty.GclkNumberAdd);
