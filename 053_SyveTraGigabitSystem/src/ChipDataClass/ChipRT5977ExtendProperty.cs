@@ -115,8 +115,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // named bitCount holds its lowest bit, both inclusive. Word 27 shows this: its
                 // fields 15..14, 13..8, 7..6 and 5..0 cover all sixteen bits exactly once. Width
                 // is high minus low plus one, here 7 - 2 + 1 = 6.
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(2);
+                byte startBitIndex = 7;
+                byte bitCount = 2;
                 // The (byte) cast keeps the low 8 bits of the result, which is enough for any
                 // field up to 8 bits wide.
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
@@ -127,11 +127,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // word 3 is handed back along with this one. Every setter in the class follows
                 // this read, change, store order.
                 ushort obj = RegisterArray[3];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(2);
+                byte startBitIndex = 7;
+                byte bitCount = 2;
                 // The setter does no range check of its own. Callers should keep the value within
                 // 0..63, the range a 6-bit field holds.
-                RegisterArray[3] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                RegisterArray[3] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -143,16 +143,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[3];
-                byte startBitIndex = (byte)(14);
-                byte bitCount = (byte)(10);
+                byte startBitIndex = 14;
+                byte bitCount = 10;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[3];
-                byte startBitIndex = (byte)(14);
-                byte bitCount = (byte)(10);
-                RegisterArray[3] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 14;
+                byte bitCount = 10;
+                RegisterArray[3] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -165,8 +165,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[7];
-                byte startBitIndex = (byte)(14);
-                byte bitCount = (byte)(14);
+                byte startBitIndex = 14;
+                byte bitCount = 14;
                 // Any nonzero field value reads as true; for this one-bit field that is just bit
                 // 14.
                 return UShortOperation.GetBitsValue(obj, startBitIndex, bitCount) > 0;
@@ -174,8 +174,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             set
             {
                 ushort obj = RegisterArray[7];
-                byte startBitIndex = (byte)(14);
-                byte bitCount = (byte)(14);
+                byte startBitIndex = 14;
+                byte bitCount = 14;
                 // true is stored as 1 and false as 0, so a one-bit field always gets a value it
                 // can hold.
                 RegisterArray[7] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)(value ? 1 : 0));
@@ -190,16 +190,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[7];
-                byte startBitIndex = (byte)(12);
-                byte bitCount = (byte)(11);
+                byte startBitIndex = 12;
+                byte bitCount = 11;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[7];
-                byte startBitIndex = (byte)(12);
-                byte bitCount = (byte)(11);
-                RegisterArray[7] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 12;
+                byte bitCount = 11;
+                RegisterArray[7] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -212,16 +212,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[7];
-                byte startBitIndex = (byte)(4);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 4;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[7];
-                byte startBitIndex = (byte)(4);
-                byte bitCount = (byte)(0);
-                RegisterArray[7] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 4;
+                byte bitCount = 0;
+                RegisterArray[7] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -234,16 +234,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[11];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 7;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[11];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(0);
-                RegisterArray[11] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 0;
+                RegisterArray[11] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -257,16 +257,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[13];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(12);
+                byte startBitIndex = 13;
+                byte bitCount = 12;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[13];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(12);
-                RegisterArray[13] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 13;
+                byte bitCount = 12;
+                RegisterArray[13] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -278,16 +278,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[13];
-                byte startBitIndex = (byte)(9);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 9;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[13];
-                byte startBitIndex = (byte)(9);
-                byte bitCount = (byte)(8);
-                RegisterArray[13] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 9;
+                byte bitCount = 8;
+                RegisterArray[13] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -299,15 +299,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[13];
-                byte startBitIndex = (byte)(4);
-                byte bitCount = (byte)(4);
+                byte startBitIndex = 4;
+                byte bitCount = 4;
                 return UShortOperation.GetBitsValue(obj, startBitIndex, bitCount) > 0;
             }
             set
             {
                 ushort obj = RegisterArray[13];
-                byte startBitIndex = (byte)(4);
-                byte bitCount = (byte)(4);
+                byte startBitIndex = 4;
+                byte bitCount = 4;
                 RegisterArray[13] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)(value ? 1 : 0));
             }
         }
@@ -320,15 +320,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[13];
-                byte startBitIndex = (byte)(0);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 0;
+                byte bitCount = 0;
                 return UShortOperation.GetBitsValue(obj, startBitIndex, bitCount) > 0;
             }
             set
             {
                 ushort obj = RegisterArray[13];
-                byte startBitIndex = (byte)(0);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 0;
+                byte bitCount = 0;
                 RegisterArray[13] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)(value ? 1 : 0));
             }
         }
@@ -342,15 +342,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[15];
-                byte startBitIndex = (byte)(14);
-                byte bitCount = (byte)(14);
+                byte startBitIndex = 14;
+                byte bitCount = 14;
                 return UShortOperation.GetBitsValue(obj, startBitIndex, bitCount) > 0;
             }
             set
             {
                 ushort obj = RegisterArray[15];
-                byte startBitIndex = (byte)(14);
-                byte bitCount = (byte)(14);
+                byte startBitIndex = 14;
+                byte bitCount = 14;
                 RegisterArray[15] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)(value ? 1 : 0));
             }
         }
@@ -363,16 +363,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[15];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(12);
+                byte startBitIndex = 13;
+                byte bitCount = 12;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[15];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(12);
-                RegisterArray[15] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 13;
+                byte bitCount = 12;
+                RegisterArray[15] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -385,16 +385,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[15];
-                byte startBitIndex = (byte)(9);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 9;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[15];
-                byte startBitIndex = (byte)(9);
-                byte bitCount = (byte)(8);
-                RegisterArray[15] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 9;
+                byte bitCount = 8;
+                RegisterArray[15] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -408,16 +408,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[17];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(4);
+                byte startBitIndex = 7;
+                byte bitCount = 4;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[17];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(4);
-                RegisterArray[17] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 4;
+                RegisterArray[17] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -429,16 +429,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[17];
-                byte startBitIndex = (byte)(11);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 11;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[17];
-                byte startBitIndex = (byte)(11);
-                byte bitCount = (byte)(8);
-                RegisterArray[17] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 11;
+                byte bitCount = 8;
+                RegisterArray[17] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -450,16 +450,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[17];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(12);
+                byte startBitIndex = 15;
+                byte bitCount = 12;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[17];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(12);
-                RegisterArray[17] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 12;
+                RegisterArray[17] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -472,16 +472,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[19];
-                byte startBitIndex = (byte)(3);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 3;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[19];
-                byte startBitIndex = (byte)(3);
-                byte bitCount = (byte)(0);
-                RegisterArray[19] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 3;
+                byte bitCount = 0;
+                RegisterArray[19] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -493,16 +493,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[19];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(4);
+                byte startBitIndex = 7;
+                byte bitCount = 4;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[19];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(4);
-                RegisterArray[19] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 4;
+                RegisterArray[19] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -514,16 +514,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[19];
-                byte startBitIndex = (byte)(11);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 11;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[19];
-                byte startBitIndex = (byte)(11);
-                byte bitCount = (byte)(8);
-                RegisterArray[19] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 11;
+                byte bitCount = 8;
+                RegisterArray[19] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -535,16 +535,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[19];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(12);
+                byte startBitIndex = 15;
+                byte bitCount = 12;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[19];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(12);
-                RegisterArray[19] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 12;
+                RegisterArray[19] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -557,16 +557,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[21];
-                byte startBitIndex = (byte)(10);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 10;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[21];
-                byte startBitIndex = (byte)(10);
-                byte bitCount = (byte)(8);
-                RegisterArray[21] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 10;
+                byte bitCount = 8;
+                RegisterArray[21] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -578,16 +578,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[21];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(4);
+                byte startBitIndex = 7;
+                byte bitCount = 4;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[21];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(4);
-                RegisterArray[21] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 4;
+                RegisterArray[21] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -599,15 +599,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[21];
-                byte startBitIndex = (byte)(3);
-                byte bitCount = (byte)(3);
+                byte startBitIndex = 3;
+                byte bitCount = 3;
                 return UShortOperation.GetBitsValue(obj, startBitIndex, bitCount) > 0;
             }
             set
             {
                 ushort obj = RegisterArray[21];
-                byte startBitIndex = (byte)(3);
-                byte bitCount = (byte)(3);
+                byte startBitIndex = 3;
+                byte bitCount = 3;
                 RegisterArray[21] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)(value ? 1 : 0));
             }
         }
@@ -620,15 +620,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[21];
-                byte startBitIndex = (byte)(2);
-                byte bitCount = (byte)(2);
+                byte startBitIndex = 2;
+                byte bitCount = 2;
                 return UShortOperation.GetBitsValue(obj, startBitIndex, bitCount) > 0;
             }
             set
             {
                 ushort obj = RegisterArray[21];
-                byte startBitIndex = (byte)(2);
-                byte bitCount = (byte)(2);
+                byte startBitIndex = 2;
+                byte bitCount = 2;
                 RegisterArray[21] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)(value ? 1 : 0));
             }
         }
@@ -642,16 +642,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[21];
-                byte startBitIndex = (byte)(1);
-                byte bitCount = (byte)(1);
+                byte startBitIndex = 1;
+                byte bitCount = 1;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[21];
-                byte startBitIndex = (byte)(1);
-                byte bitCount = (byte)(1);
-                RegisterArray[21] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 1;
+                byte bitCount = 1;
+                RegisterArray[21] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -663,15 +663,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[21];
-                byte startBitIndex = (byte)(0);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 0;
+                byte bitCount = 0;
                 return UShortOperation.GetBitsValue(obj, startBitIndex, bitCount) > 0;
             }
             set
             {
                 ushort obj = RegisterArray[21];
-                byte startBitIndex = (byte)(0);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 0;
+                byte bitCount = 0;
                 RegisterArray[21] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)(value ? 1 : 0));
             }
         }
@@ -686,16 +686,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[23];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[23];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
-                RegisterArray[23] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
+                RegisterArray[23] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -707,16 +707,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[23];
-                byte startBitIndex = (byte)(12);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 12;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[23];
-                byte startBitIndex = (byte)(12);
-                byte bitCount = (byte)(8);
-                RegisterArray[23] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 12;
+                byte bitCount = 8;
+                RegisterArray[23] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -728,16 +728,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[23];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[23];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
-                RegisterArray[23] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
+                RegisterArray[23] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -749,16 +749,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[23];
-                byte startBitIndex = (byte)(4);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 4;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[23];
-                byte startBitIndex = (byte)(4);
-                byte bitCount = (byte)(0);
-                RegisterArray[23] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 4;
+                byte bitCount = 0;
+                RegisterArray[23] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -770,16 +770,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[25];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[25];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
-                RegisterArray[25] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
+                RegisterArray[25] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -791,16 +791,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[25];
-                byte startBitIndex = (byte)(12);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 12;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[25];
-                byte startBitIndex = (byte)(12);
-                byte bitCount = (byte)(8);
-                RegisterArray[25] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 12;
+                byte bitCount = 8;
+                RegisterArray[25] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -812,16 +812,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[25];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[25];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
-                RegisterArray[25] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
+                RegisterArray[25] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -833,16 +833,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[25];
-                byte startBitIndex = (byte)(4);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 4;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[25];
-                byte startBitIndex = (byte)(4);
-                byte bitCount = (byte)(0);
-                RegisterArray[25] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 4;
+                byte bitCount = 0;
+                RegisterArray[25] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -855,16 +855,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[27];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[27];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
-                RegisterArray[27] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
+                RegisterArray[27] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -877,16 +877,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[27];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[27];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
-                RegisterArray[27] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
+                RegisterArray[27] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -898,16 +898,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[27];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[27];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
-                RegisterArray[27] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
+                RegisterArray[27] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -919,16 +919,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[27];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[27];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
-                RegisterArray[27] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
+                RegisterArray[27] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -942,16 +942,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[59];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[59];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
-                RegisterArray[59] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
+                RegisterArray[59] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -963,16 +963,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[59];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[59];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
-                RegisterArray[59] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
+                RegisterArray[59] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -986,16 +986,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[29];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[29];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
-                RegisterArray[29] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
+                RegisterArray[29] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1007,16 +1007,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[29];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[29];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
-                RegisterArray[29] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
+                RegisterArray[29] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1028,16 +1028,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[31];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[31];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
-                RegisterArray[31] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
+                RegisterArray[31] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1049,16 +1049,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[31];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[31];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
-                RegisterArray[31] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
+                RegisterArray[31] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1070,16 +1070,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[33];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[33];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
-                RegisterArray[33] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
+                RegisterArray[33] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1091,16 +1091,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[33];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[33];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
-                RegisterArray[33] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
+                RegisterArray[33] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1112,16 +1112,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[35];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[35];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
-                RegisterArray[35] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
+                RegisterArray[35] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1133,16 +1133,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[35];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[35];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
-                RegisterArray[35] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
+                RegisterArray[35] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1154,16 +1154,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[37];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[37];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
-                RegisterArray[37] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
+                RegisterArray[37] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1175,16 +1175,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[37];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[37];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
-                RegisterArray[37] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
+                RegisterArray[37] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1196,16 +1196,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[39];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[39];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
-                RegisterArray[39] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
+                RegisterArray[39] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1217,16 +1217,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[39];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[39];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
-                RegisterArray[39] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
+                RegisterArray[39] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1238,16 +1238,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[41];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[41];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
-                RegisterArray[41] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
+                RegisterArray[41] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1259,16 +1259,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[41];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[41];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
-                RegisterArray[41] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
+                RegisterArray[41] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1280,16 +1280,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[43];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[43];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
-                RegisterArray[43] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
+                RegisterArray[43] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1301,16 +1301,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[43];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[43];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
-                RegisterArray[43] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
+                RegisterArray[43] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1322,16 +1322,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[45];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[45];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
-                RegisterArray[45] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
+                RegisterArray[45] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1343,16 +1343,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[45];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[45];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
-                RegisterArray[45] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
+                RegisterArray[45] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1364,16 +1364,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[47];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[47];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
-                RegisterArray[47] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
+                RegisterArray[47] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1385,16 +1385,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[47];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[47];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
-                RegisterArray[47] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
+                RegisterArray[47] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1406,16 +1406,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[49];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[49];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
-                RegisterArray[49] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
+                RegisterArray[49] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1427,16 +1427,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[49];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[49];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
-                RegisterArray[49] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
+                RegisterArray[49] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1448,16 +1448,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[51];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[51];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
-                RegisterArray[51] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
+                RegisterArray[51] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1469,16 +1469,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[51];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[51];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
-                RegisterArray[51] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
+                RegisterArray[51] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1490,16 +1490,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[53];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[53];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
-                RegisterArray[53] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
+                RegisterArray[53] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1511,16 +1511,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[53];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[53];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
-                RegisterArray[53] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
+                RegisterArray[53] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1532,16 +1532,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[55];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[55];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
-                RegisterArray[55] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
+                RegisterArray[55] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1553,16 +1553,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[55];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[55];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
-                RegisterArray[55] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
+                RegisterArray[55] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1574,16 +1574,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[57];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[57];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(14);
-                RegisterArray[57] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 14;
+                RegisterArray[57] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1595,16 +1595,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[57];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[57];
-                byte startBitIndex = (byte)(13);
-                byte bitCount = (byte)(8);
-                RegisterArray[57] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 13;
+                byte bitCount = 8;
+                RegisterArray[57] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1617,16 +1617,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[29];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[29];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
-                RegisterArray[29] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
+                RegisterArray[29] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1638,16 +1638,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[29];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[29];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
-                RegisterArray[29] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
+                RegisterArray[29] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1659,16 +1659,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[31];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[31];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
-                RegisterArray[31] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
+                RegisterArray[31] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1680,16 +1680,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[31];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[31];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
-                RegisterArray[31] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
+                RegisterArray[31] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1701,16 +1701,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[33];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[33];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
-                RegisterArray[33] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
+                RegisterArray[33] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1722,16 +1722,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[33];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[33];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
-                RegisterArray[33] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
+                RegisterArray[33] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1743,16 +1743,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[35];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[35];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
-                RegisterArray[35] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
+                RegisterArray[35] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1764,16 +1764,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[35];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[35];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
-                RegisterArray[35] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
+                RegisterArray[35] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1785,16 +1785,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[37];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[37];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
-                RegisterArray[37] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
+                RegisterArray[37] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1806,16 +1806,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[37];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[37];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
-                RegisterArray[37] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
+                RegisterArray[37] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1827,16 +1827,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[39];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[39];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
-                RegisterArray[39] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
+                RegisterArray[39] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1848,16 +1848,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[39];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[39];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
-                RegisterArray[39] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
+                RegisterArray[39] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1869,16 +1869,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[41];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[41];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
-                RegisterArray[41] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
+                RegisterArray[41] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1890,16 +1890,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[41];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[41];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
-                RegisterArray[41] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
+                RegisterArray[41] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1911,16 +1911,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[43];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[43];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
-                RegisterArray[43] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
+                RegisterArray[43] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1932,16 +1932,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[43];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[43];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
-                RegisterArray[43] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
+                RegisterArray[43] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1953,16 +1953,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[45];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[45];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
-                RegisterArray[45] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
+                RegisterArray[45] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1974,16 +1974,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[45];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[45];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
-                RegisterArray[45] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
+                RegisterArray[45] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -1995,16 +1995,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[47];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[47];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
-                RegisterArray[47] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
+                RegisterArray[47] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2016,16 +2016,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[47];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[47];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
-                RegisterArray[47] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
+                RegisterArray[47] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2037,16 +2037,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[49];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[49];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
-                RegisterArray[49] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
+                RegisterArray[49] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2058,16 +2058,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[49];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[49];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
-                RegisterArray[49] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
+                RegisterArray[49] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2079,16 +2079,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[51];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[51];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
-                RegisterArray[51] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
+                RegisterArray[51] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2100,16 +2100,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[51];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[51];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
-                RegisterArray[51] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
+                RegisterArray[51] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2121,16 +2121,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[53];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[53];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
-                RegisterArray[53] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
+                RegisterArray[53] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2142,16 +2142,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[53];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[53];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
-                RegisterArray[53] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
+                RegisterArray[53] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2163,16 +2163,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[55];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[55];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
-                RegisterArray[55] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
+                RegisterArray[55] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2184,16 +2184,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[55];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[55];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
-                RegisterArray[55] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
+                RegisterArray[55] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2205,16 +2205,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[57];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[57];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
-                RegisterArray[57] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
+                RegisterArray[57] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2226,16 +2226,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[57];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[57];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
-                RegisterArray[57] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
+                RegisterArray[57] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2248,16 +2248,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[59];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[59];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
-                RegisterArray[59] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
+                RegisterArray[59] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2269,16 +2269,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[59];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[59];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
-                RegisterArray[59] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
+                RegisterArray[59] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2293,16 +2293,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[61];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 7;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[61];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(0);
-                RegisterArray[61] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 0;
+                RegisterArray[61] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2314,16 +2314,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[61];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 15;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[61];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(8);
-                RegisterArray[61] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 8;
+                RegisterArray[61] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2335,16 +2335,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[63];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 7;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[63];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(0);
-                RegisterArray[63] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 0;
+                RegisterArray[63] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2356,16 +2356,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[63];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 15;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[63];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(8);
-                RegisterArray[63] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 8;
+                RegisterArray[63] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2377,16 +2377,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[65];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 7;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[65];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(0);
-                RegisterArray[65] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 0;
+                RegisterArray[65] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2398,16 +2398,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[65];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 15;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[65];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(8);
-                RegisterArray[65] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 8;
+                RegisterArray[65] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2419,16 +2419,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[67];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 7;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[67];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(0);
-                RegisterArray[67] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 0;
+                RegisterArray[67] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2440,16 +2440,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[67];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 15;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[67];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(8);
-                RegisterArray[67] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 8;
+                RegisterArray[67] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2461,16 +2461,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[69];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 7;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[69];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(0);
-                RegisterArray[69] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 0;
+                RegisterArray[69] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2482,16 +2482,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[69];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 15;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[69];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(8);
-                RegisterArray[69] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 8;
+                RegisterArray[69] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2503,16 +2503,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[71];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 7;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[71];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(0);
-                RegisterArray[71] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 0;
+                RegisterArray[71] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2524,16 +2524,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[71];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 15;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[71];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(8);
-                RegisterArray[71] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 8;
+                RegisterArray[71] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2545,16 +2545,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[73];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 7;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[73];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(0);
-                RegisterArray[73] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 0;
+                RegisterArray[73] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2566,16 +2566,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[73];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 15;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[73];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(8);
-                RegisterArray[73] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 8;
+                RegisterArray[73] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2587,16 +2587,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[75];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 7;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[75];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(0);
-                RegisterArray[75] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 0;
+                RegisterArray[75] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2608,16 +2608,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[75];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 15;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[75];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(8);
-                RegisterArray[75] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 8;
+                RegisterArray[75] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2629,16 +2629,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[77];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 7;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[77];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(0);
-                RegisterArray[77] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 0;
+                RegisterArray[77] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2650,16 +2650,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[79];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[79];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(6);
-                RegisterArray[79] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 6;
+                RegisterArray[79] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2671,16 +2671,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[79];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[79];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
-                RegisterArray[79] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
+                RegisterArray[79] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2694,17 +2694,17 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[81];
-                byte startBitIndex = (byte)(11);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 11;
+                byte bitCount = 0;
                 // The getter casts to ushort so all 12 bits survive. Bits 15..12 of word 81 have
                 // no property.
-                return (ushort)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
+                return obj.GetBitsValue(startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[81];
-                byte startBitIndex = (byte)(11);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 11;
+                byte bitCount = 0;
                 // value is already a ushort, so no cast is needed here.
                 RegisterArray[81] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
@@ -2719,16 +2719,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[83];
-                byte startBitIndex = (byte)(14);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 14;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[83];
-                byte startBitIndex = (byte)(14);
-                byte bitCount = (byte)(8);
-                RegisterArray[83] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 14;
+                byte bitCount = 8;
+                RegisterArray[83] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2740,16 +2740,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[83];
-                byte startBitIndex = (byte)(4);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 4;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[83];
-                byte startBitIndex = (byte)(4);
-                byte bitCount = (byte)(0);
-                RegisterArray[83] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 4;
+                byte bitCount = 0;
+                RegisterArray[83] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2761,16 +2761,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[85];
-                byte startBitIndex = (byte)(14);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 14;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[85];
-                byte startBitIndex = (byte)(14);
-                byte bitCount = (byte)(8);
-                RegisterArray[85] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 14;
+                byte bitCount = 8;
+                RegisterArray[85] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2782,16 +2782,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[85];
-                byte startBitIndex = (byte)(6);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 6;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[85];
-                byte startBitIndex = (byte)(6);
-                byte bitCount = (byte)(0);
-                RegisterArray[85] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 6;
+                byte bitCount = 0;
+                RegisterArray[85] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2803,16 +2803,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[87];
-                byte startBitIndex = (byte)(11);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 11;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[87];
-                byte startBitIndex = (byte)(11);
-                byte bitCount = (byte)(8);
-                RegisterArray[87] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 11;
+                byte bitCount = 8;
+                RegisterArray[87] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2824,16 +2824,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[87];
-                byte startBitIndex = (byte)(1);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 1;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[87];
-                byte startBitIndex = (byte)(1);
-                byte bitCount = (byte)(0);
-                RegisterArray[87] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 1;
+                byte bitCount = 0;
+                RegisterArray[87] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2845,16 +2845,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[89];
-                byte startBitIndex = (byte)(14);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 14;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[89];
-                byte startBitIndex = (byte)(14);
-                byte bitCount = (byte)(8);
-                RegisterArray[89] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 14;
+                byte bitCount = 8;
+                RegisterArray[89] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2866,16 +2866,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[89];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 7;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[89];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(0);
-                RegisterArray[89] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 0;
+                RegisterArray[89] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2889,15 +2889,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[91];
-                byte startBitIndex = (byte)(0);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 0;
+                byte bitCount = 0;
                 return UShortOperation.GetBitsValue(obj, startBitIndex, bitCount) > 0;
             }
             set
             {
                 ushort obj = RegisterArray[91];
-                byte startBitIndex = (byte)(0);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 0;
+                byte bitCount = 0;
                 RegisterArray[91] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)(value ? 1 : 0));
             }
         }
@@ -2910,16 +2910,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[91];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(4);
+                byte startBitIndex = 7;
+                byte bitCount = 4;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[91];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(4);
-                RegisterArray[91] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 4;
+                RegisterArray[91] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2931,16 +2931,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[91];
-                byte startBitIndex = (byte)(11);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 11;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[91];
-                byte startBitIndex = (byte)(11);
-                byte bitCount = (byte)(8);
-                RegisterArray[91] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 11;
+                byte bitCount = 8;
+                RegisterArray[91] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2952,16 +2952,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[91];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(12);
+                byte startBitIndex = 15;
+                byte bitCount = 12;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[91];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(12);
-                RegisterArray[91] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 12;
+                RegisterArray[91] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2973,16 +2973,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[93];
-                byte startBitIndex = (byte)(3);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 3;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[93];
-                byte startBitIndex = (byte)(3);
-                byte bitCount = (byte)(0);
-                RegisterArray[93] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 3;
+                byte bitCount = 0;
+                RegisterArray[93] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -2994,16 +2994,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[93];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(4);
+                byte startBitIndex = 7;
+                byte bitCount = 4;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[93];
-                byte startBitIndex = (byte)(7);
-                byte bitCount = (byte)(4);
-                RegisterArray[93] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 7;
+                byte bitCount = 4;
+                RegisterArray[93] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -3015,16 +3015,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[93];
-                byte startBitIndex = (byte)(11);
-                byte bitCount = (byte)(8);
+                byte startBitIndex = 11;
+                byte bitCount = 8;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[93];
-                byte startBitIndex = (byte)(11);
-                byte bitCount = (byte)(8);
-                RegisterArray[93] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 11;
+                byte bitCount = 8;
+                RegisterArray[93] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -3036,16 +3036,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[93];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(12);
+                byte startBitIndex = 15;
+                byte bitCount = 12;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[93];
-                byte startBitIndex = (byte)(15);
-                byte bitCount = (byte)(12);
-                RegisterArray[93] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 15;
+                byte bitCount = 12;
+                RegisterArray[93] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -3057,16 +3057,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[15];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[15];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
-                RegisterArray[15] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
+                RegisterArray[15] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -3075,16 +3075,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[15];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[15];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
-                RegisterArray[15] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
+                RegisterArray[15] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
 
@@ -3093,16 +3093,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 ushort obj = RegisterArray[15];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
                 return (byte)UShortOperation.GetBitsValue(obj, startBitIndex, bitCount);
             }
             set
             {
                 ushort obj = RegisterArray[15];
-                byte startBitIndex = (byte)(5);
-                byte bitCount = (byte)(0);
-                RegisterArray[15] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, (ushort)value);
+                byte startBitIndex = 5;
+                byte bitCount = 0;
+                RegisterArray[15] = UShortOperation.SetBitsValue(obj, startBitIndex, bitCount, value);
             }
         }
     }

@@ -817,7 +817,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // The logarithm is truncated, so a value that is not a power of two plus one
                 // rounds down. For example, 20 gives log2(19) = 4.25, which is stored as 4 and
                 // reads back as 17.
-                VRedProperty.RegisterArray[1] = VRedProperty.RegisterArray[1].SetBitsValue(3, 1, (ushort)(byte)Math.Log(value - 1, 2));
+                VRedProperty.RegisterArray[1] = VRedProperty.RegisterArray[1].SetBitsValue(3, 1, (byte)Math.Log(value - 1, 2));
             }
         }
         /// <summary>

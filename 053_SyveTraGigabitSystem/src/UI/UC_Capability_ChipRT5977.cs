@@ -189,18 +189,18 @@ namespace SyveTra.GigabitSystem.UI
             // in this table leaves Scramble at whatever it already held.
             Dictionary<GrayGclkCombo, int> dic = new Dictionary<GrayGclkCombo, int>
             {
-                {new GrayGclkCombo(){GrayDepth=(byte)0,GclkTemp=17},32},
-                {new GrayGclkCombo(){GrayDepth=(byte)0,GclkTemp=9},64},
-                {new GrayGclkCombo(){GrayDepth=(byte)0,GclkTemp=5},128},
-                {new GrayGclkCombo(){GrayDepth=(byte)1,GclkTemp=33},32},
-                {new GrayGclkCombo(){GrayDepth=(byte)1,GclkTemp=17},64},
-                {new GrayGclkCombo(){GrayDepth=(byte)1,GclkTemp=9},128},
-                {new GrayGclkCombo(){GrayDepth=(byte)2,GclkTemp=65},32},
-                {new GrayGclkCombo(){GrayDepth=(byte)2,GclkTemp=33},64},
-                {new GrayGclkCombo(){GrayDepth=(byte)2,GclkTemp=17},128},
-                {new GrayGclkCombo(){GrayDepth=(byte)3,GclkTemp=129},32},
-                {new GrayGclkCombo(){GrayDepth=(byte)3,GclkTemp=65},64},
-                {new GrayGclkCombo(){GrayDepth=(byte)3,GclkTemp=33},128}
+                {new GrayGclkCombo(){GrayDepth=0,GclkTemp=17},32},
+                {new GrayGclkCombo(){GrayDepth=0,GclkTemp=9},64},
+                {new GrayGclkCombo(){GrayDepth=0,GclkTemp=5},128},
+                {new GrayGclkCombo(){GrayDepth=1,GclkTemp=33},32},
+                {new GrayGclkCombo(){GrayDepth=1,GclkTemp=17},64},
+                {new GrayGclkCombo(){GrayDepth=1,GclkTemp=9},128},
+                {new GrayGclkCombo(){GrayDepth=2,GclkTemp=65},32},
+                {new GrayGclkCombo(){GrayDepth=2,GclkTemp=33},64},
+                {new GrayGclkCombo(){GrayDepth=2,GclkTemp=17},128},
+                {new GrayGclkCombo(){GrayDepth=3,GclkTemp=129},32},
+                {new GrayGclkCombo(){GrayDepth=3,GclkTemp=65},64},
+                {new GrayGclkCombo(){GrayDepth=3,GclkTemp=33},128}
             };
             var key = new GrayGclkCombo { GrayDepth = grayDepth, GclkTemp = gclkTemp };
             int value;
@@ -574,7 +574,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 if (bFind == false)
                 {
-                     float Div = (float)clk / (float)unitCycle;
+                     float Div = clk / (float)unitCycle;
                     this.comboBox_ShiftClock.Text = Div.ToString("f1");
 
                     SetParametesValid(SBCapNameType.ShiftClock, this.comboBox_ShiftClock, false);
@@ -658,7 +658,7 @@ namespace SyveTra.GigabitSystem.UI
                 int dUnitCyc = _scanBdProperty.GCLKRate;
                 // Truncating percentage of the GCLK cycle spent high. For example, duty 11 of rate
                 // 22 gives 50.
-                int occupy = (int)(((float)dHigh / (float)dUnitCyc) * 100);
+                int occupy = (int)((dHigh / (float)dUnitCyc) * 100);
                 foreach (int v in new int[] { 25, 50, 75 })
                 {
                     if (Convert.ToByte(((float)v * dUnitCyc) / (100)) == dHigh)
@@ -822,7 +822,7 @@ namespace SyveTra.GigabitSystem.UI
                         // For 50% of 5, the 2.5 rounds to even and gives 2.
                         byte u8Value = Convert.ToByte(fOccupy * _scanBdProperty.DclkUnitCycle / 100.0f);
 
-                        u8Value = (byte)Math.Min((int)u8Value, _scanBdProperty.DclkUnitCycle - 1);
+                        u8Value = (byte)Math.Min(u8Value, _scanBdProperty.DclkUnitCycle - 1);
                         _scanBdProperty.DclkHigh = u8Value;
                     }
                 }

@@ -35,13 +35,13 @@ namespace SyveTra.GigabitSystem.UI
             // handler on these check boxes runs while the page is being filled.
             checkBox_BlackScreenPowerSaving.Checked = extendProperty.RedProperty.BlackScreenPowerSaving;
 
-            SetComBoxControlValue(comboBoxWithTooltip_DynamicPowerSavingLevelR, (int)_extendProperty.RedProperty.DynamicPowerSavingLevel);
-            SetComBoxControlValue(comboBoxWithTooltip_DynamicPowerSavingLevelG, (int)_extendProperty.GreenProperty.DynamicPowerSavingLevel);
-            SetComBoxControlValue(comboBoxWithTooltip_DynamicPowerSavingLevelB, (int)_extendProperty.BlueProperty.DynamicPowerSavingLevel);
+            SetComBoxControlValue(comboBoxWithTooltip_DynamicPowerSavingLevelR, _extendProperty.RedProperty.DynamicPowerSavingLevel);
+            SetComBoxControlValue(comboBoxWithTooltip_DynamicPowerSavingLevelG, _extendProperty.GreenProperty.DynamicPowerSavingLevel);
+            SetComBoxControlValue(comboBoxWithTooltip_DynamicPowerSavingLevelB, _extendProperty.BlueProperty.DynamicPowerSavingLevel);
 
-            SetComBoxControlValue(numericUpDown_DynamicPowerSavingTimeR, (int)_extendProperty.RedProperty.DynamicPowerSavingTime);
-            SetComBoxControlValue(numericUpDown_DynamicPowerSavingTimeG, (int)_extendProperty.GreenProperty.DynamicPowerSavingTime);
-            SetComBoxControlValue(numericUpDown_DynamicPowerSavingTimeB, (int)_extendProperty.BlueProperty.DynamicPowerSavingTime);
+            SetComBoxControlValue(numericUpDown_DynamicPowerSavingTimeR, _extendProperty.RedProperty.DynamicPowerSavingTime);
+            SetComBoxControlValue(numericUpDown_DynamicPowerSavingTimeG, _extendProperty.GreenProperty.DynamicPowerSavingTime);
+            SetComBoxControlValue(numericUpDown_DynamicPowerSavingTimeB, _extendProperty.BlueProperty.DynamicPowerSavingTime);
 
             // The value goes through SetNumericUpDownControlValue rather than straight into Value,
             // and every numeric setting below follows the same pattern.
@@ -111,7 +111,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // This is one shared control fed from the red channel only. The value is cast to int
             // before it is passed on.
-            SetNumericUpDownControlValue(numericUpDownlabel_ShadowEliminationTime, (int)extendProperty.RedProperty.ShadowEliminationTime);
+            SetNumericUpDownControlValue(numericUpDownlabel_ShadowEliminationTime, extendProperty.RedProperty.ShadowEliminationTime);
 
             // The BlankEnhance check boxes show ShadowEhancedModeEn, and the BlankingMode combo
             // boxes further down show ShadowEhancedMode. The control names and property names
@@ -125,9 +125,9 @@ namespace SyveTra.GigabitSystem.UI
             checkBox_HighlightingAndShadingOfFirstLineG.Checked = extendProperty.GreenProperty.HighlightingAndShadingOfFirstLine;
             checkBox_HighlightingAndShadingOfFirstLineB.Checked = extendProperty.BlueProperty.HighlightingAndShadingOfFirstLine;
 
-            SetComBoxControlValue(comboBoxWithTooltip_BlankingModeR, (int)_extendProperty.RedProperty.ShadowEhancedMode);
-            SetComBoxControlValue(comboBoxWithTooltip_BlankingModeG, (int)_extendProperty.GreenProperty.ShadowEhancedMode);
-            SetComBoxControlValue(comboBoxWithTooltip_BlankingModeB, (int)_extendProperty.BlueProperty.ShadowEhancedMode);
+            SetComBoxControlValue(comboBoxWithTooltip_BlankingModeR, _extendProperty.RedProperty.ShadowEhancedMode);
+            SetComBoxControlValue(comboBoxWithTooltip_BlankingModeG, _extendProperty.GreenProperty.ShadowEhancedMode);
+            SetComBoxControlValue(comboBoxWithTooltip_BlankingModeB, _extendProperty.BlueProperty.ShadowEhancedMode);
 
             // ShadowTimeOpen has a single check box, so only the red channel's value is shown.
             checkBox_ShadowTimeOpen.Checked = extendProperty.RedProperty.ShadowTimeOpen;
