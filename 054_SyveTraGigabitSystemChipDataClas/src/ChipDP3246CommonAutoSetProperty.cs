@@ -680,8 +680,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // next packet.
             SyveTra.GigabitSystem.Common.RegisterAddress reg = new SyveTra.GigabitSystem.Common.RegisterAddress()
             {
-                HightAddress = (ushort)512,
-                LowAddress = (ushort)260
+                HightAddress = 512,
+                LowAddress = 260
             };
             scanParamList.Add(new ScanParamRegisterSendCmd()
             {

@@ -123,8 +123,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // Sub-field count from the property is passed in as the row count (partNumPerRef); the
             // narrowing (ushort) of the gclk unit total further down drops any value above 65535.
-            bool flag = UpdateParameters((int)scanBdProperty.DclkUnitCycle, scanBdProperty.RefNumPerVs, (int)scanBdProperty.StandardLedModuleProp.ScanType,
-                (int)scanBdProperty.GrayDepth, vsFreq, scanBdProperty.BlankUnitNumPerScan, scanBdProperty.SubFields,
+            bool flag = UpdateParameters(scanBdProperty.DclkUnitCycle, scanBdProperty.RefNumPerVs, (int)scanBdProperty.StandardLedModuleProp.ScanType,
+                scanBdProperty.GrayDepth, vsFreq, scanBdProperty.BlankUnitNumPerScan, scanBdProperty.SubFields,
                 scanBdProperty.CtrlEndPoint, scanBdProperty.StandardLedModuleProp.DriverChipType, scanBdProperty.GrayRealize);
 
             scanBdProperty.TotalUnitNum = _totalUnitNumOfPerSubField;
@@ -259,7 +259,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // TotalPointInTable使用到了module.SerialColorNum，因此这里不应该再次乘以SerialColorNum（SerialColorNum专指“串彩扫描”中的串行彩色数）
                 if ( module.ScreenDriveType == ScreenDriveType.NationStarChipCascadeScan )
                 {
-                    this._shiftNumPerSubField = ( int ) module.SerialColorNum * this._shiftNumPerSubField;
+                    this._shiftNumPerSubField = module.SerialColorNum * this._shiftNumPerSubField;
                 }
                 if (this._scanBdProperty.IsSymmetricalOutputMode)
                 {

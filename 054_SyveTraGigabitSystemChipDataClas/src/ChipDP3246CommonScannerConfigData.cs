@@ -20,7 +20,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
         public override byte ChipLibVersion
         {
-            get { return (byte)0x00; }
+            get { return 0x00; }
         }
         #endregion
 

@@ -768,7 +768,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 }
                 if (!isFound)
                 {
-                    float clkValue = (float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                    float clkValue = _clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
                     this.comboBox_ShiftClock.Text = clkValue.ToString("f2");
                     SetParametesValid(SBCapNameType.ShiftUnitNum, comboBox_ShiftClock, false);
                 }
@@ -891,7 +891,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 for (int i = 1; i <= 200; ++i)
                 {
                     if (_bRefreshMultiply)
-                        comboBox_RefreshRate.Items.Add(i * _senderProperty.FieldRate * (int)partNum);
+                        comboBox_RefreshRate.Items.Add(i * _senderProperty.FieldRate * partNum);
                     else
                         comboBox_RefreshRate.Items.Add(i * _senderProperty.FieldRate);
                 }
@@ -1213,7 +1213,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         // of a cycle of 8 gives 4. The result is capped at cycle − 1, so the clock
                         // always has a low part.
                         Byte occupyCount = Convert.ToByte(occupy * _scanBdProperty.DclkUnitCycle / 100.0f);
-                        occupyCount = (Byte)Math.Min((int)occupyCount, _scanBdProperty.DclkUnitCycle - 1);
+                        occupyCount = (Byte)Math.Min(occupyCount, _scanBdProperty.DclkUnitCycle - 1);
                         _scanBdProperty.DclkHigh = occupyCount;
                     }
 
@@ -1268,7 +1268,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int count = subfieldPart.Count;
             // Only the first MAX_SUBFIELDPART_COUNT parts fit in the fixed array. Any extra parts
             // are dropped.
-            count = Math.Min(count, (int)MaxValue.MAX_SUBFIELDPART_COUNT);
+            count = Math.Min(count, MaxValue.MAX_SUBFIELDPART_COUNT);
             for (int i = 0; i < count; i++)
             {
                 _scanBdProperty.SubFieldPart[i] = subfieldPart[i];
@@ -1351,7 +1351,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             GrayLightScale grayLightScale = (GrayLightScale)cb_GrayScale.SelectedValue;
             Byte grayBit = grayLightScale.GrayBit;
             GrayModeType grayMode = grayLightScale.GrayMode;
-            return CustomTransform.IsSupportHGHRMode((int)grayBit, grayMode);
+            return CustomTransform.IsSupportHGHRMode(grayBit, grayMode);
         }
 
         private void SaveClkDataTransMode()
@@ -1497,7 +1497,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (CustomTransform.IsSerialDecode(scanBdProp.StandardLedModuleProp.DecType) &&
                 scanBdProp.StandardLedModuleProp.DecType != DecodeType.DECODE_5958 && scanBdProp.StandardLedModuleProp.DecType != DecodeType.DECODE_5958_A)
             {
-                minBlankTime = (int)CustomTransform.GetSerialDecodeDefalutBlankTime(scanBdProp.StandardLedModuleProp.ScanType, scanBdProp.SerialDecodeRepeatTimes);
+                minBlankTime = CustomTransform.GetSerialDecodeDefalutBlankTime(scanBdProp.StandardLedModuleProp.ScanType, scanBdProp.SerialDecodeRepeatTimes);
             }
             SetValidateControl(numUD_lineBlank, minBlankTime, 300, blankTime, out isValid);
         }
@@ -1815,7 +1815,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public bool CheckBox_ShadowEliminationEnhancedEnableValue
         {
-            get { return (bool)this.checkBox_ShadowEliminationEnhancedEnable.Checked; }
+            get { return checkBox_ShadowEliminationEnhancedEnable.Checked; }
             set { this.checkBox_ShadowEliminationEnhancedEnable.Checked = value; }
         }
 
@@ -1827,14 +1827,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get { return Convert.ToByte(this.numUD_ShadowEliminationPotentialLevel.Value); }
             set
             {
-                if ((decimal)value == numUD_ShadowEliminationPotentialLevel.Value)
+                if (value == numUD_ShadowEliminationPotentialLevel.Value)
                     return;
-                if ((decimal)value > this.numUD_ShadowEliminationPotentialLevel.Maximum)
+                if (value > this.numUD_ShadowEliminationPotentialLevel.Maximum)
                     this.numUD_ShadowEliminationPotentialLevel.Value = this.numUD_ShadowEliminationPotentialLevel.Maximum;
-                else if ((decimal)value < this.numUD_ShadowEliminationPotentialLevel.Minimum)
+                else if (value < this.numUD_ShadowEliminationPotentialLevel.Minimum)
                     this.numUD_ShadowEliminationPotentialLevel.Value = this.numUD_ShadowEliminationPotentialLevel.Minimum;
                 else
-                    this.numUD_ShadowEliminationPotentialLevel.Value = (decimal)value;
+                    this.numUD_ShadowEliminationPotentialLevel.Value = value;
                 this.numUD_ShadowEliminationPotentialLevel.Text = this.numUD_ShadowEliminationPotentialLevel.Value.ToString();
             }
         }
@@ -1916,7 +1916,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             else if (_scanBdProperty.LineScanTime < numUD_TDelayNum.Minimum)
             {
-                numUD_TDelayNum.Value = (decimal)(int)numUD_TDelayNum.Minimum;
+                numUD_TDelayNum.Value = (int)numUD_TDelayNum.Minimum;
             }
             else
             {
