@@ -78,7 +78,7 @@ namespace SyveTra.GigabitSystem.UI
                         // keeps its own size and is just centred.
                         if (nLeft > TargetBmp.Width)
                         {
-                            multiple = (double)((double)TargetBmp.Width / (double)SourceBmp.Width);
+                            multiple = (double)(TargetBmp.Width / (double)SourceBmp.Width);
                             nLeft = (int)(nLeft * multiple);
                             nTop = (int)(nTop * multiple);
                         }
