@@ -183,9 +183,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                BlueProperty.RegValue[0] = UShortOperation.SetBitsValue(BlueProperty.RegValue[0], 15, 10, (ushort)value);
-                GreenProperty.RegValue[0] = UShortOperation.SetBitsValue(GreenProperty.RegValue[0], 15, 10, (ushort)value);
-                RedProperty.RegValue[0] = UShortOperation.SetBitsValue(RedProperty.RegValue[0], 15, 10, (ushort)value);
+                BlueProperty.RegValue[0] = UShortOperation.SetBitsValue(BlueProperty.RegValue[0], 15, 10, value);
+                GreenProperty.RegValue[0] = UShortOperation.SetBitsValue(GreenProperty.RegValue[0], 15, 10, value);
+                RedProperty.RegValue[0] = UShortOperation.SetBitsValue(RedProperty.RegValue[0], 15, 10, value);
             }
         }
 
@@ -288,11 +288,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Turning low power on or off always clears register 23 bit 6 and register 17 bit
                 // 1. NormalMode sets those two bits when it is turned off, so the two setters are
                 // not exact opposites.
-                SetRegValue(23, (ushort)0, 6, 6);
+                SetRegValue(23, 0, 6, 6);
                 SetRegValue(17, valueTemp, 5, 5);
                 SetRegValue(17, valueTemp, 4, 4);
                 SetRegValue(17, valueTemp, 2, 2);
-                SetRegValue(17, (ushort)0, 1, 1);
+                SetRegValue(17, 0, 1, 1);
                 SetRegValue(11, valueTemp, 8, 8);
             }
         }
