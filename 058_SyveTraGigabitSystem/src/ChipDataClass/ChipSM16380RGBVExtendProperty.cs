@@ -609,13 +609,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Register 0 of all four colours, little-endian, 8 bytes.
             byte[] sendData = new byte[8];
             sendData[0] = (byte)this.RedExtendProperty.RegisterArray[0];
-            sendData[1] = (byte)((int)this.RedExtendProperty.RegisterArray[0] >> 8);
+            sendData[1] = (byte)(this.RedExtendProperty.RegisterArray[0] >> 8);
             sendData[2] = (byte)this.GreenExtendProperty.RegisterArray[0];
-            sendData[3] = (byte)((int)this.GreenExtendProperty.RegisterArray[0] >> 8);
+            sendData[3] = (byte)(this.GreenExtendProperty.RegisterArray[0] >> 8);
             sendData[4] = (byte)this.BlueExtendProperty.RegisterArray[0];
-            sendData[5] = (byte)((int)this.BlueExtendProperty.RegisterArray[0] >> 8);
+            sendData[5] = (byte)(this.BlueExtendProperty.RegisterArray[0] >> 8);
             sendData[6] = (byte)this.VRedExtendProperty.RegisterArray[0];
-            sendData[7] = (byte)((int)this.VRedExtendProperty.RegisterArray[0] >> 8);
+            sendData[7] = (byte)(this.VRedExtendProperty.RegisterArray[0] >> 8);
 
             return sendData;
         }
@@ -944,7 +944,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 { 
                      // The whole 56-byte special group goes in one command, at the address given
                      // by SpecialRegisterAddr.
-                     Address = new SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress{ HightAddress = (ushort)0x1B00, LowAddress = (ushort)0x0000},
+                     Address = new SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress{ HightAddress = 0x1B00, LowAddress = 0x0000},
                      RegisterData = GetSpecialGroupBytes(),
                      RegisterType = RegisterGroupType.Correction
                 }
@@ -964,7 +964,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 new ScanParamRegisterReadCmd()
                 { 
                    ReadParamDataLength = SpecialDataLen,
-                   Address = new SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress{ HightAddress = (ushort)0x1B00, LowAddress = (ushort)0x0000}
+                   Address = new SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress{ HightAddress = 0x1B00, LowAddress = 0x0000}
                 }
             };
 

@@ -985,17 +985,17 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // A GCLKPhase outside 0..9, the up-down range, is reset to 5, the designer
                 // default, before it is shown.
-                int gclkPhase = (int)_scanBdProperty.GCLKPhase;
+                int gclkPhase = _scanBdProperty.GCLKPhase;
                 if (gclkPhase < 0 || gclkPhase > 9)
                 {
                     gclkPhase = 5;
                 }
                 SetNumericUpDownControlValue(numericUpDown_GCLKPhase, gclkPhase);
 
-                int gclkHigh = (int)_scanBdProperty.GCLKDuty;
+                int gclkHigh = _scanBdProperty.GCLKDuty;
                 // Duty percent is GCLKDuty over GCLKRate, truncated, then clamped to 25..75.
                 // Example: GCLKDuty 3 at GCLKRate 10 gives 30.
-                int dutyPercent = (int)((float)gclkHigh / (float)_scanBdProperty.GCLKRate * 100);
+                int dutyPercent = (int)(gclkHigh / (float)_scanBdProperty.GCLKRate * 100);
                 if (dutyPercent < 25)
                 {
                     dutyPercent = 25;
