@@ -419,17 +419,17 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void UpdateOrdinaryUI()
         {
-            SetComBoxControlValue(this.comboBox_rFirstLineSlantsDarkOptimization, (int)this._extendProperty.RedProperty.FirstLineSlantsDarkOpt);
-            SetComBoxControlValue(this.comboBox_gFirstLineSlantsDarkOptimization, (int)this._extendProperty.GreenProperty.FirstLineSlantsDarkOpt);
-            SetComBoxControlValue(this.comboBox_bFirstLineSlantsDarkOptimization, (int)this._extendProperty.BlueProperty.FirstLineSlantsDarkOpt);
+            SetComBoxControlValue(this.comboBox_rFirstLineSlantsDarkOptimization, _extendProperty.RedProperty.FirstLineSlantsDarkOpt);
+            SetComBoxControlValue(this.comboBox_gFirstLineSlantsDarkOptimization, _extendProperty.GreenProperty.FirstLineSlantsDarkOpt);
+            SetComBoxControlValue(this.comboBox_bFirstLineSlantsDarkOptimization, _extendProperty.BlueProperty.FirstLineSlantsDarkOpt);
 
-            SetNumericUpDownControlValue(this.numericUpDown_RLowAshPitsImprove, (int)_extendProperty.RedProperty.LowAshPitsImprove);
-            SetNumericUpDownControlValue(this.numericUpDown_gLowAshPitsImprove, (int)_extendProperty.GreenProperty.LowAshPitsImprove);
-            SetNumericUpDownControlValue(this.numericUpDown_BLowAshPitsImprove, (int)_extendProperty.BlueProperty.LowAshPitsImprove);
+            SetNumericUpDownControlValue(this.numericUpDown_RLowAshPitsImprove, _extendProperty.RedProperty.LowAshPitsImprove);
+            SetNumericUpDownControlValue(this.numericUpDown_gLowAshPitsImprove, _extendProperty.GreenProperty.LowAshPitsImprove);
+            SetNumericUpDownControlValue(this.numericUpDown_BLowAshPitsImprove, _extendProperty.BlueProperty.LowAshPitsImprove);
 
-            SetNumericUpDownControlValue(this.numericUpDown_RUnderEliminateGhost, (int)_extendProperty.RedProperty.LowGrayAdjustGrade);
-            SetNumericUpDownControlValue(this.numericUpDown_GUnderEliminateGhost, (int)_extendProperty.GreenProperty.LowGrayAdjustGrade);
-            SetNumericUpDownControlValue(this.numericUpDown_BUnderEliminateGhost, (int)_extendProperty.BlueProperty.LowGrayAdjustGrade);
+            SetNumericUpDownControlValue(this.numericUpDown_RUnderEliminateGhost, _extendProperty.RedProperty.LowGrayAdjustGrade);
+            SetNumericUpDownControlValue(this.numericUpDown_GUnderEliminateGhost, _extendProperty.GreenProperty.LowGrayAdjustGrade);
+            SetNumericUpDownControlValue(this.numericUpDown_BUnderEliminateGhost, _extendProperty.BlueProperty.LowGrayAdjustGrade);
 
             this.checkBox_redLGC1.Checked = this._extendProperty.RedProperty.IsLowGrayAdjust;
             this.checkBox_greenLGC1.Checked = this._extendProperty.GreenProperty.IsLowGrayAdjust;
@@ -439,9 +439,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.checkBox_gIsElimateShadow.Checked = this._extendProperty.GreenProperty.IsElimateShadow;
             this.checkBox_bIsElimateShadow.Checked = this._extendProperty.BlueProperty.IsElimateShadow;
 
-            SetComBoxControlValue(this.comboBox_RColorAdjust, (int)this._extendProperty.RedProperty.LowGrayCompensateGrade);
-            SetComBoxControlValue(this.comboBox_GColorAdjust, (int)this._extendProperty.GreenProperty.LowGrayCompensateGrade);
-            SetComBoxControlValue(this.comboBox_BColorAdjust, (int)this._extendProperty.BlueProperty.LowGrayCompensateGrade);
+            SetComBoxControlValue(this.comboBox_RColorAdjust, _extendProperty.RedProperty.LowGrayCompensateGrade);
+            SetComBoxControlValue(this.comboBox_GColorAdjust, _extendProperty.GreenProperty.LowGrayCompensateGrade);
+            SetComBoxControlValue(this.comboBox_BColorAdjust, _extendProperty.BlueProperty.LowGrayCompensateGrade);
 
             this.checkBox_redLGC2.Checked = this._extendProperty.RedProperty.IsLowGrayCompensate;
             this.checkBox_greenLGC2.Checked = this._extendProperty.GreenProperty.IsLowGrayCompensate;
@@ -921,7 +921,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             bool isSuccess = false;
             AutoResetEvent autoEvent = new AutoResetEvent(false);
             PackageRequestWriteData requestEvent = new PackageRequestWriteData(this.SelectedPortName,
-                                                                               (byte)0xFE,
+                                                                               0xFE,
                                                                                SystemAddress.SENDER_BROADCAST_ADDRESS,
                                                                                (byte)ReceiverType.ScanBoard,
                                                                                SystemAddress.PORT_BROADCAST_ADDRESS,
