@@ -249,7 +249,7 @@ namespace Nova.GigabitController
 
                             // Every device counts either as a control system or as another device,
                             // so the two labels always add up to the table size.
-                            if (CustomTransform.IsSystemController((int)equipInfo.ModuleID))
+                            if (CustomTransform.IsSystemController(equipInfo.ModuleID))
                             {
                                 _controlSystemCount++;
                             }
@@ -274,7 +274,7 @@ namespace Nova.GigabitController
                         {
                             if (_proxy.EquipmentTable.ContainsKey(_selectedPortName))
                             {
-                                NSCardType newCardType = CustomTransform.ModelIdToNSCarType((int)_proxy.EquipmentTable[_selectedPortName].ModuleID);
+                                NSCardType newCardType = CustomTransform.ModelIdToNSCarType(_proxy.EquipmentTable[_selectedPortName].ModuleID);
                                 if (newCardType != HWCardType)
                                 {
                                     HWCardType = newCardType;

@@ -383,7 +383,7 @@ namespace Nova.GigabitController
                                 isFind = true;
                                 if (_proxy.EquipmentTable.ContainsKey(tmpPortName))
                                 {
-                                    CustomTransform.ModelIdToNSCarType((Int32)_proxy.EquipmentTable[tmpPortName].ModuleID);
+                                    CustomTransform.ModelIdToNSCarType(_proxy.EquipmentTable[tmpPortName].ModuleID);
                                 }
                                 if (_tempRedundancyDict != null && _tempRedundancyDict.ContainsKey(portName))
                                 {
@@ -400,7 +400,7 @@ namespace Nova.GigabitController
                         // port read.
                         if (!isFind && _proxy.EquipmentTable.ContainsKey(tmpPortName))
                         {
-                            CustomTransform.ModelIdToNSCarType((Int32)_proxy.EquipmentTable[tmpPortName].ModuleID);
+                            CustomTransform.ModelIdToNSCarType(_proxy.EquipmentTable[tmpPortName].ModuleID);
 
                             SelectedPortName = tmpPortName;
                             if (_tempRedundancyDict != null && _tempRedundancyDict.ContainsKey(tmpPortName))

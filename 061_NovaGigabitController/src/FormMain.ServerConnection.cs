@@ -96,7 +96,7 @@ namespace Nova.GigabitController
                 {
                     // FrameGrabber uses the test proxy, registered through the same
                     // LCTServerMessageProxy call as the local system.
-                    bRegister = ((LCTServerMessageProxy)(SyveTra.GigabitSystem.Test.LCTServerProxyTest)_proxy).Register(SERVER_FORM_NAME, out _serverVersion);
+                    bRegister = ((SyveTra.GigabitSystem.Test.LCTServerProxyTest)_proxy).Register(SERVER_FORM_NAME, out _serverVersion);
                 }
                 else if (sysType == SystemType.NetWork)
                 {
@@ -264,7 +264,7 @@ namespace Nova.GigabitController
                         foreach (string portName in _proxy.EquipmentTable.Keys)
                         {
                             EquipmentInfo aDev = _proxy.EquipmentTable[portName];
-                            NSCardType aCardType = CustomTransform.ModelIdToNSCarType((int)aDev.ModuleID);
+                            NSCardType aCardType = CustomTransform.ModelIdToNSCarType(aDev.ModuleID);
                             if (CustomTransform.IsSystemController((int)aCardType))
                             {
                                 _sysCOMReadList.Add(new ReadSysCOMInfo(portName, aCardType));

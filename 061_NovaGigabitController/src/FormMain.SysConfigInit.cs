@@ -209,7 +209,7 @@ namespace Nova.GigabitController
                 // ModuleID is listed as asynchronous. Every other case resets it to false.
                 if (!string.IsNullOrEmpty(frmConfig.SelectedPortName) && (frmConfig.ServerProxy.EquipmentTable != null) &&
                     frmConfig.ServerProxy.EquipmentTable.ContainsKey(frmConfig.SelectedPortName) &&
-                    HardwareInfo.HardwareInfoList.IsAsynchronous((int)frmConfig.ServerProxy.EquipmentTable[frmConfig.SelectedPortName].ModuleID))
+                    HardwareInfo.HardwareInfoList.IsAsynchronous(frmConfig.ServerProxy.EquipmentTable[frmConfig.SelectedPortName].ModuleID))
                 {
                     _ledScreenConfig.isTheAsynchronous = true;   
                 }

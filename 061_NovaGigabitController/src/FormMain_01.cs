@@ -138,7 +138,7 @@ namespace Nova.GigabitController
                             // to false.
                             if (_quickScreenConfig.ServerProxy.EquipmentTable.ContainsKey(_quickScreenConfig.SelectedPortName))
                             {
-                                if (HardwareInfo.HardwareInfoList.IsAsynchronous((int)_quickScreenConfig.ServerProxy.EquipmentTable[_quickScreenConfig.SelectedPortName].ModuleID))
+                                if (HardwareInfo.HardwareInfoList.IsAsynchronous(_quickScreenConfig.ServerProxy.EquipmentTable[_quickScreenConfig.SelectedPortName].ModuleID))
                                 {
                                     _ledScreenConfig.isTheAsynchronous = true;
                                 }

@@ -164,7 +164,7 @@ namespace Nova.GigabitController
             // the wait below before this reply arrives.
             locker.Reset();
 
-            PackageRequestReadData packageRequestReadStandardProtocolVerion = TGProtocolParser.ReadScannerRecordTime(_selectedPortName, senderIndex, portIndex, (ushort)0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "ReadScannerRecordTime", null, CompleteRequestDealing);
+            PackageRequestReadData packageRequestReadStandardProtocolVerion = TGProtocolParser.ReadScannerRecordTime(_selectedPortName, senderIndex, portIndex, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "ReadScannerRecordTime", null, CompleteRequestDealing);
             if (!_serverProxy.SendRequestReadData(packageRequestReadStandardProtocolVerion))
             {
                 SystemLogCtrl.Info("SendRequestWriteData False");
@@ -186,7 +186,7 @@ namespace Nova.GigabitController
                 {
                     senderIndex = sender.SlaveSenderIndex;
                     portIndex = sender.SlavePortIndex;
-                    packageRequestReadStandardProtocolVerion = TGProtocolParser.ReadScannerRecordTime(_selectedPortName, senderIndex, portIndex, (ushort)0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "ReadScannerRecordTime", null, CompleteRequestDealing);
+                    packageRequestReadStandardProtocolVerion = TGProtocolParser.ReadScannerRecordTime(_selectedPortName, senderIndex, portIndex, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "ReadScannerRecordTime", null, CompleteRequestDealing);
                     if (!_serverProxy.SendRequestReadData(packageRequestReadStandardProtocolVerion))
                     {
                         SystemLogCtrl.Info("SendRequestWriteData False");

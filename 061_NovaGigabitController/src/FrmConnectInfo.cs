@@ -207,18 +207,18 @@ namespace Nova.GigabitController
                     // name alone.
                     if (string.IsNullOrEmpty(equipmentTable[commPorts[commIndex]].SenderName))
                     {
-                        this.dataGridView_ConnectInfo[1, currentRowIndex].Value = CustomTransform.GetDeviceTypeLanguage(CustomTransform.ModelIdToNSCarType((int)equipmentTable[commPorts[commIndex]].ModuleID));
+                        this.dataGridView_ConnectInfo[1, currentRowIndex].Value = CustomTransform.GetDeviceTypeLanguage(CustomTransform.ModelIdToNSCarType(equipmentTable[commPorts[commIndex]].ModuleID));
                     }
                     else
                     {
                         string _name = "";
-                        if (!SyveTra.GigabitSystem.Common.HardwareInfo.HardwareInfoList.IsAsynchronous((int)equipmentTable[commPorts[commIndex]].ModuleID))
+                        if (!SyveTra.GigabitSystem.Common.HardwareInfo.HardwareInfoList.IsAsynchronous(equipmentTable[commPorts[commIndex]].ModuleID))
                         {
                             _name = equipmentTable[commPorts[commIndex]].SenderName;
                         }
                         else
                         {
-                            _name = string.Format("{0}:{1}", CustomTransform.GetDeviceTypeLanguage(CustomTransform.ModelIdToNSCarType((int)equipmentTable[commPorts[commIndex]].ModuleID)), equipmentTable[commPorts[commIndex]].SenderName);
+                            _name = string.Format("{0}:{1}", CustomTransform.GetDeviceTypeLanguage(CustomTransform.ModelIdToNSCarType(equipmentTable[commPorts[commIndex]].ModuleID)), equipmentTable[commPorts[commIndex]].SenderName);
                         }
                         this.dataGridView_ConnectInfo[1, currentRowIndex].Value = _name;
                     }
@@ -380,7 +380,7 @@ namespace Nova.GigabitController
         private bool GetSenderFunctionList(string commPort)
         {
             // Reads from sender 0, port 0, scan board 0 of the given communication port.
-            byte[] data = this.CommonReceiveCommand(ServerProxy, commPort, DeviceTypes.SendingBox, new ScanBoardPosition() { SenderIndex = 0, PortIndex = 0, ScanBdIndex = 0 }, (int)Nova.Equipment.Protocol.TGProtocol.AddressMapping.SenderFunctionAddr, "GetSenderFunctionList", (int)Nova.Equipment.Protocol.TGProtocol.AddressMapping.SenderFunctionOccupancy);
+            byte[] data = this.CommonReceiveCommand(ServerProxy, commPort, DeviceTypes.SendingBox, new ScanBoardPosition() { SenderIndex = 0, PortIndex = 0, ScanBdIndex = 0 }, (int)Nova.Equipment.Protocol.TGProtocol.AddressMapping.SenderFunctionAddr, "GetSenderFunctionList", Equipment.Protocol.TGProtocol.AddressMapping.SenderFunctionOccupancy);
             if (data != null && data.Length > 0)
             {
                 // Capability is read from the high bit (0x80) of the fifth reply byte.
@@ -411,10 +411,10 @@ namespace Nova.GigabitController
             // Splits the 32-bit register address into two 16-bit halves. For example, 0x00120034
             // gives addrH 0x12 and addrL 0x34.
             int addrH = addr >> 16;
-            int addrL = (int)addr & 0xFFFF;
+            int addrL = addr & 0xFFFF;
             byte[] data = null;
             Nova.Message.Common.PackageRequestReadData readData = new Nova.Message.Common.PackageRequestReadData(commPort,
-                                                        (byte)0xFE, (byte)scanBoardPosition.SenderIndex,
+                                                        0xFE, (byte)scanBoardPosition.SenderIndex,
                                                         (byte)deviceTypes, (byte)scanBoardPosition.PortIndex,
                                                         (ushort)scanBoardPosition.ScanBdIndex, (ushort)addrH,
                                                         (ushort)addrL, 0x00, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, replayDataLen, null,
@@ -468,9 +468,9 @@ namespace Nova.GigabitController
             // The mask is a uint constant, so the arithmetic runs in long and the high half stays
             // positive. For _takeOverFlag 78 this gives addrH 0 and addrL 78.
             int addrH = (int)((addr & 0xFFFF0000) >> 16);
-            int addrL = (int)(addr & 0xFFFF);
+            int addrL = addr & 0xFFFF;
             Nova.Message.Common.PackageRequestWriteData readData = new Nova.Message.Common.PackageRequestWriteData(commPort,
-                                                        (byte)0xFE, (byte)scanBoardPosition.SenderIndex,
+                                                        0xFE, (byte)scanBoardPosition.SenderIndex,
                                                         (byte)deviceTypes, (byte)scanBoardPosition.PortIndex,
                                                         (ushort)scanBoardPosition.ScanBdIndex, (ushort)addrH,
                                                         (ushort)addrL, 0x00, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, false, data, data == null ? 0 : data.Length/*具体的长度*/, null,

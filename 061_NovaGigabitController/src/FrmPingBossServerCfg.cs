@@ -17,7 +17,7 @@ namespace Nova.GigabitController
     /// </summary>
     public class FrmPingBossServerCfg : Form, ILCTFunctionForm
     {
-        private IContainer components = (IContainer)null;
+        private IContainer components = null;
         private RadioButton rdoPrivatization;
         private TextBox txtServerAddr;
         private CrystalButton btnOK;
@@ -32,7 +32,7 @@ namespace Nova.GigabitController
             this.InitializeComponent();
             // Loads text from Lang\<LangType>\AllPingBoss2022.<LangType>.resources under the
             // program folder.
-            MultiLanguageUtils.UpdateLanguage(AppDomain.CurrentDomain.BaseDirectory + "\\Lang\\" + ConstValue.LangType + "\\AllPingBoss2022." + ConstValue.LangType + ".resources", (System.Windows.Forms.Control)this);
+            MultiLanguageUtils.UpdateLanguage(AppDomain.CurrentDomain.BaseDirectory + "\\Lang\\" + ConstValue.LangType + "\\AllPingBoss2022." + ConstValue.LangType + ".resources", this);
         }
 
         private void FrmPingBossServerCfg_Load(object sender, EventArgs e)
@@ -42,7 +42,7 @@ namespace Nova.GigabitController
                 // If this throws, the error is only logged. The form then keeps the empty model
                 // and the control states set in InitializeComponent.
                 this.cfgModel = PingBossPrivatization.GetCfgInfo();
-                SystemLogCtrl.Info("FrmPingBossServerCfg_Load 配置信息:" + JSONHelper.ToJson((object)this.cfgModel));
+                SystemLogCtrl.Info("FrmPingBossServerCfg_Load 配置信息:" + JSONHelper.ToJson(cfgModel));
                 if (this.cfgModel.IsPingBossPrivate)
                 {
                     // Keeps the global switch in step with the saved configuration each time the
@@ -111,7 +111,7 @@ namespace Nova.GigabitController
                 if (text.Length < 1 || text.Length > 128)
                 {
                     string languageInfoFrmPingBossServerCfg = PingBossHelper.GetLanguageInfo_FrmPingBossServerCfg("CheckInput", "请输入自定义域名");
-                    CustomMessageBox.ShowCustomMessageBox((Form)this, languageInfoFrmPingBossServerCfg, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
+                    CustomMessageBox.ShowCustomMessageBox(this, languageInfoFrmPingBossServerCfg, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
                     return;
                 }
                 this.cfgModel.IsPingBossPrivate = true;
@@ -122,7 +122,7 @@ namespace Nova.GigabitController
             if (success)
             {
                 string languageInfoFrmPingBossServerCfg = PingBossHelper.GetLanguageInfo_FrmPingBossServerCfg("SaveSuccess", "保存成功，重新启动SyveTra后生效");
-                CustomMessageBox.ShowCustomMessageBox((Form)this, languageInfoFrmPingBossServerCfg, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
+                CustomMessageBox.ShowCustomMessageBox(this, languageInfoFrmPingBossServerCfg, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
                 // This is static, so it outlives the dialog. It is set to true only after a
                 // successful save.
                 FrmPingBossServerCfg.ChangeServerOK = true;
@@ -133,7 +133,7 @@ namespace Nova.GigabitController
             else
             {
                 string languageInfoFrmPingBossServerCfg = PingBossHelper.GetLanguageInfo_FrmPingBossServerCfg("SaveFail", "保存失败");
-                CustomMessageBox.ShowCustomMessageBox((Form)this, languageInfoFrmPingBossServerCfg, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this, languageInfoFrmPingBossServerCfg, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
                 FrmPingBossServerCfg.ChangeServerOK = false;
             }
         }
@@ -145,7 +145,7 @@ namespace Nova.GigabitController
 
         public bool UpdateLanguage(string langFileName, string proxyLangName)
         {
-            MultiLanguageUtils.UpdateLanguage(AppDomain.CurrentDomain.BaseDirectory + "\\Lang\\" + ConstValue.LangType + "\\AllPingBoss2022." + ConstValue.LangType + ".resources", (System.Windows.Forms.Control)this);
+            MultiLanguageUtils.UpdateLanguage(AppDomain.CurrentDomain.BaseDirectory + "\\Lang\\" + ConstValue.LangType + "\\AllPingBoss2022." + ConstValue.LangType + ".resources", this);
             return true;
         }
 
@@ -243,12 +243,12 @@ namespace Nova.GigabitController
             this.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = Color.AliceBlue;
             this.ClientSize = new Size(487, 247);
-            this.Controls.Add((System.Windows.Forms.Control)this.lblTitle);
-            this.Controls.Add((System.Windows.Forms.Control)this.rdoCommon);
-            this.Controls.Add((System.Windows.Forms.Control)this.txtServerAddr);
-            this.Controls.Add((System.Windows.Forms.Control)this.rdoPrivatization);
-            this.Controls.Add((System.Windows.Forms.Control)this.btnCancel);
-            this.Controls.Add((System.Windows.Forms.Control)this.btnOK);
+            this.Controls.Add(lblTitle);
+            this.Controls.Add(rdoCommon);
+            this.Controls.Add(txtServerAddr);
+            this.Controls.Add(rdoPrivatization);
+            this.Controls.Add(btnCancel);
+            this.Controls.Add(btnOK);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

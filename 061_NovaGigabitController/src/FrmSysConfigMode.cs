@@ -92,7 +92,7 @@ namespace Nova.GigabitController
             {
                 foreach (string portName in _serverProxy.EquipmentTable.Keys)
                 {
-                    if (CustomTransform.IsSystemController((int)_serverProxy.EquipmentTable[portName].ModuleID))
+                    if (CustomTransform.IsSystemController(_serverProxy.EquipmentTable[portName].ModuleID))
                     {
                         comboBox_SerilPort.Items.Add(portName);
                     }

@@ -49,9 +49,9 @@ namespace Nova.GigabitController
             // dataGridView_Sender
             // 
             this.dataGridView_Sender.AllowUserToAddRows = false;
-            this.dataGridView_Sender.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom)
+            this.dataGridView_Sender.Anchor = (((AnchorStyles.Top | AnchorStyles.Bottom)
             | AnchorStyles.Left)
-            | AnchorStyles.Right)));
+            | AnchorStyles.Right);
             this.dataGridView_Sender.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.dataGridView_Sender.Columns.Add("colPort", "串口");
             this.dataGridView_Sender.Columns.Add("colSender", "发送卡");
@@ -66,8 +66,8 @@ namespace Nova.GigabitController
             // 
             // label_Result
             // 
-            this.label_Result.Anchor = ((AnchorStyles)(((AnchorStyles.Bottom | AnchorStyles.Left)
-            | AnchorStyles.Right)));
+            this.label_Result.Anchor = ((AnchorStyles.Bottom | AnchorStyles.Left)
+            | AnchorStyles.Right);
             this.label_Result.Location = new Point(12, 226);
             this.label_Result.Name = "label_Result";
             this.label_Result.Size = new Size(440, 18);
@@ -75,7 +75,7 @@ namespace Nova.GigabitController
             // 
             // crystalButton_Read
             // 
-            this.crystalButton_Read.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
+            this.crystalButton_Read.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
             this.crystalButton_Read.BackColor = Color.DodgerBlue;
             this.crystalButton_Read.BottonActivatedColor = Color.LimeGreen;
             this.crystalButton_Read.ButtonBusyBorderColor = Color.DimGray;

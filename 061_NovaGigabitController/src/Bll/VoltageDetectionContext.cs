@@ -127,9 +127,9 @@ namespace Nova.GigabitController.Bll
             var scanBoardPositionnew = new ScanBoardPositionNew()
             {
                 SelectedPortName = SelectedPortName,
-                SenderIndex = (int)TGDataManager.SendSystemAddress.SENDER_BROADCAST_ADDRESS,
-                PortIndex = (int)TGDataManager.SendSystemAddress.PORT_BROADCAST_ADDRESS,
-                ScanBdIndex = (int)TGDataManager.SendSystemAddress.SCANBOARD_BROADCAST_ADDRESS
+                SenderIndex = TGDataManager.SendSystemAddress.SENDER_BROADCAST_ADDRESS,
+                PortIndex = TGDataManager.SendSystemAddress.PORT_BROADCAST_ADDRESS,
+                ScanBdIndex = TGDataManager.SendSystemAddress.SCANBOARD_BROADCAST_ADDRESS
             };
             // Written to broadcast addresses, so every sender, port and card receives the value,
             // while reads use only the linked card.
@@ -157,9 +157,9 @@ namespace Nova.GigabitController.Bll
             var scanBoardPositionnew = new ScanBoardPositionNew()
             {
                 SelectedPortName = SelectedPortName,
-                SenderIndex = (int)TGDataManager.SendSystemAddress.SENDER_BROADCAST_ADDRESS,
-                PortIndex = (int)TGDataManager.SendSystemAddress.PORT_BROADCAST_ADDRESS,
-                ScanBdIndex = (int)TGDataManager.SendSystemAddress.SCANBOARD_BROADCAST_ADDRESS
+                SenderIndex = TGDataManager.SendSystemAddress.SENDER_BROADCAST_ADDRESS,
+                PortIndex = TGDataManager.SendSystemAddress.PORT_BROADCAST_ADDRESS,
+                ScanBdIndex = TGDataManager.SendSystemAddress.SCANBOARD_BROADCAST_ADDRESS
             };
             return TGDataManager.MarsDataSend.SendCommandByScanner(ServerProxy, scanBoardPositionnew, 33554898, "SetVoltageThreshold", new[] { value });
         }
@@ -310,9 +310,9 @@ namespace Nova.GigabitController.Bll
             var scanBoardPositionnew = new ScanBoardPositionNew()
             {
                 SelectedPortName = SelectedPortName,
-                SenderIndex = (int)TGDataManager.SendSystemAddress.SENDER_BROADCAST_ADDRESS,
-                PortIndex = (int)TGDataManager.SendSystemAddress.PORT_BROADCAST_ADDRESS,
-                ScanBdIndex = (int)TGDataManager.SendSystemAddress.SCANBOARD_BROADCAST_ADDRESS
+                SenderIndex = TGDataManager.SendSystemAddress.SENDER_BROADCAST_ADDRESS,
+                PortIndex = TGDataManager.SendSystemAddress.PORT_BROADCAST_ADDRESS,
+                ScanBdIndex = TGDataManager.SendSystemAddress.SCANBOARD_BROADCAST_ADDRESS
             };
             // StepTwo writes its own address and returns at once; every other step patches
             // _originalData and falls through to the two block writes below.
@@ -364,9 +364,9 @@ namespace Nova.GigabitController.Bll
             var scanBoardPositionnew = new ScanBoardPositionNew()
             {
                 SelectedPortName = SelectedPortName,
-                SenderIndex = (int)TGDataManager.SendSystemAddress.SENDER_BROADCAST_ADDRESS,
-                PortIndex = (int)TGDataManager.SendSystemAddress.PORT_BROADCAST_ADDRESS,
-                ScanBdIndex = (int)TGDataManager.SendSystemAddress.SCANBOARD_BROADCAST_ADDRESS
+                SenderIndex = TGDataManager.SendSystemAddress.SENDER_BROADCAST_ADDRESS,
+                PortIndex = TGDataManager.SendSystemAddress.PORT_BROADCAST_ADDRESS,
+                ScanBdIndex = TGDataManager.SendSystemAddress.SCANBOARD_BROADCAST_ADDRESS
             };
             // Commands are sent in list order and the loop stops at the first failure, so earlier
             // writes are not rolled back.
@@ -391,9 +391,9 @@ namespace Nova.GigabitController.Bll
             var scanBoardPositionnew = new ScanBoardPositionNew()
             {
                 SelectedPortName = SelectedPortName,
-                SenderIndex = (int)TGDataManager.SendSystemAddress.SENDER_BROADCAST_ADDRESS,
-                PortIndex = (int)TGDataManager.SendSystemAddress.PORT_BROADCAST_ADDRESS,
-                ScanBdIndex = (int)TGDataManager.SendSystemAddress.SCANBOARD_BROADCAST_ADDRESS
+                SenderIndex = TGDataManager.SendSystemAddress.SENDER_BROADCAST_ADDRESS,
+                PortIndex = TGDataManager.SendSystemAddress.PORT_BROADCAST_ADDRESS,
+                ScanBdIndex = TGDataManager.SendSystemAddress.SCANBOARD_BROADCAST_ADDRESS
             };
             // A single zero byte to the solid-flash address starts storing; success then depends
             // on polling the linked card until it reports free.
