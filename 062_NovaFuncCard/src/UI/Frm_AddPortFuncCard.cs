@@ -69,7 +69,7 @@ namespace Nova.FuncCard.UI
             }
             if (senderCnt > 0)
             {
-                comboBox_Sender.SelectedIndex = Math.Min((int)_addrInfo.SenderAddr, senderCnt - 1);
+                comboBox_Sender.SelectedIndex = Math.Min(_addrInfo.SenderAddr, senderCnt - 1);
             }
         }
 

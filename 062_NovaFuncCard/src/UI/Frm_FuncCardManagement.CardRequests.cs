@@ -278,7 +278,7 @@ namespace Nova.FuncCard.UI
                         // reported.
                         requireWriteData = TGProtocolParser.SetNumberOfCardOrScanBoardInPort(portName,
                             slaveAddrInfo.SenderIndex, StaticValueInfo.SendDataTimeOut, StaticTag.FuncCardManageFrm_SetSendingBoardLoadCnt, false,
-                            (int)slaveAddrInfo.PortIndex, cardType, cardCnt, null,
+                            slaveAddrInfo.PortIndex, cardType, cardCnt, null,
                             null);
                         ISsendSuccesslly = _serverProxy.SendRequestWriteData(requireWriteData);
                     }

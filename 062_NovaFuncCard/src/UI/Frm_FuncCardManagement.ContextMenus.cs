@@ -38,14 +38,14 @@ namespace Nova.FuncCard.UI
                 {
                     // Ports with no entry in the equipment table are always offered. Known
                     // equipment is filtered by its model ID.
-                    cardType = CustomTransform.ModelIdToNSCarType((int)_serverProxy.EquipmentTable[_curAllCommPortList[i]].ModuleID);
+                    cardType = CustomTransform.ModelIdToNSCarType(_serverProxy.EquipmentTable[_curAllCommPortList[i]].ModuleID);
                     // A Talrerex_ZX400 on a direct connection cannot take part in an exchange, and
                     // neither can a system controller on a non-direct connection.
                     if (cardType == NSCardType.Talrerex_ZX400 && _curAllCommPortInfoList[i].IsDirectConnect)
                     {
                         continue;
                     }
-                    else if (CustomTransform.IsSystemController((int)_serverProxy.EquipmentTable[_curAllCommPortList[i]].ModuleID) && !_curAllCommPortInfoList[i].IsDirectConnect)
+                    else if (CustomTransform.IsSystemController(_serverProxy.EquipmentTable[_curAllCommPortList[i]].ModuleID) && !_curAllCommPortInfoList[i].IsDirectConnect)
                     {
                         continue;
                     }

@@ -1109,15 +1109,15 @@ namespace Nova.FuncCard.UI
             // 
             // crystalButton_Send
             // 
-            this.crystalButton_Send.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_Send.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_Send.AutoEllipsis = true;
             this.crystalButton_Send.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_Send.BottonActivatedColor = System.Drawing.Color.DeepSkyBlue;
             this.crystalButton_Send.ButtonBusyBorderColor = System.Drawing.Color.LightSlateGray;
-            this.crystalButton_Send.ButtonClickColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.crystalButton_Send.ButtonClickColor = System.Drawing.Color.FromArgb(((byte)(0)), ((byte)(192)), ((byte)(192)));
             this.crystalButton_Send.ButtonCornorRadius = 3;
             this.crystalButton_Send.ButtonFreeBorderColor = System.Drawing.Color.LightSlateGray;
-            this.crystalButton_Send.ButtonSelectedColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(192)))), ((int)(((byte)(0)))));
+            this.crystalButton_Send.ButtonSelectedColor = System.Drawing.Color.FromArgb(((byte)(0)), ((byte)(192)), ((byte)(0)));
             this.crystalButton_Send.ForeColor = System.Drawing.Color.MidnightBlue;
             this.crystalButton_Send.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.crystalButton_Send.IsButtonFoucs = false;
@@ -1132,8 +1132,8 @@ namespace Nova.FuncCard.UI
             // 
             // label_EightNote
             // 
-            this.label_EightNote.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_EightNote.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.label_EightNote.AutoEllipsis = true;
             this.label_EightNote.BackColor = System.Drawing.Color.Transparent;
             this.label_EightNote.Location = new System.Drawing.Point(320, 262);
@@ -1145,8 +1145,8 @@ namespace Nova.FuncCard.UI
             // 
             // label_SevenNote
             // 
-            this.label_SevenNote.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_SevenNote.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.label_SevenNote.AutoEllipsis = true;
             this.label_SevenNote.BackColor = System.Drawing.Color.Transparent;
             this.label_SevenNote.Location = new System.Drawing.Point(320, 229);
@@ -1158,8 +1158,8 @@ namespace Nova.FuncCard.UI
             // 
             // label_SixNote
             // 
-            this.label_SixNote.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_SixNote.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.label_SixNote.AutoEllipsis = true;
             this.label_SixNote.BackColor = System.Drawing.Color.Transparent;
             this.label_SixNote.Location = new System.Drawing.Point(320, 195);
@@ -1171,8 +1171,8 @@ namespace Nova.FuncCard.UI
             // 
             // label_FiveNote
             // 
-            this.label_FiveNote.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_FiveNote.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.label_FiveNote.AutoEllipsis = true;
             this.label_FiveNote.BackColor = System.Drawing.Color.Transparent;
             this.label_FiveNote.Location = new System.Drawing.Point(320, 160);
@@ -1184,8 +1184,8 @@ namespace Nova.FuncCard.UI
             // 
             // label_FourNote
             // 
-            this.label_FourNote.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_FourNote.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.label_FourNote.AutoEllipsis = true;
             this.label_FourNote.BackColor = System.Drawing.Color.Transparent;
             this.label_FourNote.Location = new System.Drawing.Point(320, 128);
@@ -1197,8 +1197,8 @@ namespace Nova.FuncCard.UI
             // 
             // label_ThreeNote
             // 
-            this.label_ThreeNote.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_ThreeNote.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.label_ThreeNote.AutoEllipsis = true;
             this.label_ThreeNote.BackColor = System.Drawing.Color.Transparent;
             this.label_ThreeNote.Location = new System.Drawing.Point(320, 94);
@@ -1209,8 +1209,8 @@ namespace Nova.FuncCard.UI
             // 
             // label_TwoNote
             // 
-            this.label_TwoNote.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_TwoNote.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.label_TwoNote.AutoEllipsis = true;
             this.label_TwoNote.BackColor = System.Drawing.Color.Transparent;
             this.label_TwoNote.Location = new System.Drawing.Point(320, 61);
@@ -1221,8 +1221,8 @@ namespace Nova.FuncCard.UI
             // 
             // label_OneNote
             // 
-            this.label_OneNote.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_OneNote.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.label_OneNote.AutoEllipsis = true;
             this.label_OneNote.BackColor = System.Drawing.Color.Transparent;
             this.label_OneNote.Location = new System.Drawing.Point(317, 27);

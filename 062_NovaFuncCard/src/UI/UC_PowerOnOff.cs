@@ -858,7 +858,7 @@ namespace Nova.FuncCard.UI
                 if (readData != null)
                 {
                     byte[] ds = readData.Data;//返回的字节值
-                    int ReadDataLength = (int)readData.DataLength;
+                    int ReadDataLength = readData.DataLength;
                     // An empty reply also ends the chain.
                     if (ds == null || ReadDataLength <= 0)
                     {
@@ -923,7 +923,7 @@ namespace Nova.FuncCard.UI
             // requested next. Counts above 0x7FFF turn negative through the short cast and take
             // the "no data" branch.
             short _pointNum = (short)(retData[1] << 8 | retData[0]);
-            short _length = (short)retData[2];
+            short _length = retData[2];
             if (_pointNum > 0)
             {
                 SystemLogCtrl.Info("标签【" + tag + "】存在温湿度数据【" + _pointNum.ToString() + "】条");
@@ -1018,7 +1018,7 @@ namespace Nova.FuncCard.UI
         {
             string logStr = "";
             short _pointNum = (short)(retData[1] << 8 | retData[0]);
-            short _length = (short)retData[2];
+            short _length = retData[2];
             if (_pointNum > 0)
             {
                 SystemLogCtrl.Info("标签【" + tag + "】存在电源数据【" + _pointNum.ToString() + "】条");
