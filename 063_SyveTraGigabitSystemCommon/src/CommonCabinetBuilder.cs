@@ -468,7 +468,7 @@ namespace SyveTra.GigabitSystem.Common
             int groups = (int)_scanBdProp.StandardLedModuleProp.ScanType;                  // 扫描类型个数
             // Groups are looked up by the keys 0 to userGroup - 1, so the dictionary keys must run
             // from 0 without gaps.
-            int userGroup = (int)cabinetGroupRunLineDict.Count;                         // 有效逻辑数据组数
+            int userGroup = cabinetGroupRunLineDict.Count;                         // 有效逻辑数据组数
             DataDirectionType dataDirection = _scanBdProp.StandardLedModuleProp.DataDirectType;  //数据走线方向 0：跑穿走线 1：跑行走线
             bool bTwentyDataGroup = _scanBdProp.TwentyDataGroupEnable;    //20位数据解析方式
 

@@ -1295,7 +1295,7 @@ namespace SyveTra.GigabitSystem.Common
             // by maxOEThreshold / minOE while minOE lies between the two thresholds, and capped at
             // maxOEThreshold / minOEThreshold below them. Example: factor 1, grayDepth 12, minOE
             // at half of maxOEThreshold gives 32. The ushort cast wraps results above 65535.
-            ushort maxThreshold = (ushort)(factor * Math.Pow(2, (double)2));
+            ushort maxThreshold = (ushort)(factor * Math.Pow(2, 2));
 
             int min = 100;
             
@@ -1306,15 +1306,15 @@ namespace SyveTra.GigabitSystem.Common
                 //无校正上限 =  6.25% * 2^(16-灰度等级) * 分频系数
                 if (min >= maxOEThreshold)
                 {
-                    maxThreshold = (ushort)(factor * Math.Pow(2, (double)(16 - grayDepth)));
+                    maxThreshold = (ushort)(factor * Math.Pow(2, 16 - grayDepth));
                 }
                 else if (min >= minOEThreshold)
                 {
-                    maxThreshold = (ushort)(factor * Math.Pow(2, (double)(16 - grayDepth)) * (maxOEThreshold / min));
+                    maxThreshold = (ushort)(factor * Math.Pow(2, 16 - grayDepth) * (maxOEThreshold / min));
                 }
                 else
                 {
-                    maxThreshold = (ushort)(factor * Math.Pow(2, (double)(16 - grayDepth)) * (maxOEThreshold / minOEThreshold));
+                    maxThreshold = (ushort)(factor * Math.Pow(2, 16 - grayDepth) * (maxOEThreshold / minOEThreshold));
                 }
             }
 
@@ -4980,7 +4980,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             // Same rule as CaculateNoCorrectionThreshold, with the PWM decision made by the
             // caller.
-            ushort maxThreshold = (ushort)(factor * Math.Pow(2, (double)2));
+            ushort maxThreshold = (ushort)(factor * Math.Pow(2, 2));
 
             int min = 100;
 
@@ -4991,15 +4991,15 @@ namespace SyveTra.GigabitSystem.Common
                 //无校正上限 =  6.25% * 2^(16-灰度等级) * 分频系数
                 if (min >= maxOEThreshold)
                 {
-                    maxThreshold = (ushort)(factor * Math.Pow(2, (double)(16 - grayDepth)));
+                    maxThreshold = (ushort)(factor * Math.Pow(2, 16 - grayDepth));
                 }
                 else if (min >= minOEThreshold)
                 {
-                    maxThreshold = (ushort)(factor * Math.Pow(2, (double)(16 - grayDepth)) * (maxOEThreshold / min));
+                    maxThreshold = (ushort)(factor * Math.Pow(2, 16 - grayDepth) * (maxOEThreshold / min));
                 }
                 else
                 {
-                    maxThreshold = (ushort)(factor * Math.Pow(2, (double)(16 - grayDepth)) * (maxOEThreshold / minOEThreshold));
+                    maxThreshold = (ushort)(factor * Math.Pow(2, 16 - grayDepth) * (maxOEThreshold / minOEThreshold));
                 }
             }
 
@@ -5114,7 +5114,7 @@ namespace SyveTra.GigabitSystem.Common
                     {
                         for (int i = realdataGroupNum; i < logicalGroupNum; i++)
                         {
-                            tempLogicalGroupList.Add((byte)0xFF);
+                            tempLogicalGroupList.Add(0xFF);
                         }
                     }
 
@@ -5183,7 +5183,7 @@ namespace SyveTra.GigabitSystem.Common
                     {
                         for (int j = 0; j < phyRow; j++)
                         {
-                            grid[j, i] = (byte)operationList[(i * cabRow) + j];
+                            grid[j, i] = operationList[(i * cabRow) + j];
                         }
                     }
 
@@ -5192,7 +5192,7 @@ namespace SyveTra.GigabitSystem.Common
                     {
                         for (int j = phyRow; j < cabRow; j++)
                         {
-                            grid[j, i] = (byte)operationList[(i * cabRow) + j];
+                            grid[j, i] = operationList[(i * cabRow) + j];
                         }
                     }
                 }
@@ -5202,7 +5202,7 @@ namespace SyveTra.GigabitSystem.Common
                     {
                         for (int j = 0; j < cabRow; j++)
                         {
-                            grid[j, i] = (byte)operationList[operatingLoc++];
+                            grid[j, i] = operationList[operatingLoc++];
                         }
                     }
                 }
@@ -5218,7 +5218,7 @@ namespace SyveTra.GigabitSystem.Common
                     {
                         for (int j = 0; j < phyCol; j++)
                         {
-                            grid[i, j] = (byte)operationList[(i * cabCol) + j];
+                            grid[i, j] = operationList[(i * cabCol) + j];
                         }
                     }
 
@@ -5227,7 +5227,7 @@ namespace SyveTra.GigabitSystem.Common
                     {
                         for (int j = phyCol; j < cabCol; j++)
                         {
-                            grid[i, j] = (byte)operationList[(i * cabCol) + j];
+                            grid[i, j] = operationList[(i * cabCol) + j];
                         }
                     }
                 }
@@ -5237,7 +5237,7 @@ namespace SyveTra.GigabitSystem.Common
                     {
                         for (int j = 0; j < cabCol; j++)
                         {
-                            grid[i, j] = (byte)operationList[operatingLoc++];
+                            grid[i, j] = operationList[operatingLoc++];
                         }
                     }
                 }
@@ -5270,7 +5270,7 @@ namespace SyveTra.GigabitSystem.Common
                     {
                         for (int j = 0; j < phyRow; j++)
                         {
-                            grid[j, i] = (byte)operationList[operatingLoc++];
+                            grid[j, i] = operationList[operatingLoc++];
                         }
                     }
 
@@ -5279,7 +5279,7 @@ namespace SyveTra.GigabitSystem.Common
                     {
                         for (int j = phyRow; j < cabRow; j++)
                         {
-                            grid[j, i] = (byte)operationList[operatingLoc++];
+                            grid[j, i] = operationList[operatingLoc++];
                         }
                     }
                 }
@@ -5289,7 +5289,7 @@ namespace SyveTra.GigabitSystem.Common
                     {
                         for (int j = 0; j < cabRow; j++)
                         {
-                            grid[j, i] = (byte)operationList[operatingLoc++];
+                            grid[j, i] = operationList[operatingLoc++];
                         }
                     }
                 }
@@ -5302,7 +5302,7 @@ namespace SyveTra.GigabitSystem.Common
                     {
                         for (int j = 0; j < phyCol; j++)
                         {
-                            grid[i, j] = (byte)operationList[operatingLoc++];
+                            grid[i, j] = operationList[operatingLoc++];
                         }
                     }
 
@@ -5311,7 +5311,7 @@ namespace SyveTra.GigabitSystem.Common
                     {
                         for (int j = phyCol; j < cabCol; j++)
                         {
-                            grid[i, j] = (byte)operationList[operatingLoc++];
+                            grid[i, j] = operationList[operatingLoc++];
                         }
                     }
                 }
@@ -5321,7 +5321,7 @@ namespace SyveTra.GigabitSystem.Common
                     {
                         for (int j = 0; j < cabCol; j++)
                         {
-                            grid[i, j] = (byte)operationList[operatingLoc++];
+                            grid[i, j] = operationList[operatingLoc++];
                         }
                     }
                 }
@@ -5613,7 +5613,7 @@ namespace SyveTra.GigabitSystem.Common
 
                     // The header is written after the rebuild. If the rebuild returns early, the
                     // entries keep the plain swap or identity table.
-                    outputGroupMapArray[0] = (byte)5;
+                    outputGroupMapArray[0] = 5;
 
                     return outputGroupMapArray;
                 }

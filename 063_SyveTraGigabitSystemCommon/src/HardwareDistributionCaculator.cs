@@ -58,8 +58,8 @@ namespace SyveTra.GigabitSystem.Common
             // Screen rectangle in image pixels. Example: 4 board columns of 64 pixels give a width
             // of 256.
             Rectangle scrRect = new Rectangle();
-            scrRect.X = ( int )simplyLedInf.X;
-            scrRect.Y = ( int )simplyLedInf.Y;
+            scrRect.X = simplyLedInf.X;
+            scrRect.Y = simplyLedInf.Y;
             scrRect.Width = simplyLedInf.ScanBdCols * simplyLedInf.PixelColsInScanBd;
             scrRect.Height = simplyLedInf.ScanBdRows * simplyLedInf.PixelRowsInScanBd;
 
@@ -449,7 +449,7 @@ namespace SyveTra.GigabitSystem.Common
                     // A card with both sender and output index 255 marks an unassigned gap. A
                     // screen with such cards goes through the gap-aware placement; any other
                     // screen gets the plain shift per output.
-                    if( tempSDRegionInfo.Exists( s => s.DVIIndex == ( byte )255 && s.SenderIndex == ( byte )255 ) )
+                    if( tempSDRegionInfo.Exists( s => s.DVIIndex == 255 && s.SenderIndex == 255) )
                     {
                         if( !SetScanBoardRegionList(ref tempSDRegionInfo, ref scanBdRegionList) )
                         {
@@ -721,13 +721,13 @@ namespace SyveTra.GigabitSystem.Common
             int county = 0;
             ScanBoardRegionInfo boardregion=null;
             Rectangle oldblankReg = new Rectangle();
-            oldblankReg.X = ( int )blankRegLis.Min( s => s.X );
-            oldblankReg.Y = ( int )blankRegLis.Min( s => s.Y );
+            oldblankReg.X = blankRegLis.Min(s => s.X);
+            oldblankReg.Y = blankRegLis.Min(s => s.Y);
             blankRegLis.Remove(boardregion);
             while( blankRegLis.Count > 0 )
             {
-                recx = ( int )blankRegLis.Min( s => s.X );
-                recy = ( int )blankRegLis.FindAll( s => s.X == recx ).Min( s => s.Y );
+                recx = blankRegLis.Min(s => s.X);
+                recy = blankRegLis.FindAll(s => s.X == recx).Min(s => s.Y);
                 boardregion = blankRegLis.Find(s=>s.X==recx && s.Y==recy );
                 countx = boardregion.Width + Math.Abs(oldblankReg.X - boardregion.X);
                 if( ( oldblankReg.X + oldblankReg.Width ) <= boardregion.X )
@@ -894,7 +894,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 ScanBoardRegionInfo temsca = allleave[i];
 
-                Rectangle temSca = new Rectangle( (int)( temsca.X + 1 ), (int)( temsca.Y + 1 ), ( int )temsca.Width, ( int )temsca.Height );
+                Rectangle temSca = new Rectangle(temsca.X + 1, temsca.Y + 1, temsca.Width, temsca.Height);
 
                 List<int> dviindex = new List<int>();
                 int sum = RegionIntersectsCount( temSca, dvi1region, dvi2region, dvi3region, dvi4region,ref dviindex );
@@ -1134,7 +1134,7 @@ namespace SyveTra.GigabitSystem.Common
             List<ScanBoardRegionInfo> odds = new List<ScanBoardRegionInfo>();
             foreach( ScanBoardRegionInfo item in allblackRegion )
             {
-                Rectangle oneblock = new Rectangle( (int)( item.X ), (int)( item.Y ), ( int )( item.Width ), ( int )( item.Height ) );
+                Rectangle oneblock = new Rectangle(item.X, item.Y, item.Width, item.Height);
                 if( !( !dvi1region.Contains( oneblock ) && !dvi2region.Contains( oneblock ) && !dvi3region.Contains( oneblock ) ) || dvi4region.Contains( oneblock ) )
                 {
                     continue;
@@ -1313,7 +1313,7 @@ namespace SyveTra.GigabitSystem.Common
                 ushort graphicsHeightInDvi = _graphicsDviInf.GraphicsHeight;
 
                 //【2】. 计算 DVI 区域有效大小。
-                Rectangle rectangele = new Rectangle( (int)recX, (int)recY, recRightX - recX, recBottomY - recY ); 
+                Rectangle rectangele = new Rectangle(recX, recY, recRightX - recX, recBottomY - recY ); 
                 SenderDVIRegionInfo gInf = new SenderDVIRegionInfo();
                 gInf.SenderIndex = senderIndex;
                 gInf.X = ( ushort )( rectangele.X );
@@ -1371,7 +1371,7 @@ namespace SyveTra.GigabitSystem.Common
                 ushort graphicsHeightInDvi = _graphicsDviInf.GraphicsHeight;
 
                 //【2】. 计算 DVI 区域有效大小。
-                Rectangle rectangele = new Rectangle( ( int )recX, ( int )recY, recRightX - recX, recBottomY - recY ); 
+                Rectangle rectangele = new Rectangle(recX, recY, recRightX - recX, recBottomY - recY ); 
                 SenderDVIRegionInfo gInf = new SenderDVIRegionInfo();
                 gInf.SenderIndex = senderIndex;
                 gInf.X = ( ushort )( rectangele.X );
@@ -1495,7 +1495,7 @@ namespace SyveTra.GigabitSystem.Common
                     }
                     if (isenter)
                     {
-                        rect = new Rectangle((int)recX, (int)recY, recRightX - recX, recBottomY - recY);
+                        rect = new Rectangle(recX, recY, recRightX - recX, recBottomY - recY);
                         graphicsWidthInDvi = _graphicsDviInf.GraphicsWidth;
                         graphicsHeightInDvi = _graphicsDviInf.GraphicsHeight;
                         SenderDVIRegionInfo gInfone = new SenderDVIRegionInfo();
@@ -1503,8 +1503,8 @@ namespace SyveTra.GigabitSystem.Common
                         gInfone.DVIIndex = dviindex;
                         // Position comes from DVIDic, not from the boards; only the width and
                         // height are measured.
-                        gInfone.X = ( ushort )DVIDic[ ( int )dviindex ].X;
-                        gInfone.Y = ( ushort )DVIDic[ ( int )dviindex ].Y;
+                        gInfone.X = ( ushort )DVIDic[dviindex].X;
+                        gInfone.Y = ( ushort )DVIDic[dviindex].Y;
                         gInfone.Width = ( ushort )rect.Width;
                         gInfone.Height = ( ushort )rect.Height;
                         cardDviList.Add( gInfone );
@@ -1536,7 +1536,7 @@ namespace SyveTra.GigabitSystem.Common
                         recBottomY = Math.Max( recBottomY, ( ushort )( regionlist[ i ].Y + regionlist[ i ].Height ) );
                     }
                 }
-                rect = new Rectangle( ( int )recX, ( int )recY, recRightX - recX, recBottomY - recY );
+                rect = new Rectangle(recX, recY, recRightX - recX, recBottomY - recY );
                 graphicsWidthInDvi = _graphicsDviInf.GraphicsWidth;
                 graphicsHeightInDvi = _graphicsDviInf.GraphicsHeight;
                 SenderDVIRegionInfo gInf1 = new SenderDVIRegionInfo();
