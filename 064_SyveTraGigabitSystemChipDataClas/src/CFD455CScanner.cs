@@ -512,7 +512,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     result = GammaFileCreator.WriteGammaTable
                         (ConstValue.TEMP_GAMMA_FILE,
                         gammaValue / 10f,//后台保存1.8 --> 1.8-->18--->8
-                        (int)(scanBoardProp.GrayDepth),
+                        scanBoardProp.GrayDepth,
                         1,
                         isStrengthenLow, isStrengthenHigh,
                         scanBoardProp.LowGrayQuery,
@@ -521,7 +521,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     result = GammaFileCreator.WriteGammaTable
                         (ConstValue.TEMP_GREEN_GAMMA_FILE,
                         gammaValue / 10f,//后台保存1.8 --> 1.8-->18--->8
-                        (int)(scanBoardProp.GrayDepth),
+                        scanBoardProp.GrayDepth,
                         1,
                         isStrengthenLow, isStrengthenHigh,
                         scanBoardProp.LowGrayQuery,
@@ -530,7 +530,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     result = GammaFileCreator.WriteGammaTable
                         (ConstValue.TEMP_BLUE_GAMMA_FILE,
                         gammaValue / 10f,//后台保存1.8 --> 1.8-->18--->8
-                        (int)(scanBoardProp.GrayDepth),
+                        scanBoardProp.GrayDepth,
                         1,
                         isStrengthenLow, isStrengthenHigh,
                         scanBoardProp.LowGrayQuery,

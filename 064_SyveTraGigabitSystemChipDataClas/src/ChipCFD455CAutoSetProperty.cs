@@ -322,7 +322,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             ChipCFD455CRGBVExtendProperty extendProp = new ChipCFD455CRGBVExtendProperty();
             extendProp.SetChipRegisterDefaultValue();
-            extendProp.ScanType = (byte)(int)ScanType.Scan64;
+            extendProp.ScanType = (int)ScanType.Scan64;
             extendProp.IsAdvancedMode = true;
             return extendProp;
         }
@@ -545,13 +545,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             List<byte> subFieldNumFor1RefList;
             // The subfield split is recomputed from the same grey settings that are written to the
             // OE table below. These arguments should stay in step with that call.
-            OEFileCreator.DivideSubFieldNumPerRef(scanBdProp.LowGrayQuery, scanBdProp.GrayRealize, (int)scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields, out subFieldNumFor1RefList);
+            OEFileCreator.DivideSubFieldNumPerRef(scanBdProp.LowGrayQuery, scanBdProp.GrayRealize, scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields, out subFieldNumFor1RefList);
 
             int lightTimePerSubField = param.ChipInfo.ScanBdCap.LightTimePerSubField;
 
             // This writes the OE table to the shared temporary file path, replacing whatever an
             // earlier run left there.
-            OEFileCreator.SaveAsOETableFile(ConstValue.TEMP_OE_FILE, scanBdProp.GrayRealize, scanBdProp.LowGrayQuery, (int)scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields);
+            OEFileCreator.SaveAsOETableFile(ConstValue.TEMP_OE_FILE, scanBdProp.GrayRealize, scanBdProp.LowGrayQuery, scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields);
 
             // These lines store the capacity results as read before the fallback update above, not
             // after it.

@@ -234,7 +234,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             //  固定值  软件ui配置
             get
             {
-                return UShortOperation.GetBitsValue(VRedProperty.FirstRegValue, 0, 0) == (ushort)1;
+                return UShortOperation.GetBitsValue(VRedProperty.FirstRegValue, 0, 0) == 1;
             }
             set
             {

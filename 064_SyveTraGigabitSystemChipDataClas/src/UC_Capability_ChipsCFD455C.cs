@@ -434,7 +434,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // When the stored cycle count is not in the list, the real clock is shown
                     // computed from the uploaded clock and the field is marked invalid.
                     // _clkAndPhase must be set before this point is reached.
-                    float ActualClock = (float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                    float ActualClock = _clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
                     comboBox_ShiftClock.Text = ActualClock.ToString("f1");
                     SetParametesValid(SBCapNameType.Chip_ClockAndPhase_Clock, comboBox_ShiftClock, false);
                 }
@@ -501,7 +501,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 // The duty is stored in GCLK units and converted back to a percent, then snapped.
                 // Example: duty 8 of rate 16 gives 50.
-                int ratio = (int)((float)(_scanBdProperty.GCLKDuty) / ((float)(_scanBdProperty.GCLKRate)) * 100.0f);
+                int ratio = (int)(_scanBdProperty.GCLKDuty / ((float)(_scanBdProperty.GCLKRate)) * 100.0f);
                 this.comboBox_GCLKOccupy.Text = GetRealValue(ratio).ToString();
             }
             _bInitControl = false;
