@@ -2124,7 +2124,7 @@ namespace Nova.ComplexControl
                                 {
                                     // The brush is always disposed.
                                     if (forstFigureBrush != null)
-                                    { (forstFigureBrush as IDisposable).Dispose(); }
+                                    { forstFigureBrush.Dispose(); }
                                 }
                             }
                         }
@@ -2133,7 +2133,7 @@ namespace Nova.ComplexControl
                     {
                         // The pen is always disposed.
                         if (pen != null)
-                        { (pen as IDisposable).Dispose(); }
+                        { pen.Dispose(); }
                     }
 
                 }
@@ -2173,7 +2173,7 @@ namespace Nova.ComplexControl
             try
             {
                 //求边与其x轴正方向的夹角---根据夹角计算箭头旋转角度
-                double rotateHeightDegree = Math.Atan((double)(p2.Y - p1.Y) / (double)(p2.X - p1.X)) * 180 / Math.PI;
+                double rotateHeightDegree = Math.Atan((p2.Y - p1.Y) / (double)(p2.X - p1.X)) * 180 / Math.PI;
                 // Only the magnitude of the angle is used; the quadrant sets the sign below.
                 rotateHeightDegree = Math.Abs(rotateHeightDegree);
                 // The rotation angle.
@@ -2271,7 +2271,7 @@ namespace Nova.ComplexControl
             {
                 // The brush is always disposed.
                 if (hatchBrush != null)
-                { (hatchBrush as IDisposable).Dispose(); }
+                { hatchBrush.Dispose(); }
                 gpth.Dispose();
                 mtrx.Dispose();
             }
