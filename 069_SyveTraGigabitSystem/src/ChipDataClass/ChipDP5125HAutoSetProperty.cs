@@ -37,7 +37,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 // The chip is identified by type code 299.
-                return new ChipType((ushort)299);
+                return new ChipType(299);
             }
         }
 
@@ -108,20 +108,20 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.My9262GrayEnhanced = false;
             scanBdProp.BrightPriorityMode = PriorityMode.ExcludeGRB;
             scanBdProp.MBI515xDeltaT = 0;
-            scanBdProp.MBI515xDhT = (byte)3;
-            scanBdProp.GammaValue = (byte)28;
-            scanBdProp.Brightness = (ushort)0xff;
-            scanBdProp.RedBright = (ushort)0xff;
-            scanBdProp.GreenBright = (ushort)0xff;
-            scanBdProp.BlueBright = (ushort)0xff;
-            scanBdProp.VRedBright = (ushort)0xff;
+            scanBdProp.MBI515xDhT = 3;
+            scanBdProp.GammaValue = 28;
+            scanBdProp.Brightness = 0xff;
+            scanBdProp.RedBright = 0xff;
+            scanBdProp.GreenBright = 0xff;
+            scanBdProp.BlueBright = 0xff;
+            scanBdProp.VRedBright = 0xff;
             scanBdProp.ModuleCols = moduleCols;
             scanBdProp.ModuleRows = moduleRows;
             scanBdProp.DataGroupOutPutType = dataGroupOutPutType;
             scanBdProp.IsGhostSignalNegation = isGhostSignalNegation;
             scanBdProp.IsCloseGhostSignal = false;
             scanBdProp.StandardLedModuleProp.ScreenDriveType = screenDriveType;
-            scanBdProp.DclkHighRatio = (byte)50;
+            scanBdProp.DclkHighRatio = 50;
             scanBdProp.StandardLedModuleProp.DataDirectType = DataDirectionType.Horizontal;
             scanBdProp.StandardLedModuleProp.DataGroup = 2;
             CustomTransform.IntToDataGroupSequence(0x76543210U, ref scanBdProp.StandardLedModuleProp.DataGroupSequence);
@@ -157,8 +157,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.Is28DataGroup = false;
             scanBdProp.GrayMode = GrayModeType.Internal;
             scanBdProp.ABCDRollOver = false;
-            scanBdProp.LightTimeRatio = (ushort)100;
-            scanBdProp.LatDelay = (byte)0;
+            scanBdProp.LightTimeRatio = 100;
+            scanBdProp.LatDelay = 0;
             scanBdProp.IsEnableCalibration = false;
             scanBdProp.CoefSourceType = CoefficientSourceType.Chip;
             scanBdProp.IsLightFrom1stGray = true;
@@ -177,10 +177,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // they were.
                 for (int blockIndex = 0; blockIndex < (((int)scanBdProp.StandardLedModuleProp.ScanType) / 4); blockIndex++)
                 {
-                    scanBdProp.StandardLedModuleProp.NewScanABCDCode[blockIndex * 4] = (byte)0xe;
-                    scanBdProp.StandardLedModuleProp.NewScanABCDCode[(blockIndex * 4) + 1] = (byte)0xd;
-                    scanBdProp.StandardLedModuleProp.NewScanABCDCode[(blockIndex * 4) + 2] = (byte)11;
-                    scanBdProp.StandardLedModuleProp.NewScanABCDCode[(blockIndex * 4) + 3] = (byte)7;
+                    scanBdProp.StandardLedModuleProp.NewScanABCDCode[blockIndex * 4] = 0xe;
+                    scanBdProp.StandardLedModuleProp.NewScanABCDCode[(blockIndex * 4) + 1] = 0xd;
+                    scanBdProp.StandardLedModuleProp.NewScanABCDCode[(blockIndex * 4) + 2] = 11;
+                    scanBdProp.StandardLedModuleProp.NewScanABCDCode[(blockIndex * 4) + 3] = 7;
                 }
             }
             else
@@ -213,12 +213,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.GreenNoCorrectionAttenuation = noCorrectionAttenuation;
             scanBdProp.BlueNoCorrectionAttenuation = noCorrectionAttenuation;
             scanBdProp.VirRedNoCorrectionAttenuation = noCorrectionAttenuation;
-            scanBdProp.CtrlEndPoint = (byte)20;
+            scanBdProp.CtrlEndPoint = 20;
             // This uses the wizard's scan type and repeat count, not the scan type set on the
             // property above.
             scanBdProp.BlankUnitNumPerScan = GetDefaultBlinkTime(decodeType, scanType, repeatTimes);
-            scanBdProp.RowChangePoint = (byte)3;
-            scanBdProp.LowGrayCompensation = (byte)0;
+            scanBdProp.RowChangePoint = 3;
+            scanBdProp.LowGrayCompensation = 0;
             scanBdProp.LowGrayQuery = LowGrayQueryMode.ZeroOrFirstChannel;
             scanBdProp.AddrExtend = 0;
             scanBdProp.TwentyDataGroupEnable = false;
@@ -231,43 +231,43 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.StandardLedModuleProp.SerialDotsNumPerColor = serialDotsNumPerColor;
             CustomTransform.ByteToRGBCode(6, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
             scanBdProp.IsSymmetricalOutputMode = false;
-            scanBdProp.GrayDepth = (byte)12;
-            scanBdProp.RefNumPerVs = (byte)1;
+            scanBdProp.GrayDepth = 12;
+            scanBdProp.RefNumPerVs = 1;
             if (scanBdProp.StandardLedModuleProp.ScreenDriveType == SyveTra.GigabitSystem.Common.ScreenDriveType.CommonSingle)
             {
-                scanBdProp.GclkNumPerScan = (ushort)0x1000;
+                scanBdProp.GclkNumPerScan = 0x1000;
             }
             else
             {
-                scanBdProp.GclkNumPerScan = (ushort)0x201;
+                scanBdProp.GclkNumPerScan = 0x201;
             }
             if (scanBdProp.StandardLedModuleProp.ScreenDriveType == SyveTra.GigabitSystem.Common.ScreenDriveType.CommonSingle)
             {
-                scanBdProp.ShiftUnitNum = (ushort)0x40;
-                scanBdProp.TotalUnitNum = (ushort)0x84;
-                scanBdProp.LogicalShiftUnitNum = (ushort)0x200;
+                scanBdProp.ShiftUnitNum = 0x40;
+                scanBdProp.TotalUnitNum = 0x84;
+                scanBdProp.LogicalShiftUnitNum = 0x200;
             }
             else
             {
-                scanBdProp.ShiftUnitNum = (ushort)960;
-                scanBdProp.TotalUnitNum = (ushort)0x3d8;
-                scanBdProp.LogicalShiftUnitNum = (ushort)0x200;
+                scanBdProp.ShiftUnitNum = 960;
+                scanBdProp.TotalUnitNum = 0x3d8;
+                scanBdProp.LogicalShiftUnitNum = 0x200;
             }
             scanBdProp.GrayRealize = GrayRealizeType.SelfAdapt;
-            scanBdProp.LightTime = (ushort)0x61a8;
-            scanBdProp.DclkUnitCycle = (byte)10;
-            scanBdProp.DclkPhase = (byte)2;
-            scanBdProp.DclkHigh = (byte)5;
-            scanBdProp.GCLKRate = (byte)10;
-            scanBdProp.GCLKPhase = (byte)5;
-            scanBdProp.GCLKDuty = (byte)5;
-            scanBdProp.SubFields = (byte)14;
+            scanBdProp.LightTime = 0x61a8;
+            scanBdProp.DclkUnitCycle = 10;
+            scanBdProp.DclkPhase = 2;
+            scanBdProp.DclkHigh = 5;
+            scanBdProp.GCLKRate = 10;
+            scanBdProp.GCLKPhase = 5;
+            scanBdProp.GCLKDuty = 5;
+            scanBdProp.SubFields = 14;
             Array.Clear(scanBdProp.SubFieldPart, 0, scanBdProp.SubFieldPart.Length);
-            scanBdProp.SubFieldPart[0] = (byte)2;
+            scanBdProp.SubFieldPart[0] = 2;
             // Every subfield part ends as 2, whatever the clear above did.
             for (int partIndex = 1; partIndex < scanBdProp.SubFieldPart.Length; partIndex++)
             {
-                scanBdProp.SubFieldPart[partIndex] = (byte)2;
+                scanBdProp.SubFieldPart[partIndex] = 2;
             }
             scanBdProp.TotalGclkUnitNumPerScan = 0xb8;
             // Every data group is set to control 16 rows.
@@ -275,7 +275,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             Array.Clear(scanBdProp.StandardLedModuleProp.RowsCtrlByDataGroup, 0, length);
             for (int dataGroupIndex = 0; dataGroupIndex < length; dataGroupIndex++)
             {
-                scanBdProp.StandardLedModuleProp.RowsCtrlByDataGroup[dataGroupIndex] = (byte)0x10;
+                scanBdProp.StandardLedModuleProp.RowsCtrlByDataGroup[dataGroupIndex] = 0x10;
             }
             scanBdProp.CabinetRotateAngle = RotateAngle.ZeroAngle;
             scanBdProp.IsOpen5958Exchange = false;
@@ -287,8 +287,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.GreenSpeedType = DriverCurrentSpeedType.Medium;
             scanBdProp.BlueSpeedType = DriverCurrentSpeedType.Medium;
             scanBdProp.EnableEnhanceFirstScan = false;
-            scanBdProp.FirstScanCompensation = (ushort)0;
-            scanBdProp.OtherScanCompenscation = (ushort)0;
+            scanBdProp.FirstScanCompensation = 0;
+            scanBdProp.OtherScanCompenscation = 0;
             scanBdProp.IsOpenLowAshCompensation = false;
             scanBdProp.LowAshCompensationOne = 0;
             scanBdProp.LowAshCompensationTwo = 0;
@@ -390,7 +390,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ChipDP5125HInfo info = new ChipDP5125HInfo();
             // Convert.ToInt32 on the enum gives its underlying number, which is used as the scan
             // count below.
-            int num = Convert.ToInt32((Enum)param.ScanType);
+            int num = Convert.ToInt32(param.ScanType);
             int channelNumPerChip = info.ChannelNumPerChip;
             int driverNumPerColor = param.DriverNumPerColor;
             scanBdProp.Width = scanBdProp.ModuleCols * scanBdProp.StandardLedModuleProp.ModulePixelCols;
@@ -469,7 +469,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             float num = param.FieldRate;
             scanBdProp.GrayMode = GrayModeType.Internal;
             scanBdProp.GrayRealize = GrayRealizeType.Dot;
-            scanBdProp.SubFields = (byte)4;
+            scanBdProp.SubFields = 4;
             param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, num);
             int totalUnitNum = 0x84;
             int shiftUnitNum = scanBdProp.ShiftUnitNum;
@@ -484,22 +484,22 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The subfield split and the OE table file are made while SubFields is still 4.
             // Changing SubFields to 0x10 further down does not reach the file.
             OEFileCreator.DivideSubFieldNumPerRef(scanBdProp.LowGrayQuery, scanBdProp.GrayRealize, scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields, out subFieldsPerRefN);
-            OEFileCreator.SaveAsOETableFile(ConstValue.TEMP_OE_FILE, scanBdProp.GrayRealize, scanBdProp.LowGrayQuery, (int)scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields);
+            OEFileCreator.SaveAsOETableFile(ConstValue.TEMP_OE_FILE, scanBdProp.GrayRealize, scanBdProp.LowGrayQuery, scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields);
             // Light time, total units and the Cdf result are set after UpdateParameters, so these
             // fixed values override whatever it produced.
-            scanBdProp.LightTime = (ushort)0xd95;
+            scanBdProp.LightTime = 0xd95;
             scanBdProp.TotalLightCdfResault = param.ChipInfo.ScanBdCap.TotalLightCdfResault;
             scanBdProp.TotalUnitNum = 0x84;
             int subFieldPartCount = Math.Min(subFieldsPerRefN.Count, MaxValue.MAX_SUBFIELDPART_COUNT);
-            scanBdProp.SubFieldPart[0] = (byte)2;
+            scanBdProp.SubFieldPart[0] = 2;
             Array.Clear(scanBdProp.SubFieldPart, 0, scanBdProp.SubFieldPart.Length);
             // After this loop only the first 8 subfield parts are 2 and the rest stay 0, matching
             // the 16 subfields set next.
             for (int i = 0; i < 8; i++)
             {
-                scanBdProp.SubFieldPart[i] = (byte)2;
+                scanBdProp.SubFieldPart[i] = 2;
             }
-            scanBdProp.SubFields = (byte)0x10;
+            scanBdProp.SubFields = 0x10;
             // The UI control gets the property only after all the subfield and timing values above
             // are final.
             this.uC_Capability_ChipDP5125H.Updata18BitModel(scanBdProp);

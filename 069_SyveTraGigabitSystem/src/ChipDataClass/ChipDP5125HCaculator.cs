@@ -25,25 +25,25 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // These defaults are what the out values hold when no level or mode matches and false
             // is returned.
-            grayBits = (byte)GlobalDefaultValue.InitialGrayScale;
+            grayBits = GlobalDefaultValue.InitialGrayScale;
             grayMode = GrayModeType.Smooth;
 
             // The search goes from the lowest to the highest gray-scale level, and within each
             // level through modes 0, 1 and 2. The first match wins, and at each step PWM is tried
             // before constant current.
-            for (byte i = (byte)GlobalDefaultValue.MinGrayScale; i <= (byte)GlobalDefaultValue.MaxGrayScale; i++)
+            for (byte i = GlobalDefaultValue.MinGrayScale; i <= GlobalDefaultValue.MaxGrayScale; i++)
             {
                 for (byte j = 0; j < 3; j++)
                 {
                     GrayModeType currGrayMode = (GrayModeType)j;
-                    if (subFieldNumPerRef == OEFileCreator.GetSubFieldNumPerRef((int)i,currGrayMode,GrayRealizeType.PWM,LowGrayQueryMode.SmoothLevel1))
+                    if (subFieldNumPerRef == OEFileCreator.GetSubFieldNumPerRef(i, currGrayMode,GrayRealizeType.PWM,LowGrayQueryMode.SmoothLevel1))
                     {
                         grayBits = i;
                         grayMode = currGrayMode;
                         return true;
                     }
                     // PWM模式获取的红右的点内时间偏小
-                    if (subFieldNumPerRef == OEFileCreator.GetSubFieldNumPerRef((int)i, currGrayMode, GrayRealizeType.ConstantCurrent, LowGrayQueryMode.SmoothLevel1))
+                    if (subFieldNumPerRef == OEFileCreator.GetSubFieldNumPerRef(i, currGrayMode, GrayRealizeType.ConstantCurrent, LowGrayQueryMode.SmoothLevel1))
                     {
                         grayBits = i;
                         grayMode = currGrayMode;

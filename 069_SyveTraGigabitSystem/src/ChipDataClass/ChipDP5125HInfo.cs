@@ -95,7 +95,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 //bit[7]:  0表示芯片不具备静电保护功能；1表示芯片具备静电保护功能 
                 //bit[6:0]  7位的静电保护能力级别
-                return (byte)0;
+                return 0;
             }
         }
         /// <summary>
@@ -106,7 +106,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 // Sixteen output channels per chip. Callers use this to size per-chip data.
-                return (byte)16;
+                return 16;
             }
         }
 
@@ -204,7 +204,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     EffectiveType = ChipEffectiveType.HighEffective,
                     IsGrayBitEnable = true,
-                    GrayBit = (byte)0
+                    GrayBit = 0
                 };
             }
         }

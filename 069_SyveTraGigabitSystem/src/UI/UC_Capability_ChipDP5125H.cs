@@ -399,7 +399,7 @@ namespace SyveTra.GigabitSystem.UI
                     // For example, divisor 8 gives 125 / 8 = 15.625, which is shown as "15.6".
                     // That parsed text is what SaveShiftClock matches against, not the raw
                     // quotient.
-                    float f = 125f / (float)(i);
+                    float f = 125f / i;
                     string strf = f.ToString("f1"); //1bit超频最大频率限制为125MHz  ((1/(200*10^6)))
                     if (!comboBox_ShiftClock.Items.Contains(strf))
                     {
@@ -498,7 +498,7 @@ namespace SyveTra.GigabitSystem.UI
             _grayMode = _scanBdProperty.GrayMode;
             // Selection works through GrayLightScale equality with the bound items. A depth
             // outside the current range leaves the selection unchanged.
-            comboBox_GrayScale.SelectedValue = new GrayLightScale(_grayMode, (byte)_grayBits);
+            comboBox_GrayScale.SelectedValue = new GrayLightScale(_grayMode, _grayBits);
         }
         private void UpdateLineBlank()
         {
@@ -541,7 +541,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     // If the divisor is not in the table, the frequency is computed from the
                     // read-back clock and the control is marked invalid.
-                    float readValue = (float)(_clkAndPhase.Clock) / (float)(_scanBdProperty.DclkUnitCycle);
+                    float readValue = _clkAndPhase.Clock / (float)(_scanBdProperty.DclkUnitCycle);
                     comboBox_ShiftClock.Text = readValue.ToString("f1");
                     SetParametesValid(SBCapNameType.SbRefreshMd, comboBox_ShiftClock, false);
                 }
@@ -572,7 +572,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // The duty range is 25 to 75 percent, the same range that SaveOccupy and the
                 // Validating handler enforce.
-                int occupyRate = (int)_scanBdProperty.DclkHighRatio;
+                int occupyRate = _scanBdProperty.DclkHighRatio;
                 comboBox_Occupy.Text = occupyRate.ToString();
                 if (occupyRate > 75 || occupyRate < 25)
                 {
@@ -672,7 +672,7 @@ namespace SyveTra.GigabitSystem.UI
                 _scanBdProperty.BlankOptimizationLevel <= numericUpDown_BlankOptimizationLevel.Maximum)
             {
                 SetNumericUpDownControlValue(numericUpDown_BlankOptimizationLevel,
-                    (int)_scanBdProperty.BlankOptimizationLevel);
+                    _scanBdProperty.BlankOptimizationLevel);
             }
         }
 
@@ -960,7 +960,7 @@ namespace SyveTra.GigabitSystem.UI
                                                                      _scanBdProperty.GrayRealize,
                                                                      _scanBdProperty.LowGrayQuery,
                                                                      ChipDP5125HScannerCapability.OEDiscriptionItemList);
-            OEFileCreator.DivideSubFieldNumPerRef(grayLightScale, (int)patrnumRef, out currentSubFieldDisregardPattern);
+            OEFileCreator.DivideSubFieldNumPerRef(grayLightScale, patrnumRef, out currentSubFieldDisregardPattern);
             // SubFieldPart is zeroed, and each subfield pattern entry, up to
             // MAX_SUBFIELDPART_COUNT, is then set to 2.
             Array.Clear(_scanBdProperty.SubFieldPart, 0, _scanBdProperty.SubFieldPart.Length);
@@ -1228,7 +1228,7 @@ namespace SyveTra.GigabitSystem.UI
                 modeName = GrayModeName[2];
             }
             // The display shows the level count; for example, 12 bits is shown as "<mode> 4096".
-            return modeName + " " + Math.Pow(2d, (double)grayBit).ToString();
+            return modeName + " " + Math.Pow(2d, grayBit).ToString();
         }
 
         /// <summary>
@@ -1373,7 +1373,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.label_18BitModel.AutoSize = true;
             this.label_18BitModel.BackColor = System.Drawing.Color.LimeGreen;
-            this.label_18BitModel.Font = new System.Drawing.Font("宋体", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_18BitModel.Font = new System.Drawing.Font("宋体", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label_18BitModel.Location = new System.Drawing.Point(226, 189);
             this.label_18BitModel.Name = "label_18BitModel";
             this.label_18BitModel.Size = new System.Drawing.Size(39, 15);
