@@ -317,7 +317,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Not inverted, unlike the other D0 and D6 fields; the stored three bits equal the
             // value.
             get { return (byte)UShortOperation.GetBitsValue(Registor_D7, 2, 0); }
-            set {  Registor_D7 = UShortOperation.SetBitsValue(Registor_D7, 2, 0, (ushort)value); }
+            set {  Registor_D7 = UShortOperation.SetBitsValue(Registor_D7, 2, 0, value); }
         }
 
         /// <summary>
@@ -565,7 +565,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             byte[] paramData = GetDecodeChipSpecialGroupBytes();
             ScanParamRegisterSendCmd cmDecodeChip = new ScanParamRegisterSendCmd()
             {
-                Address = new RegisterAddress() { HightAddress = (ushort)0x1b00, LowAddress = (ushort)0x0380 },
+                Address = new RegisterAddress() { HightAddress = 0x1b00, LowAddress = 0x0380 },
                 DelayTimeMilllSecond = 0,
                 ScanParamDataBytes = paramData,
             };
@@ -583,7 +583,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // This is the high and low halves used in GetDecodeParamSendList joined into one
             // 32-bit address; keep the two in step.
-            get { return (uint)(0x1b000380); }
+            get { return 0x1b000380; }
         }
 
 
