@@ -149,7 +149,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // Symmetrical output splits the data between two outputs, so each carries
                     // half; integer division drops an odd remainder.
-                    _shiftNumPerSubField = (int)(_shiftNumPerSubField / 2);
+                    _shiftNumPerSubField = _shiftNumPerSubField / 2;
                 }
             }
             else

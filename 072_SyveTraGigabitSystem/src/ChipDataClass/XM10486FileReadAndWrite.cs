@@ -134,12 +134,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // Bytes are written low field first, the same order UpdateRegister reads them,
                     // so a written file loads back to the same values.
                     string str = (regAddrStartValue + i * 6).ToString("X8") + " "
-                        + chipProperty.RegisterArray[i].GetBitsValue((byte)7, (byte)0).ToString("X2") + " "
-                        + chipProperty.RegisterArray[i].GetBitsValue((byte)15, (byte)8).ToString("X2") + " "
-                        + chipProperty.RegisterArray[i].GetBitsValue((byte)23, (byte)16).ToString("X2") + " "
-                        + chipProperty.RegisterArray[i].GetBitsValue((byte)31, (byte)24).ToString("X2") + " "
-                        + chipProperty.RegisterArray[i].GetBitsValue((byte)39, (byte)32).ToString("X2") + " "
-                        + chipProperty.RegisterArray[i].GetBitsValue((byte)47, (byte)40).ToString("X2");
+                        + chipProperty.RegisterArray[i].GetBitsValue(7, 0).ToString("X2") + " "
+                        + chipProperty.RegisterArray[i].GetBitsValue(15, 8).ToString("X2") + " "
+                        + chipProperty.RegisterArray[i].GetBitsValue(23, 16).ToString("X2") + " "
+                        + chipProperty.RegisterArray[i].GetBitsValue(31, 24).ToString("X2") + " "
+                        + chipProperty.RegisterArray[i].GetBitsValue(39, 32).ToString("X2") + " "
+                        + chipProperty.RegisterArray[i].GetBitsValue(47, 40).ToString("X2");
                     sw.WriteLine(str);
 
                 }

@@ -255,7 +255,7 @@ namespace SyveTra.GigabitSystem.UI
                     // Fallback when the stored cycle is not in the table. The frequency is derived
                     // from the clock value instead and marked invalid. _clkAndPhase must be set
                     // before this runs, or it throws.
-                    float clock = (float)this._clkAndPhase.Clock / (float)this._scanBdProperty.DclkUnitCycle;
+                    float clock = _clkAndPhase.Clock / (float)this._scanBdProperty.DclkUnitCycle;
                     comboBox_ShiftClock.Text = clock.ToString("f2");
                     SetParametesValid(SBCapNameType.ShiftClock, comboBox_ShiftClock, false);
                 }
@@ -427,7 +427,7 @@ namespace SyveTra.GigabitSystem.UI
                         // least one clock stays low. Example: 50 × 8 / 100 = 4, and 75 × 4 / 100 =
                         // 3.
                         byte dclkHigh = Convert.ToByte(Occupy * (_scanBdProperty.DclkUnitCycle) / 100);
-                        dclkHigh = (byte)Math.Min((int)dclkHigh, _scanBdProperty.DclkUnitCycle - 1);
+                        dclkHigh = (byte)Math.Min(dclkHigh, _scanBdProperty.DclkUnitCycle - 1);
                         _scanBdProperty.DclkHigh = dclkHigh;
                     }
                 }

@@ -407,36 +407,36 @@ namespace SyveTra.GigabitSystem.UI
             // switches. Every SetNumericUpDownControlValue call would otherwise trigger a current
             // recalculation.
             this._isInitial = true;
-            this.SetNumericUpDownControlValue(this.numericUpDown_RCurrentAdjust1, (int)extendProp.RCurrentAdjust1);
-            this.SetNumericUpDownControlValue(this.numericUpDown_GCurrentAdjust1, (int)extendProp.GCurrentAdjust1);
-            this.SetNumericUpDownControlValue(this.numericUpDown_BCurrentAdjust1, (int)extendProp.BCurrentAdjust1);
-            this.SetNumericUpDownControlValue(this.numericUpDown_RCurrentAdjust2, (int)extendProp.RCurrentAdjust2);
-            this.SetNumericUpDownControlValue(this.numericUpDown_GCurrentAdjust2, (int)extendProp.GCurrentAdjust2);
-            this.SetNumericUpDownControlValue(this.numericUpDown_BCurrentAdjust2, (int)extendProp.BCurrentAdjust2);
-            this.SetNumericUpDownControlValue(this.numericUpDown_RCurrentGain, (int)extendProp.RCurrentGain);
-            this.SetNumericUpDownControlValue(this.numericUpDown_GCurrentGain, (int)extendProp.GCurrentGain);
-            this.SetNumericUpDownControlValue(this.numericUpDown_BCurrentGain, (int)extendProp.BCurrentGain);
-            this.SetNumericUpDownControlValue(this.numericUpDown_RShadowEliminationLevel, (int)extendProp.RShadowEliminationLevel);
-            this.SetNumericUpDownControlValue(this.numericUpDown_GShadowEliminationLevel, (int)extendProp.GShadowEliminationLevel);
-            this.SetNumericUpDownControlValue(this.numericUpDown_BShadowEliminationLevel, (int)extendProp.BShadowEliminationLevel);
-            this.SetNumericUpDownControlValue(this.numericUpDown_RLowGrayClorCompsentionFineTuning, (int)extendProp.RLowGrayClorCompsentionFineTuning);
-            this.SetNumericUpDownControlValue(this.numericUpDown_GLowGrayClorCompsentionFineTuning, (int)extendProp.GLowGrayClorCompsentionFineTuning);
-            this.SetNumericUpDownControlValue(this.numericUpDown_BLowGrayClorCompsentionFineTuning, (int)extendProp.BLowGrayClorCompsentionFineTuning);
-            this.SetNumericUpDownControlValue(this.numericUpDown_RLowGrayClorCompsentionCoarseTuning, (int)extendProp.RLowGrayClorCompsentionCoarseTuning);
-            this.SetNumericUpDownControlValue(this.numericUpDown_GLowGrayClorCompsentionCoarseTuning, (int)extendProp.GLowGrayClorCompsentionCoarseTuning);
-            this.SetNumericUpDownControlValue(this.numericUpDown_BLowGrayClorCompsentionCoarseTuning, (int)extendProp.BLowGrayClorCompsentionCoarseTuning);
-            this.SetNumericUpDownControlValue(this.numericUpDown_RGradualTransitionOptimization, (int)extendProp.RGradualTransitionOptimization);
-            this.SetNumericUpDownControlValue(this.numericUpDown_GGradualTransitionOptimization, (int)extendProp.GGradualTransitionOptimization);
-            this.SetNumericUpDownControlValue(this.numericUpDown_BGradualTransitionOptimization, (int)extendProp.BGradualTransitionOptimization);
-            this.SetNumericUpDownControlValue(this.numericUpDown_RLowAshUniformity, (int)extendProp.RLowAshUniformity);
-            this.SetNumericUpDownControlValue(this.numericUpDown_GLowAshUniformity, (int)extendProp.GLowAshUniformity);
-            this.SetNumericUpDownControlValue(this.numericUpDown_BLowAshUniformity, (int)extendProp.BLowAshUniformity);
-            this.SetNumericUpDownControlValue(this.numericUpDown_RRemoveBadPointDecectionLevel, (int)extendProp.RRemovePointDectLevel);
-            this.SetNumericUpDownControlValue(this.numericUpDown_GRemoveBadPointDecectionLevel, (int)extendProp.GRemovePointDectLevel);
-            this.SetNumericUpDownControlValue(this.numericUpDown_BRemoveBadPointDecectionLevel, (int)extendProp.BRemovePointDectLevel);
-            this.SetNumericUpDownControlValue(this.numericUpDown_FirstBlankLevelR, (int)extendProp.RTheFirstDarkCompensation);
-            this.SetNumericUpDownControlValue(this.numericUpDown_FirstBlankLevelG, (int)extendProp.GTheFirstDarkCompensation);
-            this.SetNumericUpDownControlValue(this.numericUpDown_FirstBlankLevelB, (int)extendProp.BTheFirstDarkCompensation);
+            this.SetNumericUpDownControlValue(this.numericUpDown_RCurrentAdjust1, extendProp.RCurrentAdjust1);
+            this.SetNumericUpDownControlValue(this.numericUpDown_GCurrentAdjust1, extendProp.GCurrentAdjust1);
+            this.SetNumericUpDownControlValue(this.numericUpDown_BCurrentAdjust1, extendProp.BCurrentAdjust1);
+            this.SetNumericUpDownControlValue(this.numericUpDown_RCurrentAdjust2, extendProp.RCurrentAdjust2);
+            this.SetNumericUpDownControlValue(this.numericUpDown_GCurrentAdjust2, extendProp.GCurrentAdjust2);
+            this.SetNumericUpDownControlValue(this.numericUpDown_BCurrentAdjust2, extendProp.BCurrentAdjust2);
+            this.SetNumericUpDownControlValue(this.numericUpDown_RCurrentGain, extendProp.RCurrentGain);
+            this.SetNumericUpDownControlValue(this.numericUpDown_GCurrentGain, extendProp.GCurrentGain);
+            this.SetNumericUpDownControlValue(this.numericUpDown_BCurrentGain, extendProp.BCurrentGain);
+            this.SetNumericUpDownControlValue(this.numericUpDown_RShadowEliminationLevel, extendProp.RShadowEliminationLevel);
+            this.SetNumericUpDownControlValue(this.numericUpDown_GShadowEliminationLevel, extendProp.GShadowEliminationLevel);
+            this.SetNumericUpDownControlValue(this.numericUpDown_BShadowEliminationLevel, extendProp.BShadowEliminationLevel);
+            this.SetNumericUpDownControlValue(this.numericUpDown_RLowGrayClorCompsentionFineTuning, extendProp.RLowGrayClorCompsentionFineTuning);
+            this.SetNumericUpDownControlValue(this.numericUpDown_GLowGrayClorCompsentionFineTuning, extendProp.GLowGrayClorCompsentionFineTuning);
+            this.SetNumericUpDownControlValue(this.numericUpDown_BLowGrayClorCompsentionFineTuning, extendProp.BLowGrayClorCompsentionFineTuning);
+            this.SetNumericUpDownControlValue(this.numericUpDown_RLowGrayClorCompsentionCoarseTuning, extendProp.RLowGrayClorCompsentionCoarseTuning);
+            this.SetNumericUpDownControlValue(this.numericUpDown_GLowGrayClorCompsentionCoarseTuning, extendProp.GLowGrayClorCompsentionCoarseTuning);
+            this.SetNumericUpDownControlValue(this.numericUpDown_BLowGrayClorCompsentionCoarseTuning, extendProp.BLowGrayClorCompsentionCoarseTuning);
+            this.SetNumericUpDownControlValue(this.numericUpDown_RGradualTransitionOptimization, extendProp.RGradualTransitionOptimization);
+            this.SetNumericUpDownControlValue(this.numericUpDown_GGradualTransitionOptimization, extendProp.GGradualTransitionOptimization);
+            this.SetNumericUpDownControlValue(this.numericUpDown_BGradualTransitionOptimization, extendProp.BGradualTransitionOptimization);
+            this.SetNumericUpDownControlValue(this.numericUpDown_RLowAshUniformity, extendProp.RLowAshUniformity);
+            this.SetNumericUpDownControlValue(this.numericUpDown_GLowAshUniformity, extendProp.GLowAshUniformity);
+            this.SetNumericUpDownControlValue(this.numericUpDown_BLowAshUniformity, extendProp.BLowAshUniformity);
+            this.SetNumericUpDownControlValue(this.numericUpDown_RRemoveBadPointDecectionLevel, extendProp.RRemovePointDectLevel);
+            this.SetNumericUpDownControlValue(this.numericUpDown_GRemoveBadPointDecectionLevel, extendProp.GRemovePointDectLevel);
+            this.SetNumericUpDownControlValue(this.numericUpDown_BRemoveBadPointDecectionLevel, extendProp.BRemovePointDectLevel);
+            this.SetNumericUpDownControlValue(this.numericUpDown_FirstBlankLevelR, extendProp.RTheFirstDarkCompensation);
+            this.SetNumericUpDownControlValue(this.numericUpDown_FirstBlankLevelG, extendProp.GTheFirstDarkCompensation);
+            this.SetNumericUpDownControlValue(this.numericUpDown_FirstBlankLevelB, extendProp.BTheFirstDarkCompensation);
             this.SetNumericUpDownControlValue(this.numericUpDown_ConfigRegisterNum, extendProp.ConfigRegisterNum);
 
             // The cross-elimination button is enabled only when the stored flag is on, which
@@ -868,8 +868,8 @@ namespace SyveTra.GigabitSystem.UI
             // The 32-bit address is split into a high word and a low word. Example: 0x1B0000B4
             // becomes 0x1B00 and 0x00B4. Every write is broadcast to all senders, ports and scan
             // boards, and each completion goes to CompleteRequestSendExtendData.
-            PackageRequestWriteData sendDataToScanBoard = new PackageRequestWriteData(this.SelectedPortName, (byte)0xFE, SystemAddress.SENDER_BROADCAST_ADDRESS, (byte)0x01, SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-                 (ushort)(regAddress >> 16), (ushort)regAddress, (byte)0x00, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, false, sendData, sendData.Length, null, this.CompleteRequestSendExtendData);
+            PackageRequestWriteData sendDataToScanBoard = new PackageRequestWriteData(this.SelectedPortName, 0xFE, SystemAddress.SENDER_BROADCAST_ADDRESS, 0x01, SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
+                 (ushort)(regAddress >> 16), (ushort)regAddress, 0x00, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, false, sendData, sendData.Length, null, this.CompleteRequestSendExtendData);
             this.ServerProxy.SendRequestWriteData(sendDataToScanBoard);
         }
 
@@ -1541,7 +1541,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_Send
             // 
-            this.crystalButton_Send.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.crystalButton_Send.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.crystalButton_Send.AutoEllipsis = true;
             this.crystalButton_Send.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_Send.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -2357,7 +2357,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_Advance
             // 
-            this.crystalButton_Advance.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.crystalButton_Advance.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.crystalButton_Advance.AutoEllipsis = true;
             this.crystalButton_Advance.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_Advance.BottonActivatedColor = System.Drawing.Color.LimeGreen;
