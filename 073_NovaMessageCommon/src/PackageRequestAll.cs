@@ -678,7 +678,7 @@ namespace Nova.Message.Common
             CMBPackeTypes CMBType = CMBPackeTypes.ReadData;
             for (int nI = 0; nI < _packageList.Count; nI++)
             {                
-                pack = (PackageBase)_packageList[nI];
+                pack = _packageList[nI];
                 if (_packageList[nI].PackageType == PackTypes.write)
                 {
                     // These casts throw InvalidCastException when a package's class does not match
@@ -867,7 +867,7 @@ namespace Nova.Message.Common
         public PackageRequestRead(string portName,byte scrAddr, byte desAddr, byte deviceType, byte portAddr, ushort scanBoardAddr, ushort highAddr, ushort lowAddr, 
             byte reserved2, int timeout, string tag, CommResults result, int replyDataLength, ReadTypes readType,
             BeginPackageRequestEventHandler beginRequestEvent, CompletePackageRequestEventHandler completeRequestEvent)
-            : base(portName, (byte)0, scrAddr, desAddr, deviceType, portAddr, scanBoardAddr, highAddr, lowAddr, PackTypes.read, 
+            : base(portName, 0, scrAddr, desAddr, deviceType, portAddr, scanBoardAddr, highAddr, lowAddr, PackTypes.read, 
             reserved2, timeout, tag, result, beginRequestEvent, completeRequestEvent)
         {
             // The base gets ack code 0 and package type read. The reply length also sets

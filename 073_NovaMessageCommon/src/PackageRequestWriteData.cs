@@ -39,7 +39,7 @@ namespace Nova.Message.Common
             long privateMemorySize = Process.GetCurrentProcess().PrivateMemorySize64;
             for (int i = 0; i < 2; i++)
             {
-                privateMemorySize /= (long) 0x400L;
+                privateMemorySize /= 0x400L;
             }
             return (privateMemorySize + "MB");
         }
@@ -51,13 +51,13 @@ namespace Nova.Message.Common
 
         public override bool GetPartInfo(int index, out ushort highAddr, out ushort lowAddr, out int partSize)
         {
-            if ((((double) this._dataLength) % MaxPartSize) == 0.0)
+            if ((_dataLength % MaxPartSize) == 0.0)
             {
                 this._partCount = (int)(this._dataLength / MaxPartSize);
             }
             else
             {
-                this._partCount = (int) Math.Round((double) ((((double) this._dataLength) / MaxPartSize) + 0.5), MidpointRounding.AwayFromZero);
+                this._partCount = (int) Math.Round((double) ((_dataLength / MaxPartSize) + 0.5), MidpointRounding.AwayFromZero);
             }
             return base.GetPartInfo(index, out highAddr, out lowAddr, out partSize);
         }

@@ -39,13 +39,13 @@ namespace Nova.Message.Common
 
         public override bool GetPartInfo(int index, out ushort highAddr, out ushort lowAddr, out int partSize)
         {
-            if ((((double) (this._fileLength - this._offset)) % MaxPartSize) == 0.0)
+            if (((this._fileLength - this._offset) % MaxPartSize) == 0.0)
             {
                 this._partCount = (int)((this._fileLength - this._offset) / MaxPartSize);
             }
             else
             {
-                this._partCount = (int) Math.Round((double) ((((double) (this._fileLength - this._offset)) / MaxPartSize) + 0.5), MidpointRounding.AwayFromZero);
+                this._partCount = (int) Math.Round((double) (((this._fileLength - this._offset) / MaxPartSize) + 0.5), MidpointRounding.AwayFromZero);
             }
             return base.GetPartInfo(index, out highAddr, out lowAddr, out partSize);
         }

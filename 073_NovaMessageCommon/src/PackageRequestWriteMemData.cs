@@ -79,13 +79,13 @@ namespace Nova.Message.Common
             }
             this._offset = long.Parse(strArray[0x11]);
             this._validDataLength = int.Parse(strArray[0x12]);
-            if ((((double) (this._validDataLength - this._offset)) % MaxPartSize) == 0.0)
+            if (((this._validDataLength - this._offset) % MaxPartSize) == 0.0)
             {
                 this._partCount = (int)((this._validDataLength - this._offset) / MaxPartSize);
             }
             else
             {
-                this._partCount = (int) Math.Round((double) ((((double) (this._validDataLength - this._offset)) / MaxPartSize) + 0.5), MidpointRounding.AwayFromZero);
+                this._partCount = (int) Math.Round((double) (((this._validDataLength - this._offset) / MaxPartSize) + 0.5), MidpointRounding.AwayFromZero);
             }
             return true;
         }
