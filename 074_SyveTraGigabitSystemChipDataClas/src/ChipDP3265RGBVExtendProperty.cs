@@ -328,9 +328,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // MaxGammaValue is stored low byte first, at offsets 93 and 94.
             data[94] = (byte)(scanProperty.MaxGammaValue >> 8);
             #region 刷新数
-            if (HighGrayDataIndependentRefresh != (byte)0)
+            if (HighGrayDataIndependentRefresh != 0)
             {
-                if (HighGrayDataIndependentRefresh == (byte)2)
+                if (HighGrayDataIndependentRefresh == 2)
                 {
                     data[350] = 0x54;      //刷新数寄存器的特殊值
                     // The scan-board count is capped at 64; for example, 100 becomes 64.
@@ -482,11 +482,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Only the low byte of each error gain is sent (for example, 300 becomes 44), and each
             // is followed by the constant 8. ErrVRedGain is not sent.
             byte[] regData = new byte[] { (byte)this.ErrRedGain,
-                                              (byte)8,
+                                              8,
                                               (byte)this.ErrGreenGain,
-                                              (byte)8,
+                                              8,
                                               (byte)this.ErrBlueGain,
-                                              (byte)8,
+                                              8,
             };
 
             return regData;
@@ -504,9 +504,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // Bytes 1, 3 and 5 are skipped; these are where GetFourthGroupBytes writes the
             // constant 8.
-            this.ErrRedGain = (int)data[0];
-            this.ErrGreenGain = (int)data[2];
-            this.ErrBlueGain = (int)data[4];
+            this.ErrRedGain = data[0];
+            this.ErrGreenGain = data[2];
+            this.ErrBlueGain = data[4];
 
             return true;
         }

@@ -638,9 +638,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 // 计算亮度效率
                 v = 4 * (chipprop.LineGclkNum + 1);
-                float v2 = (float)v / (float)(chipprop.R + 1);
+                float v2 = v / (float)(chipprop.R + 1);
                 // A DrivedDclk of 2 doubles the efficiency.
-                _brightEfficiency = (_fieldPeriod - _fieldWaitTime) / _fieldPeriod * v2 * DrivedDclk / (float)(_totalGclkUintNumPerScan + _blackingTime);
+                _brightEfficiency = (_fieldPeriod - _fieldWaitTime) / _fieldPeriod * v2 * DrivedDclk / (_totalGclkUintNumPerScan + _blackingTime);
 
                 // 计算最大灰度
                 m = 4 * (chipprop.LineGclkNum + 1) * chipprop.RefreshNumPerVs - 1;
