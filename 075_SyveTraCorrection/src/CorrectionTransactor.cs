@@ -1369,7 +1369,7 @@ namespace SyveTra.Correction
             }
 
             RequestPackage req;
-            req = new RequestPackage(_sessionId, Default_CMD_Group, (byte)0, (byte)OperateCode.None,
+            req = new RequestPackage(_sessionId, Default_CMD_Group, 0, (byte)OperateCode.None,
                 false, SwitchToNetFreamResults(replyPackageResult).ToString(), 3000, OnRecvReply);
 
             return GetManagerServer().SendRequest(req);
@@ -1478,7 +1478,7 @@ namespace SyveTra.Correction
             }
 
             RequestPackage req;
-            req = new RequestPackage(_sessionId, Default_CMD_Group, (byte)0, (byte)OperateCode.None,
+            req = new RequestPackage(_sessionId, Default_CMD_Group, 0, (byte)OperateCode.None,
                 false, result.ToString(), 3000, OnRecvReply);
 
             return GetManagerServer().SendRequest(req);
@@ -1721,7 +1721,7 @@ namespace SyveTra.Correction
             jsonStr = _datagramCodec.GetJsonSerialization(passPack);
 
             RequestPackage req;
-            req = new RequestPackage(_sessionId, Default_CMD_Group, (byte)LCTCommands.EyesTransmissionReturn, (byte)passPack.RequestType,
+            req = new RequestPackage(_sessionId, Default_CMD_Group, (byte)LCTCommands.EyesTransmissionReturn, passPack.RequestType,
                 false, jsonStr, 3000, OnRecvReply);
 
             return GetManagerServer().SendRequest(req);
