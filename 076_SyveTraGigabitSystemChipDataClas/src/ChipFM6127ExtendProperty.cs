@@ -43,9 +43,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Example: 16 is stored as 15. 0 wraps to 31 after the mask and reads back as 32,
                 // and 33 reads back as 1.
                 byte scanType = (byte)((value - 1) & 0x1f);
-                RedRegValueConfigThird = UShortOperation.SetBitsValue(RedRegValueConfigThird, 12, 8, (ushort)(scanType));
-                GreenRegValueConfigThird = UShortOperation.SetBitsValue(GreenRegValueConfigThird, 12, 8, (ushort)(scanType));
-                BlueRegValueConfigThird = UShortOperation.SetBitsValue(BlueRegValueConfigThird, 12, 8, (ushort)(scanType));
+                RedRegValueConfigThird = UShortOperation.SetBitsValue(RedRegValueConfigThird, 12, 8, scanType);
+                GreenRegValueConfigThird = UShortOperation.SetBitsValue(GreenRegValueConfigThird, 12, 8, scanType);
+                BlueRegValueConfigThird = UShortOperation.SetBitsValue(BlueRegValueConfigThird, 12, 8, scanType);
             }
         }
 
