@@ -415,7 +415,7 @@ namespace Nova.IO.Communication
             // Destination and source are passed in swapped order against OrganizePackage's
             // parameters, so the reply is addressed back to the sender. Labels is echoed so the
             // caller can match the reply to its request.
-            return OrganizePackage(ack, requestPackInfo.Labels, (byte)requestPackInfo.DeviceType, requestPackInfo.DestinationAddress,
+            return OrganizePackage(ack, requestPackInfo.Labels, requestPackInfo.DeviceType, requestPackInfo.DestinationAddress,
                                          requestPackInfo.SourceAddress, requestPackInfo.PortAddress, requestPackInfo.BoardAddress, requestPackInfo.Code.ToString().GetEnum<TransactionCode>(),
                                          requestPackInfo.PacketType, requestPackInfo.RegisterUnitAddress, requestPackInfo.ValidDataLength, data);
         }
@@ -570,7 +570,7 @@ namespace Nova.IO.Communication
             var buffer = new List<byte>();
             var packageHeader = new PackageHeader()
             {
-                Mark = (ushort)Constants.C_ResponseMark,
+                Mark = Constants.C_ResponseMark,
                 ACK = ACK,
                 Labels = sqlNum,
                 SourceAddress = sourceAddress,
@@ -581,7 +581,7 @@ namespace Nova.IO.Communication
                 Code = (byte)transactionCode,
                 PacketType = packetType,
                 RegisterUnitAddress = registerUnitAddress,
-                ValidDataLength = (ushort)((data != null) ? (int)validDataLength : 0)
+                ValidDataLength = (ushort)((data != null) ? validDataLength : 0)
             };
             buffer.AddRange(Helper.StructToBytes(packageHeader).ToList());
             if (data != null)
@@ -614,7 +614,7 @@ namespace Nova.IO.Communication
                 calcCheckOut += data[i];
             }
             // Example: bytes summing to 0x0123 give 0x0123 + 0x5555 = 0x5678.
-            calcCheckOut += (ushort)Constants.C_CHECKOUT_CODE;
+            calcCheckOut += Constants.C_CHECKOUT_CODE;
             return calcCheckOut;
         }
 
