@@ -46,7 +46,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public override byte ChipLibVersion
         {
-            get { return (byte)0; }
+            get { return 0; }
         }
 
         /// <summary>
@@ -222,13 +222,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // 4x4 matrix this sets the diagonal at 0, 5, 10 and 15.
                 scanBdProp.ColorMatrix[i] = (i % 5) == 0 ? (ushort)0x7FF : (ushort)0x00;
             }
-            ushort tempValue = ((ushort)0x0);
+            ushort tempValue = 0x0;
             scanBdProp.RedNoCorrectionThreshold = tempValue;
             scanBdProp.GreenNoCorrectionThreshold = tempValue;
             scanBdProp.BlueNoCorrectionThreshold = tempValue;
             scanBdProp.VirRedNoCorrectionThreshold = tempValue;
 
-            tempValue = ((ushort)0x75B);
+            tempValue = 0x75B;
             scanBdProp.RedNoCorrectionAttenuation = tempValue;
             scanBdProp.GreenNoCorrectionAttenuation = tempValue;
             scanBdProp.BlueNoCorrectionAttenuation = tempValue;

@@ -497,7 +497,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // The cast gives access to SelectedIndex through ListControl. The index, not the item
             // text, is what the store receives.
-            this.extendProperty.SetLowPowerMode(((ListControl)this.comboBoxWithTooltip1).SelectedIndex);
+            this.extendProperty.SetLowPowerMode(comboBoxWithTooltip1.SelectedIndex);
         }
 
       

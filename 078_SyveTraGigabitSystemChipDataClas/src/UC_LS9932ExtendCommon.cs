@@ -360,7 +360,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             textBox_MaxGama.Text = extendProp.GammaMaxValue.ToString();
 
             //GAMMASTEP
-            if ((decimal)extendProp.GammaShift >= numericUpDown_GammaStep.Minimum && (decimal)extendProp.GammaShift <= numericUpDown_GammaStep.Maximum)
+            if (extendProp.GammaShift >= numericUpDown_GammaStep.Minimum && extendProp.GammaShift <= numericUpDown_GammaStep.Maximum)
             {
                 // Assigning NumericUpDown.Value outside Minimum to Maximum throws
                 // ArgumentOutOfRangeException. A stored shift outside the range leaves the control
@@ -381,25 +381,25 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             //亮度校正SWITCH
             checkBox_CorrectionEnable.Checked = extendProp.CorrectionState;
             //图像质量优化
-            SetNumericUpDownControlValue(numericUpDown_PictureOptimization, (int)extendProp.TakePicturesOptimization);
+            SetNumericUpDownControlValue(numericUpDown_PictureOptimization, extendProp.TakePicturesOptimization);
             //分离波长优化量一
-            SetNumericUpDownControlValue(numericUpDown_RTimeDivisionOpen, (int)extendProp.TimeDivisionOpenOne);
-            SetNumericUpDownControlValue(numericUpDown_GTimeDivisionOpen, (int)extendProp.TimeDivisionOpenTwo);
-            SetNumericUpDownControlValue(numericUpDown_BTimeDivisionOpen, (int)extendProp.TimeDivisionOpenThree);
+            SetNumericUpDownControlValue(numericUpDown_RTimeDivisionOpen, extendProp.TimeDivisionOpenOne);
+            SetNumericUpDownControlValue(numericUpDown_GTimeDivisionOpen, extendProp.TimeDivisionOpenTwo);
+            SetNumericUpDownControlValue(numericUpDown_BTimeDivisionOpen, extendProp.TimeDivisionOpenThree);
             //直通模式
             checkBox_PassThrough.Checked = (extendProp.PassThroughMode != 0);
             //毛毛虫优化
-            SetNumericUpDownControlValue(numericUpDown_RCaterpillarOptimization, (int)extendProp.CaterpillarOptimizationOne);
-            SetNumericUpDownControlValue(numericUpDown_GCaterpillarOptimization, (int)extendProp.CaterpillarOptimizationTwo);
-            SetNumericUpDownControlValue(numericUpDown_BCaterpillarOptimization, (int)extendProp.CaterpillarOptimizationThree);
+            SetNumericUpDownControlValue(numericUpDown_RCaterpillarOptimization, extendProp.CaterpillarOptimizationOne);
+            SetNumericUpDownControlValue(numericUpDown_GCaterpillarOptimization, extendProp.CaterpillarOptimizationTwo);
+            SetNumericUpDownControlValue(numericUpDown_BCaterpillarOptimization, extendProp.CaterpillarOptimizationThree);
             // 耦合调节优化一
-            SetNumericUpDownControlValue(numericUpDown_RCouplingOptimizationOne, (int)extendProp.CouplingOptimizationOneOne);
-            SetNumericUpDownControlValue(numericUpDown_GCouplingOptimizationOne, (int)extendProp.CouplingOptimizationOneTwo);
-            SetNumericUpDownControlValue(numericUpDown_BCouplingOptimizationOne, (int)extendProp.CouplingOptimizationOneThree);
+            SetNumericUpDownControlValue(numericUpDown_RCouplingOptimizationOne, extendProp.CouplingOptimizationOneOne);
+            SetNumericUpDownControlValue(numericUpDown_GCouplingOptimizationOne, extendProp.CouplingOptimizationOneTwo);
+            SetNumericUpDownControlValue(numericUpDown_BCouplingOptimizationOne, extendProp.CouplingOptimizationOneThree);
             //消隐电平
-            SetNumericUpDownControlValue(numericUpDown_RBlankingLevel, (int)extendProp.BlankingLevelOne);
-            SetNumericUpDownControlValue(numericUpDown_GBlankingLevel, (int)extendProp.BlankingLevelTwo);
-            SetNumericUpDownControlValue(numericUpDown_BBlankingLevel, (int)extendProp.BlankingLevelThree);
+            SetNumericUpDownControlValue(numericUpDown_RBlankingLevel, extendProp.BlankingLevelOne);
+            SetNumericUpDownControlValue(numericUpDown_GBlankingLevel, extendProp.BlankingLevelTwo);
+            SetNumericUpDownControlValue(numericUpDown_BBlankingLevel, extendProp.BlankingLevelThree);
             // VC1
             SetNumericUpDownControlValue(numericUpDown_RVC1, extendProp.VC1One);
             SetNumericUpDownControlValue(numericUpDown_GVC1, extendProp.VC1Two);
@@ -407,9 +407,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             //最大亮度
             SetNumericUpDownControlValue(numericUpDown_BrightnessMaximum, extendProp.MaxBrightness);
             //低灰色彩补偿
-            SetNumericUpDownControlValue(numericUpDown_RLowGrayColorCompensation, (int)extendProp.LowGrayColorCompensationOne);
-            SetNumericUpDownControlValue(numericUpDown_GLowGrayColorCompensation, (int)extendProp.LowGrayColorCompensationTwo);
-            SetNumericUpDownControlValue(numericUpDown_BLowGrayColorCompensation, (int)extendProp.LowGrayColorCompensationThree);
+            SetNumericUpDownControlValue(numericUpDown_RLowGrayColorCompensation, extendProp.LowGrayColorCompensationOne);
+            SetNumericUpDownControlValue(numericUpDown_GLowGrayColorCompensation, extendProp.LowGrayColorCompensationTwo);
+            SetNumericUpDownControlValue(numericUpDown_BLowGrayColorCompensation, extendProp.LowGrayColorCompensationThree);
             //3D回扫参数调节
             SetNumericUpDownControlValue(numericUpDown_3DParam, extendProp.Value3D);
             //开路检测开关
@@ -429,7 +429,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             //场频
             SetNumericUpDownControlValue(numericUpDown_Frame, extendProp.FriedFreuquance);
             //时钟及相位设置·
-            numericUpDown_sysClkAndPhase.Value = (decimal)extendProp.SystemClock;
+            numericUpDown_sysClkAndPhase.Value = extendProp.SystemClock;
             //补偿量
             numericUpDown_Conpensate.Value = (decimal)extendProp.CompensateValue;
             //直通模式
@@ -504,13 +504,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             SetNumericUpDownControlValue(numericUpDown_FirstLineGreen, extendProp.ShadowZeroVal1);
             SetNumericUpDownControlValue(numericUpDown_FirstLineBlue, extendProp.ShadowZeroVal2);
 
-            SetNumericUpDownControlValue(numericUpDown_ColUpVoltateOne, (int)extendProp.MidGrayColorCompensationOne);
-            SetNumericUpDownControlValue(numericUpDown_ColUpVoltateTwo, (int)extendProp.MidGrayColorCompensationTwo);
-            SetNumericUpDownControlValue(numericUpDown_ColUpVoltateThree, (int)extendProp.MidGrayColorCompensationThree);
+            SetNumericUpDownControlValue(numericUpDown_ColUpVoltateOne, extendProp.MidGrayColorCompensationOne);
+            SetNumericUpDownControlValue(numericUpDown_ColUpVoltateTwo, extendProp.MidGrayColorCompensationTwo);
+            SetNumericUpDownControlValue(numericUpDown_ColUpVoltateThree, extendProp.MidGrayColorCompensationThree);
 
-            SetNumericUpDownControlValue(numericUpDown_ColEliminateUpPointOne, (int)extendProp.HighGraySacleCompensationOne);
-            SetNumericUpDownControlValue(numericUpDown_ColEliminateUpPointTwo, (int)extendProp.HighGraySacleCompensationTwo);
-            SetNumericUpDownControlValue(numericUpDown_ColEliminateUpPointThree, (int)extendProp.HighGraySacleCompensationThree);
+            SetNumericUpDownControlValue(numericUpDown_ColEliminateUpPointOne, extendProp.HighGraySacleCompensationOne);
+            SetNumericUpDownControlValue(numericUpDown_ColEliminateUpPointTwo, extendProp.HighGraySacleCompensationTwo);
+            SetNumericUpDownControlValue(numericUpDown_ColEliminateUpPointThree, extendProp.HighGraySacleCompensationThree);
 
             comboBox_StartRefresh.Items.Clear();
             counter = 0;

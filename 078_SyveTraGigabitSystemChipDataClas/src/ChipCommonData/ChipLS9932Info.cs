@@ -50,7 +50,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
                 {
                     EffectiveType = ChipEffectiveType.High,
                     IsGrayBitEnable = true,                    
-                    GrayBit = (byte)0,
+                    GrayBit = 0,
                 };
             }
         }
