@@ -548,7 +548,7 @@ namespace Nova.Monitoring.UI.ScannerStatusDisplay
                 //获取模块级联方式
                 int synValue = 0;
                 Object tempEnumVale = null;
-                synValue = (int)moduleStatus[(int)ModStatusDataStaticInfo.CascadeTypeIndex];
+                synValue = moduleStatus[ModStatusDataStaticInfo.CascadeTypeIndex];
                 // Enum.Parse accepts any number even if it is not a named value, so IsDefined is
                 // what rejects unknown bytes. Any byte value parses, so Enum.Parse does not throw
                 // here.
@@ -565,7 +565,7 @@ namespace Nova.Monitoring.UI.ScannerStatusDisplay
 
                 //获取译码方式
                 tempEnumVale = null;
-                synValue = (int)moduleStatus[(int)ModStatusDataStaticInfo.DecodeModeIndex];
+                synValue = moduleStatus[ModStatusDataStaticInfo.DecodeModeIndex];
                 tempEnumVale = Enum.Parse(typeof(DecodeType), synValue.ToString());
                 if (Enum.IsDefined(typeof(DecodeType), tempEnumVale))   //是否已定义
                 {
@@ -579,7 +579,7 @@ namespace Nova.Monitoring.UI.ScannerStatusDisplay
 
                 //获取扫面方式
                 tempEnumVale = null;
-                synValue = (int)moduleStatus[(int)ModStatusDataStaticInfo.ScanModeIndex];
+                synValue = moduleStatus[ModStatusDataStaticInfo.ScanModeIndex];
                 tempEnumVale = Enum.Parse(typeof(ScanType), synValue.ToString());
                 if (Enum.IsDefined(typeof(ScanType), tempEnumVale))   //是否已定义
                 {
@@ -592,22 +592,22 @@ namespace Nova.Monitoring.UI.ScannerStatusDisplay
                 }
 
                 //获取箱体每列模块行数
-                moduleRows = moduleStatus[(int)ModStatusDataStaticInfo.ModuleRowsIndex];
+                moduleRows = moduleStatus[ModStatusDataStaticInfo.ModuleRowsIndex];
 
                 //获取箱体每行模块列数
-                moduleCols = moduleStatus[(int)ModStatusDataStaticInfo.ModuleColsIndex];
+                moduleCols = moduleStatus[ModStatusDataStaticInfo.ModuleColsIndex];
 
                 //获取接收卡要求输出数据组数
-                dataGroupCount = moduleStatus[(int)ModStatusDataStaticInfo.DataGroupCountIndex];
+                dataGroupCount = moduleStatus[ModStatusDataStaticInfo.DataGroupCountIndex];
 
                 //获取RGB映射方式代码
-                rgbCode = moduleStatus[(int)ModStatusDataStaticInfo.RGBCodeIndex];
+                rgbCode = moduleStatus[ModStatusDataStaticInfo.RGBCodeIndex];
 
-                Array.Copy(moduleStatus, (int)ModStatusDataStaticInfo.ABCDCodeIndex,
-                    abcdCode, 0, (int)ModStatusDataStaticInfo.ABCDCodeBytesLength);
+                Array.Copy(moduleStatus, ModStatusDataStaticInfo.ABCDCodeIndex,
+                    abcdCode, 0, ModStatusDataStaticInfo.ABCDCodeBytesLength);
 
                 //获取消隐模式
-                synValue = (int)moduleStatus[(int)ModStatusDataStaticInfo.KillModeIndex];      //消隐模式(0为关隐，非0为开隐)
+                synValue = moduleStatus[ModStatusDataStaticInfo.KillModeIndex];      //消隐模式(0为关隐，非0为开隐)
                 // Any non-zero byte means blanking is on.
                 if (synValue == 0)
                 {
@@ -619,8 +619,8 @@ namespace Nova.Monitoring.UI.ScannerStatusDisplay
                 }
 
                 //获取所有的排线数据
-                Array.Copy(moduleStatus, (int)ModStatusDataStaticInfo.RowLineIndex,
-                    rowLineData, 0, (int)ModStatusDataStaticInfo.RowLineBytesLength);
+                Array.Copy(moduleStatus, ModStatusDataStaticInfo.RowLineIndex,
+                    rowLineData, 0, ModStatusDataStaticInfo.RowLineBytesLength);
             }
             else
             {
@@ -651,7 +651,7 @@ namespace Nova.Monitoring.UI.ScannerStatusDisplay
                 {
                     // The ABCD bytes start right after the data-signal bytes, at offset
                     // DataSignalBytesCount.
-                    validABCDCode = rowLineData[(int)DataSignalBytesCount+cdIndex];
+                    validABCDCode = rowLineData[DataSignalBytesCount + cdIndex];
 
                     if ((validABCDCode >> soketIndex & GetLowestBitData) == 0)
                     {
@@ -1003,7 +1003,7 @@ namespace Nova.Monitoring.UI.ScannerStatusDisplay
 
             // The control signal bytes follow the data-signal bytes, and the signal type gives the
             // offset. Each byte holds one active-low bit per socket.
-            byte tempByteStatus = (byte)rowLineData[DataSignalBytesCount+(byte)signalType];
+            byte tempByteStatus = rowLineData[DataSignalBytesCount + (byte)signalType];
 
             return (((tempByteStatus >> soketIndex) & GetLowestBitData) == 1 ? false : true);
         }
