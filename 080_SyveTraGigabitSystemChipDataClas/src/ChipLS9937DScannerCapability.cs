@@ -208,7 +208,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // parts, scans and refreshes. Example: 60 Hz, DCLK 40, 16 scans, shift 10, one
                 // sub-field, one part and one refresh give (51145 − 160) / 17 ≈ 2999.
                 float vrgTime = ((int)((vsTimePerunit - 0.3f) * 125f * 1000f / dclkUnitTime) -
-                                 (float)refNumPerVs * (float)subFields * unitTran * scanNum) /
+                                 refNumPerVs * (float)subFields * unitTran * scanNum) /
                                 ((subFields * mT1 * scanNum + 1) * refNumPerVs);
                 // Thirteen units per sub-field are overhead, and the same 13 is subtracted in the
                 // efficiency; 2999 with DCLK 40 gives (2986 × 40) / 32 = 3732.

@@ -256,71 +256,71 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (ScanBdProp != null)
             {
                 SetNumericUpDownControlValue(numericUpDown_TotalNumber, extendProp.TotalNumber);
-                SetNumericUpDownControlValue(numericUpDown_PictureOptimization, (int)extendProp.TakePicturesOptimization);
-                SetNumericUpDownControlValue(numericUpDown_RTimeDivisionOpen, (int)extendProp.TimeDivisionOpenOne);
-                SetNumericUpDownControlValue(numericUpDown_GTimeDivisionOpen, (int)extendProp.TimeDivisionOpenTwo);
-                SetNumericUpDownControlValue(numericUpDown_BTimeDivisionOpen, (int)extendProp.TimeDivisionOpenThree);
-                SetNumericUpDownControlValue(numericUpDown_RCaterpillarOptimization, (int)extendProp.CaterpillarOptimizationOne);
-                SetNumericUpDownControlValue(numericUpDown_GCaterpillarOptimization, (int)extendProp.CaterpillarOptimizationTwo);
-                SetNumericUpDownControlValue(numericUpDown_BCaterpillarOptimization, (int)extendProp.CaterpillarOptimizationThree);
-                SetNumericUpDownControlValue(numericUpDown_RCouplingOptimizationOne, (int)extendProp.CouplingOptimizationOneOne);
-                SetNumericUpDownControlValue(numericUpDown_GCouplingOptimizationOne, (int)extendProp.CouplingOptimizationOneTwo);
-                SetNumericUpDownControlValue(numericUpDown_BCouplingOptimizationOne, (int)extendProp.CouplingOptimizationOneThree);
+                SetNumericUpDownControlValue(numericUpDown_PictureOptimization, extendProp.TakePicturesOptimization);
+                SetNumericUpDownControlValue(numericUpDown_RTimeDivisionOpen, extendProp.TimeDivisionOpenOne);
+                SetNumericUpDownControlValue(numericUpDown_GTimeDivisionOpen, extendProp.TimeDivisionOpenTwo);
+                SetNumericUpDownControlValue(numericUpDown_BTimeDivisionOpen, extendProp.TimeDivisionOpenThree);
+                SetNumericUpDownControlValue(numericUpDown_RCaterpillarOptimization, extendProp.CaterpillarOptimizationOne);
+                SetNumericUpDownControlValue(numericUpDown_GCaterpillarOptimization, extendProp.CaterpillarOptimizationTwo);
+                SetNumericUpDownControlValue(numericUpDown_BCaterpillarOptimization, extendProp.CaterpillarOptimizationThree);
+                SetNumericUpDownControlValue(numericUpDown_RCouplingOptimizationOne, extendProp.CouplingOptimizationOneOne);
+                SetNumericUpDownControlValue(numericUpDown_GCouplingOptimizationOne, extendProp.CouplingOptimizationOneTwo);
+                SetNumericUpDownControlValue(numericUpDown_BCouplingOptimizationOne, extendProp.CouplingOptimizationOneThree);
 
-                SetNumericUpDownControlValue(numericUpDown_RBlankingLevel, (int)extendProp.BlankingLevelOne);
-                SetNumericUpDownControlValue(numericUpDown_GBlankingLevel, (int)extendProp.BlankingLevelTwo);
-                SetNumericUpDownControlValue(numericUpDown_BBlankingLevel, (int)extendProp.BlankingLevelThree);
+                SetNumericUpDownControlValue(numericUpDown_RBlankingLevel, extendProp.BlankingLevelOne);
+                SetNumericUpDownControlValue(numericUpDown_GBlankingLevel, extendProp.BlankingLevelTwo);
+                SetNumericUpDownControlValue(numericUpDown_BBlankingLevel, extendProp.BlankingLevelThree);
 
                 SetNumericUpDownControlValue(numericUpDown_RVC1, extendProp.VC1One);
                 SetNumericUpDownControlValue(numericUpDown_GVC1, extendProp.VC1Two);
                 SetNumericUpDownControlValue(numericUpDown_BVC1, extendProp.VC1Three);
 
 
-                SetNumericUpDownControlValue(numericUpDown_SlowOpen1R, (int)extendProp.SlowOpen1One);
-                SetNumericUpDownControlValue(numericUpDown_SlowOpen1G, (int)extendProp.SlowOpen1Two);
-                SetNumericUpDownControlValue(numericUpDown_SlowOpen1B, (int)extendProp.SlowOpen1Three);
+                SetNumericUpDownControlValue(numericUpDown_SlowOpen1R, extendProp.SlowOpen1One);
+                SetNumericUpDownControlValue(numericUpDown_SlowOpen1G, extendProp.SlowOpen1Two);
+                SetNumericUpDownControlValue(numericUpDown_SlowOpen1B, extendProp.SlowOpen1Three);
                 SetNumericUpDownControlValue(numericUpDown_SlowOpen2R, extendProp.SlowOpen2One);
                 SetNumericUpDownControlValue(numericUpDown_SlowOpen2G, extendProp.SlowOpen2Two);
                 SetNumericUpDownControlValue(numericUpDown_SlowOpen2B, extendProp.SlowOpen2Three);
-                SetNumericUpDownControlValue(numericUpDown_SlowOpen3R, (int)extendProp.SlowOpen3One);
-                SetNumericUpDownControlValue(numericUpDown_SlowOpen3G, (int)extendProp.SlowOpen3Two);
-                SetNumericUpDownControlValue(numericUpDown_SlowOpen3B, (int)extendProp.SlowOpen3Three);
+                SetNumericUpDownControlValue(numericUpDown_SlowOpen3R, extendProp.SlowOpen3One);
+                SetNumericUpDownControlValue(numericUpDown_SlowOpen3G, extendProp.SlowOpen3Two);
+                SetNumericUpDownControlValue(numericUpDown_SlowOpen3B, extendProp.SlowOpen3Three);
 
-                SetNumericUpDownControlValue(numericUpDown_LowAshClampSwitchR, (int)extendProp.LowAshClampSwitchR);
-                SetNumericUpDownControlValue(numericUpDown_LowAshClampSwitchG, (int)extendProp.LowAshClampSwitchG);
-                SetNumericUpDownControlValue(numericUpDown_LowAshClampSwitchB, (int)extendProp.LowAshClampSwitchB);
+                SetNumericUpDownControlValue(numericUpDown_LowAshClampSwitchR, extendProp.LowAshClampSwitchR);
+                SetNumericUpDownControlValue(numericUpDown_LowAshClampSwitchG, extendProp.LowAshClampSwitchG);
+                SetNumericUpDownControlValue(numericUpDown_LowAshClampSwitchB, extendProp.LowAshClampSwitchB);
 
-                SetNumericUpDownControlValue(numericUpDown_LowAshClampOpenPositionR, (int)extendProp.LowAshClampOpenPositionR);
-                SetNumericUpDownControlValue(numericUpDown_LowAshClampOpenPositionG, (int)extendProp.LowAshClampOpenPositionG);
-                SetNumericUpDownControlValue(numericUpDown_LowAshClampOpenPositionB, (int)extendProp.LowAshClampOpenPositionB);
+                SetNumericUpDownControlValue(numericUpDown_LowAshClampOpenPositionR, extendProp.LowAshClampOpenPositionR);
+                SetNumericUpDownControlValue(numericUpDown_LowAshClampOpenPositionG, extendProp.LowAshClampOpenPositionG);
+                SetNumericUpDownControlValue(numericUpDown_LowAshClampOpenPositionB, extendProp.LowAshClampOpenPositionB);
 
-                SetNumericUpDownControlValue(numericUpDown_LowAshClampClosePositionR, (int)extendProp.LowAshClampClosePositionR);
-                SetNumericUpDownControlValue(numericUpDown_LowAshClampClosePositionG, (int)extendProp.LowAshClampClosePositionG);
-                SetNumericUpDownControlValue(numericUpDown_LowAshClampClosePositionB, (int)extendProp.LowAshClampClosePositionB);
+                SetNumericUpDownControlValue(numericUpDown_LowAshClampClosePositionR, extendProp.LowAshClampClosePositionR);
+                SetNumericUpDownControlValue(numericUpDown_LowAshClampClosePositionG, extendProp.LowAshClampClosePositionG);
+                SetNumericUpDownControlValue(numericUpDown_LowAshClampClosePositionB, extendProp.LowAshClampClosePositionB);
 
-                SetNumericUpDownControlValue(numericUpDown_MREFR, (int)extendProp.M_MREFR);
+                SetNumericUpDownControlValue(numericUpDown_MREFR, extendProp.M_MREFR);
 
-                SetNumericUpDownControlValue(numericUpDown_MREFG, (int)extendProp.M_MREFG);
+                SetNumericUpDownControlValue(numericUpDown_MREFG, extendProp.M_MREFG);
 
-                SetNumericUpDownControlValue(numericUpDown_MREFB, (int)extendProp.M_MREFB);
+                SetNumericUpDownControlValue(numericUpDown_MREFB, extendProp.M_MREFB);
 
-                SetNumericUpDownControlValue(numericUpDown_SV_DETR, (int)extendProp.SV_DETR);
+                SetNumericUpDownControlValue(numericUpDown_SV_DETR, extendProp.SV_DETR);
 
-                SetNumericUpDownControlValue(numericUpDown_SV_DETG, (int)extendProp.SV_DETG);
+                SetNumericUpDownControlValue(numericUpDown_SV_DETG, extendProp.SV_DETG);
 
-                SetNumericUpDownControlValue(numericUpDown_SV_DETB, (int)extendProp.SV_DETB);
+                SetNumericUpDownControlValue(numericUpDown_SV_DETB, extendProp.SV_DETB);
 
-                SetNumericUpDownControlValue(numericUpDown_V_DET1_OPEN_R, (int)extendProp.V_DET1_OPEN_R);
+                SetNumericUpDownControlValue(numericUpDown_V_DET1_OPEN_R, extendProp.V_DET1_OPEN_R);
 
-                SetNumericUpDownControlValue(numericUpDown_V_DET1_OPEN_G, (int)extendProp.V_DET1_OPEN_G);
+                SetNumericUpDownControlValue(numericUpDown_V_DET1_OPEN_G, extendProp.V_DET1_OPEN_G);
 
-                SetNumericUpDownControlValue(numericUpDown_V_DET1_OPEN_B, (int)extendProp.V_DET1_OPEN_B);
+                SetNumericUpDownControlValue(numericUpDown_V_DET1_OPEN_B, extendProp.V_DET1_OPEN_B);
 
-                SetNumericUpDownControlValue(numericUpDown_V_DET2_OPEN_R, (int)extendProp.V_DET2_OPEN_R);
+                SetNumericUpDownControlValue(numericUpDown_V_DET2_OPEN_R, extendProp.V_DET2_OPEN_R);
 
-                SetNumericUpDownControlValue(numericUpDown_V_DET2_OPEN_G, (int)extendProp.V_DET2_OPEN_G);
+                SetNumericUpDownControlValue(numericUpDown_V_DET2_OPEN_G, extendProp.V_DET2_OPEN_G);
 
-                SetNumericUpDownControlValue(numericUpDown_V_DET2_OPEN_B, (int)extendProp.V_DET2_OPEN_B);
+                SetNumericUpDownControlValue(numericUpDown_V_DET2_OPEN_B, extendProp.V_DET2_OPEN_B);
 
                 SetNumericUpDownControlValue(numericUpDown_BrightnessMaximum, extendProp.MaxBrightness);
 
@@ -328,21 +328,21 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 SetNumericUpDownControlValue(numericUpDown_GTheFirstScanDarkCompensation, extendProp.FirstLineGreen);
                 SetNumericUpDownControlValue(numericUpDown_BTheFirstScanDarkCompensation, extendProp.FirstLineBlue);
 
-                SetNumericUpDownControlValue(numericUpDown_RLowGrayColorCompensation, (int)extendProp.LowGrayColorCompensationOne);
-                SetNumericUpDownControlValue(numericUpDown_GLowGrayColorCompensation, (int)extendProp.LowGrayColorCompensationTwo);
-                SetNumericUpDownControlValue(numericUpDown_BLowGrayColorCompensation, (int)extendProp.LowGrayColorCompensationThree);
+                SetNumericUpDownControlValue(numericUpDown_RLowGrayColorCompensation, extendProp.LowGrayColorCompensationOne);
+                SetNumericUpDownControlValue(numericUpDown_GLowGrayColorCompensation, extendProp.LowGrayColorCompensationTwo);
+                SetNumericUpDownControlValue(numericUpDown_BLowGrayColorCompensation, extendProp.LowGrayColorCompensationThree);
                 // The jump-gray values are converted to decimal rather than cast to int like their
                 // neighbours.
                 SetNumericUpDownControlValue(numericUpDown_JumpGrayCompensationOne, Convert.ToDecimal(extendProp.JumpGrayCompensationOne));
                 SetNumericUpDownControlValue(numericUpDown_JumpGrayCompensationTwo, Convert.ToDecimal(extendProp.JumpGrayCompensationTwo));
 
-                SetNumericUpDownControlValue(numericUpDown_RMiddleGrayColorCompensation, (int)extendProp.MidGrayColorCompensationOne);
-                SetNumericUpDownControlValue(numericUpDown_GMiddleGrayColorCompensation, (int)extendProp.MidGrayColorCompensationTwo);
-                SetNumericUpDownControlValue(numericUpDown_BMiddleGrayColorCompensation, (int)extendProp.MidGrayColorCompensationThree);
+                SetNumericUpDownControlValue(numericUpDown_RMiddleGrayColorCompensation, extendProp.MidGrayColorCompensationOne);
+                SetNumericUpDownControlValue(numericUpDown_GMiddleGrayColorCompensation, extendProp.MidGrayColorCompensationTwo);
+                SetNumericUpDownControlValue(numericUpDown_BMiddleGrayColorCompensation, extendProp.MidGrayColorCompensationThree);
 
-                SetNumericUpDownControlValue(numericUpDown_RHighGraySacleCompensation, (int)extendProp.HighGraySacleCompensationOne);
-                SetNumericUpDownControlValue(numericUpDown_GHighGraySacleCompensation, (int)extendProp.HighGraySacleCompensationTwo);
-                SetNumericUpDownControlValue(numericUpDown_BHighGraySacleCompensation, (int)extendProp.HighGraySacleCompensationThree);
+                SetNumericUpDownControlValue(numericUpDown_RHighGraySacleCompensation, extendProp.HighGraySacleCompensationOne);
+                SetNumericUpDownControlValue(numericUpDown_GHighGraySacleCompensation, extendProp.HighGraySacleCompensationTwo);
+                SetNumericUpDownControlValue(numericUpDown_BHighGraySacleCompensation, extendProp.HighGraySacleCompensationThree);
 
                 // This is set directly, unlike the surrounding values, which go through
                 // SetNumericUpDownControlValue.
@@ -353,9 +353,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 SetNumericUpDownControlValue(numericUpDown_GearCurrentB, extendProp.BlueResistance);
 
 
-                SetNumericUpDownControlValue(numericUpDown_RColumnClampSwitch, (int)extendProp.ColumnClampSwitchOne);
-                SetNumericUpDownControlValue(numericUpDown_GColumnClampSwitch, (int)extendProp.ColumnClampSwitchTwo);
-                SetNumericUpDownControlValue(numericUpDown_BColumnClampSwitch, (int)extendProp.ColumnClampSwitchThree);
+                SetNumericUpDownControlValue(numericUpDown_RColumnClampSwitch, extendProp.ColumnClampSwitchOne);
+                SetNumericUpDownControlValue(numericUpDown_GColumnClampSwitch, extendProp.ColumnClampSwitchTwo);
+                SetNumericUpDownControlValue(numericUpDown_BColumnClampSwitch, extendProp.ColumnClampSwitchThree);
 
                 // Each call rebuilds the combo's two items from _eliminateModle, so the captions
                 // reflect the last Translate.
