@@ -200,7 +200,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public uint AutoAdjustParamAddress
         {
             // Address of the adjustment table in the receiving card's parameter space.
-            get { return ((uint)0x2D000000); }
+            get { return 0x2D000000; }
         }
 
         /// <summary>

@@ -299,16 +299,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 if (i % 5 == 0)
                 {
-                    scanBdProp.ColorMatrix[i] = (ushort)0x07FF;
+                    scanBdProp.ColorMatrix[i] = 0x07FF;
                 }
                 else
                 {
-                    scanBdProp.ColorMatrix[i] = (ushort)0;
+                    scanBdProp.ColorMatrix[i] = 0;
                 }
             }
             
-            ushort threshod = (ushort)0x0000;
-            ushort attenuation = (ushort)0x075b;
+            ushort threshod = 0x0000;
+            ushort attenuation = 0x075b;
 
             scanBdProp.RedNoCorrectionThreshold = threshod;
             scanBdProp.GreenNoCorrectionThreshold = threshod;

@@ -91,7 +91,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override byte ChannelNumPerChip
         {
             get { return _channelNumPerChip; }
-            set { _channelNumPerChip = (byte)value; }
+            set { _channelNumPerChip = value; }
         }
 
         /// <summary>

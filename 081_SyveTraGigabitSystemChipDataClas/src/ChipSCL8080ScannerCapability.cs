@@ -185,7 +185,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Refreshes per frame are fixed at 1 for this chip, whatever the caller passed in.
             _refNumPerVs = refNumPerVs = 1;
             tmp1 = (float)(125 * (_fieldPeriod - _fieldWaitTime) * 1000);
-            tmp2 = (float)(_dclkUnitCycle * _scanCount * 40);
+            tmp2 = _dclkUnitCycle * _scanCount * 40;
             // Units per scan = 125000·(period−wait) / (40·dclk cycle·scan count) − 3. For example,
             // at 60 Hz, wait 0.05, dclk 2 and 16 scans: 2077083/1280 − 3 ≈ 1620.
             _totalGclkUintNumPerScan = Convert.ToInt32(tmp1 / tmp2 - 3);
