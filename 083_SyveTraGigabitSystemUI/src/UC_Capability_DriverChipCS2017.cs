@@ -54,7 +54,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             get
             {
-                return ((ChipInfoBase)_chipInfo).ScanBdCap;//根据刷新率、灰度级数等参数计算的一些中间值(灰度方式为4点法需要知道场数才能计算，所以类中包含屏体参数)
+                return _chipInfo.ScanBdCap;//根据刷新率、灰度级数等参数计算的一些中间值(灰度方式为4点法需要知道场数才能计算，所以类中包含屏体参数)
             }
         }
 
@@ -935,7 +935,7 @@ namespace SyveTra.GigabitSystem.UI
             label_lineOccation36.Text = "(" + numericUpDown_lineOccation.Minimum.ToString() + "~" + numericUpDown_lineOccation.Maximum.ToString().ToString() + ")";
 
             //读取sendproperty值是否在范围内
-            if ((decimal)_scanBdProperty.RowChangePoint > numericUpDown_lineOccation.Maximum || (decimal)_scanBdProperty.RowChangePoint < numericUpDown_lineOccation.Minimum)
+            if (_scanBdProperty.RowChangePoint > numericUpDown_lineOccation.Maximum || _scanBdProperty.RowChangePoint < numericUpDown_lineOccation.Minimum)
             {
                 numericUpDown_lineOccation.Value = numericUpDown_lineOccation.Minimum;
                 _scanBdProperty.RowChangePoint = (int)numericUpDown_lineOccation.Value;
@@ -1278,7 +1278,7 @@ namespace SyveTra.GigabitSystem.UI
             byte grayBit = info.GrayBit;
             GrayModeType grayMode = info.GrayMode;
 
-            return CustomTransform.IsSupportHGHRMode((int)grayBit, grayMode);
+            return CustomTransform.IsSupportHGHRMode(grayBit, grayMode);
         }
 
         #region other
@@ -1776,7 +1776,7 @@ namespace SyveTra.GigabitSystem.UI
             int listCount = listSubFieldNumPerRef.Count;
             // This caps the count at MAX_SUBFIELDPART_COUNT so the loop never writes past the
             // array, even when DivideSubFieldNumPerRef returns more entries.
-            listCount = Math.Min(listCount, (int)MaxValue.MAX_SUBFIELDPART_COUNT);
+            listCount = Math.Min(listCount, MaxValue.MAX_SUBFIELDPART_COUNT);
             for (int i = 0; i < listCount; ++i)
             {
                 // For four-point gray realization, each part is 4 on the chips this expression
@@ -1981,7 +1981,7 @@ namespace SyveTra.GigabitSystem.UI
             int YMAX = _scanBdProperty.CtrlEndPoint - tline1t2;
             bool isValid = false;
             SetControlValueRange(numericUpDown_lineOccation, XMIN, YMAX, _scanBdProperty.RowChangePoint, ref isValid);
-            numericUpDown_lineOccation.Value = (decimal)_scanBdProperty.RowChangePoint;
+            numericUpDown_lineOccation.Value = _scanBdProperty.RowChangePoint;
             this.label_lineOccation36.Text = "(" + numericUpDown_lineOccation.Minimum.ToString() + "~" + numericUpDown_lineOccation.Maximum.ToString().ToString() + ")";
         }  
 
