@@ -27,7 +27,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get 
             {
-                return new ChipType((ushort)0x0108, false); 
+                return new ChipType(0x0108, false); 
             }
         }
 

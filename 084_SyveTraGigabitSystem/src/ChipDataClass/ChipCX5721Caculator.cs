@@ -45,7 +45,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             if (extendProperty == null)
             {
-                return (int)20;
+                return 20;
             }
 
             switch (extendProperty.GrayCutting64Sections)
@@ -54,15 +54,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     {
                         if (extendProperty.PartNumRef == 1)
                         {
-                            return (int)36;
+                            return 36;
                         }
                         if (extendProperty.PartNumRef == 2)
                         {
-                            return (int)132;
+                            return 132;
                         }
                         if (extendProperty.PartNumRef == 3)
                         {
-                            return (int)20;
+                            return 20;
                         }
                         return 68;
                     }
@@ -70,15 +70,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     {
                         if (extendProperty.PartNumRef == 1)
                         {
-                            return (int)20;
+                            return 20;
                         }
                         if (extendProperty.PartNumRef == 2)
                         {
-                            return (int)68;
+                            return 68;
                         }
                         if (extendProperty.PartNumRef == 3)
                         {
-                            return (int)12;
+                            return 12;
                         }
                         return 36;
                     }
@@ -112,10 +112,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     outputNum = scanBdProperty.Height / std.ModulePixelRows;
                 }
 
-                shiftPerSubFiled = outputNum * (int)std.TotalPointInTable;
+                shiftPerSubFiled = outputNum * std.TotalPointInTable;
                 if (std.ScreenDriveType == ScreenDriveType.SenondULine)
                 {
-                    int monochromaticType = (int)std.SerialColorNum;
+                    int monochromaticType = std.SerialColorNum;
                     shiftPerSubFiled = monochromaticType * shiftPerSubFiled;
                 }
 

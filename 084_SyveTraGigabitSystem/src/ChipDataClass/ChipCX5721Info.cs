@@ -16,7 +16,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         #region public override
         override public ChipDataClass.ChipInterface.IScanBoardNewCapability ScanBdCap { get { return _scanBdCap; } }
         override public ChipDataClass.ChipInterface.ICommonCaculator CommonCaculator { get { return _commonCaculator; } }
-        override public ChipType ChipType { get { return new ChipType((ushort)0x0108, false); } }
+        override public ChipType ChipType { get { return new ChipType(0x0108, false); } }
         override public string ChipName { get { return "CX5721"; } }
         override public GammaAdjustEnum GammaAdjust { get { return GammaAdjustEnum.Enable16Bit; } }
         override public byte DriverFunction { get { return 0X03; } }

@@ -19,7 +19,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         #region ctor
         public ChipCX5721ScannerConfigData()
         {
-            _chipType = new ChipType((ushort)0x0108, false);
+            _chipType = new ChipType(0x0108, false);
         }
         #endregion
 

@@ -13,7 +13,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// Must stay equal to the ChipType in the other CX5721 classes, or these register strings
         /// are paired with a different chip.
         /// </summary>
-        override public ChipType ChipType { get { return new ChipType((ushort)0x0108, false); } }
+        override public ChipType ChipType { get { return new ChipType(0x0108, false); } }
 
         /// <summary>
         /// Each RAM string is a fixed constant returned unchanged on every read. Editing it changes

@@ -663,8 +663,8 @@ namespace SyveTra.GigabitSystem.UI
         private void IntiRefreshFrequency()
         {
             this.cb_RefreshFrequency.Items.Clear();
-            this.cb_RefreshFrequency.Items.Add(new ComboBoxDataSet("32", (object)0));
-            this.cb_RefreshFrequency.Items.Add(new ComboBoxDataSet("64", (object)1));
+            this.cb_RefreshFrequency.Items.Add(new ComboBoxDataSet("32", 0));
+            this.cb_RefreshFrequency.Items.Add(new ComboBoxDataSet("64", 1));
 
             this.cb_RefreshFrequency.DisplayMember = "Name";
             this.cb_RefreshFrequency.ValueMember = "Data";
