@@ -115,10 +115,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // A regular board takes its shift units from the module geometry; an irregular one
                 // uses the value stored on the board as it is.
-                _shiftNumPerSubField = (int)_chipCaculator.CaculateShiftUnitNum(
-                (int)moduleProp.ModulePixelCols, (int)moduleProp.ModulePixelRows,
-                (int)moduleProp.TotalPointInTable, moduleProp.DataDirectType,
-                (int)scanBdProperty.Width, (int)scanBdProperty.Height);
+                _shiftNumPerSubField = _chipCaculator.CaculateShiftUnitNum(
+                moduleProp.ModulePixelCols, moduleProp.ModulePixelRows,
+                moduleProp.TotalPointInTable, moduleProp.DataDirectType,
+                scanBdProperty.Width, scanBdProperty.Height);
                 // BRT6136 modules clock each serial colour separately, so the shift count is
                 // multiplied by the number of colours.
                 if (moduleProp.ScreenDriveType == ScreenDriveType.BRT6136Series)

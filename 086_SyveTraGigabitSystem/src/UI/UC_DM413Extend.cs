@@ -73,7 +73,7 @@ namespace SyveTra.GigabitSystem.UI
             // Casting through byte keeps only the low 8 bits of FirstReg, so a stored 0x0140 reads
             // back as 0x40 (64). The scroll bar's Maximum is 63 and its Minimum is 0, so a value
             // outside 0..63 makes this setter throw.
-            this.hScrollBar_brightness.Value = (int)(byte)extendProperty.RedProperty.FirstReg;
+            this.hScrollBar_brightness.Value = (byte)extendProperty.RedProperty.FirstReg;
             this.label_dm413value.Text = this.hScrollBar_brightness.Value.ToString();
             
         }
@@ -136,7 +136,7 @@ namespace SyveTra.GigabitSystem.UI
             PackageRequestWriteData request
                 = new PackageRequestWriteData(base.SelectedPortName,
             0xFE, 0xFF, 
-            0x01, 0xFF, 0xFFFF, highAddr, lowAddr, (byte)0,
+            0x01, 0xFF, 0xFFFF, highAddr, lowAddr, 0,
             SyveTra.GigabitSystem.Common.CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
             strTag, false, data, data.Length, null, CompleteRequestSendExtendData);
             this.ServerProxy.SendRequestWriteData(request);
