@@ -212,7 +212,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Splits the budget across every scan line with a factor of 6 × 3, truncated toward
             // zero. Example: 60 Hz, cycle 1, 16 scan: 125 × 16.5667 × 1000 − 488 = 2070345.8, /
             // 288 = 7188. A scan count of zero divides by zero.
-            _totalUnitNumPerSubField = (int)((temp) / (float)(_scanCount * 6 * 3));
+            _totalUnitNumPerSubField = (int)((temp) / (_scanCount * 6 * 3));
             // Three units are held back from each sub-field, so 7188 units allow 7185 loaded
             // pixels; a negative budget gives a negative count.
             _maxLoadedPixels = _totalUnitNumPerSubField - 3 ;

@@ -52,7 +52,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_DefalutValue
             // 
-            this.crystalButton_DefalutValue.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.crystalButton_DefalutValue.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.crystalButton_DefalutValue.AutoEllipsis = true;
             this.crystalButton_DefalutValue.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_DefalutValue.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -75,7 +75,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_SewndData
             // 
-            this.crystalButton_SewndData.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.crystalButton_SewndData.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.crystalButton_SewndData.AutoEllipsis = true;
             this.crystalButton_SewndData.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_SewndData.BottonActivatedColor = System.Drawing.Color.LimeGreen;

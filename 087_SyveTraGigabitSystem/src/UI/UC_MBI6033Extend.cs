@@ -162,9 +162,9 @@ namespace SyveTra.GigabitSystem.UI
             ushort addrHigh =(ushort)(dataAddr>>16);
             ushort addrLow =(ushort)dataAddr;
 
-            PackageRequestWriteData requestWriteData = new PackageRequestWriteData(SelectedPortName, (byte)0xFE,
-                (byte)0xFF,(byte)0x01,(byte)0xFF,
-                (ushort)0xFFFF,(ushort)addrHigh,(ushort)addrLow, (byte)0x00,(int)CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
+            PackageRequestWriteData requestWriteData = new PackageRequestWriteData(SelectedPortName, 0xFE,
+                0xFF, 0x01, 0xFF,
+                0xFFFF, addrHigh, addrLow, 0x00, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 strTag, false, data, data.Length,null, new CompletePackageRequestEventHandler(CompleteRequestSendExtendData));
             ServerProxy.SendRequestWriteData(requestWriteData);
         }
