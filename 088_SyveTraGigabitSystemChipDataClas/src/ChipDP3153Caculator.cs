@@ -139,7 +139,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             float fTRANCNTNUM3 = 2 * (_m2TranCntNum + 1);
             // Time left per refresh, divided across scan lines and turned into DCLK units, minus
             // the blank units. It uses the _refNumPerVs stored by GetRefNumPerVs.
-            float fTotalGclkNUM = ((f125_T_subDiff_X1000_X175 / ((float)_refNumPerVs) - fSystemClock2) / _scanCount - fTRANCNTNUM3) / _dclkUnitCycle - _blankUnitNum;
+            float fTotalGclkNUM = ((f125_T_subDiff_X1000_X175 / _refNumPerVs - fSystemClock2) / _scanCount - fTRANCNTNUM3) / _dclkUnitCycle - _blankUnitNum;
             _totalGclkNumPerScan = (int)fTotalGclkNUM;
 
             return _totalGclkNumPerScan;

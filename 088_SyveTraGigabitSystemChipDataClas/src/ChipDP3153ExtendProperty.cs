@@ -118,7 +118,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[3] = RegValue[3].SetBitsValue(7, 4, (ushort) value);
+                RegValue[3] = RegValue[3].SetBitsValue(7, 4, value);
             }
         }
 
@@ -133,7 +133,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[3] = RegValue[3].SetBitsValue(3, 0, (ushort) value);
+                RegValue[3] = RegValue[3].SetBitsValue(3, 0, value);
             }
         }
 
@@ -182,7 +182,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[5] = RegValue[5].SetBitsValue(7, 0, (ushort) value);
+                RegValue[5] = RegValue[5].SetBitsValue(7, 0, value);
             }
         }
 
@@ -224,7 +224,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[10] = RegValue[10].SetBitsValue(0, 0, (ushort)value);
+                RegValue[10] = RegValue[10].SetBitsValue(0, 0, value);
             }
         }
 
@@ -308,7 +308,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[7] = RegValue[7].SetBitsValue(4, 0, (ushort)value);
+                RegValue[7] = RegValue[7].SetBitsValue(4, 0, value);
             }
         }
 
@@ -392,7 +392,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[8] = RegValue[8].SetBitsValue(2, 1, (ushort)value);
+                RegValue[8] = RegValue[8].SetBitsValue(2, 1, value);
             }
         }
 
@@ -428,7 +428,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[9] = RegValue[9].SetBitsValue(5, 5, (ushort)value);
+                RegValue[9] = RegValue[9].SetBitsValue(5, 5, value);
             }
         }
 
@@ -443,7 +443,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[9] = RegValue[9].SetBitsValue(4, 0, (ushort)value);
+                RegValue[9] = RegValue[9].SetBitsValue(4, 0, value);
             }
         }
 
@@ -480,7 +480,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[11] = RegValue[11].SetBitsValue(4, 0, (ushort) value);
+                RegValue[11] = RegValue[11].SetBitsValue(4, 0, value);
             }
         }
 
@@ -514,7 +514,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[12] = RegValue[12].SetBitsValue(4, 0, (ushort)value);
+                RegValue[12] = RegValue[12].SetBitsValue(4, 0, value);
             }
         }
 
@@ -533,7 +533,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[13] = RegValue[13].SetBitsValue(6, 0, (ushort)value);
+                RegValue[13] = RegValue[13].SetBitsValue(6, 0, value);
             }
         }
 
@@ -554,7 +554,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[17] = RegValue[17].SetBitsValue(6, 0, (ushort)value);
+                RegValue[17] = RegValue[17].SetBitsValue(6, 0, value);
             }
         }
 

@@ -48,7 +48,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // does not affect later reads.
             get { return new ChipHighOrLowEffectiveInfo() { EffectiveType = ChipEffectiveType.eChipEffectiveTypeHigh,
                                                             IsGrayBitEnable = true,
-                                                            GrayBit = (byte)0 }; }
+                                                            GrayBit = 0
+            }; }
         }
 
         public override GammaAdjustEnum GammaAdjust

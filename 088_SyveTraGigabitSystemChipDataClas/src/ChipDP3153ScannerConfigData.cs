@@ -23,7 +23,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override byte ChipLibVersion
         {
             //0：非汇凌非友达芯片 1：汇凌芯片 2：友达芯片
-            get { return (byte)0; }
+            get { return 0; }
         }
 
         #region 构造函数

@@ -237,7 +237,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 // GCLK MHz = DCLK MHz * (coefficient + 1). Example: 12.5 MHz with coefficient 1
                 // gives 25.00. Values above 50 are marked invalid.
-                var gclkFreq = Convert.ToSingle(comboBox_ShiftClock.Text) * (((ChipDP3153RGBVExtendProperty)property).GclkFrequencyCoefficient + 1);
+                var gclkFreq = Convert.ToSingle(comboBox_ShiftClock.Text) * (property.GclkFrequencyCoefficient + 1);
                 this.textBox_gclkFreq.Text = gclkFreq.ToString("f2");
 
                 if (gclkFreq > 50)
@@ -333,7 +333,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // slowest entries come first. After one-decimal rounding, duplicates keep the
                     // larger cycle. Example in double edge: 64 gives 125/128 = "1.0", and 63 gives
                     // "1.0" too, so it is skipped.
-                    dclk = 125f / ((int)i * DrivedDclkMode);
+                    dclk = 125f / (i * DrivedDclkMode);
                     valueStr = dclk.ToString("f1");
 
                     if (!this.comboBox_ShiftClock.Items.Contains(valueStr))
@@ -721,9 +721,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // previous DCLK cycle and gray coefficient, held in the fields _dclkUnitCycle and
             // _gclkfFrequencyCoefficient, not the parameters. Callers must update those fields
             // only after this call.
-            decimal R_CC = (property.RedProperty.CouplingOptimizationCoefficient + 1) / (decimal)(0.4) / ((decimal)1250 / _dclkUnitCycle) / (decimal)(_gclkfFrequencyCoefficient + 1);
-            decimal G_CC = (property.GreenProperty.CouplingOptimizationCoefficient + 1) / (decimal)(0.4) / ((decimal)1250 / _dclkUnitCycle) / (decimal)(_gclkfFrequencyCoefficient + 1);
-            decimal B_CC = (property.BlueProperty.CouplingOptimizationCoefficient + 1) / (decimal)(0.4) / ((decimal)1250 / _dclkUnitCycle) / (decimal)(_gclkfFrequencyCoefficient + 1);
+            decimal R_CC = (property.RedProperty.CouplingOptimizationCoefficient + 1) / (decimal)(0.4) / ((decimal)1250 / _dclkUnitCycle) / (_gclkfFrequencyCoefficient + 1);
+            decimal G_CC = (property.GreenProperty.CouplingOptimizationCoefficient + 1) / (decimal)(0.4) / ((decimal)1250 / _dclkUnitCycle) / (_gclkfFrequencyCoefficient + 1);
+            decimal B_CC = (property.BlueProperty.CouplingOptimizationCoefficient + 1) / (decimal)(0.4) / ((decimal)1250 / _dclkUnitCycle) / (_gclkfFrequencyCoefficient + 1);
             // Neutral values below 0.5 are raised to 0.5, so a small stored coefficient can grow
             // even when neither divider changes.
             R_CC = Math.Max(R_CC, (decimal)0.5);

@@ -439,7 +439,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 1.0, reg = 0.4 * 1.0 * 5 * 1 - 1 = 1. The result is a decimal and is not rounded
             // here. A DclkUnitCycle of zero makes the decimal division throw
             // DivideByZeroException.
-            decimal regValue = Convert.ToDecimal(0.4m * coefficient * (125.0m / (decimal)this._scanBoardProperty.DclkUnitCycle) * (this._extendProperty.GclkFrequencyCoefficient + 1) - 1);
+            decimal regValue = Convert.ToDecimal(0.4m * coefficient * (125.0m / _scanBoardProperty.DclkUnitCycle) * (this._extendProperty.GclkFrequencyCoefficient + 1) - 1);
             return regValue;
         }
         private decimal UpdateCoefficientByReg(decimal regValue)
@@ -447,7 +447,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Reverse of UpdateRegByCoefficient: with the same inputs, reg 1 gives (1 + 1) / 0.4 /
             // 5 / 1 = 1.0. GclkFrequencyCoefficient is read from _extendProperty, so it must
             // already hold the scan value when the ordinary panel is refreshed.
-            decimal coefficient = Convert.ToDecimal((regValue + 1) / 0.4m / (125.0m / (decimal)this._scanBoardProperty.DclkUnitCycle) / (this._extendProperty.GclkFrequencyCoefficient + 1));
+            decimal coefficient = Convert.ToDecimal((regValue + 1) / 0.4m / (125.0m / _scanBoardProperty.DclkUnitCycle) / (this._extendProperty.GclkFrequencyCoefficient + 1));
             // Clamped to 0.5..2, the Minimum and Maximum of the coefficient spin boxes, so a
             // register value that maps outside that span still fits the control.
             coefficient = coefficient < 0.5m ? 0.5m : coefficient;
@@ -788,14 +788,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ushort regHigh = (ushort)((dataAddr >> 16) & 0xFFFF);
             ushort regLow = (ushort)(dataAddr & 0xFFFF);
             PackageRequestWriteData request = new PackageRequestWriteData(SelectedPortName,
-                (byte)0xFE,
-                (byte)0xFF,
-                (byte)0x01,
-                (byte)0xFF,
-                (ushort)0xFFFF,
+                0xFE,
+                0xFF,
+                0x01,
+                0xFF,
+                0xFFFF,
                 regHigh,
                 regLow,
-                (byte)0x00,
+                0x00,
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 strTag, false, data, data.Length, null, CompleteRequestSendExtendData);
             ServerProxy.SendRequestWriteData(request);
