@@ -49,7 +49,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)0;
+                return 0;
             }
         }
 
@@ -78,20 +78,20 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.IsStarSwipPoint = false;
 
             //Gamma开关采用自动另外生成gamma表的方式
-            scanBdProp.GammaValue = (byte)28; //Gamma系数
-            scanBdProp.Brightness = (byte)255; // 亮度值
-            scanBdProp.RedBright = (byte)255; // 红亮度
-            scanBdProp.GreenBright = (byte)255; // 绿亮度
-            scanBdProp.BlueBright = (byte)255; // 蓝亮度
-            scanBdProp.VRedBright = (byte)255;//副红亮度
+            scanBdProp.GammaValue = 28; //Gamma系数
+            scanBdProp.Brightness = 255; // 亮度值
+            scanBdProp.RedBright = 255; // 红亮度
+            scanBdProp.GreenBright = 255; // 绿亮度
+            scanBdProp.BlueBright = 255; // 蓝亮度
+            scanBdProp.VRedBright = 255;//副红亮度
             scanBdProp.StandardLedModuleProp.ScreenDriveType = scrDriveType;
             scanBdProp.Enable18BitModel = false; // 是否是低17模式
-            scanBdProp.DclkHighRatio = (byte)50; // DCLK高电平占比
+            scanBdProp.DclkHighRatio = 50; // DCLK高电平占比
 
-            scanBdProp.LowAshCompensationOne5253 = (byte)64; // 低灰补偿值1
-            scanBdProp.LowAshCompensationTwo5253 = (byte)64; // 低灰补偿值2
-            scanBdProp.LowAshCompensationOne = (byte)0; // 低灰补偿值1
-            scanBdProp.LowAshCompensationTwo = (byte)0; // 低灰补偿值2
+            scanBdProp.LowAshCompensationOne5253 = 64; // 低灰补偿值1
+            scanBdProp.LowAshCompensationTwo5253 = 64; // 低灰补偿值2
+            scanBdProp.LowAshCompensationOne = 0; // 低灰补偿值1
+            scanBdProp.LowAshCompensationTwo = 0; // 低灰补偿值2
 
             scanBdProp.StandardLedModuleProp.DataDirectType = DataDirectionType.Horizontal;
             scanBdProp.StandardLedModuleProp.ModulePixelCols = pixColsInMod;
@@ -160,7 +160,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.IsDExtendMode = false;
             scanBdProp.Is24DataGroup = false;
             scanBdProp.Is28DataGroup = false;
-            scanBdProp.GrayDepth = (byte)13;
+            scanBdProp.GrayDepth = 13;
             scanBdProp.GrayMode = GrayModeType.Other;
             // Uses the wizard's scan type, not the Scan_1 written to the module above. Serial
             // decoding never gets less than 25; every other decode type gets exactly 25.
@@ -179,17 +179,17 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             scanBdProp.GclkNumPerScan = 138; // Gclk Tick 数
             scanBdProp.LightTimeRatio = 100;//亮线比
-            scanBdProp.TotalUnitNum = (byte)0; // 每1/4帧扫描时间内的CLK数
+            scanBdProp.TotalUnitNum = 0; // 每1/4帧扫描时间内的CLK数
             scanBdProp.LightTime = 25000;
-            scanBdProp.DclkUnitCycle = (byte)0;
-            scanBdProp.DclkHigh = (byte)5; // DCLK高电平时间
-            scanBdProp.GCLKRate = (byte)10; // gclk频率因子
-            scanBdProp.DriverFucntion = (byte)7;
+            scanBdProp.DclkUnitCycle = 0;
+            scanBdProp.DclkHigh = 5; // DCLK高电平时间
+            scanBdProp.GCLKRate = 10; // gclk频率因子
+            scanBdProp.DriverFucntion = 7;
             int rowsCtrlByDataCount = scanBdProp.StandardLedModuleProp.RowsCtrlByDataGroup.Length;
             Array.Clear(scanBdProp.StandardLedModuleProp.RowsCtrlByDataGroup, 0, rowsCtrlByDataCount);
             for (int j = 0; j < rowsCtrlByDataCount; j++)
             {
-                scanBdProp.StandardLedModuleProp.RowsCtrlByDataGroup[j] = (byte)16;
+                scanBdProp.StandardLedModuleProp.RowsCtrlByDataGroup[j] = 16;
             }
             scanBdProp.TotalGclkUnitNumPerScan = 147;// Gclk Tick数
             scanBdProp.IsEnableCalibration = false;
@@ -201,7 +201,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 codeVal = 0x7BDE7BDE7BDE7BDEUL;
             }
             CustomTransform.IntToABCDCode(codeVal, ref scanBdProp.StandardLedModuleProp.ScanABCDCode);
-            CustomTransform.ByteToRGBCode((byte)0xE4,
+            CustomTransform.ByteToRGBCode(0xE4,
                 ref scanBdProp.StandardLedModuleProp.RGBCode);
             // A new array replaces any earlier one, filled so that entry i holds i.
             scanBdProp.StandardLedModuleProp.NewScanABCDCode = new byte[MaxValue.MAX_SCAN_NEW];
@@ -252,7 +252,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             //单个芯片解码点数
             scanBdProp.StandardLedModuleProp.SerialColorNum = serialColorNum;//串接模式下单个芯片显示驱动的颜色个数  
             scanBdProp.StandardLedModuleProp.SerialDotsNumPerColor = serialDotsNumPerColor; //串接模式下单个芯片每个颜色显示的点数
-            CustomTransform.ByteToRGBCode((byte)0x06,
+            CustomTransform.ByteToRGBCode(0x06,
                 ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
             // Copies ShiftUnitNum as it stands after the extend-property block, so it must stay
             // below that block.

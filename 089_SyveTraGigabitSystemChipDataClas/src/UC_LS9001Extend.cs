@@ -235,10 +235,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     comboBox_highNumber.SelectedIndex = highCounsts;
                 }
 
-                SetNumericUpDownControlValue(this.numericUpDown_extendParm1, (int)extendProp.CaterpillarOptimizationOne);
-                SetNumericUpDownControlValue(this.numericUpDown_extendParm2, (int)extendProp.CouplingOptimizationOneOne);
-                SetNumericUpDownControlValue(this.numericUpDown_extendParm3, (int)extendProp.BlankingLevelOne);
-                SetNumericUpDownControlValue(this.numericUpDown_gExtendParm3, (int)extendProp.BlankingLevelTwo);
+                SetNumericUpDownControlValue(this.numericUpDown_extendParm1, extendProp.CaterpillarOptimizationOne);
+                SetNumericUpDownControlValue(this.numericUpDown_extendParm2, extendProp.CouplingOptimizationOneOne);
+                SetNumericUpDownControlValue(this.numericUpDown_extendParm3, extendProp.BlankingLevelOne);
+                SetNumericUpDownControlValue(this.numericUpDown_gExtendParm3, extendProp.BlankingLevelTwo);
 
                 SetNumericUpDownControlValue(this.numericUpDown_CourrentThresholdVoltageOne, extendProp.CurrentThresholdVoltateOne);
                 SetNumericUpDownControlValue(this.numericUpDown_CourrentThresholdVoltageTwo, extendProp.CurrentThresholdVoltateTwo);
