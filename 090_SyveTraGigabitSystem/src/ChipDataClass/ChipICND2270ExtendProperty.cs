@@ -81,35 +81,35 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte BlankingLevR
         {
             get { return (byte)RegisterArray[23].GetBitsValue(12, 8); }
-            set { RegisterArray[23] = RegisterArray[23].SetBitsValue(12, 8, (ushort)value); }
+            set { RegisterArray[23] = RegisterArray[23].SetBitsValue(12, 8, value); }
         }
         public byte BlankingLevG
         {
             get { return (byte)RegisterArray[39].GetBitsValue(12, 8); }
-            set { RegisterArray[39] = RegisterArray[39].SetBitsValue(12, 8, (ushort)value); }
+            set { RegisterArray[39] = RegisterArray[39].SetBitsValue(12, 8, value); }
         }
         public byte BlankingLevB
         {
             get { return (byte)RegisterArray[55].GetBitsValue(12, 8); }
-            set { RegisterArray[55] = RegisterArray[55].SetBitsValue(12, 8, (ushort)value); }
+            set { RegisterArray[55] = RegisterArray[55].SetBitsValue(12, 8, value); }
         }
 
         public byte BlankingLev2R
         {
             get { return (byte)RegisterArray[28].GetBitsValue(6, 0); }
-            set { RegisterArray[28] = RegisterArray[28].SetBitsValue(6, 0, (ushort)value); }
+            set { RegisterArray[28] = RegisterArray[28].SetBitsValue(6, 0, value); }
         }
 
         public byte BlankingLev2G
         {
             get { return (byte)RegisterArray[44].GetBitsValue(6, 0); }
-            set { RegisterArray[44] = RegisterArray[44].SetBitsValue(6, 0, (ushort)value); }
+            set { RegisterArray[44] = RegisterArray[44].SetBitsValue(6, 0, value); }
         }
 
         public byte BlankingLev2B
         {
             get { return (byte)RegisterArray[60].GetBitsValue(6, 0); }
-            set { RegisterArray[60] = RegisterArray[60].SetBitsValue(6, 0, (ushort)value); }
+            set { RegisterArray[60] = RegisterArray[60].SetBitsValue(6, 0, value); }
         }
 
         /// <summary>
@@ -481,7 +481,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public bool RemoveBadEnMode
         {
-            get { return (ushort)RegisterArray[64].GetBitsValue(15, 0) == 0x0400; }
+            get { return RegisterArray[64].GetBitsValue(15, 0) == 0x0400; }
             set { RegisterArray[64] = RegisterArray[64].SetBitsValue(15, 0, (ushort)(value ? 0x400 : 0x0000)); }
         }
 
@@ -571,7 +571,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public bool ExtendMode
         {
-            get { return (ushort)RegisterArray[08].GetBitsValue(0, 0) == 1; }
+            get { return RegisterArray[08].GetBitsValue(0, 0) == 1; }
             set { RegisterArray[08] = RegisterArray[08].SetBitsValue(0, 0, (ushort)(value ? 1 : 0)); }
         }
     }

@@ -221,7 +221,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 if (GclkNumberEn)
                 {
-                    this.ScanPropertyRegister.RegisterArray[0x1] = UShortOperation.SetBitsValue(this.ScanPropertyRegister.RegisterArray[0x1], 12, 0, (ushort)value);
+                    this.ScanPropertyRegister.RegisterArray[0x1] = UShortOperation.SetBitsValue(this.ScanPropertyRegister.RegisterArray[0x1], 12, 0, value);
                     return;
                 }
                 if (value == 1)
@@ -244,7 +244,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     this.ScanPropertyRegister.RegisterArray[0x1] = UShortOperation.SetBitsValue(this.ScanPropertyRegister.RegisterArray[0x1], 12, 0, (ushort)(0x10));
                     return;
                 }
-                this.ScanPropertyRegister.RegisterArray[0x1] = UShortOperation.SetBitsValue(this.ScanPropertyRegister.RegisterArray[0x1], 12, 0, (ushort)value);
+                this.ScanPropertyRegister.RegisterArray[0x1] = UShortOperation.SetBitsValue(this.ScanPropertyRegister.RegisterArray[0x1], 12, 0, value);
             }
         }
 
@@ -298,7 +298,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Uses FirstRegArray, not RegisterArray, and the value is cut to one byte.
             get { return (byte)UShortOperation.GetBitsValue(this.ScanPropertyRegister.FirstRegArray[0x1], 12, 0); }
-            set { this.ScanPropertyRegister.FirstRegArray[0x1] = UShortOperation.SetBitsValue(this.ScanPropertyRegister.FirstRegArray[0x1], 12, 0, (ushort)value); }
+            set { this.ScanPropertyRegister.FirstRegArray[0x1] = UShortOperation.SetBitsValue(this.ScanPropertyRegister.FirstRegArray[0x1], 12, 0, value); }
         }
 
 

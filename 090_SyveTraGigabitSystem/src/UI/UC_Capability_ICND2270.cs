@@ -604,7 +604,7 @@ namespace SyveTra.GigabitSystem.UI
                         // 2.5 and becomes 2. The result is capped at one below the unit cycle, so
                         // 75% of 4 becomes 3.
                         byte tempDclkHigh = Convert.ToByte(numValue * _scanBdProperty.DclkUnitCycle / 100);
-                        tempDclkHigh = (byte)Math.Min((int)tempDclkHigh, (_scanBdProperty.DclkUnitCycle - 1));
+                        tempDclkHigh = (byte)Math.Min(tempDclkHigh, (_scanBdProperty.DclkUnitCycle - 1));
                         _scanBdProperty.DclkHigh = tempDclkHigh;
                     }
                 }
@@ -760,26 +760,26 @@ namespace SyveTra.GigabitSystem.UI
                         // In preset mode the chip value is 16 × (8 / sub-field count): 1→128,
                         // 2→64, 4→32, 8→16, so count × value is always 128. Any other count falls
                         // back to 16.
-                        ext.SubFields = (byte)8 * 16;
+                        ext.SubFields = 8 * 16;
                         return;
                     case 2:
-                        ext.SubFields = (byte)4 * 16;
+                        ext.SubFields = 4 * 16;
                         return;
                     case 4:
-                        ext.SubFields = (byte)2 * 16;
+                        ext.SubFields = 2 * 16;
                         return;
                     case 8:
-                        ext.SubFields = (byte)1 * 16;
+                        ext.SubFields = 1 * 16;
                         return;
                     default:
-                        ext.SubFields = (byte)1 * 16;
+                        ext.SubFields = 1 * 16;
                         return;
                 }
             }
             else
             {
                 // In manual mode the chip value is kept and only shown in the custom field.
-                numericUpDown_SettingMyself.Value = (decimal)((ChipICND2270RGBVExtendProperty)(_scanBdProperty.ChipPropey)).SubFields;
+                numericUpDown_SettingMyself.Value = ((ChipICND2270RGBVExtendProperty)(_scanBdProperty.ChipPropey)).SubFields;
             }
 
             _bInitControl = false;

@@ -189,7 +189,7 @@ namespace SyveTra.GigabitSystem.UI
             clmCardIndex.ReadOnly = true;
             clmCardIndex.SortMode = DataGridViewColumnSortMode.NotSortable;
             clmCardIndex.Width = columnWidth;
-            dataGridView_RegistorList.Columns.Add((DataGridViewColumn)clmCardIndex);
+            dataGridView_RegistorList.Columns.Add(clmCardIndex);
 
             clmCardIndex = new DataGridViewTextBoxColumn();
             clmCardIndex.Name = "HighByte";
@@ -198,7 +198,7 @@ namespace SyveTra.GigabitSystem.UI
             clmCardIndex.ReadOnly = true;
             clmCardIndex.SortMode = DataGridViewColumnSortMode.NotSortable;
             clmCardIndex.Width = columnWidth;
-            dataGridView_RegistorList.Columns.Add((DataGridViewColumn)clmCardIndex);
+            dataGridView_RegistorList.Columns.Add(clmCardIndex);
 
             clmCardIndex = new DataGridViewTextBoxColumn();
             clmCardIndex.Name = "LowByte";
@@ -207,7 +207,7 @@ namespace SyveTra.GigabitSystem.UI
             clmCardIndex.ReadOnly = true;
             clmCardIndex.SortMode = DataGridViewColumnSortMode.NotSortable;
             clmCardIndex.Width = columnWidth;
-            dataGridView_RegistorList.Columns.Add((DataGridViewColumn)clmCardIndex);
+            dataGridView_RegistorList.Columns.Add(clmCardIndex);
 
             dataGridView_RegistorList.Rows.Clear();
             dataGridView_RegistorList.TabStop = false;
@@ -342,15 +342,15 @@ namespace SyveTra.GigabitSystem.UI
                 = max;
             if (_extendProperty.ScanPropertyRegister.CouplingOptimizationR > max)
             {
-                _extendProperty.ScanPropertyRegister.CouplingOptimizationR = (byte)max;
+                _extendProperty.ScanPropertyRegister.CouplingOptimizationR = max;
             }
             if (_extendProperty.ScanPropertyRegister.CouplingOptimizationB > max)
             {
-                _extendProperty.ScanPropertyRegister.CouplingOptimizationB = (byte)max;
+                _extendProperty.ScanPropertyRegister.CouplingOptimizationB = max;
             }
             if (_extendProperty.ScanPropertyRegister.CouplingOptimizationG > max)
             {
-                _extendProperty.ScanPropertyRegister.CouplingOptimizationG = (byte)max;
+                _extendProperty.ScanPropertyRegister.CouplingOptimizationG = max;
             }
             #endregion
 
@@ -969,7 +969,7 @@ namespace SyveTra.GigabitSystem.UI
             // reduced to a single bool.
             Global.AsyncCommandTemplateMethod(new object[]{myFunction, 
                 myInfomation,
-                (Func<ResultData, object[]>)delegate(ResultData res){return new object[] { res.ReplyPackageResult == ReplyPackageResult.Success }; } , 
+                delegate(ResultData res){return new object[] { res.ReplyPackageResult == ReplyPackageResult.Success }; } , 
                 myParams, 
                 ParentForm, 
                 false},
@@ -1014,11 +1014,11 @@ namespace SyveTra.GigabitSystem.UI
             // The same address is written with 0x55 when checked and 0x00 when unchecked.
             if (checkBox_SelfRight.Checked)
             {
-                SendDataToHW(0x020000EC, "", new byte[] { (byte)0x55 });
+                SendDataToHW(0x020000EC, "", new byte[] { 0x55 });
             }
             else
             {
-                SendDataToHW(0x020000EC, "", new byte[] { (byte)0x00 });
+                SendDataToHW(0x020000EC, "", new byte[] { 0x00 });
             }
         }
 
