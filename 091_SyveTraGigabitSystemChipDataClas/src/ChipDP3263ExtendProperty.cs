@@ -87,7 +87,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Bits 7..5 of register 5, so the value ranges from 0 to 7.
             get { return (byte)UShortOperation.GetBitsValue(this.RegisterArray[5], 7, 5); }
-            set { this.RegisterArray[5] = UShortOperation.SetBitsValue(this.RegisterArray[5], 7, 5, (ushort)value); }//设置校验位
+            set { this.RegisterArray[5] = UShortOperation.SetBitsValue(this.RegisterArray[5], 7, 5, value); }//设置校验位
         }
 
         public byte ErrConstantCurrentOutputInflectionPointGrade
@@ -95,7 +95,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Kept in FirstRegValue rather than in the register array, so GetSpecialGroupBytes
             // never sends it.
             get { return (byte)UShortOperation.GetBitsValue(this.FirstRegValue, 7, 5); }
-            set { FirstRegValue = UShortOperation.SetBitsValue(this.FirstRegValue, 7, 5, (ushort)value); }
+            set { FirstRegValue = UShortOperation.SetBitsValue(this.FirstRegValue, 7, 5, value); }
         }
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     value = 1;
                 }
 
-                this.RegisterArray[6] = UShortOperation.SetBitsValue(this.RegisterArray[6], 2, 1, (ushort)value);
+                this.RegisterArray[6] = UShortOperation.SetBitsValue(this.RegisterArray[6], 2, 1, value);
             }
         }
         #endregion
@@ -146,7 +146,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Coarse level is bits 6..5 of register 1 (0 to 3), fine level is bits 3..0 (0 to 15),
             // and the enable bits 7 and 4 sit in the same register.
             get { return (byte)UShortOperation.GetBitsValue(this.RegisterArray[1], 6, 5); }
-            set { this.RegisterArray[1] = UShortOperation.SetBitsValue(this.RegisterArray[1], 6, 5, (ushort)value); }
+            set { this.RegisterArray[1] = UShortOperation.SetBitsValue(this.RegisterArray[1], 6, 5, value); }
         }
 
         /// <summary>
@@ -155,7 +155,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte GammaSmoothingLevelExquisite
         {
             get { return (byte)UShortOperation.GetBitsValue(this.RegisterArray[1], 3, 0); }
-            set { this.RegisterArray[1] = UShortOperation.SetBitsValue(this.RegisterArray[1], 3, 0, (ushort)value); }
+            set { this.RegisterArray[1] = UShortOperation.SetBitsValue(this.RegisterArray[1], 3, 0, value); }
         }
 
         /// <summary>
@@ -196,7 +196,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Bits 4..0 of register 5, so the value ranges from 0 to 31 and shares the register
             // with the inflection grade in bits 7..5.
             get { return (byte)UShortOperation.GetBitsValue(this.RegisterArray[5], 4, 0); }
-            set { this.RegisterArray[5] = UShortOperation.SetBitsValue(this.RegisterArray[5], 4, 0, (ushort)(value)); }
+            set { this.RegisterArray[5] = UShortOperation.SetBitsValue(this.RegisterArray[5], 4, 0, value); }
         }
         #endregion
 
@@ -226,7 +226,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte CouplingOptimizationLevel
         {
             get { return (byte)UShortOperation.GetBitsValue(this.RegisterArray[4], 4, 0); }
-            set { this.RegisterArray[4] = UShortOperation.SetBitsValue(this.RegisterArray[4], 4, 0, (ushort)value); }
+            set { this.RegisterArray[4] = UShortOperation.SetBitsValue(this.RegisterArray[4], 4, 0, value); }
         }
 
         /// <summary>
@@ -235,7 +235,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte CouplingCoefficient7_4
         {
             get { return (byte)UShortOperation.GetBitsValue(this.RegisterArray[0], 7, 4); }
-            set { this.RegisterArray[0] = UShortOperation.SetBitsValue(this.RegisterArray[0], 7, 4, (ushort)value); }
+            set { this.RegisterArray[0] = UShortOperation.SetBitsValue(this.RegisterArray[0], 7, 4, value); }
         }
 
         /// <summary>

@@ -228,7 +228,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public uint SpecialRegisterAddr
         {
-            get { return (uint)(0x1B << 24); }
+            get { return 0x1B << 24; }
         }
 
         public byte[] GetSpecialGroupBytes()

@@ -398,7 +398,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // MHz; with double-edge mode (key 2) it is 125/64 = 1.95 up to 125/8 = 15.63 MHz.
                 for (int i = maxCycle; i >= minCycle; i--)
                 {
-                    shiftClock = 125f / (float)(i * key);
+                    shiftClock = 125f / (i * key);
                     stringShift = shiftClock.ToString("f2");
 
                     // Two cycles can round to the same two-decimal text. Only the first, longer
@@ -447,7 +447,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // The stored cycle is not among the listed values, for example when it was
                     // loaded from a file. The frequency is computed from the reference clock
                     // instead and shown marked invalid.
-                    float shiftClock = (float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                    float shiftClock = _clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
                     comboBox_ShiftClock.Text = shiftClock.ToString("f2");
                     SetParametesValid(SBCapNameType.SBCap_ShiftClock, comboBox_ShiftClock, false);
                 }

@@ -378,7 +378,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 GammaTableInfo.CountGammaCurve(out gammaArray, logicalGamma / 10f,
-                    (int)scanBoardProp.GrayDepth, 1.0, rev, ciex, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize, 0xFFFF, gammaTableLen);
+                    scanBoardProp.GrayDepth, 1.0, rev, ciex, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize, 0xFFFF, gammaTableLen);
                 return true;
             }
             catch (Exception)
@@ -820,30 +820,30 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // Setting SelectedIndex raises the SelectedIndexChanged handlers. The range text is
             // still set explicitly below so it is right even when the index does not change.
-            this.cb_RKneeVoltage.SelectedIndex = (int)_extendProperty.RedProperty.ConstantCurrentOutputInflectionPointGrade;
-            this.cb_GKneeVoltage.SelectedIndex = (int)_extendProperty.GreenProperty.ConstantCurrentOutputInflectionPointGrade;
-            this.cb_BKneeVoltage.SelectedIndex = (int)_extendProperty.BlueProperty.ConstantCurrentOutputInflectionPointGrade;
+            this.cb_RKneeVoltage.SelectedIndex = _extendProperty.RedProperty.ConstantCurrentOutputInflectionPointGrade;
+            this.cb_GKneeVoltage.SelectedIndex = _extendProperty.GreenProperty.ConstantCurrentOutputInflectionPointGrade;
+            this.cb_BKneeVoltage.SelectedIndex = _extendProperty.BlueProperty.ConstantCurrentOutputInflectionPointGrade;
             this.TB_RCurOutputRange.Text = GetCurOutputRange(this.cb_RKneeVoltage.SelectedIndex);
             this.TB_GCurOutputRange.Text = GetCurOutputRange(this.cb_GKneeVoltage.SelectedIndex);
             this.TB_BCurOutputRange.Text = GetCurOutputRange(this.cb_BKneeVoltage.SelectedIndex);
             //去坏点形式下的恒流输出拐点等级
-            this.cb_RKneeVoltageBadPoint.SelectedIndex = (int)_extendProperty.RedProperty.ErrConstantCurrentOutputInflectionPointGrade;
-            this.cb_GKneeVoltageBadPoint.SelectedIndex = (int)_extendProperty.GreenProperty.ErrConstantCurrentOutputInflectionPointGrade;
-            this.cb_BKneeVoltageBadPoint.SelectedIndex = (int)_extendProperty.BlueProperty.ErrConstantCurrentOutputInflectionPointGrade;
+            this.cb_RKneeVoltageBadPoint.SelectedIndex = _extendProperty.RedProperty.ErrConstantCurrentOutputInflectionPointGrade;
+            this.cb_GKneeVoltageBadPoint.SelectedIndex = _extendProperty.GreenProperty.ErrConstantCurrentOutputInflectionPointGrade;
+            this.cb_BKneeVoltageBadPoint.SelectedIndex = _extendProperty.BlueProperty.ErrConstantCurrentOutputInflectionPointGrade;
             // 低灰麻点优化
-            SetNumericUpDownControlValue(numUD_RLowGreyPittingOptimization, (int)_extendProperty.RedProperty.LowGreyPittingOptimization);
-            SetNumericUpDownControlValue(numUD_GLowGreyPittingOptimization, (int)_extendProperty.GreenProperty.LowGreyPittingOptimization);
-            SetNumericUpDownControlValue(numUD_BLowGreyPittingOptimization, (int)_extendProperty.BlueProperty.LowGreyPittingOptimization);
+            SetNumericUpDownControlValue(numUD_RLowGreyPittingOptimization, _extendProperty.RedProperty.LowGreyPittingOptimization);
+            SetNumericUpDownControlValue(numUD_GLowGreyPittingOptimization, _extendProperty.GreenProperty.LowGreyPittingOptimization);
+            SetNumericUpDownControlValue(numUD_BLowGreyPittingOptimization, _extendProperty.BlueProperty.LowGreyPittingOptimization);
 
             // Gamma平滑（粗调）
-            SetNumericUpDownControlValue(numUD_GammaSmoothingLevelCoarseR, (int)_extendProperty.RedProperty.GammaSmoothingLevelCoarse);
-            SetNumericUpDownControlValue(numUD_GammaSmoothingLevelCoarseG, (int)_extendProperty.GreenProperty.GammaSmoothingLevelCoarse);
-            SetNumericUpDownControlValue(numUD_GammaSmoothingLevelCoarseB, (int)_extendProperty.BlueProperty.GammaSmoothingLevelCoarse);
+            SetNumericUpDownControlValue(numUD_GammaSmoothingLevelCoarseR, _extendProperty.RedProperty.GammaSmoothingLevelCoarse);
+            SetNumericUpDownControlValue(numUD_GammaSmoothingLevelCoarseG, _extendProperty.GreenProperty.GammaSmoothingLevelCoarse);
+            SetNumericUpDownControlValue(numUD_GammaSmoothingLevelCoarseB, _extendProperty.BlueProperty.GammaSmoothingLevelCoarse);
 
             // Gamma平滑（细调）
-            SetNumericUpDownControlValue(numUD_GammaSmoothingLevelExquisiteR, (int)_extendProperty.RedProperty.GammaSmoothingLevelExquisite);
-            SetNumericUpDownControlValue(numUD_GammaSmoothingLevelExquisiteG, (int)_extendProperty.GreenProperty.GammaSmoothingLevelExquisite);
-            SetNumericUpDownControlValue(numUD_GammaSmoothingLevelExquisiteB, (int)_extendProperty.BlueProperty.GammaSmoothingLevelExquisite);
+            SetNumericUpDownControlValue(numUD_GammaSmoothingLevelExquisiteR, _extendProperty.RedProperty.GammaSmoothingLevelExquisite);
+            SetNumericUpDownControlValue(numUD_GammaSmoothingLevelExquisiteG, _extendProperty.GreenProperty.GammaSmoothingLevelExquisite);
+            SetNumericUpDownControlValue(numUD_GammaSmoothingLevelExquisiteB, _extendProperty.BlueProperty.GammaSmoothingLevelExquisite);
 
             this.checkBox_GammaSmoothingLevelCoarseEnR.Checked = _extendProperty.RedProperty.GammaSmoothingLevelCoarseEn;
             this.checkBox_GammaSmoothingLevelCoarseEnG.Checked = _extendProperty.GreenProperty.GammaSmoothingLevelCoarseEn;
@@ -854,9 +854,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.checkBox_GammaSmoothingLevelExquisiteEnB.Checked = _extendProperty.BlueProperty.GammaSmoothingLevelExquisiteEn;
 
             // 消影等级（低灰白平衡）
-            SetNumericUpDownControlValue(numUD_ShadowEliminationLevelR, (int)_extendProperty.RedProperty.ShadowEliminationLevel);
-            SetNumericUpDownControlValue(numUD_ShadowEliminationLevelG, (int)_extendProperty.GreenProperty.ShadowEliminationLevel);
-            SetNumericUpDownControlValue(numUD_ShadowEliminationLevelB, (int)_extendProperty.BlueProperty.ShadowEliminationLevel);
+            SetNumericUpDownControlValue(numUD_ShadowEliminationLevelR, _extendProperty.RedProperty.ShadowEliminationLevel);
+            SetNumericUpDownControlValue(numUD_ShadowEliminationLevelG, _extendProperty.GreenProperty.ShadowEliminationLevel);
+            SetNumericUpDownControlValue(numUD_ShadowEliminationLevelB, _extendProperty.BlueProperty.ShadowEliminationLevel);
 
             this.checkBox_ShadowEliminationLevelR.Checked = _extendProperty.RedProperty.ShadowEliminationLevelEnable;
             this.checkBox_ShadowEliminationLevelG.Checked = _extendProperty.GreenProperty.ShadowEliminationLevelEnable;
@@ -868,9 +868,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.checkBox_CouplingOptimizationB.Checked = _extendProperty.BlueProperty.CouplingOptimization;
 
             // 耦合优化等级
-            SetNumericUpDownControlValue(numUD_CouplingOptimizationLevelR, (int)_extendProperty.RedProperty.CouplingOptimizationLevel);
-            SetNumericUpDownControlValue(numUD_CouplingOptimizationLevelG, (int)_extendProperty.GreenProperty.CouplingOptimizationLevel);
-            SetNumericUpDownControlValue(numUD_CouplingOptimizationLevelB, (int)_extendProperty.BlueProperty.CouplingOptimizationLevel);
+            SetNumericUpDownControlValue(numUD_CouplingOptimizationLevelR, _extendProperty.RedProperty.CouplingOptimizationLevel);
+            SetNumericUpDownControlValue(numUD_CouplingOptimizationLevelG, _extendProperty.GreenProperty.CouplingOptimizationLevel);
+            SetNumericUpDownControlValue(numUD_CouplingOptimizationLevelB, _extendProperty.BlueProperty.CouplingOptimizationLevel);
 
             this.checkBox_CouplingOptimizationLevelR.Checked = _extendProperty.RedProperty.CouplingOptimizationLevelEn;
             this.checkBox_CouplingOptimizationLevelG.Checked = _extendProperty.GreenProperty.CouplingOptimizationLevelEn;
@@ -1480,7 +1480,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.crystalButton_DefalutValue.Size = new System.Drawing.Size(121, 28);
             this.crystalButton_DefalutValue.TabIndex = 209;
             this.crystalButton_DefalutValue.Text = "恢复寄存器默认值";
-            this.crystalButton_DefalutValue.Transparency = ((byte)(50));
+            this.crystalButton_DefalutValue.Transparency = 50;
             this.crystalButton_DefalutValue.UseVisualStyleBackColor = false;
             this.crystalButton_DefalutValue.Click += new System.EventHandler(this.crystalButton_DefalutValue_Click);
             // 
@@ -1502,7 +1502,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.crystalButton_Advance.Size = new System.Drawing.Size(108, 28);
             this.crystalButton_Advance.TabIndex = 207;
             this.crystalButton_Advance.Text = "高级模式";
-            this.crystalButton_Advance.Transparency = ((byte)(50));
+            this.crystalButton_Advance.Transparency = 50;
             this.crystalButton_Advance.UseVisualStyleBackColor = false;
             this.crystalButton_Advance.Click += new System.EventHandler(this.crystalButton_Advance_Click);
             // 
@@ -1524,7 +1524,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.crystalButton_Send.Size = new System.Drawing.Size(95, 28);
             this.crystalButton_Send.TabIndex = 208;
             this.crystalButton_Send.Text = "发送";
-            this.crystalButton_Send.Transparency = ((byte)(50));
+            this.crystalButton_Send.Transparency = 50;
             this.crystalButton_Send.UseVisualStyleBackColor = false;
             this.crystalButton_Send.Click += new System.EventHandler(this.crystalButton_Send_Click);
             // 
@@ -1937,7 +1937,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.crystalButton_SetConfig.Size = new System.Drawing.Size(83, 28);
             this.crystalButton_SetConfig.TabIndex = 682;
             this.crystalButton_SetConfig.Text = "去除坏点";
-            this.crystalButton_SetConfig.Transparency = ((byte)(50));
+            this.crystalButton_SetConfig.Transparency = 50;
             this.crystalButton_SetConfig.UseVisualStyleBackColor = false;
             this.crystalButton_SetConfig.Click += new System.EventHandler(this.crystalButton_SetConfig_Click_1);
             // 
