@@ -574,7 +574,7 @@ namespace SyveTra.GigabitSystem.UI
                     value.Value = (byte)i;
                     // UIValue is parsed back from the rounded text. This lets SaveShiftClock match
                     // the parsed combo text by exact float equality.
-                    value.UIValue = ((float)float.Parse(strValue));
+                    value.UIValue = float.Parse(strValue);
                     _stc_ShiftClockUnitCycle.Add(value);
                 }
             }

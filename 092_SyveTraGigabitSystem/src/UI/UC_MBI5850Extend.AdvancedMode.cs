@@ -620,9 +620,9 @@ namespace SyveTra.GigabitSystem.UI
             base.ScanBdProp.GreenGain = Value;
             base.ScanBdProp.BlueGain = Value;
 
-            _extendProperty.ChipMBI5850ExtendProperty.Gain_R = (ushort)(byte)Value;
-            _extendProperty.ChipMBI5850ExtendProperty.Gain_G = (ushort)(byte)Value;
-            _extendProperty.ChipMBI5850ExtendProperty.Gain_B = (ushort)(byte)Value;
+            _extendProperty.ChipMBI5850ExtendProperty.Gain_R = (byte)Value;
+            _extendProperty.ChipMBI5850ExtendProperty.Gain_G = (byte)Value;
+            _extendProperty.ChipMBI5850ExtendProperty.Gain_B = (byte)Value;
         }
         private string GetGainProportion(byte gain)
         {
