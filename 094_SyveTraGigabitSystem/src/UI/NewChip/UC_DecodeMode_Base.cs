@@ -128,11 +128,11 @@ namespace SyveTra.GigabitSystem.UI.NewChip
 
             // The same decode table is written to each of the five RAM regions below, in this
             // order. Each write is a separate request with its own completion callback.
-            SendData(sendData, (uint)AddressMapping.NormalDecodeRAMAddr);
-            SendData(sendData, (uint)AddressMapping.PowerOnDecodeRAMAddr);
-            SendData(sendData, (uint)AddressMapping.SpotCheckDecodeRAMAddr);
-            SendData(sendData, (uint)AddressMapping.RBPointDecodeRAMAddr);
-            SendData(sendData, (uint)AddressMapping.Frequency21RAM10Addr);
+            SendData(sendData, AddressMapping.NormalDecodeRAMAddr);
+            SendData(sendData, AddressMapping.PowerOnDecodeRAMAddr);
+            SendData(sendData, AddressMapping.SpotCheckDecodeRAMAddr);
+            SendData(sendData, AddressMapping.RBPointDecodeRAMAddr);
+            SendData(sendData, AddressMapping.Frequency21RAM10Addr);
 
             uint ScanSwitchBaseAddr = ScanBdProp.DecodeParamCBB.ScanSwitchBaseAddr;
             uint firstScanSwitchBaseAddr = ScanBdProp.DecodeParamCBB.FirstScanSwitchBaseAddr;
@@ -147,8 +147,8 @@ namespace SyveTra.GigabitSystem.UI.NewChip
 
             // Both writes send the same four bytes, each at its region base plus
             // Decode2_0BaseAddrOffset.
-            SendData(addrArr, (uint)AddressMapping.Frequency21ParamAddr + (uint)Decode2_0BaseAddrOffset);   // 扫描切换基地址
-            SendData(addrArr, (uint)AddressMapping.AutobyteFrequency21Addr + (uint)Decode2_0BaseAddrOffset);   // 首行切换基地址
+            SendData(addrArr, AddressMapping.Frequency21ParamAddr + (uint)Decode2_0BaseAddrOffset);   // 扫描切换基地址
+            SendData(addrArr, AddressMapping.AutobyteFrequency21Addr + (uint)Decode2_0BaseAddrOffset);   // 首行切换基地址
         }
 
         /// <summary>
@@ -159,9 +159,9 @@ namespace SyveTra.GigabitSystem.UI.NewChip
             // 构建消息包
             PackageRequestWriteData packageRequestWriteData = new PackageRequestWriteData(
                     SelectedPortName,                             // 端口名称
-                    (byte)0xFE,
+                    0xFE,
                     SystemAddress.SENDER_BROADCAST_ADDRESS,       // 对发送端的广播地址
-                    (byte)0x01,
+                    0x01,
                     SystemAddress.PORT_BROADCAST_ADDRESS,         // 对端口的广播地址
                     SystemAddress.SCANBOARD_BROADCAST_ADDRESS,   // 对扫描板的广播地址
                     (ushort)(address >> 16),
