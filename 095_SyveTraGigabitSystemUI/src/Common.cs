@@ -102,10 +102,10 @@ namespace SyveTra.GigabitSystem.UI
                 return result;
             }
 
-            result.X = (int)((float)itSelfArea.X / (float)inputSize.Width * panel.Width);
-            result.Y = (int)((float)itSelfArea.Y / (float)inputSize.Height * panel.Height);
-            result.Width = (int)((float)itSelfArea.Width / (float)inputSize.Width * panel.Width);
-            result.Height = (int)((float)itSelfArea.Height / (float)inputSize.Height * panel.Height);
+            result.X = (int)(itSelfArea.X / (float)inputSize.Width * panel.Width);
+            result.Y = (int)(itSelfArea.Y / (float)inputSize.Height * panel.Height);
+            result.Width = (int)(itSelfArea.Width / (float)inputSize.Width * panel.Width);
+            result.Height = (int)(itSelfArea.Height / (float)inputSize.Height * panel.Height);
             return result;
         }
 
@@ -135,12 +135,12 @@ namespace SyveTra.GigabitSystem.UI
                 return ucArea;
             }
 
-            result.X = (int)((float)ucArea.X / (float)panel.Width * inputSize.Width);
-            result.Y = (int)((float)ucArea.Y / (float)panel.Height * inputSize.Height);
+            result.X = (int)(ucArea.X / (float)panel.Width * inputSize.Width);
+            result.Y = (int)(ucArea.Y / (float)panel.Height * inputSize.Height);
             if (isSizeExternal)
             {
-                result.Width = (int)((float)ucArea.Width / (float)panel.Width * inputSize.Width);
-                result.Height = (int)((float)ucArea.Height / (float)panel.Height * inputSize.Height);
+                result.Width = (int)(ucArea.Width / (float)panel.Width * inputSize.Width);
+                result.Height = (int)(ucArea.Height / (float)panel.Height * inputSize.Height);
                 // minSize is enforced only on scaled sizes. The edge clamp below can still shrink
                 // a side under it.
                 if (result.Width < minSize.Width)

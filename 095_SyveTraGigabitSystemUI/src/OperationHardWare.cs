@@ -374,7 +374,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 if (jointManager.IsSplitJoint)
                 {
-                    bytes[0] = (byte)1;
+                    bytes[0] = 1;
                 }
                 bytes[1] = (byte)jointManager.TotalX;
                 bytes[2] = (byte)(jointManager.TotalX >> 8);
@@ -407,7 +407,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 if (jointManager.IsSplitJoint)
                 {
-                    bytes[0] = (byte)1;
+                    bytes[0] = 1;
                 }
                 bytes[1] = (byte)jointManager.TotalX;
                 bytes[2] = (byte)(jointManager.TotalX >> 8);

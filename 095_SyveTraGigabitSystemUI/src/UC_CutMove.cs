@@ -343,7 +343,7 @@ namespace SyveTra.GigabitSystem.UI
                     panel_PicArea.Invalidate(_oldCutRect, false);
                     panel_PicArea.Invalidate(_newCutRect, false);
                     m_LastMSPoint = e.Location;
-                    _oldCutRect = (Rectangle)_newCutRect;
+                    _oldCutRect = _newCutRect;
                     // While dragging, the area is reported with isSend false; the release in
                     // MouseUp reports it with true.
                     OnChangedAreaEvent(false, _newCutRect);

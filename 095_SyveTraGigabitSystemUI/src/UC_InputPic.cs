@@ -375,7 +375,7 @@ namespace SyveTra.GigabitSystem.UI
                     _tempRect.Y = 0;
                 }
             }
-            _resultRect = (Rectangle)_tempRect;
+            _resultRect = _tempRect;
         }
 
     }

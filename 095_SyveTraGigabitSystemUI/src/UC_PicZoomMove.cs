@@ -623,7 +623,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.label_mouseLction.AutoSize = true;
             this.label_mouseLction.BackColor = System.Drawing.Color.Transparent;
-            this.label_mouseLction.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_mouseLction.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
             this.label_mouseLction.ForeColor = System.Drawing.Color.Red;
             this.label_mouseLction.Location = new System.Drawing.Point(12, 13);
             this.label_mouseLction.Name = "label_mouseLction";

@@ -194,7 +194,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // Only devices found in EquipmentTable whose model stores the screen configuration
                 // in hardware are kept. Every other port is dropped from the selectable screens.
-                if (_proxy.EquipmentTable.ContainsKey(key) && CustomTransform.IsSaveScreenCfgToHW(CustomTransform.ModelIdToNSCarType((int)_proxy.EquipmentTable[key].ModuleID)))
+                if (_proxy.EquipmentTable.ContainsKey(key) && CustomTransform.IsSaveScreenCfgToHW(CustomTransform.ModelIdToNSCarType(_proxy.EquipmentTable[key].ModuleID)))
                 {
                     _allCommPortLedDisplayDic.Add(key, allCommPortLedDisplayDic[key]);
                 }
@@ -460,7 +460,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    uC_SelectRectOutput.SetAreaValue(new Rectangle((int)_screenHwInfo[_currentScreenKey].ScreenOffsetX, (int)_screenHwInfo[_currentScreenKey].ScreenOffsetY,
+                    uC_SelectRectOutput.SetAreaValue(new Rectangle(_screenHwInfo[_currentScreenKey].ScreenOffsetX, _screenHwInfo[_currentScreenKey].ScreenOffsetY,
                         _screenHwInfo[_currentScreenKey].ScreenDPI.Width, _screenHwInfo[_currentScreenKey].ScreenDPI.Height));
                 }
                 //切换窗口刷新图像
@@ -729,7 +729,7 @@ namespace SyveTra.GigabitSystem.UI
                         _screenHwInfo[_currentScreenKey].ScreenOffsetY = (short)(-_screenHwInfo[_currentScreenKey].ScreenOffsetY);
                     }
                 }
-                _uC_CutMove.ScreenRect = new Rectangle((int)_screenHwInfo[_currentScreenKey].ScreenOffsetX, (int)_screenHwInfo[_currentScreenKey].ScreenOffsetY,
+                _uC_CutMove.ScreenRect = new Rectangle(_screenHwInfo[_currentScreenKey].ScreenOffsetX, _screenHwInfo[_currentScreenKey].ScreenOffsetY,
                     _screenHwInfo[_currentScreenKey].RealDVIRect[_currentSenderIndex].Width, _screenHwInfo[_currentScreenKey].RealDVIRect[_currentSenderIndex].Height);
 
                 _uC_PicZoomMove.MinSize = _screenHwInfo[_currentScreenKey].HelpUIControl.OutputMinSize;
@@ -1220,7 +1220,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         // In Disable mode the output box shows the stored offset with the screen
                         // resolution, and its size cannot be edited.
-                        uC_SelectRectOutput.SetAreaValue(new Rectangle((int)_screenHwInfo[_currentScreenKey].ScreenOffsetX, (int)_screenHwInfo[_currentScreenKey].ScreenOffsetY,
+                        uC_SelectRectOutput.SetAreaValue(new Rectangle(_screenHwInfo[_currentScreenKey].ScreenOffsetX, _screenHwInfo[_currentScreenKey].ScreenOffsetY,
                         _screenHwInfo[_currentScreenKey].ScreenDPI.Width, _screenHwInfo[_currentScreenKey].ScreenDPI.Height));
 
                         uC_SelectRectOutput.SetSizeEnable(false);
@@ -1248,7 +1248,7 @@ namespace SyveTra.GigabitSystem.UI
                 // A screen whose device is not in EquipmentTable loads no sources and is not read.
                 if (_proxy.EquipmentTable.ContainsKey(_screenDisplay[_currentScreenKey].CommPort))
                 {
-                    string devicesName = CustomTransform.ModelIdToNSCarType((int)_proxy.EquipmentTable[_screenDisplay[_currentScreenKey].CommPort].ModuleID).ToString();
+                    string devicesName = CustomTransform.ModelIdToNSCarType(_proxy.EquipmentTable[_screenDisplay[_currentScreenKey].CommPort].ModuleID).ToString();
                     LoadVideoSource(devicesName);
                     HWRefresh(false, true);
                 }
