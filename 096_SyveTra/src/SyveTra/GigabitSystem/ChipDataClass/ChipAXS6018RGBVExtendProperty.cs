@@ -950,7 +950,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte[] GetFirstGroupBytes()
         {
             // Returns the live array. Changing the result changes this chip's settings.
-            return this.FirstRegData as byte[];
+            return FirstRegData;
         }
 
         public bool FromFirstGroupBytes(byte[] data)
@@ -965,7 +965,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public byte[] GetSecondGroupBytes()
         {
-            return this.SecondRegData as byte[];
+            return SecondRegData;
         }
 
         public bool FromSecondGroupBytes(byte[] data)
@@ -991,7 +991,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public byte[] GetFourthGroupBytes()
         {
-            return this.FourthRegData as byte[];
+            return FourthRegData;
         }
 
         public bool FromFourthGroupBytes(byte[] data)
@@ -1022,7 +1022,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public byte[] GetSixthGroupBytes()
         {
-            return this.SixthRegData as byte[];
+            return SixthRegData;
         }
 
         public bool FromSixthGroupBytes(byte[] data)

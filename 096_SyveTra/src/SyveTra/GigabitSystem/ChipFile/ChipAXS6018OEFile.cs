@@ -112,14 +112,14 @@ namespace SyveTra.GigabitSystem.ChipFile
                 // Each row takes two bytes: the low nibble of the bit order moved to the high
                 // nibble, then a zero byte.
                 buffer[iIndex++] = (byte)((adaptBitsOrder.BitsFrame1[i] & 0x0F) << 4);
-                buffer[iIndex++] = (byte)(0);
+                buffer[iIndex++] = 0;
             }
             if (frameNum == 2)
             {
                 for (var i = 0; i < scanRows; i++)
                 {
                     buffer[iIndex++] = (byte)((adaptBitsOrder.BitsFrame2[i] & 0x0F) << 4);
-                    buffer[iIndex++] = (byte)(0);
+                    buffer[iIndex++] = 0;
                 }
             }
 

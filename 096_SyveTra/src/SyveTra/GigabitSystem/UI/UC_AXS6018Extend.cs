@@ -135,24 +135,24 @@ namespace SyveTra.GigabitSystem.UI
                 checkBox_GreenOpenDischargeEn.Checked = extendProperty.DischargeG;                              //绿灯是否使能放电
                 checkBox_BlueOpenDischargeEn.Checked = extendProperty.DischargeB;                               //蓝灯是否使能放电
 
-                ControlExtend.SetValue(numericUpDown_DischargeLen, (decimal)extendProperty.DischargeTime);      //放电时间长度，单位4T
+                ControlExtend.SetValue(numericUpDown_DischargeLen, extendProperty.DischargeTime);      //放电时间长度，单位4T
                 // Out-of-range modes leave the previous selection shown instead of throwing on
                 // SelectedIndex.
                 if (extendProperty.ShadowChargingMode >= 0 & extendProperty.ShadowChargingMode < 4)
                 {
                     comboBox_PreFilledMode.SelectedIndex = extendProperty.ShadowChargingMode;       //消影充电模式
                 }
-                ControlExtend.SetValue(numericUpDown_ChargingOften, (decimal)extendProperty.ChargingOften);         //充电时长，单位4T
-                ControlExtend.SetValue(numericUpDown_FirstLineDark, (decimal)extendProperty.FirstLineDark);         //首行偏暗
-                ControlExtend.SetValue(numericUpDown_LineShadowTime, (decimal)extendProperty.LineShadowTime);       //行消影时间
-                ControlExtend.SetValue(numericUpDown_AdditionalField, (decimal)extendProperty.AdditionalField);     //附加扫描场数
-                ControlExtend.SetValue(numericUpDown_HighGrayGain, (decimal)extendProperty.HighGrayGain);           //高灰增益
+                ControlExtend.SetValue(numericUpDown_ChargingOften, extendProperty.ChargingOften);         //充电时长，单位4T
+                ControlExtend.SetValue(numericUpDown_FirstLineDark, extendProperty.FirstLineDark);         //首行偏暗
+                ControlExtend.SetValue(numericUpDown_LineShadowTime, extendProperty.LineShadowTime);       //行消影时间
+                ControlExtend.SetValue(numericUpDown_AdditionalField, extendProperty.AdditionalField);     //附加扫描场数
+                ControlExtend.SetValue(numericUpDown_HighGrayGain, extendProperty.HighGrayGain);           //高灰增益
                 
                 checkBox_MultilevelCurrent.Checked = extendProperty.MultilevelCurrent;                              //多级电流
-                ControlExtend.SetValue(numericUpDown_BlackLine, (decimal)extendProperty.BlackLine);                 //行间黑场
+                ControlExtend.SetValue(numericUpDown_BlackLine, extendProperty.BlackLine);                 //行间黑场
 
-                ControlExtend.SetValue(numericUpDown_lineCP, (decimal)extendProperty.LineCP);                       //换行时刻
-                ControlExtend.SetValue(numericUpDown_ctrlEndPoint, (decimal)extendProperty.CtrlEndPoint);           //余辉控制结束时刻
+                ControlExtend.SetValue(numericUpDown_lineCP, extendProperty.LineCP);                       //换行时刻
+                ControlExtend.SetValue(numericUpDown_ctrlEndPoint, extendProperty.CtrlEndPoint);           //余辉控制结束时刻
 
                 Set6018Gamma(extendProperty);
 
@@ -162,11 +162,11 @@ namespace SyveTra.GigabitSystem.UI
 
         private void Set6018Gamma(ChipAXS6018RGBVExtendProperty extendProperty)
         {
-            ControlExtend.SetValue(numericUpDown_bright, (decimal)extendProperty.GammaGloablBright);            //Gamma系数
-            ControlExtend.SetValue(numericUpDown_RBright, (decimal)extendProperty.GammaRBright);                //Gamma分量红
-            ControlExtend.SetValue(numericUpDown_GBright, (decimal)extendProperty.GammaGBright);                //Gamma分量绿
-            ControlExtend.SetValue(numericUpDown_BBright, (decimal)extendProperty.GammaBBright);                //Gamma分量蓝
-            ControlExtend.SetValue(numericUpDown_Contrast, (decimal)extendProperty.Contrast);                   //对比度
+            ControlExtend.SetValue(numericUpDown_bright, extendProperty.GammaGloablBright);            //Gamma系数
+            ControlExtend.SetValue(numericUpDown_RBright, extendProperty.GammaRBright);                //Gamma分量红
+            ControlExtend.SetValue(numericUpDown_GBright, extendProperty.GammaGBright);                //Gamma分量绿
+            ControlExtend.SetValue(numericUpDown_BBright, extendProperty.GammaBBright);                //Gamma分量蓝
+            ControlExtend.SetValue(numericUpDown_Contrast, extendProperty.Contrast);                   //对比度
         }
 
         //得到属性

@@ -41,7 +41,7 @@ namespace SyveTra.GigabitSystem.UI
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 "SetConfigRegisterWrite6", false, sixthRegData, sixthRegData.Length, null, (sender, e) =>
                 {
-                    reponse = (e as Nova.Message.Common.RecvedPackageRequestEventArgs).Request;
+                    reponse = e.Request;
                     try
                     {
                         waiteven.Set();
@@ -209,7 +209,7 @@ namespace SyveTra.GigabitSystem.UI
             InitializeComponent();
 
             ChipType = ChipType.AXS6018;
-            ChipLibVersion = (byte)(0);
+            ChipLibVersion = 0;
 
             InitializeCom();
         }
