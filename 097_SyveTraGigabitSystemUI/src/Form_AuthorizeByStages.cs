@@ -170,8 +170,8 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // groupBox_SystemInfo
             // 
-            this.groupBox_SystemInfo.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox_SystemInfo.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_SystemInfo.Controls.Add(this.label_AuthorizeEndDateInfo);
             this.groupBox_SystemInfo.Controls.Add(this.label_AuthorizeEndDate);
             this.groupBox_SystemInfo.Controls.Add(this.label_SNInfo);
@@ -219,8 +219,8 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // groupBox_EncryptOrDecrypt
             // 
-            this.groupBox_EncryptOrDecrypt.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox_EncryptOrDecrypt.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_EncryptOrDecrypt.Controls.Add(this.label_Tip);
             this.groupBox_EncryptOrDecrypt.Controls.Add(this.groupBox_FileKeyInfo);
             this.groupBox_EncryptOrDecrypt.Controls.Add(this.label_CurrentSelectFile);
