@@ -80,9 +80,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 }
                 else
                 {
-                    gammaByte = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, gammaIndex / 10f, (int)scanBoardProp.GrayDepth, 1.0, bExchange, bReverse, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
-                    gammaByte = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, gammaIndex / 10f, (int)scanBoardProp.GrayDepth, 1.0, bExchange, bReverse, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
-                    gammaByte = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, gammaIndex / 10f, (int)scanBoardProp.GrayDepth, 1.0, bExchange, bReverse, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    gammaByte = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, gammaIndex / 10f, scanBoardProp.GrayDepth, 1.0, bExchange, bReverse, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    gammaByte = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, gammaIndex / 10f, scanBoardProp.GrayDepth, 1.0, bExchange, bReverse, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    gammaByte = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, gammaIndex / 10f, scanBoardProp.GrayDepth, 1.0, bExchange, bReverse, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                 }
                 // Every colour table is overwritten with the same bytes. A destination that is
                 // missing or shorter than gammaByte is replaced by a copy of it.
