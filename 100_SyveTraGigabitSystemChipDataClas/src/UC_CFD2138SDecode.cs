@@ -202,10 +202,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.checkBox_RepeatDecoding.Checked = _decodeChipProperty.RepeatDecodingEnable;
 
             //IC串联个数
-            this.numericUpDown_NumOfICsInSeries.Value = (decimal)_decodeChipProperty.NumOfICsInSeries;
+            this.numericUpDown_NumOfICsInSeries.Value = _decodeChipProperty.NumOfICsInSeries;
 
             //灯板打折数
-            this.numericUpDown_DiscountOfBoard.Value = (decimal)_decodeChipProperty.DiscountOfLightBoard;
+            this.numericUpDown_DiscountOfBoard.Value = _decodeChipProperty.DiscountOfLightBoard;
 
             // Setting Checked above raises CheckedChanged only when the value changes, so the
             // rows' visibility is set here explicitly as well.
