@@ -367,7 +367,7 @@ namespace SyveTra.GigabitSystem.MonitorClientManager
 
             OpenMonitor(isDisplay);
 
-            if (SendCommand((int)code, CommandText, callback))
+            if (SendCommand(code, CommandText, callback))
             {
                 if (callback != null)
                     _timeOutThread.Change(timeOut, timeOut);
@@ -1033,7 +1033,7 @@ namespace SyveTra.GigabitSystem.MonitorClientManager
                 _receiveTime = DateTime.Now;
                 new Action(() =>
                 {
-                    switch ((CommandCode)command.Code)
+                    switch (command.Code)
                     {
                         case CommandCode.SendMonitorToLCTWorkMessage:   // 收到监控传来的数据，判断内容，从中执行相应工作
                             SystemLogCtrl.Debug("收到监控传来的数据：MonitorDataToLCT");
