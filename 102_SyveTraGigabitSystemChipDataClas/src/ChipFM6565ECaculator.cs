@@ -17,35 +17,35 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 if (scanPop?.ChipPropey != null && scanPop.ChipPropey is ChipFM6565ERGBVExtendProperty)
                 {
-                    gclkpref = (int)(scanPop.ChipPropey as ChipFM6565ERGBVExtendProperty).SubField * 4;
+                    gclkpref = (scanPop.ChipPropey as ChipFM6565ERGBVExtendProperty).SubField * 4;
                 }
             }
             // The depth depends on RefNumPerVs times gclk per refresh, not on gclkNumPerRef. For
             // example, 20*256 = 5120 gives 13 bits.
             var Ref_number = (int)Convert.ToSingle(scanPop.RefNumPerVs * gclkpref);
             Ref_number = Ref_number > 65535 ? 65535 : Ref_number;
-            byte grayScalle = (byte)12;
+            byte grayScalle = 12;
             // Each doubling of the product adds one bit of depth. Below 2048 the depth is 11 bits
             // and from 32768 upward it is 16 bits.
             if (Ref_number < 2048)
             {
-                grayScalle = (byte)11;
+                grayScalle = 11;
             }
             else if (Ref_number >= 2048 && Ref_number < 4096)
             {
-                grayScalle = (byte)12;
+                grayScalle = 12;
             }
             else if (Ref_number >= 4096 && Ref_number < 8192)
             {
-                grayScalle = (byte)13;
+                grayScalle = 13;
             }
             else if (Ref_number >= 8192 && Ref_number < 16384)
             {
-                grayScalle = (byte)14;
+                grayScalle = 14;
             }
             else if (Ref_number >= 16384 && Ref_number < 32768)
             {
-                grayScalle = (byte)15;
+                grayScalle = 15;
             }
             else if (Ref_number >= 32768 && Ref_number <= 65536)
             {
@@ -59,7 +59,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 out int validGclkNumPerScan, out int brightGclkNumPerScan)
         {
             //先获取置亮或消隐Gclk数
-            int nSubField = (int)(scanBdProp.ChipPropey as ChipFM6565ERGBVExtendProperty).SubField;
+            int nSubField = (scanBdProp.ChipPropey as ChipFM6565ERGBVExtendProperty).SubField;
             // SubField 64 gives 256 gclk per scan line. Any SubField over 128 is capped at 512.
             gclkNumPerScan = nSubField * 4;
             if (nSubField > 128)

@@ -145,7 +145,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[6] = UShortOperation.SetBitsValue(RegValue[6], 7, 0, (ushort)value);
+                RegValue[6] = UShortOperation.SetBitsValue(RegValue[6], 7, 0, value);
             }
         }
 
@@ -160,7 +160,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[26] = UShortOperation.SetBitsValue(RegValue[26], 3, 0, (ushort)value);
+                RegValue[26] = UShortOperation.SetBitsValue(RegValue[26], 3, 0, value);
             }
         }
 
@@ -207,7 +207,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[23] = UShortOperation.SetBitsValue(RegValue[23], 7, 6, (ushort)value);
+                RegValue[23] = UShortOperation.SetBitsValue(RegValue[23], 7, 6, value);
             }
         }
 
@@ -222,7 +222,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[23] = UShortOperation.SetBitsValue(RegValue[23], 5, 4, (ushort)value);
+                RegValue[23] = UShortOperation.SetBitsValue(RegValue[23], 5, 4, value);
             }
         }
 
@@ -252,7 +252,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[23] = UShortOperation.SetBitsValue(RegValue[23], 3, 2, (ushort)value);
+                RegValue[23] = UShortOperation.SetBitsValue(RegValue[23], 3, 2, value);
             }
         }
 
@@ -367,7 +367,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 4, 0, (ushort)value);
+                RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 4, 0, value);
             }
         }
 
@@ -441,7 +441,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[5] = UShortOperation.SetBitsValue(RegValue[5], 7, 0, (ushort)value);
+                RegValue[5] = UShortOperation.SetBitsValue(RegValue[5], 7, 0, value);
             }      
         }
 

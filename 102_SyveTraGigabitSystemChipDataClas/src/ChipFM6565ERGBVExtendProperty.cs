@@ -187,9 +187,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get { return (byte)UShortOperation.GetBitsValue(RedProperty.RegValue[10], 7, 6); }
             set
             {
-                RedProperty.RegValue[10] = UShortOperation.SetBitsValue(RedProperty.RegValue[10], 7, 6, (UInt16)value);
-                GreenProperty.RegValue[10] = UShortOperation.SetBitsValue(GreenProperty.RegValue[10], 7, 6, (UInt16)value);
-                BlueProperty.RegValue[10] = UShortOperation.SetBitsValue(BlueProperty.RegValue[10], 7, 6, (UInt16)value);
+                RedProperty.RegValue[10] = UShortOperation.SetBitsValue(RedProperty.RegValue[10], 7, 6, value);
+                GreenProperty.RegValue[10] = UShortOperation.SetBitsValue(GreenProperty.RegValue[10], 7, 6, value);
+                BlueProperty.RegValue[10] = UShortOperation.SetBitsValue(BlueProperty.RegValue[10], 7, 6, value);
             }
         }
 

@@ -298,7 +298,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     _m2TranCntNum = 3;
                 }
                 //计算亮度效率
-                _brightEfficiency = (_fieldPeriod -  _fieldWaitTime) / (_fieldPeriod) * ((float)GetDcllkNumPerScanRegPart(extendProperty) / (float)(_totalGclkUintNumPerScan + _blackingTime));
+                _brightEfficiency = (_fieldPeriod -  _fieldWaitTime) / (_fieldPeriod) * (GetDcllkNumPerScanRegPart(extendProperty) / (float)(_totalGclkUintNumPerScan + _blackingTime));
             }
             catch (Exception)
             {
@@ -321,12 +321,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 try
                 {
                     // The gclk rate is P/(M*N).
-                    float gclkrate = (float)extendProp.GclkFreqP / (float)(extendProp.GclkFreqM * extendProp.GclkFreqN);
+                    float gclkrate = extendProp.GclkFreqP / (float)(extendProp.GclkFreqM * extendProp.GclkFreqN);
                     // The count adds the red register fields (register 8 bits 4..0 times 2,
                     // register 5 times 4, and registers 9 and 7 times 2), scales them by the gclk
                     // rate, truncates and adds 1.
                     int nGclkNum = (int)(
-                        ((float)(UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[0x08], 4, 0) * 2) 
+                        (UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[0x08], 4, 0) * 2
                         + (float)(UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[0x05], 7, 0) *
                         4) + UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[0x09], 3, 0) * 2 +
                         UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[0x07], 4, 0) * 2f) / gclkrate) + 1;
