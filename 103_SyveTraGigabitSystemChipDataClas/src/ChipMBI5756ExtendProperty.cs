@@ -108,26 +108,26 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     {
                         // The (Byte) casts keep only the low 8 bits of each shifted part before it
                         // is written into its field.
-                        RegValue[6] = UShortOperation.SetBitsValue(UShortOperation.SetBitsValue(UShortOperation.SetBitsValue(RegValue[6], 0, 0, (UInt16)(Byte)(value >> 9)), 14, 8, (UInt16)(Byte)(value >> 2)), 4, 3, (UInt16)(Byte)value);
+                        RegValue[6] = UShortOperation.SetBitsValue(UShortOperation.SetBitsValue(UShortOperation.SetBitsValue(RegValue[6], 0, 0, (Byte)(value >> 9)), 14, 8, (Byte)(value >> 2)), 4, 3, (Byte)value);
                         return;
                     }
                     else if (LowAshUniformityImproved == 1)
                     {
-                        RegValue[6] = UShortOperation.SetBitsValue(UShortOperation.SetBitsValue(RegValue[6], 14, 8, (UInt16)(Byte)(value >> 3)), 4, 3, (UInt16)(Byte)value);
+                        RegValue[6] = UShortOperation.SetBitsValue(UShortOperation.SetBitsValue(RegValue[6], 14, 8, (Byte)(value >> 3)), 4, 3, (Byte)value);
                         // In mode 1, bit 2 of the value moves to RegValue[7] bit 6.
-                        RegValue[7] = UShortOperation.SetBitsValue(RegValue[7], 6, 6, (UInt16)(Byte)(value >> 2));
+                        RegValue[7] = UShortOperation.SetBitsValue(RegValue[7], 6, 6, (Byte)(value >> 2));
                         return;
                     }
                     else if (LowAshUniformityImproved == 2)
                     {
-                        RegValue[6] = UShortOperation.SetBitsValue(UShortOperation.SetBitsValue(RegValue[6], 13, 8, (UInt16)(Byte)(value >> 4)), 4, 3, (UInt16)(Byte)value);
+                        RegValue[6] = UShortOperation.SetBitsValue(UShortOperation.SetBitsValue(RegValue[6], 13, 8, (Byte)(value >> 4)), 4, 3, (Byte)value);
                         // In mode 2, bit 3 goes to RegValue[7] bit 14 and bit 2 goes to
                         // RegValue[7] bit 6.
-                        RegValue[7] = UShortOperation.SetBitsValue(UShortOperation.SetBitsValue(RegValue[7], 14, 14, (UInt16)(Byte)(value >> 3)), 6, 6, (UInt16)(Byte)(value >> 2));
+                        RegValue[7] = UShortOperation.SetBitsValue(UShortOperation.SetBitsValue(RegValue[7], 14, 14, (Byte)(value >> 3)), 6, 6, (Byte)(value >> 2));
                         return;
                     }
                 }
-                RegValue[6] = UShortOperation.SetBitsValue(RegValue[6], 14, 8, (UInt16)(Byte)value);
+                RegValue[6] = UShortOperation.SetBitsValue(RegValue[6], 14, 8, (Byte)value);
             }
         }
 

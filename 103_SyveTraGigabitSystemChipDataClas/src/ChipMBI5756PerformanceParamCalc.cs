@@ -137,7 +137,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public float GetBrightEfficiency()
         {
             // Here a is the reciprocal of the field period in ns (ms * 1,000,000).
-            float a = Convert.ToSingle(((float)1 / (_fieldPeriod * (float)1000000)));
+            float a = Convert.ToSingle((1 / (_fieldPeriod * 1000000)));
             int b = _refNumPerVs;
             int c = _gclkNumPerScan * _scanCount * b * _dclkUnitCycle * 8;
             return a * c;
@@ -148,7 +148,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // A always subtracts a 0.1 ms wait, whatever the blank line setting. B reads
             // _totalGclkUnitNumPerScan, so this runs after GetTotalGclkUnitNumPerScan.
             float A = (125 * (_fieldPeriod - 0.1f)) * 1000f - (6 + GetVsDelay(extendProp) + 2) * _dclkUnitCycle;
-            float B = (_totalGclkUnitNumPerScan + _blankUnitNum) * _dclkUnitCycle * (int)_scanCount * _refNumPerVs;
+            float B = (_totalGclkUnitNumPerScan + _blankUnitNum) * _dclkUnitCycle * _scanCount * _refNumPerVs;
 
             float C = _refNumPerVs * _dclkUnitCycle;
 

@@ -715,7 +715,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegistorGainMapping registorGainMapping = new RegistorGainMapping();
                 registorGainMapping.RegistorValue = i;
-                registorGainMapping.CurrentGain = 0.33f + (float)i * 0.66999996f / 63f;
+                registorGainMapping.CurrentGain = 0.33f + i * 0.66999996f / 63f;
                 currentGainStepInfo.GainStepMapping.Add(i, registorGainMapping);
             }
             return currentGainStepInfo;

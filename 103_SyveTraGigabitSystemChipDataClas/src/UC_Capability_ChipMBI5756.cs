@@ -303,7 +303,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // Sums the clock units one scan needs and scales them by G / M, rounding up. E.g. 3 +
             // 3 + 3 + 256 + 3 = 268, times G = 3 is 804, divided by M = 16 is 50.25, giving 51.
-            return (int)Math.Ceiling((double)((NShadowTime + NTransTime + NGclkTime + NWriteGclkTime + NSwitchScanTime) * G) / (double)M);
+            return (int)Math.Ceiling((NShadowTime + NTransTime + NGclkTime + NWriteGclkTime + NSwitchScanTime) * G / (double)M);
         }
 
         /// <summary>
@@ -364,14 +364,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void JudgeParameters(bool isVisable)
         {
-            SetParametesValid((UC_Capability_Base.SBCapNameType)SBCapNameType.GrayLevel, textBox_grayDepth, isVisable);
-            SetParametesValid((UC_Capability_Base.SBCapNameType)SBCapNameType.GrayDepth, numericUpDown_grayDepth, isVisable);
-            SetParametesValid((UC_Capability_Base.SBCapNameType)SBCapNameType.ChangeScanWaitTime, numericUpDown_ChangeScanWaitTime, isVisable);
-            SetParametesValid((UC_Capability_Base.SBCapNameType)SBCapNameType.PerFrameOriginWaitTime, NumericUpDown_PerFrameOriginWaitTime, isVisable);
-            SetParametesValid((UC_Capability_Base.SBCapNameType)SBCapNameType.ShadowEliminationTime, numericUpDown_ShadowEliminationTime, isVisable);
-            SetParametesValid((UC_Capability_Base.SBCapNameType)SBCapNameType.G, numericUpDown_G, isVisable);
-            SetParametesValid((UC_Capability_Base.SBCapNameType)SBCapNameType.M, ComboBox_CoefficientM, isVisable);
-            SetParametesValid((UC_Capability_Base.SBCapNameType)SBCapNameType.ExtraGclkCount, numericUpDown_ExtraGclkNum, isVisable);
+            SetParametesValid(SBCapNameType.GrayLevel, textBox_grayDepth, isVisable);
+            SetParametesValid(SBCapNameType.GrayDepth, numericUpDown_grayDepth, isVisable);
+            SetParametesValid(SBCapNameType.ChangeScanWaitTime, numericUpDown_ChangeScanWaitTime, isVisable);
+            SetParametesValid(SBCapNameType.PerFrameOriginWaitTime, NumericUpDown_PerFrameOriginWaitTime, isVisable);
+            SetParametesValid(SBCapNameType.ShadowEliminationTime, numericUpDown_ShadowEliminationTime, isVisable);
+            SetParametesValid(SBCapNameType.G, numericUpDown_G, isVisable);
+            SetParametesValid(SBCapNameType.M, ComboBox_CoefficientM, isVisable);
+            SetParametesValid(SBCapNameType.ExtraGclkCount, numericUpDown_ExtraGclkNum, isVisable);
         }
 
         /// <summary>
@@ -469,7 +469,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (!isFind)
                 {
                     //如果与时钟周期对应的不是标准的数据时钟(Mhz)，将时钟周期设置为由主控提供的PLL配置的主控发送时钟.
-                    float dClock = (((float)ClkAndPhase.Clock) / ((float)_scanBdProperty.DclkUnitCycle));
+                    float dClock = (ClkAndPhase.Clock / ((float)_scanBdProperty.DclkUnitCycle));
                     comboBox_ShiftClock.Text = dClock.ToString("f1");
 
                     // A cycle not in the table is kept as is, but the clock box is marked invalid.
@@ -699,7 +699,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // Convert.ToByte, then capped at cycle - 1 so at least one cycle stays low. At
                     // 50% and cycle 8 this gives 4; at 75% and cycle 10, 7.5 rounds to 8.
                     byte dclkHigh = Convert.ToByte(fOccupyTemp * _scanBdProperty.DclkUnitCycle / 100);
-                    dclkHigh = (byte)Math.Min(dclkHigh, ((int)_scanBdProperty.DclkUnitCycle) - 1);
+                    dclkHigh = (byte)Math.Min(dclkHigh, _scanBdProperty.DclkUnitCycle - 1);
                     _scanBdProperty.DclkHigh = dclkHigh;
                 }
             }

@@ -111,7 +111,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipMBI5762A.智能设置
             byte dataGroup = param.DataGroup;
             int sLoadColumn = param.ScannerLoadColumn;
             int sLoadRow = param.ScannerLoadRow;
-            bool ghostSignalNegation = (bool)param.IsGhostSignalNegation;
+            bool ghostSignalNegation = param.IsGhostSignalNegation;
             int driverNumPerColor = param.DriverNumPerColor;
             ScreenDriveType screenDriver = param.ScrDriveType;
             ScanType stdscantype = param.ScanType;
@@ -324,8 +324,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipMBI5762A.智能设置
                 scanBdProp.GroupSwapInfo[i] = (byte)i;
 
             // 串口驱动芯片需要的内容
-            scanBdProp.StandardLedModuleProp.SerialColorNum = (byte)byteSerailNumber;
-            scanBdProp.StandardLedModuleProp.SerialDotsNumPerColor = (byte)byteSerialCols;
+            scanBdProp.StandardLedModuleProp.SerialColorNum = byteSerailNumber;
+            scanBdProp.StandardLedModuleProp.SerialDotsNumPerColor = byteSerialCols;
             CustomTransform.ByteToRGBCode(0x6, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
 
             scanBdProp.IsSymmetricalOutputMode = false;// 对称性功能
