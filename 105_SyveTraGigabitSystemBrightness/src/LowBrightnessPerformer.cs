@@ -515,11 +515,11 @@ namespace SyveTra.GigabitSystem.Brightness
             // must return at least 255 bytes or Array.Copy throws.
             Int32 length = 255-beginAddr;
             byte[] bufToSend = new byte[length];
-            Array.Copy(barray, (Int32)beginAddr, bufToSend, 0, length);
+            Array.Copy(barray, beginAddr, bufToSend, 0, length);
 
-            PackageRequestWriteData packageRW = new PackageRequestWriteData(_portName, (byte)254,
-                _senderAddr, (byte)1, _portAddr, _scanBdAddr, (UInt16)FunctionModuleAddress.NormalParameters,
-                beginAddr, (byte)0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, SEND_SCANBD_PARAMS, 
+            PackageRequestWriteData packageRW = new PackageRequestWriteData(_portName, 254,
+                _senderAddr, 1, _portAddr, _scanBdAddr, (UInt16)FunctionModuleAddress.NormalParameters,
+                beginAddr, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, SEND_SCANBD_PARAMS, 
                 false, bufToSend, length, null, 
                 new CompletePackageRequestEventHandler(CompleteRequestDealing));
             SendRequestWritePack(packageRW, 0);
@@ -726,7 +726,7 @@ namespace SyveTra.GigabitSystem.Brightness
             para.DelayMillisecond = delayMillisecond;
             // The 32-bit address puts HighAddr in the upper 16 bits and LowAddr in the lower 16.
             // E.g. HighAddr 0x0600 and LowAddr 0x0200 give 0x06000200.
-            para.ScanBdAddr = ((UInt32)writePack.LowAddr) + (UInt32)(writePack.HighAddr << 16);
+            para.ScanBdAddr = writePack.LowAddr + (UInt32)(writePack.HighAddr << 16);
             if (writePack is PackageRequestWriteData)
             {
                 PackageRequestWriteData pack = writePack as PackageRequestWriteData;
