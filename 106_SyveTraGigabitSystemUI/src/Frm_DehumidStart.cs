@@ -278,7 +278,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <returns></returns>
         public bool UpdateLanguage(string langFileName, string proxyLangName)
         {
-            MultiLanguageUtils.UpdateLanguage(langFileName, this as System.Windows.Forms.Control);
+            MultiLanguageUtils.UpdateLanguage(langFileName, this);
 
             MultiLanguageUtils.ReadLanguageResource(langFileName, this.Name, out this._hsLangTable);
             this.dataGridView1.Columns["Column1"].HeaderText = DehumidLanguageConfig.GetCustomMessage(_hsLangTable, "sender", "发送卡");

@@ -754,10 +754,10 @@ namespace SyveTra.GigabitSystem.UI
             this.crystalButton_ok.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_ok.BottonActivatedColor = System.Drawing.Color.DeepSkyBlue;
             this.crystalButton_ok.ButtonBusyBorderColor = System.Drawing.Color.LightSlateGray;
-            this.crystalButton_ok.ButtonClickColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.crystalButton_ok.ButtonClickColor = System.Drawing.Color.FromArgb(((byte)(0)), ((byte)(192)), ((byte)(192)));
             this.crystalButton_ok.ButtonCornorRadius = 3;
             this.crystalButton_ok.ButtonFreeBorderColor = System.Drawing.Color.LightSlateGray;
-            this.crystalButton_ok.ButtonSelectedColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(192)))), ((int)(((byte)(0)))));
+            this.crystalButton_ok.ButtonSelectedColor = System.Drawing.Color.FromArgb(((byte)(0)), ((byte)(192)), ((byte)(0)));
             this.crystalButton_ok.ForeColor = System.Drawing.Color.MidnightBlue;
             this.crystalButton_ok.IsButtonFoucs = false;
             this.crystalButton_ok.Location = new System.Drawing.Point(219, 215);
@@ -774,10 +774,10 @@ namespace SyveTra.GigabitSystem.UI
             this.crystalButton_cancel.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_cancel.BottonActivatedColor = System.Drawing.Color.DeepSkyBlue;
             this.crystalButton_cancel.ButtonBusyBorderColor = System.Drawing.Color.LightSlateGray;
-            this.crystalButton_cancel.ButtonClickColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.crystalButton_cancel.ButtonClickColor = System.Drawing.Color.FromArgb(((byte)(0)), ((byte)(192)), ((byte)(192)));
             this.crystalButton_cancel.ButtonCornorRadius = 3;
             this.crystalButton_cancel.ButtonFreeBorderColor = System.Drawing.Color.LightSlateGray;
-            this.crystalButton_cancel.ButtonSelectedColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(192)))), ((int)(((byte)(0)))));
+            this.crystalButton_cancel.ButtonSelectedColor = System.Drawing.Color.FromArgb(((byte)(0)), ((byte)(192)), ((byte)(0)));
             this.crystalButton_cancel.ForeColor = System.Drawing.Color.MidnightBlue;
             this.crystalButton_cancel.IsButtonFoucs = false;
             this.crystalButton_cancel.Location = new System.Drawing.Point(345, 215);

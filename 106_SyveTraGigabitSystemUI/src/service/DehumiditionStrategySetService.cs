@@ -28,7 +28,7 @@ namespace SyveTra.GigabitSystem.UI.src.service
                 // not be longer than the set of boxes.
                 for (int i = 0; i < brightness.Count; i++)
                 {
-                    string text = ((TextBox)(((Frm_DehumidificationStrategySet)dehumidificationStrategySet).Controls.Find("textBox_Bright" + i.ToString(), true)[0])).Text;
+                    string text = ((TextBox)(dehumidificationStrategySet.Controls.Find("textBox_Bright" + i.ToString(), true)[0])).Text;
 
                     int parsedValue;
                     // The TryParse result is ignored. Empty, non-numeric or out-of-range text
@@ -41,7 +41,7 @@ namespace SyveTra.GigabitSystem.UI.src.service
 
                 for (int i = 0; i < valueOfTime.Count; i++)
                 {
-                    string text = ((TextBox)(((Frm_DehumidificationStrategySet)dehumidificationStrategySet).Controls.Find("textBox_Time" + i.ToString(), true)[0])).Text;
+                    string text = ((TextBox)(dehumidificationStrategySet.Controls.Find("textBox_Time" + i.ToString(), true)[0])).Text;
                     
                     int parsedValue;
                     int.TryParse(text, out parsedValue);
@@ -66,12 +66,12 @@ namespace SyveTra.GigabitSystem.UI.src.service
                 // read.
                 for (int i = 0; i < brightness.Count; i++)
                 {
-                    ((TextBox)(((Frm_DehumidificationStrategySet)dehumidificationStrategySet).Controls.Find("textBox_Bright" + i.ToString(), true)[0])).Text = brightness[i].ToString();
+                    ((TextBox)(dehumidificationStrategySet.Controls.Find("textBox_Bright" + i.ToString(), true)[0])).Text = brightness[i].ToString();
                 }
 
                 for (int i = 0; i < valueOfTime.Count; i++)
                 {
-                    ((TextBox)(((Frm_DehumidificationStrategySet)dehumidificationStrategySet).Controls.Find("textBox_Time" + i.ToString(), true)[0])).Text = valueOfTime[i].ToString();
+                    ((TextBox)(dehumidificationStrategySet.Controls.Find("textBox_Time" + i.ToString(), true)[0])).Text = valueOfTime[i].ToString();
                 } 
             }
         }

@@ -228,8 +228,8 @@ namespace SyveTra.GigabitSystem.UI.src.service
         public DehumidStrategy GetStrategyFromSender(int id, int senderIndex)
         {
             // The id selects the model, and the model selects the register address that is read.
-            DehumidModel dehumidType = CommonConstants.GetDehumidModel((int)id);
-            byte[] data = ReceiveParaReg(ServerProxy, PortName, (int)CommonConstants.GetAddr(dehumidType), (int)senderIndex);
+            DehumidModel dehumidType = CommonConstants.GetDehumidModel(id);
+            byte[] data = ReceiveParaReg(ServerProxy, PortName, (int)CommonConstants.GetAddr(dehumidType), senderIndex);
             if (data == null)
             {
                 return new DehumidStrategy() { DehumidType = dehumidType };

@@ -141,7 +141,7 @@ namespace SyveTra.GigabitSystem.UI.src.view
                         {
                             // Only ports whose module ID is a system controller are listed. Other
                             // connected devices never appear.
-                            if (CustomTransform.IsSystemController((int)_serverProxy.EquipmentTable[tmpKey[i]].ModuleID))
+                            if (CustomTransform.IsSystemController(_serverProxy.EquipmentTable[tmpKey[i]].ModuleID))
                             {
                                 comboBox_SerilPort.Items.Add(tmpKey[i]);
                             }
@@ -423,7 +423,7 @@ namespace SyveTra.GigabitSystem.UI.src.view
             }
             else
             {
-                e.Graphics.DrawString(text, ((ComboBox)sender).Font, Brushes.Black, (Single)r.X, (Single)r.Y);
+                e.Graphics.DrawString(text, ((ComboBox)sender).Font, Brushes.Black, r.X, r.Y);
             }
             ft.Dispose();
         }
