@@ -144,7 +144,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // holds 2 and the getter returns 2.5; if RegValue is then reloaded so the field reads
             // 4, the getter returns 4. CopyTo copies only RegValue, so a clone returns the
             // whole-number field.
-            get => (byte)UShortOperation.GetBitsValue(RegValue[4], 7, 3) == (byte)_couplingOptimizationCoefficient ? _couplingOptimizationCoefficient : (decimal)UShortOperation.GetBitsValue(RegValue[4], 7, 3);
+            get => (byte)UShortOperation.GetBitsValue(RegValue[4], 7, 3) == (byte)_couplingOptimizationCoefficient ? _couplingOptimizationCoefficient : RegValue[4].GetBitsValue(7, 3);
             set
             {
                 _couplingOptimizationCoefficient = value;
@@ -157,15 +157,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte GammaSmooth
         {
             // Read-only view of the same bits GammaSmoothR maps.
-            get { return (byte)UShortOperation.GetBitsValue(RegValue[5], (byte)7, (byte)0); }
+            get { return (byte)UShortOperation.GetBitsValue(RegValue[5], 7, 0); }
         }
         /// <summary>
         /// 伽玛值
         /// </summary>
         public byte GammaSmoothR
         {
-            get { return (byte)UShortOperation.GetBitsValue(RegValue[5], (byte)7, (byte)0); }
-            set { RegValue[5] = UShortOperation.SetBitsValue(RegValue[5], (byte)7, (byte)0, value); }
+            get { return (byte)UShortOperation.GetBitsValue(RegValue[5], 7, 0); }
+            set { RegValue[5] = UShortOperation.SetBitsValue(RegValue[5], 7, 0, value); }
         }
 
         /// <summary>
@@ -173,8 +173,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public byte GammaSmoothG
         {
-            get { return (byte)UShortOperation.GetBitsValue(RegValue[6], (byte)7, (byte)0); }
-            set { RegValue[6] = UShortOperation.SetBitsValue(RegValue[6], (byte)7, (byte)0, value); }
+            get { return (byte)UShortOperation.GetBitsValue(RegValue[6], 7, 0); }
+            set { RegValue[6] = UShortOperation.SetBitsValue(RegValue[6], 7, 0, value); }
         }
 
         /// <summary>
@@ -182,8 +182,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public byte GammaSmoothB
         {
-            get { return (byte)UShortOperation.GetBitsValue(RegValue[6], (byte)7, (byte)0); }
-            set { RegValue[6] = UShortOperation.SetBitsValue(RegValue[6], (byte)7, (byte)0, value); }
+            get { return (byte)UShortOperation.GetBitsValue(RegValue[6], 7, 0); }
+            set { RegValue[6] = UShortOperation.SetBitsValue(RegValue[6], 7, 0, value); }
         }
 
         /// <summary>
@@ -193,13 +193,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Reads the two 3-bit fields in bits 7..5 and 4..2 of RegValue[19], bits that
             // GammaSmoothLowB also reads and writes.
-            get { return (byte)(UShortOperation.GetBitsValue(RegValue[19], (byte)7, (byte)5) + UShortOperation.GetBitsValue(RegValue[19], (byte)4, (byte)2) * 8); }
+            get { return (byte)(UShortOperation.GetBitsValue(RegValue[19], 7, 5) + UShortOperation.GetBitsValue(RegValue[19], 4, 2) * 8); }
             set
             {
                 // Splits value across two 3-bit fields: value % 8 goes to bits 7..5 and value / 8
                 // to bits 4..2. Example: 13 puts 5 in bits 7..5 and 1 in bits 4..2.
-                RegValue[19] = UShortOperation.SetBitsValue(RegValue[19], (byte)7, (byte)5, (ushort)(value % 8));
-                RegValue[19] = UShortOperation.SetBitsValue(RegValue[19], (byte)4, (byte)2, (ushort)((value >= 8) ? (value / 8) : 0));
+                RegValue[19] = UShortOperation.SetBitsValue(RegValue[19], 7, 5, (ushort)(value % 8));
+                RegValue[19] = UShortOperation.SetBitsValue(RegValue[19], 4, 2, (ushort)((value >= 8) ? (value / 8) : 0));
             }
         }
         /// <summary>
@@ -207,8 +207,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public byte GammaSmoothLowR
         {
-            get { return (byte)UShortOperation.GetBitsValue(RegValue[17], (byte)7, (byte)0); }
-            set { RegValue[17] = UShortOperation.SetBitsValue(RegValue[17], (byte)7, (byte)0, value); }
+            get { return (byte)UShortOperation.GetBitsValue(RegValue[17], 7, 0); }
+            set { RegValue[17] = UShortOperation.SetBitsValue(RegValue[17], 7, 0, value); }
         }
 
         /// <summary>
@@ -216,8 +216,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public byte GammaSmoothLowG
         {
-            get { return (byte)UShortOperation.GetBitsValue(RegValue[18], (byte)7, (byte)0); }
-            set { RegValue[18] = UShortOperation.SetBitsValue(RegValue[18], (byte)7, (byte)0, value); }
+            get { return (byte)UShortOperation.GetBitsValue(RegValue[18], 7, 0); }
+            set { RegValue[18] = UShortOperation.SetBitsValue(RegValue[18], 7, 0, value); }
         }
 
         /// <summary>
@@ -225,8 +225,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public byte GammaSmoothLowB
         {
-            get { return (byte)UShortOperation.GetBitsValue(RegValue[19], (byte)7, (byte)0); }
-            set { RegValue[19] = UShortOperation.SetBitsValue(RegValue[19], (byte)7, (byte)0, value); }
+            get { return (byte)UShortOperation.GetBitsValue(RegValue[19], 7, 0); }
+            set { RegValue[19] = UShortOperation.SetBitsValue(RegValue[19], 7, 0, value); }
         }
 
         /// <summary>
@@ -236,16 +236,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // CurrentGain, CurrentGainNo, GammaSmoothG and GammaSmoothB all map bits 7..0 of
             // RegValue[6], so a write through any one of them changes what the others read.
-            get { return UShortOperation.GetBitsValue(RegValue[6], (byte)7, (byte)0); }
-            set { RegValue[6] = UShortOperation.SetBitsValue(RegValue[6], (byte)7, (byte)0, value); }
+            get { return UShortOperation.GetBitsValue(RegValue[6], 7, 0); }
+            set { RegValue[6] = UShortOperation.SetBitsValue(RegValue[6], 7, 0, value); }
         }
         /// <summary>
         /// 电流增益档位
         /// </summary>
         public ushort CurrentGainNo
         {
-            get { return UShortOperation.GetBitsValue(RegValue[6], (byte)7, (byte)0); }
-            set { RegValue[6] = UShortOperation.SetBitsValue(RegValue[6], (byte)7, (byte)0, value); }
+            get { return UShortOperation.GetBitsValue(RegValue[6], 7, 0); }
+            set { RegValue[6] = UShortOperation.SetBitsValue(RegValue[6], 7, 0, value); }
         }
 
         /// <summary>
@@ -255,8 +255,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Uses bits 4..0 only. Bit 5 of RegValue[7] belongs to OpenFaster, and the enable flag
             // is bit 7 of RegValue[15].
-            get { return (byte)UShortOperation.GetBitsValue(RegValue[7], (byte)4, (byte)0); }
-            set { RegValue[7] = UShortOperation.SetBitsValue(RegValue[7], (byte)4, (byte)0, value); }
+            get { return (byte)UShortOperation.GetBitsValue(RegValue[7], 4, 0); }
+            set { RegValue[7] = UShortOperation.SetBitsValue(RegValue[7], 4, 0, value); }
         }
         /// <summary>
         /// 优化系数1
@@ -264,7 +264,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public bool CouplingOptimizationOneEnable
         {
             get { return UShortOperation.GetBitsValue(RegValue[15], 7, 7) == 1; }
-            set { RegValue[15] = UShortOperation.SetBitsValue(RegValue[15], (byte)7, (byte)7, (ushort)(value ? 1 : 0)); }
+            set { RegValue[15] = UShortOperation.SetBitsValue(RegValue[15], 7, 7, (ushort)(value ? 1 : 0)); }
         }
         /// <summary>
         /// 耦合优化档位
@@ -274,7 +274,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The enable flag in bit 5 sits directly above the level field in bits 4..0 of the
             // same register.
             get { return UShortOperation.GetBitsValue(RegValue[11], 5, 5) == 1; }
-            set { RegValue[11] = UShortOperation.SetBitsValue(RegValue[11], (byte)5, (byte)5, (ushort)(value ? 1 : 0)); }
+            set { RegValue[11] = UShortOperation.SetBitsValue(RegValue[11], 5, 5, (ushort)(value ? 1 : 0)); }
         }
         /// <summary>
         /// 耦合优化增强
@@ -282,7 +282,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public bool CouplingOptimizationEnhance
         {
             get { return UShortOperation.GetBitsValue(RegValue[8], 6, 6) == 1; }
-            set { RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], (byte)6, (byte)6, (ushort)(value ? 1 : 0)); }
+            set { RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 6, 6, (ushort)(value ? 1 : 0)); }
         }
         /// <summary>
         /// 优化系数2使能
@@ -292,7 +292,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Same layout as RegValue[11]: the enable flag is bit 5 and the coefficient is bits
             // 4..0.
             get { return UShortOperation.GetBitsValue(RegValue[12], 5, 5) == 1; }
-            set { RegValue[12] = UShortOperation.SetBitsValue(RegValue[12], (byte)5, (byte)5, (ushort)(value ? 1 : 0)); }
+            set { RegValue[12] = UShortOperation.SetBitsValue(RegValue[12], 5, 5, (ushort)(value ? 1 : 0)); }
         }
 
         /// <summary>
@@ -301,7 +301,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte CouplingOptimizationTwo
         {
             get { return (byte)UShortOperation.GetBitsValue(RegValue[12], 4, 0); }
-            set { RegValue[12] = UShortOperation.SetBitsValue(RegValue[12], (byte)4, (byte)0, value); }
+            set { RegValue[12] = UShortOperation.SetBitsValue(RegValue[12], 4, 0, value); }
         }
 
         /// <summary>
@@ -313,7 +313,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // setter starts from the register's current value, so the bits owned by the other
             // properties are passed on to SetBitsValue.
             get { return UShortOperation.GetBitsValue(RegValue[8], 4, 4) == 1; }
-            set { RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], (byte)4, (byte)4, (ushort)(value ? 1 : 0)); }
+            set { RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 4, 4, (ushort)(value ? 1 : 0)); }
         }
 
         /// <summary>
@@ -322,7 +322,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public bool CouplingOptimizationEnable
         {
             get { return UShortOperation.GetBitsValue(RegValue[8], 3, 3) == 1; }
-            set { RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], (byte)3, (byte)3, (ushort)(value ? 1 : 0)); }
+            set { RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 3, 3, (ushort)(value ? 1 : 0)); }
         }
 
         /// <summary>
@@ -333,12 +333,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The value spans two registers. Bit 5 of RegValue[7] counts 4, and bits 3..2 of
             // RegValue[10] add 0..3, giving 0..7. Example: 6 is stored as 1 and 2 and reads back
             // as 1*4+2 = 6.
-            get { return (byte)(UShortOperation.GetBitsValue(RegValue[7], 5, 5) * 4 + UShortOperation.GetBitsValue(RegValue[10], (byte)3, (byte)2)); }
+            get { return (byte)(UShortOperation.GetBitsValue(RegValue[7], 5, 5) * 4 + UShortOperation.GetBitsValue(RegValue[10], 3, 2)); }
             set
             {
                 // Shift binds tighter than &, so only bit 2 of value goes to RegValue[7].
-                RegValue[7] = UShortOperation.SetBitsValue(RegValue[7], (byte)5, (byte)5, (ushort)(value >> 2 & 1));
-                RegValue[10] = UShortOperation.SetBitsValue(RegValue[10], (byte)3, (byte)2, value);
+                RegValue[7] = UShortOperation.SetBitsValue(RegValue[7], 5, 5, (ushort)(value >> 2 & 1));
+                RegValue[10] = UShortOperation.SetBitsValue(RegValue[10], 3, 2, value);
             }
         }
 
@@ -348,7 +348,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte LowGrayPittingOptimization
         {
             get { return (byte)UShortOperation.GetBitsValue(RegValue[8], 2, 1); }
-            set { RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], (byte)2, (byte)1, value); }
+            set { RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 2, 1, value); }
         }
 
         /// <summary>
@@ -356,8 +356,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public bool LowGrayDisplayEffectEnhance
         {
-            get { return UShortOperation.GetBitsValue(RegValue[8], (byte)0, (byte)0) == 1; }
-            set { RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], (byte)0, (byte)0, (ushort)(value ? 1 : 0)); }
+            get { return UShortOperation.GetBitsValue(RegValue[8], 0, 0) == 1; }
+            set { RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 0, 0, (ushort)(value ? 1 : 0)); }
         }
 
         /// <summary>
@@ -368,7 +368,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Bits 5..0 of RegValue[17] lie inside the byte that GammaSmoothLowR maps, so writing
             // either property changes the other.
             get { return (byte)UShortOperation.GetBitsValue(RegValue[17], 5, 0); }
-            set { RegValue[17] = UShortOperation.SetBitsValue(RegValue[17], (byte)5, (byte)0, value); }
+            set { RegValue[17] = UShortOperation.SetBitsValue(RegValue[17], 5, 0, value); }
         }
 
         /// <summary>
@@ -376,8 +376,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public byte ConstantCurrentOutputInflectPointLevel
         {
-            get { return (byte)(UShortOperation.GetBitsValue(RegValue[9], (byte)5, (byte)5)); }
-            set { RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], (byte)5, (byte)5, (ushort)value); }
+            get { return (byte)(UShortOperation.GetBitsValue(RegValue[9], 5, 5)); }
+            set { RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], 5, 5, value); }
         }
 
         /// <summary>
@@ -385,8 +385,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public byte EliminateShadowLevel
         {
-            get { return (byte)(UShortOperation.GetBitsValue(RegValue[9], (byte)4, (byte)0)); }
-            set { RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], (byte)4, (byte)0, (ushort)value); }
+            get { return (byte)(UShortOperation.GetBitsValue(RegValue[9], 4, 0)); }
+            set { RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], 4, 0, value); }
         }
 
         /// <summary>
@@ -395,7 +395,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public bool RemoveBadPoints
         {
             get { return (UShortOperation.GetBitsValue(RegValue[10], 1, 1) == 1); }
-            set { RegValue[10] = UShortOperation.SetBitsValue(RegValue[10], (byte)1, (byte)1, (ushort)(value ? 1 : 0)); }
+            set { RegValue[10] = UShortOperation.SetBitsValue(RegValue[10], 1, 1, (ushort)(value ? 1 : 0)); }
         }
 
         /// <summary>
@@ -416,7 +416,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // True writes back the field's current value and so leaves it unchanged; false zeroes
             // the byte. The getter only reports whether bits 7..0 of RegValue[5] are nonzero, the
             // same bits as GammaSmooth and GammaSmoothR.
-            set { RegValue[5] = UShortOperation.SetBitsValue(RegValue[5], (byte)7, (byte)0, (ushort)(value ? GammaSmooth : 0)); }
+            set { RegValue[5] = UShortOperation.SetBitsValue(RegValue[5], 7, 0, (ushort)(value ? GammaSmooth : 0)); }
         }
 
         /// <summary>
@@ -437,7 +437,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Seven-bit field in bits 6..0 of RegValue[13], range 0..127.
             get { return (byte)UShortOperation.GetBitsValue(RegValue[13], 6, 0); }
-            set { RegValue[13] = UShortOperation.SetBitsValue(RegValue[13], (byte)6, (byte)0, value); }
+            set { RegValue[13] = UShortOperation.SetBitsValue(RegValue[13], 6, 0, value); }
         }
         #endregion
     }
