@@ -1281,8 +1281,8 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // groupBox_DevieceList
             // 
-            this.groupBox_DevieceList.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-            | System.Windows.Forms.AnchorStyles.Left)));
+            this.groupBox_DevieceList.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left);
             this.groupBox_DevieceList.Controls.Add(this.treeView_DeviceList);
             this.groupBox_DevieceList.Location = new System.Drawing.Point(6, 7);
             this.groupBox_DevieceList.Name = "groupBox_DevieceList";
@@ -1356,8 +1356,8 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // groupBox_FreshSetting
             // 
-            this.groupBox_FreshSetting.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox_FreshSetting.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_FreshSetting.Controls.Add(this.button_Clear);
             this.groupBox_FreshSetting.Controls.Add(this.button_ManualFresh);
             this.groupBox_FreshSetting.Controls.Add(this.checkBox_IsAutoDetect);
@@ -1371,7 +1371,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // button_Clear
             // 
-            this.button_Clear.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.button_Clear.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.button_Clear.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.button_Clear.Location = new System.Drawing.Point(884, 13);
             this.button_Clear.Name = "button_Clear";
@@ -1387,14 +1387,14 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             this.dataGridView_BitErrorInfo.AllowUserToDeleteRows = false;
             this.dataGridView_BitErrorInfo.AllowUserToResizeColumns = false;
             this.dataGridView_BitErrorInfo.AllowUserToResizeRows = false;
-            this.dataGridView_BitErrorInfo.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.dataGridView_BitErrorInfo.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
             this.dataGridView_BitErrorInfo.AutoGenerateColumns = false;
             this.dataGridView_BitErrorInfo.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.DisplayedCellsExceptHeaders;
             dataGridViewCellStyle48.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle48.BackColor = System.Drawing.SystemColors.Control;
-            dataGridViewCellStyle48.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            dataGridViewCellStyle48.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
             dataGridViewCellStyle48.ForeColor = System.Drawing.SystemColors.WindowText;
             dataGridViewCellStyle48.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle48.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -1414,7 +1414,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             this.dataGridView_BitErrorInfo.DataSource = this.bindingSourceAllScanner;
             dataGridViewCellStyle49.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle49.BackColor = System.Drawing.SystemColors.Window;
-            dataGridViewCellStyle49.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            dataGridViewCellStyle49.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             dataGridViewCellStyle49.ForeColor = System.Drawing.SystemColors.ControlText;
             dataGridViewCellStyle49.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle49.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -1514,14 +1514,14 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             this.dataGridView_NoiseRatio.AllowUserToDeleteRows = false;
             this.dataGridView_NoiseRatio.AllowUserToResizeColumns = false;
             this.dataGridView_NoiseRatio.AllowUserToResizeRows = false;
-            this.dataGridView_NoiseRatio.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.dataGridView_NoiseRatio.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
             this.dataGridView_NoiseRatio.AutoGenerateColumns = false;
             this.dataGridView_NoiseRatio.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.DisplayedCellsExceptHeaders;
             dataGridViewCellStyle53.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle53.BackColor = System.Drawing.SystemColors.Control;
-            dataGridViewCellStyle53.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            dataGridViewCellStyle53.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
             dataGridViewCellStyle53.ForeColor = System.Drawing.SystemColors.WindowText;
             dataGridViewCellStyle53.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle53.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -1545,7 +1545,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             this.dataGridView_NoiseRatio.DataSource = this.bindingSourceNoiseRatioInfo;
             dataGridViewCellStyle54.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle54.BackColor = System.Drawing.SystemColors.Window;
-            dataGridViewCellStyle54.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            dataGridViewCellStyle54.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             dataGridViewCellStyle54.ForeColor = System.Drawing.SystemColors.ControlText;
             dataGridViewCellStyle54.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle54.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -1603,7 +1603,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // label_NotSupport
             // 
-            this.label_NotSupport.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.label_NotSupport.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.label_NotSupport.AutoEllipsis = true;
             this.label_NotSupport.Location = new System.Drawing.Point(1044, 531);
             this.label_NotSupport.Name = "label_NotSupport";
@@ -1614,7 +1614,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // label_ReadDataError
             // 
-            this.label_ReadDataError.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.label_ReadDataError.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.label_ReadDataError.AutoEllipsis = true;
             this.label_ReadDataError.Location = new System.Drawing.Point(669, 529);
             this.label_ReadDataError.Name = "label_ReadDataError";
@@ -1625,7 +1625,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // label_ErrorBit
             // 
-            this.label_ErrorBit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.label_ErrorBit.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.label_ErrorBit.AutoEllipsis = true;
             this.label_ErrorBit.Location = new System.Drawing.Point(472, 529);
             this.label_ErrorBit.Name = "label_ErrorBit";
@@ -1636,7 +1636,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // label_Normal
             // 
-            this.label_Normal.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.label_Normal.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.label_Normal.AutoEllipsis = true;
             this.label_Normal.Location = new System.Drawing.Point(289, 529);
             this.label_Normal.Name = "label_Normal";
@@ -1647,7 +1647,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // label_ImageReadDataErr
             // 
-            this.label_ImageReadDataErr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.label_ImageReadDataErr.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.label_ImageReadDataErr.Image = global::SyveTra.GigabitSystem.UI.BitErrorRateDetection.Properties.Resources.UnKnown;
             this.label_ImageReadDataErr.Location = new System.Drawing.Point(643, 523);
             this.label_ImageReadDataErr.Name = "label_ImageReadDataErr";
@@ -1656,7 +1656,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // label_ImageNotSupport
             // 
-            this.label_ImageNotSupport.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.label_ImageNotSupport.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.label_ImageNotSupport.Image = global::SyveTra.GigabitSystem.UI.BitErrorRateDetection.Properties.Resources.NotSupport;
             this.label_ImageNotSupport.Location = new System.Drawing.Point(1018, 525);
             this.label_ImageNotSupport.Name = "label_ImageNotSupport";
@@ -1665,7 +1665,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // label_ImageErrorBit
             // 
-            this.label_ImageErrorBit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.label_ImageErrorBit.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.label_ImageErrorBit.Image = global::SyveTra.GigabitSystem.UI.BitErrorRateDetection.Properties.Resources.Error;
             this.label_ImageErrorBit.Location = new System.Drawing.Point(446, 523);
             this.label_ImageErrorBit.Name = "label_ImageErrorBit";
@@ -1674,7 +1674,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // label_ImageNormal
             // 
-            this.label_ImageNormal.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.label_ImageNormal.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.label_ImageNormal.Image = global::SyveTra.GigabitSystem.UI.BitErrorRateDetection.Properties.Resources.Normal;
             this.label_ImageNormal.Location = new System.Drawing.Point(263, 523);
             this.label_ImageNormal.Name = "label_ImageNormal";
@@ -1683,7 +1683,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // label_NoRefresh
             // 
-            this.label_NoRefresh.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.label_NoRefresh.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.label_NoRefresh.AutoEllipsis = true;
             this.label_NoRefresh.Location = new System.Drawing.Point(867, 531);
             this.label_NoRefresh.Name = "label_NoRefresh";
@@ -1694,7 +1694,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // label2
             // 
-            this.label2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.label2.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.label2.Image = global::SyveTra.GigabitSystem.UI.BitErrorRateDetection.Properties.Resources.NoRefresh;
             this.label2.Location = new System.Drawing.Point(836, 525);
             this.label2.Name = "label2";
@@ -1809,7 +1809,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // Column_DetectResultDetail
             // 
             this.Column_DetectResultDetail.DataPropertyName = "ErrorBitNumString";
-            dataGridViewCellStyle58.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            dataGridViewCellStyle58.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, 134);
             dataGridViewCellStyle58.ForeColor = System.Drawing.Color.Green;
             dataGridViewCellStyle58.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.Column_DetectResultDetail.DefaultCellStyle = dataGridViewCellStyle58;

@@ -214,17 +214,17 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // chart_ErrorBitTrend
             // 
-            this.chart_ErrorBitTrend.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.chart_ErrorBitTrend.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
             chartArea1.AxisX.ArrowStyle = System.Windows.Forms.DataVisualization.Charting.AxisArrowStyle.Triangle;
             chartArea1.AxisX.LabelStyle.Format = "yyyy-MM-dd-HH:mm:ss";
             chartArea1.AxisX.MajorGrid.Enabled = false;
             chartArea1.AxisX.ScaleView.SmallScrollMinSize = 10D;
-            chartArea1.AxisX.ScrollBar.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(64)))), ((int)(((byte)(0)))));
+            chartArea1.AxisX.ScrollBar.ButtonColor = System.Drawing.Color.FromArgb(((byte)(0)), ((byte)(64)), ((byte)(0)));
             chartArea1.AxisX.ScrollBar.Size = 10D;
             chartArea1.AxisX.Title = "Time";
             chartArea1.AxisX.TitleAlignment = System.Drawing.StringAlignment.Far;
             chartArea1.AxisX.TitleFont = new System.Drawing.Font("Microsoft Sans Serif", 8F, System.Drawing.FontStyle.Bold);
-            chartArea1.AxisX.TitleForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(64)))), ((int)(((byte)(0)))));
+            chartArea1.AxisX.TitleForeColor = System.Drawing.Color.FromArgb(((byte)(0)), ((byte)(64)), ((byte)(0)));
             chartArea1.AxisY.ArrowStyle = System.Windows.Forms.DataVisualization.Charting.AxisArrowStyle.Triangle;
             chartArea1.AxisY.Interval = 10000;
             chartArea1.AxisY.LabelAutoFitMaxFontSize = 7;
@@ -236,11 +236,11 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             chartArea1.AxisY.Title = "Number";
             chartArea1.AxisY.TitleAlignment = System.Drawing.StringAlignment.Far;
             chartArea1.AxisY.TitleFont = new System.Drawing.Font("Microsoft Sans Serif", 8F, System.Drawing.FontStyle.Bold);
-            chartArea1.AxisY.TitleForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(64)))), ((int)(((byte)(0)))));
+            chartArea1.AxisY.TitleForeColor = System.Drawing.Color.FromArgb(((byte)(0)), ((byte)(64)), ((byte)(0)));
             chartArea1.BackColor = System.Drawing.Color.AliceBlue;
-            chartArea1.CursorX.LineColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(64)))), ((int)(((byte)(0)))));
+            chartArea1.CursorX.LineColor = System.Drawing.Color.FromArgb(((byte)(0)), ((byte)(64)), ((byte)(0)));
             chartArea1.CursorX.SelectionColor = System.Drawing.Color.SkyBlue;
-            chartArea1.CursorY.LineColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(64)))), ((int)(((byte)(0)))));
+            chartArea1.CursorY.LineColor = System.Drawing.Color.FromArgb(((byte)(0)), ((byte)(64)), ((byte)(0)));
             chartArea1.CursorY.SelectionColor = System.Drawing.Color.SkyBlue;
             chartArea1.Name = "ChartArea1";
             this.chart_ErrorBitTrend.ChartAreas.Add(chartArea1);
@@ -253,7 +253,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             series1.ChartArea = "ChartArea1";
             series1.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
             series1.Legend = "Legend1";
-            series1.MarkerBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(64)))), ((int)(((byte)(0)))));
+            series1.MarkerBorderColor = System.Drawing.Color.FromArgb(((byte)(0)), ((byte)(64)), ((byte)(0)));
             series1.MarkerStyle = System.Windows.Forms.DataVisualization.Charting.MarkerStyle.Diamond;
             series1.Name = "Series1";
             this.chart_ErrorBitTrend.Series.Add(series1);
@@ -264,7 +264,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // label_SenderIndex
             // 
-            this.label_SenderIndex.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.label_SenderIndex.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.label_SenderIndex.AutoEllipsis = true;
             this.label_SenderIndex.Location = new System.Drawing.Point(15, 397);
             this.label_SenderIndex.Name = "label_SenderIndex";
@@ -275,7 +275,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // label_PortIndex
             // 
-            this.label_PortIndex.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.label_PortIndex.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.label_PortIndex.AutoEllipsis = true;
             this.label_PortIndex.Location = new System.Drawing.Point(184, 397);
             this.label_PortIndex.Name = "label_PortIndex";
@@ -286,7 +286,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // label_ScannerIndex
             // 
-            this.label_ScannerIndex.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_ScannerIndex.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.label_ScannerIndex.AutoEllipsis = true;
             this.label_ScannerIndex.Location = new System.Drawing.Point(353, 397);
             this.label_ScannerIndex.Name = "label_ScannerIndex";
@@ -297,7 +297,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // label_TotalTime
             // 
-            this.label_TotalTime.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_TotalTime.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.label_TotalTime.AutoEllipsis = true;
             this.label_TotalTime.Location = new System.Drawing.Point(522, 397);
             this.label_TotalTime.Name = "label_TotalTime";
@@ -308,7 +308,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // button_LocationScreen
             // 
-            this.button_LocationScreen.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.button_LocationScreen.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.button_LocationScreen.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.button_LocationScreen.Location = new System.Drawing.Point(718, 397);
             this.button_LocationScreen.Name = "button_LocationScreen";

@@ -646,9 +646,9 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // panel1
             // 
-            this.panel1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.panel1.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel1.Controls.Add(this.tabControl_ScreenInfo);
             this.panel1.Location = new System.Drawing.Point(12, 12);
@@ -705,7 +705,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // lab_sec
             // 
-            this.lab_sec.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lab_sec.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.lab_sec.AutoSize = true;
             this.lab_sec.Location = new System.Drawing.Point(122, 341);
             this.lab_sec.Name = "lab_sec";
@@ -715,7 +715,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // lab_time
             // 
-            this.lab_time.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lab_time.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.lab_time.AutoSize = true;
             this.lab_time.Location = new System.Drawing.Point(15, 340);
             this.lab_time.Name = "lab_time";
@@ -725,7 +725,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // numericUpDown_Interval
             // 
-            this.numericUpDown_Interval.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.numericUpDown_Interval.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.numericUpDown_Interval.Enabled = false;
             this.numericUpDown_Interval.Location = new System.Drawing.Point(81, 335);
             this.numericUpDown_Interval.Name = "numericUpDown_Interval";
@@ -735,7 +735,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // crystalButton_Clear
             // 
-            this.crystalButton_Clear.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_Clear.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_Clear.AutoEllipsis = true;
             this.crystalButton_Clear.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_Clear.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -758,7 +758,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // checkBox_AutoRefresh
             // 
-            this.checkBox_AutoRefresh.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.checkBox_AutoRefresh.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.checkBox_AutoRefresh.AutoSize = true;
             this.checkBox_AutoRefresh.Location = new System.Drawing.Point(17, 306);
             this.checkBox_AutoRefresh.Name = "checkBox_AutoRefresh";
@@ -770,7 +770,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // crystalButton_Refresh
             // 
-            this.crystalButton_Refresh.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_Refresh.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_Refresh.AutoEllipsis = true;
             this.crystalButton_Refresh.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_Refresh.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -793,7 +793,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // checkBox_FullScreenOperation
             // 
-            this.checkBox_FullScreenOperation.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.checkBox_FullScreenOperation.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.checkBox_FullScreenOperation.AutoSize = true;
             this.checkBox_FullScreenOperation.Location = new System.Drawing.Point(17, 277);
             this.checkBox_FullScreenOperation.Name = "checkBox_FullScreenOperation";

@@ -29,7 +29,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
                 return false;
             }
             // Releases the previous helper so reconnecting does not leave it open.
-            if (idb != null) ((IDisposable)idb).Dispose();
+            if (idb != null) idb.Dispose();
             idb = new DbSqLiteHelper(dbPath);
             if (!idb.ConnectionInit())
             {

@@ -251,7 +251,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // panel1
             // 
-            this.panel1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.panel1.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.panel1.Controls.Add(this.uC_BERStateColorNotic);
             this.panel1.Location = new System.Drawing.Point(516, 174);
             this.panel1.Name = "panel1";
@@ -292,7 +292,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // panelZoom
             // 
-            this.panelZoom.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.panelZoom.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.panelZoom.Controls.Add(this.label_Scaler);
             this.panelZoom.Controls.Add(this.label_Scale);
             this.panelZoom.Controls.Add(this.vScrollBar_slide);
@@ -321,7 +321,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // 
             // panel_DataInfo
             // 
-            this.panel_DataInfo.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.panel_DataInfo.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
             this.panel_DataInfo.Location = new System.Drawing.Point(3, 3);
             this.panel_DataInfo.Name = "panel_DataInfo";
             this.panel_DataInfo.Size = new System.Drawing.Size(507, 339);

@@ -469,8 +469,8 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
                     // 新格子的大小和位置
                     scanDrawRect = new Rectangle(scanBdInfo.X - screenPos.X + screenRect.X,
                                                  scanBdInfo.Y - screenPos.Y + screenRect.Y,
-                                                 (int)scanBdInfo.Width ,
-                                                 (int)scanBdInfo.Height);
+                                                 scanBdInfo.Width,
+                                                 scanBdInfo.Height);
 
                     scanBoardGridBindObj = new ScanBoardGridBindObj();      // 初始化需要绑定的额外信息
                     scanBoardGridBindObj.ScanBoardAndMonitorInfo = new ScanCarInfo();           // 初始化绑定的信息
@@ -550,8 +550,8 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
                     // 新格子的大小和位置
                     scanDrawRect = new Rectangle(scanBdInfo.X - screenPos.X + screenRect.X,
                                                  scanBdInfo.Y - screenPos.Y + screenRect.Y,
-                                                 (int)scanBdInfo.Width,
-                                                 (int)scanBdInfo.Height);
+                                                 scanBdInfo.Width,
+                                                 scanBdInfo.Height);
 
                     scanBoardGridBindObj = new ScanBoardGridBindObj();      // 初始化需要绑定的额外信息
                     scanBoardGridBindObj.ScanBoardAndMonitorInfo = new ScanCarInfo();           // 初始化绑定的信息

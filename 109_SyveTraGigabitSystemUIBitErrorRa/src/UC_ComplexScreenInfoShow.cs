@@ -247,10 +247,10 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
 
         private void UpdateOneScanBoardInfo(int index, Color backClr, string displayStr, ScanCarInfo scanCarInfo)
         {
-            this.dbfDataGridView_ComplexScreenInfo[(int)0, index].Style.BackColor = backClr;
+            this.dbfDataGridView_ComplexScreenInfo[0, index].Style.BackColor = backClr;
             // Matching the selection colour keeps the status colour visible when full-row
             // selection highlights the row.
-            this.dbfDataGridView_ComplexScreenInfo[(int)0, index].Style.SelectionBackColor = backClr;
+            this.dbfDataGridView_ComplexScreenInfo[0, index].Style.SelectionBackColor = backClr;
 
             // The value order must match the column order in InitDataGridViewCols. Indexes are
             // shown 1-based, so a sender index of 0 appears as 1.
@@ -270,8 +270,8 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
 
         private void UpdateOneScanBoardInfo(int index, Color backClr, string displayStr, ScanBoardRegionInfo ScanBordInfo)
         {
-            this.dbfDataGridView_ComplexScreenInfo[(int)0, index].Style.BackColor = backClr;
-            this.dbfDataGridView_ComplexScreenInfo[(int)0, index].Style.SelectionBackColor = backClr;
+            this.dbfDataGridView_ComplexScreenInfo[0, index].Style.BackColor = backClr;
+            this.dbfDataGridView_ComplexScreenInfo[0, index].Style.SelectionBackColor = backClr;
 
             // Gives only eight values, so the bit-error cell keeps its previous content.
             this.dbfDataGridView_ComplexScreenInfo.Rows[index].SetValues(
