@@ -143,7 +143,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)0;
+                return 0;
             }
         }
 
@@ -226,7 +226,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.IsOpenClearBlankLine = false;
             scanBdProp.Mbi5042GrayEnhanced = false;
             scanBdProp.My9262GrayEnhanced = false;
-            scanBdProp.MBI515xDeltaT = (byte)(0x0c);
+            scanBdProp.MBI515xDeltaT = 0x0c;
 
             scanBdProp.IsStarSwipPoint = false;
 
@@ -280,7 +280,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // counts and pixel sizes.
             scanBdProp.Width = 128;
             scanBdProp.Height = 256;
-            scanBdProp.PhysicalDataGroupNum = (byte)(0x08); //数据组个数
+            scanBdProp.PhysicalDataGroupNum = 0x08; //数据组个数
             scanBdProp.ModCascadeType = ModCascadeType;
             scanBdProp.DataGroupOutPutType = DataGroupOutPutType;
             scanBdProp.IsGhostSignalNegation = isGhostSignalNegation;
@@ -296,17 +296,17 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (scanBdProp.ChipPropey != null && scanBdProp.ChipPropey is ChipLS9903ExtendProperty)
             {
                 scanBdProp.IsReverseScanOutput = (scanBdProp.ChipPropey as ChipLS9903ExtendProperty).GetReverseEnable();
-                scanBdProp.GCLKPhase = (byte)((Int32)(scanBdProp.ChipPropey as ChipLS9903ExtendProperty).PositiveScan);
-                scanBdProp.GCLKDuty = (byte)((Int32)(scanBdProp.ChipPropey as ChipLS9903ExtendProperty).NegetiveScan);
+                scanBdProp.GCLKPhase = (byte)(scanBdProp.ChipPropey as ChipLS9903ExtendProperty).PositiveScan;
+                scanBdProp.GCLKDuty = (byte)(scanBdProp.ChipPropey as ChipLS9903ExtendProperty).NegetiveScan;
                 scanBdProp.SubFields = 0x01;
-                scanBdProp.SubFields = (byte)((Int32)(scanBdProp.ChipPropey as ChipLS9903ExtendProperty).SubFrameNum);
-                scanBdProp.RefNumPerVs = (byte)((Int32)(scanBdProp.ChipPropey as ChipLS9903ExtendProperty).Factor);
+                scanBdProp.SubFields = (byte)(scanBdProp.ChipPropey as ChipLS9903ExtendProperty).SubFrameNum;
+                scanBdProp.RefNumPerVs = (byte)(scanBdProp.ChipPropey as ChipLS9903ExtendProperty).Factor;
 
                 // ShiftUnitNum comes from the chip property only when ChipPropey is a
                 // ChipLS9903ExtendProperty. Otherwise it keeps its previous value, which also
                 // feeds LogicalShiftUnitNum further down for non-P_S drives.
                 scanBdProp.ShiftUnitNum = (scanBdProp.ChipPropey as ChipLS9903ExtendProperty).ShiftLenth;
-                scanBdProp.SubFieldPart[0] = (byte)(0x10);
+                scanBdProp.SubFieldPart[0] = 0x10;
             }
             scanBdProp.StandardLedModuleProp.TotalPointInTable = 128;
             scanBdProp.PointNumberPerDriver = 128;
@@ -315,7 +315,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // Logical groups are 16 while PhysicalDataGroupNum above stays 8. RealPhysicalGroupNum
             // follows the logical count, not the physical one.
-            scanBdProp.LogicalDataGroupNum = (Byte)0x10;
+            scanBdProp.LogicalDataGroupNum = 0x10;
             scanBdProp.RealPhysicalGroupNum = scanBdProp.LogicalDataGroupNum;
 
             scanBdProp.EnableDirectMode = false;
@@ -354,7 +354,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // always leaves it at 5. SetAutoStepPointDistributeScanBoardDefaultParam later assigns
             // it from the chip again.
             scanBdProp.GCLKPhase = 5;
-            scanBdProp.DriverFucntion = (byte)(0x07);
+            scanBdProp.DriverFucntion = 0x07;
 
             int rowCtrlCount = scanBdProp.StandardLedModuleProp.RowsCtrlByDataGroup.Length;
             Array.Clear(scanBdProp.StandardLedModuleProp.RowsCtrlByDataGroup, 0, rowCtrlCount);
@@ -371,11 +371,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // Nibbles run 0 through F from the low end. Decode1819 replaces this with its own
             // fixed pattern.
-            UInt64 ABCDCode = (UInt64)0xFEDCBA9876543210;
+            UInt64 ABCDCode = 0xFEDCBA9876543210;
 
             if (scanBdProp.StandardLedModuleProp.DecType == DecodeType.Decode1819)
             {
-                ABCDCode = (UInt64)0x7BDE7BDE7BDE7BDE;
+                ABCDCode = 0x7BDE7BDE7BDE7BDE;
             }
 
             CustomTransform.IntToABCDCode(ABCDCode, ref scanBdProp.StandardLedModuleProp.ScanABCDCode);
@@ -392,10 +392,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 scanBdProp.StandardLedModuleProp.NewScanABCDCode[i] = (byte)i;
             }
 
-            scanBdProp.RedGain = (UInt16)0x3f;
-            scanBdProp.GreenGain = (UInt16)0x3f;
-            scanBdProp.BlueGain = (UInt16)0x3f;
-            scanBdProp.VRedGain = (UInt16)0x3f;
+            scanBdProp.RedGain = 0x3f;
+            scanBdProp.GreenGain = 0x3f;
+            scanBdProp.BlueGain = 0x3f;
+            scanBdProp.VRedGain = 0x3f;
 
             scanBdProp.IsSymmetricalOutputMode = false;
 
@@ -405,16 +405,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 if (i % 5 == 0)
                 {
-                    scanBdProp.ColorMatrix[i] = (UInt16)0x7ff;
+                    scanBdProp.ColorMatrix[i] = 0x7ff;
                 }
                 else
                 {
-                    scanBdProp.ColorMatrix[i] = (UInt16)0x0;
+                    scanBdProp.ColorMatrix[i] = 0x0;
                 }
             }
 
-            UInt16 maxBrightCorrectThreshold = (UInt16)0x00;
-            UInt16 maxBrightCorrectAttenuation = (UInt16)0x75b;
+            UInt16 maxBrightCorrectThreshold = 0x00;
+            UInt16 maxBrightCorrectAttenuation = 0x75b;
             int[] tempArry = new int[4] { 0, 0, 0, 0 };
 
             scanBdProp.RedNoCorrectionThreshold = maxBrightCorrectThreshold;
@@ -427,8 +427,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.BlueNoCorrectionAttenuation = maxBrightCorrectAttenuation;
             scanBdProp.VirRedNoCorrectionAttenuation = maxBrightCorrectAttenuation;
 
-            scanBdProp.CtrlEndPoint = (int)(0x18);
-            scanBdProp.LowGrayCompensation = (byte)(0x00);
+            scanBdProp.CtrlEndPoint = 0x18;
+            scanBdProp.LowGrayCompensation = 0x00;
             scanBdProp.LowGrayQuery = LowGrayQueryMode.pingij;
             scanBdProp.AddrExtend = 0;
             scanBdProp.TwentyDataGroupEnable = false;
@@ -443,12 +443,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             //串模式参数
             scanBdProp.StandardLedModuleProp.SerialColorNum = serialColorNum;
             scanBdProp.StandardLedModuleProp.SerialDotsNumPerColor = serialDotsNumPerColor;
-            CustomTransform.ByteToRGBCode((byte)0x06, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
+            CustomTransform.ByteToRGBCode(0x06, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
 
             // For P_S the value is fixed at 512. Otherwise it copies ShiftUnitNum, so it depends
             // on the chip property assignment made earlier in this method.
             if (ScrDriveType == ScreenDriveType.P_S)
-                scanBdProp.LogicalShiftUnitNum = (UInt16)(512);
+                scanBdProp.LogicalShiftUnitNum = 512;
             else
                 scanBdProp.LogicalShiftUnitNum = scanBdProp.ShiftUnitNum;
 
@@ -724,11 +724,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 // These are read after Initailize and UpdateParamaters, so they carry the
                 // recomputed chip state. SubFields stays 1 here rather than taking SubFrameNum.
-                scanBdProp.GCLKPhase = (byte)((Int32)(scanBdProp.ChipPropey as ChipLS9903ExtendProperty).PositiveScan);
-                scanBdProp.GCLKDuty = (byte)((Int32)(scanBdProp.ChipPropey as ChipLS9903ExtendProperty).NegetiveScan);
+                scanBdProp.GCLKPhase = (byte)(scanBdProp.ChipPropey as ChipLS9903ExtendProperty).PositiveScan;
+                scanBdProp.GCLKDuty = (byte)(scanBdProp.ChipPropey as ChipLS9903ExtendProperty).NegetiveScan;
                 scanBdProp.SubFields = 0x01;
-                scanBdProp.RefNumPerVs = (byte)((Int32)(scanBdProp.ChipPropey as ChipLS9903ExtendProperty).Factor);
-                scanBdProp.SubFieldPart[0] = (byte)(0x10);
+                scanBdProp.RefNumPerVs = (byte)(scanBdProp.ChipPropey as ChipLS9903ExtendProperty).Factor;
+                scanBdProp.SubFieldPart[0] = 0x10;
 
                 return true;
             }
@@ -782,11 +782,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 (scanBdProp.ChipPropey as ChipLS9903ExtendProperty).UpdateParamaters(true);
                 (scanBdProp.ChipPropey as ChipLS9903ExtendProperty).Initailize(true);
 
-                scanBdProp.GCLKPhase = (byte)((Int32)(scanBdProp.ChipPropey as ChipLS9903ExtendProperty).PositiveScan);
-                scanBdProp.GCLKDuty = (byte)((Int32)(scanBdProp.ChipPropey as ChipLS9903ExtendProperty).NegetiveScan);
+                scanBdProp.GCLKPhase = (byte)(scanBdProp.ChipPropey as ChipLS9903ExtendProperty).PositiveScan;
+                scanBdProp.GCLKDuty = (byte)(scanBdProp.ChipPropey as ChipLS9903ExtendProperty).NegetiveScan;
                 scanBdProp.SubFields = 0x01;
-                scanBdProp.RefNumPerVs = (byte)((Int32)(scanBdProp.ChipPropey as ChipLS9903ExtendProperty).Factor);
-                scanBdProp.SubFieldPart[0] = (byte)(0x10);
+                scanBdProp.RefNumPerVs = (byte)(scanBdProp.ChipPropey as ChipLS9903ExtendProperty).Factor;
+                scanBdProp.SubFieldPart[0] = 0x10;
                 return true;
             }
             else

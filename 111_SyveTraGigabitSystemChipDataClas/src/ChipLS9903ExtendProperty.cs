@@ -2439,7 +2439,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // entries; 100 and 12.5 give 8 and seven entries. num must be at least 2. At 1 the
                 // array is empty, &intHz[0] throws, and the catch leaves the list cleared and
                 // DutyRation unchanged.
-                int num = (int)((float)SystemClock / ShiftClock);
+                int num = (int)(SystemClock / ShiftClock);
                 if (DutyRationList != null && DutyRationList.Count > 0)
                 {
                     DutyRationList.Clear();
