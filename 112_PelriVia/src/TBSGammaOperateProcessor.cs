@@ -699,7 +699,7 @@ namespace PelriVia
             ushort addy = (ushort)(addr & 0x0000ffff);
 
             PackageRequestWriteData request = new PackageRequestWriteData
-                   (_portName, (byte)254, senderAddr, (byte)1, portAddr, scanBoardAddr, addx, addy, (byte)0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
+                   (_portName, 254, senderAddr, 1, portAddr, scanBoardAddr, addx, addy, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                             strTag, false, data, data.Length, null, delegate (object sender, CompletePackageRequestEventArgs readResult)
                             {
                                 PackageRequestWriteData r = readResult.Request as PackageRequestWriteData;
@@ -722,7 +722,7 @@ namespace PelriVia
             // This reads through the sender device with admin level and the simple-command
             // timeout. It returns null or a short array when nothing comes back.
             return ApplicationService.Instance().CommonReceiveCommand(SoftwareSystemType.LCT, DataType.ADMINLEVEL,
-                      _portName, DeviceTypes.SENDER, senderAddr, portAddr, scanBoardAddr, addr, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "GetSannerFunctionList", len, "", (byte)0);
+                      _portName, DeviceTypes.SENDER, senderAddr, portAddr, scanBoardAddr, addr, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "GetSannerFunctionList", len, "", 0);
         }
 
 
