@@ -112,7 +112,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.RegisterArray[0] = UShortOperation.SetBitsValue(this.RegisterArray[0], 14, 10, (ushort)value);
+                this.RegisterArray[0] = UShortOperation.SetBitsValue(this.RegisterArray[0], 14, 10, value);
             }
         }
         /// <summary>
@@ -126,7 +126,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.RegisterArray[0] = UShortOperation.SetBitsValue(this.RegisterArray[0], 9, 5, (ushort)value);
+                this.RegisterArray[0] = UShortOperation.SetBitsValue(this.RegisterArray[0], 9, 5, value);
             }
         }
         /// <summary>
@@ -140,7 +140,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.RegisterArray[0] = UShortOperation.SetBitsValue(this.RegisterArray[0], 4, 0, (ushort)value);
+                this.RegisterArray[0] = UShortOperation.SetBitsValue(this.RegisterArray[0], 4, 0, value);
             }
         }
         /// <summary>
@@ -156,7 +156,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.RegisterArray[1] = UShortOperation.SetBitsValue(this.RegisterArray[1], 14, 10, (ushort)value);
+                this.RegisterArray[1] = UShortOperation.SetBitsValue(this.RegisterArray[1], 14, 10, value);
             }
         }
         /// <summary>
@@ -170,7 +170,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.RegisterArray[1] = UShortOperation.SetBitsValue(this.RegisterArray[1], 4, 0, (ushort)value);
+                this.RegisterArray[1] = UShortOperation.SetBitsValue(this.RegisterArray[1], 4, 0, value);
             }
         }
         /// <summary>
@@ -202,7 +202,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.RegisterArray[5] = UShortOperation.SetBitsValue(this.RegisterArray[5], 15, 10, (ushort)value);
+                this.RegisterArray[5] = UShortOperation.SetBitsValue(this.RegisterArray[5], 15, 10, value);
             }
         }
         /// <summary>
@@ -217,7 +217,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.RegisterArray[2] = UShortOperation.SetBitsValue(this.RegisterArray[2], 4, 0, (ushort)value);
+                this.RegisterArray[2] = UShortOperation.SetBitsValue(this.RegisterArray[2], 4, 0, value);
             }
         }
         /// <summary>
@@ -231,7 +231,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.RegisterArray[1] = UShortOperation.SetBitsValue(this.RegisterArray[1], 9, 5, (ushort)value);
+                this.RegisterArray[1] = UShortOperation.SetBitsValue(this.RegisterArray[1], 9, 5, value);
             }
         }
         /// <summary>
@@ -246,7 +246,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.RegisterArray[6] = UShortOperation.SetBitsValue(this.RegisterArray[6], 8, 6, (ushort)value);
+                this.RegisterArray[6] = UShortOperation.SetBitsValue(this.RegisterArray[6], 8, 6, value);
             }
         }
 
@@ -263,7 +263,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.RegisterArray[9] = UShortOperation.SetBitsValue(this.RegisterArray[9], 5, 0, (ushort)value);
+                this.RegisterArray[9] = UShortOperation.SetBitsValue(this.RegisterArray[9], 5, 0, value);
             }
         }
 

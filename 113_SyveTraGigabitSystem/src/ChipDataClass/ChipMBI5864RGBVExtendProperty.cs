@@ -77,7 +77,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                GlobalRegisterArray[0] = UShortOperation.SetBitsValue(GlobalRegisterArray[0], 13, 8, (ushort)((byte)(value - 1)));
+                GlobalRegisterArray[0] = UShortOperation.SetBitsValue(GlobalRegisterArray[0], 13, 8, (byte)(value - 1));
             }
         }
 
@@ -124,7 +124,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // Values above 2 are written as 2, matching the read-side clamp.
                 if (value > 2) value = 2;
-                GlobalRegisterArray[0] = UShortOperation.SetBitsValue(GlobalRegisterArray[0], 3, 2, (ushort)value);
+                GlobalRegisterArray[0] = UShortOperation.SetBitsValue(GlobalRegisterArray[0], 3, 2, value);
             }
         }
 
@@ -136,7 +136,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                GlobalRegisterArray[2] = UShortOperation.SetBitsValue(GlobalRegisterArray[2], 11, 11, (ushort)(Convert.ToByte(value)));
+                GlobalRegisterArray[2] = UShortOperation.SetBitsValue(GlobalRegisterArray[2], 11, 11, Convert.ToByte(value));
             }
         }
 
@@ -188,7 +188,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                GlobalRegisterArray[2] = UShortOperation.SetBitsValue(GlobalRegisterArray[2], 10, 8, (ushort)((byte)(value - 1)));
+                GlobalRegisterArray[2] = UShortOperation.SetBitsValue(GlobalRegisterArray[2], 10, 8, (byte)(value - 1));
             }
         }
 
@@ -198,11 +198,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // M sits in bits 6..0 and N in bits 11..7 of word 5. Div shares the same word in
                 // bits 13..12.
-                return (byte)(UShortOperation.GetBitsValue(GlobalRegisterArray[5], (byte)6, (byte)0));
+                return (byte)(UShortOperation.GetBitsValue(GlobalRegisterArray[5], 6, 0));
             }
             set
             {
-                GlobalRegisterArray[5] = UShortOperation.SetBitsValue(GlobalRegisterArray[5], (byte)6, (byte)0, (UInt16)value);
+                GlobalRegisterArray[5] = UShortOperation.SetBitsValue(GlobalRegisterArray[5], 6, 0, value);
             }
         }
 
@@ -210,11 +210,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)((UShortOperation.GetBitsValue(GlobalRegisterArray[5], (byte)11, (byte)7)));
+                return (byte)((UShortOperation.GetBitsValue(GlobalRegisterArray[5], 11, 7)));
             }
             set
             {
-                GlobalRegisterArray[5] = UShortOperation.SetBitsValue(GlobalRegisterArray[5], (byte)11, (byte)7, (UInt16)value);
+                GlobalRegisterArray[5] = UShortOperation.SetBitsValue(GlobalRegisterArray[5], 11, 7, value);
             }
         }
 
@@ -223,7 +223,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 // The two-bit code maps inversely to the divider: 0→8, 1→4, 2→2, 3→1.
-                byte result = (byte)((UShortOperation.GetBitsValue(GlobalRegisterArray[5], (byte)13, (byte)12)));
+                byte result = (byte)((UShortOperation.GetBitsValue(GlobalRegisterArray[5], 13, 12)));
                 byte div = 1;
                 if (result == 0)
                 {
@@ -264,7 +264,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     div = 3;
                 }
-                GlobalRegisterArray[5] = UShortOperation.SetBitsValue(GlobalRegisterArray[5], (byte)13, (byte)12, (UInt16)div);
+                GlobalRegisterArray[5] = UShortOperation.SetBitsValue(GlobalRegisterArray[5], 13, 12, div);
             }
         }
 
@@ -276,7 +276,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                GlobalRegisterArray[3] = UShortOperation.SetBitsValue(GlobalRegisterArray[3], 0, 0, (ushort)(Convert.ToByte(value)));
+                GlobalRegisterArray[3] = UShortOperation.SetBitsValue(GlobalRegisterArray[3], 0, 0, Convert.ToByte(value));
             }
         }
 
@@ -284,11 +284,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (UInt16)UShortOperation.GetBitsValue(GlobalRegisterArray[9], 9, 0);
+                return GlobalRegisterArray[9].GetBitsValue(9, 0);
             }
             set
             {
-                GlobalRegisterArray[9] = UShortOperation.SetBitsValue(GlobalRegisterArray[9], 9, 0, (ushort)(value));
+                GlobalRegisterArray[9] = UShortOperation.SetBitsValue(GlobalRegisterArray[9], 9, 0, value);
             }
         }
 
@@ -300,7 +300,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                GlobalRegisterArray[1] = UShortOperation.SetBitsValue(GlobalRegisterArray[1], 14, 10, (ushort)(value));
+                GlobalRegisterArray[1] = UShortOperation.SetBitsValue(GlobalRegisterArray[1], 14, 10, value);
             }
         }
 
@@ -315,10 +315,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             set
             {
                 //red
-                RedProperty.RegisterArray[2] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[2], 14, 10, (ushort)(value));
+                RedProperty.RegisterArray[2] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[2], 14, 10, value);
                 // Green and blue get the same bits 14..10 as red.
-                GreenProperty.RegisterArray[2] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[2], 14, 10, (ushort)(value));
-                BlueProperty.RegisterArray[2] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[2], 14, 10, (ushort)(value));
+                GreenProperty.RegisterArray[2] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[2], 14, 10, value);
+                BlueProperty.RegisterArray[2] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[2], 14, 10, value);
             }
         }
 
@@ -335,7 +335,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             set
             {
                 if (value > 2) value = 2;
-                RedProperty.RegisterArray[0] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 3, 2, (ushort)value);
+                RedProperty.RegisterArray[0] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 3, 2, value);
             }
         }
 
@@ -349,7 +349,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                GlobalRegisterArray[1] = UShortOperation.SetBitsValue(GlobalRegisterArray[1], 15, 15, (ushort)(Convert.ToByte(value)));
+                GlobalRegisterArray[1] = UShortOperation.SetBitsValue(GlobalRegisterArray[1], 15, 15, Convert.ToByte(value));
             }
         }
 
@@ -1125,14 +1125,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public void ConfigBPRegValue(int value)
         {
-            RedProperty.RegisterArray[0] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 15, 15, (ushort)((byte)value));
-            RedProperty.RegisterArray[1] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[1], 15, 15, (ushort)((byte)value));
+            RedProperty.RegisterArray[0] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 15, 15, (byte)value);
+            RedProperty.RegisterArray[1] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[1], 15, 15, (byte)value);
 
-            GreenProperty.RegisterArray[0] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0], 15, 15, (ushort)((byte)value));
-            GreenProperty.RegisterArray[1] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[1], 15, 15, (ushort)((byte)value));
+            GreenProperty.RegisterArray[0] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0], 15, 15, (byte)value);
+            GreenProperty.RegisterArray[1] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[1], 15, 15, (byte)value);
 
-            BlueProperty.RegisterArray[0] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0], 15, 15, (ushort)((byte)value));
-            BlueProperty.RegisterArray[1] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[1], 15, 15, (ushort)((byte)value));
+            BlueProperty.RegisterArray[0] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0], 15, 15, (byte)value);
+            BlueProperty.RegisterArray[1] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[1], 15, 15, (byte)value);
 
         }
 

@@ -76,7 +76,7 @@ namespace SyveTra.GigabitSystem.UI
 
         public bool UpdateLanguage(string langFileName, string proxyLangName)
         {
-            MultiLanguageUtils.UpdateLanguage(langFileName, (System.Windows.Forms.Control)this);
+            MultiLanguageUtils.UpdateLanguage(langFileName, this);
             MultiLanguageUtils.ReadLanguageResource(langFileName, "Form_ICScanOrder", out _languageTable);
             return true;
         }

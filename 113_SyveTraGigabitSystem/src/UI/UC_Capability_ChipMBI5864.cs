@@ -313,7 +313,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     // A cycle outside 4..62 is not in the list; its clock is shown from the given
                     // clock value and marked invalid instead.
-                    float unitCycle = (float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                    float unitCycle = _clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
                     this.comboBox_ShiftClock.Text = unitCycle.ToString("f2"); //显示动态时钟
                     SetParametesValid(SBCapNameType.CAB_FCLKSEL, comboBox_ShiftClock, false);
                 }
