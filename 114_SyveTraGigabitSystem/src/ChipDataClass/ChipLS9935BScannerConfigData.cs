@@ -229,7 +229,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 gammaArray = new int[tableLenght];
                 // roughPara is divided by ten to get real gamma, so 28 gives 2.2; the 1.0 argument
                 // is passed unscaled.
-                GammaTableInfo.CountGammaCurve(out gammaArray, (double)roughPara / 10.0, (int)scanBoardProp.GrayDepth, 1.0,
+                GammaTableInfo.CountGammaCurve(out gammaArray, roughPara / 10.0, scanBoardProp.GrayDepth, 1.0,
                     isLow, isC, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize, 0, tableLenght);
                 return true;
             }
@@ -276,7 +276,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 int tableLenght = CustomTransform.GetGammaTableLenghtByHDEnableMode(hDEnable);
                 gammaArray = new int[tableLenght];
-                GammaTableInfo.CountGammaCurve(out gammaArray, (double)roughPara / 10.0, (int)scanBoardProp.GrayDepth, 1.0,
+                GammaTableInfo.CountGammaCurve(out gammaArray, roughPara / 10.0, scanBoardProp.GrayDepth, 1.0,
                     isLow, isC, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize, 0, tableLenght);
                 return true;
             }

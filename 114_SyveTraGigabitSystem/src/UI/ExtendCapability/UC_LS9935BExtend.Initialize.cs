@@ -59,8 +59,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability {
                 // Gamma shift, ROScale and PreParamValue are assigned only when they fall within
                 // the control's range. Otherwise the control keeps its previous value, because
                 // setting a NumericUpDown outside its range throws.
-                if((decimal)extendProp.GammaShift >= textBox_GammaStep.Minimum && (decimal)extendProp.GammaShift <= textBox_GammaStep.Maximum) {
-                    textBox_GammaStep.Value = (decimal)extendProp.GammaShift;
+                if(extendProp.GammaShift >= textBox_GammaStep.Minimum && extendProp.GammaShift <= textBox_GammaStep.Maximum) {
+                    textBox_GammaStep.Value = extendProp.GammaShift;
                 }
 
                 SetNumericUpDownControlValue(numericUpDown_FirstLineRed, extendProp.FirstLineRed);
@@ -73,8 +73,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability {
                 #region /* 误差值 */
                 // Unlike gamma shift, an error begin value outside the range resets the control to
                 // its minimum instead of keeping the old value.
-                if((decimal)extendProp.ErrorBegin >= numericUpDown_ErrorBegin.Minimum && (decimal)extendProp.ErrorBegin <= numericUpDown_ErrorBegin.Maximum) {
-                    numericUpDown_ErrorBegin.Value = (decimal)extendProp.ErrorBegin;
+                if(extendProp.ErrorBegin >= numericUpDown_ErrorBegin.Minimum && extendProp.ErrorBegin <= numericUpDown_ErrorBegin.Maximum) {
+                    numericUpDown_ErrorBegin.Value = extendProp.ErrorBegin;
                 } else {
                     numericUpDown_ErrorBegin.Value = numericUpDown_ErrorBegin.Minimum;
                 }
@@ -360,7 +360,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability {
                 #region  最大亮度
                 // This value is assigned without a range check. A MaxBrightness outside the
                 // control's range throws here.
-                numericUpDown_maxBrightValue.Value = (decimal)extendProp.MaxBrightness;
+                numericUpDown_maxBrightValue.Value = extendProp.MaxBrightness;
                 #endregion
 
                 #region  高频切换
@@ -562,8 +562,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability {
             textBox_Conpensate.Text = lsData.CompensateValue.ToString();
             textBox_minGama.Text = lsData.GammaStartValue.ToString();
             textBox_MaxGama.Text = lsData.GammaMaxValue.ToString();
-            if((decimal)lsData.GammaShift >= textBox_GammaStep.Minimum && (decimal)lsData.GammaShift <= textBox_GammaStep.Maximum) {
-                textBox_GammaStep.Value = (decimal)lsData.GammaShift;
+            if(lsData.GammaShift >= textBox_GammaStep.Minimum && lsData.GammaShift <= textBox_GammaStep.Maximum) {
+                textBox_GammaStep.Value = lsData.GammaShift;
             }
             textBox_contrast.Text = lsData.ContrastValue.ToString();
             textBox_MaxGama.Text = lsData.GammaMaxValue.ToString();

@@ -531,16 +531,16 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             if (extendProperty.SelectRowSwitch == 0)
             {
                 label_LineCharge9929.Text = "(0~31)";
-                numericUpDown_LineCharge.Maximum = (decimal)31;
-                numericUpDown_LineCharge.Minimum = (decimal)0;
+                numericUpDown_LineCharge.Maximum = 31;
+                numericUpDown_LineCharge.Minimum = 0;
             }
             else
             {
                 label_LineCharge9929.Text = "(>=" + (extendProperty.OEHiLevel + extendProperty.OELoLevel).ToString() + ")";
                 // Minimum is set before Maximum; if the new minimum exceeds the current maximum,
                 // NumericUpDown raises the maximum to match before it is set to 65535.
-                numericUpDown_LineCharge.Minimum = ((decimal)(extendProperty.OEHiLevel + extendProperty.OELoLevel));
-                numericUpDown_LineCharge.Maximum = (decimal)65535;
+                numericUpDown_LineCharge.Minimum = extendProperty.OEHiLevel + extendProperty.OELoLevel;
+                numericUpDown_LineCharge.Maximum = 65535;
             }
         }
         #endregion
