@@ -36,7 +36,7 @@ namespace SyveTra.GigabitSystem.UI
             // A reply is only used when the package, the communication and the acknowledge code
             // all report success. Any failure ends the read chain here, and the waiter on
             // LightFieldLock is never pulsed by this handler.
-            PackageBase pack = ((RecvedPackageRequestEventArgs)e).Request;
+            PackageBase pack = e.Request;
             if (!((pack.PackResult == PackageResults.ok && pack.CommResult == CommResults.Success) && pack.AckCode == 0))
             {
                 return;
@@ -48,7 +48,7 @@ namespace SyveTra.GigabitSystem.UI
             if (pack.Tag == "ReadOnePackageSBParameters")
             {
                 //判断参数包数据的字节数组是否为空
-                PackageRequestReadData reqParam = (PackageRequestReadData)((RecvedPackageRequestEventArgs)e).Request;
+                PackageRequestReadData reqParam = (PackageRequestReadData)e.Request;
 
                 byte[] data = null;
                 // A fresh property object is created before parsing. A failed parse therefore
@@ -96,7 +96,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 // The chip type was stored on scanBoardProp by the previous step. The copy target
                 // below depends on that earlier reply.
-                bool success = TGProtocolParser.ParseScanner_DMSecond((PackageRequestReadData)((RecvedPackageRequestEventArgs)e).Request, out pm, out pmLength);
+                bool success = TGProtocolParser.ParseScanner_DMSecond((PackageRequestReadData)e.Request, out pm, out pmLength);
 
                 if (success)
                 {
@@ -189,7 +189,7 @@ namespace SyveTra.GigabitSystem.UI
                 // Worked example: clock 14850 gives 148.5 MHz. Totals are (1920+280)*(1080+45) =
                 // 2475000. 148500000/2475000 = 60.0, and adding 0.5 and truncating rounds that to
                 // 60.
-                FrameRate = (int)(pixelClock * 10000f / ( (((float)hActive + (float)hBlanking)* ((float)vActive + (float)vBlanking)))+0.5);
+                FrameRate = (int)(pixelClock * 10000f / ( ((hActive + (float)hBlanking)* (vActive + (float)vBlanking)))+0.5);
             }
 
             

@@ -210,7 +210,7 @@ namespace SyveTra.GigabitSystem.UI
             this.panel_container.Controls.Add(this.progressIndicator_Wait);
             this.panel_container.Controls.Add(this.label_WaitNote);
             this.panel_container.Dock = DockStyle.Fill;
-            this.panel_container.Font = new Font("宋体", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+            this.panel_container.Font = new Font("宋体", 9F, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.panel_container.Location = new Point(0, 0);
             this.panel_container.Name = "panel_container";
             this.panel_container.Size = new Size(0x173, 0x60);
