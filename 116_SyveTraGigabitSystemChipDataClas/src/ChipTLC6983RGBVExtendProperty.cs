@@ -258,7 +258,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 			if (data == null || data.Length < 120)	//满足字节数需求120
 				return false;
 
-            data[35] = (byte)(0x23);
+            data[35] = 0x23;
 
 			return true;
 		}
@@ -554,8 +554,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 				RegisterData = this.GetSpecialGroupBytes(),
 				Address = new RegisterAddress()
 				{
-					HightAddress = (UInt16)0x1B00,
-					LowAddress = (UInt16)0,
+					HightAddress = 0x1B00,
+					LowAddress = 0,
 				}
 			};
 

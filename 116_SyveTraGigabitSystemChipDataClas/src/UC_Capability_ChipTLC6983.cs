@@ -441,7 +441,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // This branch requires ClkAndPhase to have been assigned, otherwise
                     // _clkAndPhase is null.
-                    float calcUValue = (float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                    float calcUValue = _clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
                     this.cb_ShiftClock.Text = calcUValue.ToString("f1");
                     SetParametesValid(SBCapNameType.DclkFreq, this.cb_ShiftClock, false);
                 }
@@ -703,7 +703,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                        
 
                         //限制值
-                        tmpdclkhigh = (byte)Math.Min((int)tmpdclkhigh, _scanBdProperty.DclkUnitCycle-1);
+                        tmpdclkhigh = (byte)Math.Min(tmpdclkhigh, _scanBdProperty.DclkUnitCycle-1);
 
                         // data_clkhigh[8:0]
                         this._scanBdProperty.DclkHigh = tmpdclkhigh;
