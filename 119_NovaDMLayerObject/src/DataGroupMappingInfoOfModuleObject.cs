@@ -43,7 +43,7 @@ namespace Nova.DMLayer.Object
                 return false;
             }
 
-            DataGroupMappingInfoOfModuleObject destObj = (DataGroupMappingInfoOfModuleObject)obj;
+            DataGroupMappingInfoOfModuleObject destObj = obj;
             destObj.HubIndex = this.HubIndex;
             destObj.HubConnectIndex = this.HubConnectIndex;
             destObj.DataGroupMappingInfoArray = new DataGroupMappingInfoInCabinet[this.DataGroupMappingInfoArray.Length];

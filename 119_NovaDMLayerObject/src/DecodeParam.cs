@@ -57,7 +57,7 @@ namespace Nova.DMLayer.Object
                 return false;
             }
 
-            DecodeParam destObj = (DecodeParam)obj;
+            DecodeParam destObj = obj;
 
             destObj.TinyLineFeedMoment = this.TinyLineFeedMoment;
             destObj.CbbPublcDecodeParam = this.CbbPublcDecodeParam;

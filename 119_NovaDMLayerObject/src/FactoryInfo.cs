@@ -76,12 +76,12 @@ namespace Nova.DMLayer.Object
         public bool CopyTo(FactoryInfo obj)
         {
             // Casting to object makes this a reference comparison, bypassing any == overload.
-            if ((object)obj == null)
+            if (obj == null)
             {
                 return false;
             }
 
-            FactoryInfo destObj = (FactoryInfo)obj;
+            FactoryInfo destObj = obj;
             // Assigning through the Author setter raises PropertyChanged on the destination.
             destObj.Author = this.Author;
             destObj.Manufacture = this.Manufacture;

@@ -67,7 +67,7 @@ namespace Nova.DMLayer.Object
             {
                 return false;
             }
-            MG20Param mg20Param = (MG20Param)obj;
+            MG20Param mg20Param = obj;
             mg20Param.PAMEnable = this.PAMEnable;
             mg20Param.MaxPam = this.MaxPam == null ? null : (byte[])this.MaxPam.Clone();
             mg20Param.MinPam = this.MinPam == null ? null : (byte[])this.MinPam.Clone();

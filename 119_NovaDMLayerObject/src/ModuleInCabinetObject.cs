@@ -63,7 +63,7 @@ namespace Nova.DMLayer.Object
             PixelRowOfEnclosingRectangle = module.PixelRows;
             // Sizes the mapping by the module's data-group count. The Set* arrays must match that
             // length.
-            DataGroupMappingInfo = new DataGroupMappingInfoOfModuleObject((int)module.DataGroup);
+            DataGroupMappingInfo = new DataGroupMappingInfoOfModuleObject(module.DataGroup);
         }
 
         public void SetHub(int hubIndex, int connectIndex)
@@ -157,7 +157,7 @@ namespace Nova.DMLayer.Object
 
             // Both Module and the mapping are cloned, so the copy shares no mutable state with the
             // source.
-            var desObj = (ModuleInCabinetObject)obj;
+            var desObj = obj;
             desObj.ModuleIndex = ModuleIndex;
             desObj.Module = Module.Clone();
             desObj.XInCabinet = XInCabinet;

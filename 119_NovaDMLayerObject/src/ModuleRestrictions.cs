@@ -94,7 +94,7 @@ namespace Nova.DMLayer.Object
             {
                 return false;
             }
-            var desObj = (ModuleRestrictions)obj;
+            var desObj = obj;
 
             // Each condition is rebuilt through its copy constructor, so the two objects never
             // share a condition.

@@ -33,7 +33,7 @@ namespace Nova.DMLayer.Object
             {
                 return false;
             }
-            OneMutiModePreciseGrayscaleCoef desObj = (OneMutiModePreciseGrayscaleCoef)obj;
+            OneMutiModePreciseGrayscaleCoef desObj = obj;
 
             desObj.ModeName = ModeName;
             // Items are copied only when both lists have the same count. Otherwise the target list

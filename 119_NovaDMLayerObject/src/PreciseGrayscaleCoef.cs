@@ -97,7 +97,7 @@ namespace Nova.DMLayer.Object
         /// </summary>
         public bool CopyTo(PreciseGrayscaleCoef obj)
         {
-            var desObj = (PreciseGrayscaleCoef)obj;
+            var desObj = obj;
             desObj.RGrayCoefData = this.RGrayCoefData;
             desObj.GGrayCoefData = this.GGrayCoefData;
             desObj.BGrayCoefData = this.BGrayCoefData;

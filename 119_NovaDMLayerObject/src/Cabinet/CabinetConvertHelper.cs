@@ -1121,8 +1121,8 @@ namespace Nova.DMLayer.Object.Cabinet
                     // scanning from this byte for a 0xFF 0xFF pair, and a 0xFF here would be taken
                     // as the terminator.
                     irData[index++] = (byte)(constructionInfo.ModuleInfos[i].JXIndex == -1 ? 0xFE : constructionInfo.ModuleInfos[i].JXIndex);
-                    irData[index++] = (byte)0xFF;
-                    irData[index++] = (byte)0xFF;
+                    irData[index++] = 0xFF;
+                    irData[index++] = 0xFF;
                 }
 
                 // Trims after the last 0xFF, which is the last record's terminator. For example
@@ -1177,7 +1177,7 @@ namespace Nova.DMLayer.Object.Cabinet
                 // A point number that occurs once for every group and scan (DataGroupCount ×
                 // ScanType times, for example 2 × 8 = 16) becomes a single entry with group and
                 // scan set to -1. It is added only once. Other occurrences are copied as they are.
-                if (lEDModuleExtractPoints.Count(r => r.PointNumber == lEDModuleExtractPoints[i].PointNumber) == ((int)moduleInfo.DataGroupCount * (int)moduleInfo.ScanType))
+                if (lEDModuleExtractPoints.Count(r => r.PointNumber == lEDModuleExtractPoints[i].PointNumber) == (moduleInfo.DataGroupCount * (int)moduleInfo.ScanType))
                 {
                     if (list.Any(r => r.PointNumber == lEDModuleExtractPoints[i].PointNumber && r.ScanNumber == -1 && r.DataGroup == -1))
                     {
@@ -1342,7 +1342,7 @@ namespace Nova.DMLayer.Object.Cabinet
                         {
                             // The small-payload entry is a 16-bit little-endian pixel number, and
                             // 0xFFFF marks an empty slot.
-                            uint value = ((uint)data[index * 2]) | ((uint)(data[index * 2 + 1] << 8));
+                            uint value = data[index * 2] | ((uint)(data[index * 2 + 1] << 8));
                             if (value == 0xFFFF)
                             {
                                 x = -1;
@@ -1600,7 +1600,7 @@ namespace Nova.DMLayer.Object.Cabinet
             {
                 moduleInfo.Name = lEDModuleProperty.Name;
             }
-            if (Enum.IsDefined(typeof(DecodeType), (DecodeType)lEDModuleProperty.DecType))
+            if (Enum.IsDefined(typeof(DecodeType), lEDModuleProperty.DecType))
             {
                 moduleInfo.DecodeChipType = (ModuleDecodeType)Enum.Parse(typeof(ModuleDecodeType), ((int)lEDModuleProperty.DecType).ToString());
             }
@@ -1629,7 +1629,7 @@ namespace Nova.DMLayer.Object.Cabinet
             Array.Copy(lEDModuleProperty.StartPositionOfDataGroup, moduleInfo.StartPositionOfDataGroup, lEDModuleProperty.StartPositionOfDataGroup.Length);
             moduleInfo.RowsCtrlByDataGroup = new byte[lEDModuleProperty.RowsCtrlByDataGroup.Length];
             Array.Copy(lEDModuleProperty.RowsCtrlByDataGroup, moduleInfo.RowsCtrlByDataGroup, lEDModuleProperty.RowsCtrlByDataGroup.Length);
-            moduleInfo.DataGroupDriverChipNumPairArray = new DataGroupDriverChipNumPair[(int)lEDModuleProperty.DataGroup];
+            moduleInfo.DataGroupDriverChipNumPairArray = new DataGroupDriverChipNumPair[lEDModuleProperty.DataGroup];
             for (int i = 0; i < moduleInfo.DataGroupCount; i++)
             {
                 DataGroupDriverChipNumPair dataGroupDriverChipNumPair = new DataGroupDriverChipNumPair();
@@ -1653,7 +1653,7 @@ namespace Nova.DMLayer.Object.Cabinet
             {
                 // The length comes from ScanABCDCode but the values from NewScanABCDCode, so
                 // NewScanABCDCode must be at least as long.
-                moduleInfo.ScanABCDCode[i] = (ushort)lEDModuleProperty.NewScanABCDCode[i];
+                moduleInfo.ScanABCDCode[i] = lEDModuleProperty.NewScanABCDCode[i];
             }
 
             moduleInfo.RgbCode = new byte[lEDModuleProperty.RGBCode.Length];
@@ -2003,7 +2003,7 @@ namespace Nova.DMLayer.Object.Cabinet
                         // module. For example with 4 module columns, 2 doors, 2 rows and 1 group
                         // per module, module i = 3, j = 1 is in door 3 / 2 = 1 and gets group 1 ×
                         // 2 + 1 = 3.
-                        oneGroup.groupIndex = i / ((int)moduelCols / cabCol) * (int)moduelRows * (int)groupInModule + (int)(j * groupInModule) + m;
+                        oneGroup.groupIndex = i / (moduelCols / cabCol) * moduelRows * groupInModule + j * groupInModule + m;
                         if (cascadeDiretion == ModuleCascadeDiretion.Down2Up)  //两个反的
                         {
                             // Connect index counts module columns within the door. Down2Up numbers
@@ -2077,7 +2077,7 @@ namespace Nova.DMLayer.Object.Cabinet
                         // Mirror of the horizontal numbering with rows and columns swapped. The
                         // group count advances by door, then by module column, then within the
                         // module.
-                        oneGroup.groupIndex = i / ((int)moduelRows / cabRow) * (int)moduelCols * (int)groupInModule + (int)(j * groupInModule) + m;
+                        oneGroup.groupIndex = i / (moduelRows / cabRow) * moduelCols * groupInModule + j * groupInModule + m;
                         if (cascadeDiretion == ModuleCascadeDiretion.Right2Left)  //两个反的
                         {
                             // Right2Left numbers the rows within a door from the far side. The
@@ -2217,13 +2217,13 @@ namespace Nova.DMLayer.Object.Cabinet
                 {
                     if (lEDModuleProperty.DataDirectType == DataDirectionType.Direction_X)
                     {
-                        moduleHeight = lEDModuleProperty.ModulePixelRows / (int)lEDModuleProperty.DataGroup;
+                        moduleHeight = lEDModuleProperty.ModulePixelRows / lEDModuleProperty.DataGroup;
                         moduleWidth = lEDModuleProperty.ModulePixelCols;
                     }
                     else
                     {
                         moduleHeight = lEDModuleProperty.ModulePixelRows;
-                        moduleWidth = lEDModuleProperty.ModulePixelCols / (int)lEDModuleProperty.DataGroup;
+                        moduleWidth = lEDModuleProperty.ModulePixelCols / lEDModuleProperty.DataGroup;
                     }
                 }
 
@@ -2251,13 +2251,13 @@ namespace Nova.DMLayer.Object.Cabinet
                     // groups per door and 80 × 20 slices, group 10 in Up2Down sits at (80, 40).
                     if (direction == ModuleCascadeDiretion.Up2Down || direction == ModuleCascadeDiretion.Down2Up)
                     {
-                        oneGroup.OffSetX = (i / (int)(logicalGroupNum / doorCount)) * moduleWidth;
-                        oneGroup.OffSetY = (i % (int)(logicalGroupNum / doorCount)) * moduleHeight;
+                        oneGroup.OffSetX = (i / (logicalGroupNum / doorCount)) * moduleWidth;
+                        oneGroup.OffSetY = (i % (logicalGroupNum / doorCount)) * moduleHeight;
                     }
                     else
                     {
-                        oneGroup.OffSetX = (i % (int)(logicalGroupNum / doorCount)) * moduleWidth;
-                        oneGroup.OffSetY = (i / (int)(logicalGroupNum / doorCount)) * moduleHeight;
+                        oneGroup.OffSetX = (i % (logicalGroupNum / doorCount)) * moduleWidth;
+                        oneGroup.OffSetY = (i / (logicalGroupNum / doorCount)) * moduleHeight;
                     }
 
                     // With at most two doors, groups whose slice falls outside the cabinet are
@@ -2425,7 +2425,7 @@ namespace Nova.DMLayer.Object.Cabinet
                 return -1;
             }
 
-            if ((long)positionIndex >= maxPosition || (long)scanIndex >= maxScan || (long)dataGroupIndex >= maxDataGroup)
+            if (positionIndex >= maxPosition || scanIndex >= maxScan || dataGroupIndex >= maxDataGroup)
             {
                 return -1;
             }

@@ -213,11 +213,11 @@ namespace Nova.DMLayer.Object.CabinetConstruction
             {
                 baseSet.DriverChipType = (ModuleChipType)ModuleInfos[0].DriverChipType;
                 baseSet.DriverTypePro = ModuleInfos[0].DriverTypePro;
-                baseSet.DecType = (ModuleDecodeType)ModuleInfos[0].DecodeChipType;
+                baseSet.DecType = ModuleInfos[0].DecodeChipType;
                 baseSet.DecodeTypePro = ModuleInfos[0].DecodeTypePro;
-                baseSet.ScanType = (ModuleScanType)ModuleInfos[0].ScanType;
-                baseSet.ScreenDriverType = (ModuleScreenDriverType)ModuleInfos[0].ScreenDriverType;
-                baseSet.OEPolarity = (ModuleOEPolarityType)ModuleInfos[0].OePolarity;
+                baseSet.ScanType = ModuleInfos[0].ScanType;
+                baseSet.ScreenDriverType = ModuleInfos[0].ScreenDriverType;
+                baseSet.OEPolarity = ModuleInfos[0].OePolarity;
             }
             else
             {
@@ -606,7 +606,7 @@ namespace Nova.DMLayer.Object.CabinetConstruction
             // defaults when there is none. Width and Height come from PropertySet, so the size
             // must be current before this runs. RealDataGroupCount is not touched.
             PhysicalDataGroupCount = GetPhysicalDataGroupCount();
-            LogicalDataGroupCount = DMCustomTransform.RealDataGroupToLogicalFourthGeneration((int)GetPhysicalDataGroupCount(), GetBasePropertySet().ScreenDriverType, GetBasePropertySet().DriverChipType.ChipCode);
+            LogicalDataGroupCount = DMCustomTransform.RealDataGroupToLogicalFourthGeneration(GetPhysicalDataGroupCount(), GetBasePropertySet().ScreenDriverType, GetBasePropertySet().DriverChipType.ChipCode);
 
             Width = PropertySet.WidthPixel;
             Height = PropertySet.HeightPixel;

@@ -80,7 +80,7 @@ namespace Nova.DMLayer.Object.CabinetConstruction
             if (obj == null)
                 return false;
 
-            HubMappingInfo hubMappingInfo = obj as HubMappingInfo;
+            HubMappingInfo hubMappingInfo = obj;
             hubMappingInfo.JXIndex = this.JXIndex;
             hubMappingInfo.OriginalAddress = this.OriginalAddress;
             hubMappingInfo.CurrentAddress = this.CurrentAddress;

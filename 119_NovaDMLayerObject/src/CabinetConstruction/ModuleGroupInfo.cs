@@ -75,7 +75,7 @@ namespace Nova.DMLayer.Object.CabinetConstruction
         {
             if (obj == null)
                 return false;
-            ModuleGroupInfo tmp = obj as ModuleGroupInfo;
+            ModuleGroupInfo tmp = obj;
             tmp.DataGroupInCabinet = this.DataGroupInCabinet;
             tmp.DataGroupInModule = this.DataGroupInModule;
             tmp.ConnectIndex = this.ConnectIndex;

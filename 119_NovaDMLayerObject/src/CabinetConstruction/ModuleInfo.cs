@@ -336,7 +336,7 @@ namespace Nova.DMLayer.Object.CabinetConstruction
         {
             if (obj == null)
                 return false;
-            var tmp = obj as ModuleInfo;
+            var tmp = obj;
             tmp.Author = this.Author;
             tmp.Description = this.Description;
             tmp.Version = this.Version;

@@ -286,7 +286,7 @@ namespace Nova.DMLayer.Object.CabinetPropertySet
             {
                 return false;
             }
-            CabinetFilePropertySet newCabinetFileProps = obj as CabinetFilePropertySet;
+            CabinetFilePropertySet newCabinetFileProps = obj;
             newCabinetFileProps.Name = Name;
             if (newCabinetFileProps.Name == null)
             {

@@ -552,7 +552,7 @@ namespace Nova.DMLayer.Object.CabinetPropertySet
                 return false;
             }
 
-            CabinetPropertySet other = (CabinetPropertySet)obj;
+            CabinetPropertySet other = obj;
             // The nested sets are cloned so the target does not share them with this instance.
             // Both must be non-null here, because Clone is called on them directly.
             other.FunctionFlagPropertySet = FunctionFlagPropertySet.Clone();

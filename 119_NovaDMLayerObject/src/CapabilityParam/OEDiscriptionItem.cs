@@ -159,7 +159,7 @@ namespace Nova.DMLayer.Object.CapabilityParam
             var bitSubFieldsInfoCount = data[dataIndex++];
             this.GrayBitMode = data[dataIndex++];
             var grayMode = data[dataIndex++];
-            if (System.Enum.IsDefined(typeof(GrayModeType), (byte)grayMode))
+            if (System.Enum.IsDefined(typeof(GrayModeType), grayMode))
             {
                 this.GrayMode = (GrayModeType)System.Enum.Parse(typeof(GrayModeType), grayMode.ToString());
             }

@@ -31,7 +31,7 @@ namespace Nova.DMLayer.Object.ChipManager
             for (int i = 0; i < gammaArray.Length; i++)
             {
                 // Each entry is scaled by 4 and cast back to uint, so 100 becomes 400.
-                gammaArray[i] = (uint)(gammaArray[i] * 4);
+                gammaArray[i] = gammaArray[i] * 4;
             }
             temp.Gamma = gammaArray;
             return temp;

@@ -49,7 +49,7 @@ namespace Nova.DMLayer.Object.DisplayParam
             // A null target returns false and nothing is written.
             if (obj == null)
                 return false;
-            ColorTemperatureOriginalTable colorTemperatureOriginalTable = (ColorTemperatureOriginalTable)obj;
+            ColorTemperatureOriginalTable colorTemperatureOriginalTable = obj;
             colorTemperatureOriginalTable.Brightness = Brightness;
             colorTemperatureOriginalTable.Cx = Cx;
             colorTemperatureOriginalTable.Cy = Cy;

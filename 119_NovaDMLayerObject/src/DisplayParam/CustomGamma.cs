@@ -87,7 +87,7 @@ namespace Nova.DMLayer.Object.DisplayParam
                 return false;
             }
 
-            CustomGamma customGamma = (CustomGamma)obj;
+            CustomGamma customGamma = obj;
             customGamma.GammaValue = GammaValue;
             customGamma.GrayScale = GrayScale;
             customGamma.LumRatio = LumRatio;

@@ -77,7 +77,7 @@ namespace Nova.DMLayer.Object.DisplayParam
             {
                 return false;
             }
-            DisplayParam displayParam = (DisplayParam)obj;
+            DisplayParam displayParam = obj;
             displayParam.Brightness = Brightness;
             displayParam.BrightPercent = BrightPercent;
             // The copy receives new RGBBrightness, Gamma and CustomGamma instances rather than

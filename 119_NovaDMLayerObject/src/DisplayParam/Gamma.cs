@@ -77,7 +77,7 @@ namespace Nova.DMLayer.Object.DisplayParam
             if (obj == null)
                 return false;
 
-            Gamma gamma = (Gamma)obj;
+            Gamma gamma = obj;
             gamma.IsCustomGamma = IsCustomGamma;
             gamma.RGammaInfo = RGammaInfo.Clone();
             gamma.GGammaInfo = GGammaInfo.Clone();

@@ -50,7 +50,7 @@ namespace Nova.DMLayer.Object.DisplayParam
             if (obj == null)
                 return false;
 
-            GammaInfo gamma = (GammaInfo)obj;
+            GammaInfo gamma = obj;
             gamma.Value = Value;
             gamma.GammaTable = ArrayUtils.Copy(GammaTable);
 

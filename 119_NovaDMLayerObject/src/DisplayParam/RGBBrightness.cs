@@ -70,7 +70,7 @@ namespace Nova.DMLayer.Object.DisplayParam
             // line here or clones will lose it.
             if (obj == null)
                 return false;
-            RGBBrightness rgbBrightness = (RGBBrightness)obj;
+            RGBBrightness rgbBrightness = obj;
             rgbBrightness.RBrightness = RBrightness;
             rgbBrightness.GBrightness = GBrightness;
             rgbBrightness.BBrightness = BBrightness;

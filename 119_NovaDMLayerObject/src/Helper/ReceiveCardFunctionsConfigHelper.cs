@@ -52,7 +52,7 @@ namespace Nova.DMLayer.Object.Helper
             {
                 // Errors are logged and swallowed; the caller gets the instance that was created,
                 // empty or partly filled, and never an exception.
-                LogHelper.WriteLog("ReceiveCardFunctionsConfigHelper.GetA10sProFunctions", e,(ErrLevel)0);
+                LogHelper.WriteLog("ReceiveCardFunctionsConfigHelper.GetA10sProFunctions", e, 0);
             }
             return A10sProFunctions;
         }
@@ -73,7 +73,7 @@ namespace Nova.DMLayer.Object.Helper
             }
             catch (Exception e)
             {
-                LogHelper.WriteLog("ReceiveCardFunctionsConfigHelper.GetA8sProFunctions", e, (ErrLevel)0);
+                LogHelper.WriteLog("ReceiveCardFunctionsConfigHelper.GetA8sProFunctions", e, 0);
             }
             return A8sProFunctions;
         }
@@ -94,7 +94,7 @@ namespace Nova.DMLayer.Object.Helper
             }
             catch (Exception e)
             {
-                LogHelper.WriteLog("ReceiveCardFunctionsConfigHelper.GetA5sPlusProFunctions", e,(ErrLevel)0);
+                LogHelper.WriteLog("ReceiveCardFunctionsConfigHelper.GetA5sPlusProFunctions", e, 0);
             }
             return A5sPlusFunctions;
         }
@@ -115,7 +115,7 @@ namespace Nova.DMLayer.Object.Helper
             }
             catch (Exception e)
             {
-                LogHelper.WriteLog("ReceiveCardFunctionsConfigHelper.GetA8sNFunctions", e, (ErrLevel)0);
+                LogHelper.WriteLog("ReceiveCardFunctionsConfigHelper.GetA8sNFunctions", e, 0);
             }
             return A8sNFunctions;
         }

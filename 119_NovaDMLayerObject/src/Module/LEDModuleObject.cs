@@ -204,7 +204,7 @@ namespace Nova.DMLayer.Object.Module
         /// Sized by MaximumValueConstants.MAX_MODULE_SCAN. NewScanABCDCode holds 128 entries and
         /// ScanABCDCodeSpecial holds 32.
         /// </summary>
-        private byte[] _scanABCDCode = new byte[(int)MaximumValueConstants.MAX_MODULE_SCAN];
+        private byte[] _scanABCDCode = new byte[MaximumValueConstants.MAX_MODULE_SCAN];
         public byte[] ScanABCDCode { get => _scanABCDCode; set => _scanABCDCode = value; }
         private byte[] _newScanABCDCode = new byte[128];
         public byte[] NewScanABCDCode { get => _newScanABCDCode; set => _newScanABCDCode = value; }
@@ -456,7 +456,7 @@ namespace Nova.DMLayer.Object.Module
             if (obj == null)
                 return false;
 
-            LEDModuleObject destObject = (LEDModuleObject)obj;
+            LEDModuleObject destObject = obj;
 
             int minCount = 20;
             int i;

@@ -121,7 +121,7 @@ namespace Nova.DMLayer.Object.ModuleFlash
             //reference object copy
             if (obj == null)
                 return false;
-            FlashMessageInfo info = (FlashMessageInfo)obj;
+            FlashMessageInfo info = obj;
             info.BusIndex = BusIndex;
             info.NumOnThisBus = NumOnThisBus;
             info.FlashExist = FlashExist;
@@ -211,7 +211,7 @@ namespace Nova.DMLayer.Object.ModuleFlash
             //reference object copy
             if (obj == null)
                 return false;
-            ModuleFlashInfo info = (ModuleFlashInfo)obj;
+            ModuleFlashInfo info = obj;
             info.FlashRows = FlashRows;
             info.FlashCols = FlashCols;
             info.TopOInfoValidL = TopOInfoValidL;

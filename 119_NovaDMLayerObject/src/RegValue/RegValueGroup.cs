@@ -33,7 +33,7 @@ namespace Nova.DMLayer.Object.RegValue
             {
                 return false;
             }
-            RegValueGroup cp = obj as RegValueGroup;
+            RegValueGroup cp = obj;
             // Writes the backing fields directly, so the target raises no PropertyChanged events
             // for these changes.
             cp._red = Red;

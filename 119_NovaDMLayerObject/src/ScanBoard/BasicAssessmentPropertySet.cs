@@ -56,7 +56,7 @@ namespace Nova.DMLayer.Object.ScanBoard
                 return false;
 
             // The argument already has this static type, so the cast never yields null.
-            BasicAssessmentPropertySet cabientCorrectSet = obj as BasicAssessmentPropertySet;
+            BasicAssessmentPropertySet cabientCorrectSet = obj;
 
             cabientCorrectSet.CorrectChecked = this.CorrectChecked;
             cabientCorrectSet.ImageQualityEngineChecked = this.ImageQualityEngineChecked;

@@ -39,7 +39,7 @@ namespace Nova.DMLayer.Object.ScanBoard
                 return false;
 
             // obj is already of this type, so the cast cannot return null.
-            CorrectAdmissionPropertySet cabientCorrectSet = obj as CorrectAdmissionPropertySet;
+            CorrectAdmissionPropertySet cabientCorrectSet = obj;
 
             cabientCorrectSet.EvaluationReportPath = this.EvaluationReportPath;
             cabientCorrectSet.EvaluationTime = this.EvaluationTime;

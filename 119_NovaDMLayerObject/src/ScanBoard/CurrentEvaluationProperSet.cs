@@ -39,7 +39,7 @@ namespace Nova.DMLayer.Object.ScanBoard
                 return false;
 
             // The cast always succeeds because obj is already typed as CurrentEvaluationProperSet.
-            CurrentEvaluationProperSet cabientCorrectSet = obj as CurrentEvaluationProperSet;
+            CurrentEvaluationProperSet cabientCorrectSet = obj;
 
             cabientCorrectSet.EvaluationReportPath = this.EvaluationReportPath;
             cabientCorrectSet.EvaluationTime = this.EvaluationTime;

@@ -38,7 +38,7 @@ namespace Nova.DMLayer.Object.ScanBoard
                 return false;
 
             // The cast cannot produce null, because obj already has this type.
-            EffectAcceptancePropertySet cabientCorrectSet = obj as EffectAcceptancePropertySet;
+            EffectAcceptancePropertySet cabientCorrectSet = obj;
 
             cabientCorrectSet.EvaluationReportPath = this.EvaluationReportPath;
             cabientCorrectSet.EvaluationTime = this.EvaluationTime;

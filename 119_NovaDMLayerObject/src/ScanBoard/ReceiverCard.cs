@@ -807,7 +807,7 @@ namespace Nova.DMLayer.Object.ScanBoard
             // The logical group count is derived from the physical count set on the line above, so
             // it must come after it. The ushort cast keeps only the low 16 bits.
             VarData.LogicalDataGroupCount = (ushort)DMCustomTransform.RealDataGroupToLogicalFourthGeneration(
-                (int)VarData.PhysicalDataGroupCount,
+                VarData.PhysicalDataGroupCount,
                 ConstData.CabinetConstructionInfo.ModuleInfos[0].ScreenDriverType,
                 ConstData.CabinetConstructionInfo.ModuleInfos[0].DriverChipType);
             // Copied back so the cabinet structure and the card report the same logical group

@@ -244,7 +244,7 @@ namespace Nova.DMLayer.Object.ScanBoard
             {
                 // The as-cast cannot fail because the parameter is already typed
                 // ReceiverCard02Info, so tempObj is the same reference as obj.
-                ReceiverCard02Info tempObj = obj as ReceiverCard02Info;
+                ReceiverCard02Info tempObj = obj;
                 // ScreenDriveType has no JsonProperty attribute, but Json.NET still writes it as a
                 // public property under its own member name, ScreenDriveType.
                 tempObj.ScreenDriveType = ScreenDriveType;

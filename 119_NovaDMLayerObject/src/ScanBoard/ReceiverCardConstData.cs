@@ -197,7 +197,7 @@ namespace Nova.DMLayer.Object.ScanBoard
             }
             else
             {
-                ReceiverCardConstData tempObj = obj as ReceiverCardConstData;
+                ReceiverCardConstData tempObj = obj;
                 // Nested parameter objects are replaced by their own Clone results, so each of
                 // these must be non-null on the source. They all have initializers, but their
                 // setters can still store null.

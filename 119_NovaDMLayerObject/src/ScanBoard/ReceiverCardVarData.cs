@@ -92,7 +92,7 @@ namespace Nova.DMLayer.Object.ScanBoard
             }
             else
             {
-                ReceiverCardVarData tempObj = obj as ReceiverCardVarData;
+                ReceiverCardVarData tempObj = obj;
                 tempObj.Width = Width;
                 tempObj.Height = Height;
                 // Both are cloned rather than shared, so neither may be null on the source at copy

@@ -40,7 +40,7 @@ namespace Nova.DMLayer.Object.ScanBoard
             }
             else
             {
-                SampleCabinetCorrectPropertySet tempObj = obj as SampleCabinetCorrectPropertySet;
+                SampleCabinetCorrectPropertySet tempObj = obj;
 
                 // Every copied member comes from BasicCorrectProperSet, and this class adds none
                 // of its own. A member added to the base class carries over through Clone only if

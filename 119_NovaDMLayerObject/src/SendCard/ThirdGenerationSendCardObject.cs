@@ -56,7 +56,7 @@ namespace Nova.DMLayer.Object.SendCard
                 return false;
 
             // obj already has this static type, so the cast cannot yield null.
-            ThirdGenerationSendCardObject cabinetPlanConfig = obj as ThirdGenerationSendCardObject;
+            ThirdGenerationSendCardObject cabinetPlanConfig = obj;
 
             // FieldRate is the only state, so copying it makes a full copy.
             cabinetPlanConfig.FieldRate = this.FieldRate;

@@ -105,7 +105,7 @@ namespace Nova.DMLayer.Object.TemperatureCalibration
                 return false;
             }
 
-            var desObj = (TemperatureCalibrationInfo)obj;
+            var desObj = obj;
             desObj.FileName = FileName;
             desObj.ThermaCalEn = ThermaCalEn;
             desObj.ThermaCalBlendPara = ThermaCalBlendPara;

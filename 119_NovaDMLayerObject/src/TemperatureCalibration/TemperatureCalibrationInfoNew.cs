@@ -312,23 +312,23 @@ namespace Nova.DMLayer.Object.TemperatureCalibration
             // data[5]=0x02 give 0x0210 = 528.
             this.InScaleRatio = (uint)(data[5] << 8 | data[4]);
             // This is a single byte, so the result is 0..255.
-            this.InMaxDiff = (uint)data[6];
+            this.InMaxDiff = data[6];
             // Each pair yields 0..65535, which a float holds exactly.
-            this.InHeatBalanceParaR = (float)(uint)(data[8] << 8 | data[7]);
-            this.InHeatBalanceParaG = (float)(uint)(data[10] << 8 | data[9]);
-            this.InHeatBalanceParaB = (float)(uint)(data[12] << 8 | data[11]);
-            this.InTempChangeRate0 = (float)(uint)(data[14] << 8 | data[13]);
-            this.InTempChangeRate1 = (float)(uint)(data[16] << 8 | data[15]);
-            this.InTempChangeRate2 = (float)(uint)(data[18] << 8 | data[17]);
-            this.InTempChangeRate3 = (float)(uint)(data[20] << 8 | data[19]);
+            this.InHeatBalanceParaR = (uint)(data[8] << 8 | data[7]);
+            this.InHeatBalanceParaG = (uint)(data[10] << 8 | data[9]);
+            this.InHeatBalanceParaB = (uint)(data[12] << 8 | data[11]);
+            this.InTempChangeRate0 = (uint)(data[14] << 8 | data[13]);
+            this.InTempChangeRate1 = (uint)(data[16] << 8 | data[15]);
+            this.InTempChangeRate2 = (uint)(data[18] << 8 | data[17]);
+            this.InTempChangeRate3 = (uint)(data[20] << 8 | data[19]);
             // Bytes 21, 26 and 21's neighbours are single-byte fields, not pairs.
-            this.InTempChangeRateBitbase = (float)(uint)(data[21]);
-            this.InDeltaTempPara = (float)(uint)(data[23] << 8 | data[22]);
-            this.InTempChangeRatePoit = (float)(uint)(data[25] << 8 | data[24]);
+            this.InTempChangeRateBitbase = data[21];
+            this.InDeltaTempPara = (uint)(data[23] << 8 | data[22]);
+            this.InTempChangeRatePoit = (uint)(data[25] << 8 | data[24]);
             this.InAplVarMin = (int)(uint)(data[26]);
-            this.InTempIncManualSet = (float)(uint)(data[28] << 8 | data[27]);
+            this.InTempIncManualSet = (uint)(data[28] << 8 | data[27]);
             // Byte 29 is skipped. This field comes from bytes 30–31, and bytes 32–42 are not read.
-            this.InHeatBalanceTempBase = (float)(uint)(data[31] << 8 | data[30]);
+            this.InHeatBalanceTempBase = (uint)(data[31] << 8 | data[30]);
             // The threshold values are read as signed 16-bit values, so the result is
             // -32768..32767. The colour compensation values are unsigned, 0..65535.
             this.InLumLossRatioByTempR = (short)(data[44] << 8 | data[43]);

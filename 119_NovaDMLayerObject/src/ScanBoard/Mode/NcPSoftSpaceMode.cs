@@ -517,7 +517,7 @@ namespace Nova.DMLayer.Object.ScanBoard.Mode
             }
 
             // temp is the same instance as obj, so every write below lands on the caller's object.
-            var temp = obj as NcPSoftSpaceMode;
+            var temp = obj;
             // The tag and version bytes travel together. A target from the constructor starts with
             // tag 0x5A and version 0x10 / 1.0.0 before these overwrite them.
             temp.NCPValidTag = NCPValidTag;
