@@ -188,7 +188,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
 
             // Bit 7 is inverted: clear means the channel check is on.
-            IsOpenChannelCheck = ((byte)(data[56] & (byte)0x80) == 0x80) ? false : true;
+            IsOpenChannelCheck = ((byte)(data[56] & 0x80) == 0x80) ? false : true;
 
             byte[] localData = new byte[8];
 
@@ -213,7 +213,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 data[35] = 0x07;
 
                 // Only bit 7 changes here. The other seven bits keep the caller's values.
-                data[56] = IsOpenChannelCheck ? (byte)((data[56] & (byte)0x7F) | 0x00) : (byte)((data[56] & (byte)0x7F) | 0x80);
+                data[56] = IsOpenChannelCheck ? (byte)((data[56] & 0x7F) | 0x00) : (byte)((data[56] & 0x7F) | 0x80);
 
                 byte[] localData = GetFirstGroupBytes();
 

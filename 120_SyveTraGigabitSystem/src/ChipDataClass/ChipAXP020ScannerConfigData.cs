@@ -21,7 +21,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public override void ScanBoardPropertyConfigEx(ref Common.ScanBoardProperty scanProperty)
         {
-            scanProperty.DriverFucntion = (byte)7;
+            scanProperty.DriverFucntion = 7;
         }
 
         /// <summary>

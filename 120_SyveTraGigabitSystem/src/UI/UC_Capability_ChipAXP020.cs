@@ -344,22 +344,22 @@ namespace SyveTra.GigabitSystem.UI
                     ChipPropey.OneCodeCycle = 500;
                     // T1H becomes the cycle minus T0H, so T1L ends up equal to T0H. The result
                     // must lie in 0..769, or the NumericUpDown Value setter throws.
-                    numericUpDown_T1H.Value = (decimal)Math.Max(0, ChipPropey.OneCodeCycle - ChipPropey.T0H);
+                    numericUpDown_T1H.Value = Math.Max(0, ChipPropey.OneCodeCycle - ChipPropey.T0H);
                     break;
                 case 1://500kHZ
                     label_OneCodeCycleValue.Text = label_ZeroCodeCycleValue.Text = "2000ns";
                     ChipPropey.OneCodeCycle = 250;
-                    numericUpDown_T1H.Value = (decimal)Math.Max(0, ChipPropey.OneCodeCycle - ChipPropey.T0H);
+                    numericUpDown_T1H.Value = Math.Max(0, ChipPropey.OneCodeCycle - ChipPropey.T0H);
                     break;
                 case 2://900kHZ
                     label_OneCodeCycleValue.Text = label_ZeroCodeCycleValue.Text = "1111ns";
                     ChipPropey.OneCodeCycle = 138;
-                    numericUpDown_T1H.Value = (decimal)Math.Max(0, ChipPropey.OneCodeCycle - ChipPropey.T0H);
+                    numericUpDown_T1H.Value = Math.Max(0, ChipPropey.OneCodeCycle - ChipPropey.T0H);
                     break;
                 case 3://1.8MHZ
                     label_OneCodeCycleValue.Text = label_ZeroCodeCycleValue.Text = "556ns";
                     ChipPropey.OneCodeCycle = 69;
-                    numericUpDown_T1H.Value = (decimal)Math.Max(0, ChipPropey.OneCodeCycle - ChipPropey.T0H);
+                    numericUpDown_T1H.Value = Math.Max(0, ChipPropey.OneCodeCycle - ChipPropey.T0H);
                     break;
   
                 default:
