@@ -707,7 +707,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             List<ScanType> retList = new List<ScanType>();
             foreach (int num in allScanTypeList)
             {
-                if (Enum.IsDefined(typeof(ScanType), (int)num))
+                if (Enum.IsDefined(typeof(ScanType), num))
                 {
                     retList.Add((ScanType)Enum.Parse(typeof(ScanType), num.ToString()));
                 }

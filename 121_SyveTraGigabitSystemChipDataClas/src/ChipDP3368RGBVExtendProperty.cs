@@ -218,9 +218,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 8. Reading back multiplies by 4, so 191 is stored as 47 and reads back as 188.
             return new byte[6]
             {
-                (byte)(RemoveBadPointsRedGain/4),(byte) 8,
-                 (byte)(RemoveBadPointsGreenGain/4),(byte) 8,
-                 (byte)(RemoveBadPointsBlueGain/4),(byte) 8
+                (byte)(RemoveBadPointsRedGain/4), 8,
+                 (byte)(RemoveBadPointsGreenGain/4), 8,
+                 (byte)(RemoveBadPointsBlueGain/4), 8
             };
 
         }

@@ -376,7 +376,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // and is marked invalid, which relies on ClkAndPhase having been set.
                 if (!bValidated)
                 {
-                    float v = (float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                    float v = _clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
                     comboBox_ShiftClock.Text = v.ToString("f1");
                     SetParametesValid(SBCapNameType.CN_SBShiftClock, comboBox_ShiftClock, false);
                 }
@@ -741,9 +741,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // the fields: (coefficient + 1) / 0.4 / (125 / old cycle) / (old divider + 1). Callers
             // must update _dclkUnitCycle and _gclkfFrequencyCoefficient only after this call. For
             // example, coefficient 9, cycle 10 and divider 0 give 10 / 0.4 / 12.5 / 1 = 2.
-            decimal r_temp = (dp3368Property.RedProperty.CouplingOptimizationCoefficient + 1) / 0.4m / (125.0m / (decimal)this._dclkUnitCycle)/ (decimal)(this._gclkfFrequencyCoefficient + 1);
-            decimal g_temp = (dp3368Property.GreenProperty.CouplingOptimizationCoefficient + 1) / 0.4m / (125.0m / (decimal)this._dclkUnitCycle)/ (decimal)(this._gclkfFrequencyCoefficient + 1);
-            decimal b_temp = (dp3368Property.BlueProperty.CouplingOptimizationCoefficient + 1) / 0.4m / (125.0m / (decimal)this._dclkUnitCycle) / (decimal)(this._gclkfFrequencyCoefficient + 1);
+            decimal r_temp = (dp3368Property.RedProperty.CouplingOptimizationCoefficient + 1) / 0.4m / (125.0m / _dclkUnitCycle) / (this._gclkfFrequencyCoefficient + 1);
+            decimal g_temp = (dp3368Property.GreenProperty.CouplingOptimizationCoefficient + 1) / 0.4m / (125.0m / _dclkUnitCycle) / (this._gclkfFrequencyCoefficient + 1);
+            decimal b_temp = (dp3368Property.BlueProperty.CouplingOptimizationCoefficient + 1) / 0.4m / (125.0m / _dclkUnitCycle) / (this._gclkfFrequencyCoefficient + 1);
 
             // The factor is floored at 0.5 so a very small or negative coefficient cannot make the
             // rescaled value collapse.
