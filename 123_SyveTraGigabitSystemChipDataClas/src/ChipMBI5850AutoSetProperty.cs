@@ -267,7 +267,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             Array.Clear(scanBdProp.StandardLedModuleProp.RowsCtrlByDataGroup, 0, dataGroupCount);
             for (int i = 0; i < dataGroupCount; i++)
             {
-                scanBdProp.StandardLedModuleProp.RowsCtrlByDataGroup[i] = (byte)16;
+                scanBdProp.StandardLedModuleProp.RowsCtrlByDataGroup[i] = 16;
             }
 
             // 校正
@@ -378,7 +378,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.StandardLedModuleProp.SerialColorNum = colorCount;
             scanBdProp.StandardLedModuleProp.SerialDotsNumPerColor = dotPerColor;
 
-            CustomTransform.ByteToRGBCode((byte)6, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
+            CustomTransform.ByteToRGBCode(6, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
 
             scanBdProp.CabinetRotateAngle = RotateAngle.RotateAngle0;
 
@@ -678,13 +678,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             List<byte> subFielPerRef;
             // subFielPerRef is computed here, but this method never reads it afterwards.
-            OEFileCreator.DivideSubFieldNumPerRef(scanBdProp.LowGrayQuery, scanBdProp.GrayRealize, (int)scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields, out subFielPerRef);
+            OEFileCreator.DivideSubFieldNumPerRef(scanBdProp.LowGrayQuery, scanBdProp.GrayRealize, scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields, out subFielPerRef);
 
             int lightTime = param.ChipInfo.ScanBdCap.LightTimePerSubField;
 
             // The OE table is written before SubFields is reset to 1 below, so the file uses the
             // sub-field count that was already in place.
-            OEFileCreator.SaveAsOETableFile(ConstValue.TEMP_OE_FILE, scanBdProp.GrayRealize, scanBdProp.LowGrayQuery, (int)scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields);
+            OEFileCreator.SaveAsOETableFile(ConstValue.TEMP_OE_FILE, scanBdProp.GrayRealize, scanBdProp.LowGrayQuery, scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields);
 
             scanBdProp.TotalUnitNum = totalunitNumPerSubField;
 

@@ -123,7 +123,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // The field is 7 bits wide; larger values are truncated after the clamp, so 130
                 // stores 2 and 129 stores 1, which then reads as 2.
-                UInt16 data = (UInt16)value;
+                UInt16 data = value;
                 if (data < 2)
                 {
                     data = 2;
@@ -149,7 +149,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                UInt16 data = (UInt16)value;
+                UInt16 data = value;
                 // Values above 31 are truncated after the clamp; for example 33 stores 1 and reads
                 // back as 2.
                 if (data < 2)

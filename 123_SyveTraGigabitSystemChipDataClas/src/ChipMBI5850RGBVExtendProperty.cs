@@ -466,7 +466,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 MBI5759ICVLED[i] = (uint)(iCVLEDValueFromRead[i * 4 + 2] << 24) |
                                         (uint)(iCVLEDValueFromRead[i * 4 + 3] << 16) |
                                         (uint)(iCVLEDValueFromRead[i * 4 + 0] << 8) |
-                                        (uint)(iCVLEDValueFromRead[i * 4 + 1]);
+                                        iCVLEDValueFromRead[i * 4 + 1];
             }
             return true;
         }
@@ -493,7 +493,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 MBI5759ICVLED[i] = (uint)(customByte[i * 4 + 3] << 24) |
                                         (uint)(customByte[i * 4 + 2] << 16) |
                                         (uint)(customByte[i * 4 + 1] << 8) |
-                                        (uint)(customByte[i * 4 + 0]);
+                                        customByte[i * 4 + 0];
             }
             return true;
         }

@@ -346,7 +346,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // ExcessiveTime is scaled by 4 here, but in GetBrightEfficiency the scaling is on the
             // blank count instead.
             ushort excessiveTime = (ushort)(extendProperty.ChipMBI5850ExtendProperty.ExcessiveTime * 4);
-            int blankUnitNum = (int)extendProperty.ChipMBI5850ExtendProperty.BlankUnitNumPerScan;
+            int blankUnitNum = extendProperty.ChipMBI5850ExtendProperty.BlankUnitNumPerScan;
 
             //目标灰阶个数（125为Hz数）
             float m = 125.0f * (_fieldPeriod - _fieldWaitTime) * 1000.0f;
@@ -358,7 +358,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             float j = _dclkUnitCycle * 2 * _scanCount;
 
             //M与gclk比值
-            float p = ((float)extendProperty.ChipMBI5850ExtendProperty.M / (float)(extendProperty.ChipMBI5850ExtendProperty.N
+            float p = (extendProperty.ChipMBI5850ExtendProperty.M / (float)(extendProperty.ChipMBI5850ExtendProperty.N
                     * extendProperty.ChipMBI5850ExtendProperty.DVI));
 
             // Refreshes per field equal the usable clocks times the GCLK ratio, divided by the
@@ -377,7 +377,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ChipMBI5850RGBVExtendProperty extendProperty)
         {
             //空白点时间
-            float excessiveTime = (float)extendProperty.ChipMBI5850ExtendProperty.ExcessiveTime;
+            float excessiveTime = extendProperty.ChipMBI5850ExtendProperty.ExcessiveTime;
 
             //空白点个数
             float blankUnitNum = (float)extendProperty.ChipMBI5850ExtendProperty.BlankUnitNumPerScan * 4;
@@ -386,7 +386,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             float a = (float)((_fieldPeriod - _fieldWaitTime) / _fieldPeriod);
 
             //每场每扫描亮度所占0时钟待数比=亮度所占0待数时间/目标待数时间
-            float b = _totalGclkUnitNumPerScan / ((float)_totalGclkUnitNumPerScan
+            float b = _totalGclkUnitNumPerScan / (_totalGclkUnitNumPerScan
                 + (float)excessiveTime + (float)blankUnitNum);
 
             // The field share multiplied by the refresh share, e.g. 0.994 times 0.9 gives about
