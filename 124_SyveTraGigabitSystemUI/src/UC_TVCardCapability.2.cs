@@ -331,7 +331,7 @@ namespace SyveTra.GigabitSystem.UI
             label_PixelColsValue.Text = tempLedModuleProp.ModulePixelCols.ToString();
 
             //驱动芯片类型
-            label_DriverTypeValue.Text = ((Common.ChipType)tempLedModuleProp.DriverChipType).ToString();
+            label_DriverTypeValue.Text = tempLedModuleProp.DriverChipType.ToString();
             //OE极性
             label_OEPolarityValue.Text = OEPolarity[(int)tempLedModuleProp.OEPolarity].ToString();
             //数据方向
