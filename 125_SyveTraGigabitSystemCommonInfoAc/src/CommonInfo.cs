@@ -74,7 +74,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                     cabinetInfo.YPos = curCabinetInfo.Position.Y;
                     cabinetInfo.Width = (UInt32)curCabinetInfo.Size.Width;
                     cabinetInfo.Height = (UInt32)curCabinetInfo.Size.Height;
-                    cabinetInfo.GroupID = (byte)0;
+                    cabinetInfo.GroupID = 0;
                     cabinetInfo.RowIndexInScreen = curCabinetInfo.Position.RowIndexInScreen;
                     cabinetInfo.ColIndexInScreen = curCabinetInfo.Position.ColIndexInScreen;
                     cabinetInfo.DviIndex = 0;

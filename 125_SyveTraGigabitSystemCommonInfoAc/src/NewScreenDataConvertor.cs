@@ -367,7 +367,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                     SimpleLEDDisplayInfo simpleDispConfig = new SimpleLEDDisplayInfo(pixelColsInScanBd, pixelRowsInScanBd,
                         scanBdColsInScreen, scanBdRowsInScreen, portColsInSender, portRowsInSender,
                        senderID, x, y, vMode, portInfoList);
-                    screenDataInEditZoneList.Add(simpleDispConfig as ILEDDisplayInfo);
+                    screenDataInEditZoneList.Add(simpleDispConfig);
                 }
 
                 if (screenType == LEDDisplyType.NormalScreen)/*普通 显示屏配置*/

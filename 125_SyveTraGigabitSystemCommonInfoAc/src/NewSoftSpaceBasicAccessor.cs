@@ -698,7 +698,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                 SystemLogCtrl.Error("ReadFileCompressData _fileInfoList is error.");
                 return;
             }
-            uint addr = (uint)_fileInfoList[currReadFileIndex].Addr;
+            uint addr = _fileInfoList[currReadFileIndex].Addr;
             uint length = (uint)_fileInfoList[currReadFileIndex].DestLength;
             UInt16 addrH = (UInt16)(addr >> 16);
             UInt16 addrL = (UInt16)(addr);
@@ -914,17 +914,17 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
             }
             if (readRequest.Tag == "ReadVirtualMapAddrNewData")
             {
-                _virtualModeParams.VirtualMapNew = (int)readRequest.Data[0];
+                _virtualModeParams.VirtualMapNew = readRequest.Data[0];
                 ReadVirtualModeAddrNewData(readParam);
             }
             else if (readRequest.Tag == "ReadVirtualModeAddrNewData")
             {
-                _virtualModeParams.SubpixelModeNew = (int)readRequest.Data[0];
+                _virtualModeParams.SubpixelModeNew = readRequest.Data[0];
                 ReadVirtualLightModeAddrNewData(readParam);
             }
             else if (readRequest.Tag == "ReadVirtualLightModeAddrNewData")
             {
-                _virtualModeParams.RGBModeNew = (int)readRequest.Data[0];
+                _virtualModeParams.RGBModeNew = readRequest.Data[0];
                 NotifyReadResult(new CommonInfoCompeleteArgs(CommonInfoCompeleteResult.Success), readParam.Callback);
             }
         }

@@ -169,7 +169,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                 int len = 4;
                 // Device 0 is read first. The reply goes to OnReadSpaceTypeCompleted, not
                 // RequestComplete.
-                PackageRequestReadData readRequest = new PackageRequestReadData(_selectedPortName, (byte)0xFE
+                PackageRequestReadData readRequest = new PackageRequestReadData(_selectedPortName, 0xFE
                                         , 0, 0, 0, 0, offset1, offset2, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", len, null, OnReadSpaceTypeCompleted);
                 _serverProxy.SendRequestReadData(readRequest);
 
@@ -273,7 +273,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                 // completion lambda releases.
                 var locker = new AutoResetEvent(false);
                 // 广播清除所有发送卡的显示区数量
-                PackageRequestWriteData writeRequest = new PackageRequestWriteData(_selectedPortName, (byte)0xFE
+                PackageRequestWriteData writeRequest = new PackageRequestWriteData(_selectedPortName, 0xFE
                                         , SystemAddress.SENDER_BROADCAST_ADDRESS, 0, SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS
                                         , offset, len, 0, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT, "", false, new byte[4], 4, null
                                         , (s, e) => locker.Set());
@@ -507,7 +507,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
             ledDisplayInfo = ReplaceSimpleScreenToStandardScreen(ledDisplayInfo);
             // The object cast forces a reference comparison instead of any == defined on
             // GraphicsDVIPortInfo.
-            if (ledDisplayInfo == null || (object)dviInfo == null || modulationInfo == null)
+            if (ledDisplayInfo == null || dviInfo == null || modulationInfo == null)
             {
             	 string strInfo = "没有屏信息！"; 
                 OutputDebugInfo(strInfo);
@@ -832,7 +832,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                 ushort offset1 = (ushort)(tmp >> 16);
                 ushort offset2 = ((ushort)tmp);
                 int len = 4;
-                PackageRequestReadData readRequest = new PackageRequestReadData(_selectedPortName, (byte)0xFE
+                PackageRequestReadData readRequest = new PackageRequestReadData(_selectedPortName, 0xFE
                                         , (byte)_curSender, 0, 0, 0, offset1, offset2, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", len, null, OnReadSpaceTypeCompleted);
                 _serverProxy.SendRequestReadData(readRequest);
             }
@@ -1030,13 +1030,13 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                                 byte sumCol = 0;
                                 ushort scanBoardPixelCount = (ushort)((dataInfo[7] << 8) + dataInfo[6]);
                                 ushort scanBoardColCount = (ushort)((dataInfo[9] << 8) + dataInfo[8]);
-                                ushort scanBoardRowCount = (ushort)dataInfo[10];
-                                ushort scanBoardRowPoint = (ushort)dataInfo[11];
+                                ushort scanBoardRowCount = dataInfo[10];
+                                ushort scanBoardRowPoint = dataInfo[11];
 
                                 List<SimpleLEDDisplayInfo.PortScanBoardInfo> portScanBoardInfoList = new List<SimpleLEDDisplayInfo.PortScanBoardInfo>();
 
                                 // portAmount
-                                int portAmount = (int)((dataInfo[14] << 8) + dataInfo[13]);
+                                int portAmount = (dataInfo[14] << 8) + dataInfo[13];
                                 // Port amount comes from bytes 13..14 and the connect type from
                                 // byte 12. Zero port amount, row point or row count is rejected
                                 // here because all three are used as divisors below.
@@ -1048,9 +1048,9 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                                 // Example: row count 4 and row point 8 give 32. With port amount
                                 // 16, that is 2 full blocks and a remainder of 0. With port amount
                                 // 12, it is 2 full blocks and a remainder of 8.
-                                int pixelAmount = (int)(scanBoardRowCount * scanBoardRowPoint);
-                                int oneBlockPixelAmount = (int)(pixelAmount / portAmount);
-                                int lastBlockPixelAmount = (int)(pixelAmount % portAmount);
+                                int pixelAmount = scanBoardRowCount * scanBoardRowPoint;
+                                int oneBlockPixelAmount = pixelAmount / portAmount;
+                                int lastBlockPixelAmount = pixelAmount % portAmount;
                                 ScanBoardConnectType connectType = this.GetScanBoardConnectType(dataInfo[12]);
 
                                 // In horizontal modes the port amount must be a multiple of the
@@ -1253,7 +1253,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                                 // This relies on the entry added in ReadTVCardScanbordInfo for the
                                 // same card.
                                 _tvCardScreenInfo.ScanBoardRegionInfoList[request.DesAddr].Width = (ushort)width;
-                                ReadTVCardScanbordInfo((byte)(request.DesAddr), ReadTVCardHeightTag);
+                                ReadTVCardScanbordInfo(request.DesAddr, ReadTVCardHeightTag);
                             }
                             else
                             {
@@ -1270,7 +1270,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                             {
                                 OutputDebugInfo("解析到的TVCard的高度为：" + height.ToString() + "开始读TVCardOffsetX");
                                 _tvCardScreenInfo.ScanBoardRegionInfoList[request.DesAddr].Height = (ushort)height;
-                                ReadTVCardScanbordInfo((byte)(request.DesAddr), ReadTVCardOffsetXTag);
+                                ReadTVCardScanbordInfo(request.DesAddr, ReadTVCardOffsetXTag);
                             }
                             else
                             {
@@ -1290,7 +1290,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                                 // do likewise.
                                 _tvCardScreenInfo.ScanBoardRegionInfoList[request.DesAddr].X = (ushort)offset;
                                 _tvCardScreenInfo.ScanBoardRegionInfoList[request.DesAddr].XInPort = (ushort)offset;
-                                ReadTVCardScanbordInfo((byte)(request.DesAddr), ReadTVCardOffsetYTag);
+                                ReadTVCardScanbordInfo(request.DesAddr, ReadTVCardOffsetYTag);
                             }
                             else
                             {

@@ -862,8 +862,8 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                                 tempSbInfo.Width = (ushort)(byteScreenInfo[scanBdPos + 12] + (byteScreenInfo[scanBdPos + 13] << 8));
                                 tempSbInfo.Height = (ushort)(byteScreenInfo[scanBdPos + 14] + (byteScreenInfo[scanBdPos + 15] << 8));
 
-                                tempSbInfo.RowIndexInScreen = (int)tempSbInfo.YInPort;
-                                tempSbInfo.ColIndexInScreen = (int)tempSbInfo.XInPort;
+                                tempSbInfo.RowIndexInScreen = tempSbInfo.YInPort;
+                                tempSbInfo.ColIndexInScreen = tempSbInfo.XInPort;
 
                                 // This layout uses 16 bytes per board, so DVIIndex keeps its
                                 // default.
@@ -936,7 +936,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
             // + 80 = 213 bytes.
             headData[0] = (byte)ScreenInfoAccessor.ScrAdjustParamsVer;
             headData[1] = (byte)(ScreenInfoAccessor.ScrAdjustParamsVer >> 8);
-            headData[132] = (byte)screenCount;
+            headData[132] = screenCount;
 
             int pos = 133;
             for (int i = 0; i < screenCount; i++)
@@ -1602,13 +1602,13 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
             //检查：如果offset和count超出数组长度，直接返回0
             if (offset + count > array.Length)
             {
-                return (ushort)crc; ;
+                return crc; ;
             }
             for (int i = 0; i < count; i++)
             {
                 crc += array[offset + i];
             }
-            return (ushort)crc;
+            return crc;
         }
 
         /// <summary>
@@ -1620,7 +1620,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
         {
             // Undefined zoom values fall back to OneToOne instead of failing.
             ZoomType t = ZoomType.None;
-            if (Enum.IsDefined(typeof(ZoomType), (int)data))
+            if (Enum.IsDefined(typeof(ZoomType), data))
             {
                 t = (ZoomType)Enum.Parse(typeof(ZoomType), data.ToString());
             }

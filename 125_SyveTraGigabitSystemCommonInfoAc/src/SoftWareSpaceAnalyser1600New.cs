@@ -371,7 +371,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
 
                 dVIExtendSaveInfo.Length = BitConverter.ToUInt16(len, 0);
                 dVIExtendSaveInfo.JsonBytes=new byte[dVIExtendSaveInfo.Length];
-                Array.Copy(byteScreenInfo, (start+2), dVIExtendSaveInfo.JsonBytes, 0, (int)dVIExtendSaveInfo.Length);
+                Array.Copy(byteScreenInfo, (start+2), dVIExtendSaveInfo.JsonBytes, 0, dVIExtendSaveInfo.Length);
                 
                 return dVIExtendSaveInfo;
             }
