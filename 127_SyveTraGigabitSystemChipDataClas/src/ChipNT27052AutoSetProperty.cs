@@ -263,7 +263,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.VirRedNoCorrectionAttenuation = temp;
             scanBdProp.RowChangePoint = 3;
             scanBdProp.CtrlEndPoint = 9; 
-            scanBdProp.LowGrayCompensation = (byte)0;
+            scanBdProp.LowGrayCompensation = 0;
             scanBdProp.LowGrayQuery = LowGrayQueryMode.Query0;
             scanBdProp.AddrExtend = 0;
             scanBdProp.TwentyDataGroupEnable = false;
@@ -421,11 +421,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // by columns.
             if (scanBdProp.ModCascadeType == ModuleCascadeDiretion.DownToUp || scanBdProp.ModCascadeType == ModuleCascadeDiretion.UpToDown)
             {
-                scanBdProp.PhysicalDataGroupNum = scanBdProp.StandardLedModuleProp.DataGroup * (int)scanBdProp.ModuleRows; ;
+                scanBdProp.PhysicalDataGroupNum = scanBdProp.StandardLedModuleProp.DataGroup * scanBdProp.ModuleRows; ;
             }
             else
             {
-                scanBdProp.PhysicalDataGroupNum = scanBdProp.StandardLedModuleProp.DataGroup * (int)scanBdProp.ModuleCols; 
+                scanBdProp.PhysicalDataGroupNum = scanBdProp.StandardLedModuleProp.DataGroup * scanBdProp.ModuleCols; 
             }
             //是否普通类型模组
             if (isNormalMod)
@@ -448,7 +448,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 if (scanBdProp.StandardLedModuleProp.ScreenDriveType == ScreenDriveType.FourPixelOneOE && scanBdProp.StandardLedModuleProp.SerialColorNum != 0)
                 {
-                    scanBdProp.StandardLedModuleProp.TotalPointInTable = channelPerChip * energePerScan / (int)scanBdProp.StandardLedModuleProp.SerialColorNum;
+                    scanBdProp.StandardLedModuleProp.TotalPointInTable = channelPerChip * energePerScan / scanBdProp.StandardLedModuleProp.SerialColorNum;
                 }
             }
 
@@ -500,7 +500,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (totalUnitsPerSubfield <= loadUnitsPerSubfield)
             {
                 scanBdProp.RefNumPerVs = 1;
-                param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, (float)60);
+                param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
                 totalUnitsPerSubfield = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
             if (scanBdProp.ChipPropey is ChipNT27052RGBVExtendProperty)

@@ -75,7 +75,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Subfiled 0..3 gives 16, 32, 64 or 128, plus SUB_ADD. For example, Subfiled 2 with
             // SUB_ADD 0 gives 64.
-            return (int)(Math.Pow(2, extendProp.Subfiled) * 16) + (int)extendProp.SUB_ADD;
+            return (int)(Math.Pow(2, extendProp.Subfiled) * 16) + extendProp.SUB_ADD;
         }
         /// <summary>
         ///  Num_G20220207修改计算理论gclk数
@@ -198,7 +198,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             float Num_rf = (Num_Total - Num_a - Num_b) / (this._scanCount * this._refNumPerVs * 2 + (this._refNumPerVs));
 
-            return (int)this._m1TranCntNum;
+            return _m1TranCntNum;
         }
 
         /// <summary>

@@ -90,7 +90,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)0;
+                return 0;
             }
         }
         public byte ScanType
@@ -105,7 +105,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // A 2-bit field in register 4, so the range is 0..3. GetRefNumPerVs turns it into 16
             // << Subfiled refreshes.
             get { return (byte)UShortOperation.GetBitsValue(BlueProperty.RegValue[4], 5, 4); }
-            set { SetRegDefaultValue(4, (ushort)value, 5, 4); }
+            set { SetRegDefaultValue(4, value, 5, 4); }
         }
         /// <summary>
         /// N

@@ -294,7 +294,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // When no table entry matches, the text is computed from the clock set through
                     // ClkAndPhase, so that must be assigned before this runs.
-                    float theoryValue = (float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                    float theoryValue = _clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
                     comboBox_ShiftClock.Text = theoryValue.ToString("f1");
                 }            
             }
@@ -503,12 +503,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             if (_scanBdProperty != null)
             {
-                SetNumericUpDownControlValue(numericUpDown_PLLM, (int)rgb.Pll_M);
-                SetNumericUpDownControlValue(numericUpDown_PLLN, (int)rgb.Pll_N);
-                SetNumericUpDownControlValue(numericUpDown_PLLP, (int)rgb.Pll_P);
+                SetNumericUpDownControlValue(numericUpDown_PLLM, rgb.Pll_M);
+                SetNumericUpDownControlValue(numericUpDown_PLLN, rgb.Pll_N);
+                SetNumericUpDownControlValue(numericUpDown_PLLP, rgb.Pll_P);
 
-                SetNumericUpDownControlValue(numericUpDown_GCLK_ADD, (int)rgb.GCLK_ADD);
-                SetNumericUpDownControlValue(numericUpDown_SUB_ADD, (int)rgb.SUB_ADD);
+                SetNumericUpDownControlValue(numericUpDown_GCLK_ADD, rgb.GCLK_ADD);
+                SetNumericUpDownControlValue(numericUpDown_SUB_ADD, rgb.SUB_ADD);
             }
 
         }
