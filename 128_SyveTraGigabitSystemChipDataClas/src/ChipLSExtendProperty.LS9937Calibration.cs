@@ -241,7 +241,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int vol = 0;
 
                 SDK.Get9001HBitMode(&vol);
-                this.CouplingOptimization = (int)vol;
+                this.CouplingOptimization = vol;
             }
             catch (Exception e)
             {

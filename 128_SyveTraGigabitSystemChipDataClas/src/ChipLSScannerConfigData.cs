@@ -29,7 +29,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 scanProperty.ShiftUnitNum = scanProperty.PointNumberPerDriver;
                 scanProperty.LogicalShiftUnitNum = scanProperty.PointNumberPerDriver;
-                (scanProperty.ChipPropey as ChipLSExtendProperty).ReadParamaters(false, (DecodeType)scanProperty.StandardLedModuleProp.DecType);
+                (scanProperty.ChipPropey as ChipLSExtendProperty).ReadParamaters(false, scanProperty.StandardLedModuleProp.DecType);
                 (scanProperty.ChipPropey as ChipLSExtendProperty).UpdateParamaters(true);
                 (scanProperty.ChipPropey as ChipLSExtendProperty).SetGammaMaxAndGrayDepth(scanProperty);
             }

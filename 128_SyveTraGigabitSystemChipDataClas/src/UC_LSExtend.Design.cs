@@ -564,7 +564,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.crystalButton_Test.Size = new System.Drawing.Size(75, 25);
             this.crystalButton_Test.TabIndex = 431;
             this.crystalButton_Test.Text = "检测";
-            this.crystalButton_Test.Transparency = ((byte)(50));
+            this.crystalButton_Test.Transparency = 50;
             this.crystalButton_Test.UseVisualStyleBackColor = false;
             this.crystalButton_Test.Click += new System.EventHandler(this.crystalButton_Test_Click);
             // 
@@ -979,7 +979,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.crystalButton_DefaultGamma.Size = new System.Drawing.Size(43, 20);
             this.crystalButton_DefaultGamma.TabIndex = 348;
             this.crystalButton_DefaultGamma.Text = "默认";
-            this.crystalButton_DefaultGamma.Transparency = ((byte)(50));
+            this.crystalButton_DefaultGamma.Transparency = 50;
             this.crystalButton_DefaultGamma.UseVisualStyleBackColor = false;
             this.crystalButton_DefaultGamma.Click += new System.EventHandler(this.crystalButton_DefaultGamma_Click);
             // 
@@ -1225,8 +1225,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // groupBox_Gain
             // 
-            this.groupBox_Gain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox_Gain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_Gain.Controls.Add(this.checkBox_GainSynchronous);
             this.groupBox_Gain.Controls.Add(this.label_BGainUnit);
             this.groupBox_Gain.Controls.Add(this.label_GGainUnit);
@@ -1260,7 +1260,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // label_BGainUnit
             // 
-            this.label_BGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_BGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_BGainUnit.AutoSize = true;
             this.label_BGainUnit.Location = new System.Drawing.Point(682, 83);
             this.label_BGainUnit.Name = "label_BGainUnit";
@@ -1270,7 +1270,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // label_GGainUnit
             // 
-            this.label_GGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_GGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_GGainUnit.AutoSize = true;
             this.label_GGainUnit.Location = new System.Drawing.Point(682, 55);
             this.label_GGainUnit.Name = "label_GGainUnit";
@@ -1280,7 +1280,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // label_RGainUnit
             // 
-            this.label_RGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_RGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_RGainUnit.AutoSize = true;
             this.label_RGainUnit.Location = new System.Drawing.Point(682, 23);
             this.label_RGainUnit.Name = "label_RGainUnit";
@@ -1290,7 +1290,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // floatNumberTextbox_BlueGain
             // 
-            this.floatNumberTextbox_BlueGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_BlueGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_BlueGain.Location = new System.Drawing.Point(632, 78);
             this.floatNumberTextbox_BlueGain.Name = "floatNumberTextbox_BlueGain";
             this.floatNumberTextbox_BlueGain.Size = new System.Drawing.Size(44, 21);
@@ -1301,7 +1301,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // floatNumberTextbox_GreenGain
             // 
-            this.floatNumberTextbox_GreenGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_GreenGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_GreenGain.Location = new System.Drawing.Point(631, 49);
             this.floatNumberTextbox_GreenGain.Name = "floatNumberTextbox_GreenGain";
             this.floatNumberTextbox_GreenGain.Size = new System.Drawing.Size(45, 21);
@@ -1312,7 +1312,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // floatNumberTextbox_RedGain
             // 
-            this.floatNumberTextbox_RedGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_RedGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_RedGain.Location = new System.Drawing.Point(632, 21);
             this.floatNumberTextbox_RedGain.Name = "floatNumberTextbox_RedGain";
             this.floatNumberTextbox_RedGain.Size = new System.Drawing.Size(44, 21);
@@ -1356,8 +1356,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // hScrollBar_BGain
             // 
-            this.hScrollBar_BGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_BGain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_BGain.LargeChange = 1;
             this.hScrollBar_BGain.Location = new System.Drawing.Point(40, 78);
             this.hScrollBar_BGain.Name = "hScrollBar_BGain";
@@ -1368,8 +1368,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // hScrollBar_GGain
             // 
-            this.hScrollBar_GGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_GGain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_GGain.LargeChange = 1;
             this.hScrollBar_GGain.Location = new System.Drawing.Point(40, 50);
             this.hScrollBar_GGain.Name = "hScrollBar_GGain";
@@ -1380,8 +1380,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // hScrollBar_RGain
             // 
-            this.hScrollBar_RGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_RGain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_RGain.LargeChange = 1;
             this.hScrollBar_RGain.Location = new System.Drawing.Point(40, 20);
             this.hScrollBar_RGain.Name = "hScrollBar_RGain";
@@ -2011,7 +2011,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.crystalButton_Conpensate.Size = new System.Drawing.Size(43, 20);
             this.crystalButton_Conpensate.TabIndex = 311;
             this.crystalButton_Conpensate.Text = "默认";
-            this.crystalButton_Conpensate.Transparency = ((byte)(50));
+            this.crystalButton_Conpensate.Transparency = 50;
             this.crystalButton_Conpensate.UseVisualStyleBackColor = false;
             this.crystalButton_Conpensate.Click += new System.EventHandler(this.crystalButton_Conpensate_Click);
             // 
@@ -2139,7 +2139,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.crystalButton_LineClockPhaseDefual.Size = new System.Drawing.Size(43, 20);
             this.crystalButton_LineClockPhaseDefual.TabIndex = 312;
             this.crystalButton_LineClockPhaseDefual.Text = "默认";
-            this.crystalButton_LineClockPhaseDefual.Transparency = ((byte)(50));
+            this.crystalButton_LineClockPhaseDefual.Transparency = 50;
             this.crystalButton_LineClockPhaseDefual.UseVisualStyleBackColor = false;
             this.crystalButton_LineClockPhaseDefual.Click += new System.EventHandler(this.crystalButton_LineClockPhaseDefual_Click);
             // 
@@ -2461,7 +2461,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.crystalButton_SewndData.Size = new System.Drawing.Size(85, 28);
             this.crystalButton_SewndData.TabIndex = 315;
             this.crystalButton_SewndData.Text = "发送";
-            this.crystalButton_SewndData.Transparency = ((byte)(50));
+            this.crystalButton_SewndData.Transparency = 50;
             this.crystalButton_SewndData.UseVisualStyleBackColor = false;
             this.crystalButton_SewndData.Click += new System.EventHandler(this.crystalButton_SewndData_Click);
             // 

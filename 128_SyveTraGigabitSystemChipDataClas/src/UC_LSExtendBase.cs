@@ -102,10 +102,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The guard stops the four StartColor handlers from calling UpdateStartColor again
             // while the values are copied in.
             _isChangeValue = true;
-            numericUpDown_StartColorOne.Value = (decimal)lsData.StartColorOne;
-            numericUpDown_StartColorTwo.Value = (decimal)lsData.StartColorTwo;
-            numericUpDown_StartColorThree.Value = (decimal)lsData.StartColorThree;
-            numericUpDown_StartColorFour.Value = (decimal)lsData.StartColorFour;
+            numericUpDown_StartColorOne.Value = lsData.StartColorOne;
+            numericUpDown_StartColorTwo.Value = lsData.StartColorTwo;
+            numericUpDown_StartColorThree.Value = lsData.StartColorThree;
+            numericUpDown_StartColorFour.Value = lsData.StartColorFour;
             _isChangeValue = false;
         }
 
