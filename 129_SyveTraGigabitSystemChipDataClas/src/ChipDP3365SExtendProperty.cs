@@ -180,7 +180,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     return _couplingOptimizationCoefficient;
                 }
-                return (decimal)UShortOperation.GetBitsValue(RegValue[4], 7, 3);
+                return RegValue[4].GetBitsValue(7, 3);
             }
             set { _couplingOptimizationCoefficient = value; RegValue[4] = UShortOperation.SetBitsValue(RegValue[4], 7, 3, (ushort)value); }
         }
@@ -350,7 +350,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // RegValue[7] bits 4–0, which GammaSmoothB also covers.
             get { return (byte)UShortOperation.GetBitsValue(RegValue[7], 4, 0); }
-            set { RegValue[7] = UShortOperation.SetBitsValue(RegValue[7], 4, 0, (ushort)value); }
+            set { RegValue[7] = UShortOperation.SetBitsValue(RegValue[7], 4, 0, value); }
         }
 
         /// <summary>
@@ -401,7 +401,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte CouplingOptimizationTwo                                                    //12（4：0）
         {
             get { return (byte)UShortOperation.GetBitsValue(RegValue[12], 4, 0); }
-            set { RegValue[12] = UShortOperation.SetBitsValue(RegValue[12], 4, 0, (ushort)value); }
+            set { RegValue[12] = UShortOperation.SetBitsValue(RegValue[12], 4, 0, value); }
         }
 
         /// <summary>
@@ -462,7 +462,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte LowGrayPittingOptimization                                             //8（2：1）
         {
             get { return (byte)UShortOperation.GetBitsValue(RegValue[8], 2, 1); }
-            set { RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 2, 1, (ushort)value); }
+            set { RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 2, 1, value); }
         }
 
         /// <summary>
@@ -503,7 +503,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte ConstantCurrentOutputInflectPointLevel                                             //9（7：5）
         {
             get { return (byte)UShortOperation.GetBitsValue(RegValue[9], 7, 5); }
-            set { RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], 7, 5, (ushort)value); }
+            set { RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], 7, 5, value); }
         }
 
         /// <summary>
@@ -515,7 +515,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte EliminateShadowLevel                                             //9（4：0）
         {
             get { return (byte)UShortOperation.GetBitsValue(RegValue[9], 4, 0); }
-            set { RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], 4, 0, (ushort)value); }
+            set { RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], 4, 0, value); }
         }
 
         /// <summary>
@@ -538,7 +538,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte CouplingOptimizationLevel                                             //11（4：0）
         {
             get { return (byte)UShortOperation.GetBitsValue(RegValue[11], 4, 0); }
-            set { RegValue[11] = UShortOperation.SetBitsValue(RegValue[11], 4, 0, (ushort)value); }
+            set { RegValue[11] = UShortOperation.SetBitsValue(RegValue[11], 4, 0, value); }
         }
 
         /// <summary>
@@ -552,7 +552,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get { return UShortOperation.GetBitsValue(RegValue[5], 7, 0) != 0x00; }
             // true writes back GammaSmooth, which reads this same field, so it keeps the current
             // coefficient. false clears GammaSmoothR to 0.
-            set { RegValue[5] = UShortOperation.SetBitsValue(RegValue[5], 7, 0, value ? (ushort)GammaSmooth : (ushort)0x00); }
+            set { RegValue[5] = UShortOperation.SetBitsValue(RegValue[5], 7, 0, value ? GammaSmooth : (ushort)0x00); }
         }
 
         /// <summary>
@@ -565,7 +565,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // 7-bit field, so only 0–127 read back.
             get { return (byte)UShortOperation.GetBitsValue(RegValue[13], 6, 0); }
-            set { RegValue[13] = UShortOperation.SetBitsValue(RegValue[13], 6, 0, (ushort)value); }
+            set { RegValue[13] = UShortOperation.SetBitsValue(RegValue[13], 6, 0, value); }
         }
     }
 }

@@ -318,7 +318,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                VRedProperty.RegValue[8] = UShortOperation.SetBitsValue(VRedProperty.RegValue[8], 7, 0, (ushort)value);
+                VRedProperty.RegValue[8] = UShortOperation.SetBitsValue(VRedProperty.RegValue[8], 7, 0, value);
             }
         }
         /// <summary>
@@ -332,7 +332,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                VRedProperty.RegValue[9] = UShortOperation.SetBitsValue(VRedProperty.RegValue[9], 7, 0, (ushort)value);
+                VRedProperty.RegValue[9] = UShortOperation.SetBitsValue(VRedProperty.RegValue[9], 7, 0, value);
             }
         }
         #endregion
@@ -709,7 +709,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnore]
         public int RedGain
         {
-            get { return (int)RedProperty.CurrentGain; }
+            get { return RedProperty.CurrentGain; }
             // The byte cast truncates, so 300 is stored as 44. These wrappers are XML-ignored
             // because the per-colour public fields already serialize the values.
             set { RedProperty.CurrentGain = (byte)value; }
@@ -718,49 +718,49 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnore]
         public int GreenGain
         {
-            get { return (int)GreenProperty.CurrentGain; }
+            get { return GreenProperty.CurrentGain; }
             set { GreenProperty.CurrentGain = (byte)value; }
         }
 
         [XmlIgnore]
         public int BlueGain
         {
-            get { return (int)BlueProperty.CurrentGain; }
+            get { return BlueProperty.CurrentGain; }
             set { BlueProperty.CurrentGain = (byte)value; }
         }
 
         [XmlIgnore]
         public int VRedGain
         {
-            get { return (int)VRedProperty.CurrentGain; }
+            get { return VRedProperty.CurrentGain; }
             set { VRedProperty.CurrentGain = (byte)value; }
         }
 
         [XmlIgnore]
         public int RedGainNo
         {
-            get { return (int)RedProperty.CurrentGainNo; }
+            get { return RedProperty.CurrentGainNo; }
             set { RedProperty.CurrentGainNo = (byte)value; }
         }
 
         [XmlIgnore]
         public int GreenGainNo
         {
-            get { return (int)GreenProperty.CurrentGainNo; }
+            get { return GreenProperty.CurrentGainNo; }
             set { GreenProperty.CurrentGainNo = (byte)value; }
         }
 
         [XmlIgnore]
         public int BlueGainNo
         {
-            get { return (int)BlueProperty.CurrentGainNo; }
+            get { return BlueProperty.CurrentGainNo; }
             set { BlueProperty.CurrentGainNo = (byte)value; }
         }
 
         [XmlIgnore]
         public int VRedGainNo
         {
-            get { return (int)VRedProperty.CurrentGainNo; }
+            get { return VRedProperty.CurrentGainNo; }
             set { VRedProperty.CurrentGainNo = (byte)value; }
         }
 
@@ -790,7 +790,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                VRedProperty.RegValue[2] = UShortOperation.SetBitsValue(VRedProperty.RegValue[2], 7, 0, (ushort)value);
+                VRedProperty.RegValue[2] = UShortOperation.SetBitsValue(VRedProperty.RegValue[2], 7, 0, value);
             }
         }
         /// <summary>
@@ -804,7 +804,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                VRedProperty.RegValue[3] = UShortOperation.SetBitsValue(VRedProperty.RegValue[3], 7, 0, (ushort)value);
+                VRedProperty.RegValue[3] = UShortOperation.SetBitsValue(VRedProperty.RegValue[3], 7, 0, value);
             }
         }
 

@@ -87,12 +87,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 _extendProperty.HighGrayIndependentRefresh = 0x02;
                 // This uses the same address and group index as SendFifthReg.
-                SendRegDataToHW((uint)33554776, _extendProperty.GetRegDataByIndex(10), "");
+                SendRegDataToHW(33554776, _extendProperty.GetRegDataByIndex(10), "");
             }
 
             //发送 Reg4
             var data = _extendProperty.GetFourthGroupBytes();
-            uint address1 = (uint)33554677;
+            uint address1 = 33554677;
             // A null group is skipped and nothing is reported. Reg0 is still attempted afterwards.
             if (data != null)
             {
@@ -101,7 +101,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             //发送Reg0
             var data2 = _extendProperty.GetRegDataByIndex(0);
-            uint address2 = (uint)33554573;
+            uint address2 = 33554573;
             if (data2 != null)
             {
                 // This matches SendFirstReg in address, data and tag.
@@ -113,7 +113,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void SendFirstReg()
         {
-            SendRegDataToHW((uint)33554573, _extendProperty.GetRegDataByIndex(0), "SendFirstReg");
+            SendRegDataToHW(33554573, _extendProperty.GetRegDataByIndex(0), "SendFirstReg");
         }
         /// <summary>
         /// 发送第二组寄存器
@@ -122,14 +122,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Group indices do not follow the group names. Second uses index 1, third uses 9 and
             // fifth uses 10.
-            SendRegDataToHW((uint)33554666, _extendProperty.GetRegDataByIndex(1), "SendSecondReg");
+            SendRegDataToHW(33554666, _extendProperty.GetRegDataByIndex(1), "SendSecondReg");
         }
         /// <summary>
         /// 发送第三组寄存器
         /// </summary>
         private void SendThirdReg()
         {
-            SendRegDataToHW((uint)33554545, _extendProperty.GetRegDataByIndex(9), "SendThirdReg");
+            SendRegDataToHW(33554545, _extendProperty.GetRegDataByIndex(9), "SendThirdReg");
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void SendFifthReg()
         {
-            SendRegDataToHW((uint)33554776, _extendProperty.GetRegDataByIndex(10), "SendFifthReg");
+            SendRegDataToHW(33554776, _extendProperty.GetRegDataByIndex(10), "SendFifthReg");
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Sync and async write the same address and differ only in the single byte, 0x54 here
             // and 0x05 in SendAsync.
-            SendRegDataToHW((uint)33554782, new byte[] { 0x54 }, "SendSync");
+            SendRegDataToHW(33554782, new byte[] { 0x54 }, "SendSync");
         }
 
         /// <summary>
@@ -155,7 +155,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void SendAsync()
         {
-            SendRegDataToHW((uint)33554782, new byte[] { 0x05 }, "SendAsync");
+            SendRegDataToHW(33554782, new byte[] { 0x05 }, "SendAsync");
         }
 
         /// <summary>
@@ -251,7 +251,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     this.numericUpDown_Ges.Enabled = this.numericUpDown_Bes.Enabled = false;
                 label_RCurrentResistance.Visible = label_GCurrentResistance.Visible = label_BCurrentResistance.Visible = false;
                 _extendProperty.IsOpenNoRes = false;
-                _extendProperty.IsExternalResistor = (byte)0x00;
+                _extendProperty.IsExternalResistor = 0x00;
             }
             else
             {
@@ -265,7 +265,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     this.numericUpDown_Ges.Enabled = this.numericUpDown_Bes.Enabled = true;
                 label_RCurrentResistance.Visible = label_GCurrentResistance.Visible = label_BCurrentResistance.Visible = true;
                 _extendProperty.IsOpenNoRes = true;
-                _extendProperty.IsExternalResistor = (byte)0x01;
+                _extendProperty.IsExternalResistor = 0x01;
 
             }
 

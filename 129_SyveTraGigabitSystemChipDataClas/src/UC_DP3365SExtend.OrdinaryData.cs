@@ -267,27 +267,27 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // multiples of R2CA. Otherwise it is set. The lower limit affects only this flag
                 // and bit 3; it is not written into the register fields.
                 extendProperty.RegValue[5] = UShortOperation.SetBitsValue(extendProperty.RegValue[5]
-                    , (byte)7
-                    , (byte)7
+                    , 7
+                    , 7
                     , (ushort)(valueA % R2CA == 0 && valueB % R2CA == 0 ? 0 : 1));
                 // Bit 3 is cleared only when both values are below one step (R2CA). It is set as
                 // soon as either reaches R2CA, e.g. 3 and 9 with a step of 4.
                 extendProperty.RegValue[5] = UShortOperation.SetBitsValue(extendProperty.RegValue[5]
-                    , (byte)3
-                    , (byte)3
+                    , 3
+                    , 3
                     , (ushort)(valueA < R2CA && valueB < R2CA ? 0 : 1));
                 // Bits 6..4 hold the remainder, valueA % R2CA. This is 0..3 with a step of 4 and
                 // 0..7 with a step of 8, so it always fits the three-bit field.
                 extendProperty.RegValue[5] = UShortOperation.SetBitsValue(extendProperty.RegValue[5]
-                    , (byte)6
-                    , (byte)4
+                    , 6
+                    , 4
                     , (ushort)(valueA % R2CA));
                 // Bits 2..0 hold the quotient minus DP00, or 0 below one step. Worked number with
                 // a step of 4 and DP00 = 1: valueA = 13, valueB = 2 gives bit 7 = 1, bit 3 = 1,
                 // bits 6..4 = 1 and bits 2..0 = 13 / 4 - 1 = 2. The field is three bits wide.
                 extendProperty.RegValue[5] = UShortOperation.SetBitsValue(extendProperty.RegValue[5]
-                    , (byte)2
-                    , (byte)0
+                    , 2
+                    , 0
                     , (ushort)(valueA >= R2CA ? (valueA / R2CA) - DP00 : 0));
             }
             else
@@ -295,8 +295,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // A Gamma value of zero clears the whole low byte, flags included, whatever the
                 // lower limit is. Bits above 7 are left as they were.
                 extendProperty.RegValue[5] = UShortOperation.SetBitsValue(extendProperty.RegValue[5]
-                    , (byte)7
-                    , (byte)0
+                    , 7
+                    , 0
                     , (ushort)0);
             }
         }
@@ -311,14 +311,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int DP00 = extendProperty.DoublePin ? 0 : 1;
             int R2CA = extendProperty.Beip ? 8 : 4;
             int value1 = UShortOperation.GetBitsValue(extendProperty.RegValue[5]
-                , (byte)6
-                , (byte)4);
+                , 6
+                , 4);
             int value2 = UShortOperation.GetBitsValue(extendProperty.RegValue[5]
-                , (byte)2
-                , (byte)0);
+                , 2
+                , 0);
             int value3 = UShortOperation.GetBitsValue(extendProperty.RegValue[5]
-                , (byte)3
-                , (byte)3);
+                , 3
+                , 3);
             // A zero quotient field with bit 3 clear, or with a lower limit of one step or more,
             // is read as "below one step", so only the remainder is returned.
             if (value2 == 0 && (value3 == 0 || extendProperty.GammaSmoothLow >= R2CA))

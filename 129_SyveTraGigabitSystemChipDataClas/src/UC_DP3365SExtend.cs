@@ -758,7 +758,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // and GclkFrequencyCoefficient 1 give 0.4 × 1.0 × 5 × 2 − 1 = 3. The result is neither
             // rounded nor range-checked, so callers must fit it into the register themselves. A
             // DclkUnitCycle of zero makes the decimal division throw DivideByZeroException.
-            decimal value = Convert.ToDecimal(0.4m * coefficient * ((125.0m) / (decimal)_scanBoardProperty.DclkUnitCycle) * (_extendProperty.GclkFrequencyCoefficient + 1) - 1);
+            decimal value = Convert.ToDecimal(0.4m * coefficient * ((125.0m) / _scanBoardProperty.DclkUnitCycle) * (_extendProperty.GclkFrequencyCoefficient + 1) - 1);
             return value;
         }
 
@@ -768,7 +768,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // (GclkFrequencyCoefficient + 1). With the same inputs, reg 3 gives 4 / 0.4 / 5 / 2 =
             // 1.0. Because of the clamp below, a round trip is exact only for coefficients in
             // [0.5, 2.0].
-            decimal coefficient = Convert.ToDecimal((regValue + 1) / (0.4m) / (125.0m / (decimal)_scanBoardProperty.DclkUnitCycle) / (_extendProperty.GclkFrequencyCoefficient + 1));
+            decimal coefficient = Convert.ToDecimal((regValue + 1) / (0.4m) / (125.0m / _scanBoardProperty.DclkUnitCycle) / (_extendProperty.GclkFrequencyCoefficient + 1));
             //限制系数范围
             coefficient = coefficient < 0.5m ? 0.5m : coefficient;
             coefficient = coefficient > 2.0m ? 2.0m : coefficient;
