@@ -74,11 +74,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(RegisterArray[0], (byte)6, (byte)6);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[0], 6, 6);
             }
             set
             {
-                RegisterArray[0] = UShortOperation.SetBitsValue(RegisterArray[0], (byte)6, (byte)6, value);
+                RegisterArray[0] = UShortOperation.SetBitsValue(RegisterArray[0], 6, 6, value);
             }
         }
 
@@ -86,11 +86,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(RegisterArray[1], (byte)5, (byte)4);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[1], 5, 4);
             }
             set
             {
-                RegisterArray[1] = UShortOperation.SetBitsValue(RegisterArray[1], (byte)5, (byte)4, value);
+                RegisterArray[1] = UShortOperation.SetBitsValue(RegisterArray[1], 5, 4, value);
             }
         }
 
@@ -98,11 +98,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(RegisterArray[1], (byte)3, (byte)2);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[1], 3, 2);
             }
             set
             {
-                RegisterArray[1] = UShortOperation.SetBitsValue(RegisterArray[1], (byte)3, (byte)2, value);
+                RegisterArray[1] = UShortOperation.SetBitsValue(RegisterArray[1], 3, 2, value);
             }
         }
 
@@ -110,11 +110,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (UShortOperation.GetBitsValue(RegisterArray[2], (byte)5, (byte)5) > 0);
+                return (UShortOperation.GetBitsValue(RegisterArray[2], 5, 5) > 0);
             }
             set
             {
-                RegisterArray[2] = UShortOperation.SetBitsValue(RegisterArray[2], (byte)5, (byte)5, (ushort)(value ? (byte)1 : (byte)0));
+                RegisterArray[2] = UShortOperation.SetBitsValue(RegisterArray[2], 5, 5, value ? (byte)1 : (byte)0);
             }
         }
 
@@ -122,11 +122,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(RegisterArray[2], (byte)4, (byte)0);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[2], 4, 0);
             }
             set
             {
-                RegisterArray[2] = UShortOperation.SetBitsValue(RegisterArray[2], (byte)4, (byte)0, value);
+                RegisterArray[2] = UShortOperation.SetBitsValue(RegisterArray[2], 4, 0, value);
             }
         }
 
@@ -134,11 +134,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(RegisterArray[3], (byte)7, (byte)7);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[3], 7, 7);
             }
             set
             {
-                RegisterArray[3] = UShortOperation.SetBitsValue(RegisterArray[3], (byte)7, (byte)7, value);
+                RegisterArray[3] = UShortOperation.SetBitsValue(RegisterArray[3], 7, 7, value);
             }
         }
 
@@ -151,7 +151,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // Register values of 170 and up map back down by 42, e.g. a register value of 170
                 // reads as a gain of 128.
-                ushort valueTemp = UShortOperation.GetBitsValue(RegisterArray[3], (byte)7, (byte)0);
+                ushort valueTemp = UShortOperation.GetBitsValue(RegisterArray[3], 7, 0);
                 return GetCurrentGain(valueTemp);
             }
             set
@@ -160,7 +160,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // above 213 overflows the 8-bit field.
                 ushort setValue = SetCurrentGain(value);
 
-                RegisterArray[3] = UShortOperation.SetBitsValue(RegisterArray[3], (byte)7, (byte)0, setValue);
+                RegisterArray[3] = UShortOperation.SetBitsValue(RegisterArray[3], 7, 0, setValue);
             }
         }
 
@@ -168,11 +168,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(RegisterArray[4], (byte)7, (byte)5);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[4], 7, 5);
             }
             set
             {
-                RegisterArray[4] = UShortOperation.SetBitsValue(RegisterArray[4], (byte)7, (byte)5, value);
+                RegisterArray[4] = UShortOperation.SetBitsValue(RegisterArray[4], 7, 5, value);
             }
         }
 
@@ -180,11 +180,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(RegisterArray[4], (byte)4, (byte)0);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[4], 4, 0);
             }
             set
             {
-                RegisterArray[4] = UShortOperation.SetBitsValue(RegisterArray[4], (byte)4, (byte)0, value);
+                RegisterArray[4] = UShortOperation.SetBitsValue(RegisterArray[4], 4, 0, value);
             }
         }
 
@@ -197,11 +197,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
 
-                return (byte)UShortOperation.GetBitsValue(RegisterArray[5], (byte)7, (byte)4);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[5], 7, 4);
             }
             set
             {
-                RegisterArray[5] = UShortOperation.SetBitsValue(RegisterArray[5], (byte)7, (byte)4, value);
+                RegisterArray[5] = UShortOperation.SetBitsValue(RegisterArray[5], 7, 4, value);
             }
         }
 
@@ -209,11 +209,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(RegisterArray[6], (byte)5, (byte)0);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[6], 5, 0);
             }
             set
             {
-                RegisterArray[6] = UShortOperation.SetBitsValue(RegisterArray[6], (byte)5, (byte)0, value);
+                RegisterArray[6] = UShortOperation.SetBitsValue(RegisterArray[6], 5, 0, value);
             }
         }
 
@@ -221,11 +221,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(RegisterArray[8], (byte)4, (byte)0);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[8], 4, 0);
             }
             set
             {
-                RegisterArray[8] = UShortOperation.SetBitsValue(RegisterArray[8], (byte)4, (byte)0, value);
+                RegisterArray[8] = UShortOperation.SetBitsValue(RegisterArray[8], 4, 0, value);
             }
         }
 
@@ -233,11 +233,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(RegisterArray[9], (byte)3, (byte)0);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[9], 3, 0);
             }
             set
             {
-                RegisterArray[9] = UShortOperation.SetBitsValue(RegisterArray[9], (byte)3, (byte)0, value);
+                RegisterArray[9] = UShortOperation.SetBitsValue(RegisterArray[9], 3, 0, value);
             }
         }
 
@@ -245,11 +245,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(RegisterArray[10], (byte)6, (byte)6);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[10], 6, 6);
             }
             set
             {
-                RegisterArray[10] = UShortOperation.SetBitsValue(RegisterArray[10], (byte)6, (byte)6, value);
+                RegisterArray[10] = UShortOperation.SetBitsValue(RegisterArray[10], 6, 6, value);
             }
         }
 
@@ -257,11 +257,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (UShortOperation.GetBitsValue(RegisterArray[10], (byte)5, (byte)5) > 0);
+                return (UShortOperation.GetBitsValue(RegisterArray[10], 5, 5) > 0);
             }
             set
             {
-                RegisterArray[10] = UShortOperation.SetBitsValue(RegisterArray[10], (byte)5, (byte)5, (ushort)(value ? 1 : 0));
+                RegisterArray[10] = UShortOperation.SetBitsValue(RegisterArray[10], 5, 5, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -269,11 +269,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(RegisterArray[10], (byte)4, (byte)0);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[10], 4, 0);
             }
             set
             {
-                RegisterArray[10] = UShortOperation.SetBitsValue(RegisterArray[10], (byte)4, (byte)0, value);
+                RegisterArray[10] = UShortOperation.SetBitsValue(RegisterArray[10], 4, 0, value);
             }
         }
 
@@ -281,11 +281,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (UShortOperation.GetBitsValue(RegisterArray[11], (byte)5, (byte)5) > 0);
+                return (UShortOperation.GetBitsValue(RegisterArray[11], 5, 5) > 0);
             }
             set
             {
-                RegisterArray[11] = UShortOperation.SetBitsValue(RegisterArray[11], (byte)5, (byte)5, (ushort)(value ? 1 : 0));
+                RegisterArray[11] = UShortOperation.SetBitsValue(RegisterArray[11], 5, 5, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -293,11 +293,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(RegisterArray[11], (byte)4, (byte)0);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[11], 4, 0);
             }
             set
             {
-                RegisterArray[11] = UShortOperation.SetBitsValue(RegisterArray[11], (byte)4, (byte)0, value);
+                RegisterArray[11] = UShortOperation.SetBitsValue(RegisterArray[11], 4, 0, value);
             }
         }
 
@@ -308,11 +308,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (UShortOperation.GetBitsValue(RegisterArray[12], (byte)2, (byte)1) > 0);
+                return (UShortOperation.GetBitsValue(RegisterArray[12], 2, 1) > 0);
             }
             set
             {
-                RegisterArray[12] = UShortOperation.SetBitsValue(RegisterArray[12], (byte)2, (byte)1, (ushort)(value ? 3 : 0));
+                RegisterArray[12] = UShortOperation.SetBitsValue(RegisterArray[12], 2, 1, (ushort)(value ? 3 : 0));
             }
         } 
 

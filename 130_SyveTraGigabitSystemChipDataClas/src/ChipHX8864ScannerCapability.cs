@@ -214,7 +214,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 // GCLK ratio P / (M * N) from the chip's extend property. The cast fails unless
                 // ChipPropey is a ChipHX8864RGBVExtendProperty.
-                gclkRate = (float)(((ChipHX8864RGBVExtendProperty)(_scanBdProperty.ChipPropey)).GclkFreqP)
+                gclkRate = ((ChipHX8864RGBVExtendProperty)(_scanBdProperty.ChipPropey)).GclkFreqP
                                     / (float)(((ChipHX8864RGBVExtendProperty)(_scanBdProperty.ChipPropey)).GclkFreqM
                                     * ((ChipHX8864RGBVExtendProperty)(_scanBdProperty.ChipPropey)).GclkFreqN);
 
@@ -308,7 +308,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // refresh, minus the blank units.
                     _totalGclkUintNumPerScan = (int)(divisor / totalGclk - _scanBdProperty.BlankUnitNumPerScan);
                     
-                    _gclkNumPerRef = (int)(_refNumPerVs * _chipCaculator.GetValidGclkNunPerScan(_scanBdProperty.SubFields));
+                    _gclkNumPerRef = _refNumPerVs * _chipCaculator.GetValidGclkNunPerScan(_scanBdProperty.SubFields);
                 }
 
 

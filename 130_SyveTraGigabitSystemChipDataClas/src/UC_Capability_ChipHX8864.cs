@@ -266,7 +266,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 lb_BrightEcyValue.Text = (brightEfficiency * 100).ToString("f2") + "%";
 
                 //GCLK频率
-                float PMNValue = ((float)(_scanBdProperty.ChipPropey as ChipHX8864RGBVExtendProperty).GclkFreqP /
+                float PMNValue = ((_scanBdProperty.ChipPropey as ChipHX8864RGBVExtendProperty).GclkFreqP /
                     (float)((_scanBdProperty.ChipPropey as ChipHX8864RGBVExtendProperty).GclkFreqM * (_scanBdProperty.ChipPropey as ChipHX8864RGBVExtendProperty).GclkFreqN));
                 // The data clock is 125 divided by the clock division count, and it is rounded to
                 // one decimal before being multiplied. For example, DclkUnitCycle 10 gives 12.5,
@@ -412,7 +412,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 for (int index = high; index >= low; index--)
                 {
                     //计算公式与点卡侧计算方式对齐
-                    float clockValue = 125f / (float)(index);
+                    float clockValue = 125f / index;
                     string str = clockValue.ToString("f1");
 
                     // Two division counts that round to the same one-decimal text would appear as
@@ -459,7 +459,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (!bFindValis)
                 {
                     //计算公式与点卡侧计算方式对齐
-                    float clockValue2 = (float)_clkAndPhase.Clock / (float)ScanBdProperty.DclkUnitCycle;
+                    float clockValue2 = _clkAndPhase.Clock / (float)ScanBdProperty.DclkUnitCycle;
                     cb_ShiftClock.Text = clockValue2.ToString("f1");
                     SetParametesValid(SBCapNameType.ShiftClock, cb_ShiftClock, false);
                 }

@@ -749,7 +749,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 }
 
                 ComboBoxDataSet item = new ComboBoxDataSet(CodeTypeToString(decodeType),
-                        (object)decodeType);
+                        decodeType);
                 _codeTypeBs.Add(item);
             }
             comboBox_Code.DisplayMember = "Name";
