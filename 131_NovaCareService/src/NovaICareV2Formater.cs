@@ -226,7 +226,7 @@ namespace Nova.Care.Service
                     moduletype = 0;
                 }
 
-                switch ((Int32)moduletype)
+                switch (moduletype)
                 {
                     case 0:  //接收卡类型:0：标准智能模组扫描板;                       
 
