@@ -134,7 +134,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Stored inverted as 15 − grade across bits 7..4. For example, grade 3 is stored as
             // 12, so the usable range is 0 to 15.
             get { return (byte)(15 - UShortOperation.GetBitsValue(RegThird, 7, 4)); }
-            set { RegThird = UShortOperation.SetBitsValue(RegThird, 7, 4, (UInt16)(byte)(15 - value)); }
+            set { RegThird = UShortOperation.SetBitsValue(RegThird, 7, 4, (byte)(15 - value)); }
         }
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte LowAshEnhanceUniformity
         {
             get { return (byte)UShortOperation.GetBitsValue(RegFirst, 7, 6); }
-            set { RegFirst = UShortOperation.SetBitsValue(RegFirst, 7, 6, (ushort)value); }
+            set { RegFirst = UShortOperation.SetBitsValue(RegFirst, 7, 6, value); }
         }
 
         /// <summary>

@@ -58,9 +58,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RedProperty.RegFirst = UShortOperation.SetBitsValue(RedProperty.RegFirst, 7, 6, (ushort)value);
-                GreenProperty.RegFirst = UShortOperation.SetBitsValue(GreenProperty.RegFirst, 7, 6, (ushort)value);
-                BlueProperty.RegFirst = UShortOperation.SetBitsValue(BlueProperty.RegFirst, 7, 6, (ushort)value);
+                RedProperty.RegFirst = UShortOperation.SetBitsValue(RedProperty.RegFirst, 7, 6, value);
+                GreenProperty.RegFirst = UShortOperation.SetBitsValue(GreenProperty.RegFirst, 7, 6, value);
+                BlueProperty.RegFirst = UShortOperation.SetBitsValue(BlueProperty.RegFirst, 7, 6, value);
             }
         }
 

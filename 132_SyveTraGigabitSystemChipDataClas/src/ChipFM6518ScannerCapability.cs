@@ -138,7 +138,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             _gclkUnitCycle = gclkUnitCycle;
             _scanCount = scanCnt;
             // Field period in ms; 60 Hz gives 16.667. A vsFreq of zero gives infinity.
-            _fieldPeriod = (float)1000 / vsFreq;
+            _fieldPeriod = 1000 / vsFreq;
 
             _vsFreq = vsFreq;
             _blackingTime = blackTime;
@@ -154,7 +154,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private byte _gclkUnitCycle = 0;
         private int _scanCount = 0;        
         private float _fieldPeriod = 0;  //单位毫秒(ms)
-        private float _vsFreq = (int)60;
+        private float _vsFreq = 60;
         private int _shiftNumPerSubField = 0;
         /// <summary>
         /// Lit share of the frame: the usable-time fraction × 64 lit GCLKs ÷ (GCLK units per scan +

@@ -388,7 +388,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // A divisor that is not in the list is shown as the clock divided by it and
                     // flagged invalid.
-                    float fValue = (float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                    float fValue = _clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
                     comboBox_ShiftClock.Text = fValue.ToString("f1");
                     SetParametesValid(SBCapNameType.DclkTime, comboBox_ShiftClock, false);
                 }

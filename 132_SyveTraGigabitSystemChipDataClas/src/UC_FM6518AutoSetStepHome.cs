@@ -74,10 +74,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.BackColor = System.Drawing.Color.AliceBlue;
 
             moduleAutoSetParam2.ChipInfo = null;
-            moduleAutoSetParam2.DriverNumPerColor = ((byte)(1));
+            moduleAutoSetParam2.DriverNumPerColor = 1;
             moduleAutoSetParam2.IsNornalModule = true;
-            moduleAutoSetParam2.LogicalPixColsInMod = ((byte)(0));
-            moduleAutoSetParam2.LogicalPixRowsInMod = ((byte)(0));
+            moduleAutoSetParam2.LogicalPixColsInMod = 0;
+            moduleAutoSetParam2.LogicalPixRowsInMod = 0;
             moduleAutoSetParam2.NeedDiscernItem = needDiscernItem2;
             moduleAutoSetParam2.SmartSetRunType = SyveTra.GigabitSystem.Common.SmartSetRunMode.SelectLoad;
             moduleAutoSetParam2.TempParaData = tempParaData2;

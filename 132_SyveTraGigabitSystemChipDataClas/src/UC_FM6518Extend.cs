@@ -1451,8 +1451,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // groupBox_SerCong
             // 
-            this.groupBox_SerCong.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox_SerCong.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_SerCong.Controls.Add(this.crystalButton_SetConfig);
             this.groupBox_SerCong.Controls.Add(this.label_Prompt);
             this.groupBox_SerCong.Controls.Add(this.checkBox_SetConfig);
@@ -1884,7 +1884,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // uC_ChipExtendRegFifth
             // 
-            this.uC_ChipExtendRegFifth.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.uC_ChipExtendRegFifth.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.uC_ChipExtendRegFifth.Location = new System.Drawing.Point(8, 372);
             this.uC_ChipExtendRegFifth.Name = "uC_ChipExtendRegFifth";
             this.uC_ChipExtendRegFifth.RegName = "第五组寄存器";
@@ -1893,7 +1893,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // uC_ChipExtendRegFourth
             // 
-            this.uC_ChipExtendRegFourth.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.uC_ChipExtendRegFourth.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.uC_ChipExtendRegFourth.Location = new System.Drawing.Point(325, 192);
             this.uC_ChipExtendRegFourth.Name = "uC_ChipExtendRegFourth";
             this.uC_ChipExtendRegFourth.RegName = "第四组寄存器";
@@ -1902,7 +1902,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // uC_ChipExtendRegThird
             // 
-            this.uC_ChipExtendRegThird.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.uC_ChipExtendRegThird.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.uC_ChipExtendRegThird.Location = new System.Drawing.Point(8, 191);
             this.uC_ChipExtendRegThird.Name = "uC_ChipExtendRegThird";
             this.uC_ChipExtendRegThird.RegName = "第三组寄存器";
@@ -1911,7 +1911,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // uC_ChipExtendRegSecond
             // 
-            this.uC_ChipExtendRegSecond.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.uC_ChipExtendRegSecond.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.uC_ChipExtendRegSecond.Location = new System.Drawing.Point(326, 9);
             this.uC_ChipExtendRegSecond.Name = "uC_ChipExtendRegSecond";
             this.uC_ChipExtendRegSecond.RegName = "第二组寄存器";
