@@ -753,7 +753,7 @@ namespace SyveTra.Message.Server
         /// 				false false 表示接收到错误信息</returns>
         public bool CompleteWrite(object sender, RecvedReplyEventArgs e)
         {
-            WndPackageBase wndPackageBase = (WndPackageBase)((CommPackageBase)(((RecvedRequestEventArgs)e).Request)).Tag;
+            WndPackageBase wndPackageBase = (WndPackageBase)e.Request.Tag;
             PackageRequestWrite requestWrite = (PackageRequestWrite)wndPackageBase.Package;
 
             if (e.Reply.Result != CommResults.Ok)
@@ -801,7 +801,7 @@ namespace SyveTra.Message.Server
         {
             bool result = false;
 
-            WndPackageBase wndPackageBase = (WndPackageBase)((CommPackageBase)(((RecvedRequestEventArgs)e).Request)).Tag;
+            WndPackageBase wndPackageBase = (WndPackageBase)e.Request.Tag;
             PackageRequestRead requestRead = (PackageRequestRead)wndPackageBase.Package;
 
 
@@ -933,7 +933,7 @@ namespace SyveTra.Message.Server
         {
             bool result = false;
 
-            WndPackageBase wndPackageBase = (WndPackageBase)((CommPackageBase)(((RecvedRequestEventArgs)e).Request)).Tag;
+            WndPackageBase wndPackageBase = (WndPackageBase)e.Request.Tag;
             PackageRequestRead requestRead = (PackageRequestRead)wndPackageBase.Package;
 
 
@@ -1271,7 +1271,7 @@ namespace SyveTra.Message.Server
             ushort scrAddr;
             ushort desAddr;
             int dataParas;
-            if (!requestWrite.GetPartInfo((int)requestWrite.CurPartIndex, out scrAddr, out desAddr, out dataParas))
+            if (!requestWrite.GetPartInfo(requestWrite.CurPartIndex, out scrAddr, out desAddr, out dataParas))
             {
                 this.logger.Debug(string.Format("[ WritePart ] [ GetPartInfo ] False"));
                 return PackageResults.failure;
@@ -1298,7 +1298,7 @@ namespace SyveTra.Message.Server
             {
                 case WriteTypes.data:
                     PackageRequestWriteData requestData = requestWrite as PackageRequestWriteData;
-                    System.Buffer.BlockCopy(requestData.Data, (int)(requestWrite.CurPartIndex) * (int)requestData.MaxPartSize, _readBuf, 0, dataParas);
+                    System.Buffer.BlockCopy(requestData.Data, requestWrite.CurPartIndex * (int)requestData.MaxPartSize, _readBuf, 0, dataParas);
                     break;
                 case WriteTypes.file://写文件，从文件中读
                     PackageRequestWriteFile requestFile = requestWrite as PackageRequestWriteFile;
@@ -1307,7 +1307,7 @@ namespace SyveTra.Message.Server
                     {
                         bRes = true;
                         fileStream = new FileStream(requestFile.FileNameWithPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                        int offsetTemp = (int)requestFile.Offset;
+                        int offsetTemp = requestFile.Offset;
                         fileStream.Seek((int)(offsetTemp + requestWrite.CurPartIndex * requestFile.MaxPartSize), SeekOrigin.Begin);
                         nReaded = fileStream.Read(_readBuf, 0, dataParas);
                     }
