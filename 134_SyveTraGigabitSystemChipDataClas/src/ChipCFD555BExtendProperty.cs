@@ -276,7 +276,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 if (value <= 1)
                 {
-                    SetRegValue(3, 8, 8, (UInt16)value);
+                    SetRegValue(3, 8, 8, value);
                     SetRegValue(3, 13, 13, 0);
                 }
                 else if (value == 2)
@@ -645,7 +645,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Pushes the scan board's subfield, gray depth and scan values into the chip registers
             // before the frame bytes are written.
             this.SubField = (byte)scanProperty.SubFields;
-            this.GrayDepth = (byte)scanProperty.GrayDepth;
+            this.GrayDepth = scanProperty.GrayDepth;
             this.ScanType = (byte)scanProperty.StandardLedModuleProp.ScanType;
 
 
@@ -668,7 +668,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 data[93] = (byte)(scanProperty.MaxGammaValue);//该参数最大值未知，探测时应限制小于等于0xffff
                 data[94] = (byte)(scanProperty.MaxGammaValue >> 8);
-                data[37] = (byte)(scanProperty.GrayDepth);
+                data[37] = scanProperty.GrayDepth;
             }
 
             // The null and length check comes after data has already been indexed above, so byte

@@ -222,7 +222,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCFD555B.智能设置
                    
                 }
             }
-            CustomTransform.ByteToRGBCode((byte)0xE4, ref scanBdProp.StandardLedModuleProp.RGBCode);
+            CustomTransform.ByteToRGBCode(0xE4, ref scanBdProp.StandardLedModuleProp.RGBCode);
             for (int ind = 0; ind < scanBdProp.ColorMatrix.Length; ind++)
             {
                 // Every fifth entry is set, which puts 0x7ff on the diagonal of a square matrix
@@ -263,7 +263,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCFD555B.智能设置
             }
             scanBdProp.StandardLedModuleProp.SerialColorNum = serialColorNum;
             scanBdProp.StandardLedModuleProp.SerialDotsNumPerColor = serialDotsNumPerColor;
-            CustomTransform.ByteToRGBCode((byte)0xE4, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
+            CustomTransform.ByteToRGBCode(0xE4, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
             scanBdProp.IsSymmetricalOutputMode = false;
             scanBdProp.IsCloseGhostSignal = false;
             scanBdProp.IsReverseScanOutput = false;
@@ -412,17 +412,17 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCFD555B.智能设置
             int driverNumPerColor = param.DriverNumPerColor;
 
             scanBdProp.StandardLedModuleProp.ScanType = param.ScanType;
-            scanBdProp.Width = (int)(scanBdProp.ModuleCols * scanBdProp.StandardLedModuleProp.ModulePixelCols);
-            scanBdProp.Height = (int)(scanBdProp.ModuleRows * scanBdProp.StandardLedModuleProp.ModulePixelRows);
+            scanBdProp.Width = scanBdProp.ModuleCols * scanBdProp.StandardLedModuleProp.ModulePixelCols;
+            scanBdProp.Height = scanBdProp.ModuleRows * scanBdProp.StandardLedModuleProp.ModulePixelRows;
             // For column cascades data groups repeat per module row, otherwise per module column,
             // e.g. DataGroup 2 with 3 module columns gives 6 physical groups.
             if (scanBdProp.ModCascadeType == ModuleCascadeDiretion.COLUMN_SCAN_OPPOSITE || scanBdProp.ModCascadeType == ModuleCascadeDiretion.COLUMN_SCAN)  //扫描数据组
             {
-                scanBdProp.PhysicalDataGroupNum = (int)(scanBdProp.StandardLedModuleProp.DataGroup * scanBdProp.ModuleRows);
+                scanBdProp.PhysicalDataGroupNum = scanBdProp.StandardLedModuleProp.DataGroup * scanBdProp.ModuleRows;
             }
             else
             {
-                scanBdProp.PhysicalDataGroupNum = (int)(scanBdProp.StandardLedModuleProp.DataGroup * scanBdProp.ModuleCols);
+                scanBdProp.PhysicalDataGroupNum = scanBdProp.StandardLedModuleProp.DataGroup * scanBdProp.ModuleCols;
             }
             if (isNormalModule)
             {
