@@ -128,7 +128,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             //数据组顺序
             uint dataGrpSeq = 0x76543210;
-            CustomTransform.IntToDataGroupSequence((uint)dataGrpSeq,
+            CustomTransform.IntToDataGroupSequence(dataGrpSeq,
                                     ref scanBdProp.StandardLedModuleProp.DataGroupSequence);
 
             //异形屏布点
@@ -274,7 +274,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
 
             //2.5 解码方式 RGB设置
-            CustomTransform.ByteToRGBCode((byte)6, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
+            CustomTransform.ByteToRGBCode(6, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
             //对称性模组
             scanBdProp.IsSymmetricalOutputMode = false;
             //关闭鬼影消除
@@ -435,7 +435,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // A scan type is accepted only if it is a defined ScanType between TYPE_1_SCAN and
             // TYPE_32_SCAN inclusive.
-            ScanType curScanType = (ScanType) param.ScanType;
+            ScanType curScanType = param.ScanType;
             var scanTypes = GetSupportScanType();
             if (scanTypes.Contains(curScanType))
             {
@@ -614,7 +614,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // This fills grayList, which later sets how many SubFieldPart entries get written. It
             // uses the gray settings assigned at the top of this method.
             OEFileCreator.DivideSubFieldNumPerRef(scanBdProp.LowGrayQuery, scanBdProp.GrayRealize
-                , (int)scanBdProp.GrayDepth, scanBdProp.GrayMode
+                , scanBdProp.GrayDepth, scanBdProp.GrayMode
                 , scanBdProp.SubFields, out grayList);
 
             // The chip type is switched to ChipSM16017 only on the clone used to write the

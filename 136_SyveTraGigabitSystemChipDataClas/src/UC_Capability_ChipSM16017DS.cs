@@ -443,7 +443,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // minimum for the D signal. The frequency is then shown as clock / divider so
                     // the user sees the real value, and the field is marked invalid instead of
                     // being silently replaced.
-                    float value = (float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                    float value = _clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
 
                     comboBox_ShiftClock.Text = value.ToString("f1");
                     SetParametesValid(SBCapNameType.SB_DATA_CLOCK_FRE, comboBox_ShiftClock, false);
@@ -554,7 +554,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             else
             {
                 // reText会导致事件丢失
-                int nearestIndex = cb_partNumPerRef.Items.IndexOf((int) _scanBdProperty.SubFields);
+                int nearestIndex = cb_partNumPerRef.Items.IndexOf(_scanBdProperty.SubFields);
                 if (nearestIndex == -1)
                 {
                     cb_partNumPerRef.SelectedIndex = 0;
@@ -1156,7 +1156,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 // This result and lstSubFieldParts are not used below. SubFieldPart is filled with
                 // fixed values instead.
-                int byteSumCount = OEFileCreator.GetSubFieldNumPerRef((int) _scanBdProperty.GrayDepth,
+                int byteSumCount = OEFileCreator.GetSubFieldNumPerRef(_scanBdProperty.GrayDepth,
                     _scanBdProperty.GrayMode, _scanBdProperty.GrayRealize, _scanBdProperty.LowGrayQuery);
 
                 List<byte> lstSubFieldParts;
