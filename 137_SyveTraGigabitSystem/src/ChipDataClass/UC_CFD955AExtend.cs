@@ -924,7 +924,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     e.Request.PackResult == PackageResults.ok)//判断是否发送成功
                 {
                     // The success message appears only for this request's tag.
-                    if (((RecvedPackageRequestEventArgs)e).Request.Tag == ("SetConfigRegisterFor2200"))
+                    if (e.Request.Tag == ("SetConfigRegisterFor2200"))
                     {
                         if (!CustomTransform.GetLanguageString("SendExtendDataSuccessd", LanguageTable, out str))
                         {
@@ -985,8 +985,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             AutoResetEvent arEvent = new AutoResetEvent(false);
             // The 32-bit address is split into high and low 16-bit halves, e.g. 0x02000168 becomes
             // 0x0200 and 0x0168.
-            PackageRequestWriteData request = new PackageRequestWriteData(SelectedPortName, (byte)254,
-                SystemAddress.SENDER_BROADCAST_ADDRESS, (byte)1,
+            PackageRequestWriteData request = new PackageRequestWriteData(SelectedPortName, 254,
+                SystemAddress.SENDER_BROADCAST_ADDRESS, 1,
                 SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, (ushort)(address >> 16), (ushort)(address), 0,
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 null,

@@ -87,10 +87,10 @@ namespace SyveTra.GigabitSystem.UI
             // moduleAutoSetParam1
             // 
             moduleAutoSetParam1.ChipInfo = null;
-            moduleAutoSetParam1.DriverNumPerColor = ((byte)(1));
+            moduleAutoSetParam1.DriverNumPerColor = 1;
             moduleAutoSetParam1.IsNornalModule = true;
-            moduleAutoSetParam1.LogicalPixColsInMod = ((byte)(0));
-            moduleAutoSetParam1.LogicalPixRowsInMod = ((byte)(0));
+            moduleAutoSetParam1.LogicalPixColsInMod = 0;
+            moduleAutoSetParam1.LogicalPixRowsInMod = 0;
             moduleAutoSetParam1.NeedDiscernItem = needIntelligentDiscern1;
             moduleAutoSetParam1.SmartSetRunType = SyveTra.GigabitSystem.Common.SmartSetRunMode.AllRedGreenBlue;
             moduleAutoSetParam1.TempParaData = tempParameterData1;
