@@ -43,7 +43,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegFirst = RegFirst.SetBitsValue(14, 13, (ushort)value);
+                RegFirst = RegFirst.SetBitsValue(14, 13, value);
             }
         }
         [XmlIgnore]
@@ -55,7 +55,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegFirst = RegFirst.SetBitsValue(8, 5, (ushort)value);
+                RegFirst = RegFirst.SetBitsValue(8, 5, value);
             }
         }
         [XmlIgnore]
@@ -67,7 +67,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegFirst = RegFirst.SetBitsValue(12, 9, (ushort)value);
+                RegFirst = RegFirst.SetBitsValue(12, 9, value);
             }
         }
         [XmlIgnore]
@@ -79,7 +79,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegSecond = RegSecond.SetBitsValue(10, 9, (ushort)value);
+                RegSecond = RegSecond.SetBitsValue(10, 9, value);
             }
         }
         [XmlIgnore]
@@ -105,7 +105,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegThird = RegThird.SetBitsValue(4, 1, (ushort)value);
+                RegThird = RegThird.SetBitsValue(4, 1, value);
             }
         }
 
@@ -207,9 +207,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RedProperty.RegSecond = RedProperty.RegSecond.SetBitsValue(13, 11, (ushort)value);
-                GreenProperty.RegSecond = GreenProperty.RegSecond.SetBitsValue(13, 11, (ushort)value);
-                BlueProperty.RegSecond = BlueProperty.RegSecond.SetBitsValue(13, 11, (ushort)value);
+                RedProperty.RegSecond = RedProperty.RegSecond.SetBitsValue(13, 11, value);
+                GreenProperty.RegSecond = GreenProperty.RegSecond.SetBitsValue(13, 11, value);
+                BlueProperty.RegSecond = BlueProperty.RegSecond.SetBitsValue(13, 11, value);
             }
         }
 
@@ -473,7 +473,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // These are 5-bit fields in Red's third register, so the gain range is 0..31 and
                 // matches the 32-step table.
-                return (int)RedProperty.RegThird.GetBitsValue(14, 10);
+                return RedProperty.RegThird.GetBitsValue(14, 10);
             }
             set
             {
@@ -486,7 +486,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (int)RedProperty.RegThird.GetBitsValue(9, 5);
+                return RedProperty.RegThird.GetBitsValue(9, 5);
             }
             set
             {
@@ -562,7 +562,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegistorGainMapping gainMapping = new RegistorGainMapping();
                 gainMapping.RegistorValue = (byte)i;
-                gainMapping.CurrentGain = (float)i / 31.0f;
+                gainMapping.CurrentGain = i / 31.0f;
                 chipCurrentGainInfo.GainStepMapping.Add(i, gainMapping);
             }
             return chipCurrentGainInfo;
@@ -651,8 +651,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     Address=new ChipCommonData.RegisterAddress
                     {
                         //第三组寄存器
-                        HightAddress = (ushort)512,
-                        LowAddress = (ushort)113
+                        HightAddress = 512,
+                        LowAddress = 113
                     },
                     RegisterData = this.GetThirdGroupBytes(),
                     RegisterType = RegisterGroupType.eClockRegisterGroup
@@ -695,8 +695,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // here.
             if ((data != null) && (data.Length > 130))
             {
-                data[35] = (byte)15;
-                data[130] = (byte)2;
+                data[35] = 15;
+                data[130] = 2;
                 // MaxGammaValue is written little-endian across bytes 93 and 94, truncated to 16
                 // bits.
                 data[93] = (byte)scanProperty.MaxGammaValue;

@@ -247,13 +247,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // The byte cast truncates, so a quotient above 255 wraps around.
                 _gclkUnitCycle = (byte)(AL / (1024 + 3));
                 //亮度有效率
-                _brightEfficiency = (1024) / ((float)(AL * 1.0 / (float)_gclkUnitCycle));
+                _brightEfficiency = (1024) / ((float)(AL * 1.0 / _gclkUnitCycle));
             }
             else
             {
                 _brightEfficiency = (_fieldPeriod - (float)0.1)
-                                        * (float)_totalUnitNumPerSubField * 16
-                                        / ((float)_fieldPeriod * ((float)_totalUnitNumPerSubField * 16 + (float)_blackingTime));
+                                        * _totalUnitNumPerSubField * 16
+                                        / (_fieldPeriod * ((float)_totalUnitNumPerSubField * 16 + _blackingTime));
             }
         }
 

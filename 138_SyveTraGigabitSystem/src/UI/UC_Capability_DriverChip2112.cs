@@ -219,7 +219,7 @@ namespace SyveTra.GigabitSystem.UI
                     // If the stored cycle is not in the table, the frequency is shown from the
                     // clock in _clkAndPhase and marked invalid. _clkAndPhase must be set before
                     // this is reached.
-                    float value = ((float)_clkAndPhase.Clock) / ((float)_scanBdProperty.DclkUnitCycle);
+                    float value = _clkAndPhase.Clock / ((float)_scanBdProperty.DclkUnitCycle);
                     Combo_DCLK.Text = value.ToString("f1");
                     //非法参数
                     this.SetParametesValid(SBCapNameType.ShiftClock, Combo_DCLK, false);

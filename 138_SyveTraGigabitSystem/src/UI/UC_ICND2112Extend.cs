@@ -876,7 +876,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // uC_ChipExtendRegThird
             // 
-            this.uC_ChipExtendRegThird.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.uC_ChipExtendRegThird.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.uC_ChipExtendRegThird.Location = new System.Drawing.Point(11, 191);
             this.uC_ChipExtendRegThird.Name = "uC_ChipExtendRegThird";
             this.uC_ChipExtendRegThird.RegName = "第三组寄存器";
@@ -885,7 +885,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // uC_ChipExtendRegSecond
             // 
-            this.uC_ChipExtendRegSecond.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.uC_ChipExtendRegSecond.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.uC_ChipExtendRegSecond.Location = new System.Drawing.Point(283, 12);
             this.uC_ChipExtendRegSecond.Name = "uC_ChipExtendRegSecond";
             this.uC_ChipExtendRegSecond.RegName = "第二组寄存器";
