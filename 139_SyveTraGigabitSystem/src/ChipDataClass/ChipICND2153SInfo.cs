@@ -174,8 +174,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // R = P / M / N, rounded to 4 places. If M or N is 0, or if P is 0, then R is
             // infinity, 0 or NaN, and the later division and int cast produce an undefined count.
-            double R = (Math.Round((((double)extendProperty.GclkFreqP /
-                                   (double)extendProperty.GclkFreqM) / (double)extendProperty.GclkFreqN),4));
+            double R = (Math.Round(((extendProperty.GclkFreqP /
+                                   (double)extendProperty.GclkFreqM) / extendProperty.GclkFreqN),4));
 
             //计算gclkNumPerScan
             gclkNumPerScan = GetMaxGCLKNumPerScan(R, extendProperty, scanBdProperty);

@@ -757,20 +757,20 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             SetRegDefaultValue(32, 0xF300);			//Register 32
             SetRegDefaultValue(33, 0xF600);			//Register 33
 
-            SetRegDefaultValue(34, (ushort)0);		//Register 34	
-            SetRegDefaultValue(35, (ushort)0);		//Register 35
-            SetRegDefaultValue(36, (ushort)0);		//Register 36	
-            SetRegDefaultValue(37, (ushort)0);		//Register 37
-            SetRegDefaultValue(38, (ushort)0);		//Register 38	
-            SetRegDefaultValue(39, (ushort)0);		//Register 39
-            SetRegDefaultValue(40, (ushort)0);		//Register 40	
-            SetRegDefaultValue(41, (ushort)0);		//Register 41
-            SetRegDefaultValue(42, (ushort)0);		//Register 42	
-            SetRegDefaultValue(43, (ushort)0);		//Register 43
-            SetRegDefaultValue(44, (ushort)0);		//Register 44	
-            SetRegDefaultValue(45, (ushort)0);		//Register 45
-            SetRegDefaultValue(46, (ushort)0);		//Register 46
-            SetRegDefaultValue(47, (ushort)0);		//Register 47
+            SetRegDefaultValue(34, 0);		//Register 34	
+            SetRegDefaultValue(35, 0);		//Register 35
+            SetRegDefaultValue(36, 0);		//Register 36	
+            SetRegDefaultValue(37, 0);		//Register 37
+            SetRegDefaultValue(38, 0);		//Register 38	
+            SetRegDefaultValue(39, 0);		//Register 39
+            SetRegDefaultValue(40, 0);		//Register 40	
+            SetRegDefaultValue(41, 0);		//Register 41
+            SetRegDefaultValue(42, 0);		//Register 42	
+            SetRegDefaultValue(43, 0);		//Register 43
+            SetRegDefaultValue(44, 0);		//Register 44	
+            SetRegDefaultValue(45, 0);		//Register 45
+            SetRegDefaultValue(46, 0);		//Register 46
+            SetRegDefaultValue(47, 0);		//Register 47
         }
 
         public void SetRegDefaultValue(int index, ushort val)

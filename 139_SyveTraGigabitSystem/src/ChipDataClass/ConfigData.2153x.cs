@@ -242,7 +242,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[7] = UShortOperation.SetBitsValue(RegValue[7], 4, 0, (UInt16)value);
+                RegValue[7] = UShortOperation.SetBitsValue(RegValue[7], 4, 0, value);
             }
         }
 
@@ -254,7 +254,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[10] = UShortOperation.SetBitsValue(RegValue[10], 7, 6, (UInt16)value);
+                RegValue[10] = UShortOperation.SetBitsValue(RegValue[10], 7, 6, value);
             }
         }
 
@@ -284,7 +284,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 4, 0, (UInt16)value);
+                RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 4, 0, value);
             }
         }
 
@@ -375,7 +375,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[18] = UShortOperation.SetBitsValue(RegValue[18], 3, 2, (UInt16)value);
+                RegValue[18] = UShortOperation.SetBitsValue(RegValue[18], 3, 2, value);
             }
         }
 

@@ -199,7 +199,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 //得到GCLK频率
                 textBox_gclkFreq.Text = (125 / (double)_scanBdProperty.DclkUnitCycle * (_scanBdProperty.GclkFreqP / (float)(_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN))).ToString("f2");
-                _scanBdProperty.GCLKRate = (byte)_scanBdProperty.DclkUnitCycle;
+                _scanBdProperty.GCLKRate = _scanBdProperty.DclkUnitCycle;
 
                 //视觉刷新频率
                 numTextBox_RefreshRate.Text = (_scanBdCapability.realRefNumPerVsTemp * _senderProperty.FieldRate).ToString("f0");

@@ -693,14 +693,14 @@ namespace SyveTra.GigabitSystem.UI
             ushort height = (ushort)(dataAddr >> 16);
             ushort low = (ushort)(dataAddr);
             PackageRequestWriteData pkgReqWriteData = new PackageRequestWriteData(this.SelectedPortName,
-                (byte)0xFE,
-                (byte)0xFF,
-                (byte)0x01,
-                (byte)0xFF,
-                (ushort)0xFFFF,
+                0xFE,
+                0xFF,
+                0x01,
+                0xFF,
+                0xFFFF,
                 height,//高位偏移
                 low,//低位偏移
-                (byte)0x00,
+                0x00,
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 strTag,
                 false,
