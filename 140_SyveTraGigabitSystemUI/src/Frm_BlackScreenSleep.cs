@@ -415,9 +415,9 @@ namespace SyveTra.GigabitSystem.UI
                                                                                              // The result counts as a success only when
                                                                                              // PackResult, CommResult and AckCode all pass. Any
                                                                                              // other outcome leaves res false.
-                                                                                             if (((RecvedPackageRequestEventArgs)args).Request.PackResult == PackageResults.ok
-                                                                                             && ((RecvedPackageRequestEventArgs)args).Request.CommResult == CommResults.Ok
-                                                                                             && ((RecvedPackageRequestEventArgs)args).Request.AckCode == 0)
+                                                                                             if (args.Request.PackResult == PackageResults.ok
+                                                                                             && args.Request.CommResult == CommResults.Ok
+                                                                                             && args.Request.AckCode == 0)
                                                                                              {
                                                                                                  res = true;
                                                                                              }
@@ -579,14 +579,14 @@ namespace SyveTra.GigabitSystem.UI
 
             AutoResetEvent locker = new AutoResetEvent(false);
             PackageRequestWriteData writeData = new PackageRequestWriteData(protName,
-                                                                           (byte)254,
+                                                                           254,
                                                                            (byte)senderIndex,
-                                                                           (byte)1,
+                                                                           1,
                                                                            (byte)portIndex,
                                                                            (ushort)scanerIndex,
                                                                            writeAddrHigh,
                                                                            writeAddrLow,
-                                                                           (byte)0,
+                                                                           0,
                                                                            1000,
                                                                            "SendParams",
                                                                            false,
@@ -719,12 +719,12 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     res = false;
                 }
-                else if ((((int)values[0] >> (int)7) & 1) == 0)
+                else if (((values[0] >> 7) & 1) == 0)
                 {
                     res = true;
                     _dormancyMode = DormancyMode.Dormancy;
                 }
-                else if (((int)(values[0] >> (int)7) & 1) == 1)
+                else if ((values[0] >> 7 & 1) == 1)
                 {
                     res = true;
                     _dormancyMode = DormancyMode.BlackScreen;
