@@ -112,14 +112,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
       
             // Narrowing casts to byte keep only the low 8 bits, so parameter values above 255 wrap
             // without any error.
-            byte serialColorNum = (byte)param.SerialColorNum;
-            byte serialDotsNum = (byte)param.SerialDotsNumPerColor;
-            byte pix_cols_in_mod = (byte)param.PixColsInMod;
-            byte pix_rows_in_mod = (byte)param.PixRowsInMod;
-            byte data_group      = (byte)param.DataGroup;
-            byte reentry_count   = (byte)param.EnterRepeatTimes;
-            int module_cols      = (int)param.ScannerLoadColumn;
-            int module_rows      = (int)param.ScannerLoadRow;
+            byte serialColorNum = param.SerialColorNum;
+            byte serialDotsNum = param.SerialDotsNumPerColor;
+            byte pix_cols_in_mod = param.PixColsInMod;
+            byte pix_rows_in_mod = param.PixRowsInMod;
+            byte data_group      = param.DataGroup;
+            byte reentry_count   = param.EnterRepeatTimes;
+            int module_cols      = param.ScannerLoadColumn;
+            int module_rows      = param.ScannerLoadRow;
             bool invertFlickLine = param.IsGhostSignalNegation;
             byte driver_num_per_color = (byte)param.DriverNumPerColor;
             ScreenDriveType    scrDriveType        = param.ScrDriveType;
@@ -247,7 +247,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.BlueNoCorrectionThreshold = defaultThreshold;
             scanBdProp.VirRedNoCorrectionThreshold = defaultThreshold;
             // ぃI寞谭一
-            ushort defaultAttenuation = (ushort)1883;
+            ushort defaultAttenuation = 1883;
             int[] defaultColorMatrix = new int[4];
 
             scanBdProp.RedNoCorrectionAttenuation = defaultAttenuation;
@@ -271,7 +271,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             scanBdProp.StandardLedModuleProp.SerialColorNum = serialColorNum;    // ┸CG亥Α计
             scanBdProp.StandardLedModuleProp.SerialDotsNumPerColor = serialDotsNum;                    // ┸CG@布宜娩典递C计
-            CustomTransform.ByteToRGBCode((byte)0x06, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
+            CustomTransform.ByteToRGBCode(0x06, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
             scanBdProp.IsSymmetricalOutputMode   = false;
             scanBdProp.GrayDepth                 = 12;               //ゑ豚j壹
             scanBdProp.RefNumPerVs               = 1;                // VH数leΑ计

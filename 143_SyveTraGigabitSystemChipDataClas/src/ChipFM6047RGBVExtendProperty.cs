@@ -109,11 +109,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Only bit 0 is written, so model 2 stores 0 in the register while _openTestModel
                 // keeps 2.
                 RedProperty.ThirdRegValue =
-                    UShortOperation.SetBitsValue(RedProperty.ThirdRegValue, 0, 0, (ushort)value);
+                    UShortOperation.SetBitsValue(RedProperty.ThirdRegValue, 0, 0, value);
                 GreenProperty.ThirdRegValue =
-                   UShortOperation.SetBitsValue(GreenProperty.ThirdRegValue, 0, 0, (ushort)value);
+                   UShortOperation.SetBitsValue(GreenProperty.ThirdRegValue, 0, 0, value);
                 BlueProperty.ThirdRegValue =
-                   UShortOperation.SetBitsValue(BlueProperty.ThirdRegValue, 0, 0, (ushort)value);
+                   UShortOperation.SetBitsValue(BlueProperty.ThirdRegValue, 0, 0, value);
 
             }
         }

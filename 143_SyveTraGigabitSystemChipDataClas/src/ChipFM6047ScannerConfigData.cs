@@ -144,7 +144,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             else
             {
-                result = OEFileCreator.SaveLookFileOE(oefilename, ChipType.ChipGaotianNo138, (int)scanBoardProp.GrayDepth, scanBoardProp.SubFields, scanBoardProp.GrayRealize);
+                result = OEFileCreator.SaveLookFileOE(oefilename, ChipType.ChipGaotianNo138, scanBoardProp.GrayDepth, scanBoardProp.SubFields, scanBoardProp.GrayRealize);
             }
             return result;
         }

@@ -204,7 +204,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.comboBox_OEBdelay.Items.Clear();
             for (int i = 0; i < 4; i++)
             {
-                int num = (int)i;
+                int num = i;
                 this.comboBox_OERdelay.Items.Add(num.ToString());
                 this.comboBox_OEGdelay.Items.Add(num.ToString());
                 this.comboBox_OEBdelay.Items.Add(num.ToString());
@@ -218,7 +218,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.comboBox_Binflexion.Items.Clear();
             for (int i = 0; i < 8; i++)
             {
-                int num = (int)(i + 1);
+                int num = i + 1;
                 this.comboBox_Rinflexion.Items.Add(num.ToString());
                 this.comboBox_Ginflexion.Items.Add(num.ToString());
                 this.comboBox_Binflexion.Items.Add(num.ToString());
@@ -239,7 +239,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.cb_BWhiteBalance.Items.Clear();
             for (int i = 0; i < 16; i++)
             {
-                int num = (int)(i + 1);
+                int num = i + 1;
                 this.cb_RWhiteBalance.Items.Add(num.ToString());
                 this.cb_GWhiteBalance.Items.Add(num.ToString());
                 this.cb_BWhiteBalance.Items.Add(num.ToString());
@@ -364,21 +364,21 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         void UpdateOrdinaryUI()
         {
-            this.SetComBoxControlValue(this.comboBox_ROEWidthSelect, (int)this._extendProperty.RedProperty.OEWidth);
-            this.SetComBoxControlValue(this.comboBox_GOEWidthSelect, (int)this._extendProperty.GreenProperty.OEWidth);
-            this.SetComBoxControlValue(this.comboBox_SYVOTIXWidthSelect, (int)this._extendProperty.BlueProperty.OEWidth);
-            this.SetComBoxControlValue(this.comboBox_OERdelay, (int)this._extendProperty.RedProperty.OEDelay);
-            this.SetComBoxControlValue(this.comboBox_OEGdelay, (int)this._extendProperty.GreenProperty.OEDelay);
-            this.SetComBoxControlValue(this.comboBox_OEBdelay, (int)this._extendProperty.BlueProperty.OEDelay);
-            this.SetComBoxControlValue(this.comboBox_Rinflexion, (int)this._extendProperty.RedProperty.Inflexion);
-            this.SetComBoxControlValue(this.comboBox_Ginflexion, (int)this._extendProperty.GreenProperty.Inflexion);
-            this.SetComBoxControlValue(this.comboBox_Binflexion, (int)this._extendProperty.BlueProperty.Inflexion);
+            this.SetComBoxControlValue(this.comboBox_ROEWidthSelect, _extendProperty.RedProperty.OEWidth);
+            this.SetComBoxControlValue(this.comboBox_GOEWidthSelect, _extendProperty.GreenProperty.OEWidth);
+            this.SetComBoxControlValue(this.comboBox_SYVOTIXWidthSelect, _extendProperty.BlueProperty.OEWidth);
+            this.SetComBoxControlValue(this.comboBox_OERdelay, _extendProperty.RedProperty.OEDelay);
+            this.SetComBoxControlValue(this.comboBox_OEGdelay, _extendProperty.GreenProperty.OEDelay);
+            this.SetComBoxControlValue(this.comboBox_OEBdelay, _extendProperty.BlueProperty.OEDelay);
+            this.SetComBoxControlValue(this.comboBox_Rinflexion, _extendProperty.RedProperty.Inflexion);
+            this.SetComBoxControlValue(this.comboBox_Ginflexion, _extendProperty.GreenProperty.Inflexion);
+            this.SetComBoxControlValue(this.comboBox_Binflexion, _extendProperty.BlueProperty.Inflexion);
             this.SetComBoxValue(this.comboBox_RHiddenMode, this._extendProperty.RedProperty.HiddenMode);
             this.SetComBoxValue(this.comboBox_GHiddenMode, this._extendProperty.GreenProperty.HiddenMode);
             this.SetComBoxValue(this.comboBox_BHiddenMode, this._extendProperty.BlueProperty.HiddenMode);
-            this.SetComBoxControlValue(cb_RWhiteBalance, (int)this._extendProperty.RedProperty.ShadowEliminationLevel);
-            this.SetComBoxControlValue(cb_GWhiteBalance, (int)this._extendProperty.GreenProperty.ShadowEliminationLevel);
-            this.SetComBoxControlValue(cb_BWhiteBalance, (int)this._extendProperty.BlueProperty.ShadowEliminationLevel);
+            this.SetComBoxControlValue(cb_RWhiteBalance, _extendProperty.RedProperty.ShadowEliminationLevel);
+            this.SetComBoxControlValue(cb_GWhiteBalance, _extendProperty.GreenProperty.ShadowEliminationLevel);
+            this.SetComBoxControlValue(cb_BWhiteBalance, _extendProperty.BlueProperty.ShadowEliminationLevel);
             this.uC_ChipCurrentGain1.SetCurrentGain(this._extendProperty.RedGain, this._extendProperty.GreenGain, this._extendProperty.BlueGain);
             this.uC_ChipCurrentGain2.SetCurrentGain(this._extendProperty.ErrRedGain, this._extendProperty.ErrGreenGain, this._extendProperty.ErrBlueGain);
             // The enable flag is pushed both into the checkbox and into the scan board's
@@ -444,7 +444,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The four groups go out in this fixed order, and the first failure stops the
             // sequence. Groups already written stay on the cards, so a failed send can leave the
             // hardware with a mix of new and old values.
-            if (!SendSynchronizeCmd((UInt32)0x0200008D, bytesFirstGroup))
+            if (!SendSynchronizeCmd(0x0200008D, bytesFirstGroup))
             {
                 if (!CustomTransform.GetLanguageString("SendExtendDataFault", LanguageTable, out strNeedLanguage))
                 {
@@ -453,7 +453,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 CustomMessageBox.ShowCustomMessageBox(this.ParentForm, strNeedLanguage, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                 return;
             }
-            if (!SendSynchronizeCmd((UInt32)0x020000EA, bytesSecondGroup))
+            if (!SendSynchronizeCmd(0x020000EA, bytesSecondGroup))
             {
                 if (!CustomTransform.GetLanguageString("SendExtendDataFault", LanguageTable, out strNeedLanguage))
                 {
@@ -462,7 +462,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 CustomMessageBox.ShowCustomMessageBox(this.ParentForm, strNeedLanguage, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                 return;
             }
-            if (!SendSynchronizeCmd((UInt32)0x02000071, bytesThirdGroup))
+            if (!SendSynchronizeCmd(0x02000071, bytesThirdGroup))
             {
                 if (!CustomTransform.GetLanguageString("SendExtendDataFault", LanguageTable, out strNeedLanguage))
                 {
@@ -471,7 +471,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 CustomMessageBox.ShowCustomMessageBox(this.ParentForm, strNeedLanguage, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                 return;
             }
-            if (!SendSynchronizeCmd((UInt32)0x020000F5, bytesFourthGroup))
+            if (!SendSynchronizeCmd(0x020000F5, bytesFourthGroup))
             {
                 if (!CustomTransform.GetLanguageString("SendExtendDataFault", LanguageTable, out strNeedLanguage))
                 {
@@ -501,7 +501,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             byte[] bytesFourthGroup = this._extendProperty.GetFourthGroupBytes();
             string strNeedLanguage = "";
 
-            if (!SendSynchronizeCmd((UInt32)0x02000071, bytesThirdGroup))
+            if (!SendSynchronizeCmd(0x02000071, bytesThirdGroup))
             {
                 if (!CustomTransform.GetLanguageString("SendExtendDataFault", LanguageTable, out strNeedLanguage))
                 {
@@ -510,7 +510,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 CustomMessageBox.ShowCustomMessageBox(this.ParentForm, strNeedLanguage, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                 return;
             }
-            if (!SendSynchronizeCmd((UInt32)0x020000F5, bytesFourthGroup))
+            if (!SendSynchronizeCmd(0x020000F5, bytesFourthGroup))
             {
                 if (!CustomTransform.GetLanguageString("SendExtendDataFault", LanguageTable, out strNeedLanguage))
                 {
@@ -521,8 +521,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             // Register 0x020000FC is written 0 first and then 5, with a 50 ms pause between the
             // two writes. Each write must succeed before the next one is sent.
-            byte[] byTestModel = new byte[] { (byte)0 };
-            if (!SendSynchronizeCmd((UInt32)0x020000FC, byTestModel))
+            byte[] byTestModel = new byte[] { 0 };
+            if (!SendSynchronizeCmd(0x020000FC, byTestModel))
             {
                 if (!CustomTransform.GetLanguageString("SendExtendDataFault", LanguageTable, out strNeedLanguage))
                 {
@@ -533,8 +533,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             //设置模式
             System.Threading.Thread.Sleep(50);
-            byTestModel = new byte[] { (byte)5 };
-            if (!SendSynchronizeCmd((UInt32)0x020000FC, byTestModel))
+            byTestModel = new byte[] { 5 };
+            if (!SendSynchronizeCmd(0x020000FC, byTestModel))
             {
                 if (!CustomTransform.GetLanguageString("SendExtendDataFault", LanguageTable, out strNeedLanguage))
                 {
@@ -546,8 +546,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // This write targets a 0x0100 address, unlike the 0x0200 addresses used for the chip
             // groups.
-            byte[] byOpenTestLdCtrl = new byte[] { (byte)2 };
-            if (!SendSynchronizeCmd((UInt32)0x0100009E, byOpenTestLdCtrl))
+            byte[] byOpenTestLdCtrl = new byte[] { 2 };
+            if (!SendSynchronizeCmd(0x0100009E, byOpenTestLdCtrl))
             {
                 if (!CustomTransform.GetLanguageString("SendExtendDataFault", LanguageTable, out strNeedLanguage))
                 {
@@ -575,7 +575,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             SaveDataParam();
             byte[] bytesThirdGroup = this._extendProperty.GetThirdGroupBytes();
             string strNeedLanguage = "";
-            if (!SendSynchronizeCmd((UInt32)0x02000071, bytesThirdGroup))
+            if (!SendSynchronizeCmd(0x02000071, bytesThirdGroup))
             {
                 if (!CustomTransform.GetLanguageString("SendExtendDataFault", LanguageTable, out strNeedLanguage))
                 {
@@ -603,7 +603,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The flag is sent as 0x55 when checked and 0x00 otherwise.
             byte[] byData = new byte[] { (byte)(this.checkBox_GclkMutiplier.Checked ? 0x55 : 0x00) };
             string strNeedLanguage = "";
-            if (!SendSynchronizeCmd((UInt32)0x02000093, byData))
+            if (!SendSynchronizeCmd(0x02000093, byData))
             {
                 if (!CustomTransform.GetLanguageString("SendExtendDataFault", LanguageTable, out strNeedLanguage))
                 {
@@ -633,14 +633,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             AutoResetEvent ae = new AutoResetEvent(false);
             PackageRequestWriteData requestData = new PackageRequestWriteData(
                 this.SelectedPortName,
-                (byte)0xFE,
+                0xFE,
                 SystemAddress.SENDER_BROADCAST_ADDRESS,
-                (byte)0x01,
+                0x01,
                 SystemAddress.PORT_BROADCAST_ADDRESS,
                 SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                 (ushort)(address >> 16),
                 (ushort)(address & 0xffff),
-                (byte)0x00,
+                0x00,
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 null,
                 false,
