@@ -269,7 +269,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             ChipCFD455JInfo info = new ChipCFD455JInfo();
             // The chip's channel count drives the base calculation after the scan count is known.
-            base.CalculateAfterScanCount(param, scanBdProp, (int)info.ChannelNumPerChip);
+            base.CalculateAfterScanCount(param, scanBdProp, info.ChannelNumPerChip);
             return true;
         }
 

@@ -93,9 +93,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // alter the chip info.
                 return new ChipHighOrLowEffectiveInfo()
                 {
-                    EffectiveType = (ChipEffectiveType)0,
+                    EffectiveType = 0,
                     IsGrayBitEnable = true,
-                    GrayBit = (byte)0
+                    GrayBit = 0
                 };
             }
         }

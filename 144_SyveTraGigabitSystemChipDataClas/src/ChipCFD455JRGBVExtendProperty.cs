@@ -671,8 +671,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             BlueProperty.FirstRegValue = 0xC03F;
             RedProperty.SecondRegValue = 0xC800;
             // 116 << 8 is 0x7400, which differs from the red value.
-            GreenProperty.SecondRegValue = (ushort)(116 << 8);
-            BlueProperty.SecondRegValue = (ushort)(116 << 8);
+            GreenProperty.SecondRegValue = 116 << 8;
+            BlueProperty.SecondRegValue = 116 << 8;
             VRedProperty.SecondRegValue = 0;
             RedProperty.ThirdRegValue = 0xC000;
             GreenProperty.ThirdRegValue = 0xC00F;

@@ -368,7 +368,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The register fields hold one less than the real factor. For example, doubling 3 and
             // division 1 give k = 4/2 = 2.0.
             int dclkDivision = extendProp.PLLFreqDivision + 1;
-            float k = (float)(extendProp.PLLFreqDoubling + 1) / (float)dclkDivision;
+            float k = (extendProp.PLLFreqDoubling + 1) / (float)dclkDivision;
             return k;
         }
 

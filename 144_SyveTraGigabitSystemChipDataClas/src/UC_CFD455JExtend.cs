@@ -56,7 +56,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // The chip's gray depth is one less than the board's when red's GrayStrength
                     // is set, e.g. board depth 14 gives 13 and 14 otherwise. Only red's flag is
                     // consulted; green and blue do not affect it.
-                    int grayDepth = (int)(_extendProperty.RedProperty.GrayStrength? _scanBdProp.GrayDepth - 1 : _scanBdProp.GrayDepth);
+                    int grayDepth = _extendProperty.RedProperty.GrayStrength ? _scanBdProp.GrayDepth - 1 : _scanBdProp.GrayDepth;
                     _extendProperty.GrayDepth = (byte)grayDepth;
                 }
             }
@@ -116,7 +116,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             _extendProperty.ScanType = (byte)this._scanBdProp.StandardLedModuleProp.ScanType;
             _extendProperty.SubField = (byte)this._scanBdProp.SubFields;
-            int grayDepth = (int)(_extendProperty.RedProperty.GrayStrength ? _scanBdProp.GrayDepth - 1 : _scanBdProp.GrayDepth);
+            int grayDepth = _extendProperty.RedProperty.GrayStrength ? _scanBdProp.GrayDepth - 1 : _scanBdProp.GrayDepth;
             _extendProperty.GrayDepth = (byte)grayDepth;
             _extendProperty.PLLFreqDivision = _pLLFreqDivision;
             _extendProperty.PLLFreqDoubling = _pLLFreqDoubling;
@@ -289,9 +289,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.comboBox_LowAshEnhanceUniformityG.SelectedIndex = _extendProperty.GreenProperty.LowAshEnhanceUniformity;
             this.comboBox_LowAshEnhanceUniformityB.SelectedIndex = _extendProperty.BlueProperty.LowAshEnhanceUniformity;
             //低灰补偿强度
-            SetNumericUpDownControlValue(this.numericUpDown_LowGrayCompsentionStrengthR, (int)_extendProperty.RedProperty.LowGrayCompsentionStrength);
-            SetNumericUpDownControlValue(this.numericUpDown_LowGrayCompsentionStrengthG, (int)_extendProperty.GreenProperty.LowGrayCompsentionStrength);
-            SetNumericUpDownControlValue(this.numericUpDown_LowGrayCompsentionStrengthB, (int)_extendProperty.BlueProperty.LowGrayCompsentionStrength);
+            SetNumericUpDownControlValue(this.numericUpDown_LowGrayCompsentionStrengthR, _extendProperty.RedProperty.LowGrayCompsentionStrength);
+            SetNumericUpDownControlValue(this.numericUpDown_LowGrayCompsentionStrengthG, _extendProperty.GreenProperty.LowGrayCompsentionStrength);
+            SetNumericUpDownControlValue(this.numericUpDown_LowGrayCompsentionStrengthB, _extendProperty.BlueProperty.LowGrayCompsentionStrength);
             //低灰补偿时长
             this.comboBox_LowGrayCompsentionTimeR.SelectedIndex = _extendProperty.RedProperty.LowGrayCompsentionTime;
             this.comboBox_LowGrayCompsentionTimeG.SelectedIndex = _extendProperty.GreenProperty.LowGrayCompsentionTime;

@@ -281,7 +281,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             bool isValid;
             // Gray enhancement gives up one bit, so a depth of 14 is stored as 13.
-            int grayDepth = (int)(checkBox_GrayEhanced.Checked ? (_scanBdProperty.GrayDepth - 1) : _scanBdProperty.GrayDepth);
+            int grayDepth = checkBox_GrayEhanced.Checked ? (_scanBdProperty.GrayDepth - 1) : _scanBdProperty.GrayDepth;
 
             // With fewer than 8 subfields the depth must be at least 13; otherwise it must be at
             // most 14.
@@ -475,7 +475,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (!bShifClockInitAsSenderLimit)
             {
                 //数据时钟;
-                float DclkFreq = (float)ClkAndPhase.Clock / (float)(_scanBdProperty.DclkUnitCycle);
+                float DclkFreq = ClkAndPhase.Clock / (float)(_scanBdProperty.DclkUnitCycle);
                 comboBox_ShiftClock.Text = DclkFreq.ToString("f1");
 
                 //无效时高亮;
@@ -812,7 +812,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             if (_scanBdProperty == null) return;
 
-            int grayDepth = (int)(checkBox_GrayEhanced.Checked ? (_scanBdProperty.GrayDepth - 1) : _scanBdProperty.GrayDepth);
+            int grayDepth = checkBox_GrayEhanced.Checked ? (_scanBdProperty.GrayDepth - 1) : _scanBdProperty.GrayDepth;
             (_scanBdProperty.ChipPropey as ChipCFD455JRGBVExtendProperty).GrayDepth =(byte)grayDepth;
         }
 
