@@ -82,7 +82,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                FirstRegValue = UShortOperation.SetBitsValue(FirstRegValue, 3, 1, (ushort)(byte)(8 - value));
+                FirstRegValue = UShortOperation.SetBitsValue(FirstRegValue, 3, 1, (byte)(8 - value));
             }
         }
 
@@ -115,7 +115,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }      
             set
             {
-                MY5988ICNumber = UShortOperation.SetBitsValue(MY5988ICNumber, 3, 0, (ushort)(byte)(value));
+                MY5988ICNumber = UShortOperation.SetBitsValue(MY5988ICNumber, 3, 0, (byte)(value));
             }
         }
         /// <summary>
@@ -193,12 +193,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // 10 is binary 1010. Bits 3..1 give 5, so the level is 3, and bit 6 is clear, so ghost
             // removal is off. 128 sets bit 7, which turns on overheat protection.
-            FirstRegValue = (ushort)10;
-            SecondRegValue = (ushort)128;
+            FirstRegValue = 10;
+            SecondRegValue = 128;
             ThirdRegValue = 0;
-            FourthRegValue = (ushort)80;
+            FourthRegValue = 80;
             // 0 leaves the upper nibble at 0, so the chain count is disabled.
-            MY5988ICNumber = (ushort)0;
+            MY5988ICNumber = 0;
         }
         /// <summary>
         /// 转换为二进制字节数组

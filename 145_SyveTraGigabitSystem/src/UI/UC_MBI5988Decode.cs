@@ -455,12 +455,12 @@ namespace SyveTra.GigabitSystem.UI
 			// The 32-bit address is split into high and low halves. For example, 0x0200018E
 			// becomes 0x0200 and 0x018E. Sender, port and scan board are all broadcast addresses,
 			// so every receiving card gets the write.
-			PackageRequestWriteData splitRequestToMsg = new PackageRequestWriteData(this.SelectedPortName, (byte)254, SystemAddress.SENDER_BROADCAST_ADDRESS, (byte)0x01, (byte)SystemAddress.PORT_BROADCAST_ADDRESS, (ushort)SystemAddress.SCANBOARD_BROADCAST_ADDRESS, (ushort)(address >> 16), (ushort)address, (byte)0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, null, false, data, data.Length, null, (object sender, CompletePackageRequestEventArgs obj) =>
+			PackageRequestWriteData splitRequestToMsg = new PackageRequestWriteData(this.SelectedPortName, 254, SystemAddress.SENDER_BROADCAST_ADDRESS, 0x01, SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, (ushort)(address >> 16), (ushort)address, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, null, false, data, data.Length, null, (object sender, CompletePackageRequestEventArgs obj) =>
 			{
 				isSuccess = false;
 				// Counts as success when either the ack code or the comm result is Success, or
 				// when packing succeeded.
-				if (!((obj.Request.AckCode != (int)AckCodes.Success) && (obj.Request.CommResult != CommResults.Success)) ||
+				if (!((obj.Request.AckCode != AckCodes.Success) && (obj.Request.CommResult != CommResults.Success)) ||
 					(obj.Request.PackResult == PackageResults.ok))
 				{
 					isSuccess = true;
@@ -483,7 +483,7 @@ namespace SyveTra.GigabitSystem.UI
 
 			// Waits up to 5000 ms for the callback. A timeout reports failure even if the write
 			// later completes.
-			if (!waiter.WaitOne((int)5000))
+			if (!waiter.WaitOne(5000))
 			{
 				waiter.Dispose();
 				return false;
@@ -605,7 +605,7 @@ namespace SyveTra.GigabitSystem.UI
 			// 
 			// crystalButton_SewndData
 			// 
-			this.crystalButton_SewndData.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+			this.crystalButton_SewndData.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
 			this.crystalButton_SewndData.AutoEllipsis = true;
 			this.crystalButton_SewndData.BackColor = System.Drawing.Color.DodgerBlue;
 			this.crystalButton_SewndData.BottonActivatedColor = System.Drawing.Color.LimeGreen;
