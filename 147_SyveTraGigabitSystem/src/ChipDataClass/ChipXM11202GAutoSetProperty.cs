@@ -272,9 +272,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 sacnABCDInfo = 8925707706986036190;
 
 
-            CustomTransform.IntToABCDCode((UInt64)sacnABCDInfo, ref scanBdProp.StandardLedModuleProp.ScanABCDCode);
+            CustomTransform.IntToABCDCode(sacnABCDInfo, ref scanBdProp.StandardLedModuleProp.ScanABCDCode);
             byte rgbCode = 0xe4;
-            CustomTransform.ByteToRGBCode((byte)rgbCode, ref scanBdProp.StandardLedModuleProp.RGBCode);
+            CustomTransform.ByteToRGBCode(rgbCode, ref scanBdProp.StandardLedModuleProp.RGBCode);
 
             // A new array replaces the old one, set to the identity order 0..MAX_SCAN_NEW-1.
             scanBdProp.StandardLedModuleProp.NewScanABCDCode = new byte[MaxValue.MAX_SCAN_NEW];
@@ -502,7 +502,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             bool isNornalModule = param.IsNornalModule;
 
             // Created only to read ChannelNumPerChip.
-            ChipXM11202GInfo chip = new ChipXM11202GInfo() as ChipXM11202GInfo;
+            ChipXM11202GInfo chip = new ChipXM11202GInfo();
 
             int scanType = Convert.ToInt32(param.ScanType);
             int channelNumPerChip = chip.ChannelNumPerChip;
@@ -658,7 +658,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override bool SetAutoStepPointDistributeTablePoint(AutoSetParam param, ref int TotalPointInTable)
         {
             bool isNornalModule = param.IsNornalModule;
-            ChipXM11202GInfo chip = new ChipXM11202GInfo() as ChipXM11202GInfo;
+            ChipXM11202GInfo chip = new ChipXM11202GInfo();
 
             TotalPointInTable = param.TotalPointInTable;
             return true;
@@ -678,7 +678,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // kept.
             for (int i = 1; i <= 36; i++)
             {
-                type.Add((int)i);
+                type.Add(i);
             }
 
             List<ScanType> scanTypes = new List<ScanType>();

@@ -94,14 +94,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (ledModuleProp.ScreenDriveType == ScreenDriveType.Decoder3ToEnb8)
                 {
                     Int32 serialColorNum = ledModuleProp.SerialColorNum;
-                    shiftNumPerSubField = serialColorNum * (Int32)shiftNumPerSubField;
+                    shiftNumPerSubField = serialColorNum * shiftNumPerSubField;
                 }
             }
             else
             {
                 shiftNumPerSubField = scanBdProperty.ShiftUnitNum;
             }
-            return (Int32)shiftNumPerSubField;
+            return shiftNumPerSubField;
         }
     }
 }

@@ -42,14 +42,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte SignalChipLoadCols//信号芯片的驱动负载
         {
             get { return (byte)(UlongOperation.GetBitsValue(RegisterArray[22], 39, 32)); }
-            set { RegisterArray[22] = UlongOperation.SetBitsValue(RegisterArray[22], 39, 32, (ushort)(value)); }
+            set { RegisterArray[22] = UlongOperation.SetBitsValue(RegisterArray[22], 39, 32, value); }
         }
 
         [XmlIgnore]
         public byte SignalChipLoadRows//信号芯片的驱动负载
         {
             get { return (byte)(UlongOperation.GetBitsValue(RegisterArray[23], 39, 32)); }
-            set { RegisterArray[23] = UlongOperation.SetBitsValue(RegisterArray[23], 39, 32, (ushort)(value)); }
+            set { RegisterArray[23] = UlongOperation.SetBitsValue(RegisterArray[23], 39, 32, value); }
         }
 
         [XmlIgnore]
@@ -102,7 +102,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte RCurrentAdjust2
         {
             get { return (byte)(UlongOperation.GetBitsValue(RegisterArray[31], 37, 32)); }
-            set { RegisterArray[31] = UlongOperation.SetBitsValue(RegisterArray[31], 37, 32, (ushort)(value)); }
+            set { RegisterArray[31] = UlongOperation.SetBitsValue(RegisterArray[31], 37, 32, value); }
         }
 
         [XmlIgnore]
@@ -170,7 +170,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte GCurrentAdjust2
         {
             get { return (byte)(UlongOperation.GetBitsValue(RegisterArray[32], 37, 32)); }
-            set { RegisterArray[32] = UlongOperation.SetBitsValue(RegisterArray[32], 37, 32, (ushort)(value)); }
+            set { RegisterArray[32] = UlongOperation.SetBitsValue(RegisterArray[32], 37, 32, value); }
         }
 
         [XmlIgnore]
@@ -240,7 +240,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte BCurrentAdjust2
         {
             get { return (byte)(UlongOperation.GetBitsValue(RegisterArray[33], 37, 32)); }
-            set { RegisterArray[33] = UlongOperation.SetBitsValue(RegisterArray[33], 37, 32, (ushort)(value)); }
+            set { RegisterArray[33] = UlongOperation.SetBitsValue(RegisterArray[33], 37, 32, value); }
         }
 
         [XmlIgnore]
@@ -403,7 +403,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     | (ulong)data[i * 6 + 3] << 24
                     | (ulong)data[i * 6 + 2] << 16
                     | (ulong)data[i * 6 + 1] << 8
-                    | (ulong)data[i * 6];
+                    | data[i * 6];
             }
             return true;
         }
@@ -432,7 +432,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 data[51] = (byte)(singleChipPoints >> 8);//51 = highbyte(存储空间指针)
 
                 // Only the low byte is kept, so a chip count above 255 wraps.
-                data[60] = (byte)scanProperty.StandardLedModuleProp.ChipNumber;//芯片数
+                data[60] = scanProperty.StandardLedModuleProp.ChipNumber;//芯片数
                                                                                     //通用参数列表
                 data[39] = (byte)ConfigRegisterNum;
                 data[40] = (byte)(ConfigRegisterNum >> 8);
@@ -540,7 +540,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 | (ulong)data[3] << 24
                 | (ulong)data[2] << 16
                 | (ulong)data[1] << 8
-                | (ulong)data[0];
+                | data[0];
         }
 
         public byte[] ULongToBytes(ulong data)

@@ -90,11 +90,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // Each call rewrites toblock, and only the result of the blue call is kept.
                     // Because all three calls take the same arguments, that one array serves for
                     // every color.
-                    toblock = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, gammavalue / 10.0f, (int)scanBoardProp.GrayDepth,
+                    toblock = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, gammavalue / 10.0f, scanBoardProp.GrayDepth,
                             1, isVirtualCorrectU, isScreenCorrectU, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
-                    toblock = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, gammavalue / 10.0f, (int)scanBoardProp.GrayDepth,
+                    toblock = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, gammavalue / 10.0f, scanBoardProp.GrayDepth,
                             1, isVirtualCorrectU, isScreenCorrectU, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
-                    toblock = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, gammavalue / 10.0f, (int)scanBoardProp.GrayDepth,
+                    toblock = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, gammavalue / 10.0f, scanBoardProp.GrayDepth,
                             1, isVirtualCorrectU, isScreenCorrectU, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
 
                     // Array.Copy needs each color table to be at least toblock.Length long; a null

@@ -369,9 +369,9 @@ namespace SyveTra.GigabitSystem.UI
                 return;
 
             PackageRequestWriteData request = new PackageRequestWriteData(this.SelectedPortName,
-                                                                            (byte)254,
+                                                                            254,
                                                                     SystemAddress.SENDER_BROADCAST_ADDRESS,  //广播发送
-                                                                    (byte)1,
+                                                                    1,
                                                                     SystemAddress.PORT_BROADCAST_ADDRESS, // 发给所有端口
                                                                     SystemAddress.SCANBOARD_BROADCAST_ADDRESS, // 广播
                                                                     (ushort)((regAddress >> 16) & 0xFFFF),//地址高16位
@@ -459,7 +459,7 @@ namespace SyveTra.GigabitSystem.UI
                     else if (e.Request.Tag == "OTPCmdStart")
                     {
                         CustomTransform.Delay(50, 5);
-                        SendDataToScanBoard(0x020000FC, new byte[]{(byte)0x05}, "OTPCmdEnd");
+                        SendDataToScanBoard(0x020000FC, new byte[]{ 0x05 }, "OTPCmdEnd");
                     }
                     else if (e.Request.Tag == "OTPCmdEnd")
                     {
