@@ -56,7 +56,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Only the virtual red group carries this field and the mode flags below; the colour
             // groups are not touched.
             get { return (byte)VRedProperty.RegisterArray[0].GetBitsValue(2, 1); }
-            set { VRedProperty.RegisterArray[0] = VRedProperty.RegisterArray[0].SetBitsValue(2, 1, (ushort)value); }
+            set { VRedProperty.RegisterArray[0] = VRedProperty.RegisterArray[0].SetBitsValue(2, 1, value); }
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public bool EnhancedMode
         {
             get { return VRedProperty.RegisterArray[0].GetBitsValue(3, 3) > 0 ? true : false; }
-            set { VRedProperty.RegisterArray[0] = VRedProperty.RegisterArray[0].SetBitsValue(3, 3, value ? 1 : (ushort)0); }
+            set { VRedProperty.RegisterArray[0] = VRedProperty.RegisterArray[0].SetBitsValue(3, 3, value ? 1 : 0); }
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public bool IsAdvancedMode
         {
             get { return VRedProperty.RegisterArray[0].GetBitsValue(0,0) > 0 ? true : false; }
-            set { VRedProperty.RegisterArray[0] = VRedProperty.RegisterArray[0].SetBitsValue(0,0, value ? 1 : (ushort)0); }
+            set { VRedProperty.RegisterArray[0] = VRedProperty.RegisterArray[0].SetBitsValue(0,0, value ? 1 : 0); }
         }
 
         /// <summary>
@@ -503,9 +503,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get { return RedProperty.RegisterArray[3].GetBitsValue(0, 0) > 0 ? true : false; }
             set
             {
-                RedProperty.RegisterArray[3] = RedProperty.RegisterArray[3].SetBitsValue(0, 0, value ? 1 : (ushort)0);
-                GreenProperty.RegisterArray[3] = GreenProperty.RegisterArray[3].SetBitsValue(0, 0, value ? 1 : (ushort)0);
-                BlueProperty.RegisterArray[3] = BlueProperty.RegisterArray[3].SetBitsValue(0, 0, value ? 1 : (ushort)0);
+                RedProperty.RegisterArray[3] = RedProperty.RegisterArray[3].SetBitsValue(0, 0, value ? 1 : 0);
+                GreenProperty.RegisterArray[3] = GreenProperty.RegisterArray[3].SetBitsValue(0, 0, value ? 1 : 0);
+                BlueProperty.RegisterArray[3] = BlueProperty.RegisterArray[3].SetBitsValue(0, 0, value ? 1 : 0);
             }
         }
 
@@ -554,9 +554,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get { return (byte)RedProperty.RegisterArray[3].GetBitsValue(1, 1); }
             set
             {
-                RedProperty.RegisterArray[3] = RedProperty.RegisterArray[3].SetBitsValue(1, 1, (ushort)value);
-                GreenProperty.RegisterArray[3] = GreenProperty.RegisterArray[3].SetBitsValue(1, 1, (ushort)value);
-                BlueProperty.RegisterArray[3] = BlueProperty.RegisterArray[3].SetBitsValue(1, 1, (ushort)value);
+                RedProperty.RegisterArray[3] = RedProperty.RegisterArray[3].SetBitsValue(1, 1, value);
+                GreenProperty.RegisterArray[3] = GreenProperty.RegisterArray[3].SetBitsValue(1, 1, value);
+                BlueProperty.RegisterArray[3] = BlueProperty.RegisterArray[3].SetBitsValue(1, 1, value);
             }
         }
 
@@ -800,7 +800,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             gainCmdInfo.RegisterData = this.GetSpecialGroupBytes();
             // High address 6912 and low 0 match SpecialRegisterAddr; the data sent is the whole
             // 128-byte regular group.
-            gainCmdInfo.Address = new ChipCommonData.RegisterAddress() { HightAddress = (ushort)6912, LowAddress = (ushort)0 };
+            gainCmdInfo.Address = new ChipCommonData.RegisterAddress() { HightAddress = 6912, LowAddress = 0 };
 
             cmds.Add(gainCmdInfo);
             return cmds;
@@ -817,7 +817,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             readCmds.Add(new ScanParamRegisterReadCmd()
             {
                 ReadParamDataLength = this.SpecialDataLen,
-                Address = new SyveTra.GigabitSystem.Common.RegisterAddress() { HightAddress = (ushort)6912, LowAddress = (ushort)0 }
+                Address = new SyveTra.GigabitSystem.Common.RegisterAddress() { HightAddress = 6912, LowAddress = 0 }
             });
 
             // The read command list is built and returned to the caller.

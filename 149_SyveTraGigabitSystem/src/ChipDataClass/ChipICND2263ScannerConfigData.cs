@@ -61,7 +61,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 bool isTenfold;
                 bool isEvenGrade;
                 // This seed is overwritten on the next line at once.
-                Byte gammaValue = (byte)(28);
+                Byte gammaValue = 28;
                 gammaValue = CustomTransform.RealGammaToLogicalGamma(scanBoardProp.GammaValue, out isSpecialGamma, out isTenfold, out isEvenGrade);
                 if ((isSpecialGamma && scanBoardProp.RedGammaTable != null) || isInCalibration) //特殊Gamma的情况以及在校正过程中
                 {
@@ -73,11 +73,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // The logical gamma is in tenths: 28 gives 2.8. Integer-over-float division
                     // keeps the fraction.
-                    gammaFileData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, (double)(gammaValue / 10f), (int)scanBoardProp.GrayDepth, 1, isTenfold, isEvenGrade, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    gammaFileData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, (double)(gammaValue / 10f), scanBoardProp.GrayDepth, 1, isTenfold, isEvenGrade, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
 
-                    gammaFileData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, (double)(gammaValue / 10f), (int)scanBoardProp.GrayDepth, 1, isTenfold, isEvenGrade, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    gammaFileData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, (double)(gammaValue / 10f), scanBoardProp.GrayDepth, 1, isTenfold, isEvenGrade, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
 
-                    gammaFileData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, (double)(gammaValue / 10f), (int)scanBoardProp.GrayDepth, 1, isTenfold, isEvenGrade, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    gammaFileData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, (double)(gammaValue / 10f), scanBoardProp.GrayDepth, 1, isTenfold, isEvenGrade, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
 
                     // Assumes the colour tables already exist and are at least as long as the
                     // generated data; otherwise Array.Copy throws.

@@ -327,7 +327,7 @@ namespace SyveTra.GigabitSystem.UI
 
                     // A stored divisor that is not in the table is still shown as Clock divided by
                     // the divisor, and is flagged red instead of changed.
-                    float uiClock = ((float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle);
+                    float uiClock = (_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle);
                     comboBox_ShiftClock.Text = uiClock.ToString("f1");
                     SetParametesValid(SBCapNameType.DclkRate, comboBox_ShiftClock, false);
                 }
