@@ -34,7 +34,7 @@ namespace SyveTra.GigabitSystem.UI
 
         #region 字段
         private Dictionary<string, byte> _starSwipPointDic = new Dictionary<string, byte>();
-        public byte ChipLibVersion { get { return (byte)0; } }
+        public byte ChipLibVersion { get { return 0; } }
 
         public ChipBaseExtendPropey ChipSM16259RGBVExtendPropey
         {
@@ -1800,7 +1800,7 @@ namespace SyveTra.GigabitSystem.UI
             this.crystalButton_Send.Size = new System.Drawing.Size(69, 28);
             this.crystalButton_Send.TabIndex = 208;
             this.crystalButton_Send.Text = "发送";
-            this.crystalButton_Send.Transparency = ((byte)(50));
+            this.crystalButton_Send.Transparency = 50;
             this.crystalButton_Send.UseVisualStyleBackColor = false;
             this.crystalButton_Send.Click += new System.EventHandler(this.crystalButton_SewndData_Click);
             // 
@@ -1840,7 +1840,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // label_BGainUnit
             // 
-            this.label_BGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_BGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_BGainUnit.AutoSize = true;
             this.label_BGainUnit.Location = new System.Drawing.Point(720, 83);
             this.label_BGainUnit.Name = "label_BGainUnit";
@@ -1850,7 +1850,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // label_GGainUnit
             // 
-            this.label_GGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_GGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_GGainUnit.AutoSize = true;
             this.label_GGainUnit.Location = new System.Drawing.Point(720, 55);
             this.label_GGainUnit.Name = "label_GGainUnit";
@@ -1860,7 +1860,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // label_RGainUnit
             // 
-            this.label_RGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_RGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_RGainUnit.AutoSize = true;
             this.label_RGainUnit.Location = new System.Drawing.Point(720, 23);
             this.label_RGainUnit.Name = "label_RGainUnit";
@@ -1870,7 +1870,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // floatNumberTextbox_BlueGain
             // 
-            this.floatNumberTextbox_BlueGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_BlueGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_BlueGain.Location = new System.Drawing.Point(670, 78);
             this.floatNumberTextbox_BlueGain.Name = "floatNumberTextbox_BlueGain";
             this.floatNumberTextbox_BlueGain.Size = new System.Drawing.Size(50, 21);
@@ -1879,7 +1879,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // floatNumberTextbox_GreenGain
             // 
-            this.floatNumberTextbox_GreenGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_GreenGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_GreenGain.Location = new System.Drawing.Point(669, 49);
             this.floatNumberTextbox_GreenGain.Name = "floatNumberTextbox_GreenGain";
             this.floatNumberTextbox_GreenGain.Size = new System.Drawing.Size(50, 21);
@@ -1888,7 +1888,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // floatNumberTextbox_RedGain
             // 
-            this.floatNumberTextbox_RedGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_RedGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_RedGain.Location = new System.Drawing.Point(670, 21);
             this.floatNumberTextbox_RedGain.Name = "floatNumberTextbox_RedGain";
             this.floatNumberTextbox_RedGain.Size = new System.Drawing.Size(50, 21);
@@ -1930,8 +1930,8 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // hScrollBar_BGain
             // 
-            this.hScrollBar_BGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_BGain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_BGain.LargeChange = 1;
             this.hScrollBar_BGain.Location = new System.Drawing.Point(40, 78);
             this.hScrollBar_BGain.Maximum = 63;
@@ -1943,8 +1943,8 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // hScrollBar_GGain
             // 
-            this.hScrollBar_GGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_GGain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_GGain.LargeChange = 1;
             this.hScrollBar_GGain.Location = new System.Drawing.Point(40, 50);
             this.hScrollBar_GGain.Maximum = 63;
@@ -1956,8 +1956,8 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // hScrollBar_RGain
             // 
-            this.hScrollBar_RGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_RGain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_RGain.LargeChange = 1;
             this.hScrollBar_RGain.Location = new System.Drawing.Point(40, 20);
             this.hScrollBar_RGain.Maximum = 63;
@@ -2173,7 +2173,7 @@ namespace SyveTra.GigabitSystem.UI
             this.crystalButton_SetConfig.Size = new System.Drawing.Size(65, 28);
             this.crystalButton_SetConfig.TabIndex = 157;
             this.crystalButton_SetConfig.Text = "开启";
-            this.crystalButton_SetConfig.Transparency = ((byte)(50));
+            this.crystalButton_SetConfig.Transparency = 50;
             this.crystalButton_SetConfig.UseVisualStyleBackColor = false;
             this.crystalButton_SetConfig.Click += new System.EventHandler(this.crystalButton_SetConfig_Click);
             // 
@@ -3162,7 +3162,7 @@ namespace SyveTra.GigabitSystem.UI
             this.crystalButton_setDefineValue.Size = new System.Drawing.Size(69, 28);
             this.crystalButton_setDefineValue.TabIndex = 208;
             this.crystalButton_setDefineValue.Text = "恢复默认值";
-            this.crystalButton_setDefineValue.Transparency = ((byte)(50));
+            this.crystalButton_setDefineValue.Transparency = 50;
             this.crystalButton_setDefineValue.UseVisualStyleBackColor = false;
             this.crystalButton_setDefineValue.Click += new System.EventHandler(this.crystalButton_setDefineValue_Click);
             // 
@@ -3184,7 +3184,7 @@ namespace SyveTra.GigabitSystem.UI
             this.crystalButton_AdvanceMode.Size = new System.Drawing.Size(70, 28);
             this.crystalButton_AdvanceMode.TabIndex = 211;
             this.crystalButton_AdvanceMode.Text = "普通模式";
-            this.crystalButton_AdvanceMode.Transparency = ((byte)(50));
+            this.crystalButton_AdvanceMode.Transparency = 50;
             this.crystalButton_AdvanceMode.UseVisualStyleBackColor = false;
             this.crystalButton_AdvanceMode.Click += new System.EventHandler(this.crystalButton_AdvanceMode_Click);
             // 
