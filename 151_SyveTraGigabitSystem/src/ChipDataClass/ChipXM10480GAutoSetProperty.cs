@@ -135,7 +135,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 scanBdProp.StartScan1 = 15;
                 scanBdProp.StartScan2 = 31;
             }
-            scanBdProp.SerialDecodeRepeatTimes = (byte)enterRepeatTimes;
+            scanBdProp.SerialDecodeRepeatTimes = enterRepeatTimes;
             scanBdProp.StandardLedModuleProp.DataGroup = dataGroup;
             // The data group order comes from a packed integer constant and is applied to every
             // board filled here.

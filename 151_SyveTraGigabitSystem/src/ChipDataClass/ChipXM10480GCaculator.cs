@@ -18,10 +18,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             // Joins bits 39..32 of register 0x18 (high byte) and register 0x19 (low byte) into one
             // 16-bit count. Example: 0x02 and 0x00 give 512.
-            int n1 = (((byte) UlongOperation.GetBitsValue(property.RegisterArray[0x18], ((byte) 0x27), ((byte) 0x20))) << 8) | (((byte) UlongOperation.GetBitsValue(property.RegisterArray[0x19], ((byte) 0x27), ((byte) 0x20))));
+            int n1 = (((byte) UlongOperation.GetBitsValue(property.RegisterArray[0x18], 0x27, 0x20)) << 8) | (((byte) UlongOperation.GetBitsValue(property.RegisterArray[0x19], 0x27, 0x20)));
             // Product of the 16-bit count, the same bit field of register 0x15 and GrayCount; the
             // depth returned below is read from this product.
-            int num = n1 * ((byte) UlongOperation.GetBitsValue(property.RegisterArray[0x15], ((byte) 0x27), ((byte) 0x20))) * property.GrayCount;
+            int num = n1 * ((byte) UlongOperation.GetBitsValue(property.RegisterArray[0x15], 0x27, 0x20)) * property.GrayCount;
             byte grayDepth = 15;
             // Above 0x7fff the depth is 16; each lower range drops one bit, down to a floor of 13.
             // A product of 0 or less also gives 13.

@@ -238,7 +238,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 else if (value == 1)
                     iTempValue = 4;
                 else
-                    iTempValue = (ushort)value;
+                    iTempValue = value;
                 RegisterArray[26] = UlongOperation.SetBitsValue(RegisterArray[26], 38, 36, iTempValue);
             }
         }

@@ -48,7 +48,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Divides by the DCLK unit cycle and by 16. With cycle 4, 2,079,583 / 4 / 16 is
                 // about 32,493 pixels. A zero cycle gives float infinity, not an exception, and
                 // the int cast result is then undefined.
-                this._maxLoadedPixels = (int)((num / ((float)this._dclkUnitCycle)) / 16f);
+                this._maxLoadedPixels = (int)((num / _dclkUnitCycle) / 16f);
             }
             catch (Exception)
             {

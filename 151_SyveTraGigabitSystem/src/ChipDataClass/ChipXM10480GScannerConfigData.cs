@@ -71,9 +71,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 else
                 {
                     // Logical gamma is stored in tenths, so 28 becomes a curve exponent of 2.8.
-                    redtable = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, (double)(realGammaToLogicalGamma / 10.0f), (int)scanBoardProp.GrayDepth, 1.0, isGrayRealizeEnable, isNotLoadingInBlank, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
-                    redtable = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, (double)(realGammaToLogicalGamma / 10.0f), (int)scanBoardProp.GrayDepth, 1.0, isGrayRealizeEnable, isNotLoadingInBlank, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
-                    redtable = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, (double)(realGammaToLogicalGamma / 10.0f), (int)scanBoardProp.GrayDepth, 1.0, isGrayRealizeEnable, isNotLoadingInBlank, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    redtable = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, (double)(realGammaToLogicalGamma / 10.0f), scanBoardProp.GrayDepth, 1.0, isGrayRealizeEnable, isNotLoadingInBlank, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    redtable = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, (double)(realGammaToLogicalGamma / 10.0f), scanBoardProp.GrayDepth, 1.0, isGrayRealizeEnable, isNotLoadingInBlank, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    redtable = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, (double)(realGammaToLogicalGamma / 10.0f), scanBoardProp.GrayDepth, 1.0, isGrayRealizeEnable, isNotLoadingInBlank, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                     // All three colours receive the table returned by the last (blue) write; the
                     // copies assume each destination array is at least as long as that table.
                     if (scanBoardProp.RedGammaTable == null) scanBoardProp.RedGammaTable = new byte[redtable.Length];
@@ -103,7 +103,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             var maxGammaRed = GammaFileCreator.GetMaxGammaValue(scanBoardProp.RedGammaTable);
             var maxGammaGreen = GammaFileCreator.GetMaxGammaValue(scanBoardProp.GreenGammaTable);
             var maxGammaRedGreen = Math.Max(maxGammaRed, maxGammaGreen);
-            var maxGamma = (int)GammaFileCreator.GetMaxGammaValue(scanBoardProp.BlueGammaTable);//获取最大sp
+            var maxGamma = GammaFileCreator.GetMaxGammaValue(scanBoardProp.BlueGammaTable);//获取最大sp
             var maxGammaAll = Math.Max(maxGammaRedGreen, maxGamma);
             scanBoardProp.MaxGammaValue = maxGammaAll;//设置最大sp          
             return redtable;

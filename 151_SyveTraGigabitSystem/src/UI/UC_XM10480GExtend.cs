@@ -677,14 +677,14 @@ namespace SyveTra.GigabitSystem.UI
             // boards.
             PackageRequestWriteData request = new PackageRequestWriteData(
                     SelectedPortName,
-                    (byte)0xFE,
+                    0xFE,
                     SystemAddress.SENDER_BROADCAST_ADDRESS,
-                    (byte)0x01,
+                    0x01,
                     SystemAddress.PORT_BROADCAST_ADDRESS,
                     SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                     (ushort)((regAddress >> 16) & 0xFFFF),
                     (ushort)(regAddress & 0xFFFF),
-                    (byte)0,
+                    0,
                     CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                     strTag, false,
                     sendData, sendData.Length,
