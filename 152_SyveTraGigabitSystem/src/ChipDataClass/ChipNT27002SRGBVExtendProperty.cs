@@ -62,7 +62,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // This uses the literal 49 where the other setters write 0x31; it is the same
                     // block stride.
-                    GreenProperty.RegisterArray[0 + 49 * i] = (ushort)UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0 + 49 * i], 5, 0, (ushort)(value - 1));
+                    GreenProperty.RegisterArray[0 + 49 * i] = GreenProperty.RegisterArray[0 + 49 * i].SetBitsValue(5, 0, (ushort)(value - 1));
                 }
             }
         }
@@ -97,7 +97,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                VRedProperty.FirstRegValue = (ushort)UShortOperation.SetBitsValue(VRedProperty.FirstRegValue, 8, 8, (ushort)(value == true ? 1 : 0));
+                VRedProperty.FirstRegValue = VRedProperty.FirstRegValue.SetBitsValue(8, 8, (ushort)(value == true ? 1 : 0));
             }
         }
         /// <summary>
@@ -117,7 +117,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 for (int i = 0; i < 4; i++)
                 {
-                    VRedProperty.RegisterArray[0x01 + (0x31) * i] = (ushort)UShortOperation.SetBitsValue(VRedProperty.RegisterArray[0x01 + (0x31) * i], 15, 7, (ushort)(value));
+                    VRedProperty.RegisterArray[0x01 + (0x31) * i] = VRedProperty.RegisterArray[0x01 + (0x31) * i].SetBitsValue(15, 7, (ushort)(value));
                 }
             }
         }
@@ -139,7 +139,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 for (int i = 0; i < 4; i++)
                 {
-                    BlueProperty.RegisterArray[0x03 + (0x31) * i] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x03 + (0x31) * i], 11, 10, (ushort)(value));
+                    BlueProperty.RegisterArray[0x03 + (0x31) * i] = BlueProperty.RegisterArray[0x03 + (0x31) * i].SetBitsValue(11, 10, value);
                 }
             }
         }
@@ -159,7 +159,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 for (int i = 0; i < 4; i++)
                 {
-                    GreenProperty.RegisterArray[0x02 + (0x31) * i] = (ushort)UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0x02 + (0x31) * i], 15, 7, (ushort)(value));
+                    GreenProperty.RegisterArray[0x02 + (0x31) * i] = GreenProperty.RegisterArray[0x02 + (0x31) * i].SetBitsValue(15, 7, (ushort)(value));
                 }
             }
         }
@@ -179,7 +179,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 for (int i = 0; i < 4; i++)
                 {
-                    BlueProperty.RegisterArray[0x03 + (0x31) * i] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x03 + (0x31) * i], 13, 12, (ushort)(value));
+                    BlueProperty.RegisterArray[0x03 + (0x31) * i] = BlueProperty.RegisterArray[0x03 + (0x31) * i].SetBitsValue(13, 12, value);
                 }
             }
         }
@@ -200,7 +200,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 for (int i = 0; i < 4; i++)
                 {
-                    VRedProperty.RegisterArray[0x02 + (0x31) * i] = (ushort)UShortOperation.SetBitsValue(VRedProperty.RegisterArray[0x02 + (0x31) * i], 15, 7, (ushort)(value));
+                    VRedProperty.RegisterArray[0x02 + (0x31) * i] = VRedProperty.RegisterArray[0x02 + (0x31) * i].SetBitsValue(15, 7, (ushort)(value));
                 }
             }
         }
@@ -219,7 +219,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 for (int i = 0; i < 4; i++)
                 {
-                    BlueProperty.RegisterArray[0x03 + (0x31) * i] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x03 + (0x31) * i], 15, 14, (ushort)(value));
+                    BlueProperty.RegisterArray[0x03 + (0x31) * i] = BlueProperty.RegisterArray[0x03 + (0x31) * i].SetBitsValue(15, 14, value);
                 }
             }
         }
@@ -242,7 +242,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 value -= 13;//保存时，需要减去13
                 for (int i = 0; i < 4; i++)
                 {
-                    GreenProperty.RegisterArray[0x00 + (0x31) * i] = (ushort)UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0x00 + (0x31) * i], 15, 14, (ushort)(value));
+                    GreenProperty.RegisterArray[0x00 + (0x31) * i] = GreenProperty.RegisterArray[0x00 + (0x31) * i].SetBitsValue(15, 14, (ushort)(value));
                 }
             }
         }
@@ -306,7 +306,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 }
                 for (int i = 0; i < 4; i++)
                 {
-                    GreenProperty.RegisterArray[0x00 + (0x31) * i] = (ushort)UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0x00 + (0x31) * i], 8, 6, (ushort)(tempByte));
+                    GreenProperty.RegisterArray[0x00 + (0x31) * i] = GreenProperty.RegisterArray[0x00 + (0x31) * i].SetBitsValue(8, 6, (ushort)(tempByte));
                 }
 
             }
@@ -330,7 +330,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (value > 4) { value = 4; }
                 for (int i = 0; i < 4; i++)
                 {
-                    GreenProperty.RegisterArray[0x00 + (0x31) * i] = (ushort)UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0x00 + (0x31) * i], 13, 11, (ushort)(value));
+                    GreenProperty.RegisterArray[0x00 + (0x31) * i] = GreenProperty.RegisterArray[0x00 + (0x31) * i].SetBitsValue(13, 11, (ushort)(value));
                 }
             }
         }
@@ -350,7 +350,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 for (int i = 0; i < 4; i++)
                 {
-                    GreenProperty.RegisterArray[0x00 + (0x31) * i] = (ushort)UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0x00 + (0x31) * i], 10, 9, (ushort)(value));
+                    GreenProperty.RegisterArray[0x00 + (0x31) * i] = GreenProperty.RegisterArray[0x00 + (0x31) * i].SetBitsValue(10, 9, (ushort)(value));
                 }
             }
         }
@@ -371,7 +371,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (value > 0xB) { value = 0xB; }
                 for (int i = 0; i < 4; i++)
                 {
-                    RedProperty.RegisterArray[0x01 + (0x31) * i] = (ushort)UShortOperation.SetBitsValue(RedProperty.RegisterArray[0x01 + (0x31) * i], 5, 2, (ushort)(value));
+                    RedProperty.RegisterArray[0x01 + (0x31) * i] = RedProperty.RegisterArray[0x01 + (0x31) * i].SetBitsValue(5, 2, (ushort)(value));
                 }
             }
         }
@@ -391,7 +391,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 for (int i = 0; i < 4; i++)
                 {
-                    BlueProperty.RegisterArray[0x00 + (0x31) * i] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x00 + (0x31) * i], 4, 0, (ushort)(value));
+                    BlueProperty.RegisterArray[0x00 + (0x31) * i] = BlueProperty.RegisterArray[0x00 + (0x31) * i].SetBitsValue(4, 0, (ushort)(value));
                 }
             }
         }
@@ -409,7 +409,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 for (int i = 0; i < 4; i++)
                 {
-                    BlueProperty.RegisterArray[0x00 + (0x31) * i] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x00 + (0x31) * i], 9, 5, (ushort)(value));
+                    BlueProperty.RegisterArray[0x00 + (0x31) * i] = BlueProperty.RegisterArray[0x00 + (0x31) * i].SetBitsValue(9, 5, (ushort)(value));
                 }
             }
         }
@@ -429,9 +429,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // same as a loop from 0 to 3.
                 for (int i = 1; i < 4; i++)
                 {
-                    BlueProperty.RegisterArray[0x00 + (0x31) * i] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x00 + (0x31) * i], 12, 10, (ushort)(value));
+                    BlueProperty.RegisterArray[0x00 + (0x31) * i] = BlueProperty.RegisterArray[0x00 + (0x31) * i].SetBitsValue(12, 10, (ushort)(value));
                 }
-                BlueProperty.RegisterArray[0x00] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x00], 12, 10, (ushort)(value));
+                BlueProperty.RegisterArray[0x00] = BlueProperty.RegisterArray[0x00].SetBitsValue(12, 10, (ushort)(value));
             }
         }
         /// <summary>
@@ -450,9 +450,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 for (int i = 1; i < 4; i++)
                 {
-                    VRedProperty.RegisterArray[0x00 + (0x31) * i] = (ushort)UShortOperation.SetBitsValue(VRedProperty.RegisterArray[0x00 + (0x31) * i], 3, 0, (ushort)(value));
+                    VRedProperty.RegisterArray[0x00 + (0x31) * i] = VRedProperty.RegisterArray[0x00 + (0x31) * i].SetBitsValue(3, 0, (ushort)(value));
                 }
-                VRedProperty.RegisterArray[0x00] = (ushort)UShortOperation.SetBitsValue(VRedProperty.RegisterArray[0x00], 3, 0, (ushort)(value));
+                VRedProperty.RegisterArray[0x00] = VRedProperty.RegisterArray[0x00].SetBitsValue(3, 0, (ushort)(value));
             }
         }
         /// <summary>
@@ -469,9 +469,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 for (int i = 1; i < 4; i++)
                 {
-                    VRedProperty.RegisterArray[0x00 + (0x31) * i] = (ushort)UShortOperation.SetBitsValue(VRedProperty.RegisterArray[0x00 + (0x31) * i], 7, 4, (ushort)(value));
+                    VRedProperty.RegisterArray[0x00 + (0x31) * i] = VRedProperty.RegisterArray[0x00 + (0x31) * i].SetBitsValue(7, 4, (ushort)(value));
                 }
-                VRedProperty.RegisterArray[0x00] = (ushort)UShortOperation.SetBitsValue(VRedProperty.RegisterArray[0x00], 7, 4, (ushort)(value));
+                VRedProperty.RegisterArray[0x00] = VRedProperty.RegisterArray[0x00].SetBitsValue(7, 4, (ushort)(value));
             }
         }
         /// <summary>
@@ -488,9 +488,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 for (int i = 1; i < 4; i++)
                 {
-                    VRedProperty.RegisterArray[0x00 + (0x31) * i] = (ushort)UShortOperation.SetBitsValue(VRedProperty.RegisterArray[0x00 + (0x31) * i], 11, 8, (ushort)(value));
+                    VRedProperty.RegisterArray[0x00 + (0x31) * i] = VRedProperty.RegisterArray[0x00 + (0x31) * i].SetBitsValue(11, 8, (ushort)(value));
                 }
-                VRedProperty.RegisterArray[0x00] = (ushort)UShortOperation.SetBitsValue(VRedProperty.RegisterArray[0x00], 11, 8, (ushort)(value));
+                VRedProperty.RegisterArray[0x00] = VRedProperty.RegisterArray[0x00].SetBitsValue(11, 8, (ushort)(value));
             }
         }
         /// <summary>
@@ -505,10 +505,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                VRedProperty.RegisterArray[0x01] = (ushort)UShortOperation.SetBitsValue(VRedProperty.RegisterArray[0x01], 3, 0, (ushort)(value));
+                VRedProperty.RegisterArray[0x01] = VRedProperty.RegisterArray[0x01].SetBitsValue(3, 0, (ushort)(value));
                 for (int i = 1; i < 4; i++)
                 {
-                    VRedProperty.RegisterArray[0x01 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(VRedProperty.RegisterArray[0x01 + 0x31 * i], 3, 0, (ushort)(value));
+                    VRedProperty.RegisterArray[0x01 + 0x31 * i] = VRedProperty.RegisterArray[0x01 + 0x31 * i].SetBitsValue(3, 0, (ushort)(value));
                 }
             }
         }
@@ -524,10 +524,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                GreenProperty.RegisterArray[0x02] = (ushort)UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0x02], 3, 0, (ushort)(value));
+                GreenProperty.RegisterArray[0x02] = GreenProperty.RegisterArray[0x02].SetBitsValue(3, 0, (ushort)(value));
                 for (int i = 1; i < 4; i++)
                 {
-                    GreenProperty.RegisterArray[0x02 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0x02 + 0x31 * i], 3, 0, (ushort)(value));
+                    GreenProperty.RegisterArray[0x02 + 0x31 * i] = GreenProperty.RegisterArray[0x02 + 0x31 * i].SetBitsValue(3, 0, (ushort)(value));
                 }
             }
         }
@@ -543,10 +543,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                VRedProperty.RegisterArray[0x02] = (ushort)UShortOperation.SetBitsValue(VRedProperty.RegisterArray[0x02], 3, 0, (ushort)(value));
+                VRedProperty.RegisterArray[0x02] = VRedProperty.RegisterArray[0x02].SetBitsValue(3, 0, (ushort)(value));
                 for (int i = 1; i < 4; i++)
                 {
-                    VRedProperty.RegisterArray[0x02 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(VRedProperty.RegisterArray[0x02 + 0x31 * i], 3, 0, (ushort)(value));
+                    VRedProperty.RegisterArray[0x02 + 0x31 * i] = VRedProperty.RegisterArray[0x02 + 0x31 * i].SetBitsValue(3, 0, (ushort)(value));
                 }
             }
         }
@@ -562,10 +562,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                VRedProperty.RegisterArray[1] = (ushort)UShortOperation.SetBitsValue(VRedProperty.RegisterArray[1], 6, 4, (ushort)(value));
+                VRedProperty.RegisterArray[1] = VRedProperty.RegisterArray[1].SetBitsValue(6, 4, (ushort)(value));
                 for (int i = 1; i < 4; i++)
                 {
-                    VRedProperty.RegisterArray[1 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(VRedProperty.RegisterArray[1 + 0x31 * i], 6, 4, (ushort)(value));
+                    VRedProperty.RegisterArray[1 + 0x31 * i] = VRedProperty.RegisterArray[1 + 0x31 * i].SetBitsValue(6, 4, (ushort)(value));
                 }
             }
         }
@@ -581,10 +581,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                GreenProperty.RegisterArray[0x02] = (ushort)UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0x02], 6, 4, (ushort)(value));
+                GreenProperty.RegisterArray[0x02] = GreenProperty.RegisterArray[0x02].SetBitsValue(6, 4, (ushort)(value));
                 for (int i = 1; i < 4; i++)
                 {
-                    GreenProperty.RegisterArray[0x02 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0x02 + 0x31 * i], 6, 4, (ushort)(value));
+                    GreenProperty.RegisterArray[0x02 + 0x31 * i] = GreenProperty.RegisterArray[0x02 + 0x31 * i].SetBitsValue(6, 4, (ushort)(value));
                 }
             }
         }
@@ -600,10 +600,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                VRedProperty.RegisterArray[0x02] = (ushort)UShortOperation.SetBitsValue(VRedProperty.RegisterArray[0x02], 6, 4, (ushort)(value));
+                VRedProperty.RegisterArray[0x02] = VRedProperty.RegisterArray[0x02].SetBitsValue(6, 4, (ushort)(value));
                 for (int i = 1; i < 4; i++)
                 {
-                    VRedProperty.RegisterArray[0x02 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(VRedProperty.RegisterArray[0x02 + 0x31 * i], 6, 4, (ushort)(value));
+                    VRedProperty.RegisterArray[0x02 + 0x31 * i] = VRedProperty.RegisterArray[0x02 + 0x31 * i].SetBitsValue(6, 4, (ushort)(value));
                 }
             }
         }
@@ -623,10 +623,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RedProperty.RegisterArray[0x02] = (ushort)UShortOperation.SetBitsValue(RedProperty.RegisterArray[0x02], 14, 10, (ushort)(value));
+                RedProperty.RegisterArray[0x02] = RedProperty.RegisterArray[0x02].SetBitsValue(14, 10, (ushort)(value));
                 for (int i = 1; i < 4; i++)
                 {
-                    RedProperty.RegisterArray[0x02 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(RedProperty.RegisterArray[0x02 + 0x31 * i], 14, 10, (ushort)(value));
+                    RedProperty.RegisterArray[0x02 + 0x31 * i] = RedProperty.RegisterArray[0x02 + 0x31 * i].SetBitsValue(14, 10, (ushort)(value));
                 }
             }
         }
@@ -642,10 +642,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                BlueProperty.RegisterArray[0x02] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x02], 14, 10, (ushort)(value));
+                BlueProperty.RegisterArray[0x02] = BlueProperty.RegisterArray[0x02].SetBitsValue(14, 10, (ushort)(value));
                 for (int i = 1; i < 4; i++)
                 {
-                    BlueProperty.RegisterArray[0x02 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x02 + 0x31 * i], 14, 10, (ushort)(value));
+                    BlueProperty.RegisterArray[0x02 + 0x31 * i] = BlueProperty.RegisterArray[0x02 + 0x31 * i].SetBitsValue(14, 10, (ushort)(value));
                 }
             }
         }
@@ -661,10 +661,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RedProperty.RegisterArray[0x03] = (ushort)UShortOperation.SetBitsValue(RedProperty.RegisterArray[0x03], 14, 10, (ushort)(value));
+                RedProperty.RegisterArray[0x03] = RedProperty.RegisterArray[0x03].SetBitsValue(14, 10, (ushort)(value));
                 for (int i = 1; i < 4; i++)
                 {
-                    RedProperty.RegisterArray[0x03 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(RedProperty.RegisterArray[0x03 + 0x31 * i], 14, 10, (ushort)(value));
+                    RedProperty.RegisterArray[0x03 + 0x31 * i] = RedProperty.RegisterArray[0x03 + 0x31 * i].SetBitsValue(14, 10, (ushort)(value));
                 }
             }
         }
@@ -680,10 +680,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RedProperty.RegisterArray[0x02] = (ushort)UShortOperation.SetBitsValue(RedProperty.RegisterArray[0x02], 4, 0, (ushort)(value));
+                RedProperty.RegisterArray[0x02] = RedProperty.RegisterArray[0x02].SetBitsValue(4, 0, (ushort)(value));
                 for (int i = 1; i < 4; i++)
                 {
-                    RedProperty.RegisterArray[0x02 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(RedProperty.RegisterArray[0x02 + 0x31 * i], 4, 0, (ushort)(value));
+                    RedProperty.RegisterArray[0x02 + 0x31 * i] = RedProperty.RegisterArray[0x02 + 0x31 * i].SetBitsValue(4, 0, (ushort)(value));
                 }
             }
         }
@@ -699,10 +699,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                BlueProperty.RegisterArray[0x02] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x02], 4, 0, (ushort)(value));
+                BlueProperty.RegisterArray[0x02] = BlueProperty.RegisterArray[0x02].SetBitsValue(4, 0, (ushort)(value));
                 for (int i = 1; i < 4; i++)
                 {
-                    BlueProperty.RegisterArray[0x02 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x02 + 0x31 * i], 4, 0, (ushort)(value));
+                    BlueProperty.RegisterArray[0x02 + 0x31 * i] = BlueProperty.RegisterArray[0x02 + 0x31 * i].SetBitsValue(4, 0, (ushort)(value));
                 }
             }
         }
@@ -718,10 +718,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RedProperty.RegisterArray[0x03] = (ushort)UShortOperation.SetBitsValue(RedProperty.RegisterArray[0x03], 4, 0, (ushort)(value));
+                RedProperty.RegisterArray[0x03] = RedProperty.RegisterArray[0x03].SetBitsValue(4, 0, (ushort)(value));
                 for (int i = 1; i < 4; i++)
                 {
-                    RedProperty.RegisterArray[0x03 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(RedProperty.RegisterArray[0x03 + 0x31 * i], 4, 0, (ushort)(value));
+                    RedProperty.RegisterArray[0x03 + 0x31 * i] = RedProperty.RegisterArray[0x03 + 0x31 * i].SetBitsValue(4, 0, (ushort)(value));
                 }
             }
         }
@@ -737,10 +737,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RedProperty.RegisterArray[0x02] = (ushort)UShortOperation.SetBitsValue(RedProperty.RegisterArray[0x02], 9, 5, (ushort)(value));
+                RedProperty.RegisterArray[0x02] = RedProperty.RegisterArray[0x02].SetBitsValue(9, 5, (ushort)(value));
                 for (int i = 1; i < 4; i++)
                 {
-                    RedProperty.RegisterArray[0x02 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(RedProperty.RegisterArray[0x02 + 0x31 * i], 9, 5, (ushort)(value));
+                    RedProperty.RegisterArray[0x02 + 0x31 * i] = RedProperty.RegisterArray[0x02 + 0x31 * i].SetBitsValue(9, 5, (ushort)(value));
                 }
             }
         }
@@ -756,10 +756,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                BlueProperty.RegisterArray[0x02] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x02], 9, 5, (ushort)(value));
+                BlueProperty.RegisterArray[0x02] = BlueProperty.RegisterArray[0x02].SetBitsValue(9, 5, (ushort)(value));
                 for (int i = 1; i < 4; i++)
                 {
-                    BlueProperty.RegisterArray[0x02 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x02 + 0x31 * i], 9, 5, (ushort)(value));
+                    BlueProperty.RegisterArray[0x02 + 0x31 * i] = BlueProperty.RegisterArray[0x02 + 0x31 * i].SetBitsValue(9, 5, (ushort)(value));
                 }
             }
         }
@@ -775,10 +775,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RedProperty.RegisterArray[0x03] = (ushort)UShortOperation.SetBitsValue(RedProperty.RegisterArray[0x03], 9, 5, (ushort)(value));
+                RedProperty.RegisterArray[0x03] = RedProperty.RegisterArray[0x03].SetBitsValue(9, 5, (ushort)(value));
                 for (int i = 1; i < 4; i++)
                 {
-                    RedProperty.RegisterArray[0x03 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(RedProperty.RegisterArray[0x03 + 0x31 * i], 9, 5, (ushort)(value));
+                    RedProperty.RegisterArray[0x03 + 0x31 * i] = RedProperty.RegisterArray[0x03 + 0x31 * i].SetBitsValue(9, 5, (ushort)(value));
                 }
             }
         }
@@ -794,10 +794,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                BlueProperty.RegisterArray[0x03] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x03], 3, 1, (ushort)(value));
+                BlueProperty.RegisterArray[0x03] = BlueProperty.RegisterArray[0x03].SetBitsValue(3, 1, (ushort)(value));
                 for (int i = 1; i < 4; i++)
                 {
-                    BlueProperty.RegisterArray[0x03 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x03 + 0x31 * i], 3, 1, (ushort)(value));
+                    BlueProperty.RegisterArray[0x03 + 0x31 * i] = BlueProperty.RegisterArray[0x03 + 0x31 * i].SetBitsValue(3, 1, (ushort)(value));
                 }
             }
         }
@@ -813,10 +813,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                BlueProperty.RegisterArray[0x03] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x03], 6, 4, (ushort)(value));
+                BlueProperty.RegisterArray[0x03] = BlueProperty.RegisterArray[0x03].SetBitsValue(6, 4, (ushort)(value));
                 for (int i = 1; i < 4; i++)
                 {
-                    BlueProperty.RegisterArray[0x03 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x03 + 0x31 * i], 6, 4, (ushort)(value));
+                    BlueProperty.RegisterArray[0x03 + 0x31 * i] = BlueProperty.RegisterArray[0x03 + 0x31 * i].SetBitsValue(6, 4, (ushort)(value));
                 }
             }
         }
@@ -832,10 +832,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                BlueProperty.RegisterArray[0x03] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x03], 9, 7, (ushort)(value));
+                BlueProperty.RegisterArray[0x03] = BlueProperty.RegisterArray[0x03].SetBitsValue(9, 7, (ushort)(value));
                 for (int i = 1; i < 4; i++)
                 {
-                    BlueProperty.RegisterArray[0x03 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x03 + 0x31 * i], 9, 7, (ushort)(value));
+                    BlueProperty.RegisterArray[0x03 + 0x31 * i] = BlueProperty.RegisterArray[0x03 + 0x31 * i].SetBitsValue(9, 7, (ushort)(value));
                 }
             }
         }
@@ -856,10 +856,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             set
             {
                 if (value > 2) { value = 0; }
-                GreenProperty.RegisterArray[0x01] = (ushort)UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0x01], 15, 13, (ushort)(value));
+                GreenProperty.RegisterArray[0x01] = GreenProperty.RegisterArray[0x01].SetBitsValue(15, 13, (ushort)(value));
                 for (int i = 1; i < 4; i++)
                 {
-                    GreenProperty.RegisterArray[0x01 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0x01 + 0x31 * i], 15, 13, (ushort)(value));
+                    GreenProperty.RegisterArray[0x01 + 0x31 * i] = GreenProperty.RegisterArray[0x01 + 0x31 * i].SetBitsValue(15, 13, (ushort)(value));
                 }
             }
         }
@@ -877,10 +877,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                BlueProperty.RegisterArray[0x01] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x01], 1, 0, (ushort)(value));
+                BlueProperty.RegisterArray[0x01] = BlueProperty.RegisterArray[0x01].SetBitsValue(1, 0, (ushort)(value));
                 for (int i = 1; i < 4; i++)
                 {
-                    BlueProperty.RegisterArray[0x01 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x01 + 0x31 * i], 1, 0, (ushort)(value));
+                    BlueProperty.RegisterArray[0x01 + 0x31 * i] = BlueProperty.RegisterArray[0x01 + 0x31 * i].SetBitsValue(1, 0, (ushort)(value));
                 }
             }
         }
@@ -896,10 +896,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                BlueProperty.RegisterArray[0x01] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x01], 5, 4, (ushort)(value));
+                BlueProperty.RegisterArray[0x01] = BlueProperty.RegisterArray[0x01].SetBitsValue(5, 4, (ushort)(value));
                 for (int i = 1; i < 4; i++)
                 {
-                    BlueProperty.RegisterArray[0x01 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x01 + 0x31 * i], 5, 4, (ushort)(value));
+                    BlueProperty.RegisterArray[0x01 + 0x31 * i] = BlueProperty.RegisterArray[0x01 + 0x31 * i].SetBitsValue(5, 4, (ushort)(value));
                 }
             }
         }
@@ -915,10 +915,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                BlueProperty.RegisterArray[0x01] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x01], 9, 8, (ushort)(value));
+                BlueProperty.RegisterArray[0x01] = BlueProperty.RegisterArray[0x01].SetBitsValue(9, 8, (ushort)(value));
                 for (int i = 1; i < 4; i++)
                 {
-                    BlueProperty.RegisterArray[0x01 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0x01 + 0x31 * i], 9, 8, (ushort)(value));
+                    BlueProperty.RegisterArray[0x01 + 0x31 * i] = BlueProperty.RegisterArray[0x01 + 0x31 * i].SetBitsValue(9, 8, (ushort)(value));
                 }
             }
         }
@@ -934,10 +934,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                VRedProperty.RegisterArray[0x07] = (ushort)UShortOperation.SetBitsValue(VRedProperty.RegisterArray[0x07], 15, 15, (ushort)((value == true ? 1 : 0)));
+                VRedProperty.RegisterArray[0x07] = VRedProperty.RegisterArray[0x07].SetBitsValue(15, 15, (ushort)((value == true ? 1 : 0)));
                 for (int i = 1; i < 4; i++)
                 {
-                    VRedProperty.RegisterArray[0x07 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(VRedProperty.RegisterArray[0x07 + 0x31 * i], 15, 15, (ushort)((value == true ? 1 : 0)));
+                    VRedProperty.RegisterArray[0x07 + 0x31 * i] = VRedProperty.RegisterArray[0x07 + 0x31 * i].SetBitsValue(15, 15, (ushort)((value == true ? 1 : 0)));
                 }
             }
         }
@@ -954,10 +954,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RedProperty.RegisterArray[0x08] = (ushort)UShortOperation.SetBitsValue(RedProperty.RegisterArray[0x08], 12, 12, (ushort)((value == true ? 1 : 0)));
+                RedProperty.RegisterArray[0x08] = RedProperty.RegisterArray[0x08].SetBitsValue(12, 12, (ushort)((value == true ? 1 : 0)));
                 for (int i = 1; i < 4; i++)
                 {
-                    RedProperty.RegisterArray[0x08 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(RedProperty.RegisterArray[0x08 + 0x31 * i], 12, 12, (ushort)((value == true ? 1 : 0)));
+                    RedProperty.RegisterArray[0x08 + 0x31 * i] = RedProperty.RegisterArray[0x08 + 0x31 * i].SetBitsValue(12, 12, (ushort)((value == true ? 1 : 0)));
                 }
             }
         }
@@ -979,8 +979,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         // 12, 17, …, 47. All of them stay below 49, so the writes never cross into
                         // the next block. Only bit 0 of each register changes.
                         VRedProperty.RegisterArray[0x09 + 5 * j + 49
-         * i] = (ushort)UShortOperation.SetBitsValue(VRedProperty.RegisterArray[0x09 + 5 * j + 49 * i], 0, 0,(ushort)((value == true ? 1 : 0)));
-                        GreenProperty.RegisterArray[0x0c + 5 * j + 49 * i] = (ushort)UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0x0c + 5 * j + 49 * i], 0, 0,(ushort)((value == true ? 1 : 0)));
+         * i] = VRedProperty.RegisterArray[0x09 + 5 * j + 49 * i].SetBitsValue(0, 0, (ushort)((value == true ? 1 : 0)));
+                        GreenProperty.RegisterArray[0x0c + 5 * j + 49 * i] = GreenProperty.RegisterArray[0x0c + 5 * j + 49 * i].SetBitsValue(0, 0, (ushort)((value == true ? 1 : 0)));
                     }
                 }
             }          
@@ -995,10 +995,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get { return (UShortOperation.GetBitsValue(GreenProperty.RegisterArray[0x01], 2, 2) > 0) ? true : false; }
             set
             {
-                GreenProperty.RegisterArray[0x01] = (ushort)UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0x01], 2, 2, (ushort)((value == true ? 1 : 0)));
+                GreenProperty.RegisterArray[0x01] = GreenProperty.RegisterArray[0x01].SetBitsValue(2, 2, (ushort)((value == true ? 1 : 0)));
                 for (int i = 1; i < 4; i++)
                 {
-                    GreenProperty.RegisterArray[0x01 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0x01 + 0x31 * i], 2, 2, (ushort)((value == true ? 1 : 0)));
+                    GreenProperty.RegisterArray[0x01 + 0x31 * i] = GreenProperty.RegisterArray[0x01 + 0x31 * i].SetBitsValue(2, 2, (ushort)((value == true ? 1 : 0)));
                 }
             }
         }
@@ -1013,10 +1013,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                GreenProperty.RegisterArray[0x01] = (ushort)UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0x01], 4, 3, (ushort)value);
+                GreenProperty.RegisterArray[0x01] = GreenProperty.RegisterArray[0x01].SetBitsValue(4, 3, (ushort)value);
                 for (int i = 1; i < 4; i++)
                 {
-                    GreenProperty.RegisterArray[0x01 + 0x31 * i] = (ushort)UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0x01 + 0x31 * i], 4, 3, (ushort)value);
+                    GreenProperty.RegisterArray[0x01 + 0x31 * i] = GreenProperty.RegisterArray[0x01 + 0x31 * i].SetBitsValue(4, 3, (ushort)value);
                 }
             }
         }
@@ -1033,7 +1033,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                VRedProperty.FirstRegValue = (ushort)UShortOperation.SetBitsValue(VRedProperty.FirstRegValue, 7, 0, (ushort)value);
+                VRedProperty.FirstRegValue = VRedProperty.FirstRegValue.SetBitsValue(7, 0, (ushort)value);
             }
         }
 
@@ -1050,7 +1050,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                VRedProperty.SecondRegValue = (ushort)UShortOperation.SetBitsValue(VRedProperty.SecondRegValue, 7, 0, (ushort)value);
+                VRedProperty.SecondRegValue = VRedProperty.SecondRegValue.SetBitsValue(7, 0, (ushort)value);
             }
         }
 

@@ -319,7 +319,7 @@ namespace SyveTra.GigabitSystem.UI
             //帧起始时间 =(帧起始时间参数x0.8+5)/1000
             float i_FrameStartTime = (float)((((ChipNT27002SRGBVExtendProperty)_scanBdProperty.ChipPropey).FrameStartTime * 0.8 + 5) / 1000);
             //扫描周期数
-            float i_ScanCycleValue = (float)(((ChipNT27002SRGBVExtendProperty)_scanBdProperty.ChipPropey).ScanType);
+            float i_ScanCycleValue = ((ChipNT27002SRGBVExtendProperty)_scanBdProperty.ChipPropey).ScanType;
             //扫描场间消隐时间 =(参数+1)x50/100
             float i_MiddleBlankingPeriod = (((ChipNT27002SRGBVExtendProperty)_scanBdProperty.ChipPropey).ScanBetweenTime + 1f) * 50f / 100f;
             //消影时间 =参数+1

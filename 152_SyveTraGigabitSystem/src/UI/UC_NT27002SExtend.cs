@@ -791,14 +791,14 @@ namespace SyveTra.GigabitSystem.UI
             // Broadcast to every sender, port and scan board. The 32-bit address is split into
             // high and low words, so 0x0200008D becomes 0x0200 and 0x008D.
             PackageRequestWriteData request = new PackageRequestWriteData(SelectedPortName,
-                (byte)254,
+                254,
                 SystemAddress.SENDER_BROADCAST_ADDRESS,
-                (byte)1,
+                1,
                 SystemAddress.PORT_BROADCAST_ADDRESS,
                 SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                 (ushort)(address >> 16), (ushort)(address & 0xFFFF), 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
-                (string)null, false, data, data.Length,
-                (BeginPackageRequestEventHandler)null,
+                null, false, data, data.Length,
+                null,
                 new CompletePackageRequestEventHandler((s, obj) =>
                 {
                     isSuccess = false;
