@@ -64,7 +64,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Gives 1 when smart mode is on and 0 when it is off; screenType does not affect the
             // result.
-            Byte smartMode = (byte)1;
+            Byte smartMode = 1;
             if(!isSmartMode)
                 smartMode = 0;
             return smartMode;

@@ -257,7 +257,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 //需要确定分组数，不能直接用模组的分组数
                 loop = scanBdProp.StandardLedModuleProp.ModulePixelCols * scanBdProp.StandardLedModuleProp.ModulePixelRows;       //此值为每个组每扫的点数  2.5k  16c
-                scanBdProp.StandardLedModuleProp.TotalPointInTable = (int)(loop / unitsOfGroup);     //此值不在和分组数有关联 
+                scanBdProp.StandardLedModuleProp.TotalPointInTable = loop / unitsOfGroup;     //此值不在和分组数有关联 
             }
             else
             {
@@ -272,7 +272,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     scanBdProp.StandardLedModuleProp.TotalPointInTable = channelPerChip * driverNumPerColor;  //ScanBd_16_1 --》 16 * 3 * 16Color
                     if ((scanBdProp.StandardLedModuleProp.ScreenDriveType == ScreenDriveType.SutongRealSerial) && (scanBdProp.StandardLedModuleProp.SerialColorNum != 0))
                     {
-                        scanBdProp.StandardLedModuleProp.TotalPointInTable = (int)(channelPerChip * driverNumPerColor / scanBdProp.StandardLedModuleProp.SerialColorNum);
+                        scanBdProp.StandardLedModuleProp.TotalPointInTable = channelPerChip * driverNumPerColor / scanBdProp.StandardLedModuleProp.SerialColorNum;
                     }
                 }
             }

@@ -78,7 +78,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte PartNumPerRef
         {
             get => (byte)UShortOperation.GetBitsValue(this.BlueProperty.RegisterArray[0], 9, 8);
-            set => this.BlueProperty.RegisterArray[0] = UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[0], 9, 8, (ushort)value);
+            set => this.BlueProperty.RegisterArray[0] = UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[0], 9, 8, value);
         }
 
 
@@ -134,7 +134,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte BlackBatter1
         {
             get => (byte)UShortOperation.GetBitsValue(this.RedProperty.RegisterArray[3], 7, 0);
-            set => this.RedProperty.RegisterArray[3] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[3], 7, 0, (ushort)value);
+            set => this.RedProperty.RegisterArray[3] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[3], 7, 0, value);
         }
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte BlackBatter2
         {
             get => (byte)UShortOperation.GetBitsValue(this.RedProperty.RegisterArray[3], 15, 8);
-            set => this.RedProperty.RegisterArray[3] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[3], 15, 8, (ushort)value);
+            set => this.RedProperty.RegisterArray[3] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[3], 15, 8, value);
         }
 
 
@@ -195,7 +195,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // The value is stored as is. The default red register 8 = 0x2420 has 2 in bits 6-4.
             get => (byte)UShortOperation.GetBitsValue(this.RedProperty.RegisterArray[8], 6, 4);
-            set => this.RedProperty.RegisterArray[8] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[8], 6, 4, (ushort)value);
+            set => this.RedProperty.RegisterArray[8] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[8], 6, 4, value);
         }
 
 
@@ -205,7 +205,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte KneeVoltageG
         {
             get => (byte)UShortOperation.GetBitsValue(this.RedProperty.RegisterArray[10], 6, 4);
-            set => this.RedProperty.RegisterArray[10] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[10], 6, 4, (ushort)value);
+            set => this.RedProperty.RegisterArray[10] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[10], 6, 4, value);
         }
 
 
@@ -215,7 +215,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte KneeVoltageB
         {
             get => (byte)UShortOperation.GetBitsValue(this.RedProperty.RegisterArray[12], 6, 4);
-            set => this.RedProperty.RegisterArray[12] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[12], 6, 4, (ushort)value);
+            set => this.RedProperty.RegisterArray[12] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[12], 6, 4, value);
         }
 
 
@@ -478,7 +478,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte ListBlankModeR
         {
             get => (byte)UShortOperation.GetBitsValue(this.GreenProperty.RegisterArray[8], 6, 6);
-            set => this.GreenProperty.RegisterArray[8] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[8], 6, 6, (ushort)value);
+            set => this.GreenProperty.RegisterArray[8] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[8], 6, 6, value);
         }
         /// <summary>
         /// 重影困扰模式G
@@ -486,7 +486,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte ListBlankModeG
         {
             get => (byte)UShortOperation.GetBitsValue(this.GreenProperty.RegisterArray[10], 6, 6);
-            set => this.GreenProperty.RegisterArray[10] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[10], 6, 6, (ushort)value);
+            set => this.GreenProperty.RegisterArray[10] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[10], 6, 6, value);
         }
         /// <summary>
         /// 重影困扰模式B
@@ -494,7 +494,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte ListBlankModeB
         {
             get => (byte)UShortOperation.GetBitsValue(this.GreenProperty.RegisterArray[12], 6, 6);
-            set => this.GreenProperty.RegisterArray[12] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[12], 6, 6, (ushort)value);
+            set => this.GreenProperty.RegisterArray[12] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[12], 6, 6, value);
         }
 
         /// <summary>
@@ -503,7 +503,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte LowGrayOffsetCompsentionR
         {
             get => (byte)UShortOperation.GetBitsValue(this.RedProperty.RegisterArray[8], 3, 0);
-            set => this.RedProperty.RegisterArray[8] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[8], 3, 0, (ushort)value);
+            set => this.RedProperty.RegisterArray[8] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[8], 3, 0, value);
         }
         /// <summary>
         /// 低灰度抬升补偿G
@@ -511,7 +511,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte LowGrayOffsetCompsentionG
         {
             get => (byte)UShortOperation.GetBitsValue(this.RedProperty.RegisterArray[10], 3, 0);
-            set => this.RedProperty.RegisterArray[10] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[10], 3, 0, (ushort)value);
+            set => this.RedProperty.RegisterArray[10] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[10], 3, 0, value);
         }
         /// <summary>
         /// 低灰度抬升补偿B
@@ -519,7 +519,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte LowGrayOffsetCompsentionB
         {
             get => (byte)UShortOperation.GetBitsValue(this.RedProperty.RegisterArray[12], 3, 0);
-            set => this.RedProperty.RegisterArray[12] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[12], 3, 0, (ushort)value);
+            set => this.RedProperty.RegisterArray[12] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[12], 3, 0, value);
         }
 
 
@@ -595,7 +595,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The value is stored as is in 3 bits. The default red register 8 = 0x2420 has 4 in
             // bits 13-11.
             get => (byte)UShortOperation.GetBitsValue(this.RedProperty.RegisterArray[8], 13, 11);
-            set => this.RedProperty.RegisterArray[8] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[8], 13, 11, (ushort)value);
+            set => this.RedProperty.RegisterArray[8] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[8], 13, 11, value);
 
         }
         /// <summary>
@@ -604,7 +604,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte EMIBetter5G
         {
             get => (byte)UShortOperation.GetBitsValue(this.RedProperty.RegisterArray[10], 13, 11);
-            set => this.RedProperty.RegisterArray[10] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[10], 13, 11, (ushort)value);
+            set => this.RedProperty.RegisterArray[10] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[10], 13, 11, value);
         }
         /// <summary>
         /// 改善区间5B
@@ -612,7 +612,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte EMIBetter5B
         {
             get => (byte)UShortOperation.GetBitsValue(this.RedProperty.RegisterArray[12], 13, 11);
-            set => this.RedProperty.RegisterArray[12] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[12], 13, 11, (ushort)value);
+            set => this.RedProperty.RegisterArray[12] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[12], 13, 11, value);
         }
 
  
@@ -965,7 +965,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte ScanMode
         {
             get => (byte)UShortOperation.GetBitsValue(this.RedProperty.RegisterArray[1], 5, 5);
-            set => this.RedProperty.RegisterArray[1] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[1], 5, 5, (ushort)value);
+            set => this.RedProperty.RegisterArray[1] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[1], 5, 5, value);
         }
 
 
@@ -1001,7 +1001,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // one. The green part receives the whole value and relies on SetBitsValue to keep
                 // the 2 bits that fit. The blue part receives the value shifted right by 2.
                 value -= 1;
-                this.GreenProperty.RegisterArray[3] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[3], 15, 14, (ushort)value);
+                this.GreenProperty.RegisterArray[3] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[3], 15, 14, value);
                 this.BlueProperty.RegisterArray[3] = UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[3], 1, 0, (ushort)(value >> 2));
             }
         }
@@ -1060,7 +1060,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // PredriveTime occupies bits 9-2, and ListBlankingTimeExtend shares the same register
             // in bits 1-0. Each setter rewrites only its own bits.
             get => (byte)UShortOperation.GetBitsValue(this.BlueProperty.RegisterArray[4], 9, 2);
-            set => this.BlueProperty.RegisterArray[4] = UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[4], 9, 2, (ushort)value);
+            set => this.BlueProperty.RegisterArray[4] = UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[4], 9, 2, value);
         }
 
         /// <summary>
@@ -1079,7 +1079,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte ListBlankingTime
         {
             get => (byte)UShortOperation.GetBitsValue(this.GreenProperty.RegisterArray[4], 15, 8);
-            set => this.GreenProperty.RegisterArray[4] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[4], 15, 8, (ushort)value);
+            set => this.GreenProperty.RegisterArray[4] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[4], 15, 8, value);
         }
 
         /// <summary>
@@ -1088,7 +1088,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte ScanBetween
         {
             get => (byte)UShortOperation.GetBitsValue(this.GreenProperty.RegisterArray[4], 7, 0);
-            set => this.GreenProperty.RegisterArray[4] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[4], 7, 0, (ushort)value);
+            set => this.GreenProperty.RegisterArray[4] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[4], 7, 0, value);
         }
 
 
@@ -1440,7 +1440,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.RedProperty.BadPointRegValue[0] = (ushort)(this.RedProperty.RegisterArray[24] & 0xc0);
             this.RedProperty.BadPointRegValue[1] = 0x0000;
             // 1 << 8 | 1 << 14 | 1 << 15 = 0x0100 | 0x4000 | 0x8000 = 0xC100.
-            this.RedProperty.BadPointRegValue[2] = (ushort)(1 << 8 | 1 << 14 | 1 << 15);
+            this.RedProperty.BadPointRegValue[2] = 1 << 8 | 1 << 14 | 1 << 15;
             this.GreenProperty.BadPointRegValue[0] = (ushort)(this.GreenProperty.RegisterArray[24] & 0xFF00);
             this.GreenProperty.BadPointRegValue[1] = 0x0000;
             this.GreenProperty.BadPointRegValue[2] = 0x0000;

@@ -115,7 +115,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             Byte sequenceType = (Byte)param.DataGroupOutPutType;
             // Defaults assume a 60-scan module with 16 physical groups and 128 points per driver;
             // the later scan-type step recomputes these from the real module.
-            scanBdProp.StandardLedModuleProp.ScanType = (ScanType)ScanType._60Scan;
+            scanBdProp.StandardLedModuleProp.ScanType = ScanType._60Scan;
             scanBdProp.PhysicalDataGroupNum = 16;
             scanBdProp.StandardLedModuleProp.TotalPointInTable = 128;
             scanBdProp.PointNumberPerDriver = 128;

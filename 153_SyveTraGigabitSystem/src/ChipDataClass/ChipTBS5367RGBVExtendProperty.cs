@@ -464,7 +464,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <summary>
         /// Bit 5 of register 1, next to the 5-bit ScanType field in bits 4..0.
         /// </summary>
-        public byte ScanMode { get { return (byte)FourtyBitProperty[1].GetBitsValue(5, 5); } set { FourtyBitProperty[1] = FourtyBitProperty[1].SetBitsValue(5, 5, (UInt16)value); } }
+        public byte ScanMode { get { return (byte)FourtyBitProperty[1].GetBitsValue(5, 5); } set { FourtyBitProperty[1] = FourtyBitProperty[1].SetBitsValue(5, 5, value); } }
 
         public bool RowBlankingEnhancement { get { return FourtyBitProperty[3].GetBitsValue(28, 28) == 1 ? true : false; } set { FourtyBitProperty[3] = FourtyBitProperty[3].SetBitsValue(28, 28, (UInt16)(value == true ? 1 : 0)); } }
 
@@ -475,24 +475,24 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <summary>
         /// 5-bit field, so values 0..31.
         /// </summary>
-        public byte RowBlankingVolToThirtyOne { get { return (byte)FourtyBitProperty[1].GetBitsValue(44, 40); } set { FourtyBitProperty[1] = FourtyBitProperty[1].SetBitsValue(44, 40, (UInt16)value); } }
+        public byte RowBlankingVolToThirtyOne { get { return (byte)FourtyBitProperty[1].GetBitsValue(44, 40); } set { FourtyBitProperty[1] = FourtyBitProperty[1].SetBitsValue(44, 40, value); } }
 
 
         /// <summary>
         /// 4-bit field, so values 0..15.
         /// </summary>
-        public byte RowBlankingVolToFifteen { get { return (byte)FourtyBitProperty[3].GetBitsValue(27, 24); } set { FourtyBitProperty[3] = FourtyBitProperty[3].SetBitsValue(27, 24, (UInt16)value); } }
+        public byte RowBlankingVolToFifteen { get { return (byte)FourtyBitProperty[3].GetBitsValue(27, 24); } set { FourtyBitProperty[3] = FourtyBitProperty[3].SetBitsValue(27, 24, value); } }
 
 
-        public byte RowBlankingTime { get { return (byte)FourtyBitProperty[1].GetBitsValue(39, 32); } set { FourtyBitProperty[1] = FourtyBitProperty[1].SetBitsValue(39, 32, (UInt16)value); } }
+        public byte RowBlankingTime { get { return (byte)FourtyBitProperty[1].GetBitsValue(39, 32); } set { FourtyBitProperty[1] = FourtyBitProperty[1].SetBitsValue(39, 32, value); } }
 
 
-        public byte ScanGapTime { get { return (byte)FourtyBitProperty[4].GetBitsValue(23, 16); } set { FourtyBitProperty[4] = FourtyBitProperty[4].SetBitsValue(23, 16, (UInt16)value); } }
+        public byte ScanGapTime { get { return (byte)FourtyBitProperty[4].GetBitsValue(23, 16); } set { FourtyBitProperty[4] = FourtyBitProperty[4].SetBitsValue(23, 16, value); } }
 
         public byte IsGrayClockCalcByDclk
         {
             get { return (byte)FourtyBitProperty[22].GetBitsValue(0, 0); }
-            set { FourtyBitProperty[22] = FourtyBitProperty[22].SetBitsValue(0, 0, (UInt16)value); }
+            set { FourtyBitProperty[22] = FourtyBitProperty[22].SetBitsValue(0, 0, value); }
         }
 
         /// <summary>

@@ -229,11 +229,11 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // The value 5 marks 24-bit mode, and 0 marks 16-bit mode. updateMode tests for
                 // exactly 5.
-                _scanBdProperty.Driver24BitEn = (byte)5;
+                _scanBdProperty.Driver24BitEn = 5;
             }
             else
             {
-                _scanBdProperty.Driver24BitEn = (byte)0;
+                _scanBdProperty.Driver24BitEn = 0;
             }
             SaveMode();
         }
@@ -361,7 +361,7 @@ namespace SyveTra.GigabitSystem.UI
             _bInitControl = true;
             if (_scanBdProperty != null)
             {
-                int nDclkRatio =( int)_scanBdProperty.DclkHighRatio;
+                int nDclkRatio = _scanBdProperty.DclkHighRatio;
                 cb_Occupy.Text = nDclkRatio.ToString();
                 if ( nDclkRatio > 75 || nDclkRatio < 25)
                 {
@@ -381,7 +381,7 @@ namespace SyveTra.GigabitSystem.UI
             _bInitControl = true;
             if (_scanBdProperty != null)
             {
-                if (_scanBdProperty.Driver24BitEn == (byte)5)
+                if (_scanBdProperty.Driver24BitEn == 5)
                 {
                     rdoMode24.Checked = true;
                 }
@@ -490,7 +490,7 @@ namespace SyveTra.GigabitSystem.UI
                         // 4. It is capped at DclkUnitCycle−1 so the clock always has a low part.
                         // At 75% of 4, 3 is kept as 3.
                         byte dclkHigh = Convert.ToByte(fRatio * _scanBdProperty.DclkUnitCycle / 100);
-                        dclkHigh = (byte)Math.Min(dclkHigh, (byte)(_scanBdProperty.DclkUnitCycle - 1));
+                        dclkHigh = Math.Min(dclkHigh, (byte)(_scanBdProperty.DclkUnitCycle - 1));
                         _scanBdProperty.DclkHigh = dclkHigh; 
                     }
 

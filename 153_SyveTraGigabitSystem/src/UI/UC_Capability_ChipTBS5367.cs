@@ -306,7 +306,7 @@ namespace SyveTra.GigabitSystem.UI
 
                     // A flag value of 0 derives the actual clock from GCLK; any other value
                     // derives it from DCLK.
-                    if (prop.IsGrayClockCalcByDclk == (Byte) 0)
+                    if (prop.IsGrayClockCalcByDclk == 0)
                     {
                         //根据GCLK值和muliple计算灰度时钟实际值
                         GrayClockActualTemp = GetGrayClockActualValBaseOnBitZeroEqualZero(prop, gclkRate);
@@ -896,9 +896,9 @@ namespace SyveTra.GigabitSystem.UI
             // Setting SelectedIndex raises the combo handlers, which write back to the chip
             // property and call UpdateCapability. A stored index outside 0..3 makes the setter
             // throw.
-            comboBox_partNumPerRef.SelectedIndex = (Int32)(_scanBdProperty.ChipPropey as ChipTBS5367RGBVExtendProperty).PartNumPerRef;
-            SetNumericUpDownControlValue(numericUpDown_GraySteps, (Int32)(_scanBdProperty.ChipPropey as ChipTBS5367RGBVExtendProperty).GrayDepth);
-            comboBox_GCLKMultiDivFreq.SelectedIndex = (Int32)(_scanBdProperty.ChipPropey as ChipTBS5367RGBVExtendProperty).GrayClockActualWithDivFreq;
+            comboBox_partNumPerRef.SelectedIndex = (_scanBdProperty.ChipPropey as ChipTBS5367RGBVExtendProperty).PartNumPerRef;
+            SetNumericUpDownControlValue(numericUpDown_GraySteps, (_scanBdProperty.ChipPropey as ChipTBS5367RGBVExtendProperty).GrayDepth);
+            comboBox_GCLKMultiDivFreq.SelectedIndex = (_scanBdProperty.ChipPropey as ChipTBS5367RGBVExtendProperty).GrayClockActualWithDivFreq;
         }
 
         /// <summary>

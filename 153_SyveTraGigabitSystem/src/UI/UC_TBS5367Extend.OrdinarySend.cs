@@ -291,7 +291,7 @@ namespace SyveTra.GigabitSystem.UI
             // request completes through CompleteRequestSendExtendData, which branches on strTag.
             PackageRequestWriteData request
                = new PackageRequestWriteData(SelectedPortName, 0xfe, SystemAddress.SENDER_BROADCAST_ADDRESS, 0x01, SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-                   (ushort)(regAddress >> 16), (ushort)regAddress, (byte)0x0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, false,
+                   (ushort)(regAddress >> 16), (ushort)regAddress, 0x0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, false,
                    sendData, sendData.Length,
                    null, CompleteRequestSendExtendData);
 

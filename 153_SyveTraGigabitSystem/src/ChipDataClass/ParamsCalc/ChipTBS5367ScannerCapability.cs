@@ -151,7 +151,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ParamsCalc
             // Must be stored before the private update, which reads ChipPropey and TempOEValue
             // from it.
             _scanBdProperty = scanBdProp;
-            _gclkNumPerScan = (float)_chipCaculator.GetGclkNumPerScan(extendProp);
+            _gclkNumPerScan = _chipCaculator.GetGclkNumPerScan(extendProp);
             // RefNumPerVs and GrayDepth are passed by reference; a static scan of 1 writes 1 back
             // into the property's RefNumPerVs.
             UpdateParameters(scanBdProp.DclkUnitCycle, (Int32)scanBdProp.StandardLedModuleProp.ScanType, vsFreq, scanBdProp.BlankUnitNumPerScan, ref scanBdProp.RefNumPerVs, ref scanBdProp.GrayDepth);
