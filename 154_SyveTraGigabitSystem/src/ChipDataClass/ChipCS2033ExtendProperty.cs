@@ -79,7 +79,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                FirstRegValue = (ushort)UShortOperation.SetBitsValue(FirstRegValue, 14, 13, value);
+                FirstRegValue = FirstRegValue.SetBitsValue(14, 13, value);
             }
         }
 
@@ -99,7 +99,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             set
             {
                 byte lineBlankRegValue = GetRegValueFromLineBlankStrength(value);
-                SecondRegValue = (ushort)UShortOperation.SetBitsValue(SecondRegValue, 15, 13, lineBlankRegValue);
+                SecondRegValue = SecondRegValue.SetBitsValue(15, 13, lineBlankRegValue);
  
             }
         }
@@ -116,36 +116,36 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     }
                 case 1:
                     {
-                        return (byte)0x04;
+                        return 0x04;
                     }
                 case 2:
                     {
-                        return (byte)0x02;
+                        return 0x02;
                     }
                 case 3:
                     {
-                        return (byte)0x06;
+                        return 0x06;
                     }
                 case 4:
                     {
-                        return (byte)0x01;
+                        return 0x01;
                     }
                 case 5:
                     {
-                        return (byte)0x05;
+                        return 0x05;
                    
                     }
                 case 6:
                     {
-                          return (byte)0x03;
+                          return 0x03;
                     }
                 case 7:
                     {
-                        return (byte)0x07;
+                        return 0x07;
                     }
                 default://默认为0
                     {
-                        return (byte)0;
+                        return 0;
                     }
             }
         }
@@ -164,32 +164,32 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     }
                 case 0x04:
                     {
-                        return (byte)1;
+                        return 1;
                     }
                 case 0x02:
                     {
-                        return (byte)2;
+                        return 2;
                     }
                 case 0x06:
                     {
-                        return (byte)3;
+                        return 3;
                     }
                 case 0x01:
                     {
-                        return (byte)4;
+                        return 4;
                     }
                 case 0x05:
                     {
-                        return (byte)5;
+                        return 5;
 
                     }
                 case 0x03:
                     {
-                        return (byte)6;
+                        return 6;
                     }
                 case 0x07:
                     {
-                        return (byte)7;
+                        return 7;
                     }
                 default:
                     {
@@ -211,7 +211,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                SecondRegValue = (ushort)UShortOperation.SetBitsValue(SecondRegValue, 12, 12, (ushort)(value ? 0 : 1));
+                SecondRegValue = SecondRegValue.SetBitsValue(12, 12, (ushort)(value ? 0 : 1));
             }
         }
 
@@ -226,7 +226,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                SecondRegValue = (ushort)UShortOperation.SetBitsValue(SecondRegValue, 11, 10, value);
+                SecondRegValue = SecondRegValue.SetBitsValue(11, 10, value);
             }
         }
 
@@ -241,7 +241,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                SecondRegValue = (ushort)UShortOperation.SetBitsValue(SecondRegValue, 9, 9, value);
+                SecondRegValue = SecondRegValue.SetBitsValue(9, 9, value);
             }
         }
 
@@ -257,7 +257,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                SecondRegValue = (ushort)UShortOperation.SetBitsValue(SecondRegValue, 8, 8, (ushort)(value ? 1 : 0));
+                SecondRegValue = SecondRegValue.SetBitsValue(8, 8, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -272,7 +272,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                SecondRegValue = (ushort)UShortOperation.SetBitsValue(SecondRegValue, 7, 7, value);
+                SecondRegValue = SecondRegValue.SetBitsValue(7, 7, value);
             }
         }
         /// <summary>
@@ -287,7 +287,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                return (byte)UShortOperation.GetBitsValue(SecondRegValue, 6, 5);
             }
             set{
-                SecondRegValue = (ushort)UShortOperation.SetBitsValue(SecondRegValue, 6, 5, value);
+                SecondRegValue = SecondRegValue.SetBitsValue(6, 5, value);
             }
         }
         /// <summary>
@@ -302,7 +302,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                SecondRegValue = (ushort)UShortOperation.SetBitsValue(SecondRegValue, 4, 4, (ushort)(value ? 1 : 0));
+                SecondRegValue = SecondRegValue.SetBitsValue(4, 4, (ushort)(value ? 1 : 0));
             }
         }
         /// <summary>
@@ -317,7 +317,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                SecondRegValue = (ushort)UShortOperation.SetBitsValue(SecondRegValue, 1, 1, (ushort)(value ? 1 : 0));
+                SecondRegValue = SecondRegValue.SetBitsValue(1, 1, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -332,7 +332,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                SecondRegValue = (ushort)UShortOperation.SetBitsValue(SecondRegValue, 0, 0, value);
+                SecondRegValue = SecondRegValue.SetBitsValue(0, 0, value);
             }
         }
 
@@ -347,7 +347,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                ThirdRegValue = (ushort)UShortOperation.SetBitsValue(ThirdRegValue, 13, 12, value);
+                ThirdRegValue = ThirdRegValue.SetBitsValue(13, 12, value);
             }
         }
         /// <summary>
@@ -361,7 +361,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                ThirdRegValue = (ushort)UShortOperation.SetBitsValue(ThirdRegValue, 11, 7, value);
+                ThirdRegValue = ThirdRegValue.SetBitsValue(11, 7, value);
             }
         }
         /// <summary>
@@ -376,7 +376,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                ThirdRegValue = (ushort)UShortOperation.SetBitsValue(ThirdRegValue, 6, 6, (ushort)(value ? 1 : 0));
+                ThirdRegValue = ThirdRegValue.SetBitsValue(6, 6, (ushort)(value ? 1 : 0));
             }
         }
         /// <summary>
@@ -392,7 +392,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                ThirdRegValue = (ushort)UShortOperation.SetBitsValue(ThirdRegValue, 5, 5, (ushort)(value ? 0 : 1));
+                ThirdRegValue = ThirdRegValue.SetBitsValue(5, 5, (ushort)(value ? 0 : 1));
             }
         }
         /// <summary>
@@ -408,11 +408,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 if (value == 1)
                 {
-                    return (byte)2;
+                    return 2;
                 }
                 else if (value == 2)
                 {
-                    return (byte)1;
+                    return 1;
                 }
                 else
                 {
@@ -425,15 +425,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 if (value == 1)
                 {
-                    regValue = (byte)2; //给寄存器的值为2
+                    regValue = 2; //给寄存器的值为2
                 }
                 else if (value == 2)
                 {
-                    regValue = (byte)1; //给寄存器的值为1
+                    regValue = 1; //给寄存器的值为1
                 }
                 // Bit 2 of the third register has no property here, so updates keep whatever it
                 // already held.
-                ThirdRegValue = (ushort)UShortOperation.SetBitsValue(ThirdRegValue, 4, 3, regValue);
+                ThirdRegValue = ThirdRegValue.SetBitsValue(4, 3, regValue);
             }
         }
         /// <summary>
@@ -448,7 +448,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                ThirdRegValue = (ushort)UShortOperation.SetBitsValue(ThirdRegValue, 1, 1, (ushort)(value ? 1 : 0));
+                ThirdRegValue = ThirdRegValue.SetBitsValue(1, 1, (ushort)(value ? 1 : 0));
             }
         }
         /// <summary>
@@ -462,7 +462,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                ThirdRegValue = (ushort)UShortOperation.SetBitsValue(ThirdRegValue, 0, 0, value);
+                ThirdRegValue = ThirdRegValue.SetBitsValue(0, 0, value);
             }
         }
 
@@ -479,7 +479,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                FourthRegValue = (ushort)UShortOperation.SetBitsValue(FourthRegValue, 15, 15, value);
+                FourthRegValue = FourthRegValue.SetBitsValue(15, 15, value);
             }
         }
         /// <summary>
@@ -493,7 +493,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                FourthRegValue = (ushort)UShortOperation.SetBitsValue(FourthRegValue, 12, 12, value);
+                FourthRegValue = FourthRegValue.SetBitsValue(12, 12, value);
             }
         }
         /// <summary>
@@ -507,7 +507,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                FourthRegValue = (ushort)UShortOperation.SetBitsValue(FourthRegValue, 11, 10, value);
+                FourthRegValue = FourthRegValue.SetBitsValue(11, 10, value);
             }
         }
         /// <summary>
@@ -521,7 +521,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                FourthRegValue = (ushort)UShortOperation.SetBitsValue(FourthRegValue, 9, 8, value);
+                FourthRegValue = FourthRegValue.SetBitsValue(9, 8, value);
             }
         }
         /// <summary>
@@ -537,7 +537,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                FourthRegValue = (ushort)UShortOperation.SetBitsValue(FourthRegValue, 7, 5, value);
+                FourthRegValue = FourthRegValue.SetBitsValue(7, 5, value);
             }
         }
     }

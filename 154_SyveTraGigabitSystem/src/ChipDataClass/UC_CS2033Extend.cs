@@ -366,7 +366,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
 
                 // Inflection point items read 0.5V, 0.4V, 0.3V and 0.2V, for indices 0 to 3.
-                string tempValue = (0.5 - ((float)i) * 0.1f).ToString("f1") + "V";
+                string tempValue = (0.5 - i * 0.1f).ToString("f1") + "V";
 
 
                 comboBox_RConstantCurrentInflectionPoint.Items.Add(tempValue);
@@ -425,13 +425,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
 
             //低灰均匀性提升
-            SetNumericUpDownControlValue(numericUpDown_RLowAshEnhanceUniformity, (int)extendProperty.RedProperty.LowAshEnhanceUniformity);
-            SetNumericUpDownControlValue(numericUpDown_GLowAshEnhanceUniformity, (int)extendProperty.GreenProperty.LowAshEnhanceUniformity);
-            SetNumericUpDownControlValue(numericUpDown_BLowAshEnhanceUniformity, (int)extendProperty.BlueProperty.LowAshEnhanceUniformity);
+            SetNumericUpDownControlValue(numericUpDown_RLowAshEnhanceUniformity, extendProperty.RedProperty.LowAshEnhanceUniformity);
+            SetNumericUpDownControlValue(numericUpDown_GLowAshEnhanceUniformity, extendProperty.GreenProperty.LowAshEnhanceUniformity);
+            SetNumericUpDownControlValue(numericUpDown_BLowAshEnhanceUniformity, extendProperty.BlueProperty.LowAshEnhanceUniformity);
 
-            SetComBoxControlValue(comboBox_RLineBlankStrength, (int)extendProperty.RedProperty.LineBlankStrength);
-            SetComBoxControlValue(comboBox_GLineBlankStrength, (int)extendProperty.GreenProperty.LineBlankStrength);
-            SetComBoxControlValue(comboBox_BLineBlankStrength, (int)extendProperty.BlueProperty.LineBlankStrength);
+            SetComBoxControlValue(comboBox_RLineBlankStrength, extendProperty.RedProperty.LineBlankStrength);
+            SetComBoxControlValue(comboBox_GLineBlankStrength, extendProperty.GreenProperty.LineBlankStrength);
+            SetComBoxControlValue(comboBox_BLineBlankStrength, extendProperty.BlueProperty.LineBlankStrength);
 
             //列消隐增强模式
             checkBoxn_RUnderGhost.Checked = extendProperty.RedProperty.LineBlankEnhanceModeEn;
@@ -454,29 +454,29 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             checkBox_BLowAshYaxisEn.Checked = extendProperty.BlueProperty.OpenProtectEnable;
 
             //耦合强度调整
-            SetComBoxControlValue(comboBox_RCouplingStrengthAdjust, (int)extendProperty.RedProperty.CouplingStrengthAdjust);
-            SetComBoxControlValue(comboBox_GCouplingStrengthAdjust, (int)extendProperty.GreenProperty.CouplingStrengthAdjust);
-            SetComBoxControlValue(comboBox_BCouplingStrengthAdjust, (int)extendProperty.BlueProperty.CouplingStrengthAdjust);
+            SetComBoxControlValue(comboBox_RCouplingStrengthAdjust, extendProperty.RedProperty.CouplingStrengthAdjust);
+            SetComBoxControlValue(comboBox_GCouplingStrengthAdjust, extendProperty.GreenProperty.CouplingStrengthAdjust);
+            SetComBoxControlValue(comboBox_BCouplingStrengthAdjust, extendProperty.BlueProperty.CouplingStrengthAdjust);
 
             //开路检测点调整
-            SetComBoxControlValue(comboBox_ROpenTestPointAdjust, (int)extendProperty.RedProperty.OpenTestPointAdjust);
-            SetComBoxControlValue(comboBox_GOpenTestPointAdjust, (int)extendProperty.GreenProperty.OpenTestPointAdjust);
-            SetComBoxControlValue(comboBox_BOpenTestPointAdjust, (int)extendProperty.BlueProperty.OpenTestPointAdjust);
+            SetComBoxControlValue(comboBox_ROpenTestPointAdjust, extendProperty.RedProperty.OpenTestPointAdjust);
+            SetComBoxControlValue(comboBox_GOpenTestPointAdjust, extendProperty.GreenProperty.OpenTestPointAdjust);
+            SetComBoxControlValue(comboBox_BOpenTestPointAdjust, extendProperty.BlueProperty.OpenTestPointAdjust);
 
             //低灰补偿时间设定
-            SetComBoxControlValue(comboBox_RLowGrayCompsentionTimeSettingMode, (int)extendProperty.RedProperty.LowGrayCompsentionTimeSettingMode);
-            SetComBoxControlValue(comboBox_GLowGrayCompsentionTimeSettingMode, (int)extendProperty.GreenProperty.LowGrayCompsentionTimeSettingMode);
-            SetComBoxControlValue(comboBox_BLowGrayCompsentionTimeSettingMode, (int)extendProperty.BlueProperty.LowGrayCompsentionTimeSettingMode);
+            SetComBoxControlValue(comboBox_RLowGrayCompsentionTimeSettingMode, extendProperty.RedProperty.LowGrayCompsentionTimeSettingMode);
+            SetComBoxControlValue(comboBox_GLowGrayCompsentionTimeSettingMode, extendProperty.GreenProperty.LowGrayCompsentionTimeSettingMode);
+            SetComBoxControlValue(comboBox_BLowGrayCompsentionTimeSettingMode, extendProperty.BlueProperty.LowGrayCompsentionTimeSettingMode);
 
             //耦合范围调整
-            SetComBoxControlValue(comboBox_RCouplingRangeAdjust, (int)extendProperty.RedProperty.CouplingRangeAdjust);
-            SetComBoxControlValue(comboBox_GCouplingRangeAdjust, (int)extendProperty.GreenProperty.CouplingRangeAdjust);
-            SetComBoxControlValue(comboBox_BCouplingRangeAdjust, (int)extendProperty.BlueProperty.CouplingRangeAdjust);
+            SetComBoxControlValue(comboBox_RCouplingRangeAdjust, extendProperty.RedProperty.CouplingRangeAdjust);
+            SetComBoxControlValue(comboBox_GCouplingRangeAdjust, extendProperty.GreenProperty.CouplingRangeAdjust);
+            SetComBoxControlValue(comboBox_BCouplingRangeAdjust, extendProperty.BlueProperty.CouplingRangeAdjust);
 
             //扫描模式
-            SetComBoxControlValue(comboBox_RScanMode, (int)extendProperty.RedProperty.ScanMode);
-            SetComBoxControlValue(comboBox_GScanMode, (int)extendProperty.GreenProperty.ScanMode);
-            SetComBoxControlValue(comboBox_BScanMode, (int)extendProperty.BlueProperty.ScanMode);
+            SetComBoxControlValue(comboBox_RScanMode, extendProperty.RedProperty.ScanMode);
+            SetComBoxControlValue(comboBox_GScanMode, extendProperty.GreenProperty.ScanMode);
+            SetComBoxControlValue(comboBox_BScanMode, extendProperty.BlueProperty.ScanMode);
 
             //开路动态检测
             checkBox_RFirstSweepEliminationMedium.Checked = extendProperty.RedProperty.OpenDynamicTestEnable;
@@ -494,49 +494,49 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             checkBox_BChannelPowerSavingModeEn.Checked = extendProperty.BlueProperty.DynamicEnergySavingEn;
 
             //低灰补偿强度
-            SetNumericUpDownControlValue(numericUpDown_RLowGrayCompsentionStrength, (int)extendProperty.RedProperty.LowGrayCompsentionStrength);
-            SetNumericUpDownControlValue(numericUpDown_GLowGrayCompsentionStrength, (int)extendProperty.GreenProperty.LowGrayCompsentionStrength);
-            SetNumericUpDownControlValue(numericUpDown_BLowGrayCompsentionStrength, (int)extendProperty.BlueProperty.LowGrayCompsentionStrength);
+            SetNumericUpDownControlValue(numericUpDown_RLowGrayCompsentionStrength, extendProperty.RedProperty.LowGrayCompsentionStrength);
+            SetNumericUpDownControlValue(numericUpDown_GLowGrayCompsentionStrength, extendProperty.GreenProperty.LowGrayCompsentionStrength);
+            SetNumericUpDownControlValue(numericUpDown_BLowGrayCompsentionStrength, extendProperty.BlueProperty.LowGrayCompsentionStrength);
 
             //列消隐时长
-            SetNumericUpDownControlValue(numericUpDown_RLineEliminationLength, (int)extendProperty.RedProperty.LineEliminationLength);
-            SetNumericUpDownControlValue(numericUpDown_GLineEliminationLength, (int)extendProperty.GreenProperty.LineEliminationLength);
-            SetNumericUpDownControlValue(numericUpDown_BLineEliminationLength, (int)extendProperty.BlueProperty.LineEliminationLength);
+            SetNumericUpDownControlValue(numericUpDown_RLineEliminationLength, extendProperty.RedProperty.LineEliminationLength);
+            SetNumericUpDownControlValue(numericUpDown_GLineEliminationLength, extendProperty.GreenProperty.LineEliminationLength);
+            SetNumericUpDownControlValue(numericUpDown_BLineEliminationLength, extendProperty.BlueProperty.LineEliminationLength);
 
             //电流档位
-            SetComBoxControlValue(comboBox_RCurrentGear, (int)extendProperty.RedProperty.CurrentGear);
-            SetComBoxControlValue(comboBox_GCurrentGear, (int)extendProperty.GreenProperty.CurrentGear);
-            SetComBoxControlValue(comboBox_BCurrentGear, (int)extendProperty.BlueProperty.CurrentGear);
+            SetComBoxControlValue(comboBox_RCurrentGear, extendProperty.RedProperty.CurrentGear);
+            SetComBoxControlValue(comboBox_GCurrentGear, extendProperty.GreenProperty.CurrentGear);
+            SetComBoxControlValue(comboBox_BCurrentGear, extendProperty.BlueProperty.CurrentGear);
 
             //预驱动时长
-            SetNumericUpDownControlValue(numericUpDown_RPerDriverTimeSetting, (int)extendProperty.RedProperty.PerDriverTimeSetting);
-            SetNumericUpDownControlValue(numericUpDown_GPerDriverTimeSetting, (int)extendProperty.GreenProperty.PerDriverTimeSetting);
-            SetNumericUpDownControlValue(numericUpDown_BPerDriverTimeSetting, (int)extendProperty.BlueProperty.PerDriverTimeSetting);
+            SetNumericUpDownControlValue(numericUpDown_RPerDriverTimeSetting, extendProperty.RedProperty.PerDriverTimeSetting);
+            SetNumericUpDownControlValue(numericUpDown_GPerDriverTimeSetting, extendProperty.GreenProperty.PerDriverTimeSetting);
+            SetNumericUpDownControlValue(numericUpDown_BPerDriverTimeSetting, extendProperty.BlueProperty.PerDriverTimeSetting);
 
             //电流补偿档位
-            SetNumericUpDownControlValue(numericUpDown_RCurrentCompsentionGear, (int)extendProperty.RedProperty.CurrentCompsentionGear);
-            SetNumericUpDownControlValue(numericUpDown_GCurrentCompsentionGear, (int)extendProperty.GreenProperty.CurrentCompsentionGear);
-            SetNumericUpDownControlValue(numericUpDown_BCurrentCompsentionGear, (int)extendProperty.BlueProperty.CurrentCompsentionGear);
+            SetNumericUpDownControlValue(numericUpDown_RCurrentCompsentionGear, extendProperty.RedProperty.CurrentCompsentionGear);
+            SetNumericUpDownControlValue(numericUpDown_GCurrentCompsentionGear, extendProperty.GreenProperty.CurrentCompsentionGear);
+            SetNumericUpDownControlValue(numericUpDown_BCurrentCompsentionGear, extendProperty.BlueProperty.CurrentCompsentionGear);
 
             //输出响应
-            SetComBoxControlValue(comboBox_ROutputResponse, (int)extendProperty.RedProperty.OutputResponse);
-            SetComBoxControlValue(comboBox_GOutputResponse, (int)extendProperty.GreenProperty.OutputResponse);
-            SetComBoxControlValue(comboBox_BOutputResponse, (int)extendProperty.BlueProperty.OutputResponse);
+            SetComBoxControlValue(comboBox_ROutputResponse, extendProperty.RedProperty.OutputResponse);
+            SetComBoxControlValue(comboBox_GOutputResponse, extendProperty.GreenProperty.OutputResponse);
+            SetComBoxControlValue(comboBox_BOutputResponse, extendProperty.BlueProperty.OutputResponse);
 
             //预驱动模式
-            SetComBoxControlValue(comboBox_RPerDriverMode, (int)extendProperty.RedProperty.PerDriverMode);
-            SetComBoxControlValue(comboBox_GPerDriverMode, (int)extendProperty.GreenProperty.PerDriverMode);
-            SetComBoxControlValue(comboBox_BPerDriverMode, (int)extendProperty.BlueProperty.PerDriverMode);
+            SetComBoxControlValue(comboBox_RPerDriverMode, extendProperty.RedProperty.PerDriverMode);
+            SetComBoxControlValue(comboBox_GPerDriverMode, extendProperty.GreenProperty.PerDriverMode);
+            SetComBoxControlValue(comboBox_BPerDriverMode, extendProperty.BlueProperty.PerDriverMode);
 
             //开路阈值
-            SetComBoxControlValue(comboBox_ROpentestThresholdValue, (int)extendProperty.RedProperty.OpentestThresholdValue);
-            SetComBoxControlValue(comboBox_GOpentestThresholdValue, (int)extendProperty.GreenProperty.OpentestThresholdValue);
-            SetComBoxControlValue(comboBox_BOpentestThresholdValue, (int)extendProperty.BlueProperty.OpentestThresholdValue);
+            SetComBoxControlValue(comboBox_ROpentestThresholdValue, extendProperty.RedProperty.OpentestThresholdValue);
+            SetComBoxControlValue(comboBox_GOpentestThresholdValue, extendProperty.GreenProperty.OpentestThresholdValue);
+            SetComBoxControlValue(comboBox_BOpentestThresholdValue, extendProperty.BlueProperty.OpentestThresholdValue);
 
             //恒流拐点
-            SetComBoxControlValue(comboBox_RConstantCurrentInflectionPoint, (int)extendProperty.RedProperty.ConstantCurrentInflectionPoint);
-            SetComBoxControlValue(comboBox_GConstantCurrentInflectionPoint, (int)extendProperty.GreenProperty.ConstantCurrentInflectionPoint);
-            SetComBoxControlValue(comboBox_BConstantCurrentInflectionPoint, (int)extendProperty.BlueProperty.ConstantCurrentInflectionPoint);
+            SetComBoxControlValue(comboBox_RConstantCurrentInflectionPoint, extendProperty.RedProperty.ConstantCurrentInflectionPoint);
+            SetComBoxControlValue(comboBox_GConstantCurrentInflectionPoint, extendProperty.GreenProperty.ConstantCurrentInflectionPoint);
+            SetComBoxControlValue(comboBox_BConstantCurrentInflectionPoint, extendProperty.BlueProperty.ConstantCurrentInflectionPoint);
 
             //电流增益
             uC_ChipCurrentGain1.SetCurrentGain(extendProperty.RedGain, extendProperty.GreenGain, extendProperty.BlueGain);
