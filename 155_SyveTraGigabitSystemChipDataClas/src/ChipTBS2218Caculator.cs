@@ -134,7 +134,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 gclkFreqp = 1;
             }
-            float gclkemit = (float)extendProp.GclkFreqM/(extendProp.GclkFreqN*(float) (gclkFreqp));
+            float gclkemit = extendProp.GclkFreqM / (extendProp.GclkFreqN*(float) (gclkFreqp));
 
             // Doubled time over M / (N * P). With M 100, N 2, P 1 and a time of 70, 140 / 50 = 2.8
             // truncates to 2.

@@ -92,7 +92,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[15] = RegValue[15].SetBitsValue(3, 0, (value >= 16) ? (ushort)(value & 0x0F) : (ushort)value);
+                RegValue[15] = RegValue[15].SetBitsValue(3, 0, (value >= 16) ? (ushort)(value & 0x0F) : value);
             }
         }
         public byte BlankingTwoTime
@@ -103,7 +103,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[13] = RegValue[13].SetBitsValue(7, 0, (ushort)value);
+                RegValue[13] = RegValue[13].SetBitsValue(7, 0, value);
             }
         }
         /// <summary>
@@ -118,7 +118,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[24] = RegValue[24].SetBitsValue(5, 4, (ushort)value);
+                RegValue[24] = RegValue[24].SetBitsValue(5, 4, value);
             }
         }
         public byte LowGrayCompensationTwo
@@ -129,7 +129,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[14] = RegValue[14].SetBitsValue(15, 12, (ushort)value);
+                RegValue[14] = RegValue[14].SetBitsValue(15, 12, value);
             }
         }
         public byte LowGrayTransverseStriationImprove
@@ -140,7 +140,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[1] = RegValue[1].SetBitsValue(2, 0, (ushort)value);
+                RegValue[1] = RegValue[1].SetBitsValue(2, 0, value);
                 // Bit 3 acts as an enable flag. It is set whenever the level is nonzero and
                 // cleared for 0, so the level and the flag never disagree.
                 RegValue[1] = RegValue[1].SetBitsValue(3, 3, (ushort)(value < 1 ? 0 : 1));
@@ -154,7 +154,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[20] = RegValue[20].SetBitsValue(7, 0, (ushort)value);
+                RegValue[20] = RegValue[20].SetBitsValue(7, 0, value);
             }
         }
         public byte CurrentGain
@@ -165,7 +165,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[23] = RegValue[23].SetBitsValue(5, 0, (ushort)value);
+                RegValue[23] = RegValue[23].SetBitsValue(5, 0, value);
             }
         }
         public byte LowgrayDeviationCompensation3
@@ -176,7 +176,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[9] = RegValue[9].SetBitsValue(5, 0, (ushort)value);
+                RegValue[9] = RegValue[9].SetBitsValue(5, 0, value);
             }
         }
         public byte LowgrayBrightCompensationTime
@@ -187,7 +187,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[16] = RegValue[16].SetBitsValue(7, 0, (ushort)value);
+                RegValue[16] = RegValue[16].SetBitsValue(7, 0, value);
             }
         }
         public bool LowgrayBrightCompensationTimeEn
@@ -209,7 +209,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[17] = RegValue[17].SetBitsValue(9, 4, (ushort)value);
+                RegValue[17] = RegValue[17].SetBitsValue(9, 4, value);
             }
         }
         public byte KneeVoltage
@@ -260,7 +260,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[24] = RegValue[24].SetBitsValue(14, 12, (ushort)value);
+                RegValue[24] = RegValue[24].SetBitsValue(14, 12, value);
                 // Bit 15 is the enable flag for this field and follows the same nonzero rule.
                 RegValue[24] = RegValue[24].SetBitsValue(15, 15, (ushort)(value < 1 ? 0 : 1));
             }
@@ -273,7 +273,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[24] = RegValue[24].SetBitsValue(2, 0, (ushort)value);
+                RegValue[24] = RegValue[24].SetBitsValue(2, 0, value);
                 // Bit 3 is the enable flag for this field, set only when the value is nonzero.
                 RegValue[24] = RegValue[24].SetBitsValue(3, 3, (ushort)(value < 1 ? 0 : 1));
             }
@@ -286,7 +286,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[32] = RegValue[32].SetBitsValue(8, 6, (ushort)(value));
+                RegValue[32] = RegValue[32].SetBitsValue(8, 6, value);
             }
         }
     }

@@ -478,7 +478,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
            byte[] data = new byte[PWM_LUT_LENGTH];
             for (int i = 0; i < PWM_LUT_LENGTH; i++)
             {
-                data[i] =(byte)Math.Round((double)(MaxPAM * 16) / (double)(i + 1));
+                data[i] =(byte)Math.Round(MaxPAM * 16 / (double)(i + 1));
             }
             return data;
         }
@@ -650,31 +650,31 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 for (int i = 0; i < 3; ++i)
                 {
                     data[addr++] = 1;
-                    data[addr++] = (byte)(0);
+                    data[addr++] = 0;
                 }
                 addr = 0xea;
                 for (int i = 0; i < 3; ++i)
                 {
-                    data[addr++] = (byte)(0xaa);
-                    data[addr++] = (byte)(1);
+                    data[addr++] = 0xaa;
+                    data[addr++] = 1;
                 }
                 addr = 0xf5;
                 for (int i = 0; i < 3; ++i)
                 {
-                    data[addr++] = (byte)(0x55);
-                    data[addr++] = (byte)(0x00);
+                    data[addr++] = 0x55;
+                    data[addr++] = 0x00;
                 }
                 addr = 0x158;
                 for (int i = 0; i < 3; ++i)
                 {
-                    data[addr++] = (byte)(0x55);
-                    data[addr++] = (byte)(0x01);
+                    data[addr++] = 0x55;
+                    data[addr++] = 0x01;
                 }
                 data[0x2F] = 1;
-                data[0x30] = (byte)(0);
-                data[0x3B] = (byte)(32);
-                data[0x3C] = (byte)(2);
-                data[0x3D] = (byte)(24);
+                data[0x30] = 0;
+                data[0x3B] = 32;
+                data[0x3C] = 2;
+                data[0x3D] = 24;
                 // MaxGammaValue is stored little-endian across 0x5D and 0x5E.
                 data[0x5D] = (byte)scanProperty.MaxGammaValue;
                 data[0x5d + 1] = (byte)(scanProperty.MaxGammaValue >> 8);
@@ -707,7 +707,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             PWMBitWidth = (byte)(data[0x71] & 0x1F);
             PAMBitWidth = (byte)((data[0x71] >> 5) & 0x07);
             MinPAM = (byte)((data[0x72] >> 3) & 0x0F);
-            BitBase = (byte)4;
+            BitBase = 4;
             MaxPAM = (byte)(data[0x75] & 0x0F);
             BitShift = (byte)(data[0x73] & 0x1F);
             return data.Length > 256;

@@ -553,7 +553,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         // Convert.ToByte rounds half to even: 50% of cycle 5 is 2.5 → 2, and 75%
                         // of cycle 10 is 7.5 → 8. The cap keeps the high part below a full cycle.
                         byte bHigh = Convert.ToByte(fOccupy * _scanBdProperty.DclkUnitCycle / 100);
-                        bHigh = (byte)Math.Min((int)bHigh, _scanBdProperty.DclkUnitCycle - 1);
+                        bHigh = (byte)Math.Min(bHigh, _scanBdProperty.DclkUnitCycle - 1);
                         _scanBdProperty.DclkHigh = bHigh;
                     }
                 }

@@ -515,14 +515,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             comboBox_ScreenEnergySaving.SelectedIndex = _extendProperty.ScreenEnergySaving;
 
-            SetNumericUpDownControlValue(numericUpDown_MG, (int)_extendProperty.MG);
+            SetNumericUpDownControlValue(numericUpDown_MG, _extendProperty.MG);
             checkBox_MGEn.Checked = _extendProperty.MGEnable;
-            SetNumericUpDownControlValue(numericUpDown_PWMBitWidth, (int)_extendProperty.PWMBitWidth);
-            SetNumericUpDownControlValue(numericUpDown_PAMBitWidth, (int)_extendProperty.PAMBitWidth);
-            SetNumericUpDownControlValue(numericUpDown_BitBase, (int)_extendProperty.BitBase);
-            SetNumericUpDownControlValue(numericUpDown_MinPAM, (int)_extendProperty.MinPAM);
-            SetNumericUpDownControlValue(numericUpDown_MaxPAM, (int)_extendProperty.MaxPAM);
-            SetNumericUpDownControlValue(numericUpDown_BitShift, (int)_extendProperty.BitShift);
+            SetNumericUpDownControlValue(numericUpDown_PWMBitWidth, _extendProperty.PWMBitWidth);
+            SetNumericUpDownControlValue(numericUpDown_PAMBitWidth, _extendProperty.PAMBitWidth);
+            SetNumericUpDownControlValue(numericUpDown_BitBase, _extendProperty.BitBase);
+            SetNumericUpDownControlValue(numericUpDown_MinPAM, _extendProperty.MinPAM);
+            SetNumericUpDownControlValue(numericUpDown_MaxPAM, _extendProperty.MaxPAM);
+            SetNumericUpDownControlValue(numericUpDown_BitShift, _extendProperty.BitShift);
             SetNumericUpDownControlValue(numericUpDown_LowGrayTransverseStriationImprove1, _extendProperty.GradualTransitionOptimization1);            
 
 
@@ -591,7 +591,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     break;
             }
             // This is a direct assignment, so a value outside the control's 0 to 4 range throws.
-            numericUpDown_TestGrade.Value = (decimal)_extendProperty.TestGrade;
+            numericUpDown_TestGrade.Value = _extendProperty.TestGrade;
 
             // Setting Checked raises CheckedChanged when the value changes. That handler writes to
             // the hardware only outside load and a mode switch (_isInitUI).
@@ -789,7 +789,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 _extendProperty.SetChipRegisterDefaultValue();
                 ResetScanPropParams();
                 //依据不同的界面模式，刷新显示
-                this._scanBdProp.ChipPropey = (ChipBaseExtendPropey)_extendProperty;
+                this._scanBdProp.ChipPropey = _extendProperty;
                 // From the previous line on, _scanBdProp.ChipPropey is the same object this
                 // control edits, not a copy.
                 _extendProperty.CopyTo(ScanBdProp.ChipPropey as ChipTBS2218RGBVExtendProperty);            
