@@ -45,7 +45,7 @@ namespace Nova.SampleFrameWork.UI.Wpf
             else
             {
                 // Without an attribute, the checkbox-specific default header style is used.
-                this.HeaderStyle = NovaWpfResource.Load<Style>("defaultstyle_columnheader_checkbox", NovaWpfResourceTypes.Style) as Style;
+                this.HeaderStyle = NovaWpfResource.Load<Style>("defaultstyle_columnheader_checkbox", NovaWpfResourceTypes.Style);
             }
 
             return true;

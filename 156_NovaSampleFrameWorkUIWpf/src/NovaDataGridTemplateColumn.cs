@@ -47,7 +47,7 @@ namespace Nova.SampleFrameWork.UI.Wpf
             else
             {
                 // Falls back to the generic default header style shared with text columns.
-                this.HeaderStyle = NovaWpfResource.Load<Style>("defaultstyle_columnheader", NovaWpfResourceTypes.Style) as Style;
+                this.HeaderStyle = NovaWpfResource.Load<Style>("defaultstyle_columnheader", NovaWpfResourceTypes.Style);
             }
 
             return true;

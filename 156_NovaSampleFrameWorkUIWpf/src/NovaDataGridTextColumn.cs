@@ -38,7 +38,7 @@ namespace Nova.SampleFrameWork.UI.Wpf
             else
             {
                 // Same default key as the template column, so both header kinds look alike.
-                this.HeaderStyle = NovaWpfResource.Load<Style>("defaultstyle_columnheader", NovaWpfResourceTypes.Style) as Style;
+                this.HeaderStyle = NovaWpfResource.Load<Style>("defaultstyle_columnheader", NovaWpfResourceTypes.Style);
             }
 
             return true;

@@ -303,7 +303,7 @@ namespace Nova.SampleFrameWork.UI.Wpf
             else
             {
                 // Clamps to the last column; 1000 px on a 10-wide grid gives 9.
-                x = x < control.GridWidth ? x : (int)control.GridWidth - 1;
+                x = x < control.GridWidth ? x : control.GridWidth - 1;
             }
             if (y < 0)
             {
@@ -311,7 +311,7 @@ namespace Nova.SampleFrameWork.UI.Wpf
             }
             else
             {
-                y = y < control.GridHeight ? y : (int)control.GridHeight - 1;
+                y = y < control.GridHeight ? y : control.GridHeight - 1;
             }
 
             return new NovaVectorInt2D(x, y);

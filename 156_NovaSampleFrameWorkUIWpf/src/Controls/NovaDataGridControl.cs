@@ -271,7 +271,7 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
 					// this grid when it builds its header style.
 					if (column is INovaDataGridColumn)
 					{
-						INovaDataGridColumn gc = (INovaDataGridColumn)(column as INovaDataGridColumn);
+						INovaDataGridColumn gc = column as INovaDataGridColumn;
 						gc.GenColumnHeaderStyle(this);
 					}
 				}

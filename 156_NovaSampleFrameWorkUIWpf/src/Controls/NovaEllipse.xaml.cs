@@ -34,7 +34,7 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
 		{
 			// The callback is registered only for this type, so the cast normally succeeds; the
 			// null check covers the case where it does not.
-			NovaEllipse control = (NovaEllipse)(sender as NovaEllipse);
+			NovaEllipse control = sender as NovaEllipse;
 
 			if (control != null)
 			{
@@ -64,7 +64,7 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
 
 		private static void FillPropertyChangedCallback(DependencyObject sender, DependencyPropertyChangedEventArgs e)
 		{
-			NovaEllipse control = (NovaEllipse)(sender as NovaEllipse);
+			NovaEllipse control = sender as NovaEllipse;
 
 			if (control != null)
 			{
@@ -94,7 +94,7 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
 
 		private static void StrokeThicknessPropertyChangedCallback(DependencyObject sender, DependencyPropertyChangedEventArgs e)
 		{
-			NovaEllipse control = (NovaEllipse)(sender as NovaEllipse);
+			NovaEllipse control = sender as NovaEllipse;
 
 			if (control != null)
 			{
@@ -120,7 +120,7 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
 
 		private static void StrokePropertyChangedCallback(DependencyObject sender, DependencyPropertyChangedEventArgs e)
 		{
-			NovaEllipse control = (NovaEllipse)(sender as NovaEllipse);
+			NovaEllipse control = sender as NovaEllipse;
 
 			if (control != null)
 			{
@@ -150,7 +150,7 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
 
 		private static void StrokeDashArrayPropertyChangedCallback(DependencyObject sender, DependencyPropertyChangedEventArgs e)
 		{
-			NovaEllipse control = (NovaEllipse)(sender as NovaEllipse);
+			NovaEllipse control = sender as NovaEllipse;
 
 			if (control != null)
 			{

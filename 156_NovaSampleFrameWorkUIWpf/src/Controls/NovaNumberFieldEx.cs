@@ -604,7 +604,7 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
         private void Init()
         {
             if (_IsInited) return;
-             var values = (this as DependencyObject).GetVisualChilds<Border>();
+             var values = this.GetVisualChilds<Border>();
             foreach (var item in values)
             {
                 if (item.Name == "addButton")

@@ -103,10 +103,10 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
             if (_IsInited && controlGrid != null) controlGrid.Children.Clear();
             _IsInited = true;
             // These lookups need the template parts to be already in the visual tree.
-            catelogyText = (this as DependencyObject).GetVisualChilds<TextBlock>().FirstOrDefault(x => x.Name == "catelogyText");
+            catelogyText = this.GetVisualChilds<TextBlock>().FirstOrDefault(x => x.Name == "catelogyText");
             catelogyText.FontSize = 18;
-            controlGrid = (this as DependencyObject).GetVisualChilds<Grid>().FirstOrDefault(x => x.Name == "controlGrid");
-            tb_Back = (this as DependencyObject).GetVisualChilds<TextBlock>().FirstOrDefault(x => x.Name == "tb_Back");
+            controlGrid = this.GetVisualChilds<Grid>().FirstOrDefault(x => x.Name == "controlGrid");
+            tb_Back = this.GetVisualChilds<TextBlock>().FirstOrDefault(x => x.Name == "tb_Back");
             // The back button stays hidden until Set is called with content.
             if (tb_Back != null)
             {

@@ -27,11 +27,11 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
         /// brush instance is shared by all buttons through the metadata default.
         /// </summary>
         public static readonly DependencyProperty ForegroundMouseOverProperty = DependencyProperty.Register("ForegroundMouseOver", typeof(System.Windows.Media.Brush),
-            typeof(NovaButton), new PropertyMetadata(new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb((byte)0xFF, (byte)0x00, (byte)0x88, (byte)0xFF))));
+            typeof(NovaButton), new PropertyMetadata(new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(0xFF, 0x00, 0x88, 0xFF))));
         
 
         public static readonly DependencyProperty ForegroundMouseDownProperty = DependencyProperty.Register("ForegroundMouseDown", typeof(System.Windows.Media.Brush),
-            typeof(NovaButton), new PropertyMetadata(new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb((byte)0xFF, (byte)0x00, (byte)0x88, (byte)0xFF))));
+            typeof(NovaButton), new PropertyMetadata(new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(0xFF, 0x00, 0x88, 0xFF))));
 
         public static readonly DependencyProperty BordergroundMouseOverProperty = DependencyProperty.Register("BordergroundMouseOver", typeof(System.Windows.Media.Brush),
              typeof(NovaButton), new PropertyMetadata(Brushes.Black));
