@@ -137,7 +137,7 @@ namespace Nova.Monitoring.MarsMonitorDataReader
             NotifyTypes notype;
             string packdetail;
             ParsePackageInfo(package, out notype, out packdetail);
-            sb.Append(_prase.ParseOneGetPackageDescription(request, (int)package.PackageType, (int)package.DeviceType, (int)package.HighAddr, (int)package.LowAddr) + ",");
+            sb.Append(_prase.ParseOneGetPackageDescription(request, (int)package.PackageType, package.DeviceType, package.HighAddr, package.LowAddr) + ",");
             // The detail is read from the end of the comma-separated reply text: the last field is
             // the data, the fourth-last is the requested length and the second-last is the actual
             // length.

@@ -183,11 +183,11 @@ namespace Nova.Monitoring.MarsMonitorDataReader
                     // 符号位为1是负值否则为正值
                     if ((monitorData[parseIndex + 1] & 0x01) != 0x01)
                     {
-                        temperatureInfo.Value = ((float)(monitorData[parseIndex + 2]) * 0.5F);
+                        temperatureInfo.Value = (monitorData[parseIndex + 2] * 0.5F);
                     }
                     else
                     {
-                        temperatureInfo.Value = ((float)(monitorData[parseIndex + 2]) * (-1.0F)) * 0.5F;
+                        temperatureInfo.Value = (monitorData[parseIndex + 2] * (-1.0F)) * 0.5F;
                     }
                     monitorPort.TemperatureVal = temperatureInfo;
 

@@ -41,7 +41,7 @@ namespace SyveTra.GigabitSystem.Monitor
             }
             public void Execute()
             {
-                _readSenderDviInfo.ReadSenderDviCompleteRequest((object)_param);
+                _readSenderDviInfo.ReadSenderDviCompleteRequest(_param);
             }
         }
         public class RequestParam
@@ -672,7 +672,7 @@ namespace SyveTra.GigabitSystem.Monitor
                 locker.Set();
             }
 
-            locker.WaitOne((int)(CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT*3));
+            locker.WaitOne(CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT * 3);
             if (!_senderPCBVersionDic.ContainsKey(commPort))
             {
                 _senderPCBVersionDic.Add(commPort, new List<int>());
