@@ -1096,7 +1096,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
                         {
                             // The Block address is 0x37000000 plus the slot offset, so 60 Hz goes
                             // to 0x3700C800.
-                            requestPackages.Add((TSource)GetPackage(SendPackage.GetBlock(dataPacket, (uint)(0x37000000 + offset), sleepTime, 0, 0)));
+                            requestPackages.Add((TSource)GetPackage(SendPackage.GetBlock(dataPacket, 0x37000000 + offset, sleepTime, 0, 0)));
                         }
                 }
             }
@@ -1201,7 +1201,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
                 }
                 else
                 {
-                    requestPackages.Add((TSource)GetPackage(SendPackage.GetBlock(dataPacket, (uint)(0x37000000 + offset), sleepTime, 0, 0)));
+                    requestPackages.Add((TSource)GetPackage(SendPackage.GetBlock(dataPacket, 0x37000000 + offset, sleepTime, 0, 0)));
                 }
                 
             }
@@ -2051,12 +2051,12 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
                     _receiverCard.ConstData.ChipRegisterGroups = tempCard.ConstData.ChipRegisterGroups;
                     _receiverCard.ConstData.CapabilityParam.AddrExtend = 0;
 
-                    _receiverCard.ConstData.CabinetConstructionInfo.RealDataGroupCount = (int)_receiverCard.VarData.PhysicalDataGroupCount;
+                    _receiverCard.ConstData.CabinetConstructionInfo.RealDataGroupCount = _receiverCard.VarData.PhysicalDataGroupCount;
 
                     // Brightness is set to full: 4095 and 100 %, both overall and per colour.
                     _receiverCard.VarData.DisplayParam.BrightPercent = 100;
                     _receiverCard.VarData.DisplayParam.Brightness = 4095;
-                    _receiverCard.ConstData.CapabilityParam.BlankOptPreSet = (ushort)80;
+                    _receiverCard.ConstData.CapabilityParam.BlankOptPreSet = 80;
                     _receiverCard.VarData.DisplayParam.RGBBrightness.RBrightness = 4095;
                     _receiverCard.VarData.DisplayParam.RGBBrightness.RBrightpercent = 100;
                     _receiverCard.VarData.DisplayParam.RGBBrightness.GBrightness = 4095;
@@ -2349,7 +2349,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
                 }
             }
 
-            card.ConstData.CabinetConstructionInfo.RealDataGroupCount = (int)card.VarData.PhysicalDataGroupCount;
+            card.ConstData.CabinetConstructionInfo.RealDataGroupCount = card.VarData.PhysicalDataGroupCount;
 
             // AddrExtend goes back to 0 when leaving the scan setting step.
             card.ConstData.CapabilityParam.AddrExtend = 0;
@@ -2645,7 +2645,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
                         {
                             (byte) (result.Item1 ? 0x14 : 0x00)
                         },
-                        (uint)(0x37000000 + offset + baseoffset + 28 + 8),
+                        0x37000000 + offset + baseoffset + 28 + 8,
                     0, 0, 0))); //单点模式写入参数并立即开启
                     requestPackages.Add((TSource)GetPackage(SendPackage.GetBlock(
                         new byte[]
@@ -2654,7 +2654,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
                                 (byte) result.Item3,
                                 (byte) result.Item4
                         },
-                        (uint)(0x37000000 + offset + baseoffset + 0x4CB),
+                        0x37000000 + offset + baseoffset + 0x4CB,
                         0, 0, 0)));
                 }
             }
@@ -2721,7 +2721,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
                     {
                         (byte) (result.Item1 ? 0x14 : 0x00)
                     },
-                (uint)(0x37000000 + offset + 52),
+                0x37000000 + offset + 52,
                 0, 0, 0))); //单点模式写入参数并立即开启
                         requestPackages.Add((TSource)GetPackage(SendPackage.GetBlock(
                     new byte[]
@@ -2730,7 +2730,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
                                 (byte) result.Item3,
                                 (byte) result.Item4
                     },
-                (uint)(0x37000000 + offset + baseoffset + 0x4CB),
+                0x37000000 + offset + baseoffset + 0x4CB,
                 0, 0, 0)));
                     }
                 }
@@ -2826,7 +2826,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
                 {
                     requestPackages.Add((TSource)GetPackage(SendPackage.GetBlock(
                         dataPacket,
-                        (uint)(0x37000000 + offset + baseoffset),
+                        0x37000000 + offset + baseoffset,
                         0, 0, 0)));
                 }
 
@@ -3742,7 +3742,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
             }
             // imageLink falls back to 0 when there is no config for the mode.
             param.Add("imageLink", (int?)info?.FineGrayInfo?.CollectLink ?? 0);
-            param.Add("magicGraySwitch", (bool?)info?.ImageQualityConfig?.IsOMagicGray);
+            param.Add("magicGraySwitch", info?.ImageQualityConfig?.IsOMagicGray);
             param.Add("enhanceGrayDepth", chipEnhanceGrayDepth + GammaOperate.GetGrayExtendBit(preciseLink, 60d));
             return param;
         }

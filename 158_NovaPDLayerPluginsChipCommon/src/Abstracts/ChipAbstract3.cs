@@ -615,7 +615,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
             if (_receiverCard != null)
             {
                 // Example: a unit cycle of 10 gives 125 / 10 = 12.5.
-                chip.DclkFreMax = Math.Round(125f / (float)_receiverCard.ConstData.CapabilityParam.DclkUnitCycle, 2);
+                chip.DclkFreMax = Math.Round(125f / _receiverCard.ConstData.CapabilityParam.DclkUnitCycle, 2);
             }
         }
 

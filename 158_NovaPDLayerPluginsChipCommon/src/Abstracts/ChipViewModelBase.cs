@@ -73,7 +73,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
                 TViewModel viewModel = _siblingVMs[i] as TViewModel;
                 // Skips siblings of another type and this instance itself, so a sync never writes
                 // back into its source.
-                if (viewModel == null || (object)viewModel == (object)this) continue;
+                if (viewModel == null || viewModel == this) continue;
                 syncAction(viewModel);
             }
         }

@@ -1129,7 +1129,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
             result[5] = (byte)((valueMax & 0x0000ff00) >> 8);//Blank_time_line 最小值--高8位
             result[6] = (byte)((valueMax & 0x00ff0000) >> 16);//Blank_time_line 最小值--高8位
             // Bit 0 of byte 7 flags multi-frequency decode parameters.
-            result[7] = (byte)(ByteOperation.SetBitsValue(result[7], 0, 0, ConstFunctionList.Instance.IsMutiFreDecodeParam ? (byte)1 : (byte)0));
+            result[7] = ByteOperation.SetBitsValue(result[7], 0, 0, ConstFunctionList.Instance.IsMutiFreDecodeParam ? (byte)1 : (byte)0);
             return result;
         }
 
@@ -1239,8 +1239,8 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
             result[3] = 0x55;
             result[4] = 0xAA;
             result[5] = 0x03;
-            result[5] = (byte)(ByteOperation.SetBitsValue(result[5], 2, 2, ConstFunctionList.Instance.FineGrayScale3 ? (byte)1 : (byte)0));
-            result[5] = (byte)(ByteOperation.SetBitsValue(result[5], 4, 4, ConstFunctionList.Instance.IsMutiFreDecodeParam ? (byte)1 : (byte)0));
+            result[5] = ByteOperation.SetBitsValue(result[5], 2, 2, ConstFunctionList.Instance.FineGrayScale3 ? (byte)1 : (byte)0);
+            result[5] = ByteOperation.SetBitsValue(result[5], 4, 4, ConstFunctionList.Instance.IsMutiFreDecodeParam ? (byte)1 : (byte)0);
             return result;
         }
 

@@ -924,15 +924,15 @@ namespace Nova.PDLayer.Plugins.ChipCommon.CommonUI
                                             // then to decimal. A GainRP of 3.6 becomes 3 here,
                                             // while NovaGain.CurrentGainP above receives the
                                             // unrounded 3.6.
-                                            ss.Value = (decimal)(int)gainValue.GainRP;
+                                            ss.Value = (int)gainValue.GainRP;
                                         }
                                         if ((ss).Tag != null && (ss).Tag.ToString() == "G")
                                         {
-                                            ss.Value = (decimal)(int)gainValue.GainGP;
+                                            ss.Value = (int)gainValue.GainGP;
                                         }
                                         if ((ss).Tag != null && (ss).Tag.ToString() == "B")
                                         {
-                                            ss.Value = (decimal)(int)gainValue.GainBP;
+                                            ss.Value = (int)gainValue.GainBP;
                                         }
                                     }
                                 }
@@ -989,15 +989,15 @@ namespace Nova.PDLayer.Plugins.ChipCommon.CommonUI
                                     {
                                         if ((ss).Tag != null && (ss).Tag.ToString() == "R")
                                         {
-                                            ss.Value = (decimal)(int)gainValue.GainRPBad;
+                                            ss.Value = (int)gainValue.GainRPBad;
                                         }
                                         if ((ss).Tag != null && (ss).Tag.ToString() == "G")
                                         {
-                                            ss.Value = (decimal)(int)gainValue.GainGPBad;
+                                            ss.Value = (int)gainValue.GainGPBad;
                                         }
                                         if ((ss).Tag != null && (ss).Tag.ToString() == "B")
                                         {
-                                            ss.Value = (decimal)(int)gainValue.GainBPBad;
+                                            ss.Value = (int)gainValue.GainBPBad;
                                         }
                                     }
                                 }
@@ -1087,7 +1087,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.CommonUI
                         {
                             // Items whose container has not been generated, for example
                             // virtualised rows, return null and are skipped.
-                            DependencyObject dependencyObject = itemsControl.ItemContainerGenerator.ContainerFromItem(obj) as DependencyObject;
+                            DependencyObject dependencyObject = itemsControl.ItemContainerGenerator.ContainerFromItem(obj);
                             if (dependencyObject != null)
                             {
                                 foreach (T childOfChild in UC_FrequencyContent.FindVisualChildren1<T>(dependencyObject))
@@ -1161,7 +1161,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.CommonUI
             var style = this.FindResource("NovaNumberFieldEx") as Style;
             if (style != null)
             {
-                ((FrameworkElement)control).Style = style;
+                control.Style = style;
             }
         }
 

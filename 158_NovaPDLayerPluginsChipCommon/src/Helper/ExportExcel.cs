@@ -115,9 +115,9 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
                                 fieldBlock = fieldBlock + frameRateRangeStr + "\0";
                                 var qq = new PackageRequest();
                                 qq.DataFour = SendPackage.GetAppend16Data(Encoding.ASCII.GetBytes(fieldBlock));
-                                qq.TagAddr = (ushort)167;
+                                qq.TagAddr = 167;
                                 qq.Offset = 256;
-                                qq.DataThree = SendPackage.GetBinArray(Encoding.ASCII.GetBytes(fieldBlock), (uint)0x3F000100);
+                                qq.DataThree = SendPackage.GetBinArray(Encoding.ASCII.GetBytes(fieldBlock), 0x3F000100);
                                 // The ForEach call and the [0] index below need a non-null,
                                 // non-empty selection; otherwise they throw into the catch block.
                                 // The write goes to the first selected device's IP address and
@@ -141,9 +141,9 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
                                 // This second write is sent only after the range write succeeded,
                                 // and it carries a single zero byte.
                                 qq.DataFour = new byte[1];
-                                qq.TagAddr = (ushort)168;
+                                qq.TagAddr = 168;
                                 qq.Offset = 197;
-                                qq.DataThree = SendPackage.GetBinArray(new byte[1], (uint)0x010000C5);
+                                qq.DataThree = SendPackage.GetBinArray(new byte[1], 0x010000C5);
                                 bool res3 = Singleton.NormalSingleton<XCenterService>.Instance.MxPutBinAsyncXCenter(Singleton.NormalSingleton<SelectedEquipmentManager>.Instance.SelectedEquipmentList?[0].IpAddress,
                                     idList, Convert.ToBase64String(qq.DataThree));
                                 if (!res3)
@@ -168,7 +168,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
                                     return;
                                 }
                                 PackageRequest i = qq;
-                                i.TagAddr = (ushort)167;
+                                i.TagAddr = 167;
                                 // The header is a 16-byte read at offset 512; the field names and
                                 // data follow it.
                                 i.Offset = 512;
@@ -226,26 +226,26 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
                                 byte[] paramNameBytes = new byte[totalBlocks * 16];
                                 for (int j = 0; j < paramNameLength; j++)
                                 {
-                                    i.TagAddr = (ushort)167;
+                                    i.TagAddr = 167;
                                     // The names start at 528 (512 + 16), right after the header.
                                     // The offset and the scanboard address advance together, by
                                     // 512 per chunk.
-                                    i.Offset = (int)(528 + (j * 512));
+                                    i.Offset = 528 + (j * 512);
                                     i.ScanboardAddr = (uint)(0x3F000210 + (j * 512));
                                     i.Length = 512;
                                     var tempName = Nova.SampleFrameWork.Common.NormalSingleton<DataAccessor>.Instance.ReadData(i);
-                                    Buffer.BlockCopy(tempName, 0, paramNameBytes, (int)j * 512, 512);
+                                    Buffer.BlockCopy(tempName, 0, paramNameBytes, j * 512, 512);
                                 }
-                                i.TagAddr = (ushort)167;
-                                i.Offset = (int)(528 + (paramNameLength * 512));
+                                i.TagAddr = 167;
+                                i.Offset = 528 + (paramNameLength * 512);
                                 i.ScanboardAddr = (uint)(0x3F000210 + (paramNameLength * 512));
                                 i.Length = restParamBytes;
                                 var tempNameRest = Nova.SampleFrameWork.Common.NormalSingleton<DataAccessor>.Instance.ReadData(i);
-                                Buffer.BlockCopy(tempNameRest, 0, paramNameBytes, (int)paramNameLength * 512, (int)restParamBytes);
+                                Buffer.BlockCopy(tempNameRest, 0, paramNameBytes, paramNameLength * 512, restParamBytes);
                                 Dictionary<string, Dictionary<string, object>> RegsSets = new Dictionary<string, Dictionary<string, object>>();
                                 List<Tuple<string, string, string>> ValueList = new List<Tuple<string, string, string>>();
-                                int[] paramTypes = new int[(int)totalBlocks];
-                                string[] paramNames = new string[(int)totalBlocks];
+                                int[] paramTypes = new int[totalBlocks];
+                                string[] paramNames = new string[totalBlocks];
                                 // Byte 0 of each 16-byte entry is the type code, and bytes 1-15
                                 // are the ASCII name. Every NUL is removed, not only trailing
                                 // ones. Names must be unique, because they become dictionary keys
@@ -270,21 +270,21 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
                                 int chunkrestBlock = dataBlockSize % 512;
                                 for (int j = 0; j < chunksize; j++)
                                 {
-                                    i.TagAddr = (ushort)167;
+                                    i.TagAddr = 167;
                                     // The data block starts right after the name table, at 528 +
                                     // field count * 16.
-                                    i.Offset = (int)(528 + (totalBlocks * 16) + (j * 512));
+                                    i.Offset = 528 + (totalBlocks * 16) + (j * 512);
                                     i.ScanboardAddr = (uint)(0x3F000210 + (totalBlocks * 16) + (j * 512));
                                     i.Length = 512;
                                     var tempName = Nova.SampleFrameWork.Common.NormalSingleton<DataAccessor>.Instance.ReadData(i);
-                                    Buffer.BlockCopy(tempName, 0, dataBlock, (int)j * 512, 512);
+                                    Buffer.BlockCopy(tempName, 0, dataBlock, j * 512, 512);
                                 }
-                                i.TagAddr = (ushort)167;
-                                i.Offset = (int)(528 + (totalBlocks * 16) + (chunksize * 512));
+                                i.TagAddr = 167;
+                                i.Offset = 528 + (totalBlocks * 16) + (chunksize * 512);
                                 i.ScanboardAddr = (uint)(0x3F000210 + (totalBlocks * 16) + (chunksize * 512));
                                 i.Length = chunkrestBlock;
                                 var tempNameRest2 = Nova.SampleFrameWork.Common.NormalSingleton<DataAccessor>.Instance.ReadData(i);
-                                Buffer.BlockCopy(tempNameRest2, 0, dataBlock, (int)chunksize * 512, (int)chunkrestBlock);
+                                Buffer.BlockCopy(tempNameRest2, 0, dataBlock, chunksize * 512, chunkrestBlock);
                                 // Each frame row becomes one dictionary, keyed "0", "1", ... in
                                 // row order.
                                 for (int j = 0; j < frameArrayLen / framerate; j++)

@@ -18,7 +18,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
         public static void ToExcel(DataTable table, string fileName, List<Tuple<string, string, string>> values, string[] valueHeaders)
         {
             IWorkbook workbook = string.Equals(Path.GetExtension(fileName), ".xls", StringComparison.OrdinalIgnoreCase)
-                ? (IWorkbook)new HSSFWorkbook()
+                ? new HSSFWorkbook()
                 : new XSSFWorkbook();
 
             ISheet sheet = workbook.CreateSheet(string.IsNullOrEmpty(table?.TableName) ? "Sheet1" : table.TableName);

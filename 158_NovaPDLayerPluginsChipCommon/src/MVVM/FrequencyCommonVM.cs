@@ -571,7 +571,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                     }
                     else
                     {
-                        (((List<Object>)SelectChipCommon.BPDataGroupExtend)[SelectChipCommon.SelectIndex] as IBPDataGroupExtend)?.InitParam(TransferState.Read);
+                        (SelectChipCommon.BPDataGroupExtend[SelectChipCommon.SelectIndex] as IBPDataGroupExtend)?.InitParam(TransferState.Read);
                     }
 
                     SelectChipCommon.AfterInitParam();

@@ -259,7 +259,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
 
                             // This event fires before the value binding, Tag and tool tip are set,
                             // so handlers get the control without them.
-                            if ((num as Common.Controls.NovaNumberField).TitleTipVisibility == Visibility.Visible)
+                            if (num.TitleTipVisibility == Visibility.Visible)
                                 ControlCreationRequested?.Invoke(num);
 
                             if (att.SourceKeyName != "")

@@ -201,7 +201,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
             var imageLink = (is24bitLink || isMG20Link) ? ConstFunctionList.Instance.GetIntImageLink() : 1;
             // 5 selects the MG20 defaults, 4 the 24-bit, 3 the 22-bit and 2 the 20-bit defaults.
             // Any other value uses the standard defaults.
-            switch ((int)imageLink)
+            switch (imageLink)
             {
                 case 5:
                     {

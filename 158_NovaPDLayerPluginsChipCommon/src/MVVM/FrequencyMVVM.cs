@@ -538,7 +538,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
 
                     // Keys are JSON text of CollectModelParent. The scan stops at the first key
                     // with this mode and rate whose value is an ImageEngineCollectInfo.
-                    foreach (KeyValuePair<object, object> item1 in (Dictionary<object, object>)CommonConstValue.Instance.ReceiverCardInstance.ChipListImageQuality)
+                    foreach (KeyValuePair<object, object> item1 in CommonConstValue.Instance.ReceiverCardInstance.ChipListImageQuality)
                     {
                         var key = JsonHelper.FromJson<Common.ImageQuality.CommonData.CollectModelParent>(item1.Key.ToString());
                         if (key != null && key.ModeName == modename && (item1.Value is ImageEngineCollectInfo imageEngineCollectInfo && key.CollectHz == currentFreHz && imageEngineCollectInfo?.ColorGamutInfo?.TargetColorGamnut != null && imageEngineCollectInfo?.ColorGamutInfo?.LEDColorGamnut != null))
