@@ -55,7 +55,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                VRedProperty.RegisterArray[2] = VRedProperty.RegisterArray[2].SetBitsValue(15, 0, (ushort)value);
+                VRedProperty.RegisterArray[2] = VRedProperty.RegisterArray[2].SetBitsValue(15, 0, value);
             }
         }
         /// <summary>
@@ -466,7 +466,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if ((data?.Length > 256))
             {
                 // scanProperty.ChipPropey must be this same chip type, or the cast throws.
-                data[119] = (byte)(((ChipCFD955CRGBVExtendProperty)scanProperty.ChipPropey).GclkToDclkNum); // GCLK to DCLK
+                data[119] = ((ChipCFD955CRGBVExtendProperty)scanProperty.ChipPropey).GclkToDclkNum; // GCLK to DCLK
                 data[120] = (byte)((uint)((ChipCFD955CRGBVExtendProperty)scanProperty.ChipPropey).GclkToDclkNum >> 8); // CFD955c 时序调整
                 data[93] = (byte)(scanProperty.MaxGammaValue); // Max BLK
                 data[94] = (byte)(scanProperty.MaxGammaValue >> 8);
@@ -474,22 +474,22 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 data[60] = (byte)CFD955CDclkDivEnum.DCLK6MHz;
                 data[35] = (byte)ChipFunctionConfig.FunctionConfiguration0;
                 scanProperty.RegCgfMode = (byte)RegisterConfigType.FourGroup;
-                data[490] = (byte)scanProperty.RegCgfMode;
+                data[490] = scanProperty.RegCgfMode;
                 scanProperty.RegGroupCnt = (byte)RegisterGroupCount.FourGroupCount;
                 data[491] = (byte)scanProperty.RegGroupCnt;
                 data[492] = (byte)ChipZeroCaliStatus.NoCheckZeroCompensate;
                 scanProperty.DrivedDclkMode = (byte)DrivedDclkModeStatus.Inverter;
                 scanProperty.DrivedDclkModeContinuation = (byte)DrivedDclkModeContinuationStatus.Continuation0;
-                data[493] = (byte)scanProperty.DrivedDclkMode;
+                data[493] = scanProperty.DrivedDclkMode;
                 scanProperty.FirstGclkScanAdjust = (byte)FirstGclkScanAdjustStatus.EnableFirstGclkScanAdjust;
-                data[458] = (byte)scanProperty.FirstGclkScanAdjust;
+                data[458] = scanProperty.FirstGclkScanAdjust;
                 // Bit 4 of green register 1 decides bad-point enable for both
                 // scanProperty.BadPointEn and byte 425.
                 scanProperty.BadPointEn = (byte)(GreenProperty.RegisterArray[1].GetBitsValue(4, 4) > 0 ? BadPointEnStatus.ENABLE : BadPointEnStatus.DISABLE);
                 data[425] = (byte)(GreenProperty.RegisterArray[1].GetBitsValue(4, 4) > 0 ? BadPointEnStatus.ENABLE : BadPointEnStatus.DISABLE);
 
                 // 0022355: [需求建议][RGBV通用扫描方式下蓝屏现象]
-                byte graydepth = (byte)((byte)scanProperty.GrayDepth & 0x7F);
+                byte graydepth = (byte)(scanProperty.GrayDepth & 0x7F);
                 // Only the low 7 bits of the gray depth are kept, e.g. 0x85 becomes 0x05.
                 data[473] = graydepth;
 

@@ -45,7 +45,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // stored as 16 minus it, so gray 14 gives 2 and gray 12 becomes 13 and gives 3.
                 // From 8 subfields on, the value is capped at 14 and stored as 14 minus it, so
                 // gray 12 gives 2 and gray 16 becomes 14 and gives 0.
-                int gray = _extendProperty.GrayStrength ? (int)_scanBdProp.GrayDepth - 1 : (int)_scanBdProp.GrayDepth;
+                int gray = _extendProperty.GrayStrength ? _scanBdProp.GrayDepth - 1 : _scanBdProp.GrayDepth;
                 if (_extendProperty.SubField < 8)
                 {
                     gray = gray < 13 ? 13 : gray;
@@ -154,7 +154,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             _extendProperty.SubField = (byte)_scanBdProp.SubFields;
             // This is the same gray depth rule as the ScanBdProp setter. The two must stay in
             // step, or a save would write a different value from the one loaded.
-            int gray = _extendProperty.GrayStrength ? (int)_scanBdProp.GrayDepth - 1 : (int)_scanBdProp.GrayDepth;
+            int gray = _extendProperty.GrayStrength ? _scanBdProp.GrayDepth - 1 : _scanBdProp.GrayDepth;
             if (_extendProperty.SubField < 8)
             {
                 gray = gray < 13 ? 13 : gray;

@@ -230,7 +230,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int reasonableRefNumPerVs = this._scanBdProperty.RefNumPerVs > 256 ? 256 : this._scanBdProperty.RefNumPerVs;
             // The refresh multiple is capped at 256 for display. Example: RefNumPerVs 300 at a 60
             // Hz field rate shows 15360, and the check below flags it.
-            this.TextBox_RefreshRate.Text = ((float)reasonableRefNumPerVs * this._senderProperty.FieldRate).ToString("f0");
+            this.TextBox_RefreshRate.Text = (reasonableRefNumPerVs * this._senderProperty.FieldRate).ToString("f0");
 
             this.ComboBox_GrayScale.Text = this._scanBdProperty.GrayDepth.ToString();
             this.Update18BitUI();
@@ -447,7 +447,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         this.comboBox_ShiftClock.Items.Add(freStr);
                         // 保存.
                         ShiftClockMapTable keyValue = new ShiftClockMapTable();
-                        keyValue.Value = (byte)i;
+                        keyValue.Value = i;
                         keyValue.UIValue = float.Parse(freStr);
                         stc_ShiftClockUnitCycle.Add(keyValue);
                     }
@@ -494,7 +494,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // With no table match, the value is computed from ClkAndPhase.Clock and
                     // flagged invalid.
-                    float fUIValue = (float)this.ClkAndPhase.Clock / (float)this._scanBdProperty.DclkUnitCycle;
+                    float fUIValue = ClkAndPhase.Clock / (float)this._scanBdProperty.DclkUnitCycle;
                     this.comboBox_ShiftClock.Text = fUIValue.ToString("f1");
                     this.SetParametesValid(SBCapNameType.SB_CN_DCLK, this.comboBox_ShiftClock, false);
                 }
@@ -715,7 +715,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.comboBox_GrayClkSelect.Items.Add("DLL");
             this.comboBox_GrayClkSelect.Items.Add("2X");
             this.comboBox_GrayClkSelect.Items.Add("4X");
-            this.comboBox_GrayClkSelect.SelectedIndex = (int)(_scanBdProperty.ChipPropey as ChipCFD955CRGBVExtendProperty).GrayClkSelect;
+            this.comboBox_GrayClkSelect.SelectedIndex = (_scanBdProperty.ChipPropey as ChipCFD955CRGBVExtendProperty).GrayClkSelect;
         }
 
         private void UpdateDivsion()
