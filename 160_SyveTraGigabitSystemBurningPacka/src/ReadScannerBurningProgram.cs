@@ -110,7 +110,7 @@ namespace SyveTra.GigabitSystem.BurningPackage
 
             #region 循环，组FPGA包数据
             TestLog.LogText("开始循环，组FPGA包数据");
-            bool retCircularMethodBool = CircularPackagingMethod((uint)TGProtocol.AddressMapping.BurningProgramFPGAPackageAddr, ReadScannerFPAGBurningPackageDataTag, RequestPackageProgressState.FPGAPack_Reading);
+            bool retCircularMethodBool = CircularPackagingMethod(TGProtocol.AddressMapping.BurningProgramFPGAPackageAddr, ReadScannerFPAGBurningPackageDataTag, RequestPackageProgressState.FPGAPack_Reading);
             if (retCircularMethodBool == false)
             {
                 goto OVER;
@@ -129,7 +129,7 @@ namespace SyveTra.GigabitSystem.BurningPackage
 
                 OnReadScannerProcessing(this, new ReadScannerProcessingEventArgs(new ReadScannerStateEventArgs()
                 {
-                    Progress = String.Format("{0:F}", (double)(_frameParams.CurReadDataLen * 100) / (double)_frameParams.TotalDataLen),
+                    Progress = String.Format("{0:F}", _frameParams.CurReadDataLen * 100 / (double)_frameParams.TotalDataLen),
                     RequestPackageProgressState = RequestPackageProgressState.FPGAPack_Reading
                 }));
 
@@ -252,7 +252,7 @@ namespace SyveTra.GigabitSystem.BurningPackage
 
             #region 循环，组MCU包数据
             TestLog.LogText("开始循环，组MCU包数据");
-            bool retCircularMethodBool = CircularPackagingMethod((uint)TGProtocol.AddressMapping.Scanner_McuProgramLengthAddr, ReadScannerMCUBurningPackageDataTag, RequestPackageProgressState.MCUPack_Reading);
+            bool retCircularMethodBool = CircularPackagingMethod(TGProtocol.AddressMapping.Scanner_McuProgramLengthAddr, ReadScannerMCUBurningPackageDataTag, RequestPackageProgressState.MCUPack_Reading);
             if (retCircularMethodBool == false)
             {
                 return false;
@@ -267,7 +267,7 @@ namespace SyveTra.GigabitSystem.BurningPackage
 
                 OnReadScannerProcessing(this, new ReadScannerProcessingEventArgs(new ReadScannerStateEventArgs()
                 {
-                    Progress = String.Format("{0:F}", (double)(_frameParams.CurReadDataLen * 100) / (double)_frameParams.TotalDataLen),
+                    Progress = String.Format("{0:F}", _frameParams.CurReadDataLen * 100 / (double)_frameParams.TotalDataLen),
                     RequestPackageProgressState = RequestPackageProgressState.MCUPack_ReadComplete,
                 }));
 
@@ -422,7 +422,7 @@ namespace SyveTra.GigabitSystem.BurningPackage
             TestLog.LogText("获取Mapping程序：开始");
             TestLog.LogText("开始循环，组Mapping包数据");
 
-            bool retCircularMethodBool = CircularPackagingMethod((uint)TGProtocol.AddressMapping.WriteScannerMappingFrontAddr, ReadScannerFontLibBurningPackageDataTag, RequestPackageProgressState.FontLibPack_Reading);
+            bool retCircularMethodBool = CircularPackagingMethod(TGProtocol.AddressMapping.WriteScannerMappingFrontAddr, ReadScannerFontLibBurningPackageDataTag, RequestPackageProgressState.FontLibPack_Reading);
             if (retCircularMethodBool == false)
             {
                 return false;
@@ -433,7 +433,7 @@ namespace SyveTra.GigabitSystem.BurningPackage
             {
                 OnReadScannerProcessing(this, new ReadScannerProcessingEventArgs(new ReadScannerStateEventArgs()
                 {
-                    Progress = String.Format("{0:F}", (double)(_frameParams.CurReadDataLen * 100) / (double)_frameParams.TotalDataLen),
+                    Progress = String.Format("{0:F}", _frameParams.CurReadDataLen * 100 / (double)_frameParams.TotalDataLen),
                     RequestPackageProgressState = RequestPackageProgressState.FontLibPack_ReadComplete,
                 }));
                 bool savePackDataRet = SavePackDataToLocal(_frameParams, BurrnPackType.FontLib);
@@ -486,7 +486,7 @@ namespace SyveTra.GigabitSystem.BurningPackage
             {
                 OnReadScannerProcessing(this, new ReadScannerProcessingEventArgs(new ReadScannerStateEventArgs()
                 {
-                    Progress = String.Format("{0:F}", (double)(_frameParams.CurReadDataLen * 100) / (double)_frameParams.TotalDataLen),
+                    Progress = String.Format("{0:F}", _frameParams.CurReadDataLen * 100 / (double)_frameParams.TotalDataLen),
                     RequestPackageProgressState = RequestPackageProgressState.GammaTablePack_ReadComplete,
                 }));
                 //保存灰度表文件
@@ -725,7 +725,7 @@ namespace SyveTra.GigabitSystem.BurningPackage
                     uint tempAddresssMapping = addressMapping + (uint)_frameParams.CurReadDataLen;
                     OnReadScannerProcessing(this, new ReadScannerProcessingEventArgs(new ReadScannerStateEventArgs()
                     {
-                        Progress = String.Format("{0:F}", (double)(_frameParams.CurReadDataLen * 100) / (double)_frameParams.TotalDataLen),
+                        Progress = String.Format("{0:F}", _frameParams.CurReadDataLen * 100 / (double)_frameParams.TotalDataLen),
                         RequestPackageProgressState = progressState,
                     }));
                     //小于ReadLength的读剩余部分
@@ -864,7 +864,7 @@ namespace SyveTra.GigabitSystem.BurningPackage
             {
                 // The first byte is the least significant. Only the low 16 bits survive the cast,
                 // so a length above 2 would drop the higher bytes.
-                codeTemp = codeTemp + ((int)data[i] << mulI);
+                codeTemp = codeTemp + (data[i] << mulI);
                 mulI = mulI + 8;
             }
             checkCode = (UInt16)codeTemp;
@@ -1086,7 +1086,7 @@ namespace SyveTra.GigabitSystem.BurningPackage
                     // checksum at 254-255.
                     if (0 <= i && i < 4)
                     {
-                        packLength = packLength + ((int)data[i] << mulI);
+                        packLength = packLength + (data[i] << mulI);
                         mulI = mulI + 8;
                     }
                     else if (4 <= i && i < 8)

@@ -317,7 +317,7 @@ namespace SyveTra.GigabitSystem.BurningPackage
             PackageRequestReadData readFPAGBurningPackageDataPackageRequest =
                      new PackageRequestReadData(frameParams.ComPort,
                      ComputerAddr, frameParams.SenderIndex,
-                     (byte)1, frameParams.PortIndex, frameParams.ConnectIndex,
+                     1, frameParams.PortIndex, frameParams.ConnectIndex,
                      addrH, addrL, 0, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT,
                      tag, readLength, null, CompletePackageRequest);
             readFPAGBurningPackageDataPackageRequest.UserToken = frameParams;
@@ -429,7 +429,7 @@ namespace SyveTra.GigabitSystem.BurningPackage
             PackageRequestReadData readFPAGBurningPackageDataPackageRequest =
                      new PackageRequestReadData(frameParams.ComPort,
                      ComputerAddr, frameParams.SenderIndex,
-                     (byte)1, frameParams.PortIndex, frameParams.ConnectIndex,
+                     1, frameParams.PortIndex, frameParams.ConnectIndex,
                      addrH, addrL, 0, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT,
                      tag, readLength, null, CompletePackageRequest);
             readFPAGBurningPackageDataPackageRequest.UserToken = frameParams;
@@ -704,7 +704,7 @@ namespace SyveTra.GigabitSystem.BurningPackage
             PackageRequestReadData readFPAGBurningPackageDataPackageRequest =
                      new PackageRequestReadData(frameParams.ComPort,
                      ComputerAddr, frameParams.SenderIndex,
-                     (byte)1, frameParams.PortIndex, frameParams.ConnectIndex,
+                     1, frameParams.PortIndex, frameParams.ConnectIndex,
                      addrH, addrL, 0, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT,
                      tag, readLength, null, CompletePackageRequest);
             readFPAGBurningPackageDataPackageRequest.UserToken = frameParams;
@@ -795,7 +795,7 @@ namespace SyveTra.GigabitSystem.BurningPackage
             PackageRequestReadData readFPAGBurningPackageDataPackageRequest =
                      new PackageRequestReadData(frameParams.ComPort,
                      ComputerAddr, frameParams.SenderIndex,
-                     (byte)1, frameParams.PortIndex, frameParams.ConnectIndex,
+                     1, frameParams.PortIndex, frameParams.ConnectIndex,
                      addrH, addrL, 0, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT,
                      tag, readLength, null, CompletePackageRequest);
             readFPAGBurningPackageDataPackageRequest.UserToken = frameParams;
@@ -884,7 +884,7 @@ namespace SyveTra.GigabitSystem.BurningPackage
             PackageRequestReadData readFPAGBurningPackageDataPackageRequest =
                      new PackageRequestReadData(frameParams.ComPort,
                      ComputerAddr, frameParams.SenderIndex,
-                     (byte)1, frameParams.PortIndex, frameParams.ConnectIndex,
+                     1, frameParams.PortIndex, frameParams.ConnectIndex,
                      addrH, addrL, 0, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT,
                      tag, residue, null, CompletePackageRequest);
             readFPAGBurningPackageDataPackageRequest.UserToken = frameParams;
