@@ -62,7 +62,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public bool GetGclkInfoByPartNumPerRef(ScanBoardProperty scanBdProp, out int gclkNumPerScan, out int validGclkNumPerScan, out int brightGclkNumPerScan)
         {
-            int brightNum = 1024 / Math.Max(1, (int)scanBdProp.SubFields);
+            int brightNum = 1024 / Math.Max(1, scanBdProp.SubFields);
             int division = 1;
             int multiplier = 1;
             ChipCS2066RGBVExtendProperty extendProp = scanBdProp.ChipPropey as ChipCS2066RGBVExtendProperty;

@@ -102,7 +102,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 // A fixed value that is passed on as given.
-                return (byte)(0x23);
+                return 0x23;
             }
         }
 

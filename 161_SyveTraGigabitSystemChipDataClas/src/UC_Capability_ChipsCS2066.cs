@@ -518,7 +518,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         {
                             if (stc_ShiftClockUnitCycle[i].UIValue == fUI)
                             {
-                                ScanBdProperty.DclkUnitCycle = (byte)stc_ShiftClockUnitCycle[i].Value;
+                                ScanBdProperty.DclkUnitCycle = stc_ShiftClockUnitCycle[i].Value;
                                 break;
                             }
                         }
@@ -2009,7 +2009,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         {
                             if (stc_EliminationModeMap[i].UIValue == strUI)
                             {
-                                ScanBdProperty.EliminateMode = (byte)stc_EliminationModeMap[i].Value;
+                                ScanBdProperty.EliminateMode = stc_EliminationModeMap[i].Value;
                                 break;
                             }
                         }
