@@ -35,7 +35,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             set
             {
-                RegValue[7] = UShortOperation.SetBitsValue(RegValue[7], 4,0, (ushort)value);
+                RegValue[7] = UShortOperation.SetBitsValue(RegValue[7], 4,0, value);
             }
             get
             {
@@ -81,7 +81,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             set
             {
-                RegValue[13] = UShortOperation.SetBitsValue(RegValue[13], 3, 0, (ushort)value);
+                RegValue[13] = UShortOperation.SetBitsValue(RegValue[13], 3, 0, value);
             }
             get
             {
@@ -96,7 +96,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             set
             {
-                RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 4, 0, (ushort)value);
+                RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 4, 0, value);
             }
             get
             {
@@ -149,7 +149,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             set
             {
-                RegValue[6] = UShortOperation.SetBitsValue(RegValue[6], 7, 0, (ushort)value);
+                RegValue[6] = UShortOperation.SetBitsValue(RegValue[6], 7, 0, value);
             }
             get
             {
@@ -183,7 +183,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // This is the upper nibble of RegValue[16]. The lower nibble holds the inverted
                 // shadow elimination level, so the two setters leave each other's bits alone.
-                RegValue[16] = UShortOperation.SetBitsValue(RegValue[16], 7,4, (ushort)value);
+                RegValue[16] = UShortOperation.SetBitsValue(RegValue[16], 7,4, value);
             }
             get
             {
@@ -217,7 +217,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             
             set
             {
-                RegValue[15] = UShortOperation.SetBitsValue(RegValue[15], 3, 2, (ushort)value);
+                RegValue[15] = UShortOperation.SetBitsValue(RegValue[15], 3, 2, value);
             }
             get
             {
@@ -331,7 +331,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             set
             {
-                RegValue[9]=UShortOperation.SetBitsValue(RegValue[9], 3, 0, (ushort)value);
+                RegValue[9]=UShortOperation.SetBitsValue(RegValue[9], 3, 0, value);
             }
             get
             {

@@ -307,7 +307,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // empty array is left as it is.
             for (int i = 0; i < count; i++)
             {
-                scanBdProp.StandardLedModuleProp.RowsCtrlByDataGroup[i] = (byte)16;
+                scanBdProp.StandardLedModuleProp.RowsCtrlByDataGroup[i] = 16;
             }
             //一个扫描周期的GCLK时钟数
             scanBdProp.TotalGclkUnitNumPerScan = 73;
@@ -325,7 +325,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 scanDelayInfo = 8925707706986036190ul;
             }
             SyveTra.GigabitSystem.Common.CustomTransform.IntToABCDCode(scanDelayInfo, ref scanBdProp.StandardLedModuleProp.ScanABCDCode);
-            SyveTra.GigabitSystem.Common.CustomTransform.ByteToRGBCode((byte)228, ref scanBdProp.StandardLedModuleProp.RGBCode);
+            SyveTra.GigabitSystem.Common.CustomTransform.ByteToRGBCode(228, ref scanBdProp.StandardLedModuleProp.RGBCode);
 
             /*参数初始化***********************************新增字段*/
             scanBdProp.StandardLedModuleProp.NewScanABCDCode = new byte[MaxValue.MAX_SCAN_NEW];
@@ -377,7 +377,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
 
             //低灰补偿
-            scanBdProp.LowGrayCompensation = (byte)16;
+            scanBdProp.LowGrayCompensation = 16;
 
             scanBdProp.LowGrayQuery = LowGrayQueryMode.CloseLowGrayQuery;
 
@@ -395,7 +395,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
 
             //串行的RGB
-            SyveTra.GigabitSystem.Common.CustomTransform.ByteToRGBCode((byte)6, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
+            SyveTra.GigabitSystem.Common.CustomTransform.ByteToRGBCode(6, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
 
             //数据组串行数/数据组串行点数
             scanBdProp.StandardLedModuleProp.SerialColorNum = seriaClolorNum;
@@ -540,7 +540,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ChipICND1065LInfo info = new ChipICND1065LInfo();
             // This runs before ScanType is copied from param, so any scan type it reads from
             // scanBdProp is the one already stored there.
-            this.CalculateAfterScanCount(param, scanBdProp, (int)info.ChannelNumPerChip);
+            this.CalculateAfterScanCount(param, scanBdProp, info.ChannelNumPerChip);
             scanBdProp.StandardLedModuleProp.ScanType = param.ScanType;
             // 点抽取扩展寄存器处理
             if (scanBdProp.ChipPropey is ChipICND1065LRGBVExtendProperty)

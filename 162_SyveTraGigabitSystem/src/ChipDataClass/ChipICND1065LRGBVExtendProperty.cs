@@ -490,11 +490,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 gainMapping.RegistorValue = i;
                 if(i < 32)
                 {
-                    gainMapping.CurrentGain = (float)((i + 32) * 1.0f / 64);
+                    gainMapping.CurrentGain = (i + 32) * 1.0f / 64;
                 }
                 else
                 {
-                    gainMapping.CurrentGain = (float)(i * 1.0f / 32);
+                    gainMapping.CurrentGain = i * 1.0f / 32;
                 }                
 
                 currentGainStepInfo.GainStepMapping.Add(i, gainMapping);
@@ -564,8 +564,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             RegisterCmdInfo gainCmd = new RegisterCmdInfo();
             gainCmd.Address = new ChipCommonData.RegisterAddress()
             {
-                HightAddress = (ushort)0x1B00,
-                LowAddress = (ushort)0x0000
+                HightAddress = 0x1B00,
+                LowAddress = 0x0000
             };
             gainCmd.RegisterData = GetSpecialGroupBytes();
             gainCmd.RegisterType = RegisterGroupType.Registor;
@@ -776,8 +776,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 Address = new Common.RegisterAddress()
                 {
-                    HightAddress = (ushort)0x1B00,
-                    LowAddress = (ushort)0x0300
+                    HightAddress = 0x1B00,
+                    LowAddress = 0x0300
                 },
                 DelayTimeMilllSecond = 0,
                 ScanParamDataBytes = Get1b000300Data()
@@ -956,8 +956,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             gclkNumPerScan = GetMaxGCLKNumPerScan(R, extendRGBVProperty, scanBdProp);
             // Valid and bright counts are fixed at 128 whatever the settings. The method always
             // returns true.
-            validGclkNumPerScan = (short)128;
-            brightGclkNumPerScan = (short)128;
+            validGclkNumPerScan = 128;
+            brightGclkNumPerScan = 128;
 
             return true;
         }

@@ -319,7 +319,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                      - (dclkCycles + this._m2TranCntNum + 1))
                     / this._scanCount
                     - 2 * (this._m2TranCntNum + 1))
-                    / (decimal)dclkCycles) - this._blackingTime;
+                    / dclkCycles) - this._blackingTime;
 
                 this._scanBdProperty.TotalGclkUnitNumPerScan = (ushort)this._totalGclkUintNumPerScan;
 

@@ -204,7 +204,7 @@ namespace SyveTra.GigabitSystem.UI
                     chipICND1065LRGBVExtendProperty.SubField = 32;
                 }
 
-                SetNumericUpDownControlValue(numericUpDown_SettingRefreshRate, (int)(_scanBdProperty.ChipPropey as ChipICND1065LRGBVExtendProperty)
+                SetNumericUpDownControlValue(numericUpDown_SettingRefreshRate, (_scanBdProperty.ChipPropey as ChipICND1065LRGBVExtendProperty)
                               .SubField);
 
 
@@ -414,7 +414,7 @@ namespace SyveTra.GigabitSystem.UI
                 try
                 {
                     //属性框中驱动赋值
-                    int iIndex = comboBox_partNumPerRef.Items.IndexOf((int) _scanBdProperty.SubFields);
+                    int iIndex = comboBox_partNumPerRef.Items.IndexOf(_scanBdProperty.SubFields);
                     if (iIndex != -1)
                     {
                         comboBox_partNumPerRef.SelectedIndex = iIndex;
@@ -920,7 +920,7 @@ namespace SyveTra.GigabitSystem.UI
             else  //设置手动设置时，保存下设备上扩展属性 SubField 界面显示
             {
                 
-                SetNumericUpDownControlValue(numericUpDown_SettingRefreshRate, (int)(_scanBdProperty.ChipPropey as ChipICND1065LRGBVExtendProperty)
+                SetNumericUpDownControlValue(numericUpDown_SettingRefreshRate, (_scanBdProperty.ChipPropey as ChipICND1065LRGBVExtendProperty)
                     .SubField);
             }
         }

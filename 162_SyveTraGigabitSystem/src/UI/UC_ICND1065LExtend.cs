@@ -356,28 +356,28 @@ namespace SyveTra.GigabitSystem.UI
 
         private void UpdateOrdinaryUI()
         {
-            SetNumericUpDownControlValue(numericUpDown_RShadowEliminationLevel, (int)_extendProperty.RedProperty.ShadowEliminationLevel);
-            SetNumericUpDownControlValue(numericUpDown_GShadowEliminationLevel, (int)_extendProperty.GreenProperty.ShadowEliminationLevel);
-            SetNumericUpDownControlValue(numericUpDown_BShadowEliminationLevel, (int)_extendProperty.BlueProperty.ShadowEliminationLevel);
-            SetNumericUpDownControlValue(numericUpDown_RShadowEliminationTime, (int)_extendProperty.RedProperty.ShadowEliminationTime);
-            SetNumericUpDownControlValue(numericUpDown_GShadowEliminationTime, (int)_extendProperty.GreenProperty.ShadowEliminationTime);
-            SetNumericUpDownControlValue(numericUpDown_BShadowEliminationTime, (int)_extendProperty.BlueProperty.ShadowEliminationTime);
+            SetNumericUpDownControlValue(numericUpDown_RShadowEliminationLevel, _extendProperty.RedProperty.ShadowEliminationLevel);
+            SetNumericUpDownControlValue(numericUpDown_GShadowEliminationLevel, _extendProperty.GreenProperty.ShadowEliminationLevel);
+            SetNumericUpDownControlValue(numericUpDown_BShadowEliminationLevel, _extendProperty.BlueProperty.ShadowEliminationLevel);
+            SetNumericUpDownControlValue(numericUpDown_RShadowEliminationTime, _extendProperty.RedProperty.ShadowEliminationTime);
+            SetNumericUpDownControlValue(numericUpDown_GShadowEliminationTime, _extendProperty.GreenProperty.ShadowEliminationTime);
+            SetNumericUpDownControlValue(numericUpDown_BShadowEliminationTime, _extendProperty.BlueProperty.ShadowEliminationTime);
             this.checkBox_RLowAshUniformity.Checked = _extendProperty.RedProperty.LowAshUniformity;
 
             this.checkBox_RTheFirstSweepDarkCompensationEn.Checked = _extendProperty.RedProperty.TheFirstSweepDarkCompensationEn;
             this.checkBox_GTheFirstSweepDarkCompensationEn.Checked = _extendProperty.GreenProperty.TheFirstSweepDarkCompensationEn;
             this.checkBox_BTheFirstSweepDarkCompensationEn.Checked = _extendProperty.BlueProperty.TheFirstSweepDarkCompensationEn;
 
-            SetNumericUpDownControlValue(numericUpDown_RLowGrayFirstLineDarkCompsention, (int)_extendProperty.RedProperty.TheFirstSweepDarkCompensation);
-            SetNumericUpDownControlValue(numericUpDown_GLowGrayFirstLineDarkCompsention, (int)_extendProperty.GreenProperty.TheFirstSweepDarkCompensation);
-            SetNumericUpDownControlValue(numericUpDown_BLowGrayFirstLineDarkCompsention, (int)_extendProperty.BlueProperty.TheFirstSweepDarkCompensation);
+            SetNumericUpDownControlValue(numericUpDown_RLowGrayFirstLineDarkCompsention, _extendProperty.RedProperty.TheFirstSweepDarkCompensation);
+            SetNumericUpDownControlValue(numericUpDown_GLowGrayFirstLineDarkCompsention, _extendProperty.GreenProperty.TheFirstSweepDarkCompensation);
+            SetNumericUpDownControlValue(numericUpDown_BLowGrayFirstLineDarkCompsention, _extendProperty.BlueProperty.TheFirstSweepDarkCompensation);
 
-            SetNumericUpDownControlValue(numericUpDown_RLowGrayFirstLineDarkCompsentionTime, (int)_extendProperty.RedProperty.TheFirstLineSlantsDarkCompensationTime);
-            SetNumericUpDownControlValue(numericUpDown_GLowGrayFirstLineDarkCompsentionTime, (int)_extendProperty.GreenProperty.TheFirstLineSlantsDarkCompensationTime);
-            SetNumericUpDownControlValue(numericUpDown_BLowGrayFirstLineDarkCompsentionTime, (int)_extendProperty.BlueProperty.TheFirstLineSlantsDarkCompensationTime);
-            SetNumericUpDownControlValue(numericUpDown_RLowAshColorCompensation, (int)_extendProperty.RedProperty.LowAshColorCompensation);
-            SetNumericUpDownControlValue(numericUpDown_GLowAshColorCompensation, (int)_extendProperty.GreenProperty.LowAshColorCompensation);
-            SetNumericUpDownControlValue(numericUpDown_BLowAshColorCompensation, (int)_extendProperty.BlueProperty.LowAshColorCompensation);
+            SetNumericUpDownControlValue(numericUpDown_RLowGrayFirstLineDarkCompsentionTime, _extendProperty.RedProperty.TheFirstLineSlantsDarkCompensationTime);
+            SetNumericUpDownControlValue(numericUpDown_GLowGrayFirstLineDarkCompsentionTime, _extendProperty.GreenProperty.TheFirstLineSlantsDarkCompensationTime);
+            SetNumericUpDownControlValue(numericUpDown_BLowGrayFirstLineDarkCompsentionTime, _extendProperty.BlueProperty.TheFirstLineSlantsDarkCompensationTime);
+            SetNumericUpDownControlValue(numericUpDown_RLowAshColorCompensation, _extendProperty.RedProperty.LowAshColorCompensation);
+            SetNumericUpDownControlValue(numericUpDown_GLowAshColorCompensation, _extendProperty.GreenProperty.LowAshColorCompensation);
+            SetNumericUpDownControlValue(numericUpDown_BLowAshColorCompensation, _extendProperty.BlueProperty.LowAshColorCompensation);
 
             this.checkBox_RCouplingOptimization.Checked = _extendProperty.RedProperty.CouplingOptimization;
             this.checkBox_GCouplingOptimization.Checked = _extendProperty.GreenProperty.CouplingOptimization;
@@ -387,21 +387,21 @@ namespace SyveTra.GigabitSystem.UI
             this.comboBox_GCouplingOptimizationEnModel.SelectedIndex = _extendProperty.GreenProperty.CouplingOptimizationEnModel;
             this.comboBox_BCouplingOptimizationEnModel.SelectedIndex = _extendProperty.BlueProperty.CouplingOptimizationEnModel;
 
-            SetNumericUpDownControlValue(numericUpDown_RCouplingOptimizationFirst, (int)_extendProperty.RedProperty.CouplingOptimizationFirst);
-            SetNumericUpDownControlValue(numericUpDown_GCouplingOptimizationFirst, (int)_extendProperty.GreenProperty.CouplingOptimizationFirst);
-            SetNumericUpDownControlValue(numericUpDown_BCouplingOptimizationFirst, (int)_extendProperty.BlueProperty.CouplingOptimizationFirst);
+            SetNumericUpDownControlValue(numericUpDown_RCouplingOptimizationFirst, _extendProperty.RedProperty.CouplingOptimizationFirst);
+            SetNumericUpDownControlValue(numericUpDown_GCouplingOptimizationFirst, _extendProperty.GreenProperty.CouplingOptimizationFirst);
+            SetNumericUpDownControlValue(numericUpDown_BCouplingOptimizationFirst, _extendProperty.BlueProperty.CouplingOptimizationFirst);
 
-            SetNumericUpDownControlValue(numericUpDown_RCouplingOptimizationSecond, (int)_extendProperty.RedProperty.CouplingOptimizationSecond);
-            SetNumericUpDownControlValue(numericUpDown_GCouplingOptimizationSecond, (int)_extendProperty.GreenProperty.CouplingOptimizationSecond);
-            SetNumericUpDownControlValue(numericUpDown_BCouplingOptimizationSecond, (int)_extendProperty.BlueProperty.CouplingOptimizationSecond);
+            SetNumericUpDownControlValue(numericUpDown_RCouplingOptimizationSecond, _extendProperty.RedProperty.CouplingOptimizationSecond);
+            SetNumericUpDownControlValue(numericUpDown_GCouplingOptimizationSecond, _extendProperty.GreenProperty.CouplingOptimizationSecond);
+            SetNumericUpDownControlValue(numericUpDown_BCouplingOptimizationSecond, _extendProperty.BlueProperty.CouplingOptimizationSecond);
 
             this.checkBox_REnableCouplingToAdjust.Checked = _extendProperty.RedProperty.EnableCouplingToAdjust;
             this.checkBox_GEnableCouplingToAdjust.Checked = _extendProperty.GreenProperty.EnableCouplingToAdjust;
             this.checkBox_BEnableCouplingToAdjust.Checked = _extendProperty.BlueProperty.EnableCouplingToAdjust;
 
-            SetNumericUpDownControlValue(comboBox_RSlowlyOpen, (int)_extendProperty.RedProperty.SlowlyOpening);
-            SetNumericUpDownControlValue(comboBox_GSlowlyOpen, (int)_extendProperty.GreenProperty.SlowlyOpening);
-            SetNumericUpDownControlValue(comboBox_BSlowlyOpen, (int)_extendProperty.BlueProperty.SlowlyOpening);
+            SetNumericUpDownControlValue(comboBox_RSlowlyOpen, _extendProperty.RedProperty.SlowlyOpening);
+            SetNumericUpDownControlValue(comboBox_GSlowlyOpen, _extendProperty.GreenProperty.SlowlyOpening);
+            SetNumericUpDownControlValue(comboBox_BSlowlyOpen, _extendProperty.BlueProperty.SlowlyOpening);
 
             // Assigning an index outside the item list throws. Stored values must be 0 to 3 for
             // knee voltage and 0 to 2 for energy saving and coupling mode.
@@ -591,11 +591,11 @@ namespace SyveTra.GigabitSystem.UI
             ushort areaCode = (ushort)(dataAddr >> 16);
             ushort addr = (ushort)dataAddr;
             PackageRequestWriteData AddressPackage = new PackageRequestWriteData(SelectedPortName,
-          (byte)254,
-          (byte)255,
-          (byte)1,
-          (byte)255,
-          (ushort)65535,
+          254,
+          255,
+          1,
+          255,
+          65535,
           areaCode,
           addr,
           0,
@@ -626,7 +626,7 @@ namespace SyveTra.GigabitSystem.UI
             string strmessage = string.Empty;
             // Any one of the three results failing counts as failure. The error is shown once, and
             // no follow-up command in the chain is sent.
-            if (e.Request.AckCode != (byte)AckCodes.OK || e.Request.CommResult != CommResults.OK || e.Request.PackResult != PackageResults.ok)
+            if (e.Request.AckCode != AckCodes.OK || e.Request.CommResult != CommResults.OK || e.Request.PackResult != PackageResults.ok)
             {
                 if (!CustomTransform.GetLanguageString("SendExtendDataFault", LanguageTable, out strmessage))
                     strmessage = "发送失败！";
@@ -729,9 +729,9 @@ namespace SyveTra.GigabitSystem.UI
             bool isSuccess = false;
             AutoResetEvent are = new AutoResetEvent(false);//线程挂起
             PackageRequestWriteData pack = new PackageRequestWriteData(this.SelectedPortName,
-                                                                       (byte)254,//Sender_Address
+                                                                       254,//Sender_Address
                                                                        SystemAddress.SENDER_BROADCAST_ADDRESS,//Port_Address
-                                                                       (byte)1,// Target_Address
+                                                                       1,// Target_Address
                                                                        SystemAddress.PORT_BROADCAST_ADDRESS,// Port_Addrees
                                                                        SystemAddress.SCANBOARD_BROADCAST_ADDRESS,//Line_Aaddress
                                                                        (ushort)(address >> 16),
@@ -744,7 +744,7 @@ namespace SyveTra.GigabitSystem.UI
                                                                            // isSuccess is written before are.Set, so the caller
                                                                            // reads the final value after WaitOne returns.
                                                                            isSuccess = false;
-                                                                           if (e.Request.AckCode == (byte)AckCodes.OK
+                                                                           if (e.Request.AckCode == AckCodes.OK
                                                                                && e.Request.CommResult == CommResults.OK
                                                                                && e.Request.PackResult == PackageResults.ok)
                                                                                isSuccess = true;
