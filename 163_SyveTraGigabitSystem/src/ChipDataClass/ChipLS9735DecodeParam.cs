@@ -135,7 +135,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // copies. Register 12 field (2,2) gives bit 5, register 13 field (5,4) gives bits
                 // 4..3, and register 1 field (5,3) gives bits 2..0. For example, 1 from reg 12, 1
                 // from reg 13 and 5 from reg 1 give (1<<5)+(1<<3)+5 = 0x2D.
-                val = (byte)(((UShortOperation.GetBitsValue(RegistorList[12].Registor_D0, (byte)2, (byte)2)) << 5) + ((UShortOperation.GetBitsValue(RegistorList[13].Registor_D0, (byte)5, (byte)4)) << 3) + (UShortOperation.GetBitsValue(RegistorList[1].Registor_D0, (byte)5, (byte)3)));
+                val = (byte)(((UShortOperation.GetBitsValue(RegistorList[12].Registor_D0, 2, 2)) << 5) + ((UShortOperation.GetBitsValue(RegistorList[13].Registor_D0, 5, 4)) << 3) + (UShortOperation.GetBitsValue(RegistorList[1].Registor_D0, 5, 3)));
                 return val;
             }
             set
@@ -144,20 +144,20 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // copies D0..D3. For 0x2D: 0x2D & 0x7 = 5 goes to register 1, (0x2D>>3) & 0x3 = 1
                 // goes to register 13, and (0x2D>>5) & 0x1 = 1 goes to register 12. Bits above bit
                 // 5 are dropped.
-                RegistorList[1].Registor_D0 = UShortOperation.SetBitsValue(RegistorList[1].Registor_D0, (byte)5, (byte)3, (ushort)(value & 0x7));
-                RegistorList[1].Registor_D1 = UShortOperation.SetBitsValue(RegistorList[1].Registor_D1, (byte)5, (byte)3, (ushort)(value & 0x7));
-                RegistorList[1].Registor_D2 = UShortOperation.SetBitsValue(RegistorList[1].Registor_D2, (byte)5, (byte)3, (ushort)(value & 0x7));
-                RegistorList[1].Registor_D3 = UShortOperation.SetBitsValue(RegistorList[1].Registor_D3, (byte)5, (byte)3, (ushort)(value & 0x7));
+                RegistorList[1].Registor_D0 = UShortOperation.SetBitsValue(RegistorList[1].Registor_D0, 5, 3, (ushort)(value & 0x7));
+                RegistorList[1].Registor_D1 = UShortOperation.SetBitsValue(RegistorList[1].Registor_D1, 5, 3, (ushort)(value & 0x7));
+                RegistorList[1].Registor_D2 = UShortOperation.SetBitsValue(RegistorList[1].Registor_D2, 5, 3, (ushort)(value & 0x7));
+                RegistorList[1].Registor_D3 = UShortOperation.SetBitsValue(RegistorList[1].Registor_D3, 5, 3, (ushort)(value & 0x7));
 
-                RegistorList[13].Registor_D0 = UShortOperation.SetBitsValue(RegistorList[13].Registor_D0, (byte)5, (byte)4, (ushort)((value >> 3) & 0x3));
-                RegistorList[13].Registor_D1 = UShortOperation.SetBitsValue(RegistorList[13].Registor_D1, (byte)5, (byte)4, (ushort)((value >> 3) & 0x3));
-                RegistorList[13].Registor_D2 = UShortOperation.SetBitsValue(RegistorList[13].Registor_D2, (byte)5, (byte)4, (ushort)((value >> 3) & 0x3));
-                RegistorList[13].Registor_D3 = UShortOperation.SetBitsValue(RegistorList[13].Registor_D3, (byte)5, (byte)4, (ushort)((value >> 3) & 0x3));
+                RegistorList[13].Registor_D0 = UShortOperation.SetBitsValue(RegistorList[13].Registor_D0, 5, 4, (ushort)((value >> 3) & 0x3));
+                RegistorList[13].Registor_D1 = UShortOperation.SetBitsValue(RegistorList[13].Registor_D1, 5, 4, (ushort)((value >> 3) & 0x3));
+                RegistorList[13].Registor_D2 = UShortOperation.SetBitsValue(RegistorList[13].Registor_D2, 5, 4, (ushort)((value >> 3) & 0x3));
+                RegistorList[13].Registor_D3 = UShortOperation.SetBitsValue(RegistorList[13].Registor_D3, 5, 4, (ushort)((value >> 3) & 0x3));
 
-                RegistorList[12].Registor_D0 = UShortOperation.SetBitsValue(RegistorList[12].Registor_D0, (byte)2, (byte)2, (ushort)((value >> 5) & 0x1));
-                RegistorList[12].Registor_D1 = UShortOperation.SetBitsValue(RegistorList[12].Registor_D1, (byte)2, (byte)2, (ushort)((value >> 5) & 0x1));
-                RegistorList[12].Registor_D2 = UShortOperation.SetBitsValue(RegistorList[12].Registor_D2, (byte)2, (byte)2, (ushort)((value >> 5) & 0x1));
-                RegistorList[12].Registor_D3 = UShortOperation.SetBitsValue(RegistorList[12].Registor_D3, (byte)2, (byte)2, (ushort)((value >> 5) & 0x1));
+                RegistorList[12].Registor_D0 = UShortOperation.SetBitsValue(RegistorList[12].Registor_D0, 2, 2, (ushort)((value >> 5) & 0x1));
+                RegistorList[12].Registor_D1 = UShortOperation.SetBitsValue(RegistorList[12].Registor_D1, 2, 2, (ushort)((value >> 5) & 0x1));
+                RegistorList[12].Registor_D2 = UShortOperation.SetBitsValue(RegistorList[12].Registor_D2, 2, 2, (ushort)((value >> 5) & 0x1));
+                RegistorList[12].Registor_D3 = UShortOperation.SetBitsValue(RegistorList[12].Registor_D3, 2, 2, (ushort)((value >> 5) & 0x1));
                 NotifyPropertyChanged("EliminationVoltage");
             }
         }
@@ -168,17 +168,17 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // This is the same register 1 field (5,3) that holds the low three bits of
                 // EliminationVoltage, so setting either one changes the other.
-                byte val = (byte)UShortOperation.GetBitsValue(RegistorList[1].Registor_D0, (byte)5, (byte)3);
+                byte val = (byte)UShortOperation.GetBitsValue(RegistorList[1].Registor_D0, 5, 3);
                 return val;
             }
             set
             {
                 // The value is passed through without masking and without a change notification,
                 // unlike EliminationVoltage.
-                RegistorList[1].Registor_D0 = UShortOperation.SetBitsValue(RegistorList[1].Registor_D0, (byte)5, (byte)3, (ushort)value);
-                RegistorList[1].Registor_D1 = UShortOperation.SetBitsValue(RegistorList[1].Registor_D1, (byte)5, (byte)3, (ushort)value);
-                RegistorList[1].Registor_D2 = UShortOperation.SetBitsValue(RegistorList[1].Registor_D2, (byte)5, (byte)3, (ushort)value);
-                RegistorList[1].Registor_D3 = UShortOperation.SetBitsValue(RegistorList[1].Registor_D3, (byte)5, (byte)3, (ushort)value);
+                RegistorList[1].Registor_D0 = UShortOperation.SetBitsValue(RegistorList[1].Registor_D0, 5, 3, value);
+                RegistorList[1].Registor_D1 = UShortOperation.SetBitsValue(RegistorList[1].Registor_D1, 5, 3, value);
+                RegistorList[1].Registor_D2 = UShortOperation.SetBitsValue(RegistorList[1].Registor_D2, 5, 3, value);
+                RegistorList[1].Registor_D3 = UShortOperation.SetBitsValue(RegistorList[1].Registor_D3, 5, 3, value);
             }
         }
 
@@ -189,16 +189,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 byte val = 0;
                 // This is the same register 13 field (5,4) that holds bits 4..3 of
                 // EliminationVoltage.
-                val = (byte)UShortOperation.GetBitsValue(RegistorList[13].Registor_D0, (byte)5, (byte)4);
+                val = (byte)UShortOperation.GetBitsValue(RegistorList[13].Registor_D0, 5, 4);
                 return val;
             }
             set
             {
                 // The value is passed through without masking and without a change notification.
-                RegistorList[13].Registor_D0 = UShortOperation.SetBitsValue(RegistorList[13].Registor_D0, (byte)5, (byte)4, (ushort)value);
-                RegistorList[13].Registor_D1 = UShortOperation.SetBitsValue(RegistorList[13].Registor_D1, (byte)5, (byte)4, (ushort)value);
-                RegistorList[13].Registor_D2 = UShortOperation.SetBitsValue(RegistorList[13].Registor_D2, (byte)5, (byte)4, (ushort)value);
-                RegistorList[13].Registor_D3 = UShortOperation.SetBitsValue(RegistorList[13].Registor_D3, (byte)5, (byte)4, (ushort)value);
+                RegistorList[13].Registor_D0 = UShortOperation.SetBitsValue(RegistorList[13].Registor_D0, 5, 4, value);
+                RegistorList[13].Registor_D1 = UShortOperation.SetBitsValue(RegistorList[13].Registor_D1, 5, 4, value);
+                RegistorList[13].Registor_D2 = UShortOperation.SetBitsValue(RegistorList[13].Registor_D2, 5, 4, value);
+                RegistorList[13].Registor_D3 = UShortOperation.SetBitsValue(RegistorList[13].Registor_D3, 5, 4, value);
             }
         }
 
@@ -387,7 +387,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // sent as a single command.
             ScanParamRegisterSendCmd para = new ScanParamRegisterSendCmd()
             {
-                Address = new RegisterAddress() { HightAddress = (ushort)0x1B00, LowAddress = (ushort)0x200 },
+                Address = new RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x200 },
                 DelayTimeMilllSecond = 0,
                 ScanParamDataBytes = bytes,
             };

@@ -124,7 +124,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             // The stored value is used as a list index, so it must be in the range 0 to 7, or
             // assigning SelectedIndex throws.
-            comboBox_LineBlankingClamp.SelectedIndex = (int)_decodeChipProperty.LineBlankingClamp;
+            comboBox_LineBlankingClamp.SelectedIndex = _decodeChipProperty.LineBlankingClamp;
         }
 
         private void InitLineBlankingPotential()
@@ -135,7 +135,7 @@ namespace SyveTra.GigabitSystem.UI
             comboBox_LineBlankingPotential.Items.Add("3.7V");
             comboBox_LineBlankingPotential.Items.Add("3.8V");
             // The stored value must be in the range 0 to 3 to index one of the four items.
-            comboBox_LineBlankingPotential.SelectedIndex = (int)_decodeChipProperty.LineBlankingPotential;
+            comboBox_LineBlankingPotential.SelectedIndex = _decodeChipProperty.LineBlankingPotential;
         }
 
         void InitialRegistorList()
@@ -357,8 +357,8 @@ namespace SyveTra.GigabitSystem.UI
                     UpdateRegistorList();
 
                     // 寄存器中具体参数的刷新
-                    comboBox_LineBlankingClamp.SelectedIndex = (int)_decodeChipProperty.LineBlankingClamp;
-                    comboBox_LineBlankingPotential.SelectedIndex = (int)_decodeChipProperty.LineBlankingPotential;
+                    comboBox_LineBlankingClamp.SelectedIndex = _decodeChipProperty.LineBlankingClamp;
+                    comboBox_LineBlankingPotential.SelectedIndex = _decodeChipProperty.LineBlankingPotential;
                 }
             }
         }
@@ -494,8 +494,8 @@ namespace SyveTra.GigabitSystem.UI
                     _isEditRegistor = true;
                     GetRegistorList();
 
-                    comboBox_LineBlankingClamp.SelectedIndex = (int)_decodeChipProperty.LineBlankingClamp;
-                    comboBox_LineBlankingPotential.SelectedIndex = (int)_decodeChipProperty.LineBlankingPotential;
+                    comboBox_LineBlankingClamp.SelectedIndex = _decodeChipProperty.LineBlankingClamp;
+                    comboBox_LineBlankingPotential.SelectedIndex = _decodeChipProperty.LineBlankingPotential;
 
                     _isEditRegistor = false;
                 }
