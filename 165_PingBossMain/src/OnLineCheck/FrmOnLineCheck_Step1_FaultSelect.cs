@@ -657,8 +657,8 @@ namespace PingBossMain.OnLineCheck
             // 
             // lblInfoOnLine
             // 
-            this.lblInfoOnLine.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblInfoOnLine.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.lblInfoOnLine.Font = new System.Drawing.Font("宋体", 11F);
             this.lblInfoOnLine.Location = new System.Drawing.Point(32, 22);
             this.lblInfoOnLine.Name = "lblInfoOnLine";
@@ -668,8 +668,8 @@ namespace PingBossMain.OnLineCheck
             // 
             // cboFaultSelect
             // 
-            this.cboFaultSelect.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.cboFaultSelect.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.cboFaultSelect.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboFaultSelect.FormattingEnabled = true;
             this.cboFaultSelect.Location = new System.Drawing.Point(235, 129);
@@ -690,9 +690,9 @@ namespace PingBossMain.OnLineCheck
             // lblHelperLink
             // 
             this.lblHelperLink.AutoSize = true;
-            this.lblHelperLink.Font = new System.Drawing.Font("宋体", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lblHelperLink.Font = new System.Drawing.Font("宋体", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
             this.lblHelperLink.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
-            this.lblHelperLink.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(192)))), ((int)(((byte)(0)))));
+            this.lblHelperLink.LinkColor = System.Drawing.Color.FromArgb(((byte)(0)), ((byte)(192)), ((byte)(0)));
             this.lblHelperLink.Location = new System.Drawing.Point(106, 0);
             this.lblHelperLink.Name = "lblHelperLink";
             this.lblHelperLink.Size = new System.Drawing.Size(135, 15);
@@ -703,7 +703,7 @@ namespace PingBossMain.OnLineCheck
             // 
             // btnClose
             // 
-            this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnClose.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnClose.AutoEllipsis = true;
             this.btnClose.BackColor = System.Drawing.Color.DodgerBlue;
             this.btnClose.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -727,7 +727,7 @@ namespace PingBossMain.OnLineCheck
             // 
             // btnCheckOnline
             // 
-            this.btnCheckOnline.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnCheckOnline.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnCheckOnline.AutoEllipsis = true;
             this.btnCheckOnline.BackColor = System.Drawing.Color.DodgerBlue;
             this.btnCheckOnline.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -751,8 +751,8 @@ namespace PingBossMain.OnLineCheck
             // 
             // lblInfoOffLine
             // 
-            this.lblInfoOffLine.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblInfoOffLine.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.lblInfoOffLine.Font = new System.Drawing.Font("宋体", 11F);
             this.lblInfoOffLine.Location = new System.Drawing.Point(32, 35);
             this.lblInfoOffLine.Name = "lblInfoOffLine";
@@ -772,7 +772,7 @@ namespace PingBossMain.OnLineCheck
             // 
             // btnExportCheckData
             // 
-            this.btnExportCheckData.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnExportCheckData.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnExportCheckData.AutoEllipsis = true;
             this.btnExportCheckData.BackColor = System.Drawing.Color.DodgerBlue;
             this.btnExportCheckData.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -796,8 +796,8 @@ namespace PingBossMain.OnLineCheck
             // 
             // pnlHelperOnLine
             // 
-            this.pnlHelperOnLine.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.pnlHelperOnLine.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.pnlHelperOnLine.Controls.Add(this.lblOtherFault);
             this.pnlHelperOnLine.Controls.Add(this.lblHelperLink);
             this.pnlHelperOnLine.Location = new System.Drawing.Point(35, 179);

@@ -762,7 +762,7 @@ namespace PingBossMain.OnLineCheck
             // 
             // btnClose
             // 
-            this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnClose.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnClose.AutoEllipsis = true;
             this.btnClose.BackColor = System.Drawing.Color.DodgerBlue;
             this.btnClose.BottonActivatedColor = System.Drawing.Color.DodgerBlue;
@@ -788,7 +788,7 @@ namespace PingBossMain.OnLineCheck
             // lblStatus
             // 
             this.lblStatus.AutoSize = true;
-            this.lblStatus.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lblStatus.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
             this.lblStatus.Location = new System.Drawing.Point(119, 16);
             this.lblStatus.Name = "lblStatus";
             this.lblStatus.Size = new System.Drawing.Size(89, 19);
@@ -818,9 +818,9 @@ namespace PingBossMain.OnLineCheck
             // 
             // lblFaieMessage
             // 
-            this.lblFaieMessage.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblFaieMessage.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.lblFaieMessage.Font = new System.Drawing.Font("宋体", 11F);
             this.lblFaieMessage.Location = new System.Drawing.Point(169, 246);
             this.lblFaieMessage.Name = "lblFaieMessage";
@@ -831,8 +831,8 @@ namespace PingBossMain.OnLineCheck
             // 
             // seperatePanel3
             // 
-            this.seperatePanel3.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.seperatePanel3.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.seperatePanel3.ColorGradualType = default(GradualColorPanel.GradualType);
             this.seperatePanel3.GradualStartColor = System.Drawing.Color.SlateGray;
             this.seperatePanel3.GradualStopColor = System.Drawing.Color.LightBlue;
@@ -845,8 +845,8 @@ namespace PingBossMain.OnLineCheck
             // 
             // seperatePanel4
             // 
-            this.seperatePanel4.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.seperatePanel4.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.seperatePanel4.ColorGradualType = default(GradualColorPanel.GradualType);
             this.seperatePanel4.GradualStartColor = System.Drawing.Color.SlateGray;
             this.seperatePanel4.GradualStopColor = System.Drawing.Color.LightBlue;
@@ -859,7 +859,7 @@ namespace PingBossMain.OnLineCheck
             // 
             // btnTryAgain
             // 
-            this.btnTryAgain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnTryAgain.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnTryAgain.AutoEllipsis = true;
             this.btnTryAgain.BackColor = System.Drawing.Color.Green;
             this.btnTryAgain.BottonActivatedColor = System.Drawing.Color.LimeGreen;

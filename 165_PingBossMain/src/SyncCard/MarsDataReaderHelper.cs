@@ -59,7 +59,7 @@ namespace PingBossMain.SyncCard
             // The ushort cast wraps any index above 65535. senderIndex and port are truncated to
             // their low byte.
             PackageRequestReadData packageRead = new PackageRequestReadData(protName,
-                                                                        (byte)(byte.MaxValue - 1),
+                                                                        byte.MaxValue - 1,
                                                                         (byte)senderIndex,
                                                                         1,
                                                                         (byte)port,
@@ -129,7 +129,7 @@ namespace PingBossMain.SyncCard
             // The wait result is ignored. If no reply comes within 2000 ms, the method returns
             // resultStr unchanged, which is normally the empty string. A callback that arrives
             // later still updates the captured variable, but nothing reads it.
-            locker.WaitOne((int)(2000));
+            locker.WaitOne(2000);
             return resultStr;
         }
 
@@ -166,11 +166,11 @@ namespace PingBossMain.SyncCard
             bool reqRes = false;
             AutoResetEvent locker = new AutoResetEvent(false);
             PackageRequestReadData packageRead = new PackageRequestReadData(protName,
-                                                                        (byte)(byte.MaxValue - 1),
+                                                                        byte.MaxValue - 1,
                                                                         (byte)senderIndex,
                                                                         0,
-                                                                        (byte)0,
-                                                                        (ushort)0,
+                                                                        0,
+                                                                        0,
                                                                         addrPage,
                                                                         addrOffset,
                                                                         0, 1000, "ReadSenderParas", default(CommResults), mDataLength, null, (s, e) =>
@@ -220,7 +220,7 @@ namespace PingBossMain.SyncCard
                                                                         }
                                                                         );
             ServerProxy.SendRequestReadData(packageRead);
-            locker.WaitOne((int)(2000));
+            locker.WaitOne(2000);
             return resultStr;
         }
 
