@@ -335,7 +335,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                GreenFirstReg1 = UShortOperation.SetBitsValue(GreenFirstReg1, 15, 14, (ushort)value);
+                GreenFirstReg1 = UShortOperation.SetBitsValue(GreenFirstReg1, 15, 14, value);
             }
         }
 
@@ -356,7 +356,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                int data = (int)value;
+                int data = value;
                 if (0 == value)
                 {
                     data = 1;
@@ -424,7 +424,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (ushort)UShortOperation.GetBitsValue(RedFirstReg2, 11, 0);
+                return RedFirstReg2.GetBitsValue(11, 0);
             }
             set
             {
@@ -436,7 +436,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (ushort)UShortOperation.GetBitsValue(GreenFirstReg2, 11, 0);
+                return GreenFirstReg2.GetBitsValue(11, 0);
             }
             set
             {
@@ -448,7 +448,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (ushort)UShortOperation.GetBitsValue(BlueFirstReg2, 11, 0);
+                return BlueFirstReg2.GetBitsValue(11, 0);
             }
             set
             {

@@ -249,15 +249,15 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 if (!flagFind)
                 {
-                    int iTemp = 500 * 250 / (int)_scanBdProperty.DclkUnitCycle;
+                    int iTemp = 500 * 250 / _scanBdProperty.DclkUnitCycle;
                     // With no matching entry, index 10 is selected, which is unit cycle 24.
                     comboBox_ShiftClock.SelectedIndex = 10;
                     comboBox_ShiftClock.Text = iTemp.ToString("f0");
                 }
-                numUD_T1H.Value = (decimal)(_scanBdProperty.ChipPropey as ChipDP3230RGBVExtendProperty).RZ_T1H;
+                numUD_T1H.Value = (_scanBdProperty.ChipPropey as ChipDP3230RGBVExtendProperty).RZ_T1H;
                 // RZ_T0H is stored but the control edits T0L, so T0L = unit cycle - RZ_T0H, the
                 // inverse of SavenumUD_T0H.
-                numUD_T0L.Value = (decimal)(_scanBdProperty.DclkUnitCycle - (_scanBdProperty.ChipPropey as ChipDP3230RGBVExtendProperty).RZ_T0H);
+                numUD_T0L.Value = _scanBdProperty.DclkUnitCycle - (_scanBdProperty.ChipPropey as ChipDP3230RGBVExtendProperty).RZ_T0H;
             }
             _bInitControl = false;
         }

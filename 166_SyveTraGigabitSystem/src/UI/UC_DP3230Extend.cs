@@ -418,7 +418,7 @@ namespace SyveTra.GigabitSystem.UI
             AutoResetEvent sendWaitEvent = new AutoResetEvent(false);
 
             PackageRequestWriteData request = new PackageRequestWriteData(SelectedPortName,
-                (byte)254, SystemAddress.SENDER_BROADCAST_ADDRESS,
+                254, SystemAddress.SENDER_BROADCAST_ADDRESS,
                 1, SystemAddress.PORT_BROADCAST_ADDRESS,
                 SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                 (ushort)(address >> 16), (ushort)address, 0,
