@@ -183,7 +183,7 @@ namespace Nova.Control.ColorGamut
             // Measure_Scale is 540, so chroma (0.3, 0.3) lands at screen (189, 321). Integer
             // division truncates the scale: a width of 600 gives 632, not 632.8. This also runs
             // here so the mapping follows the current size even when it is called before Load.
-            CP = new PointF((27f * ((float)Width) / 512f), (483f * ((float)Height) / 512f));
+            CP = new PointF((27f * Width / 512f), (483f * Height / 512f));
             Measure_Scale = (540 * (this.Width)) / 512;
             
             errLedColor = LEDColorType.None;
@@ -237,7 +237,7 @@ namespace Nova.Control.ColorGamut
                 for (int i = 0; i < _chromaList.Count; i++)
                 {
                     graphicsPen.Color = _chromaList[i].ForeColor;
-                    graphicsPen.Width = (float)_chromaList[i].TrigleLineWidth;
+                    graphicsPen.Width = _chromaList[i].TrigleLineWidth;
                     graphicsPanelNew.DrawPolygon(graphicsPen, new PointF[] 
                        {
                            ChromaToCurCoordinate(_chromaList[i].Triangle.Red),
@@ -467,8 +467,8 @@ namespace Nova.Control.ColorGamut
                 }
                 int w = size.Width / 2;
                 int h = size.Height / 2;
-                gph.DrawEllipse(graphicsPen, p.X - w, p.Y - h, (float)size.Width, (float)size.Height);
-                gph.FillEllipse(new SolidBrush(Color.White), p.X - w, p.Y - h, (float)size.Width, (float)size.Height);
+                gph.DrawEllipse(graphicsPen, p.X - w, p.Y - h, size.Width, size.Height);
+                gph.FillEllipse(new SolidBrush(Color.White), p.X - w, p.Y - h, size.Width, size.Height);
 
                 string p2 = "";
                 if (_isDrawColorTempertureValue)
@@ -560,9 +560,9 @@ namespace Nova.Control.ColorGamut
         private bool LimitInRectangle(PointF pointIn)
         {
             float X1 = CP.X;
-            float X2 = 460f * ((float)Width) / 512f;
-            float Y1 = 48f * ((float)Width) / 512f;
-            float Y2 = 487f * ((float)Width) / 512f;
+            float X2 = 460f * Width / 512f;
+            float Y1 = 48f * Width / 512f;
+            float Y2 = 487f * Width / 512f;
             if (pointIn.X >= X1
                 && pointIn.X <= X2
                 && pointIn.Y >= Y1
@@ -674,8 +674,8 @@ namespace Nova.Control.ColorGamut
             {
                 PointF p2 = ChromaToCurCoordinate(pointF);
                 // Integer halving: a 6 px marker is drawn from 3 px left of and above the vertex.
-                graphics.DrawEllipse(graphicsPen, p2.X - (size.Width / 2), p2.Y - (size.Height / 2), (float)size.Width, (float)size.Height);
-                graphics.FillEllipse(new SolidBrush(Color.White), p2.X - (size.Width / 2), p2.Y - (size.Height / 2), (float)size.Width, (float)size.Height);
+                graphics.DrawEllipse(graphicsPen, p2.X - (size.Width / 2), p2.Y - (size.Height / 2), size.Width, size.Height);
+                graphics.FillEllipse(new SolidBrush(Color.White), p2.X - (size.Width / 2), p2.Y - (size.Height / 2), size.Width, size.Height);
                 return true;
             }
             catch (Exception)
@@ -1345,7 +1345,7 @@ namespace Nova.Control.ColorGamut
         {
             // Same mapping as in CheckOriginalAndTarget. Both places have to stay identical, or
             // hit tests and drawing drift apart.
-            CP = new PointF((27f * ((float)Width) / 512f), (483f * ((float)Height) / 512f));
+            CP = new PointF((27f * Width / 512f), (483f * Height / 512f));
             Measure_Scale = (540 * (this.Width)) / 512;
         }
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
