@@ -43,7 +43,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)(0);
+                return 0;
             }
         }
 
@@ -84,7 +84,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             set
             {
                 VRedProperty.FirstRegValue = UShortOperation.SetBitsValue(VRedProperty.FirstRegValue, 7, 4
-                    , (ushort)value);
+                    , value);
             }
         }
 
@@ -748,7 +748,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Threshold was stored with 1 subtracted above, the inverse of the +1 in the
             // constructor, so the two offsets must stay paired. The tally mode goes into bits 7..4
             // of the VRed first register.
-            this.PointDetectType = (Byte)_pointDetectParameter.TheTallyMode;
+            this.PointDetectType = _pointDetectParameter.TheTallyMode;
 
             //Always be "1"
             SetSpecialBit9 = 1;

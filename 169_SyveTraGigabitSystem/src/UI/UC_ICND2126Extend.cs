@@ -168,7 +168,7 @@ namespace SyveTra.GigabitSystem.UI
             Array.Copy(regProperty1, buf1, regProperty1.Length);
             if (panel_Expert.Visible)
             {
-                buf1[6] = (byte)1;
+                buf1[6] = 1;
             }
             // PointDetectType goes in the upper nibble of byte 6, on top of the low flag. For
             // example, type 2 with the flag set gives 0x20 + 1 = 0x21.
