@@ -71,14 +71,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                             behaviour.SetConditions(
                                 ChipGroupManagerCore.ChipTypeCondition(
                                     (Common.ChipType)ChipId,
-                                    (Common.ChipType)Common.ChipType.CFD335));
+                                    ChipType.CFD335));
                             behaviour.SetAction<object, string>(
-                                (Func<object, string>)(src =>
+                                src =>
                                 {
                                     // The source argument is ignored, so the content-display label
                                     // is this same constant for every input.
                                     return "CFD535A";
-                                }));
+                                });
                         })
                         );
                 });

@@ -158,7 +158,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                SetRegValue(0, 13, 12, (ushort)value);
+                SetRegValue(0, 13, 12, value);
             }
         }
         /// <summary>
@@ -174,7 +174,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                SetRegValue(0, 15, 14, (ushort)value);
+                SetRegValue(0, 15, 14, value);
             }
         }
         #endregion
@@ -192,7 +192,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                SetRegValue(1, 15, 12, (ushort)value);
+                SetRegValue(1, 15, 12, value);
             }
         }
 
@@ -209,7 +209,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                SetRegValue(1, 11, 8, (ushort)value);
+                SetRegValue(1, 11, 8, value);
             }
         }
         /// <summary>
@@ -241,15 +241,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // written unchanged, so 3 and 4 round-trip.
                 if (value == 3)
                 {
-                    SetRegValue(1, 7, 6, (ushort)0);
+                    SetRegValue(1, 7, 6, 0);
                 }
                 else if (value == 4)
                 {
-                    SetRegValue(1, 7, 6, (ushort)3);
+                    SetRegValue(1, 7, 6, 3);
                 }
                 else
                 {
-                    SetRegValue(1, 7, 6, (ushort)value);
+                    SetRegValue(1, 7, 6, value);
                 }
             }
         }
@@ -283,7 +283,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                SetRegValue(2, 15, 14, (ushort)value);
+                SetRegValue(2, 15, 14, value);
             }
         }
         /// <summary>
@@ -298,7 +298,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                SetRegValue(2, 13, 12, (ushort)value);
+                SetRegValue(2, 13, 12, value);
             }
         }
         /// <summary>
@@ -313,7 +313,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                SetRegValue(2, 9, 8, (ushort)value);
+                SetRegValue(2, 9, 8, value);
             }
         }
         /// <summary>
@@ -327,7 +327,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                SetRegValue(2, 4, 0, (ushort)value);
+                SetRegValue(2, 4, 0, value);
             }
         }
         #endregion
@@ -349,7 +349,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                SetRegValue(3, 15, 14, (ushort)value);
+                SetRegValue(3, 15, 14, value);
             }
         }
         /// <summary>
@@ -363,7 +363,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                SetRegValue(3, 13, 9, (ushort)value);
+                SetRegValue(3, 13, 9, value);
             }
         }
         /// <summary>
@@ -449,7 +449,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                SetRegValue(3, 1, 0, (ushort)value);
+                SetRegValue(3, 1, 0, value);
             }
         }
         #endregion
@@ -513,7 +513,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                SetRegValue(5, 11, 10, (byte)value);
+                SetRegValue(5, 11, 10, value);
             }
         }
 

@@ -524,7 +524,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             defalutStep = 63;
             RegistorGainMapping gainMapping = this._currentGainStepInfo.GainStepMapping[defalutStep];
             registorValue = gainMapping.RegistorValue;
-            currentGain = (float)gainMapping.CurrentGain;
+            currentGain = gainMapping.CurrentGain;
         }
 
 
@@ -534,7 +534,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Register values outside 0..63 have no entry in GainStepMapping.
             var eachStepRegitorValueUnit = 64 / this._currentGainStepInfo.TotalStep;//cfd335b
             step = registorValue / eachStepRegitorValueUnit;
-            currentGain = (float)_currentGainStepInfo.GainStepMapping[step].CurrentGain;
+            currentGain = _currentGainStepInfo.GainStepMapping[step].CurrentGain;
         }
 
         public void GetGainRange(out float maxGain, out float minGain)
@@ -545,8 +545,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // With the default table these are 0.2125 and 1.0.
                 var maxStep = this._currentGainStepInfo.TotalStep;
-                minGain = (float)_currentGainStepInfo.GainStepMapping[0].CurrentGain;
-                maxGain = (float)_currentGainStepInfo.GainStepMapping[maxStep - 1].CurrentGain;
+                minGain = _currentGainStepInfo.GainStepMapping[0].CurrentGain;
+                maxGain = _currentGainStepInfo.GainStepMapping[maxStep - 1].CurrentGain;
             }
         }
 
