@@ -586,7 +586,7 @@ namespace ImageQualityEngine
                 if (ImageQualityCommonDatas.Item2[12] != 255)
                     chipId = ImageQualityCommonDatas.Item2[12];
                 else
-                    chipId = ((Int16)BitConverter.ToInt16(ImageQualityCommonDatas.Item2, 503)) + 255;
+                    chipId = BitConverter.ToInt16(ImageQualityCommonDatas.Item2, 503) + 255;
                 // Zero means no usable chip id.
                 if(chipId==0)
                 {

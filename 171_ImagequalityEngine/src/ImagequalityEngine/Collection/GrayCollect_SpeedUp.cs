@@ -650,18 +650,18 @@ namespace ImageQualityEngine.Collection
                         lowngrayuniformity = 3;
                     if (lowngrayuniformity == 7)
                         lowngrayuniformity = 4;
-                    ledParameters.lowngrayuniformity_r = (int)(Math.Pow(2, (int)lowngrayuniformity));
-                    ledParameters.lowngrayuniformity_g = (int)(Math.Pow(2, (int)lowngrayuniformity));
-                    ledParameters.lowngrayuniformity_b = (int)(Math.Pow(2, (int)lowngrayuniformity));
+                    ledParameters.lowngrayuniformity_r = (int)(Math.Pow(2, lowngrayuniformity));
+                    ledParameters.lowngrayuniformity_g = (int)(Math.Pow(2, lowngrayuniformity));
+                    ledParameters.lowngrayuniformity_b = (int)(Math.Pow(2, lowngrayuniformity));
                 }
                 else if (chipId == 300) //升级校正芯片分频系数对应关系
                 {
                     // For this chip, the raw code plus one is used directly as the count, not as a
                     // power of two. A code of 3 gives 4.
                     lowngrayuniformity += 1;
-                    ledParameters.lowngrayuniformity_r = (int)(lowngrayuniformity);
-                    ledParameters.lowngrayuniformity_g = (int)(lowngrayuniformity);
-                    ledParameters.lowngrayuniformity_b = (int)(lowngrayuniformity);
+                    ledParameters.lowngrayuniformity_r = lowngrayuniformity;
+                    ledParameters.lowngrayuniformity_g = lowngrayuniformity;
+                    ledParameters.lowngrayuniformity_b = lowngrayuniformity;
 
                 }
                 else if (chipId == 354)
@@ -669,16 +669,16 @@ namespace ImageQualityEngine.Collection
                     // For this chip, the code is offset by one before raising to a power of two. A
                     // code of 3 gives 16.
                     lowngrayuniformity += 1;
-                    ledParameters.lowngrayuniformity_r = (int)(Math.Pow(2, (int)lowngrayuniformity));
-                    ledParameters.lowngrayuniformity_g = (int)(Math.Pow(2, (int)lowngrayuniformity));
-                    ledParameters.lowngrayuniformity_b = (int)(Math.Pow(2, (int)lowngrayuniformity));
+                    ledParameters.lowngrayuniformity_r = (int)(Math.Pow(2, lowngrayuniformity));
+                    ledParameters.lowngrayuniformity_g = (int)(Math.Pow(2, lowngrayuniformity));
+                    ledParameters.lowngrayuniformity_b = (int)(Math.Pow(2, lowngrayuniformity));
                 }
                 else
                 {
                     // For all other chips, the field is an exponent, so a code of 3 gives 8.
-                    ledParameters.lowngrayuniformity_r = (int)(Math.Pow(2, (int)lowngrayuniformity));
-                    ledParameters.lowngrayuniformity_g = (int)(Math.Pow(2, (int)lowngrayuniformity));
-                    ledParameters.lowngrayuniformity_b = (int)(Math.Pow(2, (int)lowngrayuniformity));
+                    ledParameters.lowngrayuniformity_r = (int)(Math.Pow(2, lowngrayuniformity));
+                    ledParameters.lowngrayuniformity_g = (int)(Math.Pow(2, lowngrayuniformity));
+                    ledParameters.lowngrayuniformity_b = (int)(Math.Pow(2, lowngrayuniformity));
                 }
 
                 //初始化需要的参数
