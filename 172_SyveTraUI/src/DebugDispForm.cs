@@ -674,7 +674,7 @@ namespace SyveTra.UI
         {
             Point start = new Point(0, 0);
             Point end = new Point(0, 0);
-            Pen pen = new Pen(this._lineColor, (float)this._gridInf.lineWidth);
+            Pen pen = new Pen(this._lineColor, _gridInf.lineWidth);
             int interval = this._gridInf.lineInterval;
             for (int i = 0; i * interval <= base.Height; i++)
             {
@@ -702,7 +702,7 @@ namespace SyveTra.UI
         {
             Point start = new Point(0, 0);
             Point end = new Point(0, 0);
-            Pen pen = new Pen(this._lineColor, (float)this._gridInf.lineWidth);
+            Pen pen = new Pen(this._lineColor, _gridInf.lineWidth);
             int interval = this._gridInf.lineInterval;
             for (int i = 0; i * interval <= base.Width; i++)
             {
@@ -1058,7 +1058,7 @@ namespace SyveTra.UI
         {
             Point start = new Point(0, 0);
             Point end = new Point(0, 0);
-            Pen pen = new Pen(color, (float)linewidth);
+            Pen pen = new Pen(color, linewidth);
             for (int i = 0; i * height <= base.Height; i++)
             {
                 start.X = 0;
@@ -1080,7 +1080,7 @@ namespace SyveTra.UI
         {
             Point start = new Point(0, 0);
             Point end = new Point(0, 0);
-            Pen pen = new Pen(color, (float)linewidth);
+            Pen pen = new Pen(color, linewidth);
             for (int i = 0; i * width <= base.Width; i++)
             {
                 start.X = i * width;
@@ -1102,7 +1102,7 @@ namespace SyveTra.UI
         {
             Point start = new Point(0, 0);
             Point end = new Point(0, 0);
-            Pen pen = new Pen(color, (float)linewidth);
+            Pen pen = new Pen(color, linewidth);
             for (int i = 0; i * width <= base.Width; i++)
             {
                 // Lines are measured from the right edge so they line up with right-to-left

@@ -61,8 +61,8 @@ namespace SyveTra.UI
             // GridInf. The width goes first so the spacing rule sees it. A stored value outside
             // the control's range (width 1–5, spacing 3–700) throws.
             btn_backCorlor.BackColor = _dispForm.GridInf.bkColor;//拿到前背景色
-            numericUpDown_gLineWidth.Value = (decimal)(_dispForm.GridInf.lineWidth);
-            numericUpDown_gLineInterval.Value = (decimal)(_dispForm.GridInf.lineInterval);
+            numericUpDown_gLineWidth.Value = _dispForm.GridInf.lineWidth;
+            numericUpDown_gLineInterval.Value = _dispForm.GridInf.lineInterval;
             // The checkboxes show MixTestList, so the caller must set the list before the form
             // loads.
             AdjustMixTestMode(_mixTestList);
@@ -96,7 +96,7 @@ namespace SyveTra.UI
             // control runs its handler, which still sees the old stored width, so the spacing is
             // stored before the new width. Example: width 3 and spacing 4; the width goes to 4, so
             // the spacing becomes 5. With the width at most 5, the spacing needed is at most 6.
-            if ((decimal)_dispForm.GridInf.lineInterval < numericUpDown_gLineWidth.Value + 1)
+            if (_dispForm.GridInf.lineInterval < numericUpDown_gLineWidth.Value + 1)
             {
                 numericUpDown_gLineInterval.Value = numericUpDown_gLineWidth.Value + 1;
             }

@@ -1039,7 +1039,7 @@ namespace SyveTra.UI
             // Assigning Value raises numericUpDown_autoCurGrey_ValueChanged. That handler copies
             // the value back into _autoGreyScale and, in auto mode when no config is loading, also
             // redraws and sends a setting of its own. The control's Maximum must be at least 255.
-            numericUpDown_autoCurGrey.Value = (decimal)_autoGreyScale;
+            numericUpDown_autoCurGrey.Value = _autoGreyScale;
             _debugDispFrm.DisplaySpecificColorScale(_autoGreyScale);
 
             TestSolidColorInfo info = new TestSolidColorInfo();

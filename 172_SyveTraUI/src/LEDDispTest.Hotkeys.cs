@@ -905,7 +905,7 @@ namespace SyveTra.UI
                     {
                         // Manual mode reads the scroll bar, and auto mode reads the current auto
                         // grey value.
-                        _debugDispFrm.DisplaySpecificColorScale((int)hScrollBar_cManal.Value);
+                        _debugDispFrm.DisplaySpecificColorScale(hScrollBar_cManal.Value);
                     }
                     else
                     {
