@@ -270,7 +270,7 @@ namespace SyveTra.GigabitSystem.UI
                     else if (e.Request.Tag == "SendFourRegValueForEnSwipErrorPoint")
                     {
                         byte[] sendData = new byte[1];
-                        sendData[0] = (byte)0x05;
+                        sendData[0] = 0x05;
                         SendData_FC(sendData, "SetConfigSwipErrorPointWrite0"); ;
                         // The removal command is sent straight after the 0x05 write, without
                         // waiting for that write to complete.
@@ -283,7 +283,7 @@ namespace SyveTra.GigabitSystem.UI
                         // respond for these 100 ms before 0x00 is written.
                         Thread.Sleep(100);
                         byte[] sendData = new byte[1];
-                        sendData[0] = (byte)0x00;
+                        sendData[0] = 0x00;
                         SendData_FC(sendData, "SetConfigSwipErrorPointWrite1"); ;
                     }
                     else if (e.Request.Tag == "SetConfigSwipErrorPointWrite1")

@@ -343,9 +343,9 @@ namespace SyveTra.GigabitSystem.UI
             checkBox_SetConfig.Checked = _extendProperty.FailureLEDElimination;
             // Setting a scroll bar value outside its Minimum and Maximum throws
             // ArgumentOutOfRangeException.
-            hScrollBar_RGain.Value = (int)_extendProperty.RedProperty.CurrentGain;
-            hScrollBar_GGain.Value = (int)_extendProperty.GreenProperty.CurrentGain;
-            hScrollBar_BGain.Value = (int)_extendProperty.BlueProperty.CurrentGain;
+            hScrollBar_RGain.Value = _extendProperty.RedProperty.CurrentGain;
+            hScrollBar_GGain.Value = _extendProperty.GreenProperty.CurrentGain;
+            hScrollBar_BGain.Value = _extendProperty.BlueProperty.CurrentGain;
 
             // Setting Value in code does not raise Scroll, so the handlers are called directly,
             // with null arguments, to refresh the dependent display.
@@ -433,7 +433,7 @@ namespace SyveTra.GigabitSystem.UI
            
             // Every request uses broadcast addresses, so all senders, ports and receiving cards on
             // the selected port get the same data.
-            PackageRequestWriteData requestData = TGProtocolParser.WriteFirstGroupRegistorGain((string)SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS,
+            PackageRequestWriteData requestData = TGProtocolParser.WriteFirstGroupRegistorGain(SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS,
                       SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                       CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetConfigRegister",
                       false, firstGroupData,
@@ -444,7 +444,7 @@ namespace SyveTra.GigabitSystem.UI
 
 
 
-            requestData = TGProtocolParser.WriteThirdGroupRegistorGain((string)SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS,
+            requestData = TGProtocolParser.WriteThirdGroupRegistorGain(SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS,
                       SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                       CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetConfigRegisterWrite3_1", false, thirdGroupData,
                       null, this.CompleteRequestSendExtendData
@@ -452,7 +452,7 @@ namespace SyveTra.GigabitSystem.UI
             
             ServerProxy.SendRequestWriteData(requestData);
 
-            requestData = TGProtocolParser.WriteFourthGroupRegistorGain((string)SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS,
+            requestData = TGProtocolParser.WriteFourthGroupRegistorGain(SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS,
                       SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                       CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetConfigRegisterWrite4", false, fourthGroupData,
                       null, this.CompleteRequestSendExtendData
@@ -475,7 +475,7 @@ namespace SyveTra.GigabitSystem.UI
             SaveGammaTableToFile(_gammaTable, ConstValue.TEMP_BLUE_GAMMA_FILE);
 
             //红色的gamma表
-            PackageRequestWriteFile fGamma = TGProtocolParser.SetRedGammaTable((string)SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS,
+            PackageRequestWriteFile fGamma = TGProtocolParser.SetRedGammaTable(SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS,
                       SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                       CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetGammaTable",
                       false, ConstValue.TEMP_GAMMA_FILE, 0,
@@ -486,7 +486,7 @@ namespace SyveTra.GigabitSystem.UI
 
 
             //绿色的gamma表
-            fGamma = TGProtocolParser.SetGreenGammaTable((string)SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS,
+            fGamma = TGProtocolParser.SetGreenGammaTable(SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS,
                       SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                       CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetGreenGammaTable",
                       false, ConstValue.TEMP_GREEN_GAMMA_FILE, 0,
@@ -498,7 +498,7 @@ namespace SyveTra.GigabitSystem.UI
 
 
             //蓝色的gamma表
-            fGamma = TGProtocolParser.SetBlueGammaTable((string)SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS,
+            fGamma = TGProtocolParser.SetBlueGammaTable(SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS,
                       SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                       CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetBlueGammaTable",
                       false, ConstValue.TEMP_BLUE_GAMMA_FILE, 0,
@@ -594,7 +594,7 @@ namespace SyveTra.GigabitSystem.UI
         private void SendData_FC(byte[] data, string tag)
         {
             PackageRequestWriteData requestData =
-                TGProtocolParser.SetEnSwipErrorPoint((string)SelectedPortName,
+                TGProtocolParser.SetEnSwipErrorPoint(SelectedPortName,
                                                      SystemAddress.SENDER_BROADCAST_ADDRESS,
                                                      SystemAddress.PORT_BROADCAST_ADDRESS,
                                                      SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
@@ -653,7 +653,7 @@ namespace SyveTra.GigabitSystem.UI
             // The third-group bytes are sent through the SetConfigRegisterWrite4 request here.
             // Check which group the receiver expects before swapping this for another builder.
             PackageRequestWriteData requestData =
-                TGProtocolParser.SetConfigRegisterWrite4((string)SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS,
+                TGProtocolParser.SetConfigRegisterWrite4(SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS,
                      SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                      CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, tag, false, Regiter,
                      null, this.CompleteRequestDealing

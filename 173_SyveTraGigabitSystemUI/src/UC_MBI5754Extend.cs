@@ -496,11 +496,11 @@ namespace SyveTra.GigabitSystem.UI
         private void InitialGain()
         {
             //初始化设置滚动条的值
-            hScrollBar_RGain.Value = (int)_extendProperty.RedProperty.CurrentGain;
+            hScrollBar_RGain.Value = _extendProperty.RedProperty.CurrentGain;
             // The cast drops the fractional part of the stored gain. The value must lie within the
             // bar's range or assigning it throws.
-            hScrollBar_GGain.Value = (int)_extendProperty.GreenProperty.CurrentGain;
-            hScrollBar_BGain.Value = (int)_extendProperty.BlueProperty.CurrentGain;
+            hScrollBar_GGain.Value = _extendProperty.GreenProperty.CurrentGain;
+            hScrollBar_BGain.Value = _extendProperty.BlueProperty.CurrentGain;
 
             //滚动条值改变，同时在文本框内发送值
             hScrollBar_RGain_Scroll(null, null);
