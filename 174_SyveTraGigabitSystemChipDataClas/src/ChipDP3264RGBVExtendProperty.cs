@@ -254,15 +254,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             data[350] = (HighGrayDataIndependentRefresh == 0) ? (byte)0x00 : (byte)0x55;
 
             //每个周期复制次数
-            if (HighGrayDataIndependentRefresh == (byte)3)
+            if (HighGrayDataIndependentRefresh == 3)
             {
                 data[39] = (byte)(RefreshNum);
                 data[40] = (byte)(RefreshNum >> 8);
-                data[130] = (byte)0;
+                data[130] = 0;
             }
             else
             {
-                data[130] = (byte)0x02;
+                data[130] = 0x02;
             }
 
             //设置高灰刷新参数
@@ -367,8 +367,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // green, blue, extra red, giving eight bytes.
             byte[] list = new byte[]
             {
-                (byte) ErrRedGain, (byte) (8), (byte) ErrGreenGain, (byte) (8), (byte) ErrBlueGain, (byte) (8),
-                (byte) ErrVRedGain, (byte) (8)
+                (byte) ErrRedGain,  8, (byte) ErrGreenGain,  8, (byte) ErrBlueGain,  8,
+                (byte) ErrVRedGain,  8
             };
             return list;
         }
@@ -648,7 +648,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // The read length matches the 104 bytes that FromSpecialGroupBytes expects.
                     ReadParamDataLength = SpecialDataLen,
-                    Address = new Common.RegisterAddress() {HightAddress = (ushort) 0x1B00, LowAddress = 0x0000},
+                    Address = new Common.RegisterAddress() {HightAddress =  0x1B00, LowAddress = 0x0000},
                 }
             };
             return readCmds;

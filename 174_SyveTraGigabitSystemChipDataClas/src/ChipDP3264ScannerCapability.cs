@@ -383,10 +383,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     _m1TranCntNum = _m2TranCntNum;
 
                     // 计算得出扫描板的亮度性能，等同防抖动占用的比列
-                    _brightEfficiency = (float)((_fieldPeriod - _fieldWaitTime) / _fieldPeriod * ((chipChipDP3264RGBVExtendProperty.LineGclkNum + 1) * 4f / (_totalGclkUintNumPerScan + _blackingTime) / (chipChipDP3264RGBVExtendProperty.R + 1)));
+                    _brightEfficiency = (_fieldPeriod - _fieldWaitTime) / _fieldPeriod * ((chipChipDP3264RGBVExtendProperty.LineGclkNum + 1) * 4f / (_totalGclkUintNumPerScan + _blackingTime) / (chipChipDP3264RGBVExtendProperty.R + 1));
                     // The maximum gamma value is 4 × (LineGclkNum+1) × refreshes - 1, and it
                     // determines the reported gray depth.
-                    _scanBdProperty.MaxGammaValue = (int)(4 * (chipChipDP3264RGBVExtendProperty.LineGclkNum + 1) * (chipChipDP3264RGBVExtendProperty.RefreshNumPerVs) - 1);                    
+                    _scanBdProperty.MaxGammaValue = 4 * (chipChipDP3264RGBVExtendProperty.LineGclkNum + 1) * (chipChipDP3264RGBVExtendProperty.RefreshNumPerVs) - 1;                    
                     grayScale = _chipCaculator.GetGrayScaleByGclkNumPerRef(_scanBdProperty, _scanBdProperty.MaxGammaValue);
                 }
             }

@@ -92,9 +92,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // All three colours are built from the same parameters, so the last result
                     // stands for all of them. The logical gamma is in tenths, so 22 becomes 2.2.
-                    gammaValues = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, highGammaValue / 10.0f, (int)scanBoardProp.GrayDepth, 1, isLowGrayAddOne, isGammaAddDeepValue, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
-                    gammaValues = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, highGammaValue / 10.0f, (int)scanBoardProp.GrayDepth, 1, isLowGrayAddOne, isGammaAddDeepValue, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
-                    gammaValues = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, highGammaValue / 10.0f, (int)scanBoardProp.GrayDepth, 1, isLowGrayAddOne, isGammaAddDeepValue, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    gammaValues = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, highGammaValue / 10.0f, scanBoardProp.GrayDepth, 1, isLowGrayAddOne, isGammaAddDeepValue, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    gammaValues = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, highGammaValue / 10.0f, scanBoardProp.GrayDepth, 1, isLowGrayAddOne, isGammaAddDeepValue, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    gammaValues = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, highGammaValue / 10.0f, scanBoardProp.GrayDepth, 1, isLowGrayAddOne, isGammaAddDeepValue, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                     // A colour table that is still null is skipped. A non-null table must be at
                     // least as long as the generated table, otherwise Array.Copy throws.
                     if (scanBoardProp.RedGammaTable != null) Array.Copy(gammaValues, scanBoardProp.RedGammaTable, gammaValues.Length);

@@ -511,7 +511,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // With bit 7 set, the level is bits 6..4 plus (bit 3 + bits 2..0) * 8. For example
                 // reg 0x9A has bits 6..4 = 1, bit 3 = 1 and bits 2..0 = 2, which gives 1 + 3 * 8 =
                 // 25.
-                return (int)ByteOperation.GetBitsValue(regValue, 6, 4) + (int)(ByteOperation.GetBitsValue(regValue, 3, 3)+ ByteOperation.GetBitsValue(regValue, 2, 0)) * 8;
+                return regValue.GetBitsValue(6, 4) + (ByteOperation.GetBitsValue(regValue, 3, 3) + ByteOperation.GetBitsValue(regValue, 2, 0)) * 8;
             }
         }
 
@@ -594,22 +594,22 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         private void UpdateOrdinaryUI()
         {
-            cb_RKneeVoltage.SelectedIndex = (int)_extendProperty.RedProperty.ConstantCurrentOutputInflectionPointGrade;
-            cb_GKneeVoltage.SelectedIndex = (int)_extendProperty.GreenProperty.ConstantCurrentOutputInflectionPointGrade;
-            cb_BKneeVoltage.SelectedIndex = (int)_extendProperty.BlueProperty.ConstantCurrentOutputInflectionPointGrade;
+            cb_RKneeVoltage.SelectedIndex = _extendProperty.RedProperty.ConstantCurrentOutputInflectionPointGrade;
+            cb_GKneeVoltage.SelectedIndex = _extendProperty.GreenProperty.ConstantCurrentOutputInflectionPointGrade;
+            cb_BKneeVoltage.SelectedIndex = _extendProperty.BlueProperty.ConstantCurrentOutputInflectionPointGrade;
 
             TB_RCurOutputRange.Text = GetCurOutputRange(cb_RKneeVoltage.SelectedIndex);
             TB_GCurOutputRange.Text = GetCurOutputRange(cb_GKneeVoltage.SelectedIndex);
             TB_BCurOutputRange.Text = GetCurOutputRange(cb_BKneeVoltage.SelectedIndex);
 
-            SetNumericUpDownControlValue(numUD_RLowGreyPittingOptimization, (int)_extendProperty.RedProperty.LowGreyPittingOptimization);
-            SetNumericUpDownControlValue(numUD_GLowGreyPittingOptimization, (int)_extendProperty.GreenProperty.LowGreyPittingOptimization);
-            SetNumericUpDownControlValue(numUD_BLowGreyPittingOptimization, (int)_extendProperty.BlueProperty.LowGreyPittingOptimization);
+            SetNumericUpDownControlValue(numUD_RLowGreyPittingOptimization, _extendProperty.RedProperty.LowGreyPittingOptimization);
+            SetNumericUpDownControlValue(numUD_GLowGreyPittingOptimization, _extendProperty.GreenProperty.LowGreyPittingOptimization);
+            SetNumericUpDownControlValue(numUD_BLowGreyPittingOptimization, _extendProperty.BlueProperty.LowGreyPittingOptimization);
 
             int temp = 0;
             // A register value of 0 is shown as level 0 instead of being passed through the
             // decoder, which would give -56.
-            if ((int)_extendProperty.RedProperty.GammaSmoothingLevel > 0)
+            if (_extendProperty.RedProperty.GammaSmoothingLevel > 0)
             {
                 temp = GetGammaSmoothingLevel(_extendProperty.RedProperty.GammaSmoothingLevel);
             }
@@ -619,7 +619,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             SetNumericUpDownControlValue(numUD_RGammaSmoothingLevel, temp);
 
-            if ((int)_extendProperty.GreenProperty.GammaSmoothingLevel > 0)
+            if (_extendProperty.GreenProperty.GammaSmoothingLevel > 0)
             {
                 temp = GetGammaSmoothingLevel(_extendProperty.GreenProperty.GammaSmoothingLevel);
             }
@@ -629,7 +629,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             SetNumericUpDownControlValue(numUD_GGammaSmoothingLevel, temp);
 
-            if ((int)_extendProperty.BlueProperty.GammaSmoothingLevel > 0)
+            if (_extendProperty.BlueProperty.GammaSmoothingLevel > 0)
             {
                 temp = GetGammaSmoothingLevel(_extendProperty.BlueProperty.GammaSmoothingLevel);
             }
@@ -643,17 +643,17 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             checkBox_GShadowEliminationLevel.Checked = _extendProperty.GreenProperty.ShadowEliminationLevelEnable;
             checkBox_BShadowEliminationLevel.Checked = _extendProperty.BlueProperty.ShadowEliminationLevelEnable;
 
-            SetNumericUpDownControlValue(numUD_RShadowEliminationLevel, (int)_extendProperty.RedProperty.ShadowEliminationLevel);
-            SetNumericUpDownControlValue(numUD_GShadowEliminationLevel, (int)_extendProperty.GreenProperty.ShadowEliminationLevel);
-            SetNumericUpDownControlValue(numUD_BShadowEliminationLevel, (int)_extendProperty.BlueProperty.ShadowEliminationLevel);
+            SetNumericUpDownControlValue(numUD_RShadowEliminationLevel, _extendProperty.RedProperty.ShadowEliminationLevel);
+            SetNumericUpDownControlValue(numUD_GShadowEliminationLevel, _extendProperty.GreenProperty.ShadowEliminationLevel);
+            SetNumericUpDownControlValue(numUD_BShadowEliminationLevel, _extendProperty.BlueProperty.ShadowEliminationLevel);
 
-            SetNumericUpDownControlValue(numUD_RShadowEliminationMoment, (int)_extendProperty.RedProperty.ShadowEliminationMoment);
-            SetNumericUpDownControlValue(numUD_GShadowEliminationMoment, (int)_extendProperty.GreenProperty.ShadowEliminationMoment);
-            SetNumericUpDownControlValue(numUD_BShadowEliminationMoment, (int)_extendProperty.BlueProperty.ShadowEliminationMoment);
+            SetNumericUpDownControlValue(numUD_RShadowEliminationMoment, _extendProperty.RedProperty.ShadowEliminationMoment);
+            SetNumericUpDownControlValue(numUD_GShadowEliminationMoment, _extendProperty.GreenProperty.ShadowEliminationMoment);
+            SetNumericUpDownControlValue(numUD_BShadowEliminationMoment, _extendProperty.BlueProperty.ShadowEliminationMoment);
 
-            SetNumericUpDownControlValue(numUD_RShadowEliminationTime, (int)_extendProperty.RedProperty.ShadowEliminationTime);
-            SetNumericUpDownControlValue(numUD_GShadowEliminationTime, (int)_extendProperty.GreenProperty.ShadowEliminationTime);
-            SetNumericUpDownControlValue(numUD_BShadowEliminationTime, (int)_extendProperty.BlueProperty.ShadowEliminationTime);
+            SetNumericUpDownControlValue(numUD_RShadowEliminationTime, _extendProperty.RedProperty.ShadowEliminationTime);
+            SetNumericUpDownControlValue(numUD_GShadowEliminationTime, _extendProperty.GreenProperty.ShadowEliminationTime);
+            SetNumericUpDownControlValue(numUD_BShadowEliminationTime, _extendProperty.BlueProperty.ShadowEliminationTime);
 
             checkBox_RCouplingOptimization.Checked = _extendProperty.RedProperty.CouplingOptimizationEnable;
             checkBox_GCouplingOptimization.Checked = _extendProperty.GreenProperty.CouplingOptimizationEnable;
@@ -663,9 +663,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             checkBox_GCoupledEnhancementModeEn.Checked = _extendProperty.GreenProperty.CouplingOptimizationEnhance;
             checkBox_BCoupledEnhancementModeEn.Checked = _extendProperty.BlueProperty.CouplingOptimizationEnhance;
 
-            SetNumericUpDownControlValue(numericUpDown_RCouplingOptimizationGrade, (int)_extendProperty.RedProperty.CouplingOptimizationGrade);
-            SetNumericUpDownControlValue(numericUpDown_GCouplingOptimizationGrade, (int)_extendProperty.GreenProperty.CouplingOptimizationGrade);
-            SetNumericUpDownControlValue(numericUpDown_BCouplingOptimizationGrade, (int)_extendProperty.BlueProperty.CouplingOptimizationGrade);
+            SetNumericUpDownControlValue(numericUpDown_RCouplingOptimizationGrade, _extendProperty.RedProperty.CouplingOptimizationGrade);
+            SetNumericUpDownControlValue(numericUpDown_GCouplingOptimizationGrade, _extendProperty.GreenProperty.CouplingOptimizationGrade);
+            SetNumericUpDownControlValue(numericUpDown_BCouplingOptimizationGrade, _extendProperty.BlueProperty.CouplingOptimizationGrade);
 
             SetNumericUpDownControlValue(numericUpDown_RCouplingCoefficient,GetCouplingCoefficient(_extendProperty.RedProperty.CouplingCoefficient));
             SetNumericUpDownControlValue(numericUpDown_GCouplingCoefficient, GetCouplingCoefficient(_extendProperty.GreenProperty.CouplingCoefficient));
@@ -948,8 +948,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // its low 16 bits. For example 0x0200008D gives IC 0x0200 and address 0x008D.
             ushort IC = (ushort)(dataAddr >> 16);
             ushort address = (ushort)dataAddr;
-            PackageRequestWriteData packageWriteData = new PackageRequestWriteData(this.SelectedPortName, (byte)254, (byte)255, (Byte)1, (Byte)255,
-                 ushort.MaxValue, IC, address, (byte)0, (CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT), strTag, false,
+            PackageRequestWriteData packageWriteData = new PackageRequestWriteData(this.SelectedPortName, 254, 255, 1, 255,
+                 ushort.MaxValue, IC, address, 0, (CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT), strTag, false,
                 data, data.Length, null, new CompletePackageRequestEventHandler(CompleteRequestSendExtendData));
 
             // The write is asynchronous. Its completion arrives in CompleteRequestSendExtendData,
