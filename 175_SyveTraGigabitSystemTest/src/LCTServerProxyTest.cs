@@ -323,7 +323,7 @@ namespace SyveTra.GigabitSystem.Test
         {
             for (int i = 0; i < pack.PackageList.Count; i++)
             {
-                Enqueue(pack.PackageList[i] as PackageBase);
+                Enqueue(pack.PackageList[i]);
             }
             return true;
         }
@@ -406,7 +406,7 @@ namespace SyveTra.GigabitSystem.Test
                     // A short pause between the begin and complete events, in place of a hardware
                     // round trip.
                     Thread.Sleep(20);
-                    package.AckCode = (byte)AckCodes.Success;
+                    package.AckCode = AckCodes.Success;
 
                     if (package.PackageType == PackTypes.read)
                     {
@@ -563,7 +563,7 @@ namespace SyveTra.GigabitSystem.Test
                     long temp = info.Length - regLow;
                     if (temp > 0)
                     {
-                        fs.Seek((long)regLow, SeekOrigin.Begin);
+                        fs.Seek(regLow, SeekOrigin.Begin);
                         fs.Read(data, offset, (int)temp);
                     }
                     return;
