@@ -523,7 +523,7 @@ namespace SyveTra.GigabitSystem.UI
             GetAllSenderOfDisplay();
             foreach (KeyValuePair<string, List<ScreenSenderAddrInfo>> kv in _curAllScreenSenderAddrDic)
             {
-                if (kv.Value != null && CustomTransform.IsSupportImageQualityAdjust((int)_serverProxy.EquipmentTable[kv.Key].ModuleID))
+                if (kv.Value != null && CustomTransform.IsSupportImageQualityAdjust(_serverProxy.EquipmentTable[kv.Key].ModuleID))
                 {
                     PackageRequestReadData request = TGProtocolParser.ReadToneValue(kv.Key, kv.Value[0].SenderIndex, 1000, ReadToneValueTag, null, CompeletRequest);
                     _serverProxy.SendRequestReadData(request);
@@ -883,7 +883,7 @@ namespace SyveTra.GigabitSystem.UI
                             _readFrequency21ScanPos.ScanBdIndex = e.Request.ScanBoardAddr;
                             if (null != scanProp.StandardLedModuleProp)
                             {
-                                _driveChipTypePro = (byte)(scanProp.StandardLedModuleProp.DriverTypePro);
+                                _driveChipTypePro = scanProp.StandardLedModuleProp.DriverTypePro;
                             }
 
                             _colorTempBrightInfo.IsSupportColorAdjustV2 = _isSupportColorAdjustV2;

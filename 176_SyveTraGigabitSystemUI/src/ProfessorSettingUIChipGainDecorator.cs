@@ -128,10 +128,10 @@ namespace SyveTra.GigabitSystem.UI
                 // fraction, so 12.7 becomes 12.
                 if (_isNewChip && _chipGain != null)
                 {
-                    _chipGain.RedGain = (int)_gainInfo.RedGain;
-                    _chipGain.BlueGain = (int)_gainInfo.BlueGain;
-                    _chipGain.GreenGain = (int)_gainInfo.GreenGain;
-                    _chipGain.VRedGain = (int)_gainInfo.VRedGain;
+                    _chipGain.RedGain = _gainInfo.RedGain;
+                    _chipGain.BlueGain = _gainInfo.BlueGain;
+                    _chipGain.GreenGain = _gainInfo.GreenGain;
+                    _chipGain.VRedGain = _gainInfo.VRedGain;
                 }
             }
         }

@@ -2796,7 +2796,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_model3
             // 
-            this.crystalButton_model3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_model3.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_model3.AutoEllipsis = true;
             this.crystalButton_model3.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_model3.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -2819,7 +2819,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_model2
             // 
-            this.crystalButton_model2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_model2.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_model2.AutoEllipsis = true;
             this.crystalButton_model2.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_model2.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -2842,7 +2842,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_model1
             // 
-            this.crystalButton_model1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_model1.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_model1.AutoEllipsis = true;
             this.crystalButton_model1.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_model1.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -2865,7 +2865,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // numberTextBox_WhiteBright
             // 
-            this.numberTextBox_WhiteBright.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.numberTextBox_WhiteBright.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.numberTextBox_WhiteBright.IsTrimZeroBefore = true;
             this.numberTextBox_WhiteBright.Location = new System.Drawing.Point(725, 163);
             this.numberTextBox_WhiteBright.Name = "numberTextBox_WhiteBright";
@@ -2877,7 +2877,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // label_WhiteBright
             // 
-            this.label_WhiteBright.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_WhiteBright.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_WhiteBright.AutoEllipsis = true;
             this.label_WhiteBright.AutoSize = true;
             this.label_WhiteBright.Location = new System.Drawing.Point(776, 166);
@@ -2910,7 +2910,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // numberTextBox_RedBright
             // 
-            this.numberTextBox_RedBright.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.numberTextBox_RedBright.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.numberTextBox_RedBright.IsTrimZeroBefore = true;
             this.numberTextBox_RedBright.Location = new System.Drawing.Point(725, 39);
             this.numberTextBox_RedBright.Name = "numberTextBox_RedBright";
@@ -2922,7 +2922,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // numberTextBox_GreenBright
             // 
-            this.numberTextBox_GreenBright.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.numberTextBox_GreenBright.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.numberTextBox_GreenBright.IsTrimZeroBefore = true;
             this.numberTextBox_GreenBright.Location = new System.Drawing.Point(725, 80);
             this.numberTextBox_GreenBright.Name = "numberTextBox_GreenBright";
@@ -2934,7 +2934,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // numberTextBox_BlueBright
             // 
-            this.numberTextBox_BlueBright.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.numberTextBox_BlueBright.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.numberTextBox_BlueBright.IsTrimZeroBefore = true;
             this.numberTextBox_BlueBright.Location = new System.Drawing.Point(725, 120);
             this.numberTextBox_BlueBright.Name = "numberTextBox_BlueBright";
@@ -2946,7 +2946,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // label_BlueBright
             // 
-            this.label_BlueBright.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_BlueBright.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_BlueBright.AutoEllipsis = true;
             this.label_BlueBright.AutoSize = true;
             this.label_BlueBright.Location = new System.Drawing.Point(776, 123);
@@ -2957,7 +2957,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // label_GreenBright
             // 
-            this.label_GreenBright.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_GreenBright.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_GreenBright.AutoSize = true;
             this.label_GreenBright.Location = new System.Drawing.Point(776, 85);
             this.label_GreenBright.Name = "label_GreenBright";
@@ -2967,7 +2967,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // label_RedBright
             // 
-            this.label_RedBright.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_RedBright.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_RedBright.AutoSize = true;
             this.label_RedBright.Location = new System.Drawing.Point(776, 42);
             this.label_RedBright.Name = "label_RedBright";
@@ -3054,8 +3054,8 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // hScrollBar_RGain
             // 
-            this.hScrollBar_RGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_RGain.Anchor = ((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_RGain.LargeChange = 1;
             this.hScrollBar_RGain.Location = new System.Drawing.Point(89, 31);
             this.hScrollBar_RGain.Maximum = 4095;
@@ -3067,8 +3067,8 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // hScrollBar_GGain
             // 
-            this.hScrollBar_GGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_GGain.Anchor = ((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_GGain.LargeChange = 1;
             this.hScrollBar_GGain.Location = new System.Drawing.Point(89, 75);
             this.hScrollBar_GGain.Maximum = 4095;
@@ -3080,8 +3080,8 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // hScrollBar_BGain
             // 
-            this.hScrollBar_BGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_BGain.Anchor = ((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_BGain.LargeChange = 1;
             this.hScrollBar_BGain.Location = new System.Drawing.Point(89, 119);
             this.hScrollBar_BGain.Maximum = 4095;
@@ -3136,7 +3136,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // floatNumberTextbox_RedGain
             // 
-            this.floatNumberTextbox_RedGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_RedGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_RedGain.Location = new System.Drawing.Point(725, 31);
             this.floatNumberTextbox_RedGain.Name = "floatNumberTextbox_RedGain";
             this.floatNumberTextbox_RedGain.Size = new System.Drawing.Size(61, 21);
@@ -3147,7 +3147,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // floatNumberTextbox_GreenGain
             // 
-            this.floatNumberTextbox_GreenGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_GreenGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_GreenGain.Location = new System.Drawing.Point(725, 75);
             this.floatNumberTextbox_GreenGain.Name = "floatNumberTextbox_GreenGain";
             this.floatNumberTextbox_GreenGain.Size = new System.Drawing.Size(61, 21);
@@ -3158,7 +3158,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // floatNumberTextbox_BlueGain
             // 
-            this.floatNumberTextbox_BlueGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_BlueGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_BlueGain.Location = new System.Drawing.Point(725, 119);
             this.floatNumberTextbox_BlueGain.Name = "floatNumberTextbox_BlueGain";
             this.floatNumberTextbox_BlueGain.Size = new System.Drawing.Size(61, 21);
@@ -3169,7 +3169,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // label7
             // 
-            this.label7.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label7.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label7.AutoEllipsis = true;
             this.label7.AutoSize = true;
             this.label7.Location = new System.Drawing.Point(796, 34);
@@ -3180,7 +3180,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // label6
             // 
-            this.label6.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label6.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label6.AutoEllipsis = true;
             this.label6.AutoSize = true;
             this.label6.Location = new System.Drawing.Point(796, 79);
@@ -3191,7 +3191,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // label5
             // 
-            this.label5.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label5.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label5.AutoEllipsis = true;
             this.label5.AutoSize = true;
             this.label5.Location = new System.Drawing.Point(796, 124);
@@ -3202,8 +3202,8 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // groupBox_Gain
             // 
-            this.groupBox_Gain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right));
+            this.groupBox_Gain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right;
             this.groupBox_Gain.Controls.Add(this.crystalButton_DefaultCurrent);
             this.groupBox_Gain.Controls.Add(this.label5);
             this.groupBox_Gain.Controls.Add(this.label6);
@@ -3228,7 +3228,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_DefaultCurrent
             // 
-            this.crystalButton_DefaultCurrent.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_DefaultCurrent.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_DefaultCurrent.AutoEllipsis = true;
             this.crystalButton_DefaultCurrent.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_DefaultCurrent.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -3251,7 +3251,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_saveToHW
             // 
-            this.crystalButton_saveToHW.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_saveToHW.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_saveToHW.AutoEllipsis = true;
             this.crystalButton_saveToHW.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_saveToHW.BottonActivatedColor = System.Drawing.Color.LimeGreen;
