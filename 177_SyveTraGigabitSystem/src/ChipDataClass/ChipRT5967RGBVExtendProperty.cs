@@ -30,7 +30,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)0;
+                return 0;
             }
         }
 
@@ -132,7 +132,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (uint)0x1B000000;
+                return 0x1B000000;
             }
         }
 

@@ -54,9 +54,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // Each call overwrites data, so only the blue table's bytes survive. The same
                     // curve is used for all three colors, and the data comes back in tenths of the
                     // logical gamma.
-                    data = SyveTra.GigabitSystem.Files.GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, gammaValue / 10f, (int)scanGray, 1.0, gammaSeg, somewhere, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
-                    data = SyveTra.GigabitSystem.Files.GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, gammaValue / 10f, (int)scanGray, 1.0, gammaSeg, somewhere, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
-                    data = SyveTra.GigabitSystem.Files.GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, gammaValue / 10f, (int)scanGray, 1.0, gammaSeg, somewhere, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    data = SyveTra.GigabitSystem.Files.GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, gammaValue / 10f, scanGray, 1.0, gammaSeg, somewhere, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    data = SyveTra.GigabitSystem.Files.GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, gammaValue / 10f, scanGray, 1.0, gammaSeg, somewhere, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    data = SyveTra.GigabitSystem.Files.GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, gammaValue / 10f, scanGray, 1.0, gammaSeg, somewhere, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
 
                     //在封装命令之前把刷新文件的数据给扫描卡的属性
                     if (scanBoardProp.RedGammaTable != null)

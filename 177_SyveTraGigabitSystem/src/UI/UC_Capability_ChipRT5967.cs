@@ -514,7 +514,7 @@ namespace SyveTra.GigabitSystem.UI
                     // from the clock value divided by the unit cycle, and the field is marked
                     // invalid. For example, clock 125 with unit cycle 3 shows "41.7". A unit cycle
                     // of 0 makes this division give infinity instead of throwing.
-                    float defT = (float)defDltValue / (float)defValue;
+                    float defT = defDltValue / (float)defValue;
                     comboBox_ShiftClock.Text = defT.ToString("f1");
                     SetParametesValid(SBCapNameType.BCID_DCLKDly, comboBox_ShiftClock, false);
                 }
@@ -601,7 +601,7 @@ namespace SyveTra.GigabitSystem.UI
                 // %. A duty that SaveGclkOccupy stores for one of the three choices reads back as
                 // that choice, e.g. 6 at rate 22 (25 %, rounded up) gives 25, not 27 and then 50.
                 // A rate of 0 gives a float infinity or NaN before the int cast.
-                int occupy = (int)(((float)Duty / (float)_scanBdProperty.GCLKRate) * 100);          
+                int occupy = (int)((Duty / (float)_scanBdProperty.GCLKRate) * 100);          
                 foreach (int v in new int[] { 25, 50, 75 })
                 {
                     if (Convert.ToByte(((float)v * _scanBdProperty.GCLKRate) / (100)) == Duty)
@@ -775,7 +775,7 @@ namespace SyveTra.GigabitSystem.UI
                         // nearest value, with halves going to the even number.
                         byte occupy = Convert.ToByte((tmpOccupy * _scanBdProperty.DclkUnitCycle) / (100));
                         //修改为最大值
-                        occupy = (byte)Math.Min((int)occupy, (int)(_scanBdProperty.DclkUnitCycle - 1) );
+                        occupy = (byte)Math.Min(occupy, _scanBdProperty.DclkUnitCycle - 1);
                         _scanBdProperty.DclkHigh = occupy;
                        
                     }

@@ -674,7 +674,7 @@ namespace SyveTra.GigabitSystem.UI
             ushort lowAddr = (ushort)dataAddr;
 
             //创建写数据请求包
-            PackageRequestWriteData requestWriteData = new PackageRequestWriteData(this.SelectedPortName, (byte)0XFE, (byte)0XFF,
+            PackageRequestWriteData requestWriteData = new PackageRequestWriteData(this.SelectedPortName, 0XFE, 0XFF,
              0x01, 0xFF, 0xFFFF, highAddr, lowAddr,
                      0x00, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                      strTag, false, data, data.Length, null, CompleteRequestSendExtendData);
