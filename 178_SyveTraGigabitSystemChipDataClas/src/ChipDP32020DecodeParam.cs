@@ -110,7 +110,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 return false;
             }
             //0x18E 深圳款扫描板使用
-            this.Registor = (byte)data[398];
+            this.Registor = data[398];
             return true;
         }
 
