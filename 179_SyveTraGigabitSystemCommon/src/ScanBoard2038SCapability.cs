@@ -183,9 +183,9 @@ namespace SyveTra.GigabitSystem.Common
 
             // The property is updated even when the inner call returns false, so the values from
             // an earlier run get written back.
-            bool res = UpdateParameters((int)(scanBdProperty.DclkUnitCycle),
+            bool res = UpdateParameters(scanBdProperty.DclkUnitCycle,
                 scanBdProperty.RefNumPerVs, (int)(scanBdProperty.StandardLedModuleProp.ScanType),
-                (int)(scanBdProperty.GrayDepth), vsFreq, scanBdProperty.BlankUnitNumPerScan, scanBdProperty.SubFields, scanBdProperty.CtrlEndPoint,
+                scanBdProperty.GrayDepth, vsFreq, scanBdProperty.BlankUnitNumPerScan, scanBdProperty.SubFields, scanBdProperty.CtrlEndPoint,
                 scanBdProperty.StandardLedModuleProp.DriverChipType, scanBdProperty.GrayRealize);
             // A negative or oversized count wraps when it is cast to ushort.
             scanBdProperty.TotalGclkUnitNumPerScan = (ushort)_totalGclkUnitNumPerScan;
@@ -236,7 +236,7 @@ namespace SyveTra.GigabitSystem.Common
             float lowGrayCdfResault = (float)_totalLightCdfResault * minOE2 * lowPartNum / cdfSum * 8;
             float highGrayCdfResault = lowGrayCdfResault * minOE * highPartNum / minOE2;
             float cdfLoss = (float)(Math.Pow(2, grayDepth1) - 1) * highGrayCdfResault + (float)(Math.Pow(2, grayDepth2) - 1) * lowGrayCdfResault;
-            float multi = (float)(_scanCount * _refreshNum);
+            float multi = _scanCount * _refreshNum;
             float totalPeriod = _fieldPeriod * 1000f * 1000f;
             float brightEfficiency = cdfLoss * multi / totalPeriod;
             // As a side effect the smaller of the two zone results becomes the minimum OE.

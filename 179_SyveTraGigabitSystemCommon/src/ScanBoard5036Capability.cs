@@ -475,10 +475,10 @@ namespace SyveTra.GigabitSystem.Common
                 _fieldWaitTime = 0.1f;
             }
             _chipType = scanBdProp.StandardLedModuleProp.DriverChipType;
-            UpdateParameters(dclkUnitCycle: (int)(scanBdProp.DclkUnitCycle),
+            UpdateParameters(dclkUnitCycle: scanBdProp.DclkUnitCycle,
                              refreshNum: scanBdProp.RefNumPerVs, 
                              scanCount: (int)(scanBdProp.StandardLedModuleProp.ScanType),
-                             grayBits: (int)(scanBdProp.GrayDepth), 
+                             grayBits: scanBdProp.GrayDepth, 
                              grayMode: scanBdProp.GrayMode, 
                              vsFreq: vsFreq, 
                              grayRealize: scanBdProp.GrayRealize, 

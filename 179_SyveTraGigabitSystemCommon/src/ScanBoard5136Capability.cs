@@ -111,8 +111,8 @@ namespace SyveTra.GigabitSystem.Common
         public override bool UpdateParameters(ScanBoardProperty scanBdProp, float vsFreq)
         {
             // 更新扫描板重要参数
-            UpdateParameters((int)scanBdProp.DclkUnitCycle, scanBdProp.RefNumPerVs,
-                        (int)scanBdProp.StandardLedModuleProp.ScanType, (int)scanBdProp.GrayDepth, scanBdProp.GrayMode, vsFreq, scanBdProp.GrayRealize,
+            UpdateParameters(scanBdProp.DclkUnitCycle, scanBdProp.RefNumPerVs,
+                        (int)scanBdProp.StandardLedModuleProp.ScanType, scanBdProp.GrayDepth, scanBdProp.GrayMode, vsFreq, scanBdProp.GrayRealize,
                         scanBdProp.LowGrayQuery, scanBdProp.BlankUnitNumPerScan, scanBdProp.SubFields, ref scanBdProp);
           
             // The 5166 path always turns off transfer count numbers and writes the fixed value 3
@@ -228,7 +228,7 @@ namespace SyveTra.GigabitSystem.Common
                     _minOE = 1;
                 }
 
-                scanBdPy.LightTime = (int)totalLightTime;
+                scanBdPy.LightTime = totalLightTime;
                 _lightTimePerSubField = scanBdPy.LightTime;
 
                 // 必须先计算最小OE,再计算亮度效率

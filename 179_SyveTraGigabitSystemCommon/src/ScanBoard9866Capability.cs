@@ -121,7 +121,7 @@ namespace SyveTra.GigabitSystem.Common
                 SUBDIFF = 0.05f;
             }
             _scanBdProperty = scanBdProperty;
-            bool retValue = UpdateParameters((int)scanBdProperty.DclkUnitCycle, scanBdProperty.RefNumPerVs,
+            bool retValue = UpdateParameters(scanBdProperty.DclkUnitCycle, scanBdProperty.RefNumPerVs,
                 (int)scanBdProperty.StandardLedModuleProp.ScanType, scanBdProperty.GrayDepth,
                 vsFreq, scanBdProperty.BlankUnitNumPerScan, scanBdProperty.SubFields,
                 scanBdProperty.CtrlEndPoint, scanBdProperty.StandardLedModuleProp.DriverChipType,

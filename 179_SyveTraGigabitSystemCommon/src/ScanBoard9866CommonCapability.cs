@@ -430,7 +430,7 @@ namespace SyveTra.GigabitSystem.Common
             }
 
             _chipType = scanBdProp.StandardLedModuleProp.DriverChipType;
-            UpdateParameters((int)scanBdProp.DclkUnitCycle, scanBdProp.RefNumPerVs, (int)scanBdProp.StandardLedModuleProp.ScanType, scanBdProp.GrayDepth, scanBdProp.GrayMode,
+            UpdateParameters(scanBdProp.DclkUnitCycle, scanBdProp.RefNumPerVs, (int)scanBdProp.StandardLedModuleProp.ScanType, scanBdProp.GrayDepth, scanBdProp.GrayMode,
                  vsFreq, scanBdProp.GrayRealize, scanBdProp.LowGrayQuery, scanBdProp.BlankUnitNumPerScan, scanBdProp.SubFields);
             // The transfer counts computed during the update are written back to the board.
             scanBdProp.M1TranCntNum = _m1TranCntNum;

@@ -216,8 +216,8 @@ namespace SyveTra.GigabitSystem.Common
             }
             // Properties are copied back even when the solve fails, so a failed call still leaves
             // partial values on the board.
-            bool state = UpdateParameters((int)scanBdProperty.DclkUnitCycle, scanBdProperty.RefNumPerVs,
-                (int)scanBdProperty.StandardLedModuleProp.ScanType, (int)scanBdProperty.GrayDepth,
+            bool state = UpdateParameters(scanBdProperty.DclkUnitCycle, scanBdProperty.RefNumPerVs,
+                (int)scanBdProperty.StandardLedModuleProp.ScanType, scanBdProperty.GrayDepth,
                 vsFreq, scanBdProperty.BlankUnitNumPerScan, scanBdProperty.SubFields, scanBdProperty.CtrlEndPoint,
                 scanBdProperty.StandardLedModuleProp.DriverChipType, scanBdProperty.GrayRealize);
             scanBdProperty.BlankUnitNumPerScan = _blankUnitNumPerScan;
@@ -367,7 +367,7 @@ namespace SyveTra.GigabitSystem.Common
 
                 for (int i = 0; i < listCDFTotal.Count; i++)
                 {
-                    CDFTotalList cdfTotalItem = (CDFTotalList)listCDFTotal[i];
+                    CDFTotalList cdfTotalItem = listCDFTotal[i];
                     // int.Parse throws on a non-numeric GrayLevel entry. The first matching row
                     // wins.
                     if (int.Parse(cdfTotalItem.GrayLevel) == _grayBits &&
@@ -417,11 +417,11 @@ namespace SyveTra.GigabitSystem.Common
             List<GrayLevelData> listGrayLevelData = null;
             for (int i = 0; i < listGrayLevel.Count; i++)
             {
-                XmlFileData xmlFileData = ((GrayLevelList)listGrayLevel[i]).XmlFileDataValue;
+                XmlFileData xmlFileData = listGrayLevel[i].XmlFileDataValue;
                 if (int.Parse(xmlFileData.GrayLevel) == grayBit &&
                     xmlFileData.RefreshRate == partNumPerRef)
                 {
-                    listGrayLevelData = ((GrayLevelList)listGrayLevel[i]).GrayLevelDataList;
+                    listGrayLevelData = listGrayLevel[i].GrayLevelDataList;
                     break;
                 }
             }

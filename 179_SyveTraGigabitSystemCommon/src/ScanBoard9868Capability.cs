@@ -302,8 +302,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             //是否使能消隐行
             scanBdProperty.IsEnableTranCntNum = false;
-            return UpdateParameters((int)scanBdProperty.DclkUnitCycle, scanBdProperty.RefNumPerVs,
-                (int)scanBdProperty.StandardLedModuleProp.ScanType, (int)scanBdProperty.GrayDepth,
+            return UpdateParameters(scanBdProperty.DclkUnitCycle, scanBdProperty.RefNumPerVs,
+                (int)scanBdProperty.StandardLedModuleProp.ScanType, scanBdProperty.GrayDepth,
                 vsFreq, scanBdProperty.BlankUnitNumPerScan, scanBdProperty.SubFields, scanBdProperty.CtrlEndPoint,
                 scanBdProperty.StandardLedModuleProp.DriverChipType);
         }
@@ -354,7 +354,7 @@ namespace SyveTra.GigabitSystem.Common
 
             for (int i = 0; i < listCDFTotal.Count; i++)
             {
-                CDFTotalList cdfTotalItem = (CDFTotalList)listCDFTotal[i];
+                CDFTotalList cdfTotalItem = listCDFTotal[i];
                 if (int.Parse(cdfTotalItem.GrayLevel) == _grayBits &&
                     cdfTotalItem.RefreshRate == _partNumPerRef)
                 {

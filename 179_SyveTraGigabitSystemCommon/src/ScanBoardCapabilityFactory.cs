@@ -289,31 +289,31 @@ namespace SyveTra.GigabitSystem.Common
             {
                 ScannerCapabilityTLS3001 TLS3001Cap = new ScannerCapabilityTLS3001();
                 cap = TLS3001Cap;
-                (TLS3001Cap as ScannerCapabilityMY9221).UpdateParameters(scanBdProp, sendProp.FieldRate); //兼容926
+                TLS3001Cap.UpdateParameters(scanBdProp, sendProp.FieldRate); //兼容926
             }
             else if (dChip == ChipType.Chip_GW6205)
             {
                 ScannerCapabilityGW6205 GW6205Cap = new ScannerCapabilityGW6205();
                 cap = GW6205Cap;
-                (GW6205Cap as ScannerCapabilityMY9221).UpdateParameters(scanBdProp, sendProp.FieldRate); //兼容926
+                GW6205Cap.UpdateParameters(scanBdProp, sendProp.FieldRate); //兼容926
             }
             else if (dChip == ChipType.Chip_UCS1912)
             {
                 ScannerCapabilityUCS1912 UCS1912Cap = new ScannerCapabilityUCS1912();
                 cap = UCS1912Cap;
-                (UCS1912Cap as ScannerCapabilityMY9221).UpdateParameters(scanBdProp, sendProp.FieldRate); //兼容926
+                UCS1912Cap.UpdateParameters(scanBdProp, sendProp.FieldRate); //兼容926
             }
             else if (dChip == ChipType.Chip_LD1512)
             {
                 ScannerCapabilityLD1512 LD1512Cap = new ScannerCapabilityLD1512();
                 cap = LD1512Cap;
-                (LD1512Cap as ScannerCapabilityMY9221).UpdateParameters(scanBdProp, sendProp.FieldRate); //兼容926
+                LD1512Cap.UpdateParameters(scanBdProp, sendProp.FieldRate); //兼容926
             }
             else if (dChip == ChipType.Chip_GW6202B)
             {
                 ScannerCapabilityGW6202B GW6202BCap = new ScannerCapabilityGW6202B();
                 cap = GW6202BCap;
-                (GW6202BCap as ScannerCapabilityMY9221).UpdateParameters(scanBdProp, sendProp.FieldRate); //兼容926
+                GW6202BCap.UpdateParameters(scanBdProp, sendProp.FieldRate); //兼容926
             }
             else if (dChip == ChipType.Chip_MBI6030)
             {

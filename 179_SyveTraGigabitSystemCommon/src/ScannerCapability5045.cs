@@ -14,7 +14,7 @@ namespace SyveTra.GigabitSystem.Common
             _gclkUnitCycle = gclkUnitCycle;
             _refreshNum = refreshNum;
             _scanCount = scanCnt;
-            _fieldPeriod = (float)1000 / vsFreq;
+            _fieldPeriod = 1000 / vsFreq;
             if (_scanCount == 1)
             {
                 _blackingTime = BLACKTIME_STATIC;

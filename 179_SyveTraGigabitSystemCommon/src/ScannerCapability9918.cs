@@ -72,7 +72,7 @@ namespace SyveTra.GigabitSystem.Common
 
         public override bool UpdateParameters(ScanBoardProperty scanBdProp, float vsFreq)
         {
-            UpdateParameters((int)scanBdProp.DclkUnitCycle, scanBdProp.RefNumPerVs, (int)scanBdProp.StandardLedModuleProp.ScanType,(int)scanBdProp.GrayDepth,scanBdProp.GrayMode,
+            UpdateParameters(scanBdProp.DclkUnitCycle, scanBdProp.RefNumPerVs, (int)scanBdProp.StandardLedModuleProp.ScanType, scanBdProp.GrayDepth, scanBdProp.GrayMode,
                                             vsFreq, scanBdProp.GrayRealize, scanBdProp.LowGrayQuery,
                                             scanBdProp.BlankUnitNumPerScan, scanBdProp.SubFields,scanBdProp.SubFieldPart[0], scanBdProp.ShiftUnitNum, ref scanBdProp);
             scanBdProp.IsEnableTranCntNum = false;

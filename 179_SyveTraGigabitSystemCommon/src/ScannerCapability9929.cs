@@ -101,8 +101,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             try
             {
-                UpdateParameters((int)scanBdProp.DclkUnitCycle, scanBdProp.RefNumPerVs,
-                                 (int)scanBdProp.StandardLedModuleProp.ScanType, (int)scanBdProp.GrayDepth,
+                UpdateParameters(scanBdProp.DclkUnitCycle, scanBdProp.RefNumPerVs,
+                                 (int)scanBdProp.StandardLedModuleProp.ScanType, scanBdProp.GrayDepth,
                                                                       scanBdProp.GrayMode, vsFreq, scanBdProp.GrayRealize,
                                                                       scanBdProp.LowGrayQuery, scanBdProp.BlankUnitNumPerScan,
                                                                       scanBdProp.SubFields, scanBdProp.SubFieldPart[0], scanBdProp.ShiftUnitNum,

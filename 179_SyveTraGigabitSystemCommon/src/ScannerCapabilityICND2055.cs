@@ -334,7 +334,7 @@ namespace SyveTra.GigabitSystem.Common
                 refNumPerVsRes = (float)vp.RedProperty.GclkFreqP / (vp.RedProperty.GclkFreqN * vp.RedProperty.GclkFreqM);//提升刷新率的情况下，实际精度的改变。
             }
 
-            _brightEfficiency = (float)(((_fieldPeriod - _fieldWaitTime) / _fieldPeriod) * (_scanBdProperty.GclkNumFor2055 / (float)(_totalGclkUintNumPerScan + _blackingTime) / refNumPerVsRes));
+            _brightEfficiency = ((_fieldPeriod - _fieldWaitTime) / _fieldPeriod) * (_scanBdProperty.GclkNumFor2055 / (float)(_totalGclkUintNumPerScan + _blackingTime) / refNumPerVsRes);
         }
     }
 }

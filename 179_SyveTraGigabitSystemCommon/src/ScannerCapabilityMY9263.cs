@@ -14,7 +14,7 @@ namespace SyveTra.GigabitSystem.Common
             _gclkUnitCycle = gclkUnitCycle;
             _refreshNum = refreshNum;
             _scanCount = scanCnt;
-            _fieldPeriod = (float)1000 / vsFreq;
+            _fieldPeriod = 1000 / vsFreq;
             // With a single scan the blanking time is fixed and the refresh count is forced to 1,
             // and the caller's value is overwritten as well.
             if (_scanCount == 1)

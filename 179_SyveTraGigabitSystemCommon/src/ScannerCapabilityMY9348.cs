@@ -14,7 +14,7 @@ namespace SyveTra.GigabitSystem.Common
             _dclkUnitCycle = dclkUnitCycle;
             _gclkUnitCycle = gclkUnitCycle;
             _scanCount = scanCnt;
-            _fieldPeriod = (float)1000 / vsFreq;
+            _fieldPeriod = 1000 / vsFreq;
             _vsFreq = vsFreq;
             if (_scanCount == 1)
             {

@@ -18,7 +18,7 @@ namespace SyveTra.GigabitSystem.Common
             _fieldPeriod = 1000.0f / vsFreq;
             _maxLoadedPixels = (int)(_fieldPeriod * 1000 * 1000 / (1200 * 36));
 
-            if ((dclkUnitCycle & ((byte)0x80)) != ((byte)0x80))
+            if ((dclkUnitCycle & 0x80) != 0x80)
             {
                 _maxLoadedPixels = (int)(_fieldPeriod * 1000 * 1000 / (1200 * 72));
             }

@@ -13,7 +13,7 @@ namespace SyveTra.GigabitSystem.Common
         private void UpdateParameters(byte dclkUnitCycle,float vsFreq)
         {
             _dclkUnitCycle = dclkUnitCycle; 
-            _fieldPeriod = (float)1000 / vsFreq;
+            _fieldPeriod = 1000 / vsFreq;
             _maxLoadedPixels = (int)(_fieldPeriod / (960 * System.Math.Pow(10, -6) * 60)) * 3;
 
         }
