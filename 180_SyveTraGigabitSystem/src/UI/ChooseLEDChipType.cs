@@ -66,7 +66,7 @@ namespace SyveTra.GigabitSystem.UI
             // because the fallback text is assigned but never added.
             foreach (ChipType chipType in Enum.GetValues(typeof(ChipType)))
             {
-                if (!CustomTransform.GetLanguageString(((ChipType)chipType).ToString(), _chipInfoHashTable, out valueStr))
+                if (!CustomTransform.GetLanguageString(chipType.ToString(), _chipInfoHashTable, out valueStr))
                 {
                     valueStr = "缺少语言资源！";
                 }
