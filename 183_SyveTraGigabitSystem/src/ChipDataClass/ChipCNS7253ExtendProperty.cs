@@ -95,7 +95,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                ushort fcsrInput1 = (value == (ushort)128) ? (ushort)0 : (ushort)1;
+                ushort fcsrInput1 = (value == 128) ? (ushort)0 : (ushort)1;
                 this.RegFirst = UShortOperation.SetBitsValue(this.RegFirst, 4, 4, fcsrInput1);
             }
         }
@@ -127,7 +127,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // Value 0 wraps to 255 through the byte cast before SetBitsValue trims it to the
                 // field width.
-                this.RegFirst = UShortOperation.SetBitsValue(this.RegFirst, 5, 4, (ushort)(byte)(value - 1));
+                this.RegFirst = UShortOperation.SetBitsValue(this.RegFirst, 5, 4, (byte)(value - 1));
             }
         }
         //end扫描工作模式
@@ -228,7 +228,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                ushort fcsrInput1 = (ushort)(value);
+                ushort fcsrInput1 = value;
                 this.RegThird = UShortOperation.SetBitsValue(this.RegThird, 14, 12, fcsrInput1);
             }
         }

@@ -430,7 +430,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
 
             data[35] = 35;
-            data[32 * 4 + 2] = (byte)2;
+            data[32 * 4 + 2] = 2;
 
             byte[] registor = GetFirstGroupBytes();
             if (registor != null && registor.Length > 0)
@@ -497,9 +497,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override void SetChipRegisterDefaultValue()
         {
             // 7984 is 0x1F30: scan field 31 (32 scans) with bits 5 and 4 set.
-            CNS7253_R.RegFirst = (ushort)7984;
-            CNS7253_G.RegFirst = (ushort)7984;
-            CNS7253_B.RegFirst = (ushort)7984;
+            CNS7253_R.RegFirst = 7984;
+            CNS7253_G.RegFirst = 7984;
+            CNS7253_B.RegFirst = 7984;
 
             // Bits 9..1 of these words set the default gain: R gives raw 511 (step 384), G raw
             // 511, B raw 301 which reads as step 192.

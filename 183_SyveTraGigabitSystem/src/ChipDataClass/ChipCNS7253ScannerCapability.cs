@@ -486,7 +486,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             float TusFieldRate = (float)((_fieldPeriod - 0.1) / _fieldPeriod);//子场亮灯时间
             // The last reference length is taken relative to the full GCLK-plus-blank units of one
             // scan line.
-            float TCdfSubPerGCLKRate = (float)refLastLength / (float)(_totalGclkUnitNumPerScan + scanBdProperty.BlankUnitNumPerScan);//每个GCLK点亮的时间
+            float TCdfSubPerGCLKRate = refLastLength / (float)(_totalGclkUnitNumPerScan + scanBdProperty.BlankUnitNumPerScan);//每个GCLK点亮的时间
             return TusFieldRate * TCdfSubPerGCLKRate;
         }
 

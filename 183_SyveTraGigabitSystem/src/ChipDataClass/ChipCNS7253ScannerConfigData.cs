@@ -134,7 +134,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (isSmartMode)
             {
                 // Smart mode is encoded as 2 rather than 1; screenType does not affect the result.
-                return (byte)2;
+                return 2;
             }
             else
             {
