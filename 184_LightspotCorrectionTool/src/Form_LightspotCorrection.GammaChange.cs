@@ -264,7 +264,7 @@ namespace LightspotCorrectionTool
             {
                completeReq = new CompletePackageRequestEventHandler(CompleteRequestDealing);
             }
-            PackageRequestWriteData reqWrite = TGProtocolParser.SetGamma(commPort, screenPort.SenderIndex, screenPort.PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, param[0].ToString(), false, (int)(byte)param[1], null, completeReq);
+            PackageRequestWriteData reqWrite = TGProtocolParser.SetGamma(commPort, screenPort.SenderIndex, screenPort.PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, param[0].ToString(), false, (byte)param[1], null, completeReq);
             _proxy.SendRequestWriteData(reqWrite);
             Log.LogDebug("设置gamma值：" + ((byte)param[1]).ToString());
 
@@ -318,14 +318,14 @@ namespace LightspotCorrectionTool
                 }
 
                 //设置HD和全局亮度值
-                reqWrite = TGProtocolParser.SetCustomGammaConfigInfo(commPort, screenPort.SenderIndex, screenPort.PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, param[12].ToString(), false, (int)(byte)param[13], null, completeReq);
+                reqWrite = TGProtocolParser.SetCustomGammaConfigInfo(commPort, screenPort.SenderIndex, screenPort.PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, param[12].ToString(), false, (byte)param[13], null, completeReq);
                 _proxy.SendRequestWriteData(reqWrite);
                 // HD mode travels as a string and is parsed back ignoring case. The text must
                 // therefore match an HDEnableMode name.
                 reqWrite = TGProtocolParser.SetHDEnable(commPort, screenPort.SenderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, param[8].ToString(), false, (HDEnableMode)Enum.Parse(typeof(HDEnableMode), param[9].ToString(), true), null, completeReq);
                 _proxy.SendRequestWriteData(reqWrite);
 
-                reqWrite = TGProtocolParser.SetGlobalBrightness(commPort, screenPort.SenderIndex, screenPort.PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, param[10].ToString(), false, (int)(byte)param[11], null, completeReq);
+                reqWrite = TGProtocolParser.SetGlobalBrightness(commPort, screenPort.SenderIndex, screenPort.PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, param[10].ToString(), false, (byte)param[11], null, completeReq);
                 _proxy.SendRequestWriteData(reqWrite);
                 Log.LogDebug("设置亮度值：" + ((byte)param[11]).ToString());
             }

@@ -212,10 +212,10 @@ namespace LightspotCorrectionTool
             // Works on a clone, so setting GrayBit from the scan-board grey depth does not change
             // the stored custom gamma info.
             CustomGammaInfo tempCus = (CustomGammaInfo)_lastInfoList[screenIndex].ScanBdProp.CustomGammaInfo.Clone();
-            tempCus.GrayBit = (int)_lastInfoList[screenIndex].ScanBdProp.GrayDepth;
+            tempCus.GrayBit = _lastInfoList[screenIndex].ScanBdProp.GrayDepth;
             CustomTransform.CustomGammaInfoToByte(tempCus, out byGammaTable);
             // The custom gamma table is sent with brightness 255 and the Arith5 refresh mode.
-            return SetGammaBright(screenIndex, gammaValue, (byte)255, HDEnableMode.Arith5, isEnter, SetGammaType.Custom, byGammaTable);
+            return SetGammaBright(screenIndex, gammaValue, 255, HDEnableMode.Arith5, isEnter, SetGammaType.Custom, byGammaTable);
 
         }
         /// <summary>
@@ -244,38 +244,38 @@ namespace LightspotCorrectionTool
                 return;
             }
             //发送获取gamma表并赋值给亮度gamma值对象属性
-            PackageRequestReadFile reqGetGammaReadFile = TGProtocolParser.ReadRedGammaTable(portName, (byte)(firstScanInfo.SenderIndex),
-                      (byte)firstScanInfo.PortIndex, firstScanInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "ReadRedGammaTable",
+            PackageRequestReadFile reqGetGammaReadFile = TGProtocolParser.ReadRedGammaTable(portName, firstScanInfo.SenderIndex,
+                      firstScanInfo.PortIndex, firstScanInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "ReadRedGammaTable",
                       ConstValue.TEMP_GAMMA_FILE, null, CompleteRequestDealing, false);
             _proxy.SendRequestReadFile(reqGetGammaReadFile);
             Log.LogDebug("读取gamma表：ReadRedGammaTable:" + ConstValue.TEMP_GAMMA_FILE);
 
-            reqGetGammaReadFile = TGProtocolParser.ReadGreenGammaTable(portName, (byte)(firstScanInfo.SenderIndex),
-                                  (byte)firstScanInfo.PortIndex, firstScanInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "ReadGreenGammaTable",
+            reqGetGammaReadFile = TGProtocolParser.ReadGreenGammaTable(portName, firstScanInfo.SenderIndex,
+                                  firstScanInfo.PortIndex, firstScanInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "ReadGreenGammaTable",
                                   ConstValue.TEMP_GREEN_GAMMA_FILE, null, CompleteRequestDealing, false);
             _proxy.SendRequestReadFile(reqGetGammaReadFile);
             Log.LogDebug("读取gamma表：ReadGreendGammaTable:" + ConstValue.TEMP_GREEN_GAMMA_FILE);
 
-            reqGetGammaReadFile = TGProtocolParser.ReadBlueGammaTable(portName, (byte)(firstScanInfo.SenderIndex),
-                      (byte)firstScanInfo.PortIndex, firstScanInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "ReadBlueGammaTable",
+            reqGetGammaReadFile = TGProtocolParser.ReadBlueGammaTable(portName, firstScanInfo.SenderIndex,
+                      firstScanInfo.PortIndex, firstScanInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "ReadBlueGammaTable",
                       ConstValue.TEMP_BLUE_GAMMA_FILE, null, CompleteRequestDealing, false);
             _proxy.SendRequestReadFile(reqGetGammaReadFile);
             Log.LogDebug("读取gamma表：ReadBlueRedGammaTable:" + ConstValue.TEMP_BLUE_GAMMA_FILE);
 
-            reqGetGammaReadFile = TGProtocolParser.ReadExtendRedGammaTable(portName, (byte)(firstScanInfo.SenderIndex),
-                    (byte)firstScanInfo.PortIndex, firstScanInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "ReadExtendRedGammaTable",
+            reqGetGammaReadFile = TGProtocolParser.ReadExtendRedGammaTable(portName, firstScanInfo.SenderIndex,
+                    firstScanInfo.PortIndex, firstScanInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "ReadExtendRedGammaTable",
                     ConstValue.TEMP_EXTEND_GAMMA_FILE, null, CompleteRequestDealing, false);
             _proxy.SendRequestReadFile(reqGetGammaReadFile);
             Log.LogDebug("读取gamma表：ReadGreendGammaTable:" + ConstValue.TEMP_EXTEND_GAMMA_FILE);
 
-            reqGetGammaReadFile = TGProtocolParser.ReadExtendGreenGammaTable(portName, (byte)(firstScanInfo.SenderIndex),
-                                  (byte)firstScanInfo.PortIndex, firstScanInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "ReadExtendGreenGammaTable",
+            reqGetGammaReadFile = TGProtocolParser.ReadExtendGreenGammaTable(portName, firstScanInfo.SenderIndex,
+                                  firstScanInfo.PortIndex, firstScanInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "ReadExtendGreenGammaTable",
                                   ConstValue.TEMP_EXTEND_GREEN_GAMMA_FILE, null, CompleteRequestDealing, false);
             _proxy.SendRequestReadFile(reqGetGammaReadFile);
             Log.LogDebug("读取gamma表：ReadGreendGammaTable:" + ConstValue.TEMP_EXTEND_GREEN_GAMMA_FILE);
 
-            reqGetGammaReadFile = TGProtocolParser.ReadExtendBlueGammaTable(portName, (byte)(firstScanInfo.SenderIndex),
-                      (byte)firstScanInfo.PortIndex, firstScanInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "ReadExtendBlueGammaTable",
+            reqGetGammaReadFile = TGProtocolParser.ReadExtendBlueGammaTable(portName, firstScanInfo.SenderIndex,
+                      firstScanInfo.PortIndex, firstScanInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "ReadExtendBlueGammaTable",
                       ConstValue.TEMP_EXTEND_BLUE_GAMMA_FILE, null, CompleteRequestDealing, false);
             _proxy.SendRequestReadFile(reqGetGammaReadFile);
             Log.LogDebug("读取gamma表：ReadBlueRedGammaTable:" + ConstValue.TEMP_EXTEND_BLUE_GAMMA_FILE);
@@ -289,8 +289,8 @@ namespace LightspotCorrectionTool
             uint uiAddrReadPara = (1 << 25);//参数表起始地址
             // The request's tag "ReadScannerParameters" is what RequestComplete matches on, so the
             // tag and the handler must change together.
-            reqGetHDEnableBright = new PackageRequestReadData(portName, (byte)0xFE, firstScanInfo.SenderIndex, (byte)0x1, (byte)firstScanInfo.PortIndex,
-                                 firstScanInfo.ConnectIndex, (ushort)(uiAddrReadPara >> 16), (ushort)uiAddrReadPara, (byte)0x0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
+            reqGetHDEnableBright = new PackageRequestReadData(portName, 0xFE, firstScanInfo.SenderIndex, 0x1, firstScanInfo.PortIndex,
+                                 firstScanInfo.ConnectIndex, (ushort)(uiAddrReadPara >> 16), (ushort)uiAddrReadPara, 0x0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                  "ReadScannerParameters", MaxValueInfo.MAX_PARAMETER_TABLE_LEN, null, CompleteRequestDealing);
             _proxy.SendRequestReadData(reqGetHDEnableBright);
             Log.LogDebug("读取亮度值!");
