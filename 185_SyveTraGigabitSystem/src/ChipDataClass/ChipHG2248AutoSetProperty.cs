@@ -158,8 +158,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             scanBdProp.ModuleCols = 1;
             scanBdProp.ModuleRows = 1;
-            scanBdProp.Width = (ushort)128;
-            scanBdProp.Height = (ushort)256;
+            scanBdProp.Width = 128;
+            scanBdProp.Height = 256;
             //物理数据组总数 = 数据组个数 * 模组列数
             scanBdProp.PhysicalDataGroupNum = Byte.Parse("16");
             scanBdProp.ModCascadeType = modCascadeType;
@@ -167,8 +167,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.IsGhostSignalNegation = isGhostSignalNegation;
             scanBdProp.IsCloseGhostSignal = false;
             scanBdProp.IsReverseScanOutput = false;
-            scanBdProp.StandardLedModuleProp.TotalPointInTable = (byte)128;
-            scanBdProp.PointNumberPerDriver = (ushort)128;
+            scanBdProp.StandardLedModuleProp.TotalPointInTable = 128;
+            scanBdProp.PointNumberPerDriver = 128;
             scanBdProp.IsIrRegular = false; //未启动
             scanBdProp.CommonIrCabinetMode = CommonIrCabinetType.Normal;
 
@@ -179,11 +179,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // replaces it in the scan-type step.
             if (screenDriveType == ScreenDriveType.Common)
             {
-                logicalHigh = (byte)16;
+                logicalHigh = 16;
             }
             else
             {
-                logicalHigh = (byte)16;
+                logicalHigh = 16;
             }
             scanBdProp.LogicalDataGroupNum = logicalHigh;
             scanBdProp.RealPhysicalGroupNum = scanBdProp.PhysicalDataGroupNum;
@@ -248,7 +248,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // 16 * 256 = 4096, the same as GclkNumPerScan. UpdateParameters later replaces it with
             // the loaded pixel count minus 3.
-            scanBdProp.TotalGclkUnitNumPerScan = (ushort)(16 * 256);
+            scanBdProp.TotalGclkUnitNumPerScan = 16 * 256;
             scanBdProp.IsEnableCalibration = false;
             scanBdProp.CoefSourceType = 0;
             UInt64 scanABCDVal = 0xFEDCBA9876543210; //采用原始数据
@@ -262,7 +262,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // A fresh array of MAX_SCAN_NEW entries. The first (int)ScanType entries get their own
             // index and the rest stay 0. The numeric ScanType must not exceed MAX_SCAN_NEW, or the
             // loop runs past the end.
-            scanBdProp.StandardLedModuleProp.NewScanABCDCode = new byte[(int)MaxValue.MAX_SCAN_NEW];
+            scanBdProp.StandardLedModuleProp.NewScanABCDCode = new byte[MaxValue.MAX_SCAN_NEW];
             for (int i = 0; i < ((int)scanBdProp.StandardLedModuleProp.ScanType); i++)
             {
                 scanBdProp.StandardLedModuleProp.NewScanABCDCode[i] = (Byte)i;

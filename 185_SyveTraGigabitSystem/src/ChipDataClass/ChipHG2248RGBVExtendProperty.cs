@@ -320,8 +320,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Writes value into bits channelStartBit..channelEndBit of RegisterArray, counting 16
             // bits per word from word 0. With the default file's ranges (red 4..10, green 11..12,
             // blue 15..15), every range falls inside word 0, so only the single-word branch runs.
-            int startIndex = (Int32)(channelStartBit / 16);
-            int endIndex = (Int32)(channelEndBit / 16);
+            int startIndex = channelStartBit / 16;
+            int endIndex = channelEndBit / 16;
             // A range that crosses a word boundary is split in two. For start 12 and end 19, bits
             // 15..12 of word 0 take the low 4 bits of value, and bits 3..0 of word 1 take the bits
             // above them.
@@ -368,8 +368,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns></returns>
         private ushort GetGain(ushort channelStartBit, ushort channelEndBit)
         {
-            int startIndex = (Int32)(channelStartBit / 16);
-            int endIndex = (Int32)(channelEndBit / 16);
+            int startIndex = channelStartBit / 16;
+            int endIndex = channelEndBit / 16;
             int startBitInRegister = channelStartBit % 16;
             int endBitInRegister = channelEndBit % 16;
             ushort value = 0;
@@ -576,7 +576,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // HightAddress and LowAddress are the upper and lower 16 bits of
                     // SpecialRegisterAddr, 0x1B000000.
-                    Address = new RegisterAddress { HightAddress = (ushort)0x1B00, LowAddress = 0},
+                    Address = new RegisterAddress { HightAddress = 0x1B00, LowAddress = 0},
                     RegisterData = GetSpecialGroupBytes(), RegisterType = RegisterGroupType.SpecialGroup
                 }
             };
@@ -615,7 +615,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             { return false; }
             //==============================================================================
             #region 设置软件中需要设置的寄存器
-            data[(Int32)0x23] = 0x0F;//清空寄存器锁,不然只能读不能设置
+            data[0x23] = 0x0F;//清空寄存器锁,不然只能读不能设置
             #endregion
 
             // Offset 0x23 lies outside every group range, so the group copies below cannot
@@ -1439,7 +1439,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = type,
                 RegisterData = data,
-                Address = new RegisterAddress { HightAddress = (ushort)(ScannerCMDRegistorStartIndex >> 16), LowAddress = (ushort)lowAddr }
+                Address = new RegisterAddress { HightAddress = ScannerCMDRegistorStartIndex >> 16, LowAddress = (ushort)lowAddr }
             };
         }
         #endregion

@@ -245,19 +245,19 @@ namespace SyveTra.GigabitSystem.UI
             // minus it. With cycle 156 and RZ_T0L 116 the box shows 40.
             int myRZ_T0L = _myclkUnitCycle - (_scanBdProperty.ChipPropey as ChipHG2248RGBVExtendProperty).RZ_T0L;
 
-            if ((decimal)myRZ_T1H > numUD_T1H.Maximum)
+            if (myRZ_T1H > numUD_T1H.Maximum)
             {
                 myRZ_T1H = (int)numUD_T1H.Maximum;
             }
-            if ((decimal)myRZ_T1H < numUD_T1H.Minimum)
+            if (myRZ_T1H < numUD_T1H.Minimum)
             {
                 myRZ_T1H = (int)numUD_T1H.Minimum;
             }
-            if ((decimal)myRZ_T0L > numUD_T0L.Maximum)
+            if (myRZ_T0L > numUD_T0L.Maximum)
             {
                 myRZ_T0L = (int)numUD_T0L.Maximum;
             }
-            if ((decimal)myRZ_T0L < numUD_T0L.Minimum)
+            if (myRZ_T0L < numUD_T0L.Minimum)
             {
                 myRZ_T0L = (int)numUD_T0L.Minimum;
             }

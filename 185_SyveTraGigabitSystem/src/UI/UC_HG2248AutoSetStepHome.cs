@@ -199,12 +199,12 @@ namespace SyveTra.GigabitSystem.UI
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.Margin = new System.Windows.Forms.Padding(0);
             moduleAutoSetParam1.ChipInfo = null;
-            moduleAutoSetParam1.DriverNumPerColor = ((byte)(1));
+            moduleAutoSetParam1.DriverNumPerColor = 1;
             moduleAutoSetParam1.IsNornalModule = true;
-            moduleAutoSetParam1.LogicalPixColsInMod = ((byte)(0));
-            moduleAutoSetParam1.LogicalPixRowsInMod = ((byte)(0));
+            moduleAutoSetParam1.LogicalPixColsInMod = 0;
+            moduleAutoSetParam1.LogicalPixRowsInMod = 0;
             moduleAutoSetParam1.NeedDiscernItem = needIntelligentDiscern1;
-            moduleAutoSetParam1.SmartSetRunType = ((SyveTra.GigabitSystem.Common.SmartSetRunMode)(0));
+            moduleAutoSetParam1.SmartSetRunType = 0;
             moduleAutoSetParam1.TempParaData = tempParameterData1;
             this.ModuleAutoSetParam = moduleAutoSetParam1;
             this.Name = "UC_HG2248AutoSetStepHome";
