@@ -90,10 +90,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override byte GetSmartMode(bool isSmartMode, ScreenDriveType screenType)
         {
             // Returns 3 in smart mode and 0 otherwise, whatever the screen type.
-            byte smartMode = (byte)0x03;
+            byte smartMode = 0x03;
             if (isSmartMode == false)
             {
-                smartMode = (byte)0x00;
+                smartMode = 0x00;
             }
             return smartMode;
         }

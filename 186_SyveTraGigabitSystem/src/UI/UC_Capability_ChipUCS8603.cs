@@ -239,8 +239,8 @@ namespace SyveTra.GigabitSystem.UI
             if (_scanBdProperty != null)
             {
                 comboBox_ShiftClock.Items.Clear();
-                comboBox_ShiftClock.Items.Add((int)800);
-                comboBox_ShiftClock.Items.Add((int)1600);
+                comboBox_ShiftClock.Items.Add(800);
+                comboBox_ShiftClock.Items.Add(1600);
             }
         }
 
@@ -304,7 +304,7 @@ namespace SyveTra.GigabitSystem.UI
             comboBox_GrayDepth.Items.Add("16");
             // The stored gray depth is an index into the 8/12/16 list. It converts to bits as 8 +
             // index * 4, so index 2 gives 16.
-            comboBox_GrayDepth.SelectedIndex = (int)((_scanBdProperty.ChipPropey as ChipUCS8603RGBVExtendProperty).GrayDepth);
+            comboBox_GrayDepth.SelectedIndex = (_scanBdProperty.ChipPropey as ChipUCS8603RGBVExtendProperty).GrayDepth;
             _scanBdProperty.GrayDepth = (byte)((8) + (_scanBdProperty.ChipPropey as ChipUCS8603RGBVExtendProperty).GrayDepth * 4);
         }
         /// <summary>

@@ -369,12 +369,12 @@ namespace SyveTra.GigabitSystem.UI
             // and scan boards. The 32-bit address is split into high and low 16 bits, e.g.
             // 0x0200008D gives 0x0200 and 0x008D.
             PackageRequestWriteData request = new PackageRequestWriteData(this.SelectedPortName,
-                                                                          (byte)254,
+                                                                          254,
                                                                           SystemAddress.SENDER_BROADCAST_ADDRESS,
-                                                                          (byte)1,
+                                                                          1,
                                                                           SystemAddress.PORT_BROADCAST_ADDRESS,
                                                                           SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-                                                                          (UInt16)((uint)address >> 16),
+                                                                          (UInt16)(address >> 16),
                                                                           (UInt16)address,
                                                                           0,
                                                                           CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
