@@ -133,7 +133,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // 15 is the same value ToArray writes into data[35] and ScanBoardPropertyConfigEx sets
             // as DriverFucntion.
-            get { return (byte)(15); }
+            get { return 15; }
         }
 
          /// <summary>

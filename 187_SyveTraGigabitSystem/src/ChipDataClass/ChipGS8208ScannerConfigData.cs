@@ -53,7 +53,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 bool isEffictive;
                 bool isInterGray;
                 bool isCorrect;
-                byte maxValue = (byte)0x1c;
+                byte maxValue = 0x1c;
                 // The starting value 0x1c is always replaced by the converted gamma. The out flags
                 // choose between writing the board's own tables and generating new ones.
                 maxValue = CustomTransform.RealGammaToLogicalGamma(scanBoardProp.GammaValue, out isEffictive, out isInterGray, out isCorrect);
@@ -144,10 +144,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override byte GetSmartMode(bool isSmartMode, ScreenDriveType screenType)
         {
             // Smart mode gives 0x03 and any other mode gives 0, whatever the screen type.
-            byte smartModule = (byte)(0x03);
+            byte smartModule = 0x03;
             if (!isSmartMode)
             {
-                smartModule = (byte)(0x00);
+                smartModule = 0x00;
             }
             return smartModule;
         }

@@ -204,7 +204,7 @@ namespace SyveTra.GigabitSystem.UI
         private void UpdateNormalUI()
         {
             ResetScanBdPropData();
-            SetNumericUpDownControlValue(this.numericUpDown_Gain_bit, (int)_extendProperty.BitLevel);
+            SetNumericUpDownControlValue(this.numericUpDown_Gain_bit, _extendProperty.BitLevel);
             SetNumericUpDownControlValue(this.numericUpDown_RedGain, _extendProperty.RedGian);
             SetNumericUpDownControlValue(this.numericUpDown_GreenGain, _extendProperty.GreenGian);
 		    SetNumericUpDownControlValue(this.numericUpDown_BlueGain, _extendProperty.BlueGian);
