@@ -84,7 +84,7 @@ namespace SyveTra.GigabitSystem.Control
                         Columns.Add("Column" + addIndex.ToString(), (addIndex +1).ToString());
                         // New columns take the base width scaled by the current zoom. With 95 px
                         // at zoom 1.2 the width is 114.
-                        this.Columns[addIndex].Width = (int)((float)_scannerGridWidth * _zoomCount);
+                        this.Columns[addIndex].Width = (int)(_scannerGridWidth * _zoomCount);
                         this.Columns[addIndex].ReadOnly = true;
                         this.Columns[addIndex].SortMode = DataGridViewColumnSortMode.NotSortable;
                         for (int j = 0; j < Rows.Count; ++j)
@@ -145,7 +145,7 @@ namespace SyveTra.GigabitSystem.Control
                     int addIndex = Rows.Count;
                     // The template height is set before Rows.Add, so the added rows are created
                     // already at the zoomed height. With 80 px at zoom 0.5 the height is 40.
-                    RowTemplate.Height = (int)((float)_scannerGridHeight * _zoomCount);
+                    RowTemplate.Height = (int)(_scannerGridHeight * _zoomCount);
                     this.Rows.Add(cnt);
                     for (int i = 0; i < cnt; ++i)
                     {
