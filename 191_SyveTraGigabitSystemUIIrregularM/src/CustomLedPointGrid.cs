@@ -105,7 +105,7 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                 // If two points share a cell, the one later in the array sets Num.
                 grid.Num = info.Pos;
             }
-            (this as System.Windows.Forms.Control).Refresh();
+            this.Refresh();
         }
         /// <summary>
         /// Selects every point in dataGroup. A scan of -1 selects all scan lines; any other value
@@ -138,7 +138,7 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                     grid.Selected = true;
                 }
             }
-            (this as System.Windows.Forms.Control).Refresh();
+            this.Refresh();
         }
         public void CancelHighlightPointArray()
         {
@@ -152,7 +152,7 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             {
                 grid.Selected = false;
             }
-            (this as System.Windows.Forms.Control).Refresh();
+            this.Refresh();
         }
         private void CustomLedPointGrid_ExPainted(object sender,PaintEventArgs e)
         {

@@ -1049,7 +1049,7 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                 e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighSpeed;
                 e.Graphics.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighSpeed;
                 // 绘制显示的行数
-                int showRowCount = (int)((double)panel_left.Height / (double)_height);
+                int showRowCount = (int)(panel_left.Height / (double)_height);
 
                 // 网格起始的Y偏移量
                 Single offsety = _height - vpos % _height;
@@ -1111,7 +1111,7 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                 e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighSpeed;
                 e.Graphics.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighSpeed;
                 // 绘制显示的列数
-                int showColumnCount = (int)((double)panel_top.Width / (double)_width);
+                int showColumnCount = (int)(panel_top.Width / (double)_width);
 
                 // 网格起始的X偏移量
                 Single offsetx = _width - hpos % _width;
@@ -1302,9 +1302,9 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             int baseRowIndex = (int)(vPos / _height);
 
             // 绘制显示的列
-            int showColumnCount = (int)((double)bufwidth / (double)_width);
+            int showColumnCount = (int)(bufwidth / (double)_width);
             // 绘制显示的行
-            int showRowCount = (int)((double)bufheight / (double)_height);
+            int showRowCount = (int)(bufheight / (double)_height);
 
             //绘制列线
             for (int i = -1; i <= showColumnCount; i++)
@@ -1602,8 +1602,8 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             // 
             // hScrollBar
             // 
-            this.hScrollBar.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar.LargeChange = 1;
             this.hScrollBar.Location = new System.Drawing.Point(18, 204);
             this.hScrollBar.Maximum = 0;
@@ -1614,8 +1614,8 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             // 
             // vScrollBar
             // 
-            this.vScrollBar.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.vScrollBar.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.vScrollBar.LargeChange = 1;
             this.vScrollBar.Location = new System.Drawing.Point(283, 16);
             this.vScrollBar.Maximum = 0;
@@ -1626,8 +1626,8 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             // 
             // panel_top
             // 
-            this.panel_top.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.panel_top.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.panel_top.Location = new System.Drawing.Point(28, 0);
             this.panel_top.Name = "panel_top";
             this.panel_top.Size = new System.Drawing.Size(265, 26);
@@ -1635,8 +1635,8 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             // 
             // panel_left
             // 
-            this.panel_left.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-            | System.Windows.Forms.AnchorStyles.Left)));
+            this.panel_left.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left);
             this.panel_left.Location = new System.Drawing.Point(0, 26);
             this.panel_left.Name = "panel_left";
             this.panel_left.Size = new System.Drawing.Size(28, 188);
@@ -1644,9 +1644,9 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             // 
             // panel_drawZone
             // 
-            this.panel_drawZone.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.panel_drawZone.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
             this.panel_drawZone.BackColor = System.Drawing.SystemColors.ActiveBorder;
             this.panel_drawZone.Location = new System.Drawing.Point(18, 16);
             this.panel_drawZone.Name = "panel_drawZone";

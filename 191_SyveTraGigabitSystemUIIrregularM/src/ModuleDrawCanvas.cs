@@ -44,7 +44,7 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             {
                 return;
             }
-            handler(Context.Mode == ModuleDrawMode.FullDraw ? (CanvasWorkModeBase)WorkModeDraw : WorkModeCut);
+            handler(Context.Mode == ModuleDrawMode.FullDraw ? WorkModeDraw : WorkModeCut);
         }
     }
 }

@@ -13,7 +13,7 @@ public class CutGrid : GridOnModule, ICopy<CutGrid>, ICloneable<CutGrid>
     public bool CopyTo(CutGrid obj)
     {
         if (obj == null) return false;
-        CutGrid dest = (CutGrid)obj;
+        CutGrid dest = obj;
 
         // Copies the position first; the selection flag is copied only when that succeeds.
         if (!base.CopyTo(dest)) return false;

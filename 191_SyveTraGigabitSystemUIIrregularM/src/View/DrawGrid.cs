@@ -30,7 +30,7 @@ public class DrawGrid : GridOnModule, ICopy<DrawGrid>, ICloneable<DrawGrid>
     public bool CopyTo(DrawGrid obj)
     {
         if (obj == null) return false;
-        DrawGrid dest = (DrawGrid)obj;
+        DrawGrid dest = obj;
 
         // Position is copied first; the remaining fields are copied only when that succeeds.
         if (!base.CopyTo(dest)) return false;

@@ -24,7 +24,7 @@ public class GridOnModule : ICopy<GridOnModule>, ICloneable<GridOnModule>
     public bool CopyTo(GridOnModule obj)
     {
         if (obj == null) return false;
-        GridOnModule dest = (GridOnModule)obj;
+        GridOnModule dest = obj;
 
         dest.Columns = Columns;
         dest.Rows = Rows;
