@@ -75,7 +75,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Starts with a null configuration list. A creator built from real data replaces it only
         /// after a successful read from the device that reports a configuration in use.
         /// </summary>
-        private Sender660ConfigDataCreator _sender660Creator = new Sender660ConfigDataCreator((List<Configuration660DataPrams>)null);
+        private Sender660ConfigDataCreator _sender660Creator = new Sender660ConfigDataCreator(null);
 
         //初始化语言文件
         private string _langFileName = "";
@@ -164,9 +164,9 @@ namespace SyveTra.GigabitSystem.UI
                     for (int i = 0; i < keys.Length; i++)
                     {
                         EquipmentInfo equipmentInfo = _serverProxy.EquipmentTable[keys[i]];
-                        if (CustomTransform.IsSystemController((int)equipmentInfo.ModuleID))
+                        if (CustomTransform.IsSystemController(equipmentInfo.ModuleID))
                         {
-                            NSCardType cardType = CustomTransform.ModelIdToNSCarType((int)_serverProxy.EquipmentTable[keys[i]].ModuleID);
+                            NSCardType cardType = CustomTransform.ModelIdToNSCarType(_serverProxy.EquipmentTable[keys[i]].ModuleID);
                             // SCT, SCT3 and SCT3_2E controllers are left out of the port list, so
                             // this window never reads from or writes to them.
                             if (cardType != NSCardType.SCT
