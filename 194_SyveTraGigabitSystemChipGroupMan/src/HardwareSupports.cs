@@ -156,7 +156,7 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
 
             // Runs only when no special-chip conversion succeeded. The member at the stored index
             // replaces the main chip, using the same one- or two-byte layout as PackageWriter.
-            if (SpecifiedChipGroups.IsVaildGroupManagerChip((ChipType)chip) && !transed)
+            if (SpecifiedChipGroups.IsVaildGroupManagerChip(chip) && !transed)
             {
                 var readyChipType = ChipGroupManagerCore.GetChipByIndex(chip, index);
                 if (readyChipType <= (ChipType)254)
