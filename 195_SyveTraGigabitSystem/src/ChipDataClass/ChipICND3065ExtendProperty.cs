@@ -54,7 +54,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[0x07] = RegValue[0x07].SetBitsValue(4, 0, (ushort)value);
+                RegValue[0x07] = RegValue[0x07].SetBitsValue(4, 0, value);
             }
         }
 
@@ -69,7 +69,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[0x12] = RegValue[0x12].SetBitsValue(6, 2, (ushort)value);
+                RegValue[0x12] = RegValue[0x12].SetBitsValue(6, 2, value);
             }
         }
 
@@ -84,7 +84,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[0x12] = RegValue[0x12].SetBitsValue(1, 0, (ushort)value);
+                RegValue[0x12] = RegValue[0x12].SetBitsValue(1, 0, value);
             }
         }
 
@@ -99,7 +99,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[0x31] = RegValue[0x31].SetBitsValue(7, 4, (ushort)value);
+                RegValue[0x31] = RegValue[0x31].SetBitsValue(7, 4, value);
             }
         }
 
@@ -129,7 +129,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[0x08] = RegValue[0x08].SetBitsValue(4, 0, (ushort)value);
+                RegValue[0x08] = RegValue[0x08].SetBitsValue(4, 0, value);
             }
         }
         /// <summary>
@@ -143,7 +143,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[0x31] = RegValue[0x31].SetBitsValue(3, 0, (ushort)value);
+                RegValue[0x31] = RegValue[0x31].SetBitsValue(3, 0, value);
             }
         }
 
@@ -204,7 +204,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[0x22] = RegValue[0x22].SetBitsValue(6, 2, (ushort)value);
+                RegValue[0x22] = RegValue[0x22].SetBitsValue(6, 2, value);
             }
         }
 
@@ -288,7 +288,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[0x14] = RegValue[0x14].SetBitsValue(3, 2, (ushort)value);
+                RegValue[0x14] = RegValue[0x14].SetBitsValue(3, 2, value);
             }
         }
 
@@ -423,7 +423,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[0x06] = RegValue[0x06].SetBitsValue(7, 0, (ushort)value);
+                RegValue[0x06] = RegValue[0x06].SetBitsValue(7, 0, value);
             }
         }
 
@@ -453,7 +453,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[0x1F] = RegValue[0x1F].SetBitsValue(1, 0, (ushort)value);
+                RegValue[0x1F] = RegValue[0x1F].SetBitsValue(1, 0, value);
             }
         }
         /// <summary>
@@ -467,7 +467,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[0x2E] = RegValue[0x2E].SetBitsValue(3, 0, (ushort)value);
+                RegValue[0x2E] = RegValue[0x2E].SetBitsValue(3, 0, value);
             }
         }
         /// <summary>
@@ -481,7 +481,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[0x2E] = RegValue[0x2E].SetBitsValue(7, 4, (ushort)value);
+                RegValue[0x2E] = RegValue[0x2E].SetBitsValue(7, 4, value);
             }
         }
         /// <summary>
@@ -495,7 +495,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[0x2F] = RegValue[0x2F].SetBitsValue(3, 0, (ushort)value);
+                RegValue[0x2F] = RegValue[0x2F].SetBitsValue(3, 0, value);
             }
         }
         /// <summary>
@@ -509,7 +509,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[0x2F] = RegValue[0x2F].SetBitsValue(7, 4, (ushort)value);
+                RegValue[0x2F] = RegValue[0x2F].SetBitsValue(7, 4, value);
             }
         }
         /// <summary>
@@ -523,7 +523,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[0x30] = RegValue[0x30].SetBitsValue(3, 0, (ushort)value);
+                RegValue[0x30] = RegValue[0x30].SetBitsValue(3, 0, value);
             }
         }
         /// <summary>
@@ -537,7 +537,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[0x37] = RegValue[0x37].SetBitsValue(5, 4, (ushort)value);
+                RegValue[0x37] = RegValue[0x37].SetBitsValue(5, 4, value);
             }
         }
 
@@ -552,7 +552,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[0x37] = RegValue[0x37].SetBitsValue(2, 1, (ushort)value);
+                RegValue[0x37] = RegValue[0x37].SetBitsValue(2, 1, value);
             }
         }
 
@@ -700,11 +700,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)(((ushort)RegValue[0x0D].GetBitsValue(3, 3)));
+                return (byte)RegValue[0x0D].GetBitsValue(3, 3);
             }
             set
             {
-                RegValue[0x0D] = RegValue[0x0D].SetBitsValue(3, 3, (ushort)value);
+                RegValue[0x0D] = RegValue[0x0D].SetBitsValue(3, 3, value);
             }
         }
         /// <summary>
@@ -734,9 +734,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // setter always leaves a bit count of 0, 2 or 3.
                 byte val1 = (byte)(value == 0 ? 0 : 1);
                 byte val2 = (byte)(value == 2 ? 1 : 0);
-                RegValue[0x0D] = RegValue[0x0D].SetBitsValue(2, 2, (ushort)val1);
-                RegValue[0x0D] = RegValue[0x0D].SetBitsValue(4, 4, (ushort)val1);
-                RegValue[0x23] = RegValue[0x23].SetBitsValue(6, 6, (ushort)val2);
+                RegValue[0x0D] = RegValue[0x0D].SetBitsValue(2, 2, val1);
+                RegValue[0x0D] = RegValue[0x0D].SetBitsValue(4, 4, val1);
+                RegValue[0x23] = RegValue[0x23].SetBitsValue(6, 6, val2);
             }
         }
         /// <summary>
@@ -765,7 +765,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[0x03] = RegValue[0x03].SetBitsValue(4, 0, (ushort)value);
+                RegValue[0x03] = RegValue[0x03].SetBitsValue(4, 0, value);
             }
         }
 
@@ -784,7 +784,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[0x02] = RegValue[0x02].SetBitsValue(4, 0, (ushort)value);
+                RegValue[0x02] = RegValue[0x02].SetBitsValue(4, 0, value);
             }
         }
 
@@ -801,7 +801,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[0x04] = RegValue[0x04].SetBitsValue(1, 0, (ushort)GclkFreqNToRegValue(value));
+                RegValue[0x04] = RegValue[0x04].SetBitsValue(1, 0, GclkFreqNToRegValue(value));
             }
         }
 

@@ -487,11 +487,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 if (i <= 0x55)
                 {
-                    gainMapping.CurrentGain = (float)(0.2205f + i * 0.00525f);
+                    gainMapping.CurrentGain = 0.2205f + i * 0.00525f;
                 }
                 else
                 {
-                    gainMapping.CurrentGain = (float)((i + 0x54 - 0x7f) * 0.0156f);
+                    gainMapping.CurrentGain = (i + 0x54 - 0x7f) * 0.0156f;
                 }
 
                 result.GainStepMapping.Add(i, gainMapping);

@@ -68,13 +68,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             try
             {
-                float gclkRate = ((float)extendProp.GclkFreqP) / ((float)(extendProp.GclkFreqM * extendProp.GclkFreqN));
-                float compensationTime = ((float)extendProp.RedProperty.TheFirstLineSlantsDarkCompensationTime) * 2f;
+                float gclkRate = extendProp.GclkFreqP / ((float)(extendProp.GclkFreqM * extendProp.GclkFreqN));
+                float compensationTime = extendProp.RedProperty.TheFirstLineSlantsDarkCompensationTime * 2f;
                 int lightTime = extendProp.RedProperty.GclkNumber * 4;
                 // Only the low four bits of the tenth red register word give the read delay,
                 // scaled by 4.
                 int readDelay = UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[9], 3, 0) * 4;
-                float shadowTime = ((float)extendProp.RedProperty.ShadowEliminationTime) * 2f;
+                float shadowTime = extendProp.RedProperty.ShadowEliminationTime * 2f;
                 return ((int)((((compensationTime + lightTime) + readDelay) + shadowTime) / gclkRate) + 1);
             }
             catch
@@ -235,18 +235,18 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                  */
                 //Field period = TotalUnitNumber * 16*(1/125MHZ) * 1000(ms)
                 float tmpFloat = Convert.ToSingle((125.0f * (this._fieldPeriod - this._fieldWaitTime)) * 1000);
-                tmpFloat = (tmpFloat / this._dclkUnitCycle) - 50.0f - (float)(BLACKTIME_STATIC * this._shiftNumPerSubField/*blackTime*/);
+                tmpFloat = (tmpFloat / this._dclkUnitCycle) - 50.0f - BLACKTIME_STATIC * this._shiftNumPerSubField/*blackTime*/;
                 this._totalUnitNumPerSubField = Convert.ToInt32(tmpFloat / (16.0f * this._scanCount));
 
                 // Budget less the fixed overhead of 30 dclk units and three m2 transfers.
                 tmpFloat = Convert.ToSingle(125.0f * (this._fieldPeriod - this._fieldWaitTime) * 1000.0f - 29 * this._dclkUnitCycle - this._dclkUnitCycle - 3 * (this._m2TranCntNum + 1)/*3 m2 trans count*/);
                 float dclkNumberU = dclkNumberPerScanRegPart;
-                dclkNumberU = dclkNumberU + (float)this._blackingTime;
+                dclkNumberU = dclkNumberU + _blackingTime;
                 dclkNumberU = dclkNumberU * this._scanCount * this._dclkUnitCycle;
 
                 // Per-refresh transfer overhead: two m2 transfers per scan line plus one dclk unit
                 // and one more transfer.
-                float m2TranCntNumU = ((float)this._m2TranCntNum + 1) * (float)this._scanCount * 2.0f + (float)this._dclkUnitCycle + (float)(this._m2TranCntNum + 1);
+                float m2TranCntNumU = ((float)this._m2TranCntNum + 1) * _scanCount * 2.0f + _dclkUnitCycle + (this._m2TranCntNum + 1);
 
                 float tmpFloatU = (tmpFloat) / (dclkNumberU + m2TranCntNumU);
 
@@ -281,20 +281,20 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     tmpFloat = Convert.ToSingle(125.0f * (this._fieldPeriod - this._fieldWaitTime) * 1000.0f - 29 * this._dclkUnitCycle - this._dclkUnitCycle - 3 * (this._m2TranCntNum + 1)/* 3 tran count*/);
 
-                    dclkNumberU = 1.0f * this._dclkUnitCycle + (float)(this._m2TranCntNum + 1);
+                    dclkNumberU = 1.0f * this._dclkUnitCycle + (this._m2TranCntNum + 1);
 
                     float dclkNumberU1 = 2 * (float)(this._m2TranCntNum + 1);
 
                     // Clock units per scan: refresh budget minus per-refresh and per-scan
                     // overhead, converted to dclk units, less the blanking time.
-                    this._totalGclkUintNumPerScan = (int)(((tmpFloat / this._realRefNumPerVs - dclkNumberU) / (float)this._scanCount - dclkNumberU1) / (float)this._dclkUnitCycle - (float)this._blackingTime);
+                    this._totalGclkUintNumPerScan = (int)(((tmpFloat / this._realRefNumPerVs - dclkNumberU) / _scanCount - dclkNumberU1) / _dclkUnitCycle - _blackingTime);
 
-                    float m2TranCntNumU1 = ((float)this._totalGclkUintNumPerScan + (float)this._blackingTime) * ((float)this._dclkUnitCycle * (float)this._realRefNumPerVs) * (float)this._scanCount;
+                    float m2TranCntNumU1 = (_totalGclkUintNumPerScan + (float)this._blackingTime) * (_dclkUnitCycle * (float)this._realRefNumPerVs) * _scanCount;
 
                     tmpFloat = Convert.ToSingle(125.0f * (this._fieldPeriod - this._fieldWaitTime) * 1000.0f - 29 * this._dclkUnitCycle - this._dclkUnitCycle);
                     float tmpFloatU_TmpU = (tmpFloat);
 
-                    float tmpFloatRemain = tmpFloatU_TmpU - m2TranCntNumU1 - (float)this._realRefNumPerVs * (float)this._dclkUnitCycle;
+                    float tmpFloatRemain = tmpFloatU_TmpU - m2TranCntNumU1 - _realRefNumPerVs * (float)this._dclkUnitCycle;
 
                     float tmpFloatUOfDenomenator = (2.0f * this._scanCount + 1) * this._realRefNumPerVs + 3.0f;
 
@@ -309,7 +309,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                     // Share of field time used for light: usable time fraction times lit units
                     // over total units per scan, corrected by the clock ratio.
-                    this._brightEfficiency = (float)(((this._fieldPeriod - this._fieldWaitTime) / this._fieldPeriod) * (((float)scanProperty.RedProperty.GclkNumber * 4) / (this._totalGclkUintNumPerScan + this._blackingTime) / divisor));
+                    this._brightEfficiency = ((this._fieldPeriod - this._fieldWaitTime) / this._fieldPeriod) * (((float)scanProperty.RedProperty.GclkNumber * 4) / (this._totalGclkUintNumPerScan + this._blackingTime) / divisor);
                 }
             }
             catch (Exception)

@@ -827,7 +827,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // The command is a single byte sent through the same broadcast path as the other
             // writes.
-            SendDataToHW(0x0100009E, "SendBadPointCommondToHW", new byte[] { (byte)0x02 });
+            SendDataToHW(0x0100009E, "SendBadPointCommondToHW", new byte[] { 0x02 });
         }
 
         /// <summary>
