@@ -182,7 +182,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // A new info object is created only to read the channel count, 16 by default.
             ChipTLC5945Info chipTLC5945Info = new ChipTLC5945Info();
-            this.CalculateAfterScanCount(param, scanBdProp, (int)chipTLC5945Info.ChannelNumPerChip);
+            this.CalculateAfterScanCount(param, scanBdProp, chipTLC5945Info.ChannelNumPerChip);
             return true;
         }
 

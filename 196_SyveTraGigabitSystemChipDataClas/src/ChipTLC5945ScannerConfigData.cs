@@ -57,7 +57,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 bool isLGPhase5;
                 bool isGMEPhase;
                 bool isGMEPhaseForFan;
-                byte gammaValue = (byte)28;
+                byte gammaValue = 28;
                 // The initial 28 is always replaced by the converted logical gamma; the three
                 // flags select which table builder is used.
                 gammaValue = CustomTransform.RealGammaToLogicalGamma(scanBoardProp.GammaValue, out  isLGPhase5, out isGMEPhase, out isGMEPhaseForFan);

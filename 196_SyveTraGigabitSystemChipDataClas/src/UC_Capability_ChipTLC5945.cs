@@ -354,7 +354,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // When the stored cycle count is not in the list, the text is computed from
                     // _clkAndPhase.Clock instead and the DCLK field is flagged invalid. This needs
                     // ClkAndPhase to be set before UpdateParameters runs.
-                    float dClkInMHz = (float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                    float dClkInMHz = _clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
                     comboBox_ShiftClock.Text = dClkInMHz.ToString("f2");
                     SetParametesValid(SBCapNameType.SBCapDclk, comboBox_ShiftClock, false);
                 }
