@@ -70,7 +70,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             float frameTimeTotal = Convert.ToSingle(125 * (_fieldPeriod - _fieldWaitTime) * 1000.0f);
             float sumUnitTimeNotSBuf = ((31 + (20 + _shiftUnitNum + 8) * 4) * _dclkUnitCycle + _dclkUnitCycle +
                             11 * (_m1TranCntNum + 1));
-            float oneSbufTimeSum = (float)(_dclkUnitCycle + _m1TranCntNum + 1);
+            float oneSbufTimeSum = _dclkUnitCycle + _m1TranCntNum + 1;
             // The time left after the fixed overhead is shared over scan lines and then over 16
             // slots, and is expressed in DCLK units. The cast truncates toward zero.
             _totalUnitNumPerSubField =
@@ -168,10 +168,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The wait here is always 0.1 ms, whatever IsOpenClearBlankLine is set to. At 60 Hz
             // the ratio is 16.567 / 16.667 ≈ 0.994.
             float brightGclk = (_fieldPeriod - 0.1f)/_fieldPeriod;
-            float upbrightGclk =(float) _gclkNumPerScan;
+            float upbrightGclk = _gclkNumPerScan;
             // Uses _gclkNumPerScan and _totalGclkNumPerScan, so it must run after
             // GetGclkNumPerScan and GetTotalGclkUnitNumPerScan.
-            float downbrightGclk = (float) (_totalGclkNumPerScan+_blankUnitNum);
+            float downbrightGclk = _totalGclkNumPerScan + _blankUnitNum;
             return brightGclk*upbrightGclk/downbrightGclk;
         }
 
@@ -182,10 +182,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public int GetM2TranCntNum()
         {
             float frameTimeTotal = (float)(125 * (_fieldPeriod - _fieldWaitTime) * 1000.0f);
-            int temp1 = (int)(9 * _dclkUnitCycle + (1 + _blankUnitNum) * _gclkUnitCycle + 2 + 1 + 0);
-            int temp2 = (int)(_refNumPerVs * _gclkUnitCycle + (_totalGclkNumPerScan + _blankUnitNum) * _gclkUnitCycle *
-                              _refNumPerVs * _scanCount + 2 * _refNumPerVs * _scanCount + _refNumPerVs);
-            int oneSbufTimeSum = (int)((2 * _scanCount + 1) * _refNumPerVs + 3);
+            int temp1 = 9 * _dclkUnitCycle + (1 + _blankUnitNum) * _gclkUnitCycle + 2 + 1 + 0;
+            int temp2 = _refNumPerVs * _gclkUnitCycle + (_totalGclkNumPerScan + _blankUnitNum) * _gclkUnitCycle *
+                              _refNumPerVs * _scanCount + 2 * _refNumPerVs * _scanCount + _refNumPerVs;
+            int oneSbufTimeSum = (2 * _scanCount + 1) * _refNumPerVs + 3;
             int result = (int)((frameTimeTotal - temp1 - temp2) / oneSbufTimeSum - 1);
 
             // Never below 3, which is the default M2 count.

@@ -574,10 +574,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // index up to byte 7, or byte 5 for the fourth.
             if (data == null || data.Length < RegistorDataLen)
                 return false;
-            RedProperty.RegisterArray[0] = (UInt16)((UInt16)data[0] + ((UInt16)data[1] << 8));
-            GreenProperty.RegisterArray[0] = (UInt16)((UInt16)data[2] + ((UInt16)data[3] << 8));
-            BlueProperty.RegisterArray[0] = (UInt16)((UInt16)data[4] + ((UInt16)data[5] << 8));
-            VRedProperty.RegisterArray[0] = (UInt16)((UInt16)data[6] + ((UInt16)data[7] << 8));
+            RedProperty.RegisterArray[0] = (UInt16)(data[0] + (data[1] << 8));
+            GreenProperty.RegisterArray[0] = (UInt16)(data[2] + (data[3] << 8));
+            BlueProperty.RegisterArray[0] = (UInt16)(data[4] + (data[5] << 8));
+            VRedProperty.RegisterArray[0] = (UInt16)(data[6] + (data[7] << 8));
 
             return true;
         }
@@ -617,10 +617,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             if (data == null)
                 return false;
-            RedProperty.RegisterArray[1] = (UInt16)((UInt16)data[0] + ((UInt16)data[1] << 8));
-            GreenProperty.RegisterArray[1] = (UInt16)((UInt16)data[2] + ((UInt16)data[3] << 8));
-            BlueProperty.RegisterArray[1] = (UInt16)((UInt16)data[4] + ((UInt16)data[5] << 8));
-            VRedProperty.RegisterArray[1] = (UInt16)((UInt16)data[6] + ((UInt16)data[7] << 8));
+            RedProperty.RegisterArray[1] = (UInt16)(data[0] + (data[1] << 8));
+            GreenProperty.RegisterArray[1] = (UInt16)(data[2] + (data[3] << 8));
+            BlueProperty.RegisterArray[1] = (UInt16)(data[4] + (data[5] << 8));
+            VRedProperty.RegisterArray[1] = (UInt16)(data[6] + (data[7] << 8));
             return true;
         }
         #endregion
@@ -661,9 +661,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public bool FromThirdGroupBytes(byte[] data)
         {
             if (data == null) return false;
-            RedProperty.RegisterArray[2] = (UInt16)((UInt16)data[0] + ((UInt16)data[1] << 8));
-            GreenProperty.RegisterArray[2] = (UInt16)((UInt16)data[2] + ((UInt16)data[3] << 8));
-            BlueProperty.RegisterArray[2] = (UInt16)((UInt16)data[4] + ((UInt16)data[5] << 8));
+            RedProperty.RegisterArray[2] = (UInt16)(data[0] + (data[1] << 8));
+            GreenProperty.RegisterArray[2] = (UInt16)(data[2] + (data[3] << 8));
+            BlueProperty.RegisterArray[2] = (UInt16)(data[4] + (data[5] << 8));
             // VRed is not read from the data; it takes red's register 2 value.
             VRedProperty.RegisterArray[2] = RedProperty.RegisterArray[2];
             return true;
@@ -703,9 +703,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public bool FromFourthGroupBytes(byte[] data)
         {
             if (data == null) return false;
-            RedProperty.RegisterArray[3] = (UInt16)((UInt16)data[0] + ((UInt16)data[1] << 8));
-            GreenProperty.RegisterArray[3] = (UInt16)((UInt16)data[2] + ((UInt16)data[3] << 8));
-            BlueProperty.RegisterArray[3] = (UInt16)((UInt16)data[4] + ((UInt16)data[5] << 8));
+            RedProperty.RegisterArray[3] = (UInt16)(data[0] + (data[1] << 8));
+            GreenProperty.RegisterArray[3] = (UInt16)(data[2] + (data[3] << 8));
+            BlueProperty.RegisterArray[3] = (UInt16)(data[4] + (data[5] << 8));
             // VRed copies red instead of reading bytes 6-7.
             VRedProperty.RegisterArray[3] = RedProperty.RegisterArray[3];
             return true;

@@ -464,9 +464,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             UInt16 wHigh = (UInt16)(dataAddr >> 16);
             UInt16 wLow = (UInt16)dataAddr;
             PackageRequestWriteData request = new PackageRequestWriteData(SelectedPortName,
-                    (byte)254, (byte)255,
-                    (byte)1, (byte)255,
-                        (ushort)0xFFFF, wHigh, wLow, (byte)0,
+                    254, 255,
+                    1, 255,
+                        0xFFFF, wHigh, wLow, 0,
                     CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, false,
                    data, data.Length, null, CompleteRequestSendExtendData);
             ServerProxy.SendRequestWriteData(request);
@@ -556,9 +556,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns></returns>
         public byte[] GetSecondGroupBytes1()
         {
-            _extendProperty.RedProperty.SetRegValue(1, (byte)4, (byte)3, (ushort)1);
-            _extendProperty.GreenProperty.SetRegValue(1, (byte)4, (byte)3, (ushort)1);
-            _extendProperty.BlueProperty.SetRegValue(1, (byte)4, (byte)3, (ushort)1);
+            _extendProperty.RedProperty.SetRegValue(1, 4, 3, 1);
+            _extendProperty.GreenProperty.SetRegValue(1, 4, 3, 1);
+            _extendProperty.BlueProperty.SetRegValue(1, 4, 3, 1);
 
             // Eight bytes, low byte then high byte of register 1 for red, green, blue and VRed;
             // VRed is read but not set here.
@@ -579,9 +579,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns></returns>
         public byte[] GetSecondGroupBytes2()
         {
-            _extendProperty.RedProperty.SetRegValue(1, (byte)4, (byte)3, (ushort)2);
-            _extendProperty.GreenProperty.SetRegValue(1, (byte)4, (byte)3, (ushort)2);
-            _extendProperty.BlueProperty.SetRegValue(1, (byte)4, (byte)3, (ushort)2);
+            _extendProperty.RedProperty.SetRegValue(1, 4, 3, 2);
+            _extendProperty.GreenProperty.SetRegValue(1, 4, 3, 2);
+            _extendProperty.BlueProperty.SetRegValue(1, 4, 3, 2);
 
             byte[] groupBytes = new byte[] {
                 (byte)_extendProperty.RedProperty.RegisterArray[1],

@@ -519,7 +519,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (!bColumbHaveClock)//不在下拉框列表中，进行重新计算
 
                 {
-                    float columnClockFloat = (float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                    float columnClockFloat = _clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
                     this.comboBox_ShiftClock.Text = columnClockFloat.ToString("f1");
 
                     this.SetParametesValid(SBCapNameType.columnClkFreq, comboBox_ShiftClock, false);
