@@ -410,9 +410,9 @@ namespace SyveTra.GigabitSystem.UI
 
             // The gains saved are the register values from the gain mapping, taken from the last
             // scroll calculation, not the scroll bar positions.
-            _extendProperty.RedGain = (int)_sendGainInfo.RedGain;
-            _extendProperty.GreenGain = (int)_sendGainInfo.GreenGain;
-            _extendProperty.BlueGain = (int)_sendGainInfo.BlueGain;
+            _extendProperty.RedGain = _sendGainInfo.RedGain;
+            _extendProperty.GreenGain = _sendGainInfo.GreenGain;
+            _extendProperty.BlueGain = _sendGainInfo.BlueGain;
 
             #endregion
             // Weights are saved after the basic parameters and before the copy, so the copy
