@@ -127,7 +127,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Chips times connected modules, cut to the low 8 bits. For example, 4 chips and 8
             // modules give 32.
             data[(int)ParameterTableOffset.SmoothhRefreshDataLen] = (byte)(scanProperty.ICNumber * scanProperty.CaculateConnectModuleNum());
-            data[(int)ParameterTableOffset.GetRegisterDataType] = (byte)5; // 读回寄存器的数据类型
+            data[(int)ParameterTableOffset.GetRegisterDataType] = 5; // 读回寄存器的数据类型
             // ChipPropey must be a ChipICN2260RGBVExtendProperty here. 0x55 marks the feature as
             // on, and FromArray treats any other value as off.
             data[(int)ParameterTableOffset.IsOpenICCorrect] = (byte)((scanProperty.ChipPropey as ChipICN2260RGBVExtendProperty).IsOpenICCorrect ? 0x55 : 0);
@@ -257,14 +257,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 }
                 else
                 {
-                    this.ScanPropertyRegister.RegisterArray[1] = this.ScanPropertyRegister.RegisterArray[1].SetBitsValue(12, 0, (ushort)value);
+                    this.ScanPropertyRegister.RegisterArray[1] = this.ScanPropertyRegister.RegisterArray[1].SetBitsValue(12, 0, value);
                 }
 
                 // When GclkNumberEn is set, the one-bit code is overwritten with the plain count,
                 // so 2 is stored as 2 rather than 0x40.
                 if (GclkNumberEn)
                 {
-                    this.ScanPropertyRegister.RegisterArray[1] = this.ScanPropertyRegister.RegisterArray[1].SetBitsValue(12, 0, (ushort)value);
+                    this.ScanPropertyRegister.RegisterArray[1] = this.ScanPropertyRegister.RegisterArray[1].SetBitsValue(12, 0, value);
                 }
             }
         }
@@ -314,7 +314,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte SubFieldsAuto
         {
             get { return (byte)(this.ScanPropertyRegister.FirstRegArray[3].GetBitsValue(12, 0)); }
-            set { this.ScanPropertyRegister.FirstRegArray[3] = this.ScanPropertyRegister.FirstRegArray[3].SetBitsValue(12, 0, (ushort)value); }
+            set { this.ScanPropertyRegister.FirstRegArray[3] = this.ScanPropertyRegister.FirstRegArray[3].SetBitsValue(12, 0, value); }
         }
 
         #region(私有函数)
@@ -416,7 +416,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <summary>
         /// 476 bytes: each of the 238 registers as two bytes, low byte first.
         /// </summary>
-        public int SpecialDataLen { get { return (int)REG_LENGTH * 2; } }
+        public int SpecialDataLen { get { return REG_LENGTH * 2; } }
         public uint SpecialRegisterAddr { get { return 0x1B000000; } }
         
         public byte[] GetSpecialGroupBytes()

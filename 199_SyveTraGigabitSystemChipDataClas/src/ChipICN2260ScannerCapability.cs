@@ -137,7 +137,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 vsFreq = 60;
             }
-            this.UpdateParameters(scanBdProperty.DclkUnitCycle, scanBdProperty.GCLKRate, (int)(scanBdProperty.StandardLedModuleProp.ScanType), vsFreq, (int)scanBdProperty.BlankUnitNumPerScan,
+            this.UpdateParameters(scanBdProperty.DclkUnitCycle, scanBdProperty.GCLKRate, (int)(scanBdProperty.StandardLedModuleProp.ScanType), vsFreq, scanBdProperty.BlankUnitNumPerScan,
                 ref scanBdProperty.RefNumPerVs, ref scanBdProperty.GrayDepth);
 
             this._shiftNumPerSubField =  this._chipCaculator.CaculateShiftUnitNum(scanBdProperty);
