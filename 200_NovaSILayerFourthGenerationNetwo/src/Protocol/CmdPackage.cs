@@ -83,20 +83,20 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer.Protocol
                 return 0;
             }
 
-            _deviceType = (byte)(arr[0]);
+            _deviceType = arr[0];
             // Bits 0-11 span byte 1 and the low nibble of byte 2; e.g. arr[1]=0x34, arr[2]=0x12
             // gives 0x234.
-            _deviceIndex = (UInt16)(((ushort)arr[1] | (ushort)(arr[2] << 8)) & 0x0fff);
+            _deviceIndex = (UInt16)((arr[1] | (ushort)(arr[2] << 8)) & 0x0fff);
             _currentDevice = (byte)((arr[2] >> 4) & 0x01);
             _reserved2 = (byte)((arr[2] >> 5) & 0x07);
             _portType = (byte)((arr[3] >> 6) & 0x03);
             _portIndex = (byte)(arr[3] & 0x3f);
             _moduleType = (byte)((arr[4] >> 5) & 0x07);
             _ledModuleIndex = (byte)(arr[4] & 0x1f);
-            _frameType = (byte)(arr[5]);
+            _frameType = arr[5];
             // The low 15 bits form the sequence, capped at MaxPackageSequence 32767. Bit 15
             // carries the action.
-            _sequence = (UInt16)(((ushort)arr[6] | (ushort)(arr[7] << 8)) & 0x7fff);
+            _sequence = (UInt16)((arr[6] | (ushort)(arr[7] << 8)) & 0x7fff);
             _action = (byte)((arr[7] >> 7) & 0x0f);
 
             int index = 8;
@@ -132,12 +132,12 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer.Protocol
         public byte[] ToBytes()
         {
             byte[] arr = new byte[8];
-            arr[0] = (byte)_deviceType;
+            arr[0] = _deviceType;
             arr[1] = (byte)(_deviceIndex & 0xff);
             arr[2] = (byte)((_deviceIndex >> 8) & 0x0f | ((_currentDevice & 0x01) << 4) | ((_reserved2 & 0x07) << 5));
             arr[3] = (byte)((_portType & 0x03) << 6 | (_portIndex & 0x3f));
             arr[4] = (byte)((_moduleType & 0x07) << 5 | (_ledModuleIndex & 0x1f));
-            arr[5] = (byte)(_frameType);
+            arr[5] = _frameType;
             arr[6] = (byte)(_sequence & 0xff);
             // Only one bit holds action, so values 0-1 round-trip and higher values spill out of
             // the byte.

@@ -20,7 +20,7 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer.Protocol
         byte _reserved;
         byte _group;
 
-        public DtpHead(UInt16 length = 0, byte tunnel = (byte)1, byte priority = (byte)0, UInt16 protocol = 0, byte version = 0, byte reserved = 0, byte group = 0)
+        public DtpHead(UInt16 length = 0, byte tunnel = 1, byte priority = 0, UInt16 protocol = 0, byte version = 0, byte reserved = 0, byte group = 0)
         {
             _version = version;
             _protocol = protocol;
@@ -28,7 +28,7 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer.Protocol
             _reserved = reserved;
             _group = group;
             _length = length;
-            _priority = (byte)7;
+            _priority = 7;
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer.Protocol
             _reserved = arr[2];
             _group = arr[3];
             _length = (UInt16)((arr[4] | (arr[5] << 8)) & 0x1fff);
-            _length -= (UInt16)2;
+            _length -= 2;
             // This reads 3 bits, while ToBytes writes only the low 3 bits of priority.
             _priority = (byte)((arr[5] >> 5) & 0x0f);
             return 6;
@@ -55,9 +55,9 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer.Protocol
 
             // Version takes the top 3 bits, protocol the low 5 bits.
             arr[0] = (byte)((byte)(_version << 5) | (_protocol & 0x1f));
-            arr[1] = (byte)_tunnel;
-            arr[2] = (byte)_reserved;
-            arr[3] = (byte)_group;
+            arr[1] = _tunnel;
+            arr[2] = _reserved;
+            arr[3] = _group;
             arr[4] = (byte)(_length & 0xff);
             arr[5] = (byte)((_length >> 8) & 0x1f | (_priority & 0x07) << 5);
 

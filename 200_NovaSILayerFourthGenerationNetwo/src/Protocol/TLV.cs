@@ -37,7 +37,7 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer.Protocol
             if (value == null)
             {
                 _value = new byte[0];
-                _length = (UInt16)0;
+                _length = 0;
             }
             else
             {
