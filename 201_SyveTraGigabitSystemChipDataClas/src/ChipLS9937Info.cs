@@ -173,7 +173,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Integer division drops any partial module, e.g. a cabinet 100 wide with 32-wide
             // modules counts 3 modules, times the points per table.
-            return ((int)(directionType == DataDirectionType.EDirect_Horizontal ? (cabinetRealWidth / modWidth) : (cabinetRealHeight / modHeight)))
+            return (directionType == DataDirectionType.EDirect_Horizontal ? (cabinetRealWidth / modWidth) : (cabinetRealHeight / modHeight))
                 * modTotalPointInTable;
         }
     }
