@@ -300,7 +300,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     // A stored value matching no preset is shown as its rate, e.g. 400 shows 312,
                     // and no preset index is selected.
-                    int clock = (int)(125000 / IntegrationClock);
+                    int clock = 125000 / IntegrationClock;
                     comboBox_ShiftClock.Text = clock.ToString("f0");
                 }
             }

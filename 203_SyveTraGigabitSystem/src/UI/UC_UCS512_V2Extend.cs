@@ -549,14 +549,14 @@ namespace SyveTra.GigabitSystem.UI
             // Broadcast write to every sender, port and receiving card. The 32-bit address is
             // split into high and low halves, e.g. 0x0200008D becomes 0x0200 and 0x008D.
             PackageRequestWriteData simplyCommand = new PackageRequestWriteData(SelectedPortName,
-                                                                                (byte)254,
+                                                                                254,
                                                                                 SystemAddress.SENDER_BROADCAST_ADDRESS,
-                                                                                (byte)1,
+                                                                                1,
                                                                                 SystemAddress.PORT_BROADCAST_ADDRESS,
                                                                                 SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                                                                                 (ushort)(address >> 16),
                                                                                 (ushort)address,
-                                                                                (byte)0,  //Count
+                                                                                0,  //Count
                                                                                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                                                                 null,
                                                                                 false,
@@ -569,7 +569,7 @@ namespace SyveTra.GigabitSystem.UI
 
                                                                                     // Any one of a zero ack code, a complete comm result
                                                                                     // or a complete package result counts as success.
-                                                                                    if (obj.Request.AckCode == (byte)0
+                                                                                    if (obj.Request.AckCode == 0
                                                                                         || obj.Request.CommResult == CommResults.RESULT_COMPLETE
                                                                                         || obj.Request.PackResult == PackageResults.ok)
                                                                                     {
@@ -678,7 +678,7 @@ namespace SyveTra.GigabitSystem.UI
             this.crystalButton_expert.Size = new System.Drawing.Size(112, 28);
             this.crystalButton_expert.TabIndex = 200;
             this.crystalButton_expert.Text = "高级模式";
-            this.crystalButton_expert.Transparency = ((byte)(50));
+            this.crystalButton_expert.Transparency = 50;
             this.crystalButton_expert.UseVisualStyleBackColor = false;
             this.crystalButton_expert.TextChanged += new System.EventHandler(this.crystalButton_expert_TextChanged);
             this.crystalButton_expert.Click += new System.EventHandler(this.crystalButton_expert_Click);
@@ -701,7 +701,7 @@ namespace SyveTra.GigabitSystem.UI
             this.crystalButton_DefalutValue.Size = new System.Drawing.Size(104, 28);
             this.crystalButton_DefalutValue.TabIndex = 202;
             this.crystalButton_DefalutValue.Text = "默认设置";
-            this.crystalButton_DefalutValue.Transparency = ((byte)(50));
+            this.crystalButton_DefalutValue.Transparency = 50;
             this.crystalButton_DefalutValue.UseVisualStyleBackColor = false;
             this.crystalButton_DefalutValue.Click += new System.EventHandler(this.crystalButton_DefalutValue_Click);
             // 
@@ -723,7 +723,7 @@ namespace SyveTra.GigabitSystem.UI
             this.crystalButton_SewndData.Size = new System.Drawing.Size(107, 28);
             this.crystalButton_SewndData.TabIndex = 201;
             this.crystalButton_SewndData.Text = "发送";
-            this.crystalButton_SewndData.Transparency = ((byte)(50));
+            this.crystalButton_SewndData.Transparency = 50;
             this.crystalButton_SewndData.UseVisualStyleBackColor = false;
             this.crystalButton_SewndData.Click += new System.EventHandler(this.crystalButton_SewndData_Click);
             // 
