@@ -93,7 +93,7 @@ namespace SyveTra.GigabitSystem.Correction
                     if (isLowlumApply)
                     {
                         var last = selectScan[selectScan.Count - 1];
-                        var resultData = CommonMarsTransportOperate.CheckScannerIsFree(_proxy, portName, (byte)last.SenderIndex, (byte)last.PortIndex, (Int32)(UInt16)last.ScanBdIndex,
+                        var resultData = CommonMarsTransportOperate.CheckScannerIsFree(_proxy, portName, (byte)last.SenderIndex, (byte)last.PortIndex, (UInt16)last.ScanBdIndex,
                                             10000, 500, 20);
                         if (resultData.ReplyPackageResult != 0)
                         {

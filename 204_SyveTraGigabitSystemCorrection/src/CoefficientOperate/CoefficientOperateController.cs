@@ -241,7 +241,7 @@ namespace SyveTra.GigabitSystem.Correction.CoefficientOperate
                         // it is idle the earlier boards are idle too.
                         var tempInfo = selectScan[selectScan.Count - 1];
                         //1.轮询扫描板是否忙
-                        var resultData = CommonMarsTransportOperate.CheckScannerIsFree(_proxy, portName, (byte)tempInfo.SenderIndex, (byte)tempInfo.PortIndex, (Int32)(UInt16)tempInfo.ScanBdIndex,
+                        var resultData = CommonMarsTransportOperate.CheckScannerIsFree(_proxy, portName, (byte)tempInfo.SenderIndex, (byte)tempInfo.PortIndex, (UInt16)tempInfo.ScanBdIndex,
                                             10000, 500, 20);
                         // A non-zero result means the board stayed busy through all the polls, and
                         // no apply command is sent.

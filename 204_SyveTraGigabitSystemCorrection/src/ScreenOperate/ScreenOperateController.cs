@@ -124,7 +124,7 @@ namespace SyveTra.GigabitSystem.Correction.ScreenOperate
 
             foreach (var mrv in mrvs)
             {
-                Rectangle boardRe = new Rectangle(mrv.X + screenPoint.X, mrv.Y + screenPoint.Y, (int)mrv.Width, (int)mrv.Height);
+                Rectangle boardRe = new Rectangle(mrv.X + screenPoint.X, mrv.Y + screenPoint.Y, mrv.Width, mrv.Height);
                 if (disRe.IntersectsWith(boardRe))
                 {
                     // This logs through Error even on success, so these lines appear in the error
