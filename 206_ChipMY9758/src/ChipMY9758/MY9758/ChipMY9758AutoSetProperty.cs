@@ -116,11 +116,11 @@ namespace ChipMY9758.MY9758
             scanBdProp.MBI515xDeltaT = 0;                //来自 多功能卡
             scanBdProp.IsStarSwipPoint = false;          //是否跳点
             scanBdProp.GammaValue = 28;
-            scanBdProp.Brightness = (byte)255;
-            scanBdProp.RedBright = (byte)255;
-            scanBdProp.GreenBright = (byte)255;
-            scanBdProp.BlueBright = (byte)255;
-            scanBdProp.VRedBright = (byte)255;
+            scanBdProp.Brightness = 255;
+            scanBdProp.RedBright = 255;
+            scanBdProp.GreenBright = 255;
+            scanBdProp.BlueBright = 255;
+            scanBdProp.VRedBright = 255;
 
             // 扫描属性
             scanBdProp.StandardLedModuleProp.ScreenDriveType = screenDriveType;
@@ -137,9 +137,9 @@ namespace ChipMY9758.MY9758
             //==============================串口译码参数=========================
             if (scanBdProp.StandardLedModuleProp.DecType == DecodeType.Sdm5088)
             {
-                scanBdProp.LineBlankVoltage = (byte)(2);
-                scanBdProp.StartScan1 = (byte)15;
-                scanBdProp.StartScan2 = (byte)(31);
+                scanBdProp.LineBlankVoltage = 2;
+                scanBdProp.StartScan1 = 15;
+                scanBdProp.StartScan2 = 31;
             }
             scanBdProp.SerialDecodeRepeatTimes = repeatTimes;
             scanBdProp.StandardLedModuleProp.DataGroup = dataGroup;
@@ -148,10 +148,10 @@ namespace ChipMY9758.MY9758
             CustomTransform.IntToDataGroupSequence(dataSeq, ref scanBdProp.StandardLedModuleProp.DataGroupSequence);
             scanBdProp.ModuleCols = param.ScannerLoadColumn;
             scanBdProp.ModuleRows = param.ScannerLoadRow;
-            scanBdProp.Width = (byte)128;
-            scanBdProp.Height = (byte)(128);
-            scanBdProp.PhysicalDataGroupNum = (byte)16;
-            scanBdProp.RealPhysicalGroupNum = (byte)16;
+            scanBdProp.Width = 128;
+            scanBdProp.Height = 128;
+            scanBdProp.PhysicalDataGroupNum = 16;
+            scanBdProp.RealPhysicalGroupNum = 16;
             scanBdProp.ModCascadeType = moduleCascadeDir;
             scanBdProp.DataGroupOutPutType = dataGroupType;
             scanBdProp.IsGhostSignalNegation = isGhostNegate;
@@ -165,7 +165,7 @@ namespace ChipMY9758.MY9758
             scanBdProp.IsIrRegular = false;
             scanBdProp.CommonIrCabinetMode = CommonIrCabinetType.None;
             scanBdProp.LogicalDataGroupNum = 16;
-            scanBdProp.DriverFucntion = (byte)15;
+            scanBdProp.DriverFucntion = 15;
             scanBdProp.EnableDirectMode = false;                        // 直通
             scanBdProp.IsDExtendMode = false;                           //D延长模式 : 读写时自带判断
             scanBdProp.Is24DataGroup = false;                        //is24DataGroupWithR2T3 : 读写时自带判断
@@ -173,16 +173,16 @@ namespace ChipMY9758.MY9758
 
 
             // 灰度等级
-            scanBdProp.GrayDepth = (byte)(14);  // 灰度等级          
+            scanBdProp.GrayDepth = 14;  // 灰度等级          
             scanBdProp.GrayMode = GrayModeType.Dot;            //灰度模式:逐点
-            scanBdProp.RefNumPerVs = (ushort)5;
+            scanBdProp.RefNumPerVs = 5;
             // Uses the scan type from param, not the 32 stored above. Serial decoding still has a
             // 25 minimum.
             scanBdProp.BlankUnitNumPerScan =     //扫描板最多为511位的遗留问题
                GetDefaultBlinkTime(decodeType, scanType, repeatTimes);
 
-            scanBdProp.RowChangePoint = (byte)12;
-            scanBdProp.LineScanTime = (byte)15;
+            scanBdProp.RowChangePoint = 12;
+            scanBdProp.LineScanTime = 15;
             scanBdProp.ABCDRollOver = false;
             scanBdProp.GclkNumPerScan = 1025;
             scanBdProp.LightTimeRatio = 100;
@@ -190,15 +190,15 @@ namespace ChipMY9758.MY9758
             scanBdProp.TotalUnitNum = 12296;
             //占空比底层参数                              
             scanBdProp.LightTime = 25000;
-            scanBdProp.DclkUnitCycle = (byte)(10);
-            scanBdProp.DclkPhase = (byte)(2);
-            scanBdProp.DclkHigh = (byte)(5);
+            scanBdProp.DclkUnitCycle = 10;
+            scanBdProp.DclkPhase = 2;
+            scanBdProp.DclkHigh = 5;
             scanBdProp.GCLKRate = 15;      // 灰度时钟频率
             scanBdProp.GCLKPhase = 5;       // 灰度时钟相位
             scanBdProp.GCLKDuty = 5;       // 灰度时钟占空比
 
             // 灰度模式
-            scanBdProp.SubFields = (byte)2;
+            scanBdProp.SubFields = 2;
             // Overrides the 15 assigned to DriverFucntion earlier in this method. Only this value
             // survives.
             scanBdProp.DriverFucntion = 3; // 设定： 时钟PC间隔 小于 使能OE
@@ -215,7 +215,7 @@ namespace ChipMY9758.MY9758
             {
                 scanBdProp.StandardLedModuleProp.RowsCtrlByDataGroup[i] = 16;
             }
-            scanBdProp.TotalGclkUnitNumPerScan = (ushort)(1264);
+            scanBdProp.TotalGclkUnitNumPerScan = 1264;
 
             scanBdProp.IsEnableCalibration = false;
             scanBdProp.CoefSourceType = CoefficientSourceType.scannerSelf;
@@ -262,7 +262,7 @@ namespace ChipMY9758.MY9758
                 if (i % 5 == 0)
                 {
                     scanBdProp.ColorMatrix[i] =
-                       (ushort)(0x07ff);
+                       0x07ff;
                 }
                 else
                 {
@@ -301,7 +301,7 @@ namespace ChipMY9758.MY9758
             // is 768 at this point.
             if (screenDriveType == ScreenDriveType.Mbi5034)
             {
-                scanBdProp.LogicalShiftUnitNum = (ushort)256;
+                scanBdProp.LogicalShiftUnitNum = 256;
             }
             else
             {
@@ -314,12 +314,12 @@ namespace ChipMY9758.MY9758
             scanBdProp.IsOpen5958Exchange = false;
             scanBdProp.OperatingMode = ChipOperatingMode.ScanMode;
 
-            scanBdProp.EliminateMode = (byte)0;
+            scanBdProp.EliminateMode = 0;
             if (scanBdProp.StandardLedModuleProp.DecType == DecodeType.Mbi5124)
             {
-                scanBdProp.EliminateMode = (byte)1;
+                scanBdProp.EliminateMode = 1;
             }
-            scanBdProp.EliminatePotential = (byte)0;
+            scanBdProp.EliminatePotential = 0;
             scanBdProp.ShadowEliminationEnhancedEnable = false;
             scanBdProp.ShadowEliminationPotentialLevel = 5;
             scanBdProp.CurrentRisingTime = ChipCfgCurrentRisingTime.N0ns;
@@ -539,22 +539,22 @@ namespace ChipMY9758.MY9758
             float fieldRate = param.FieldRate;
 
             // 获取在不同刷新频率下行时间配置参数总和，用于计算 子场 与 扫描周期的调整
-            scanBdProp.GrayDepth = (byte)(12);  // 灰度等级          
+            scanBdProp.GrayDepth = 12;  // 灰度等级          
             scanBdProp.GrayMode = GrayModeType.Dot;            //灰度模式:逐点
-            scanBdProp.RefNumPerVs = (ushort)1;
+            scanBdProp.RefNumPerVs = 1;
             scanBdProp.GrayRealize = GrayRealizeType.RTL;              // 硬件实现方式
             // Board capacity must be computed with a 12-bit depth and one refresh before the
             // per-sub-field totals are read.
             param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, fieldRate);
-            int totalUnitNumPerSubField = (int)param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField; // 单位GCLK
-            int shiftUnitNum = (int)scanBdProp.ShiftUnitNum; // 单位GCLK
+            int totalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField; // 单位GCLK
+            int shiftUnitNum = scanBdProp.ShiftUnitNum; // 单位GCLK
             // If a sub-field cannot even hold the shift time, switch to 30 refreshes per frame and
             // recompute at 60 Hz so the shift fits.
             if (totalUnitNumPerSubField <= shiftUnitNum)
             {
-                scanBdProp.RefNumPerVs = (ushort)30;
+                scanBdProp.RefNumPerVs = 30;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60f);
-                totalUnitNumPerSubField = (int)param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
+                totalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }               
 
             //  圆整配置占空比参数
@@ -568,7 +568,7 @@ namespace ChipMY9758.MY9758
                out listSubFieldNumPerRef);
 
             //  配置最亮时间和PWM个数
-            int lightTimePerSubField = (int)param.ChipInfo.ScanBdCap.LightTimePerSubField; // 单位GCLK
+            int lightTimePerSubField = param.ChipInfo.ScanBdCap.LightTimePerSubField; // 单位GCLK
 
             // 保存OE文件
             OEFileCreator.SaveAsOETableFile(ConstValue.TEMP_OE_FILE,
@@ -579,7 +579,7 @@ namespace ChipMY9758.MY9758
             // OE file therefore reflects the old sub-field count.
             scanBdProp.TotalUnitNum = totalUnitNumPerSubField;
             scanBdProp.LightTime = lightTimePerSubField;
-            scanBdProp.SubFields = (byte)4;
+            scanBdProp.SubFields = 4;
             scanBdProp.SubFieldPart[0] = 16;
             scanBdProp.MBI515xDhT = scanBdProp.GCLKRate;  //signalTransformDelayTime
             // ScanCount stores the scan type minus one, so 32 scan gives 31. The cast assumes the

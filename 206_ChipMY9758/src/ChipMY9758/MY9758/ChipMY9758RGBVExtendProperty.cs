@@ -208,7 +208,7 @@ namespace ChipMY9758.MY9758
             float result = 0;
             // The gain is the 0..1 fraction of the step table, so gain 1.0 with resistance 1 gives
             // 13; this is the inverse of GetGainFromCurrent.
-            result = ((float) 13 * currentGain) / resitanceValue; ;
+            result = (13 * currentGain) / resitanceValue; ;
 
 
             return result;
@@ -306,7 +306,7 @@ namespace ChipMY9758.MY9758
                 return 0;
             }
 
-            return (float)(gain + 1) / 64f * 100;
+            return (gain + 1) / 64f * 100;
         }
 
         #endregion
@@ -498,7 +498,7 @@ namespace ChipMY9758.MY9758
         {
             // Only a full-length parameter table is accepted. The fixed offsets below assume that
             // layout.
-            if (data.Length != (int)MaxValueInfo.MAX_PARAMETER_TABLE_LEN) return false;//总参数表长度
+            if (data.Length != MaxValueInfo.MAX_PARAMETER_TABLE_LEN) return false;//总参数表长度
 
             byte[] buff = null;
 

@@ -304,16 +304,16 @@ namespace ChipMY9758.MY9758UI
                 // it is flagged invalid so IsParametersValidate returns false.
                 if (!findTable)
                 {
-                    float uiClock = (float)m_ClockValue / (float)unitCycle;
+                    float uiClock = m_ClockValue / (float)unitCycle;
 
                     this.comboBox_ShiftClock.Text = uiClock.ToString("f1");
                     this.SetParametesValid(SBCapNameType.DCLKClock,
-                        (Control)this.comboBox_ShiftClock, false);
+                        comboBox_ShiftClock, false);
                 }
                 else
                 {
                     this.SetParametesValid(SBCapNameType.DCLKClock,
-                        (Control)this.comboBox_ShiftClock, true);
+                        comboBox_ShiftClock, true);
                 }
             }
             _bInitControl = false;
@@ -386,7 +386,7 @@ namespace ChipMY9758.MY9758UI
             this._bInitControl = true;
             if (null != this._scanBdProperty)
             {
-                int dutyValue = (int)this._scanBdProperty.DclkHighRatio;
+                int dutyValue = _scanBdProperty.DclkHighRatio;
                 this.comboBox_Occupy.Text = dutyValue.ToString();
                 // The valid duty range is 25..75 inclusive, matching the check in
                 // comboBox_Occupy_Validating.
@@ -411,13 +411,13 @@ namespace ChipMY9758.MY9758UI
         {
             this.comboBox_partNumPerRef.Items.Clear();
             this.comboBox_partNumPerRef.Items.Add(new
-            ComboBoxDataSet("1", (int)0));
+            ComboBoxDataSet("1", 0));
             this.comboBox_partNumPerRef.Items.Add(new
-                ComboBoxDataSet("2", (int)1));
+                ComboBoxDataSet("2", 1));
             this.comboBox_partNumPerRef.Items.Add(new
-                ComboBoxDataSet("4", (int)2));
+                ComboBoxDataSet("4", 2));
             this.comboBox_partNumPerRef.Items.Add(new
-                ComboBoxDataSet("8", (int)3));
+                ComboBoxDataSet("8", 3));
             this.comboBox_partNumPerRef.DisplayMember = "Name";
             this.comboBox_partNumPerRef.ValueMember = "Data";
             if (null != this._scanBdProperty)
@@ -485,7 +485,7 @@ namespace ChipMY9758.MY9758UI
                 // range, so any other stored count is shown as 1.
                 if (uiValue > 0 && uiValue < 256)
                 {
-                    this.numericUpDown_GclkStopTime.Value = (decimal)uiValue;
+                    this.numericUpDown_GclkStopTime.Value = uiValue;
                 }
                 else
                 {
@@ -529,7 +529,7 @@ namespace ChipMY9758.MY9758UI
         private void GetRefNumPerVs()
         {
             UInt16 stopCount = (UInt16)numericUpDown_GclkStopTime.Value;
-            this._scanBdProperty.RefNumPerVs = (int)stopCount;
+            this._scanBdProperty.RefNumPerVs = stopCount;
         }
         #endregion
 
@@ -617,12 +617,12 @@ namespace ChipMY9758.MY9758UI
                         }
                     }
                     this.SetParametesValid(SBCapNameType.GClockRate,
-                        (Control)this.comboBox_gclkFreq, true);
+                        comboBox_gclkFreq, true);
                 }
                 catch (Exception ex)
                 {
                     this.SetParametesValid(SBCapNameType.GClockRate,
-                        (Control)this.comboBox_gclkFreq, false);
+                        comboBox_gclkFreq, false);
                     CustomMessageBox.ShowCustomMessageBox(this.ParentForm, ex.Message);
                 }
             }
@@ -671,13 +671,13 @@ namespace ChipMY9758.MY9758UI
                         SavePhase();
 
                         this.SetParametesValid(SBCapNameType.DCLKClock,
-                            (Control)this.comboBox_ShiftClock, true);
+                            comboBox_ShiftClock, true);
                     }
                 }
                 catch (Exception ex)
                 {
                     this.SetParametesValid(SBCapNameType.DCLKClock,
-                        (Control)this.comboBox_ShiftClock, false);
+                        comboBox_ShiftClock, false);
                     CustomMessageBox.ShowCustomMessageBox(this.ParentForm, ex.Message);
                 }
             }
@@ -743,7 +743,7 @@ namespace ChipMY9758.MY9758UI
                         // DclkHigh is the number of high cycles in one DCLK period. Convert.ToByte
                         // rounds half to even, so 50% of 5 cycles (2.5) becomes 2.
                         byte dclkHigh = Convert.ToByte(sucOccupy *
-                            (float)_scanBdProperty.DclkUnitCycle / 100f);
+                            _scanBdProperty.DclkUnitCycle / 100f);
                         // Capped at unit cycle − 1 so at least one low cycle always remains. For
                         // example 75% of 4 cycles gives 3, which stays 3.
                         dclkHigh = (byte)Math.Min(dclkHigh, (_scanBdProperty.DclkUnitCycle - 1));
@@ -866,10 +866,10 @@ namespace ChipMY9758.MY9758UI
                         if (this._scanBdProperty.StandardLedModuleProp.ScanType ==
                             ScanType.ST_GENERAL)
                             this._scanBdProperty.RefNumPerVs =
-                                Convert.ToByte((float)newValue / (float)this._senderProperty.FieldRate);
+                                Convert.ToByte(newValue / _senderProperty.FieldRate);
                         else
                             this._scanBdProperty.RefNumPerVs =
-                                Convert.ToByte((float)newValue / (float)this._senderProperty.FieldRate);
+                                Convert.ToByte(newValue / _senderProperty.FieldRate);
 
                         //最小刷新1次
                         this._scanBdProperty.RefNumPerVs = Math.Max(1, this._scanBdProperty.RefNumPerVs);

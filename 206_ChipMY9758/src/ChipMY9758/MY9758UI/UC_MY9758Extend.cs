@@ -658,7 +658,7 @@ namespace ChipMY9758.MY9758UI
             //发送数据
             ushort highaddr = (ushort)(dataAddr >> 16);
             ushort lowaddr = (ushort)(dataAddr);
-            PackageRequestWriteData request = new PackageRequestWriteData((string)SelectedPortName,
+            PackageRequestWriteData request = new PackageRequestWriteData(SelectedPortName,
                 0xFE, 0xFF, 0x01, 0xFF, 0xFFFF, highaddr, lowaddr, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 strTag, false, data, data.Length, null, CompleteRequestSendExtendData);
             // The write completes asynchronously. The result arrives in

@@ -88,11 +88,11 @@ namespace ChipMY9758.MY9758.显示屏参数发送
                         // result is the one copied back below. All three calls take the same
                         // arguments.
                         buffer = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, (double)(grayTable / 10f),
-                        (int)(scanBoardProp.GrayDepth), 1, isCurve, isUsedComputationZ, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                        scanBoardProp.GrayDepth, 1, isCurve, isUsedComputationZ, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                         buffer = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, (double)(grayTable / 10f),
-                        (int)(scanBoardProp.GrayDepth), 1, isCurve, isUsedComputationZ, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                        scanBoardProp.GrayDepth, 1, isCurve, isUsedComputationZ, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                         buffer = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, (double)(grayTable / 10f),
-                        (int)(scanBoardProp.GrayDepth), 1, isCurve, isUsedComputationZ, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                        scanBoardProp.GrayDepth, 1, isCurve, isUsedComputationZ, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                     }
 
                     //重要！保存GammaTable的值
