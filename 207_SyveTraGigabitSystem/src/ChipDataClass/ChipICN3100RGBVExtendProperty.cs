@@ -385,7 +385,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // This is a 2-bit field, bits 15..14 of GreenFirstReg2, so values above 3 do not fit
             // in it.
             get { return (byte)UShortOperation.GetBitsValue(GreenFirstReg2, 15, 14); }
-            set { GreenFirstReg2 = UShortOperation.SetBitsValue(GreenFirstReg2, 15, 14, (byte)value); }
+            set { GreenFirstReg2 = UShortOperation.SetBitsValue(GreenFirstReg2, 15, 14, value); }
         }
 
         /// <summary>

@@ -373,7 +373,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     f = this._scanBdProperty.DclkUnitCycle;
                 }
-                this.numericUpDown_myShiftClock.Value = (int)(125000 / f);
+                this.numericUpDown_myShiftClock.Value = 125000 / f;
 
             }
         }
@@ -403,7 +403,7 @@ namespace SyveTra.GigabitSystem.UI
                         if (125000 / (stc_ShiftClockUnitCycle[i].Value * 200 + 400) == this._myclkUnitCycle)
                         {
                             comboBox_ShiftClock.Text = stc_ShiftClockUnitCycle[i].UIValue.ToString("f0");
-                            comboBox_ShiftClock.SelectedIndex = (int)(stc_ShiftClockUnitCycle[i].Value);
+                            comboBox_ShiftClock.SelectedIndex = stc_ShiftClockUnitCycle[i].Value;
                             VFind = true;
                             break;
                         }
@@ -418,7 +418,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    this.numericUpDown_myShiftClock.Value = (int)(125000 / this._myclkUnitCycle);
+                    this.numericUpDown_myShiftClock.Value = 125000 / this._myclkUnitCycle;
                 }
             }
 

@@ -453,9 +453,9 @@ public override void SaveDataParam()
 
              Nova.Message.Common.PackageRequestWriteData getPropertyPackageRequest = new Nova.Message.Common.PackageRequestWriteData(
              SelectedPortName,
-             (byte)254,
+             254,
              SystemAddress.SENDER_BROADCAST_ADDRESS,
-             (byte)1,
+             1,
              SystemAddress.PORT_BROADCAST_ADDRESS,
              SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
               (ushort)(address >> 16), (ushort)address,
