@@ -218,7 +218,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 data[95] = prop.EnhancedModeGrade;
                 // Bit 7 is always set on top of the grade value.
                 data[95] 
-                    = (byte)(data[95] | (byte)0x80);
+                    = (byte)(data[95] | 0x80);
                 data[147] = (byte)(this.IsAdvancedMode ? 1 : 0);
                 data[148] = this.EnhancedModeGrade;
 

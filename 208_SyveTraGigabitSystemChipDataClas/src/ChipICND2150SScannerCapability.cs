@@ -207,7 +207,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             float subtractor;
             subtractor = ((5 * (_shiftNumPerSubField + 8 + 20) + 20 + 20 + 8) * _dclkUnitCycle + _dclkUnitCycle + 14 * (_m1TranCntNum + 1));
 
-            float dividor = (float)(_dclkUnitCycle + (_m1TranCntNum + 1));
+            float dividor = _dclkUnitCycle + (_m1TranCntNum + 1);
 
             int lcdSerial;
             int gclkNumPerRef;
@@ -264,7 +264,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
 
             //系数：直接计算亮度效率
-            _brightEfficiency = (_fieldPeriod - _fieldWaitTime) / _fieldPeriod * (float)trueGrayDepth / (float)(_totalGclkUintNumPerScan + _blackingTime);
+            _brightEfficiency = (_fieldPeriod - _fieldWaitTime) / _fieldPeriod * trueGrayDepth / (_totalGclkUintNumPerScan + _blackingTime);
         }
     }
 }

@@ -315,7 +315,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 stc_ShiftClockUnitCycle.Clear();
                 for (int i = max; i >= min; i--)
                 {
-                    float fValue = (float)125 / (float)i;
+                    float fValue = 125 / (float)i;
                     string szValue = fValue.ToString("f1");
                     if (!cb_ShiftClock.Items.Contains(szValue))
                     {
@@ -360,7 +360,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (exist == false)
                 {
                     // 计算点频, 显示出来并高亮该行
-                    var clock = (float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                    var clock = _clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
                     cb_ShiftClock.Text = clock.ToString("f1");
                     SetParametesValid(SBCapNameType.ShiftClock, cb_ShiftClock, false);
                 }
@@ -439,7 +439,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int count = 0;
                 for (int i = max; i >= min; i--)
                 {
-                    float fValue = (float)125 / (float)i;
+                    float fValue = 125 / (float)i;
                     string szValue = fValue.ToString("f1");
                     if (!comboBox_gclkFreq.Items.Contains(szValue))
                     {
@@ -484,7 +484,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 SetNumericUpDownControlValue(this.numericUpDown_GCLKPhase, phase);
 
                 //占空比
-                int clkPropOccupy = (int)(((float)_scanBdProperty.GCLKDuty / (float)_scanBdProperty.GCLKRate) * 100);
+                int clkPropOccupy = (int)((_scanBdProperty.GCLKDuty / (float)_scanBdProperty.GCLKRate) * 100);
                 comboBoxWithTooltip_GCLKOccupy.Text = GetRealValue(clkPropOccupy).ToString();
             }
             this._bInitControl = false;
