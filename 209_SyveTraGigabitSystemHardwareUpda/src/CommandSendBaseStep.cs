@@ -41,7 +41,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
             // 获取节点中的addr
             uint t_Address = t_PackConfig.Address;
             // 截取高16位地址
-            UInt16 highAddr = (UInt16)((uint)t_Address >> 16);
+            UInt16 highAddr = (UInt16)(t_Address >> 16);
             // 截取低16位地址
             UInt16 lowAddr = (UInt16)t_Address;
             // With the split above, Address 0x00120034 gives high 0x0012 and low 0x0034.
@@ -77,7 +77,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
         {
             // Relies on the UserToken set in HardwareCommandSend to get back this request's
             // parameters.
-            PackageRequestWriteData packReq = ((RecvedPackageRequestEventArgs)e).Request as PackageRequestWriteData;                // 作显式类型转换
+            PackageRequestWriteData packReq = e.Request as PackageRequestWriteData;                // 作显式类型转换
 
             HardwareUpdateParamBase param = packReq.UserToken as HardwareUpdateParamBase;
             int tWaitTime = param.PackConfig.WaitTime;

@@ -80,7 +80,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
                 , param.DeviceAddr.ScanBoardAddr//Byte slot
                 , regIndexH//UInt16 regIndexH
                 , regIndexL//UInt16 regIndexL
-                , (byte)0//Byte readOrWrite
+                , 0//Byte readOrWrite
                 , timeOut//int timeout
                 , ""//string value
                 , false//Boolean IsWriteOnly

@@ -187,7 +187,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
             else if (request.Tag == FILE_SEND_END)
             {
                 // After the last chunk, the step waits SendWaitTime before reporting completion.
-                CommonStepMethod.SetWaitTime((int)sleepTime);
+                CommonStepMethod.SetWaitTime(sleepTime);
                 NotifyCallback(StepResultType.Step_Complete);
             }
         }

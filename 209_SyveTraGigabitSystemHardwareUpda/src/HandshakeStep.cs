@@ -117,7 +117,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
                     _totalTimes--;
                     _executeTimes = param.PackConfig.ExecuteTimes;
 
-                    HardwareUpdateParamBase cloneParam = param.GetClone() as HardwareUpdateParamBase;
+                    HardwareUpdateParamBase cloneParam = param.GetClone();
                     cloneParam.ServerProxy = _proxy;
                     cloneParam.PackConfig.Data = RESET_COMMAND;
                     //先发重启命令到另外一个波特率
@@ -135,7 +135,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
             }
             #region 需要等待的情况
             // Pause before retrying at the same speed.
-            CommonStepMethod.SetWaitTime((int)sleepTime);
+            CommonStepMethod.SetWaitTime(sleepTime);
             #endregion
             _executeTimes--;
             EncryptHandShake(param);

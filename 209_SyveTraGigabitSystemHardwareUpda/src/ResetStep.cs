@@ -62,7 +62,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
                 , deviceAddr.ScanBoardAddr//Byte slot
                 , regIndexH//UInt16 regIndexH
                 , regIndexL//UInt16 regIndexL
-                , (byte)0//Byte readOrWrite
+                , 0//Byte readOrWrite
                 , timeOut//int timeout
                 , ""//string value
                 , false//Boolean IsWriteOnly

@@ -46,7 +46,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate.BaseSendStep.CommandBaseStep
             }
 
             writeData = new PackageRequestWriteData(devAddr.PortName, HWCommonValue.COMPUTERADDR, devAddr.SenderAddr,
-                    (Byte)param.DeviceTypes, devAddr.PortAddr, devAddr.ScanBoardAddr, storageArea, startAddress, (Byte)0, timeOut, "", false, data,
+                    (Byte)param.DeviceTypes, devAddr.PortAddr, devAddr.ScanBoardAddr, storageArea, startAddress, 0, timeOut, "", false, data,
                     data.Length, null, null);
 
             writeData.Reserved2 = Convert.ToByte(param.PackConfig.SpecialPackID);

@@ -27,7 +27,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate.ExtendStep.UpdateConfigStep
                 SystemLogCtrl.Error(string.Format("stepcfg >>>> _proxy == null || !_proxy.EquipmentTable.ContainsKey(deviceAddr.PortName)"));
                 return null;
             }
-            NSCardType cardType = CustomTransform.ModelIdToNSCarType((int)_proxy.EquipmentTable[deviceAddr.PortName].ModuleID);
+            NSCardType cardType = CustomTransform.ModelIdToNSCarType(_proxy.EquipmentTable[deviceAddr.PortName].ModuleID);
 
             List<NSCardType> needMcuPackage256SizeCardList = new List<NSCardType>();
             // If the device config file cannot be read, no step is built, not even one using
