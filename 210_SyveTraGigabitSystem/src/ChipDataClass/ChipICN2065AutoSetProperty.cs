@@ -240,7 +240,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             CustomTransform.IntToABCDCode(
                 scanABCDCode, ref scanBdProp.StandardLedModuleProp.ScanABCDCode);
-            byte rgbColor = (byte)0xE4;
+            byte rgbColor = 0xE4;
             CustomTransform.ByteToRGBCode(
                 rgbColor, ref scanBdProp.StandardLedModuleProp.RGBCode);
             // A fresh array replaces any existing one, and entry i holds i, which is again
@@ -497,7 +497,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (scanBdProp.StandardLedModuleProp.ScreenDriveType == ScreenDriveType.Multifunctional)
             {
                 scanBdProp.PointNumberPerDriver = scanBdProp.LogicalShiftUnitNum = scanBdProp.ShiftUnitNum;
-                scanBdProp.ShiftUnitNum = (int)(scanBdProp.ShiftUnitNum * scanBdProp.StandardLedModuleProp.SerialColorNum);
+                scanBdProp.ShiftUnitNum = scanBdProp.ShiftUnitNum * scanBdProp.StandardLedModuleProp.SerialColorNum;
             }
             // Otherwise the per-driver count equals the final ShiftUnitNum.
             else

@@ -22,7 +22,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // The low 8 bits of red register 7 times 4 replace the default 256. A zero
                 // register gives a factor of 0 and the lowest gray depth.
-                factor = UShortOperation.GetBitsValue((scanPop.ChipPropey as ChipICN2065RGBVExtendProperty).RedProperty.RegValue[7], (byte)7, (byte)0) * 4;
+                factor = UShortOperation.GetBitsValue((scanPop.ChipPropey as ChipICN2065RGBVExtendProperty).RedProperty.RegValue[7], 7, 0) * 4;
             }
 
             // The null check above does not cover this line; a null scanPop throws here.

@@ -58,7 +58,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             else if (regValue >= (1 << 8) - 1) //寄存器值大于2^8-1
             {
-                return (byte)171;
+                return 171;
             }
             else if (regValue > ((1 << 7) - 1) && regValue < (((1 << 8) - 1) - 84)) //寄存器值大于2^7-1且小于170
             {

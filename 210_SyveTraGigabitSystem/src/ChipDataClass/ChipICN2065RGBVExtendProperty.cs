@@ -469,14 +469,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // Above step 85 the gain follows (i - 43) * 0.0156. Example: step 124 (the
                     // default) gives 81 * 0.0156 = 1.2636, and step 171 gives 128 * 0.0156 =
                     // 1.9968.
-                    gainMap.CurrentGain = (float)(((i + 84 - 127) * 0.0156f));
+                    gainMap.CurrentGain = ((i + 84 - 127) * 0.0156f);
                 }
                 else
                 {
                     // At or below step 85 the gain follows 0.2205 + i * 0.00525. Example: step 0
                     // gives 0.2205 and step 85 gives 0.66675. The next step, 86, jumps to 43 *
                     // 0.0156 = 0.6708, so the curve is continuous but changes slope at 85/86.
-                    gainMap.CurrentGain = (float)((0.2205f + i * 0.00525f));
+                    gainMap.CurrentGain = (0.2205f + i * 0.00525f);
                 }
 
                 gainStepInfo.GainStepMapping.Add(i, gainMap);

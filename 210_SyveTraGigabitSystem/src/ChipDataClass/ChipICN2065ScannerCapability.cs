@@ -282,7 +282,7 @@ using System.Diagnostics;
             _gclkUnitCycle = gclkUnitCycle;
             _scanCount = scanCnt;
             // The field period is in milliseconds. For example, 60 Hz gives about 16.67.
-            _fieldPeriod = (float)1000 / (float)vsFreq;
+            _fieldPeriod = 1000 / (float)vsFreq;
             _vsFreq = vsFreq;
 
             _m1TranCntNum = 3;
@@ -396,8 +396,8 @@ using System.Diagnostics;
 
                 // Efficiency is the fraction of the frame that is not wait time, times the
                 // fraction of scan clocks that are lit GCLK, scaled by the clock factor.
-                this._brightEfficiency = (float)((float)(this._fieldPeriod - this._fieldWaitTime) / (float)this._fieldPeriod
-                                                * ((float)extendInfo.GclkNum / (float)(this._totalGclkUintNumPerScan + this._blackingTime) / gclkFactor));
+                this._brightEfficiency = (float)(this._fieldPeriod - this._fieldWaitTime) / _fieldPeriod
+                                                * (extendInfo.GclkNum / (float)(this._totalGclkUintNumPerScan + this._blackingTime) / gclkFactor);
             }
             catch (Exception ex)
             {

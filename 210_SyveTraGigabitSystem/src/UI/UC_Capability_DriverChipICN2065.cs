@@ -1180,10 +1180,10 @@ namespace SyveTra.GigabitSystem.UI
                 // GCLK in MHz = 125 / DclkUnitCycle * P / (M * N). Example: Dclk 10, P 8, M 1, N 4
                 // gives 12.5 * 2 = 25.00. Float division by zero gives Infinity or NaN here, not
                 // an exception.
-                this.textBox_gclkFreq.Text = ((125.0 / _scanBdProperty.DclkUnitCycle) * ((float)_scanBdProperty.GclkFreqP / (float)(_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN))).ToString("f2");
+                this.textBox_gclkFreq.Text = ((125.0 / _scanBdProperty.DclkUnitCycle) * (_scanBdProperty.GclkFreqP / (float)(_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN))).ToString("f2");
                 // The same figure is stored, so the blank-time label below and other users of
                 // GCLKRate2055 match the text box.
-                _scanBdProperty.GCLKRate2055 = (float)((125.0 / _scanBdProperty.DclkUnitCycle) * ((float)_scanBdProperty.GclkFreqP / (float)(_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN)));
+                _scanBdProperty.GCLKRate2055 = (float)((125.0 / _scanBdProperty.DclkUnitCycle) * (_scanBdProperty.GclkFreqP / (float)(_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN)));
                 label_blankTimeUnit.Text = "(=" + ((_scanBdProperty.GCLKRate2055 * _scanBdProperty.BlankUnitNumPerScan * 8) / 1000.0f).ToString("f2") + "us)";
                 // Refresh rate = refreshes per frame times the sender field rate. Example: 16 * 60
                 // = 960 Hz.

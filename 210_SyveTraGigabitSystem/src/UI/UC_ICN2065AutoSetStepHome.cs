@@ -288,7 +288,7 @@ namespace SyveTra.GigabitSystem.UI
             autoSetParam.DecodeType = decodeType;
             autoSetParam.EnterRepeatTimes = serialRepeatTimes;
 
-            autoSetParam.DataGroup = (byte)GetDataGroupType();
+            autoSetParam.DataGroup = GetDataGroupType();
             autoSetParam.ScannerLoadColumn = scannerInfoType;
             autoSetParam.ScannerLoadRow = scannerInfoIndex;
             autoSetParam.ModCascadeType = GetModConnectType();
@@ -299,7 +299,7 @@ namespace SyveTra.GigabitSystem.UI
             autoSetParam.PixColsInMod = (byte)numericUpDown_pixColsInMod.Value;
             autoSetParam.PixRowsInMod = (byte)numericUpDown_pixRowsInMod.Value;
             //异型灯板
-            autoSetParam.DriverNumPerColor = (int)(byte)numericUpDown_driverNumPerColor.Value;
+            autoSetParam.DriverNumPerColor = (byte)numericUpDown_driverNumPerColor.Value;
             // The factory writes into the board properties by ref, so _scanBoardProp may refer to
             // a different object after this call.
             _chipAutoSetFactory.FillScanBdPropDefaultContent(autoSetParam, ref _scanBoardProp);
@@ -333,7 +333,7 @@ namespace SyveTra.GigabitSystem.UI
             // The data group is always 1, and the flag marks it as an item the smart setup must
             // identify.
             _moduleAutoSetParam.NeedDiscernItem.bDataGroup = true;
-            return (byte)1;
+            return 1;
         }
 
         /// <summary>
@@ -665,7 +665,7 @@ namespace SyveTra.GigabitSystem.UI
             _moduleAutoSetParam.IsNornalModule = true;
 
             //异形灯板
-            _moduleAutoSetParam.DriverNumPerColor = (byte)1;
+            _moduleAutoSetParam.DriverNumPerColor = 1;
             _moduleAutoSetParam.NeedDiscernItem = new NeedIntelligentDiscern();
             _moduleAutoSetParam.TempParaData = new TempParameterData();
         }

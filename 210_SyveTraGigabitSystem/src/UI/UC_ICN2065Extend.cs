@@ -647,9 +647,9 @@ namespace SyveTra.GigabitSystem.UI
             ushort sendBoardAddrH = (ushort)(dataAddr >> 16);
             ushort sendBoardAddrL = (ushort)dataAddr;
             PackageRequestWriteData writeData = new PackageRequestWriteData(SelectedPortName,
-                    (byte)0xFE, (byte)0xFF,
-                    (byte)0x01, (byte)0xFF,
-                                        (ushort)0xFFFF, sendBoardAddrH, sendBoardAddrL, 0x00,
+                    0xFE, 0xFF,
+                    0x01, 0xFF,
+                                        0xFFFF, sendBoardAddrH, sendBoardAddrL, 0x00,
                     CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, false, data, data.Length,
                     null, new CompletePackageRequestEventHandler(CompleteRequestSendExtendData));
 
@@ -1751,7 +1751,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_DefalutValue
             // 
-            this.crystalButton_DefalutValue.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.crystalButton_DefalutValue.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.crystalButton_DefalutValue.AutoEllipsis = true;
             this.crystalButton_DefalutValue.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_DefalutValue.BottonActivatedColor = System.Drawing.Color.LimeGreen;
