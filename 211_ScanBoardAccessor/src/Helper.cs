@@ -57,7 +57,7 @@ namespace ScanBoardAccessor
                     Bit = SourceBitDepth.bit_V5,
                     IsXBit = true,
                     LowEffect = isLowEffective,
-                    MaxGammaValue = (uint)maxGammaValue,
+                    MaxGammaValue = maxGammaValue,
                     GrayScale = grayDepth,
                     CellScale = 0x10,
                     LowGraySet = 0.0625,

@@ -522,7 +522,7 @@ namespace ScanBoardAccessor
             // comes after SendThermal so this value takes precedence.
             SendPackage(GetPackage(new byte[]
 {
-                (byte)((uint)thermaSwitch | (uint)flag)
+                (byte)(thermaSwitch | (uint)flag)
             }, 0x20001F9, 0, 0, 0), isPublicD, listEquip, isBroad, 30 * 1000);      //发送之前的回去
 
             // SendNomalBright also goes through SendPackage, so in collect mode it adds its two
@@ -1160,7 +1160,7 @@ namespace ScanBoardAccessor
                     dic.TryGetValue(dic.ContainsKey(true), out tempValue);
                     // Each table entry is shifted so its top 24 bits sit at the top of the int,
                     // then written as 4 little-endian bytes.
-                    data18.Add(GammaT(tempValue, (int)len, 0, 24));
+                    data18.Add(GammaT(tempValue, len, 0, 24));
                 }
             }
 

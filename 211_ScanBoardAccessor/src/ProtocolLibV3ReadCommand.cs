@@ -59,8 +59,8 @@ namespace ScanBoardAccessor
                 // The info object is attached to the equipment before the reads, so it is present
                 // even if a read fails.
                 equip.ProgramInfo = info;
-                info.OutputId = (int)equip.OutputId;
-                info.Index = (int)equip.Index;
+                info.OutputId = equip.OutputId;
+                info.Index = equip.Index;
                 var request = new PackageRequestV3();
                 request.Length = 256;
                 request.ScanboardAddr = 0x800_0000;
@@ -172,7 +172,7 @@ namespace ScanBoardAccessor
                 }
             }
 
-            var dataResult = this.ReadReceiverData((int)ThirdGenerationAddressMappingScanBoard.ScannerCapabilityParamOccupancy,
+            var dataResult = this.ReadReceiverData(ThirdGenerationAddressMappingScanBoard.ScannerCapabilityParamOccupancy,
                 ThirdGenerationAddressMappingScanBoard.ScannerCapabilityParamAddr, rcfgxFileReadParam);
             if (dataResult.Item1 == PackageResult.Successful && dataResult.Item2 != null && dataResult.Item2.Length > 0)
             {
@@ -225,7 +225,7 @@ namespace ScanBoardAccessor
                 }
             }
 
-            dataResult = this.ReadReceiverData((int)ThirdGenerationAddressMappingScanBoard.SoftWareSpaceOccupancy,
+            dataResult = this.ReadReceiverData(ThirdGenerationAddressMappingScanBoard.SoftWareSpaceOccupancy,
                 ThirdGenerationAddressMappingScanBoard.SoftWareSpaceAddr, rcfgxFileReadParam);
             if (dataResult.Item1 == PackageResult.Successful && dataResult.Item2 != null && dataResult.Item2.Length > 0)
             {
@@ -244,7 +244,7 @@ namespace ScanBoardAccessor
             }
             _receiverCardReadParam.ModulePointTable = dataResult.Item2;
 
-            dataResult = this.ReadReceiverData((int)ThirdGenerationAddressMappingScanBoard.Module_ScanSequenceInfoOccupancy,
+            dataResult = this.ReadReceiverData(ThirdGenerationAddressMappingScanBoard.Module_ScanSequenceInfoOccupancy,
                 ThirdGenerationAddressMappingScanBoard.Module_ScanSequenceInfoAddr, rcfgxFileReadParam);
             if (dataResult.Item1 == PackageResult.Successful && dataResult.Item2 != null && dataResult.Item2.Length > 0)
             {
@@ -253,7 +253,7 @@ namespace ScanBoardAccessor
             // 卡上重排或不规则,需要读取卡上点表
             if (_receiverCardReadParam.IsIrregular && (_receiverCardReadParam.DoorCount is 1 or 2 || _receiverCardReadParam.DoorCount > 4))
             {
-                dataResult = this.ReadReceiverData((int)ThirdGenerationAddressMappingScanBoard.ScannerIrCanbinetCfgOccupancy,
+                dataResult = this.ReadReceiverData(ThirdGenerationAddressMappingScanBoard.ScannerIrCanbinetCfgOccupancy,
                ThirdGenerationAddressMappingScanBoard.ScannerIrCanbinetCfgAddr, rcfgxFileReadParam);
                 if (dataResult.Item1 != PackageResult.Successful)
                 {
@@ -271,7 +271,7 @@ namespace ScanBoardAccessor
             // Chip IDs are taken again from the cabinet information just built, so the reads that
             // follow use the final values rather than the raw capability bytes.
             _receiverCardReadParam.DriverChipID = (ushort)_receiverCard.ConstData.CabinetConstructionInfo.ModuleDriverChipType;
-            _receiverCardReadParam.DriverTypePro = (byte)_receiverCard.ConstData.CabinetConstructionInfo.ModuleDriverTypePro;
+            _receiverCardReadParam.DriverTypePro = _receiverCard.ConstData.CabinetConstructionInfo.ModuleDriverTypePro;
 
             if (_receiverCardReadParam.IsIrregular && (_receiverCardReadParam.DoorCount is 1 or 2 || _receiverCardReadParam.DoorCount > 4))
             {
@@ -291,7 +291,7 @@ namespace ScanBoardAccessor
                         _receiverCard.ConstData.CabinetConstructionInfo);
                 }
             }
-            dataResult = this.ReadReceiverData((int)ThirdGenerationAddressMappingScanBoard.LightPlankFlashTopologyOccupancy,
+            dataResult = this.ReadReceiverData(ThirdGenerationAddressMappingScanBoard.LightPlankFlashTopologyOccupancy,
                 ThirdGenerationAddressMappingScanBoard.LightPlankFlashTopologyAddr, rcfgxFileReadParam);
             if (dataResult.Item1 == PackageResult.Successful && dataResult.Item2 != null && dataResult.Item2.Length > 0)
             {
@@ -328,7 +328,7 @@ namespace ScanBoardAccessor
                 }
             }
             #endregion
-            dataResult = this.ReadReceiverData((int)ThirdGenerationAddressMappingScanBoard.LowGrayCorrectEnOccupancy,
+            dataResult = this.ReadReceiverData(ThirdGenerationAddressMappingScanBoard.LowGrayCorrectEnOccupancy,
                 ThirdGenerationAddressMappingScanBoard.LowGrayCorrectEnAddr, rcfgxFileReadParam);
             if (dataResult.Item1 == PackageResult.Successful && dataResult.Item2 != null && dataResult.Item2.Length > 0)
             {
@@ -345,34 +345,34 @@ namespace ScanBoardAccessor
             {
                 //锁定校正表寄存器相关参数
                 SendPackage(GetPackage(new byte[] { 1 }, 0x100_00A5, 1000), true, null, false, 2000);
-                dataResult = this.ReadReceiverData((int)ThirdGenerationAddressMappingScanBoard.ColorAdjustDataOccupancy,
+                dataResult = this.ReadReceiverData(ThirdGenerationAddressMappingScanBoard.ColorAdjustDataOccupancy,
                     ThirdGenerationAddressMappingScanBoard.ColorAdjustDataAddr);
                 if (dataResult.Item1 == PackageResult.Successful && dataResult.Item2 != null && dataResult.Item2.Length > 0)
                 {
                     _receiverCardReadParam.ColorGamutData = dataResult.Item2;
                 }
 
-                dataResult = this.ReadReceiverData((int)ThirdGenerationAddressMappingScanBoard.RGrayScaleCoefOccupancy,
+                dataResult = this.ReadReceiverData(ThirdGenerationAddressMappingScanBoard.RGrayScaleCoefOccupancy,
                     ThirdGenerationAddressMappingScanBoard.RGrayScaleCoefAddr);
                 if (dataResult.Item1 == PackageResult.Successful && dataResult.Item2 != null && dataResult.Item2.Length > 0)
                 {
                     _receiverCardReadParam.RPreciseGrayCoefData = dataResult.Item2;
                 }
 
-                dataResult = this.ReadReceiverData((int)ThirdGenerationAddressMappingScanBoard.GGrayScaleCoefOccupancy,
+                dataResult = this.ReadReceiverData(ThirdGenerationAddressMappingScanBoard.GGrayScaleCoefOccupancy,
                     ThirdGenerationAddressMappingScanBoard.GGrayScaleCoefAddr);
                 if (dataResult.Item1 == PackageResult.Successful && dataResult.Item2 != null && dataResult.Item2.Length > 0)
                 {
                     _receiverCardReadParam.GPreciseGrayCoefData = dataResult.Item2;
                 }
-                dataResult = this.ReadReceiverData((int)ThirdGenerationAddressMappingScanBoard.BGrayScaleCoefOccupancy,
+                dataResult = this.ReadReceiverData(ThirdGenerationAddressMappingScanBoard.BGrayScaleCoefOccupancy,
                     ThirdGenerationAddressMappingScanBoard.BGrayScaleCoefAddr);
                 if (dataResult.Item1 == PackageResult.Successful && dataResult.Item2 != null && dataResult.Item2.Length > 0)
                 {
                     _receiverCardReadParam.BPreciseGrayCoefData = dataResult.Item2;
                 }
 
-                dataResult = this.ReadReceiverData((int)ThirdGenerationAddressMappingScanBoard.TemperatureCalibrationInfoNewRamOccupancy,
+                dataResult = this.ReadReceiverData(ThirdGenerationAddressMappingScanBoard.TemperatureCalibrationInfoNewRamOccupancy,
                     ThirdGenerationAddressMappingScanBoard.TemperatureCalibrationInfoNewRamAddr);
                 // The new temperature calibration object is created before the data check, so it
                 // exists even when its reads fail.
@@ -385,7 +385,7 @@ namespace ScanBoardAccessor
                     _receiverCardReadParam.DivisionLutRAMNewData = dataResult.Item2;
                     _receiverCard.TemperatureCalibrationInfoNew.BytesToInDivisionLutRdData(dataResult.Item2);
                 }
-                dataResult = this.ReadReceiverData((int)ThirdGenerationAddressMappingScanBoard.TemperatureCalibrationInfoNewOccupancy,
+                dataResult = this.ReadReceiverData(ThirdGenerationAddressMappingScanBoard.TemperatureCalibrationInfoNewOccupancy,
                     ThirdGenerationAddressMappingScanBoard.TemperatureCalibrationInfoNewAddr);
                 if (dataResult.Item1 == PackageResult.Successful && dataResult.Item2 != null && dataResult.Item2.Length > 0)
                 {
@@ -401,7 +401,7 @@ namespace ScanBoardAccessor
 
                 if (_receiverCard.TempCalibrationInfo.IsSwitchEnable)
                 {
-                    dataResult = this.ReadReceiverData((int)ThirdGenerationAddressMappingScanBoard.TemptureCorrectCoefOccupancy,
+                    dataResult = this.ReadReceiverData(ThirdGenerationAddressMappingScanBoard.TemptureCorrectCoefOccupancy,
                     ThirdGenerationAddressMappingScanBoard.TemptureCorrectCoefAddr);
                     if (dataResult.Item1 == PackageResult.Successful && dataResult.Item2 != null && dataResult.Item2.Length > 0)
                     {
@@ -431,7 +431,7 @@ namespace ScanBoardAccessor
                         });
                     }
                 }
-                dataResult = this.ReadReceiverData((int)ThirdGenerationAddressMappingScanBoard.ScannerInfoOccupancy,
+                dataResult = this.ReadReceiverData(ThirdGenerationAddressMappingScanBoard.ScannerInfoOccupancy,
                 ThirdGenerationAddressMappingScanBoard.ScannerInfoAddr);
                 if (dataResult.Item1 == PackageResult.Successful && dataResult.Item2 != null && dataResult.Item2.Length > 0)
                 {
@@ -441,7 +441,7 @@ namespace ScanBoardAccessor
             }
             else
             {
-                dataResult = this.ReadReceiverData((int)ThirdGenerationAddressMappingScanBoard.CabinetOccupancy,
+                dataResult = this.ReadReceiverData(ThirdGenerationAddressMappingScanBoard.CabinetOccupancy,
                 ThirdGenerationAddressMappingScanBoard.CabinetAddr, rcfgxFileReadParam);
                 if (dataResult.Item1 == PackageResult.Successful && dataResult.Item2 != null && dataResult.Item2.Length > 0)
                 {

@@ -166,7 +166,7 @@ namespace ScanBoardAccessor
                 }
                 else
                 {
-                    _gammaValue = (float)((int)(value * 10) / 10f);
+                    _gammaValue = (int)(value * 10) / 10f;
                 }
                 // Writes the snapped value back to the shared card's red gamma, so setting this
                 // property also changes the card data.

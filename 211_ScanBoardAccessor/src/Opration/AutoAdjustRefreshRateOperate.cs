@@ -446,7 +446,7 @@ namespace ScanBoardAccessor.Opration
             }
 
             //整个的参与像素点
-            modelPackage.TotalGclkUnitNumPerScan = (int)Math.Floor((float)(scanBdProperty.ConstData.CapabilityParam.TotalGclkUintCountPerScan * scanBdProperty.ConstData.CapabilityParam.DclkUnitCycle) * 1.0f / modelPackage.DclkUnitCycle * eachScanTime_ms / vsFreMax_us) - 3;
+            modelPackage.TotalGclkUnitNumPerScan = (int)Math.Floor(scanBdProperty.ConstData.CapabilityParam.TotalGclkUintCountPerScan * scanBdProperty.ConstData.CapabilityParam.DclkUnitCycle * 1.0f / modelPackage.DclkUnitCycle * eachScanTime_ms / vsFreMax_us) - 3;
 
             int blankUnitTime = (int)Math.Floor(myDCLK_ns / (modelPackage.DclkUnitCycle * 8));
             modelPackage.CtrlEndPoint = (int)Math.Floor(myLAT / (modelPackage.DclkUnitCycle * 8));
@@ -463,12 +463,12 @@ namespace ScanBoardAccessor.Opration
                 modelPackage.DclkUnitCycle = (int)scanBdProperty.ConstData.CapabilityParam.DclkUnitCycle;
                 // Maps the factory divider onto a 3 minus log2 code: a divider of 8 gives 0 and a
                 // divider of 1 gives 3.
-                modelPackage.DIV = (int)(3 - Math.Log((float)scanBdProperty.ConstData.CapabilityParam.GclkFreqDIV, 2));
+                modelPackage.DIV = (int)(3 - Math.Log(scanBdProperty.ConstData.CapabilityParam.GclkFreqDIV, 2));
                 modelPackage.G = 0;
                 modelPackage.GCLKRate = (int)scanBdProperty.ConstData.CapabilityParam.GclkUnitCycle;
                 modelPackage.TotalGclkUnitNumPerScan = (int)scanBdProperty.ConstData.CapabilityParam.TotalGclkUintCountPerScan - 3;
-                modelPackage.M = (int)scanBdProperty.ConstData.CapabilityParam.GclkFreqM;
-                modelPackage.N = (int)scanBdProperty.ConstData.CapabilityParam.GclkFreqN;
+                modelPackage.M = scanBdProperty.ConstData.CapabilityParam.GclkFreqM;
+                modelPackage.N = scanBdProperty.ConstData.CapabilityParam.GclkFreqN;
                 modelPackage.RefNumPerVs = (int)scanBdProperty.ConstData.CapabilityParam.RefNumPerVs;
                 modelPackage.DclkPhase = (int)scanBdProperty.ConstData.CapabilityParam.DclkPhase;
                 modelPackage.RowChangePoint = (int)scanBdProperty.ConstData.CapabilityParam.RowChangePoint;

@@ -442,7 +442,7 @@ namespace ScanBoardAccessor.Opration
             mode.CabinetPower = (ushort)(RestoreByteArray(data, 2) * 100);
             mode.CabinetWidth = (ushort)(RestoreByteArray(data, 6) * 100);
             mode.CabinetHigh = (ushort)(RestoreByteArray(data, 8) * 100);
-            mode.CabinetSpacing = (ushort)1000;
+            mode.CabinetSpacing = 1000;
             return mode;
         }
 

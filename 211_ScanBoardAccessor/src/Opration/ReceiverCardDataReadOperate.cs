@@ -55,13 +55,13 @@ namespace ScanBoardAccessor.Opration
             {
                 cardReadParam = new Nova.DMLayer.Object.Cabinet.CabinetConvertHelper.RecviverCardReadParam();
             }
-            cardReadParam.PhysicalDataGroupNum = (ushort)(data[27]);
-            cardReadParam.LogicalTotalDataGroupNum = (ushort)(data[34]);
+            cardReadParam.PhysicalDataGroupNum = data[27];
+            cardReadParam.LogicalTotalDataGroupNum = data[34];
             // Multi-byte fields are little-endian: the low byte comes first. For example,
             // data[29]=0x10 and data[30]=0x02 give 0x0210, which is 528.
             cardReadParam.TotalPointInTable = (ushort)(data[30] << 8 | data[29]);
             cardReadParam.PointNumPerDrive = (ushort)(data[32] << 8 | data[31]);
-            cardReadParam.ScanCount = (ushort)(data[13]);
+            cardReadParam.ScanCount = data[13];
             cardReadParam.GroupSwapInfoData=new byte[33];
             Array.Copy(data, 183, cardReadParam.GroupSwapInfoData, 0, cardReadParam.GroupSwapInfoData.Length);
             cardReadParam.IsIrregular = ((data[33] & 0x01) > 0);
@@ -69,13 +69,13 @@ namespace ScanBoardAccessor.Opration
             cardReadParam.ModuelRows = (data[22]);
             cardReadParam.CabinetWidth = (ushort)(data[24] << 8 | data[23]);
             cardReadParam.CabinetHeight = (ushort)(data[26] << 8 | data[25]);
-            cardReadParam.GroupNumInModule = (ushort)(data[16]);
-            cardReadParam.AutoFreVerion = (byte)(data[130]);
+            cardReadParam.GroupNumInModule = data[16];
+            cardReadParam.AutoFreVerion = data[130];
             // A value of 255 in byte 12 is an escape marker. The real chip ID is then the 16-bit
             // value at 503/504 plus 255, so 0x0001 there gives 256.
             if (data[12] < 255)
             {
-                cardReadParam.DriverChipID = (ushort)(data[12]);
+                cardReadParam.DriverChipID = data[12];
             }
             else
             {
@@ -84,18 +84,18 @@ namespace ScanBoardAccessor.Opration
             cardReadParam.DriverTypePro = (byte)(data[103] & 0x0f);
             // An ICND2165 ID with sub-type 2 is remapped to ICND1069, and its sub-type is cleared.
             // This must happen before the chip property lookup below.
-            if ((ModuleChipType)(int)cardReadParam.DriverChipID == ModuleChipType.Chip_ICND2165 && cardReadParam.DriverTypePro == 0x02)
+            if ((ModuleChipType)cardReadParam.DriverChipID == ModuleChipType.Chip_ICND2165 && cardReadParam.DriverTypePro == 0x02)
             {
                 cardReadParam.DriverChipID = (ushort)ModuleChipType.Chip_ICND1069.ChipCode;
                 cardReadParam.DriverTypePro = 0;
             }
             // The same remapping applies here: CFD555B with sub-type 2 becomes CFD535A.
-            if ((ModuleChipType)(int)cardReadParam.DriverChipID == ModuleChipType.Chip_CFD555B && cardReadParam.DriverTypePro == 0x02)
+            if ((ModuleChipType)cardReadParam.DriverChipID == ModuleChipType.Chip_CFD555B && cardReadParam.DriverTypePro == 0x02)
             {
                 cardReadParam.DriverChipID = (ushort)ModuleChipType.Chip_CFD535A.ChipCode;
                 cardReadParam.DriverTypePro = 0;
             }
-            cardReadParam.DecodeType = (byte)(data[15]);
+            cardReadParam.DecodeType = data[15];
             // Byte 103 packs two values: the low nibble is the driver sub-type, and the high
             // nibble is the decode sub-type.
             cardReadParam.DecodeTypePro = (byte)((data[103] & 0xf0) >> 4);
@@ -132,12 +132,12 @@ namespace ScanBoardAccessor.Opration
             // The large-payload flag is set if either bit 0 or bit 4 of byte 251 is set.
             cardReadParam.IsLargePayLoad = ((data[251] & 0x01) == 0x01) || ((data[251] & 0x10) == 0x10);
             // If the chip is unknown to ChipManager, ChipChannelCount is not changed.
-            var chipProperty = NormalSingleton<ChipManager>.Instance.GetChipBaseProp((ModuleChipType)(int)cardReadParam.DriverChipID);
+            var chipProperty = NormalSingleton<ChipManager>.Instance.GetChipBaseProp((ModuleChipType)cardReadParam.DriverChipID);
             if (chipProperty != null)
             {
-                cardReadParam.ChipChannelCount = (ushort)chipProperty.ChannelCnt;
+                cardReadParam.ChipChannelCount = chipProperty.ChannelCnt;
             }
-            cardReadParam.DExtendMode = (ushort)(data[36]);
+            cardReadParam.DExtendMode = data[36];
         }
 
         /// <summary>
@@ -218,14 +218,14 @@ namespace ScanBoardAccessor.Opration
                     var gp = new RegValueGroup();
                     // Each channel is 16-bit little-endian. For example, bytes 0x34,0x12 give
                     // 0x1234.
-                    gp.Red = (uint)cardReadParam.ChipRegGoupsData[i * oneCount + 1] << 8 | (uint)cardReadParam.ChipRegGoupsData[i * oneCount + 0];
-                    gp.Green = (uint)cardReadParam.ChipRegGoupsData[i * oneCount + 3] << 8 | (uint)cardReadParam.ChipRegGoupsData[i * oneCount + 2];
-                    gp.Blue = (uint)cardReadParam.ChipRegGoupsData[i * oneCount + 5] << 8 | (uint)cardReadParam.ChipRegGoupsData[i * oneCount + 4];
+                    gp.Red = (uint)cardReadParam.ChipRegGoupsData[i * oneCount + 1] << 8 | cardReadParam.ChipRegGoupsData[i * oneCount + 0];
+                    gp.Green = (uint)cardReadParam.ChipRegGoupsData[i * oneCount + 3] << 8 | cardReadParam.ChipRegGoupsData[i * oneCount + 2];
+                    gp.Blue = (uint)cardReadParam.ChipRegGoupsData[i * oneCount + 5] << 8 | cardReadParam.ChipRegGoupsData[i * oneCount + 4];
                     // VRed is read only for 8-byte groups. For other group sizes, any bytes after
                     // offset 5 are ignored.
                     if (oneCount == 8)
                     {
-                        gp.VRed = (uint)cardReadParam.ChipRegGoupsData[i * oneCount + 7] << 8 | (uint)cardReadParam.ChipRegGoupsData[i * oneCount + 6];
+                        gp.VRed = (uint)cardReadParam.ChipRegGoupsData[i * oneCount + 7] << 8 | cardReadParam.ChipRegGoupsData[i * oneCount + 6];
                     }
                     receiverCard.ConstData.ChipRegisterGroups[i] = gp;
                 }
@@ -400,7 +400,7 @@ namespace ScanBoardAccessor.Opration
 
             // The module ID is the 16-bit little-endian value at bytes 0 and 1, shown as 4
             // uppercase hex digits. For example, 0x05,0x01 gives "0105".
-            var modleID = ((((((int)data[1] << 8)) | (int)data[0])).ToString("X4"));
+            var modleID = (((((data[1] << 8)) | data[0])).ToString("X4"));
             byte[] bVerdata = new byte[] { data[6], data[7], data[8], data[9] };
             var sVer = BytesToString(bVerdata);
 
@@ -482,9 +482,9 @@ namespace ScanBoardAccessor.Opration
                 var gp = new RegValueGroup();
                 // Groups 0 and 1 hold 6 bytes each: red, green and blue, each as little-endian
                 // 16-bit values.
-                gp.Red = (uint)data[i * 6 + 1] << 8 | (uint)data[i * 6 + 0];
-                gp.Green = (uint)data[i * 6 + 3] << 8 | (uint)data[i * 6 + 2];
-                gp.Blue = (uint)data[i * 6 + 5] << 8 | (uint)data[i * 6 + 4];
+                gp.Red = (uint)data[i * 6 + 1] << 8 | data[i * 6 + 0];
+                gp.Green = (uint)data[i * 6 + 3] << 8 | data[i * 6 + 2];
+                gp.Blue = (uint)data[i * 6 + 5] << 8 | data[i * 6 + 4];
                 receiverCard.ConstData.ChipRegisterGroups[i] = gp;
             }
 
@@ -494,9 +494,9 @@ namespace ScanBoardAccessor.Opration
                 var gp = new RegValueGroup();
                 // Groups 2 to 7 are stored as planes: red at 12, green at 24 and blue at 36, 2
                 // bytes per group. For example, group 3 reads red from bytes 14 and 15.
-                gp.Red = (uint)data[12 + i * 2 + 1] << 8 | (uint)data[12 + i * 2 + 0];
-                gp.Green = (uint)data[24 + i * 2 + 1] << 8 | (uint)data[24 + i * 2 + 0];
-                gp.Blue = (uint)data[36 + i * 2 + 1] << 8 | (uint)data[36 + i * 2 + 0];
+                gp.Red = (uint)data[12 + i * 2 + 1] << 8 | data[12 + i * 2 + 0];
+                gp.Green = (uint)data[24 + i * 2 + 1] << 8 | data[24 + i * 2 + 0];
+                gp.Blue = (uint)data[36 + i * 2 + 1] << 8 | data[36 + i * 2 + 0];
                 receiverCard.ConstData.ChipRegisterGroups[i + 2] = gp;
             }
             //独亮值
@@ -508,7 +508,7 @@ namespace ScanBoardAccessor.Opration
                 {
                     // Each ICVLED value uses the byte order 2,3,0,1 from high to low. For example,
                     // bytes 11,22,33,44 give 0x33441122.
-                    receiverCard.ConstData.ICVLED[i] = (uint)data[48 + i * 4 + 2] << 24 | (uint)data[48 + i * 4 + 3] << 16 | (uint)data[48 + i * 4] << 8 | (uint)data[48 + i * 4 + 1];
+                    receiverCard.ConstData.ICVLED[i] = (uint)data[48 + i * 4 + 2] << 24 | (uint)data[48 + i * 4 + 3] << 16 | (uint)data[48 + i * 4] << 8 | data[48 + i * 4 + 1];
                 }
             }
         }

@@ -159,7 +159,7 @@ namespace ScanBoardAccessor.Opration
                 ChipCommon.Interfaces.IReplace02Address iReplace02Address = scanboard.ChipList[0] as ChipCommon.Interfaces.IReplace02Address;
                 if (scanboard.SelectChipModelIndex >= 0 && scanboard.SelectChipModelIndex <= scanboard.ChipList.Count - 1)
                 {
-                    iReplace02Address = scanboard.ChipList[(int)scanboard.SelectChipModelIndex] as ChipCommon.Interfaces.IReplace02Address;
+                    iReplace02Address = scanboard.ChipList[scanboard.SelectChipModelIndex] as ChipCommon.Interfaces.IReplace02Address;
                 }
                 if (iReplace02Address != null)
                 {
@@ -239,8 +239,8 @@ namespace ScanBoardAccessor.Opration
             GammaParameter gammaParameter = new GammaParameter();
 
             gammaParameter.Gamma = scanboard.VarData.DisplayParam.Gamma.RGammaInfo.Value;
-            gammaParameter.RefNumPerVs = (uint)scanboard.ConstData.CapabilityParam.RefNumPerVs;
-            gammaParameter.SubFields = (uint)scanboard.ConstData.CapabilityParam.SubFields;
+            gammaParameter.RefNumPerVs = scanboard.ConstData.CapabilityParam.RefNumPerVs;
+            gammaParameter.SubFields = scanboard.ConstData.CapabilityParam.SubFields;
             gammaParameter.Bit = default(SourceBitDepth);
             gammaParameter.IsXBit = false;
             gammaParameter.GrayScale = (int)scanboard.ConstData.CapabilityParam.GrayDepth;
@@ -443,7 +443,7 @@ namespace ScanBoardAccessor.Opration
                 byte[] newRegGroup = new byte[2080];
                 for (int i = 0; i < 512; i++)
                 {
-                    newRegGroup[i] = (byte)(0);
+                    newRegGroup[i] = 0;
                 }
                 // There are (Length - 2) / 2 pairs, so the last two groups are never written. For
                 // example, 10 groups give 4 pairs, filling bytes 512 to 575.
@@ -521,7 +521,7 @@ namespace ScanBoardAccessor.Opration
                 }
                 return newRegGroup;
             }
-            else if (((int)scanboard.ConstData.CabinetConstructionInfo.ModuleDriverChipType) == (int)ModuleChipType.Chip_MBI5351C)
+            else if (scanboard.ConstData.CabinetConstructionInfo.ModuleDriverChipType == (int)ModuleChipType.Chip_MBI5351C)
             {
 
                 // Every group except the last takes an 8-byte record (R, G, B, VRed) from offset
@@ -646,7 +646,7 @@ namespace ScanBoardAccessor.Opration
                 // ICN2053 additionally gets TinyLineFeedMoment at low address 96.
                 sendList.Add(new ScanParamRegisterSendCmd
                 {
-                    Address = new ScanBoardRegisterAddress { HightAddress = 0x200, LowAddress = (ushort)96 },
+                    Address = new ScanBoardRegisterAddress { HightAddress = 0x200, LowAddress = 96 },
                     DelayTimeMilllSecond = 0,
                     ScanParamDataBytes = new byte[] { (byte)decodeParam.TinyLineFeedMoment }
                 });
@@ -717,7 +717,7 @@ namespace ScanBoardAccessor.Opration
                             break;
                         }
                         list[16 * index + 0] = item.FlashExist ? (byte)0x5 : (byte)0x0;
-                        list[16 * index + 1] = (byte)item.GroupNum;
+                        list[16 * index + 1] = item.GroupNum;
                         list[16 * index + 3] = item.NumOnThisBus;
                         // The flash's data groups fill the record from byte 4 onward, one byte
                         // each.
