@@ -456,7 +456,7 @@ namespace SyveTra.GigabitSystem.NCPManager
                 LogHelper.WriteLog("【" + (isModeBin == true ? "多模式" : "箱体") + "】SendConfigArray：发送 ***************************************************", "NCP_BinSend");
 
 
-                packSum = (int)array[index] + (int)(array[index + 1] << 8) + (int)(array[index + 2] << 16) + (int)(array[index + 3] << 24);
+                packSum = array[index] + (array[index + 1] << 8) + (array[index + 2] << 16) + (array[index + 3] << 24);
                 buffer = new byte[packSum];
                 Array.Copy(array, index, buffer, 0, packSum);
                 if (packSum < 32)
@@ -467,7 +467,7 @@ namespace SyveTra.GigabitSystem.NCPManager
                 Array.Copy(buffer, 32, bufferData, 0, bufferData.Length);
                 index += packSum;
 
-                UInt32 scanBdAddr = (UInt32)(buffer[6] + (((UInt32)buffer[7]) << 8) + (((UInt32)buffer[8]) << 16) + (((UInt32)buffer[9]) << 24));
+                UInt32 scanBdAddr = buffer[6] + (((UInt32)buffer[7]) << 8) + (((UInt32)buffer[8]) << 16) + (((UInt32)buffer[9]) << 24);
 
                 delayTime = (UInt16)(buffer[14] + (buffer[15] << 8));
                 pollingTime = (UInt16)(buffer[16] + (buffer[17] << 8));
@@ -554,8 +554,8 @@ namespace SyveTra.GigabitSystem.NCPManager
             UInt16 addrLow = (UInt16)(addr);
 
             //调用lct.common的写指定长度数据接口sendrequestwritedata方法实现数据下发
-            PackageRequestWriteData writeRequest = new PackageRequestWriteData(comPort, (byte)254,
-                senderIndex, (byte)1, port, scanIndex, addrHigh, addrLow, (byte)0, 10000, string.Empty,
+            PackageRequestWriteData writeRequest = new PackageRequestWriteData(comPort, 254,
+                senderIndex, 1, port, scanIndex, addrHigh, addrLow, 0, 10000, string.Empty,
                 false, buffer, buffer.Length, null,
                 (object sender, CompletePackageRequestEventArgs request) =>
                 {
@@ -616,8 +616,8 @@ namespace SyveTra.GigabitSystem.NCPManager
             UInt16 addrLow = (UInt16)(addr);
 
             //调用lct.common的写指定长度数据接口sendrequestwritedata方法实现数据下发
-            PackageRequestWriteFile writeFileRequest = new PackageRequestWriteFile(comPort, (byte)254,
-                senderIndex, (byte)1, port, scanIndex, addrHigh, addrLow, (byte)0, 10000, string.Empty,
+            PackageRequestWriteFile writeFileRequest = new PackageRequestWriteFile(comPort, 254,
+                senderIndex, 1, port, scanIndex, addrHigh, addrLow, 0, 10000, string.Empty,
                 false, filePath, 0, null,
                 (object sender, CompletePackageRequestEventArgs request) =>
                 {
@@ -698,8 +698,8 @@ namespace SyveTra.GigabitSystem.NCPManager
             uint addr = 0x02000001;
             UInt16 addrHigh = (UInt16)(addr >> 16);
             UInt16 addrLow = (UInt16)(addr);
-            PackageRequestReadData statusRequest = new PackageRequestReadData(comPort, (byte)254,
-            senderIndex, (byte)1, port, scanIndex, addrHigh, addrLow, (byte)0, 5000, string.Empty, 16,
+            PackageRequestReadData statusRequest = new PackageRequestReadData(comPort, 254,
+            senderIndex, 1, port, scanIndex, addrHigh, addrLow, 0, 5000, string.Empty, 16,
             null, new CompletePackageRequestEventHandler(
                 (object sender, CompletePackageRequestEventArgs request) =>
                 {
@@ -921,7 +921,7 @@ namespace SyveTra.GigabitSystem.NCPManager
             SyveTra.GigabitSystem.Common.NSCardType nSCardType = CustomTransform.ModelIdToNSCarType(_moduleID);
 
             //controller
-            maxSenderCount = (int)_serverProxy.EquipmentTable[_selectedPortName].EquipTypeCount;
+            maxSenderCount = _serverProxy.EquipmentTable[_selectedPortName].EquipTypeCount;
             maxPortCount = CustomTransform.GetPortNumber(nSCardType);
 
             //第一次查询
