@@ -262,7 +262,7 @@ namespace Nova.IO.Communication
                 for (int i = start; i < end; i++)
                 {
                     if (_registerData.Length <= i)
-                        data[dataIndex] = (byte)0xFF;
+                        data[dataIndex] = 0xFF;
                     else
                         data[dataIndex] = _registerData[i];
                     dataIndex++;

@@ -209,22 +209,22 @@ namespace Nova.IO.Communication
                     _bScaleEnable = false;
                 }
                 //0x76
-                _scaleDspInf.ColumnScaleMolecule = this._registerData[0x76] + ((int)this._registerData[0x77] << 8);
+                _scaleDspInf.ColumnScaleMolecule = this._registerData[0x76] + (this._registerData[0x77] << 8);
                 //0x78
-                _scaleDspInf.ColumnScaleDenominator = this._registerData[0x78] + ((int)this._registerData[0x79] << 8);
+                _scaleDspInf.ColumnScaleDenominator = this._registerData[0x78] + (this._registerData[0x79] << 8);
                 //0x7A
-                _scaleDspInf.RowScaleMolecule = this._registerData[0x7A] + ((int)this._registerData[0x7B] << 8);
+                _scaleDspInf.RowScaleMolecule = this._registerData[0x7A] + (this._registerData[0x7B] << 8);
                 //0x7C
-                _scaleDspInf.RowScaleDenominator = this._registerData[0x7C] + ((int)this._registerData[0x7D] << 8);
+                _scaleDspInf.RowScaleDenominator = this._registerData[0x7C] + (this._registerData[0x7D] << 8);
 
                 //0x24
-                _dviRegionInf.Width = this._registerData[0x24] + ((int)this._registerData[0x25] << 8);
+                _dviRegionInf.Width = this._registerData[0x24] + (this._registerData[0x25] << 8);
                 //0x26
-                _dviRegionInf.Height = this._registerData[0x26] + ((int)this._registerData[0x27] << 8);
+                _dviRegionInf.Height = this._registerData[0x26] + (this._registerData[0x27] << 8);
                 //0x28
-                _dviRegionInf.X = this._registerData[0x28] + ((int)this._registerData[0x29] << 8);
+                _dviRegionInf.X = this._registerData[0x28] + (this._registerData[0x29] << 8);
                 //0x2a
-                _dviRegionInf.Y = this._registerData[0x2A] + ((int)this._registerData[0x2B] << 8);
+                _dviRegionInf.Y = this._registerData[0x2A] + (this._registerData[0x2B] << 8);
             }
         }
 
@@ -293,7 +293,7 @@ namespace Nova.IO.Communication
                     // The high byte is taken from _registerData, which holds the value after the
                     // base write, so a write covering only 0x76 keeps the existing high byte.
                     int newColumnScaleMolecule = data[0x76 - offset] +
-                        ((int)_registerData[0x77] << 8);
+                        (_registerData[0x77] << 8);
                     this.ScaleDspInf.ColumnScaleMolecule = newColumnScaleMolecule;
                     bScaleChanged = true;
                 }
@@ -301,7 +301,7 @@ namespace Nova.IO.Communication
                 {
                     // When both bytes of a pair are written, this second branch recomputes the
                     // same value from the stored low byte, so the result is consistent.
-                    int newColumnScaleMolecule = ((int)data[0x77 - offset] << 8) +
+                    int newColumnScaleMolecule = (data[0x77 - offset] << 8) +
                         _registerData[0x76]; 
                     this.ScaleDspInf.ColumnScaleMolecule = newColumnScaleMolecule;
                     bScaleChanged = true;
@@ -310,13 +310,13 @@ namespace Nova.IO.Communication
                 if (lastOffset >= 0x78 && offset <= 0x78)
                 {
                     int newColumnScaleDenominator = data[0x78 - offset] +
-                        ((int)(_registerData[0x79]) << 8);
+                        (_registerData[0x79] << 8);
                     this.ScaleDspInf.ColumnScaleDenominator = newColumnScaleDenominator;
                     bScaleChanged =true;
                 }
                 if (lastOffset >= 0x79 && offset <= 0x79)
                 {
-                    int newColumnScaleDenominator = ((int)data[0x79 - offset] << 8) +
+                    int newColumnScaleDenominator = (data[0x79 - offset] << 8) +
                         _registerData[0x78];
                     this.ScaleDspInf.ColumnScaleDenominator = newColumnScaleDenominator;
                     bScaleChanged = true;
@@ -325,13 +325,13 @@ namespace Nova.IO.Communication
                 if (lastOffset >= 0x7A && offset <= 0x7A)
                 {
                     int newRowScaleMolecule = data[0x7A - offset] +
-                        ((int)_registerData[0x7B] << 8);
+                        (_registerData[0x7B] << 8);
                     this.ScaleDspInf.RowScaleMolecule = newRowScaleMolecule;
                     bScaleChanged = true;
                 }
                 if (lastOffset >= 0x7B && offset <= 0x7B)
                 {
-                    int newRowScaleMolecule = ((int)data[0x7B - offset] << 8) +
+                    int newRowScaleMolecule = (data[0x7B - offset] << 8) +
                         _registerData[0x7A];
                     this.ScaleDspInf.RowScaleMolecule = newRowScaleMolecule;
                     bScaleChanged = true;
@@ -340,13 +340,13 @@ namespace Nova.IO.Communication
                 if (lastOffset >= 0x7C && offset <= 0x7C)
                 {
                     int newRowScaleDenominator = data[0x7C - offset] +
-                        ((int)_registerData[0x7D] << 8);
+                        (_registerData[0x7D] << 8);
                     this.ScaleDspInf.RowScaleDenominator = newRowScaleDenominator;
                     bScaleChanged = true;
                 }
                 if (lastOffset >= 0x7D && offset <= 0x7D)
                 {
-                    int newRowScaleDenominator = ((int)data[0x7D - offset] << 8) +
+                    int newRowScaleDenominator = (data[0x7D - offset] << 8) +
                         _registerData[0x7C];
                     this.ScaleDspInf.RowScaleDenominator = newRowScaleDenominator;
                     bScaleChanged = true;
@@ -366,13 +366,13 @@ namespace Nova.IO.Communication
                 if (lastOffset >= 0x24 && offset <= 0x24)
                 {
                     int newRegiontWidth = data[0x24 - offset] +
-                        ((int)_registerData[0x25] << 8);
+                        (_registerData[0x25] << 8);
                     this._dviRegionInf.Width = newRegiontWidth;
                     bRegionChanged = true;
                 }
                 if (lastOffset >= 0x25 && offset <= 0x25)
                 {
-                    int newRegiontWidth = ((int)data[0x25 - offset] << 8) +
+                    int newRegiontWidth = (data[0x25 - offset] << 8) +
                         _registerData[0x24];
                     this._dviRegionInf.Width = newRegiontWidth;
                     bRegionChanged = true;
@@ -381,13 +381,13 @@ namespace Nova.IO.Communication
                 if (lastOffset >= 0x26 && offset <= 0x26)
                 {
                     int newRegionHeight = data[0x26 - offset] +
-                        ((int)_registerData[0x27] << 8);
+                        (_registerData[0x27] << 8);
                     this._dviRegionInf.Height = newRegionHeight;
                     bRegionChanged = true;
                 }
                 if (lastOffset >= 0x27 && offset <= 0x27)
                 {
-                    int newRegionHeight = ((int)data[0x27 - offset] << 8) +
+                    int newRegionHeight = (data[0x27 - offset] << 8) +
                         _registerData[0x26];
                     this._dviRegionInf.Height = newRegionHeight;
                     bRegionChanged = true;
@@ -397,13 +397,13 @@ namespace Nova.IO.Communication
                 if (lastOffset >= 0x28 && offset <= 0x28)
                 {
                     int newRegionX = data[0x28 - offset] +
-                        ((int)_registerData[0x29] << 8);
+                        (_registerData[0x29] << 8);
                     this._dviRegionInf.X = newRegionX;
                     bRegionChanged = true;
                 }
                 if (lastOffset >= 0x29 && offset <= 0x29)
                 {
-                    int newRegionX = ((int)data[0x29 - offset] << 8) +
+                    int newRegionX = (data[0x29 - offset] << 8) +
                         _registerData[0x28];
                     this._dviRegionInf.X = newRegionX;
                     bRegionChanged = true;
@@ -413,13 +413,13 @@ namespace Nova.IO.Communication
                 if (lastOffset >= 0x2A && offset <= 0x2A)
                 {
                     int newRegionY = data[0x2A - offset] +
-                        ((int)_registerData[0x2B] << 8);
+                        (_registerData[0x2B] << 8);
                     this._dviRegionInf.Y = newRegionY;
                     bRegionChanged = true;
                 }
                 if (lastOffset >= 0x2B && offset <= 0x2B)
                 {
-                    int newRegionY = ((int)data[0x2B - offset] << 8) +
+                    int newRegionY = (data[0x2B - offset] << 8) +
                         _registerData[0x2A];
                     this._dviRegionInf.Y = newRegionY;
                     bRegionChanged = true;
