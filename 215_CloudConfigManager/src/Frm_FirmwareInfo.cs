@@ -183,7 +183,7 @@ namespace CloudConfigManager
             if (!Directory.Exists(UnPath)) Directory.CreateDirectory(UnPath);
             using (FileStream stream = File.OpenRead(rarPathName))
             {
-                using (IArchive archive = ArchiveFactory.Open(stream, (ReaderOptions)null))
+                using (IArchive archive = ArchiveFactory.Open(stream, null))
                 {
                     // Directory entries are skipped because ExtractFullPath recreates each file's
                     // folders.

@@ -720,7 +720,7 @@ namespace CloudConfigManager
             // label_Stat
             // 
             this.label_Stat.AutoSize = true;
-            this.label_Stat.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_Stat.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
             this.label_Stat.ForeColor = System.Drawing.Color.DarkOrange;
             this.label_Stat.Location = new System.Drawing.Point(34, 5);
             this.label_Stat.Name = "label_Stat";
@@ -761,7 +761,7 @@ namespace CloudConfigManager
             // lb_FaileTip
             // 
             this.lb_FaileTip.AutoSize = true;
-            this.lb_FaileTip.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lb_FaileTip.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.lb_FaileTip.ForeColor = System.Drawing.Color.Gray;
             this.lb_FaileTip.Location = new System.Drawing.Point(279, 275);
             this.lb_FaileTip.Name = "lb_FaileTip";
@@ -791,7 +791,7 @@ namespace CloudConfigManager
             // 
             // crystalButton_LoadFromLocation
             // 
-            this.crystalButton_LoadFromLocation.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_LoadFromLocation.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_LoadFromLocation.AutoEllipsis = true;
             this.crystalButton_LoadFromLocation.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_LoadFromLocation.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -840,9 +840,9 @@ namespace CloudConfigManager
             // treeView
             // 
             this.treeView.AllowColumnReorder = true;
-            this.treeView.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.treeView.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.treeView.BackColor = System.Drawing.Color.AliceBlue;
             this.treeView.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.treeView.BottomEdgeSensivity = 0.5F;
@@ -854,8 +854,8 @@ namespace CloudConfigManager
             this.treeView.DefaultToolTipProvider = null;
             this.treeView.DisplayDraggingNodes = true;
             this.treeView.DragDropMarkColor = System.Drawing.Color.Black;
-            this.treeView.Font = new System.Drawing.Font("等线", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.treeView.GridLineStyle = ((Nova.Controls.AdvanceTreeView.Tree.GridLineStyle)((Nova.Controls.AdvanceTreeView.Tree.GridLineStyle.Horizontal | Nova.Controls.AdvanceTreeView.Tree.GridLineStyle.Vertical)));
+            this.treeView.Font = new System.Drawing.Font("等线", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+            this.treeView.GridLineStyle = (Nova.Controls.AdvanceTreeView.Tree.GridLineStyle.Horizontal | Nova.Controls.AdvanceTreeView.Tree.GridLineStyle.Vertical);
             this.treeView.HideSelection = true;
             this.treeView.KeepColumWidth = true;
             this.treeView.LineColor = System.Drawing.SystemColors.ControlDark;
