@@ -612,7 +612,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             SetRegDefaultValue(3, 0x0846);
             SetRegDefaultValue(4, 0x0000);
             SetRegDefaultValue(5, 0x1300);
-            SetRegDefaultValue(6, (ushort)(0));
+            SetRegDefaultValue(6, 0);
             SetRegDefaultValue(7, 0x0000);
             SetRegDefaultValue(8, 0x0000);
             SetRegDefaultValue(9, 0x8481);
@@ -621,7 +621,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             SetRegDefaultValue(12, 0);
             // 11264, 61596 and 61952 here are 0x2C00, 0xF09C and 0xF200.
             SetRegDefaultValue(13, 11264);
-            SetRegDefaultValue(14, (ushort)(0x0600));
+            SetRegDefaultValue(14, 0x0600);
             SetRegDefaultValue(15, 0x0000);
             SetRegDefaultValue(16, 61596);
             SetRegDefaultValue(17, 61952);
@@ -653,12 +653,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             List<ScanParamRegisterSendCmd> cmds = new List<ScanParamRegisterSendCmd>();
             #region 设置激励关系
             byte[] proDatas = new byte[6];
-            proDatas[0] = (byte)(4);
-            proDatas[1] = (byte)(6);
-            proDatas[2] = (byte)(14);
-            proDatas[3] = (byte)(15);
-            proDatas[4] = (byte)(14);
-            proDatas[5] = (byte)(15);
+            proDatas[0] = 4;
+            proDatas[1] = 6;
+            proDatas[2] = 14;
+            proDatas[3] = 15;
+            proDatas[4] = 14;
+            proDatas[5] = 15;
 
             ScanParamRegisterSendCmd cmd = new ScanParamRegisterSendCmd()
             {

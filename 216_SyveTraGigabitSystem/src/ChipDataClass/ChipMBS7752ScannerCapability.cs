@@ -460,13 +460,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     switch (grayDepth)
                     {
                         case 16:
-                            breakUpGclkNum = (int)(16 * 16 * 16);
+                            breakUpGclkNum = 16 * 16 * 16;
                             break;
                         case 15:
-                            breakUpGclkNum = (int)(8 * 16 * 16);
+                            breakUpGclkNum = 8 * 16 * 16;
                             break;
                         case 14:
-                            breakUpGclkNum = (int)(4 * 16 * 16);
+                            breakUpGclkNum = 4 * 16 * 16;
                             break;
                         default:
                             breakUpGclkNum = 512;
@@ -478,13 +478,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     switch (grayDepth)
                     {
                         case 16:
-                            breakUpGclkNum = (int)(8 * 16 * 16);
+                            breakUpGclkNum = 8 * 16 * 16;
                             break;
                         case 15:
-                            breakUpGclkNum = (int)(4 * 16 * 16);
+                            breakUpGclkNum = 4 * 16 * 16;
                             break;
                         case 14:
-                            breakUpGclkNum = (int)(2 * 16 * 16);
+                            breakUpGclkNum = 2 * 16 * 16;
                             break;
                         default:
                             breakUpGclkNum = 256;
@@ -495,13 +495,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     switch (grayDepth)
                     {
                         case 16:
-                            breakUpGclkNum = (int)(4 * 16 * 16);
+                            breakUpGclkNum = 4 * 16 * 16;
                             break;
                         case 15:
-                            breakUpGclkNum = (int)(2 * 16 * 16);
+                            breakUpGclkNum = 2 * 16 * 16;
                             break;
                         case 14:
-                            breakUpGclkNum = (int)(16 * 16);
+                            breakUpGclkNum = 16 * 16;
                             break;
                         default:
                             breakUpGclkNum = 128;
@@ -514,10 +514,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             switch (grayDepth)
             {
                 case 16:
-                    breakUpGclkNum = (int)(2 * 16 * 16);
+                    breakUpGclkNum = 2 * 16 * 16;
                     break;
                 case 15:
-                    breakUpGclkNum = (int)(16 * 16);
+                    breakUpGclkNum = 16 * 16;
                     break;
                 case 14:
                     breakUpGclkNum = 128;

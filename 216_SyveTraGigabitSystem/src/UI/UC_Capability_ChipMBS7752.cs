@@ -313,7 +313,7 @@ namespace SyveTra.GigabitSystem.UI
             // to 4, which runs from "1.0" up to "15.6" MHz. A unit cycle that rounds to a string
             // already listed is dropped, so each entry keeps the largest unit cycle. For example,
             // 64 and 63 both give "1.0" and only 64 is kept.
-            for (int i = (int)divMax; i >= (int)divMin; i--)
+            for (int i = divMax; i >= divMin; i--)
             {
                 float tmpShiftClockValue = 125f / (2 * i);
                 string strClockFreq = tmpShiftClockValue.ToString("f1");
@@ -351,11 +351,11 @@ namespace SyveTra.GigabitSystem.UI
         {
             this.comboBox_M.Items.Clear();
             // Items are boxed ints. UpdateM's Contains and SaveM's (int) cast rely on that type.
-            this.comboBox_M.Items.Add((int)12);
-            this.comboBox_M.Items.Add((int)14);
-            this.comboBox_M.Items.Add((int)16);
-            this.comboBox_M.Items.Add((int)18);
-            this.comboBox_M.Items.Add((int)20);
+            this.comboBox_M.Items.Add(12);
+            this.comboBox_M.Items.Add(14);
+            this.comboBox_M.Items.Add(16);
+            this.comboBox_M.Items.Add(18);
+            this.comboBox_M.Items.Add(20);
         }
         /// <summary>
         /// 初始化并更新使用数据芯片子场数，只有控制器和芯片卡同步解码状态，但是解码不同时才需要使用自身的子场数
@@ -909,7 +909,7 @@ namespace SyveTra.GigabitSystem.UI
                 // The chip property keeps the base depth chosen here. The scan-board depth may be
                 // raised by enhancement afterwards.
                 byte tmpGrayBaseColor = (byte)this.comboBox_GrayDepth.SelectedItem;
-                _scanBdProperty.GrayDepth = (byte)tmpGrayBaseColor;
+                _scanBdProperty.GrayDepth = tmpGrayBaseColor;
 
                 ChipMBS7752RGBVExtendProperty tmpExtendProp = _scanBdProperty.ChipPropey as ChipMBS7752RGBVExtendProperty;
 
