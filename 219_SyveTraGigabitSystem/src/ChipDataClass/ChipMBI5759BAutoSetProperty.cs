@@ -653,13 +653,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ((ChipMBI5759BExtendProperty)scanBdProp.ChipPropey).GrayDepth = scanBdProp.GrayDepth;
             ((ChipMBI5759BExtendProperty)scanBdProp.ChipPropey).ScanType = (byte)scanBdProp.StandardLedModuleProp.ScanType;
             List<byte> SubFieldRefFrom0 = new List<byte>();  //子场刷新来源
-            OEFileCreator.DivideSubFieldNumPerRef(scanBdProp.LowGrayQuery, scanBdProp.GrayRealize, (int)scanBdProp.GrayDepth, scanBdProp.GrayMode,
+            OEFileCreator.DivideSubFieldNumPerRef(scanBdProp.LowGrayQuery, scanBdProp.GrayRealize, scanBdProp.GrayDepth, scanBdProp.GrayMode,
                                                             scanBdProp.SubFields, out SubFieldRefFrom0);
            
             int lightTimePerSubField = param.ChipInfo.ScanBdCap.LightTimePerSubField;    //修改子场有效周期
             // This rewrites the temporary OE table from the current gray realize, low-gray, depth,
             // mode and sub-field values.
-            OEFileCreator.SaveAsOETableFile(ConstValue.TEMP_OE_FILE, scanBdProp.GrayRealize, scanBdProp.LowGrayQuery, (int)scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields); //重生成OE文件
+            OEFileCreator.SaveAsOETableFile(ConstValue.TEMP_OE_FILE, scanBdProp.GrayRealize, scanBdProp.LowGrayQuery, scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields); //重生成OE文件
 
             scanBdProp.TotalUnitNum = feasibleTotalUnitNumPerSubField;
             scanBdProp.LightTime = lightTimePerSubField;

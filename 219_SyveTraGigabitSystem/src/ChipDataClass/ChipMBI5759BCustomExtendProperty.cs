@@ -17,13 +17,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private static ushort _scan5_3 = 0x1483;
         private static ushort _scan8_6 = 0x20e6;
         private static ushort _scan11_9 = 0x2D49;
-        private static ushort _scan14_12 = ((ushort)0x39ac);
-        private static ushort _scan17_15 = ((ushort)0x460f);
-        private static ushort _scan20_18 = ((ushort)0x5272);
-        private static ushort _scan23_21 = ((ushort)0x5ed5);
-        private static ushort _scan26_24 = ((ushort)0x6b38);
-        private static ushort _scan29_27 = ((ushort)0x779b);
-        private static ushort _scan31_30 = ((ushort)0x3fe);
+        private static ushort _scan14_12 = 0x39ac;
+        private static ushort _scan17_15 = 0x460f;
+        private static ushort _scan20_18 = 0x5272;
+        private static ushort _scan23_21 = 0x5ed5;
+        private static ushort _scan26_24 = 0x6b38;
+        private static ushort _scan29_27 = 0x779b;
+        private static ushort _scan31_30 = 0x3fe;
         /// <summary>
         /// Accepts exactly 32 entries, one per byte, and ignores any other length. Entry i goes to
         /// word i / 3 at bit offset (i % 3) * 5. For example, entry 7 goes to word 2, bits 9..5.
@@ -37,7 +37,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     byte bitsIndex = (byte) ((i % 3) * 5);
                     byte endBitsIndex = (byte) (bitsIndex + 4);
-                    this.ScanData[i / 3] = (ushort) UShortOperation.SetBitsValue(this.ScanData[i / 3], endBitsIndex, bitsIndex, (ushort) data[i]);
+                    this.ScanData[i / 3] = this.ScanData[i / 3].SetBitsValue(endBitsIndex, bitsIndex, data[i]);
                 }
             }
         }

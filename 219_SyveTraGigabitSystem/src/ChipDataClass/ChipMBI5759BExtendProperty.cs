@@ -443,7 +443,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // The high address 0x1B00 with low address 0 matches SpecialRegisterAddr,
                     // 0x1B000000.
-                    Address = new ChipCommonData.RegisterAddress(){HightAddress=(ushort)0x1B00,LowAddress=(ushort)0},
+                    Address = new ChipCommonData.RegisterAddress(){HightAddress=0x1B00,LowAddress=0},
                     RegisterData = specialData,
                     RegisterType =RegisterGroupType.Special
                 }
@@ -458,7 +458,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 new ScanParamRegisterReadCmd()
                 {
                     ReadParamDataLength =SpecialDataLen,
-                    Address=new ChipCommonData.RegisterAddress(){HightAddress=0x1B00,LowAddress=(ushort)0}
+                    Address=new ChipCommonData.RegisterAddress(){HightAddress=0x1B00,LowAddress=0}
                 }
             };
             return null;

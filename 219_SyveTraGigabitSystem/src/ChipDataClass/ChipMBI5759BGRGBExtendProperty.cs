@@ -103,19 +103,19 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.Global1_Register3 = (ushort) UShortOperation.SetBitsValue(this.Global1_Register3, 13, 12, (ushort) value);
+                this.Global1_Register3 = this.Global1_Register3.SetBitsValue(13, 12, value);
                 // Mode 0 sets bit 15 of Global2_Register3 and bit 10 of Global3_Register2. Any
                 // other mode clears both bits. These companion bits are always rewritten on each
                 // set, so they follow the chosen mode.
                 if (value == 0)
                 {
-                    this.Global2_Register3 = (ushort) UShortOperation.SetBitsValue(this.Global2_Register3, 15, 15, 1);
-                    this.Global3_Register2 = (ushort) UShortOperation.SetBitsValue(this.Global3_Register2, 10, 10, 1);
+                    this.Global2_Register3 = this.Global2_Register3.SetBitsValue(15, 15, 1);
+                    this.Global3_Register2 = this.Global3_Register2.SetBitsValue(10, 10, 1);
                 }
                 else
                 {
-                    this.Global2_Register3 = (ushort) UShortOperation.SetBitsValue(this.Global2_Register3, 15, 15, 0);
-                    this.Global3_Register2 = (ushort) UShortOperation.SetBitsValue(this.Global3_Register2, 10, 10, 0);
+                    this.Global2_Register3 = this.Global2_Register3.SetBitsValue(15, 15, 0);
+                    this.Global3_Register2 = this.Global3_Register2.SetBitsValue(10, 10, 0);
                 }
             }
         }
@@ -150,11 +150,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                if (((byte) value) > 4)
+                if (value > 4)
                 {
                     value = 4;
                 }
-                this.Global3_Register2 = (ushort) UShortOperation.SetBitsValue(this.Global3_Register2, 4, 2, (ushort) value);
+                this.Global3_Register2 = this.Global3_Register2.SetBitsValue(4, 2, value);
             }
         }
 
@@ -169,7 +169,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.Global1_Register1 = (ushort) UShortOperation.SetBitsValue(this.Global1_Register1, 13, 13, (ushort) (value ? 1 : 0));
+                this.Global1_Register1 = this.Global1_Register1.SetBitsValue(13, 13, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -189,12 +189,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     value = 3;
                 }
-                this.Global1_Register2 = (ushort) UShortOperation.SetBitsValue(this.Global1_Register2, 9, 0, (ushort) value);
+                this.Global1_Register2 = this.Global1_Register2.SetBitsValue(9, 0, (ushort)value);
                 // Also overwrites the LineTime field with half the blanking time, using integer
                 // division. For example, setting 10 stores 5 as the line time, and setting 1 is
                 // raised to 3, which gives a line time of 1. Set LineTime after this property if
                 // it must keep its own value.
-                this.Global2_Register2 = (ushort) UShortOperation.SetBitsValue(this.Global2_Register2, 9, 0, (ushort) (value / 2));
+                this.Global2_Register2 = this.Global2_Register2.SetBitsValue(9, 0, (ushort)(value / 2));
             }
         }
 
@@ -210,7 +210,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.Global2_Register2 = (ushort) UShortOperation.SetBitsValue(this.Global2_Register2, 9, 0, (ushort) ((value < 3) ? 3 : value));
+                this.Global2_Register2 = this.Global2_Register2.SetBitsValue(9, 0, (ushort)((value < 3) ? 3 : value));
             }
         }
 
@@ -226,7 +226,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.Global1_Register3 = (ushort) UShortOperation.SetBitsValue(this.Global1_Register3, 9, 0, (ushort) ((value < 3) ? 3 : value));
+                this.Global1_Register3 = this.Global1_Register3.SetBitsValue(9, 0, (ushort)((value < 3) ? 3 : value));
             }
         }
 
@@ -242,7 +242,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.R1_Register1 = (ushort) UShortOperation.SetBitsValue(this.R1_Register1, 5, 0, (ushort) value);
+                this.R1_Register1 = this.R1_Register1.SetBitsValue(5, 0, value);
             }
         }
 
@@ -254,7 +254,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.G1_Register1 = (ushort) UShortOperation.SetBitsValue(this.G1_Register1, 5, 0, (ushort) value);
+                this.G1_Register1 = this.G1_Register1.SetBitsValue(5, 0, value);
             }
         }
 
@@ -266,7 +266,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.B1_Register1 = (ushort) UShortOperation.SetBitsValue(this.B1_Register1, 5, 0, (ushort) value);
+                this.B1_Register1 = this.B1_Register1.SetBitsValue(5, 0, value);
             }
         }
 
@@ -282,7 +282,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.R1_Register1 = (ushort) UShortOperation.SetBitsValue(this.R1_Register1, 7, 6, (ushort) (byte) (value - 1));
+                this.R1_Register1 = this.R1_Register1.SetBitsValue(7, 6, (byte)(value - 1));
             }
         }
 
@@ -294,7 +294,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.G1_Register1 = (ushort) UShortOperation.SetBitsValue(this.G1_Register1, 7, 6, (ushort) (byte) (value - 1));
+                this.G1_Register1 = this.G1_Register1.SetBitsValue(7, 6, (byte)(value - 1));
             }
         }
 
@@ -306,7 +306,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.B1_Register1 = (ushort) UShortOperation.SetBitsValue(this.B1_Register1, 7, 6, (ushort) (byte) (value - 1));
+                this.B1_Register1 = this.B1_Register1.SetBitsValue(7, 6, (byte)(value - 1));
             }
         }
 
@@ -321,7 +321,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.R1_Register1 = (ushort) UShortOperation.SetBitsValue(this.R1_Register1, 13, 12, (ushort) (byte) (value - 1));
+                this.R1_Register1 = this.R1_Register1.SetBitsValue(13, 12, (byte)(value - 1));
             }
         }
 
@@ -333,7 +333,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.G1_Register1 = (ushort) UShortOperation.SetBitsValue(this.G1_Register1, 13, 12, (ushort) (byte) (value - 1));
+                this.G1_Register1 = this.G1_Register1.SetBitsValue(13, 12, (byte)(value - 1));
             }
         }
 
@@ -345,7 +345,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.B1_Register1 = (ushort) UShortOperation.SetBitsValue(this.B1_Register1, 13, 12, (ushort) (byte) (value - 1));
+                this.B1_Register1 = this.B1_Register1.SetBitsValue(13, 12, (byte)(value - 1));
             }
         }
 
@@ -361,7 +361,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.R2_Register1 = (ushort) UShortOperation.SetBitsValue(this.R2_Register1, 8, 2, (ushort) value);
+                this.R2_Register1 = this.R2_Register1.SetBitsValue(8, 2, value);
             }
         }
 
@@ -373,7 +373,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.G2_Register1 = (ushort) UShortOperation.SetBitsValue(this.G2_Register1, 8, 2, (ushort) value);
+                this.G2_Register1 = this.G2_Register1.SetBitsValue(8, 2, value);
             }
         }
 
@@ -385,7 +385,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.B2_Register1 = (ushort) UShortOperation.SetBitsValue(this.B2_Register1, 8, 2, (ushort) value);
+                this.B2_Register1 = this.B2_Register1.SetBitsValue(8, 2, value);
             }
         }
         /// <summary>

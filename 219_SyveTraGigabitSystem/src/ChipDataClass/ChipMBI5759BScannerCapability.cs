@@ -286,7 +286,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // The field period is in milliseconds, for example 1000 / 60 Hz gives about 16.67 ms.
             // A vsFreq of zero gives infinity here, not an exception.
-            _fieldPeriod = (float)1000 / (float)vsFreq;
+            _fieldPeriod = 1000 / (float)vsFreq;
             _scanCount = scanCnt;
             _dclkUnitCycle = dclkUnitCycle;
             _gclkUnitCycle = gclkUnitCycle;
@@ -400,7 +400,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // blanking units subtracted.
                 _totalGclkUintNumPerScan = (int)((tilSingGclkTime - 2 * (_m2TranCntNum + 1)) / _gclkUnitCycle - _blackingTime); //公式
 
-                _gclkNumPerRef = (int)_refNumPerVs * PartIdx;
+                _gclkNumPerRef = _refNumPerVs * PartIdx;
 
                 //逐点用
                 Single_max = 10 * _dclkUnitCycle + _gclkUnitCycle + 3 * (_m2TranCntNum + 1);
@@ -419,7 +419,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // This is the share of the field that is not idle, times the output divide factor,
             // divided by the GCLK units in each scan. A sum of zero here makes the result infinite
             // or NaN.
-            this._brightEfficiency = ((_fieldPeriod - 0.1f) / _fieldPeriod) * (float)outPutDividenFactor / (_totalGclkUintNumPerScan + _blackingTime);              
+            this._brightEfficiency = ((_fieldPeriod - 0.1f) / _fieldPeriod) * outPutDividenFactor / (_totalGclkUintNumPerScan + _blackingTime);              
 
             // GclkNumPerScan is written back for both static and scanning drive.
             _scanBdProperty.GclkNumPerScan = (ushort)PartNumPerRow;            
@@ -498,7 +498,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 _totalGclkUintNumPerScan = (int)((subFieldTime - Single_max - LPTime * ConphaseTime) / G - _blackingTime); //公式
 
-                _gclkNumPerRef = (int)_refNumPerVs * PartIdx;
+                _gclkNumPerRef = _refNumPerVs * PartIdx;
 
                 //逐点用一场内，(LP间的消隐消间隔+间隔组合)*(逐点数量）+公式
                 Single_max = 10 * _dclkUnitCycle + _gclkUnitCycle + 3 * (_m2TranCntNum + 1);
@@ -507,7 +507,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // come out lower than 3 or negative.
                 _m2TranCntNum = (int)((subFieldTime - Single_max - LPTime) / (_scanCount * _refNumPerVs * 2 + _refNumPerVs) - 1);
             }
-            this._brightEfficiency = ((_fieldPeriod - 0.1f) / _fieldPeriod) * (float)outPutDividenFactor / (_totalGclkUintNumPerScan + _blackingTime);              
+            this._brightEfficiency = ((_fieldPeriod - 0.1f) / _fieldPeriod) * outPutDividenFactor / (_totalGclkUintNumPerScan + _blackingTime);              
 
             _scanBdProperty.GclkNumPerScan = (ushort)PartNumPerRow;
         }

@@ -75,13 +75,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // All three colours get the same computed curve. Only the last result is kept,
                     // and it is copied into every colour table.
                     ret = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, (double)(gammaValue / 10f),
-                        (int)scanBoardProp.GrayDepth, 1.0d, noBuDing, dontfit, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                        scanBoardProp.GrayDepth, 1.0d, noBuDing, dontfit, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
 
                     ret = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, (double)(gammaValue / 10f),
-                        (int)scanBoardProp.GrayDepth, 1.0d, noBuDing, dontfit, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                        scanBoardProp.GrayDepth, 1.0d, noBuDing, dontfit, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
 
                     ret = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, (double)(gammaValue / 10f),
-                        (int)scanBoardProp.GrayDepth, 1.0d, noBuDing, dontfit, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                        scanBoardProp.GrayDepth, 1.0d, noBuDing, dontfit, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
 
                     // Array.Copy needs the existing tables to be at least ret.Length long. It
                     // throws if a table is null or too short.

@@ -190,7 +190,7 @@ namespace SyveTra.GigabitSystem.UI
 			float fBrightEfficiency = _chipInfo.ScanBdCap.BrightEfficiency >= 0 ? _chipInfo.ScanBdCap.BrightEfficiency : 0;
 
 			//设置刷新率
-			numTextBox_RefreshRate.Text = ((int)_scanBdProperty.RefNumPerVs * (int)_senderProperty.FieldRate).ToString();
+			numTextBox_RefreshRate.Text = (_scanBdProperty.RefNumPerVs * (int)_senderProperty.FieldRate).ToString();
 
 			ScanBdProperty.SubFields = (_scanBdProperty.ChipPropey as ChipMBI5759BExtendProperty).subField;
 
@@ -575,7 +575,7 @@ namespace SyveTra.GigabitSystem.UI
 			int nIndex = 1;
 			if ((_scanBdProperty.ChipPropey as ChipMBI5759BExtendProperty) != null)
 			{
-				nIndex = (int)(_scanBdProperty.ChipPropey as ChipMBI5759BExtendProperty).subField;
+				nIndex = (_scanBdProperty.ChipPropey as ChipMBI5759BExtendProperty).subField;
 			}
 
 			// Items are boxed ints, so subField values other than 1 or 2 select the first item.

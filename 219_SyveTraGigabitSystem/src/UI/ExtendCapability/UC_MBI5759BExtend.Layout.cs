@@ -1347,8 +1347,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 			// 
 			// groupBox_Gain
 			// 
-			this.groupBox_Gain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+			this.groupBox_Gain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
 			this.groupBox_Gain.Controls.Add(this.checkBox_GainSynchronous);
 			this.groupBox_Gain.Controls.Add(this.crystalButton_DefaultCurrent);
 			this.groupBox_Gain.Controls.Add(this.label_BGainUnit);
@@ -1385,7 +1385,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 			// 
 			// crystalButton_DefaultCurrent
 			// 
-			this.crystalButton_DefaultCurrent.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.crystalButton_DefaultCurrent.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
 			this.crystalButton_DefaultCurrent.AutoEllipsis = true;
 			this.crystalButton_DefaultCurrent.BackColor = System.Drawing.Color.DodgerBlue;
 			this.crystalButton_DefaultCurrent.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -1408,7 +1408,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 			// 
 			// label_BGainUnit
 			// 
-			this.label_BGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.label_BGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
 			this.label_BGainUnit.AutoSize = true;
 			this.label_BGainUnit.Location = new System.Drawing.Point(662, 83);
 			this.label_BGainUnit.Name = "label_BGainUnit";
@@ -1418,7 +1418,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 			// 
 			// label_GGainUnit
 			// 
-			this.label_GGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.label_GGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
 			this.label_GGainUnit.AutoSize = true;
 			this.label_GGainUnit.Location = new System.Drawing.Point(662, 55);
 			this.label_GGainUnit.Name = "label_GGainUnit";
@@ -1428,7 +1428,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 			// 
 			// label_RGainUnit
 			// 
-			this.label_RGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.label_RGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
 			this.label_RGainUnit.AutoSize = true;
 			this.label_RGainUnit.Location = new System.Drawing.Point(662, 23);
 			this.label_RGainUnit.Name = "label_RGainUnit";
@@ -1438,7 +1438,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 			// 
 			// floatNumberTextbox_BlueGain
 			// 
-			this.floatNumberTextbox_BlueGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.floatNumberTextbox_BlueGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
 			this.floatNumberTextbox_BlueGain.Location = new System.Drawing.Point(607, 78);
 			this.floatNumberTextbox_BlueGain.Name = "floatNumberTextbox_BlueGain";
 			this.floatNumberTextbox_BlueGain.Size = new System.Drawing.Size(50, 21);
@@ -1449,7 +1449,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 			// 
 			// floatNumberTextbox_GreenGain
 			// 
-			this.floatNumberTextbox_GreenGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.floatNumberTextbox_GreenGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
 			this.floatNumberTextbox_GreenGain.Location = new System.Drawing.Point(606, 49);
 			this.floatNumberTextbox_GreenGain.Name = "floatNumberTextbox_GreenGain";
 			this.floatNumberTextbox_GreenGain.Size = new System.Drawing.Size(50, 21);
@@ -1460,7 +1460,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 			// 
 			// floatNumberTextbox_RedGain
 			// 
-			this.floatNumberTextbox_RedGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.floatNumberTextbox_RedGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
 			this.floatNumberTextbox_RedGain.Location = new System.Drawing.Point(607, 21);
 			this.floatNumberTextbox_RedGain.Name = "floatNumberTextbox_RedGain";
 			this.floatNumberTextbox_RedGain.Size = new System.Drawing.Size(50, 21);
@@ -1504,8 +1504,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 			// 
 			// hScrollBar_BGain
 			// 
-			this.hScrollBar_BGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+			this.hScrollBar_BGain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
 			this.hScrollBar_BGain.LargeChange = 1;
 			this.hScrollBar_BGain.Location = new System.Drawing.Point(40, 78);
 			this.hScrollBar_BGain.Maximum = 127;
@@ -1517,8 +1517,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 			// 
 			// hScrollBar_GGain
 			// 
-			this.hScrollBar_GGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+			this.hScrollBar_GGain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
 			this.hScrollBar_GGain.LargeChange = 1;
 			this.hScrollBar_GGain.Location = new System.Drawing.Point(40, 50);
 			this.hScrollBar_GGain.Maximum = 127;
@@ -1530,8 +1530,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 			// 
 			// hScrollBar_RGain
 			// 
-			this.hScrollBar_RGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+			this.hScrollBar_RGain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
 			this.hScrollBar_RGain.LargeChange = 1;
 			this.hScrollBar_RGain.Location = new System.Drawing.Point(40, 20);
 			this.hScrollBar_RGain.Maximum = 127;

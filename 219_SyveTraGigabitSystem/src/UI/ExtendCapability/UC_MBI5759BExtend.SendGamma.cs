@@ -224,7 +224,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 // Register 0x02000168 gets 5 when DLL mode is on and a single zero byte when it is
                 // off.
-                SendRegDataToHW(0x02000168u, new byte[] { (byte)5 }, "");
+                SendRegDataToHW(0x02000168u, new byte[] { 5 }, "");
             }
             else
             {
@@ -271,14 +271,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 // SendSynchronizeCmd uses.
                 modeType[0] = (byte)(_extendProperty.IsAdvancedMode ? 1 : 0);
                 PackageRequestWriteData setSimpleOrAdvancedMode = new PackageRequestWriteData(this.SelectedPortName,
-                    (byte)254,
+                    254,
                     SystemAddress.SENDER_BROADCAST_ADDRESS,
-                    (byte)1,
+                    1,
                     SystemAddress.PORT_BROADCAST_ADDRESS,
                     SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-                    (ushort)512,
-                    (ushort)147,
-                    (byte)0,
+                    512,
+                    147,
+                    0,
                     CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                     "SendScannerParams6", false, modeType, modeType.Length, null, null);
 
@@ -452,14 +452,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // The 32-bit address is split into a high 16-bit word and a low 16-bit word. For
             // example, 0x1B000000 becomes 0x1B00 and 0x0000.
             PackageRequestWriteData packReq = new PackageRequestWriteData(this.SelectedPortName,
-                (byte)254,
+                254,
                 SystemAddress.SENDER_BROADCAST_ADDRESS,
-                (byte)1,
+                1,
                 SystemAddress.PORT_BROADCAST_ADDRESS,
                 SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                 (ushort)(address >> 16),
                 (ushort)(address),
-                (byte)0,
+                0,
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 null, false, data, data.Length, null, (object sender, Message.Common.CompletePackageRequestEventArgs obj) =>
                 {

@@ -461,9 +461,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 
             // The scroll bars are set straight from the stored gains; a gain outside a scroll
             // bar's Minimum..Maximum makes Value throw.
-            hScrollBar_RGain.Value = (int)this._extendProperty.GRGBExtendProperty.RedGain;
-            hScrollBar_GGain.Value = (int)this._extendProperty.GRGBExtendProperty.GreenGain;
-            hScrollBar_BGain.Value = (int)this._extendProperty.GRGBExtendProperty.BlueGain;
+            hScrollBar_RGain.Value = _extendProperty.GRGBExtendProperty.RedGain;
+            hScrollBar_GGain.Value = _extendProperty.GRGBExtendProperty.GreenGain;
+            hScrollBar_BGain.Value = _extendProperty.GRGBExtendProperty.BlueGain;
 
             // The scroll handlers are called by hand with null arguments so the gain text boxes
             // and send values follow the bar positions; setting Value in code does not raise
