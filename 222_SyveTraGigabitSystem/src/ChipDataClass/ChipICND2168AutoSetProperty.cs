@@ -135,8 +135,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.StandardLedModuleProp.ScreenDriveType = _drvMode;
             scanBdProp.DclkHighRatio = 50;
             scanBdProp.StandardLedModuleProp.DataDirectType = DataDirectionType.DATADIRECT_LEFTTORIGHT;//数据方向为从左向右
-            scanBdProp.StandardLedModuleProp.ModulePixelCols = (ushort)pixColsInMod;
-            scanBdProp.StandardLedModuleProp.ModulePixelRows = (ushort)pixRowsInMod;
+            scanBdProp.StandardLedModuleProp.ModulePixelCols = pixColsInMod;
+            scanBdProp.StandardLedModuleProp.ModulePixelRows = pixRowsInMod;
             scanBdProp.StandardLedModuleProp.ScanType = ScanType.SCANTYPE_SIXTEEN;
             scanBdProp.StandardLedModuleProp.DecType = decType;
             // Only the dual serial driver decode type gets these line-blank and start-scan values.
@@ -258,8 +258,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     scanBdProp.ColorMatrix[i] = 0;
                 }
             }
-            ushort AsynRedThreshold = (ushort)0;
-            ushort AsynRedAttenuationmode = (ushort)1883;
+            ushort AsynRedThreshold = 0;
+            ushort AsynRedAttenuationmode = 1883;
             scanBdProp.RedNoCorrectionThreshold = AsynRedThreshold;
             scanBdProp.GreenNoCorrectionThreshold = AsynRedThreshold;
             scanBdProp.BlueNoCorrectionThreshold = AsynRedThreshold;
@@ -436,10 +436,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.LogicalDataGroupNum = CustomTransform.RealDataGroupToLogical(scanBdProp);
 
             //几扫类型
-            scanBdProp.StandardLedModuleProp.ScanType = (ScanType)param.ScanType;
+            scanBdProp.StandardLedModuleProp.ScanType = param.ScanType;
             if (scanBdProp.ChipPropey is ChipICND2168RGBVExtendProperty)
             {
-                (scanBdProp.ChipPropey as ChipICND2168RGBVExtendProperty).ScanType = (ScanType)param.ScanType;
+                (scanBdProp.ChipPropey as ChipICND2168RGBVExtendProperty).ScanType = param.ScanType;
             }
             return true;
         }
@@ -447,7 +447,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override bool FileEndAutoStepScanTypeScanBoardPropContent(AutoSetParam param, ref ScanBoardProperty scanBdProp)
         {
             SmartSetMode smartSetModeType = param.SmartSetMode;
-            byte nAddrExtend = (byte)param.AddrExtend;
+            byte nAddrExtend = param.AddrExtend;
             scanBdProp.AddrExtend = nAddrExtend;
             // The blank time is recomputed only for serial decode types. It uses the scan type and
             // repeat count already stored on scanBdProp, so the scan type step has to run first.
@@ -565,7 +565,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int defaultTime = 25;
             if (CustomTransform.IsSerialDecode(decodeType))
             {
-                defaultTime = (int)CustomTransform.GetSerialDecodeDefalutBlankTime(scanType, repeatTimes);
+                defaultTime = CustomTransform.GetSerialDecodeDefalutBlankTime(scanType, repeatTimes);
                 // The serial decode blank time is never allowed below 25 units.
                 defaultTime = Math.Max(defaultTime, 25);
             }

@@ -191,7 +191,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[19] = UShortOperation.SetBitsValue(RegValue[19], 4, 3, (ushort)value);
+                RegValue[19] = UShortOperation.SetBitsValue(RegValue[19], 4, 3, value);
             }
         }
 
@@ -207,7 +207,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 4, 0, (ushort)value);
+                RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 4, 0, value);
             }
         }
 
@@ -238,7 +238,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[36] = UShortOperation.SetBitsValue(RegValue[36], 5, 1, (ushort)value);
+                RegValue[36] = UShortOperation.SetBitsValue(RegValue[36], 5, 1, value);
             }
         }
 
@@ -289,7 +289,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[17] = UShortOperation.SetBitsValue(RegValue[17], 4, 3, (ushort)value);
+                RegValue[17] = UShortOperation.SetBitsValue(RegValue[17], 4, 3, value);
             }
         }
 
@@ -341,7 +341,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[6] = UShortOperation.SetBitsValue(RegValue[6], 7, 0, (ushort)value);
+                RegValue[6] = UShortOperation.SetBitsValue(RegValue[6], 7, 0, value);
             }
         }
 
@@ -373,7 +373,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[25] = UShortOperation.SetBitsValue(RegValue[25], 4, 0, (ushort)value);
+                RegValue[25] = UShortOperation.SetBitsValue(RegValue[25], 4, 0, value);
             }
         }
 
@@ -406,7 +406,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[18] = UShortOperation.SetBitsValue(RegValue[18], 7, 6, (ushort)value);
+                RegValue[18] = UShortOperation.SetBitsValue(RegValue[18], 7, 6, value);
             }
         }
 
@@ -436,7 +436,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[22] = UShortOperation.SetBitsValue(RegValue[22], 3, 2, (ushort)value);
+                RegValue[22] = UShortOperation.SetBitsValue(RegValue[22], 3, 2, value);
             }
         }
 
@@ -567,9 +567,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 Byte FirstBitValue = (Byte)(value == 0 ? 0 : 1);
                 Byte ThirdBitValue = (Byte)(value == 2 ? 1 : 0);
 
-                RegValue[13] = UShortOperation.SetBitsValue(RegValue[13], 2, 2, (ushort)FirstBitValue);
-                RegValue[13] = UShortOperation.SetBitsValue(RegValue[13], 4, 4, (ushort)FirstBitValue);
-                RegValue[28] = UShortOperation.SetBitsValue(RegValue[28], 7, 7, (ushort)ThirdBitValue);
+                RegValue[13] = UShortOperation.SetBitsValue(RegValue[13], 2, 2, FirstBitValue);
+                RegValue[13] = UShortOperation.SetBitsValue(RegValue[13], 4, 4, FirstBitValue);
+                RegValue[28] = UShortOperation.SetBitsValue(RegValue[28], 7, 7, ThirdBitValue);
             }
         }
 
@@ -637,7 +637,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[3] = UShortOperation.SetBitsValue(RegValue[3], 4, 0, (ushort)value);
+                RegValue[3] = UShortOperation.SetBitsValue(RegValue[3], 4, 0, value);
             }
         }
 
@@ -649,7 +649,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[2] = UShortOperation.SetBitsValue(RegValue[2], 4, 0, (ushort)value);
+                RegValue[2] = UShortOperation.SetBitsValue(RegValue[2], 4, 0, value);
             }
         }
 
@@ -663,7 +663,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[4] = UShortOperation.SetBitsValue(RegValue[4], 1, 0, (ushort)SetN(value));
+                RegValue[4] = UShortOperation.SetBitsValue(RegValue[4], 1, 0, SetN(value));
             }
         }
 

@@ -172,11 +172,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // Red register 5, bits 7..0, times 4. With the default 0x0720 this gives 0x20 × 4
                 // = 128.
-                contentNum = (int)(
+                contentNum =
                     ((ChipICND2168RGBVExtendProperty)scanPop.ChipPropey).RedProperty.RegValue[5]
-                    .GetBitsValue(7, 0) * 4);
+                    .GetBitsValue(7, 0) * 4;
                 // DCLK_NUM = CFGR1寄存相对应bit位+1
-                dclkNum = ((int)((ChipICND2168RGBVExtendProperty)scanPop.ChipPropey).RedProperty.RegValue[1].GetBitsValue(6, 0) + 1);
+                dclkNum = (((ChipICND2168RGBVExtendProperty)scanPop.ChipPropey).RedProperty.RegValue[1].GetBitsValue(6, 0) + 1);
             }
 
             //根据芯片规则，该数值会对消影消残像/反峰优化有影响，目前提取Red通道灰度等级实现效果，另需芯片提供灰度相关技术问题支持

@@ -235,7 +235,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // and FractionalFrequencyProEn, so each setter changes only its own bit.
                 return VRedProperty.RegValue[0].GetBitsValue(0, 0) == 1;
             }
-            set { VRedProperty.RegValue[0] = (ushort)(VRedProperty.RegValue[0].SetBitsValue(0, 0, (byte)(value ? 1 : 0))); }
+            set { VRedProperty.RegValue[0] = VRedProperty.RegValue[0].SetBitsValue(0, 0, (byte)(value ? 1 : 0)); }
         }
 
 
@@ -539,11 +539,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // (i − 43) × 0.0156, so step 86 gives 0.6708 and step 171 gives 1.9968.
                 if (i <= 85)
                 {
-                    mapping.CurrentGain = (float)(0.2f + i * 0.00525f);
+                    mapping.CurrentGain = 0.2f + i * 0.00525f;
                 }
                 else
                 {
-                    mapping.CurrentGain = (float)((i + 21 - 64) * 0.0156f);
+                    mapping.CurrentGain = (i + 21 - 64) * 0.0156f;
                 }
                 stepInfo.GainStepMapping.Add(i, mapping);
             }

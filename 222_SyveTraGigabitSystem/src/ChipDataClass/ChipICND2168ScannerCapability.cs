@@ -313,7 +313,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Integer division drops partial modules, e.g. a 250 px wide cabinet of 64 px modules
             // counts 3 modules before multiplying by the point-table size.
             return (
-                (int)(
+                (
                     (directionType == DataDirectionType.LineData) ?
             (cabinetRealWidth / modWidth) :
             (cabinetRealHeight / modHeight))
@@ -332,7 +332,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (scanBoardProp.ChipPropey is ChipICND2168RGBVExtendProperty)
                 {
                     int refNumPerVs = scanBoardProp.RefNumPerVs;
-                    int gclkNumPerRef = (int)(scanBoardProp.ChipPropey as ChipICND2168RGBVExtendProperty).RedProperty.GclkNumber * 4;
+                    int gclkNumPerRef = (scanBoardProp.ChipPropey as ChipICND2168RGBVExtendProperty).RedProperty.GclkNumber * 4;
 
                     return refNumPerVs * gclkNumPerRef;
                 }
@@ -354,7 +354,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // upd is the ratio of the second IC clock to the IC pixel clock; a zero M or N
                     // gives an infinite ratio, and the result then truncates to 0.
-                    upd = ((float)extendProp.GclkFreqP / (float)(extendProp.GclkFreqM * extendProp.GclkFreqN));//第二刷IC时钟 / IC像素时钟
+                    upd = (extendProp.GclkFreqP / (float)(extendProp.GclkFreqM * extendProp.GclkFreqN));//第二刷IC时钟 / IC像素时钟
                     int gn = UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[8], 4, 0) * 2;
                     g1 = UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[5], 7, 0) * 4;          //T1-时钟个数
                     g2 = UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[9], 5, 4);                      //T2-时钟个数
@@ -389,7 +389,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 try
                 {
-                    upd = ((float)extendProp.GclkFreqP / (float)(extendProp.GclkFreqM * extendProp.GclkFreqN));//第二刷IC时钟 / IC像素时钟
+                    upd = (extendProp.GclkFreqP / (float)(extendProp.GclkFreqM * extendProp.GclkFreqN));//第二刷IC时钟 / IC像素时钟
                     g1 = UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[5], 7, 0) * 4; //T1-时钟个数
                     g2 = UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[9], 5, 4);                   //T2-时钟个数
                     int result = (int)((g1 + g2) / upd);
@@ -436,7 +436,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (_scanCount == 1)
             {
                 //静态驱动亮度较强需要插黑
-                _blackingTime = (int)BLACKTIME_STATIC;
+                _blackingTime = BLACKTIME_STATIC;
                 // Static drive (one scan colour) forces a single row-select pulse per frame, but
                 // CaculateAllParameters then overwrites refNumPerVs with its own result.
                 refNumPerVs = _refNumPerVs = 1;

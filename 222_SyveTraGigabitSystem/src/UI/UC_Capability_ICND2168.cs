@@ -207,7 +207,7 @@ namespace SyveTra.GigabitSystem.UI
                     // The grayscale clock shown is the data clock times P/(M*N), kept to two
                     // decimals. For example, 7.81 MHz with P=2, M=1, N=1 shows 15.62. GCLKRate is
                     // then set equal to DclkUnitCycle.
-                    this.textBox_gclkFreq.Text = (float.Parse(this.comboBox_ShiftClock.SelectedItem.ToString()) * ((float)_scanBdProperty.GclkFreqP / ((float)(_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN)))).ToString("f2");
+                    this.textBox_gclkFreq.Text = (float.Parse(this.comboBox_ShiftClock.SelectedItem.ToString()) * (_scanBdProperty.GclkFreqP / ((float)(_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN)))).ToString("f2");
                     this._scanBdProperty.GCLKRate = this._scanBdProperty.DclkUnitCycle;
                 }
                 //PWM芯片不需要理会刷新率，但新的算法——仍然需要参考该信息
@@ -563,7 +563,7 @@ namespace SyveTra.GigabitSystem.UI
                 // ClkAndPhase must already be set.
                 if (!findValue)
                 {
-                    float hz = (float)(_clkAndPhase.Clock) / (float)_scanBdProperty.DclkUnitCycle;
+                    float hz = _clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
                     this.comboBox_ShiftClock.Text = hz.ToString("f2");
                     SetParametesValid(SBCapNameType.DclkHz, this.comboBox_ShiftClock, false);
                 }

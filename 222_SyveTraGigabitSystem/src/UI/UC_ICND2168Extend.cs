@@ -933,7 +933,7 @@ namespace SyveTra.GigabitSystem.UI
             ushort addr2 = (ushort)(dataAddr);
             //写控制卡的寄存器数据。
             var sendDataRequestWrite = new Nova.Message.Common.PackageRequestWriteData(SelectedPortName,
-                (byte)0xFE, (byte)0xFF, 1, (byte)0xFF, (ushort)0xFFFF, addr1,
+                0xFE, 0xFF, 1, 0xFF, 0xFFFF, addr1,
                 addr2, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, false,
                 data, data.Length, null,
                 CompleteRequestSendExtendData);
