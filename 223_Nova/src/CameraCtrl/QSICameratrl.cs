@@ -416,7 +416,7 @@ namespace CameraCtrl
                     {
                         // Devices are addressed by serial number, so the index only selects a
                         // position in the current serial list.
-                        string serial = (string)(_currentCamera.QSISerialNumbers.GetValue((int)index));
+                        string serial = (string)(_currentCamera.QSISerialNumbers.GetValue(index));
                         // The device must be selected before Connected is set to true. Otherwise
                         // the connection goes to whatever device the library had selected before.
                         _currentCamera.QSISelectedDevice = serial;//这句话和连接语句的顺序决定成败！

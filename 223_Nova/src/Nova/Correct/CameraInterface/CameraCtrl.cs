@@ -730,7 +730,7 @@ namespace Nova.Correct.CameraInterface
             {
                 // Assembles the 4 bytes as little-endian. For example {80,0,0,0} gives 80, which
                 // ChangeToAv turns into "22". Any other size leaves 0, which also maps to "22".
-                iData = (uint)data[0] + (uint)data[1] * 256 + (uint)data[2] * 65536 + (uint)data[3] * 16777216;
+                iData = data[0] + (uint)data[1] * 256 + (uint)data[2] * 65536 + (uint)data[3] * 16777216;
             }
             _av = ChangeToAv((int)iData).ToString();
             return _av;
@@ -796,7 +796,7 @@ namespace Nova.Correct.CameraInterface
             {
                 // Little-endian assembly, as in GetCameraAv. An unmapped or zero code turns into
                 // "-1" through ChangeCameraTv.
-                iData = (uint)data[0] + (uint)data[1] * 256 + (uint)data[2] * 65536 + (uint)data[3] * 16777216;
+                iData = data[0] + (uint)data[1] * 256 + (uint)data[2] * 65536 + (uint)data[3] * 16777216;
             }
             _tv = ChangeCameraTv((int)iData).ToString();
             return _tv;
@@ -860,7 +860,7 @@ namespace Nova.Correct.CameraInterface
             {
                 // Little-endian assembly, as in GetCameraAv. An unmapped code turns into "-1"
                 // through ChangeISO.
-                iData = (uint)data[0] + (uint)data[1] * 256 + (uint)data[2] * 65536 + (uint)data[3] * 16777216;
+                iData = data[0] + (uint)data[1] * 256 + (uint)data[2] * 65536 + (uint)data[3] * 16777216;
             }
             _iso = ChangeISO((int)iData).ToString();
             return _iso;
@@ -1569,7 +1569,7 @@ namespace Nova.Correct.CameraInterface
             if (inEvent == EDSDK.StateEvent_WillSoonShutDown)
             {
                 ErrMessageWrite.OutputErrorString("--------------相机电池电量不足----" + inParameter);
-                OnWillSoonShutDown(new WillSoonShutDownEventArgs((float)inParameter));
+                OnWillSoonShutDown(new WillSoonShutDownEventArgs(inParameter));
             }
             return EDSDK.EDS_ERR_OK;
         }
@@ -1721,7 +1721,7 @@ namespace Nova.Correct.CameraInterface
             object objLarge_Fine = 6557455;
             // The value is checked by reading it back: byte 2 of the stored property must be 100,
             // or initialisation returns 1.
-            err = EDSDKLib.EDSDK.EdsSetPropertyData(camera, EDSDKLib.EDSDK.PropID_ImageQuality, 0, temp, (object)6618895);
+            err = EDSDKLib.EDSDK.EdsSetPropertyData(camera, EDSDKLib.EDSDK.PropID_ImageQuality, 0, temp, 6618895);
             if (err != EDSDKLib.EDSDK.EDS_ERR_OK)
             {
                 return 1;
@@ -2599,7 +2599,7 @@ namespace Nova.Correct.CameraInterface
                     {
                         IsLiveViewOn = false;
                         ErrMessageWrite.OutputErrorString("------退出实时拍摄");
-                        SetSetting(EDSDKLib.EDSDK.PropID_Evf_OutputDevice, ((uint)0));
+                        SetSetting(EDSDKLib.EDSDK.PropID_Evf_OutputDevice, 0);
                     }
                     // The command is removed before _isCommandOver is set. That way a waiting
                     // setter that is released sees an empty head rather than its own command being
