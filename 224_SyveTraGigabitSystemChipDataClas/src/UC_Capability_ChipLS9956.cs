@@ -136,7 +136,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // Value3D of -1 means 3D is on. The update runs only when that disagrees with
                     // the sender's Is3DEnable, and passes -1 for on or 0 for off.
-                    if ((int)this._extendProperty.Value3D == -1 != this._senderProperty.Is3DEnable)
+                    if (_extendProperty.Value3D == -1 != this._senderProperty.Is3DEnable)
                     {
                         this._extendProperty.UpDate3DParam(this._senderProperty.Is3DEnable ? -1 : 0);
                     }
