@@ -387,7 +387,7 @@ namespace BRARARIO.ControllerNetworkLayer
                             cabinetInfo.RvCardName = rvCardName;
                             // OutputId is the actual port number, not its position in linkStates.
                             cabinetInfo.OutputId = (short)(linkStates[linkIndex]);
-                            cabinetInfo.Index = (uint)outputIndex;
+                            cabinetInfo.Index = outputIndex;
                             JsonCabinetBasicProp cabinetBasicProp = new JsonCabinetBasicProp();
                             cabinetBasicProp.ModelId = moduleID;
                             cabinetBasicProp.UserVer = version;
@@ -466,8 +466,8 @@ namespace BRARARIO.ControllerNetworkLayer
                                 cabinetInfo.CabType = "unknown";
                             }
                             cabinetInfo.RvCardName = rvCardName;
-                            cabinetInfo.OutputId = (short)(portIndex);
-                            cabinetInfo.Index = (uint)outputIndex;
+                            cabinetInfo.OutputId = portIndex;
+                            cabinetInfo.Index = outputIndex;
                             JsonCabinetBasicProp cabinetBasicProp = new JsonCabinetBasicProp();
                             cabinetBasicProp.ModelId = moduleID;
                             cabinetBasicProp.UserVer = version;
