@@ -84,7 +84,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.RowChangePoint = 3;
             scanBdProp.LineScanTime = 15;
             // Evaluates to 131 (0x83) GCLK per scan.
-            scanBdProp.GclkNumPerScan = (byte)1 * 0x83;
+            scanBdProp.GclkNumPerScan = 1 * 0x83;
             scanBdProp.LightTimeRatio = 100;
             scanBdProp.ShiftUnitNum = 384;
             // Equals ShiftUnitNum 384 plus 8, the same value as TotalGclkUnitNumPerScan below.
@@ -430,7 +430,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             interfaceProperty.IsAdvancedMode = true;
             if (interfaceProperty is ICurrentGainChip)
             {
-                ICurrentGainChip temp_interface = interfaceProperty as ICurrentGainChip;
+                ICurrentGainChip temp_interface = interfaceProperty;
                 int min = 0, defaultValue = 0;
                 float max = 0;
                 temp_interface.GetDefaultGain(out min, out defaultValue, out max);

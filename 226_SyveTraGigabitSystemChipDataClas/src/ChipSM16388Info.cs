@@ -55,8 +55,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Each info instance creates its own capability and calculator; the getters only ever
             // return these instances.
-            this._scanBdCap = new ChipSM16388ScannerCapability() as DefChipInterface.IScanBoardNewCapability;
-            this._commonCaculator = new ChipSM16388Caculator() as DefChipInterface.ICommonCaculator;
+            this._scanBdCap = new ChipSM16388ScannerCapability();
+            this._commonCaculator = new ChipSM16388Caculator();
         }
 
         #region 计算全黑时间

@@ -48,15 +48,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // The two-bit field at bits 14..13 is read from the red copy only. Register value
                 // 1 means 2 subfields, 2 means 4, 3 means 8 and 0 means 16.
-                return this.RegValueToSubFields((byte)UShortOperation.GetBitsValue((ushort)this.RedExtendProperty.RegisterArray[0], (byte)0xe, (byte)13));
+                return this.RegValueToSubFields((byte)UShortOperation.GetBitsValue(this.RedExtendProperty.RegisterArray[0], 0xe, 13));
             }
             set
             {
                 // The value is rounded up to the next supported level. For example, 3 is stored as
                 // 2 and reads back as 4, and anything above 8 is stored as 0 and reads back as 16.
-                this.RedExtendProperty.RegisterArray[0] = UShortOperation.SetBitsValue((ushort)this.RedExtendProperty.RegisterArray[0], (byte)0xe, (byte)13, (ushort)this.SubFieldsToRegValue(value)); ;
-                this.GreenExtendProperty.RegisterArray[0] = UShortOperation.SetBitsValue((ushort)this.GreenExtendProperty.RegisterArray[0], (byte)0xe, (byte)13, (ushort)this.SubFieldsToRegValue(value));
-                this.BlueExtendProperty.RegisterArray[0] = UShortOperation.SetBitsValue((ushort)this.BlueExtendProperty.RegisterArray[0], (byte)0xe, (byte)13, (ushort)this.SubFieldsToRegValue(value));
+                this.RedExtendProperty.RegisterArray[0] = UShortOperation.SetBitsValue(this.RedExtendProperty.RegisterArray[0], 0xe, 13, this.SubFieldsToRegValue(value)); ;
+                this.GreenExtendProperty.RegisterArray[0] = UShortOperation.SetBitsValue(this.GreenExtendProperty.RegisterArray[0], 0xe, 13, this.SubFieldsToRegValue(value));
+                this.BlueExtendProperty.RegisterArray[0] = UShortOperation.SetBitsValue(this.BlueExtendProperty.RegisterArray[0], 0xe, 13, this.SubFieldsToRegValue(value));
             }
         }
 
@@ -69,15 +69,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // The field at bits 12..7 holds the scan count minus one. Its six bits cover
                 // 0..63, so counts 1 to 64 can be stored.
-                return (byte)(UShortOperation.GetBitsValue((ushort)this.RedExtendProperty.RegisterArray[0], (byte)12, (byte)7) + 1);
+                return (byte)(UShortOperation.GetBitsValue(this.RedExtendProperty.RegisterArray[0], 12, 7) + 1);
             }
             set
             {
                 // Red, green and blue are written alike because the getter reads only the red
                 // copy.
-                this.RedExtendProperty.RegisterArray[0] = UShortOperation.SetBitsValue((ushort)this.RedExtendProperty.RegisterArray[0], (byte)12, (byte)7, (ushort)(value - 1));
-                this.GreenExtendProperty.RegisterArray[0] = UShortOperation.SetBitsValue((ushort)this.GreenExtendProperty.RegisterArray[0], (byte)12, (byte)7, (ushort)(value - 1));
-                this.BlueExtendProperty.RegisterArray[0] = UShortOperation.SetBitsValue((ushort)this.BlueExtendProperty.RegisterArray[0], (byte)12, (byte)7, (ushort)(value - 1));
+                this.RedExtendProperty.RegisterArray[0] = UShortOperation.SetBitsValue(this.RedExtendProperty.RegisterArray[0], 12, 7, (ushort)(value - 1));
+                this.GreenExtendProperty.RegisterArray[0] = UShortOperation.SetBitsValue(this.GreenExtendProperty.RegisterArray[0], 12, 7, (ushort)(value - 1));
+                this.BlueExtendProperty.RegisterArray[0] = UShortOperation.SetBitsValue(this.BlueExtendProperty.RegisterArray[0], 12, 7, (ushort)(value - 1));
             }
         }
 
@@ -89,13 +89,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 // Bit 11 of register 1 in the red copy.
-                return (UShortOperation.GetBitsValue((ushort)this.RedExtendProperty.RegisterArray[1], (byte)11, (byte)11) > 0);
+                return (UShortOperation.GetBitsValue(this.RedExtendProperty.RegisterArray[1], 11, 11) > 0);
             }
             set
             {
-                this.RedExtendProperty.RegisterArray[1] = UShortOperation.SetBitsValue((ushort)this.RedExtendProperty.RegisterArray[1], (byte)11, (byte)11, (ushort)(value ? 1 : 0));
-                this.GreenExtendProperty.RegisterArray[1] = UShortOperation.SetBitsValue((ushort)this.GreenExtendProperty.RegisterArray[1], (byte)11, (byte)11, (ushort)(value ? 1 : 0));
-                this.BlueExtendProperty.RegisterArray[1] = UShortOperation.SetBitsValue((ushort)this.BlueExtendProperty.RegisterArray[1], (byte)11, (byte)11, (ushort)(value ? 1 : 0));
+                this.RedExtendProperty.RegisterArray[1] = UShortOperation.SetBitsValue(this.RedExtendProperty.RegisterArray[1], 11, 11, (ushort)(value ? 1 : 0));
+                this.GreenExtendProperty.RegisterArray[1] = UShortOperation.SetBitsValue(this.GreenExtendProperty.RegisterArray[1], 11, 11, (ushort)(value ? 1 : 0));
+                this.BlueExtendProperty.RegisterArray[1] = UShortOperation.SetBitsValue(this.BlueExtendProperty.RegisterArray[1], 11, 11, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -104,13 +104,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 // Bit 15 of register 5 in the red copy.
-                return (UShortOperation.GetBitsValue((ushort)this.RedExtendProperty.RegisterArray[5], (byte)15, (byte)15) > 0);
+                return (UShortOperation.GetBitsValue(this.RedExtendProperty.RegisterArray[5], 15, 15) > 0);
             }
             set
             {
-                this.RedExtendProperty.RegisterArray[5] = UShortOperation.SetBitsValue((ushort)this.RedExtendProperty.RegisterArray[5], (byte)15, (byte)15, (ushort)(value ? 1 : 0));
-                this.GreenExtendProperty.RegisterArray[5] = UShortOperation.SetBitsValue((ushort)this.GreenExtendProperty.RegisterArray[5], (byte)15, (byte)15, (ushort)(value ? 1 : 0));
-                this.BlueExtendProperty.RegisterArray[5] = UShortOperation.SetBitsValue((ushort)this.BlueExtendProperty.RegisterArray[5], (byte)15, (byte)15, (ushort)(value ? 1 : 0));
+                this.RedExtendProperty.RegisterArray[5] = UShortOperation.SetBitsValue(this.RedExtendProperty.RegisterArray[5], 15, 15, (ushort)(value ? 1 : 0));
+                this.GreenExtendProperty.RegisterArray[5] = UShortOperation.SetBitsValue(this.GreenExtendProperty.RegisterArray[5], 15, 15, (ushort)(value ? 1 : 0));
+                this.BlueExtendProperty.RegisterArray[5] = UShortOperation.SetBitsValue(this.BlueExtendProperty.RegisterArray[5], 15, 15, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -291,7 +291,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 return false;
             }
-            scanProperty.MaxGammaValue = (int)(data[93] + (data[94] << 8));
+            scanProperty.MaxGammaValue = data[93] + (data[94] << 8);
 
             //是否为自主模式
             if ((data[147] & 1) == 1)
@@ -399,11 +399,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // The gain is bits 5..0 of register 0, six bits for 0..63. This matches the 64
                 // steps of the gain table.
-                return (int)UShortOperation.GetBitsValue((ushort)this.RedExtendProperty.RegisterArray[0], (byte)5, (byte)0);
+                return this.RedExtendProperty.RegisterArray[0].GetBitsValue(5, 0);
             }
             set
             {
-                this.RedExtendProperty.RegisterArray[0] = UShortOperation.SetBitsValue((ushort)this.RedExtendProperty.RegisterArray[0], (byte)5, (byte)0, (ushort)value);
+                this.RedExtendProperty.RegisterArray[0] = UShortOperation.SetBitsValue(this.RedExtendProperty.RegisterArray[0], 5, 0, (ushort)value);
             }
         }
         [XmlIgnore]
@@ -411,11 +411,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (int)UShortOperation.GetBitsValue((ushort)this.GreenExtendProperty.RegisterArray[0], (byte)5, (byte)0);
+                return this.GreenExtendProperty.RegisterArray[0].GetBitsValue(5, 0);
             }
             set
             {
-                this.GreenExtendProperty.RegisterArray[0] = UShortOperation.SetBitsValue((ushort)this.GreenExtendProperty.RegisterArray[0], (byte)5, (byte)0, (ushort)value);
+                this.GreenExtendProperty.RegisterArray[0] = UShortOperation.SetBitsValue(this.GreenExtendProperty.RegisterArray[0], 5, 0, (ushort)value);
             }
         }
         [XmlIgnore]
@@ -423,11 +423,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (int)UShortOperation.GetBitsValue((ushort)this.BlueExtendProperty.RegisterArray[0], (byte)5, (byte)0);
+                return this.BlueExtendProperty.RegisterArray[0].GetBitsValue(5, 0);
             }
             set
             {
-                this.BlueExtendProperty.RegisterArray[0] = UShortOperation.SetBitsValue((ushort)this.BlueExtendProperty.RegisterArray[0], (byte)5, (byte)0, (ushort)value);
+                this.BlueExtendProperty.RegisterArray[0] = UShortOperation.SetBitsValue(this.BlueExtendProperty.RegisterArray[0], 5, 0, (ushort)value);
             }
         }
         [XmlIgnore]
@@ -435,11 +435,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (int)UShortOperation.GetBitsValue((ushort)this.VRedExtendProperty.RegisterArray[0], (byte)5, (byte)0);
+                return this.VRedExtendProperty.RegisterArray[0].GetBitsValue(5, 0);
             }
             set
             {
-                this.VRedExtendProperty.RegisterArray[0] = UShortOperation.SetBitsValue((ushort)this.VRedExtendProperty.RegisterArray[0], (byte)5, (byte)0, (ushort)value);
+                this.VRedExtendProperty.RegisterArray[0] = UShortOperation.SetBitsValue(this.VRedExtendProperty.RegisterArray[0], 5, 0, (ushort)value);
             }
         }
         /// <summary>
@@ -495,7 +495,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Register value i maps linearly from 12.5 % at step 0 to 193.75 % at step 63,
                 // stored as a fraction. For example, step 0 gives 0.125, step 57 gives about 1.765
                 // and step 63 gives 1.9375. RegistorValue always equals the step index.
-                mapping.CurrentGain = (12.5f + ((float)i / (float)63) * (193.75f - 12.5f)) / 100.0f;
+                mapping.CurrentGain = (12.5f + (i / (float)63) * (193.75f - 12.5f)) / 100.0f;
 
                 info.GainStepMapping.Add(i, mapping);
             }

@@ -564,9 +564,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // grade stored in the property, so an unsaved edit is used here.
             byte gain = this._extendProperty.GetGainFromCurrentGainGrade((byte)this.numericUpDown_CurrentGainGrade.Value);
             byte[] bytes = _extendProperty.GetOneGroupBytes(0); // 取第一组
-            bytes[0] = (byte)ByteOperation.SetBitsValue(bytes[0], 5, 0, gain);
-            bytes[2] = (byte)ByteOperation.SetBitsValue(bytes[2], 5, 0, gain);
-            bytes[4] = (byte)ByteOperation.SetBitsValue(bytes[4], 5, 0, gain);
+            bytes[0] = bytes[0].SetBitsValue(5, 0, gain);
+            bytes[2] = bytes[2].SetBitsValue(5, 0, gain);
+            bytes[4] = bytes[4].SetBitsValue(5, 0, gain);
             if (bytes != null)
             {
                 // This tag starts a chain in CompleteRequestDealing. On success, and only if the
