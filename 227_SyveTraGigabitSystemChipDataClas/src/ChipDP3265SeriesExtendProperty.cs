@@ -110,7 +110,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[3] = UShortOperation.SetBitsValue(RegValue[3], 7, 4, (ushort)value);
+                RegValue[3] = UShortOperation.SetBitsValue(RegValue[3], 7, 4, value);
             }
         }
         /// <summary>
@@ -124,7 +124,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[3] = UShortOperation.SetBitsValue(RegValue[3], 3, 0, (ushort)value);
+                RegValue[3] = UShortOperation.SetBitsValue(RegValue[3], 3, 0, value);
             }
         }
         /// <summary>
@@ -143,7 +143,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 }
                 else
                 {
-                    return (decimal)(UShortOperation.GetBitsValue(RegValue[4], 7, 3)); 
+                    return UShortOperation.GetBitsValue(RegValue[4], 7, 3); 
                 }
                
             }
@@ -167,7 +167,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[5] = UShortOperation.SetBitsValue(RegValue[5], 7, 0, (ushort)value);
+                RegValue[5] = UShortOperation.SetBitsValue(RegValue[5], 7, 0, value);
             }
         }
         /// <summary>
@@ -197,7 +197,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[7] = UShortOperation.SetBitsValue(RegValue[7], 4, 0, (ushort)value);
+                RegValue[7] = UShortOperation.SetBitsValue(RegValue[7], 4, 0, value);
             }
         }
         
@@ -254,7 +254,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 2, 1, (ushort)value);
+                RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 2, 1, value);
             }
         }
         
@@ -283,7 +283,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], 7, 5, (ushort)value);
+                RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], 7, 5, value);
             }
         }
         /// <summary>
@@ -297,7 +297,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], 4, 0, (ushort)value);
+                RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], 4, 0, value);
             }
         }
         /// <summary>
@@ -311,7 +311,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[10] = UShortOperation.SetBitsValue(RegValue[10], 7, 6, (ushort)value);
+                RegValue[10] = UShortOperation.SetBitsValue(RegValue[10], 7, 6, value);
             }
         }
        
@@ -340,7 +340,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[11] = UShortOperation.SetBitsValue(RegValue[11], 4, 0, (ushort)value);
+                RegValue[11] = UShortOperation.SetBitsValue(RegValue[11], 4, 0, value);
             }
         }
         /// <summary>
@@ -368,7 +368,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[12] = UShortOperation.SetBitsValue(RegValue[12], 4, 0, (ushort)value);
+                RegValue[12] = UShortOperation.SetBitsValue(RegValue[12], 4, 0, value);
             }
         }
         /// <summary>
@@ -382,7 +382,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[13] = UShortOperation.SetBitsValue(RegValue[13], 6, 0, (ushort)value);
+                RegValue[13] = UShortOperation.SetBitsValue(RegValue[13], 6, 0, value);
             }
         }
         /// <summary>
@@ -410,7 +410,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[16] = UShortOperation.SetBitsValue(RegValue[16], 6, 5, (ushort)value);
+                RegValue[16] = UShortOperation.SetBitsValue(RegValue[16], 6, 5, value);
             }
         }
         /// <summary>
@@ -424,7 +424,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[17] = UShortOperation.SetBitsValue(RegValue[17], 6, 0, (ushort)value);
+                RegValue[17] = UShortOperation.SetBitsValue(RegValue[17], 6, 0, value);
             }
         }
 

@@ -111,7 +111,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // SDTW drive shifts every serial colour, so the count scales by SerialColorNum.
                 if (ledModuleProp.ScreenDriveType == ScreenDriveType.SDTW)
             {
-                int multiple = (int)ledModuleProp.SerialColorNum;
+                int multiple = ledModuleProp.SerialColorNum;
                 _shiftNumPerSubField = multiple * _shiftNumPerSubField;
             }
                 //如果输出对称 则移位位数除以2

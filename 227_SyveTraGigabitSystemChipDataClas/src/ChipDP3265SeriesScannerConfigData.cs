@@ -38,7 +38,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)0;
+                return 0;
             }
         }
 

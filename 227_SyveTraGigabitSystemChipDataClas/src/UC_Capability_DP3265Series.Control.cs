@@ -187,7 +187,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // The DCLK frequency is 125 divided by the cycle count, rounded to one
                     // decimal. Example: cycle 10 gives 12.5.
-                    float clkf = ((float)125 / (float)cycle);
+                    float clkf = (125 / (float)cycle);
                     string text = clkf.ToString("f1");
                     // Neighbouring cycles that round to the same text are skipped. Only the first
                     // cycle, which is the larger one because the loop counts down, is kept for
@@ -232,7 +232,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (!isValue)//帧率太高导致DCLK频率太低
                 {
                     // This throws if no ClockAndPhaseValue has been assigned through ClkAndPhase.
-                    float clk = (float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                    float clk = _clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
                     comboBox_ShiftClock.Text = clk.ToString("f1");
                     SetParametesValid(SBCapNameType.ShiftClock, comboBox_ShiftClock, false);
                 }
@@ -1643,7 +1643,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 return;
             }
             //SBC#37555针对16bit驱动器+18bit驱动DP5125优化：无论级联与否，有效等级根据平台信息读取
-            numTextBox_GrayScale.Text = ((int)(_scanBdProperty.GrayDepth + (_scanBdProperty.Enable18BitModel?2:0))).ToString() + "Bit";
+            numTextBox_GrayScale.Text = (_scanBdProperty.GrayDepth + (_scanBdProperty.Enable18BitModel ? 2 : 0)).ToString() + "Bit";
         }
         #endregion
         #region SM5266解码模式界面

@@ -436,7 +436,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private decimal UpdateRegByCoefficient(decimal coefficient)
         {
-            return Convert.ToDecimal(0.4m * coefficient * (125.0m / (decimal)_scanBoardProperty.DclkUnitCycle) * (_extendProperty.GclkFrequencyCoefficient + 1) - 1);
+            return Convert.ToDecimal(0.4m * coefficient * (125.0m / _scanBoardProperty.DclkUnitCycle) * (_extendProperty.GclkFrequencyCoefficient + 1) - 1);
         }
 
         /// <summary>
@@ -446,7 +446,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private decimal UpdateCoefficientByReg(decimal regValue)
         {
-            decimal tmpValue = Convert.ToDecimal(regValue + 1) / 0.4m / (125.0m / (decimal)_scanBoardProperty.DclkUnitCycle) / (_extendProperty.GclkFrequencyCoefficient + 1);
+            decimal tmpValue = Convert.ToDecimal(regValue + 1) / 0.4m / (125.0m / _scanBoardProperty.DclkUnitCycle) / (_extendProperty.GclkFrequencyCoefficient + 1);
             tmpValue = tmpValue < 0.5m ? 0.5m : tmpValue;
             tmpValue = tmpValue > 2.0m ? 2.0m : tmpValue;
             return tmpValue;
@@ -800,11 +800,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The constants passed here are the same for every frame in this control; the reply
             // arrives in CompleteRequestSendExtendData together with strTag.
             PackageRequestWriteData request = new PackageRequestWriteData(SelectedPortName
-                                                , (byte)254
-                                                , (byte)255
-                                                , (byte)1
-                                                , (byte)255
-                                                , (ushort)65535
+                                                , 254
+                                                , 255
+                                                , 1
+                                                , 255
+                                                , 65535
                                                 , hwLen, subLen
                                                 , 0
                                                 , CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT
