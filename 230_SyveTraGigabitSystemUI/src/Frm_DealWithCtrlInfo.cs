@@ -52,9 +52,9 @@ namespace SyveTra.GigabitSystem.UI
 
             // Headers are matched by column position, so the designer's column order must stay
             // time, display name, control info.
-            DataGridViewColumn dtColTime = dbfDataGridView_CtrlResInfo.Columns[0] as DataGridViewColumn;
-            DataGridViewColumn dtColDisplayName = dbfDataGridView_CtrlResInfo.Columns[1] as DataGridViewColumn;
-            DataGridViewColumn dtColCtrlInfo = dbfDataGridView_CtrlResInfo.Columns[2] as DataGridViewColumn;
+            DataGridViewColumn dtColTime = dbfDataGridView_CtrlResInfo.Columns[0];
+            DataGridViewColumn dtColDisplayName = dbfDataGridView_CtrlResInfo.Columns[1];
+            DataGridViewColumn dtColCtrlInfo = dbfDataGridView_CtrlResInfo.Columns[2];
 
             if (dtColTime != null)
             {

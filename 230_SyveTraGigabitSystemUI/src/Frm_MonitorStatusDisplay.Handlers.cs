@@ -331,14 +331,14 @@ namespace SyveTra.GigabitSystem.UI
 			this.uC_OperInfoDisplay.Visible = false;
 			this.ErrInfoUC.Visible = true;
 			this.button_CloseInfo.Visible = true;
-			this.dbfTableLayoutPanel.RowStyles[2].Height = (float)Frm_MonitorStatusDisplay.StaticInfoRowHeight;
+			this.dbfTableLayoutPanel.RowStyles[2].Height = StaticInfoRowHeight;
 		}
 		private void tabStripButton_OperateInfo_Click(object sender, EventArgs e)
 		{
 			this.uC_OperInfoDisplay.Visible = true;
 			this.ErrInfoUC.Visible = false;
 			this.button_CloseInfo.Visible = true;
-			this.dbfTableLayoutPanel.RowStyles[2].Height = (float)Frm_MonitorStatusDisplay.StaticInfoRowHeight;
+			this.dbfTableLayoutPanel.RowStyles[2].Height = StaticInfoRowHeight;
 		}
 		private void crystalButton_BugSetting_Click(object sender, EventArgs e)
 		{
@@ -409,7 +409,7 @@ namespace SyveTra.GigabitSystem.UI
 			this.button_CloseInfo.Visible = false;
 			// The row keeps the tab strip height plus 5 pixels, so the tabs stay clickable while
 			// the info panel is collapsed.
-			this.dbfTableLayoutPanel.RowStyles[2].Height = (float)(this.tabStrip_InfoOperate.Height + 5);
+			this.dbfTableLayoutPanel.RowStyles[2].Height = this.tabStrip_InfoOperate.Height + 5;
 			this.tabStrip_InfoOperate.SelectedTab = null;
 		}
 		private void timer_ReadPercent_Tick(object sender, EventArgs e)

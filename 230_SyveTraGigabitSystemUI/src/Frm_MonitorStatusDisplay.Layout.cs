@@ -161,7 +161,7 @@ namespace SyveTra.GigabitSystem.UI
 			crystalButton_Refresh.Click += new System.EventHandler(crystalButton_Refresh_Click);
 			timer_ReadPercent.Tick += new System.EventHandler(timer_ReadPercent_Tick);
 			timer_DeleteInvalidLog.Tick += new System.EventHandler(timer_DeleteInvalidLog_Tick);
-			label_Notice.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)0);
+			label_Notice.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			label_Notice.ForeColor = System.Drawing.Color.Green;
 			label_Notice.Location = new System.Drawing.Point(179, 166);
 			label_Notice.Name = "label_Notice";
@@ -217,9 +217,9 @@ namespace SyveTra.GigabitSystem.UI
 			doubleBufferPanel_Info.TabIndex = 2;
 			ErrInfoUC.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			ErrInfoUC.BackColor = System.Drawing.Color.AliceBlue;
-			ErrInfoUC.CustomToolTipFont = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
-			ErrInfoUC.ErrorContentFont = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
-			ErrInfoUC.ErrorTypeFont = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)134);
+			ErrInfoUC.CustomToolTipFont = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			ErrInfoUC.ErrorContentFont = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			ErrInfoUC.ErrorTypeFont = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
 			ErrInfoUC.Location = new System.Drawing.Point(-1, 21);
 			ErrInfoUC.Name = "ErrInfoUC";
 			ErrInfoUC.Size = new System.Drawing.Size(801, 75);
@@ -251,7 +251,7 @@ namespace SyveTra.GigabitSystem.UI
 			tabStripButton_FaultInfo.Margin = new System.Windows.Forms.Padding(0);
 			tabStripButton_FaultInfo.Name = "tabStripButton_FaultInfo";
 			tabStripButton_FaultInfo.Padding = new System.Windows.Forms.Padding(0);
-			tabStripButton_FaultInfo.SelectedFont = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+			tabStripButton_FaultInfo.SelectedFont = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			tabStripButton_FaultInfo.SelectedTextColor = System.Drawing.Color.Blue;
 			tabStripButton_FaultInfo.Size = new System.Drawing.Size(160, 32);
 			tabStripButton_FaultInfo.Text = "故障(告警)信息";
@@ -268,14 +268,14 @@ namespace SyveTra.GigabitSystem.UI
 			tabStripButton_OperateInfo.Margin = new System.Windows.Forms.Padding(0);
 			tabStripButton_OperateInfo.Name = "tabStripButton_OperateInfo";
 			tabStripButton_OperateInfo.Padding = new System.Windows.Forms.Padding(0);
-			tabStripButton_OperateInfo.SelectedFont = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+			tabStripButton_OperateInfo.SelectedFont = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			tabStripButton_OperateInfo.SelectedTextColor = System.Drawing.Color.Blue;
 			tabStripButton_OperateInfo.Size = new System.Drawing.Size(160, 32);
 			tabStripButton_OperateInfo.Text = "交互信息";
 			tabStripButton_OperateInfo.Click += new System.EventHandler(tabStripButton_OperateInfo_Click);
 			button_CloseInfo.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
 			button_CloseInfo.BackColor = System.Drawing.Color.FromArgb(255, 80, 100);
-			button_CloseInfo.Font = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)134);
+			button_CloseInfo.Font = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
 			button_CloseInfo.ForeColor = System.Drawing.Color.White;
 			button_CloseInfo.Location = new System.Drawing.Point(777, 0);
 			button_CloseInfo.Name = "button_CloseInfo";
@@ -593,7 +593,7 @@ namespace SyveTra.GigabitSystem.UI
 			doubleBufferPanel2.Size = new System.Drawing.Size(802, 22);
 			doubleBufferPanel2.TabIndex = 68;
 			linkLabel_LastCtrlInfo.Dock = System.Windows.Forms.DockStyle.Fill;
-			linkLabel_LastCtrlInfo.Font = new System.Drawing.Font("宋体", 14.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)134);
+			linkLabel_LastCtrlInfo.Font = new System.Drawing.Font("宋体", 14.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
 			linkLabel_LastCtrlInfo.LinkColor = System.Drawing.Color.Red;
 			linkLabel_LastCtrlInfo.Location = new System.Drawing.Point(0, 0);
 			linkLabel_LastCtrlInfo.Name = "linkLabel_LastCtrlInfo";

@@ -417,7 +417,7 @@ namespace SyveTra.GigabitSystem.UI
 
                                     #endregion
                                     tabControl_ScreenLayout.TabPages[i].Text = physicalDisplayName;
-                                    _marsMonitorDisplayList[i].SetDisplayInfo((PhysicalDisplayInfo)physicalInfoList[i]);
+                                    _marsMonitorDisplayList[i].SetDisplayInfo(physicalInfoList[i]);
                                 }
 
                                 // New tabs are appended in index order, starting at the current
@@ -453,7 +453,7 @@ namespace SyveTra.GigabitSystem.UI
 
                                     #endregion
                                     tabControl_ScreenLayout.TabPages[i].Text = physicalDisplayName;
-                                    _marsMonitorDisplayList[i].SetDisplayInfo((PhysicalDisplayInfo)physicalInfoList[i]);
+                                    _marsMonitorDisplayList[i].SetDisplayInfo(physicalInfoList[i]);
                                 }
                             }
                             else
@@ -487,7 +487,7 @@ namespace SyveTra.GigabitSystem.UI
 
                                     #endregion
                                     tabControl_ScreenLayout.TabPages[i].Text = physicalDisplayName;
-                                    _marsMonitorDisplayList[i].SetDisplayInfo((PhysicalDisplayInfo)physicalInfoList[i]);
+                                    _marsMonitorDisplayList[i].SetDisplayInfo(physicalInfoList[i]);
                                 }
                             }
                             //如果当前发送卡通讯参数有效
@@ -783,7 +783,7 @@ namespace SyveTra.GigabitSystem.UI
                                 && _monitorResInfDic.ContainsKey(senderIP)
                                 && _monitorResInfDic[senderIP].IsReadStatusSuccess == true)
                             {
-                                _marsMonitorDisplayList[screenIndex].UpdateMonitorInfo(_monitorResInfDic[senderIP].CompleteTime, senderIP, (Dictionary<string, ScannerMonitorData>)_monitorDataDicDic[senderIP]);
+                                _marsMonitorDisplayList[screenIndex].UpdateMonitorInfo(_monitorResInfDic[senderIP].CompleteTime, senderIP, _monitorDataDicDic[senderIP]);
                             }
                         }
                     }

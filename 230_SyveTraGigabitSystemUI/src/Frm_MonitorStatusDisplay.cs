@@ -395,16 +395,16 @@ namespace SyveTra.GigabitSystem.UI
             this.LoadCtrlConfigInfo();
             this.InitMonitorCtrl();
 
-            (this.popButton_Status as ButtonBase).Image = SyveTra.GigabitSystem.UI.Properties.Resources.SBStatus;
-            (this.popButton_MCStatus as ButtonBase).Image = SyveTra.GigabitSystem.UI.Properties.Resources.MonitorCard;
-            (this.popButton_Temperature as ButtonBase).Image = SyveTra.GigabitSystem.UI.Properties.Resources.Temperature;
-            (this.popButton_Humidity as ButtonBase).Image = SyveTra.GigabitSystem.UI.Properties.Resources.Humidity;
-            (this.popButton_Smoke as ButtonBase).Image = SyveTra.GigabitSystem.UI.Properties.Resources.Smoke;
-            (this.popButton_Fan as ButtonBase).Image = SyveTra.GigabitSystem.UI.Properties.Resources.Fan;
-            (this.popButton_Power as ButtonBase).Image = SyveTra.GigabitSystem.UI.Properties.Resources.Power;
-            (this.popButton_SenderStatus as ButtonBase).Image = SyveTra.GigabitSystem.UI.Properties.Resources.SenderStatus;
-            (this.popButton_RowLine as ButtonBase).Image = SyveTra.GigabitSystem.UI.Properties.Resources.Cabinet;
-            (this.popButton_GeneralStatus as ButtonBase).Image = SyveTra.GigabitSystem.UI.Properties.Resources.Cabinet_Door;
+            popButton_Status.Image = SyveTra.GigabitSystem.UI.Properties.Resources.SBStatus;
+            popButton_MCStatus.Image = SyveTra.GigabitSystem.UI.Properties.Resources.MonitorCard;
+            popButton_Temperature.Image = SyveTra.GigabitSystem.UI.Properties.Resources.Temperature;
+            popButton_Humidity.Image = SyveTra.GigabitSystem.UI.Properties.Resources.Humidity;
+            popButton_Smoke.Image = SyveTra.GigabitSystem.UI.Properties.Resources.Smoke;
+            popButton_Fan.Image = SyveTra.GigabitSystem.UI.Properties.Resources.Fan;
+            popButton_Power.Image = SyveTra.GigabitSystem.UI.Properties.Resources.Power;
+            popButton_SenderStatus.Image = SyveTra.GigabitSystem.UI.Properties.Resources.SenderStatus;
+            popButton_RowLine.Image = SyveTra.GigabitSystem.UI.Properties.Resources.Cabinet;
+            popButton_GeneralStatus.Image = SyveTra.GigabitSystem.UI.Properties.Resources.Cabinet_Door;
             // Opens on the fault information tab. The sender and arguments are null because no
             // click took place.
             this.tabStripButton_FaultInfo_Click(null, null);

@@ -234,7 +234,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (combineInfo[j] != null && combineInfo[j].CommPortName == commPort && combineInfo[j].ScreenIndex == screenIndex)
                     {
-                        offset = new Point((int)combineInfo[j].ScreenX, (int)combineInfo[j].ScreenY);
+                        offset = new Point(combineInfo[j].ScreenX, combineInfo[j].ScreenY);
                         break;
                     }
                 }

@@ -569,7 +569,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 request = TGProtocolParser.FuncCard_SetPowerPortCtrl(powerAddr.FCAddrInfo.CommPort, (byte )powerAddr.FCAddrInfo.FuncCardAddr,
                     CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, SetPowerStatusTag, false,
-                    (int)powerAddr.PowerIndex, operateType, null,
+                    powerAddr.PowerIndex, operateType, null,
                     WriteDataCompleteRequest
                     );
             }
@@ -578,7 +578,7 @@ namespace SyveTra.GigabitSystem.UI
                 request = TGProtocolParser.FuncCard_SetPowerPortCtrl(powerAddr.FCAddrInfo.CommPort, powerAddr.FCAddrInfo.SenderAddr,
               powerAddr.FCAddrInfo.PortAddr, powerAddr.FCAddrInfo.FuncCardAddr,
                   CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, SetPowerStatusTag, false,
-                  (int )powerAddr.PowerIndex, operateType, null,
+                   powerAddr.PowerIndex, operateType, null,
                   WriteDataCompleteRequest
                   );
             }
@@ -725,13 +725,13 @@ namespace SyveTra.GigabitSystem.UI
                      
                          request = TGProtocolParser.SetGlobalBrightness(
                                  commPortStr,
-                                     (byte)portAddrList[k].SenderIndex,
-                                     (byte)portAddrList[k].PortIndex,
+                                     portAddrList[k].SenderIndex,
+                                     portAddrList[k].PortIndex,
                                      SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                                      CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                      SetScreenBrightTag,
                                      false,
-                                     (int)sendBright,
+                                     sendBright,
                                      null,
                                      WriteDataCompleteRequest
                                      );
@@ -756,17 +756,17 @@ namespace SyveTra.GigabitSystem.UI
                          // the same way the dictionary was built.
                          if (_redundancyInfoDicDic.ContainsKey(commPortStr))
                          {
-                             string commPortAddrStr = GetRedundancyAddStr((byte)portAddrList[k].SenderIndex, (byte)portAddrList[k].PortIndex);
+                             string commPortAddrStr = GetRedundancyAddStr(portAddrList[k].SenderIndex, portAddrList[k].PortIndex);
                              if (_redundancyInfoDicDic[commPortStr].ContainsKey(commPortAddrStr))
                              {
                                      request = TGProtocolParser.SetGlobalBrightness(commPortStr,
-                                                          (byte)_redundancyInfoDicDic[commPortStr][commPortAddrStr].SlaveSenderIndex,
-                                                          (byte)_redundancyInfoDicDic[commPortStr][commPortAddrStr].SlavePortIndex,
+                                                          _redundancyInfoDicDic[commPortStr][commPortAddrStr].SlaveSenderIndex,
+                                                          _redundancyInfoDicDic[commPortStr][commPortAddrStr].SlavePortIndex,
                                                           SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                                                          CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                                      SetScreenBrightTag,
                                                      false,
-                                                     (int)sendBright,
+                                                     sendBright,
                                                          null,
                                                          WriteDataCompleteRequest
                                                      );

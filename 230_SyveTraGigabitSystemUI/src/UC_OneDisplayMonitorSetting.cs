@@ -293,9 +293,9 @@ namespace SyveTra.GigabitSystem.UI
                 // The Fahrenheit range is derived from the Celsius limits 79 and -19 and truncated
                 // by the int cast.
                 this.numericUpDown_TemperatureThreshold.Maximum = (int)GetMonitorColorAndValue.GetDisplayTempValueByCelsius(
-                    TemperatureType.Fahrenheit, (float)MaxTempValue);
+                    TemperatureType.Fahrenheit, MaxTempValue);
                 this.numericUpDown_TemperatureThreshold.Minimum = (int)GetMonitorColorAndValue.GetDisplayTempValueByCelsius(
-                    TemperatureType.Fahrenheit, (float)MinTempValue);
+                    TemperatureType.Fahrenheit, MinTempValue);
 
                 // The converted value is shown only when it lies inside the derived Fahrenheit
                 // range; otherwise the designer value stays.
