@@ -394,9 +394,9 @@ namespace SyveTra.GigabitSystem.UI
             else
             {
                 byte gBright = (byte)(colorTempBrightInfo.BrightValue);
-                byte rBright = (byte)(colorTempBrightInfo.RedBright);
-                byte gBright2 = (byte)(colorTempBrightInfo.GreenBright);
-                byte bBright = (byte)(colorTempBrightInfo.BlueBright);
+                byte rBright = colorTempBrightInfo.RedBright;
+                byte gBright2 = colorTempBrightInfo.GreenBright;
+                byte bBright = colorTempBrightInfo.BlueBright;
                 // Here the fifth value repeats RedBright.
                 byte v = colorTempBrightInfo.RedBright;
                 return new GRGBVBrightInfo(gBright, rBright, gBright2, bBright, v);
@@ -773,7 +773,7 @@ namespace SyveTra.GigabitSystem.UI
             ColorTempBrightInfo rebackBrighInfo = new ColorTempBrightInfo();
             // Brightness is compared as a truncated percentage of 255. A board brightness of 200
             // gives 20000 / 255 = 78.4, so only entries with BrightValue 78 match exactly.
-            int tmpBright = (int)((int)brightValue * 100 / MaxFixeledBrightValue);
+            int tmpBright = (int)(brightValue * 100 / MaxFixeledBrightValue);
             rebackBrighInfo.BrightValue = 255;
             var tmpList = nowColorTemp.ColorTempBrighInfoList;
             for (int i = 0; i < tmpList.Count; i++)

@@ -205,7 +205,7 @@ namespace SyveTra.GigabitSystem.UI
         //保存色域
         public void SendSaveColorManage()
         {
-            _vm.CmdSaveToHW((byte)0x01);
+            _vm.CmdSaveToHW(0x01);
         }
 
         /// <summary>

@@ -683,7 +683,7 @@ namespace SyveTra.GigabitSystem.UI
             NotifyCommInfo(info, Color.Green);
             // 0x08 is the mode byte this overload always passes. CmdSaveToHW(byte) lets the caller
             // choose it and reports through a different callback.
-            this._effectAccessor.SaveScreenEffectToHW(this._physicalDisplayInfo.LedInfoDic, (byte)0x08, OnCompleteSaveToHW);
+            this._effectAccessor.SaveScreenEffectToHW(this._physicalDisplayInfo.LedInfoDic, 0x08, OnCompleteSaveToHW);
         }
 
         /// <summary>
