@@ -594,14 +594,14 @@ namespace SyveTra.LCTCommandManager.Manager
         public DisplayAdjustChipGainDecorator(ChipType chipType)
         {
             _chipType = chipType;
-            ChipInfoBase oneDomainChipInfo = ChipDataMaker.GetChipInfo((ChipType)chipType);
+            ChipInfoBase oneDomainChipInfo = ChipDataMaker.GetChipInfo(chipType);
             // "New" means only that the chip library knows this type; it says nothing about gain
             // support.
             _isNewChip = oneDomainChipInfo != null;
 
             if (_isNewChip)
             {
-                ChipBaseExtendPropey chipExInfo = ChipDataMaker.GetExtendProperty((ChipType)chipType);
+                ChipBaseExtendPropey chipExInfo = ChipDataMaker.GetExtendProperty(chipType);
 
                 //兼容
                 bool isChipDomainChipType = ChipDomainHWCore.DataSP.IsChipDomainChipType((int)chipType);
@@ -630,7 +630,7 @@ namespace SyveTra.LCTCommandManager.Manager
         public DisplayAdjustChipGainDecorator(ChipType chipType, byte chipLibVer)
         {
             _chipType = chipType;
-            ChipInfoBase oneDomainChipInfo = ChipDataMaker.GetChipInfo((ChipType)chipType, chipLibVer);
+            ChipInfoBase oneDomainChipInfo = ChipDataMaker.GetChipInfo(chipType, chipLibVer);
 
             //兼容
             bool isChipDomainChipType = ChipDomainHWCore.DataSP.IsChipDomainChipType((int)chipType);
@@ -641,7 +641,7 @@ namespace SyveTra.LCTCommandManager.Manager
             {
                 // Same rules as the other constructor, but the chip data is looked up for the
                 // given library version.
-                ChipBaseExtendPropey chipExInfo = ChipDataMaker.GetExtendProperty((ChipType)chipType, chipLibVer);
+                ChipBaseExtendPropey chipExInfo = ChipDataMaker.GetExtendProperty(chipType, chipLibVer);
                 _chipGain = chipExInfo as ICurrentGainChip;
 
                 if (isChipDomainChipType)

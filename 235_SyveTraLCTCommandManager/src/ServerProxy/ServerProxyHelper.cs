@@ -28,7 +28,7 @@ namespace SyveTra.LCTCommandManager.ServerProxy
                     {
                         // The reply is stored before the task is started, so it is already set
                         // when Wait returns on the calling thread.
-                        response = (e as RecvedPackageRequestEventArgs).Request;
+                        response = e.Request;
                         task.Start();
                     });
             // When sending fails the callback is never expected, so returning here is what keeps
@@ -53,7 +53,7 @@ namespace SyveTra.LCTCommandManager.ServerProxy
                     null,
                     (sender, e) =>
                     {
-                        response = (e as RecvedPackageRequestEventArgs).Request;
+                        response = e.Request;
                         task.Start();
                     });
             if (!proxy.SendRequestWriteData(packageRequestWriteData)) return null;
@@ -76,7 +76,7 @@ namespace SyveTra.LCTCommandManager.ServerProxy
                     null,
                     (sender, e) =>
                     {
-                        response = (e as RecvedPackageRequestEventArgs).Request;
+                        response = e.Request;
                         task.Start();
                     });
             if (!proxy.SendRequestReadData(packageRequestReadData)) return null;
@@ -98,7 +98,7 @@ namespace SyveTra.LCTCommandManager.ServerProxy
                     null,
                     (sender, e) =>
                     {
-                        response = (e as RecvedPackageRequestEventArgs).Request;
+                        response = e.Request;
                         task.Start();
                     });
             if (!proxy.SendRequestReadData(packageRequestReadData)) return null;
