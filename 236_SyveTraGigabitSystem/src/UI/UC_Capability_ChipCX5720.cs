@@ -630,7 +630,7 @@ namespace SyveTra.GigabitSystem.UI
                 SetNumericUpDownControlValue(this.numericUpDown_GCLKPhase, iPhase);
 
                 //////////GCLK占空比值/////////
-                int iOccupy = (int)((float)_scanBdProperty.GCLKDuty / (float)_scanBdProperty.GCLKRate * 100);
+                int iOccupy = (int)(_scanBdProperty.GCLKDuty / (float)_scanBdProperty.GCLKRate * 100);
 
                 this.comboBoxWithTooltip_GCLKOccupy.Text = (GetRealValue(iOccupy)).ToString();
 
