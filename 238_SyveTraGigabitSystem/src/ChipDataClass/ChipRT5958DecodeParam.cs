@@ -122,9 +122,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     Address = new RegisterAddress()
                         {
-                            HightAddress = (ushort)(0x0200),
-                            LowAddress = (ushort)(0x018E)
-                        },
+                            HightAddress = 0x0200,
+                            LowAddress = 0x018E
+                    },
                     DelayTimeMilllSecond = 0,
                     ScanParamDataBytes = new byte[] { }
                 };

@@ -141,7 +141,7 @@ namespace SyveTra.GigabitSystem.ChipFactory.RT5958.UI
             this.numericUpDown_lineOccation1.Maximum = maxValue;
             // The data flows from the model to the control: the stored TinyLineFeedMoment is shown
             // in the control, at the nearest bound when it lies outside the range.
-            this.numericUpDown_lineOccation1.Value = Math.Max(this.numericUpDown_lineOccation1.Minimum, Math.Min(this.numericUpDown_lineOccation1.Maximum, (decimal)_scanBdProp.TinyLineFeedMoment));
+            this.numericUpDown_lineOccation1.Value = Math.Max(this.numericUpDown_lineOccation1.Minimum, Math.Min(this.numericUpDown_lineOccation1.Maximum, _scanBdProp.TinyLineFeedMoment));
         }      
 
         #endregion
