@@ -178,7 +178,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.checkBox_EliminateShadowEnhance.Checked = _decodeChipProperty.EliminateShadowEnhance;
             // The control limits the level to 1..8. A stored level outside that range is
             // shown at the nearest bound.
-            this.numericUpDown_EliminateShadowElectricPotentialLevel.Value = Math.Max(this.numericUpDown_EliminateShadowElectricPotentialLevel.Minimum, Math.Min(this.numericUpDown_EliminateShadowElectricPotentialLevel.Maximum, (decimal)_decodeChipProperty.EliminateShadowElectricPotentialLevel));
+            this.numericUpDown_EliminateShadowElectricPotentialLevel.Value = Math.Max(this.numericUpDown_EliminateShadowElectricPotentialLevel.Minimum, Math.Min(this.numericUpDown_EliminateShadowElectricPotentialLevel.Maximum, _decodeChipProperty.EliminateShadowElectricPotentialLevel));
         }
 
         private void Bt_Send_Click(object sender, EventArgs e)
@@ -200,7 +200,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 0x0200018E gives 0x0200 and 0x018E.
             UInt16 hWord = (UInt16)(dataAddr >> 16);
             UInt16 lWord = (UInt16)dataAddr;
-            PackageRequestWriteData request = new PackageRequestWriteData(SelectedPortName, (byte)254, (byte)255, (byte)1, (byte)255, (UInt16)0xFFFF, hWord, lWord, (byte)0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, false, data, data.Length, null, CompleteRequestDealing);
+            PackageRequestWriteData request = new PackageRequestWriteData(SelectedPortName, 254, 255, 1, 255, 0xFFFF, hWord, lWord, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, false, data, data.Length, null, CompleteRequestDealing);
             ServerProxy.SendRequestWriteData(request);
         }
         private void CompleteRequestDealing(object sender, CompletePackageRequestEventArgs e)
