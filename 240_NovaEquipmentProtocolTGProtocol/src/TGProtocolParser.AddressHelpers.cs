@@ -49,10 +49,10 @@ namespace Nova.Equipment.Protocol.TGProtocol
         {
             byte[] newParameter = new byte[1];
             // The default is slave, and it is overwritten only when isMastor is true.
-            newParameter[0] = (byte)(0x80 | 0x00);
+            newParameter[0] = 0x80 | 0x00;
             if (isMastor)
             {
-                newParameter[0] = (byte)(0x00 | 0x00);
+                newParameter[0] = 0x00 | 0x00;
             }
 
             return newParameter;

@@ -58,7 +58,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             {
                 // On failure the out value is set to 1 rather than 0. A caller that ignores the
                 // return value will therefore see level 1, not a zero level.
-                BlankLevelValue = (byte)1;
+                BlankLevelValue = 1;
                 return false;
             }
             // Only the first byte of the reply is taken as the level. Any further bytes within the
@@ -144,7 +144,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // reply length matches what was requested.
             if (false == IsPackageIntegrated(pack, AddressMapping.Scanner_BlankOptimizationLevelOccupancy))
             {
-                BlankLevelValue = (byte)1;
+                BlankLevelValue = 1;
                 return false;
             }
             BlankLevelValue = pack.Data[0];
@@ -193,7 +193,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // return of false.
             if (false == IsPackageIntegrated(pack, AddressMapping.Scanner_BlankOptimizationLevelOccupancy))
             {
-                BlankLevelValue = (byte)1;
+                BlankLevelValue = 1;
                 return false;
             }
             BlankLevelValue = pack.Data[0];

@@ -1013,16 +1013,16 @@ namespace Nova.Equipment.Protocol.TGProtocol
             int offset = (int)(AddressMapping.GlobalBrightnessAddr - AddressMapping.AllBrightnessInfoAddr);
             ParseDataByLength(pack.Data, offset, AddressMapping.GlobalBrightnessOccupancy, out globalBrightness);
 
-            offset = (int)(AddressMapping.RedBrightnessAddr - AddressMapping.AllBrightnessInfoAddr);
+            offset = AddressMapping.RedBrightnessAddr - AddressMapping.AllBrightnessInfoAddr;
             ParseDataByLength(pack.Data, offset, AddressMapping.RedBrightnessOccupancy, out redBrightness);
 
-            offset = (int)(AddressMapping.GreenBrightnessAddr - AddressMapping.AllBrightnessInfoAddr);
+            offset = AddressMapping.GreenBrightnessAddr - AddressMapping.AllBrightnessInfoAddr;
             ParseDataByLength(pack.Data, offset, AddressMapping.GreenBrightnessOccupancy, out greenBrightness);
 
-            offset = (int)(AddressMapping.BlueBrightnessAddr - AddressMapping.AllBrightnessInfoAddr);
+            offset = AddressMapping.BlueBrightnessAddr - AddressMapping.AllBrightnessInfoAddr;
             ParseDataByLength(pack.Data, offset, AddressMapping.BlueBrightnessOccupancy, out blueBrightness);
 
-            offset = (int)(AddressMapping.VRedBrightnessAddr - AddressMapping.AllBrightnessInfoAddr);
+            offset = AddressMapping.VRedBrightnessAddr - AddressMapping.AllBrightnessInfoAddr;
             ParseDataByLength(pack.Data, offset, AddressMapping.VRedBrightnessOccupancy, out vRedBrightness);
             return true;
         }

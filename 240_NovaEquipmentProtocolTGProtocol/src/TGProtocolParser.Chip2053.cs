@@ -288,7 +288,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // The row change point is written to the start-automatic-linear-table address with
             // that register's occupancy, so this call and StartAutoLinearTable write the same
             // register.
-            PatchDataWithoutUnLockCodes(out data, AddressMapping.RowChangePointOccupancy, (int)rowChangePoint);
+            PatchDataWithoutUnLockCodes(out data, AddressMapping.RowChangePointOccupancy, rowChangePoint);
             ushort class_id = (ushort)(AddressMapping.StartAutoLinearTableAddr >> 16);
             ushort addr1 = (ushort)(AddressMapping.StartAutoLinearTableAddr);
             PackageRequestWriteData req = new PackageRequestWriteData
@@ -404,7 +404,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // This overload writes an integer through PatchDataWithoutUnLockCodes to the same
             // address and occupancy as SetGammaMaxValue2053, so the byte layout here comes from
             // that helper and not from the whole-and-hundredths split used by the float overload.
-            PatchDataWithoutUnLockCodes(out data, AddressMapping.GammaMaxValue2053Occupancy, (int)GammaMaxValue2053);
+            PatchDataWithoutUnLockCodes(out data, AddressMapping.GammaMaxValue2053Occupancy, GammaMaxValue2053);
             ushort class_id = (ushort)(AddressMapping.GammaMaxValue2053Addr >> 16);
             ushort addr1 = (ushort)(AddressMapping.GammaMaxValue2053Addr);
             PackageRequestWriteData req = new PackageRequestWriteData

@@ -35,7 +35,7 @@ public partial class TGProtocolParser
         ushort nLowPartAddr = (ushort)(AddressMapping.Data64GroupOutputInfoAddr);
         // The length written is the full length of the caller's array, so the caller decides how
         // many bytes go out. A null array throws here, before any package exists.
-        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, (byte)0, timeout, tag, bBroadcast, data, data.Length, beginRequestEvent, recvReplyEvent);
+        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, 0, timeout, tag, bBroadcast, data, data.Length, beginRequestEvent, recvReplyEvent);
         return pack;
     }
 
@@ -61,7 +61,7 @@ public partial class TGProtocolParser
         ushort nLowPartAddr = (ushort)(AddressMapping.Module_RemoveChipChannelAddr);
         // As with the 64-group write, the length is data.Length rather than a fixed register
         // occupancy.
-        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, (byte)0, timeout, tag, bBroadcast, data, data.Length, beginRequestEvent, recvReplyEvent);
+        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, 0, timeout, tag, bBroadcast, data, data.Length, beginRequestEvent, recvReplyEvent);
         return pack;
     }
 
@@ -86,7 +86,7 @@ public partial class TGProtocolParser
         ushort nLowPartAddr = (ushort)(AddressMapping.Module_RemoveChipChannelAddr);
         // The caller chooses the read length, so a reply only covers as much of this area as was
         // asked for.
-        PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, (byte)0, timeout, tag, dataLength, beginRequestEvent, recvReplyEvent);
+        PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, 0, timeout, tag, dataLength, beginRequestEvent, recvReplyEvent);
         return pack;
     }
 
@@ -110,7 +110,7 @@ public partial class TGProtocolParser
         ushort nLowPartAddr = (ushort)(AddressMapping.DehumidParaAddr);
         // The length comes from the register's fixed occupancy, not from data.Length. The data
         // array has to match that size.
-        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, (byte)0, timeout, tag, bBroadcast, data, AddressMapping.DehumidParaAddrOccupancy, beginRequestEvent, recvReplyEvent);
+        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, 0, timeout, tag, bBroadcast, data, AddressMapping.DehumidParaAddrOccupancy, beginRequestEvent, recvReplyEvent);
         return pack;
     }
 
@@ -132,7 +132,7 @@ public partial class TGProtocolParser
         ushort nLowPartAddr = (ushort)(AddressMapping.DehumidParaAddr);
         // The read length is the same occupancy used for the matching write, so a read gets back
         // exactly what a write sets.
-        PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, (byte)0, timeout, tag, AddressMapping.DehumidParaAddrOccupancy, beginRequestEvent, recvReplyEvent);
+        PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, 0, timeout, tag, AddressMapping.DehumidParaAddrOccupancy, beginRequestEvent, recvReplyEvent);
         return pack;
     }
 
@@ -154,7 +154,7 @@ public partial class TGProtocolParser
     {
         ushort nHighPartAddr = (ushort)(AddressMapping.DehumidAdjustTimeAddr >> 16);
         ushort nLowPartAddr = (ushort)(AddressMapping.DehumidAdjustTimeAddr);
-        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, (byte)0, timeout, tag, bBroadcast, data, AddressMapping.DehumidAdjustTimeOccupancy, beginRequestEvent, recvReplyEvent);
+        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, 0, timeout, tag, bBroadcast, data, AddressMapping.DehumidAdjustTimeOccupancy, beginRequestEvent, recvReplyEvent);
         return pack;
     }
 
@@ -173,7 +173,7 @@ public partial class TGProtocolParser
     {
         ushort nHighPartAddr = (ushort)(AddressMapping.DehumidAdjustTimeAddr >> 16);
         ushort nLowPartAddr = (ushort)(AddressMapping.DehumidAdjustTimeAddr);
-        PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, (byte)0, timeout, tag, AddressMapping.DehumidAdjustTimeOccupancy, beginRequestEvent, recvReplyEvent);
+        PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, 0, timeout, tag, AddressMapping.DehumidAdjustTimeOccupancy, beginRequestEvent, recvReplyEvent);
         return pack;
     }
         
@@ -197,10 +197,10 @@ public partial class TGProtocolParser
         // The integer value is packed into a buffer the size of the register occupancy before it
         // is sent, and no unlock codes are added in front.
         byte[] dataWithoutUlockCodes;
-        PatchDataWithoutUnLockCodes(out dataWithoutUlockCodes, AddressMapping.ScreenEncryptOccupancy, (int)screenEncrypt);
+        PatchDataWithoutUnLockCodes(out dataWithoutUlockCodes, AddressMapping.ScreenEncryptOccupancy, screenEncrypt);
         ushort nHighPartAddr = (ushort)(AddressMapping.ScreenEncryptAddr >> 16);
         ushort nLowPartAddr = (ushort)(AddressMapping.ScreenEncryptAddr);
-        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, (byte)0, timeout, tag, bBroadcast, dataWithoutUlockCodes, AddressMapping.ScreenEncryptOccupancy, beginRequestEvent, recvReplyEvent);
+        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, 0, timeout, tag, bBroadcast, dataWithoutUlockCodes, AddressMapping.ScreenEncryptOccupancy, beginRequestEvent, recvReplyEvent);
         return pack;
     }
 
@@ -225,10 +225,10 @@ public partial class TGProtocolParser
         byte[] dataWithoutUlockCodes;
         // This uses the decrypt register's own occupancy and address, separate from the encrypt
         // register above.
-        PatchDataWithoutUnLockCodes(out dataWithoutUlockCodes, AddressMapping.ScreenDecryptOccupancy, (int)screenDecrypt);
+        PatchDataWithoutUnLockCodes(out dataWithoutUlockCodes, AddressMapping.ScreenDecryptOccupancy, screenDecrypt);
         ushort nHighPartAddr = (ushort)(AddressMapping.ScreenDecryptAddr >> 16);
         ushort nLowPartAddr = (ushort)(AddressMapping.ScreenDecryptAddr);
-        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, (byte)0, timeout, tag, bBroadcast, dataWithoutUlockCodes, AddressMapping.ScreenDecryptOccupancy, beginRequestEvent, recvReplyEvent);
+        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, 0, timeout, tag, bBroadcast, dataWithoutUlockCodes, AddressMapping.ScreenDecryptOccupancy, beginRequestEvent, recvReplyEvent);
         return pack;
     }
 
@@ -257,7 +257,7 @@ public partial class TGProtocolParser
         PatchDataWithoutUnLockCodes(out dataWithoutUnLockCodes, AddressMapping.CoefficientStore2SpiFlashOccupancy, coefficientStore2SpiFlash);
         ushort nHighPartAddr = (ushort)(AddressMapping.CoefficientStore2SpiFlashAddr >> 16);
         ushort nLowPartAddr = (ushort)(AddressMapping.CoefficientStore2SpiFlashAddr);
-        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, (byte)0, timeout, tag, bBroadcast, dataWithoutUnLockCodes, occupancy, beginRequestEvent, recvReplyEvent);
+        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, 0, timeout, tag, bBroadcast, dataWithoutUnLockCodes, occupancy, beginRequestEvent, recvReplyEvent);
         return pack;
     }
 
@@ -287,7 +287,7 @@ public partial class TGProtocolParser
         PatchDataWithoutUnLockCodes(out dataWithoutUnLockCodes, AddressMapping.CoefficientStore2SpiFlashOccupancy, coefficientStore2SpiFlash);
         ushort nHighPartAddr = (ushort)(AddressMapping.CoefficientStore2SpiFlashAddr >> 16);
         ushort nLowPartAddr = (ushort)(AddressMapping.CoefficientStore2SpiFlashAddr);
-        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, (byte)0, timeout, tag, bBroadcast, dataWithoutUnLockCodes, occupancy, beginRequestEvent, recvReplyEvent);
+        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, 0, timeout, tag, bBroadcast, dataWithoutUnLockCodes, occupancy, beginRequestEvent, recvReplyEvent);
         return pack;
     }
 
@@ -317,7 +317,7 @@ public partial class TGProtocolParser
         PatchDataWithoutUnLockCodes(out dataWithoutUnLockCodes, AddressMapping.CoefficientStore2SpiFlashOccupancy, coefficientStore2SpiFlash);
         ushort nHighPartAddr = (ushort)(AddressMapping.RecoveryCoefficientStore2SpiFlashAddr >> 16);
         ushort nLowPartAddr = (ushort)(AddressMapping.RecoveryCoefficientStore2SpiFlashAddr);
-        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, (byte)0, timeout, tag, bBroadcast, dataWithoutUnLockCodes, occupancy, beginRequestEvent, recvReplyEvent);
+        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, 0, timeout, tag, bBroadcast, dataWithoutUnLockCodes, occupancy, beginRequestEvent, recvReplyEvent);
         return pack;
     }
 
@@ -346,7 +346,7 @@ public partial class TGProtocolParser
 
         ushort nHighPartAddr = (ushort)(AddressMapping.CoefficientStore2IIcFlashAddr >> 16);
         ushort nLowPartAddr = (ushort)(AddressMapping.CoefficientStore2IIcFlashAddr);
-        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, (byte)0, timeout, tag, bBroadcast, dataWithoutUnLockCodes, occupancy, beginRequestEvent, recvReplyEvent);
+        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, 0, timeout, tag, bBroadcast, dataWithoutUnLockCodes, occupancy, beginRequestEvent, recvReplyEvent);
         return pack;
     }
 
@@ -374,7 +374,7 @@ public partial class TGProtocolParser
         PatchDataWithoutUnLockCodes(out dataWithoutUnLockCodes, AddressMapping.CoefficientReloadFromSpiFlashOccupancy, coefficientReloadFromSpiFlash);
         ushort nHighPartAddr = (ushort)(AddressMapping.CoefficientReloadFromSpiFlashAddr >> 16);
         ushort nLowPartAddr = (ushort)(AddressMapping.CoefficientReloadFromSpiFlashAddr);
-        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, (byte)0, timeout, tag, bBroadcast, dataWithoutUnLockCodes, occupancy, beginRequestEvent, recvReplyEvent);
+        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, 0, timeout, tag, bBroadcast, dataWithoutUnLockCodes, occupancy, beginRequestEvent, recvReplyEvent);
         return pack;
     }
 
@@ -404,7 +404,7 @@ public partial class TGProtocolParser
 
         ushort nHighPartAddr = (ushort)(AddressMapping.CheckModuleFlashCmdAddr >> 16);
         ushort nLowPartAddr = (ushort)(AddressMapping.CheckModuleFlashCmdAddr);
-        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, (byte)0, timeout, tag, bBroadcast, dataWithoutUnLockCodes, occupancy, beginRequestEvent, recvReplyEvent);
+        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, 0, timeout, tag, bBroadcast, dataWithoutUnLockCodes, occupancy, beginRequestEvent, recvReplyEvent);
         return pack;
     }
 
@@ -427,7 +427,7 @@ public partial class TGProtocolParser
         ushort nLowPartAddr = (ushort)(AddressMapping.CheckModuleFlashResultAddr);
         // The read length is the result register occupancy that ParseCheckModuleFlashResult checks
         // for. Offsets 2, 4 and 5 must fall inside it.
-        PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, (byte)0, timeout, tag, AddressMapping.CheckModuleFlashResultOccupancy, beginRequestEvent, recvReplyEvent);
+        PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, 0, timeout, tag, AddressMapping.CheckModuleFlashResultOccupancy, beginRequestEvent, recvReplyEvent);
         return pack;
     }
 
@@ -440,8 +440,8 @@ public partial class TGProtocolParser
         // never carries into the high half. For example, a low part of 0xFFF8 becomes 0x0008.
         ushort nHighPartAddr = (ushort)(AddressMapping.CheckModuleFlashResultAddr >> 16);
         ushort nLowPartAddr = (ushort)(AddressMapping.CheckModuleFlashResultAddr + 0x10);
-        PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr,
-            (byte)0, timeout, tag, readDataLength, beginRequestEvent, recvReplyEvent);
+        PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr,
+            0, timeout, tag, readDataLength, beginRequestEvent, recvReplyEvent);
         return pack;
     }
     /// <summary>
@@ -531,8 +531,8 @@ public partial class TGProtocolParser
         bytes[5] = (byte)((checkModuleFlashResultInfo.CorrectionCode) >> 8);
         ushort nHighPartAddr = (ushort)(AddressMapping.CheckModuleFlashResultAddr >> 16);
         ushort nLowPartAddr = (ushort)(AddressMapping.CheckModuleFlashResultAddr);
-        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr,
-            (byte)0, timeout, tag, bBroadcast, bytes, AddressMapping.CheckModuleFlashResultOccupancy, beginRequestEvent, recvReplyEvent);
+        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr,
+            0, timeout, tag, bBroadcast, bytes, AddressMapping.CheckModuleFlashResultOccupancy, beginRequestEvent, recvReplyEvent);
         return pack;
     }
 
@@ -576,7 +576,7 @@ public partial class TGProtocolParser
         PatchDataWithoutUnLockCodes(out dataWithoutUnLockCodes, AddressMapping.UpdateCorrectionCoefficientCmdOccupancy, valueFlag);
         ushort highPartAddr = (ushort)(AddressMapping.UpdateCorrectionCoefficientCmdAddr >> 16);
         ushort lowPartAddr = (ushort)(AddressMapping.UpdateCorrectionCoefficientCmdAddr);
-        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)0x01, portAddr, scanBoardAddr, highPartAddr, lowPartAddr, (byte)0, timeout, tag, bBroadcast, dataWithoutUnLockCodes, AddressMapping.UpdateCorrectionCoefficientCmdOccupancy, beginRequestEvent, recvReplyEvent);
+        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, highPartAddr, lowPartAddr, 0, timeout, tag, bBroadcast, dataWithoutUnLockCodes, AddressMapping.UpdateCorrectionCoefficientCmdOccupancy, beginRequestEvent, recvReplyEvent);
         return pack;
     }
 
@@ -599,8 +599,8 @@ public partial class TGProtocolParser
         ushort nLowPartAddr = (ushort)(AddressMapping.ScannerFunctionTableAddr);
         // Unlike most requests here, the source field is taken from addr and not from
         // ComputerAddr, and no begin-request handler is attached.
-        PackageRequestReadData pack = new PackageRequestReadData(portName, addr, Sender, (byte)0x01, portAddr, Scan, nHighPartAddr, nLowPartAddr,
-            (byte)0, timeout, tag, AddressMapping.ScannerFunctionTableOccupancy, null, recvReplyEvent);
+        PackageRequestReadData pack = new PackageRequestReadData(portName, addr, Sender, 0x01, portAddr, Scan, nHighPartAddr, nLowPartAddr,
+            0, timeout, tag, AddressMapping.ScannerFunctionTableOccupancy, null, recvReplyEvent);
         return pack;
     }
 
@@ -623,8 +623,8 @@ public partial class TGProtocolParser
         ushort nLowPartAddr = (ushort)(AddressMapping.GrayCoefficientENAddr);
         // The source field comes from addr and no begin-request handler is attached, the same as
         // in the function table query.
-        PackageRequestReadData pack = new PackageRequestReadData(portName, addr, Sender, (byte)0x01, portAddr, Scan, nHighPartAddr, nLowPartAddr,
-            (byte)0, timeout, tag, AddressMapping.GrayCoefficientENAddrOccupancy, null, recvReplyEvent);
+        PackageRequestReadData pack = new PackageRequestReadData(portName, addr, Sender, 0x01, portAddr, Scan, nHighPartAddr, nLowPartAddr,
+            0, timeout, tag, AddressMapping.GrayCoefficientENAddrOccupancy, null, recvReplyEvent);
         return pack;
     }
 
@@ -650,8 +650,8 @@ public partial class TGProtocolParser
 
         // The single flag byte is wrapped in a one-element array. The length sent is the register
         // occupancy.
-        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, Sender, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr,
-            (byte)0, timeout, tag, bBroadcast, new byte[1] { data }, AddressMapping.GrayCoefficientENAddrOccupancy, beginRequestEvent, recvReplyEvent);
+        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, Sender, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr,
+            0, timeout, tag, bBroadcast, new byte[1] { data }, AddressMapping.GrayCoefficientENAddrOccupancy, beginRequestEvent, recvReplyEvent);
         return pack;
     }
 
@@ -674,8 +674,8 @@ public partial class TGProtocolParser
         ushort nHighPartAddr = (ushort)(AddressMapping.MaskAddr >> 16);
         ushort nLowPartAddr = (ushort)(AddressMapping.MaskAddr);
         // The mask data length is the length of the caller's array.
-        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, Sender, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr,
-            (byte)0, timeout, tag, bBroadcast, data, data.Length, beginRequestEvent, recvReplyEvent);
+        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, Sender, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr,
+            0, timeout, tag, bBroadcast, data, data.Length, beginRequestEvent, recvReplyEvent);
         return pack;
     }
 
@@ -697,8 +697,8 @@ public partial class TGProtocolParser
         ushort nHighPartAddr = (ushort)(AddressMapping.ScannerSpiSpeedAdjustAddr >> 16);
         ushort nLowPartAddr = (ushort)(AddressMapping.ScannerSpiSpeedAdjustAddr);
         // The read length matches the occupancy used by SetScannerSpiSpeedAdjust.
-        PackageRequestReadData pack = new PackageRequestReadData(portName, addr, Sender, (byte)0x01, portAddr, Scan, nHighPartAddr, nLowPartAddr,
-            (byte)0, timeout, tag, AddressMapping.ScannerSpiSpeedAdjustOccupancy, null, recvReplyEvent);
+        PackageRequestReadData pack = new PackageRequestReadData(portName, addr, Sender, 0x01, portAddr, Scan, nHighPartAddr, nLowPartAddr,
+            0, timeout, tag, AddressMapping.ScannerSpiSpeedAdjustOccupancy, null, recvReplyEvent);
         return pack;
     }
 
@@ -722,8 +722,8 @@ public partial class TGProtocolParser
         ushort nLowPartAddr = (ushort)(AddressMapping.ScannerSpiSpeedAdjustAddr);
 
         // The speed array is written with the fixed occupancy length, so its size has to match.
-        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, Sender, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr,
-            (byte)0, timeout, tag, bBroadcast, speed, AddressMapping.ScannerSpiSpeedAdjustOccupancy, beginRequestEvent, recvReplyEvent);
+        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, Sender, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr,
+            0, timeout, tag, bBroadcast, speed, AddressMapping.ScannerSpiSpeedAdjustOccupancy, beginRequestEvent, recvReplyEvent);
         return pack;
     }
 
@@ -757,8 +757,8 @@ public partial class TGProtocolParser
         }
         ushort nHighPartAddr = (ushort)(AddressMapping.SoftwareCoefficientAccelerateFlag >> 16);
         ushort nLowPartAddr = (ushort)(AddressMapping.SoftwareCoefficientAccelerateFlag);
-        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, Sender, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr,
-            (byte)0, timeout, tag, bBroadcast, data, AddressMapping.SoftwareCoefficientOccupancy, beginRequestEvent, recvReplyEvent);
+        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, Sender, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr,
+            0, timeout, tag, bBroadcast, data, AddressMapping.SoftwareCoefficientOccupancy, beginRequestEvent, recvReplyEvent);
         return pack;
     }
 
@@ -782,8 +782,8 @@ public partial class TGProtocolParser
         ushort nHighPartAddr = (ushort)(AddressMapping.ModuleOperCmdAddr >> 16);
         ushort nLowPartAddr = (ushort)(AddressMapping.ModuleOperCmdAddr);
         // The command bytes are written with the module command register's fixed occupancy length.
-        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr,
-            (byte)0, timeout, tag, bBroadcast, data, AddressMapping.ModuleOperCmdOccupancy, beginRequestEvent, recvReplyEvent);
+        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr,
+            0, timeout, tag, bBroadcast, data, AddressMapping.ModuleOperCmdOccupancy, beginRequestEvent, recvReplyEvent);
         return pack;
     }
 
@@ -792,7 +792,7 @@ public partial class TGProtocolParser
     {
         ushort nHighPartAddr = (ushort)(AddressMapping.LightPlankFlashTopologyAddr >> 16);
         ushort nLowPartAddr = (ushort)(AddressMapping.LightPlankFlashTopologyAddr);
-        PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, (byte)0, timeout,
+        PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr, 0, timeout,
             tag, AddressMapping.LightPlankFlashTopologyOccupancy, beginRequestEvent, recvReplyEvent);
         return pack;
     }
@@ -819,8 +819,8 @@ public partial class TGProtocolParser
         ushort nLowPartAddr = (ushort)(AddressMapping.LightPlankFlashTopologyAddr);
         // The topology bytes are written with their own array length, not the occupancy the read
         // uses. A write shorter than a read leaves the rest of the area unchanged by this request.
-        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr,
-            (byte)0, timeout, tag, bBroadcast, LightPlankFlashTopologyBytes, LightPlankFlashTopologyBytes.Length, beginRequestEvent, recvReplyEvent);
+        PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, nHighPartAddr, nLowPartAddr,
+            0, timeout, tag, bBroadcast, LightPlankFlashTopologyBytes, LightPlankFlashTopologyBytes.Length, beginRequestEvent, recvReplyEvent);
         return pack;
     }
 }

@@ -977,7 +977,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             Byte[] data;
             // The length is packed into Scanner_FPGAProgramLengthOccupancy bytes, and that same
             // count is the write length, so the buffer and the sent size stay in step.
-            PatchDataWithoutUnLockCodes(out data, AddressMapping.Scanner_FPGAProgramLengthOccupancy,(int) scanner_FPGAProgramLength);
+            PatchDataWithoutUnLockCodes(out data, AddressMapping.Scanner_FPGAProgramLengthOccupancy, scanner_FPGAProgramLength);
 
             UInt16 registerAddrHeight = (UInt16)(AddressMapping.Scanner_FPGAProgramLengthAddr >> 16);
             UInt16 registerAddrLow = (UInt16)AddressMapping.Scanner_FPGAProgramLengthAddr;
@@ -1053,7 +1053,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             Byte[] data;
             // The version number is packed into exactly the occupancy size, and that size is also
             // passed as the write length.
-            PatchDataWithoutUnLockCodes(out data, AddressMapping.Scanner_FPGAProgramEditionOccupancy, (int)scanner_FPGAProgramEdition);
+            PatchDataWithoutUnLockCodes(out data, AddressMapping.Scanner_FPGAProgramEditionOccupancy, scanner_FPGAProgramEdition);
 
             UInt16 registerAddrHeight = (UInt16)(AddressMapping.Scanner_FPGAProgramEditionAddr >> 16);
             UInt16 registerAddrLow = (UInt16)AddressMapping.Scanner_FPGAProgramEditionAddr;

@@ -150,7 +150,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // The position of each field inside the block is its register address minus the block
             // start. For example, a block at 0x100 with the switch at 0x104 puts the switch at
             // data[4].
-            int offset = (int)(AddressMapping.DviEncyptEnAddr - AddressMapping.DVIEncryptAllInfoAddr);
+            int offset = AddressMapping.DviEncyptEnAddr - AddressMapping.DVIEncryptAllInfoAddr;
 
             // The same 0x05 / 0xFF encoding is used as in SetDviEncyptEn, so both writers leave
             // the device in the same state.
@@ -165,7 +165,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             // The offset is reused for the MAC field. Bytes of the block that belong to neither
             // field are sent as 0.
-            offset = (int)(AddressMapping.PCMacAddrAddr - AddressMapping.DVIEncryptAllInfoAddr);
+            offset = AddressMapping.PCMacAddrAddr - AddressMapping.DVIEncryptAllInfoAddr;
             // Array.Copy throws if sendCardSn is null or shorter than PCMacAddrOccupancy. It also
             // throws if the MAC field would run past the end of the block.
             Array.Copy(sendCardSn, 0, data, offset, AddressMapping.PCMacAddrOccupancy);

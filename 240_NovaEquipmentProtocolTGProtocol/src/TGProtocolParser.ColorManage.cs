@@ -41,7 +41,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                     break;
             }
             //设置灰度参数
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, gAddr, pAddr, (byte)0,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, gAddr, pAddr, 0,
                 timeout, tag, bBroadcast, data, data.Length, beginRequestEvent,recvReplyEvent);
             return pack;
         }
@@ -76,7 +76,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                     break;
             }
             //设置灰度参数
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, gAddr, pAddr, (byte)0,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, gAddr, pAddr, 0,
                 timeout, tag, bBroadcast, data, data.Length, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -111,7 +111,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                     break;
             }
             //设置灰度参数
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, gAddr, pAddr, (byte)0,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, gAddr, pAddr, 0,
                 timeout, tag, bBroadcast, data, data.Length, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -145,7 +145,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                     break;
             }
             //设置灰度参数
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, gAddr, pAddr, (byte)0,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, gAddr, pAddr, 0,
                 timeout, tag, bBroadcast, data, data.Length, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -180,7 +180,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                     break;
             }
             //读取灰度校正系数
-            PackageRequestReadData pack = new PackageRequestReadData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, gAddr, pAddr, (byte)0,
+            PackageRequestReadData pack = new PackageRequestReadData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, gAddr, pAddr, 0,
                 timeout, tag, AddressMapping.ScannerGrayScaleBlueCoefOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -196,7 +196,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // layout.
             ushort pAddr = (ushort)(AddressMapping.MagnitudesAddr);
             //设置大小灰数据
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, gAddr, pAddr, (byte)0,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, gAddr, pAddr, 0,
                 timeout, tag, bBroadcast, data, data.Length, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -210,7 +210,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort gAddr = (ushort)(AddressMapping.MagnitudesAddr >> 16);
             ushort pAddr = (ushort)(AddressMapping.MagnitudesAddr);
             //读取大小灰数据
-            PackageRequestReadData pack = new PackageRequestReadData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, gAddr, pAddr, (byte)0,
+            PackageRequestReadData pack = new PackageRequestReadData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, gAddr, pAddr, 0,
                 timeout, tag, AddressMapping.MagnitudesAddrOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -225,7 +225,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort readPAddr = (ushort)(AddressMapping.ScannerColorInfoAddr);
 
             //读取色彩显示模式数据
-            PackageRequestReadData pack = new PackageRequestReadData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, readGAddr, readPAddr, (byte)0,
+            PackageRequestReadData pack = new PackageRequestReadData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, readGAddr, readPAddr, 0,
                 timeout, tag, AddressMapping.ScannerColorInfoOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -260,7 +260,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort writePAddr = (ushort)(AddressMapping.ScannerColorInfoAddr);
 
             //设置色彩显示模式数据
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, writeGAddr, writePAddr, (byte)0,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, writeGAddr, writePAddr, 0,
                 timeout, tag, bBroadcast, data, data.Length, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -271,7 +271,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         {
             ushort writeGAddr = (ushort)(AddressMapping.ColorAdjustMatrixTypeAddr >> 16);
             ushort writePAddr = (ushort)(AddressMapping.ColorAdjustMatrixTypeAddr);
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, writeGAddr, writePAddr, (byte)0,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, writeGAddr, writePAddr, 0,
                  timeout, tag, bBroadcast, data, data.Length, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -282,7 +282,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort gAddr = (ushort)(AddressMapping.ColorAdjustMatrixTypeAddr >> 16);
             ushort pAddr = (ushort)(AddressMapping.ColorAdjustMatrixTypeAddr);
 
-            PackageRequestReadData pack = new PackageRequestReadData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, gAddr, pAddr, (byte)0,
+            PackageRequestReadData pack = new PackageRequestReadData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, gAddr, pAddr, 0,
                 timeout, tag, AddressMapping.ScannerColorInfoOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -296,7 +296,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         {
             ushort gAddr = (ushort)(AddressMapping.ColorManageInfoAddr >> 16);
             ushort pAddr = (ushort)(AddressMapping.ColorManageInfoAddr);
-            PackageRequestReadData pack = new PackageRequestReadData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, gAddr, pAddr, (byte)0,
+            PackageRequestReadData pack = new PackageRequestReadData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, gAddr, pAddr, 0,
                 timeout, tag, AddressMapping.ColorManageInfoAddrOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -327,7 +327,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort pAddr = (ushort)(AddressMapping.ColorManageInfoAddr);
 
             // colorRestore must not be null, because its Length sets the write size.
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, gAddr, pAddr, (byte)0,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, gAddr, pAddr, 0,
                 timeout, tag, bBroadcast, colorRestore, colorRestore.Length, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -358,7 +358,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                     occupancy = 30 * 256;
                     break;
             }
-            PackageRequestReadData pack = new PackageRequestReadData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, gAddr, pAddr, (byte)0,
+            PackageRequestReadData pack = new PackageRequestReadData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, gAddr, pAddr, 0,
                 timeout, tag, occupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -415,7 +415,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                     pAddr = (ushort)(AddressMapping.MagicGrayLut2Addr);
                     break;
             }
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, gAddr, pAddr, (byte)0,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, gAddr, pAddr, 0,
                 timeout, tag, bBroadcast, mgCoef, mgCoef.Length, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -428,7 +428,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         {
             ushort gAddr = (ushort)(AddressMapping.MGParmAddr >> 16);
             ushort pAddr = (ushort)(AddressMapping.MGParmAddr);
-            PackageRequestReadData pack = new PackageRequestReadData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, gAddr, pAddr, (byte)0,
+            PackageRequestReadData pack = new PackageRequestReadData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, gAddr, pAddr, 0,
                 timeout, tag, AddressMapping.MGParmccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -460,7 +460,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort pAddr = (ushort)(AddressMapping.MGParmAddr);
 
             // data must not be null, because its Length sets the write size.
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, gAddr, pAddr, (byte)0,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, gAddr, pAddr, 0,
                     timeout, tag, bBroadcast, data, data.Length, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -473,7 +473,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         {
             ushort gAddr = (ushort)(AddressMapping.MGEnParmAddr >> 16);
             ushort pAddr = (ushort)(AddressMapping.MGEnParmAddr);
-            PackageRequestReadData pack = new PackageRequestReadData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, gAddr, pAddr, (byte)0,
+            PackageRequestReadData pack = new PackageRequestReadData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, gAddr, pAddr, 0,
                 timeout, tag, AddressMapping.MGEnParmccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -506,7 +506,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             // The single parameter byte is wrapped in a one-byte array, so the write is always
             // exactly one byte long.
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, gAddr, pAddr, (byte)0,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, gAddr, pAddr, 0,
                     timeout, tag, bBroadcast, new byte[]{data}, 1, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -516,7 +516,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         {
             ushort gAddr = (ushort)(AddressMapping.Scanner18BitEnableAddr >> 16);
             ushort pAddr = (ushort)(AddressMapping.Scanner18BitEnableAddr);
-            PackageRequestReadData pack = new PackageRequestReadData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, gAddr, pAddr, (byte)0,
+            PackageRequestReadData pack = new PackageRequestReadData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, gAddr, pAddr, 0,
                 timeout, tag, AddressMapping.Scanner18BitEnableOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -526,7 +526,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort gAddr = (ushort)(AddressMapping.ScannerFunctionTableAddr >> 16);
             ushort pAddr = (ushort)(AddressMapping.ScannerFunctionTableAddr);
             // The read length is the first function-table occupancy constant.
-            PackageRequestReadData pack = new PackageRequestReadData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, gAddr, pAddr, (byte)0,
+            PackageRequestReadData pack = new PackageRequestReadData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, gAddr, pAddr, 0,
                 timeout, tag, AddressMapping.ScannerFunctionTableOccupancy1, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -560,7 +560,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 data[0] = 0x5;
             else
                 data[0] = 0x00;
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, gAddr, pAddr, (byte)0,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, gAddr, pAddr, 0,
                 timeout, tag, bBroadcast, data, data.Length, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -572,7 +572,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort pAddr = (ushort)(AddressMapping.Scanner22bitEnableAddr);
             // The byte is written as given, with no validation, to the 22-bit enable register.
             byte[] data = new byte[] { da };
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, gAddr, pAddr, (byte)0,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, gAddr, pAddr, 0,
                 timeout, tag, bBroadcast, data, data.Length, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -585,7 +585,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort gAddr = (ushort)(AddressMapping.ScannerxbitTwinkleOptiAddr >> 16);
             ushort pAddr = (ushort)(AddressMapping.ScannerxbitTwinkleOptiAddr);
             // da is written unchanged, and its length is the write size.
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, gAddr, pAddr, (byte)0,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, gAddr, pAddr, 0,
                                    timeout, tag, bBroadcast, da, da.Length, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -597,7 +597,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort gAddr = (ushort)(AddressMapping.ScannerxbitOptiAddr >> 16);
             ushort pAddr = (ushort)(AddressMapping.ScannerxbitOptiAddr);
             // da is written unchanged, and its length is the write size.
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, gAddr, pAddr, (byte)0,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, gAddr, pAddr, 0,
                                    timeout, tag, bBroadcast, da, da.Length, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -607,7 +607,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         {
             ushort gAddr = (ushort)(AddressMapping.ScannerClearViewAddr >> 16);
             ushort pAddr = (ushort)(AddressMapping.ScannerClearViewAddr);
-            PackageRequestReadData pack = new PackageRequestReadData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, gAddr, pAddr, (byte)0,
+            PackageRequestReadData pack = new PackageRequestReadData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, gAddr, pAddr, 0,
                 timeout, tag, AddressMapping.ScannerClearViewOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -663,11 +663,11 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // This encodes the sign-magnitude form that ParseClearViewInfo reads back. The
             // absolute value goes in the low bits and bit 7 is set for negatives. For example, -5
             // becomes 0x85.
-            data[2] = (byte)Math.Abs((int)info.SlaveValue);
+            data[2] = (byte)Math.Abs(info.SlaveValue);
             if (info.SlaveValue < 0)
-                data[2] |= (byte)0x80;
+                data[2] |= 0x80;
 
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, (byte)portAddr, scanBoardAddr, gAddr, pAddr, (byte)0,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, TGProtocolParser.ComputerAddr, addr, (byte)SingleCmdType.Scanner, portAddr, scanBoardAddr, gAddr, pAddr, 0,
                 timeout, tag, bBroadcast, data, data.Length, beginRequestEvent, recvReplyEvent);
             return pack;
         }

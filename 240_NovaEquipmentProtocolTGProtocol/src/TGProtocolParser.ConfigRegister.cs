@@ -18,9 +18,9 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             // Reads from the address named for writing the 2200 configuration register, for the
             // register's full size.
-            PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)(0x01), portAddr,
+            PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, 0x01, portAddr,
                 scanBoardAddr, RegisterAddrH,
-                RegisterAddrL, (byte)(0x00), timeout, tag, AddressMapping.WriteConfigRegisterOccupancyFor2200, beginRequestEvent,
+                RegisterAddrL, 0x00, timeout, tag, AddressMapping.WriteConfigRegisterOccupancyFor2200, beginRequestEvent,
                recvReplyEvent);
             return pack;
         }
@@ -36,8 +36,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort RegisterAddrL = (ushort)(AddressMapping.WriteConfigRegisterAddrFor2020);
 
             // Exactly one byte is written, whatever length data has.
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)(0x01),
-                portAddr, scanBoardAddr, RegisterAddrH, RegisterAddrL, (byte)(0x00), timeout, tag, bBroadcast, data, 1,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01,
+                portAddr, scanBoardAddr, RegisterAddrH, RegisterAddrL, 0x00, timeout, tag, bBroadcast, data, 1,
                 beginRequestEvent, recvReplyEvent);
 
             return pack;
@@ -58,8 +58,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             // The declared length follows the caller's buffer, so the whole array is written
             // starting at the register address and data must not be null.
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)(0x01),
-                portAddr, scanBoardAddr, RegisterAddrH, RegisterAddrL, (byte)(0x00), timeout, tag, bBroadcast, data, data.Length,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01,
+                portAddr, scanBoardAddr, RegisterAddrH, RegisterAddrL, 0x00, timeout, tag, bBroadcast, data, data.Length,
                 beginRequestEvent, recvReplyEvent);
 
             return pack;
@@ -78,9 +78,9 @@ namespace Nova.Equipment.Protocol.TGProtocol
             //读地址低16位
             ushort RegisterAddrL = (ushort)(AddressMapping.Register5359Addres);
 
-            PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)(0x01), portAddr,
+            PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, 0x01, portAddr,
                 scanBoardAddr, RegisterAddrH,
-                RegisterAddrL, (byte)(0x00), timeout, tag, dataLength, beginRequestEvent,
+                RegisterAddrL, 0x00, timeout, tag, dataLength, beginRequestEvent,
                recvReplyEvent);
             return pack;
         }
@@ -99,8 +99,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             // The whole buffer is written at the 6867 register address, with no shift or change to
             // the data.
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)(0x01),
-                portAddr, scanBoardAddr, RegisterAddrH, RegisterAddrL, (byte)(0x00), timeout, tag, bBroadcast, data, data.Length,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01,
+                portAddr, scanBoardAddr, RegisterAddrH, RegisterAddrL, 0x00, timeout, tag, bBroadcast, data, data.Length,
                 beginRequestEvent, recvReplyEvent);
 
             return pack;
@@ -118,9 +118,9 @@ namespace Nova.Equipment.Protocol.TGProtocol
             //读地址低16位
             ushort RegisterAddrL = (ushort)(AddressMapping.Register6867RegAddress);
 
-            PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)(0x01), portAddr,
+            PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, 0x01, portAddr,
                 scanBoardAddr, RegisterAddrH,
-                RegisterAddrL, (byte)(0x00), timeout, tag, dataLength, beginRequestEvent,
+                RegisterAddrL, 0x00, timeout, tag, dataLength, beginRequestEvent,
                recvReplyEvent);
             return pack;
         }
@@ -139,8 +139,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             // The length comes from the register size, not from data, so a shorter buffer cannot
             // fill the declared length.
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)(0x01),
-                portAddr, scanBoardAddr, regAddrH, regAddrL, (byte)(0x00), timeout, tag, bBroadcast, data,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01,
+                portAddr, scanBoardAddr, regAddrH, regAddrL, 0x00, timeout, tag, bBroadcast, data,
                 AddressMapping.AreaCoefsOperateOccupancy, beginRequestEvent, recvReplyEvent);
 
             return pack;
@@ -168,8 +168,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 dataLen = AddressMapping.ConfigRegisterWriteType2Occupancy;
             }
 
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)(0x01),
-                portAddr, scanBoardAddr, regAddrH, regAddrL, (byte)(0x00), timeout, tag, bBroadcast, data, dataLen,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01,
+                portAddr, scanBoardAddr, regAddrH, regAddrL, 0x00, timeout, tag, bBroadcast, data, dataLen,
                 beginRequestEvent, recvReplyEvent);
 
             return pack;
@@ -189,8 +189,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             // This register keeps the value but cannot be read back, so the sent data is the only
             // record of what was written.
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)(0x01),
-                portAddr, scanBoardAddr, regAddrH, regAddrL, (byte)(0x00), timeout, tag, bBroadcast, data,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01,
+                portAddr, scanBoardAddr, regAddrH, regAddrL, 0x00, timeout, tag, bBroadcast, data,
                 AddressMapping.ConfigRegisterWrite3Occupancy,
                 beginRequestEvent, recvReplyEvent);
 
@@ -209,8 +209,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             //写地址低16位
             ushort regAddrL = (ushort)(AddressMapping.IntialRegConfigAddr);
 
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)(0x01),
-                portAddr, scanBoardAddr, regAddrH, regAddrL, (byte)(0x00), timeout, tag, bBroadcast, data,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01,
+                portAddr, scanBoardAddr, regAddrH, regAddrL, 0x00, timeout, tag, bBroadcast, data,
                 AddressMapping.IntialRegConfigOccupancy, beginRequestEvent, recvReplyEvent);
 
             return pack;
@@ -243,8 +243,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort regAddrL = (ushort)(AddressMapping.UseColorAdjustMatrixAddr);
 
 
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)(0x01),
-                portAddr, scanBoardAddr, regAddrH, regAddrL, (byte)(0x00), timeout, tag, bBroadcast, data,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01,
+                portAddr, scanBoardAddr, regAddrH, regAddrL, 0x00, timeout, tag, bBroadcast, data,
                 AddressMapping.UseColorAdjustMatrixOccupancy, beginRequestEvent, recvReplyEvent);
 
             return pack;
@@ -262,8 +262,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             //读地址低16位
             ushort regAddrL = (ushort)(AddressMapping.Config3RegisterWriteAddr);
 
-            PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)(0x01), portAddr, scanBoardAddr, regAddrH,
-                regAddrL, (byte)(0x00), timeout, tag, AddressMapping.Config3RegisterOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, regAddrH,
+                regAddrL, 0x00, timeout, tag, AddressMapping.Config3RegisterOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
 
@@ -299,8 +299,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             //写地址低16位
             ushort regAddrL = (ushort)(AddressMapping.Config3RegisterWriteAddr);
 
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)(0x01),
-                portAddr, scanBoardAddr, regAddrH, regAddrL, (byte)(0x00), timeout, tag, bBroadcast, data,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01,
+                portAddr, scanBoardAddr, regAddrH, regAddrL, 0x00, timeout, tag, bBroadcast, data,
                 AddressMapping.Config3RegisterOccupancy, beginRequestEvent, recvReplyEvent);
 
             return pack;
@@ -321,8 +321,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // The address here is ConfigRegisterWriteAddr4, but the length is still the
             // configuration register 3 size; SetConfigRegisterWrite5 and SetConfigRegisterWrite6
             // use the same length, so data must have at least that many bytes.
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)(0x01),
-                portAddr, scanBoardAddr, regAddrH, regAddrL, (byte)(0x00), timeout, tag, bBroadcast, data,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01,
+                portAddr, scanBoardAddr, regAddrH, regAddrL, 0x00, timeout, tag, bBroadcast, data,
                 AddressMapping.Config3RegisterOccupancy, beginRequestEvent, recvReplyEvent);
 
             return pack;
@@ -340,8 +340,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             //写地址低16位
             ushort regAddrL = (ushort)(AddressMapping.ConfigRegisterWriteAddr5);
 
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)(0x01),
-                portAddr, scanBoardAddr, regAddrH, regAddrL, (byte)(0x00), timeout, tag, bBroadcast, data,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01,
+                portAddr, scanBoardAddr, regAddrH, regAddrL, 0x00, timeout, tag, bBroadcast, data,
                 AddressMapping.Config3RegisterOccupancy, beginRequestEvent, recvReplyEvent);
 
             return pack;
@@ -359,8 +359,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             //写地址低16位
             ushort regAddrL = (ushort)(AddressMapping.ConfigRegisterWriteAddr6);
 
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)(0x01),
-                portAddr, scanBoardAddr, regAddrH, regAddrL, (byte)(0x00), timeout, tag, bBroadcast, data,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01,
+                portAddr, scanBoardAddr, regAddrH, regAddrL, 0x00, timeout, tag, bBroadcast, data,
                 AddressMapping.Config3RegisterOccupancy, beginRequestEvent, recvReplyEvent);
 
             return pack;
@@ -378,8 +378,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             //写地址低16位
             ushort regAddrL = (ushort)(AddressMapping.ConfigSpecialRegisterAddr);
 
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)(0x01),
-                portAddr, scanBoardAddr, regAddrH, regAddrL, (byte)(0x00), timeout, tag, bBroadcast, data,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01,
+                portAddr, scanBoardAddr, regAddrH, regAddrL, 0x00, timeout, tag, bBroadcast, data,
                 AddressMapping.ConfigSpecialRegisterOccupancy, beginRequestEvent, recvReplyEvent);
 
             return pack;
@@ -396,8 +396,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             //写地址低16位
             ushort regAddrL = (ushort)(AddressMapping.Config2055RegisterAddr);
 
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)(0x01),
-                portAddr, scanBoardAddr, regAddrH, regAddrL, (byte)(0x00), timeout, tag, bBroadcast, data,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01,
+                portAddr, scanBoardAddr, regAddrH, regAddrL, 0x00, timeout, tag, bBroadcast, data,
                 AddressMapping.Config2055RegisterOccupancy, beginRequestEvent, recvReplyEvent);
 
             return pack;
@@ -414,8 +414,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             //读地址低16位
             ushort RegisterAddrL = (ushort)(AddressMapping.Config2055RegisterAddr);
 
-            PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)(0x01), portAddr,
-                scanBoardAddr, RegisterAddrH, RegisterAddrL, (byte)(0x00), timeout,
+            PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, 0x01, portAddr,
+                scanBoardAddr, RegisterAddrH, RegisterAddrL, 0x00, timeout,
                  tag, AddressMapping.Config2055RegisterOccupancy,
                 beginRequestEvent, recvReplyEvent);
 
@@ -454,8 +454,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             //写地址低16位
             ushort regAddrL = (ushort)(region);
 
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)(0x01),
-                portAddr, scanBoardAddr, regAddrH, regAddrL, (byte)(0x00), timeout, tag, bBroadcast, data,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01,
+                portAddr, scanBoardAddr, regAddrH, regAddrL, 0x00, timeout, tag, bBroadcast, data,
                 AddressMapping.Config2055UnitRegisterOccupancy, beginRequestEvent, recvReplyEvent);
 
             return pack;
@@ -474,8 +474,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             //读地址低16位
             ushort RegisterAddrL = (ushort)(region);
 
-            PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)(0x01), portAddr,
-                scanBoardAddr, RegisterAddrH, RegisterAddrL, (byte)(0x00), timeout,
+            PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, 0x01, portAddr,
+                scanBoardAddr, RegisterAddrH, RegisterAddrL, 0x00, timeout,
                  tag, AddressMapping.Config2055UnitRegisterOccupancy,
                 beginRequestEvent, recvReplyEvent);
 
@@ -511,8 +511,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort RegisterAddrL = (ushort)(registerAddr);
             // The address is split from a caller-given int, so any register can be read; the reply
             // goes to the named file instead of an in-memory buffer.
-            PackageRequestReadFile pack = new PackageRequestReadFile(portName, ComputerAddr, addr, (byte)(0x01), portAddr,
-                scanBoardAddr, RegisterAddrH, RegisterAddrL, (byte)(0x00), timeout,
+            PackageRequestReadFile pack = new PackageRequestReadFile(portName, ComputerAddr, addr, 0x01, portAddr,
+                scanBoardAddr, RegisterAddrH, RegisterAddrL, 0x00, timeout,
                 tag, readCount, fileName, beginRequestEvent, recvReplyEvent);
 
             return pack;
@@ -545,8 +545,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             //读地址低16位
             ushort RegisterAddrL = (ushort)(AddressMapping.GeneralPurposeRegisterAddr);
 
-            PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)(0x01), portAddr,
-                scanBoardAddr, RegisterAddrH, RegisterAddrL, (byte)(0x00), timeout,
+            PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, 0x01, portAddr,
+                scanBoardAddr, RegisterAddrH, RegisterAddrL, 0x00, timeout,
                 tag, AddressMapping.GeneralPurposeRegisterOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -584,8 +584,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             int dataLen = SyveTra.GigabitSystem.Common.MaxValueInfo.MAX_PARAMETER_TABLE_LEN;
 
-            PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)(0x01), portAddr,
-                scanBoardAddr, RegisterAddrH, RegisterAddrL, (byte)(0x00), timeout, tag, dataLen, beginRequestEvent, recvReplyEvent);
+            PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, 0x01, portAddr,
+                scanBoardAddr, RegisterAddrH, RegisterAddrL, 0x00, timeout, tag, dataLen, beginRequestEvent, recvReplyEvent);
             return pack;
         }
 
@@ -603,8 +603,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             //读地址低16位
             ushort RegisterAddrL = (ushort)(RegisterAddr);
 
-            PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)(0x01), portAddr,
-                scanBoardAddr, RegisterAddrH, RegisterAddrL, (byte)(0x00), timeout, tag, dataLength, beginRequestEvent, recvReplyEvent);
+            PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, 0x01, portAddr,
+                scanBoardAddr, RegisterAddrH, RegisterAddrL, 0x00, timeout, tag, dataLength, beginRequestEvent, recvReplyEvent);
             return pack;
         }
 
@@ -658,8 +658,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // data should hold at least MAX_PARAMETER_TABLE_LEN bytes.
             int dataLen = SyveTra.GigabitSystem.Common.MaxValueInfo.MAX_PARAMETER_TABLE_LEN;
 
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)(0x01), portAddr,
-                scanBoardAddr, RegisterAddrH, RegisterAddrL, (byte)(0x00), timeout, tag, bBroadcast, data, dataLen, beginRequestEvent, recvReplyEvent);
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01, portAddr,
+                scanBoardAddr, RegisterAddrH, RegisterAddrL, 0x00, timeout, tag, bBroadcast, data, dataLen, beginRequestEvent, recvReplyEvent);
             return pack;
         }
 
@@ -674,8 +674,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             //读地址低16位
             ushort regAddrL = (ushort)(AddressMapping.LowAshCompensationAddr);
 
-            PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)(0x01), portAddr, scanBoardAddr, regAddrH,
-                regAddrL, (byte)(0x00), timeout, tag, AddressMapping.LowAshCompensationOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, regAddrH,
+                regAddrL, 0x00, timeout, tag, AddressMapping.LowAshCompensationOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
 
@@ -705,8 +705,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             //写地址低16位
             ushort regAddrL = (ushort)(AddressMapping.LowAshCompensationAddr);
 
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)(0x01),
-                portAddr, scanBoardAddr, regAddrH, regAddrL, (byte)(0x00), timeout, tag, bBroadcast, data,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01,
+                portAddr, scanBoardAddr, regAddrH, regAddrL, 0x00, timeout, tag, bBroadcast, data,
                 AddressMapping.LowAshCompensationOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -722,8 +722,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             //读地址低16位
             ushort regAddrL = (ushort)(AddressMapping.ReduceHighContrastAddr);
 
-            PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)(0x01), portAddr, scanBoardAddr, regAddrH,
-                regAddrL, (byte)(0x00), timeout, tag, AddressMapping.ReduceHighContrastOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, regAddrH,
+                regAddrL, 0x00, timeout, tag, AddressMapping.ReduceHighContrastOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
 
@@ -756,8 +756,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             //写地址低16位
             ushort regAddrL = (ushort)(AddressMapping.ReduceHighContrastAddr);
 
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)(0x01),
-                portAddr, scanBoardAddr, regAddrH, regAddrL, (byte)(0x00), timeout, tag, bBroadcast, data,
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01,
+                portAddr, scanBoardAddr, regAddrH, regAddrL, 0x00, timeout, tag, bBroadcast, data,
                 AddressMapping.ReduceHighContrastOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -794,8 +794,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             // The declared length is the register size, not data.Length, so data needs at least
             // EnSwipErrorPointOccupancy bytes.
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)(0x01), portAddr, scanBoardAddr, regAddrH,
-                regAddrL, (byte)(0x00), timeout, tag, bBroadcast, data, AddressMapping.EnSwipErrorPointOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0x01, portAddr, scanBoardAddr, regAddrH,
+                regAddrL, 0x00, timeout, tag, bBroadcast, data, AddressMapping.EnSwipErrorPointOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
 

@@ -32,7 +32,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort low = (ushort)AddressMapping.SaveDistributeParameterAddr;
             // The read asks for exactly SaveDistributeParameterOccupancy bytes. The matching parse
             // checks the reply against the same count, so both must use the same constant.
-            PackageRequestReadData stream = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, AddressMapping.SaveDistributeParameterOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestReadData stream = new PackageRequestReadData(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, AddressMapping.SaveDistributeParameterOccupancy, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -92,7 +92,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             low = (ushort)AddressMapping.SaveDistributeParameterAddr;
             // The declared data length is the occupancy constant, which matches the buffer built
             // above.
-            PackageRequestWriteData stream = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, bBroadcast, binaryDatas, AddressMapping.SaveDistributeParameterOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestWriteData stream = new PackageRequestWriteData(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, bBroadcast, binaryDatas, AddressMapping.SaveDistributeParameterOccupancy, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -117,7 +117,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // The read length comes from DistributeReturnFactoryOccupancy. The address name and
             // the occupancy name differ ("Values" against no suffix), so they must be kept paired
             // by hand.
-            PackageRequestReadData stream = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, AddressMapping.DistributeReturnFactoryOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestReadData stream = new PackageRequestReadData(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, AddressMapping.DistributeReturnFactoryOccupancy, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -174,7 +174,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             low = (ushort)AddressMapping.DistributeReturnFactoryValuesAddr;
             // The built packet carries the bBroadcast flag chosen by the caller. Whether a reply
             // is expected for a broadcast is decided by the packet class, not here.
-            PackageRequestWriteData stream = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, bBroadcast, binaryDatas, length, beginRequestEvent, recvReplyEvent);
+            PackageRequestWriteData stream = new PackageRequestWriteData(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, bBroadcast, binaryDatas, length, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -198,7 +198,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
               low = (ushort)AddressMapping.Distribute_CompanyIDAddr;
             // The company ID register is read-only from this class. There is no matching write
             // builder in this region.
-            PackageRequestReadData stream = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, AddressMapping.Distribute_CompanyIDOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestReadData stream = new PackageRequestReadData(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, AddressMapping.Distribute_CompanyIDOccupancy, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -245,7 +245,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
               low = (ushort)AddressMapping.Distribute_ModleAddr;
             // The model register is only read here. The reboot and store writes below take a model
             // value as their payload instead of writing this register.
-            PackageRequestReadData stream = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, AddressMapping.Distribute_ModleOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestReadData stream = new PackageRequestReadData(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, AddressMapping.Distribute_ModleOccupancy, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -292,7 +292,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
              low = (ushort)AddressMapping.Distribute_GoldenFPGAVersionAddr;
             // The boot FPGA version is read-only here, while the application FPGA version also has
             // a write builder.
-            PackageRequestReadData stream = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, AddressMapping.Distribute_GoldenFPGAVersionOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestReadData stream = new PackageRequestReadData(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, AddressMapping.Distribute_GoldenFPGAVersionOccupancy, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -341,7 +341,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
               low = (ushort)AddressMapping.Distribute_FPGALengthAddr;
             // The constructor is still given timeout before tag, so swapping parameters in the
             // signature must not change this call.
-            PackageRequestReadData stream = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, AddressMapping.Distribute_FPGALengthOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestReadData stream = new PackageRequestReadData(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, AddressMapping.Distribute_FPGALengthOccupancy, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -395,7 +395,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
               low = (ushort)AddressMapping.Distribute_FPGALengthAddr;
             // This parameter is named distributAddr here, but it fills the same constructor slot
             // as distributeAddr in the other builders.
-            PackageRequestWriteData stream = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)3, portAddr, distributAddr, hi, low, (byte)0, timeout, tag, bBroadcast, binaryDatas, AddressMapping.Distribute_FPGALengthOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestWriteData stream = new PackageRequestWriteData(portName, ComputerAddr, addr, 3, portAddr, distributAddr, hi, low, 0, timeout, tag, bBroadcast, binaryDatas, AddressMapping.Distribute_FPGALengthOccupancy, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -418,7 +418,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             hi = (ushort)(AddressMapping.Distribute_FPGAVersionAddr >> 16),
             low = (ushort)AddressMapping.Distribute_FPGAVersionAddr;
             // This reads Distribute_FPGAVersionOccupancy bytes.
-            PackageRequestReadData stream = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, AddressMapping.Distribute_FPGAVersionOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestReadData stream = new PackageRequestReadData(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, AddressMapping.Distribute_FPGAVersionOccupancy, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -468,7 +468,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             low = (ushort)AddressMapping.Distribute_FPGAVersionAddr;
             // The declared data length is the occupancy constant, the same size the buffer was
             // packed to.
-            PackageRequestWriteData stream = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, bBroadcast, binaryDatas, AddressMapping.Distribute_FPGAVersionOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestWriteData stream = new PackageRequestWriteData(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, bBroadcast, binaryDatas, AddressMapping.Distribute_FPGAVersionOccupancy, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -493,7 +493,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // The occupancy constant name has a doubled "n"
             // (Distribute_FPGADescriptionnOccupancy). The read, parse and write must all use this
             // same name.
-            PackageRequestReadData stream = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, AddressMapping.Distribute_FPGADescriptionnOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestReadData stream = new PackageRequestReadData(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, AddressMapping.Distribute_FPGADescriptionnOccupancy, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -551,7 +551,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // The declared length is always the occupancy constant, whatever the length of
             // distribute_FPGADescription. The caller should supply an array of that size, and the
             // array must not be null.
-            PackageRequestWriteData stream = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, bBroadcast, distribute_FPGADescription, AddressMapping.Distribute_FPGADescriptionnOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestWriteData stream = new PackageRequestWriteData(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, bBroadcast, distribute_FPGADescription, AddressMapping.Distribute_FPGADescriptionnOccupancy, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -577,7 +577,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // This builds a file-read request. fileLength sets how many bytes to fetch, and
             // fileName is where the received data is stored. The signature takes tag before
             // timeout, and the constructor takes them the other way round.
-            PackageRequestReadFile stream = new PackageRequestReadFile(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, fileLength, fileName, beginRequestEvent, recvReplyEvent);
+            PackageRequestReadFile stream = new PackageRequestReadFile(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, fileLength, fileName, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -625,7 +625,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // This builds a file-write request. offset is passed through to
             // PackageRequestWriteFile, which decides where in the file the data starts. No length
             // is given here, unlike the file read.
-            PackageRequestWriteFile stream = new PackageRequestWriteFile(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, bBroadcast, fileName, offset, beginRequestEvent, recvReplyEvent);
+            PackageRequestWriteFile stream = new PackageRequestWriteFile(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, bBroadcast, fileName, offset, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -649,7 +649,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
               hi = (ushort)(AddressMapping.Distribute_MCUProgramLengthAddr >> 16),
               low = (ushort)AddressMapping.Distribute_MCUProgramLengthAddr;
             // The read length is Distribute_MCUProgramLengthOccupancy.
-            PackageRequestReadData stream = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, AddressMapping.Distribute_MCUProgramLengthOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestReadData stream = new PackageRequestReadData(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, AddressMapping.Distribute_MCUProgramLengthOccupancy, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -698,7 +698,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
               hi = (ushort)(AddressMapping.Distribute_MCUProgramLengthAddr >> 16),
               low = (ushort)AddressMapping.Distribute_MCUProgramLengthAddr;
             // The declared length is the same occupancy constant used for packing.
-            PackageRequestWriteData stream = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, bBroadcast, binaryDatas, AddressMapping.Distribute_MCUProgramLengthOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestWriteData stream = new PackageRequestWriteData(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, bBroadcast, binaryDatas, AddressMapping.Distribute_MCUProgramLengthOccupancy, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -723,7 +723,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
               hi = (ushort)(AddressMapping.Distribute_MCUVersionAddr >> 16),
               low = (ushort)AddressMapping.Distribute_MCUVersionAddr;
             // This reads Distribute_MCUVersionOccupancy bytes.
-            PackageRequestReadData stream = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, AddressMapping.Distribute_MCUVersionOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestReadData stream = new PackageRequestReadData(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, AddressMapping.Distribute_MCUVersionOccupancy, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -772,7 +772,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             low = (ushort)AddressMapping.Distribute_MCUVersionAddr;
             // The write declares the same occupancy as the read, so a value written here is read
             // back over the same byte range.
-            PackageRequestWriteData stream = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, bBroadcast, binaryDatas, AddressMapping.Distribute_MCUVersionOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestWriteData stream = new PackageRequestWriteData(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, bBroadcast, binaryDatas, AddressMapping.Distribute_MCUVersionOccupancy, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -796,7 +796,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
               hi = (ushort)(AddressMapping.Distribute_MCUDescriptionAddr >> 16),
               low = (ushort)AddressMapping.Distribute_MCUDescriptionAddr;
             // This reads Distribute_MCUDescriptionOccupancy bytes.
-            PackageRequestReadData stream = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, AddressMapping.Distribute_MCUDescriptionOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestReadData stream = new PackageRequestReadData(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, AddressMapping.Distribute_MCUDescriptionOccupancy, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -848,7 +848,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             low = (ushort)AddressMapping.Distribute_MCUDescriptionAddr;
             // The declared length is the occupancy, independent of the length of mcuDescription.
             // Callers should pass a non-null array of that size.
-            PackageRequestWriteData stream = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, bBroadcast, mcuDescription, AddressMapping.Distribute_MCUDescriptionOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestWriteData stream = new PackageRequestWriteData(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, bBroadcast, mcuDescription, AddressMapping.Distribute_MCUDescriptionOccupancy, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -874,7 +874,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
              low = (ushort)AddressMapping.Distribute_MCUDataAddr;
             // fileLength bytes are fetched into fileName. The tag and timeout order differs
             // between this signature and the constructor call.
-            PackageRequestReadFile stream = new PackageRequestReadFile(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, fileLength, fileName, beginRequestEvent, recvReplyEvent);
+            PackageRequestReadFile stream = new PackageRequestReadFile(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, fileLength, fileName, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -918,7 +918,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             low = (ushort)AddressMapping.Distribute_MCUDataAddr;
             // offset is passed through to PackageRequestWriteFile, which decides where in the file
             // the data starts.
-            PackageRequestWriteFile stream = new PackageRequestWriteFile(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, bBroadcast, fileName, offset, beginRequestEvent, recvReplyEvent);
+            PackageRequestWriteFile stream = new PackageRequestWriteFile(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, bBroadcast, fileName, offset, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -949,7 +949,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
               low = (ushort)AddressMapping.Distribute_RebootBootFpgaProgramAddr;
             // The reboot is a write-only request. No parse method in this region reads this
             // register.
-            PackageRequestWriteData stream = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, bBroadcast, binaryDatas, AddressMapping.Distribute_RebootBootFpgaProgramOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestWriteData stream = new PackageRequestWriteData(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, bBroadcast, binaryDatas, AddressMapping.Distribute_RebootBootFpgaProgramOccupancy, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -977,7 +977,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
               hi = (ushort)(AddressMapping.Distribute_RebootAppFpgaProgramAddr >> 16),
               low = (ushort)AddressMapping.Distribute_RebootAppFpgaProgramAddr;
             // The declared length matches the occupancy used for packing.
-            PackageRequestWriteData stream = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, bBroadcast, binaryDatas, AddressMapping.Distribute_RebootAppFpgaProgramOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestWriteData stream = new PackageRequestWriteData(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, bBroadcast, binaryDatas, AddressMapping.Distribute_RebootAppFpgaProgramOccupancy, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -1006,7 +1006,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
               low = (ushort)AddressMapping.Distribute_StoreFpgaBootProgramAddr;
             // The boot and application store commands differ only in register address and
             // occupancy. Keep each address paired with its own occupancy constant.
-            PackageRequestWriteData stream = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, bBroadcast, binaryDatas, AddressMapping.Distribute_StoreFpgaBootProgramOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestWriteData stream = new PackageRequestWriteData(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, bBroadcast, binaryDatas, AddressMapping.Distribute_StoreFpgaBootProgramOccupancy, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 
@@ -1034,7 +1034,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
               hi = (ushort)(AddressMapping.Distribute_StoreFpgaAppProgramAddr >> 16),
               low = (ushort)AddressMapping.Distribute_StoreFpgaAppProgramAddr;
             // The declared length equals the occupancy used for packing above.
-            PackageRequestWriteData stream = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)3, portAddr, distributeAddr, hi, low, (byte)0, timeout, tag, bBroadcast, binaryDatas, AddressMapping.Distribute_StoreFpgaAppProgramOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestWriteData stream = new PackageRequestWriteData(portName, ComputerAddr, addr, 3, portAddr, distributeAddr, hi, low, 0, timeout, tag, bBroadcast, binaryDatas, AddressMapping.Distribute_StoreFpgaAppProgramOccupancy, beginRequestEvent, recvReplyEvent);
             return stream;
         }
 

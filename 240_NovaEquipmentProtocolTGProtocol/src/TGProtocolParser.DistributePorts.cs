@@ -482,17 +482,17 @@ namespace Nova.Equipment.Protocol.TGProtocol
             }
             ParseData(pack, out number);
             int temp = (pack.HighAddr << 16) + pack.LowAddr;
-            portIndex = (int)(temp - AddressMapping.DistributeNumberOfCardOrBoardInPortAddr) / AddressMapping.DistributeNumOfCardAndBoardInPortOccupancy;
+            portIndex = (temp - AddressMapping.DistributeNumberOfCardOrBoardInPortAddr) / AddressMapping.DistributeNumOfCardAndBoardInPortOccupancy;
             // cardType is the remainder within the port entry divided by the size of one count
             // field.
-            cardType = (CardType)(int)((temp - AddressMapping.DistributeNumberOfCardOrBoardInPortAddr - portIndex * AddressMapping.DistributeNumOfCardAndBoardInPortOccupancy) / AddressMapping.DistributeNumberOfCardOrBoardInPortOccupancy);
+            cardType = (CardType)((temp - AddressMapping.DistributeNumberOfCardOrBoardInPortAddr - portIndex * AddressMapping.DistributeNumOfCardAndBoardInPortOccupancy) / AddressMapping.DistributeNumberOfCardOrBoardInPortOccupancy);
             // An index above 3 means the address lies in the second bank. The index is decoded
             // again with DistributePortAddr removed, then shifted back up by 4.
             if (portIndex > 3)
             {
-                portIndex = (int)(temp - AddressMapping.DistributeNumberOfCardOrBoardInPortAddr - AddressMapping.DistributePortAddr) / AddressMapping.DistributeNumOfCardAndBoardInPortOccupancy;
+                portIndex = (temp - AddressMapping.DistributeNumberOfCardOrBoardInPortAddr - AddressMapping.DistributePortAddr) / AddressMapping.DistributeNumOfCardAndBoardInPortOccupancy;
                 portIndex = portIndex + 4;
-                cardType = (CardType)(int)((temp - AddressMapping.DistributeNumberOfCardOrBoardInPortAddr - (portIndex - 4) * AddressMapping.DistributeNumOfCardAndBoardInPortOccupancy - AddressMapping.DistributePortAddr) / AddressMapping.DistributeNumberOfCardOrBoardInPortOccupancy);
+                cardType = (CardType)((temp - AddressMapping.DistributeNumberOfCardOrBoardInPortAddr - (portIndex - 4) * AddressMapping.DistributeNumOfCardAndBoardInPortOccupancy - AddressMapping.DistributePortAddr) / AddressMapping.DistributeNumberOfCardOrBoardInPortOccupancy);
             }
             return true;
         }
@@ -587,24 +587,24 @@ namespace Nova.Equipment.Protocol.TGProtocol
             }
             else if (offLineStatusType == DisplayModeType.StopAtLastFrame)
             {
-                data[0] = (byte)((byte)(data[0] | 0x01));
+                data[0] = (byte)(data[0] | 0x01);
             }
             else if (offLineStatusType == DisplayModeType.SendLocalScreenFrame)
             {
-                data[0] = (byte)((byte)(data[0] | 0x02));
+                data[0] = (byte)(data[0] | 0x02);
             }
 
             if (noDVIStatusType == DisplayModeType.Black)
             {
-                data[0] = (byte)((byte)(data[0] | 0x00));
+                data[0] = (byte)(data[0] | 0x00);
             }
             else if (noDVIStatusType == DisplayModeType.StopAtLastFrame)
             {
-                data[0] = (byte)((byte)(data[0] | 0x04));
+                data[0] = (byte)(data[0] | 0x04);
             }
             else if (noDVIStatusType == DisplayModeType.SendLocalScreenFrame)
             {
-                data[0] = (byte)((byte)(data[0] | 0x08));
+                data[0] = (byte)(data[0] | 0x08);
             }
         }
 

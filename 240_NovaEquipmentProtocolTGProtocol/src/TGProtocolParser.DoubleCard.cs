@@ -70,8 +70,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // The (byte)1 argument and the trailing (Byte)0 are passed the same way by every
             // request in this class; keep them matched when adding new commands.
             PackageRequestWriteData writeSetLockCmd = new PackageRequestWriteData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,  //指向原始串口
-                dataAddrHigh, dataAddrLow, (Byte)0,//与操作数据对应
+                addr, 1, portAddr, scanBoardAddr,  //指向原始串口
+                dataAddrHigh, dataAddrLow, 0,//与操作数据对应
                 timeout, tag, bBroadcast, lockBytes, lockBytes.Length,
                 beginRequestEvent, recvReplyEvent);
             return writeSetLockCmd;
@@ -100,8 +100,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 addrHigh = (UInt16)(AddressMapping.ScanneMoudleNumberAddr >> 16);
             UInt16 addrLow = (UInt16)(AddressMapping.ScanneMoudleNumberAddr);
             PackageRequestReadData readScanBoardVersionCmd = new PackageRequestReadData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,//指向原始串口
-                addrHigh, addrLow, (Byte)0,
+                addr, 1, portAddr, scanBoardAddr,//指向原始串口
+                addrHigh, addrLow, 0,
                 timeout, tag, AddressMapping.ScannerMoudleNumberOccupancy,
                 beginRequestEvent, recvReplyEvent);
             return readScanBoardVersionCmd;
@@ -154,8 +154,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 addrLow = (UInt16)(AddressMapping.ScanneMoudleNumberAddr);
 
             PackageRequestWriteData writeMoudleNumber = new PackageRequestWriteData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,  //指向原始串口
-                addrHigh, addrLow, (Byte)0,//与操作数据对应
+                addr, 1, portAddr, scanBoardAddr,  //指向原始串口
+                addrHigh, addrLow, 0,//与操作数据对应
                 timeout, tag, bBroadcast, dataBytes, AddressMapping.ScannerMoudleNumberOccupancy,
                 beginRequestEvent, recvReplyEvent);
             return writeMoudleNumber;
@@ -181,8 +181,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 addrHigh = (UInt16)(AddressMapping.DoubleModelCardSpaceCardSpace >> 16);
             UInt16 addrLow = (UInt16)(AddressMapping.DoubleModelCardSpaceCardSpace);
             PackageRequestReadData readDoubleCardSpaceCmd = new PackageRequestReadData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,  //指向原始串口
-                addrHigh, addrLow, (Byte)0,//与操作数据对应
+                addr, 1, portAddr, scanBoardAddr,  //指向原始串口
+                addrHigh, addrLow, 0,//与操作数据对应
                 timeout, tag, AddressMapping.DoubleModelCardSpaceCardSpaceOccupancy,//读取长度
                 beginRequestEvent, recvReplyEvent);
             return readDoubleCardSpaceCmd;
@@ -242,8 +242,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 RecordCmdBytes[0] = 0x00;//双字库记录状态，结束录制
 
             PackageRequestWriteData writeRecordCmdCmd = new PackageRequestWriteData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,  //指向原始串口
-                addrHigh, addrLow, (Byte)0,//与操作数据对应
+                addr, 1, portAddr, scanBoardAddr,  //指向原始串口
+                addrHigh, addrLow, 0,//与操作数据对应
                 timeout, tag, bBroadcast, RecordCmdBytes, RecordCmdBytes.Length,
                 beginRequestEvent, recvReplyEvent);
             return writeRecordCmdCmd;
@@ -270,8 +270,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 addrLow = (UInt16)(AddressMapping.DoubleModelCardSpaceRecordCmd);
 
             PackageRequestReadData readDbRecordCmdCmd = new PackageRequestReadData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,  //指向原始串口
-                addrHigh, addrLow, (Byte)0,//与操作数据对应
+                addr, 1, portAddr, scanBoardAddr,  //指向原始串口
+                addrHigh, addrLow, 0,//与操作数据对应
                 timeout, tag, AddressMapping.DoubleModelCardSpaceRecordCmdOccupancy,//读取长度
                 beginRequestEvent, recvReplyEvent);
             return readDbRecordCmdCmd;
@@ -319,8 +319,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 addrHigh = (UInt16)((AddressMapping.DoubleModelCardSpaceEaraseState) >> 16);
             UInt16 addrLow = (UInt16)(AddressMapping.DoubleModelCardSpaceEaraseState);
             PackageRequestReadData readDoubleCardEaraseStateCmd = new PackageRequestReadData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,  //指向原始串口
-                addrHigh, addrLow, (Byte)0,//与操作数据对应
+                addr, 1, portAddr, scanBoardAddr,  //指向原始串口
+                addrHigh, addrLow, 0,//与操作数据对应
                 timeout, tag, AddressMapping.DoubleModelCardSpaceEaraseStateOccupancy,//读取长度
                 beginRequestEvent, recvReplyEvent);
             return readDoubleCardEaraseStateCmd;
@@ -391,8 +391,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             PatchDataWithoutUnLockCodes(out Bytedata, AddressMapping.DoubleModelCardSpaceNandFlashEaraseOccupancy, tagValue);
 
             PackageRequestWriteData writeDoubleCardEearaseStateTagCmd = new PackageRequestWriteData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,  //指向原始串口
-                addrHigh, addrLow, (Byte)0,//与操作数据对应
+                addr, 1, portAddr, scanBoardAddr,  //指向原始串口
+                addrHigh, addrLow, 0,//与操作数据对应
                 timeout, tag, bBroadcast,
                 Bytedata,
                 AddressMapping.DoubleModelCardSpaceNandFlashEaraseOccupancy,
@@ -423,8 +423,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 addrHigh = (UInt16)((AddressMapping.DoubleModelCardSpaceNandFlashEarase) >> 16);
             UInt16 addrLow = (UInt16)(AddressMapping.DoubleModelCardSpaceNandFlashEarase);
             PackageRequestReadData readDoubleCardEearaseStateTagCmd = new PackageRequestReadData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,  //指向原始串口
-                addrHigh, addrLow, (Byte)0,//与操作数据对应
+                addr, 1, portAddr, scanBoardAddr,  //指向原始串口
+                addrHigh, addrLow, 0,//与操作数据对应
                 timeout, tag,
                 AddressMapping.DoubleModelCardSpaceNandFlashEaraseOccupancy,
                 beginRequestEvent, recvReplyEvent);
@@ -471,8 +471,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 addrHigh = (UInt16)((AddressMapping.DoubleModelCardSpaceRecordFre) >> 16);
             UInt16 addrLow = (UInt16)(AddressMapping.DoubleModelCardSpaceRecordFre);
             PackageRequestReadData readScannerFrameRateCmd = new PackageRequestReadData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,  //指向原始串口
-                addrHigh, addrLow, (Byte)0,//与操作数据对应
+                addr, 1, portAddr, scanBoardAddr,  //指向原始串口
+                addrHigh, addrLow, 0,//与操作数据对应
                 timeout, tag, AddressMapping.DoubleModelCardSpaceRecordFreOccupancy,//读取帧频长度
                 beginRequestEvent, recvReplyEvent);
             return readScannerFrameRateCmd;
@@ -524,8 +524,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             PatchDataWithoutUnLockCodes(out dataBytes, AddressMapping.DoubleModelCardSpaceRecordFreOccupancy, frameRate);
 
             PackageRequestWriteData writeScannerFrameRateCmd = new PackageRequestWriteData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,  //指向原始串口
-                addrHigh, addrLow, (Byte)0,//与操作数据对应
+                addr, 1, portAddr, scanBoardAddr,  //指向原始串口
+                addrHigh, addrLow, 0,//与操作数据对应
                 timeout, tag, bBroadcast, dataBytes, AddressMapping.DoubleModelCardSpaceRecordFreOccupancy,
                 beginRequestEvent, recvReplyEvent);
             return writeScannerFrameRateCmd;
@@ -557,8 +557,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 addrLow = (UInt16)(AddressMapping.ModuleConfigInfoAddr);
 
             PackageRequestReadData readSpaceCmd = new PackageRequestReadData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,
-                addrHigh, addrLow, (Byte)0,
+                addr, 1, portAddr, scanBoardAddr,
+                addrHigh, addrLow, 0,
                 timeout, tag, readLength,
                 beginRequestEvent, recvReplyEvent);
             return readSpaceCmd;
@@ -611,8 +611,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // The whole data array is sent, and its length is not checked against
             // ModuleConfigInfoOccupancy; a null data throws at data.Length.
             PackageRequestWriteData writeCmd = new PackageRequestWriteData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,
-                addrHigh, addrLow, (Byte)0,
+                addr, 1, portAddr, scanBoardAddr,
+                addrHigh, addrLow, 0,
                 timeout, tag, bBroadcast, data, data.Length,
                 beginRequestEvent, recvReplyEvent);
             return writeCmd;
@@ -645,8 +645,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // length is passed through as given, so it decides how many bytes of data are sent;
             // keep it no larger than data.Length.
             PackageRequestWriteData writeCmd = new PackageRequestWriteData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,
-                addrHigh, addrLow, (Byte)0,
+                addr, 1, portAddr, scanBoardAddr,
+                addrHigh, addrLow, 0,
                 timeout, tag, bBroadcast, data, length,
                 beginRequestEvent, recvReplyEvent);
             return writeCmd;
@@ -677,8 +677,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 addrLow = (UInt16)(AddressMapping.ModuleConfigInfoAddr);
 
             PackageRequestReadData readSpaceCmd = new PackageRequestReadData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,
-                addrHigh, addrLow, (Byte)0,
+                addr, 1, portAddr, scanBoardAddr,
+                addrHigh, addrLow, 0,
                 timeout, tag, readLength,
                 beginRequestEvent, recvReplyEvent);
             return readSpaceCmd;
@@ -726,8 +726,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 addrLow = (UInt16)(AddressMapping.ScannerBacklightSwitchAddr);
 
             PackageRequestReadData readCmd = new PackageRequestReadData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,
-                addrHigh, addrLow, (Byte)0,
+                addr, 1, portAddr, scanBoardAddr,
+                addrHigh, addrLow, 0,
                 timeout, tag, AddressMapping.ScannerBacklightSwitchOccupancy,
                 beginRequestEvent, recvReplyEvent);
             return readCmd;
@@ -785,8 +785,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 addrLow = (UInt16)(AddressMapping.ScannerBacklightSwitchAddr);
 
             PackageRequestWriteData writeCmd = new PackageRequestWriteData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,
-                addrHigh, addrLow, (Byte)0,
+                addr, 1, portAddr, scanBoardAddr,
+                addrHigh, addrLow, 0,
                 timeout, tag, bBroadcast, data, AddressMapping.ScannerBacklightSwitchOccupancy,
                 beginRequestEvent, recvReplyEvent);
             return writeCmd;
@@ -814,8 +814,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 addrLow = (UInt16)(AddressMapping.BitErrorRateAddr);
 
             PackageRequestReadData readCmd = new PackageRequestReadData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,
-                addrHigh, addrLow, (Byte)0,
+                addr, 1, portAddr, scanBoardAddr,
+                addrHigh, addrLow, 0,
                 timeout, tag, AddressMapping.BitErrorRateOccupancy,
                 beginRequestEvent, recvReplyEvent);
             return readCmd;
@@ -842,7 +842,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             // Bytes 1 and 2 form a little-endian count. For example, Data[1]=0x34 and Data[2]=0x12
             // give 0x1234, which is 4660.
-            data += (UInt16)pack.Data[1];
+            data += pack.Data[1];
             data += (UInt16)(pack.Data[2] << 8);
 
             return true;
@@ -857,7 +857,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             if (readData == null || readData.Length < AddressMapping.BitErrorRateOccupancy || readData[0] != 0x05)
                 return false;
 
-            data += (UInt16)readData[1];
+            data += readData[1];
             data += (UInt16)(readData[2] << 8);
             return true;
         }
@@ -887,8 +887,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // The length sent is BitErrorRateClearOccupancy, while the buffer is one byte long;
             // the two must agree.
             PackageRequestWriteData writeCmd = new PackageRequestWriteData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,
-                addrHigh, addrLow, (Byte)0,
+                addr, 1, portAddr, scanBoardAddr,
+                addrHigh, addrLow, 0,
                 timeout, tag, bBroadcast, data, AddressMapping.BitErrorRateClearOccupancy,
                 beginRequestEvent, recvReplyEvent);
             return writeCmd;
@@ -922,8 +922,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 addrLow = (UInt16)(AddressMapping.ScannerSlavaFlashToSdramAddr);
 
             PackageRequestWriteData writeCmd = new PackageRequestWriteData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,
-                addrHigh, addrLow, (Byte)0,
+                addr, 1, portAddr, scanBoardAddr,
+                addrHigh, addrLow, 0,
                 timeout, tag, bBroadcast, data, AddressMapping.ScannerSlavaFlashToSdramOccupancy,
                 beginRequestEvent, recvReplyEvent);
             return writeCmd;
@@ -956,8 +956,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 addrLow = (UInt16)(AddressMapping.ScannerSdramToSlaveFlash);
 
             PackageRequestWriteData writeCmd = new PackageRequestWriteData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,
-                addrHigh, addrLow, (Byte)0,
+                addr, 1, portAddr, scanBoardAddr,
+                addrHigh, addrLow, 0,
                 timeout, tag, bBroadcast, data, AddressMapping.ScannerSdramToSlaveFlashOccupancy,
                 beginRequestEvent, recvReplyEvent);
             return writeCmd;
@@ -993,8 +993,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 addrLow = (UInt16)(addr_temp);
 
             PackageRequestWriteData writeCmd = new PackageRequestWriteData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,
-                addrHigh, addrLow, (Byte)0,
+                addr, 1, portAddr, scanBoardAddr,
+                addrHigh, addrLow, 0,
                 timeout, tag, bBroadcast, data, AddressMapping.Correction_FactoryOccupancy,
                 beginRequestEvent, recvReplyEvent);
             return writeCmd;
@@ -1026,8 +1026,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 addrLow = (UInt16)(addr_temp);
 
             PackageRequestWriteData writeCmd = new PackageRequestWriteData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,
-                addrHigh, addrLow, (Byte)0,
+                addr, 1, portAddr, scanBoardAddr,
+                addrHigh, addrLow, 0,
                 timeout, tag, bBroadcast, data, AddressMapping.Correction_ApplicationOccupancy,
                 beginRequestEvent, recvReplyEvent);
             return writeCmd;
@@ -1059,8 +1059,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 addrLow = (UInt16)(addr_temp);
 
             PackageRequestWriteData writeCmd = new PackageRequestWriteData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,
-                addrHigh, addrLow, (Byte)0,
+                addr, 1, portAddr, scanBoardAddr,
+                addrHigh, addrLow, 0,
                 timeout, tag, bBroadcast, data, AddressMapping.Correction_SolidificationOccupancy,
                 beginRequestEvent, recvReplyEvent);
             return writeCmd;
@@ -1092,8 +1092,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 addrLow = (UInt16)(addr_temp);
 
             PackageRequestWriteData writeCmd = new PackageRequestWriteData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,
-                addrHigh, addrLow, (Byte)0,
+                addr, 1, portAddr, scanBoardAddr,
+                addrHigh, addrLow, 0,
                 timeout, tag, bBroadcast, data, AddressMapping.Correction_RestitutionOccupancy,
                 beginRequestEvent, recvReplyEvent);
             return writeCmd;
@@ -1127,9 +1127,9 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // dataLength sets how many bytes of data are sent and is widened from ushort to int;
             // it must not exceed data.Length.
             PackageRequestWriteData writeCmd = new PackageRequestWriteData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,
-                addrHigh, addrLow, (Byte)0,
-                timeout, tag, bBroadcast, data, (int)dataLength,
+                addr, 1, portAddr, scanBoardAddr,
+                addrHigh, addrLow, 0,
+                timeout, tag, bBroadcast, data, dataLength,
                 beginRequestEvent, recvReplyEvent);
             return writeCmd;
         }
@@ -1168,8 +1168,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 addrLow = (UInt16)(AddressMapping.ScannerMappingAddr);
 
             PackageRequestWriteData writeCmd = new PackageRequestWriteData(portName, ComputerAddr,
-                addr, (byte)1, portAddr, scanBoardAddr,
-                addrHigh, addrLow, (Byte)0,
+                addr, 1, portAddr, scanBoardAddr,
+                addrHigh, addrLow, 0,
                 timeout, tag, bBroadcast, data, AddressMapping.ScannerMappingOccupancy,
                 beginRequestEvent, recvReplyEvent);
             return writeCmd;

@@ -435,7 +435,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // layout follows AddressMapping.
             int shift = 0;
             //解析DVI加密方式信息
-            shift = (int)(AddressMapping.Sender_EnableDVIEncryptAddr - AddressMapping.Sender_EncryptAllInfoAddr);
+            shift = AddressMapping.Sender_EnableDVIEncryptAddr - AddressMapping.Sender_EncryptAllInfoAddr;
             // The encryption mode is taken from the first byte of the block: 0x48 selects the
             // data-bridge mode, 0x8B selects the other mode, and any other value, 0xFF included,
             // leaves encryption disabled.
@@ -444,7 +444,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 encryptType = DVIEncryptType.DataBridge_Hong_Kong_Gigabit;
 
                 //加密方式为数据桥加密方式，需解析KEY长度
-                shift = (int)(AddressMapping.Sender_EncryptKeyLengthAddr - AddressMapping.Sender_EncryptAllInfoAddr);
+                shift = AddressMapping.Sender_EncryptKeyLengthAddr - AddressMapping.Sender_EncryptAllInfoAddr;
                 // Only the 0x48 mode has a key length. For every other mode keyLength stays 0, so
                 // the key array below comes back empty.
                 ParseDataByLength(pack.Data, shift, AddressMapping.Sender_EncryptKeyLengthOccupancy, out keyLength);
@@ -460,7 +460,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             //解析KEY信息
             key = new byte[keyLength];
-            shift = (int)(AddressMapping.Sender_EncryptKeyAddr - AddressMapping.Sender_EncryptAllInfoAddr);
+            shift = AddressMapping.Sender_EncryptKeyAddr - AddressMapping.Sender_EncryptAllInfoAddr;
             // Array.Copy throws if the key length read from the device runs past the end of the
             // received data.
             Array.Copy(pack.Data, shift, key, 0, keyLength);
@@ -476,7 +476,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 // Offsets here count from the start of the whole block rather than from the region
                 // area. For example, with a unit size of 8 bytes, region 3 (i = 2) starts 16 bytes
                 // after Sender_EncryptKeyRegionAddr minus Sender_EncryptAllInfoAddr.
-                shift = (int)(AddressMapping.Sender_EncryptKeyRegionAddr + oneUnitSize * i - AddressMapping.Sender_EncryptAllInfoAddr);
+                shift = AddressMapping.Sender_EncryptKeyRegionAddr + oneUnitSize * i - AddressMapping.Sender_EncryptAllInfoAddr;
 
                 ParseDataByLength(pack.Data, shift, AddressMapping.Sender_OneKeyOffsetXOccupancy, out left);
                 shift += AddressMapping.Sender_OneKeyOffsetXOccupancy;
@@ -515,25 +515,25 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             //解析加密字符串
             password = new byte[AddressMapping.Sender_EncryptPasswordOccupancy];
-            shift = (int)(AddressMapping.Sender_EncryptPasswordAddr - AddressMapping.Sender_EncryptAllInfoAddr);
+            shift = AddressMapping.Sender_EncryptPasswordAddr - AddressMapping.Sender_EncryptAllInfoAddr;
             Array.Copy(pack.Data, shift, password, 0, password.Length);
 
             //解析DVI口分辨率宽度，例如：1024
-            shift = (int)(AddressMapping.Sender_DVIWidthAddr - AddressMapping.Sender_EncryptAllInfoAddr);
+            shift = AddressMapping.Sender_DVIWidthAddr - AddressMapping.Sender_EncryptAllInfoAddr;
             // Resolution, rows and columns are decoded whatever the mode, and they overwrite the
             // defaults set above.
             ParseDataByLength(pack.Data, shift, AddressMapping.Sender_DVIWidthOccupancy, out dviWidth);
 
             //解析DVI口分辨率高度，例如：768
-            shift = (int)(AddressMapping.Sender_DVIHeightAddr - AddressMapping.Sender_EncryptAllInfoAddr);
+            shift = AddressMapping.Sender_DVIHeightAddr - AddressMapping.Sender_EncryptAllInfoAddr;
             ParseDataByLength(pack.Data, shift, AddressMapping.Sender_DVIHeightOccupancy, out dviHeight);
 
             //解析DVI口行数，例如：3
-            shift = (int)(AddressMapping.Sender_DVIRowsAddr - AddressMapping.Sender_EncryptAllInfoAddr);
+            shift = AddressMapping.Sender_DVIRowsAddr - AddressMapping.Sender_EncryptAllInfoAddr;
             ParseDataByLength(pack.Data, shift, AddressMapping.Sender_DVIRowsOccupancy, out dviRows);
 
             //解析DVI口列数，例如：2
-            shift = (int)(AddressMapping.Sender_DVIColsAddr - AddressMapping.Sender_EncryptAllInfoAddr);
+            shift = AddressMapping.Sender_DVIColsAddr - AddressMapping.Sender_EncryptAllInfoAddr;
             ParseDataByLength(pack.Data, shift, AddressMapping.Sender_DVIColsOccupancy, out dviCols);
 
             return true;
@@ -555,7 +555,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             byte[] content = new byte[AddressMapping.Sender_EncryptAllInfoOccupancy];
 
             //设置DVI加密信息
-            int shift = (int)(AddressMapping.Sender_EncryptAllInfoAddr - AddressMapping.Sender_EnableDVIEncryptAddr);
+            int shift = AddressMapping.Sender_EncryptAllInfoAddr - AddressMapping.Sender_EnableDVIEncryptAddr;
             if (encryptType == DVIEncryptType.DataBridge_Hong_Kong_Gigabit)
             {
                 content[0] = 0x48;
@@ -572,19 +572,19 @@ namespace Nova.Equipment.Protocol.TGProtocol
             }
 
             //设置加密KEY长度
-            shift = (int)(AddressMapping.Sender_EncryptKeyLengthAddr - AddressMapping.Sender_EncryptAllInfoAddr);
+            shift = AddressMapping.Sender_EncryptKeyLengthAddr - AddressMapping.Sender_EncryptAllInfoAddr;
             // The length is cut to one byte, so values above 255 wrap. For example, 300 is sent as
             // 44.
             content[shift] = (byte)keyLength;
 
             //设置加密KEY
-            shift = (int)(AddressMapping.Sender_EncryptKeyAddr - AddressMapping.Sender_EncryptAllInfoAddr);
+            shift = AddressMapping.Sender_EncryptKeyAddr - AddressMapping.Sender_EncryptAllInfoAddr;
             // The copy takes the key array's bytes, up to the full key area, whatever keyLength
             // says. Any unused part of the key area stays zero.
             Array.Copy(key, 0, content, shift, Math.Min(key.Length, AddressMapping.Sender_EncryptKeyOccupancy));
 
             //设置DVI加密显示区域
-            shift = (int)(AddressMapping.Sender_EncryptKeyRegionAddr - AddressMapping.Sender_EncryptAllInfoAddr);
+            shift = AddressMapping.Sender_EncryptKeyRegionAddr - AddressMapping.Sender_EncryptAllInfoAddr;
             int oneUnitSize = AddressMapping.Sender_EncryptKeyRegionOccupancy / AddressMapping.Sender_EncryptKeyRegionNum;
 
             MakeDVIEncryptKeyRegion(shift, region1, ref content);
@@ -593,7 +593,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             MakeDVIEncryptKeyRegion(shift + oneUnitSize * 3, region4, ref content);
 
             //设置加密字符串
-            shift = (int)(AddressMapping.Sender_EncryptPasswordAddr - AddressMapping.Sender_EncryptAllInfoAddr);
+            shift = AddressMapping.Sender_EncryptPasswordAddr - AddressMapping.Sender_EncryptAllInfoAddr;
             // The password must hold at least Sender_EncryptPasswordOccupancy bytes, or Array.Copy
             // throws.
             Array.Copy(password, 0, content, shift, AddressMapping.Sender_EncryptPasswordOccupancy);
@@ -604,22 +604,22 @@ namespace Nova.Equipment.Protocol.TGProtocol
             //设置DVI口分辨率宽度，例如：1024
             PatchDataWithoutUnLockCodes(out dateBytes, AddressMapping.Sender_DVIWidthOccupancy, dviWidth);
             // Each encoded value is placed at its register address minus the block start.
-            shift = (int)(AddressMapping.Sender_DVIWidthAddr - AddressMapping.Sender_EncryptAllInfoAddr);
+            shift = AddressMapping.Sender_DVIWidthAddr - AddressMapping.Sender_EncryptAllInfoAddr;
             Array.Copy(dateBytes, 0, content, shift, AddressMapping.Sender_DVIWidthOccupancy);
 
             //设置DVI口分辨率高度，例如：768
             PatchDataWithoutUnLockCodes(out dateBytes, AddressMapping.Sender_DVIHeightOccupancy, dviHeight);
-            shift = (int)(AddressMapping.Sender_DVIHeightAddr - AddressMapping.Sender_EncryptAllInfoAddr);
+            shift = AddressMapping.Sender_DVIHeightAddr - AddressMapping.Sender_EncryptAllInfoAddr;
             Array.Copy(dateBytes, 0, content, shift, AddressMapping.Sender_DVIHeightOccupancy);
 
             //设置DVI口行数，例如：3
             PatchDataWithoutUnLockCodes(out dateBytes, AddressMapping.Sender_DVIRowsOccupancy, dviRows);
-            shift = (int)(AddressMapping.Sender_DVIRowsAddr - AddressMapping.Sender_EncryptAllInfoAddr);
+            shift = AddressMapping.Sender_DVIRowsAddr - AddressMapping.Sender_EncryptAllInfoAddr;
             Array.Copy(dateBytes, 0, content, shift, AddressMapping.Sender_DVIRowsOccupancy);
 
             //设置DVI口列数，例如：2
             PatchDataWithoutUnLockCodes(out dateBytes, AddressMapping.Sender_DVIColsOccupancy, dviCols);
-            shift = (int)(AddressMapping.Sender_DVIColsAddr - AddressMapping.Sender_EncryptAllInfoAddr);
+            shift = AddressMapping.Sender_DVIColsAddr - AddressMapping.Sender_EncryptAllInfoAddr;
             Array.Copy(dateBytes, 0, content, shift, AddressMapping.Sender_DVIColsOccupancy);
 
             ushort hostAddr = (ushort)(AddressMapping.Sender_EncryptAllInfoAddr >> 16);

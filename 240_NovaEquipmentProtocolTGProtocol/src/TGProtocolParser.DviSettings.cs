@@ -345,7 +345,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             uint value = addr - AddressMapping.DviWidthAddr;
             // Integer division drops any offset inside the block. For example, DviWidthAddr + 2 *
             // DviOccupancy + 1 still gives index 2.
-            index = (int)((long)value / AddressMapping.DviOccupancy);
+            index = (int)(value / AddressMapping.DviOccupancy);
 
             // The index is set before this check, so it is valid even when the method returns
             // false.
@@ -409,7 +409,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // unsigned wrap below DviHeightAddr.
             uint addr = (((uint)pack.HighAddr) << 16) + pack.LowAddr;
             uint value = addr - AddressMapping.DviHeightAddr;
-            index = (int)((long)value / AddressMapping.DviOccupancy);
+            index = (int)(value / AddressMapping.DviOccupancy);
 
             // The index is already set when this returns false.
             if (!IsPackageIntegrated(pack, AddressMapping.DviHeightOccupancy))
@@ -455,7 +455,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // Index recovery works as in the width parser, relative to DviOffsetXAddr.
             uint addr = (((uint)pack.HighAddr) << 16) + pack.LowAddr;
             uint value = addr - AddressMapping.DviOffsetXAddr;
-            index = (int)((long)value / AddressMapping.DviOccupancy);
+            index = (int)(value / AddressMapping.DviOccupancy);
 
             if (!IsPackageIntegrated(pack, AddressMapping.DviOffsetXOccupancy))
             {
@@ -501,7 +501,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // Index recovery works as in the width parser, relative to DviOffsetYAddr.
             uint addr = (((uint)pack.HighAddr) << 16) + pack.LowAddr;
             uint value = addr - AddressMapping.DviOffsetYAddr;
-            index = (int)((long)value / AddressMapping.DviOccupancy);
+            index = (int)(value / AddressMapping.DviOccupancy);
 
             if (!IsPackageIntegrated(pack, AddressMapping.DviOffsetYOccupancy))
             {

@@ -39,8 +39,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // The whole backup buffer goes out as one write, with its length taken from the array.
             // A null writeData throws before any package is built.
             PackageRequestWriteData package = new PackageRequestWriteData(
-                portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0, highAddr, lowAddr,
-                (byte)0, timeout, tag, bBroadcast, writeData, writeData.Length, beginRequestEvent, recvReplyEvent);
+                portName, ComputerAddr, addr, 0, 0, 0, highAddr, lowAddr,
+                0, timeout, tag, bBroadcast, writeData, writeData.Length, beginRequestEvent, recvReplyEvent);
             return package;
         }
         #endregion
@@ -69,7 +69,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort lowAddr = (ushort)((AddressMapping.EthernetPortOccupancy * portIndex )+ AddressMapping.EthernetPortScannerXAddr + (AddressMapping.EthernetPortScannerXOccupancy + AddressMapping.EthernetPortScannerYOccupancy) * scannerIndex + AddressMapping.EthernetPortScannerXOccupancy);
             // The read length is one X field, so the reply carries only this value.
             PackageRequestReadData package = new PackageRequestReadData(
-                portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0, highAddr, lowAddr, (byte)0,
+                portName, ComputerAddr, addr, 0, 0, 0, highAddr, lowAddr, 0,
                 timeout, tag, AddressMapping.EthernetPortScannerXOccupancy, beginRequestEvent, recvReplyEvent);
             return package;
         }
@@ -143,7 +143,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort lowAddr = (ushort)((AddressMapping.EthernetPortOccupancy * portIndex )+ AddressMapping.EthernetPortScannerXAddr + (AddressMapping.EthernetPortScannerXOccupancy + AddressMapping.EthernetPortScannerYOccupancy) * scannerIndex + AddressMapping.EthernetPortScannerXOccupancy);
 
             PackageRequestWriteData package = new PackageRequestWriteData(
-                portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0, highAddr, lowAddr, (byte)0,
+                portName, ComputerAddr, addr, 0, 0, 0, highAddr, lowAddr, 0,
                 timeout, tag, bBroadcast, data, AddressMapping.EthernetPortScannerXOccupancy, beginRequestEvent, recvReplyEvent);
             return package;
         }
@@ -170,7 +170,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort lowAddr = (ushort)((AddressMapping.EthernetPortOccupancy * portIndex) + AddressMapping.EthernetPortScannerYAddr + AddressMapping.EthernetPortScannerYOccupancy + (AddressMapping.EthernetPortScannerXOccupancy + AddressMapping.EthernetPortScannerYOccupancy) * scannerIndex);
             // The read length is one Y field.
             PackageRequestReadData package = new PackageRequestReadData(
-                portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0, highAddr, lowAddr, (byte)0,
+                portName, ComputerAddr, addr, 0, 0, 0, highAddr, lowAddr, 0,
                 timeout, tag, AddressMapping.EthernetPortScannerYOccupancy, beginRequestEvent, recvReplyEvent);
             return package;
         }
@@ -233,7 +233,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort lowAddr = (ushort)((AddressMapping.EthernetPortOccupancy * portIndex ) + AddressMapping.EthernetPortScannerYAddr + AddressMapping.EthernetPortScannerYOccupancy + (AddressMapping.EthernetPortScannerXOccupancy + AddressMapping.EthernetPortScannerYOccupancy) * scannerIndex);
 
             PackageRequestWriteData package = new PackageRequestWriteData(
-                portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0, highAddr, lowAddr, (byte)0,
+                portName, ComputerAddr, addr, 0, 0, 0, highAddr, lowAddr, 0,
                 timeout, tag, bBroadcast, data, AddressMapping.EthernetPortScannerYOccupancy, beginRequestEvent, recvReplyEvent);
             return package;
         }
@@ -261,7 +261,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort lowAddr = (ushort)((AddressMapping.EthernetPortOccupancy * portIndex )+ AddressMapping.EthernetPortScannerXAddr + (AddressMapping.EthernetPortScannerXOccupancy + AddressMapping.EthernetPortScannerYOccupancy) * scannerIndex);
             // The length is X plus Y so that both coordinates come back in a single reply.
             PackageRequestReadData package = new PackageRequestReadData(
-                portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0, highAddr, lowAddr, (byte)0,
+                portName, ComputerAddr, addr, 0, 0, 0, highAddr, lowAddr, 0,
                 timeout, tag, AddressMapping.EthernetPortScannerXOccupancy + AddressMapping.EthernetPortScannerYOccupancy, beginRequestEvent, recvReplyEvent);
             return package;
         }
@@ -335,7 +335,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort lowAddr = (ushort)((AddressMapping.EthernetPortOccupancy * portIndex) + AddressMapping.EthernetPortScannerXAddr + (AddressMapping.EthernetPortScannerXOccupancy + AddressMapping.EthernetPortScannerYOccupancy) * scannerIndex);
 
             PackageRequestWriteData package = new PackageRequestWriteData(
-                portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0, highAddr, lowAddr, (byte)0,
+                portName, ComputerAddr, addr, 0, 0, 0, highAddr, lowAddr, 0,
                 timeout, tag, bBroadcast, data, AddressMapping.EthernetPortScannerXOccupancy + AddressMapping.EthernetPortScannerYOccupancy, beginRequestEvent, recvReplyEvent);
             return package;
         }
@@ -361,7 +361,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             // The read length is the whole port block, EthernetPortOccupancy bytes, saved to
             // fileName.
-            PackageRequestReadFile package = new PackageRequestReadFile(portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0, highAddr, lowAddr, (byte)0,
+            PackageRequestReadFile package = new PackageRequestReadFile(portName, ComputerAddr, addr, 0, 0, 0, highAddr, lowAddr, 0,
                                                     timeout, tag, AddressMapping.EthernetPortOccupancy, fileName, beginRequestEvent, recvReplyEvent);
 
             return package;
@@ -431,7 +431,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             // The write length comes from the file itself, starting at offset. No size check
             // against the port block is made here.
-            PackageRequestWriteFile package = new PackageRequestWriteFile(portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0, highAddr, lowAddr, (byte)0,
+            PackageRequestWriteFile package = new PackageRequestWriteFile(portName, ComputerAddr, addr, 0, 0, 0, highAddr, lowAddr, 0,
                                                     timeout, tag, bBroadcast, fileName, offset, beginRequestEvent, recvReplyEvent);
 
             return package;
@@ -475,7 +475,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
 
             PackageRequestReadData package = new PackageRequestReadData(
-                portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0, highAddr, lowAddr, (byte)0,
+                portName, ComputerAddr, addr, 0, 0, 0, highAddr, lowAddr, 0,
                 timeout, tag, AddressMapping.NumberOfCardOrBoardInPortOccupancy, beginRequestEvent, recvReplyEvent);
             return package;
         }
@@ -491,7 +491,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static bool ParseNumberOfCardOrScanBoardInPort(PackageRequestReadData pack, out int portIndex, out CardType cardType, out int number)
         {
             portIndex = 0;
-            cardType = (CardType)0;
+            cardType = 0;
 
             // The integrity check comes first, so on failure the indexes stay 0 and the card type
             // stays 0 even though the address is present.
@@ -563,7 +563,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             }
 
             PackageRequestWriteData package = new PackageRequestWriteData(
-                portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0, highAddr, lowAddr, (byte)0,
+                portName, ComputerAddr, addr, 0, 0, 0, highAddr, lowAddr, 0,
                 timeout, tag, bBroadcast, data, AddressMapping.NumberOfCardOrBoardInPortOccupancy, beginRequestEvent, recvReplyEvent);
             return package;
         }
@@ -593,7 +593,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort highAddr = (ushort)((AddressMapping.FreeVirtualNetPortAddr + portIndex * 2) >> 16);
             ushort lowAddr = (ushort)((AddressMapping.FreeVirtualNetPortAddr + portIndex * 2));
             PackageRequestWriteData package = new PackageRequestWriteData(
-                portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0, highAddr, lowAddr, (byte)0,
+                portName, ComputerAddr, addr, 0, 0, 0, highAddr, lowAddr, 0,
                 timeout, tag, bBroadcast, data, AddressMapping.NumberOfCardOrBoardInPortOccupancy, beginRequestEvent, recvReplyEvent);
             return package;
         }
@@ -615,7 +615,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort highAddr = (ushort)(AddressMapping.VirtualEnableAddr >> 16);
             ushort lowAddr = (ushort)(AddressMapping.VirtualEnableAddr);
             PackageRequestReadData package = new PackageRequestReadData(
-                portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0, highAddr, lowAddr, (byte)0,
+                portName, ComputerAddr, addr, 0, 0, 0, highAddr, lowAddr, 0,
                 timeout, tag, AddressMapping.VirtualEnableOccupancy, beginRequestEvent, recvReplyEvent);
             return package;
         }
@@ -674,7 +674,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort lowAddr = (ushort)(AddressMapping.VirtualEnableAddr);
 
             PackageRequestWriteData package = new PackageRequestWriteData(
-                portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0, highAddr, lowAddr, (byte)0,
+                portName, ComputerAddr, addr, 0, 0, 0, highAddr, lowAddr, 0,
                 timeout, tag, bBroadcast, data, AddressMapping.VirtualEnableOccupancy, beginRequestEvent, recvReplyEvent);
             return package;
         }
@@ -695,7 +695,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort highAddr = (ushort)(AddressMapping.DisplayModeAddr >> 16);
             ushort lowAddr = (ushort)(AddressMapping.DisplayModeAddr);
             PackageRequestReadData package = new PackageRequestReadData(
-                portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0, highAddr, lowAddr, (byte)0,
+                portName, ComputerAddr, addr, 0, 0, 0, highAddr, lowAddr, 0,
                 timeout, tag, AddressMapping.DisplayModeOccupancy, beginRequestEvent, recvReplyEvent);
             return package;
         }
@@ -735,7 +735,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort highAddr = (ushort)(AddressMapping.HDEnableAddr >> 16);
             ushort lowAddr = (ushort)(AddressMapping.HDEnableAddr);
             PackageRequestReadData package = new PackageRequestReadData(
-                portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0, highAddr, lowAddr, (byte)0,
+                portName, ComputerAddr, addr, 0, 0, 0, highAddr, lowAddr, 0,
                 timeout, tag, AddressMapping.HDEnableOccupancy, beginRequestEvent, recvReplyEvent);
 
             return package;
@@ -797,7 +797,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort lowAddr = (ushort)(AddressMapping.HDEnableAddr);
 
             PackageRequestWriteData package = new PackageRequestWriteData(
-                portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0, highAddr, lowAddr, (byte)0,
+                portName, ComputerAddr, addr, 0, 0, 0, highAddr, lowAddr, 0,
                 timeout, tag, bBroadcast, data, AddressMapping.HDEnableOccupancy, beginRequestEvent, recvReplyEvent);
 
             return package;
@@ -827,7 +827,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // The declared length is HDEnableOccupancy while the buffer holds one byte. This is
             // the same register as SetHDEnable.
             PackageRequestWriteData package = new PackageRequestWriteData(
-                portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0, highAddr, lowAddr, (byte)0,
+                portName, ComputerAddr, addr, 0, 0, 0, highAddr, lowAddr, 0,
                 timeout, tag, bBroadcast, data, AddressMapping.HDEnableOccupancy, beginRequestEvent, recvReplyEvent);
 
             return package;
@@ -851,7 +851,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort highAddr = (ushort)(AddressMapping.LoadModeAddr >> 16);
             ushort lowAddr = (ushort)(AddressMapping.LoadModeAddr);
             PackageRequestReadData package = new PackageRequestReadData(
-                portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0, highAddr, lowAddr, (byte)0,
+                portName, ComputerAddr, addr, 0, 0, 0, highAddr, lowAddr, 0,
                 timeout, tag, AddressMapping.LoadModeOccupancy, beginRequestEvent, recvReplyEvent);
 
             return package;

@@ -35,7 +35,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         // The occupancy is sent as the write length. It must match the length of Value, or the
         // card receives a length that does not agree with the payload.
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, Value, OccVal, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -56,7 +56,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         ushort upperVal = (ushort)(AddressMapping.CoefficientInSpiFlashEraseAddr >> 16);
         ushort uerVal = (ushort)AddressMapping.CoefficientInSpiFlashEraseAddr;
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, Value, OccVal, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -78,7 +78,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         ushort upperVal = (ushort)(AddressMapping.BrightDarkLineCoefsInSpiFlashEraseAddr >> 16);
         ushort uerVal = (ushort)AddressMapping.BrightDarkLineCoefsInSpiFlashEraseAddr;
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, Value, OccVal, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -104,7 +104,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         PackageRequestReadData packReadData = new PackageRequestReadData
             (portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol
                 , portAddr, scanBoardAddr,
-                upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_READ, timeout,
+                upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_READ, timeout,
                 tag, AddressMapping.BrightDarkLineFixStateOccupancy, beginRequestEvent, recvReplyEvent);
 
         return packReadData;
@@ -130,7 +130,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         PackageRequestReadData packReadData = new PackageRequestReadData
             (portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol
                 , portAddr, scanBoardAddr,
-                upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_READ, timeout,
+                upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_READ, timeout,
                 tag, AddressMapping.BrightDarkLineFixStateOccupancy, beginRequestEvent, recvReplyEvent);
 
         return packReadData;
@@ -154,7 +154,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         ushort upperVal = (ushort)(AddressMapping.CoefficientInIIcFlashEraseAddr >> 16);
         ushort uerVal = (ushort)AddressMapping.CoefficientInIIcFlashEraseAddr;
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, coefficientErase, coefficientErase.Length, beginRequestEvent, recvReplyEvent);
         return packWrData;
 
@@ -179,7 +179,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         ushort upperVal = (ushort)(AddressMapping.CoefficientInIIcFlashEraseAddr >> 16);
         ushort uerVal = (ushort)AddressMapping.CoefficientInIIcFlashEraseAddr;
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, Value, OccVal, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -206,7 +206,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         ushort upperVal = (ushort)(AddressMapping.RebootGoldenFPGAProgramAddr >> 16);
         ushort uerVal = (ushort)AddressMapping.RebootGoldenFPGAProgramAddr;
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, Value, OccVal, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -230,7 +230,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         ushort upperVal = (ushort)(AddressMapping.RebootWorkFPGAProgramAddr >> 16);
         ushort uerVal = (ushort)AddressMapping.RebootWorkFPGAProgramAddr;
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, Value, OccVal, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -252,7 +252,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         ushort upperVal = (ushort)(AddressMapping.FPGAWorkProgramStoreAddr >> 16);
         ushort uerVal = (ushort)AddressMapping.FPGAWorkProgramStoreAddr;
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, Value, OccVal, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -272,7 +272,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         ushort upperVal = (ushort)(AddressMapping.RebootWorkMCUProgramAddr >> 16);
         ushort uerVal = (ushort)AddressMapping.RebootWorkMCUProgramAddr;
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, Value, OccVal, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -292,7 +292,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         ushort upperVal = (ushort)(AddressMapping.MCUWorkProgramStoreAddr >> 16);
         ushort uerVal = (ushort)AddressMapping.MCUWorkProgramStoreAddr;
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, Value, OccVal, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -312,7 +312,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         ushort upperVal = (ushort)(AddressMapping.FPGAGoldenProgramStoreAddr >> 16);
         ushort uerVal = (ushort)AddressMapping.FPGAGoldenProgramStoreAddr;
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, Value, OccVal, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -336,7 +336,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         ushort upperVal = (ushort)(AddressMapping.ParameterReloadFromSpiFlashAddr >> 16);
         ushort uerVal = (ushort)AddressMapping.ParameterReloadFromSpiFlashAddr;
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, Value, OccVal, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -356,7 +356,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         ushort upperVal = (ushort)(AddressMapping.ParameterStore2SpiFlashAddr >> 16);
         ushort uerVal = (ushort)AddressMapping.ParameterStore2SpiFlashAddr;
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, Value, OccVal, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -382,7 +382,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         PackageRequestWriteData packWrData = 
           new PackageRequestWriteData(portName, ComputerAddr, addr, 
             (byte)PackageType.Rsb485, portAddr, scanBoardAddr,
-                upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                 bBroadcast, Value, OccVal, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -405,7 +405,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         ushort upperVal = (ushort)(AddressMapping.CorrectCoefficientComponent >> 16);
         ushort uerVal = (ushort)AddressMapping.CorrectCoefficientComponent;
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, Value, OccVal, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -425,7 +425,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         ushort upperVal = (ushort)(AddressMapping.RecaculateParameterAddr >> 16);
         ushort uerVal = (ushort)AddressMapping.RecaculateParameterAddr;
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, Value, AddressMapping.RecaculateParameterOccupancy, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -446,7 +446,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         ushort upperVal = (ushort)(AddressMapping.GenLinearScanBoardRunLineTableAddr >> 16);
         ushort uerVal = (ushort)AddressMapping.GenLinearScanBoardRunLineTableAddr;
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, Value, AddressMapping.GenLinearScanBoardRunLineTableOccupancy, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -468,7 +468,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         ushort upperVal = (ushort)(AddressMapping.WriteCoefficienceFromDviAddr >> 16);
         ushort uerVal = (ushort)AddressMapping.WriteCoefficienceFromDviAddr;
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, Value, AddressMapping.WriteCoefficienceFromDviOccupancy, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -490,7 +490,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         // only when that occupancy is 1.
         byte[] val = new byte[1] { 0x01 };
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, val, AddressMapping.WriteCommonCoefficienceFromDviOccupancy, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -513,7 +513,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr,
             (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, data, AddressMapping.SaveCommonCoefficienceOccupancy, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -536,7 +536,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         ushort upperVal = (ushort)(AddressMapping.StoreStartingLogoImageAddr >> 16);
         ushort uerVal = (ushort)AddressMapping.StoreStartingLogoImageAddr;
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, Value, AddressMapping.StoreStartingLogoImageOccupancy, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -557,7 +557,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         ushort upperVal = (ushort)(AddressMapping.StoreNoSignalLogoImageAddr >> 16);
         ushort uerVal = (ushort)AddressMapping.StoreNoSignalLogoImageAddr;
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, Value, AddressMapping.StoreNoSignalLogoImageOccupancy, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -577,7 +577,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         ushort upperVal = (ushort)(AddressMapping.StartLedCheckAddr >> 16);
         ushort uerVal = (ushort)AddressMapping.StartLedCheckAddr;
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, Value, AddressMapping.StartLedCheckOccupancy, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -598,7 +598,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         byte[] data = new byte[1];
         data[0] = val;
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, data, AddressMapping.SetReadColorCoefAddrOccupancy, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -626,7 +626,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         ushort upperVal = (ushort)(AddressMapping.WriteConfigRegisterAddr >> 16);
         ushort uerVal = (ushort)AddressMapping.WriteConfigRegisterAddr;
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, data, AddressMapping.WriteConfigRegisterOccupancy, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -644,7 +644,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         ushort upperVal = (ushort)(AddressMapping.WriteConfigRegisterAddr2017TD >> 16);
         ushort uerVal = (ushort)AddressMapping.WriteConfigRegisterAddr2017TD;
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, data, AddressMapping.WriteConfigRegisterOccupancy2017TD, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }
@@ -665,7 +665,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         ushort upperVal = (ushort)(AddressMapping.WriteConfigRegisterAddrFor2200 >> 16);
         ushort uerVal = (ushort)AddressMapping.WriteConfigRegisterAddrFor2200;
         PackageRequestWriteData packWrData = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)PackageType.SetTgProtocol, portAddr, scanBoardAddr,
-                            upperVal, uerVal, (byte)ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
+                            upperVal, uerVal, ProtocolConstDefine.TYPE_PARAM_RW, timeout, tag,
                             bBroadcast, data, data.Length, beginRequestEvent, recvReplyEvent);
         return packWrData;
     }

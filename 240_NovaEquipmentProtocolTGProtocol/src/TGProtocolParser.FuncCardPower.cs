@@ -20,8 +20,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             // The value (byte)2 goes with the port address and function card address; the
             // overloads without them pass 0, 0 and 0 in the same slots instead.
-            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)2,
-                portAddr, funcCardAddr, addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag,
+            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, 2,
+                portAddr, funcCardAddr, addrOffsetHigh, addrOffsetLow, 0, timeout, tag,
                 AddressMapping.FuncCard_PowerPortCtrlOccupancy * AddressMapping.FuncCard_PowerPortCtrlNum, beginRequestEvent, recvReplyEvent);
 
             return package;
@@ -78,8 +78,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             ushort addrOffsetLow = (ushort)(AddressMapping.FuncCard_PowerPortCtrlAddr + powerIndex * AddressMapping.FuncCard_PowerPortCtrlOccupancy);
 
-            PackageRequestWriteData package = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0,
-                addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag, bBroadcast,
+            PackageRequestWriteData package = new PackageRequestWriteData(portName, ComputerAddr, addr, 0, 0, 0,
+                addrOffsetHigh, addrOffsetLow, 0, timeout, tag, bBroadcast,
                 data, AddressMapping.FuncCard_PowerPortCtrlOccupancy * AddressMapping.FuncCard_PowerPortCtrlNum,
                 beginRequestEvent, recvReplyEvent);
 
@@ -102,8 +102,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             ushort addrOffsetLow = (ushort)(AddressMapping.FuncCard_PowerPortCtrlAddr + powerIndex * AddressMapping.FuncCard_PowerPortCtrlOccupancy);
 
-            PackageRequestWriteData package = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)2,
-                portAddr, funcCardAddr, addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag, bBroadcast,
+            PackageRequestWriteData package = new PackageRequestWriteData(portName, ComputerAddr, addr, 2,
+                portAddr, funcCardAddr, addrOffsetHigh, addrOffsetLow, 0, timeout, tag, bBroadcast,
                 data, AddressMapping.FuncCard_PowerPortCtrlOccupancy * AddressMapping.FuncCard_PowerPortCtrlNum,
                 beginRequestEvent, recvReplyEvent);
 
@@ -119,8 +119,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrOffsetHigh = (ushort)(AddressMapping.FuncCard_PowerOperTimeAddr >> 16);
             ushort addrOffsetLow = (ushort)(AddressMapping.FuncCard_PowerOperTimeAddr);
 
-            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0,
-                addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag,
+            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, 0, 0, 0,
+                addrOffsetHigh, addrOffsetLow, 0, timeout, tag,
                 AddressMapping.FuncCard_OperPowerOccupancy, beginRequestEvent, recvReplyEvent);
 
             return package;
@@ -136,8 +136,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrOffsetHigh = (ushort)(AddressMapping.FuncCard_PowerOperTimeAddr >> 16);
             ushort addrOffsetLow = (ushort)(AddressMapping.FuncCard_PowerOperTimeAddr);
 
-            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)2,
-                portAddr, funcCardAddr, addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag,
+            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, 2,
+                portAddr, funcCardAddr, addrOffsetHigh, addrOffsetLow, 0, timeout, tag,
                 AddressMapping.FuncCard_OperPowerOccupancy, beginRequestEvent, recvReplyEvent);
 
             return package;
@@ -209,8 +209,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             ushort addrOffsetLow = (ushort)(AddressMapping.FuncCard_PowerOperTimeAddr);
 
-            PackageRequestWriteData package = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0,
-                addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag, bBroadcast,
+            PackageRequestWriteData package = new PackageRequestWriteData(portName, ComputerAddr, addr, 0, 0, 0,
+                addrOffsetHigh, addrOffsetLow, 0, timeout, tag, bBroadcast,
                 data, AddressMapping.FuncCard_OperPowerOccupancy,
                 beginRequestEvent, recvReplyEvent);
 
@@ -235,8 +235,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             ushort addrOffsetLow = (ushort)(AddressMapping.FuncCard_PowerOperTimeAddr);
 
-            PackageRequestWriteData package = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)2,
-                portAddr, funcCardAddr, addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag, bBroadcast,
+            PackageRequestWriteData package = new PackageRequestWriteData(portName, ComputerAddr, addr, 2,
+                portAddr, funcCardAddr, addrOffsetHigh, addrOffsetLow, 0, timeout, tag, bBroadcast,
                 data, AddressMapping.FuncCard_OperPowerOccupancy,
                 beginRequestEvent, recvReplyEvent);
 
@@ -254,8 +254,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrOffsetHigh = (ushort)(AddressMapping.FuncCard_PowerCtrlModeAddr >> 16);
             ushort addrOffsetLow = (ushort)(AddressMapping.FuncCard_PowerCtrlModeAddr);
 
-            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0,
-                addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag,
+            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, 0, 0, 0,
+                addrOffsetHigh, addrOffsetLow, 0, timeout, tag,
                 AddressMapping.FuncCard_PowerCtrlModeOccupancy, beginRequestEvent, recvReplyEvent);
 
             return package;
@@ -271,8 +271,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrOffsetHigh = (ushort)(AddressMapping.FuncCard_PowerCtrlModeAddr >> 16);
             ushort addrOffsetLow = (ushort)(AddressMapping.FuncCard_PowerCtrlModeAddr);
 
-            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)2,
-                portAddr, funcCardAddr, addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag,
+            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, 2,
+                portAddr, funcCardAddr, addrOffsetHigh, addrOffsetLow, 0, timeout, tag,
                 AddressMapping.FuncCard_PowerCtrlModeOccupancy, beginRequestEvent, recvReplyEvent);
 
             return package;
@@ -316,8 +316,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             ushort addrOffsetLow = (ushort)(AddressMapping.FuncCard_PowerCtrlModeAddr);
 
-            PackageRequestWriteData package = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0,
-                addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag, bBroadcast,
+            PackageRequestWriteData package = new PackageRequestWriteData(portName, ComputerAddr, addr, 0, 0, 0,
+                addrOffsetHigh, addrOffsetLow, 0, timeout, tag, bBroadcast,
                 data, AddressMapping.FuncCard_PowerCtrlModeOccupancy,
                 beginRequestEvent, recvReplyEvent);
 
@@ -338,8 +338,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             ushort addrOffsetLow = (ushort)(AddressMapping.FuncCard_PowerCtrlModeAddr);
 
-            PackageRequestWriteData package = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)2,
-                portAddr, funcCardAddr, addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag, bBroadcast,
+            PackageRequestWriteData package = new PackageRequestWriteData(portName, ComputerAddr, addr, 2,
+                portAddr, funcCardAddr, addrOffsetHigh, addrOffsetLow, 0, timeout, tag, bBroadcast,
                 data, AddressMapping.FuncCard_PowerCtrlModeOccupancy,
                 beginRequestEvent, recvReplyEvent);
 
@@ -357,8 +357,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrOffsetHigh = (ushort)(AddressMapping.FuncCard_DelayTimeAddr >> 16);
             ushort addrOffsetLow = (ushort)(AddressMapping.FuncCard_DelayTimeAddr);
 
-            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0,
-                addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag,
+            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, 0, 0, 0,
+                addrOffsetHigh, addrOffsetLow, 0, timeout, tag,
                 AddressMapping.FuncCard_DelayTimeOccupancy, beginRequestEvent, recvReplyEvent);
 
             return package;
@@ -374,8 +374,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrOffsetHigh = (ushort)(AddressMapping.FuncCard_DelayTimeAddr >> 16);
             ushort addrOffsetLow = (ushort)(AddressMapping.FuncCard_DelayTimeAddr);
 
-            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr,(byte)2,
-                portAddr,funcCardAddr,addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag,
+            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, 2,
+                portAddr,funcCardAddr,addrOffsetHigh, addrOffsetLow, 0, timeout, tag,
                 AddressMapping.FuncCard_DelayTimeOccupancy, beginRequestEvent, recvReplyEvent);
 
             return package;
@@ -410,8 +410,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             ushort addrOffsetLow = (ushort)(AddressMapping.FuncCard_DelayTimeAddr);
 
-            PackageRequestWriteData package = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0,
-                addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag, bBroadcast,
+            PackageRequestWriteData package = new PackageRequestWriteData(portName, ComputerAddr, addr, 0, 0, 0,
+                addrOffsetHigh, addrOffsetLow, 0, timeout, tag, bBroadcast,
                 data, AddressMapping.FuncCard_DelayTimeOccupancy,
                 beginRequestEvent, recvReplyEvent);
 
@@ -432,8 +432,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             ushort addrOffsetLow = (ushort)(AddressMapping.FuncCard_DelayTimeAddr);
 
-            PackageRequestWriteData package = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)2,
-                portAddr, funcCardAddr, addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag, bBroadcast,
+            PackageRequestWriteData package = new PackageRequestWriteData(portName, ComputerAddr, addr, 2,
+                portAddr, funcCardAddr, addrOffsetHigh, addrOffsetLow, 0, timeout, tag, bBroadcast,
                 data, AddressMapping.FuncCard_DelayTimeOccupancy,
                 beginRequestEvent, recvReplyEvent);
 
@@ -449,8 +449,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrOffsetHigh = (ushort)(AddressMapping.FuncCard_PowerPortCtrlTotalAddr >> 16);
             ushort addrOffsetLow = (ushort)(AddressMapping.FuncCard_PowerPortCtrlTotalAddr);
 
-            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0,
-                addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag,
+            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, 0, 0, 0,
+                addrOffsetHigh, addrOffsetLow, 0, timeout, tag,
                 AddressMapping.FuncCard_PowerPortCtrlTotalOccupancy, beginRequestEvent, recvReplyEvent);
 
             return package;
@@ -466,8 +466,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
              ushort addrOffsetHigh = (ushort)(AddressMapping.FuncCard_PowerPortCtrlTotalAddr >> 16);
              ushort addrOffsetLow = (ushort)(AddressMapping.FuncCard_PowerPortCtrlTotalAddr);
 
-             PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)2, portAddr, funcCardAddr,
-                 addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag,
+             PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, 2, portAddr, funcCardAddr,
+                 addrOffsetHigh, addrOffsetLow, 0, timeout, tag,
                  AddressMapping.FuncCard_PowerPortCtrlTotalOccupancy, beginRequestEvent, recvReplyEvent);
 
              return package;
@@ -511,8 +511,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             ushort addrOffsetLow = (ushort)(AddressMapping.FuncCard_PowerPortCtrlTotalAddr);
 
-            PackageRequestWriteData package = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0,
-                addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag, bBroadcast,
+            PackageRequestWriteData package = new PackageRequestWriteData(portName, ComputerAddr, addr, 0, 0, 0,
+                addrOffsetHigh, addrOffsetLow, 0, timeout, tag, bBroadcast,
                 data, AddressMapping.FuncCard_PowerPortCtrlTotalOccupancy,
                 beginRequestEvent, recvReplyEvent);
 
@@ -533,8 +533,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             ushort addrOffsetLow = (ushort)(AddressMapping.FuncCard_PowerPortCtrlTotalAddr);
 
-            PackageRequestWriteData package = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)2,
-                portAddr, funcCardAddr, addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag, bBroadcast,
+            PackageRequestWriteData package = new PackageRequestWriteData(portName, ComputerAddr, addr, 2,
+                portAddr, funcCardAddr, addrOffsetHigh, addrOffsetLow, 0, timeout, tag, bBroadcast,
                 data, AddressMapping.FuncCard_PowerPortCtrlTotalOccupancy,
                 beginRequestEvent, recvReplyEvent);
 
@@ -553,8 +553,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             // The outDeviceAddr parameter is not placed in the request; only the shared
             // output-device address is read.
-            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0,
-                addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag,
+            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, 0, 0, 0,
+                addrOffsetHigh, addrOffsetLow, 0, timeout, tag,
                 AddressMapping.FuncCard_ReadOutDeviceOccupancy, beginRequestEvent, recvReplyEvent);
 
             return package;
@@ -570,8 +570,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrOffsetHigh = (ushort)(AddressMapping.FuncCard_ReadOutDeviceAddr >> 16);
             ushort addrOffsetLow = (ushort)(AddressMapping.FuncCard_ReadOutDeviceAddr);
 
-            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)2,
-                portAddr, funcCardAddr, addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag,
+            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, 2,
+                portAddr, funcCardAddr, addrOffsetHigh, addrOffsetLow, 0, timeout, tag,
                 AddressMapping.FuncCard_ReadOutDeviceOccupancy, beginRequestEvent, recvReplyEvent);
 
             return package;
@@ -589,8 +589,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             // The caller chooses the read length here, while FuncCard_ParseOutDeviceValue still
             // checks the reply against FuncCard_ReadOutDeviceOccupancy.
-            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0,
-                addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag,
+            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, 0, 0, 0,
+                addrOffsetHigh, addrOffsetLow, 0, timeout, tag,
                 dataLength, beginRequestEvent, recvReplyEvent);
 
             return package;
@@ -605,8 +605,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrOffsetHigh = (ushort)(AddressMapping.FuncCard_ReadOutDeviceAddr >> 16);
             ushort addrOffsetLow = (ushort)(AddressMapping.FuncCard_ReadOutDeviceAddr);
 
-            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)2,
-                portAddr, funcCardAddr, addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag,
+            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, 2,
+                portAddr, funcCardAddr, addrOffsetHigh, addrOffsetLow, 0, timeout, tag,
                 dataLength, beginRequestEvent, recvReplyEvent);
 
             return package;
@@ -674,8 +674,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             // The temperature and humidity reading uses the same address as the voltage reading,
             // but with the FuncCard_ReadTemAndHumOccupancy length.
-            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0,
-                addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag,
+            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, 0, 0, 0,
+                addrOffsetHigh, addrOffsetLow, 0, timeout, tag,
                 AddressMapping.FuncCard_ReadTemAndHumOccupancy, beginRequestEvent, recvReplyEvent);
 
             return package;
@@ -691,8 +691,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrOffsetHigh = (ushort)(AddressMapping.FuncCard_ReadOutDeviceAddr >> 16);
             ushort addrOffsetLow = (ushort)(AddressMapping.FuncCard_ReadOutDeviceAddr);
 
-            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, (byte)2,
-                portAddr, funcCardAddr, addrOffsetHigh, addrOffsetLow, (byte)0, timeout, tag,
+            PackageRequestReadData package = new PackageRequestReadData(portName, ComputerAddr, addr, 2,
+                portAddr, funcCardAddr, addrOffsetHigh, addrOffsetLow, 0, timeout, tag,
                 AddressMapping.FuncCard_ReadTemAndHumOccupancy, beginRequestEvent, recvReplyEvent);
 
             return package;

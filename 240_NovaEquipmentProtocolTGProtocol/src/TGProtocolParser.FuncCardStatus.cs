@@ -100,7 +100,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             int voltageVlid = (int)InformationError.None;
 
             //温度状态        
-            tempOffset = (int)(AddressMapping.FuncCard_TempInfoOfFuncCardAddr - AddressMapping.FuncCard_FuncCardAllStatusAddr);
+            tempOffset = AddressMapping.FuncCard_TempInfoOfFuncCardAddr - AddressMapping.FuncCard_FuncCardAllStatusAddr;
             ParseDataByLength(pack.Data, tempOffset, AddressMapping.FuncCard_TempValidOfFuncCardOccupancy, out tempValid);
             // The value byte comes right after the validity/sign field, so its offset adds the
             // width of that field.
@@ -116,7 +116,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             }
 
             //湿度状态信息      
-            tempOffset = (int)(AddressMapping.FuncCard_HumidityOfFuncCardAddr - AddressMapping.FuncCard_FuncCardAllStatusAddr);
+            tempOffset = AddressMapping.FuncCard_HumidityOfFuncCardAddr - AddressMapping.FuncCard_FuncCardAllStatusAddr;
             ParseDataByLength(pack.Data, tempOffset, AddressMapping.FuncCard_HumidityOfFuncCardOccupancy, out humidityVlid);
             humidityInfo.IsValid = InfoIsValid(humidityVlid);
             // Humidity uses the same field for its validity flag and its value. Only the masked
@@ -124,7 +124,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             humidityInfo.Value = humidityVlid & DeleteValidParamter;
 
             //电压状态信息
-            tempOffset = (int)(AddressMapping.FuncCard_VoltageOfFuncCardAddr - AddressMapping.FuncCard_FuncCardAllStatusAddr);
+            tempOffset = AddressMapping.FuncCard_VoltageOfFuncCardAddr - AddressMapping.FuncCard_FuncCardAllStatusAddr;
             ParseDataByLength(pack.Data, tempOffset, AddressMapping.FuncCard_VoltageOfFuncCardOccupancy, out voltageVlid);
             voltageInfo.IsValid = InfoIsValid(voltageVlid);
             // Same tenths scale as the monitor-card voltages: raw 123 gives 12.3 V.
@@ -201,7 +201,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             int voltageValue = 0;
 
             //MC链接状态
-            tempOffset = (int)(AddressMapping.FuncCard_LinkStateOfMonitorCardAddr - AddressMapping.FuncCard_MonitorCardAllInfoAddr);
+            tempOffset = AddressMapping.FuncCard_LinkStateOfMonitorCardAddr - AddressMapping.FuncCard_MonitorCardAllInfoAddr;
             ParseDataByLength(pack.Data, tempOffset, AddressMapping.FuncCard_LinkStateOfMonitorCardOccupancy, out data);
             // A link value of zero means connected, and any other value means not connected.
             if (data == 0)
@@ -214,7 +214,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             if (isConnectMC)
             {
                 //温度状态      
-                tempOffset = (int)(AddressMapping.FuncCard_TempInfoOfMonitorCardAddr - AddressMapping.FuncCard_MonitorCardAllInfoAddr);
+                tempOffset = AddressMapping.FuncCard_TempInfoOfMonitorCardAddr - AddressMapping.FuncCard_MonitorCardAllInfoAddr;
                 ParseDataByLength(pack.Data, tempOffset, AddressMapping.Scanner_TempValidOfMonitorCardOccupancy, out temp);
                 ParseDataByLength(pack.Data, AddressMapping.FuncCard_TempValidOfMonitorCardOccupancy + tempOffset, AddressMapping.FuncCard_TempValueOfMonitorCardOccupancy, out tempValue);
                 tempInfo.IsValid = InfoIsValid(temp);
@@ -226,13 +226,13 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 }
 
                 //湿度状态信息      
-                tempOffset = (int)(AddressMapping.FuncCard_HumiOfMonitorCardAddr - AddressMapping.FuncCard_MonitorCardAllInfoAddr);
+                tempOffset = AddressMapping.FuncCard_HumiOfMonitorCardAddr - AddressMapping.FuncCard_MonitorCardAllInfoAddr;
                 ParseDataByLength(pack.Data, tempOffset, AddressMapping.FuncCard_HumiOfMonitorCardOccupancy, out humidity);
                 humidityInfo.IsValid = InfoIsValid(humidity);
                 humidityInfo.Value = humidity & DeleteValidParamter;
 
                 //烟雾报警信息状态   
-                tempOffset = (int)(AddressMapping.FuncCard_SmokeWarningOfMonitorCardAddr - AddressMapping.FuncCard_MonitorCardAllInfoAddr);
+                tempOffset = AddressMapping.FuncCard_SmokeWarningOfMonitorCardAddr - AddressMapping.FuncCard_MonitorCardAllInfoAddr;
                 ParseDataByLength(pack.Data, tempOffset, AddressMapping.FuncCard_SmokeWarningOfMonitorCardOccupancy, out smokeValid);
                 smokeWarnInfo.IsValid = InfoIsValid(smokeValid);
                 // Only the sign/flag bit decides the alarm. The validity flag is reported
@@ -248,7 +248,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
                 //风扇状态
                 ValueInfo fanInfo;
-                tempOffset = (int)(AddressMapping.FuncCard_FanSpeedOfMonitorCardAddr - AddressMapping.FuncCard_MonitorCardAllInfoAddr);
+                tempOffset = AddressMapping.FuncCard_FanSpeedOfMonitorCardAddr - AddressMapping.FuncCard_MonitorCardAllInfoAddr;
                 // The number of fans is fixed by the mapping, not by the reply, so the list always
                 // has that many entries after a good parse.
                 for (int i = 0; i < AddressMapping.FuncCard_FanNumOfMonitorCard; i++)
@@ -263,7 +263,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
                 //电压信息
                 ValueInfo voltageInfo;
-                tempOffset = (int)(AddressMapping.FuncCard_VoltageOfMonitorCardAddr - AddressMapping.FuncCard_MonitorCardAllInfoAddr);
+                tempOffset = AddressMapping.FuncCard_VoltageOfMonitorCardAddr - AddressMapping.FuncCard_MonitorCardAllInfoAddr;
                 // The voltage count is also fixed by the mapping, with each entry in tenths of a
                 // volt.
                 for (int i = 0; i < AddressMapping.FuncCard_VoltageNumOfMonitorCard; i++)
@@ -333,7 +333,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             int voltageValue = 0;
 
             //温度状态      
-            tempOffset = (int)(AddressMapping.FuncCard_TempInfoOfMonitorCardAddr - AddressMapping.FuncCard_MonitorCardAllStatusAddr);
+            tempOffset = AddressMapping.FuncCard_TempInfoOfMonitorCardAddr - AddressMapping.FuncCard_MonitorCardAllStatusAddr;
             ParseDataByLength(pack.Data, tempOffset, AddressMapping.Scanner_TempValidOfMonitorCardOccupancy, out temp);
             ParseDataByLength(pack.Data, AddressMapping.FuncCard_TempValidOfMonitorCardOccupancy + tempOffset, AddressMapping.FuncCard_TempValueOfMonitorCardOccupancy, out tempValue);
             tempInfo.IsValid = InfoIsValid(temp);
@@ -344,13 +344,13 @@ namespace Nova.Equipment.Protocol.TGProtocol
             }
 
             //湿度状态信息      
-            tempOffset = (int)(AddressMapping.FuncCard_HumiOfMonitorCardAddr - AddressMapping.FuncCard_MonitorCardAllStatusAddr);
+            tempOffset = AddressMapping.FuncCard_HumiOfMonitorCardAddr - AddressMapping.FuncCard_MonitorCardAllStatusAddr;
             ParseDataByLength(pack.Data, tempOffset, AddressMapping.FuncCard_HumiOfMonitorCardOccupancy, out humidity);
             humidityInfo.IsValid = InfoIsValid(humidity);
             humidityInfo.Value = humidity & DeleteValidParamter;
 
             //烟雾报警信息状态   
-            tempOffset = (int)(AddressMapping.FuncCard_SmokeWarningOfMonitorCardAddr - AddressMapping.FuncCard_MonitorCardAllStatusAddr);
+            tempOffset = AddressMapping.FuncCard_SmokeWarningOfMonitorCardAddr - AddressMapping.FuncCard_MonitorCardAllStatusAddr;
             ParseDataByLength(pack.Data, tempOffset, AddressMapping.FuncCard_SmokeWarningOfMonitorCardOccupancy, out smokeValid);
             smokeWarnInfo.IsValid = InfoIsValid(smokeValid);
             if ((smokeValid & DeleteSymbolsParamter) == 1)
@@ -366,7 +366,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ValueInfo fanInfo;
             // Fan slots are packed one after another from the fan-speed address, one occupancy
             // width apart.
-            tempOffset = (int)(AddressMapping.FuncCard_FanSpeedOfMonitorCardAddr - AddressMapping.FuncCard_MonitorCardAllStatusAddr);
+            tempOffset = AddressMapping.FuncCard_FanSpeedOfMonitorCardAddr - AddressMapping.FuncCard_MonitorCardAllStatusAddr;
             for (int i = 0; i < AddressMapping.FuncCard_FanNumOfMonitorCard; i++)
             {
                 fanInfo = new ValueInfo();
@@ -378,7 +378,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             //电压信息
             ValueInfo voltageInfo;
-            tempOffset = (int)(AddressMapping.FuncCard_VoltageOfMonitorCardAddr - AddressMapping.FuncCard_MonitorCardAllStatusAddr);
+            tempOffset = AddressMapping.FuncCard_VoltageOfMonitorCardAddr - AddressMapping.FuncCard_MonitorCardAllStatusAddr;
             for (int i = 0; i < AddressMapping.FuncCard_VoltageNumOfMonitorCard; i++)
             {
                 voltageInfo = new ValueInfo();

@@ -45,7 +45,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             offset = AddressMapping.Scanner_TempInfoOfHubMonitorDataAddr - AddressMapping.Scanner_HubMonitorAllDataAddr;
             // Each status byte uses bit 7 (0x80) as its valid flag. The reading is taken whatever
             // the flag says, so callers should check IsValid before trusting Value.
-            value = (int)(hubMonitorData[offset] & 0x80);
+            value = hubMonitorData[offset] & 0x80;
             if (value == 0x80)
             {
                 tempInfoInHubMonitor.IsValid = true;
@@ -68,7 +68,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             //humidity
             offset = AddressMapping.Scanner_HumiOfHubMonitorDataAddr - AddressMapping.Scanner_HubMonitorAllDataAddr;
-            value = (int)(hubMonitorData[offset] & 0x80);
+            value = hubMonitorData[offset] & 0x80;
             if (value == 0x80)
             {
                 humidityInfoInHubMonitor.IsValid = true;
@@ -83,7 +83,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
             //smoke
             offset = AddressMapping.Scanner_SmokeWarningOfHubMonitorDataAddr - AddressMapping.Scanner_HubMonitorAllDataAddr;
-            value = (int)(hubMonitorData[offset] & 0x80);
+            value = hubMonitorData[offset] & 0x80;
             if (value == 0x80)
             {
                 smokeWarnInfo.IsValid = true;
@@ -111,7 +111,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 // A new ValueInfo is created for each fan, so the list entries are separate
                 // objects.
                 ValueInfo sorief = new ValueInfo();
-                value = (int)(hubMonitorData[offset + i] & 0x80);
+                value = hubMonitorData[offset + i] & 0x80;
                 if (value == 0x80)
                 {
                     sorief.IsValid = true;
@@ -136,7 +136,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 // A new ValueInfo is created for each voltage channel, so the list entries are
                 // separate objects.
                 ValueInfo orief = new ValueInfo();
-                valtageValueAll = (int)(hubMonitorData[offset + j] & 0x80);
+                valtageValueAll = hubMonitorData[offset + j] & 0x80;
                 if (valtageValueAll == 0x80)
                 {
                     orief.IsValid = true;

@@ -94,7 +94,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             {
                 // Bit 7 is added only when correction is switched on; switching off leaves it
                 // clear.
-                dataBytes[0] |= (byte)(1 << 7);       //相关8行标志位
+                dataBytes[0] |= 1 << 7;       //相关8行标志位
             }
 
             UInt16 writeStatusAddrHigh = (UInt16)(AddressMapping.CorrectionOnAddr >> 16);
@@ -142,7 +142,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             {
                 // This variant differs from SetCorrectionOnROE only here: it sets bit 6 instead of
                 // bit 7. Example: on, type 0, retaining gives 0x01 | 0x40 = 0x41.
-                dataBytes[0] |= (byte)(1 << 6);       // ROE 8行相关标志位
+                dataBytes[0] |= 1 << 6;       // ROE 8行相关标志位
             }
 
             UInt16 writeStatusAddrHigh = (UInt16)(AddressMapping.CorrectionOnAddr >> 16);

@@ -193,7 +193,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // Each field's position in the combined reply is its own register address minus the
             // block's base address. This only works while all scale registers lie inside the
             // AllScaleInfo range and AllScaleInfoOccupancy covers the last of them.
-            offsetIndex = (int)(AddressMapping.DVIScaleEnAddr - AddressMapping.AllScaleInfoAddr);
+            offsetIndex = AddressMapping.DVIScaleEnAddr - AddressMapping.AllScaleInfoAddr;
             ParseDataByLength(pack.Data, offsetIndex, AddressMapping.DVIScaleEnOccupancy, out enableValue);
 
             // Scaling counts as enabled only when the flag byte equals exactly 0x58. Any other
@@ -203,16 +203,16 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 isEnableScale = true;
             }
 
-            offsetIndex = (int)(AddressMapping.ColScaleParaAddr - AddressMapping.AllScaleInfoAddr);
+            offsetIndex = AddressMapping.ColScaleParaAddr - AddressMapping.AllScaleInfoAddr;
             ParseDataByLength(pack.Data, offsetIndex, AddressMapping.ColScaleParAOccupancy, out colScalePar);
 
-            offsetIndex = (int)(AddressMapping.EndColScalePosAddr - AddressMapping.AllScaleInfoAddr);
+            offsetIndex = AddressMapping.EndColScalePosAddr - AddressMapping.AllScaleInfoAddr;
             ParseDataByLength(pack.Data, offsetIndex, AddressMapping.EndColScalePosOccupancy, out endColScalePos);
 
-            offsetIndex = (int)(AddressMapping.RowScaleParaAddr - AddressMapping.AllScaleInfoAddr);
+            offsetIndex = AddressMapping.RowScaleParaAddr - AddressMapping.AllScaleInfoAddr;
             ParseDataByLength(pack.Data, offsetIndex, AddressMapping.RowScaleParAOccupancy, out rowScalePar);
 
-            offsetIndex = (int)(AddressMapping.EndRowScalePosAddr - AddressMapping.AllScaleInfoAddr);
+            offsetIndex = AddressMapping.EndRowScalePosAddr - AddressMapping.AllScaleInfoAddr;
             ParseDataByLength(pack.Data, offsetIndex, AddressMapping.EndRowScalePosOccupancy, out endRowScalePos);
 
             return true;
@@ -246,19 +246,19 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // replaces it through its out parameter before the copy.
             byte[] parameter = null;
             PatchDataWithoutUnLockCodes(out parameter, AddressMapping.ColScaleParAOccupancy, colScalePar);
-            int offsetIndex = (int)(AddressMapping.ColScaleParaAddr - AddressMapping.AllScaleInfoAddr);
+            int offsetIndex = AddressMapping.ColScaleParaAddr - AddressMapping.AllScaleInfoAddr;
             Array.Copy(parameter, 0, data, offsetIndex, AddressMapping.ColScaleParAOccupancy);
 
             PatchDataWithoutUnLockCodes(out parameter, AddressMapping.EndColScalePosOccupancy, endColScalePos);
-            offsetIndex = (int)(AddressMapping.EndColScalePosAddr - AddressMapping.AllScaleInfoAddr);
+            offsetIndex = AddressMapping.EndColScalePosAddr - AddressMapping.AllScaleInfoAddr;
             Array.Copy(parameter, 0, data, offsetIndex, AddressMapping.EndColScalePosOccupancy);
 
             PatchDataWithoutUnLockCodes(out parameter, AddressMapping.RowScaleParAOccupancy, rowScalePar);
-            offsetIndex = (int)(AddressMapping.RowScaleParaAddr - AddressMapping.AllScaleInfoAddr);
+            offsetIndex = AddressMapping.RowScaleParaAddr - AddressMapping.AllScaleInfoAddr;
             Array.Copy(parameter, 0, data, offsetIndex, AddressMapping.RowScaleParAOccupancy);
 
             PatchDataWithoutUnLockCodes(out parameter, AddressMapping.EndRowScalePosOccupancy, endRowScalePos);
-            offsetIndex = (int)(AddressMapping.EndRowScalePosAddr - AddressMapping.AllScaleInfoAddr);
+            offsetIndex = AddressMapping.EndRowScalePosAddr - AddressMapping.AllScaleInfoAddr;
             Array.Copy(parameter, 0, data, offsetIndex, AddressMapping.EndRowScalePosOccupancy);
 
             ushort adrH = (ushort)(AddressMapping.AllScaleInfoAddr >> 16);

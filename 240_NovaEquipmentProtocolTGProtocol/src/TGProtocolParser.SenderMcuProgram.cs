@@ -77,7 +77,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // The three zero arguments after addr are the same routing fields that the MCU setters
             // fill with portAddr and scanBoardAddr. Here they stay zero, so the write is addressed
             // to the sending card itself.
-            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)0, 0, 0, addrHigh, addrLow, 0, timeout, tag, bBroadcast, value, AddressMapping.LoadModeOccupancy, beginRequestEvent, recvReplyEvent);
+            PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr, 0, 0, 0, addrHigh, addrLow, 0, timeout, tag, bBroadcast, value, AddressMapping.LoadModeOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
         #endregion

@@ -88,7 +88,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 isEnableProgram = true;
             }
             //亮度分段数
-            index = (Int32)(AddressMapping.Sender_BrightSegemntCntAddr - AddressMapping.Sender_HWProgramAllInfoAddr);
+            index = AddressMapping.Sender_BrightSegemntCntAddr - AddressMapping.Sender_HWProgramAllInfoAddr;
             if (pack.Data[index] == 0xFF)
             {
                 validSegement = 0;
@@ -101,25 +101,25 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 validSegement = Math.Min(validSegement, AddressMapping.Sender_BrightSegemntMaxCnt);
             }
             //是否启用分区
-            index = (Int32)(AddressMapping.Sender_EnablePartOfBrightAddr - AddressMapping.Sender_HWProgramAllInfoAddr);
+            index = AddressMapping.Sender_EnablePartOfBrightAddr - AddressMapping.Sender_HWProgramAllInfoAddr;
             if (pack.Data[index] == 0x5B)
             {
                 isEnablePartBright = true;
             }
             //是否启用Gamma
-            index = (Int32)(AddressMapping.Sender_EnableGammaAddr - AddressMapping.Sender_HWProgramAllInfoAddr);
+            index = AddressMapping.Sender_EnableGammaAddr - AddressMapping.Sender_HWProgramAllInfoAddr;
             if (pack.Data[index] == 0x5B)
             {
                 isEnableGamma = true;
             }
             //是否启用Gain
-            index = (Int32)(AddressMapping.Sender_EnableGainAddr - AddressMapping.Sender_HWProgramAllInfoAddr);
+            index = AddressMapping.Sender_EnableGainAddr - AddressMapping.Sender_HWProgramAllInfoAddr;
             if (pack.Data[index] == 0x5B)
             {
                 isEnableGain = true;
             }
             //分段时间
-            index = (Int32)(AddressMapping.Sender_CtrlTimeArrayAddr - AddressMapping.Sender_HWProgramAllInfoAddr);
+            index = AddressMapping.Sender_CtrlTimeArrayAddr - AddressMapping.Sender_HWProgramAllInfoAddr;
             validTime = new List<DateTime>();
             for (Int32 i = 0; i < AddressMapping.Sender_CtrlInfoMaxSegementCnt; i++)
             {
@@ -150,7 +150,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 }
             }
             //分区列表
-            index = (Int32)(AddressMapping.Sender_CtrlPortArrayAddr - AddressMapping.Sender_HWProgramAllInfoAddr);
+            index = AddressMapping.Sender_CtrlPortArrayAddr - AddressMapping.Sender_HWProgramAllInfoAddr;
             validPortList = new List<List<byte>>();
             List<byte> portList = null;
             for (Int32 i = 0; i < AddressMapping.Sender_CtrlPortArrayOccupancy; i++)
@@ -174,7 +174,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 validPortList.Add(portList);
             }
             //整体目标亮度值数组
-            index = (Int32)(AddressMapping.Sender_GlobalBrightnessArrayAddr - AddressMapping.Sender_HWProgramAllInfoAddr);
+            index = AddressMapping.Sender_GlobalBrightnessArrayAddr - AddressMapping.Sender_HWProgramAllInfoAddr;
             validGlobalBright = new List<byte>();
             for (Int32 i = 0; i < AddressMapping.Sender_GlobalBrightnessArrayOccupancy; i++)
             {
@@ -185,7 +185,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 validGlobalBright.Add(pack.Data[index + i]);
             }
             //红色目标亮度值数组
-            index = (Int32)(AddressMapping.Sender_RedBrightnessArrayAddr - AddressMapping.Sender_HWProgramAllInfoAddr);
+            index = AddressMapping.Sender_RedBrightnessArrayAddr - AddressMapping.Sender_HWProgramAllInfoAddr;
             validRedBright = new List<byte>();
             for (Int32 i = 0; i < AddressMapping.Sender_RedBrightnessArrayOccupancy; i++)
             {
@@ -196,7 +196,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 validRedBright.Add(pack.Data[index + i]);
             }
             //绿色目标亮度值数组
-            index = (Int32)(AddressMapping.Sender_GreenBrightnessArrayAddr - AddressMapping.Sender_HWProgramAllInfoAddr);
+            index = AddressMapping.Sender_GreenBrightnessArrayAddr - AddressMapping.Sender_HWProgramAllInfoAddr;
             validGreenBright = new List<byte>();
             for (Int32 i = 0; i < AddressMapping.Sender_GreenBrightnessArrayOccupancy; i++)
             {
@@ -207,7 +207,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 validGreenBright.Add(pack.Data[index + i]);
             }
             //蓝色目标亮度值数组
-            index = (Int32)(AddressMapping.Sender_BlueBrightnessArrayAddr - AddressMapping.Sender_HWProgramAllInfoAddr);
+            index = AddressMapping.Sender_BlueBrightnessArrayAddr - AddressMapping.Sender_HWProgramAllInfoAddr;
             validBlueBright = new List<byte>();
             for (Int32 i = 0; i < AddressMapping.Sender_BlueBrightnessArrayOccupancy; i++)
             {
@@ -218,7 +218,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 validBlueBright.Add(pack.Data[index + i]);
             }
             //VRed目标亮度值数组
-            index = (Int32)(AddressMapping.Sender_VRedBrightnessArrayAddr - AddressMapping.Sender_HWProgramAllInfoAddr);
+            index = AddressMapping.Sender_VRedBrightnessArrayAddr - AddressMapping.Sender_HWProgramAllInfoAddr;
             validVRedBright = new List<byte>();
             for (Int32 i = 0; i < AddressMapping.Sender_VRedBrightnessArrayOccupancy; i++)
             {
@@ -229,7 +229,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 validVRedBright.Add(pack.Data[index + i]);
             }
             //Gamma系数数组
-            index = (Int32)(AddressMapping.Sender_GammaArrayAddr - AddressMapping.Sender_HWProgramAllInfoAddr);
+            index = AddressMapping.Sender_GammaArrayAddr - AddressMapping.Sender_HWProgramAllInfoAddr;
             validGamma = new List<byte>();
             for (Int32 i = 0; i < AddressMapping.Sender_GammaArrayOccupancy; i++)
             {
@@ -240,7 +240,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 validGamma.Add(pack.Data[index + i]);
             }
             //红色Gain值数组
-            index = (Int32)(AddressMapping.Sender_RedGainArrayAddr - AddressMapping.Sender_HWProgramAllInfoAddr);
+            index = AddressMapping.Sender_RedGainArrayAddr - AddressMapping.Sender_HWProgramAllInfoAddr;
             validRedGain = new List<Int32>();
             // Each gain value takes 4 bytes, so the offset steps by 4. The number of bytes decoded
             // per value comes from the matching ValueOccupancy.
@@ -254,7 +254,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 validRedGain.Add(data);
             }
             //绿色Gain值数组
-            index = (Int32)(AddressMapping.Sender_GreenGainArrayAddr - AddressMapping.Sender_HWProgramAllInfoAddr);
+            index = AddressMapping.Sender_GreenGainArrayAddr - AddressMapping.Sender_HWProgramAllInfoAddr;
             validGreenGain = new List<Int32>();
             for (Int32 i = 0; i < AddressMapping.Sender_GreenGainArrayOccupancy; i += 4)
             {
@@ -266,7 +266,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 validGreenGain.Add(data);
             }
             //蓝色Gain值数组
-            index = (Int32)(AddressMapping.Sender_BlueGainArrayAddr - AddressMapping.Sender_HWProgramAllInfoAddr);
+            index = AddressMapping.Sender_BlueGainArrayAddr - AddressMapping.Sender_HWProgramAllInfoAddr;
             validBlueGain = new List<Int32>();
             for (Int32 i = 0; i < AddressMapping.Sender_BlueGainArrayOccupancy; i += 4)
             {
@@ -278,7 +278,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 validBlueGain.Add(data);
             }
             //VRed Gain值数组
-            index = (Int32)(AddressMapping.Sender_VRedGainArrayAddr - AddressMapping.Sender_HWProgramAllInfoAddr);
+            index = AddressMapping.Sender_VRedGainArrayAddr - AddressMapping.Sender_HWProgramAllInfoAddr;
             validVRedGain = new List<Int32>();
             for (Int32 i = 0; i < AddressMapping.Sender_VRedGainArrayOccupancy; i += 4)
             {

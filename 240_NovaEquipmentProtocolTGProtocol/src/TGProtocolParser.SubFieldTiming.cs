@@ -25,7 +25,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // example, 0x00120034 gives hiAddr 0x0012 and loAddr 0x0034.
             UInt16 hiAddr = (UInt16)(AddressMapping.GrayDepthAddr >> 16), loAddr = (UInt16)(AddressMapping.GrayDepthAddr);
             PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr
+                , 1, portAddr, scanBoardAddr
                 , hiAddr, loAddr, 0, timeout, tag, bBroadcast, data, AddressMapping.GrayDepthOccupancy
                 , beginRequestEvent, recvReplyEvent);
             return pack;
@@ -40,7 +40,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         {
             UInt16 hiAddr = (UInt16)(AddressMapping.GrayModeAddr >> 16), loAddr = (UInt16)(AddressMapping.GrayModeAddr);
             PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr, hiAddr, loAddr, (byte)0
+                , 1, portAddr, scanBoardAddr, hiAddr, loAddr, 0
                 , timeout, tag, AddressMapping.GrayModeOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -57,7 +57,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 // 255 is the value for "not decoded" here, and callers should rely on the false
                 // return instead of the enum value.
                 grayMode = (SyveTra.GigabitSystem.Common.GrayModeType)255;
-                grayRealize = (SyveTra.GigabitSystem.Common.GrayRealizeType)0;
+                grayRealize = 0;
                 return false;
             }
             Int32 intData = 0;
@@ -79,7 +79,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 // Both out parameters must be assigned before returning, so grayRealize also gets
                 // a value on this path, even though it has not been decoded yet.
                 grayMode = (SyveTra.GigabitSystem.Common.GrayModeType)255;
-                grayRealize = (SyveTra.GigabitSystem.Common.GrayRealizeType)0;
+                grayRealize = 0;
                 return false;
             }
             #endregion
@@ -93,7 +93,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             }
             else
             {
-                grayRealize = (SyveTra.GigabitSystem.Common.GrayRealizeType)0;
+                grayRealize = 0;
                 return false;
             }
             #endregion
@@ -117,7 +117,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             PatchDataWithoutUnLockCodes(out data, AddressMapping.GrayModeOccupancy, ucData);
             UInt16 hiAddr = (UInt16)(AddressMapping.GrayModeAddr >> 16), loAddr = (UInt16)(AddressMapping.GrayModeAddr);
             PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr
+                , 1, portAddr, scanBoardAddr
                 , hiAddr, loAddr, 0, timeout, tag, bBroadcast, data, AddressMapping.GrayModeOccupancy
                 , beginRequestEvent, recvReplyEvent);
             return pack;
@@ -132,7 +132,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         {
             UInt16 hiAddr = (UInt16)(AddressMapping.RefNumPerVsAddr >> 16), loAddr = (UInt16)(AddressMapping.RefNumPerVsAddr);
             PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr, hiAddr, loAddr, (byte)0
+                , 1, portAddr, scanBoardAddr, hiAddr, loAddr, 0
                 , timeout, tag, AddressMapping.RefNumPerVsOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -175,7 +175,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // the byte after the shift are lost.
             data[1] = (byte)((refNumPerVs >> 8) << 1);
             PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr
+                , 1, portAddr, scanBoardAddr
                 , hiAddr, loAddr, 0, timeout, tag, bBroadcast, data, AddressMapping.RefNumPerVsOccupancy
                 , beginRequestEvent, recvReplyEvent);
             return pack;
@@ -190,7 +190,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         {
             UInt16 hiAddr = (UInt16)(AddressMapping.GhostRemoveModeAddr >> 16), loAddr = (UInt16)(AddressMapping.GhostRemoveModeAddr);
             PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr, hiAddr, loAddr, (byte)0
+                , 1, portAddr, scanBoardAddr, hiAddr, loAddr, 0
                 , timeout, tag, AddressMapping.GhostRemoveModeOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -236,7 +236,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             PatchDataWithoutUnLockCodes(out data, AddressMapping.GhostRemoveModeOccupancy, (int)ghostRemoveMode);
             UInt16 hiAddr = (UInt16)(AddressMapping.GhostRemoveModeAddr >> 16), loAddr = (UInt16)(AddressMapping.GhostRemoveModeAddr);
             PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr
+                , 1, portAddr, scanBoardAddr
                 , hiAddr, loAddr, 0, timeout, tag, bBroadcast, data, AddressMapping.GhostRemoveModeOccupancy
                 , beginRequestEvent, recvReplyEvent);
             return pack;
@@ -251,7 +251,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         {
             UInt16 hiAddr = (UInt16)(AddressMapping.BlankUnitNumPerScanAddr >> 16), loAddr = (UInt16)(AddressMapping.BlankUnitNumPerScanAddr);
             PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr, hiAddr, loAddr, (byte)0
+                , 1, portAddr, scanBoardAddr, hiAddr, loAddr, 0
                 , timeout, tag, AddressMapping.BlankUnitNumPerScanOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -283,7 +283,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             PatchDataWithoutUnLockCodes(out data, AddressMapping.BlankUnitNumPerScanOccupancy, blankUnitNumPerScan);
             UInt16 hiAddr = (UInt16)(AddressMapping.BlankUnitNumPerScanAddr >> 16), loAddr = (UInt16)(AddressMapping.BlankUnitNumPerScanAddr);
             PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr
+                , 1, portAddr, scanBoardAddr
                 , hiAddr, loAddr, 0, timeout, tag, bBroadcast, data, AddressMapping.BlankUnitNumPerScanOccupancy
                 , beginRequestEvent, recvReplyEvent);
             return pack;
@@ -298,7 +298,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         {
             UInt16 hiAddr = (UInt16)(AddressMapping.RowChangePointAddr >> 16), loAddr = (UInt16)(AddressMapping.RowChangePointAddr);
             PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr, hiAddr, loAddr, (byte)0
+                , 1, portAddr, scanBoardAddr, hiAddr, loAddr, 0
                 , timeout, tag, AddressMapping.RowChangePointOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -330,7 +330,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             PatchDataWithoutUnLockCodes(out data, AddressMapping.RowChangePointOccupancy, rowChangePoint);
             UInt16 hiAddr = (UInt16)(AddressMapping.RowChangePointAddr >> 16), loAddr = (UInt16)(AddressMapping.RowChangePointAddr);
             PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr
+                , 1, portAddr, scanBoardAddr
                 , hiAddr, loAddr, 0, timeout, tag, bBroadcast, data, AddressMapping.RowChangePointOccupancy
                 , beginRequestEvent, recvReplyEvent);
             return pack;
@@ -345,7 +345,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         {
             UInt16 hiAddr = (UInt16)(AddressMapping.ABCDRollOverAddr >> 16), loAddr = (UInt16)(AddressMapping.ABCDRollOverAddr);
             PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr, hiAddr, loAddr, (byte)0
+                , 1, portAddr, scanBoardAddr, hiAddr, loAddr, 0
                 , timeout, tag, AddressMapping.ABCDRollOverOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -402,7 +402,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             }
             UInt16 hiAddr = (UInt16)(AddressMapping.ABCDRollOverAddr >> 16), loAddr = (UInt16)(AddressMapping.ABCDRollOverAddr);
             PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr
+                , 1, portAddr, scanBoardAddr
                 , hiAddr, loAddr, 0, timeout, tag, bBroadcast, data, AddressMapping.ABCDRollOverOccupancy
                 , beginRequestEvent, recvReplyEvent);
             return pack;
@@ -460,7 +460,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             }
             UInt16 hiAddr = (UInt16)(AddressMapping.ABCDRollOverAddr >> 16), loAddr = (UInt16)(AddressMapping.ABCDRollOverAddr);
             PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr
+                , 1, portAddr, scanBoardAddr
                 , hiAddr, loAddr, 0, timeout, tag, bBroadcast, data, AddressMapping.ABCDRollOverOccupancy
                 , beginRequestEvent, recvReplyEvent);
             return pack;
@@ -475,7 +475,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         {
             UInt16 hiAddr = (UInt16)(AddressMapping.GclkNumPerScanAddr >> 16), loAddr = (UInt16)(AddressMapping.GclkNumPerScanAddr);
             PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr, hiAddr, loAddr, (byte)0
+                , 1, portAddr, scanBoardAddr, hiAddr, loAddr, 0
                 , timeout, tag, AddressMapping.GclkNumPerScanOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -507,7 +507,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             PatchDataWithoutUnLockCodes(out data, AddressMapping.GclkNumPerScanOccupancy, gclkNumPerScan);
             UInt16 hiAddr = (UInt16)(AddressMapping.GclkNumPerScanAddr >> 16), loAddr = (UInt16)(AddressMapping.GclkNumPerScanAddr);
             PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr
+                , 1, portAddr, scanBoardAddr
                 , hiAddr, loAddr, 0, timeout, tag, bBroadcast, data, AddressMapping.GclkNumPerScanOccupancy
                 , beginRequestEvent, recvReplyEvent);
             return pack;
@@ -522,7 +522,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         {
             UInt16 hiAddr = (UInt16)(AddressMapping.LightTimePerSubFieldRatioAddr >> 16), loAddr = (UInt16)(AddressMapping.LightTimePerSubFieldRatioAddr);
             PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr, hiAddr, loAddr, (byte)0
+                , 1, portAddr, scanBoardAddr, hiAddr, loAddr, 0
                 , timeout, tag, AddressMapping.LightTimePerSubFieldRatioOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -553,7 +553,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             PatchDataWithoutUnLockCodes(out data, AddressMapping.LightTimePerSubFieldRatioOccupancy, lightTimePerSubFieldRatio);
             UInt16 hiAddr = (UInt16)(AddressMapping.LightTimePerSubFieldRatioAddr >> 16), loAddr = (UInt16)(AddressMapping.LightTimePerSubFieldRatioAddr);
             PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr
+                , 1, portAddr, scanBoardAddr
                 , hiAddr, loAddr, 0, timeout, tag, bBroadcast, data, AddressMapping.LightTimePerSubFieldRatioOccupancy
                 , beginRequestEvent, recvReplyEvent);
             return pack;
@@ -568,7 +568,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         {
             UInt16 hiAddr = (UInt16)(AddressMapping.ShiftUnitNumPerSubFieldAddr >> 16), loAddr = (UInt16)(AddressMapping.ShiftUnitNumPerSubFieldAddr);
             PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr, hiAddr, loAddr, (byte)0
+                , 1, portAddr, scanBoardAddr, hiAddr, loAddr, 0
                 , timeout, tag, AddressMapping.ShiftUnitNumPerSubFieldOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -598,7 +598,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             PatchDataWithoutUnLockCodes(out data, AddressMapping.ShiftUnitNumPerSubFieldOccupancy, shiftUnitNumPerSubField);
             UInt16 hiAddr = (UInt16)(AddressMapping.ShiftUnitNumPerSubFieldAddr >> 16), loAddr = (UInt16)(AddressMapping.ShiftUnitNumPerSubFieldAddr);
             PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr
+                , 1, portAddr, scanBoardAddr
                 , hiAddr, loAddr, 0, timeout, tag, bBroadcast, data, AddressMapping.ShiftUnitNumPerSubFieldOccupancy
                 , beginRequestEvent, recvReplyEvent);
             return pack;
@@ -613,7 +613,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         {
             UInt16 hiAddr = (UInt16)(AddressMapping.ScannerTotalLightCdfResaultddr >> 16), loAddr = (UInt16)(AddressMapping.ScannerTotalLightCdfResaultddr);
             PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr, hiAddr, loAddr, (byte)0
+                , 1, portAddr, scanBoardAddr, hiAddr, loAddr, 0
                 , timeout, tag, AddressMapping.ScannerTotalLightCdfResaultOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -644,7 +644,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             PatchDataWithoutUnLockCodes(out data, AddressMapping.ScannerTotalLightCdfResaultOccupancy, TotalLightCdfResault);
             UInt16 hiAddr = (UInt16)(AddressMapping.ScannerTotalLightCdfResaultddr >> 16), loAddr = (UInt16)(AddressMapping.ScannerTotalLightCdfResaultddr);
             PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr
+                , 1, portAddr, scanBoardAddr
                 , hiAddr, loAddr, 0, timeout, tag, bBroadcast, data, AddressMapping.ScannerTotalLightCdfResaultOccupancy
                 , beginRequestEvent, recvReplyEvent);
             return pack;
@@ -659,7 +659,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         {
             UInt16 hiAddr = (UInt16)(AddressMapping.TotalUnitNumPerSubFieldAddr >> 16), loAddr = (UInt16)(AddressMapping.TotalUnitNumPerSubFieldAddr);
             PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr, hiAddr, loAddr, (byte)0
+                , 1, portAddr, scanBoardAddr, hiAddr, loAddr, 0
                 , timeout, tag, AddressMapping.TotalUnitNumPerSubFieldOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }
@@ -689,7 +689,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             PatchDataWithoutUnLockCodes(out data, AddressMapping.TotalUnitNumPerSubFieldOccupancy, totalUnitNumPerSubField);
             UInt16 hiAddr = (UInt16)(AddressMapping.TotalUnitNumPerSubFieldAddr >> 16), loAddr = (UInt16)(AddressMapping.TotalUnitNumPerSubFieldAddr);
             PackageRequestWriteData pack = new PackageRequestWriteData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr
+                , 1, portAddr, scanBoardAddr
                 , hiAddr, loAddr, 0, timeout, tag, bBroadcast, data, AddressMapping.TotalUnitNumPerSubFieldOccupancy
                 , beginRequestEvent, recvReplyEvent);
             return pack;
@@ -704,7 +704,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         {
             UInt16 hiAddr = (UInt16)(AddressMapping.LightTimePerSubFieldAddr >> 16), loAddr = (UInt16)(AddressMapping.LightTimePerSubFieldAddr);
             PackageRequestReadData pack = new PackageRequestReadData(portName, ComputerAddr, addr
-                , (byte)1, portAddr, scanBoardAddr, hiAddr, loAddr, (byte)0
+                , 1, portAddr, scanBoardAddr, hiAddr, loAddr, 0
                 , timeout, tag, AddressMapping.LightTimePerSubFieldOccupancy, beginRequestEvent, recvReplyEvent);
             return pack;
         }

@@ -14,7 +14,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.LowGrayCompensationAddr >> 16);
             ushort offset = (ushort)AddressMapping.LowGrayCompensationAddr;
             return new PackageRequestReadData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, AddressMapping.LowGrayCompensationOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, AddressMapping.LowGrayCompensationOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         public static bool ParseLowGrayCompensation(PackageRequestReadData pack, out int lowGrayCpt)
@@ -37,7 +37,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.LowGrayCompensationAddr >> 16);
             ushort offset = (ushort)AddressMapping.LowGrayCompensationAddr;
             return new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, bBroadcast, data, AddressMapping.LowGrayCompensationOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, bBroadcast, data, AddressMapping.LowGrayCompensationOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         #endregion
@@ -51,7 +51,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.AddrExtendAddr >> 16);
             ushort offset = (ushort)AddressMapping.AddrExtendAddr;
             return new PackageRequestReadData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, AddressMapping.AddrExtendOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, AddressMapping.AddrExtendOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         public static bool ParseAddrExtend(PackageRequestReadData pack, out int addrExtend)
@@ -74,7 +74,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.AddrExtendAddr >> 16);
             ushort offset = (ushort)AddressMapping.AddrExtendAddr;
             return new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, bBroadcast, data, AddressMapping.AddrExtendOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, bBroadcast, data, AddressMapping.AddrExtendOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         #endregion
@@ -88,7 +88,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.TwentyDataGroupAddr >> 16);
             ushort offset = (ushort)AddressMapping.TwentyDataGroupAddr;
             return new PackageRequestReadData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, AddressMapping.TwentyDataGroupOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, AddressMapping.TwentyDataGroupOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         public static bool ParseTwentyDataGroup(PackageRequestReadData pack, out bool isEanbleTwentyDataGroup)
@@ -120,7 +120,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.TwentyDataGroupAddr >> 16);
             ushort offset = (ushort)AddressMapping.TwentyDataGroupAddr;
             return new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, bBroadcast, data, AddressMapping.TwentyDataGroupOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, bBroadcast, data, AddressMapping.TwentyDataGroupOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         #endregion
@@ -134,7 +134,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.GroupSwapEnAddr >> 16);
             ushort offset = (ushort)AddressMapping.GroupSwapEnAddr;
             return new PackageRequestReadData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, AddressMapping.GroupSwapEnOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, AddressMapping.GroupSwapEnOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         public static bool ParseGroupSwapEn(PackageRequestReadData pack, out bool isEnableGroupSwapEn)
@@ -166,7 +166,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.GroupSwapEnAddr >> 16);
             ushort offset = (ushort)AddressMapping.GroupSwapEnAddr;
             return new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, bBroadcast, data, AddressMapping.GroupSwapEnOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, bBroadcast, data, AddressMapping.GroupSwapEnOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         #endregion
@@ -180,7 +180,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.GroupSwapInfoAddr >> 16);
             ushort offset = (ushort)AddressMapping.GroupSwapInfoAddr;
             return new PackageRequestReadData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, AddressMapping.GroupSwapInfoOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, AddressMapping.GroupSwapInfoOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         public static bool ParseGroupSwapInfo(PackageRequestReadData pack, out byte[] groupSwapInfo)
@@ -201,7 +201,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.GroupSwapInfoAddr >> 16);
             ushort offset = (ushort)AddressMapping.GroupSwapInfoAddr;
             return new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, bBroadcast, groupSwapInfo, AddressMapping.GroupSwapInfoOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, bBroadcast, groupSwapInfo, AddressMapping.GroupSwapInfoOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         #endregion
@@ -215,7 +215,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.SerialColorNumAddr >> 16);
             ushort offset = (ushort)AddressMapping.SerialColorNumAddr;
             return new PackageRequestReadData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, AddressMapping.SerialColorNumOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, AddressMapping.SerialColorNumOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         public static bool ParseSerialColorNum(PackageRequestReadData pack, out int serialColorNum)
@@ -238,7 +238,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.SerialColorNumAddr >> 16);
             ushort offset = (ushort)AddressMapping.SerialColorNumAddr;
             return new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, bBroadcast, data, AddressMapping.SerialColorNumOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, bBroadcast, data, AddressMapping.SerialColorNumOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         #endregion
@@ -252,7 +252,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.SerialDotsNumPerColorAddr >> 16);
             ushort offset = (ushort)AddressMapping.SerialDotsNumPerColorAddr;
             return new PackageRequestReadData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, AddressMapping.SerialDotsNumPerColorOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, AddressMapping.SerialDotsNumPerColorOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         public static bool ParseSerialDotsNumPerColor(PackageRequestReadData pack, out int serialDotsNumPerColor)
@@ -275,7 +275,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.SerialDotsNumPerColorAddr >> 16);
             ushort offset = (ushort)AddressMapping.SerialDotsNumPerColorAddr;
             return new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, bBroadcast, data, AddressMapping.SerialDotsNumPerColorOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, bBroadcast, data, AddressMapping.SerialDotsNumPerColorOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         #endregion
@@ -289,7 +289,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.SerialRGBCodeAddr >> 16);
             ushort offset = (ushort)AddressMapping.SerialRGBCodeAddr;
             return new PackageRequestReadData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, AddressMapping.SerialRGBCodeOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, AddressMapping.SerialRGBCodeOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         public static bool ParseSerialRGBCode(PackageRequestReadData pack, out byte red, out byte green, out byte blue, out byte virtualRed)
@@ -321,7 +321,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.SerialRGBCodeAddr >> 16);
             ushort offset = (ushort)AddressMapping.SerialRGBCodeAddr;
             return new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, bBroadcast, data, AddressMapping.SerialRGBCodeOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, bBroadcast, data, AddressMapping.SerialRGBCodeOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         #endregion
@@ -335,7 +335,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.TVCardDVI0WidthAddr >> 16);
             ushort offset = (ushort)AddressMapping.TVCardDVI0WidthAddr;
             return new PackageRequestReadData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, AddressMapping.TVCardDVI0WidthOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, AddressMapping.TVCardDVI0WidthOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         public static bool ParseTVCardDVI0Width(PackageRequestReadData pack, out int dviWidth)
@@ -358,7 +358,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.TVCardDVI0WidthAddr >> 16);
             ushort offset = (ushort)AddressMapping.TVCardDVI0WidthAddr;
             return new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, bBroadcast, data, AddressMapping.TVCardDVI0WidthOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, bBroadcast, data, AddressMapping.TVCardDVI0WidthOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         #endregion
@@ -372,7 +372,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.TVCardDVI0HeightAddr >> 16);
             ushort offset = (ushort)AddressMapping.TVCardDVI0HeightAddr;
             return new PackageRequestReadData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, AddressMapping.TVCardDVI0HeightOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, AddressMapping.TVCardDVI0HeightOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         public static bool ParseTVCardDVI0Height(PackageRequestReadData pack, out int dviHeight)
@@ -395,7 +395,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.TVCardDVI0HeightAddr >> 16);
             ushort offset = (ushort)AddressMapping.TVCardDVI0HeightAddr;
             return new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, bBroadcast, data, AddressMapping.TVCardDVI0HeightOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, bBroadcast, data, AddressMapping.TVCardDVI0HeightOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         #endregion
@@ -409,7 +409,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.TVCardDVI0OffsetXAddr >> 16);
             ushort offset = (ushort)AddressMapping.TVCardDVI0OffsetXAddr;
             return new PackageRequestReadData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, AddressMapping.TVCardDVI0OffsetXOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, AddressMapping.TVCardDVI0OffsetXOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         public static bool ParseTVCardDVI0OffsetX(PackageRequestReadData pack, out int dviOffsetX)
@@ -432,7 +432,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.TVCardDVI0OffsetXAddr >> 16);
             ushort offset = (ushort)AddressMapping.TVCardDVI0OffsetXAddr;
             return new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, bBroadcast, data, AddressMapping.TVCardDVI0OffsetXOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, bBroadcast, data, AddressMapping.TVCardDVI0OffsetXOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         #endregion
@@ -446,7 +446,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.TVCardDVI0OffsetYAddr >> 16);
             ushort offset = (ushort)AddressMapping.TVCardDVI0OffsetYAddr;
             return new PackageRequestReadData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, AddressMapping.TVCardDVI0OffsetYOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, AddressMapping.TVCardDVI0OffsetYOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         public static bool ParseTVCardDVI0OffsetY(PackageRequestReadData pack, out int dviOffsetY)
@@ -469,7 +469,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.TVCardDVI0OffsetYAddr >> 16);
             ushort offset = (ushort)AddressMapping.TVCardDVI0OffsetYAddr;
             return new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, bBroadcast, data, AddressMapping.TVCardDVI0OffsetYOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, bBroadcast, data, AddressMapping.TVCardDVI0OffsetYOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         #endregion
@@ -483,7 +483,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.LogicShiftUnitNumPerSubFieldAddr >> 16);
             ushort offset = (ushort)AddressMapping.LogicShiftUnitNumPerSubFieldAddr;
             return new PackageRequestReadData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, AddressMapping.LogicShiftUnitNumPerSubFieldOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, AddressMapping.LogicShiftUnitNumPerSubFieldOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         public static bool ParseLogicShiftUnitNumPerSubField(PackageRequestReadData pack, out int ShiftUnitNum)
@@ -506,7 +506,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.LogicShiftUnitNumPerSubFieldAddr >> 16);
             ushort offset = (ushort)AddressMapping.LogicShiftUnitNumPerSubFieldAddr;
             return new PackageRequestWriteData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, bBroadcast, data, AddressMapping.LogicShiftUnitNumPerSubFieldOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, bBroadcast, data, AddressMapping.LogicShiftUnitNumPerSubFieldOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         #endregion
@@ -520,7 +520,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ushort addrTemp = (ushort)(AddressMapping.DviEncyptEnAddr >> 16);
             ushort offset = (ushort)AddressMapping.DviEncyptEnAddr;
             return new PackageRequestReadData(portName, ComputerAddr, addr, (byte)TransportModel.SerialRep,
-                portAddr, scanBoardAddr, addrTemp, offset, (byte)0, timeout, tag, AddressMapping.DviEncyptEnOccupancy, beginRequestEvent, recvReplyEvent);
+                portAddr, scanBoardAddr, addrTemp, offset, 0, timeout, tag, AddressMapping.DviEncyptEnOccupancy, beginRequestEvent, recvReplyEvent);
         }
 
         public static bool ParseDviEncyptEn(PackageRequestReadData pack, out bool isDviEncypt)

@@ -23,7 +23,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             return new PackageRequestWriteData(portName,
                 ComputerAddr,
                 addr,
-                (byte)1,
+                1,
                 portAddr,
                 scanBoardAddr,
                 (ushort)(AddressMapping.ThreeColorAddr >> 16),

@@ -150,7 +150,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // Three zero bytes address the card directly. The overload below passes 0x02 with
             // portAddr and funcCardAddr instead.
             return new PackageRequestWriteData(portName, ComputerAddr, addr, 0x00, 0x00, 0x00,
-                funcCardIndex_H, funcCardIndex_L, (byte)0x00, timeout, tag, bBroadcast, data, occupancy,
+                funcCardIndex_H, funcCardIndex_L, 0x00, timeout, tag, bBroadcast, data, occupancy,
                 beginRequestEvent, recvReplyEvent);
         }
 
@@ -189,7 +189,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // Adds 0x02, portAddr and funcCardAddr to the addressing. Everything else matches the
             // direct overload.
             return new PackageRequestWriteData(portName, ComputerAddr, addr, 0x02, portAddr, funcCardAddr,
-               funcCardIndex_H, funcCardIndex_L, (byte)0x00, timeout, tag, bBroadcast, data, occupancy, 
+               funcCardIndex_H, funcCardIndex_L, 0x00, timeout, tag, bBroadcast, data, occupancy, 
                 beginRequestEvent, recvReplyEvent);
         }
 
@@ -227,7 +227,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // The write length is data.Length, not a fixed block size, so the whole built payload
             // is sent.
             return new PackageRequestWriteData(portName, ComputerAddr, addr, 0x00, 0x00, 0x00,
-                funcCardIndex_H, funcCardIndex_L, (byte)0x00, timeout, tag, bBroadcast, data, data.Length,
+                funcCardIndex_H, funcCardIndex_L, 0x00, timeout, tag, bBroadcast, data, data.Length,
                 beginRequestEvent, recvReplyEvent);
         }
 
@@ -266,7 +266,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // Adds 0x02, portAddr and funcCardAddr to the addressing, and uses the payload length
             // as the occupancy.
             return new PackageRequestWriteData(portName, ComputerAddr, addr, 0x02, portAddr, funcCardAddr,
-               funcCardIndex_H, funcCardIndex_L, (byte)0x00, timeout, tag, bBroadcast, data, data.Length,
+               funcCardIndex_H, funcCardIndex_L, 0x00, timeout, tag, bBroadcast, data, data.Length,
                 beginRequestEvent, recvReplyEvent);
         }
 
@@ -288,7 +288,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
 
             return new PackageRequestWriteData(portName, ComputerAddr, addr, 0x00, 0x00, 0x00,
-                funcCardIndex_H, funcCardIndex_L, (byte)0x00, timeout, tag, bBroadcast, data, data.Length,
+                funcCardIndex_H, funcCardIndex_L, 0x00, timeout, tag, bBroadcast, data, data.Length,
                 beginRequestEvent, recvReplyEvent);
         }
 
@@ -307,7 +307,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
 
             return new PackageRequestWriteData(portName, ComputerAddr, addr, 0x02, portAddr, funcCardAddr,
-               funcCardIndex_H, funcCardIndex_L, (byte)0x00, timeout, tag, bBroadcast, data, data.Length,
+               funcCardIndex_H, funcCardIndex_L, 0x00, timeout, tag, bBroadcast, data, data.Length,
                 beginRequestEvent, recvReplyEvent);
         }
 
@@ -329,7 +329,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 funcCardIndex_L = (UInt16)(AddressMapping.FuncCard_AudioFrequencyAddr);
 
             return new PackageRequestReadData(portName, ComputerAddr, addr, 0x00, 0x00, 0x00,
-               funcCardIndex_H, funcCardIndex_L, (byte)0x00, timeout, tag, AddressMapping.FuncCard_AudioFrequencyOccupancy,
+               funcCardIndex_H, funcCardIndex_L, 0x00, timeout, tag, AddressMapping.FuncCard_AudioFrequencyOccupancy,
                 beginRequestEvent, recvReplyEvent);
         }
 
@@ -343,7 +343,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 funcCardIndex_L = (UInt16)(AddressMapping.FuncCard_AudioFrequencyAddr);
 
             return new PackageRequestReadData(portName, ComputerAddr, addr, 0x02, portAddr, funcCardAddr,
-                funcCardIndex_H, funcCardIndex_L, (byte)0x00, timeout, tag, AddressMapping.FuncCard_AudioFrequencyOccupancy,
+                funcCardIndex_H, funcCardIndex_L, 0x00, timeout, tag, AddressMapping.FuncCard_AudioFrequencyOccupancy,
                 beginRequestEvent, recvReplyEvent);
         }
 
@@ -395,7 +395,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 funcCardIndex_L = (UInt16)(AddressMapping.FuncCard_AudioFrequencyAddr);
 
             return new PackageRequestWriteData(portName, ComputerAddr, addr, 0x00, 0x00, 0x00,
-                funcCardIndex_H, funcCardIndex_L, (byte)0x00, timeout, tag, bBroadcast, patchData, AddressMapping.FuncCard_AudioFrequencyOccupancy,
+                funcCardIndex_H, funcCardIndex_L, 0x00, timeout, tag, bBroadcast, patchData, AddressMapping.FuncCard_AudioFrequencyOccupancy,
                 beginRequestEvent, recvReplyEvent);
         }
 
@@ -411,7 +411,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 funcCardIndex_L = (UInt16)(AddressMapping.FuncCard_AudioFrequencyAddr);
 
             return new PackageRequestWriteData(portName, ComputerAddr, addr, 0x02, portAddr, funcCardAddr,
-               funcCardIndex_H, funcCardIndex_L, (byte)0x00, timeout, tag, bBroadcast, patchData, AddressMapping.FuncCard_AudioFrequencyOccupancy,
+               funcCardIndex_H, funcCardIndex_L, 0x00, timeout, tag, bBroadcast, patchData, AddressMapping.FuncCard_AudioFrequencyOccupancy,
                 beginRequestEvent, recvReplyEvent);
         }
 
@@ -435,7 +435,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 funcCardIndex_L = (UInt16)(AddressMapping.VirtualFrameRateAddr);
 
             return new PackageRequestReadData(portName, ComputerAddr, addr, 0x00, 0x00, 0x00,
-              funcCardIndex_H, funcCardIndex_L, (byte)0x00, timeout, tag, AddressMapping.VirtualFrameRateOccupancy,
+              funcCardIndex_H, funcCardIndex_L, 0x00, timeout, tag, AddressMapping.VirtualFrameRateOccupancy,
                 beginRequestEvent, recvReplyEvent);
         }
 
@@ -483,7 +483,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 funcCardIndex_L = (UInt16)(AddressMapping.VirtualFrameRateAddr);
 
             return new PackageRequestWriteData(portName, ComputerAddr, addr, 0x00, 0x00, 0x00,
-               funcCardIndex_H, funcCardIndex_L, (byte)0x00, timeout, tag, bBroadcast, data, AddressMapping.VirtualFrameRateOccupancy,
+               funcCardIndex_H, funcCardIndex_L, 0x00, timeout, tag, bBroadcast, data, AddressMapping.VirtualFrameRateOccupancy,
                 beginRequestEvent, recvReplyEvent);
         }
 
@@ -503,7 +503,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 funcCardIndex_L = (UInt16)(AddressMapping.VirtualCaptureEnableAddr);
 
             return new PackageRequestReadData(portName, ComputerAddr, addr, 0x00, 0x00, 0x00,
-               funcCardIndex_H, funcCardIndex_L, (byte)0x00, timeout, tag, AddressMapping.VirtualCaptureEnableOccupancy,
+               funcCardIndex_H, funcCardIndex_L, 0x00, timeout, tag, AddressMapping.VirtualCaptureEnableOccupancy,
                 beginRequestEvent, recvReplyEvent);
         }
 
@@ -566,7 +566,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 funcCardIndex_L = (UInt16)(AddressMapping.VirtualCaptureEnableAddr);
 
             return new PackageRequestWriteData(portName, ComputerAddr, addr, 0x00, 0x00, 0x00,
-               funcCardIndex_H, funcCardIndex_L, (byte)0x00, timeout, tag, bBroadcast, data, AddressMapping.VirtualCaptureEnableOccupancy,
+               funcCardIndex_H, funcCardIndex_L, 0x00, timeout, tag, bBroadcast, data, AddressMapping.VirtualCaptureEnableOccupancy,
                 beginRequestEvent, recvReplyEvent);
         }
 
@@ -586,7 +586,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 funcCardIndex_L = (UInt16)(AddressMapping.VirtualImageDataSourceAddr);
 
             return new PackageRequestReadData(portName, ComputerAddr, addr, 0x00, 0x00, 0x00,
-               funcCardIndex_H, funcCardIndex_L, (byte)0x00, timeout, tag, AddressMapping.VirtualImageDataSourceOccupancy,
+               funcCardIndex_H, funcCardIndex_L, 0x00, timeout, tag, AddressMapping.VirtualImageDataSourceOccupancy,
                 beginRequestEvent, recvReplyEvent);
         }
 
@@ -632,7 +632,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 funcCardIndex_L = (UInt16)(AddressMapping.VirtualImageDataSourceAddr);
 
             return new PackageRequestWriteData(portName, ComputerAddr, addr, 0x00, 0x00, 0x00,
-                funcCardIndex_H, funcCardIndex_L, (byte)0x00, timeout, tag, bBroadcast, data, AddressMapping.VirtualImageDataSourceOccupancy,
+                funcCardIndex_H, funcCardIndex_L, 0x00, timeout, tag, bBroadcast, data, AddressMapping.VirtualImageDataSourceOccupancy,
                 beginRequestEvent, recvReplyEvent);
         }
 
@@ -653,7 +653,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 funcCardIndex_L = (UInt16)(AddressMapping.VirtualSendEnableAddr);
 
             return new PackageRequestReadData(portName, ComputerAddr, addr, 0x00, 0x00, 0x00,
-                funcCardIndex_H, funcCardIndex_L, (byte)0x00, timeout, tag, AddressMapping.VirtualSendEnableOccupancy,
+                funcCardIndex_H, funcCardIndex_L, 0x00, timeout, tag, AddressMapping.VirtualSendEnableOccupancy,
                 beginRequestEvent, recvReplyEvent);
         }
 
@@ -715,7 +715,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 funcCardIndex_L = (UInt16)(AddressMapping.VirtualSendEnableAddr);
 
             return new PackageRequestWriteData(portName, ComputerAddr, addr, 0x00, 0x00, 0x00,
-                funcCardIndex_H, funcCardIndex_L, (byte)0x00, timeout, tag, bBroadcast, data, AddressMapping.VirtualSendEnableOccupancy,
+                funcCardIndex_H, funcCardIndex_L, 0x00, timeout, tag, bBroadcast, data, AddressMapping.VirtualSendEnableOccupancy,
                 beginRequestEvent, recvReplyEvent);
         }
 
@@ -735,7 +735,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 funcCardIndex_L = (UInt16)(AddressMapping.VirtualWindowBmpTimeoutSetAddr);
 
             return new PackageRequestReadData(portName, ComputerAddr, addr, 0x00, 0x00, 0x00,
-                funcCardIndex_H, funcCardIndex_L, (byte)0x00, timeout, tag, AddressMapping.VirtualWindowBmpTimeoutSetOccupancy,
+                funcCardIndex_H, funcCardIndex_L, 0x00, timeout, tag, AddressMapping.VirtualWindowBmpTimeoutSetOccupancy,
                 beginRequestEvent, recvReplyEvent);
         }
 
@@ -781,7 +781,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 funcCardIndex_L = (UInt16)(AddressMapping.VirtualWindowBmpTimeoutSetAddr);
 
             return new PackageRequestWriteData(portName, ComputerAddr, addr, 0x00, 0x00, 0x00,
-                funcCardIndex_H, funcCardIndex_L, (byte)0x00, timeout, tag, bBroadcast, data, AddressMapping.VirtualWindowBmpTimeoutSetOccupancy,
+                funcCardIndex_H, funcCardIndex_L, 0x00, timeout, tag, bBroadcast, data, AddressMapping.VirtualWindowBmpTimeoutSetOccupancy,
                 beginRequestEvent, recvReplyEvent);
         }
         #endregion
@@ -803,7 +803,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 funcCardIndex_L = (UInt16)(AddressMapping.DistributeEnableAddr);
 
             return new PackageRequestReadData(portName, ComputerAddr, addr, 0x00, 0x00, 0x00,
-                funcCardIndex_H, funcCardIndex_L, (byte)0x00, timeout, tag, AddressMapping.DistributeEnableOccupancy,
+                funcCardIndex_H, funcCardIndex_L, 0x00, timeout, tag, AddressMapping.DistributeEnableOccupancy,
                 beginRequestEvent, recvReplyEvent);
         }
 
@@ -866,7 +866,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 data[0] = 0xFF;
             }
             return new PackageRequestWriteData(portName, ComputerAddr, addr, 0x00, 0x00, 0x00,
-               funcCardIndex_H, funcCardIndex_L, (byte)0x00, timeout, tag, bBroadcast, data, AddressMapping.DistributeEnableOccupancy,
+               funcCardIndex_H, funcCardIndex_L, 0x00, timeout, tag, bBroadcast, data, AddressMapping.DistributeEnableOccupancy,
                 beginRequestEvent, recvReplyEvent);
         }
 
@@ -886,7 +886,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 funcCardIndex_L = (UInt16)(AddressMapping.DistributePortSetingAddr);
 
             return new PackageRequestReadData(portName, ComputerAddr, addr, 0x00, 0x00, 0x00,
-                funcCardIndex_H, funcCardIndex_L, (byte)0x00, timeout, tag, AddressMapping.DistributePortSetingAddrOccupancy,
+                funcCardIndex_H, funcCardIndex_L, 0x00, timeout, tag, AddressMapping.DistributePortSetingAddrOccupancy,
                 beginRequestEvent, recvReplyEvent);
         }
 
@@ -936,7 +936,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             UInt16 funcCardIndex_L = (UInt16)(AddressMapping.DistributePortSetingAddr);
 
             return new PackageRequestWriteData(portName, ComputerAddr, addr, 0x00, 0x00, 0x00,
-                funcCardIndex_H, funcCardIndex_L, (byte)0x00, timeout, tag, bBroadcast, dataValue, AddressMapping.DistributePortSetingAddrOccupancy,
+                funcCardIndex_H, funcCardIndex_L, 0x00, timeout, tag, bBroadcast, dataValue, AddressMapping.DistributePortSetingAddrOccupancy,
                 beginRequestEvent, recvReplyEvent);
         }
         #endregion
