@@ -254,7 +254,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ChipMBI5269Info chipInfo = new ChipMBI5269Info();
             // A ChipMBI5269Info is created only to supply the channel count per chip to the scan
             // count calculation.
-            base.CalculateAfterScanCount(param, scanBdProp, (int)chipInfo.ChannelNumPerChip);
+            base.CalculateAfterScanCount(param, scanBdProp, chipInfo.ChannelNumPerChip);
             return true;
         }
 

@@ -186,7 +186,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             float x = 125.0f * (_fieldPeriod - 0.1f) * 1000 - (_shiftNumPerSubField + 8 + _blackingTime + 9 + 1) * _dclkUnitCycle - 4 * (_m2TranCntNum + 1);
             // Uses _m2TranCntNum at its preset 3. The value recomputed at the end reaches only the
             // board, through M2TranCntNum.
-            _tTotalGclkUintNumPerScan = (float)(((x / (float)_refNumPerVs - _dclkUnitCycle - (_m2TranCntNum + 1)) / (float)_scanCount - 2 * (_m2TranCntNum + 1)) / _dclkUnitCycle - _blackingTime);
+            _tTotalGclkUintNumPerScan = ((x / _refNumPerVs - _dclkUnitCycle - (_m2TranCntNum + 1)) / _scanCount - 2 * (_m2TranCntNum + 1)) / _dclkUnitCycle - _blackingTime;
 
             // Truncates toward zero.
             _totalGclkUintNumPerScan = (int)(_tTotalGclkUintNumPerScan);
@@ -195,7 +195,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             /*  Bright** Efficiency= (period-waitTime)/period*Scan*N2*Gclk215**16/1024**(Din+Blank2 )  */
             /*  Bright** Efficiency=1-X(ms)/period */
             // 3263 M需要2倍计算
-            x = (float)(_gclkNumPerRef) * (float)(_extendProperty.N * _extendProperty.Div * _extendProperty.P) * 2 / _extendProperty.M;
+            x = _gclkNumPerRef * (float)(_extendProperty.N * _extendProperty.Div * _extendProperty.P) * 2 / _extendProperty.M;
             _brightEfficiency = (_fieldPeriod - 0.1f) / _fieldPeriod * (float)x / (_totalGclkUintNumPerScan + _blackingTime);
 
             //  m2_tran_cnt_num 125MHz = [( X/Ref_num_per_vs /1000 – Dclk219 -(M2_tran+1))/ Scan -2(M2_tran +1)]/Dclk219 

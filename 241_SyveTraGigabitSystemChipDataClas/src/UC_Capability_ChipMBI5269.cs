@@ -549,7 +549,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // Used when DclkUnitCycle has no list entry; ClkAndPhase must already be set.
                     // The control is marked invalid.
-                    float nShiftClock = (float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                    float nShiftClock = _clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
                     comboBox_ShiftClock.Text = nShiftClock.ToString("f2");
                     SetParametesValid(SBCapNameType.DClockUnitCycle, comboBox_ShiftClock, false);
                 }

@@ -161,15 +161,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // The (byte) cast wraps, so a value of 0 is stored as 255. A value of 32 is
                     // stored as 31.
-                    RedProperty.RegisterArray[0] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 13, 7, (ushort)(byte)(value - 1));
-                    GreenProperty.RegisterArray[0] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0], 13, 7, (ushort)(byte)(value - 1));
-                    BlueProperty.RegisterArray[0] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0], 13, 7, (ushort)(byte)(value - 1));
+                    RedProperty.RegisterArray[0] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 13, 7, (byte)(value - 1));
+                    GreenProperty.RegisterArray[0] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0], 13, 7, (byte)(value - 1));
+                    BlueProperty.RegisterArray[0] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0], 13, 7, (byte)(value - 1));
                 }
                 else
                 {
-                    RedProperty.RegisterArray[0] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 10, 7, (ushort)(byte)(value - 1));
-                    GreenProperty.RegisterArray[0] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0], 10, 7, (ushort)(byte)(value - 1));
-                    BlueProperty.RegisterArray[0] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0], 10, 7, (ushort)(byte)(value - 1));
+                    RedProperty.RegisterArray[0] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 10, 7, (byte)(value - 1));
+                    GreenProperty.RegisterArray[0] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0], 10, 7, (byte)(value - 1));
+                    BlueProperty.RegisterArray[0] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0], 10, 7, (byte)(value - 1));
                 }
             }
         }
@@ -293,9 +293,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RedProperty.RegisterArray[2] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[2], 10, 8, (ushort)(byte)(value - 1));
-                GreenProperty.RegisterArray[2] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[2], 10, 8, (ushort)(byte)(value - 1));
-                BlueProperty.RegisterArray[2] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[2], 10, 8, (ushort)(byte)(value - 1));
+                RedProperty.RegisterArray[2] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[2], 10, 8, (byte)(value - 1));
+                GreenProperty.RegisterArray[2] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[2], 10, 8, (byte)(value - 1));
+                BlueProperty.RegisterArray[2] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[2], 10, 8, (byte)(value - 1));
             }
         }
 
@@ -312,9 +312,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RedProperty.RegisterArray[4] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[4], 6, 0, (ushort)value);
-                GreenProperty.RegisterArray[4] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[4], 6, 0, (ushort)value);
-                BlueProperty.RegisterArray[4] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[4], 6, 0, (ushort)value);
+                RedProperty.RegisterArray[4] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[4], 6, 0, value);
+                GreenProperty.RegisterArray[4] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[4], 6, 0, value);
+                BlueProperty.RegisterArray[4] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[4], 6, 0, value);
             }
         }
 
@@ -331,9 +331,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RedProperty.RegisterArray[4] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[4], 11, 7, (ushort)value);
-                GreenProperty.RegisterArray[4] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[4], 11, 7, (ushort)value);
-                BlueProperty.RegisterArray[4] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[4], 11, 7, (ushort)value);
+                RedProperty.RegisterArray[4] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[4], 11, 7, value);
+                GreenProperty.RegisterArray[4] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[4], 11, 7, value);
+                BlueProperty.RegisterArray[4] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[4], 11, 7, value);
             }
         }
 
@@ -849,7 +849,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 currentGainMapping.RegistorValue = (byte)index;
                 // The gain rises linearly from 12.5% at step 0 to 100% at step 63. Step 27 gives
                 // (12.5 + 27/63 × 87.5) / 100 = 0.5. The register value equals the step index.
-                currentGainMapping.CurrentGain = ((float)12.5 + ((float)index / (float)63) * (float)87.5) / (float)100;
+                currentGainMapping.CurrentGain = ((float)12.5 + (index / (float)63) * (float)87.5) / 100;
                 dateCurrentGainStepInfo.GainStepMapping.Add(index, currentGainMapping);
             }
             return dateCurrentGainStepInfo;
