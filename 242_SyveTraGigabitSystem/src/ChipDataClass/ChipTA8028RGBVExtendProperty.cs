@@ -520,7 +520,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[4] = UShortOperation.SetBitsValue(RegValue[4], 15, 0, (ushort)value);
+                RegValue[4] = UShortOperation.SetBitsValue(RegValue[4], 15, 0, value);
             }
         }
 
@@ -572,7 +572,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[6] = UShortOperation.SetBitsValue(RegValue[5], 15, 0, (ushort)value);
+                RegValue[6] = UShortOperation.SetBitsValue(RegValue[5], 15, 0, value);
             }
         }
 

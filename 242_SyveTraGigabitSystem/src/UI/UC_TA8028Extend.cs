@@ -129,7 +129,7 @@ namespace SyveTra.GigabitSystem.UI
                 _extendProperty.IsAdvancedMode = false;
             }
             ResetScanBdPropData();
-            _scanBoardProperty.ChipPropey = (ChipBaseExtendPropey)_extendProperty;
+            _scanBoardProperty.ChipPropey = _extendProperty;
 
             _extendProperty.CopyTo(ScanBdProp.ChipPropey as ChipTA8028RGBVExtendProperty);
         }
@@ -317,7 +317,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 _extendProperty.SetChipRegisterDefaultValue();
                 this.ResetScanBdPropData();
-                _scanBoardProperty.ChipPropey = (ChipBaseExtendPropey)_extendProperty;
+                _scanBoardProperty.ChipPropey = _extendProperty;
 
                 _extendProperty.CopyTo(ScanBdProp.ChipPropey as ChipTA8028RGBVExtendProperty);
 
