@@ -50,7 +50,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                FirstRegValue = UShortOperation.SetBitsValue(FirstRegValue, 14, 14, (ushort)value);
+                FirstRegValue = UShortOperation.SetBitsValue(FirstRegValue, 14, 14, value);
             }
         }
 
@@ -62,7 +62,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                FirstRegValue = UShortOperation.SetBitsValue(FirstRegValue, 13, 13, (ushort)value);
+                FirstRegValue = UShortOperation.SetBitsValue(FirstRegValue, 13, 13, value);
             }
         }
 
@@ -74,7 +74,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                FirstRegValue = UShortOperation.SetBitsValue(FirstRegValue, 12, 12, (ushort)value);
+                FirstRegValue = UShortOperation.SetBitsValue(FirstRegValue, 12, 12, value);
             }
         }
 
@@ -114,7 +114,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                FirstRegValue = UShortOperation.SetBitsValue(FirstRegValue, 7, 7, (ushort)value);
+                FirstRegValue = UShortOperation.SetBitsValue(FirstRegValue, 7, 7, value);
             }
         }
 
@@ -125,11 +125,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return UShortOperation.GetBitsValue(FirstRegValue, (byte)6, (byte)0);
+                return UShortOperation.GetBitsValue(FirstRegValue, 6, 0);
             }
             set
             {
-                FirstRegValue = UShortOperation.SetBitsValue(FirstRegValue, (byte)6, (byte)0, (ushort)value);
+                FirstRegValue = UShortOperation.SetBitsValue(FirstRegValue, 6, 0, (ushort)value);
             }
         }
     }

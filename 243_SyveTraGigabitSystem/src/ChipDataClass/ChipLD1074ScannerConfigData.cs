@@ -146,10 +146,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override byte GetSmartMode(bool isSmartMode, ScreenDriveType screenType)
         {
             // Only the flag is used; screenType does not change the result.
-            byte intelligentMode = (byte)1;
+            byte intelligentMode = 1;
             if (isSmartMode == false)
             {
-                intelligentMode = (byte)0;
+                intelligentMode = 0;
             }
             return intelligentMode;
         }

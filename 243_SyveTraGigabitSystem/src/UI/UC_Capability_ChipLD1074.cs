@@ -254,7 +254,7 @@ namespace SyveTra.GigabitSystem.UI
                 // "2.0" maps to 64.
                 for (int i = max; i >= min; i--)
                 {
-                    float mhz = 125f / (float)i;
+                    float mhz = 125f / i;
                     string name = mhz.ToString("f1");       //保留一位小数
                     if (!comboBox_ShiftClock.Items.Contains(name))
                     {
@@ -295,7 +295,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (!isFound)
                 {
                     //取默认值
-                    float mhz = (float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                    float mhz = _clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
                     comboBox_ShiftClock.Text = mhz.ToString("f1");
                     SetParametesValid(SBCapNameType.DCLK, comboBox_ShiftClock, false);
                 }
@@ -553,7 +553,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 for (int i = max; i >= min; i--)
                 {
-                    float mhz = 125f / (float)i;
+                    float mhz = 125f / i;
                     string name = mhz.ToString("f1");       //保留一位小数
                     if (!comboBox_gclkFreq.Items.Contains(name))
                     {

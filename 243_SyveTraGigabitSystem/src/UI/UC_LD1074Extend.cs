@@ -17,7 +17,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             get
             {
-                return (byte)0;
+                return 0;
             }
         }
 
