@@ -275,7 +275,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                RegisterList[4] = UlongOperation.SetBitsValue(RegisterList[4], 34, 30, (UInt64)value);
+                RegisterList[4] = UlongOperation.SetBitsValue(RegisterList[4], 34, 30, value);
 
             }
         }
@@ -292,7 +292,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                RegisterList[6] = UlongOperation.SetBitsValue(RegisterList[6], 34, 30, (UInt64)value);
+                RegisterList[6] = UlongOperation.SetBitsValue(RegisterList[6], 34, 30, value);
 
             }
         }
@@ -309,7 +309,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                RegisterList[2] = UlongOperation.SetBitsValue(RegisterList[2], 21, 20, (UInt64)value);
+                RegisterList[2] = UlongOperation.SetBitsValue(RegisterList[2], 21, 20, value);
 
             }
         }
@@ -323,7 +323,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                RegisterList[8] = UlongOperation.SetBitsValue(RegisterList[8], 34, 30, (UInt64)value);
+                RegisterList[8] = UlongOperation.SetBitsValue(RegisterList[8], 34, 30, value);
 
             }
         }
@@ -339,7 +339,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                RegisterList[5] = UlongOperation.SetBitsValue(RegisterList[5], 23, 20, (UInt64)value);
+                RegisterList[5] = UlongOperation.SetBitsValue(RegisterList[5], 23, 20, value);
 
             }
         }
@@ -356,7 +356,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                RegisterList[7] = UlongOperation.SetBitsValue(RegisterList[7], 23, 20, (UInt64)value);
+                RegisterList[7] = UlongOperation.SetBitsValue(RegisterList[7], 23, 20, value);
 
             }
         }
@@ -373,7 +373,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                RegisterList[9] = UlongOperation.SetBitsValue(RegisterList[9], 23, 20, (UInt64)value);
+                RegisterList[9] = UlongOperation.SetBitsValue(RegisterList[9], 23, 20, value);
 
             }
         }
@@ -390,7 +390,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                RegisterList[4] = UlongOperation.SetBitsValue(RegisterList[4], 29, 25, (UInt64)value);
+                RegisterList[4] = UlongOperation.SetBitsValue(RegisterList[4], 29, 25, value);
 
             }
         }
@@ -407,7 +407,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                RegisterList[6] = UlongOperation.SetBitsValue(RegisterList[6], 29, 25, (UInt64)value);
+                RegisterList[6] = UlongOperation.SetBitsValue(RegisterList[6], 29, 25, value);
 
             }
         }
@@ -424,7 +424,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                RegisterList[8] = UlongOperation.SetBitsValue(RegisterList[8], 29, 25, (UInt64)value);
+                RegisterList[8] = UlongOperation.SetBitsValue(RegisterList[8], 29, 25, value);
 
             }
         }
@@ -441,7 +441,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                RegisterList[5] = UlongOperation.SetBitsValue(RegisterList[5], 9, 5, (UInt64)value);
+                RegisterList[5] = UlongOperation.SetBitsValue(RegisterList[5], 9, 5, value);
 
             }
         }
@@ -457,7 +457,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegisterList[7] = UlongOperation.SetBitsValue(RegisterList[7], 9, 5, (UInt64)value);
+                RegisterList[7] = UlongOperation.SetBitsValue(RegisterList[7], 9, 5, value);
 
             }
         }
@@ -474,7 +474,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                RegisterList[9] = UlongOperation.SetBitsValue(RegisterList[9], 9, 5, (UInt64)value);
+                RegisterList[9] = UlongOperation.SetBitsValue(RegisterList[9], 9, 5, value);
             }
         }
 
@@ -490,7 +490,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                RegisterList[5] = UlongOperation.SetBitsValue(RegisterList[5], 4, 0, (UInt64)value);
+                RegisterList[5] = UlongOperation.SetBitsValue(RegisterList[5], 4, 0, value);
 
             }
         }
@@ -506,7 +506,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegisterList[7] = UlongOperation.SetBitsValue(RegisterList[7], 4, 0, (UInt64)value);
+                RegisterList[7] = UlongOperation.SetBitsValue(RegisterList[7], 4, 0, value);
 
             }
         }
@@ -523,7 +523,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                RegisterList[9] = UlongOperation.SetBitsValue(RegisterList[9], 4, 0, (UInt64)value);
+                RegisterList[9] = UlongOperation.SetBitsValue(RegisterList[9], 4, 0, value);
 
             }
         }
@@ -641,7 +641,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                RegisterList[1] = UlongOperation.SetBitsValue(RegisterList[1], 39, 32, (UInt64)value);
+                RegisterList[1] = UlongOperation.SetBitsValue(RegisterList[1], 39, 32, value);
 
             }
         }
@@ -710,7 +710,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                RegisterList[4] = UlongOperation.SetBitsValue(RegisterList[4], 4, 0, (UInt64)value);
+                RegisterList[4] = UlongOperation.SetBitsValue(RegisterList[4], 4, 0, value);
 
             }
         }
@@ -727,7 +727,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                RegisterList[6] = UlongOperation.SetBitsValue(RegisterList[6], 4, 0, (UInt64)value);
+                RegisterList[6] = UlongOperation.SetBitsValue(RegisterList[6], 4, 0, value);
 
             }
         }
@@ -743,7 +743,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                RegisterList[8] = UlongOperation.SetBitsValue(RegisterList[8], 4, 0, (UInt64)value);
+                RegisterList[8] = UlongOperation.SetBitsValue(RegisterList[8], 4, 0, value);
 
             }
         }
@@ -760,7 +760,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                RegisterList[5] = UlongOperation.SetBitsValue(RegisterList[5], 13, 10, (UInt64)value);
+                RegisterList[5] = UlongOperation.SetBitsValue(RegisterList[5], 13, 10, value);
 
             }
         }
@@ -777,7 +777,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                RegisterList[7] = UlongOperation.SetBitsValue(RegisterList[7], 13, 10, (UInt64)value);
+                RegisterList[7] = UlongOperation.SetBitsValue(RegisterList[7], 13, 10, value);
 
             }
         }
@@ -793,7 +793,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                RegisterList[9] = UlongOperation.SetBitsValue(RegisterList[9], 13, 10, (UInt64)value);
+                RegisterList[9] = UlongOperation.SetBitsValue(RegisterList[9], 13, 10, value);
 
             }
         }
@@ -810,7 +810,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegisterList[5] = UlongOperation.SetBitsValue(RegisterList[5], 15, 14, (UInt64)value);
+                RegisterList[5] = UlongOperation.SetBitsValue(RegisterList[5], 15, 14, value);
 
             }
         }
@@ -825,7 +825,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegisterList[7] = UlongOperation.SetBitsValue(RegisterList[7], 15, 14, (UInt64)value);
+                RegisterList[7] = UlongOperation.SetBitsValue(RegisterList[7], 15, 14, value);
 
             }
         }
@@ -840,7 +840,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegisterList[9] = UlongOperation.SetBitsValue(RegisterList[9], 15, 14, (UInt64)value);
+                RegisterList[9] = UlongOperation.SetBitsValue(RegisterList[9], 15, 14, value);
 
             }
         }
@@ -857,7 +857,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                RegisterList[5] = UlongOperation.SetBitsValue(RegisterList[5], 31, 24, (UInt64)value);
+                RegisterList[5] = UlongOperation.SetBitsValue(RegisterList[5], 31, 24, value);
 
             }
         }
@@ -873,7 +873,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegisterList[7] = UlongOperation.SetBitsValue(RegisterList[7], 31, 24, (UInt64)value);
+                RegisterList[7] = UlongOperation.SetBitsValue(RegisterList[7], 31, 24, value);
 
             }
         }
@@ -890,7 +890,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                RegisterList[9] = UlongOperation.SetBitsValue(RegisterList[9], 31, 24, (UInt64)value);
+                RegisterList[9] = UlongOperation.SetBitsValue(RegisterList[9], 31, 24, value);
 
             }
         }
@@ -909,7 +909,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                RegisterList[4] = UlongOperation.SetBitsValue(RegisterList[4], 19, 15, (UInt64)value);
+                RegisterList[4] = UlongOperation.SetBitsValue(RegisterList[4], 19, 15, value);
 
             }
         }
@@ -925,7 +925,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegisterList[6] = UlongOperation.SetBitsValue(RegisterList[6], 19, 15, (UInt64)value);
+                RegisterList[6] = UlongOperation.SetBitsValue(RegisterList[6], 19, 15, value);
 
             }
         }
@@ -941,7 +941,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegisterList[8] = UlongOperation.SetBitsValue(RegisterList[8], 19, 15, (UInt64)value);
+                RegisterList[8] = UlongOperation.SetBitsValue(RegisterList[8], 19, 15, value);
 
             }
         }
@@ -987,8 +987,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // The count is written both to bits 7..0 and to bits 31..24 of register 1, so the
                 // two fields always hold the same value.
-                RegisterList[1] = UlongOperation.SetBitsValue(RegisterList[1], 7, 0, (UInt64)value);
-                RegisterList[1] = UlongOperation.SetBitsValue(RegisterList[1], 31, 24, (UInt64)value);
+                RegisterList[1] = UlongOperation.SetBitsValue(RegisterList[1], 7, 0, value);
+                RegisterList[1] = UlongOperation.SetBitsValue(RegisterList[1], 31, 24, value);
                 //修改该值就要修改耦合优化一值
                 if(CouplingOptimizationOne> value)
                 {

@@ -215,7 +215,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 ChipICND2076RGBVExtendProperty exChip = scanBoardProp.ChipPropey as ChipICND2076RGBVExtendProperty;
                 // Four GCLKs per scan slot. For example, a GclkNumPerScan of 128 with 10 refreshes
                 // gives a maximum gamma value of 10 * 512 = 5120.
-                int gclkNumPerRef = (int)exChip.GclkNumPerScan * 4;
+                int gclkNumPerRef = exChip.GclkNumPerScan * 4;
 
                 return refNumPerVs * gclkNumPerRef;
             }
@@ -274,7 +274,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 _scanCount = scanCnt;
                 // The field period is in milliseconds: 60 Hz gives about 16.67. A vsFreq of 0
                 // yields infinity instead of an exception, because this is float division.
-                _fieldPeriod = (float)1000 / vsFreq;
+                _fieldPeriod = 1000 / vsFreq;
                 _vsFreq = vsFreq;
                 // 静态屏的时候，将设置的消隐时间改小，可以增加总灰度
                 if (_scanCount == 1)
@@ -312,13 +312,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 float allLineClk = Convert.ToSingle(125 * (_fieldPeriod - _fieldWaitTime) * 1000); // 一场累计总时钟
                 // A _dclkUnitCycle of 0 gives infinity here, and the Convert.ToInt32 below then
                 // throws, which the catch above swallows.
-                float caculateRefreshClk = allLineClk / (float)_dclkUnitCycle - (float)(49 + (_shiftNumPerSubField) + 8);
+                float caculateRefreshClk = allLineClk / _dclkUnitCycle - (49 + (_shiftNumPerSubField) + 8);
 
                 int totalGclkNum;
                 float DclkFreq_Tmp = (float)0.875;
                 // The assignment of 0.875 above is always overwritten. GclkFreqM or GclkFreqN
                 // equal to 0 makes this value infinite.
-                DclkFreq_Tmp = Convert.ToSingle(_scanBdProperty.GclkFreqP / ((float)_scanBdProperty.GclkFreqM * (float)_scanBdProperty.GclkFreqN));
+                DclkFreq_Tmp = Convert.ToSingle(_scanBdProperty.GclkFreqP / (_scanBdProperty.GclkFreqM * (float)_scanBdProperty.GclkFreqN));
                 // Starts from defaults and is only overwritten with the board's chip registers
                 // when the module driver chip is ICND2076.
                 ChipICND2076RGBVExtendProperty exChipProp = new ChipICND2076RGBVExtendProperty();
@@ -359,8 +359,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                     // Refresh line length in DCLK units, converted by the GCLK frequency ratio
                     // plus 1 clock.
-                    float rfLine = (float)(r1_rgb * 2 + m1Rgb * 4 + r1_rgbv * 2 + rRgb * 2) / DclkFreq_Tmp + 1;
-                    float totalClkPerRefPerScan = ((float)rfLine + (float)_blackingTime) * ((float)_scanCount) * (float)_dclkUnitCycle * 2 + 4 * _scanCount * 2;
+                    float rfLine = (r1_rgb * 2 + m1Rgb * 4 + r1_rgbv * 2 + rRgb * 2) / DclkFreq_Tmp + 1;
+                    float totalClkPerRefPerScan = ((float)rfLine + _blackingTime) * _scanCount * _dclkUnitCycle * 2 + 4 * _scanCount * 2;
 
                     // The refresh count is truncated and clamped to at least 0. A result of 0
                     // stops the calculation before the grayscale and brightness values are
@@ -393,7 +393,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // and 49, all scaled by the DCLK cycle.
                     float fixedRowClkForFinalGrayNum = ((float)_shiftNumPerSubField + 8 + _refNumPerVs + 49) * _dclkUnitCycle;
                     float rowClkForScannerOnePart = _dclkUnitCycle * _refNumPerVs * _scanCount;
-                    float blankTime = (float)_blackingTime;
+                    float blankTime = _blackingTime;
                     //理论总灰度计算的关键步骤：在刷新率不变、移片时钟数不变的情况下，得到一个最大的灰度
                     //放消隐OE的时间通过改变gclknumperscan来控制。
                     _totalGclkUintNumPerScan = (int)((allLineClkForFinalGrayNum - fixedRowClkForFinalGrayNum) / rowClkForScannerOnePart - blankTime);
@@ -401,7 +401,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 ulong rgb_M1;
                 rgb_M1 = UlongOperation.GetBitsValue(exChipProp.RegisterList[1], 7, 0);
-                int clkPerRef = (int)(((float)(rgb_M1 * 4) / DclkFreq_Tmp + 1) * 2);   
+                int clkPerRef = (int)((rgb_M1 * 4 / DclkFreq_Tmp + 1) * 2);   
                 // Active fraction of the field times clocks per refresh, divided by GCLK plus
                 // blanking per scan. A sum of 0 gives infinity or NaN in float arithmetic.
                 _brightEfficiency = ((_fieldPeriod - _fieldWaitTime) / _fieldPeriod * clkPerRef) / (_totalGclkUintNumPerScan + _blackingTime);

@@ -156,11 +156,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (isSmartMode)
             {
                 // Smart mode is sent as 2 and normal mode as 0; the screen type is ignored.
-                return (byte)2;
+                return 2;
             }
             else
             {
-                return (byte)0;
+                return 0;
             }
         }
 
