@@ -494,7 +494,7 @@ namespace ImageQualityWindow
             KeyAndValue s;
             if (temp != null)
             {
-                s = temp as KeyAndValue;
+                s = temp;
                 {
                     ObservableCollection<CollectModel> list = new ObservableCollection<CollectModel>();
                     list.Add(new CollectModel()
@@ -603,18 +603,18 @@ namespace ImageQualityWindow
                         }
                     }
                     var vm = (ImageQualityLeft_VM_exe)leftImageQuality.DataContext;
-                    if (import.ColorGamutInfo != null) ((ImageQualityRight_VM)((ImageQualityLeft_VM)vm).SelectCollectModel.UserControl.DataContext).ReturnResurt(new ImageQualityEngine.Collection.ColorGamutCollect(), import);
-                    if (import.LEDBrightInfo != null) ((ImageQualityRight_VM)((ImageQualityLeft_VM)vm).SelectCollectModel.UserControl.DataContext).ReturnResurt(new ImageQualityEngine.Collection.BrightnessCollect(), import.LEDBrightInfo, "");
+                    if (import.ColorGamutInfo != null) ((ImageQualityRight_VM)vm.SelectCollectModel.UserControl.DataContext).ReturnResurt(new ImageQualityEngine.Collection.ColorGamutCollect(), import);
+                    if (import.LEDBrightInfo != null) ((ImageQualityRight_VM)vm.SelectCollectModel.UserControl.DataContext).ReturnResurt(new ImageQualityEngine.Collection.BrightnessCollect(), import.LEDBrightInfo, "");
                     // A collection counts as complete only when both gamut and fine gray data were
                     // imported. Brightness alone does not make it complete.
                     if (import.ColorGamutInfo != null && import.ColorGamutInfo.LEDColorGamnut != null && import.FineGrayInfo != null)
-                        ((ImageQualityLeft_VM)vm).SelectCollectModel.IsComplete = true;
+                        vm.SelectCollectModel.IsComplete = true;
                     else
-                        ((ImageQualityLeft_VM)vm).SelectCollectModel.IsComplete = false;
+                        vm.SelectCollectModel.IsComplete = false;
                     Splasher.Close();
                     ((MainWindowVM)this.DataContext).imageEngineCollectInfo = import;
                     vm.imageEngineCollectInfo = import;
-                    ((ImageQualityRight_VM)((ImageQualityLeft_VM)vm).SelectCollectModel.UserControl.DataContext).InitHisCollect();
+                    ((ImageQualityRight_VM)vm.SelectCollectModel.UserControl.DataContext).InitHisCollect();
                     NovaMessageBox.Show(LangStrResource.ModeBase.GetLangStrEx("导入成功", "Burn_ImportSuccess"), NovaMessageBoxImage.Information);
 
 
@@ -643,12 +643,12 @@ namespace ImageQualityWindow
         {
             try
             {
-                ((ImageQualityLeft_VM)((ImageQualityLeft_VM_exe)leftImageQuality.DataContext)).SaveData();
+                ((ImageQualityLeft_VM_exe)leftImageQuality.DataContext).SaveData();
                 ImageEngineCollectInfo export = ((MainWindowVM)this.DataContext).imageEngineCollectInfo;
 
                 // IsComplete is compared with null rather than checked for true, so an incomplete
                 // collection can still be exported.
-                if (export != null && ((ImageQualityLeft_VM)((ImageQualityLeft_VM_exe)leftImageQuality.DataContext)).SelectCollectModel.IsComplete != null)
+                if (export != null && ((ImageQualityLeft_VM_exe)leftImageQuality.DataContext).SelectCollectModel.IsComplete != null)
                 {
                     string path = "";
                     var saveFileDialog = new System.Windows.Forms.SaveFileDialog();
@@ -914,9 +914,9 @@ namespace ImageQualityWindow
                 if (import != null)
                 {
                     var ctlVM = (ImageQualityLeft_VM_exe)leftImageQuality.DataContext;
-                    if (ctlVM != null && ((ImageQualityLeft_VM)ctlVM).SelectCollectModel != null)
+                    if (ctlVM != null && ctlVM.SelectCollectModel != null)
                     {
-                        if (((ImageQualityLeft_VM)ctlVM).SaveData())
+                        if (ctlVM.SaveData())
                         {
                             NovaMessageBox.Show(LangStrResource.ModeBase.GetLangStrEx("保存成功。", "CabinetStr_SaveSucess"), NovaMessageBoxImage.Information);
 
