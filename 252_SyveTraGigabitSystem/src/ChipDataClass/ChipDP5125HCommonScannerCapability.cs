@@ -377,7 +377,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // the list.
                 OEFileCreator.GetSpecifyDiscriptionItem(OEDiscriptionItemList, findParams, out oeItem);
 
-                subFieldNumPerRef = (int)oeItem.TotalSubFieldsNum;
+                subFieldNumPerRef = oeItem.TotalSubFieldsNum;
             }
 
             return subFieldNumPerRef;

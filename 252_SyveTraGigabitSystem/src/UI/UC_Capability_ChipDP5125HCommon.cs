@@ -585,7 +585,7 @@ namespace SyveTra.GigabitSystem.UI
                     // When the stored cycle count is not in the table, the frequency is computed
                     // from the clock and the control is marked invalid. _clkAndPhase must be set
                     // before this point.
-                    float value = (float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                    float value = _clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
                     comboBox_ShiftClock.Text = value.ToString("f1");
                     SetParametesValid(SBCapNameType.SCAN_SHIFT_C_F, this.comboBox_ShiftClock, false);
                 }
@@ -784,10 +784,10 @@ namespace SyveTra.GigabitSystem.UI
                         // rounded to a byte. Example: 3840 Hz at 60 Hz field rate with multiple 4
                         // gives 3840 / 60 / 4 = 16. Convert.ToByte throws above 255, and the catch
                         // then shows the message instead of saving.
-                        _scanBdProperty.RefNumPerVs = Convert.ToByte((value / (float)_senderProperty.FieldRate / (float)this.REFRESH_MULTIPLY));
+                        _scanBdProperty.RefNumPerVs = Convert.ToByte((value / _senderProperty.FieldRate / REFRESH_MULTIPLY));
                         // A rate below one step rounds to 0, so the count is clamped to at least 1
                         // refresh per field.
-                        _scanBdProperty.RefNumPerVs = Math.Max((byte)1, _scanBdProperty.RefNumPerVs);
+                        _scanBdProperty.RefNumPerVs = Math.Max(1, _scanBdProperty.RefNumPerVs);
                     }
                 }
                 catch (Exception e)
@@ -1201,7 +1201,7 @@ namespace SyveTra.GigabitSystem.UI
             byte grayBit = scale.GrayBit;
             GrayModeType grayMode = scale.GrayMode;
 
-            return CustomTransform.IsSupportHGHRMode((int)grayBit, grayMode);
+            return CustomTransform.IsSupportHGHRMode(grayBit, grayMode);
 
         }
 
@@ -1247,7 +1247,7 @@ namespace SyveTra.GigabitSystem.UI
         bool IsSupportLowGrayQuery()
         {
             // The check uses the depth selected in the combo and the current low-gray query mode.
-            return CustomTransform.IsSupportLowGrayQuery((int)((GrayLightScale)this.comboBox_GrayScale.SelectedValue).GrayBit, _lowGrayQueryMode);
+            return CustomTransform.IsSupportLowGrayQuery(((GrayLightScale)comboBox_GrayScale.SelectedValue).GrayBit, _lowGrayQueryMode);
         }
 
         private void comboBox_RefreshRate_SelectedIndexChanged(object sender, EventArgs e)
