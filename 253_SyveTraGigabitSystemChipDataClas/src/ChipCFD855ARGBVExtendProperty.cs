@@ -512,7 +512,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 			{
 				new ScanParamRegisterReadCmd()
 				{
-					ReadParamDataLength =(byte)0x8,
+					ReadParamDataLength =0x8,
 					Address = new ChipCommonData.RegisterAddress(){HightAddress = 0x200,LowAddress=0x8D},
 					RegisterType = RegisterGroupType.地址数组组,		
 			    }

@@ -171,9 +171,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Convert the scan board's grey depth to the chip's field, taking one off first
                 // when grey scale enhancement is on. For example, GrayDepth 14 with enhancement on
                 // gives 13.
-                var grayDepth = (int) (_extendProperty.RedProperty.GrayScaleEnhancementEnable
+                var grayDepth = _extendProperty.RedProperty.GrayScaleEnhancementEnable
                     ? _scanBdProp.GrayDepth - 1
-                    : _scanBdProp.GrayDepth);
+                    : _scanBdProp.GrayDepth;
                 // With SubField below 2 the depth is raised to at least 13 and stored as 16 minus
                 // it. For example, 13 gives 3 and 11 is raised to 13, which also gives 3.
                 if (_extendProperty.SubField < 2)
@@ -867,9 +867,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             _extendProperty.SubField = _subfiled;
             // Same grey depth conversion as in the ScanBdProp setter, applied to the current scan
             // board depth.
-            var grayDepth = (int) (_extendProperty.RedProperty.GrayScaleEnhancementEnable
+            var grayDepth = _extendProperty.RedProperty.GrayScaleEnhancementEnable
                 ? _scanBdProp.GrayDepth - 1
-                : _scanBdProp.GrayDepth);
+                : _scanBdProp.GrayDepth;
             if (_extendProperty.SubField < 2)
             {
                 grayDepth = grayDepth < 13 ? 13 : grayDepth;
@@ -2171,7 +2171,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             uC_ChipCurrentGain1.FontAdjuster = fontAdjuster1;
             uC_ChipCurrentGain1.LanguageFileName = "";
-            uC_ChipCurrentGain1.LanguageTable = (Hashtable) null;
+            uC_ChipCurrentGain1.LanguageTable = null;
             uC_ChipCurrentGain1.Location = new System.Drawing.Point(3, 643);
             uC_ChipCurrentGain1.Name = "uC_ChipCurrentGain1";
             uC_ChipCurrentGain1.ProxyLangName = "";

@@ -314,7 +314,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // With grayscale enhancement on, one bit of GrayDepth is not counted, e.g. GrayDepth
             // 14 is checked as 13.
-            int UIGrayDepth = (int)(checkBox_GrayEhanced.Checked ? _scanBdProperty.GrayDepth - 1 : _scanBdProperty.GrayDepth);
+            int UIGrayDepth = checkBox_GrayEhanced.Checked ? _scanBdProperty.GrayDepth - 1 : _scanBdProperty.GrayDepth;
          
             // SubField holds the index of the refresh multiplier, so below 2 means a multiplier of
             // 2 or 4. In that mode the shown depth must be at least 13 and the register gets 16
@@ -560,7 +560,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // The shown value is Clock divided by the unit cycle, e.g. a Clock of 125 and
                     // a cycle of 3 gives "41.7", and the box is flagged invalid.
-                    float tmpClock = (float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                    float tmpClock = _clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
                     this.comboBox_ShiftClock.Text = tmpClock.ToString("f1");
                     SetParametesValid(SBCapNameType.EN_SB_DCLK, this.comboBox_ShiftClock, false);
                 }
@@ -733,7 +733,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.numericUpDown_CouplingOptimizationSettingR.Items.Add("Dll2");
             this.numericUpDown_CouplingOptimizationSettingR.Items.Add("Dll4");
             this.numericUpDown_CouplingOptimizationSettingR.SelectedIndex =
-                (int)((ChipCFD855ARGBVExtendProperty)_scanBdProperty.ChipPropey).RedProperty.GclkSelection;
+                ((ChipCFD855ARGBVExtendProperty)_scanBdProperty.ChipPropey).RedProperty.GclkSelection;
             this.checkBox_GrayEhanced.Checked = ((ChipCFD855ARGBVExtendProperty)_scanBdProperty.ChipPropey).RedProperty.GrayScaleEnhancementEnable;
         }
         /// <summary>    
@@ -749,7 +749,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 comboBox_partNumPerRef.Items.Add(tmp);
             }
 
-            this.comboBox_partNumPerRef.SelectedIndex = (int)((ChipCFD855ARGBVExtendProperty)_scanBdProperty.ChipPropey).SubField;
+            this.comboBox_partNumPerRef.SelectedIndex = ((ChipCFD855ARGBVExtendProperty)_scanBdProperty.ChipPropey).SubField;
         }
 
 
@@ -873,7 +873,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 }
                 SetNumericUpDownControlValue(numericUpDown_GCLKPhase, iGCLKPhase);
                 //更新GCLK占空比
-                int iGCLKDuty = (int)((float)_scanBdProperty.GCLKDuty / (float)_scanBdProperty.GCLKRate * 100);
+                int iGCLKDuty = (int)(_scanBdProperty.GCLKDuty / (float)_scanBdProperty.GCLKRate * 100);
                 foreach (int v in new int[] { 25, 50, 75 })
                 {
                     if (Convert.ToByte(((float)v * _scanBdProperty.GCLKRate) / (100)) == _scanBdProperty.GCLKDuty)
