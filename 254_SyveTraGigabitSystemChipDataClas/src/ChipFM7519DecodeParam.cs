@@ -84,7 +84,7 @@ namespace  SyveTra.GigabitSystem.ChipDataClass
         /// <summary>
         /// 通用寄存器
         /// </summary>
-        public byte Registor { get; set; } = (byte)0x0A;
+        public byte Registor { get; set; } = 0x0A;
 
 
         #endregion 

@@ -231,13 +231,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // success message.
                 PackageRequestWriteData request = new PackageRequestWriteData(
                 base.SelectedPortName,
-                (byte)254,
+                254,
                 SystemAddress.SENDER_BROADCAST_ADDRESS,
-                (byte)1,
+                1,
                 SystemAddress.PORT_BROADCAST_ADDRESS,
                 SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-                (ushort)512,
-                (ushort)398,
+                512,
+                398,
                 (byte)PackageLen.PACKAGE_LEN_0,
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 "SetRegConfigData",
