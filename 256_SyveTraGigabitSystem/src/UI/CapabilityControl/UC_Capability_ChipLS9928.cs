@@ -249,9 +249,9 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                     textBox_BrightEfficiency.Text = extendProperty.BrightnessEfficiency.ToString();
                     textBox_moveStepLength.Text = extendProperty.ShiftLenth.ToString(); //移位长度
 
-                    numericUpDown_Conpensate.Value = (decimal)extendProperty.ClockPhase; // 时钟相位
-                    numericUpDown_OEHiLevel.Value = (decimal)extendProperty.OEHiLevel;
-                    numericUpDown_OELoLevel.Value = (decimal)extendProperty.OELoLevel;
+                    numericUpDown_Conpensate.Value = extendProperty.ClockPhase; // 时钟相位
+                    numericUpDown_OEHiLevel.Value = extendProperty.OEHiLevel;
+                    numericUpDown_OELoLevel.Value = extendProperty.OELoLevel;
 
                     //移位频率
                     comboBox_ShiftClock.Items.Clear();
