@@ -360,10 +360,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             tmp[1] = (byte)((RegAA >> 24) & 0xFF);
             tmp[2] = (byte)((RegAA >> 0) & 0xFF);
             tmp[3] = (byte)((RegAA >> 8) & 0xFF);
-            tmp[4] = (byte)0x00;
-            tmp[5] = (byte)0x00;
-            tmp[6] = (byte)0x00;
-            tmp[7] = (byte)0x00;
+            tmp[4] = 0x00;
+            tmp[5] = 0x00;
+            tmp[6] = 0x00;
+            tmp[7] = 0x00;
             return tmp;
         }
 

@@ -168,8 +168,8 @@ namespace SyveTra.GigabitSystem.UI
                 // clears the selection.
                 this.comboBox_ModeSelect.SelectedIndex = chipProperty.WorkMode;
                 this.comboBox_ICNumPerGroupPowerSupply.SelectedIndex = chipProperty.SerieConnICNumPerGroupPowerSupply - 1;
-                this.SetNumericUpDownControlValue(nud_AdjustDelay, (int)chipProperty.Reg_Delay_Pipes);
-                this.SetNumericUpDownControlValue(numUD_CurrentGainGrade, (int)chipProperty.CurrentGrade);
+                this.SetNumericUpDownControlValue(nud_AdjustDelay, chipProperty.Reg_Delay_Pipes);
+                this.SetNumericUpDownControlValue(numUD_CurrentGainGrade, chipProperty.CurrentGrade);
             }
             _bInitControl = false;
         }
@@ -267,7 +267,7 @@ namespace SyveTra.GigabitSystem.UI
             ChipQS2633RGBVExtendProperty chipProperty = this._scanBdProperty.ChipPropey as ChipQS2633RGBVExtendProperty;
             if (null != chipProperty)
             {
-                this.SetNumericUpDownControlValue(this.nud_T1, (int)chipProperty.T1);
+                this.SetNumericUpDownControlValue(this.nud_T1, chipProperty.T1);
             }
         }
         private void SaveT0()
@@ -283,7 +283,7 @@ namespace SyveTra.GigabitSystem.UI
             ChipQS2633RGBVExtendProperty chipProperty = this._scanBdProperty.ChipPropey as ChipQS2633RGBVExtendProperty;
             if (null != chipProperty)
             {
-                this.SetNumericUpDownControlValue(this.nud_T0, (int)chipProperty.T0);
+                this.SetNumericUpDownControlValue(this.nud_T0, chipProperty.T0);
             }
         }
 
