@@ -269,8 +269,8 @@ namespace SyveTra.GigabitSystem.Assistant
             uint address = 0x13003000;
             byte[] readCount = null;
             // Reads 2 bytes. Only readCount[0] is used as the count below.
-            PackageRequestReadData packageRequestWriteData = new PackageRequestReadData(selectPortName, (byte)254, (byte)0, (byte)0, (byte)0, (ushort)0,
-                  (ushort)(address >> 16), (ushort)address, 0, (int)3000, "获取发送卡Ip个数", 2, null, (sender, readResult) =>
+            PackageRequestReadData packageRequestWriteData = new PackageRequestReadData(selectPortName, 254, 0, 0, 0, 0,
+                  (ushort)(address >> 16), (ushort)address, 0, 3000, "获取发送卡Ip个数", 2, null, (sender, readResult) =>
                   {
                       if (Assistant.VerifyRequestPackageIsOk(readResult.Request, false))
                       {
@@ -297,7 +297,7 @@ namespace SyveTra.GigabitSystem.Assistant
             address += 0x02;
             byte[] readRes = null;
             // Four bytes per address. For example, a count of 3 requests 12 bytes.
-            PackageRequestReadData packageRequestWriteDataSetID = new PackageRequestReadData(selectPortName, (byte)254, (byte)0, (byte)0, (byte)0, (ushort)0, (ushort)(address >> 16), (ushort)address, 0, (int)3000, "获取IP集合", readCount[0] * 4, null, (sender, readResult) =>
+            PackageRequestReadData packageRequestWriteDataSetID = new PackageRequestReadData(selectPortName, 254, 0, 0, 0, 0, (ushort)(address >> 16), (ushort)address, 0, 3000, "获取IP集合", readCount[0] * 4, null, (sender, readResult) =>
             {
                 if (Assistant.VerifyRequestPackageIsOk(readResult.Request, false))
                 {

@@ -27,7 +27,7 @@ namespace SyveTra.GigabitSystem.Assistant
                         return;
                     }
                     //发送卡的cardIndex为254
-                    PackageRequestReadData packageRequestWriteData = new PackageRequestReadData(senderAddr.PortName, (byte)254, senderAddr.SenderIndex, (byte)0, (byte)0, (ushort)0, readDataStruct.RegisterHighAddr, readDataStruct.RegisterLowAddr, 0, readDataStruct.TimeOut, readDataStruct.Tag, readDataStruct.DataLengh, null, (sender, e) =>
+                    PackageRequestReadData packageRequestWriteData = new PackageRequestReadData(senderAddr.PortName, 254, senderAddr.SenderIndex, 0, 0, 0, readDataStruct.RegisterHighAddr, readDataStruct.RegisterLowAddr, 0, readDataStruct.TimeOut, readDataStruct.Tag, readDataStruct.DataLengh, null, (sender, e) =>
                     {
                         // The reply is passed on without a VerifyRequestPackageIsOk check. Its
                         // Data may not hold a successful read.
