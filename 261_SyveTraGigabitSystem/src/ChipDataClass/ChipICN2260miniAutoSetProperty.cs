@@ -69,8 +69,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override bool FillScanBdPropDefaultContent(AutoSetParam param,
                                                             ref ScanBoardProperty scanBdProp)
         {
-            byte serialColorNum = (byte)param.SerialColorNum;
-            byte serialDotsPerColor = (byte)param.SerialDotsNumPerColor;
+            byte serialColorNum = param.SerialColorNum;
+            byte serialDotsPerColor = param.SerialDotsNumPerColor;
 
             byte pixColsInMod = param.PixColsInMod;
             byte pixRowsInMod = param.PixRowsInMod;
@@ -535,14 +535,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // the returned list.
             OEFileCreator.DivideSubFieldNumPerRef(scanBdProp.LowGrayQuery,
                                                   scanBdProp.GrayRealize,
-                                                  (int)scanBdProp.GrayDepth,
+                                                  scanBdProp.GrayDepth,
                                                   scanBdProp.GrayMode,
                                                   scanBdProp.SubFields,
                                                   out paragraphTimeList);
             //生成文件
             OEFileCreator.SaveLookFileOE(ConstValue.TEMP_OE_FILE
                                          , scanBdProp.StandardLedModuleProp.DriverChipType
-                                         , (int)scanBdProp.GrayDepth
+                                         , scanBdProp.GrayDepth
                                          , scanBdProp.SubFields
                                          , scanBdProp.GrayRealize);
             scanBdProp.LightTime = param.ChipInfo.ScanBdCap.LightTimePerSubField;

@@ -421,7 +421,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Mode 1 uses the high half (bits 13..8) of register 106 and mode 2 the low half
                 // (bits 5..0), so the same property reaches different bits depending on
                 // FirstLineDarkCompensationMode.
-                if(this.FirstLineDarkCompensationMode==(byte)1)
+                if(this.FirstLineDarkCompensationMode== 1)
                 {
                     return (byte)RegisterArray[106].GetBitsValue(13, 8);
                 }
@@ -434,7 +434,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // Set FirstLineDarkCompensationMode before this value, or it lands in the other
                 // half of the register.
-                if (this.FirstLineDarkCompensationMode == (byte)1)
+                if (this.FirstLineDarkCompensationMode == 1)
                 {
                     RegisterArray[106] = RegisterArray[106].SetBitsValue(13, 8, value);
                 }
@@ -452,7 +452,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 // Same mode-dependent half-word choice as the R channel, on register 122.
-                if (this.FirstLineDarkCompensationMode == (byte)1)
+                if (this.FirstLineDarkCompensationMode == 1)
                 {
                     return (byte)RegisterArray[122].GetBitsValue(13, 8);
                 }
@@ -463,7 +463,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                if (this.FirstLineDarkCompensationMode == (byte)1)
+                if (this.FirstLineDarkCompensationMode == 1)
                 {
                     RegisterArray[122] = RegisterArray[122].SetBitsValue(13, 8, value);
                 }
@@ -481,7 +481,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 // Same mode-dependent half-word choice as the R channel, on register 138.
-                if (this.FirstLineDarkCompensationMode == (byte)1)
+                if (this.FirstLineDarkCompensationMode == 1)
                 {
                     return (byte)RegisterArray[138].GetBitsValue(13, 8);
                 }
@@ -492,7 +492,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                if (this.FirstLineDarkCompensationMode == (byte)1)
+                if (this.FirstLineDarkCompensationMode == 1)
                 {
                     RegisterArray[138] = RegisterArray[138].SetBitsValue(13, 8, value);
                 }
@@ -606,7 +606,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return ((byte)RegisterArray[32].GetBitsValue(13, 13) == (byte)1);
+                return ((byte)RegisterArray[32].GetBitsValue(13, 13) == 1);
             }
             set
             {
@@ -620,7 +620,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return ((byte)RegisterArray[48].GetBitsValue(13, 13) == (byte)1);
+                return ((byte)RegisterArray[48].GetBitsValue(13, 13) == 1);
             }
             set
             {
@@ -634,7 +634,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return ((byte)RegisterArray[64].GetBitsValue(13, 13) == (byte)1);
+                return ((byte)RegisterArray[64].GetBitsValue(13, 13) == 1);
             }
             set
             {
@@ -709,7 +709,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return ((byte)RegisterArray[89].GetBitsValue(13, 13) == (byte)1);
+                return ((byte)RegisterArray[89].GetBitsValue(13, 13) == 1);
             }
             set
             {
@@ -726,7 +726,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return ((byte)RegisterArray[91].GetBitsValue(1, 1) == (byte)1);
+                return ((byte)RegisterArray[91].GetBitsValue(1, 1) == 1);
             }
             set
             {
@@ -888,7 +888,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 // The getter and the setter both use bit 8 of register 2.
-                return ((byte)RegisterArray[2].GetBitsValue(8, 8)==(byte)1);
+                return ((byte)RegisterArray[2].GetBitsValue(8, 8)== 1);
             }
             set
             {
@@ -957,7 +957,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // The field spans two bits but only the pattern 01 reads as enabled; 10 or 11 read
                 // as false.
-                return ((byte)RegisterArray[29].GetBitsValue(15, 14) == (byte)1);
+                return ((byte)RegisterArray[29].GetBitsValue(15, 14) == 1);
             }
             set
             {
@@ -995,7 +995,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegisterArray[0] = RegisterArray[0].SetBitsValue(14, 8, (byte)value);
+                RegisterArray[0] = RegisterArray[0].SetBitsValue(14, 8, value);
             }
         }
         /// <summary>
@@ -1009,7 +1009,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegisterArray[2] = RegisterArray[2].SetBitsValue(10, 9, (byte)value);
+                RegisterArray[2] = RegisterArray[2].SetBitsValue(10, 9, value);
             }
         }
         /// <summary>
@@ -1025,7 +1025,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegisterArray[3] = RegisterArray[3].SetBitsValue(15, 0, (byte)value);
+                RegisterArray[3] = RegisterArray[3].SetBitsValue(15, 0, value);
             }
         }
         /// <summary>
@@ -1041,7 +1041,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegisterArray[24] = RegisterArray[24].SetBitsValue(15, 0, (byte)value);
+                RegisterArray[24] = RegisterArray[24].SetBitsValue(15, 0, value);
             }
         }
         /// <summary>
@@ -1055,7 +1055,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegisterArray[4] = RegisterArray[4].SetBitsValue(13, 8, (byte)value);
+                RegisterArray[4] = RegisterArray[4].SetBitsValue(13, 8, value);
             }
         }
         /// <summary>
@@ -1069,7 +1069,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegisterArray[4] = RegisterArray[4].SetBitsValue(5, 0, (byte)value);
+                RegisterArray[4] = RegisterArray[4].SetBitsValue(5, 0, value);
             }
         }
         /// <summary>
@@ -1105,7 +1105,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return ((byte)RegisterArray[8].GetBitsValue(0, 0) == (byte)1);
+                return ((byte)RegisterArray[8].GetBitsValue(0, 0) == 1);
             }
             set
             {

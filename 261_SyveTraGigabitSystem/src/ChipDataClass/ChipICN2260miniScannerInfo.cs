@@ -29,7 +29,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     EffectiveType = ChipEffectiveType.HIGH_EFFECTIVE,
                     IsGrayBitEnable = true,
-                    GrayBit = (byte)0,
+                    GrayBit = 0,
                 };
             }
         }
@@ -163,16 +163,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 if ((int)scanBdProperty.StandardLedModuleProp.ScanType <= 48)
                 {
-                    totalUnitNumPerSubField = (int)(scanBdProperty.StandardLedModuleProp.ModulePixelCols * scanBdProperty.StandardLedModuleProp.ModulePixelRows);
+                    totalUnitNumPerSubField = scanBdProperty.StandardLedModuleProp.ModulePixelCols * scanBdProperty.StandardLedModuleProp.ModulePixelRows;
                 }
                 else
                 {
-                    totalUnitNumPerSubField = (int)(scanBdProperty.StandardLedModuleProp.ModulePixelCols * scanBdProperty.StandardLedModuleProp.ModulePixelRows / 2);
+                    totalUnitNumPerSubField = scanBdProperty.StandardLedModuleProp.ModulePixelCols * scanBdProperty.StandardLedModuleProp.ModulePixelRows / 2;
                 }
             }
             else
             {
-                totalUnitNumPerSubField = (int)(40 * scanBdProperty.StandardLedModuleProp.ModulePixelRows);
+                totalUnitNumPerSubField = 40 * scanBdProperty.StandardLedModuleProp.ModulePixelRows;
             }
             return totalUnitNumPerSubField;
         }
@@ -431,7 +431,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             double uHighPulse = (scanMode) * devideParam;
 
-            byte uHighPulse_ReducRd = (byte)Math.Max(Math.Max(exp_timeRTmp, exp_timeGTmp), exp_timeBTmp);
+            byte uHighPulse_ReducRd = Math.Max(Math.Max(exp_timeRTmp, exp_timeGTmp), exp_timeBTmp);
             // Lit clock time over all scan rows and reference periods, divided by the field length
             // in clocks.
             _brightEfficiency = (float)((uHighPulse + uHighPulse_ReducRd) * (scanNum1 + scanNum2) * scanCount / (_fieldPeriod * 1000) / (125.0 / _scanBdProperty.DclkUnitCycle * valueParam));

@@ -455,7 +455,7 @@ namespace SyveTra.GigabitSystem.UI
                     // p.SubFields.
                     if (p.GclkNumberEn)
                     {
-                        tmpVal = (byte) p.SubFields;
+                        tmpVal = p.SubFields;
                     }
                     else if (subFields == 1)
                     {

@@ -1065,15 +1065,15 @@ namespace SyveTra.GigabitSystem.UI
             if (this.checkBox_Low.Checked)
             {
                 SetNumericUpDownControlValue(this.numericUpDown1, 2);
-                _extendProperty.ScanPropertyRegister.LowGrayCorrectionMode = (byte)2;
-                _extendProperty.ScanPropertyRegister.LowGrayCorrectionOpen = (byte)10;
+                _extendProperty.ScanPropertyRegister.LowGrayCorrectionMode = 2;
+                _extendProperty.ScanPropertyRegister.LowGrayCorrectionOpen = 10;
                 byte[] sendData1 = this._extendProperty.GetSpecialGroupBytes();
                 if (sendData1 != null)
                 {
                     SendRegDataToHW(0x1B000000, sendData1, "");
                 }
                 Thread.Sleep(500);
-                _extendProperty.ScanPropertyRegister.LowGrayCorrectionOpen = (byte)5;
+                _extendProperty.ScanPropertyRegister.LowGrayCorrectionOpen = 5;
                 sendData1 = this._extendProperty.GetSpecialGroupBytes();
                 if (sendData1 != null)
                 {
@@ -1084,7 +1084,7 @@ namespace SyveTra.GigabitSystem.UI
             else
             {
                 SetNumericUpDownControlValue(this.numericUpDown1, 0);
-                _extendProperty.ScanPropertyRegister.LowGrayCorrectionMode = (byte)0;
+                _extendProperty.ScanPropertyRegister.LowGrayCorrectionMode = 0;
                 byte[] sendData = this._extendProperty.GetSpecialGroupBytes();
                 if (sendData != null)
                 {
