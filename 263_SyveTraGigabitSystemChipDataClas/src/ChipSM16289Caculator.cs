@@ -236,7 +236,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // E.g. 16.667 ms gives 16.567 / 16.667, about 0.994.
             float clkRateComp = (_fieldPeriod - 0.1f) / _fieldPeriod;
-            float tempIntComp = (permitedDarkSubField * 4 + maxDarkSubFieldUnit + 3) / (Convert.ToSingle(extendProp.GclkFreqP2) / (extendProp.GclkFreqP1 * extendProp.GclkFreqP3)) / ((float)_totalGclkNumPerScan + (float)_blankUnitNum);
+            float tempIntComp = (permitedDarkSubField * 4 + maxDarkSubFieldUnit + 3) / (Convert.ToSingle(extendProp.GclkFreqP2) / (extendProp.GclkFreqP1 * extendProp.GclkFreqP3)) / (_totalGclkNumPerScan + (float)_blankUnitNum);
             float brightEfficiency = clkRateComp * tempIntComp;
             return brightEfficiency;
         }

@@ -355,7 +355,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // A cycle not in the list is shown as ClkAndPhase.Clock / cycle and flagged
                     // invalid, so ClkAndPhase must be set before this runs.
-                    float tmp = ((float)_clkAndPhase.Clock) / ((float)_scanBdProperty.DclkUnitCycle);
+                    float tmp = _clkAndPhase.Clock / ((float)_scanBdProperty.DclkUnitCycle);
                     comboBox_ShiftClock.Text = tmp.ToString("f1");
                     SetParametesValid(SBCapNameType.SCT_DClk, comboBox_ShiftClock, false);
                 }
@@ -552,7 +552,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         // even and capped at cycle - 1. For example, 50% of 5 gives 2.5, which is
                         // stored as 2.
                         Byte high = Convert.ToByte(fValue * _scanBdProperty.DclkUnitCycle / 100);
-                        high = (byte)Math.Min((int)high, _scanBdProperty.DclkUnitCycle - 1);
+                        high = (byte)Math.Min(high, _scanBdProperty.DclkUnitCycle - 1);
                         _scanBdProperty.DclkHigh = high;
                     }
                 }
@@ -768,7 +768,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // The division is done in float, so a zero P1 or P3 yields Infinity or NaN rather than
             // an exception.
-            float value = ((float)GSProperty.GclkFreqP2 / (float)(GSProperty.GclkFreqP1 * GSProperty.GclkFreqP3));
+            float value = (GSProperty.GclkFreqP2 / (float)(GSProperty.GclkFreqP1 * GSProperty.GclkFreqP3));
 
 
             textBox_CustomGclkRreqP.Text = value.ToString();

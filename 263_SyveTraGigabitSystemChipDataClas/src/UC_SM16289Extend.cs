@@ -934,32 +934,32 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             if (index == 2)
             {
-                this._extendProperty.SetRegDefaultValue(12, (ushort)3172, (ushort)3122, (ushort)3082);
+                this._extendProperty.SetRegDefaultValue(12, 3172, 3122, 3082);
 
-                this._extendProperty.SetRegDefaultValue(20, (ushort)5172, (ushort)5138, (ushort)5138);
-                this._extendProperty.SetRegDefaultValue(21, (ushort)5411, (ushort)5395, (ushort)5395);
-                this._extendProperty.SetRegDefaultValue(28, (ushort)7177, (ushort)7303, (ushort)7303);
+                this._extendProperty.SetRegDefaultValue(20, 5172, 5138, 5138);
+                this._extendProperty.SetRegDefaultValue(21, 5411, 5395, 5395);
+                this._extendProperty.SetRegDefaultValue(28, 7177, 7303, 7303);
             }
             else if (index == 3)
             {
-                this._extendProperty.SetRegDefaultValue(6, (ushort)1728);
-                this._extendProperty.SetRegDefaultValue(12, (ushort)3172, (ushort)3088, (ushort)3088);
+                this._extendProperty.SetRegDefaultValue(6, 1728);
+                this._extendProperty.SetRegDefaultValue(12, 3172, 3088, 3088);
 
-                this._extendProperty.SetRegDefaultValue(20, (ushort)5172, (ushort)5138, (ushort)5138);
-                this._extendProperty.SetRegDefaultValue(21, (ushort)5411, (ushort)5395, (ushort)5395);
-                this._extendProperty.SetRegDefaultValue(27, (ushort)7050, (ushort)7048, (ushort)7048);
-                this._extendProperty.SetRegDefaultValue(28, (ushort)7177, (ushort)7303, (ushort)7303);
-                this._extendProperty.SetRegDefaultValue(30, (ushort)7688);
+                this._extendProperty.SetRegDefaultValue(20, 5172, 5138, 5138);
+                this._extendProperty.SetRegDefaultValue(21, 5411, 5395, 5395);
+                this._extendProperty.SetRegDefaultValue(27, 7050, 7048, 7048);
+                this._extendProperty.SetRegDefaultValue(28, 7177, 7303, 7303);
+                this._extendProperty.SetRegDefaultValue(30, 7688);
             }
             else if (index == 4)
             {
-                this._extendProperty.SetRegDefaultValue(12, (ushort)3172, (ushort)3122, (ushort)3082);
-                this._extendProperty.SetRegDefaultValue(6, (ushort)1728);
-                this._extendProperty.SetRegDefaultValue(11, (ushort)2820);
+                this._extendProperty.SetRegDefaultValue(12, 3172, 3122, 3082);
+                this._extendProperty.SetRegDefaultValue(6, 1728);
+                this._extendProperty.SetRegDefaultValue(11, 2820);
 
-                this._extendProperty.SetRegDefaultValue(20, (ushort)5172, (ushort)5138, (ushort)5138);
-                this._extendProperty.SetRegDefaultValue(21, (ushort)5411, (ushort)5395, (ushort)5395);
-                this._extendProperty.SetRegDefaultValue(28, (ushort)7177, (ushort)7175, (ushort)7175);
+                this._extendProperty.SetRegDefaultValue(20, 5172, 5138, 5138);
+                this._extendProperty.SetRegDefaultValue(21, 5411, 5395, 5395);
+                this._extendProperty.SetRegDefaultValue(28, 7177, 7175, 7175);
             }
 
             UpdateOrdinaryUI();
@@ -1198,7 +1198,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 }
 
                 this._toolTip.ShowAlways = true;
-                this._toolTip.SetToolTip(button, ((PopButton)button).Text);
+                this._toolTip.SetToolTip(button, button.Text);
             }
         }
 

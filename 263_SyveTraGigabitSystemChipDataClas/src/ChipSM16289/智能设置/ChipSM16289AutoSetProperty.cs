@@ -207,7 +207,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipSM16289.智能设置
             scanBdProp.LatDelay = 0;
             scanBdProp.ABCDRollOver = false;
             scanBdProp.LightTimeRatio = 100;
-            Common.CustomTransform.ByteToRGBCode((byte)0xE4, ref scanBdProp.StandardLedModuleProp.RGBCode);//RGB顺序 
+            Common.CustomTransform.ByteToRGBCode(0xE4, ref scanBdProp.StandardLedModuleProp.RGBCode);//RGB顺序 
             scanBdProp.RowChangePoint = 3;
             scanBdProp.CtrlEndPoint = 24;
             scanBdProp.LowGrayCompensation = 0;
