@@ -453,7 +453,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                      // A high address of 0x1B00 with a low address of 0 corresponds to
                      // SpecialRegisterAddr 0x1B000000.
-                     Address = new ChipCommonData.RegisterAddress(){ HightAddress = (ushort)0x1B00,LowAddress = 0 },
+                     Address = new ChipCommonData.RegisterAddress(){ HightAddress = 0x1B00,LowAddress = 0 },
                      RegisterData = specialData,
                      RegisterType = RegisterGroupType.ExtSpecialGroup,
                 }
@@ -468,7 +468,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 new ScanParamRegisterReadCmd()
                 {
                      ReadParamDataLength = this.SpecialDataLen,
-                     Address = new ChipCommonData.RegisterAddress(){ HightAddress = (ushort)0x1B00 ,LowAddress = 0 },
+                     Address = new ChipCommonData.RegisterAddress(){ HightAddress = 0x1B00 ,LowAddress = 0 },
                 }
             };
             return null;

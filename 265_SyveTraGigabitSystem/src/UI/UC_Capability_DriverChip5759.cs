@@ -549,8 +549,8 @@ namespace SyveTra.GigabitSystem.UI
                     // and NumericUpDown lowers Minimum to match.
                     numericUpDown_ctrlEndPoint.Maximum = _scanBdProperty.BlankUnitNumPerScan - 1;
 
-                    if ((decimal)_scanBdProperty.CtrlEndPoint > numericUpDown_ctrlEndPoint.Maximum
-                        || (decimal)_scanBdProperty.CtrlEndPoint < numericUpDown_ctrlEndPoint.Minimum)
+                    if (_scanBdProperty.CtrlEndPoint > numericUpDown_ctrlEndPoint.Maximum
+                        || _scanBdProperty.CtrlEndPoint < numericUpDown_ctrlEndPoint.Minimum)
                     {
                         // A stored end point outside the range is replaced by the Maximum. For
                         // chips other than MBI9348 and MBI5366, the ValueChanged handler saves
@@ -1275,7 +1275,7 @@ namespace SyveTra.GigabitSystem.UI
                 // The stored high time is turned back into a percentage and clamped to 25 to 75
                 // for display; duty 4 at rate 8 shows 50. A stored duty outside that range
                 // therefore shows a value different from the one held.
-                int nGClkHigh = (int)(((float)tempValue / (float)_scanBdProperty.GCLKRate) * 100);
+                int nGClkHigh = (int)((tempValue / (float)_scanBdProperty.GCLKRate) * 100);
                 if (nGClkHigh < 25)
                 {
                     nGClkHigh = 25;
