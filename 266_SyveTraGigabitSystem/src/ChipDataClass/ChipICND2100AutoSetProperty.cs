@@ -477,7 +477,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // SerialRGBCode is always set from the fixed value 6 and is not taken from the wizard.
             scanBdProp.StandardLedModuleProp.SerialDotsNumPerColor = SerialDotsNumPerColor;
             //移位通道(RGB通道信号输入  此处备注:单色 6的话默认就是蓝灯 红外除外  增加括号功能)
-            CustomTransform.ByteToRGBCode((byte)6, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
+            CustomTransform.ByteToRGBCode(6, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
 
             // This must come after ShiftUnitNum is set. Outside cnts821x6 the logical count copies
             // that value (2048, or 320 for static).
@@ -815,7 +815,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // ExtraLevel is computed here but not used later in this method.
             OEFileCreator.DivideSubFieldNumPerRef(scanBdProp.LowGrayQuery,
                                                 scanBdProp.GrayRealize,
-                                                    (int)scanBdProp.GrayDepth,
+                                                    scanBdProp.GrayDepth,
                                                     scanBdProp.GrayMode,
                                                     scanBdProp.SubFields,
                                                     out ExtraLevel);
@@ -828,7 +828,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             OEFileCreator.SaveAsOETableFile(ConstValue.TEMP_OE_FILE,
                                             scanBdProp.GrayRealize,
                                             scanBdProp.LowGrayQuery,
-                                            (int)scanBdProp.GrayDepth,
+                                            scanBdProp.GrayDepth,
                                             scanBdProp.GrayMode,
                                             scanBdProp.SubFields);
 

@@ -204,7 +204,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 return false;
             }
-            int chipType = (int)data[0];
+            int chipType = data[0];
             // Rejects chip-type bytes not in the enum before parsing, so Enum.Parse cannot throw
             // here.
             if (!System.Enum.IsDefined(typeof(ChipType), chipType))
@@ -230,14 +230,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // Words are mapped to colours one slot apart from how ToBytes writes them, and the
             // fourth word goes to blue while the green word goes nowhere.
-            RedChipICND2100Extend.TurningPointVoltage = (int)(regValue & 7);
-            RedChipICND2100Extend.IsEliminateShadow = GetFromEliminateShadow((int)((ushort)(regValue >> 3) & 1));
+            RedChipICND2100Extend.TurningPointVoltage = regValue & 7;
+            RedChipICND2100Extend.IsEliminateShadow = GetFromEliminateShadow((ushort)(regValue >> 3) & 1);
 
-            GreenChipICND2100Extend.TurningPointVoltage = (int)(redRegValue & 7);
-            GreenChipICND2100Extend.IsEliminateShadow = GetFromEliminateShadow((int)((ushort)(redRegValue >> 3) & 1));
+            GreenChipICND2100Extend.TurningPointVoltage = redRegValue & 7;
+            GreenChipICND2100Extend.IsEliminateShadow = GetFromEliminateShadow((ushort)(redRegValue >> 3) & 1);
 
-            BlueChipICND2100Extend.TurningPointVoltage = (int)(greenRegValue & 7);
-            BlueChipICND2100Extend.IsEliminateShadow = GetFromEliminateShadow((int)((ushort)(greenRegValue >> 3) & 1));
+            BlueChipICND2100Extend.TurningPointVoltage = greenRegValue & 7;
+            BlueChipICND2100Extend.IsEliminateShadow = GetFromEliminateShadow((ushort)(greenRegValue >> 3) & 1);
 
 
             return true;

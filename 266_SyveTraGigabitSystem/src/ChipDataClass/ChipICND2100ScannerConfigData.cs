@@ -47,7 +47,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 bool isCompensate1;
                 bool isCompensate2;
                 // Overwritten on the next line, so this initial value never takes effect.
-                byte grayValue = (byte)0x1C;
+                byte grayValue = 0x1C;
                 grayValue = CustomTransform.RealGammaToLogicalGamma(scanBoardProp.GammaValue, out isFreeGray, out isCompensate1, out isCompensate2);
                 if ((isFreeGray && scanBoardProp.RedGammaTable != null) || isInCalibration)
                 {
@@ -58,7 +58,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 else
                 {
                     // Logical gamma is in tenths, so 22 becomes 2.2.
-                    gammaData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, (double)((float)grayValue / 10), (int)scanBoardProp.GrayDepth, 1, isCompensate1,
+                    gammaData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, (double)((float)grayValue / 10), scanBoardProp.GrayDepth, 1, isCompensate1,
                         isCompensate2, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
 
                     // RedGammaTable must already exist and hold at least as many entries as the
@@ -96,7 +96,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override byte GetSmartMode(bool isSmartMode, ScreenDriveType screenType)
         {
             // Smart mode sends 0x02 and normal mode 0x00, whatever the drive type.
-            byte smartMode = (byte)0x02;
+            byte smartMode = 0x02;
             if (!isSmartMode)
             {
                 smartMode = 0x00;

@@ -516,7 +516,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.扩展属性
             // register value. Example: stored 0x1235, flag on, voltage 2 gives 0x1230 | 0x08 |
             // 0x02 = 0x123A. TurningPointVoltage is ORed in without masking, so a value above 7
             // would also set bit 3 or higher bits.
-            regValue = (UInt16)((regValue & (UInt16)0xFFF0) | eliminateShadow << 3 | extend.TurningPointVoltage);//bit 3为消影配置，VOLTAGE为拐点电压配置
+            regValue = (UInt16)((regValue & 0xFFF0) | eliminateShadow << 3 | extend.TurningPointVoltage);//bit 3为消影配置，VOLTAGE为拐点电压配置
             return regValue;
         }
         private int GetIsEliminateShadow(bool isEliminateShadow)
