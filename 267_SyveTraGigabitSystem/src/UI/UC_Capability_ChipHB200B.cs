@@ -239,10 +239,10 @@ namespace SyveTra.GigabitSystem.UI
             this.numUD_T0L.Minimum = (_myclkUnitCycle / 2) + 1;
             this. numUD_T1H.Maximum = _myclkUnitCycle - 1;
             this.numUD_T1H.Minimum = (_myclkUnitCycle / 2) + 1;
-            int t1h = (int)(_scanBdProperty.ChipPropey as ChipHB200BRGBVExtendProperty).HB200B_T1H;
+            int t1h = (_scanBdProperty.ChipPropey as ChipHB200BRGBVExtendProperty).HB200B_T1H;
             // The zero code is edited by its low part, so its stored high part is the cycle minus
             // T0L. For example, a cycle of 125 with T0H 40 shows T0L 85.
-            int t0l = _myclkUnitCycle - (int)(_scanBdProperty.ChipPropey as ChipHB200BRGBVExtendProperty).HB200B_T0H;
+            int t0l = _myclkUnitCycle - (_scanBdProperty.ChipPropey as ChipHB200BRGBVExtendProperty).HB200B_T0H;
             // Stored values are clamped into the new range before UpdateSignalValue assigns them.
             // NumericUpDown.Value throws when given a value outside Minimum..Maximum.
             if (t1h > numUD_T1H.Maximum)
@@ -338,7 +338,7 @@ namespace SyveTra.GigabitSystem.UI
                         a = _scanBdProperty.DclkUnitCycle;
 
                     }
-                    this.numericUpDown_myShiftClock.Value = (decimal)(125000 / a);
+                    this.numericUpDown_myShiftClock.Value = 125000 / a;
                 }
             }
 

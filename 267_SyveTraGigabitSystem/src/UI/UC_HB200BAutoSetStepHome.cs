@@ -273,10 +273,10 @@ namespace SyveTra.GigabitSystem.UI
 			this.DoubleBuffered = true;
 			this.Margin = new System.Windows.Forms.Padding(0);
 			moduleAutoSetParam1.ChipInfo = null;
-			moduleAutoSetParam1.DriverNumPerColor = ((byte)(1));
+			moduleAutoSetParam1.DriverNumPerColor = 1;
 			moduleAutoSetParam1.IsNornalModule = true;
-			moduleAutoSetParam1.LogicalPixColsInMod = ((byte)(0));
-			moduleAutoSetParam1.LogicalPixRowsInMod = ((byte)(0));
+			moduleAutoSetParam1.LogicalPixColsInMod = 0;
+			moduleAutoSetParam1.LogicalPixRowsInMod = 0;
 			moduleAutoSetParam1.NeedDiscernItem = needIntelligentDiscern1;
 			moduleAutoSetParam1.SmartSetRunType = default(SyveTra.GigabitSystem.Common.SmartSetRunMode);
 			moduleAutoSetParam1.TempParaData = tempParameterData1;
