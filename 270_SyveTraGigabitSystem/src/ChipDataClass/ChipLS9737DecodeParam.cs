@@ -359,14 +359,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             var registorDatas = GetDecodeChipSpecialGroupBytes();
             var paramCmd = new ScanParamRegisterSendCmd()
             {
-                Address = new RegisterAddress() { HightAddress = (ushort)0x1B00, LowAddress = (ushort)0x200 },
+                Address = new RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x200 },
                 DelayTimeMilllSecond = 0,
                 ScanParamDataBytes = registorDatas
             };
             resultList.Add(paramCmd);
             paramCmd = new ScanParamRegisterSendCmd
             {
-                Address = new RegisterAddress() { HightAddress = (ushort)0x200, LowAddress = (ushort)398 },
+                Address = new RegisterAddress() { HightAddress = 0x200, LowAddress = 398 },
                 DelayTimeMilllSecond = 0,
                 ScanParamDataBytes = new[] { FirstLineEliminationCompsention }
             };
@@ -393,7 +393,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public UInt32 SpecialRegisterAddr
         {
-            get { return (UInt32)(0x1B000200); }
+            get { return 0x1B000200; }
         }
 
         /// <summary>

@@ -111,7 +111,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     comboBox_EliminationVoltage.SelectedIndex = value;
                 }
-                for (int i = 0; i < (int)comboBox_EliminationVoltage.Items.Count; i++)
+                for (int i = 0; i < comboBox_EliminationVoltage.Items.Count; i++)
                 {
                     Object _obj = comboBox_EliminationVoltage.Items[i];
                     if (_eliminationVoltageMapTableList[i].Value == value)
@@ -138,11 +138,11 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 // The value is clamped to the control's range, which is 0..128 in the designer, so
                 // out-of-range bytes never reach NumericUpDown.Value.
-                if ((byte)value > this.numericUpDown_FirstLineEliminationCompsention.Maximum)
+                if (value > this.numericUpDown_FirstLineEliminationCompsention.Maximum)
                 {
                     this.numericUpDown_FirstLineEliminationCompsention.Value = this.numericUpDown_FirstLineEliminationCompsention.Maximum;
                 }
-                else if ((byte)value < this.numericUpDown_FirstLineEliminationCompsention.Minimum)
+                else if (value < this.numericUpDown_FirstLineEliminationCompsention.Minimum)
                 {
                     this.numericUpDown_FirstLineEliminationCompsention.Value = this.numericUpDown_FirstLineEliminationCompsention.Minimum;
                 }
@@ -587,7 +587,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                CompletePackageRequestEventHandler _simpleCompleteRequestSendCommandEventHandler = (CompletePackageRequestEventHandler)(CompleteRequestSendExtendData);
+                CompletePackageRequestEventHandler _simpleCompleteRequestSendCommandEventHandler = CompleteRequestSendExtendData;
                 this.Invoke(_simpleCompleteRequestSendCommandEventHandler, sender, e);
             }
         }
