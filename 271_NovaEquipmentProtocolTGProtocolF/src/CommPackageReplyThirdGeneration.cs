@@ -151,10 +151,10 @@ namespace Nova.Equipment.Protocol.TGProtocolFramework
 
             // The op code sits at offset 10, between the scan board address and the reserved byte,
             // so it is read first to decide whether parsing goes on.
-            byte byteCode = (byte)(rawDatagramBuf[offset + 10]);
+            byte byteCode = rawDatagramBuf[offset + 10];
             // Parsing the decimal text of the byte always gives an enum value, even for an
             // undefined code, so IsDefined is the real check.
-            object objCode = System.Enum.Parse(typeof(OpCodeTypes), ((byte)byteCode).ToString());
+            object objCode = System.Enum.Parse(typeof(OpCodeTypes), byteCode.ToString());
             if (Enum.IsDefined(typeof(OpCodeTypes), objCode))
             {
                 _code = (OpCodeTypes)objCode;
@@ -262,7 +262,7 @@ namespace Nova.Equipment.Protocol.TGProtocolFramework
                     rev = rev + *(pArry + i);
                 }
             }
-            revise = (int)rev;
+            revise = rev;
         }
         #endregion
 

@@ -142,8 +142,8 @@ namespace Nova.Equipment.Protocol.TGProtocolFramework
         {
             if (_result == CommResults.UnpackageError)
                 return;
-            byte byteCode = (byte)(rawDatagramBuf[offset + 10]);
-            object objCode = System.Enum.Parse(typeof(OpCodeTypes), ((byte)byteCode).ToString());
+            byte byteCode = rawDatagramBuf[offset + 10];
+            object objCode = System.Enum.Parse(typeof(OpCodeTypes), byteCode.ToString());
             if (Enum.IsDefined(typeof(OpCodeTypes), objCode))
             {
                 _opCode = (OpCodeTypes)objCode;
