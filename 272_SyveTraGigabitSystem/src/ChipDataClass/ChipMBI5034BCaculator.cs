@@ -15,7 +15,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public byte GetGrayScaleByGclkNumPerRef(ScanBoardProperty scanPop, int gclkNumPerRef)
         {
-            return (byte)scanPop.GrayDepth;
+            return scanPop.GrayDepth;
         }
 
         /// <summary>

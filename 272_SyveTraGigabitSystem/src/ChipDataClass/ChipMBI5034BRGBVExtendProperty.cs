@@ -66,7 +66,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             set
             {
                 VRedProperty.FirstRegValue = UShortOperation.SetBitsValue(VRedProperty.FirstRegValue
-                                             , 7, 4, (ushort)value);
+                                             , 7, 4, value);
             }
         }
         #endregion
@@ -279,7 +279,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (int)this.RedProperty.CurrentGain;
+                return RedProperty.CurrentGain;
             }
             set
             {
@@ -294,7 +294,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (int)this.GreenProperty.CurrentGain;
+                return GreenProperty.CurrentGain;
             }
             set
             {
@@ -307,7 +307,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (int)this.BlueProperty.CurrentGain;
+                return BlueProperty.CurrentGain;
             }
             set
             {
@@ -320,7 +320,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (int)this.VRedProperty.CurrentGain;
+                return VRedProperty.CurrentGain;
             }
             set
             {

@@ -264,7 +264,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (OEDiscriptionItemList != null &&
                     OEFileCreator.GetSpecifyDiscriptionItem(OEDiscriptionItemList, findOEDIParams, out oeDiscriptionItem))
                 {
-                    subFieldNumPerRef = (int)oeDiscriptionItem.TotalSubFieldsNum;
+                    subFieldNumPerRef = oeDiscriptionItem.TotalSubFieldsNum;
                 }
             }
             return subFieldNumPerRef;
@@ -379,7 +379,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     pow--;
                 }
-                valid = (int)(valid / 2);
+                valid = valid / 2;
             }
 
             return pow;

@@ -557,7 +557,7 @@ namespace SyveTra.GigabitSystem.UI
                 // from _clkAndPhase and marked invalid.
                 if (!bmatchValue)
                 {
-                    float fScanframeClock = (float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                    float fScanframeClock = _clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
                     this.comboBox_ShiftClock.Text = fScanframeClock.ToString("f1");
                     SetParametesValid(SBCapNameType.ShiftClock, this.comboBox_ShiftClock, false);
                 }
@@ -1317,7 +1317,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.label_18BitModel.AutoSize = true;
             this.label_18BitModel.BackColor = System.Drawing.Color.LimeGreen;
-            this.label_18BitModel.Font = new System.Drawing.Font("宋体", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_18BitModel.Font = new System.Drawing.Font("宋体", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label_18BitModel.Location = new System.Drawing.Point(216, 47);
             this.label_18BitModel.Name = "label_18BitModel";
             this.label_18BitModel.Size = new System.Drawing.Size(39, 15);
@@ -1683,7 +1683,7 @@ namespace SyveTra.GigabitSystem.UI
                 // property before anything reads it.
                 if (value.ChipPropey == null)
                 {
-                    _scanBdProperty.ChipPropey = (ChipBaseExtendPropey)new ChipMBI5034BRGBVExtendProperty();
+                    _scanBdProperty.ChipPropey = new ChipMBI5034BRGBVExtendProperty();
                 }
 
                 // The decode panel gets the property before UpdateParameters, which calls its
