@@ -104,8 +104,8 @@ namespace SyveTra.GigabitSystem.VersionInformation
         private string _strCurrentComPort;   //更新固件串口，发送数据设置的串口
 
         //发送卡的版本命令
-        private uint sendType = (uint)(0x1f);
-        private uint sendAddress = (uint)(0x18201000);
+        private uint sendType = 0x1f;
+        private uint sendAddress = 0x18201000;
 
         private byte _byteSendModule = 0;
         private byte _bytePortModule = 0;
@@ -322,7 +322,7 @@ namespace SyveTra.GigabitSystem.VersionInformation
             // failed reply is the normal way a walk over scanners ends.
             SenderInfo senderInfo = e.Request.UserToken as SenderInfo;
             //查询失败
-            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.OK || e.Request.AckCode != (int)AckCodes.OK)
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.OK || e.Request.AckCode != AckCodes.OK)
             {
                 SystemLogCtrl.Error(string.Format("#kiro >> HWVersionInfoRead >> CompleteGetSenderContent() >>回包有问题,e.Request.PackResult:{0},e.Request.CommResult:{1},e.Request.AckCode:{2},e.Request.Tag: {3}",
                                                    e.Request.PackResult.ToString(), e.Request.CommResult.ToString(), e.Request.AckCode.ToString(), e.Request.Tag));
@@ -661,15 +661,15 @@ namespace SyveTra.GigabitSystem.VersionInformation
                             _bytePortMcu = testPort;
                             _byteSendModule = testIndex;
                             _bytePortModule = testPort;
-                            this.SendReadScander_FPGAProgramInfo(this._strCurrentComPort, _byteSendFPGA, _bytePortFPGA, (ushort)0);
+                            this.SendReadScander_FPGAProgramInfo(this._strCurrentComPort, _byteSendFPGA, _bytePortFPGA, 0);
                             if (_isReadModuleMCUFile)
                             {
                                 // Here the port and the sender arguments come from the other
                                 // chain's cursors. Both chains were just set to the same found
                                 // port, so the values are the same.
-                                this.ReadModuleMcuInfo(this._strCurrentComPort, _byteSendModule, _bytePortMcu, (ushort)0);
+                                this.ReadModuleMcuInfo(this._strCurrentComPort, _byteSendModule, _bytePortMcu, 0);
                             }
-                            this.SendReadScander_McuProgramInfo(this._strCurrentComPort, _byteSendMcu, _bytePortModule,(ushort)0);
+                            this.SendReadScander_McuProgramInfo(this._strCurrentComPort, _byteSendMcu, _bytePortModule, 0);
                         }
                         else
                         {
@@ -1171,12 +1171,12 @@ namespace SyveTra.GigabitSystem.VersionInformation
                 {
                     if (_nSCardType == NSCardType.MCTRL300)
                     {
-                        this.SendReadScander_FPGAProgramInfo(this._strCurrentComPort, _byteSendFPGA, _bytePortFPGA, (ushort)0);
+                        this.SendReadScander_FPGAProgramInfo(this._strCurrentComPort, _byteSendFPGA, _bytePortFPGA, 0);
                         if (_isReadModuleMCUFile)
                         {
-                            this.ReadModuleMcuInfo(this._strCurrentComPort, _byteSendModule, _bytePortModule, (ushort)0);
+                            this.ReadModuleMcuInfo(this._strCurrentComPort, _byteSendModule, _bytePortModule, 0);
                         }
-                        this.SendReadScander_McuProgramInfo(this._strCurrentComPort, _byteSendMcu, _bytePortMcu, (ushort)0);
+                        this.SendReadScander_McuProgramInfo(this._strCurrentComPort, _byteSendMcu, _bytePortMcu, 0);
                     }
                     else 
                     {
@@ -1194,12 +1194,12 @@ namespace SyveTra.GigabitSystem.VersionInformation
                                 _bytePortMcu = testPort;
                                 _byteSendModule = testIndex;
                                 _bytePortModule = testPort;
-                                this.SendReadScander_FPGAProgramInfo(this._strCurrentComPort, _byteSendFPGA, _bytePortFPGA, (ushort)0);
+                                this.SendReadScander_FPGAProgramInfo(this._strCurrentComPort, _byteSendFPGA, _bytePortFPGA, 0);
                                 if (_isReadModuleMCUFile)
                                 {
-                                    this.ReadModuleMcuInfo(this._strCurrentComPort, _byteSendModule, _bytePortModule, (ushort)0);
+                                    this.ReadModuleMcuInfo(this._strCurrentComPort, _byteSendModule, _bytePortModule, 0);
                                 }
-                                this.SendReadScander_McuProgramInfo(this._strCurrentComPort, _byteSendMcu, _bytePortMcu, (ushort)0);
+                                this.SendReadScander_McuProgramInfo(this._strCurrentComPort, _byteSendMcu, _bytePortMcu, 0);
                             }
                             else
                             {
