@@ -99,7 +99,7 @@ namespace Nova.Correct.Application
                 // Divides by NeedRow + NeedCol. For example, NeedRow 4, NeedCol 6 and 3 dead LEDs
                 // on the edges give 3 / 10 = 0.3. When both are 0 the result is NaN, or infinity
                 // if a dead LED is counted.
-                _deadLedRatioLocate = (double)(iLocateCorrect) / (double)(NeedRow + NeedCol);
+                _deadLedRatioLocate = iLocateCorrect / (double)(NeedRow + NeedCol);
                 return _deadLedRatioLocate;
             }
             set { _deadLedRatioLocate = value; }
