@@ -111,7 +111,7 @@ namespace SyveTra.GigabitSystem.UI
                         // Moves the board rectangle into combined-screen coordinates: subtract the
                         // display's own origin, then add the screen's offset. Example: info.X 256,
                         // screenPosition.X 256 and ScreenX 128 put the board at X 128.
-                        Rectangle r = new Rectangle(info.X - screenPosition.X + screen.ScreenX, info.Y - screenPosition.Y + screen.ScreenY, (int)info.Width, (int)info.Height);
+                        Rectangle r = new Rectangle(info.X - screenPosition.X + screen.ScreenX, info.Y - screenPosition.Y + screen.ScreenY, info.Width, info.Height);
                         if (r.IntersectsWith(rect))//如果交叉
                             return true;
                         return false;
@@ -123,7 +123,7 @@ namespace SyveTra.GigabitSystem.UI
                         for (int i = 0; i < infoList.Count; i++)
                         {
                             System.Drawing.Point sbPosition = new System.Drawing.Point(infoList[i].X - screenPosition.X + screen.ScreenX, infoList[i].Y - screenPosition.Y + screen.ScreenY);
-                            Rectangle r2 = new Rectangle(sbPosition.X, sbPosition.Y, (int)infoList[i].Width, (int)infoList[i].Height);
+                            Rectangle r2 = new Rectangle(sbPosition.X, sbPosition.Y, infoList[i].Width, infoList[i].Height);
                             // Rectangle is a struct and Intersect changes r2 in place. FindAll
                             // kept only boards that overlap, so the result is never empty.
                             r2.Intersect(rect);//计算出物理屏上交互的区域
@@ -159,7 +159,7 @@ namespace SyveTra.GigabitSystem.UI
                             // Position relative to this cabinet screen. The ScreenX/ScreenY offset
                             // is added only for the overlap test on the next line.
                             System.Drawing.Point sbPosition = new System.Drawing.Point(sbInfo.X - screenPosition.X, sbInfo.Y - screenPosition.Y);
-                            Rectangle r = new Rectangle(sbPosition.X + screen.ScreenX, sbPosition.Y + screen.ScreenY, (int)sbInfo.Width, (int)sbInfo.Height);
+                            Rectangle r = new Rectangle(sbPosition.X + screen.ScreenX, sbPosition.Y + screen.ScreenY, sbInfo.Width, sbInfo.Height);
                             if (r.IntersectsWith(rect))
                             {
                                 r.Intersect(rect);
@@ -182,7 +182,7 @@ namespace SyveTra.GigabitSystem.UI
                             if (sbInfo.SenderIndex == 0xFF)
                                 continue;
                             System.Drawing.Point sbPosition = new System.Drawing.Point(sbInfo.X - screenPosition.X, sbInfo.Y - screenPosition.Y);
-                            Rectangle r = new Rectangle(sbPosition.X + screen.ScreenX, sbPosition.Y + screen.ScreenY, (int)sbInfo.Width, (int)sbInfo.Height);
+                            Rectangle r = new Rectangle(sbPosition.X + screen.ScreenX, sbPosition.Y + screen.ScreenY, sbInfo.Width, sbInfo.Height);
                             if (r.IntersectsWith(rect))
                             {
                                 r.Intersect(rect);
@@ -254,7 +254,7 @@ namespace SyveTra.GigabitSystem.UI
                 //过滤选中的箱体，从ScanBoardRegionInfoList中获取所有覆盖选择区域的扫描板
                 List<ScanBoardRegionInfo> infoList = pd_compLedDisplayInfo.ScanBoardRegionInfoList.FindAll((ScanBoardRegionInfo info) =>
                 {
-                    Rectangle r = new Rectangle(info.X - screenPosition.X, info.Y - screenPosition.Y, (int)info.Width, (int)info.Height);
+                    Rectangle r = new Rectangle(info.X - screenPosition.X, info.Y - screenPosition.Y, info.Width, info.Height);
                     return r.IntersectsWith(rect);//如果交叉
                 });
 
@@ -264,7 +264,7 @@ namespace SyveTra.GigabitSystem.UI
                     for (int i = 0; i < infoList.Count; i++)
                     {
                         System.Drawing.Point sbPosition = new System.Drawing.Point(infoList[i].X - screenPosition.X, infoList[i].Y - screenPosition.Y);
-                        Rectangle r2 = new Rectangle(sbPosition.X, sbPosition.Y, (int)infoList[i].Width, (int)infoList[i].Height);
+                        Rectangle r2 = new Rectangle(sbPosition.X, sbPosition.Y, infoList[i].Width, infoList[i].Height);
                         r2.Intersect(rect);//计算出物理屏上交互的区域
                         List<Rectangle> areaList = new List<Rectangle>();
                         areaList.Add(new Rectangle(r2.X - sbPosition.X, r2.Y - sbPosition.Y, r2.Width, r2.Height));
@@ -284,7 +284,7 @@ namespace SyveTra.GigabitSystem.UI
                         if (sbInfo.SenderIndex == 0xFF)
                             continue;
                         System.Drawing.Point sbPosition = new System.Drawing.Point(sbInfo.X - screenPosition.X, sbInfo.Y - screenPosition.Y);
-                        Rectangle r = new Rectangle(sbPosition.X, sbPosition.Y, (int)sbInfo.Width, (int)sbInfo.Height);
+                        Rectangle r = new Rectangle(sbPosition.X, sbPosition.Y, sbInfo.Width, sbInfo.Height);
                         if (r.IntersectsWith(rect))
                         {
                             r.Intersect(rect);
@@ -307,7 +307,7 @@ namespace SyveTra.GigabitSystem.UI
                         if (sbInfo.SenderIndex == 0xFF)
                             continue;
                         System.Drawing.Point sbPosition = new System.Drawing.Point(sbInfo.X - screenPosition.X, sbInfo.Y - screenPosition.Y);
-                        Rectangle r = new Rectangle(sbPosition.X, sbPosition.Y, (int)sbInfo.Width, (int)sbInfo.Height);
+                        Rectangle r = new Rectangle(sbPosition.X, sbPosition.Y, sbInfo.Width, sbInfo.Height);
                         if (r.IntersectsWith(rect))
                         {
                             r.Intersect(rect);
@@ -361,7 +361,7 @@ namespace SyveTra.GigabitSystem.UI
                    null,
                    (object sender, CompletePackageRequestEventArgs readResult) =>
                    {
-                       PackageRequestWriteData req_temp = (PackageRequestWriteData)readResult.Request as PackageRequestWriteData;
+                       PackageRequestWriteData req_temp = (PackageRequestWriteData)readResult.Request;
 
                        bRes = IsCompleteOK(readResult.Request);
                        locker.Set();
@@ -415,7 +415,7 @@ namespace SyveTra.GigabitSystem.UI
                 null,
                (object sender, CompletePackageRequestEventArgs readResult) =>
                {
-                   PackageRequestWriteData req_temp = (PackageRequestWriteData)readResult.Request as PackageRequestWriteData;
+                   PackageRequestWriteData req_temp = (PackageRequestWriteData)readResult.Request;
 
                    bRes = IsCompleteOK(readResult.Request);
                    locker.Set();
@@ -465,7 +465,7 @@ namespace SyveTra.GigabitSystem.UI
                     strTag, false, data, data.Length, null,
                    (object sender, CompletePackageRequestEventArgs readResult) =>
                    {
-                       PackageRequestWriteData req_temp = (PackageRequestWriteData)readResult.Request as PackageRequestWriteData;
+                       PackageRequestWriteData req_temp = (PackageRequestWriteData)readResult.Request;
 
                        bRes = IsCompleteOK(readResult.Request);
                        locker.Set();
@@ -588,7 +588,7 @@ namespace SyveTra.GigabitSystem.UI
                     strTag, false, data, data.Length, null,
                    (object sender, CompletePackageRequestEventArgs readResult) =>
                    {
-                       PackageRequestWriteData req_temp = (PackageRequestWriteData)readResult.Request as PackageRequestWriteData;
+                       PackageRequestWriteData req_temp = (PackageRequestWriteData)readResult.Request;
 
                        bRes = IsCompleteOK(readResult.Request);
                        locker.Set();
@@ -632,7 +632,7 @@ namespace SyveTra.GigabitSystem.UI
                     strTag, replayDataLen, null,
                    (object sender, CompletePackageRequestEventArgs readResult) =>
                    {
-                       PackageRequestReadData req_temp = (PackageRequestReadData)readResult.Request as PackageRequestReadData;
+                       PackageRequestReadData req_temp = (PackageRequestReadData)readResult.Request;
                        // The result is whatever the reply holds. If the proxy refuses the send,
                        // null is returned.
                        data = req_temp.Data;
@@ -675,7 +675,7 @@ namespace SyveTra.GigabitSystem.UI
                     strTag, replayDataLen, null,
                    (object sender, CompletePackageRequestEventArgs readResult) =>
                    {
-                       PackageRequestReadData req_temp = (PackageRequestReadData)readResult.Request as PackageRequestReadData;
+                       PackageRequestReadData req_temp = (PackageRequestReadData)readResult.Request;
                        data = req_temp.Data;
 
                        locker.Set();
@@ -718,7 +718,7 @@ namespace SyveTra.GigabitSystem.UI
                     strTag, replayDataLen, null,
                    (object sender, CompletePackageRequestEventArgs readResult) =>
                    {
-                       PackageRequestReadData req_temp = (PackageRequestReadData)readResult.Request as PackageRequestReadData;
+                       PackageRequestReadData req_temp = (PackageRequestReadData)readResult.Request;
                        data = req_temp.Data;
 
                        locker.Set();

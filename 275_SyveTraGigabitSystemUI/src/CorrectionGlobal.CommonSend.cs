@@ -188,10 +188,10 @@ namespace SyveTra.GigabitSystem.UI
                 SyveTra.GigabitSystem.Common.ILEDDisplayInfo ledDisplayInfo = physicalDisplayInfo.LedInfoDic[commPort][0];
                 // The selected area is the first combined screen's rectangle, with each coordinate
                 // cut to an int. Only scanboards inside that rectangle are selected.
-                var list = ledDisplayInfo.GetAreaScanBdList(new Rectangle((int)physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList[0].ScreenX,
-                    (int)physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList[0].ScreenY,
-                    (int)physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList[0].ScreenWidth,
-                    (int)physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList[0].ScreenHeight));
+                var list = ledDisplayInfo.GetAreaScanBdList(new Rectangle(physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList[0].ScreenX,
+                    physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList[0].ScreenY,
+                    physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList[0].ScreenWidth,
+                    physicalDisplayInfo.ScreenCombineInfo.LedScreenInfoList[0].ScreenHeight));
                 selectAreaList = new List<ScanBoardSelectedAreaInfo>();
                 for (int i = 0; i < list.Count; i++)
                 {
@@ -301,9 +301,9 @@ namespace SyveTra.GigabitSystem.UI
                 Promise<CheckResult> promise = paccessor.ExcuteCheck(serverProxy, new SyveTra.GigabitSystem.PollingScannerRegister.PollingScannerRegisterAccessor.PackInfo
                 {
                     Com = rCom,
-                    Sender = (byte)rSender,
-                    Port = (byte)rPort,
-                    Scanner = (ushort)rScanner
+                    Sender = rSender,
+                    Port = rPort,
+                    Scanner = rScanner
                     ,
                 }, 500, 600);
 
@@ -453,9 +453,9 @@ namespace SyveTra.GigabitSystem.UI
                     Promise<CheckResult> promise = paccessor.ExcuteCheck(serverProxy, new SyveTra.GigabitSystem.PollingScannerRegister.PollingScannerRegisterAccessor.PackInfo
                     {
                         Com = rCom,
-                        Sender = (byte)rSender,
-                        Port = (byte)rPort,
-                        Scanner = (ushort)rScanner,
+                        Sender = rSender,
+                        Port = rPort,
+                        Scanner = rScanner,
                     }, 500, 600);
 
                     if (promise != null)

@@ -120,7 +120,7 @@ namespace SyveTra.GigabitSystem.UI
             ushort cmdCode = 0x51;
 
             PackageRequestWriteData request = new PackageRequestWriteData(commPort, SystemAddress.TERMINAL_DEVICE_ADDRESS,
-                senderIndex, 1, portIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, funcCode, cmdCode, (byte)0,
+                senderIndex, 1, portIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, funcCode, cmdCode, 0,
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetCorrectionStateByteToHW", false, data, data.Length, null,
                  new CompletePackageRequestEventHandler((sender, readResult) =>
                  {
@@ -418,7 +418,7 @@ namespace SyveTra.GigabitSystem.UI
             // The 0x100/0xB5 register pair is the target. The full data array is sent as given,
             // and a null data throws here through data.Length.
             PackageRequestWriteData request = new PackageRequestWriteData(portName, SystemAddress.TERMINAL_DEVICE_ADDRESS, Sender,
-                (byte)1, portAddr, scanBoardAddr, register, addr, (byte)0, timeout, tag, bBroadcast, data, data.Length, beginRequestEvent, recvReplyEvent);
+                1, portAddr, scanBoardAddr, register, addr, 0, timeout, tag, bBroadcast, data, data.Length, beginRequestEvent, recvReplyEvent);
             return request;
         }
 
@@ -437,7 +437,7 @@ namespace SyveTra.GigabitSystem.UI
             // Sender-level write with port and scanner both zero, carrying a single info byte to
             // register 0x283, address 0x05.
             PackageRequestWriteData request = new PackageRequestWriteData(portName, SystemAddress.TERMINAL_DEVICE_ADDRESS, addr,
-                 0, 0x0, 0x0, register, dataAddr, (byte)0, timeout, tag, bBroadcast, message, message.Length, beginRequestEvent, recvReplyEvent);
+                 0, 0x0, 0x0, register, dataAddr, 0, timeout, tag, bBroadcast, message, message.Length, beginRequestEvent, recvReplyEvent);
             return request;
         }
 

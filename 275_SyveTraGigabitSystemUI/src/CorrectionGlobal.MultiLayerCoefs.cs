@@ -91,7 +91,7 @@ namespace SyveTra.GigabitSystem.UI
                         result = new MultiLayerCorrectionFileOperate.CoefFileOperate()
                         .ReadMultiLayerGrayInfoAndCoefsFromFile(dirPath, screenStartX + selArea.SelectedSbPosInScreen.X + selArea.SelectedRectInSB[0].X - screenOffset.X,
                                screenStartY + selArea.SelectedSbPosInScreen.Y + selArea.SelectedRectInSB[0].Y - screenOffset.Y,
-                               selArea.SelectedRectInSB[0].Width, (long)selArea.SelectedRectInSB[0].Height,
+                               selArea.SelectedRectInSB[0].Width, selArea.SelectedRectInSB[0].Height,
                                out grayScaleList, out grayIntervalList, out mutiCoef, out bright);
                     }
                     // result is set only for the first area, so it alone decides the return value.
@@ -375,7 +375,7 @@ namespace SyveTra.GigabitSystem.UI
                 result = new MultiLayerCorrectionFileOperate.CoefFileOperate()
                     .ReadMultiLayerGrayInfoAndCoefsFromFile(dirPath, screenStartX + selArea.SelectedSbPosInScreen.X + selArea.SelectedRectInSB[0].X - screenOffset.X,
                         screenStartY + selArea.SelectedSbPosInScreen.Y + selArea.SelectedRectInSB[0].Y - screenOffset.Y,
-                        selArea.SelectedRectInSB[0].Width, (long)selArea.SelectedRectInSB[0].Height,
+                        selArea.SelectedRectInSB[0].Width, selArea.SelectedRectInSB[0].Height,
                         out grayScaleList, out grayIntervalList, out mutiCoef, out bright);
                 if (result != 0)
                 {
@@ -449,7 +449,7 @@ namespace SyveTra.GigabitSystem.UI
                 result = new MultiLayerCorrectionFileOperate.CoefFileOperate()
                     .ReadMultiLayerGrayInfoAndCoefsFromFile(dirPath, screenStartX + selArea.SelectedSbPosInScreen.X + selArea.SelectedRectInSB[0].X - screenOffset.X,
                         screenStartY + selArea.SelectedSbPosInScreen.Y + selArea.SelectedRectInSB[0].Y - screenOffset.Y,
-                        selArea.SelectedRectInSB[0].Width, (long)selArea.SelectedRectInSB[0].Height,
+                        selArea.SelectedRectInSB[0].Width, selArea.SelectedRectInSB[0].Height,
                         out grayScaleList, out grayIntervalList, out mutiCoef, out bright);
                 if (result != 0)
                 {

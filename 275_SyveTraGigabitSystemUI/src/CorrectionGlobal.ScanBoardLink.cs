@@ -565,9 +565,9 @@ namespace SyveTra.GigabitSystem.UI
             global::LCT.Utils.Models.ScanBoardPositionNew scanTmp = new global::LCT.Utils.Models.ScanBoardPositionNew()
             {
                 SelectedPortName = comPort,
-                SenderIndex = (int)scanTmpFirst.SenderIndex,
-                PortIndex = (int)scanTmpFirst.PortIndex,
-                ScanBdIndex = (int)scanTmpFirst.ConnectIndex
+                SenderIndex = scanTmpFirst.SenderIndex,
+                PortIndex = scanTmpFirst.PortIndex,
+                ScanBdIndex = scanTmpFirst.ConnectIndex
             };
             bool isSuccess = false;
             if (ScreenOperationMode == ScreenOperationMode.Single)

@@ -424,14 +424,14 @@ namespace SyveTra.GigabitSystem.UI
                 scannerIndex = packinfo.Scanner;
                 // A live card found by polling takes priority over the first card in the display's
                 // list.
-                return GetSannerFunctionList(serverProxy, selectedPortName, (byte)senderIndex, (byte)portIndex, (ushort)scannerIndex);
+                return GetSannerFunctionList(serverProxy, selectedPortName, senderIndex, portIndex, scannerIndex);
             }
             else
             {
                 ledDisplay.GetFirstScanBoardInList(out scanBdRegionInfo);
-                return GetSannerFunctionList(serverProxy, selectedPortName, (byte)scanBdRegionInfo.SenderIndex,
-                            (byte)scanBdRegionInfo.PortIndex,
-                            (ushort)scanBdRegionInfo.ConnectIndex);
+                return GetSannerFunctionList(serverProxy, selectedPortName, scanBdRegionInfo.SenderIndex,
+                            scanBdRegionInfo.PortIndex,
+                            scanBdRegionInfo.ConnectIndex);
             }
         }
 
@@ -468,7 +468,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Only bit positions 0 to 7 exist in a byte. A byte can never be below 0, so only the
             // upper limit has any effect.
-            if (functionIndex < (byte)0 || functionIndex > (byte)7)
+            if (functionIndex < 0 || functionIndex > 7)
             {
                 return false;
             }
@@ -493,9 +493,9 @@ namespace SyveTra.GigabitSystem.UI
             // than 18 bytes throws at the indexing below.
             byte[] functionList = CorrectionGlobal.CommonReceiveCommand(serverProxy,
                     commPort,
-                    (byte)senderIndex,
-                    (byte)portIndex,
-                    (ushort)scanBdIndex,
+                    senderIndex,
+                    portIndex,
+                    scanBdIndex,
                     33554976,
                     "GetSannerFunctionList",
                     19);
@@ -591,9 +591,9 @@ namespace SyveTra.GigabitSystem.UI
             int switchState = 0;
             byte[] functionList = CorrectionGlobal.CommonReceiveCommand(serverProxy,
                     commPort,
-                    (byte)senderIndex,
-                    (byte)portIndex,
-                    (ushort)scanBdIndex,
+                    senderIndex,
+                    portIndex,
+                    scanBdIndex,
                     (int)AddressMapping.BrightDarkLineFixStateAddr,
                     "GetSwitchState",
                     AddressMapping.BrightDarkLineFixStateOccupancy);

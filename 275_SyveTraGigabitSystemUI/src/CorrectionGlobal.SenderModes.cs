@@ -47,7 +47,7 @@ namespace SyveTra.GigabitSystem.UI
                 wRegAddrHigh, wRegAddrLow, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "GetGlobalBright",
                 readLen, null, (sender, readResult) =>
                 {
-                    readData = ((readResult as RecvedPackageRequestEventArgs).Request as PackageRequestReadData).Data;
+                    readData = (readResult.Request as PackageRequestReadData).Data;
                     locker.Set();
                 });
 
@@ -149,7 +149,7 @@ namespace SyveTra.GigabitSystem.UI
                 writeDataStruct.RegisterHighAddr, writeDataStruct.RegisterLowAddr, 0, writeDataStruct.TimeOut, writeDataStruct.Tag, false, writeDataStruct.Data
                 , writeDataStruct.Data.Length, null, (sender, e) =>
                 {
-                    rp.Resolve(IsCompleteOK((e as RecvedPackageRequestEventArgs).Request));
+                    rp.Resolve(IsCompleteOK(e.Request));
                 });
 
             // If the request cannot be queued the callback never runs, so the promise is resolved

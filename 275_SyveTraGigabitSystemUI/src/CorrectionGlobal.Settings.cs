@@ -66,7 +66,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 数据库类型
         /// </summary>
-        internal static AccessDatabaseType AccessDbType = (AccessDatabaseType)0;
+        internal static AccessDatabaseType AccessDbType = 0;
 
         /// <summary>
         /// 箱体ID

@@ -755,7 +755,7 @@ namespace SyveTra.GigabitSystem.UI
                                                                                                                             SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                                                                                                             "SetKillMode", false,
                                                                                                                             killMode, null, null);
-                        writeTask.Reserved2 = (byte)9;
+                        writeTask.Reserved2 = 9;
                         singleCoefUpload.ServerProxy.SendRequestWriteData(writeTask);
                     }
                 }

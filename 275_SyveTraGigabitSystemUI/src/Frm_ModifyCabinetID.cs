@@ -111,10 +111,10 @@ namespace SyveTra.GigabitSystem.UI
             _scanBoardRegionInfo.CabinetCorrectLocationSize.IsValid = true;
             // Maximum 65535 and the default Minimum of 0 keep each value inside ushort, so the
             // cast cannot overflow. Any fractional part is dropped.
-            _scanBoardRegionInfo.CabinetCorrectLocationSize.StartCol = (int)((ushort)numericUpDown_areaX.Value);
-            _scanBoardRegionInfo.CabinetCorrectLocationSize.StartRow = (int)((ushort)numericUpDown_areaY.Value);
-            _scanBoardRegionInfo.CabinetCorrectLocationSize.Width = (int)((ushort)numericUpDown_areaWidth.Value);
-            _scanBoardRegionInfo.CabinetCorrectLocationSize.Height = (int)((ushort)numericUpDown_areaHeight.Value);
+            _scanBoardRegionInfo.CabinetCorrectLocationSize.StartCol = (ushort)numericUpDown_areaX.Value;
+            _scanBoardRegionInfo.CabinetCorrectLocationSize.StartRow = (ushort)numericUpDown_areaY.Value;
+            _scanBoardRegionInfo.CabinetCorrectLocationSize.Width = (ushort)numericUpDown_areaWidth.Value;
+            _scanBoardRegionInfo.CabinetCorrectLocationSize.Height = (ushort)numericUpDown_areaHeight.Value;
             // Setting DialogResult closes the modal dialog. The OK button has no DialogResult of
             // its own, so this line is what ends it.
             this.DialogResult = DialogResult.OK;           

@@ -191,7 +191,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 ScanBoardRegionInfo scanInfo = displayInfo[iScanIndex];
 
-                Rectangle scanRect = new Rectangle(scanInfo.X - consLoc.X, scanInfo.Y - consLoc.Y, (int)scanInfo.Width, (int)scanInfo.Height);
+                Rectangle scanRect = new Rectangle(scanInfo.X - consLoc.X, scanInfo.Y - consLoc.Y, scanInfo.Width, scanInfo.Height);
 
                 for (int i = 0; i < coefficientInfo.Count; i++)
                 {
@@ -200,7 +200,7 @@ namespace SyveTra.GigabitSystem.UI
 
                     if (curSelectRect.Equals(scanRect))
                     {
-                        SelectedAreaCoefs sac = new SelectedAreaCoefs(scanInfo, new Rectangle(0, 0, (int)scanInfo.Width, (int)scanInfo.Height),
+                        SelectedAreaCoefs sac = new SelectedAreaCoefs(scanInfo, new Rectangle(0, 0, scanInfo.Width, scanInfo.Height),
                                         new Point(scanInfo.X - consLoc.X, scanInfo.Y - consLoc.Y), wci.Coefficient, wci.EnptyCoefsPoint);
 
                         selectedAreaCoefsList.Add(sac);
@@ -604,14 +604,14 @@ namespace SyveTra.GigabitSystem.UI
             ushort i_address_offset_L = (ushort)(subPartInfo.AddressOffset);
 
             PackageRequestWriteFile writeRequest = new PackageRequestWriteFile(_selectedPortName,
-                    (byte)0xFE,//写系数，无论实际连接的端口序列是什么，使用广播地址
+                    0xFE,//写系数，无论实际连接的端口序列是什么，使用广播地址
                     subPartInfo.ScanBdInfo.SenderIndex,
-                    (byte)1,
+                    1,
                     subPartInfo.ScanBdInfo.PortIndex,
                     subPartInfo.ScanBdInfo.ConnectIndex,
                     i_address_offset_H,
                     i_address_offset_L,
-                    (byte)0,
+                    0,
                     CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT * 6, //单块扫描板有可能较大
                     tag,
                     false,

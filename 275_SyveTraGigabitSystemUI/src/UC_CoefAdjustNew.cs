@@ -382,7 +382,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_saveCoefs
             // 
-            this.crystalButton_saveCoefs.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_saveCoefs.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_saveCoefs.AutoEllipsis = true;
             this.crystalButton_saveCoefs.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_saveCoefs.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -405,7 +405,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_uploadCoef
             // 
-            this.crystalButton_uploadCoef.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_uploadCoef.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_uploadCoef.AutoEllipsis = true;
             this.crystalButton_uploadCoef.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_uploadCoef.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -530,7 +530,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // uC_Adjust_RBGCoef
             // 
-            this.uC_Adjust_RBGCoef.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.uC_Adjust_RBGCoef.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
             this.uC_Adjust_RBGCoef.BackColor = System.Drawing.Color.AliceBlue;
             this.uC_Adjust_RBGCoef.Location = new System.Drawing.Point(20, 161);
             this.uC_Adjust_RBGCoef.Margin = new System.Windows.Forms.Padding(5);

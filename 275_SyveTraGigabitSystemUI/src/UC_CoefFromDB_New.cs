@@ -3035,8 +3035,8 @@ namespace SyveTra.GigabitSystem.UI
                 List<Point> emptyList = null;
                 long siwthX2 = selectArea.SelectedRectInSB[0].X + selectArea.SelectedSbPosInScreen.X - cabinetOff.X;
                 long switchY2 = selectArea.SelectedRectInSB[0].Y + selectArea.SelectedSbPosInScreen.Y - cabinetOff.Y;
-                long width = (int)selectArea.SelectedRectInSB[0].Width;
-                long height = (int)selectArea.SelectedRectInSB[0].Height;
+                long width = selectArea.SelectedRectInSB[0].Width;
+                long height = selectArea.SelectedRectInSB[0].Height;
                 if (CorrectionGlobal.IsV4DB)
                 {
                     emptyList = new List<Point>();
@@ -3197,8 +3197,8 @@ namespace SyveTra.GigabitSystem.UI
                 // low-gray read passes the shifted start for cabinet files as well.
                 long switchX2 = selectArea.SelectedRectInSB[0].X + selectArea.SelectedSbPosInScreen.X - cabinetOff.X;
                 long switchY2 = selectArea.SelectedRectInSB[0].Y + selectArea.SelectedSbPosInScreen.Y - cabinetOff.Y;
-                long width = (int)selectArea.SelectedRectInSB[0].Width;
-                long height = (int)selectArea.SelectedRectInSB[0].Height;
+                long width = selectArea.SelectedRectInSB[0].Width;
+                long height = selectArea.SelectedRectInSB[0].Height;
                 if (CorrectionGlobal.IsV4DB)
                 {
                     emptyList = new List<Point>();

@@ -411,7 +411,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // _selectedAreaCount is set only by GetSelectAreaInfoList, so progress stays in
                 // step only if SetSelectAreaInfoList gets that method's list or part of it.
-                float percentAdjust = (float)(_selectedAreaCount - _selectAreaInfoList.Count) / (float)_selectedAreaCount;
+                float percentAdjust = (_selectedAreaCount - _selectAreaInfoList.Count) / (float)_selectedAreaCount;
                 
                 // Maps one area's percent onto the whole run, where percentAdjust is the share of
                 // _selectedAreaCount no longer in the list. With 4 areas, adjust 0, area index 1

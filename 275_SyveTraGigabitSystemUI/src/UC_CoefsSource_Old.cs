@@ -440,7 +440,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             List<Rectangle> selectedRectInSB = new List<Rectangle>();
             // The selection covers the whole board, starting at its own top-left corner.
-            selectedRectInSB.Add(new Rectangle(0, 0, (int)scanBdInfo.Width, (int)scanBdInfo.Height));                        
+            selectedRectInSB.Add(new Rectangle(0, 0, scanBdInfo.Width, scanBdInfo.Height));                        
             // Converts the board's absolute position into one relative to the screen origin. For a
             // board at (300, 200) on a screen at (100, 50) this gives (200, 150). _ledDisplayInfo
             // must be set before this call.
@@ -820,7 +820,7 @@ namespace SyveTra.GigabitSystem.UI
         private void uC_NearSBCoefAv_sbAv_CompletedGetCoefsEvent(object sender, CompletedCoefsEventArgs e)
         {
             // Every result is forwarded unchanged, with this control as the sender.
-            if ((int)e.Result != 0)
+            if (e.Result != 0)
             {
                 OnCompletedGetCoefsEvent(this, e);
             }
@@ -833,7 +833,7 @@ namespace SyveTra.GigabitSystem.UI
         private void uC_NearModCoefAv_modAv_CompletedGetCoefsEvent(object sender, CompletedCoefsEventArgs e)
         {
             // Every result is forwarded unchanged, with this control as the sender.
-            if ((int)e.Result != 0)
+            if (e.Result != 0)
             {
                 OnCompletedGetCoefsEvent(this, e);
             }

@@ -240,7 +240,7 @@ namespace SyveTra.GigabitSystem.UI
                 _serverProxy.EquipmentTable.ContainsKey(_selectedPortName))
             {
                 return HardwareInfo.HardwareInfoList.IsAsynchronous(
-                    (int) _serverProxy.EquipmentTable[(_selectedPortName)].ModuleID);
+                     _serverProxy.EquipmentTable[(_selectedPortName)].ModuleID);
             }
 
             return false;

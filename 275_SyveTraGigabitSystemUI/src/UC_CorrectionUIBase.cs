@@ -260,7 +260,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             try
             {
-                RecvedPackageRequestEventArgs arg = e as RecvedPackageRequestEventArgs;
+                RecvedPackageRequestEventArgs arg = e;
                 PackageBase request = arg.Request;
                 if (request != null)
                 {

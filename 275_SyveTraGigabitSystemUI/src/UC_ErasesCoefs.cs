@@ -1158,9 +1158,9 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // uC_SelectOperatedArea_erasesCoefs
             // 
-            this.uC_SelectOperatedArea_erasesCoefs.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.uC_SelectOperatedArea_erasesCoefs.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
             this.uC_SelectOperatedArea_erasesCoefs.AutoScroll = true;
             this.uC_SelectOperatedArea_erasesCoefs.CaculateDelayExpectTime = 4000;
             this.uC_SelectOperatedArea_erasesCoefs.HeadText = "选择要擦除系数的接收卡";
@@ -1179,7 +1179,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_erasesCoefs
             // 
-            this.crystalButton_erasesCoefs.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_erasesCoefs.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_erasesCoefs.AutoEllipsis = true;
             this.crystalButton_erasesCoefs.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_erasesCoefs.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -1202,7 +1202,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_restart
             // 
-            this.crystalButton_restart.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_restart.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_restart.AutoEllipsis = true;
             this.crystalButton_restart.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_restart.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -1225,7 +1225,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_reloadCoefs
             // 
-            this.crystalButton_reloadCoefs.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_reloadCoefs.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_reloadCoefs.AutoEllipsis = true;
             this.crystalButton_reloadCoefs.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_reloadCoefs.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -1248,7 +1248,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_lowlumerasesCoefs
             // 
-            this.crystalButton_lowlumerasesCoefs.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_lowlumerasesCoefs.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_lowlumerasesCoefs.AutoEllipsis = true;
             this.crystalButton_lowlumerasesCoefs.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_lowlumerasesCoefs.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -1271,7 +1271,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_EraseBrightDarkLineFixCoefs
             // 
-            this.crystalButton_EraseBrightDarkLineFixCoefs.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_EraseBrightDarkLineFixCoefs.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_EraseBrightDarkLineFixCoefs.AutoEllipsis = true;
             this.crystalButton_EraseBrightDarkLineFixCoefs.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_EraseBrightDarkLineFixCoefs.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -1294,7 +1294,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_EraseMultiLayerCorrectionCoefs
             // 
-            this.crystalButton_EraseMultiLayerCorrectionCoefs.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_EraseMultiLayerCorrectionCoefs.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_EraseMultiLayerCorrectionCoefs.AutoEllipsis = true;
             this.crystalButton_EraseMultiLayerCorrectionCoefs.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_EraseMultiLayerCorrectionCoefs.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -1317,7 +1317,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_ReloadMultiLayerCorrectionCoefs
             // 
-            this.crystalButton_ReloadMultiLayerCorrectionCoefs.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_ReloadMultiLayerCorrectionCoefs.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_ReloadMultiLayerCorrectionCoefs.AutoEllipsis = true;
             this.crystalButton_ReloadMultiLayerCorrectionCoefs.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_ReloadMultiLayerCorrectionCoefs.BottonActivatedColor = System.Drawing.Color.LimeGreen;

@@ -61,7 +61,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // label_NoComparableRect
             // 
-            this.label_NoComparableRect.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label_NoComparableRect.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.label_NoComparableRect.ForeColor = System.Drawing.Color.Green;
             this.label_NoComparableRect.Location = new System.Drawing.Point(57, 89);
             this.label_NoComparableRect.Name = "label_NoComparableRect";

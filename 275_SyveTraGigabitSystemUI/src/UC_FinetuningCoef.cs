@@ -1117,8 +1117,8 @@ namespace SyveTra.GigabitSystem.UI
 
                 // The zoom position comes from the unclamped drag position, and only negative
                 // values are floored at 0, so it can exceed 1 before the marker is clamped.
-                float xf = (float)(lableLocation.X - xOffset) / (float)panel1.Width;
-                float yf = (float)(lableLocation.Y - yOffset) / (float)panel1.Height;
+                float xf = (lableLocation.X - xOffset) / (float)panel1.Width;
+                float yf = (lableLocation.Y - yOffset) / (float)panel1.Height;
                 xf= xf<0 ? 0 : xf;
                 yf= yf <0 ? 0 : yf;
                 if (tabControl_coef.SelectedIndex == 0)

@@ -142,7 +142,7 @@ namespace SyveTra.GigabitSystem.UI
 
             _physicalScreenInfo.CurConfigLedInfoIndexDic = new Dictionary<string, List<byte>>();
             _physicalScreenInfo.CurConfigLedInfoIndexDic.Add(selectedPortName, new List<byte>());
-            _physicalScreenInfo.CurConfigLedInfoIndexDic[selectedPortName].Add((byte)0);
+            _physicalScreenInfo.CurConfigLedInfoIndexDic[selectedPortName].Add(0);
         }
 
         #endregion 生成物理屏信息
@@ -469,9 +469,9 @@ namespace SyveTra.GigabitSystem.UI
                     screenGridBindObj.CommPortName = commPort;
                     screenGridBindObj.ScreenIndex = curIndex;
                     screenGridBindObj.ScreenRect = new Rectangle(
-                        (int)_physicalScreenInfo.ScreenCombineInfo[j].ScreenX, (int)_physicalScreenInfo.ScreenCombineInfo[j].ScreenY,
-                        (int)_physicalScreenInfo.ScreenCombineInfo[j].ScreenWidth,
-                        (int)_physicalScreenInfo.ScreenCombineInfo[j].ScreenHeight);
+                        _physicalScreenInfo.ScreenCombineInfo[j].ScreenX, _physicalScreenInfo.ScreenCombineInfo[j].ScreenY,
+                        _physicalScreenInfo.ScreenCombineInfo[j].ScreenWidth,
+                        _physicalScreenInfo.ScreenCombineInfo[j].ScreenHeight);
                     _curAllLedScreenRectDic[commPort].Add(screenGridBindObj);
                     break;
                 }
@@ -611,7 +611,7 @@ namespace SyveTra.GigabitSystem.UI
                 Rectangle rect = new Rectangle(
                     _tempScanBoardInfo.X - screenOffset.X + screenRect.X,
                     _tempScanBoardInfo.Y - screenOffset.Y + screenRect.Y,
-                   (int)_tempScanBoardInfo.Width, (int)_tempScanBoardInfo.Height);
+                   _tempScanBoardInfo.Width, _tempScanBoardInfo.Height);
 
                 screenGridBindObj.CommPortName = commPort;
                 // Incremented before the 255 check, so ScreenIndex stays equal to the list
@@ -647,7 +647,7 @@ namespace SyveTra.GigabitSystem.UI
                 Rectangle rect = new Rectangle(
                    _tempScanBoardInfo.X - screenOffset.X + screenRect.X,
                    _tempScanBoardInfo.Y - screenOffset.Y + screenRect.Y,
-                   (int)_tempScanBoardInfo.Width, (int)_tempScanBoardInfo.Height);
+                   _tempScanBoardInfo.Width, _tempScanBoardInfo.Height);
 
                 screenGridBindObj.CommPortName = commPort;
                 screenGridBindObj.ScreenIndex = curr++; ;
@@ -691,7 +691,7 @@ namespace SyveTra.GigabitSystem.UI
                     Rectangle rect = new Rectangle(
                         _tempScanBoardInfo.X - screenOffset.X + screenRect.X,
                         _tempScanBoardInfo.Y - screenOffset.Y + screenRect.Y,
-                        (int)_tempScanBoardInfo.Width, (int)_tempScanBoardInfo.Height);
+                        _tempScanBoardInfo.Width, _tempScanBoardInfo.Height);
 
                     screenGridBindObj.CommPortName = commPort;
                     // Holds the column index, not a display index.
@@ -1108,10 +1108,10 @@ tempFlashTopology.FlashTopologyAndMeaasges[flashcount].PixelRowsOfThisFlash);
              _standardScreenInfo.ScannerRegionList[m].ConnectIndex, 0, 0);
             // Uses the board's configured coordinates directly, with no screen offset applied,
             // unlike the module and boundary rectangles.
-            rect = new Rectangle((int)_standardScreenInfo.ScannerRegionList[m].X,
-                (int)_standardScreenInfo.ScannerRegionList[m].Y,
-                (int)_standardScreenInfo.ScannerRegionList[m].Width,
-                (int)_standardScreenInfo.ScannerRegionList[m].Height);
+            rect = new Rectangle(_standardScreenInfo.ScannerRegionList[m].X,
+                _standardScreenInfo.ScannerRegionList[m].Y,
+                _standardScreenInfo.ScannerRegionList[m].Width,
+                _standardScreenInfo.ScannerRegionList[m].Height);
 
             scanBoardGridBindObj = new ScanBoardGridBindObj();
             scanBoardGridBindObj.ScanBoardAndMonitorInfo = new SBInfoAndMonitorInfo();
@@ -1387,9 +1387,9 @@ tempFlashTopology.FlashTopologyAndMeaasges[flashcount].PixelRowsOfThisFlash);
                 ScanBoardRegionInfo scanBoardInfo = areaInfo.ScanBoardAndMonitorInfo.ScanBordInfo;
                 // Board position relative to the screen. Example: board at (384,128) on a screen
                 // at (128,0) gives (256,128).
-                var screenOffset = new Point((int)scanBoardInfo.X - screenPosition.X, (int)scanBoardInfo.Y - screenPosition.Y);
+                var screenOffset = new Point(scanBoardInfo.X - screenPosition.X, scanBoardInfo.Y - screenPosition.Y);
                 List<Rectangle> selectedRectInSB = new List<Rectangle>();
-                selectedRectInSB.Add(new Rectangle(0, 0, (int)scanBoardInfo.Width, (int)scanBoardInfo.Height));
+                selectedRectInSB.Add(new Rectangle(0, 0, scanBoardInfo.Width, scanBoardInfo.Height));
                 //判断该扫描板是否存在
                 int existIndex = sbSelectedAreaInfoList.FindIndex(a => (a.ScanBoardInfo.SenderIndex +
                    "-" + a.ScanBoardInfo.PortIndex + "-" + a.ScanBoardInfo.ConnectIndex).Equals(areaInfo.ScanBoardAndMonitorInfo.SBAddress));
@@ -1425,7 +1425,7 @@ tempFlashTopology.FlashTopologyAndMeaasges[flashcount].PixelRowsOfThisFlash);
                             ModuleId = areaInfo.ScanBoardAndMonitorInfo.MonitorData.ID,
                             ModuleIndex = areaInfo.ScanBoardAndMonitorInfo.MonitorData.ModuleIndex,
                             SelectedModuleCoefs = null,
-                            SelectedModuleInScanBd = new Rectangle(gridInfo.Region.X - (int)scanBoardInfo.X, gridInfo.Region.Y - (int)scanBoardInfo.Y, gridInfo.Region.Width, gridInfo.Region.Height)
+                            SelectedModuleInScanBd = new Rectangle(gridInfo.Region.X - scanBoardInfo.X, gridInfo.Region.Y - scanBoardInfo.Y, gridInfo.Region.Width, gridInfo.Region.Height)
                         });
                         sbSelectedAreaInfoList.Add(sbSelectedAreaInfo);
 
@@ -1438,7 +1438,7 @@ tempFlashTopology.FlashTopologyAndMeaasges[flashcount].PixelRowsOfThisFlash);
                             ModuleId = areaInfo.ScanBoardAndMonitorInfo.MonitorData.ID,
                             ModuleIndex = areaInfo.ScanBoardAndMonitorInfo.MonitorData.ModuleIndex,
                             SelectedModuleCoefs = null,
-                            SelectedModuleInScanBd = new Rectangle(gridInfo.Region.X - (int)scanBoardInfo.X, gridInfo.Region.Y - (int)scanBoardInfo.Y, gridInfo.Region.Width, gridInfo.Region.Height)
+                            SelectedModuleInScanBd = new Rectangle(gridInfo.Region.X - scanBoardInfo.X, gridInfo.Region.Y - scanBoardInfo.Y, gridInfo.Region.Width, gridInfo.Region.Height)
                         });
 
                     }
@@ -1458,7 +1458,7 @@ tempFlashTopology.FlashTopologyAndMeaasges[flashcount].PixelRowsOfThisFlash);
         {
             // The bar runs 5 to 15 with LargeChange 1, so the scale runs 0.5 to 1.5. Example: 7
             // gives 0.7, shown as "0.7".
-            float currentScale = (float)this.vScrollBar_zoonScale.Value / 10f;
+            float currentScale = vScrollBar_zoonScale.Value / 10f;
             this.uC_StatusRectangleLayout_Draw.LengthForOnePixel = currentScale;
             this.uC_StatusRectangleLayout_Draw.InvalidateDrawArea();
             this.label_zoonScale.Text = currentScale.ToString("f1");

@@ -639,7 +639,7 @@ namespace SyveTra.GigabitSystem.UI
                 _selectedPortName,
                 (byte)realIndex.SenderIndex,
                 (byte)realIndex.PortIndex,
-                (int)(ushort)realIndex.ScanBdIndex, 480000, 500, 900);
+                (ushort)realIndex.ScanBdIndex, 480000, 500, 900);
             // Only SUCCESS counts as free. Timeouts and other replies are reported as errors by
             // the callers.
             return res.ReplyPackageResult == Nova.Lct.Framework.Common.ReplyPackageResult.Success;
@@ -940,7 +940,7 @@ namespace SyveTra.GigabitSystem.UI
                         sbInfo.PortIndex = (byte)info.PortIndex;
                         // The cast through byte keeps only the low 8 bits. Example: a card index
                         // of 299 becomes 43.
-                        sbInfo.ConnectIndex = (UInt16)(byte)info.ScanBdIndex;
+                        sbInfo.ConnectIndex = (byte)info.ScanBdIndex;
                         scanBoardRegionInfo.Add(sbInfo);
                     }
                 }
@@ -2648,7 +2648,7 @@ namespace SyveTra.GigabitSystem.UI
                         ScanBoardRegionInfo sbInfo = new ScanBoardRegionInfo();
                         sbInfo.SenderIndex = (byte)info.SenderIndex;
                         sbInfo.PortIndex = (byte)info.PortIndex;
-                        sbInfo.ConnectIndex = (UInt16)(byte)info.ScanBdIndex;
+                        sbInfo.ConnectIndex = (byte)info.ScanBdIndex;
                         scanBoardRegionInfo.Add(sbInfo);
                     }
                 }

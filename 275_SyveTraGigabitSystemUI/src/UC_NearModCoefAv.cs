@@ -118,7 +118,7 @@ namespace SyveTra.GigabitSystem.UI
             //计算附近区域相对本体区域偏移
             for (int i = 0; i < nearRegionList.Count; i++)
             {
-                Rectangle newRegion = (Rectangle)nearRegionList[i];
+                Rectangle newRegion = nearRegionList[i];
 
                 if (newRegion.X < minX)
                 {

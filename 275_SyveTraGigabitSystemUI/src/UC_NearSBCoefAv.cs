@@ -111,7 +111,7 @@ namespace SyveTra.GigabitSystem.UI
             //计算附近箱子
             for (int i = 0; i < nearSBList.Count; i++)
             {
-                ScanBoardRegionInfo newRegion = (ScanBoardRegionInfo)nearSBList[i];
+                ScanBoardRegionInfo newRegion = nearSBList[i];
 
                 if (newRegion.X < minX)
                 {//'相当于本体箱子需要向右偏移'
@@ -137,7 +137,7 @@ namespace SyveTra.GigabitSystem.UI
             Point curScreenPt = _ledDisplayInfo.GetScreenPosition();
 
             //要更换系数的区域
-            _changedSbInfo.areaRect = new Rectangle((int)scanBdInfo.X, (int)scanBdInfo.Y, (int)scanBdInfo.Width, (int)scanBdInfo.Height);
+            _changedSbInfo.areaRect = new Rectangle(scanBdInfo.X, scanBdInfo.Y, scanBdInfo.Width, scanBdInfo.Height);
 
             _changedSbInfo.BaseX = scanBdInfo.X - curScreenPt.X;
             _changedSbInfo.BaseY = scanBdInfo.Y - curScreenPt.Y;
@@ -187,7 +187,7 @@ namespace SyveTra.GigabitSystem.UI
                 // the same indices would give the same key.
                 rectGridInfo.Key = GetGridKey(nearSBList[i]);
 
-                rectGridInfo.Region = new Rectangle(nearSBList[i].X - baseX, nearSBList[i].Y - baseY, (int)nearSBList[i].Width, (int)nearSBList[i].Height);
+                rectGridInfo.Region = new Rectangle(nearSBList[i].X - baseX, nearSBList[i].Y - baseY, nearSBList[i].Width, nearSBList[i].Height);
 
                 rectGridInfo.Style = gridDefaultStyle;
 
@@ -202,7 +202,7 @@ namespace SyveTra.GigabitSystem.UI
             ScanBDAreaInfo refScanBoard = new ScanBDAreaInfo();
             RectangularGridInfo changedGridInfo = new RectangularGridInfo();
             changedGridInfo.Key = GetGridKey(scanBdInfo);
-            changedGridInfo.Region = new Rectangle(scanBdInfo.X - baseX, scanBdInfo.Y - baseY, (int)scanBdInfo.Width, (int)scanBdInfo.Height);
+            changedGridInfo.Region = new Rectangle(scanBdInfo.X - baseX, scanBdInfo.Y - baseY, scanBdInfo.Width, scanBdInfo.Height);
 
             gridDefaultStyle = new RectangularGridStyle();
             gridDefaultStyle.BackColor = uC_NearAreaSelect_scanBd.ChangeAreaColor;
@@ -318,9 +318,9 @@ namespace SyveTra.GigabitSystem.UI
                 for (int i = 0; i < scanBdList.Count; i++)
                 {
                     List<Rectangle> rectLst = new List<Rectangle>();
-                    rectLst.Add(new Rectangle(0, 0, (int)scanBdList[i].Width, (int)scanBdList[i].Height));
+                    rectLst.Add(new Rectangle(0, 0, scanBdList[i].Width, scanBdList[i].Height));
                     ScanBoardSelectedAreaInfo areaInfo = new ScanBoardSelectedAreaInfo(
-                        scanBdList[i],rectLst,new Point((int)scanBdList[i].X - scrPos.X, (int)scanBdList[i].Y - scrPos.Y));
+                        scanBdList[i],rectLst,new Point(scanBdList[i].X - scrPos.X, scanBdList[i].Y - scrPos.Y));
 
                         areaInfoList.Add(areaInfo);
                 }

@@ -171,13 +171,13 @@ namespace SyveTra.GigabitSystem.UI
                 {              
                     // The lock switch is sent with false to every screen and every display is
                     // switched on, so the screen is not left blanked after the link drops.
-                    _coefManger.SendAllScreenLockSwitchCmd(false, (byte)0,_ScreenInfo);
+                    _coefManger.SendAllScreenLockSwitchCmd(false, 0, _ScreenInfo);
                 }
                 if (this._phyDisplayInfoList != null)
                 {
                     foreach (PhysicalDisplayInfo pinfo in this._phyDisplayInfoList)
                     {
-                        this._coefManger.SendAllScreenDisplaySwitchCmd(true, (byte)0, pinfo.LedInfoDic);
+                        this._coefManger.SendAllScreenDisplaySwitchCmd(true, 0, pinfo.LedInfoDic);
                     }
                 }
                 Action hide = new Action(() =>
@@ -399,7 +399,7 @@ namespace SyveTra.GigabitSystem.UI
             string info = string.Empty;
             if (!this.InvokeRequired)
             {
-                if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.Success || e.Request.AckCode != (byte)0)
+                if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.Success || e.Request.AckCode != 0)
                 {
                     Log.SystemLogCtrl.Error(string.Format("Error!!!e.Request.PackResult：{0}，e.Request.CommResult：{1}，e.Request.AckCode：{2}", e.Request.PackResult, e.Request.CommResult, e.Request.AckCode));
                     // Failures on ports other than the last are logged only; the tool hears of
@@ -589,9 +589,9 @@ namespace SyveTra.GigabitSystem.UI
                 ea.BegPixelRow = 0;
                 ea.EndPixelCol = ea.BegPixelCol + size.Width - 1;
                 ea.EndPixelRow = ea.BegPixelRow + size.Height - 1;
-                ea.Red = (byte)0;
-                ea.Green = (byte)0;
-                ea.Blue = (byte)0;
+                ea.Red = 0;
+                ea.Green = 0;
+                ea.Blue = 0;
                 this.SetDisplaySectionRGBByPixelCallback(sender, ea);
                 e.EventRes = ea.EventRes;
             }
@@ -765,7 +765,7 @@ namespace SyveTra.GigabitSystem.UI
             if (this._ScreenInfo.Count > 0)
             {
                 bool flag = false;
-                flag = _coefManger.SendAllScreenLockSwitchCmd(false, (byte)0,_ScreenInfo);
+                flag = _coefManger.SendAllScreenLockSwitchCmd(false, 0, _ScreenInfo);
                 if (!flag)
                 {
                     Log.SystemLogCtrl.Info("Flase");

@@ -56,13 +56,13 @@ namespace SyveTra.GigabitSystem.UI
                     _frmDisplay.Hide();           
                     // The color zone form belongs to the UI thread, so it is hidden through
                     // Invoke. Invoke blocks until the form is hidden.
-                    this.Invoke((Action)(() =>
+                    this.Invoke(() =>
                     {
                         if (_colorZoneFrm != null)
                         {
                             _colorZoneFrm.Visible = false;
                         }
-                    }));
+                    });
                     info = string.Format("{0},{1}", Frm_CorrectionConfig.GetLanguageInfo("SetHWDisplayScreenType") + args.ParameterTemp.ChessboardParameter.PatternType.ToString(), rec.ToString());
                     UpdateRecv(info);
 

@@ -96,7 +96,7 @@ namespace SyveTra.GigabitSystem.UI
                     WtFlashCmd = TGProtocolParser.SetCoefficientStore2SpiFlash(commPort, 
                                                                         portInfo.SenderIndex, portInfo.PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, 
                                                                         CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, cmdType,
-                                                                        false, 0, (BeginPackageRequestEventHandler)null, new CompletePackageRequestEventHandler(CompleteRequestDealing));
+                                                                        false, 0, null, new CompletePackageRequestEventHandler(CompleteRequestDealing));
                 }
                 else if (((FlashType)Enum.Parse(typeof(FlashType), param[0].ToString(), true)) == FlashType.IIcFlash)
                 {
@@ -106,7 +106,7 @@ namespace SyveTra.GigabitSystem.UI
                     WtFlashCmd = TGProtocolParser.SetCoefficientStore2IIcFlash(commPort, 
                                                                         portInfo.SenderIndex, portInfo.PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, 
                                                                         CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, cmdType,
-                                                                        false, 0, (BeginPackageRequestEventHandler)null, new CompletePackageRequestEventHandler(CompleteRequestDealing));
+                                                                        false, 0, null, new CompletePackageRequestEventHandler(CompleteRequestDealing));
                 }
             }
             else if (Ct == CoefType.common)
@@ -116,7 +116,7 @@ namespace SyveTra.GigabitSystem.UI
                 WtFlashCmd = TGProtocolParser.SaveCoefficienceCommon(commPort, 
                                                               portInfo.SenderIndex, portInfo.PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                                                               CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT * 3, "", 0x01,
-                                                              false, (BeginPackageRequestEventHandler)null, new CompletePackageRequestEventHandler(CompleteRequestDealing));
+                                                              false, null, new CompletePackageRequestEventHandler(CompleteRequestDealing));
             }
             if (WtFlashCmd != null)
             {

@@ -143,7 +143,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 _isLastRectAverCoefs = true;
                 //节省代码，使用该回调函数
-                OnReadAverCoefsCallBack(new CorrectionAverCoefsCallBackParams((ushort[])null, ReadConfigRes.ParseDataError));
+                OnReadAverCoefsCallBack(new CorrectionAverCoefsCallBackParams(null, ReadConfigRes.ParseDataError));
             }
             else
             {
@@ -164,7 +164,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         if (_isLastRectAverCoefs)
                         {
-                            OnReadAverCoefsCallBack(new CorrectionAverCoefsCallBackParams((ushort[])null, ReadConfigRes.ParseDataError));
+                            OnReadAverCoefsCallBack(new CorrectionAverCoefsCallBackParams(null, ReadConfigRes.ParseDataError));
                         }
                         else
                         {
@@ -780,7 +780,7 @@ namespace SyveTra.GigabitSystem.UI
             tempWait.Reset();
             rollCheckState = new PollingScannerRegisterAccessor(_serverProxy);
 
-            rollCheckState.CheckOneScreenScannerState(_selectedPortName, (byte)0, 100, 10, _ledDisplayList[_currentScreenIndex]).Then(
+            rollCheckState.CheckOneScreenScannerState(_selectedPortName, 0, 100, 10, _ledDisplayList[_currentScreenIndex]).Then(
                 delegate(CheckResult result)
                 {
                     if (result != CheckResult.Success)

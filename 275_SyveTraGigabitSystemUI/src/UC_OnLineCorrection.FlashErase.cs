@@ -143,7 +143,7 @@ namespace SyveTra.GigabitSystem.UI
             ScanBoardPositionNew scanBoardPosition = new ScanBoardPositionNew();
             // The erase goes to the broadcast scanner address, so it is sent once per sender and
             // port pair rather than once per receiver card.
-            scanBoardPosition.ScanBdIndex = (int)SystemAddress.SCANBOARD_BROADCAST_ADDRESS;
+            scanBoardPosition.ScanBdIndex = SystemAddress.SCANBOARD_BROADCAST_ADDRESS;
             for (int i = 0; i < screenPortInfos.Count; i++)
             {
                 // The key and the list are both taken at index i. A dictionary that is not changed
@@ -189,21 +189,21 @@ namespace SyveTra.GigabitSystem.UI
                 case CoefType.common:
                     if (flashType == FlashModel.User)
                     {
-                        data = new byte[] { (byte)1 };
+                        data = new byte[] { 1 };
                     }
                     else
                     {
-                        data = new byte[] { (byte)2 };
+                        data = new byte[] { 2 };
                     }
                     break;
                 case CoefType.Chroma:
                     if (flashType == FlashModel.User)
                     {
-                        data = new byte[] { (byte)3 };
+                        data = new byte[] { 3 };
                     }
                     else
                     {
-                        data = new byte[] { (byte)4 };
+                        data = new byte[] { 4 };
                     }
                     break;
                 default:
@@ -386,7 +386,7 @@ namespace SyveTra.GigabitSystem.UI
                         SystemLogCtrl.Info("接收卡忙碌 ");
                     }
                     //读取硬件拓扑信息
-                    byte[] bLightPlankFlashTop = ReceiveFlashTopology((int)AddressMapping.LightPlankFlashTopologyAddr, (int)AddressMapping.LightPlankFlashTopologyOccupancy, "RecLightPlankFlashTopology", curScreenPos, commPort);
+                    byte[] bLightPlankFlashTop = ReceiveFlashTopology((int)AddressMapping.LightPlankFlashTopologyAddr, AddressMapping.LightPlankFlashTopologyOccupancy, "RecLightPlankFlashTopology", curScreenPos, commPort);
                     if (bLightPlankFlashTop != null)
                     {
                         _dicFlashTop = AnayTopology(bLightPlankFlashTop);

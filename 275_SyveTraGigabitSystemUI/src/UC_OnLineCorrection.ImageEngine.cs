@@ -97,7 +97,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 bool readRes;
                 byte[] state;
-                readRes = CorrectionGlobal.IsImagEngiDone(_serverProxy, _selectedPortName, (byte) scanBoardRegionInfo.SenderIndex, (byte) scanBoardRegionInfo.PortIndex,
+                readRes = CorrectionGlobal.IsImagEngiDone(_serverProxy, _selectedPortName, scanBoardRegionInfo.SenderIndex, scanBoardRegionInfo.PortIndex,
                           scanBoardRegionInfo.ConnectIndex, out state);
                 info = string.Format("pos: {0}-{1}-{2} readRes: {3}", scanBoardRegionInfo.SenderIndex, scanBoardRegionInfo.PortIndex,
                     scanBoardRegionInfo.ConnectIndex, readRes);
@@ -147,8 +147,8 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                bool readRes = CorrectionGlobal.ImagEngiSwitchState(_serverProxy, _selectedPortName,(byte)scanBoardRegionInfo.SenderIndex,
-                    (byte) scanBoardRegionInfo.PortIndex,
+                bool readRes = CorrectionGlobal.ImagEngiSwitchState(_serverProxy, _selectedPortName, scanBoardRegionInfo.SenderIndex,
+                     scanBoardRegionInfo.PortIndex,
                           scanBoardRegionInfo.ConnectIndex, out swith);
                 info = string.Format("pos: {0}-{1}-{2} readRes: {3} Xbit:{4} FineGray{5}", scanBoardRegionInfo.SenderIndex, scanBoardRegionInfo.PortIndex,
                     scanBoardRegionInfo.ConnectIndex, readRes,swith.XbitSwitch,swith.FineGraySwitch);

@@ -83,11 +83,11 @@ namespace SyveTra.GigabitSystem.UI
                 for (int k = 0; k < addrList.Count; k++)
                 {
                     position.SelectedPortName = commPort;
-                    position.SenderIndex = (int)addrList[k].SenderIndex;
-                    position.PortIndex = (int)addrList[k].PortIndex;
+                    position.SenderIndex = addrList[k].SenderIndex;
+                    position.PortIndex = addrList[k].PortIndex;
                     // The broadcast scan board address makes one write reach every scan board
                     // behind this sender and port.
-                    position.ScanBdIndex = (int)TGDataManager.SendSystemAddress.SCANBOARD_BROADCAST_ADDRESS;
+                    position.ScanBdIndex = TGDataManager.SendSystemAddress.SCANBOARD_BROADCAST_ADDRESS;
 
                     // The same two bytes go to the R, G and B tables at the same offset, so all
                     // three channels get one gamma value.
@@ -247,9 +247,9 @@ namespace SyveTra.GigabitSystem.UI
 
                 foreach (var item in addrList)
                 {
-                    position.SenderIndex = (int)item.SenderIndex;
-                    position.PortIndex = (int)item.PortIndex;
-                    position.ScanBdIndex = (int)TGDataManager.SendSystemAddress.SCANBOARD_BROADCAST_ADDRESS;
+                    position.SenderIndex = item.SenderIndex;
+                    position.PortIndex = item.PortIndex;
+                    position.ScanBdIndex = TGDataManager.SendSystemAddress.SCANBOARD_BROADCAST_ADDRESS;
                    
                     // One byte is written to the same address that was read.
                     TGDataManager.MarsDataSend.SendCommandByScanner(_serverProxy, position, addr, string.Empty, new byte[] {lowMode});
@@ -519,9 +519,9 @@ namespace SyveTra.GigabitSystem.UI
                 port.SelectedPortName = commPort;
                 foreach (var item in addrList)
                 {
-                    port.SenderIndex = (int)item.SenderIndex;
-                    port.PortIndex = (int)item.PortIndex;
-                    port.ScanBdIndex = (int)TGDataManager.SendSystemAddress.SCANBOARD_BROADCAST_ADDRESS;
+                    port.SenderIndex = item.SenderIndex;
+                    port.PortIndex = item.PortIndex;
+                    port.ScanBdIndex = TGDataManager.SendSystemAddress.SCANBOARD_BROADCAST_ADDRESS;
 
                     // The value is written first, then the apply command follows at each address,
                     // so each board applies only after it has its new data.

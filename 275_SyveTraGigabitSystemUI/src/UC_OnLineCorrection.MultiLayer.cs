@@ -122,7 +122,7 @@ namespace SyveTra.GigabitSystem.UI
                     _multiLayerBrightCoefUpload.CoefUploadPercentChanged += _coefUpload_CoefUploadPercentChanged;
                     _multiLayerBrightCoefUpload.ServerProxy = _serverProxy;
                     // All coefficients go in under key 0 as a single entry.
-                    _multiLayerBrightCoefUpload.InitCoef(new Dictionary<byte, List<BaseCoef>>() { { (byte)0, baseCoefs1 } });
+                    _multiLayerBrightCoefUpload.InitCoef(new Dictionary<byte, List<BaseCoef>>() { { 0, baseCoefs1 } });
                     _multiLayerBrightCoefUpload.SetUploadResultMethod(SetUploadResult_MultiLayerCorrection);
 
                     // baseCoefs1 must hold at least one coefficient, because the implementation is

@@ -326,7 +326,7 @@ namespace SyveTra.GigabitSystem.UI
                 // The region position is made relative to the screen origin so it can be compared
                 // with the requested rectangle.
                 Point absRegionPos = new Point(regionInfo.X - screenPos.X, regionInfo.Y - screenPos.Y);
-                Rectangle absRegionRect = new Rectangle(absRegionPos.X, absRegionPos.Y, (int)regionInfo.Width, (int)regionInfo.Height);
+                Rectangle absRegionRect = new Rectangle(absRegionPos.X, absRegionPos.Y, regionInfo.Width, regionInfo.Height);
                 if (absRegionRect.IntersectsWith(rect))
                 {
                     // 得到相关选定的较正区域

@@ -293,7 +293,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         //异步
                         bool bisasync = false;
-                        int modelid = (int)_serverProxy.EquipmentTable[SelectedPortName].ModuleID;
+                        int modelid = _serverProxy.EquipmentTable[SelectedPortName].ModuleID;
                         // Asynchronous means the hardware table marks the model as asynchronous,
                         // and it is neither a T all-in-one device nor a Mee model. Every other
                         // known model is reported as synchronous.
@@ -765,7 +765,7 @@ namespace SyveTra.GigabitSystem.UI
                     //超级屏先调试锁和开关
                     foreach (PhysicalDisplayInfo phy in this._phyDisplayInfoList)
                     {
-                        IsSuccess = this._coefManger.SendAllScreenLockSwitchCmd(false, (byte)0, phy.LedInfoDic);
+                        IsSuccess = this._coefManger.SendAllScreenLockSwitchCmd(false, 0, phy.LedInfoDic);
                         if (!IsSuccess)
                         {
                             SystemLogCtrl.Info("Can not SendAllScreenLockSwitchCmd");
@@ -784,7 +784,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 // The counter reaches zero on the last group. For example, with 3 groups it reads
                 // 2, 1, then 0, so only the third group is flagged as last.
-                int LineCount = (int)parameter.WriteCoefsInfos.Count;
+                int LineCount = parameter.WriteCoefsInfos.Count;
                 _isLastUpdateData = false;
                 _isUpdateDataError = false;
                 //超级屏多屏系数合并也在此处下发

@@ -705,7 +705,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_lastStep
             // 
-            this.crystalButton_lastStep.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_lastStep.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_lastStep.AutoEllipsis = true;
             this.crystalButton_lastStep.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_lastStep.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -728,7 +728,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_nextStep
             // 
-            this.crystalButton_nextStep.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_nextStep.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_nextStep.AutoEllipsis = true;
             this.crystalButton_nextStep.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_nextStep.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -751,7 +751,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_restart
             // 
-            this.crystalButton_restart.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_restart.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_restart.AutoEllipsis = true;
             this.crystalButton_restart.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_restart.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -774,9 +774,9 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // groupBox_container
             // 
-            this.groupBox_container.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox_container.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_container.BackColor = System.Drawing.Color.AliceBlue;
             this.groupBox_container.Controls.Add(this.uc_CoefsToDB);
             this.groupBox_container.Controls.Add(this.uc_CoefsSource);

@@ -488,7 +488,7 @@ namespace SyveTra.GigabitSystem.UI
             this.uC_ScreenAreaAcquirer_screenArea.Dock = System.Windows.Forms.DockStyle.Fill;
             this.uC_ScreenAreaAcquirer_screenArea.HWCardType = ((SyveTra.GigabitSystem.Common.NSCardType)(65535));
             this.uC_ScreenAreaAcquirer_screenArea.IsCtrlUse = true;
-            this.uC_ScreenAreaAcquirer_screenArea.LEDDisplayInfoList = ((System.Collections.Generic.List<SyveTra.GigabitSystem.Common.ILEDDisplayInfo>)(null));
+            this.uC_ScreenAreaAcquirer_screenArea.LEDDisplayInfoList = null;
             this.uC_ScreenAreaAcquirer_screenArea.Location = new System.Drawing.Point(0, 19);
             this.uC_ScreenAreaAcquirer_screenArea.Name = "uC_ScreenAreaAcquirer_screenArea";
             this.uC_ScreenAreaAcquirer_screenArea.SelectByPixelsEnable = true;

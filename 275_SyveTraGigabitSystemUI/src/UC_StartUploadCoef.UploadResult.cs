@@ -604,11 +604,11 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             _isSaveComplete = true;
                             //保存成功后，发指令重置接收卡
-                            var reStartTask = Task.Factory.StartNew((Action)(() =>
+                            var reStartTask = Task.Factory.StartNew(() =>
                             {
                                 WaitAfterSaveCoef();
-                               
-                            })).ContinueWith((t) =>
+
+                            }).ContinueWith((t) =>
                             {
                                 if (CurcoefType == SyveTra.GigabitSystem.Common.CoefType.lowlum)
                                 {

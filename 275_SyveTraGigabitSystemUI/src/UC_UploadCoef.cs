@@ -1108,7 +1108,7 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             // ScreenAdjustLineMerger writes into writeCoef. Merging into the clone
                             // leaves the entry in e.CoefsInfoList unchanged.
-                            WriteCoefficientInfo writeCoef = (WriteCoefficientInfo)((WriteCoefficientInfo)e.CoefsInfoList[i]).Clone();
+                            WriteCoefficientInfo writeCoef = (WriteCoefficientInfo)e.CoefsInfoList[i].Clone();
                             if (OutputCoefficientInfoList.Count > 0)
                             {
                                 ScreenAdjustLineMerger(screenPoint, writeCoef, OutputCoefficientInfoList);
@@ -1122,7 +1122,7 @@ namespace SyveTra.GigabitSystem.UI
                         //当大屏同时存在校正系数和亮线系数时，需要处理深度拷贝
                         for (int i = 0; i < e.LowLumCoefsInfoList.Count; i++)
                         {
-                            WriteCoefficientInfo writeCoef = (WriteCoefficientInfo)((WriteCoefficientInfo)e.LowLumCoefsInfoList[i]).Clone();
+                            WriteCoefficientInfo writeCoef = (WriteCoefficientInfo)e.LowLumCoefsInfoList[i].Clone();
                             if (OutputCoefficientInfoList.Count > 0)
                             {
                                 ScreenAdjustLineMerger(screenPoint, writeCoef, OutputCoefficientInfoList);
@@ -1355,7 +1355,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_restart
             // 
-            this.crystalButton_restart.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_restart.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_restart.AutoEllipsis = true;
             this.crystalButton_restart.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_restart.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -1378,9 +1378,9 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // groupBox_container
             // 
-            this.groupBox_container.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.groupBox_container.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_container.BackColor = System.Drawing.Color.AliceBlue;
             this.groupBox_container.Controls.Add(this.uc_StartUploadCoef);
             this.groupBox_container.Controls.Add(this.uc_CoefsSource);
@@ -1458,7 +1458,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_nextStep
             // 
-            this.crystalButton_nextStep.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_nextStep.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_nextStep.AutoEllipsis = true;
             this.crystalButton_nextStep.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_nextStep.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -1481,7 +1481,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_lastStep
             // 
-            this.crystalButton_lastStep.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_lastStep.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_lastStep.AutoEllipsis = true;
             this.crystalButton_lastStep.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_lastStep.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -1504,7 +1504,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // checkBox_RegionalUpload
             // 
-            this.checkBox_RegionalUpload.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.checkBox_RegionalUpload.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.checkBox_RegionalUpload.AutoEllipsis = true;
             this.checkBox_RegionalUpload.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.checkBox_RegionalUpload.Location = new System.Drawing.Point(387, 559);
@@ -1518,9 +1518,9 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // label_moduleSelectAreaTip
             // 
-            this.label_moduleSelectAreaTip.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_moduleSelectAreaTip.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.label_moduleSelectAreaTip.AutoEllipsis = true;
-            this.label_moduleSelectAreaTip.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_moduleSelectAreaTip.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label_moduleSelectAreaTip.ForeColor = System.Drawing.Color.Red;
             this.label_moduleSelectAreaTip.Location = new System.Drawing.Point(100, 558);
             this.label_moduleSelectAreaTip.Name = "label_moduleSelectAreaTip";

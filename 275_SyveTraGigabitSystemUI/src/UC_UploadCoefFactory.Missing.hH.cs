@@ -666,7 +666,7 @@ namespace SyveTra.GigabitSystem.UI
             GetCorrectionCoefType(comboBox_CoefType);
             bool isLowLum = CorrectionGlobal.CorrectionCoefType == CoefType2.LowLumCorrection;
 
-            BaseCoef coef = isLowLum ? (BaseCoef)new LowLumCorrectionCoef() : new CommonCorrectionCoef();
+            BaseCoef coef = isLowLum ? new LowLumCorrectionCoef() : new CommonCorrectionCoef();
             coef.StartX = selectedAreaInfos[0].SelectedSbPosInScreen.X + selectedAreaInfos[0].SelectedRectInSB[0].X;
             coef.StartY = selectedAreaInfos[0].SelectedSbPosInScreen.Y + selectedAreaInfos[0].SelectedRectInSB[0].Y;
             var area = CorrectionGlobal.GetSelectAreaWidthAndHeight(selectedAreaInfos);

@@ -62,7 +62,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
                 {
                     scanBoardPos.SenderIndex = screenPortAddrs[j].SenderIndex;
                     scanBoardPos.PortIndex = screenPortAddrs[j].PortIndex;
-                    scanBoardPos.ScanBdIndex = (int)SystemAddress.SCANBOARD_BROADCAST_ADDRESS;
+                    scanBoardPos.ScanBdIndex = SystemAddress.SCANBOARD_BROADCAST_ADDRESS;
                     bool lastPortaddr = j == len - 1;
                     // This is true only for the final address of the final port, so the busy poll
                     // after the loops runs once, after every broadcast has gone out.
@@ -214,7 +214,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
                             SelectedPortName = screenPortInfos.ElementAt(i).Key,
                             SenderIndex = screenPortAddrs[j].SenderIndex,
                             PortIndex = screenPortAddrs[j].PortIndex,
-                            ScanBdIndex = (int)SystemAddress.SCANBOARD_BROADCAST_ADDRESS
+                            ScanBdIndex = SystemAddress.SCANBOARD_BROADCAST_ADDRESS
                         },
                         (uint)address, lastPortaddr ? "SolidLowLumCorrection_Complete" : "SolidLowLumCorrection", data);
                     if (!sendSuccess)
@@ -293,7 +293,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
             ScanBoardPositionNew scanBoardPos = new ScanBoardPositionNew();
             // Both writes are broadcast to every board behind each sender port. The board index
             // never changes inside the loops.
-            scanBoardPos.ScanBdIndex = (int) SystemAddress.SCANBOARD_BROADCAST_ADDRESS;
+            scanBoardPos.ScanBdIndex = SystemAddress.SCANBOARD_BROADCAST_ADDRESS;
             for (int i = 0; i < screenPortInfos.Count; i++)
             {
                 List<ScreenPortAddrInfo> screenPortAddrs = screenPortInfos.Values.ElementAt(i);
@@ -730,7 +730,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
             // write is broadcast to every board on the port.
             byte[] data = TGDataManager.MarsDataSend.ReceiveCommandByScanner(serverProxy, linkScanBoardPosition,
                 0x02000051u,
-                "ReadCorrectionState", (ushort)1);
+                "ReadCorrectionState", 1);
             if (data == null || data.Length != 1)
             {
                 SystemLogCtrl.Error("CorrectionGlobal >> SetSelfAdaptionCorrectionSwitch >> 开启自适应校正系数失败【获取开关状态失败】");
@@ -745,7 +745,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
                         SelectedPortName = comPort,
                         SenderIndex = screenPortAddrInfo.SenderIndex,
                         PortIndex = screenPortAddrInfo.PortIndex,
-                        ScanBdIndex = (int)SystemAddress.SCANBOARD_BROADCAST_ADDRESS
+                        ScanBdIndex = SystemAddress.SCANBOARD_BROADCAST_ADDRESS
                     },
                     0x02000051u,
                     "SetCorrectionState", new byte[] { value });
@@ -766,7 +766,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
                 SelectedPortName = comPort,
                 SenderIndex = screenPortAddrInfo.SenderIndex,
                 PortIndex = screenPortAddrInfo.PortIndex,
-                ScanBdIndex = (int)SystemAddress.SCANBOARD_BROADCAST_ADDRESS
+                ScanBdIndex = SystemAddress.SCANBOARD_BROADCAST_ADDRESS
             };
             // The same payload goes to the first two addresses, and the third always gets 1. Any
             // failure stops the sequence at that point.

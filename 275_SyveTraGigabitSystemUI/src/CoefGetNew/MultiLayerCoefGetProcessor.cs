@@ -431,7 +431,7 @@ namespace SyveTra.GigabitSystem.UI.CoefGetNew
 
                     {
                         // Progress counts the raw bytes read for the rectangle.
-                        int getBytes = (int)(tempScanBoardAreaInfo.SelectedRectInSB[j].Width * tempScanBoardAreaInfo.SelectedRectInSB[j].Height) * this._pixelCoefLen;
+                        int getBytes = tempScanBoardAreaInfo.SelectedRectInSB[j].Width * tempScanBoardAreaInfo.SelectedRectInSB[j].Height * this._pixelCoefLen;
                         this._currentGetBytes += getBytes;
 
                         // Percent is the screens already done plus the share of the current screen
@@ -463,7 +463,7 @@ namespace SyveTra.GigabitSystem.UI.CoefGetNew
                 // This is the byte offset of the rectangle's first pixel, using the board width as
                 // the row stride. For example, board width 128, startY 2, startX 3 and 32 bytes
                 // per pixel give (128 * 2 + 3) * 32 = 8288.
-                int startOffset = (int)((uint)scanBoardRegionInfo.Width * startY + startX) * this._pixelCoefLen;
+                int startOffset = (int)(scanBoardRegionInfo.Width * startY + startX) * this._pixelCoefLen;
                 //这里一行数据一行数据的读， 便于“进度条变化”
                 if (width == scanBoardRegionInfo.Width)
                 {
@@ -533,7 +533,7 @@ namespace SyveTra.GigabitSystem.UI.CoefGetNew
                     // low 2 bits of byte 1. The second is the top 6 bits of byte 1 plus the low 4
                     // bits of byte 2. The third is the top 4 bits of byte 2 plus the low 6 bits of
                     // byte 3. The top 2 bits of byte 3 are never used.
-                    ushort uint32_0 = (ushort)(temp1 | (((int)temp2 & 0x03) << 8));
+                    ushort uint32_0 = (ushort)(temp1 | ((temp2 & 0x03) << 8));
                     ushort uint32_2 = (ushort)(((temp2 & 0xFC) >> 2) | ((temp3 & 0xF) << 6));
                     ushort uint32_4 = (ushort)(((temp3 & 0xF0) >> 4) | ((temp4 & 0x3F) << 4));
 

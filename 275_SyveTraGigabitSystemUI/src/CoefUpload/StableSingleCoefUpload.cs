@@ -299,7 +299,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUpload
 
             AutoResetEvent autoResetEvent = new AutoResetEvent(false);
             PackageBase package = null;
-            PackageRequestWriteData request = new PackageRequestWriteData(_commPort, (byte)(0xFE), subPartInfo.ScanBdInfo.SenderIndex, 1,
+            PackageRequestWriteData request = new PackageRequestWriteData(_commPort, 0xFE, subPartInfo.ScanBdInfo.SenderIndex, 1,
                                     subPartInfo.ScanBdInfo.PortIndex, subPartInfo.ScanBdInfo.ConnectIndex, addrHigh, addrLow,
                                     0, interval, _uploadTypeImp.GetTag(), false, subPartInfo.Coefs, subPartInfo.Coefs.Length, 
                                     null, (object sender, CompletePackageRequestEventArgs e) =>

@@ -255,7 +255,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                     // In point mode the screen is first switched out of lock; if that fails, no
                     // coef is written and the failure result is reported from the finally block.
                     if (new Correction.CorrectionManager(_serverProxy).SendAllScreenLockSwitchCmd
-                        (false, (byte)0, CorrectionGlobal.PhysicalDisplayInfo_Comb.LedInfoDic) == false)
+                        (false, 0, CorrectionGlobal.PhysicalDisplayInfo_Comb.LedInfoDic) == false)
                     {
                         _resultData = new ResultData
                         {

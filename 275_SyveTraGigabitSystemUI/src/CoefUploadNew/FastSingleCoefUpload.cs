@@ -93,7 +93,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
             // Any missing equipment table, empty port, or unknown port falls back to the common
             // strategy.
             if (equipmentTable == null || equipmentTable.Count <= 0 || string.IsNullOrEmpty(_commPort) || !equipmentTable.ContainsKey(_commPort)) return false;
-            int moduleId = (int)equipmentTable[_commPort].ModuleID;
+            int moduleId = equipmentTable[_commPort].ModuleID;
             // TU devices are excluded even when their module reports asynchronous.
             return SyveTra.GigabitSystem.Common.HardwareInfo.HardwareInfoList.IsAsynchronous(moduleId) && !CustomTransform.IsTUDevice(CustomTransform.ModelIdToNSCarType(moduleId));
         }

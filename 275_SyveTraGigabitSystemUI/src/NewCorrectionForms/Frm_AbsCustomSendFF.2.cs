@@ -69,7 +69,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
                         {
                             var equipmentInfo = _serverProxy.EquipmentTable[keys[i]];
                             if (
-                                Common.CustomTransform.IsSystemController((int) equipmentInfo.ModuleID))
+                                Common.CustomTransform.IsSystemController(equipmentInfo.ModuleID))
                             {
                                 comboBox_SerilPort.Items.Add(keys[i]);
                             }
@@ -174,8 +174,8 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
             // _readSbSelectedAreaList and both result lists must be set before the first read
             // starts. _currentReadIndex points at the board whose data just arrived.
             Point selectedSbScreenPoint = _readSbSelectedAreaList[_currentReadIndex].SelectedSbPosInScreen;
-            rtu.BaseX = (int)selectedSbScreenPoint.X;
-            rtu.BaseY = (int)selectedSbScreenPoint.Y;
+            rtu.BaseX = selectedSbScreenPoint.X;
+            rtu.BaseY = selectedSbScreenPoint.Y;
             rtu.areaRect = areaRect;
             rtu.Coefficient = coef;
             rtu.EnptyCoefsPoint = Args.ReadEmptyCoefsPixList;
@@ -260,7 +260,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
             // Writes 5 to this address before the coefficients, and the closing line writes 0 to
             // the same address afterwards. A return added between the two would leave the first
             // value in place.
-            if (!SendSaveDB(comPort, 16777333, new byte[] { (byte)5 }))
+            if (!SendSaveDB(comPort, 16777333, new byte[] { 5 }))
             {
                 return false;
             }
@@ -277,7 +277,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
             // The closing write is evaluated ahead of flag, so it goes out even when the
             // coefficient send failed. The method returns true only when the opening write, the
             // coefficient send and the closing write all succeed.
-            return SendSaveDB(comPort, 16777333, new byte[] { (byte)0 }) && flag;
+            return SendSaveDB(comPort, 16777333, new byte[] { 0 }) && flag;
 
         }
         /// <summary>
@@ -1697,7 +1697,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
                             DeviceNumber = _serverProxy.EquipmentTable[key].EquipTypeCount,
                             IsChecked = false,
                             DeviceName =
-                     Common.CustomTransform.GetDeviceTypeLanguage(Common.CustomTransform.ModelIdToNSCarType((int)_serverProxy.EquipmentTable[key].ModuleID))
+                     Common.CustomTransform.GetDeviceTypeLanguage(Common.CustomTransform.ModelIdToNSCarType(_serverProxy.EquipmentTable[key].ModuleID))
                         });
                 }
             }
@@ -1921,7 +1921,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
             this.dataGridViewDeviceList.BackgroundColor = Color.White;
             dataGridViewCellStyle1.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle1.BackColor = Color.FromArgb(0, 192, 0);
-            dataGridViewCellStyle1.Font = new Font("宋体", 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+            dataGridViewCellStyle1.Font = new Font("宋体", 12F, FontStyle.Bold, GraphicsUnit.Point, 134);
             dataGridViewCellStyle1.ForeColor = SystemColors.WindowText;
             dataGridViewCellStyle1.SelectionBackColor = SystemColors.Highlight;
             dataGridViewCellStyle1.SelectionForeColor = SystemColors.HighlightText;
@@ -2026,7 +2026,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
             this.label_IndexFrom1.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.label_IndexFrom1.AutoEllipsis = true;
             this.label_IndexFrom1.BackColor = Color.Transparent;
-            this.label_IndexFrom1.Font = new Font("宋体", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+            this.label_IndexFrom1.Font = new Font("宋体", 9F, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.label_IndexFrom1.Location = new Point(12, 9);
             this.label_IndexFrom1.Name = "label_IndexFrom1";
             this.label_IndexFrom1.Size = new Size(447, 20);

@@ -107,7 +107,7 @@ namespace SyveTra.GigabitSystem.UI.SwitchOperation
                                 if (!CorrectionGlobal.SetCorrectionStateByteToHW(serverProxy, key, portAddrs[j1].SenderIndex, portAddrs[j1].PortIndex, readState))
                                 {
                                     ResultData ret1 = new ResultData();
-                                    ret1.ReplyPackageResult = (ReplyPackageResult)(ReplyPackageResult.Failed);
+                                    ret1.ReplyPackageResult = ReplyPackageResult.Failed;
                                     ret1.ResultMsg = (Frm_CorrectionConfig.GetLanguageInfo("MultiLayerCorrectionState") + Frm_CorrectionConfig.GetLanguageInfo("Failure"));
                                     resultAction.Invoke(ret1);
                                     return;

@@ -361,23 +361,23 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
             // A database source reads with ReadCoefFromFile. Any other source reads with
             // ReadAreaCoefFromFile. Both take the file path and absolute screen coordinates.
             brightDarkLineFileOperate.ReadCoefFromFile(CorrectionGlobal.FilePath,
-                              (long)(selectedAreaCoef.SelectedRectInScanBd.X +
-                                      selectedAreaCoef.SelectedSbPosInScreen.X + analysisDataParam.ScreenX),
-                              (long)(selectedAreaCoef.SelectedRectInScanBd.Y +
-                                      selectedAreaCoef.SelectedSbPosInScreen.Y + analysisDataParam.ScreenY),
-                              (long)(selectedAreaCoef.SelectedRectInScanBd.Width),
-                              (long)(selectedAreaCoef.SelectedRectInScanBd.Height),
+                              selectedAreaCoef.SelectedRectInScanBd.X +
+                                      selectedAreaCoef.SelectedSbPosInScreen.X + analysisDataParam.ScreenX,
+                              selectedAreaCoef.SelectedRectInScanBd.Y +
+                                      selectedAreaCoef.SelectedSbPosInScreen.Y + analysisDataParam.ScreenY,
+                              selectedAreaCoef.SelectedRectInScanBd.Width,
+                              selectedAreaCoef.SelectedRectInScanBd.Height,
                               out usCoefArray);
           }
           else
           {
             brightDarkLineFileOperate.ReadAreaCoefFromFile(CorrectionGlobal.FilePath,
-                                           (long)(selectedAreaCoef.SelectedRectInScanBd.X +
-                                                   selectedAreaCoef.SelectedSbPosInScreen.X + analysisDataParam.ScreenX),
-                                           (long)(selectedAreaCoef.SelectedRectInScanBd.Y +
-                                                   selectedAreaCoef.SelectedSbPosInScreen.Y + analysisDataParam.ScreenY),
-                                           (long)(selectedAreaCoef.SelectedRectInScanBd.Width),
-                                           (long)(selectedAreaCoef.SelectedRectInScanBd.Height),
+                                           selectedAreaCoef.SelectedRectInScanBd.X +
+                                                   selectedAreaCoef.SelectedSbPosInScreen.X + analysisDataParam.ScreenX,
+                                           selectedAreaCoef.SelectedRectInScanBd.Y +
+                                                   selectedAreaCoef.SelectedSbPosInScreen.Y + analysisDataParam.ScreenY,
+                                           selectedAreaCoef.SelectedRectInScanBd.Width,
+                                           selectedAreaCoef.SelectedRectInScanBd.Height,
                                            out usCoefArray);
           }
           // The last area of a group and the last area of the whole run are flagged. The workers
@@ -660,7 +660,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
               // after the header. Each pixel takes layerCount * 4 bytes. For example, with columns
               // 0..99, first row 0, x = 10, y = 2 and 3 layers, the offset is (100 * 2 + 10) * 12
               // = 2520.
-              int startOffset = (((int)(multiLayerAreaCoefFileHeader.PixelArea.EndPixelCol - multiLayerAreaCoefFileHeader.PixelArea.BegPixelCol + 1) * ((int)y - multiLayerAreaCoefFileHeader.PixelArea.BegPixelRow)) + ((int)x - multiLayerAreaCoefFileHeader.PixelArea.BegPixelCol)) * (layerCount * 32 / 8);
+              int startOffset = (((multiLayerAreaCoefFileHeader.PixelArea.EndPixelCol - multiLayerAreaCoefFileHeader.PixelArea.BegPixelCol + 1) * ((int)y - multiLayerAreaCoefFileHeader.PixelArea.BegPixelRow)) + ((int)x - multiLayerAreaCoefFileHeader.PixelArea.BegPixelCol)) * (layerCount * 32 / 8);
               // When the area spans the full row width of the file, its rows are contiguous. One
               // call then covers width * height pixels. Otherwise one call is made per row,
               // passing the file's row width and the row index.
@@ -740,7 +740,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
               // This is the same offset, with 18 or 8 bytes per pixel. For example, with columns
               // 0..99, first row 0, x = 10, y = 2 and 18 bytes, the offset is (100 * 2 + 10) * 18
               // = 3780.
-              int startOffset = (((int)(pixelArea.EndPixelCol - pixelArea.BegPixelCol + 1) * ((int)y - pixelArea.BegPixelRow)) + ((int)x - pixelArea.BegPixelCol)) * perPixelLength;
+              int startOffset = (((pixelArea.EndPixelCol - pixelArea.BegPixelCol + 1) * ((int)y - pixelArea.BegPixelRow)) + ((int)x - pixelArea.BegPixelCol)) * perPixelLength;
               if (width == pixelArea.EndPixelCol - pixelArea.BegPixelCol + 1)
               {
                 CorrectionGlobal.ReadAuxWrapper(fs, Marshal.SizeOf(typeof(AreaCoefFileHeader)), startOffset, width, width * height, ref coefList, perPixelLength, false, 0);
@@ -820,7 +820,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
           long height = analysisDataParam.SelectedAreaCoefsList[i * everyLength + j].SelectedRectInScanBd.Height;
           // This is the byte offset of the area's top-left pixel. It uses layerCount as the
           // per-pixel size.
-          int startOffset = (((int)(areaCoefFileHeader.PixelArea.EndPixelCol - areaCoefFileHeader.PixelArea.BegPixelCol + 1) * ((int)y - areaCoefFileHeader.PixelArea.BegPixelRow)) + ((int)x - areaCoefFileHeader.PixelArea.BegPixelCol)) * layerCount;
+          int startOffset = (((areaCoefFileHeader.PixelArea.EndPixelCol - areaCoefFileHeader.PixelArea.BegPixelCol + 1) * ((int)y - areaCoefFileHeader.PixelArea.BegPixelRow)) + ((int)x - areaCoefFileHeader.PixelArea.BegPixelCol)) * layerCount;
           
           // The same Lazy instance comes back, filled by the reads.
           coefList = ReadDynamicCoef(fs, areaCoefFileHeader, layerCount, coefList, width, height, startOffset);

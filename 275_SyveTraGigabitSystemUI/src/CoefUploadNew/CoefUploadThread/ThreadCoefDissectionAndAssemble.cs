@@ -275,12 +275,12 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
                 // fields are low byte first. Data starts at 14, and the 2-byte checksum makes 16
                 // bytes of overhead.
                 agreementData[1] = labels;
-                agreementData[2] = (byte)(1);
+                agreementData[2] = 1;
                 agreementData[3] = portIndex;
                 agreementData[4] = (byte)(scanBdIndex);//需要高位和低位拆开的扫描坐标
                 agreementData[5] = (byte)(scanBdIndex >> 8); ;
-                agreementData[6] = (byte)(1);
-                agreementData[7] = (byte)0;//存储位
+                agreementData[6] = 1;
+                agreementData[7] = 0;//存储位
                 agreementData[8] = (byte)addrLow;
                 agreementData[9] = (byte)(addrLow >> 8);
                 agreementData[10] = (byte)addrHigh;

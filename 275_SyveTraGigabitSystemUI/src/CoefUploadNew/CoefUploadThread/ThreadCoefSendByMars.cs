@@ -329,7 +329,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
             AfterWriteAction(key);
             // The percentage is truncated: 3 of 8 cards gives 37. ScanBoardCount is expected to be
             // nonzero.
-            int value = (int)(((float)index / (float)ScanBoardCount) * 100);
+            int value = (int)((index / (float)ScanBoardCount) * 100);
             OnCoefUploadPercentChanged(this, new CoefUploadPercentChangedEventArgs(value));
         }
 

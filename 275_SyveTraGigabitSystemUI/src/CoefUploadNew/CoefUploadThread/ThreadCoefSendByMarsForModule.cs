@@ -241,7 +241,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
 
             // When the selection covers the whole scan board area, the module goes out as one
             // write.
-            if (width.Equals((int) queueCorrectionCofe.Width) && height.Equals((int) queueCorrectionCofe.Height))
+            if (width.Equals(queueCorrectionCofe.Width) && height.Equals(queueCorrectionCofe.Height))
             {
                 sendResult = SendRequestWriteData(queueCorrectionCofe,
                     queueCorrectionCofe.ScanBoardAddr,
@@ -467,7 +467,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
             string failWhy = string.Empty;
             // Any non-zero pack result is reported as a user cancel; a comm failure is checked
             // only when the pack result is zero.
-            if ((int) packageBase.PackResult != 0)
+            if (packageBase.PackResult != 0)
             {
                 failWhy += Frm_CorrectionConfig.GetLanguageInfo("CustomeForcedCancel") + "！";
             }

@@ -72,9 +72,9 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
             ScanBoardPositionNew to = new ScanBoardPositionNew()
             {
                 SelectedPortName = baseCoefUpload.CommPort,
-                SenderIndex = (int)scanBoardRegionInfo.SenderIndex,
-                PortIndex = (int)scanBoardRegionInfo.PortIndex,
-                ScanBdIndex = (int)scanBoardRegionInfo.ConnectIndex,
+                SenderIndex = scanBoardRegionInfo.SenderIndex,
+                PortIndex = scanBoardRegionInfo.PortIndex,
+                ScanBdIndex = scanBoardRegionInfo.ConnectIndex,
             };
 
             // Writes 0 to the prepare address, closing the upload that BeforeWriteCoefs opened
@@ -118,9 +118,9 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
                 ScanBoardPositionNew to = new ScanBoardPositionNew()
                 {
                     SelectedPortName = baseCoefUpload.CommPort,
-                    SenderIndex = (int)selectedAreaCoefs[j].ScanBdInfo.SenderIndex,
-                    PortIndex = (int)selectedAreaCoefs[j].ScanBdInfo.PortIndex,
-                    ScanBdIndex = (int)selectedAreaCoefs[j].ScanBdInfo.ConnectIndex,
+                    SenderIndex = selectedAreaCoefs[j].ScanBdInfo.SenderIndex,
+                    PortIndex = selectedAreaCoefs[j].ScanBdInfo.PortIndex,
+                    ScanBdIndex = selectedAreaCoefs[j].ScanBdInfo.ConnectIndex,
                 };
 
                 //支持双校正的再发下面的两条命令

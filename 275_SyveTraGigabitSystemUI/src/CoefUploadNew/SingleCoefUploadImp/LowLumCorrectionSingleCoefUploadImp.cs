@@ -52,8 +52,8 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
             // written for every bit length.
             if (ConstValue.CorrectionCoefsBitLength == 4)//4bit 发送修正模式
             {
-                var rsp = CorrectionGlobal.CheckScannerIsFree(baseCoefUpload.ServerProxy, baseCoefUpload.CommPort, scanBoardRegionInfo.SenderIndex, scanBoardRegionInfo.PortIndex, 
-                    (int)scanBoardRegionInfo.ConnectIndex, 1000 * 60, 100, 500);
+                var rsp = CorrectionGlobal.CheckScannerIsFree(baseCoefUpload.ServerProxy, baseCoefUpload.CommPort, scanBoardRegionInfo.SenderIndex, scanBoardRegionInfo.PortIndex,
+                    scanBoardRegionInfo.ConnectIndex, 1000 * 60, 100, 500);
 
                 if (rsp.ReplyPackageResult != SyveTra.CorrectionProtocol.ReplyPackageResult.Success)
                 {
@@ -127,7 +127,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
                 baseCoefUpload.ServerProxy.SendRequestWriteData(packageRequestWriteData);
                 // Wait scales with board area, e.g. 256 x 128 / 256 = 128 ms, giving the board
                 // time to reload from flash before the next board.
-                System.Threading.Thread.Sleep((int)(area.ScanBdInfo.Width * area.ScanBdInfo.Height / 256));
+                System.Threading.Thread.Sleep(area.ScanBdInfo.Width * area.ScanBdInfo.Height / 256);
             });
         }
         #endregion
@@ -412,7 +412,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
                     image.Dispose();
                 }
                 (baseSingleCoefUpload as FastSingleCoefUpload).ScannerRegisterAcc
-                    .CheckOneScreenScannerState(baseSingleCoefUpload.CommPort, (byte)(9), 200, 50, displayInfo)
+                    .CheckOneScreenScannerState(baseSingleCoefUpload.CommPort, 9, 200, 50, displayInfo)
                     .Then(ren =>
                       {
                           flag = ren == CheckResult.Success;

@@ -22,7 +22,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUpload.UploadStrategy.BrightDarkLineFixSt
             ushort lword = (ushort)(addr & 0xffff);
             Nova.Message.Common.PackageRequestWriteData req = new Nova.Message.Common.PackageRequestWriteData(commPort,
             254, senderIndex, (byte)SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.MessageReceiveID.ID_SENDER_CONTROLLER, portIndex, scannerIndex, hword, lword, 0,
-            CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, string.Empty, false, data, (int)data.Length, null,
+            CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, string.Empty, false, data, data.Length, null,
                 new Nova.Message.Common.CompletePackageRequestEventHandler(
                     (object sender, Nova.Message.Common.CompletePackageRequestEventArgs readResult) =>
                     {

@@ -515,9 +515,9 @@ namespace SyveTra.GigabitSystem.UI.Services.FlashCheck.Application
             return new global::LCT.Utils.Models.ScanBoardPositionNew
             {
                 SelectedPortName = portName,
-                SenderIndex = (int)card.SenderIndex,
-                PortIndex = (int)card.PortIndex,
-                ScanBdIndex = (int)card.ConnectIndex
+                SenderIndex = card.SenderIndex,
+                PortIndex = card.PortIndex,
+                ScanBdIndex = card.ConnectIndex
             };
         }
 

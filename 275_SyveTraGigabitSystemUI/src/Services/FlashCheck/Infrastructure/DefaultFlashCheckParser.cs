@@ -70,9 +70,9 @@ namespace SyveTra.GigabitSystem.UI.Services.FlashCheck.Infrastructure
                 var message = new FlashTopologyAndMeaasge();
                 //Key=第i个flash相关数据，i为从1开始算起连续编号，数据定义见协议文档表7-5 单块灯板Flash状态查询结果对应的PDU数据域格式定义
                 message.ThisFlashExist = data[16 * i] == 0x05;
-                message.SerialNumOfThisBus = (int)data[16 * i + 2];
-                message.TotalFlashCascadedOnThisBus = (int)data[16 * i + 3];
-                message.FlashSerialNumOnThisBus = (int)data[16 * i + 4];
+                message.SerialNumOfThisBus = data[16 * i + 2];
+                message.TotalFlashCascadedOnThisBus = data[16 * i + 3];
+                message.FlashSerialNumOnThisBus = data[16 * i + 4];
                 // 16-bit fields are little-endian, low byte first. Bytes 0x20 and 0x01 at +5 and
                 // +6 give StartX 0x0120 = 288.
                 message.StartXOfThisFlash = (data[16 * i + 6] << 8) + data[16 * i + 5];
