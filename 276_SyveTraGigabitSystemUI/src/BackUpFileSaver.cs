@@ -423,7 +423,7 @@ namespace SyveTra.GigabitSystem.UI
             binArr[9] = (byte)(crc >> 8);
 
             binArr[10] = unchecked((byte)(HB_PROGRAM_TYPE_RCFGX));      //节目文件类型标识为RCFGX
-            binArr[11] = (byte)(HB_PROGRAM_TYPE_RCFGX >> 8);
+            binArr[11] = HB_PROGRAM_TYPE_RCFGX >> 8;
             return binArr;
         }
 

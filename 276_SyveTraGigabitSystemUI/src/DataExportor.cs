@@ -311,7 +311,7 @@ namespace SyveTra.GigabitSystem.UI
                         propMap.Remove(pos);
                         if (e.Request.PackResult != PackageResults.ok
                             || e.Request.CommResult != Nova.IO.Port.CommResults.Ok
-                            || e.Request.AckCode != (byte)0)
+                            || e.Request.AckCode != 0)
                         {
                             failRead.Add(pos);
                             readresult = false;
@@ -801,8 +801,8 @@ namespace SyveTra.GigabitSystem.UI
                                     if (sucResult != null)
                                     {
                                         var whatever = sucResult.t.storageInfos.FirstOrDefault();
-                                        this.tempAvilDisk = (long?)whatever?.DiskAvailableSize ?? 0;
-                                        this.tempTotalDisk = (long?)whatever?.DiskTotalSize ?? 0;
+                                        this.tempAvilDisk = (whatever?.DiskAvailableSize) ?? 0;
+                                        this.tempTotalDisk = (whatever?.DiskTotalSize) ?? 0;
                                     }
 
                                     task.Start();
@@ -1430,8 +1430,8 @@ namespace SyveTra.GigabitSystem.UI
                                     if (sucResult != null)
                                     {
                                         var whatever = sucResult.t.storageInfos.FirstOrDefault();
-                                        this.tempAvilDisk = (long?)whatever?.DiskAvailableSize ?? 0;
-                                        this.tempTotalDisk = (long?)whatever?.DiskTotalSize ?? 0;
+                                        this.tempAvilDisk = (whatever?.DiskAvailableSize) ?? 0;
+                                        this.tempTotalDisk = (whatever?.DiskTotalSize) ?? 0;
                                     }
 
                                     task.Start();

@@ -455,7 +455,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void CompleteRequestDealing(object sender, CompletePackageRequestEventArgs e)
         {
-            RecvedPackageRequestEventArgs recvArgs = e as RecvedPackageRequestEventArgs;
+            RecvedPackageRequestEventArgs recvArgs = e;
             PackageRequestWrite request = recvArgs == null ? null : recvArgs.Request as PackageRequestWrite;
             if (request != null)
             {

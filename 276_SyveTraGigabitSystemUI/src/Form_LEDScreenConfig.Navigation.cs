@@ -166,7 +166,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 // The device's module ID is mapped to a card type, and only the MCTRL660_Pro (0x1107) and
                 // E510 (0x1308) models get the backup and restore buttons.
-                var nscardType = CustomTransform.ModelIdToNSCarType((int)_serverProxy.EquipmentTable[_selectedPortName].ModuleID);
+                var nscardType = CustomTransform.ModelIdToNSCarType(_serverProxy.EquipmentTable[_selectedPortName].ModuleID);
                 if (nscardType == NSCardType.MCTRL660_Pro
                     || nscardType == NSCardType.E510)
                 {

@@ -265,7 +265,7 @@ namespace SyveTra.GigabitSystem.UI
             // visibility.
             if (_serverProxy.EquipmentTable.ContainsKey(_selectedPortName))
             {
-                ResetBackAndRecoverVisible(CustomTransform.ModelIdToNSCarType((int)_serverProxy.EquipmentTable[_selectedPortName].ModuleID));
+                ResetBackAndRecoverVisible(CustomTransform.ModelIdToNSCarType(_serverProxy.EquipmentTable[_selectedPortName].ModuleID));
             }
         }
         /// <summary>
@@ -412,7 +412,7 @@ namespace SyveTra.GigabitSystem.UI
                 streamW = new StreamWriter(saveFileName);
                 XmlWriter.Create(streamW);
                 List<Type> list = new List<Type>(ChipDataMaker.GetExtendPropertyTypeArr());
-                XmlSerializer xs = new XmlSerializer(typeof(SystemParameterConfig), list.ToArray() as Type[]);
+                XmlSerializer xs = new XmlSerializer(typeof(SystemParameterConfig), list.ToArray());
                 xs.Serialize(streamW, sysConfig);
                 streamW.Close();
             }

@@ -309,7 +309,7 @@ namespace SyveTra.GigabitSystem.UI
                     // connection and login first.
                     if (_serverProxy.EquipmentTable.ContainsKey(_selectedPortName) &&
                         Common.HardwareInfo.HardwareInfoList.IsAsynchronous(
-                            (int)_serverProxy.EquipmentTable[_selectedPortName].ModuleID))
+                            _serverProxy.EquipmentTable[_selectedPortName].ModuleID))
                     {
                         AsyncNotifyScreenConfig.NotifyScreenConfig(SenderProp.SN, null);
                     }

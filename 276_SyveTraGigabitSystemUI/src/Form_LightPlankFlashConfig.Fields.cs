@@ -96,8 +96,8 @@ namespace SyveTra.GigabitSystem.UI
                 FlashTopology topology = _scanBoardProperty == null ? null : _scanBoardProperty.FlashPTopology;
                 if (topology != null && topology.FlashPubTopology != null && topology.FlashTopologyAndMeaasges != null)
                 {
-                    cols = Math.Max(1, (int)topology.FlashPubTopology.FlashCols);
-                    rows = Math.Max(1, (int)topology.FlashPubTopology.FlashRows);
+                    cols = Math.Max(1, topology.FlashPubTopology.FlashCols);
+                    rows = Math.Max(1, topology.FlashPubTopology.FlashRows);
                     return topology.FlashTopologyAndMeaasges;
                 }
                 cols = 1;

@@ -2038,7 +2038,7 @@ namespace SyveTra.GigabitSystem.UI
             DateTime startWatch = DateTime.Now;
             // The loop sleeps one hundredth of the budget per pass, so each pass is roughly one
             // percent. With a 75000 ms budget it sleeps 750 ms, and pass 40 shows 40%.
-            int progress_Percent_Value = (int)total_XcenterCheckMilliseconds / 100;
+            int progress_Percent_Value = total_XcenterCheckMilliseconds / 100;
             int progress_Percent_Value2 = 1;
             while (!isXcenterInitialOver)
             {

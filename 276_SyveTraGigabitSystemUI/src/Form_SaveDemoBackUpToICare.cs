@@ -960,7 +960,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (regKey != null)
                     {
                         string pnpInstanceID = regKey.GetValue("PnpInstanceID", "").ToString();
-                        int mediaSubType = Convert.ToInt32(regKey.GetValue("MediaSubType", (object)0));
+                        int mediaSubType = Convert.ToInt32(regKey.GetValue("MediaSubType", 0));
 
                         if (pnpInstanceID.Length > 3 &&
                             pnpInstanceID.Substring(0, 3) == PCI)

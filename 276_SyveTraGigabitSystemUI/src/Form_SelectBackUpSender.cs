@@ -123,7 +123,7 @@ namespace SyveTra.GigabitSystem.UI
                 //已连接的设备类型不符合时不可选
                 if (
                     (_equipmentList.Count - 1 >= i) && (_equipmentList.Count>0) && (_equipmentList[i] != null) &&
-                    ((int)Common.CustomTransform.ModelIdToNSCarType((int)_equipmentList[i].ModuleID) != 0x1107) && ((int)Common.CustomTransform.ModelIdToNSCarType((int)_equipmentList[i].ModuleID) != 0x1308)
+                    ((int)Common.CustomTransform.ModelIdToNSCarType(_equipmentList[i].ModuleID) != 0x1107) && ((int)Common.CustomTransform.ModelIdToNSCarType(_equipmentList[i].ModuleID) != 0x1308)
                 )
                 {
                     // Only a device at the same index whose mapped card type is neither 0x1107 nor

@@ -485,7 +485,7 @@ namespace SyveTra.GigabitSystem.UI
                     senderAddrList.Add(new SenderAddr(_selectedPortName, (byte)_senderBackUpTestModeList[i].SenderIndex));
 
                     //创建批量写寄存器链表
-                    byte writeData = (byte)(1);
+                    byte writeData = 1;
                     // Writes 1 to BackUpTestModeAddr to switch the mode on. The 1000 is passed to
                     // WriteDataStruct as given.
                     writeDataStructList.Add(new WriteDataStruct(AddressMapping.BackUpTestModeAddr, new byte[] { writeData }, "", 1000));

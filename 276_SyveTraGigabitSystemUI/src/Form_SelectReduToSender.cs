@@ -162,18 +162,18 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     // DesAddr is the sender index the request was made for, and it indexes the row
                     // lists built in SenderPanel_Load.
-                    pictureBoxList[(int)e.Request.DesAddr].Image = Properties.Resources.icn_primary;
-                    checkBoxList[(int)e.Request.DesAddr].Checked = true;
+                    pictureBoxList[e.Request.DesAddr].Image = Properties.Resources.icn_primary;
+                    checkBoxList[e.Request.DesAddr].Checked = true;
                 }
                 else if (deviceType == DeviceStateTypes.slave)
                 {
-                    pictureBoxList[(int)e.Request.DesAddr].Image = Properties.Resources.icn_backup;
-                    checkBoxList[(int)e.Request.DesAddr].Checked = false;
+                    pictureBoxList[e.Request.DesAddr].Image = Properties.Resources.icn_backup;
+                    checkBoxList[e.Request.DesAddr].Checked = false;
                 }
                 else
                 {
-                    pictureBoxList[(int)e.Request.DesAddr].Image = Properties.Resources.icn_group;
-                    checkBoxList[(int)e.Request.DesAddr].Checked = false;
+                    pictureBoxList[e.Request.DesAddr].Image = Properties.Resources.icn_group;
+                    checkBoxList[e.Request.DesAddr].Checked = false;
                 }
             }
             return;
@@ -320,7 +320,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 if (_serverProxy.EquipmentTable.ContainsKey(_selectedPortName))
                 {
-                    return CustomTransform.GetPortNumber((int)_serverProxy.EquipmentTable[_selectedPortName]
+                    return CustomTransform.GetPortNumber(_serverProxy.EquipmentTable[_selectedPortName]
                                                                         .EquipmentInfoList[senderIndex].ModuleID);
                 }
                 else
@@ -667,12 +667,12 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_Cancel
             // 
-            this.crystalButton_Cancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_Cancel.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_Cancel.AutoEllipsis = true;
             this.crystalButton_Cancel.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_Cancel.BottonActivatedColor = System.Drawing.Color.DeepSkyBlue;
             this.crystalButton_Cancel.ButtonBusyBorderColor = System.Drawing.Color.LightSlateGray;
-            this.crystalButton_Cancel.ButtonClickColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.crystalButton_Cancel.ButtonClickColor = System.Drawing.Color.FromArgb(((byte)(0)), ((byte)(192)), ((byte)(192)));
             this.crystalButton_Cancel.ButtonCornorRadius = 3;
             this.crystalButton_Cancel.ButtonFreeBorderColor = System.Drawing.Color.LightSlateGray;
             this.crystalButton_Cancel.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
@@ -684,18 +684,18 @@ namespace SyveTra.GigabitSystem.UI
             this.crystalButton_Cancel.Size = new System.Drawing.Size(90, 30);
             this.crystalButton_Cancel.TabIndex = 11;
             this.crystalButton_Cancel.Text = "取消";
-            this.crystalButton_Cancel.Transparency = ((byte)(50));
+            this.crystalButton_Cancel.Transparency = 50;
             this.crystalButton_Cancel.UseVisualStyleBackColor = false;
             this.crystalButton_Cancel.Click += new System.EventHandler(this.crystalButton_Cancel_Click);
             // 
             // crystalButton_Send
             // 
-            this.crystalButton_Send.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_Send.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_Send.AutoEllipsis = true;
             this.crystalButton_Send.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_Send.BottonActivatedColor = System.Drawing.Color.DeepSkyBlue;
             this.crystalButton_Send.ButtonBusyBorderColor = System.Drawing.Color.LightSlateGray;
-            this.crystalButton_Send.ButtonClickColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.crystalButton_Send.ButtonClickColor = System.Drawing.Color.FromArgb(((byte)(0)), ((byte)(192)), ((byte)(192)));
             this.crystalButton_Send.ButtonCornorRadius = 3;
             this.crystalButton_Send.ButtonFreeBorderColor = System.Drawing.Color.LightSlateGray;
             this.crystalButton_Send.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
@@ -707,7 +707,7 @@ namespace SyveTra.GigabitSystem.UI
             this.crystalButton_Send.Size = new System.Drawing.Size(90, 30);
             this.crystalButton_Send.TabIndex = 12;
             this.crystalButton_Send.Text = "设置";
-            this.crystalButton_Send.Transparency = ((byte)(50));
+            this.crystalButton_Send.Transparency = 50;
             this.crystalButton_Send.UseVisualStyleBackColor = false;
             this.crystalButton_Send.Click += new System.EventHandler(this.crystalButton_OK_Click);
             // 

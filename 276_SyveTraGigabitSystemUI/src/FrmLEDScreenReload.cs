@@ -663,9 +663,9 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // tabControl_LEDSCreenReload
             // 
-            this.tabControl_LEDSCreenReload.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.tabControl_LEDSCreenReload.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
             this.tabControl_LEDSCreenReload.Controls.Add(this.tabPage_SendCard);
             this.tabControl_LEDSCreenReload.Controls.Add(this.tabPage_ReceiveCard);
             this.tabControl_LEDSCreenReload.Controls.Add(this.tabPage_LEDScreen);
@@ -725,8 +725,8 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // flowLayoutPanel1
             // 
-            this.flowLayoutPanel1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.flowLayoutPanel1.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.flowLayoutPanel1.Controls.Add(this.lblFileNameTip);
             this.flowLayoutPanel1.Controls.Add(this.lblFileName);
             this.flowLayoutPanel1.Controls.Add(this.lblSpace1);
@@ -742,7 +742,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // lblFileNameTip
             // 
-            this.lblFileNameTip.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblFileNameTip.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.lblFileNameTip.AutoSize = true;
             this.lblFileNameTip.Location = new System.Drawing.Point(3, 0);
             this.lblFileNameTip.Name = "lblFileNameTip";
@@ -752,7 +752,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // lblFileName
             // 
-            this.lblFileName.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblFileName.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.lblFileName.AutoSize = true;
             this.lblFileName.Location = new System.Drawing.Point(98, 0);
             this.lblFileName.Name = "lblFileName";
@@ -762,7 +762,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // lblSpace1
             // 
-            this.lblSpace1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblSpace1.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.lblSpace1.AutoSize = true;
             this.lblSpace1.Location = new System.Drawing.Point(229, 0);
             this.lblSpace1.Name = "lblSpace1";
@@ -772,7 +772,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // lblVersionTip
             // 
-            this.lblVersionTip.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblVersionTip.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.lblVersionTip.AutoSize = true;
             this.lblVersionTip.Location = new System.Drawing.Point(258, 0);
             this.lblVersionTip.Name = "lblVersionTip";
@@ -782,7 +782,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // lblVersion
             // 
-            this.lblVersion.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblVersion.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.lblVersion.AutoSize = true;
             this.lblVersion.Location = new System.Drawing.Point(329, 0);
             this.lblVersion.Name = "lblVersion";
@@ -792,7 +792,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // lblSpace2
             // 
-            this.lblSpace2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblSpace2.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.lblSpace2.AutoSize = true;
             this.lblSpace2.Location = new System.Drawing.Point(424, 0);
             this.lblSpace2.Name = "lblSpace2";
@@ -802,7 +802,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // lblBKTimeTip
             // 
-            this.lblBKTimeTip.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblBKTimeTip.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.lblBKTimeTip.AutoSize = true;
             this.lblBKTimeTip.Location = new System.Drawing.Point(453, 0);
             this.lblBKTimeTip.Name = "lblBKTimeTip";
@@ -812,7 +812,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // lblBKTime
             // 
-            this.lblBKTime.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblBKTime.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.lblBKTime.AutoSize = true;
             this.lblBKTime.Location = new System.Drawing.Point(524, 0);
             this.lblBKTime.Name = "lblBKTime";
@@ -822,7 +822,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // label_ncpTip
             // 
-            this.label_ncpTip.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.label_ncpTip.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.label_ncpTip.AutoEllipsis = true;
             this.label_ncpTip.AutoSize = true;
             this.label_ncpTip.ForeColor = System.Drawing.Color.Green;

@@ -126,7 +126,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // btnSaveToHW2
             // 
-            this.btnSaveToHW2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnSaveToHW2.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnSaveToHW2.AutoEllipsis = true;
             this.btnSaveToHW2.BackColor = System.Drawing.SystemColors.ScrollBar;
             this.btnSaveToHW2.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -151,7 +151,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // btnSaveToHW
             // 
-            this.btnSaveToHW.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnSaveToHW.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnSaveToHW.AutoEllipsis = true;
             this.btnSaveToHW.BackColor = System.Drawing.Color.DodgerBlue;
             this.btnSaveToHW.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -187,9 +187,9 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // panel1
             // 
-            this.panel1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.panel1.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.panel1.Controls.Add(this.lblInfoFail);
             this.panel1.Controls.Add(this.lblInfoSuccess);
             this.panel1.Location = new System.Drawing.Point(1, 90);

@@ -227,7 +227,7 @@ namespace SyveTra.GigabitSystem.UI
         {
 
             byte[] funParass = null;
-            funParass = new byte[] { (byte)0x01 };
+            funParass = new byte[] { 0x01 };
             PackageRequestWriteData request = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.SaveFunctionToHW(
                                                                                                         selectedPortName, 0xFF, 0xFF, 0xFFFF,
                                                                                                         CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "SaveIOExtendFunc", _bWriteFailed, funParass, null,

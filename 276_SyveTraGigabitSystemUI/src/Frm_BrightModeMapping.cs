@@ -308,7 +308,7 @@ namespace SyveTra.GigabitSystem.UI
                 mappingItem.GreenGainPercent = (float)currChipGreenLightValue * 100;
                 mappingItem.BlueGainPercent = (float)currChipBlueLightValue * 100;
                 mappingItem.VRedGainPercent = (float)currChipVRedLightValue * 100;
-                mappingItem.GrayDepth = (int)scanBdProp.GrayDepth;
+                mappingItem.GrayDepth = scanBdProp.GrayDepth;
                 mappingItem.DriverChipType = scanBdProp.StandardLedModuleProp.DriverChipType;
                 
 

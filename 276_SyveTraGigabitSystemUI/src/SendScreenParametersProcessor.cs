@@ -91,13 +91,13 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         public void Start()
         {
-            Task.Factory.StartNew((Action)(() =>
+            Task.Factory.StartNew(() =>
             {
                 if (this._resultFunc != null)
                 {
                     this._resultFunc(this, this.SendScreenInfoToHW());
                 }
-            }));
+            });
         }
 
         internal Action OnScreenInfoChangedAux

@@ -243,7 +243,7 @@ namespace SyveTra.GigabitSystem.UI
             {
             // This is a process-wide static, so it also applies to every later SharpZipLib
             // operation. Entry names are encoded as UTF-8.
-            ZipConstants.DefaultCodePage = (int)Encoding.UTF8.CodePage;
+            ZipConstants.DefaultCodePage = Encoding.UTF8.CodePage;
             zipOutput.SetLevel(compressLevel);
             foreach (string file in filmFileList)
             {

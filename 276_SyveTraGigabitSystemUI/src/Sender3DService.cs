@@ -432,7 +432,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // A reply counts as written only when both the package result and the
                 // communication result succeed.
-                if (VerifyRequestPackageIsOk((e as Nova.Message.Common.RecvedPackageRequestEventArgs).Request))
+                if (VerifyRequestPackageIsOk(e.Request))
                 {
                     repromise.Resolve(true);
                 }
@@ -472,11 +472,11 @@ namespace SyveTra.GigabitSystem.UI
             {
                 Nova.Message.Common.PackageRequestReadData request = new Nova.Message.Common.PackageRequestReadData(SelectCom, 0xFE, senderAddr, 0x00, 0x00, 0, pp1, pp2, 0, 3000, "", readlength, null, (object sender, Nova.Message.Common.CompletePackageRequestEventArgs e) =>
                 {
-                    if (VerifyRequestPackageIsOk((e as Nova.Message.Common.RecvedPackageRequestEventArgs).Request))
+                    if (VerifyRequestPackageIsOk(e.Request))
                     {
                         // The read bytes come back on the request object. Its Data is handed on
                         // unchecked, so a null or short array reaches the caller's checks.
-                        var readrequest = (e as Nova.Message.Common.RecvedPackageRequestEventArgs).Request as Nova.Message.Common.PackageRequestReadData;
+                        var readrequest = e.Request as Nova.Message.Common.PackageRequestReadData;
                         if (readrequest != null)
                         {
                             repromise.Resolve(readrequest.Data);
@@ -602,7 +602,7 @@ namespace SyveTra.GigabitSystem.UI
                 null,
                 (object sender, Nova.Message.Common.CompletePackageRequestEventArgs e) =>
                 {
-                    if (VerifyRequestPackageIsOk((e as Nova.Message.Common.RecvedPackageRequestEventArgs).Request))
+                    if (VerifyRequestPackageIsOk(e.Request))
                     {
                         repromise.Resolve(true);
                     }
@@ -637,7 +637,7 @@ namespace SyveTra.GigabitSystem.UI
             // header field is 0x04.
             Nova.Message.Common.PackageRequestWriteData request = new Nova.Message.Common.PackageRequestWriteData(SelectCom, 0xFE, 0xff, 0x04, 0xff, 0xFFFF, pp1, pp2, 0, 3000, "", false, data, data.Length, null, (object sender, Nova.Message.Common.CompletePackageRequestEventArgs e) =>
             {
-                if (VerifyRequestPackageIsOk((e as Nova.Message.Common.RecvedPackageRequestEventArgs).Request))
+                if (VerifyRequestPackageIsOk(e.Request))
                 {
                     repromise.Resolve(true);
                 }

@@ -81,7 +81,7 @@ namespace SyveTra.GigabitSystem.UI
                         BackColor = System.Drawing.SystemColors.Control,
                         Font = new System.Drawing.Font("宋体", 9F,
                         System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
-                       ((byte)(134))),
+                       134),
                         ForeColor = System.Drawing.SystemColors.WindowText,
                         SelectionBackColor = System.Drawing.SystemColors.Highlight,
                         SelectionForeColor = System.Drawing.SystemColors.HighlightText,
@@ -105,7 +105,7 @@ namespace SyveTra.GigabitSystem.UI
                         Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter,
                         BackColor = System.Drawing.Color.White,
                         Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
-                       ((byte)(134))),
+                       134),
                         ForeColor = System.Drawing.Color.DarkGray,
                         SelectionBackColor = System.Drawing.Color.DarkGray,
                         SelectionForeColor = System.Drawing.Color.DarkGreen,
@@ -303,10 +303,10 @@ namespace SyveTra.GigabitSystem.UI
             if (_ledDisplayInfo != null && _ledDisplayInfo.DVIOffest != null)
             {
                 _ledDisplayInfo.DVIOffest.Clear();
-                _ledDisplayInfo.DVIOffest.Add((byte)1, new Point(0, 0));
-                _ledDisplayInfo.DVIOffest.Add((byte)2, new Point(0, 0));
-                _ledDisplayInfo.DVIOffest.Add((byte)3, new Point(0, 0));
-                _ledDisplayInfo.DVIOffest.Add((byte)4, new Point(0, 0));
+                _ledDisplayInfo.DVIOffest.Add(1, new Point(0, 0));
+                _ledDisplayInfo.DVIOffest.Add(2, new Point(0, 0));
+                _ledDisplayInfo.DVIOffest.Add(3, new Point(0, 0));
+                _ledDisplayInfo.DVIOffest.Add(4, new Point(0, 0));
             }
         }
 
@@ -900,7 +900,7 @@ namespace SyveTra.GigabitSystem.UI
                 // For a vertical line the division gives infinity, and Atan returns 90 degrees.
                 // For identical points it gives NaN, but that case returns false below before
                 // anything is drawn.
-                double angle = System.Math.Atan(((double)(p2.Y - p1.Y) / (double)(p2.X - p1.X))) * 180 / Math.PI;
+                double angle = System.Math.Atan(((p2.Y - p1.Y) / (double)(p2.X - p1.X))) * 180 / Math.PI;
                 angle = System.Math.Abs(angle);
                 double rotateAngle = 0;
 

@@ -295,7 +295,7 @@ namespace SyveTra.GigabitSystem.UI
             this.comboBox_RefreshRate.SelectedIndex = refreshRateSelectedIndex;
 
             List<byte> partlist;
-            OEFileCreator.DivideSubFieldNumPerRef(ScanBoard5036Capability.GetSubFieldNumPerRef((int)this._scanBdProperty.GrayDepth, this._scanBdProperty.GrayMode, 
+            OEFileCreator.DivideSubFieldNumPerRef(ScanBoard5036Capability.GetSubFieldNumPerRef(_scanBdProperty.GrayDepth, this._scanBdProperty.GrayMode, 
                 this._scanBdProperty.GrayRealize, this._scanBdProperty.LowGrayQuery, OEDiscriptionItemList), selectedValue, out partlist);
 
             // Old entries are zeroed first so that no value from an earlier, longer split remains

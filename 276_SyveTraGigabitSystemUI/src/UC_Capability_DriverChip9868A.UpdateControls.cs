@@ -88,7 +88,7 @@ using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
                     bool isValid = true;
                     // The row change point ranges from 0 to CtrlEndPoint-1, so it always falls
                     // before the control end point.
-                    this.SetValidateControl(this.numericUpDown_lineOccation, 0, (int) (this._scanBdProperty.CtrlEndPoint - 1), this._scanBdProperty.RowChangePoint, ref isValid);
+                    this.SetValidateControl(this.numericUpDown_lineOccation, 0, this._scanBdProperty.CtrlEndPoint - 1, this._scanBdProperty.RowChangePoint, ref isValid);
                     base.SetParametesValid(UC_Capability_Base.SBCapNameType.LineChangeTime, this.numericUpDown_lineOccation, isValid);
                     bool flag = true;
                     if ((this._scanBdProperty.StandardLedModuleProp.DriverChipType == SyveTra.GigabitSystem.Common.ChipType.Chip_MBI5153) || (this._scanBdProperty.StandardLedModuleProp.DriverChipType == SyveTra.GigabitSystem.Common.ChipType.Chip_SUM2033) || (this._scanBdProperty.StandardLedModuleProp.DriverChipType == SyveTra.GigabitSystem.Common.ChipType.Chip_ICN2053))
@@ -136,7 +136,7 @@ using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
                     bool isValid = true;
                     // The control end point must lie strictly inside the blanking period, from 1
                     // to BlankUnitNumPerScan-1.
-                    this.SetValidateControl(this.numericUpDown_ctrlEndPoint, 1, (int) (this._scanBdProperty.BlankUnitNumPerScan - 1), this._scanBdProperty.CtrlEndPoint, ref isValid);
+                    this.SetValidateControl(this.numericUpDown_ctrlEndPoint, 1, this._scanBdProperty.BlankUnitNumPerScan - 1, this._scanBdProperty.CtrlEndPoint, ref isValid);
                     base.SetParametesValid(UC_Capability_Base.SBCapNameType.CtrlEndPoint, this.numericUpDown_ctrlEndPoint, isValid);
                     bool flag = true;
                     if ((this._scanBdProperty.StandardLedModuleProp.DriverChipType == SyveTra.GigabitSystem.Common.ChipType.Chip_MBI5153) || (this._scanBdProperty.StandardLedModuleProp.DriverChipType == SyveTra.GigabitSystem.Common.ChipType.Chip_SUM2033) || (this._scanBdProperty.StandardLedModuleProp.DriverChipType == SyveTra.GigabitSystem.Common.ChipType.Chip_ICN2053))
@@ -203,7 +203,7 @@ using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
             {
                 bool isValid = true;
                 // Low gray compensation is valid from 0 to 32.
-                this.SetValidateControl(this.numericUpDown_lowGrayCompensation, 0, 0x20, (int) this._scanBdProperty.LowGrayCompensation, ref isValid);
+                this.SetValidateControl(this.numericUpDown_lowGrayCompensation, 0, 0x20, _scanBdProperty.LowGrayCompensation, ref isValid);
                 base.SetParametesValid(UC_Capability_Base.SBCapNameType.LowGrayCompensation, this.numericUpDown_lowGrayCompensation, isValid);
             }
             this._bInitControl = false;
@@ -233,7 +233,7 @@ using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
             GrayLightScale selectedItem = (GrayLightScale) this.comboBox_GrayScale.SelectedValue;
             byte grayBit = selectedItem.GrayBit;
             SyveTra.GigabitSystem.Common.GrayModeType grayMode = selectedItem.GrayMode;
-            return CustomTransform.IsSupportHGHRMode((int) grayBit, grayMode);
+            return CustomTransform.IsSupportHGHRMode(grayBit, grayMode);
         }
 
         private bool IsSupportLowGrayQuery()
@@ -350,7 +350,7 @@ using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
                 // This is the largest parts-per-refresh the current clock, scan type, field rate
                 // and shift units allow. It bounds the choices copied into _newPatrNumPerRefList
                 // below.
-                int num = SyveTra.GigabitSystem.Common.ScanBoard9868Capability.GetPatrNumPerRef((int) this._scanBdProperty.DclkUnitCycle, (int) this._scanBdProperty.StandardLedModuleProp.ScanType, (int) this._senderProperty.FieldRate, this._scanBdProperty.ShiftUnitNum);
+                int num = SyveTra.GigabitSystem.Common.ScanBoard9868Capability.GetPatrNumPerRef(_scanBdProperty.DclkUnitCycle, (int) this._scanBdProperty.StandardLedModuleProp.ScanType, (int) this._senderProperty.FieldRate, this._scanBdProperty.ShiftUnitNum);
                 // When the allowed count reaches 32, the three combo boxes are drawn with setRed
                 // false, which is black; otherwise they are drawn red.
                 if (num >= 0x20)
@@ -604,7 +604,7 @@ using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
                         this._scanBdProperty.RefNumPerVs = Convert.ToByte((num / this._senderProperty.FieldRate) / this.REFRESH_MULTIPLY);
                         // Integer division can give 0 when the refresh rate is below field rate
                         // times REFRESH_MULTIPLY. This clamp keeps at least one refresh per frame.
-                        this._scanBdProperty.RefNumPerVs = Math.Max(1, (int) this._scanBdProperty.RefNumPerVs);
+                        this._scanBdProperty.RefNumPerVs = Math.Max(1, _scanBdProperty.RefNumPerVs);
                     }
                 }
                 catch (Exception ex)

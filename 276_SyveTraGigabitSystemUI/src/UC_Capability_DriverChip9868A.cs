@@ -356,11 +356,11 @@ namespace SyveTra.GigabitSystem.UI
                 // already showed instead of throwing.
                 if (_scanBdProperty.EliminateMode <= numericUpDown_EliminateMode.Maximum && _scanBdProperty.EliminateMode >= (int)numericUpDown_EliminateMode.Minimum)
                 {
-                    numericUpDown_EliminateMode.Value = (int)_scanBdProperty.EliminateMode;
+                    numericUpDown_EliminateMode.Value = _scanBdProperty.EliminateMode;
                 }
                 if (_scanBdProperty.EliminatePotential <= numericUpDown_EliminatePotential.Maximum && _scanBdProperty.EliminatePotential >= (int)numericUpDown_EliminatePotential.Minimum)
                 {
-                    numericUpDown_EliminatePotential.Value = (int)_scanBdProperty.EliminatePotential;
+                    numericUpDown_EliminatePotential.Value = _scanBdProperty.EliminatePotential;
                 }
             }
             else

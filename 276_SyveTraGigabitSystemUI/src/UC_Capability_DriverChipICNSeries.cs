@@ -803,7 +803,7 @@ namespace SyveTra.GigabitSystem.UI
                         // caps it at divider - 1 so a high phase never fills the whole period, for
                         // example 75% of 4 stays at 3.
                         byte clock = Convert.ToByte(value * _scanBdProperty.DclkUnitCycle / 100);
-                        clock = (byte)Math.Min((int)clock, _scanBdProperty.DclkUnitCycle - 1);
+                        clock = (byte)Math.Min(clock, _scanBdProperty.DclkUnitCycle - 1);
                         _scanBdProperty.DclkHigh = clock;
                     }
                 }
@@ -946,33 +946,33 @@ namespace SyveTra.GigabitSystem.UI
         {
             // A stored divider outside the control's range is replaced with the control's current
             // value instead of throwing, because setting Value out of range throws.
-            if ((decimal)_scanBdProperty.GclkFreqP < numericUpDown_GrayClockP.Minimum || (decimal)_scanBdProperty.GclkFreqP > numericUpDown_GrayClockP.Maximum)
+            if (_scanBdProperty.GclkFreqP < numericUpDown_GrayClockP.Minimum || _scanBdProperty.GclkFreqP > numericUpDown_GrayClockP.Maximum)
             {
                 _scanBdProperty.GclkFreqP = (byte)numericUpDown_GrayClockP.Value;
             }
-            numericUpDown_GrayClockP.Value = (decimal)_scanBdProperty.GclkFreqP;
+            numericUpDown_GrayClockP.Value = _scanBdProperty.GclkFreqP;
         }
         /// <summary>
         ///初始化ICND2055的GclkClockM控件
         /// </summary>
         private void InitGclkClockMControl()
         {
-            if ((decimal)_scanBdProperty.GclkFreqM < numericUpDown_GrayClockM.Minimum || (decimal)_scanBdProperty.GclkFreqM > numericUpDown_GrayClockM.Maximum)
+            if (_scanBdProperty.GclkFreqM < numericUpDown_GrayClockM.Minimum || _scanBdProperty.GclkFreqM > numericUpDown_GrayClockM.Maximum)
             {
                 _scanBdProperty.GclkFreqM = (byte)numericUpDown_GrayClockM.Value;
             }
-            numericUpDown_GrayClockM.Value = (decimal)_scanBdProperty.GclkFreqM;
+            numericUpDown_GrayClockM.Value = _scanBdProperty.GclkFreqM;
         }
         /// <summary>
         /// 初始化ICND2055的GclkClockN控件
         /// </summary>
         private void InitGclkClockNControl()
         {
-            if ((decimal)_scanBdProperty.GclkFreqN < numericUpDown_GrayClockN.Minimum || (decimal)_scanBdProperty.GclkFreqN > numericUpDown_GrayClockN.Maximum)
+            if (_scanBdProperty.GclkFreqN < numericUpDown_GrayClockN.Minimum || _scanBdProperty.GclkFreqN > numericUpDown_GrayClockN.Maximum)
             {
                 _scanBdProperty.GclkFreqN = (byte)numericUpDown_GrayClockN.Value;
             }
-            numericUpDown_GrayClockN.Value = (decimal)_scanBdProperty.GclkFreqN;
+            numericUpDown_GrayClockN.Value = _scanBdProperty.GclkFreqN;
         }
         /// <summary>
         /// 保存ICND2055的GclkClockP
@@ -1220,10 +1220,10 @@ namespace SyveTra.GigabitSystem.UI
                     #endregion
                     #region 余辉控制结束时刻
                     label_lineCPCount.Text = "(0~" + (_scanBdProperty.CtrlEndPoint - 1) + ")";
-                    label_ctrlEndPointMax.Text = "(1~" + ((int)(_scanBdProperty.BlankUnitNumPerScan - 1)) + ")";
+                    label_ctrlEndPointMax.Text = "(1~" + (_scanBdProperty.BlankUnitNumPerScan - 1) + ")";
                     // An afterglow end point that does not fit the control falls back to the
                     // control's maximum in the UI only. The property keeps its value.
-                    if ((decimal)_scanBdProperty.CtrlEndPoint > numericUpDown_ctrlEndPoint.Maximum || (decimal)_scanBdProperty.CtrlEndPoint < numericUpDown_ctrlEndPoint.Minimum)
+                    if (_scanBdProperty.CtrlEndPoint > numericUpDown_ctrlEndPoint.Maximum || _scanBdProperty.CtrlEndPoint < numericUpDown_ctrlEndPoint.Minimum)
                     {
                         numericUpDown_ctrlEndPoint.Value = numericUpDown_ctrlEndPoint.Maximum;
                     }
@@ -1266,7 +1266,7 @@ namespace SyveTra.GigabitSystem.UI
             label_lineCPCount.Text = "(" + numericUpDown_lineOccation.Minimum + "~" + numericUpDown_lineOccation.Maximum.ToString().ToString() + ")";
             // An out-of-range row-change point is reset to the new minimum and written back to the
             // property.
-            if ((decimal)_scanBdProperty.RowChangePoint > numericUpDown_lineOccation.Maximum || (decimal)_scanBdProperty.RowChangePoint < numericUpDown_lineOccation.Minimum)
+            if (_scanBdProperty.RowChangePoint > numericUpDown_lineOccation.Maximum || _scanBdProperty.RowChangePoint < numericUpDown_lineOccation.Minimum)
             {
                 numericUpDown_lineOccation.Value = numericUpDown_lineOccation.Minimum;
                 _scanBdProperty.RowChangePoint = (int)numericUpDown_lineOccation.Value;
@@ -1306,7 +1306,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             // Row change must come before the afterglow end, so its upper bound is CtrlEndPoint -
             // 1.
-            label_lineCPCount.Text = "(0~" + ((int)(_scanBdProperty.CtrlEndPoint - 1)) + ")";
+            label_lineCPCount.Text = "(0~" + (_scanBdProperty.CtrlEndPoint - 1) + ")";
             if (_scanBdProperty.StandardLedModuleProp.DecType != DecodeType.DECODE_TYPE_Telion)
             {
                 bool isValid = false;
@@ -1335,7 +1335,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 if (_scanBdProperty.StandardLedModuleProp.DecType != DecodeType.DECODE_TYPE_Telion)
                 {
-                    label_ctrlEndPointMax.Text = "(1~" + ((int)(_scanBdProperty.BlankUnitNumPerScan - 1)) + ")";
+                    label_ctrlEndPointMax.Text = "(1~" + (_scanBdProperty.BlankUnitNumPerScan - 1) + ")";
                     bool isValid = false;
                     SetValidateControl(numericUpDown_ctrlEndPoint, 1, (_scanBdProperty.BlankUnitNumPerScan - 1), _scanBdProperty.CtrlEndPoint, out isValid);
                     SetParametesValid(SBCapNameType.CtrlEndPoint, numericUpDown_ctrlEndPoint, isValid);
@@ -1430,8 +1430,8 @@ namespace SyveTra.GigabitSystem.UI
                     }
                 }
 
-                numericUpDown.Maximum = (decimal)maxValue;
-                numericUpDown.Minimum = (decimal)minValue;
+                numericUpDown.Maximum = maxValue;
+                numericUpDown.Minimum = minValue;
                 numericUpDown.ForeColor = Color.Black;
             }
         }
@@ -1472,7 +1472,7 @@ namespace SyveTra.GigabitSystem.UI
                 // chips widen the limit without the red warning.
                 if (realValue > maxValue)
                 {
-                    numericUpDown.Maximum = (decimal)realValue;
+                    numericUpDown.Maximum = realValue;
 
                     if (_scanBdProperty.StandardLedModuleProp.DriverChipType != Common.ChipType.Chip_MY9348)
                     {
@@ -1481,7 +1481,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else if (realValue < minValue)
                 {
-                    numericUpDown.Minimum = (decimal)realValue;
+                    numericUpDown.Minimum = realValue;
 
                     if (_scanBdProperty.StandardLedModuleProp.DriverChipType != Common.ChipType.Chip_MY9348)
                     {
@@ -1490,8 +1490,8 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    numericUpDown.Maximum = (decimal)maxValue;
-                    numericUpDown.Minimum = (decimal)minValue;
+                    numericUpDown.Maximum = maxValue;
+                    numericUpDown.Minimum = minValue;
                 }
 
                 if (bShowRed)
@@ -1505,7 +1505,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 // Value is assigned after Minimum and Maximum so it never falls outside them. It
                 // also raises ValueChanged, which saves the value again.
-                numericUpDown.Value = (decimal)realValue;
+                numericUpDown.Value = realValue;
             }
         }
 
@@ -1559,9 +1559,9 @@ namespace SyveTra.GigabitSystem.UI
                         // 0.125).
                         if (float.Parse(comboBox_GrayClockPMN.Text) == PMNRStruct8Data[i].R)
                         {
-                            numericUpDown_GrayClockP.Value = (decimal)PMNRStruct8Data[i].P;
-                            numericUpDown_GrayClockM.Value = (decimal)PMNRStruct8Data[i].M;
-                            numericUpDown_GrayClockN.Value = (decimal)PMNRStruct8Data[i].N;
+                            numericUpDown_GrayClockP.Value = PMNRStruct8Data[i].P;
+                            numericUpDown_GrayClockM.Value = PMNRStruct8Data[i].M;
+                            numericUpDown_GrayClockN.Value = PMNRStruct8Data[i].N;
                             if (_scanBdProperty != null)
                             {
                                 _scanBdProperty.GclkFreqP = PMNRStruct8Data[i].P;
@@ -1577,9 +1577,9 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         if (float.Parse(comboBox_GrayClockPMN.Text) == PMNRStruct16Data[i].R)
                         {
-                            numericUpDown_GrayClockP.Value = (decimal)PMNRStruct16Data[i].P;
-                            numericUpDown_GrayClockM.Value = (decimal)PMNRStruct16Data[i].M;
-                            numericUpDown_GrayClockN.Value = (decimal)PMNRStruct16Data[i].N;
+                            numericUpDown_GrayClockP.Value = PMNRStruct16Data[i].P;
+                            numericUpDown_GrayClockM.Value = PMNRStruct16Data[i].M;
+                            numericUpDown_GrayClockN.Value = PMNRStruct16Data[i].N;
                             if (_scanBdProperty != null)
                             {
                                 _scanBdProperty.GclkFreqP = PMNRStruct16Data[i].P;
@@ -2069,7 +2069,7 @@ namespace SyveTra.GigabitSystem.UI
                 panel_9739Decode.Location = new Point(label_ctrlEndPoint.Location.X, label_ctrlEndPoint.Location.Y + 22);
                 // A stored value outside the control's range shows the minimum instead, which
                 // raises ValueChanged and saves that minimum.
-                if ((decimal)_scanBdProperty.LineBlankVoltage >= numericUpDown_LineBlankVoltage.Minimum && (decimal)_scanBdProperty.LineBlankVoltage <= numericUpDown_LineBlankVoltage.Maximum)
+                if (_scanBdProperty.LineBlankVoltage >= numericUpDown_LineBlankVoltage.Minimum && _scanBdProperty.LineBlankVoltage <= numericUpDown_LineBlankVoltage.Maximum)
                 {
                     numericUpDown_LineBlankVoltage.Value = _scanBdProperty.LineBlankVoltage;
                 }
@@ -2077,7 +2077,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     numericUpDown_LineBlankVoltage.Value = numericUpDown_LineBlankVoltage.Minimum;
                 }
-                if ((decimal)_scanBdProperty.StartScan1 >= numericUpDown_StartScan1.Minimum && (decimal)_scanBdProperty.StartScan1 <= numericUpDown_StartScan1.Maximum)
+                if (_scanBdProperty.StartScan1 >= numericUpDown_StartScan1.Minimum && _scanBdProperty.StartScan1 <= numericUpDown_StartScan1.Maximum)
                 {
                     numericUpDown_StartScan1.Value = _scanBdProperty.StartScan1;
                 }
@@ -2085,7 +2085,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     numericUpDown_StartScan1.Value = numericUpDown_StartScan1.Minimum;
                 }
-                if ((decimal)_scanBdProperty.StartScan2 >= numericUpDown_StartScan2.Minimum && (decimal)_scanBdProperty.StartScan2 <= numericUpDown_StartScan2.Maximum)
+                if (_scanBdProperty.StartScan2 >= numericUpDown_StartScan2.Minimum && _scanBdProperty.StartScan2 <= numericUpDown_StartScan2.Maximum)
                 {
                     numericUpDown_StartScan2.Value = _scanBdProperty.StartScan2;
                 }
@@ -2093,7 +2093,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     numericUpDown_StartScan2.Value = numericUpDown_StartScan2.Minimum;
                 }
-                if ((decimal)_scanBdProperty.StartScan3 >= numericUpDown_StartScan3.Minimum && (decimal)_scanBdProperty.StartScan3 <= numericUpDown_StartScan3.Maximum)
+                if (_scanBdProperty.StartScan3 >= numericUpDown_StartScan3.Minimum && _scanBdProperty.StartScan3 <= numericUpDown_StartScan3.Maximum)
                 {
                     numericUpDown_StartScan3.Value = _scanBdProperty.StartScan3;
                 }
@@ -2101,7 +2101,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     numericUpDown_StartScan3.Value = numericUpDown_StartScan3.Minimum;
                 }
-                if ((decimal)_scanBdProperty.StartScan4 >= numericUpDown_StartScan4.Minimum && (decimal)_scanBdProperty.StartScan4 <= numericUpDown_StartScan4.Maximum)
+                if (_scanBdProperty.StartScan4 >= numericUpDown_StartScan4.Minimum && _scanBdProperty.StartScan4 <= numericUpDown_StartScan4.Maximum)
                 {
                     numericUpDown_StartScan4.Value = _scanBdProperty.StartScan4;
                 }
@@ -2285,7 +2285,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     tmpDelayMax = 64;
                 }
-                numericUpDown_TDelayNum.Maximum = (decimal)tmpDelayMax;
+                numericUpDown_TDelayNum.Maximum = tmpDelayMax;
                 label_TDelayNum.Text = "(1~" + numericUpDown_TDelayNum.Maximum.ToString() + ")";
                 // A stored value outside the range is corrected in the property first, and the
                 // control is then set to the corrected value.

@@ -303,7 +303,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 // Assigning a Value outside the control's Minimum..Maximum throws
                 // ArgumentOutOfRangeException.
-                this.numericUpDown_blankChange.Value = (decimal)_scanBdProperty.TinyLineFeedMoment;
+                this.numericUpDown_blankChange.Value = _scanBdProperty.TinyLineFeedMoment;
             }
 
 

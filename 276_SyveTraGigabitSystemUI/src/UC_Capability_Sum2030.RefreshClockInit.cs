@@ -129,7 +129,7 @@ namespace SyveTra.GigabitSystem.UI
                 // 5253 uses its own calculator, which takes the high-contrast reduction, double
                 // refresh, GCLK multiplier and low-grey compensation settings into account.
                 CommonCaculator.Get5253GclkInfoByPartNumPerRef(_scanBdProperty.StandardLedModuleProp.DriverChipType,
-                _scanBdProperty.SubFields, (int)_scanBdProperty.ReduceHighContrast, ((Chip5253RGBExtendPropety)_scanBdProperty.ChipPropey).EnDoubleRefresh
+                _scanBdProperty.SubFields, _scanBdProperty.ReduceHighContrast, ((Chip5253RGBExtendPropety)_scanBdProperty.ChipPropey).EnDoubleRefresh
                 , ((Chip5253RGBExtendPropety)_scanBdProperty.ChipPropey).EnGCLKMutiRate, _scanBdProperty.IsOpenLowAshCompensation, out gclkNumPerRef, out tsclkPeriodForGclk, out refreshFreq);
 
 
@@ -140,7 +140,7 @@ namespace SyveTra.GigabitSystem.UI
             else if (_scanBdProperty.StandardLedModuleProp.DriverChipType == ChipType.Chip_MBI5253B)
 			{
 			    CommonCaculator.Get5253GclkInfoByPartNumPerRef(_scanBdProperty.StandardLedModuleProp.DriverChipType,
-				_scanBdProperty.SubFields, (int)_scanBdProperty.ReduceHighContrast, ((Chip5253BRGBExtendPropety)_scanBdProperty.ChipPropey).EnDoubleRefresh
+				_scanBdProperty.SubFields, _scanBdProperty.ReduceHighContrast, ((Chip5253BRGBExtendPropety)_scanBdProperty.ChipPropey).EnDoubleRefresh
 				, ((Chip5253BRGBExtendPropety)_scanBdProperty.ChipPropey).EnGCLKMutiRate, _scanBdProperty.IsOpenLowAshCompensation, out gclkNumPerRef, out tsclkPeriodForGclk, out refreshFreq);
 
 

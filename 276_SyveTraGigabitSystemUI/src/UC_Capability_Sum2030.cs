@@ -260,7 +260,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     CommonCaculator.Get5253GclkInfoByPartNumPerRef(_scanBdProperty.StandardLedModuleProp.DriverChipType,
                                                                    _scanBdProperty.SubFields,
-                                                                   (int)_scanBdProperty.ReduceHighContrast,
+                                                                   _scanBdProperty.ReduceHighContrast,
                                                                    ((Chip5253RGBExtendPropety)
                                                                     (_scanBdProperty.ChipPropey)).EnDoubleRefresh,
                                                                    ((Chip5253RGBExtendPropety)
@@ -274,7 +274,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     CommonCaculator.Get5253GclkInfoByPartNumPerRef(_scanBdProperty.StandardLedModuleProp.DriverChipType,
                                                                    _scanBdProperty.SubFields,
-                                                                   (int)_scanBdProperty.ReduceHighContrast,
+                                                                   _scanBdProperty.ReduceHighContrast,
                                                                    ((Chip5253BRGBExtendPropety)
                                                                     (_scanBdProperty.ChipPropey)).EnDoubleRefresh,
                                                                    ((Chip5253BRGBExtendPropety)
@@ -344,7 +344,7 @@ namespace SyveTra.GigabitSystem.UI
                     _scanBdProperty.MaxGammaValue =
                         CommonCaculator.GetMaxGammaValue(_scanBdProperty.StandardLedModuleProp.DriverChipType,
                                                          _scanBdProperty.RefNumPerVs,
-                                                         (int) _scanBdProperty.GclkNumPerScan);
+                                                          _scanBdProperty.GclkNumPerScan);
                     _scanBdProperty.Max2053Gamma = CommonCaculator.GetBrightPrecent(_scanBdProperty.RefNumPerVs,
                                                                                     _scanBdProperty.RedGammaTable)*100f;
                 }

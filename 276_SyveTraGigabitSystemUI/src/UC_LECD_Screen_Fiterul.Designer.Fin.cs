@@ -557,8 +557,8 @@ namespace SyveTra.GigabitSystem.UI
                 // Column width is split evenly across the grid minus the row header and a 10-pixel
                 // margin; the last column takes the rounding remainder minus 2. Example: width
                 // 500, header 4, 4 columns gives 121 each, last 500-4-363-2 = 131.
-                int eachColumnWidth = (int) ((dataGridView_scanBdInfo.Width - dataGridView_scanBdInfo.RowHeadersWidth -
-                                              10) / columnCount);
+                int eachColumnWidth = (dataGridView_scanBdInfo.Width - dataGridView_scanBdInfo.RowHeadersWidth -
+                                              10) / columnCount;
 
                 for (int i = 0; i < columnCount; i++)
                 {

@@ -140,14 +140,14 @@ namespace SyveTra.GigabitSystem.UI
                             // New cabinets start unrouted: 255 in sender, port and connect index
                             // is the marker the up/down handlers reject as "not routed" and the
                             // backup handler writes back when undoing a route.
-                            senderInfo.SenderIndex = (byte)255;
-                            senderInfo.PortIndex = (byte)255;
-                            senderInfo.ConnectIndex = (ushort)255;
+                            senderInfo.SenderIndex = 255;
+                            senderInfo.PortIndex = 255;
+                            senderInfo.ConnectIndex = 255;
 
                             SystemLogCtrl.Info("tsbAdd_Click : (" + col + "_" + row + ")" + CommonHelper.GetCurrentProcessMemory());
                             // Each copy is offset by whole cabinet sizes from the template origin,
                             // e.g. X=0, Width=128, col=2 gives a left edge of 256.
-                            Rectangle rect = new Rectangle(senderInfo.X + senderInfo.Width * col, senderInfo.Y + senderInfo.Height * row, (int)senderInfo.Width, (int)senderInfo.Height);
+                            Rectangle rect = new Rectangle(senderInfo.X + senderInfo.Width * col, senderInfo.Y + senderInfo.Height * row, senderInfo.Width, senderInfo.Height);
 
                             // The scroll offset is forced to 300 when grids already exist or when
                             // this is the first cabinet and it is at least BIG_MULTIPLE wide or
@@ -166,7 +166,7 @@ namespace SyveTra.GigabitSystem.UI
                             SystemLogCtrl.Info("tsbAdd_Click : AddGrid (" + col + "_" + row + ")" + CommonHelper.GetCurrentProcessMemory());
                             // Each grid gets its own clone of the board property so later edits to
                             // one cabinet do not change the others.
-                            dragRectangleGridLayout_Screen.AddGridNew(scanBordName, (byte)senderInfo.SenderIndex, (byte)senderInfo.PortIndex, (ushort)senderInfo.ConnectIndex,
+                            dragRectangleGridLayout_Screen.AddGridNew(scanBordName, senderInfo.SenderIndex, senderInfo.PortIndex, senderInfo.ConnectIndex,
                                 senderInfo.TagInfo, senderInfo.TagInfoColor, rect, null, null, null, null, null, true, false, coordinateList, jsonStrInfo, true, (ScanBoardProperty)scanBdProperty.Clone());
                         }
                     }
@@ -365,7 +365,7 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             // Resetting the last cabinet to 255/255/255 returns it to the unrouted
                             // state, and routing mode is resumed from that point.
-                            dragRectangleGridLayout_Screen.updateGridInfo(item, (byte)255, (byte)255, 255, item);
+                            dragRectangleGridLayout_Screen.updateGridInfo(item, 255, 255, 255, item);
                             dragRectangleGridLayout_Screen.IsSupportDragItem = false;
                             dragRectangleGridLayout_Screen.InvallidateDraw(false);
                             this.Cursor = getCursor();

@@ -33,8 +33,8 @@ namespace SyveTra.GigabitSystem.UI
                 int oT = o.Y;
                 // Right and bottom are summed in int, so X + Width can go above 65535 without
                 // wrapping.
-                int oR = (int)o.X + Math.Max(0, (int)o.Width);
-                int oB = (int)o.Y + Math.Max(0, (int)o.Height);
+                int oR = o.X + Math.Max(0, (int)o.Width);
+                int oB = o.Y + Math.Max(0, (int)o.Height);
                 if (oL < othersMinX) othersMinX = oL;
                 if (oT < othersMinY) othersMinY = oT;
                 if (oR > othersMaxRight) othersMaxRight = oR;
@@ -53,8 +53,8 @@ namespace SyveTra.GigabitSystem.UI
                 ScanBoardRegionInfo s = selected[i];
                 int selL = s.X;
                 int selT = s.Y;
-                int selR = (int)s.X + Math.Max(0, (int)s.Width);
-                int selB = (int)s.Y + Math.Max(0, (int)s.Height);
+                int selR = s.X + Math.Max(0, (int)s.Width);
+                int selB = s.Y + Math.Max(0, (int)s.Height);
                 if (selL < selMinX) selMinX = selL;
                 if (selT < selMinY) selMinY = selT;
                 if (selR > selMaxRight) selMaxRight = selR;
@@ -106,12 +106,12 @@ namespace SyveTra.GigabitSystem.UI
         {
             int selL = sel.X;
             int selT = sel.Y;
-            int selR = (int)sel.X + Math.Max(0, (int)sel.Width);
-            int selB = (int)sel.Y + Math.Max(0, (int)sel.Height);
+            int selR = sel.X + Math.Max(0, (int)sel.Width);
+            int selB = sel.Y + Math.Max(0, (int)sel.Height);
             int othL = other.X;
             int othT = other.Y;
-            int othR = (int)other.X + Math.Max(0, (int)other.Width);
-            int othB = (int)other.Y + Math.Max(0, (int)other.Height);
+            int othR = other.X + Math.Max(0, (int)other.Width);
+            int othB = other.Y + Math.Max(0, (int)other.Height);
 
             switch (edge)
             {
@@ -151,16 +151,16 @@ namespace SyveTra.GigabitSystem.UI
                 bool pairRelation = false;
                 int oL = o.X;
                 int oT = o.Y;
-                int oR = (int)o.X + Math.Max(0, (int)o.Width);
-                int oB = (int)o.Y + Math.Max(0, (int)o.Height);
+                int oR = o.X + Math.Max(0, (int)o.Width);
+                int oB = o.Y + Math.Max(0, (int)o.Height);
 
                 for (int si = 0; si < selected.Count; si++)
                 {
                     ScanBoardRegionInfo s = selected[si];
                     ushort sL = s.X;
                     int sT = s.Y;
-                    int sR = (int)s.X + Math.Max(0, (int)s.Width);
-                    int sB = (int)s.Y + Math.Max(0, (int)s.Height);
+                    int sR = s.X + Math.Max(0, (int)s.Width);
+                    int sB = s.Y + Math.Max(0, (int)s.Height);
                     // A neighbour qualifies through horizontal overlap with any selected cabinet,
                     // whether it lies apart vertically or overlaps.
                     if (!RangesOverlap(sL, sR, oL, oR)) continue;
@@ -175,7 +175,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (!pairRelation) continue;
 
                 any = true;
-                int oX0 = (int)o.X;
+                int oX0 = o.X;
                 int oX1 = oX0 + Math.Max(0, (int)o.Width);
                 // Only qualifying neighbours widen the target span.
                 if (oX0 < othMin) othMin = oX0;
@@ -189,7 +189,7 @@ namespace SyveTra.GigabitSystem.UI
                 int selMinX = int.MaxValue;
                 for (int i = 0; i < selected.Count; i++)
                 {
-                    if ((int)selected[i].X < selMinX) selMinX = selected[i].X;
+                    if (selected[i].X < selMinX) selMinX = selected[i].X;
                 }
                 // The strict > makes an edge that is already aligned return int.MaxValue, not 0.
                 // Example: selection left 120, neighbours' leftmost 100, so the move is 20.
@@ -200,7 +200,7 @@ namespace SyveTra.GigabitSystem.UI
                 int selMaxX = int.MinValue;
                 for (int i = 0; i < selected.Count; i++)
                 {
-                    int selR = (int)selected[i].X + Math.Max(0, (int)selected[i].Width);
+                    int selR = selected[i].X + Math.Max(0, (int)selected[i].Width);
                     if (selR > selMaxX) selMaxX = selR;
                 }
                 // Distance to move right so the selection's right edge reaches the neighbours'
@@ -214,9 +214,9 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (a == null || b == null) return false;
             int aT = a.Y;
-            int aB = (int)a.Y + Math.Max(0, (int)a.Height);
+            int aB = a.Y + Math.Max(0, (int)a.Height);
             int bT = b.Y;
-            int bB = (int)b.Y + Math.Max(0, (int)b.Height);
+            int bB = b.Y + Math.Max(0, (int)b.Height);
             // Unlike RangesOverlap, a shared edge (one bottom equal to the other top) also counts
             // here.
             return RangesOverlap(aT, aB, bT, bB) || aB == bT || bB == aT;
@@ -491,8 +491,8 @@ namespace SyveTra.GigabitSystem.UI
             target.Y = (ushort)y;
 
             // A zero-size reference falls back to 128.
-            int width = reference.Width <= 0 ? 128 : (int)reference.Width;
-            int height = reference.Height <= 0 ? 128 : (int)reference.Height;
+            int width = reference.Width <= 0 ? 128 : reference.Width;
+            int height = reference.Height <= 0 ? 128 : reference.Height;
             if (width > 65535) width = 65535;
             if (height > 65535) height = 65535;
             target.Width = (ushort)width;
@@ -667,7 +667,7 @@ namespace SyveTra.GigabitSystem.UI
                 for (int k = 0; k < inputSelected.Count; k++)
                 {
                     // Matching is by reference, so a different cabinet with equal values is kept.
-                    if ((object)inputSelected[k] == (object)info) { found = true; break; }
+                    if (inputSelected[k] == info) { found = true; break; }
                 }
                 if (found) continue;
                 nextInfos.Add(info);
@@ -826,8 +826,8 @@ namespace SyveTra.GigabitSystem.UI
                 if (info == null) continue;
                 if (info.X < minX) minX = info.X;
                 if (info.Y < minY) minY = info.Y;
-                int right = (int)info.X + info.Width;
-                int bottom = (int)info.Y + info.Height;
+                int right = info.X + info.Width;
+                int bottom = info.Y + info.Height;
                 if (right > maxRight) maxRight = right;
                 if (bottom > maxBottom) maxBottom = bottom;
             }
@@ -896,8 +896,8 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     ScanBoardRegionInfo info = selected[i];
                     if (info == null) continue;
-                    int nx = (int)info.X + deltaX;
-                    int ny = (int)info.Y + deltaY;
+                    int nx = info.X + deltaX;
+                    int ny = info.Y + deltaY;
                     // Each cabinet is clamped on its own, so a shift past 0 or 65535 pushes
                     // cabinets together at the edge.
                     if (nx < 0) nx = 0;

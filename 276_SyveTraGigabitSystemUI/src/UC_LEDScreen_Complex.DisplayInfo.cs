@@ -62,7 +62,7 @@ namespace SyveTra.GigabitSystem.UI
                     for (int i = 0; i < tempList.Count; i++)
                     {
                         ScanBoardRegionInfo gridInfo = tempList[i];
-                        Rectangle rect = new Rectangle((int)gridInfo.X, (int)gridInfo.Y, (int)gridInfo.Width, (int)gridInfo.Height);
+                        Rectangle rect = new Rectangle(gridInfo.X, gridInfo.Y, gridInfo.Width, gridInfo.Height);
                         string name = GetCabinetDisplayName(gridInfo);
                         var tagInfo1 = gridInfo.TagInfo;
                         var tagInfoColor1 = gridInfo.TagInfoColor;
@@ -101,7 +101,7 @@ namespace SyveTra.GigabitSystem.UI
                     for (int i = 0; i < tempList.Count; i++)
                     {
                         ScanBoardRegionInfo gridInfo = tempList[i];
-                        Rectangle rect = new Rectangle((int)gridInfo.X, (int)gridInfo.Y, (int)gridInfo.Width, (int)gridInfo.Height);
+                        Rectangle rect = new Rectangle(gridInfo.X, gridInfo.Y, gridInfo.Width, gridInfo.Height);
                         string name = GetCabinetDisplayName(gridInfo);
                         var tagInfo1 = gridInfo.TagInfo;
                         var tagInfoColor1 = gridInfo.TagInfoColor;
@@ -455,7 +455,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 for (i = 0; i < this._imageList.Count; i++)
                 {
-                    (this._imageList[i] as Image).Dispose();
+                    this._imageList[i].Dispose();
                 }
             }
 
@@ -504,7 +504,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         for (int i1 = 0; i1 < this._imageList.Count; i1++)
                         {
-                            (this._imageList[i1] as Image).Dispose();
+                            this._imageList[i1].Dispose();
                         }
                     }
                 }
@@ -565,7 +565,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 for (int i = 0; i < this._imageList.Count; i++)
                 {
-                    ((Image)this._imageList[i]).Dispose();
+                    this._imageList[i].Dispose();
                 }
             }
             this._imageList.Clear();
@@ -578,19 +578,19 @@ namespace SyveTra.GigabitSystem.UI
                 switch (displaySeriationList[i])
                 {
                     case 0:
-                        this._imageList.Add(0, (Image)Image.FromFile(System.IO.Path.Combine(_imagePath, "Red.png")));
+                        this._imageList.Add(0, Image.FromFile(System.IO.Path.Combine(_imagePath, "Red.png")));
                         break;
 
                     case 1:
-                        this._imageList.Add(1, (Image)Image.FromFile(System.IO.Path.Combine(_imagePath, "Green.png")));
+                        this._imageList.Add(1, Image.FromFile(System.IO.Path.Combine(_imagePath, "Green.png")));
                         break;
 
                     case 2:
-                        this._imageList.Add(2, (Image)Image.FromFile(System.IO.Path.Combine(_imagePath, "Blue.png")));
+                        this._imageList.Add(2, Image.FromFile(System.IO.Path.Combine(_imagePath, "Blue.png")));
                         break;
 
                     case 3:
-                        this._imageList.Add(3, (Image)Image.FromFile(System.IO.Path.Combine(_imagePath, "VRed.png")));
+                        this._imageList.Add(3, Image.FromFile(System.IO.Path.Combine(_imagePath, "VRed.png")));
                         break;
 
                     default:

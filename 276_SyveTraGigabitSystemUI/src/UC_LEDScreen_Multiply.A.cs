@@ -488,7 +488,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>Writes the master (or backup) flag of one output port to every sender.</summary>
         private void SendMasterPortFlag(int portIndex, bool isMaster)
         {
-            PackageRequestWriteData requestWriteDataElement = TGProtocolParser.SetMasterOrSlave(_selectedPortName, (byte)0xFF, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
+            PackageRequestWriteData requestWriteDataElement = TGProtocolParser.SetMasterOrSlave(_selectedPortName, 0xFF, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 "WriteMasterFlagComplete", false, portIndex, isMaster, null, null, false, "MasterOrBackUpSateConfig");
             _serverProxy.SendRequestWriteData(requestWriteDataElement);
             CustomTransform.Delay(10, 1);

@@ -230,7 +230,7 @@ namespace SyveTra.GigabitSystem.UI
                             {
                                 return;
                             }
-                            PackageRequestWriteData packetReqWriteData = TGProtocolParser.SetWorkModeIn660Pro(_selectedPortName, (byte)0xFF, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false, 0, null, null);
+                            PackageRequestWriteData packetReqWriteData = TGProtocolParser.SetWorkModeIn660Pro(_selectedPortName, 0xFF, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false, 0, null, null);
                             _serverProxy.SendRequestWriteData(packetReqWriteData);
                         }
                     }
@@ -439,7 +439,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
 
-            PackageRequestWriteData packetReqWriteData = TGProtocolParser.SetMasterOrSlave(_selectedPortName, (byte)0,
+            PackageRequestWriteData packetReqWriteData = TGProtocolParser.SetMasterOrSlave(_selectedPortName, 0,
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "WriteMasterFlagComplete", false, bVal, null, CompleteRequestDealing_PingBoss_HW2);
             packetReqWriteData.UserToken = null;
 

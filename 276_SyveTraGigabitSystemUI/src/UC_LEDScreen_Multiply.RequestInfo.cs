@@ -469,13 +469,13 @@ namespace SyveTra.GigabitSystem.UI
             {
                 SyveTra.GigabitSystem.HWConfigAccessor.CommonMarsTransportOperate.CommonSendCommand(_serverProxy, _selectedPortName, DeviceTypes.Sender,
                     new ScanBoardPosition() { SenderIndex = SystemAddress.SENDER_BROADCAST_ADDRESS, PortIndex = SystemAddress.PORT_BROADCAST_ADDRESS, ScanBdIndex = SystemAddress.SCANBOARD_BROADCAST_ADDRESS },
-                    (int)Nova.Equipment.Protocol.TGProtocol.AddressMapping.SystemWorkMode, "SetMapping", new byte[] { 0x04 });
+                    AddressMapping.SystemWorkMode, "SetMapping", new byte[] { 0x04 });
             }
             else
             {
                 SyveTra.GigabitSystem.HWConfigAccessor.CommonMarsTransportOperate.CommonSendCommand(_serverProxy, _selectedPortName, DeviceTypes.Sender,
                     new ScanBoardPosition() { SenderIndex = SystemAddress.SENDER_BROADCAST_ADDRESS, PortIndex = SystemAddress.PORT_BROADCAST_ADDRESS, ScanBdIndex = SystemAddress.SCANBOARD_BROADCAST_ADDRESS },
-                    (int)Nova.Equipment.Protocol.TGProtocol.AddressMapping.SystemWorkMode, "SetMapping", new byte[] { 0x00 });
+                    AddressMapping.SystemWorkMode, "SetMapping", new byte[] { 0x00 });
             }
         }
 
@@ -486,7 +486,7 @@ namespace SyveTra.GigabitSystem.UI
         private bool IsSupportLoad()
         {
             // Only sender index 0 on the selected port is asked whether it supports this function.
-            return SyveTra.GigabitSystem.HWConfigAccessor.Accessors.FunctionListAccessor.IsSenderFunctionSupport(SenderFunctionListEnum.BiggerLoad, this._selectedPortName, (byte)0);
+            return SyveTra.GigabitSystem.HWConfigAccessor.Accessors.FunctionListAccessor.IsSenderFunctionSupport(SenderFunctionListEnum.BiggerLoad, this._selectedPortName, 0);
         }
 
         private void VisibK16(bool visibFalse)

@@ -606,7 +606,7 @@ namespace SyveTra.GigabitSystem.UI
             ScanBoardPositionNew scanBoardPostition = new ScanBoardPositionNew();
             scanBoardPostition.SelectedPortName = this._selectedPortName;
             // The broadcast address sends the command to every sender on the selected port.
-            scanBoardPostition.SenderIndex = (int)SystemAddress.SENDER_BROADCAST_ADDRESS;//发广播地址
+            scanBoardPostition.SenderIndex = SystemAddress.SENDER_BROADCAST_ADDRESS;//发广播地址
             global::LCT.DataManager.TGDataManager.MarsDataSend.SendCommandBySender(_serverProxy, scanBoardPostition, 0x020000AE, string.Empty, new byte[] { 0x01 });
         }
 

@@ -260,7 +260,7 @@ namespace SyveTra.GigabitSystem.UI
                             // The cabinet's coordinate JSON is turned into a point table sized by
                             // the cabinet's width. The intermediate dictionary is cleared as soon
                             // as it has been used, so it is not kept in memory.
-                            _cabinetCoordinateBitmap_Dic = (Dictionary<int, Dictionary<int, List<Point>>>)JsonConvert
+                            _cabinetCoordinateBitmap_Dic = JsonConvert
                                 .DeserializeObject<Dictionary<int, Dictionary<int, List<Point>>>>
                                     (rInfoList[j].ScanBoardProperty.CoordinateForCabinetJsonStr);
                             _cabinetCoordinateLink_KeyMask3DTable = WinterOlympicsOperate.ConcreteOperate.CoordinateConstructTransform(_cabinetCoordinateBitmap_Dic);     //坐标构造转换
@@ -527,7 +527,7 @@ namespace SyveTra.GigabitSystem.UI
             // All three must hold: the package result, the communication result and the device ack
             // code.
             if (pack.PackResult == PackageResults.ok && pack.CommResult == CommResults.COMM_SUCCESS &&
-                pack.AckCode == (byte)AckCodes.OK)
+                pack.AckCode == AckCodes.OK)
             {
                 return true;
             }

@@ -717,7 +717,7 @@ namespace SyveTra.GigabitSystem.UI
                     // actually placed contribute a sender index.
                     if (cab == null)
                         continue;
-                    if (cab.SenderIndex == (byte)0xFF || cab.SenderIndex == 255)
+                    if (cab.SenderIndex == 0xFF || cab.SenderIndex == 255)
                         continue;
                     if (CustomTransform.IsDefaultScanRegion(cab))
                         continue;

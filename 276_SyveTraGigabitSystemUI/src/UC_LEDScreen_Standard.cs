@@ -60,11 +60,11 @@ namespace SyveTra.GigabitSystem.UI
 
             if (CustomTransform.GetLanguageString("chk_IsEnableSync_ToolTip", _hsLangTable, out strLangValue))
             {
-                (toolTip1 as ToolTip).SetToolTip(chk_IsEnableSync, strLangValue);
+                toolTip1.SetToolTip(chk_IsEnableSync, strLangValue);
             }
             if (CustomTransform.GetLanguageString("lb_ScreenTotalSize_ToolTip", _hsLangTable, out strLangValue))
             {
-                (toolTip1 as ToolTip).SetToolTip(lb_ScreenTotalSize, strLangValue);
+                toolTip1.SetToolTip(lb_ScreenTotalSize, strLangValue);
             }
             // A virtual sender uses its own keys for the two buttons.
             if (_hwDeviceType == NSCardType.VirtualSender)
@@ -109,11 +109,11 @@ namespace SyveTra.GigabitSystem.UI
 
             if (CustomTransform.GetLanguageString("crystalButton_ClearGridOneScan", _hsLangTable, out strLangValue))
             {
-                (toolTip1 as ToolTip).SetToolTip(button_ClearGridOneScan, strLangValue);
+                toolTip1.SetToolTip(button_ClearGridOneScan, strLangValue);
             }
             if (CustomTransform.GetLanguageString("crystalButton_ClearPortAllScan", _hsLangTable, out strLangValue))
             {
-                (toolTip1 as ToolTip).SetToolTip(button_ClearPortAllScan, strLangValue);
+                toolTip1.SetToolTip(button_ClearPortAllScan, strLangValue);
             }
 
             // The virtual-mode names are refreshed before the grid and combo boxes are translated.
@@ -845,7 +845,7 @@ namespace SyveTra.GigabitSystem.UI
                 try
                 {
                     //直线的角度
-                    double angle = Math.Atan((double)(p2.Y - p1.Y) / (double)(p2.X - p1.X)) * 180 / Math.PI;
+                    double angle = Math.Atan((p2.Y - p1.Y) / (double)(p2.X - p1.X)) * 180 / Math.PI;
                     // Math.Abs folds the slope to 0 to 90 degrees, and the quadrant tests below
                     // restore the direction. For a vertical line the double division by zero gives
                     // infinity and an angle of 90, not an exception.

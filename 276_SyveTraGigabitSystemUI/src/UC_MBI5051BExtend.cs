@@ -351,7 +351,7 @@ namespace SyveTra.GigabitSystem.UI
             // The board property is cloned so that copying the extend settings into it and
             // building masks leaves ScanBdProp itself unchanged.
             ScanBoardProperty mScanBdProperty = (ScanBoardProperty)ScanBdProp.Clone();
-            ((ChipBaseExtendPropey)RGB5051BExtendProperty).CopyTo(mScanBdProperty.ChipPropey as Chip5051BRGBVExtendPropey);
+            RGB5051BExtendProperty.CopyTo(mScanBdProperty.ChipPropey as Chip5051BRGBVExtendPropey);
             ChipRegistorConfigBase mChipRegConfig = ChipRegistorConfigFactory.GetChipRegistorConfig(mScanBdProperty);
 
             // The gains from the cloned board are copied onto the register config before ToBytes,
@@ -574,8 +574,8 @@ namespace SyveTra.GigabitSystem.UI
             if (mChipConfig is ChipMBI5051BRegistorConifg)
             {
                 var mChipConfigRP = mChipConfig as ChipMBI5051BRegistorConifg;
-                ((Chip5152ExtendProperty)mChipConfigRP.ChipExtend).IsAdvancedMode = RGB5051BExtendProperty.IsAdvancedMode;
-                ((ChipBaseExtendPropey)mChipConfigRP.ChipExtend).CopyTo(RGB5051BExtendProperty);
+                mChipConfigRP.ChipExtend.IsAdvancedMode = RGB5051BExtendProperty.IsAdvancedMode;
+                mChipConfigRP.ChipExtend.CopyTo(RGB5051BExtendProperty);
             }
         }
 
@@ -590,11 +590,11 @@ namespace SyveTra.GigabitSystem.UI
             if (RGB5051BExtendProperty.IsAdvancedMode)
             {
                 GetDataFromUI();
-                ((ChipBaseExtendPropey)RGB5051BExtendProperty).CopyTo(_scanBdProp.ChipPropey as Chip5051BRGBVExtendPropey);
+                RGB5051BExtendProperty.CopyTo(_scanBdProp.ChipPropey as Chip5051BRGBVExtendPropey);
             }
             else
             {
-                ((ChipBaseExtendPropey)RGB5051BExtendProperty).CopyTo(_scanBdProp.ChipPropey as Chip5051BRGBVExtendPropey);
+                RGB5051BExtendProperty.CopyTo(_scanBdProp.ChipPropey as Chip5051BRGBVExtendPropey);
             }
 
             // The board's ghost clearing flag is false only when all three colours have a
@@ -810,8 +810,8 @@ namespace SyveTra.GigabitSystem.UI
 
             // Indexes 1 and 2 of the second-group mask are overwritten with the fixed values 0 and
             // 137 for every step of the dead-pixel sequence.
-            mask[1] = (byte)(0);
-            mask[2] = (byte)(137);
+            mask[1] = 0;
+            mask[2] = 137;
             // Masking with 0x77 clears bits 3 and 7 of each high byte. For example, 0xFF becomes
             // 0x77. This is the first write of the dead-pixel sequence.
             mask[4] = (byte)((mask[4] & 0x77) | (0x00));   //设置第二屏消除坏点
@@ -871,8 +871,8 @@ namespace SyveTra.GigabitSystem.UI
                         (mScanBoardProperty.ChipPropey as Chip5051BRGBVExtendPropey).FailureLEDElimination = false;
                         ChipRegistorConfigFactory.GetChipRegistorConfig(mScanBoardProperty).GetMaskSecondReg(out mask);
 
-                        mask[1] = (byte) (0);
-                        mask[2] = (byte) (137);
+                        mask[1] = 0;
+                        mask[2] = 137;
 
                         // Bit 3 of each high byte is finally set to match the checkbox. 0xF7
                         // clears only that bit, so other bits from the mask are kept.
@@ -905,8 +905,8 @@ namespace SyveTra.GigabitSystem.UI
                             (mScanBoardProperty.ChipPropey as Chip5051BRGBVExtendPropey).FailureLEDElimination = false;
                             ChipRegistorConfigFactory.GetChipRegistorConfig(mScanBoardProperty).GetMaskSecondReg(out mask);
 
-                            mask[1] = (byte)(0);
-                            mask[2] = (byte)(137);
+                            mask[1] = 0;
+                            mask[2] = 137;
 
                             // Masking with 0x77 and then ORing 0x09 sets bits 0 and 3 and clears
                             // bit 7. For example, 0x00 becomes 0x09.

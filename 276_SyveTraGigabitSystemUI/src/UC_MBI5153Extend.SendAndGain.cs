@@ -30,7 +30,7 @@ namespace SyveTra.GigabitSystem.UI
             // In advanced mode the register config keeps the gains taken from the property
             // objects. Only in the normal mode do the slider-derived gains in _sendGainInfo
             // replace them.
-            if (!((Chip5152ExtendProperty)this.Red5153ExtendProperty).IsAdvancedMode)
+            if (!Red5153ExtendProperty.IsAdvancedMode)
             {
                 chipConfig.RedGain = this._sendGainInfo.RedGain;
                 chipConfig.GreenGain = this._sendGainInfo.GreenGain;
@@ -375,7 +375,7 @@ namespace SyveTra.GigabitSystem.UI
             // Both branches copy the same four properties. The only difference is that advanced
             // mode first reads the values from the UI. VRed takes its settings from the red
             // property.
-            if (((Chip5152ExtendProperty)Red5153ExtendProperty).IsAdvancedMode)
+            if (Red5153ExtendProperty.IsAdvancedMode)
             {
                 GetDataFromUI();
                 Red5153ExtendProperty.CopyTo(((_scanBdProp.ChipPropey as Chip5153RGBVExtendPropey).RedProperty));
@@ -801,8 +801,7 @@ namespace SyveTra.GigabitSystem.UI
             //将提取到的扫描板配置存放在scanBdPtotect中
             ScanBoardProperty scanBdPtotect = (ScanBoardProperty)_scanBdProp.Clone();
 
-            ((scanBdPtotect.ChipPropey as Chip5153RGBVExtendPropey).RedProperty as
-                Chip5152ExtendProperty).IsAdvancedMode = false;
+            (scanBdPtotect.ChipPropey as Chip5153RGBVExtendPropey).RedProperty.IsAdvancedMode = false;
             ChipRegistorConfigBase chipConfig =
   ChipRegistorConfigFactory.GetChipRegistorConfig(scanBdPtotect);
 

@@ -61,15 +61,15 @@ namespace SyveTra.GigabitSystem.UI
 
             int stepIndex = 0;
             float stepGain = 0;
-            _curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain((int)redGain, out stepIndex, out stepGain);
+            _curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain(redGain, out stepIndex, out stepGain);
             hScrollBar_RGain.Value = stepIndex;
             hScrollBar_RGain_Scroll(null, null);
 
-            _curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain((int)greenGain, out stepIndex, out stepGain);
+            _curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain(greenGain, out stepIndex, out stepGain);
             hScrollBar_GGain.Value = stepIndex;
             hScrollBar_GGain_Scroll(null, null);
 
-            _curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain((int)blueGain, out stepIndex, out stepGain);
+            _curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain(blueGain, out stepIndex, out stepGain);
             hScrollBar_BGain.Value = stepIndex;
             hScrollBar_BGain_Scroll(null, null);
         }
@@ -605,7 +605,7 @@ namespace SyveTra.GigabitSystem.UI
             InitialPopButton();
 
             // The cast expects _extendProperty to be a Chip5152ExtendProperty.
-            EnabledControl(((SyveTra.GigabitSystem.Common.Chip5152ExtendProperty)_extendProperty).IsAdvancedMode, true);
+            EnabledControl(_extendProperty.IsAdvancedMode, true);
         }
 
 

@@ -244,8 +244,8 @@ namespace SyveTra.GigabitSystem.UI
         private void crystalButton_expert_Click(object sender, EventArgs e)
         {
             this._isClick = true;
-            ((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode = !((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode;
-            this.EnabledControl(((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode, false);
+            ExtendProperty.IsAdvancedMode = !ExtendProperty.IsAdvancedMode;
+            this.EnabledControl(ExtendProperty.IsAdvancedMode, false);
         }
 
         /// <summary>
@@ -266,14 +266,14 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Only expert mode reads the register text boxes. In both modes the extend properties
             // are then copied onto the scan-board chip properties.
-            if (((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode)
+            if (ExtendProperty.IsAdvancedMode)
             {
                 GetDataFromUI();
-                ((ChipBaseExtendPropey)ExtendProperty).CopyTo(((Chip5353RGBVExtendPropey)(_scanBdProp.ChipPropey)));
+                ExtendProperty.CopyTo(((Chip5353RGBVExtendPropey)(_scanBdProp.ChipPropey)));
             }
             else
             {
-                ((ChipBaseExtendPropey)ExtendProperty).CopyTo(((Chip5353RGBVExtendPropey)(_scanBdProp.ChipPropey)));
+                ExtendProperty.CopyTo(((Chip5353RGBVExtendPropey)(_scanBdProp.ChipPropey)));
             }
         }
 
@@ -293,7 +293,7 @@ namespace SyveTra.GigabitSystem.UI
             // Outside expert mode, the gains chosen with the scroll bars override the gains built
             // into the config. In expert mode the config keeps the register values copied from the
             // UI.
-            if (!((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode) //不是专家模式
+            if (!ExtendProperty.IsAdvancedMode) //不是专家模式
             {
                 config.RedGain = _sendGainInfo.RedGain;
                 config.GreenGain = _sendGainInfo.GreenGain;
@@ -555,22 +555,22 @@ namespace SyveTra.GigabitSystem.UI
             }
             try
             {
-            //第一寄存器
-            ((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigFirst = (ushort)((Convert.ToByte(this.textBox_redHighReg.Text, 16) << 8)
+                //第一寄存器
+                ExtendProperty.RedRegValueConfigFirst = (ushort)((Convert.ToByte(this.textBox_redHighReg.Text, 16) << 8)
                                                              + Convert.ToByte(this.textBox_redLowReg.Text, 16));
-            ((Chip5152ExtendProperty)ExtendProperty).GreenRegValueConfigFirst = (ushort)((Convert.ToByte(this.textBox_greenHighReg.Text, 16) << 8)
+                ExtendProperty.GreenRegValueConfigFirst = (ushort)((Convert.ToByte(this.textBox_greenHighReg.Text, 16) << 8)
                                                              + Convert.ToByte(this.textBox_greenLowReg.Text, 16));
-            ((Chip5152ExtendProperty)ExtendProperty).BlueRegValueConfigFirst = (ushort)((Convert.ToByte(this.textBox_blueHighReg.Text, 16) << 8)
+                ExtendProperty.BlueRegValueConfigFirst = (ushort)((Convert.ToByte(this.textBox_blueHighReg.Text, 16) << 8)
                                                              + Convert.ToByte(this.textBox_blueLowReg.Text, 16));
-            ((Chip5152ExtendProperty)ExtendProperty).VRedRegValueConfigFirst = ((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigFirst;
-            //第二寄存器
-            ((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigSecond = (ushort)((Convert.ToByte(this.textBox_redHighRegs.Text, 16) << 8)
+                ExtendProperty.VRedRegValueConfigFirst = ExtendProperty.RedRegValueConfigFirst;
+                //第二寄存器
+                ExtendProperty.RedRegValueConfigSecond = (ushort)((Convert.ToByte(this.textBox_redHighRegs.Text, 16) << 8)
                                                              + Convert.ToByte(this.textBox_redLowRegs.Text, 16));
-            ((Chip5152ExtendProperty)ExtendProperty).GreenRegValueConfigSecond = (ushort)((Convert.ToByte(this.textBox_greenHighRegs.Text, 16) << 8)
+                ExtendProperty.GreenRegValueConfigSecond = (ushort)((Convert.ToByte(this.textBox_greenHighRegs.Text, 16) << 8)
                                                              + Convert.ToByte(this.textBox_greenLowRegs.Text, 16));
-            ((Chip5152ExtendProperty)ExtendProperty).BlueRegValueConfigSecond = (ushort)((Convert.ToByte(this.textBox_blueHighRegs.Text, 16) << 8)
+                ExtendProperty.BlueRegValueConfigSecond = (ushort)((Convert.ToByte(this.textBox_blueHighRegs.Text, 16) << 8)
                                                              + Convert.ToByte(this.textBox_blueLowRegs.Text, 16));
-            ((Chip5152ExtendProperty)ExtendProperty).VRedRegValueConfigSecond = ((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigSecond;
+                ExtendProperty.VRedRegValueConfigSecond = ExtendProperty.RedRegValueConfigSecond;
             //第三个寄存器
             ExtendProperty.RedRegValueConfigThird = (ushort)((Convert.ToByte(this.textBox_RthirdhightByte.Text, 16) << 8)
                                                              + Convert.ToByte(this.textBox_RthirdlowByte.Text, 16));

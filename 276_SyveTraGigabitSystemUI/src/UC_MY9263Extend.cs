@@ -629,15 +629,15 @@ namespace SyveTra.GigabitSystem.UI
 
             // Stored gains are register values, so each one is converted to its step index before
             // it is put on the bar. The handler then refreshes the text and the send values.
-            _curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain((int)redGain, out gainStep, out setCurrent);
+            _curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain(redGain, out gainStep, out setCurrent);
             this.hScrollBar_RGain.Value = gainStep;
             this.hScrollBar_RGain_Scroll(null, null);
 
-            _curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain((int)greenGain, out gainStep, out setCurrent);
+            _curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain(greenGain, out gainStep, out setCurrent);
             this.hScrollBar_GGain.Value = gainStep;
             this.hScrollBar_GGain_Scroll(null, null);
 
-            _curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain((int)blueGain, out gainStep, out setCurrent);
+            _curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain(blueGain, out gainStep, out setCurrent);
             this.hScrollBar_BGain.Value = gainStep;
             this.hScrollBar_BGain_Scroll(null, null);
         }
@@ -873,9 +873,9 @@ namespace SyveTra.GigabitSystem.UI
             // one drag moves red, green and blue together.
             if (this.checkBox_GainSynchronous.Checked == true)
             {
-                this.hScrollBar_RGain.Value = (int)operHcrollBarValue;
-                this.hScrollBar_GGain.Value = (int)operHcrollBarValue;
-                this.hScrollBar_BGain.Value = (int)operHcrollBarValue;
+                this.hScrollBar_RGain.Value = operHcrollBarValue;
+                this.hScrollBar_GGain.Value = operHcrollBarValue;
+                this.hScrollBar_BGain.Value = operHcrollBarValue;
             }
 
 
@@ -1142,9 +1142,9 @@ namespace SyveTra.GigabitSystem.UI
                 this._colorTempBrightInfo.RedGain = (byte)defaultGain;
                 this._colorTempBrightInfo.GreenGain = (byte)defaultGain;
                 this._colorTempBrightInfo.BlueGain = (byte)defaultGain;
-                this.hScrollBar_RGain.Value = (int)this._colorTempBrightInfo.RedGain;
-                this.hScrollBar_GGain.Value = (int)this._colorTempBrightInfo.GreenGain;
-                this.hScrollBar_BGain.Value = (int)this._colorTempBrightInfo.BlueGain;
+                this.hScrollBar_RGain.Value = _colorTempBrightInfo.RedGain;
+                this.hScrollBar_GGain.Value = _colorTempBrightInfo.GreenGain;
+                this.hScrollBar_BGain.Value = _colorTempBrightInfo.BlueGain;
                 this.hScrollBar_RGain_Scroll(null, null);
                 this.hScrollBar_GGain_Scroll(null, null);
                 this.hScrollBar_BGain_Scroll(null, null);
@@ -1524,8 +1524,8 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // groupBox_Gain
             // 
-            this.groupBox_Gain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox_Gain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_Gain.Controls.Add(this.checkBox_GainSynchronous);
             this.groupBox_Gain.Controls.Add(this.crystalButton_DefaultCurrent);
             this.groupBox_Gain.Controls.Add(this.label_BGainUnit);
@@ -1561,7 +1561,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_DefaultCurrent
             // 
-            this.crystalButton_DefaultCurrent.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_DefaultCurrent.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_DefaultCurrent.AutoEllipsis = true;
             this.crystalButton_DefaultCurrent.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_DefaultCurrent.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -1584,7 +1584,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // label_BGainUnit
             // 
-            this.label_BGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_BGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_BGainUnit.AutoSize = true;
             this.label_BGainUnit.Location = new System.Drawing.Point(640, 83);
             this.label_BGainUnit.Name = "label_BGainUnit";
@@ -1594,7 +1594,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // label_GGainUnit
             // 
-            this.label_GGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_GGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_GGainUnit.AutoSize = true;
             this.label_GGainUnit.Location = new System.Drawing.Point(640, 55);
             this.label_GGainUnit.Name = "label_GGainUnit";
@@ -1604,7 +1604,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // label_RGainUnit
             // 
-            this.label_RGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_RGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_RGainUnit.AutoSize = true;
             this.label_RGainUnit.Location = new System.Drawing.Point(640, 23);
             this.label_RGainUnit.Name = "label_RGainUnit";
@@ -1614,7 +1614,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // floatNumberTextbox_BlueGain
             // 
-            this.floatNumberTextbox_BlueGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_BlueGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_BlueGain.Location = new System.Drawing.Point(590, 78);
             this.floatNumberTextbox_BlueGain.Name = "floatNumberTextbox_BlueGain";
             this.floatNumberTextbox_BlueGain.Size = new System.Drawing.Size(50, 21);
@@ -1625,7 +1625,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // floatNumberTextbox_GreenGain
             // 
-            this.floatNumberTextbox_GreenGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_GreenGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_GreenGain.Location = new System.Drawing.Point(589, 49);
             this.floatNumberTextbox_GreenGain.Name = "floatNumberTextbox_GreenGain";
             this.floatNumberTextbox_GreenGain.Size = new System.Drawing.Size(50, 21);
@@ -1636,7 +1636,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // floatNumberTextbox_RedGain
             // 
-            this.floatNumberTextbox_RedGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_RedGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_RedGain.Location = new System.Drawing.Point(590, 21);
             this.floatNumberTextbox_RedGain.Name = "floatNumberTextbox_RedGain";
             this.floatNumberTextbox_RedGain.Size = new System.Drawing.Size(50, 21);
@@ -1680,8 +1680,8 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // hScrollBar_BGain
             // 
-            this.hScrollBar_BGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_BGain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_BGain.LargeChange = 1;
             this.hScrollBar_BGain.Location = new System.Drawing.Point(40, 78);
             this.hScrollBar_BGain.Maximum = 255;
@@ -1693,8 +1693,8 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // hScrollBar_GGain
             // 
-            this.hScrollBar_GGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_GGain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_GGain.LargeChange = 1;
             this.hScrollBar_GGain.Location = new System.Drawing.Point(40, 50);
             this.hScrollBar_GGain.Maximum = 255;
@@ -1706,8 +1706,8 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // hScrollBar_RGain
             // 
-            this.hScrollBar_RGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_RGain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_RGain.LargeChange = 1;
             this.hScrollBar_RGain.Location = new System.Drawing.Point(40, 20);
             this.hScrollBar_RGain.Maximum = 255;

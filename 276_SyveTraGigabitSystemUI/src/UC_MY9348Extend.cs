@@ -919,7 +919,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             ScanBoardProperty tempProp = (ScanBoardProperty)ScanBdProp.Clone();
             ExtendProperty.CopyTo(tempProp.ChipPropey as Chip9348RGBVExtendPropey);
-            ((tempProp.ChipPropey as Chip9348RGBVExtendPropey) as Chip5152ExtendProperty).IsAdvancedMode = false;
+            (tempProp.ChipPropey as Chip9348RGBVExtendPropey).IsAdvancedMode = false;
             // The clone is forced out of advanced mode so the factory builds registers from the
             // combo-box fields, not from the raw hex values.
             ChipRegistorConfigBase chipRegistorConfig = ChipRegistorConfigFactory.GetChipRegistorConfig(tempProp);
@@ -1670,16 +1670,16 @@ namespace SyveTra.GigabitSystem.UI
             // T5 is whatever remains of the blank period once T3 and T4 are taken out, in units of
             // 96 ns. For example, with BlankUnitNumPerScan 40, GCLKRate 24, T3 10 and T4 5, it is
             // (int)(40*24/12f + 0.5) - 5 - 10 = 80 - 15 = 65.
-            int value = (int)((float)this._scanBdProp.BlankUnitNumPerScan * (float)this._scanBdProp.GCLKRate / 12f + 0.5) - (int)this.numericUpDownGCLKT4.Value - (int)this.numericUpDownGCLKT3.Value;
+            int value = (int)(_scanBdProp.BlankUnitNumPerScan * (float)this._scanBdProp.GCLKRate / 12f + 0.5) - (int)this.numericUpDownGCLKT4.Value - (int)this.numericUpDownGCLKT3.Value;
             // The maximum is only ever raised, never lowered, so a large value seen once keeps the
             // spinner's upper limit from then on.
-            if ((decimal)value > this.numericUpDownGCLKT5.Maximum)
+            if (value > this.numericUpDownGCLKT5.Maximum)
             {
                 this.numericUpDownGCLKT5.Maximum = value;
             }
             // A negative remainder is pinned to the minimum rather than assigned, because setting
             // Value below Minimum would throw.
-            if ((decimal)value < this.numericUpDownGCLKT5.Minimum)
+            if (value < this.numericUpDownGCLKT5.Minimum)
             {
                 this.numericUpDownGCLKT5.Value = this.numericUpDownGCLKT5.Minimum;
             }

@@ -452,9 +452,9 @@ namespace SyveTra.GigabitSystem.UI
             byte[] iFirstConfigFirst3Bytes = chipBase.ToBytes();
             chipBase.FromBytes(iFirstConfigFirst3Bytes);
 
-            hScrollBar_RGain.Value = (int)chipBase.RedGain;	//	红光增益滚动条的当前设置
-            hScrollBar_GGain.Value = (int)chipBase.GreenGain;	//	绿光增益滚动条的当前设置
-            hScrollBar_BGain.Value = (int)chipBase.BlueGain;
+            hScrollBar_RGain.Value = chipBase.RedGain;	//	红光增益滚动条的当前设置
+            hScrollBar_GGain.Value = chipBase.GreenGain;	//	绿光增益滚动条的当前设置
+            hScrollBar_BGain.Value = chipBase.BlueGain;
             // Lost focus is hooked here rather than in the designer. Leaving a box therefore
             // commits typed text the same way Enter does.
             floatNumberTextbox_RedGain.LostFocus += new EventHandler(floatNumberTextbox_RedGain_LostFocus);
@@ -842,7 +842,7 @@ namespace SyveTra.GigabitSystem.UI
 
             int stepVal = GetGainStepFromList(scrollValue);
             showValue = _curDisplayChipInfo.DriverChipInfo.CurrentGainStepInfo.GainStepMapping[stepVal].CurrentGain;
-            sendValue = (int)_curDisplayChipInfo.DriverChipInfo.CurrentGainStepInfo.GainStepMapping[stepVal].RegistorValue;
+            sendValue = _curDisplayChipInfo.DriverChipInfo.CurrentGainStepInfo.GainStepMapping[stepVal].RegistorValue;
 
             return true;
         }
@@ -874,7 +874,7 @@ namespace SyveTra.GigabitSystem.UI
 
             _curDisplayChipInfo.DriverChipInfo.CurrentGainStepInfo.GainStepMapping = new Dictionary<int, RegistorGainMapping>();
             // The fallback table has 256 identity steps: step i gives gain i and register value i.
-            _curDisplayChipInfo.DriverChipInfo.CurrentGainStepInfo.TotalStep = ((int)255) + 1;
+            _curDisplayChipInfo.DriverChipInfo.CurrentGainStepInfo.TotalStep = 255 + 1;
             RegistorGainMapping newGainMap = null;
             for (int i = 0; i <= 255; i++)
             {
@@ -1012,7 +1012,7 @@ namespace SyveTra.GigabitSystem.UI
 
         private void SendExtendData()
         {
-            ((ChipBaseExtendPropey)_chipExtend).CopyTo(_scanBdProp.ChipPropey as Chip9373ExtendPropety);
+            _chipExtend.CopyTo(_scanBdProp.ChipPropey as Chip9373ExtendPropety);
 
             // ScanBdProp now holds the copied chip settings, so the register config built from it
             // includes them along with the pending gains.
@@ -1136,7 +1136,7 @@ namespace SyveTra.GigabitSystem.UI
                 // The dialog shows the stored DHT minus the GCLK duty, and the save adds the duty
                 // back. For example, a stored 20 with a duty of 4 shows as 16 and saves as 20 if
                 // left unchanged.
-                frm.DHT = (int)(_scanBdProp.MBI515xDhT - _scanBdProp.GCLKDuty);
+                frm.DHT = _scanBdProp.MBI515xDhT - _scanBdProp.GCLKDuty;
                 frm.CtrlEndPoint = _scanBdProp.CtrlEndPoint;
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 if (frm.ShowDialog() != DialogResult.OK)

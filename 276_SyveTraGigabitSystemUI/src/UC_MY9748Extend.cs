@@ -509,13 +509,13 @@ namespace SyveTra.GigabitSystem.UI
             // per unit, e.g. 10 shows "(=80ns)".
             tvalue = (tvalue > 63 || tvalue < 0) ? 0 : tvalue;
             numericUpDownGCLKT1.Value = tvalue;
-            ShowGlckValueResults((int)(tvalue * 8), lbResT1);
+            ShowGlckValueResults(tvalue * 8, lbResT1);
 
             tvalue = _scanBdProp.MBI515xDhT;
             // T2 must be 0..31 or it falls back to 25.
             tvalue = (tvalue > 31 || tvalue < 0) ? 25 : tvalue;
             numericUpDownGCLKT2.Value = tvalue;
-            ShowGlckValueResults((int)(tvalue * 8), lbResT2);
+            ShowGlckValueResults(tvalue * 8, lbResT2);
 
             // T3 converts scan-board points to spin-box units as points * GCLKRate / 12, rounded.
             // Example: RowChangePoint 5 with GCLKRate 24 gives 10, shown as 960 ns at 96 ns per
@@ -523,14 +523,14 @@ namespace SyveTra.GigabitSystem.UI
             tvalue = (int)((_scanBdProp.RowChangePoint) * _scanBdProp.GCLKRate / 12f + 0.5);
             tvalue = (tvalue > 83 || tvalue < 1) ? 10 : tvalue;
             numericUpDownGCLKT3.Value = tvalue;
-            ShowGlckValueResults((int)(tvalue * 96), lbResT3);
+            ShowGlckValueResults(tvalue * 96, lbResT3);
 
             // T4 is the control end point converted the same way, minus T3. T3 must therefore be
             // set first. Example: CtrlEndPoint 8 at rate 24 gives 16 - 10 = 6.
             tvalue = (int)((_scanBdProp.CtrlEndPoint) * _scanBdProp.GCLKRate / 12f + 0.5) - (int)numericUpDownGCLKT3.Value;
             tvalue = (tvalue > 83 || tvalue < 1) ? 5 : tvalue;
             numericUpDownGCLKT4.Value = tvalue;
-            ShowGlckValueResults((int)(tvalue * 96), lbResT4);
+            ShowGlckValueResults(tvalue * 96, lbResT4);
 
             // T5 depends on T3 and T4, so it must come last.
             SetGCLKT5Value();
@@ -615,17 +615,17 @@ namespace SyveTra.GigabitSystem.UI
             int stepIndex = 0;
             float fCurrent = 0;
             //红芯片控制电流
-            _curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain((int)redGain, out stepIndex, out fCurrent);
+            _curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain(redGain, out stepIndex, out fCurrent);
             hScrollBar_RGain.Value = stepIndex;
             hScrollBar_RGain_Scroll(null, null);
 
             //绿芯片控制电流
-            _curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain((int)greenGain, out stepIndex, out fCurrent);
+            _curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain(greenGain, out stepIndex, out fCurrent);
             hScrollBar_GGain.Value = stepIndex;
             hScrollBar_GGain_Scroll(null, null);
 
             //蓝芯片控制电流
-            _curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain((int)blueGain, out stepIndex, out fCurrent);
+            _curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain(blueGain, out stepIndex, out fCurrent);
             hScrollBar_BGain.Value = stepIndex;
             hScrollBar_BGain_Scroll(null, null);
             #endregion
@@ -1659,7 +1659,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // T5 is the blank units converted to spin-box units, minus T4 and T3. Example:
             // BlankUnitNumPerScan 10 at rate 24 gives 20 - 6 - 10 = 4.
-            int vlaue = (int)((float)_scanBdProp.BlankUnitNumPerScan * (float)_scanBdProp.GCLKRate / 12f + 0.5)
+            int vlaue = (int)(_scanBdProp.BlankUnitNumPerScan * (float)_scanBdProp.GCLKRate / 12f + 0.5)
                 - (int)numericUpDownGCLKT4.Value - (int)numericUpDownGCLKT3.Value;
             // 如果有一次扫描空白单元数大于01值
             if (vlaue > (int)numericUpDownGCLKT5.Maximum)

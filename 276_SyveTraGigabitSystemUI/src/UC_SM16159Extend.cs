@@ -125,14 +125,14 @@ namespace SyveTra.GigabitSystem.UI
             // Display level 0 maps to register value 0, while levels 1..7 map to 7..1 in reverse,
             // so a higher display level writes a smaller register value. For example, level 2
             // writes 6.
-            dimCompensationDir.Add(0, (byte)(0)); 
-            dimCompensationDir.Add(1, (byte)(7));
-            dimCompensationDir.Add(2, (byte)(6));
-            dimCompensationDir.Add(3, (byte)(5));
-            dimCompensationDir.Add(4, (byte)(4));
-            dimCompensationDir.Add(5, (byte)(3));
-            dimCompensationDir.Add(6, (byte)(2));
-            dimCompensationDir.Add(7, (byte)(1));
+            dimCompensationDir.Add(0, 0); 
+            dimCompensationDir.Add(1, 7);
+            dimCompensationDir.Add(2, 6);
+            dimCompensationDir.Add(3, 5);
+            dimCompensationDir.Add(4, 4);
+            dimCompensationDir.Add(5, 3);
+            dimCompensationDir.Add(6, 2);
+            dimCompensationDir.Add(7, 1);
         
             //下鬼消除等级 寄存器值
             foreach (int key in dimCompensationDir.Keys)
@@ -155,14 +155,14 @@ namespace SyveTra.GigabitSystem.UI
             lowAshImprovement1Dir.Clear();
             // Low gray 1 is fully reversed: display level k writes register value 7 - k. For
             // example, level 0 writes 7 and level 7 writes 0.
-            lowAshImprovement1Dir.Add(0, (byte)(7));
-            lowAshImprovement1Dir.Add(1, (byte)(6));
-            lowAshImprovement1Dir.Add(2, (byte)(5));
-            lowAshImprovement1Dir.Add(3, (byte)(4));
-            lowAshImprovement1Dir.Add(4, (byte)(3));
-            lowAshImprovement1Dir.Add(5, (byte)(2));
-            lowAshImprovement1Dir.Add(6, (byte)(1));
-            lowAshImprovement1Dir.Add(7, (byte)(0));
+            lowAshImprovement1Dir.Add(0, 7);
+            lowAshImprovement1Dir.Add(1, 6);
+            lowAshImprovement1Dir.Add(2, 5);
+            lowAshImprovement1Dir.Add(3, 4);
+            lowAshImprovement1Dir.Add(4, 3);
+            lowAshImprovement1Dir.Add(5, 2);
+            lowAshImprovement1Dir.Add(6, 1);
+            lowAshImprovement1Dir.Add(7, 0);
   
             //低灰改善1   寄存器值
             foreach (int key in lowAshImprovement1Dir.Keys)
@@ -229,7 +229,7 @@ namespace SyveTra.GigabitSystem.UI
             this.UpdateLanguage();
             // On load, _isClick is false, so normal mode does not rebuild the controls from the
             // register text. Advanced mode fills the text boxes from the current config.
-            this.UpdateUI(((CustomRegExtendPropertyBase)_extendProperty).IsAdvancedMode);
+            this.UpdateUI(_extendProperty.IsAdvancedMode);
 
             _isInitial = false;//加载完成
         }
@@ -1315,12 +1315,12 @@ namespace SyveTra.GigabitSystem.UI
         private string GetGainProportion(byte gain)
         {
             double proportion = 0.0;
-            double bit_0 = (double)(gain & 0x01);
-            double bit_1 = (double)((gain & 0x02) >> 1);
-            double bit_2 = (double)((gain & 0x04) >> 2);
-            double bit_3 = (double)((gain & 0x08) >> 3);
-            double bit_4 = (double)((gain & 0x10) >> 4);
-            double bit_5 = (double)((gain & 0x20) >> 5);
+            double bit_0 = gain & 0x01;
+            double bit_1 = (gain & 0x02) >> 1;
+            double bit_2 = (gain & 0x04) >> 2;
+            double bit_3 = (gain & 0x08) >> 3;
+            double bit_4 = (gain & 0x10) >> 4;
+            double bit_5 = (gain & 0x20) >> 5;
 
             // This turns the 6-bit gain code into a percentage. Bit 5 multiplies by 4, bit 4 by 2,
             // and bits 3..0 add 1/2, 1/4, 1/8 and 1/16 to a base of 1. For example, 0 gives

@@ -115,13 +115,13 @@ namespace SyveTra.GigabitSystem.UI
 
                 // The value is boxed as int. GetExtendProperty unboxes it with (int), so changing
                 // this to another type makes that cast throw.
-                ComboBoxDataSet newData = new ComboBoxDataSet((i - 1).ToString(), (object)temp);
+                ComboBoxDataSet newData = new ComboBoxDataSet((i - 1).ToString(), temp);
                 this._RColorCompensate.Add(newData);
 
-                newData = new ComboBoxDataSet((i - 1).ToString(), (object)temp);
+                newData = new ComboBoxDataSet((i - 1).ToString(), temp);
                 this._GColorCompensate.Add(newData);
 
-                newData = new ComboBoxDataSet((i - 1).ToString(), (object)temp);
+                newData = new ComboBoxDataSet((i - 1).ToString(), temp);
                 this._BColorCompensate.Add(newData);
             }
 
@@ -155,13 +155,13 @@ namespace SyveTra.GigabitSystem.UI
                 j &= 0x03;
 
                 // Boxed as byte to match the (byte) unbox in GetExtendProperty.
-                ComboBoxDataSet newData = new ComboBoxDataSet(i.ToString(), (object)((byte)j));
+                ComboBoxDataSet newData = new ComboBoxDataSet(i.ToString(), (byte)j);
                 this._RSetDisapparate.Add(newData);
 
-                newData = new ComboBoxDataSet(i.ToString(), (object)((byte)j));
+                newData = new ComboBoxDataSet(i.ToString(), (byte)j);
                 this._GSetDisapparate.Add(newData);
 
-                newData = new ComboBoxDataSet(i.ToString(), (object)((byte)j));
+                newData = new ComboBoxDataSet(i.ToString(), (byte)j);
                 this._BSetDisapparate.Add(newData);
             }
 
@@ -192,13 +192,13 @@ namespace SyveTra.GigabitSystem.UI
                 // locale.
                 int j = i;
 
-                ComboBoxDataSet newData = new ComboBoxDataSet((0.4 - i * 0.1).ToString() + "V", (object)((byte)j));
+                ComboBoxDataSet newData = new ComboBoxDataSet((0.4 - i * 0.1).ToString() + "V", (byte)j);
                 this._RSetConstantCurrent.Add(newData);
 
-                newData = new ComboBoxDataSet((0.4 - i * 0.1).ToString() + "V", (object)((byte)j));
+                newData = new ComboBoxDataSet((0.4 - i * 0.1).ToString() + "V", (byte)j);
                 this._GSetConstantCurrent.Add(newData);
 
-                newData = new ComboBoxDataSet((0.4 - i * 0.1).ToString() + "V", (object)((byte)j));
+                newData = new ComboBoxDataSet((0.4 - i * 0.1).ToString() + "V", (byte)j);
                 this._BSetConstantCurrent.Add(newData);
             }
 

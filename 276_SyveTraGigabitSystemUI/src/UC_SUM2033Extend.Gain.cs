@@ -66,18 +66,18 @@ namespace SyveTra.GigabitSystem.UI
                     textBox_RthirdhightByte.Text = (thirdRegData[4]).ToString("x2");
                     // AND with 0xfb clears the doubling bit and keeps the rest, e.g. 0x1f becomes
                     // 0x1b. The widening to UInt16 does not change the result.
-                    textBox_RthirdlowByte.Text = ((UInt16)thirdRegData[3] & 0xfb).ToString("x2");//确保倍频位为0界面不可编辑
+                    textBox_RthirdlowByte.Text = (thirdRegData[3] & 0xfb).ToString("x2");//确保倍频位为0界面不可编辑
                     textBox_GthirdhightByte.Text = (thirdRegData[6]).ToString("x2");
-                    textBox_GthirdLowByte.Text = ((UInt16)thirdRegData[5] & 0xfb).ToString("x2");//确保倍频位为0界面不可编辑
+                    textBox_GthirdLowByte.Text = (thirdRegData[5] & 0xfb).ToString("x2");//确保倍频位为0界面不可编辑
                     textBox_BthirdhightByte.Text = (thirdRegData[8]).ToString("x2");
-                    textBox_BthirdLowByte.Text = ((UInt16)thirdRegData[7] & 0xfb).ToString("x2");//确保倍频位为0界面不可编辑
+                    textBox_BthirdLowByte.Text = (thirdRegData[7] & 0xfb).ToString("x2");//确保倍频位为0界面不可编辑
                 }
             }
             else
             {
                 // This branch assumes _extendProperty is a Chip5152ExtendProperty. The first and
                 // second register values are read through that type.
-                Chip5152ExtendProperty extendproperty = _extendProperty as Chip5152ExtendProperty;
+                Chip5152ExtendProperty extendproperty = _extendProperty;
                
                 // The high byte of a 16-bit config value is shown in upper case, e.g. 0x1234 >> 8
                 // gives "12".
@@ -255,11 +255,11 @@ namespace SyveTra.GigabitSystem.UI
             _chip = ScanBdProp.StandardLedModuleProp.DriverChipType;
             // The byte cast keeps only the low 8 bits, so gains are limited to 0..255, e.g. 0x1FF
             // becomes 0xFF.
-            configer.RedGain = (ushort)(byte)deepScanBd.RedGain;
-            configer.GreenGain = (ushort)(byte)deepScanBd.GreenGain;
-            configer.BlueGain = (ushort)(byte)deepScanBd.BlueGain;
+            configer.RedGain = (byte)deepScanBd.RedGain;
+            configer.GreenGain = (byte)deepScanBd.GreenGain;
+            configer.BlueGain = (byte)deepScanBd.BlueGain;
             // VRedGain always mirrors the red gain.
-            configer.VRedGain = (ushort)(byte)deepScanBd.RedGain ;
+            configer.VRedGain = (byte)deepScanBd.RedGain;
 
             Byte[] sendData = null;
             Byte[] secondaryECDat = null;
@@ -812,15 +812,15 @@ namespace SyveTra.GigabitSystem.UI
             (deepScanBd.ChipPropey as ChipSUM2033ExtendProperty).IsAdvancedMode = false;
          
             ChipRegistorConfigBase configer = ChipRegistorConfigFactory.GetChipRegistorConfig(deepScanBd);
-            deepScanBd.RedGain = (UInt16)_sendGainInfo.RedGain;
-            deepScanBd.GreenGain = (UInt16)_sendGainInfo.GreenGain;
-            deepScanBd.BlueGain = (UInt16)_sendGainInfo.BlueGain;
-            deepScanBd.VRedGain = (UInt16)_sendGainInfo.VRedGain;
+            deepScanBd.RedGain = _sendGainInfo.RedGain;
+            deepScanBd.GreenGain = _sendGainInfo.GreenGain;
+            deepScanBd.BlueGain = _sendGainInfo.BlueGain;
+            deepScanBd.VRedGain = _sendGainInfo.VRedGain;
 
-            configer.RedGain = (UInt16)_sendGainInfo.RedGain;
-            configer.GreenGain = (UInt16)_sendGainInfo.GreenGain;
-            configer.BlueGain = (UInt16)_sendGainInfo.BlueGain;
-            configer.VRedGain = (UInt16)_sendGainInfo.VRedGain;
+            configer.RedGain = _sendGainInfo.RedGain;
+            configer.GreenGain = _sendGainInfo.GreenGain;
+            configer.BlueGain = _sendGainInfo.BlueGain;
+            configer.VRedGain = _sendGainInfo.VRedGain;
             
             Byte[] sendData = null;
             sendData = configer.ToBytes();//转第一个寄存器
@@ -846,9 +846,9 @@ namespace SyveTra.GigabitSystem.UI
             // 0x0F, shown 0xA5 and new 0x03, the result is 0xA0 | 0x03 = 0xA3.
             byte tempTemplate = (byte)~firstReg[1];
             // The text must be valid hex, or Convert.ToByte throws.
-            textBox_redLowReg.Text = ((byte)Convert.ToByte(textBox_redLowReg.Text, 16) & tempTemplate | (firstReg[3])).ToString("x2");            
-            textBox_greenLowReg.Text = ((byte)Convert.ToByte(textBox_greenLowReg.Text, 16) & tempTemplate | (firstReg[5])).ToString("x2");
-            textBox_blueLowReg.Text = ((byte)Convert.ToByte(textBox_blueLowReg.Text, 16) & tempTemplate | (firstReg[7])).ToString("x2");
+            textBox_redLowReg.Text = (Convert.ToByte(textBox_redLowReg.Text, 16) & tempTemplate | (firstReg[3])).ToString("x2");            
+            textBox_greenLowReg.Text = (Convert.ToByte(textBox_greenLowReg.Text, 16) & tempTemplate | (firstReg[5])).ToString("x2");
+            textBox_blueLowReg.Text = (Convert.ToByte(textBox_blueLowReg.Text, 16) & tempTemplate | (firstReg[7])).ToString("x2");
         }
 
         /// <summary>

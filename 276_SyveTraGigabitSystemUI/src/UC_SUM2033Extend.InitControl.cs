@@ -397,15 +397,15 @@ namespace SyveTra.GigabitSystem.UI
             // shown. Setting Value in code does not raise Scroll, so each handler is called
             // directly with null sender and args to refresh the dependent display. The handlers
             // must therefore tolerate nulls.
-            this._curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain((int)redGain, out stepValue, out currentGain);
+            this._curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain(redGain, out stepValue, out currentGain);
             this.hScrollBar_RGain.Value = stepValue;
             hScrollBar_RGain_Scroll(null, null);
 
-            this._curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain((int)greenGain, out stepValue, out currentGain);
+            this._curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain(greenGain, out stepValue, out currentGain);
             this.hScrollBar_GGain.Value = stepValue;
             hScrollBar_GGain_Scroll(null, null);
 
-            this._curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain((int)blueGain, out stepValue, out currentGain);
+            this._curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain(blueGain, out stepValue, out currentGain);
             this.hScrollBar_BGain.Value = stepValue;
             hScrollBar_BGain_Scroll(null, null);
 
@@ -427,9 +427,9 @@ namespace SyveTra.GigabitSystem.UI
                 _chipBuildInAttributeDict[getChipType].GetDefaultGain(out redGainStep, out default8Bitdata, out defaultGainValue);
 
                 // 8-bit default value between 0~255
-                this.hScrollBar_RGain.Value = ((Int32)((byte)redGainStep));
-                this.hScrollBar_GGain.Value = ((Int32)((byte)redGainStep));
-                this.hScrollBar_BGain.Value = ((Int32)((byte)redGainStep));
+                this.hScrollBar_RGain.Value = (byte)redGainStep;
+                this.hScrollBar_GGain.Value = (byte)redGainStep;
+                this.hScrollBar_BGain.Value = (byte)redGainStep;
                 hScrollBar_RGain_Scroll(null, null);
                 hScrollBar_GGain_Scroll(null, null);
                 hScrollBar_BGain_Scroll(null, null);

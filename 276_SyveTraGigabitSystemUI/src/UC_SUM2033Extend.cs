@@ -268,7 +268,7 @@ namespace SyveTra.GigabitSystem.UI
             // ExtendProperty must hold an object castable to Chip5152ExtendProperty, or Load
             // throws before the multi-rate box is set. EnabledControl runs after InitControl so
             // that it acts on controls that are already filled.
-            EnabledControl(((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode, true);
+            EnabledControl(ExtendProperty.IsAdvancedMode, true);
             // The `as` cast gives null if ScanBdProp.ChipPropey is not a
             // ChipSUM2033ExtendProperty, and the property access then throws. The double-rate
             // state comes from the scan board, not from ExtendProperty.

@@ -164,7 +164,7 @@ namespace SyveTra.GigabitSystem.UI
 			{
 				string setVanishing = index.ToString();
 				index++;
-				byte tempVal = ( byte )GetValue( blankingSetting );
+				byte tempVal = GetValue(blankingSetting);
 				ComboBoxDataSet dataSet = new ComboBoxDataSet( setVanishing, tempVal );
 				_redVanishingCompensation.Add( dataSet );
 				dataSet = new ComboBoxDataSet( setVanishing, tempVal );
@@ -176,21 +176,21 @@ namespace SyveTra.GigabitSystem.UI
 			comboBox_RVanishingcompensation.DisplayMember = "Name";
 			comboBox_RVanishingcompensation.ValueMember = "Data";
 			comboBox_RVanishingcompensation.DataSource = _redVanishingCompensation;
-			currentBinding = new Binding( "SelectedValue", ( Object )_extendProperty, "RSetVanishingCompensation",
+			currentBinding = new Binding( "SelectedValue", _extendProperty, "RSetVanishingCompensation",
 				false, DataSourceUpdateMode.OnPropertyChanged );
 			comboBox_RVanishingcompensation.DataBindings.Add( currentBinding );
 
 			comboBox_GVanishingcompensation.DisplayMember = "Name";
 			comboBox_GVanishingcompensation.ValueMember = "Data";
 			comboBox_GVanishingcompensation.DataSource = _greenVanishingCompensation;
-			currentBinding = new Binding( "SelectedValue", ( Object )_extendProperty, "GSetVanishingCompensation",
+			currentBinding = new Binding( "SelectedValue", _extendProperty, "GSetVanishingCompensation",
 				false, DataSourceUpdateMode.OnPropertyChanged );
 			comboBox_GVanishingcompensation.DataBindings.Add( currentBinding );
 
 			comboBox_BVanishingcompensation.DisplayMember = "Name";
 			comboBox_BVanishingcompensation.ValueMember = "Data";
 			comboBox_BVanishingcompensation.DataSource = _blueVanishingCompensation;
-			currentBinding = new Binding( "SelectedValue", ( Object )_extendProperty, "BSetVanishingCompensation",
+			currentBinding = new Binding( "SelectedValue", _extendProperty, "BSetVanishingCompensation",
 				false, DataSourceUpdateMode.OnPropertyChanged );
 			comboBox_BVanishingcompensation.DataBindings.Add( currentBinding );
 
@@ -214,21 +214,21 @@ namespace SyveTra.GigabitSystem.UI
 			comboBox_RblankingSetting.DisplayMember = "Name";
 			comboBox_RblankingSetting.ValueMember = "Data";
 			comboBox_RblankingSetting.DataSource = _redSetVanishing;
-			currentBinding = new Binding( "SelectedValue", ( Object )_extendProperty, "RSetVanishing",
+			currentBinding = new Binding( "SelectedValue", _extendProperty, "RSetVanishing",
 				false, DataSourceUpdateMode.OnPropertyChanged );
 			comboBox_RblankingSetting.DataBindings.Add( currentBinding );
 
 			comboBox_GblankingSetting.DisplayMember = "Name";
 			comboBox_GblankingSetting.ValueMember = "Data";
 			comboBox_GblankingSetting.DataSource = _greenSetVanishing;
-			currentBinding = new Binding( "SelectedValue", ( Object )_extendProperty, "GSetVanishing",
+			currentBinding = new Binding( "SelectedValue", _extendProperty, "GSetVanishing",
 				false, DataSourceUpdateMode.OnPropertyChanged );
 			comboBox_GblankingSetting.DataBindings.Add( currentBinding );
 
 			comboBox_BblankingSetting.DisplayMember = "Name";
 			comboBox_BblankingSetting.ValueMember = "Data";
 			comboBox_BblankingSetting.DataSource = _blueSetVanishing;
-			currentBinding = new Binding( "SelectedValue", ( Object )_extendProperty, "BSetVanishing",
+			currentBinding = new Binding( "SelectedValue", _extendProperty, "BSetVanishing",
 				false, DataSourceUpdateMode.OnPropertyChanged );
 			comboBox_BblankingSetting.DataBindings.Add( currentBinding );
 
@@ -246,13 +246,13 @@ namespace SyveTra.GigabitSystem.UI
 				}
 				// The knee list maps value 0 to "0.4V" and value 1 to "0.2V". Values here are
 				// boxed int, while the blanking lists use byte.
-				ComboBoxDataSet dataSet = new ComboBoxDataSet( value, ( int )index2 );
+				ComboBoxDataSet dataSet = new ComboBoxDataSet( value, index2);
 				_inflectionCurrent.Add( dataSet );
 			}
 			comboBox_Inflection.DisplayMember = "Name";
 			comboBox_Inflection.ValueMember = "Data";
 			comboBox_Inflection.DataSource = _inflectionCurrent;
-			currentBinding = new Binding( "SelectedValue", ( Object )_extendProperty, "InflectionCurrent",
+			currentBinding = new Binding( "SelectedValue", _extendProperty, "InflectionCurrent",
 				false, DataSourceUpdateMode.OnPropertyChanged );
 			comboBox_Inflection.DataBindings.Add( currentBinding );
 
@@ -276,13 +276,13 @@ namespace SyveTra.GigabitSystem.UI
 						value = "使能";
 					}
 				}
-				ComboBoxDataSet dataSet = new ComboBoxDataSet( value, ( Object )index3 );
+				ComboBoxDataSet dataSet = new ComboBoxDataSet( value, index3);
 				_setCurrentPosition.Add( dataSet );
 			}
 			comboBox_CurrentStall.DisplayMember = "Name";
 			comboBox_CurrentStall.ValueMember = "Data";
 			comboBox_CurrentStall.DataSource = _setCurrentPosition;
-			currentBinding = new Binding( "SelectedValue", ( Object )_extendProperty, "SetCurrentPosition",
+			currentBinding = new Binding( "SelectedValue", _extendProperty, "SetCurrentPosition",
 				false, DataSourceUpdateMode.OnPropertyChanged );
 			comboBox_CurrentStall.DataBindings.Add( currentBinding );
 
@@ -304,13 +304,13 @@ namespace SyveTra.GigabitSystem.UI
 						value = "单沿";
 					}
 				}
-				ComboBoxDataSet dataSet = new ComboBoxDataSet( value, ( Object )index4 );
+				ComboBoxDataSet dataSet = new ComboBoxDataSet( value, index4);
 				_setDataInput.Add( dataSet );
 			}
 			comboBox_DataInput.DisplayMember = "Name";
 			comboBox_DataInput.ValueMember = "Data";
 			comboBox_DataInput.DataSource = _setDataInput;
-			currentBinding = new Binding( "SelectedValue", ( Object )_extendProperty, "SetDataInput",
+			currentBinding = new Binding( "SelectedValue", _extendProperty, "SetDataInput",
 				false, DataSourceUpdateMode.OnPropertyChanged );
 			comboBox_DataInput.DataBindings.Add( currentBinding );
 		}
@@ -391,10 +391,10 @@ namespace SyveTra.GigabitSystem.UI
 			_extendProperty.CopyTo( tmp.ChipPropey as ChipSUM2117ExtendProperty );
 			ChipRegistorConfigBase config = ChipRegistorConfigFactory.GetChipRegistorConfig( tmp );
 			//配置寄存器属性
-			config.RedGain = ( ushort )( byte )ScanBdProp.RedGain;
-			config.GreenGain = ( ushort )( byte )ScanBdProp.GreenGain;
-			config.BlueGain = ( ushort )( byte )ScanBdProp.BlueGain;
-			config.VRedGain = ( ushort )( byte )ScanBdProp.VRedGain;
+			config.RedGain = (byte)ScanBdProp.RedGain;
+			config.GreenGain = (byte)ScanBdProp.GreenGain;
+			config.BlueGain = (byte)ScanBdProp.BlueGain;
+			config.VRedGain = (byte)ScanBdProp.VRedGain;
 			byte[] tmpBytes = null;
 			byte[] outBytes = config.ToBytes();
 

@@ -74,7 +74,7 @@ namespace SyveTra.GigabitSystem.UI
             // example, with "C:\a\", the entry "C:\a\x.txt" becomes "x.txt".
             if (strFile[strFile.Length - 1] != Path.DirectorySeparatorChar)
             {
-                strFile = strFile + ((char)Path.DirectorySeparatorChar);
+                strFile = strFile + Path.DirectorySeparatorChar;
             }
             try
             {

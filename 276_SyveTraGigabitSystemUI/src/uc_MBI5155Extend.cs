@@ -542,25 +542,25 @@ namespace SyveTra.GigabitSystem.UI
                 return;
             }
             //第一组寄存器的值
-            this.textBox_redHighReg.Text = ((ushort)Red5155ExtendProperty.RedRegValueConfigFirst >> 8).ToString("X2");
+            this.textBox_redHighReg.Text = (Red5155ExtendProperty.RedRegValueConfigFirst >> 8).ToString("X2");
             this.textBox_redLowReg.Text = ((byte)Red5155ExtendProperty.RedRegValueConfigFirst).ToString("X2");
-            this.textBox_greenHighReg.Text = ((ushort)Green5155ExtendProperty.GreenRegValueConfigFirst >> 8).ToString("X2");
+            this.textBox_greenHighReg.Text = (Green5155ExtendProperty.GreenRegValueConfigFirst >> 8).ToString("X2");
             this.textBox_greenLowReg.Text = ((byte)Green5155ExtendProperty.GreenRegValueConfigFirst).ToString("X2");
-            this.textBox_blueHighReg.Text = ((ushort)Blue5155ExtendProperty.BlueRegValueConfigFirst >> 8).ToString("X2");
+            this.textBox_blueHighReg.Text = (Blue5155ExtendProperty.BlueRegValueConfigFirst >> 8).ToString("X2");
             this.textBox_blueLowReg.Text = ((byte)Blue5155ExtendProperty.BlueRegValueConfigFirst).ToString("X2");
             //第二组寄存器的值
-            this.textBox_redHighRegs.Text = ((ushort)Red5155ExtendProperty.RedRegValueConfigSecond >> 8).ToString("X2");
+            this.textBox_redHighRegs.Text = (Red5155ExtendProperty.RedRegValueConfigSecond >> 8).ToString("X2");
             this.textBox_redLowRegs.Text = ((byte)Red5155ExtendProperty.RedRegValueConfigSecond).ToString("X2");
-            this.textBox_greenHighRegs.Text = ((ushort)Green5155ExtendProperty.GreenRegValueConfigSecond >> 8).ToString("X2");
+            this.textBox_greenHighRegs.Text = (Green5155ExtendProperty.GreenRegValueConfigSecond >> 8).ToString("X2");
             this.textBox_greenLowRegs.Text = ((byte)Green5155ExtendProperty.GreenRegValueConfigSecond).ToString("X2");
-            this.textBox_blueHighRegs.Text = ((ushort)Blue5155ExtendProperty.BlueRegValueConfigSecond >> 8).ToString("X2");
+            this.textBox_blueHighRegs.Text = (Blue5155ExtendProperty.BlueRegValueConfigSecond >> 8).ToString("X2");
             this.textBox_blueLowRegs.Text = ((byte)Blue5155ExtendProperty.BlueRegValueConfigSecond).ToString("X2");
             //第三组寄存器的值
-            this.textBox_RthirdhightByte.Text = ((ushort)Red5155ExtendProperty.RedRegValueConfigThird >> 8).ToString("X2");
+            this.textBox_RthirdhightByte.Text = (Red5155ExtendProperty.RedRegValueConfigThird >> 8).ToString("X2");
             this.textBox_RthirdlowByte.Text = ((byte)Red5155ExtendProperty.RedRegValueConfigThird).ToString("X2");
-            this.textBox_GthirdhightByte.Text = ((ushort)Green5155ExtendProperty.GreenRegValueConfigThird >> 8).ToString("X2");
+            this.textBox_GthirdhightByte.Text = (Green5155ExtendProperty.GreenRegValueConfigThird >> 8).ToString("X2");
             this.textBox_GthirdLowByte.Text = ((byte)Green5155ExtendProperty.GreenRegValueConfigThird).ToString("X2");
-            this.textBox_BthirdhightByte.Text = ((ushort)Blue5155ExtendProperty.BlueRegValueConfigThird >> 8).ToString("X2");
+            this.textBox_BthirdhightByte.Text = (Blue5155ExtendProperty.BlueRegValueConfigThird >> 8).ToString("X2");
             this.textBox_BthirdLowByte.Text = ((byte)Blue5155ExtendProperty.BlueRegValueConfigThird).ToString("X2");
         }
         #endregion

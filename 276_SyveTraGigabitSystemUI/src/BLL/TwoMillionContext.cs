@@ -71,9 +71,9 @@ namespace SyveTra.GigabitSystem.UI.BLL
             ScanBoardPositionNew position = new ScanBoardPositionNew
             {
                 SelectedPortName = SelectedProtName,
-                SenderIndex = (int)TGDataManager.SendSystemAddress.SENDER_BROADCAST_ADDRESS,
-                PortIndex = (int)TGDataManager.SendSystemAddress.PORT_BROADCAST_ADDRESS,
-                ScanBdIndex = (int)TGDataManager.SendSystemAddress.SCANBOARD_BROADCAST_ADDRESS
+                SenderIndex = TGDataManager.SendSystemAddress.SENDER_BROADCAST_ADDRESS,
+                PortIndex = TGDataManager.SendSystemAddress.PORT_BROADCAST_ADDRESS,
+                ScanBdIndex = TGDataManager.SendSystemAddress.SCANBOARD_BROADCAST_ADDRESS
             };
 
             // Broadcast addresses send the value 0x05 to every scan board on every sender and
@@ -89,9 +89,9 @@ namespace SyveTra.GigabitSystem.UI.BLL
             ScanBoardPositionNew position = new ScanBoardPositionNew
             {
                 SelectedPortName = SelectedProtName,
-                SenderIndex = (int)TGDataManager.SendSystemAddress.SENDER_BROADCAST_ADDRESS,
-                PortIndex = (int)TGDataManager.SendSystemAddress.PORT_BROADCAST_ADDRESS,
-                ScanBdIndex = (int)TGDataManager.SendSystemAddress.SCANBOARD_BROADCAST_ADDRESS
+                SenderIndex = TGDataManager.SendSystemAddress.SENDER_BROADCAST_ADDRESS,
+                PortIndex = TGDataManager.SendSystemAddress.PORT_BROADCAST_ADDRESS,
+                ScanBdIndex = TGDataManager.SendSystemAddress.SCANBOARD_BROADCAST_ADDRESS
             };
 
             // Uses double the simple-command timeout, and the reply is not checked.

@@ -575,7 +575,7 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
             // Copies the calculator results into the board fields. All eight sub-field parts get
             // the same gray bit count.
             _scanBdProperty.RefNumPerVs = _ls9929Special.ls9929Data.Factor;
-            _scanBdProperty.SubFields = (int)_ls9929Special.ls9929Data.SubFrameNum;
+            _scanBdProperty.SubFields = _ls9929Special.ls9929Data.SubFrameNum;
             _scanBdProperty.DclkUnitCycle = (byte)_ls9929Special.ls9929Data.FrequenceDivsion;
             //灰阶
             byte grayBit = (byte)_ls9929Special.ls9929Data.BitsNum;

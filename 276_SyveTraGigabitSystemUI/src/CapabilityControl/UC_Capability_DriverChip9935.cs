@@ -183,8 +183,8 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                 Int32[] gammaValue = _ls9935Special.GetNewGammaTable(_scanBdProperty.GammaValue / 10.0, _scanBdProperty.LS9935Data.GammaStartValue,
                                                                                 _scanBdProperty.LS9935Data.GammaShift, _scanBdProperty.LS9935Data.GammaMaxValue, 0);
                 fi_Writer.Write(_scanBdProperty.GammaValue.ToString() + GAMMADIVIDE);
-                fi_Writer.Write(((int)(0)).ToString() + GAMMARANGEDIVIDE);
-                fi_Writer.Write(((int)(255)).ToString() + GAMMARANGEDIVIDE);
+                fi_Writer.Write(0.ToString() + GAMMARANGEDIVIDE);
+                fi_Writer.Write(255.ToString() + GAMMARANGEDIVIDE);
                 fi_Writer.Write(_scanBdProperty.LS9935Data.GammaStartValue.ToString() + GAMMARANGEDIVIDE);
                 fi_Writer.Write(_scanBdProperty.LS9935Data.GammaMaxValue.ToString() + GAMMARANGEDIVIDE);
 
@@ -1024,11 +1024,11 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                 numericUpDown_RowDownVoltagePointTwo.Visible = true;
                 numericUpDown_RowDownVoltagePointThree.Visible = true;
                 label_RowDownVoltagePointLimit.Location = new Point((numericUpDown_RowDownVoltagePointThree.Location.X +
-                                                 (int)numericUpDown_RowDownVoltagePointThree.Size.Width), label_RowDownVoltagePointLimit.Location.Y);
+                                                 numericUpDown_RowDownVoltagePointThree.Size.Width), label_RowDownVoltagePointLimit.Location.Y);
                 numericUpDown_RowDownClampTwo.Visible = true;
                 numericUpDown_RowDownClampThree.Visible = true;
                 label_RowDownClampLimit.Location = new Point((numericUpDown_RowDownClampThree.Location.X +
-                                                 (int)numericUpDown_RowDownClampThree.Size.Width), label_RowDownClampLimit.Location.Y);
+                                                 numericUpDown_RowDownClampThree.Size.Width), label_RowDownClampLimit.Location.Y);
             }
             else
             {
@@ -1037,11 +1037,11 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                 numericUpDown_RowDownVoltagePointTwo.Visible = false;
                 numericUpDown_RowDownVoltagePointThree.Visible = false;
                 label_RowDownVoltagePointLimit.Location = new Point((numericUpDown_RowDownVoltagePointOne.Location.X +
-                                                 (int)numericUpDown_RowDownVoltagePointOne.Size.Width), label_RowDownVoltagePointLimit.Location.Y);
+                                                 numericUpDown_RowDownVoltagePointOne.Size.Width), label_RowDownVoltagePointLimit.Location.Y);
                 numericUpDown_RowDownClampTwo.Visible = false;
                 numericUpDown_RowDownClampThree.Visible = false;
                 label_RowDownClampLimit.Location = new Point((numericUpDown_RowDownClampOne.Location.X +
-                                                 (int)numericUpDown_RowDownClampOne.Size.Width), label_RowDownClampLimit.Location.Y);
+                                                 numericUpDown_RowDownClampOne.Size.Width), label_RowDownClampLimit.Location.Y);
             }
         }
 

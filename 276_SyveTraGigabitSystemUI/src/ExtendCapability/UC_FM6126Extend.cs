@@ -885,12 +885,12 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 // OE delay field: index 3 for red (0x78), 2 for green (0x70) and 1 for blue
                 // (0x68). The values are decoded into the controls before being sent, so the
                 // screen and the hardware agree.
-                this.ExtendProperty.RedRegValueConfigFirst = (ushort)0xFFC2;
-                this.ExtendProperty.GreenRegValueConfigFirst = (ushort)0xFFC2;
-                this.ExtendProperty.BlueRegValueConfigFirst = (ushort)0xFFC2;
-                this.ExtendProperty.RedRegValueConfigSecond = (ushort)0x7862;
-                this.ExtendProperty.GreenRegValueConfigSecond = (ushort)0x7062;
-                this.ExtendProperty.BlueRegValueConfigSecond = (ushort)0x6862;
+                this.ExtendProperty.RedRegValueConfigFirst = 0xFFC2;
+                this.ExtendProperty.GreenRegValueConfigFirst = 0xFFC2;
+                this.ExtendProperty.BlueRegValueConfigFirst = 0xFFC2;
+                this.ExtendProperty.RedRegValueConfigSecond = 0x7862;
+                this.ExtendProperty.GreenRegValueConfigSecond = 0x7062;
+                this.ExtendProperty.BlueRegValueConfigSecond = 0x6862;
                 DataInit();
                 SrollSend();
             }
@@ -988,13 +988,13 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             blueRegisterHightFirst = (byte)((blueRegisterHightFirst & 0x87) | (((byte)this.hScrollBar_BWhiteBalance.Value - 0x10) << 3));
 
             //2.1、红灯拐点调节(B4,B5,B6)
-            redRegisterLowFirst = (byte)((redRegisterLowFirst & 0x8F) | (((byte)_rinflexionInfo[this.comboBox_Rinflexion.SelectedIndex] << 4)));
+            redRegisterLowFirst = (byte)((redRegisterLowFirst & 0x8F) | ((_rinflexionInfo[this.comboBox_Rinflexion.SelectedIndex] << 4)));
 
             //2.2、绿灯拐点调节(B4,B5,B6)
-            greenRegisterLowFirst = (byte)((greenRegisterLowFirst & 0x8F) | (((byte)_rinflexionInfo[this.comboBox_Ginflexion.SelectedIndex] << 4)));
+            greenRegisterLowFirst = (byte)((greenRegisterLowFirst & 0x8F) | ((_rinflexionInfo[this.comboBox_Ginflexion.SelectedIndex] << 4)));
 
             //3.1、蓝灯拐点调节(B4,B5,B6)
-            blueRegisterLowFirst = (byte)((blueRegisterLowFirst & 0x8F) | (((byte)_rinflexionInfo[this.comboBox_Binflexion.SelectedIndex] << 4)));
+            blueRegisterLowFirst = (byte)((blueRegisterLowFirst & 0x8F) | ((_rinflexionInfo[this.comboBox_Binflexion.SelectedIndex] << 4)));
 
             //4.1、红灯电流增益调节
             int Current = hScrollBar_RGain.Value;

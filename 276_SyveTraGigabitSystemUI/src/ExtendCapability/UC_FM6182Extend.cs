@@ -726,18 +726,18 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             //初始化
             if (!_extendProperty.IsAdvancedMode)
             {
-                textBox_redHighRegFirst.Text = ((int)(_extendProperty.RedProperty.RegValueConfigFirst >> 8)).ToString("X2");
+                textBox_redHighRegFirst.Text = (_extendProperty.RedProperty.RegValueConfigFirst >> 8).ToString("X2");
                 textBox_redLowRegFirst.Text = ((byte)(_extendProperty.RedProperty.RegValueConfigFirst)).ToString("X2");
-                textBox_greenHighRegFirst.Text = ((int)(_extendProperty.GreenProperty.RegValueConfigFirst >> 8)).ToString("X2");
+                textBox_greenHighRegFirst.Text = (_extendProperty.GreenProperty.RegValueConfigFirst >> 8).ToString("X2");
                 textBox_greenLowRegFirst.Text = ((byte)(_extendProperty.GreenProperty.RegValueConfigFirst)).ToString("X2");
-                textBox_blueHighRegFirst.Text = ((int)(_extendProperty.BlueProperty.RegValueConfigFirst >> 8)).ToString("X2");
+                textBox_blueHighRegFirst.Text = (_extendProperty.BlueProperty.RegValueConfigFirst >> 8).ToString("X2");
                 textBox_blueLowRegFirst.Text = ((byte)(_extendProperty.BlueProperty.RegValueConfigFirst)).ToString("X2");
 
-                textBox_redHighRegSecond.Text = ((int)(_extendProperty.RedProperty.RegValueConfigSecond >> 8)).ToString("X2");
+                textBox_redHighRegSecond.Text = (_extendProperty.RedProperty.RegValueConfigSecond >> 8).ToString("X2");
                 textBox_redLowRegSecond.Text = ((byte)(_extendProperty.RedProperty.RegValueConfigSecond)).ToString("X2");
-                textBox_greenHighRegSecond.Text = ((int)(_extendProperty.GreenProperty.RegValueConfigSecond >> 8)).ToString("X2");
+                textBox_greenHighRegSecond.Text = (_extendProperty.GreenProperty.RegValueConfigSecond >> 8).ToString("X2");
                 textBox_greenLowRegSecond.Text = ((byte)(_extendProperty.GreenProperty.RegValueConfigSecond)).ToString("X2");
-                textBox_blueHighRegSecond.Text = ((int)(_extendProperty.BlueProperty.RegValueConfigSecond >> 8)).ToString("X2");
+                textBox_blueHighRegSecond.Text = (_extendProperty.BlueProperty.RegValueConfigSecond >> 8).ToString("X2");
                 textBox_blueLowRegSecond.Text = ((byte)(_extendProperty.BlueProperty.RegValueConfigSecond)).ToString("X2");
             }
             else//初始化高级功能页

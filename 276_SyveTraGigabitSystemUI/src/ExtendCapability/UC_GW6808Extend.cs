@@ -374,9 +374,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             ChipRegistorConfigBase crc = ChipRegistorConfigFactory.GetChipRegistorConfig(this.ScanBdProp);
             // The byte cast keeps only the low 8 bits. Shifted steps 0..31 end at 248, so a gain
             // set through the combos passes through unchanged.
-            crc.RedGain = (ushort)(byte)this.ScanBdProp.RedGain;
-            crc.GreenGain = (ushort)(byte)this.ScanBdProp.GreenGain;
-            crc.BlueGain = (ushort)(byte)this.ScanBdProp.BlueGain;
+            crc.RedGain = (byte)this.ScanBdProp.RedGain;
+            crc.GreenGain = (byte)this.ScanBdProp.GreenGain;
+            crc.BlueGain = (byte)this.ScanBdProp.BlueGain;
             byte[] data = null;
             crc.GetMask(out data);
             // The first request writes the gains to every sender, port and scanboard through

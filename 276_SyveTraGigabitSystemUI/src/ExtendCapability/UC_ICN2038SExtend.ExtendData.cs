@@ -61,13 +61,13 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             //获取T6寄存器芯片配置数据
             var temp = ChipRegistorConfigFactory.GetChipRegistorConfig(tempData);
             //根据下拉菜单设置G R B等灰度亮度参数
-            temp.RedGain = (UInt16)((((Byte)(hScrollBar_RGain.Value << 4))));
+            temp.RedGain = (((Byte)(hScrollBar_RGain.Value << 4)));
             // The scrollbar value is shifted into the high nibble, e.g. 14 << 4 = 224 (0xE0). The
             // Byte cast keeps only the low 8 bits, so any value of 16 or more would lose bits.
-            temp.GreenGain = (UInt16)((((Byte)(hScrollBar_GGain.Value << 4))));
-            temp.BlueGain = (UInt16)((((Byte)(hScrollBar_BGain.Value << 4))));
+            temp.GreenGain = (((Byte)(hScrollBar_GGain.Value << 4)));
+            temp.BlueGain = (((Byte)(hScrollBar_BGain.Value << 4)));
             // VRed gain follows the red scrollbar.
-            temp.VRedGain = (UInt16)(((Byte)(hScrollBar_RGain.Value << 4)));
+            temp.VRedGain = ((Byte)(hScrollBar_RGain.Value << 4));
             Byte[] reg1 = null;
             Byte[] reg2 = null;
             // The gain bytes are taken after all four gains are set, since ToBytes reads them.
@@ -571,12 +571,12 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             //获取T6寄存器芯片配置数据
             var temp = ChipRegistorConfigFactory.GetChipRegistorConfig(ScanBdProp);
             //根据下拉菜单设置G R B等灰度亮度参数
-            temp.RedGain = (UInt16)((((Byte)(hScrollBar_RGain.Value << 4))));
+            temp.RedGain = (((Byte)(hScrollBar_RGain.Value << 4)));
             // The gains are set before ToBytes, as in GetConfigData. Here the configuration comes
             // from ScanBdProp itself, not from a clone.
-            temp.GreenGain = (UInt16)((((Byte)(hScrollBar_GGain.Value << 4))));
-            temp.BlueGain = (UInt16)((((Byte)(hScrollBar_BGain.Value << 4))));
-            temp.VRedGain = (UInt16)(((Byte)(hScrollBar_RGain.Value << 4)));
+            temp.GreenGain = (((Byte)(hScrollBar_GGain.Value << 4)));
+            temp.BlueGain = (((Byte)(hScrollBar_BGain.Value << 4)));
+            temp.VRedGain = ((Byte)(hScrollBar_RGain.Value << 4));
             Byte[] reg1 = null;
             Byte[] reg2 = null;
             Byte[] reg3 = null;
@@ -665,12 +665,12 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 
                 // A request counts as successful only when the ack code is 0, the port result is
                 // OK and the package result is Successful.
-                if (((Nova.Message.Common.RecvedPackageRequestEventArgs)e).Request.AckCode == 0
-                    && ((Nova.Message.Common.RecvedPackageRequestEventArgs)e).Request.CommResult == Nova.IO.Port.CommResults.OK
-                    && ((Nova.Message.Common.RecvedPackageRequestEventArgs)e).Request.PackResult == Nova.Message.Common.PackageResults.ok)
+                if (e.Request.AckCode == 0
+                    && e.Request.CommResult == Nova.IO.Port.CommResults.OK
+                    && e.Request.PackResult == Nova.Message.Common.PackageResults.ok)
                 {
                     //只有SetConfigRegisterWrite3的返回值正确时才提示发送成功
-                    if (((Nova.Message.Common.RecvedPackageRequestEventArgs)e).Request.Tag == "SetConfigRegisterWrite3")
+                    if (e.Request.Tag == "SetConfigRegisterWrite3")
                     {
 
                         if (!CustomTransform.GetLanguageString("SendExtendDataSuccessd", _hsTable, out strTitle))

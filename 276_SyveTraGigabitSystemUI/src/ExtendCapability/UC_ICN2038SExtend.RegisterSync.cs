@@ -104,22 +104,22 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 var reserved = (byte) 0;
                 // The 32-bit address is split into two 16-bit halves for the request. 0x200008D
                 // gives high 0x0200 and low 0x008D.
-                const int address = (int) (0x2000000 + 0x8D);
+                const int address = 0x2000000 + 0x8D;
                 var addrHigh = (ushort) (address >> 0x10);
                 var addrLow = (ushort) (address & 0xFFFF);
                 var req = new PackageRequestWriteData(_selectedPortName, 254, 255,
-                    1, 255, 65535, addrHigh, addrLow, (byte) reserved, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT, regTag1, false,
+                    1, 255, 65535, addrHigh, addrLow, reserved, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT, regTag1, false,
                     firstByteList, firstByteList.Length, null, CompleteRequestSendRegData);
                 _serverProxy.SendRequestWriteData(req);
             }
             else
             {
                 var reserved = (byte) 0;
-                const int address = (int) (0x2000000 + 0x8D);
+                const int address = 0x2000000 + 0x8D;
                 var addrHigh = (ushort) (address >> 0x10);
                 var addrLow = (ushort) (address & 0xFFFF);
                 var req = new PackageRequestWriteData(_selectedPortName, 254, 255,
-                    1, 255, 65535, addrHigh, addrLow, (byte) reserved, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT, regUnChecked1, false,
+                    1, 255, 65535, addrHigh, addrLow, reserved, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT, regUnChecked1, false,
                     firstByteList, firstByteList.Length, null, CompleteRequestSendRegData);
                 _serverProxy.SendRequestWriteData(req);
             }
@@ -140,33 +140,33 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                     if (e.Request.Tag == regTag1)
                     {
                         var reserved = (byte) 0;
-                        const int address = (int) (0x2000000 + 0xEA);
+                        const int address = 0x2000000 + 0xEA;
                         var addrHigh = (ushort) (address >> 0x10);
                         var addrLow = (ushort) (address & 0xFFFF);
                         var req = new PackageRequestWriteData(_selectedPortName, 254, 255,
-                            1, 255, 65535, addrHigh, addrLow, (byte) reserved, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT, regTag2, false,
+                            1, 255, 65535, addrHigh, addrLow, reserved, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT, regTag2, false,
                             secondByteList, secondByteList.Length, null, CompleteRequestSendRegData);
                         _serverProxy.SendRequestWriteData(req);
                     }
                     if (e.Request.Tag == regTag2)
                     {
                         var reserved = (byte) 0;
-                        const int address = (int) (0x2000000 + 0x71);
+                        const int address = 0x2000000 + 0x71;
                         var addrHigh = (ushort) (address >> 0x10);
                         var addrLow = (ushort) (address & 0xFFFF);
                         var req = new PackageRequestWriteData(_selectedPortName, 254, 255,
-                            1, 255, 65535, addrHigh, addrLow, (byte) reserved, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT, regTag3, false,
+                            1, 255, 65535, addrHigh, addrLow, reserved, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT, regTag3, false,
                             thirdByteList, thirdByteList.Length, null, CompleteRequestSendRegData);
                         _serverProxy.SendRequestWriteData(req);
                     }
                     if (e.Request.Tag == regTag3)
                     {
                         var reserved = (byte) 0;
-                        const int address = (int) (0x2000000 + 0xF5);
+                        const int address = 0x2000000 + 0xF5;
                         var addrHigh = (ushort) (address >> 0x10);
                         var addrLow = (ushort) (address & 0xFFFF);
                         var req = new PackageRequestWriteData(_selectedPortName, 254, 255,
-                            1, 255, 65535, addrHigh, addrLow, (byte) reserved, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT, regTag4, false,
+                            1, 255, 65535, addrHigh, addrLow, reserved, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT, regTag4, false,
                             fourByteList, fourByteList.Length, null, CompleteRequestSendRegData);
                         _serverProxy.SendRequestWriteData(req);
                     }
@@ -174,11 +174,11 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                     {
                         var reserved = (byte) 0;
                         // 344 is 0x158, so this block goes to 0x2000158.
-                        const int address = (int) (0x2000000 + 344);
+                        const int address = 0x2000000 + 344;
                         var addrHigh = (ushort) (address >> 0x10);
                         var addrLow = (ushort) (address & 0xFFFF);
                         var req = new PackageRequestWriteData(_selectedPortName, 254, 255,
-                            1, 255, 65535, addrHigh, addrLow, (byte) reserved, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT, regTag5, false,
+                            1, 255, 65535, addrHigh, addrLow, reserved, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT, regTag5, false,
                             fiveByteList, fiveByteList.Length, null, CompleteRequestSendRegData);
                         _serverProxy.SendRequestWriteData(req);
                     }
@@ -187,11 +187,11 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                     if (e.Request.Tag == regUnChecked1)
                     {
                         var reserved = (byte)0;
-                        const int address = (int)(0x2000000 + 0xEA);
+                        const int address = 0x2000000 + 0xEA;
                         var addrHigh = (ushort)(address >> 0x10);
                         var addrLow = (ushort)(address & 0xFFFF);
                         var req = new PackageRequestWriteData(_selectedPortName, 254, 255,
-                            1, 255, 65535, addrHigh, addrLow, (byte)reserved, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT, regTag2, false,
+                            1, 255, 65535, addrHigh, addrLow, reserved, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT, regTag2, false,
                             secondByteList, secondByteList.Length, null, CompleteRequestSendRegData);
                         _serverProxy.SendRequestWriteData(req);
                     }
@@ -206,7 +206,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                         var addrHigh = (ushort)(address >> 0x10);
                         var addrLow = (ushort)(address & 0xFFFF);
                         var req = new PackageRequestWriteData(_selectedPortName, 254, 255,
-                            1, 255, 65535, addrHigh, addrLow, (byte)0, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT, regButton1, false,
+                            1, 255, 65535, addrHigh, addrLow, 0, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT, regButton1, false,
                             value, value.Length, null, CompleteRequestSendRegData);
                         _serverProxy.SendRequestWriteData(req);
 

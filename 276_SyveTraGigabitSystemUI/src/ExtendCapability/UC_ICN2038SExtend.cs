@@ -23,10 +23,10 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             ChipRegistorConfigBase chipConfigBase = ChipRegistorConfigFactory.GetChipRegistorConfig(ScanBdProp);
             //RGB增益
-            chipConfigBase.RedGain = (ushort)(byte)(hScrollBar_RGain.Value << 4);
-            chipConfigBase.GreenGain = (ushort)(byte)(hScrollBar_GGain.Value << 4);
-            chipConfigBase.BlueGain = (ushort)(byte)(hScrollBar_BGain.Value << 4);
-            chipConfigBase.VRedGain = (ushort)(byte)(hScrollBar_RGain.Value << 4);
+            chipConfigBase.RedGain = (byte)(hScrollBar_RGain.Value << 4);
+            chipConfigBase.GreenGain = (byte)(hScrollBar_GGain.Value << 4);
+            chipConfigBase.BlueGain = (byte)(hScrollBar_BGain.Value << 4);
+            chipConfigBase.VRedGain = (byte)(hScrollBar_RGain.Value << 4);
 
             //PWM恒流驱动芯片内部寄存器值 RGB
             byte[] firstByteTemp = null;

@@ -141,7 +141,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             // In advanced mode the boxes are read into ExtendProperty before it is copied, so that
             // edits typed by hand are included.
-            if (((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode)
+            if (ExtendProperty.IsAdvancedMode)
                 GetDataFromUI();
             ExtendProperty.CopyTo(_scanBdProp.ChipPropey as Chip2053ExtendPropety);
         }
@@ -157,7 +157,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             var tempscanProp = (ScanBoardProperty)ScanBdProp.Clone();
             if (!_isInitalPar)
             {
-                ((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode = false;
+                ExtendProperty.IsAdvancedMode = false;
             }
             ExtendProperty.CopyTo(tempscanProp.ChipPropey as Chip2053ExtendPropety);
             var curChip2053 = ChipRegistorConfigFactory.GetChipRegistorConfig(tempscanProp);
@@ -192,7 +192,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             Initialize(isInital, tryData, tryDataTwo, tryDataThird, tryDataSpecial);
             if (!_isInitalPar)
             {
-                ((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode = true;
+                ExtendProperty.IsAdvancedMode = true;
             }
         }
 
@@ -239,20 +239,20 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 // Each 16-bit register value is split in two: the shift gives the high byte and
                 // the byte cast keeps the low byte. For example, 0x1A2B shows as "1A" and "2B".
-                textBox_redHighReg.Text = (((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigFirst >> 8).ToString("X2");
-                textBox_redLowReg.Text = ((byte)((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigFirst).ToString("X2");
-                textBox_greenHighReg.Text = (((Chip5152ExtendProperty)ExtendProperty).GreenRegValueConfigFirst >> 8).ToString("X2");
-                textBox_greenLowReg.Text = ((byte)((Chip5152ExtendProperty)ExtendProperty).GreenRegValueConfigFirst).ToString("X2");
-                textBox_blueHighReg.Text = (((Chip5152ExtendProperty)ExtendProperty).BlueRegValueConfigFirst >> 8).ToString("X2");
-                textBox_blueLowReg.Text = ((byte)((Chip5152ExtendProperty)ExtendProperty).BlueRegValueConfigFirst).ToString("X2");
+                textBox_redHighReg.Text = (ExtendProperty.RedRegValueConfigFirst >> 8).ToString("X2");
+                textBox_redLowReg.Text = ((byte)ExtendProperty.RedRegValueConfigFirst).ToString("X2");
+                textBox_greenHighReg.Text = (ExtendProperty.GreenRegValueConfigFirst >> 8).ToString("X2");
+                textBox_greenLowReg.Text = ((byte)ExtendProperty.GreenRegValueConfigFirst).ToString("X2");
+                textBox_blueHighReg.Text = (ExtendProperty.BlueRegValueConfigFirst >> 8).ToString("X2");
+                textBox_blueLowReg.Text = ((byte)ExtendProperty.BlueRegValueConfigFirst).ToString("X2");
 
                 //下面是第二组寄存器
-                textBox_redHighRegs.Text = (((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigSecond >> 8).ToString("X2");
-                textBox_redLowRegs.Text = ((byte)((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigSecond).ToString("X2");
-                textBox_greenHighRegs.Text = (((Chip5152ExtendProperty)ExtendProperty).GreenRegValueConfigSecond >> 8).ToString("X2");
-                textBox_greenLowRegs.Text = ((byte)((Chip5152ExtendProperty)ExtendProperty).GreenRegValueConfigSecond).ToString("X2");
-                textBox_blueHighRegs.Text = (((Chip5152ExtendProperty)ExtendProperty).BlueRegValueConfigSecond >> 8).ToString("X2");
-                textBox_blueLowRegs.Text = ((byte)((Chip5152ExtendProperty)ExtendProperty).BlueRegValueConfigSecond).ToString("X2");
+                textBox_redHighRegs.Text = (ExtendProperty.RedRegValueConfigSecond >> 8).ToString("X2");
+                textBox_redLowRegs.Text = ((byte)ExtendProperty.RedRegValueConfigSecond).ToString("X2");
+                textBox_greenHighRegs.Text = (ExtendProperty.GreenRegValueConfigSecond >> 8).ToString("X2");
+                textBox_greenLowRegs.Text = ((byte)ExtendProperty.GreenRegValueConfigSecond).ToString("X2");
+                textBox_blueHighRegs.Text = (ExtendProperty.BlueRegValueConfigSecond >> 8).ToString("X2");
+                textBox_blueLowRegs.Text = ((byte)ExtendProperty.BlueRegValueConfigSecond).ToString("X2");
 
                 textBox_RthirdhightByte.Text = (ExtendProperty.RedRegValueConfigThird >> 8).ToString("X2");
                 textBox_RthirdlowByte.Text = ((byte)ExtendProperty.RedRegValueConfigThird).ToString("X2");
@@ -424,15 +424,15 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // the values assigned before it are kept and the method returns false.
             try
             {
-                ((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigFirst = (ushort)((Convert.ToByte((textBox_redHighReg.Text), 16) << 8) + Convert.ToByte(textBox_redLowReg.Text, 16));
-                ((Chip5152ExtendProperty)ExtendProperty).GreenRegValueConfigFirst = (ushort)((Convert.ToByte((textBox_greenHighReg.Text), 16) << 8) + Convert.ToByte(textBox_greenLowReg.Text, 16));
-                ((Chip5152ExtendProperty)ExtendProperty).BlueRegValueConfigFirst = (ushort)((Convert.ToByte((textBox_blueHighReg.Text), 16) << 8) + Convert.ToByte(textBox_blueLowReg.Text, 16));
-                ((Chip5152ExtendProperty)ExtendProperty).VRedRegValueConfigFirst = ((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigFirst;
+                ExtendProperty.RedRegValueConfigFirst = (ushort)((Convert.ToByte((textBox_redHighReg.Text), 16) << 8) + Convert.ToByte(textBox_redLowReg.Text, 16));
+                ExtendProperty.GreenRegValueConfigFirst = (ushort)((Convert.ToByte((textBox_greenHighReg.Text), 16) << 8) + Convert.ToByte(textBox_greenLowReg.Text, 16));
+                ExtendProperty.BlueRegValueConfigFirst = (ushort)((Convert.ToByte((textBox_blueHighReg.Text), 16) << 8) + Convert.ToByte(textBox_blueLowReg.Text, 16));
+                ExtendProperty.VRedRegValueConfigFirst = ExtendProperty.RedRegValueConfigFirst;
                 //下面为第二组寄存器的参数
-                ((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigSecond = (ushort)((Convert.ToByte((textBox_redHighRegs.Text), 16) << 8) + Convert.ToByte(textBox_redLowRegs.Text, 16));
-                ((Chip5152ExtendProperty)ExtendProperty).GreenRegValueConfigSecond = (ushort)((Convert.ToByte((textBox_greenHighRegs.Text), 16) << 8) + Convert.ToByte(textBox_greenLowRegs.Text, 16));
-                ((Chip5152ExtendProperty)ExtendProperty).BlueRegValueConfigSecond = (ushort)((Convert.ToByte((textBox_blueHighRegs.Text), 16) << 8) + Convert.ToByte(textBox_blueLowRegs.Text, 16));
-                ((Chip5152ExtendProperty)ExtendProperty).VRedRegValueConfigSecond = ((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigSecond;
+                ExtendProperty.RedRegValueConfigSecond = (ushort)((Convert.ToByte((textBox_redHighRegs.Text), 16) << 8) + Convert.ToByte(textBox_redLowRegs.Text, 16));
+                ExtendProperty.GreenRegValueConfigSecond = (ushort)((Convert.ToByte((textBox_greenHighRegs.Text), 16) << 8) + Convert.ToByte(textBox_greenLowRegs.Text, 16));
+                ExtendProperty.BlueRegValueConfigSecond = (ushort)((Convert.ToByte((textBox_blueHighRegs.Text), 16) << 8) + Convert.ToByte(textBox_blueLowRegs.Text, 16));
+                ExtendProperty.VRedRegValueConfigSecond = ExtendProperty.RedRegValueConfigSecond;
 
                 ////下面为第三组要修改的代码数据
                 ExtendProperty.RedRegValueConfigThird = (ushort)((Convert.ToByte((textBox_RthirdhightByte.Text), 16) << 8) + Convert.ToByte(textBox_RthirdlowByte.Text, 16));
@@ -463,7 +463,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             GetScanBordData();
             var tempscanProp = (ScanBoardProperty)_scanBdProp.Clone();
-            ((Chip5152ExtendProperty)(tempscanProp.ChipPropey as Chip2053ExtendPropety)).IsAdvancedMode = false;
+            (tempscanProp.ChipPropey as Chip2053ExtendPropety).IsAdvancedMode = false;
             var curChip2053 = ChipRegistorConfigFactory.GetChipRegistorConfig(tempscanProp);
             tempscanProp.RedGain = _sendGainInfo.RedGain;
             tempscanProp.GreenGain = _sendGainInfo.GreenGain;

@@ -46,8 +46,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private void crystalButton_expert_Click(object sender, EventArgs e)
         {
             _isClick = true;
-            ((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode = !((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode;
-            EnabledControl(((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode, false);
+            ExtendProperty.IsAdvancedMode = !ExtendProperty.IsAdvancedMode;
+            EnabledControl(ExtendProperty.IsAdvancedMode, false);
         }
         #endregion
 
@@ -395,7 +395,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             }
             // Register text boxes are refreshed only in advanced mode and after initialisation, so
             // loading values does not overwrite them.
-            if (((Chip5152ExtendProperty)_extendProperty).IsAdvancedMode && !_isInitalPar)
+            if (_extendProperty.IsAdvancedMode && !_isInitalPar)
             {
                 textBox_redHighReg.Text = mask[4].ToString("x2");
                 textBox_redLowReg.Text = mask[3].ToString("x2");
@@ -453,7 +453,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             GenerateGammaTable();
 
             _scanBdProp.MaxGammaValue = CommonCaculator.GetMaxGammaValue(_scanBdProp.StandardLedModuleProp.DriverChipType,
-                    _scanBdProp.RefNumPerVs, (int)_scanBdProp.GclkNumPerScan);
+                    _scanBdProp.RefNumPerVs, _scanBdProp.GclkNumPerScan);
         }
 
         #region 灰斑 红色

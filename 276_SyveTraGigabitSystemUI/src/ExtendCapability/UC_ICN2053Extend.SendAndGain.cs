@@ -67,7 +67,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             // Advanced mode pulls register fields from the UI before the enhanced-mode flag is
             // set. Both are then copied into the card property.
-            if (((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode == true)
+            if (ExtendProperty.IsAdvancedMode == true)
                 GetDataFromUI();
             ExtendProperty.EnhancedModeSwitch = checkBox_EnableEnhancedMode.Checked;
             // With "as", the copy target becomes null when ChipPropey is not a
@@ -91,7 +91,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // Gains picked on the sliders override the register object only outside advanced mode.
             // In advanced mode the register values read from the UI by GetScanBordData stay as
             // they are.
-            if (!((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode)//通用模式下才能这样修改增益值
+            if (!ExtendProperty.IsAdvancedMode)//通用模式下才能这样修改增益值
             {
                 driverRegValue.RedGain = _sendGainInfo.RedGain;
                 driverRegValue.GreenGain = _sendGainInfo.GreenGain;
@@ -173,9 +173,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                   1, //protocolType,
                   SystemAddress.PORT_BROADCAST_ADDRESS, //portAddress,
                   SystemAddress.SCANBOARD_BROADCAST_ADDRESS, //cardAddress,
-                  (ushort)0x200,//startAddress,
-                  (ushort)0x158,//subStartAddress,
-                  (byte)0,//readOrWrite,
+                  0x200,//startAddress,
+                  0x158,//subStartAddress,
+                  0,//readOrWrite,
                   CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, // msTimeout                            
                   "SetConfigRegisterWrite5",
                   false,
@@ -209,7 +209,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                                                                             SystemAddress.PORT_BROADCAST_ADDRESS,
                                                                             SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                                                                             CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "RealBrightnessOf2053", false,
-                                                                            (int)ScanBdProp.RealBrightnessOf2053,
+                                                                            ScanBdProp.RealBrightnessOf2053,
                                                                             null, CompleteRequestSendExtendData);
             _serverProxy.SendRequestWriteData(pkgGlobal);
             // The gamma table is written to the temporary file first, because SetRedGammaTable

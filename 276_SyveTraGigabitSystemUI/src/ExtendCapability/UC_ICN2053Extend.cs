@@ -323,7 +323,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             _isInitalPar = true;
             // ExtendProperty is cast to Chip5152ExtendProperty, so this cast throws unless the
             // stored object is that type or derives from it.
-            EnabledControl(((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode, true);
+            EnabledControl(ExtendProperty.IsAdvancedMode, true);
             UpdateLanguage();
             //初始界面数据绑定
             InitialUI();
@@ -530,12 +530,12 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // The stored values are cast to byte and clamped to the box maximum before assignment,
             // because setting Value above Maximum would throw. A stored value above 255 wraps
             // during the byte cast before the clamp sees it.
-            byte deltaT = (byte)ScanBdProp.MBI515xDeltaT;
+            byte deltaT = ScanBdProp.MBI515xDeltaT;
             if (deltaT > numericUpDown_DeltaT.Maximum)
                 deltaT = (byte)numericUpDown_DeltaT.Maximum;
 
             numericUpDown_DeltaT.Value = deltaT;
-            byte dhT = (byte)ScanBdProp.MBI515xDhT;
+            byte dhT = ScanBdProp.MBI515xDhT;
             if (dhT > numericUpDown_DhT.Maximum)
                 dhT = (byte)numericUpDown_DhT.Maximum;
             numericUpDown_DhT.Value = dhT;

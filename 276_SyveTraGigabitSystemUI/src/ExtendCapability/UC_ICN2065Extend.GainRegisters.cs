@@ -631,7 +631,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 
             // Setting Value does not raise Scroll, so the handler is called directly next.
             hScrollBar_RGain.Value = currenetStepIndex;
-            hScrollBar_RGain_Scroll(this, new ScrollEventArgs(ScrollEventType.EndScroll, (int)currenetStepIndex));
+            hScrollBar_RGain_Scroll(this, new ScrollEventArgs(ScrollEventType.EndScroll, currenetStepIndex));
         }
 
         /// <summary>
@@ -670,7 +670,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             }
 
             hScrollBar_GGain.Value = currenetStepIndex;
-            hScrollBar_GGain_Scroll(this, new ScrollEventArgs(ScrollEventType.EndScroll, (int)currenetStepIndex));
+            hScrollBar_GGain_Scroll(this, new ScrollEventArgs(ScrollEventType.EndScroll, currenetStepIndex));
         }
 
         /// <summary>
@@ -707,7 +707,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             }
 
             hScrollBar_BGain.Value = currenetStepIndex;
-            hScrollBar_BGain_Scroll(this, new ScrollEventArgs(ScrollEventType.EndScroll, (int)currenetStepIndex));
+            hScrollBar_BGain_Scroll(this, new ScrollEventArgs(ScrollEventType.EndScroll, currenetStepIndex));
         }
 
         /// <summary>
@@ -1037,7 +1037,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // CompleteRequestSendExtendData.
             Nova.Message.Common.PackageRequestWriteData packageRequest = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.Set2055UnitRegisterWrite(SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS, SystemAddress.PORT_BROADCAST_ADDRESS,
                                                                                    SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "GetRidOfTheBadPoints",
-                                                                                   false, regdata, (int)ChipICN2065ExtendProperty.EnableToRemoveBadPointsReg, null, CompleteRequestSendExtendData);
+                                                                                   false, regdata, ChipICN2065ExtendProperty.EnableToRemoveBadPointsReg, null, CompleteRequestSendExtendData);
             _serverProxy.SendRequestWriteData(packageRequest);
         }
     }

@@ -49,7 +49,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 // "EnableToRemoveBadPoints" must match the branch in
                 // CompleteRequestSendExtendData.
                 PackageRequestWriteData packageSendRegister =
-                    TGProtocolParser.Set2055UnitRegisterWrite(SelectedPortName, SyveTra.GigabitSystem.Common.SystemAddress.SENDER_BROADCAST_ADDRESS, SyveTra.GigabitSystem.Common.SystemAddress.PORT_BROADCAST_ADDRESS, SyveTra.GigabitSystem.Common.SystemAddress.SCANBOARD_BROADCAST_ADDRESS, SyveTra.GigabitSystem.Common.CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "EnableToRemoveBadPoints", false, EnableToRemoveBadPointsValue, (int)ChipICN2065ExtendProperty.EnableToRemoveBadPointsReg, null, CompleteRequestSendExtendData);
+                    TGProtocolParser.Set2055UnitRegisterWrite(SelectedPortName, SyveTra.GigabitSystem.Common.SystemAddress.SENDER_BROADCAST_ADDRESS, SyveTra.GigabitSystem.Common.SystemAddress.PORT_BROADCAST_ADDRESS, SyveTra.GigabitSystem.Common.SystemAddress.SCANBOARD_BROADCAST_ADDRESS, SyveTra.GigabitSystem.Common.CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "EnableToRemoveBadPoints", false, EnableToRemoveBadPointsValue, ChipICN2065ExtendProperty.EnableToRemoveBadPointsReg, null, CompleteRequestSendExtendData);
                 _serverProxy.SendRequestWriteData(packageSendRegister);
             }
         }
@@ -200,7 +200,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             byte[] EnergySavingValue;
             CombinEnergySavingData(out EnergySavingValue);
-            PackageRequestWriteData packageSendRegister = TGProtocolParser.Set2055UnitRegisterWrite(SelectedPortName, SyveTra.GigabitSystem.Common.SystemAddress.SENDER_BROADCAST_ADDRESS, SyveTra.GigabitSystem.Common.SystemAddress.PORT_BROADCAST_ADDRESS, SyveTra.GigabitSystem.Common.SystemAddress.SCANBOARD_BROADCAST_ADDRESS, SyveTra.GigabitSystem.Common.CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetEnergySaving", false, EnergySavingValue, (int)ChipICN2065ExtendProperty.EnergyModeReg, null, CompleteRequestSendExtendData);
+            PackageRequestWriteData packageSendRegister = TGProtocolParser.Set2055UnitRegisterWrite(SelectedPortName, SyveTra.GigabitSystem.Common.SystemAddress.SENDER_BROADCAST_ADDRESS, SyveTra.GigabitSystem.Common.SystemAddress.PORT_BROADCAST_ADDRESS, SyveTra.GigabitSystem.Common.SystemAddress.SCANBOARD_BROADCAST_ADDRESS, SyveTra.GigabitSystem.Common.CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetEnergySaving", false, EnergySavingValue, ChipICN2065ExtendProperty.EnergyModeReg, null, CompleteRequestSendExtendData);
             _serverProxy.SendRequestWriteData(packageSendRegister);
         }
         /// <summary>

@@ -385,7 +385,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 // EnergySavingMode is cast straight to a combo index. Its value must be 0 or 1 to
                 // match the two items added in InitComboBox.
-                comboBox_EnergySavingMode.SelectedIndex = (int)_extendRGBVProperty.RedProperty.EnergySavingMode;
+                comboBox_EnergySavingMode.SelectedIndex = _extendRGBVProperty.RedProperty.EnergySavingMode;
             }
         }
 
@@ -460,7 +460,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             chipReg.GreenGain = (ushort)_scanBdProp.GreenGain;
             chipReg.BlueGain = (ushort)_scanBdProp.BlueGain;
             chipReg.VRedGain = (ushort)_scanBdProp.VRedGain;
-            byte[][] regValue = (byte[][])new byte[ChipICN2065ExtendProperty.RegLength][];
+            byte[][] regValue = new byte[ChipICN2065ExtendProperty.RegLength][];
             GetRegValueFromChip(chipReg, out regValue);
             this.Initialize(isInital, regValue);
             if (!this._isInitalPar)

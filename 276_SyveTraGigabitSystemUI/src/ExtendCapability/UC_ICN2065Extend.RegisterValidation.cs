@@ -158,11 +158,11 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 // and gain as they were.
                 if (Convert.ToInt32(textBox_TwentyNineRedLowReg.Text, 16) > 255)
                 {
-                    textBox_TwentyNineRedLowReg.Text = ((Int32)0xff).ToString("X2");
+                    textBox_TwentyNineRedLowReg.Text = 0xff.ToString("X2");
                 }
                 if (Convert.ToInt32(textBox_TwentyNineRedHighReg.Text, 16) > 255)
                 {
-                    textBox_TwentyNineRedHighReg.Text = ((Int32)0xff).ToString("X2");
+                    textBox_TwentyNineRedHighReg.Text = 0xff.ToString("X2");
                 }
 
                 if (checkBox_GainSynchronous.Checked)
@@ -234,11 +234,11 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 if (Convert.ToInt32(textBox_TwentyNineGreenLowReg.Text, 16) > 255)
                 {
-                    textBox_TwentyNineGreenLowReg.Text = ((Int32)0xff).ToString("X2");
+                    textBox_TwentyNineGreenLowReg.Text = 0xff.ToString("X2");
                 }
                 if (Convert.ToInt32(textBox_TwentyNineGreenHighReg.Text, 16) > 255)
                 {
-                    textBox_TwentyNineGreenHighReg.Text = ((Int32)0xff).ToString("X2");
+                    textBox_TwentyNineGreenHighReg.Text = 0xff.ToString("X2");
                 }
 
                 if (checkBox_GainSynchronous.Checked)
@@ -298,11 +298,11 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 if (Convert.ToInt32(textBox_TwentyNineBlueLowReg.Text, 16) > 255)
                 {
-                    textBox_TwentyNineBlueLowReg.Text = ((Int32)0xff).ToString("X2");
+                    textBox_TwentyNineBlueLowReg.Text = 0xff.ToString("X2");
                 }
                 if (Convert.ToInt32(textBox_TwentyNineBlueHighReg.Text, 16) > 255)
                 {
-                    textBox_TwentyNineBlueHighReg.Text = ((Int32)0xff).ToString("X2");
+                    textBox_TwentyNineBlueHighReg.Text = 0xff.ToString("X2");
                 }
 
                 if (checkBox_GainSynchronous.Checked)

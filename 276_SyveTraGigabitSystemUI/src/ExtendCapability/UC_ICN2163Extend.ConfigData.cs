@@ -59,26 +59,26 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             }
 
             //第一组寄存器
-            textBox_redHighReg.Text = ((((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigFirst >> 8).ToString("X2"));
+            textBox_redHighReg.Text = ((ExtendProperty.RedRegValueConfigFirst >> 8).ToString("X2"));
             // The byte cast keeps the low 8 bits and the shift above gives the high 8 bits, so
             // 0x1234 shows as "12" and "34".
-            textBox_redLowReg.Text = ((byte)((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigFirst).ToString("X2");
+            textBox_redLowReg.Text = ((byte)ExtendProperty.RedRegValueConfigFirst).ToString("X2");
 
-            textBox_greenHighReg.Text = ((((Chip5152ExtendProperty)ExtendProperty).GreenRegValueConfigFirst >> 8).ToString("X2"));
-            textBox_greenLowReg.Text = ((byte)((Chip5152ExtendProperty)ExtendProperty).GreenRegValueConfigFirst).ToString("X2");
+            textBox_greenHighReg.Text = ((ExtendProperty.GreenRegValueConfigFirst >> 8).ToString("X2"));
+            textBox_greenLowReg.Text = ((byte)ExtendProperty.GreenRegValueConfigFirst).ToString("X2");
 
-            textBox_blueHighReg.Text = ((((Chip5152ExtendProperty)ExtendProperty).BlueRegValueConfigFirst >> 8).ToString("X2"));
-            textBox_blueLowReg.Text = ((byte)((Chip5152ExtendProperty)ExtendProperty).BlueRegValueConfigFirst).ToString("X2");
+            textBox_blueHighReg.Text = ((ExtendProperty.BlueRegValueConfigFirst >> 8).ToString("X2"));
+            textBox_blueLowReg.Text = ((byte)ExtendProperty.BlueRegValueConfigFirst).ToString("X2");
 
             //第二组寄存器
-            textBox_redHighRegs.Text = ((((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigSecond >> 8).ToString("X2"));
-            textBox_redLowRegs.Text = ((byte)((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigSecond).ToString("X2");
+            textBox_redHighRegs.Text = ((ExtendProperty.RedRegValueConfigSecond >> 8).ToString("X2"));
+            textBox_redLowRegs.Text = ((byte)ExtendProperty.RedRegValueConfigSecond).ToString("X2");
 
-            textBox_greenHighRegs.Text = ((((Chip5152ExtendProperty)ExtendProperty).GreenRegValueConfigSecond >> 8).ToString("X2"));
-            textBox_greenLowRegs.Text = ((byte)((Chip5152ExtendProperty)ExtendProperty).GreenRegValueConfigSecond).ToString("X2");
+            textBox_greenHighRegs.Text = ((ExtendProperty.GreenRegValueConfigSecond >> 8).ToString("X2"));
+            textBox_greenLowRegs.Text = ((byte)ExtendProperty.GreenRegValueConfigSecond).ToString("X2");
 
-            textBox_blueHighRegs.Text = ((((Chip5152ExtendProperty)ExtendProperty).BlueRegValueConfigSecond >> 8).ToString("X2"));
-            textBox_blueLowRegs.Text = ((byte)((Chip5152ExtendProperty)ExtendProperty).BlueRegValueConfigSecond).ToString("X2");
+            textBox_blueHighRegs.Text = ((ExtendProperty.BlueRegValueConfigSecond >> 8).ToString("X2"));
+            textBox_blueLowRegs.Text = ((byte)ExtendProperty.BlueRegValueConfigSecond).ToString("X2");
 
             //第三组寄存器
             textBox_RthirdhightByte.Text = ((ExtendProperty.RedRegValueConfigThird >> 8).ToString("X2"));
@@ -137,7 +137,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 }
             }
 
-            ((Chip5152ExtendProperty)_extendProperty).IsAdvancedMode = enable;
+            _extendProperty.IsAdvancedMode = enable;
         }
 
         /// <summary>
@@ -202,7 +202,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             if (chipConfig is ChipICN2163RegistorConfig)
             {
                 var chipRegselfConfig = chipConfig as ChipICN2163RegistorConfig;
-                ((Chip5152ExtendProperty)chipRegselfConfig.ChipExtend).IsAdvancedMode = ((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode;
+                chipRegselfConfig.ChipExtend.IsAdvancedMode = ExtendProperty.IsAdvancedMode;
                 chipRegselfConfig.ChipExtend.CopyTo(ExtendProperty);
             }
 
@@ -228,15 +228,15 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // before it keep their new values.
             try
             {
-                ((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigFirst = (ushort)((Convert.ToByte(textBox_redHighReg.Text, 16) << 8) + Convert.ToByte(textBox_redLowReg.Text, 16));
-                ((Chip5152ExtendProperty)ExtendProperty).GreenRegValueConfigFirst = (ushort)((Convert.ToByte(textBox_greenHighReg.Text, 16) << 8) + Convert.ToByte(textBox_greenLowReg.Text, 16));
-                ((Chip5152ExtendProperty)ExtendProperty).BlueRegValueConfigFirst = (ushort)((Convert.ToByte(textBox_blueHighReg.Text, 16) << 8) + Convert.ToByte(textBox_blueLowReg.Text, 16));
-                ((Chip5152ExtendProperty)ExtendProperty).VRedRegValueConfigFirst = ((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigFirst;
+                ExtendProperty.RedRegValueConfigFirst = (ushort)((Convert.ToByte(textBox_redHighReg.Text, 16) << 8) + Convert.ToByte(textBox_redLowReg.Text, 16));
+                ExtendProperty.GreenRegValueConfigFirst = (ushort)((Convert.ToByte(textBox_greenHighReg.Text, 16) << 8) + Convert.ToByte(textBox_greenLowReg.Text, 16));
+                ExtendProperty.BlueRegValueConfigFirst = (ushort)((Convert.ToByte(textBox_blueHighReg.Text, 16) << 8) + Convert.ToByte(textBox_blueLowReg.Text, 16));
+                ExtendProperty.VRedRegValueConfigFirst = ExtendProperty.RedRegValueConfigFirst;
 
-                ((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigSecond = (ushort)((Convert.ToByte(textBox_redHighRegs.Text, 16) << 8) + Convert.ToByte(textBox_redLowRegs.Text, 16));
-                ((Chip5152ExtendProperty)ExtendProperty).GreenRegValueConfigSecond = (ushort)((Convert.ToByte(textBox_greenHighRegs.Text, 16) << 8) + Convert.ToByte(textBox_greenLowRegs.Text, 16));
-                ((Chip5152ExtendProperty)ExtendProperty).BlueRegValueConfigSecond = (ushort)((Convert.ToByte(textBox_blueHighRegs.Text, 16) << 8) + Convert.ToByte(textBox_blueLowRegs.Text, 16));
-                ((Chip5152ExtendProperty)ExtendProperty).VRedRegValueConfigSecond = ((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigSecond;
+                ExtendProperty.RedRegValueConfigSecond = (ushort)((Convert.ToByte(textBox_redHighRegs.Text, 16) << 8) + Convert.ToByte(textBox_redLowRegs.Text, 16));
+                ExtendProperty.GreenRegValueConfigSecond = (ushort)((Convert.ToByte(textBox_greenHighRegs.Text, 16) << 8) + Convert.ToByte(textBox_greenLowRegs.Text, 16));
+                ExtendProperty.BlueRegValueConfigSecond = (ushort)((Convert.ToByte(textBox_blueHighRegs.Text, 16) << 8) + Convert.ToByte(textBox_blueLowRegs.Text, 16));
+                ExtendProperty.VRedRegValueConfigSecond = ExtendProperty.RedRegValueConfigSecond;
 
                 ExtendProperty.RedRegValueConfigThird = (ushort)((Convert.ToByte(textBox_RthirdhightByte.Text, 16) << 8) + Convert.ToByte(textBox_RthirdlowByte.Text, 16));
                 ExtendProperty.GreenRegValueConfigThird = (ushort)((Convert.ToByte(textBox_GthirdhightByte.Text, 16) << 8) + Convert.ToByte(textBox_GthirdLowByte.Text, 16));
@@ -388,9 +388,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // Must be set before EnabledControl so that leaving advanced mode parses the boxes.
             _isClick = true;
             // 状态切换
-            ((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode = !((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode;
+            ExtendProperty.IsAdvancedMode = !ExtendProperty.IsAdvancedMode;
 
-            EnabledControl(((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode, false);
+            EnabledControl(ExtendProperty.IsAdvancedMode, false);
         }
 
         /// <summary>
@@ -529,7 +529,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             _scanBdProp.Max2053Gamma = (float)numericUpDown_GammaTableMax.Value;
             // The maximum gamma value also depends on the refresh count and the grey clocks per
             // scan, so it is recomputed on every change.
-            _scanBdProp.MaxGammaValue = SyveTra.GigabitSystem.Common.CommonCaculator.GetMaxGammaValue(_scanBdProp.RefNumPerVs, (int)_scanBdProp.GclkNumPerScan, ((float)numericUpDown_GammaTableMax.Value) / 100.0f);
+            _scanBdProp.MaxGammaValue = SyveTra.GigabitSystem.Common.CommonCaculator.GetMaxGammaValue(_scanBdProp.RefNumPerVs, _scanBdProp.GclkNumPerScan, ((float)numericUpDown_GammaTableMax.Value) / 100.0f);
         }
 
         /// <summary>

@@ -164,10 +164,10 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             ushort deviceCode = (ushort)(tempAddress >> 16);
             ushort address = (ushort)tempAddress;
             PackageRequestWriteData request = new PackageRequestWriteData(SelectedPortName,
-                                                    (byte)254,
-                                                    (byte)255,
-                                                    (byte)1,
-                                                    (byte)255,
+                                                    254,
+                                                    255,
+                                                    1,
+                                                    255,
                                                     0xffff,
                                                     deviceCode,
                                                     address,

@@ -669,7 +669,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // crystalButton_DefaultCurrent
             // 
             this.crystalButton_DefaultCurrent.AutoEllipsis = true;
-            this.crystalButton_DefaultCurrent.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_DefaultCurrent.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_DefaultCurrent.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_DefaultCurrent.BottonActivatedColor = System.Drawing.Color.LimeGreen;
             this.crystalButton_DefaultCurrent.ButtonBusyBorderColor = System.Drawing.Color.DimGray;
@@ -691,7 +691,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // label_BGainUnit
             // 
-            this.label_BGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_BGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_BGainUnit.AutoSize = true;
             this.label_BGainUnit.Location = new System.Drawing.Point(608, 105);
             this.label_BGainUnit.Name = "label_BGainUnit";
@@ -701,7 +701,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // label_GGainUnit
             // 
-            this.label_GGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_GGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_GGainUnit.AutoSize = true;
             this.label_GGainUnit.Location = new System.Drawing.Point(608, 62);
             this.label_GGainUnit.Name = "label_GGainUnit";
@@ -711,7 +711,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // label_RGainUnit
             // 
-            this.label_RGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_RGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_RGainUnit.AutoSize = true;
             this.label_RGainUnit.Location = new System.Drawing.Point(609, 24);
             this.label_RGainUnit.Name = "label_RGainUnit";
@@ -721,7 +721,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // floatNumberTextbox_BlueGain
             // 
-            this.floatNumberTextbox_BlueGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_BlueGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_BlueGain.Location = new System.Drawing.Point(554, 101);
             this.floatNumberTextbox_BlueGain.Name = "floatNumberTextbox_BlueGain";
             this.floatNumberTextbox_BlueGain.Size = new System.Drawing.Size(50, 21);
@@ -732,7 +732,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // floatNumberTextbox_GreenGain
             // 
-            this.floatNumberTextbox_GreenGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_GreenGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_GreenGain.Location = new System.Drawing.Point(553, 59);
             this.floatNumberTextbox_GreenGain.Name = "floatNumberTextbox_GreenGain";
             this.floatNumberTextbox_GreenGain.Size = new System.Drawing.Size(50, 21);
@@ -743,7 +743,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // floatNumberTextbox_RedGain
             // 
-            this.floatNumberTextbox_RedGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_RedGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_RedGain.Location = new System.Drawing.Point(554, 20);
             this.floatNumberTextbox_RedGain.Name = "floatNumberTextbox_RedGain";
             this.floatNumberTextbox_RedGain.Size = new System.Drawing.Size(50, 21);
@@ -787,7 +787,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // hScrollBar_BGain
             // 
-            this.hScrollBar_BGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_BGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_BGain.LargeChange = 1;
             this.hScrollBar_BGain.Location = new System.Drawing.Point(40, 103);
             this.hScrollBar_BGain.Maximum = 512;
@@ -800,7 +800,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // hScrollBar_GGain
             // 
-            this.hScrollBar_GGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_GGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_GGain.LargeChange = 1;
             this.hScrollBar_GGain.Location = new System.Drawing.Point(40, 62);
             this.hScrollBar_GGain.Maximum = 512;
@@ -813,7 +813,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // hScrollBar_RGain
             // 
-            this.hScrollBar_RGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_RGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_RGain.LargeChange = 1;
             this.hScrollBar_RGain.Location = new System.Drawing.Point(39, 18);
             this.hScrollBar_RGain.Maximum = 512;

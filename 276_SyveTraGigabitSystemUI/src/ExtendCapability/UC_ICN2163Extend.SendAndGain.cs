@@ -33,7 +33,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 
             // Register values from the sliders are used only in simple mode; in advanced mode the
             // chip configuration built from the panel's properties stays as it is.
-            if (!((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode)
+            if (!ExtendProperty.IsAdvancedMode)
             {
                 chipConfig.RedGain = _sendGainInfo.RedGain;
                 chipConfig.GreenGain = _sendGainInfo.GreenGain;
@@ -139,7 +139,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // The largest odd-indexed byte of the red gamma table is sent; for other chip types,
             // or with no table, 0 is sent.
             byte gammaMaxValue = GetMaxGammaValue(_scanBdProp);
-            request = TGProtocolParser.Set2038SDelayTime(this.SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS, SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetMaxGammaValue", false, (int)gammaMaxValue,
+            request = TGProtocolParser.Set2038SDelayTime(this.SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS, SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetMaxGammaValue", false, gammaMaxValue,
                                                        null, CompleteRequestSendExtendData);
             _serverProxy.SendRequestWriteData(request);
 
@@ -734,7 +734,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 registorGainMappingTemp = new RegistorGainMapping();
                 // Here step, current and register value are equal, so step 200 shows 200 and sends
                 // register value 200.
-                registorGainMappingTemp.CurrentGain = (float)stepIndex;
+                registorGainMappingTemp.CurrentGain = stepIndex;
                 registorGainMappingTemp.RegistorValue = (byte)stepIndex;
                 _curDisplayChipInfo.DriverChipInfo.CurrentGainStepInfo.GainStepMapping.Add(stepIndex, registorGainMappingTemp);
             }
@@ -807,15 +807,15 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             // In advanced mode the panel's values are collected before the extended properties are
             // copied into the board.
-            if (((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode)
+            if (ExtendProperty.IsAdvancedMode)
             {
                 GetDataFromUI();
-                ((ChipBaseExtendPropey)this.ExtendProperty).CopyTo(this._scanBdProp.ChipPropey as Chip2163ExtendPropety);
+                ExtendProperty.CopyTo(this._scanBdProp.ChipPropey as Chip2163ExtendPropety);
 
             }
             else
             {
-                ((ChipBaseExtendPropey)this.ExtendProperty).CopyTo(this._scanBdProp.ChipPropey as Chip2163ExtendPropety);
+                ExtendProperty.CopyTo(this._scanBdProp.ChipPropey as Chip2163ExtendPropety);
             }
         }
 
@@ -827,10 +827,10 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // the slider gains are applied; it is switched back on at the end.
             if (!_isInitalPar)
             {
-                ((Chip5152ExtendProperty)this.ExtendProperty).IsAdvancedMode = false;
+                ExtendProperty.IsAdvancedMode = false;
             }
 
-            ((ChipBaseExtendPropey)this.ExtendProperty).CopyTo(spTmp.ChipPropey as Chip2163ExtendPropety);
+            ExtendProperty.CopyTo(spTmp.ChipPropey as Chip2163ExtendPropety);
 
             //生成配置寄存器字节数组
             ChipRegistorConfigBase chipConfig = ChipRegistorConfigFactory.GetChipRegistorConfig(spTmp);
@@ -862,7 +862,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 
             if (!_isInitalPar)
             {
-                ((Chip5152ExtendProperty)this.ExtendProperty).IsAdvancedMode = true;
+                ExtendProperty.IsAdvancedMode = true;
             }
         }
 

@@ -337,7 +337,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 Array.Copy(_scanBdProp.RedGammaTable, _gammaTable, 512);
                 // The brightness ratio is scaled to a percentage and truncated toward zero. For
                 // example, a ratio of 0.876 shows as 87.
-                int curLightValue = (int)(100 * CommonCaculator.GetBrightPrecent(_scanBdProp.RefNumPerVs, (int)_scanBdProp.GclkNumPerScan, _scanBdProp.MaxGammaValue));
+                int curLightValue = (int)(100 * CommonCaculator.GetBrightPrecent(_scanBdProp.RefNumPerVs, _scanBdProp.GclkNumPerScan, _scanBdProp.MaxGammaValue));
                 if (curLightValue > 5)
                 {
                     // A value of 5 or below falls to 5. So does any value outside the control's
@@ -436,7 +436,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 
             // The cast throws InvalidCastException unless ExtendProperty is actually a
             // Chip5152ExtendProperty instance.
-            this.EnabledControl(((Chip5152ExtendProperty)this.ExtendProperty).IsAdvancedMode, true);
+            this.EnabledControl(ExtendProperty.IsAdvancedMode, true);
             this.UpdateLanguage();
             this.InitialUI();
             this.checkBox_RAberrationOptimize.Checked = _extendProperty.RAberrationOptimize;

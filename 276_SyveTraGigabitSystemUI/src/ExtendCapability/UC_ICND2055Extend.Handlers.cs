@@ -191,7 +191,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // The UI values are gathered into the extend property first, then copied into the
             // scan-board chip property, so the copy carries the latest edits.
             GetDataFromUI();
-            (ExtendRGBVProperty as ChipBaseExtendPropey).CopyTo(_scanBdProp.ChipPropey as ChipICND2055RGBVExtendProperty);
+            ExtendRGBVProperty.CopyTo(_scanBdProp.ChipPropey as ChipICND2055RGBVExtendProperty);
         }
 
         /// <summary>

@@ -15,28 +15,28 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private void InitializeComponentPart7()
         {
             this.crystalButton_DefaultCurrent.Click += new System.EventHandler(this.crystalButton_DefaultCurrent_Click);
-            this.label_BGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_BGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_BGainUnit.AutoSize = true;
             this.label_BGainUnit.Location = new System.Drawing.Point(632, 82);
             this.label_BGainUnit.Name = "label_BGainUnit";
             this.label_BGainUnit.Size = new System.Drawing.Size(11, 12);
             this.label_BGainUnit.TabIndex = 35;
             this.label_BGainUnit.Text = "%";
-            this.label_GGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_GGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_GGainUnit.AutoSize = true;
             this.label_GGainUnit.Location = new System.Drawing.Point(632, 54);
             this.label_GGainUnit.Name = "label_GGainUnit";
             this.label_GGainUnit.Size = new System.Drawing.Size(11, 12);
             this.label_GGainUnit.TabIndex = 35;
             this.label_GGainUnit.Text = "%";
-            this.label_RGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_RGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_RGainUnit.AutoSize = true;
             this.label_RGainUnit.Location = new System.Drawing.Point(632, 22);
             this.label_RGainUnit.Name = "label_RGainUnit";
             this.label_RGainUnit.Size = new System.Drawing.Size(11, 12);
             this.label_RGainUnit.TabIndex = 35;
             this.label_RGainUnit.Text = "%";
-            this.floatNumberTextbox_BlueGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_BlueGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_BlueGain.Location = new System.Drawing.Point(582, 77);
             this.floatNumberTextbox_BlueGain.Name = "floatNumberTextbox_BlueGain";
             this.floatNumberTextbox_BlueGain.Size = new System.Drawing.Size(50, 21);
@@ -44,7 +44,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.floatNumberTextbox_BlueGain.Text = "100";
             this.floatNumberTextbox_BlueGain.EnterKeyDownEvent += new System.Windows.Forms.KeyEventHandler(this.floatNumberTextbox_BlueGain_EnterKeyDownEvent);
             this.floatNumberTextbox_BlueGain.TextChanged += new System.EventHandler(this.floatNumberTextbox_BlueGain_TextChanged);
-            this.floatNumberTextbox_GreenGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_GreenGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_GreenGain.Location = new System.Drawing.Point(581, 48);
             this.floatNumberTextbox_GreenGain.Name = "floatNumberTextbox_GreenGain";
             this.floatNumberTextbox_GreenGain.Size = new System.Drawing.Size(50, 21);
@@ -52,7 +52,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.floatNumberTextbox_GreenGain.Text = "100";
             this.floatNumberTextbox_GreenGain.EnterKeyDownEvent += new System.Windows.Forms.KeyEventHandler(this.floatNumberTextbox_GreenGain_EnterKeyDownEvent);
             this.floatNumberTextbox_GreenGain.TextChanged += new System.EventHandler(this.floatNumberTextbox_GreenGain_TextChanged);
-            this.floatNumberTextbox_RedGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_RedGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_RedGain.Location = new System.Drawing.Point(582, 20);
             this.floatNumberTextbox_RedGain.Name = "floatNumberTextbox_RedGain";
             this.floatNumberTextbox_RedGain.Size = new System.Drawing.Size(50, 21);
@@ -84,8 +84,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.label_RGain.Tag = "";
             this.label_RGain.Text = "R";
             this.label_RGain.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.hScrollBar_BGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_BGain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_BGain.LargeChange = 1;
             this.hScrollBar_BGain.Location = new System.Drawing.Point(40, 79);
             this.hScrollBar_BGain.Maximum = 213;
@@ -97,8 +97,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.hScrollBar_BGain.Value = 128;
             this.hScrollBar_BGain.Scroll += new System.Windows.Forms.ScrollEventHandler(this.hScrollBar_BGain_Scroll);
             this.hScrollBar_BGain.ValueChanged += new System.EventHandler(this.hScrollBar_BGain_ValueChanged);
-            this.hScrollBar_GGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_GGain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_GGain.LargeChange = 1;
             this.hScrollBar_GGain.Location = new System.Drawing.Point(40, 50);
             this.hScrollBar_GGain.Maximum = 213;
@@ -110,8 +110,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.hScrollBar_GGain.Value = 128;
             this.hScrollBar_GGain.Scroll += new System.Windows.Forms.ScrollEventHandler(this.hScrollBar_GGain_Scroll);
             this.hScrollBar_GGain.ValueChanged += new System.EventHandler(this.hScrollBar_GGain_ValueChanged);
-            this.hScrollBar_RGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_RGain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_RGain.LargeChange = 1;
             this.hScrollBar_RGain.Location = new System.Drawing.Point(39, 18);
             this.hScrollBar_RGain.Maximum = 213;

@@ -270,7 +270,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 CompletePackageRequestEventHandler callBack = new CompletePackageRequestEventHandler(CompleteRequestDealing);
                 // Invoke is synchronous, so the worker thread waits until the dialog has been
                 // dismissed.
-                this.Invoke((Delegate)callBack, new object[] { sender, e });
+                this.Invoke(callBack, new object[] { sender, e });
             }
         }
 

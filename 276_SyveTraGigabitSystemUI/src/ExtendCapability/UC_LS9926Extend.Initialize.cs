@@ -45,8 +45,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability {
                 // Setting NumericUpDown.Value outside Minimum..Maximum throws
                 // ArgumentOutOfRangeException. An out-of-range stored shift is therefore skipped
                 // and the control keeps its current value.
-                if ((decimal)_scanBdProp.LS9926Data.GammaShift >= textBox_GammaStep.Minimum && (decimal)_scanBdProp.LS9926Data.GammaShift <= textBox_GammaStep.Maximum) {
-                    textBox_GammaStep.Value = (decimal)_scanBdProp.LS9926Data.GammaShift;
+                if (_scanBdProp.LS9926Data.GammaShift >= textBox_GammaStep.Minimum && _scanBdProp.LS9926Data.GammaShift <= textBox_GammaStep.Maximum) {
+                    textBox_GammaStep.Value = _scanBdProp.LS9926Data.GammaShift;
                 }
 
                 // A stored value of zero or less is not loaded. The control keeps whatever value
@@ -70,16 +70,16 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability {
                 label_ShadowThreeArange.Text = "( >=" + numericUpDown_ShadowThree.Minimum.ToString() + ")";
                 // An out-of-range ShadowThree is replaced by the new minimum, not dropped. That
                 // keeps the control valid after the minimum rises.
-                if ((decimal)_scanBdProp.LS9926Data.ShadowThree >= numericUpDown_ShadowThree.Minimum
-                     && (decimal)_scanBdProp.LS9926Data.ShadowThree <= numericUpDown_ShadowThree.Maximum) {
+                if (_scanBdProp.LS9926Data.ShadowThree >= numericUpDown_ShadowThree.Minimum
+                     && _scanBdProp.LS9926Data.ShadowThree <= numericUpDown_ShadowThree.Maximum) {
                     numericUpDown_ShadowThree.Value = _scanBdProp.LS9926Data.ShadowThree;
                 } else {
                     numericUpDown_ShadowThree.Value = numericUpDown_ShadowThree.Minimum;
                 }
                 // ErrorBegin and the three shadow offsets below follow the same rule. An in-range
                 // value is loaded, anything else falls back to the control's Minimum.
-                if ((decimal)_scanBdProp.LS9926Data.ErrorBegin >= numericUpDown_ErrorBegin.Minimum
-                     && (decimal)_scanBdProp.LS9926Data.ErrorBegin <= numericUpDown_ErrorBegin.Maximum) {
+                if (_scanBdProp.LS9926Data.ErrorBegin >= numericUpDown_ErrorBegin.Minimum
+                     && _scanBdProp.LS9926Data.ErrorBegin <= numericUpDown_ErrorBegin.Maximum) {
                     numericUpDown_ErrorBegin.Value = _scanBdProp.LS9926Data.ErrorBegin;
                 } else {
                     numericUpDown_ErrorBegin.Value = numericUpDown_ErrorBegin.Minimum;
@@ -89,20 +89,20 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability {
                 }
 
                 #region Shadow偏移量
-                if ((decimal)_scanBdProp.LS9926Data.ShadowZeroVal0 >= numericUpDownVal0.Minimum
-                    && (decimal)_scanBdProp.LS9926Data.ShadowZeroVal0 <= numericUpDownVal0.Maximum) {
+                if (_scanBdProp.LS9926Data.ShadowZeroVal0 >= numericUpDownVal0.Minimum
+                    && _scanBdProp.LS9926Data.ShadowZeroVal0 <= numericUpDownVal0.Maximum) {
                     numericUpDownVal0.Value = _scanBdProp.LS9926Data.ShadowZeroVal0;
                 } else {
                     numericUpDownVal0.Value = numericUpDownVal0.Minimum;
                 }
-                if ((decimal)_scanBdProp.LS9926Data.ShadowZeroVal1 >= numericUpDownVal1.Minimum
-                    && (decimal)_scanBdProp.LS9926Data.ShadowZeroVal1 <= numericUpDownVal1.Maximum) {
+                if (_scanBdProp.LS9926Data.ShadowZeroVal1 >= numericUpDownVal1.Minimum
+                    && _scanBdProp.LS9926Data.ShadowZeroVal1 <= numericUpDownVal1.Maximum) {
                     numericUpDownVal1.Value = _scanBdProp.LS9926Data.ShadowZeroVal1;
                 } else {
                     numericUpDownVal1.Value = numericUpDownVal1.Minimum;
                 }
-                if ((decimal)_scanBdProp.LS9926Data.ShadowZeroVal2 >= numericUpDownVal2.Minimum
-                    && (decimal)_scanBdProp.LS9926Data.ShadowZeroVal2 <= numericUpDownVal2.Maximum) {
+                if (_scanBdProp.LS9926Data.ShadowZeroVal2 >= numericUpDownVal2.Minimum
+                    && _scanBdProp.LS9926Data.ShadowZeroVal2 <= numericUpDownVal2.Maximum) {
                     numericUpDownVal2.Value = _scanBdProp.LS9926Data.ShadowZeroVal2;
                 } else {
                     numericUpDownVal2.Value = numericUpDownVal2.Minimum;

@@ -54,7 +54,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 if (_scanBdProp.LS9929Data.GammaShift >= (double)textBox_GammaStep.Minimum && _scanBdProp.LS9929Data.GammaShift <= (double)textBox_GammaStep.Maximum)
                 {
 
-                    textBox_GammaStep.Value = (decimal)_scanBdProp.LS9929Data.GammaShift;
+                    textBox_GammaStep.Value = _scanBdProp.LS9929Data.GammaShift;
                 }
                 this.SetControlValue(this.numericUpDown_FirstLineRed, (double)_scanBdProp.LS9929Data.FirstLineRed);
                 this.SetControlValue(this.numericUpDown_FirstLineGreen, (double)_scanBdProp.LS9929Data.FirstLineGreen);
@@ -64,7 +64,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 // control's minimum rather than left as it was.
                 if (_scanBdProp.LS9929Data.ErrorBegin >= (double)numericUpDown_ErrorBegin.Minimum && _scanBdProp.LS9929Data.ErrorBegin <= (double)numericUpDown_ErrorBegin.Maximum)
                 {
-                    numericUpDown_ErrorBegin.Value = (decimal)_scanBdProp.LS9929Data.ErrorBegin;
+                    numericUpDown_ErrorBegin.Value = _scanBdProp.LS9929Data.ErrorBegin;
                 }
                 else
                 {
@@ -72,7 +72,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 }
                 if (_scanBdProp.LS9929Data.ShadowZeroVal0 >= (double)numericUpDownVal0.Minimum && _scanBdProp.LS9929Data.ShadowZeroVal0 <= (double)numericUpDownVal0.Maximum)
                 {
-                    numericUpDownVal0.Value = (decimal)_scanBdProp.LS9929Data.ShadowZeroVal0;
+                    numericUpDownVal0.Value = _scanBdProp.LS9929Data.ShadowZeroVal0;
                 }
                 else
                 {
@@ -80,7 +80,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 }
                 if (_scanBdProp.LS9929Data.ShadowZeroVal1 >= (double)numericUpDownVal1.Minimum && _scanBdProp.LS9929Data.ShadowZeroVal1 <= (double)numericUpDownVal1.Maximum)
                 {
-                    numericUpDownVal1.Value = (decimal)_scanBdProp.LS9929Data.ShadowZeroVal1;
+                    numericUpDownVal1.Value = _scanBdProp.LS9929Data.ShadowZeroVal1;
                 }
                 else
                 {
@@ -88,7 +88,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 }
                 if (_scanBdProp.LS9929Data.ShadowZeroVal2 >= (double)numericUpDownVal2.Minimum && _scanBdProp.LS9929Data.ShadowZeroVal2 <= (double)numericUpDownVal2.Maximum)
                 {
-                    numericUpDownVal2.Value = (decimal)_scanBdProp.LS9929Data.ShadowZeroVal2;
+                    numericUpDownVal2.Value = _scanBdProp.LS9929Data.ShadowZeroVal2;
                 }
                 else
                 {
@@ -145,7 +145,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 
                 numericUpDown_ROScale.Value = (decimal)_scanBdProp.LS9929Data.ROScale;
 
-                numericUpDown_FixValue.Value = (decimal)_scanBdProp.LS9929Data.FixValue;
+                numericUpDown_FixValue.Value = _scanBdProp.LS9929Data.FixValue;
                 this.SetControlValue(this.numericUpDown_FixValue, (double)_scanBdProp.LS9929Data.FixValue);
 
                 this.SetControlValue(this.numericUpDown_ColEliminateUpPointOne, (double)_scanBdProp.LS9929Data.ColEliminateUpPointOne);

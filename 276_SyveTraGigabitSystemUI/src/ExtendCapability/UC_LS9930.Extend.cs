@@ -749,7 +749,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // preset that was just chosen.
             this.comboBoxWithTooltip_BankPreset.SelectedIndex = 0;
 
-            this._ls9930Secial.UpdateBankPreset((string)null, 0);
+            this._ls9930Secial.UpdateBankPreset(null, 0);
         }
 
         private void numericUpDown_RowEliminateModeOne_ValueChanged(object sender, EventArgs e)
@@ -983,7 +983,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.textBox_minGama.Text = _ls9930Secial.ls9930Data.GammaStartValue.ToString();
             this.textBox_MaxGama.Text = _ls9930Secial.ls9930Data.GammaMaxValue.ToString();
             this.textBox_contrast.Text = _ls9930Secial.ls9930Data.ContrastValue.ToString();
-            this.textBox_GammaStep.Value = (decimal)_ls9930Secial.ls9930Data.GammaShift;
+            this.textBox_GammaStep.Value = _ls9930Secial.ls9930Data.GammaShift;
         }
 
         private void SetRowBankVoltage()

@@ -53,7 +53,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 if (this._scanBdProp.LS9930Data.GammaShift >= (double)this.textBox_GammaStep.Minimum
                     && this._scanBdProp.LS9930Data.GammaShift <= (double)this.textBox_GammaStep.Maximum)
                 {
-                    this.textBox_GammaStep.Value = (decimal)this._scanBdProp.LS9930Data.GammaShift;
+                    this.textBox_GammaStep.Value = _scanBdProp.LS9930Data.GammaShift;
                 }
 
                 // Zero or negative RowShadow is not assigned; the control keeps its previous
@@ -91,7 +91,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 if (this._scanBdProp.LS9930Data.ShadowThree >= (double)this.numericUpDown_ShadowThree.Minimum
                     && this._scanBdProp.LS9930Data.ShadowThree <= (double)this.numericUpDown_ShadowThree.Maximum)
                 {
-                    this.numericUpDown_ShadowThree.Value = (decimal)this._scanBdProp.LS9930Data.ShadowThree;
+                    this.numericUpDown_ShadowThree.Value = _scanBdProp.LS9930Data.ShadowThree;
                 }
                 else
                 {
@@ -101,7 +101,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 if (this._scanBdProp.LS9930Data.ShadowZone >= (double)this.numericUpDown_shadow.Minimum
                     && this._scanBdProp.LS9930Data.ShadowZone <= (double)this.numericUpDown_shadow.Maximum)
                 {
-                    this.numericUpDown_shadow.Value = (decimal)this._scanBdProp.LS9930Data.ShadowZone;
+                    this.numericUpDown_shadow.Value = _scanBdProp.LS9930Data.ShadowZone;
                 }
                 else
                 {
@@ -111,7 +111,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 if (this._scanBdProp.LS9930Data.ShadowZeroVal0 >= (double)this.numericUpDownVal0.Minimum
                     && this._scanBdProp.LS9930Data.ShadowZeroVal0 <= (double)this.numericUpDownVal0.Maximum)
                 {
-                    this.numericUpDownVal0.Value = (decimal)this._scanBdProp.LS9930Data.ShadowZeroVal0;
+                    this.numericUpDownVal0.Value = _scanBdProp.LS9930Data.ShadowZeroVal0;
                 }
                 else
                 {
@@ -121,7 +121,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 if (this._scanBdProp.LS9930Data.ShadowZeroVal1 >= (double)this.numericUpDownVal1.Minimum
                     && this._scanBdProp.LS9930Data.ShadowZeroVal1 <= (double)this.numericUpDownVal1.Maximum)
                 {
-                    this.numericUpDownVal1.Value = (decimal)this._scanBdProp.LS9930Data.ShadowZeroVal1;
+                    this.numericUpDownVal1.Value = _scanBdProp.LS9930Data.ShadowZeroVal1;
                 }
                 else
                 {
@@ -131,7 +131,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 if (this._scanBdProp.LS9930Data.ShadowZeroVal2 >= (double)this.numericUpDownVal2.Minimum
                     && this._scanBdProp.LS9930Data.ShadowZeroVal2 <= (double)this.numericUpDownVal2.Maximum)
                 {
-                    this.numericUpDownVal2.Value = (decimal)this._scanBdProp.LS9930Data.ShadowZeroVal2;
+                    this.numericUpDownVal2.Value = _scanBdProp.LS9930Data.ShadowZeroVal2;
                 }
                 else
                 {

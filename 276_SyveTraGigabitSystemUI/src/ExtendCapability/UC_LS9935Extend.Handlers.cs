@@ -851,9 +851,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             }
             // Setting these spinners and boxes raises their change handlers, so each value is sent
             // back to the chip unless _isChangeValue is set.
-            this.numericUpDown_ColUpVoltateOne.Value = (int)lsData.ColUpVoltageOne;
-            this.numericUpDown_ColUpVoltateTwo.Value = (int)lsData.ColUpVoltageTwo;
-            this.numericUpDown_ColUpVoltateThree.Value = (int)lsData.ColUpVoltageThree;
+            this.numericUpDown_ColUpVoltateOne.Value = lsData.ColUpVoltageOne;
+            this.numericUpDown_ColUpVoltateTwo.Value = lsData.ColUpVoltageTwo;
+            this.numericUpDown_ColUpVoltateThree.Value = lsData.ColUpVoltageThree;
 
             this.textBox_Conpensate.Text = lsData.CompensateValue.ToString();
 
@@ -1171,14 +1171,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // this flag set their Set methods return early, so the values the RGB order produced
             // are not written back or recomputed.
             _isChangeValue = true;
-            this.numericUpDown_StartColorOne.Value = (int)lsData.StartColorOne;
-            this.numericUpDown_StartColorTwo.Value = (int)lsData.StartColorTwo;
-            this.numericUpDown_StartColorThree.Value = (int)lsData.StartColorThree;
-            this.numericUpDown_StartColorFour.Value = (int)lsData.StartColorFour;
-            this.numericUpDown_StartScanOne.Value = (int)lsData.StartScanOne;
-            this.numericUpDown_StartScanTwo.Value = (int)lsData.StartScanTwo;
-            this.numericUpDown_StartScanThree.Value = (int)lsData.StartScanThree;
-            this.numericUpDown_StartScanFour.Value = (int)lsData.StartScanFour;
+            this.numericUpDown_StartColorOne.Value = lsData.StartColorOne;
+            this.numericUpDown_StartColorTwo.Value = lsData.StartColorTwo;
+            this.numericUpDown_StartColorThree.Value = lsData.StartColorThree;
+            this.numericUpDown_StartColorFour.Value = lsData.StartColorFour;
+            this.numericUpDown_StartScanOne.Value = lsData.StartScanOne;
+            this.numericUpDown_StartScanTwo.Value = lsData.StartScanTwo;
+            this.numericUpDown_StartScanThree.Value = lsData.StartScanThree;
+            this.numericUpDown_StartScanFour.Value = lsData.StartScanFour;
             // The flag is cleared only on normal return; an exception while setting a Value (for
             // example outside the control's range) leaves it set and blocks every guarded handler
             // after it.

@@ -53,9 +53,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 comboBox_RGBSort.SelectedIndex = _scanBdProp.LS9935Data.RGBSQ;
                 // NumericUpDown.Value throws ArgumentOutOfRangeException outside Minimum..Maximum,
                 // so a stored shift outside the range leaves the control as it is.
-                if ((decimal)_scanBdProp.LS9935Data.GammaShift >= textBox_GammaStep.Minimum && (decimal)_scanBdProp.LS9935Data.GammaShift <= textBox_GammaStep.Maximum)
+                if (_scanBdProp.LS9935Data.GammaShift >= textBox_GammaStep.Minimum && _scanBdProp.LS9935Data.GammaShift <= textBox_GammaStep.Maximum)
                 {
-                    textBox_GammaStep.Value = (decimal)_scanBdProp.LS9935Data.GammaShift;
+                    textBox_GammaStep.Value = _scanBdProp.LS9935Data.GammaShift;
                 }
 
                 //参数设置查看中的首行数据设置
@@ -373,9 +373,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             _isChangeValue = true;
             textBox_minGama.Text = lsData.GammaStartValue.ToString();
             textBox_MaxGama.Text = lsData.GammaMaxValue.ToString();
-            if ((decimal)lsData.GammaShift >= textBox_GammaStep.Minimum && (decimal)lsData.GammaShift <= textBox_GammaStep.Maximum)
+            if (lsData.GammaShift >= textBox_GammaStep.Minimum && lsData.GammaShift <= textBox_GammaStep.Maximum)
             {
-                textBox_GammaStep.Value = (decimal)lsData.GammaShift;
+                textBox_GammaStep.Value = lsData.GammaShift;
             }
             textBox_contrast.Text = lsData.ContrastValue.ToString();
             textBox_MaxGama.Text = lsData.GammaMaxValue.ToString();
@@ -392,9 +392,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             textBox_Conpensate.Text = lsData.CompensateValue.ToString();
             textBox_minGama.Text = lsData.GammaStartValue.ToString();
             textBox_MaxGama.Text = lsData.GammaMaxValue.ToString();
-            if ((decimal)lsData.GammaShift >= textBox_GammaStep.Minimum && (decimal)lsData.GammaShift <= textBox_GammaStep.Maximum)
+            if (lsData.GammaShift >= textBox_GammaStep.Minimum && lsData.GammaShift <= textBox_GammaStep.Maximum)
             {
-                textBox_GammaStep.Value = (decimal)lsData.GammaShift;
+                textBox_GammaStep.Value = lsData.GammaShift;
             }
             textBox_contrast.Text = lsData.ContrastValue.ToString();
             textBox_MaxGama.Text = lsData.GammaMaxValue.ToString();
@@ -650,9 +650,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 return;
             }
 
-            numericUpDown_redPersentGain.Value = (decimal)ls9935Data.RedPresentGain;
-            numericUpDown_greenPersentGain.Value = (decimal)ls9935Data.GreenPresentGain;
-            numericUpDown_bluePersentGain.Value = (decimal)ls9935Data.BluePresentGain;
+            numericUpDown_redPersentGain.Value = ls9935Data.RedPresentGain;
+            numericUpDown_greenPersentGain.Value = ls9935Data.GreenPresentGain;
+            numericUpDown_bluePersentGain.Value = ls9935Data.BluePresentGain;
         }
 
         private void crystalButton_LoadTestData_Click(object sender, EventArgs e)

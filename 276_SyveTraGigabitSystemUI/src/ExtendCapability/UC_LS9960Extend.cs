@@ -119,10 +119,10 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 // Maximum. Saved values must therefore fit the designer limits: phase 0 to 3,
                 // compensation -31 to 31, table mode 2 or 3, pre-clamp 0 to 7, clamp time 1 to 7,
                 // minimum pulse 1 to 13.
-                this.numericUpDown_Rcol.Value = (Decimal)_scanBdProp.LS9960Data.RedColPhase;
-                this.numericUpDown_Gcol.Value = (Decimal)_scanBdProp.LS9960Data.GreenColPhase;
-                this.numericUpDown_Bcol.Value = (Decimal)_scanBdProp.LS9960Data.BlueColPhase;
-                this.numericUpDown_Conpensate.Value = (Decimal)_scanBdProp.LS9960Data.ConpensationValue;
+                this.numericUpDown_Rcol.Value = _scanBdProp.LS9960Data.RedColPhase;
+                this.numericUpDown_Gcol.Value = _scanBdProp.LS9960Data.GreenColPhase;
+                this.numericUpDown_Bcol.Value = _scanBdProp.LS9960Data.BlueColPhase;
+                this.numericUpDown_Conpensate.Value = _scanBdProp.LS9960Data.ConpensationValue;
                 // Only 1 counts as enabled; every other stored value shows the box unchecked.
                 if (_scanBdProp.LS9960Data.Pre96Port == 1)
                 {
@@ -149,11 +149,11 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 this.minPulseB.Text = _scanBdProp.LS9960Data.MinPulseB.ToString();
                 this.colBankingMode.Text = _scanBdProp.LS9960Data.ColBankingMode.ToString();
                 this.pllMode.Text = _scanBdProp.LS9960Data.PllMode.ToString();
-                this.numericUpDown_LookTable.Value = (Decimal)_scanBdProp.LS9960Data.TableMode;
-                this.numericUpDown_PreVoltageRed.Value = (Decimal)_scanBdProp.LS9960Data.PreVoltageRed;
-                this.numericUpDown_PreVoltageGreen.Value = (Decimal)_scanBdProp.LS9960Data.PreVoltageGreen;
-                this.numericUpDown_PreVoltageBlue.Value = (Decimal)_scanBdProp.LS9960Data.PreVoltageBlue;
-                this.numericUpDown_cutTime.Value = (Decimal)_scanBdProp.LS9960Data.CutTime;
+                this.numericUpDown_LookTable.Value = _scanBdProp.LS9960Data.TableMode;
+                this.numericUpDown_PreVoltageRed.Value = _scanBdProp.LS9960Data.PreVoltageRed;
+                this.numericUpDown_PreVoltageGreen.Value = _scanBdProp.LS9960Data.PreVoltageGreen;
+                this.numericUpDown_PreVoltageBlue.Value = _scanBdProp.LS9960Data.PreVoltageBlue;
+                this.numericUpDown_cutTime.Value = _scanBdProp.LS9960Data.CutTime;
                 // LowPower is used as an index into the two designer items, so it must be 0 (off)
                 // or 1 (on).
                 this.comboBox_LowPower.SelectedIndex = _scanBdProp.LS9960Data.LowPower;
@@ -947,8 +947,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 LS9960SpecialParamterCaculate.GetBrightUtilization(&Value);
                 // Each derived result is written to both the saved configuration and the working
                 // copy, so the two stay consistent.
-                _scanBdProp.LS9960Data.BirghtEfficty = (double)Value;
-                _ls9960Secial.LS9960Data.BirghtEfficty = (double)Value;
+                _scanBdProp.LS9960Data.BirghtEfficty = Value;
+                _ls9960Secial.LS9960Data.BirghtEfficty = Value;
 
 
                 LS9960SpecialParamterCaculate.GetSerialConnectModualNum(&Value);

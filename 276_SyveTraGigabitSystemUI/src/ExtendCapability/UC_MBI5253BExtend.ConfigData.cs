@@ -53,13 +53,13 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // Only the low 6 bits (mask 63) of byte 3 take the red gain field. The top two bits
             // (mask 192) keep whatever the register mask already had. For example, mask byte 0xC5
             // with redGainField = 32 becomes 0xE0.
-            firstRegData[3] = (byte)((int)(redGainField & 63) | (firstRegData[3] & 192));
+            firstRegData[3] = (byte)(redGainField & 63 | (firstRegData[3] & 192));
             // The green gain field goes into the low 6 bits of byte 5, with the top two bits of
             // that byte kept.
-            firstRegData[5] = (byte)((int)(greenGainField & 63) | (firstRegData[5] & 192));
+            firstRegData[5] = (byte)(greenGainField & 63 | (firstRegData[5] & 192));
             // The blue gain field goes into the low 6 bits of byte 7, with the top two bits of
             // that byte kept.
-            firstRegData[7] = (byte)((int)(blueGainField & 63) | (firstRegData[7] & 192));
+            firstRegData[7] = (byte)(blueGainField & 63 | (firstRegData[7] & 192));
             byte[] secondRegData;
             chipRegistorConfig.GetMaskSecondReg(out secondRegData);
             byte[] thirdRegData;

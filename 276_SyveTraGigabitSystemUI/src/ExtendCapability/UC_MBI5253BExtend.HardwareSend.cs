@@ -43,9 +43,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 textBox_greenLowReg.Text = ((Convert.ToByte(textBox_greenLowReg.Text, 16) & and_gain) | ((hScrollBar_GGain.Value) & 0x3f)).ToString("x");
                 textBox_blueLowReg.Text = ((Convert.ToByte(textBox_blueLowReg.Text, 16) & and_gain) | ((hScrollBar_BGain.Value) & 0x3f)).ToString("x");
 
-                ((Chip5152ExtendProperty)(ScanBdProp.ChipPropey as Chip5253BRGBExtendPropety)).RedRegValueConfigFirst = (ushort)(((Chip5152ExtendProperty)(ScanBdProp.ChipPropey as Chip5253BRGBExtendPropety)).RedRegValueConfigFirst & 0xffc0 | hScrollBar_RGain.Value & 0x3f);
-                ((Chip5152ExtendProperty)(ScanBdProp.ChipPropey as Chip5253BRGBExtendPropety)).GreenRegValueConfigFirst = (ushort)(((Chip5152ExtendProperty)(ScanBdProp.ChipPropey as Chip5253BRGBExtendPropety)).GreenRegValueConfigFirst & 0xffc0 | hScrollBar_GGain.Value & 0x3f);
-                ((Chip5152ExtendProperty)(ScanBdProp.ChipPropey as Chip5253BRGBExtendPropety)).BlueRegValueConfigFirst = (ushort)(((Chip5152ExtendProperty)(ScanBdProp.ChipPropey as Chip5253BRGBExtendPropety)).BlueRegValueConfigFirst & 0xffc0 | hScrollBar_BGain.Value & 0x3f);
+                (ScanBdProp.ChipPropey as Chip5253BRGBExtendPropety).RedRegValueConfigFirst = (ushort)((ScanBdProp.ChipPropey as Chip5253BRGBExtendPropety).RedRegValueConfigFirst & 0xffc0 | hScrollBar_RGain.Value & 0x3f);
+                (ScanBdProp.ChipPropey as Chip5253BRGBExtendPropety).GreenRegValueConfigFirst = (ushort)((ScanBdProp.ChipPropey as Chip5253BRGBExtendPropety).GreenRegValueConfigFirst & 0xffc0 | hScrollBar_GGain.Value & 0x3f);
+                (ScanBdProp.ChipPropey as Chip5253BRGBExtendPropety).BlueRegValueConfigFirst = (ushort)((ScanBdProp.ChipPropey as Chip5253BRGBExtendPropety).BlueRegValueConfigFirst & 0xffc0 | hScrollBar_BGain.Value & 0x3f);
             }
             catch (Exception)
             {
@@ -110,8 +110,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             // Each click flips advanced mode, and the controls follow the new value.
             _isClick = true;
-            ((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode = !((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode;
-            EnabledControl(((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode, false);
+            ExtendProperty.IsAdvancedMode = !ExtendProperty.IsAdvancedMode;
+            EnabledControl(ExtendProperty.IsAdvancedMode, false);
         }
 
         /// <summary>
@@ -232,11 +232,11 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // Setting Checked here may fire checkbox_SetConfig_CheckedChanged during load, and
             // when it is false that handler sends the disable write.
             this.checkBox_SetConfig.Checked = ScanBdProp.IsStarSwipPoint;
-            numericUpDown_LowAshCompensationOne5253.Value = (decimal)ScanBdProp.LowAshCompensationOne5253;
-            numericUpDown_LowAshCompensationTwo5253.Value = (decimal)ScanBdProp.LowAshCompensationTwo5253;
-            numericUpDown_LowAshCompensationOne.Value = (decimal)ScanBdProp.LowAshCompensationOne;
-            numericUpDown_LowAshCompensationTwo.Value = (decimal)ScanBdProp.LowAshCompensationTwo;
-            this.EnabledControl(((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode, true);
+            numericUpDown_LowAshCompensationOne5253.Value = ScanBdProp.LowAshCompensationOne5253;
+            numericUpDown_LowAshCompensationTwo5253.Value = ScanBdProp.LowAshCompensationTwo5253;
+            numericUpDown_LowAshCompensationOne.Value = ScanBdProp.LowAshCompensationOne;
+            numericUpDown_LowAshCompensationTwo.Value = ScanBdProp.LowAshCompensationTwo;
+            this.EnabledControl(ExtendProperty.IsAdvancedMode, true);
             InitialUI();
             // The set button is only usable while removal is checked.
             this.crystalButton_SetConfig.Enabled = checkBox_SetConfig.Checked;
@@ -257,23 +257,23 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // kept, for example 0x2A15 & 0xdfff = 0x0A15.
             if (checkBox_SetConfig.Checked)
             {
-                ((Chip5152ExtendProperty)_extendProperty).RedRegValueConfigFirst = (UInt16)(((Chip5152ExtendProperty)_extendProperty).RedRegValueConfigFirst | 0x2000);
-                ((Chip5152ExtendProperty)_extendProperty).GreenRegValueConfigFirst = (UInt16)(((Chip5152ExtendProperty)_extendProperty).GreenRegValueConfigFirst | 0x2000);
-                ((Chip5152ExtendProperty)_extendProperty).BlueRegValueConfigFirst = (UInt16)(((Chip5152ExtendProperty)_extendProperty).BlueRegValueConfigFirst | 0x2000);
+                _extendProperty.RedRegValueConfigFirst = (UInt16)(_extendProperty.RedRegValueConfigFirst | 0x2000);
+                _extendProperty.GreenRegValueConfigFirst = (UInt16)(_extendProperty.GreenRegValueConfigFirst | 0x2000);
+                _extendProperty.BlueRegValueConfigFirst = (UInt16)(_extendProperty.BlueRegValueConfigFirst | 0x2000);
             }
             else
             {
-                ((Chip5152ExtendProperty)_extendProperty).RedRegValueConfigFirst = (UInt16)(((Chip5152ExtendProperty)_extendProperty).RedRegValueConfigFirst & 0xdfff);
-                ((Chip5152ExtendProperty)_extendProperty).GreenRegValueConfigFirst = (UInt16)(((Chip5152ExtendProperty)_extendProperty).GreenRegValueConfigFirst & 0xdfff);
-                ((Chip5152ExtendProperty)_extendProperty).BlueRegValueConfigFirst = (UInt16)(((Chip5152ExtendProperty)_extendProperty).BlueRegValueConfigFirst & 0xdfff);
+                _extendProperty.RedRegValueConfigFirst = (UInt16)(_extendProperty.RedRegValueConfigFirst & 0xdfff);
+                _extendProperty.GreenRegValueConfigFirst = (UInt16)(_extendProperty.GreenRegValueConfigFirst & 0xdfff);
+                _extendProperty.BlueRegValueConfigFirst = (UInt16)(_extendProperty.BlueRegValueConfigFirst & 0xdfff);
             }
 
             // Only the high byte is shown, since the toggled bit lives there. For example 0x2A15
             // >> 8 shows "2A".
-            this.textBox_redHighReg.Text = ((byte)(((Chip5152ExtendProperty)_extendProperty).RedRegValueConfigFirst >> 8)).ToString("X2");
-            this.textBox_greenHighReg.Text = ((byte)(((Chip5152ExtendProperty)_extendProperty).GreenRegValueConfigFirst >> 8)).ToString("X2");
-            this.textBox_blueHighReg.Text = ((byte)(((Chip5152ExtendProperty)_extendProperty).BlueRegValueConfigFirst >> 8)).ToString("X2");
-            ((ChipBaseExtendPropey)_extendProperty).CopyTo(ScanBdProp.ChipPropey as Chip5253BRGBExtendPropety);
+            this.textBox_redHighReg.Text = ((byte)(_extendProperty.RedRegValueConfigFirst >> 8)).ToString("X2");
+            this.textBox_greenHighReg.Text = ((byte)(_extendProperty.GreenRegValueConfigFirst >> 8)).ToString("X2");
+            this.textBox_blueHighReg.Text = ((byte)(_extendProperty.BlueRegValueConfigFirst >> 8)).ToString("X2");
+            _extendProperty.CopyTo(ScanBdProp.ChipPropey as Chip5253BRGBExtendPropety);
             // Unchecking sends the disable write right away. Checking only enables the button, and
             // the actual write happens in crystalButton_SetConfig_Click.
             if (!checkBox_SetConfig.Checked)

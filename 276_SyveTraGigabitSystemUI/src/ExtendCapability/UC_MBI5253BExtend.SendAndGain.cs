@@ -336,18 +336,18 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             int gainStep = 0;
             float resistanceValue = 0;
 
-            _curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain((int)redGain, out gainStep, out resistanceValue);
+            _curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain(redGain, out gainStep, out resistanceValue);
             // The step must lie within the bar's range, or setting Value throws. resistanceValue
             // is not used.
             this.hScrollBar_RGain.Value = gainStep;
             // Assigning Value does not raise Scroll, so the handler is invoked by hand.
             this.hScrollBar_RGain_Scroll(null, null);
 
-            _curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain((int)greenGain, out gainStep, out resistanceValue);
+            _curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain(greenGain, out gainStep, out resistanceValue);
             this.hScrollBar_GGain.Value = gainStep;
             this.hScrollBar_GGain_Scroll(null, null);
 
-            _curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain((int)blueGain, out gainStep, out resistanceValue);
+            _curDisplayChipInfo.DriverChipInfo.GetStepCurrentGain(blueGain, out gainStep, out resistanceValue);
             this.hScrollBar_BGain.Value = gainStep;
             this.hScrollBar_BGain_Scroll(null, null);
         }

@@ -264,42 +264,42 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// </summary>
         private void GetExtendPropertyFormCommonUI()
         {
-            UInt16 data = ((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigFirst;
-            ((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigFirst =
+            UInt16 data = ExtendProperty.RedRegValueConfigFirst;
+            ExtendProperty.RedRegValueConfigFirst =
                 (UInt16)((data & 0xF7FF) |
                 (Convert.ToByte(ExtendProperty.RedProperty.LowAshdimLineConpensentionY) << 11));//(进行选择的区域低灰补偿行)低灰Y方向的补偿点
-            data = ((Chip5152ExtendProperty)ExtendProperty).GreenRegValueConfigFirst;//写入其他数据
-            ((Chip5152ExtendProperty)ExtendProperty).GreenRegValueConfigFirst =
+            data = ExtendProperty.GreenRegValueConfigFirst;//写入其他数据
+            ExtendProperty.GreenRegValueConfigFirst =
                 (UInt16)((data & 0xF7FF) |
                 (Convert.ToByte(ExtendProperty.GreenProperty.LowAshdimLineConpensentionY) << 11));
-            data = ((Chip5152ExtendProperty)ExtendProperty).BlueRegValueConfigFirst;
-            ((Chip5152ExtendProperty)ExtendProperty).BlueRegValueConfigFirst =
+            data = ExtendProperty.BlueRegValueConfigFirst;
+            ExtendProperty.BlueRegValueConfigFirst =
                 (UInt16)((data & 0xF7FF) |
                 (Convert.ToByte(ExtendProperty.BlueProperty.LowAshdimLineConpensentionY) << 11));
-            data = ((Chip5152ExtendProperty)ExtendProperty).VRedRegValueConfigFirst;
-            ((Chip5152ExtendProperty)ExtendProperty).VRedRegValueConfigFirst =
+            data = ExtendProperty.VRedRegValueConfigFirst;
+            ExtendProperty.VRedRegValueConfigFirst =
                 (UInt16)((data & 0xF7FF) |
                 (Convert.ToByte(ExtendProperty.VRedProperty.LowAshdimLineConpensentionY) << 11));
-            data = ((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigSecond;
-            ((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigSecond =
+            data = ExtendProperty.RedRegValueConfigSecond;
+            ExtendProperty.RedRegValueConfigSecond =
                 (UInt16)((data & 0xF0C1) |
                 (ExtendProperty.RedProperty.DeGhostLevel << 8) | //消鬼影（除6651, 5153算法芯片外，5154以前的算法芯片均有2灰度）
                 (ExtendProperty.RedProperty.FirstSweepEliminateFirst << 1) |//消第一行1灰度
                 (Convert.ToByte(ExtendProperty.RedProperty.EnhancedMode) << 5));//增强模式，防止低灰闪烁
-            data = ((Chip5152ExtendProperty)ExtendProperty).GreenRegValueConfigSecond;
-            ((Chip5152ExtendProperty)ExtendProperty).GreenRegValueConfigSecond =
+            data = ExtendProperty.GreenRegValueConfigSecond;
+            ExtendProperty.GreenRegValueConfigSecond =
                 (UInt16)((data & 0xF0C1) |
                 (ExtendProperty.GreenProperty.DeGhostLevel << 8) | //消鬼影（除6651, 5153算法芯片外，5154以前的算法芯片均有2灰度）
                 (ExtendProperty.GreenProperty.FirstSweepEliminateFirst << 1) | //消第一行1灰度
                 (Convert.ToByte(ExtendProperty.GreenProperty.EnhancedMode) << 5));//增强模式，防止低灰闪烁
-            data = ((Chip5152ExtendProperty)ExtendProperty).BlueRegValueConfigSecond;
-            ((Chip5152ExtendProperty)ExtendProperty).BlueRegValueConfigSecond =
+            data = ExtendProperty.BlueRegValueConfigSecond;
+            ExtendProperty.BlueRegValueConfigSecond =
                 (UInt16)((data & 0xF0C1) |
                 (ExtendProperty.BlueProperty.DeGhostLevel << 8) | //消鬼影（除6651, 5153算法芯片外，5154以前的算法芯片均有2灰度）
                 (ExtendProperty.BlueProperty.FirstSweepEliminateFirst << 1) |//消第一行1灰度
                 (Convert.ToByte(ExtendProperty.BlueProperty.EnhancedMode) << 5));//增强模式，防止低灰闪烁
-            data = ((Chip5152ExtendProperty)ExtendProperty).VRedRegValueConfigSecond;
-            ((Chip5152ExtendProperty)ExtendProperty).VRedRegValueConfigSecond =
+            data = ExtendProperty.VRedRegValueConfigSecond;
+            ExtendProperty.VRedRegValueConfigSecond =
                 (UInt16)((data & 0xF0C1) |
                 (ExtendProperty.VRedProperty.DeGhostLevel << 8) | //消鬼影（除6651, 5153算法芯片外，5154以前的算法芯片均有2灰度）
                 (ExtendProperty.VRedProperty.FirstSweepEliminateFirst << 1) | //消第一行1灰度
@@ -400,7 +400,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             chipExtendConfigNew.GetMaskThirdReg(out maskThirdReg);
             chipExtendConfigNew.GetMaskSpecialReg(out maskSpecialReg);
 
-            ((chipExtendConfigNew as ChipMBI5354RegistorConfig).ChipExtend as ChipBaseExtendPropey).CopyTo(ExtendProperty);
+            (chipExtendConfigNew as ChipMBI5354RegistorConfig).ChipExtend.CopyTo(ExtendProperty);
 
             for (int i = 0; i < data.Length; i++)
             {
@@ -455,20 +455,20 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             else
             {
                 //第一组寄存器
-                textBox_redHighReg.Text = (((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigFirst >> 8).ToString("X2");
-                textBox_redLowReg.Text = ((Byte)(((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigFirst)).ToString("X2");
-                textBox_greenHighReg.Text = (((Chip5152ExtendProperty)ExtendProperty).GreenRegValueConfigFirst >> 8).ToString("X2");
-                textBox_greenLowReg.Text = ((Byte)(((Chip5152ExtendProperty)ExtendProperty).GreenRegValueConfigFirst)).ToString("X2");
-                textBox_blueHighReg.Text = (((Chip5152ExtendProperty)ExtendProperty).BlueRegValueConfigFirst >> 8).ToString("X2");
-                textBox_blueLowReg.Text = ((Byte)(((Chip5152ExtendProperty)ExtendProperty).BlueRegValueConfigFirst)).ToString("X2");
+                textBox_redHighReg.Text = (ExtendProperty.RedRegValueConfigFirst >> 8).ToString("X2");
+                textBox_redLowReg.Text = ((Byte)(ExtendProperty.RedRegValueConfigFirst)).ToString("X2");
+                textBox_greenHighReg.Text = (ExtendProperty.GreenRegValueConfigFirst >> 8).ToString("X2");
+                textBox_greenLowReg.Text = ((Byte)(ExtendProperty.GreenRegValueConfigFirst)).ToString("X2");
+                textBox_blueHighReg.Text = (ExtendProperty.BlueRegValueConfigFirst >> 8).ToString("X2");
+                textBox_blueLowReg.Text = ((Byte)(ExtendProperty.BlueRegValueConfigFirst)).ToString("X2");
 
                 //第二组寄存器
-                textBox_redHighRegs.Text = (((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigSecond >> 8).ToString("X2");
-                textBox_redLowRegs.Text = ((Byte)(((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigSecond)).ToString("X2");
-                textBox_greenHighRegs.Text = (((Chip5152ExtendProperty)ExtendProperty).GreenRegValueConfigSecond >> 8).ToString("X2");
-                textBox_greenLowRegs.Text = ((Byte)(((Chip5152ExtendProperty)ExtendProperty).GreenRegValueConfigSecond)).ToString("X2");
-                textBox_blueHighRegs.Text = (((Chip5152ExtendProperty)ExtendProperty).BlueRegValueConfigSecond >> 8).ToString("X2");
-                textBox_blueLowRegs.Text = ((Byte)(((Chip5152ExtendProperty)ExtendProperty).BlueRegValueConfigSecond)).ToString("X2");
+                textBox_redHighRegs.Text = (ExtendProperty.RedRegValueConfigSecond >> 8).ToString("X2");
+                textBox_redLowRegs.Text = ((Byte)(ExtendProperty.RedRegValueConfigSecond)).ToString("X2");
+                textBox_greenHighRegs.Text = (ExtendProperty.GreenRegValueConfigSecond >> 8).ToString("X2");
+                textBox_greenLowRegs.Text = ((Byte)(ExtendProperty.GreenRegValueConfigSecond)).ToString("X2");
+                textBox_blueHighRegs.Text = (ExtendProperty.BlueRegValueConfigSecond >> 8).ToString("X2");
+                textBox_blueLowRegs.Text = ((Byte)(ExtendProperty.BlueRegValueConfigSecond)).ToString("X2");
 
                 //第三组寄存器
                 textBox_RthirdhightByte.Text = (ExtendProperty.RedRegValueConfigThird >> 8).ToString("X2");
@@ -554,7 +554,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             chipExtendConfigNew.FromBytesSpecialReg(SpecialRegData);
             if (chipExtendConfigNew is ChipMBI5354RegistorConfig)
             {
-                ((chipExtendConfigNew as ChipMBI5354RegistorConfig).ChipExtend as ChipBaseExtendPropey).CopyTo(ExtendProperty);//更改特性值
+                (chipExtendConfigNew as ChipMBI5354RegistorConfig).ChipExtend.CopyTo(ExtendProperty);//更改特性值
             }
         }
         #endregion
@@ -577,7 +577,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             InitialPopButton();
             // isInital is true, so the hex fields are filled from the stored register words rather
             // than from the common UI.
-            this.EnabledControl(((Chip5152ExtendProperty)_extendProperty).IsAdvancedMode, true);
+            this.EnabledControl(_extendProperty.IsAdvancedMode, true);
         }
 
         private void checkBox_SetConfig_CheckedChanged(object sender, EventArgs e)//产测开关线路特征点

@@ -463,13 +463,13 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // This assumes the gain byte has no bits set outside the mask.
             byte gainField1 = (byte)(~firstReg[1]);
 
-            byte gainField1Value = (byte)(firstReg[3]);
+            byte gainField1Value = firstReg[3];
 
             textBox_redLowReg.Text = ((Convert.ToByte(textBox_redLowReg.Text, 16) & gainField1) | gainField1Value).ToString("x2");
 
             byte gainField2 = (byte)(~firstReg[1]);
 
-            byte gainField2Value = (byte)(firstReg[5]);
+            byte gainField2Value = firstReg[5];
 
 
             textBox_greenLowReg.Text = ((Convert.ToByte(textBox_greenLowReg.Text, 16) & gainField2) | gainField2Value).ToString("x2");
@@ -477,7 +477,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 
             byte gainField3 = (byte)(~firstReg[1]);
 
-            byte gainField3Value = (byte)(firstReg[7]);
+            byte gainField3Value = firstReg[7];
 
             textBox_blueLowReg.Text = ((Convert.ToByte(textBox_blueLowReg.Text, 16) & gainField3) | gainField3Value).ToString("x2");
 
@@ -486,19 +486,19 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // bytes 4, 6 and 8, while the low registers use bytes 3, 5 and 7. The masks and gains
             // must be read from the same chipReg.ToBytes() output for the merge to line up.
             byte gainField4 = (byte)(~firstReg[2]);
-            byte gainField4Value = (byte)(firstReg[4]);
+            byte gainField4Value = firstReg[4];
 
             textBox_redHighReg.Text = ((Convert.ToByte(textBox_redHighReg.Text, 16) & gainField4) | gainField4Value).ToString("x2");
 
 
             byte gainField5 = (byte)(~firstReg[2]);
-            byte gainField5Value = (byte)(firstReg[6]);
+            byte gainField5Value = firstReg[6];
 
             textBox_greenHighReg.Text = ((Convert.ToByte(textBox_greenHighReg.Text, 16) & gainField5) | gainField5Value).ToString("x2");
 
 
             byte gainField6 = (byte)(~firstReg[2]);
-            byte gainField6Value = (byte)(firstReg[8]);
+            byte gainField6Value = firstReg[8];
 
             textBox_blueHighReg.Text = ((Convert.ToByte(textBox_blueHighReg.Text, 16) & gainField6) | gainField6Value).ToString("x2");
         }

@@ -183,7 +183,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // crystalButton_DefaultCurrent
             // 
-            this.crystalButton_DefaultCurrent.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_DefaultCurrent.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_DefaultCurrent.AutoEllipsis = true;
             this.crystalButton_DefaultCurrent.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_DefaultCurrent.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -206,7 +206,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // label_BGainUnit
             // 
-            this.label_BGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_BGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_BGainUnit.AutoSize = true;
             this.label_BGainUnit.Location = new System.Drawing.Point(772, 81);
             this.label_BGainUnit.Name = "label_BGainUnit";
@@ -216,7 +216,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // groupBox_Gain
             // 
-            this.groupBox_Gain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox_Gain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_Gain.Controls.Add(this.checkBox_GainSynchronous);
             this.groupBox_Gain.Controls.Add(this.crystalButton_DefaultCurrent);
             this.groupBox_Gain.Controls.Add(this.label_BGainUnit);
@@ -242,7 +242,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // label_GGainUnit
             // 
-            this.label_GGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_GGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_GGainUnit.AutoSize = true;
             this.label_GGainUnit.Location = new System.Drawing.Point(772, 53);
             this.label_GGainUnit.Name = "label_GGainUnit";
@@ -252,7 +252,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // label_RGainUnit
             // 
-            this.label_RGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_RGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_RGainUnit.AutoSize = true;
             this.label_RGainUnit.Location = new System.Drawing.Point(772, 21);
             this.label_RGainUnit.Name = "label_RGainUnit";
@@ -262,7 +262,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // floatNumberTextbox_BlueGain
             // 
-            this.floatNumberTextbox_BlueGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_BlueGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_BlueGain.Location = new System.Drawing.Point(722, 76);
             this.floatNumberTextbox_BlueGain.Name = "floatNumberTextbox_BlueGain";
             this.floatNumberTextbox_BlueGain.Size = new System.Drawing.Size(50, 21);
@@ -273,7 +273,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // floatNumberTextbox_GreenGain
             // 
-            this.floatNumberTextbox_GreenGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_GreenGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_GreenGain.Location = new System.Drawing.Point(721, 47);
             this.floatNumberTextbox_GreenGain.Name = "floatNumberTextbox_GreenGain";
             this.floatNumberTextbox_GreenGain.Size = new System.Drawing.Size(50, 21);
@@ -284,7 +284,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // floatNumberTextbox_RedGain
             // 
-            this.floatNumberTextbox_RedGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_RedGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_RedGain.Location = new System.Drawing.Point(722, 19);
             this.floatNumberTextbox_RedGain.Name = "floatNumberTextbox_RedGain";
             this.floatNumberTextbox_RedGain.Size = new System.Drawing.Size(50, 21);
@@ -328,7 +328,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // hScrollBar_BGain
             // 
-            this.hScrollBar_BGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_BGain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_BGain.LargeChange = 1;
             this.hScrollBar_BGain.Location = new System.Drawing.Point(40, 78);
             this.hScrollBar_BGain.Maximum = 255;
@@ -340,7 +340,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // hScrollBar_GGain
             // 
-            this.hScrollBar_GGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_GGain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_GGain.LargeChange = 1;
             this.hScrollBar_GGain.Location = new System.Drawing.Point(40, 50);
             this.hScrollBar_GGain.Maximum = 255;
@@ -352,7 +352,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // hScrollBar_RGain
             // 
-            this.hScrollBar_RGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_RGain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_RGain.LargeChange = 1;
             this.hScrollBar_RGain.Location = new System.Drawing.Point(39, 22);
             this.hScrollBar_RGain.Maximum = 255;

@@ -274,8 +274,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability {
 			// Toggles advanced mode. The cast throws if ExtendProperty is not a
 			// Chip5152ExtendProperty.
 			_isClick = true;
-			((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode = !((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode;
-			EnabledControl(((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode, false);
+            ExtendProperty.IsAdvancedMode = !ExtendProperty.IsAdvancedMode;
+			EnabledControl(ExtendProperty.IsAdvancedMode, false);
 		}
 
 		/// <summary>
@@ -356,13 +356,13 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability {
 		private void GetScanBordData()
 		{
 			//如果是高级模式、则从界面取寄存器值 .
-			if (((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode) {
+			if (ExtendProperty.IsAdvancedMode) {
 				GetDataFromUI();
-				//将寄存器的其余属性数据赋给扫描板对象 .
-				((ChipBaseExtendPropey)ExtendProperty).CopyTo(_scanBdProp.ChipPropey as Chip5354RGBVExtendPropey);
+                //将寄存器的其余属性数据赋给扫描板对象 .
+                ExtendProperty.CopyTo(_scanBdProp.ChipPropey as Chip5354RGBVExtendPropey);
 			} else {
-				//否则、将寄存器的所有数据赋给扫描板对象 .
-				((ChipBaseExtendPropey)ExtendProperty).CopyTo(_scanBdProp.ChipPropey as Chip5354RGBVExtendPropey);
+                //否则、将寄存器的所有数据赋给扫描板对象 .
+                ExtendProperty.CopyTo(_scanBdProp.ChipPropey as Chip5354RGBVExtendPropey);
 			}
 		}
 		/// <summary>
@@ -382,7 +382,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability {
 
 			ChipRegistorConfigBase chipRegistorConfigBase = ChipRegistorConfigFactory.GetChipRegistorConfig(ScanBdProp);
 			//如果扫描板高级属性没有被启动 .
-			if (!((Chip5152ExtendProperty)ExtendProperty).IsAdvancedMode) {
+			if (!ExtendProperty.IsAdvancedMode) {
 				// In normal mode the gains come from _sendGainInfo, which replaces whatever the
 				// factory built. In advanced mode the factory's own values are kept.
 				chipRegistorConfigBase.RedGain = _sendGainInfo.RedGain;
@@ -683,25 +683,25 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability {
 					textBox_ThirdGroupHigh, textBox_ThirdGroupLow }.Any(t => string.IsNullOrEmpty(t.Text))) {
 				return false;
 			}
-			((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigFirst = (ushort)((Convert.ToByte(textBox_redHighReg.Text, 16) << 8) +
+            ExtendProperty.RedRegValueConfigFirst = (ushort)((Convert.ToByte(textBox_redHighReg.Text, 16) << 8) +
 				Convert.ToByte(textBox_redLowReg.Text, 16));
 
-			((Chip5152ExtendProperty)ExtendProperty).GreenRegValueConfigFirst = (ushort)((Convert.ToByte(textBox_greenHighReg.Text, 16) << 8) +
+            ExtendProperty.GreenRegValueConfigFirst = (ushort)((Convert.ToByte(textBox_greenHighReg.Text, 16) << 8) +
 				Convert.ToByte(textBox_greenLowReg.Text, 16));
 
-			((Chip5152ExtendProperty)ExtendProperty).BlueRegValueConfigFirst = (ushort)((Convert.ToByte(textBox_blueHighReg.Text, 16) << 8) +
+            ExtendProperty.BlueRegValueConfigFirst = (ushort)((Convert.ToByte(textBox_blueHighReg.Text, 16) << 8) +
 				Convert.ToByte(textBox_blueLowReg.Text, 16));
-			((Chip5152ExtendProperty)ExtendProperty).VRedRegValueConfigFirst = ((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigFirst;
+            ExtendProperty.VRedRegValueConfigFirst = ExtendProperty.RedRegValueConfigFirst;
 
-			((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigSecond = (ushort)((Convert.ToByte(textBox_redHighRegs.Text, 16) << 8) +
+            ExtendProperty.RedRegValueConfigSecond = (ushort)((Convert.ToByte(textBox_redHighRegs.Text, 16) << 8) +
 				Convert.ToByte(textBox_redLowRegs.Text, 16));
 
-			((Chip5152ExtendProperty)ExtendProperty).GreenRegValueConfigSecond = (ushort)((Convert.ToByte(textBox_greenHighRegs.Text, 16) << 8) +
+            ExtendProperty.GreenRegValueConfigSecond = (ushort)((Convert.ToByte(textBox_greenHighRegs.Text, 16) << 8) +
 				Convert.ToByte(textBox_greenLowRegs.Text, 16));
 
-			((Chip5152ExtendProperty)ExtendProperty).BlueRegValueConfigSecond = (ushort)((Convert.ToByte(textBox_blueHighRegs.Text, 16) << 8) +
+            ExtendProperty.BlueRegValueConfigSecond = (ushort)((Convert.ToByte(textBox_blueHighRegs.Text, 16) << 8) +
 				Convert.ToByte(textBox_blueLowRegs.Text, 16));
-			((Chip5152ExtendProperty)ExtendProperty).VRedRegValueConfigSecond = ((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigSecond;
+            ExtendProperty.VRedRegValueConfigSecond = ExtendProperty.RedRegValueConfigSecond;
 
 
 			ExtendProperty.RedRegValueConfigThird = (ushort)((Convert.ToByte(textBox_RthirdhightByte.Text, 16) << 8) +

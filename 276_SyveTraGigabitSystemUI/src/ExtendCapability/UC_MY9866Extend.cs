@@ -266,7 +266,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// </summary>
         private void ToAdvancedUI()
         {
-            ((ChipBaseExtendPropey)_extendProperty).CopyTo(ScanBdProp.ChipPropey as ChipMY9866ExtendProperty);
+            _extendProperty.CopyTo(ScanBdProp.ChipPropey as ChipMY9866ExtendProperty);
             
             ScanBoardProperty prop = (ScanBoardProperty)ScanBdProp.Clone();
             byte[] bytes = null;
@@ -400,7 +400,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 _scanBdProp.BlueGain = hScrollBar_BGain.Value;
                 _scanBdProp.VRedGain = _scanBdProp.RedGain;
             }
-            ((ChipBaseExtendPropey)_extendProperty).CopyTo(_scanBdProp.ChipPropey as ChipMY9866ExtendProperty);
+            _extendProperty.CopyTo(_scanBdProp.ChipPropey as ChipMY9866ExtendProperty);
         }
 
         /// <summary>

@@ -96,10 +96,10 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             List<ComboBoxDataSet> gainLevelDataSet = new List<ComboBoxDataSet>() 
             { 
-                                          new ComboBoxDataSet("12.5%",(object)(0*16)), 
-                                          new ComboBoxDataSet("25%",(object)(1*16)), 
-                                          new ComboBoxDataSet("50%",(object)(2*16)), 
-                                          new ComboBoxDataSet("100%",(object)(3*16)) 
+                                          new ComboBoxDataSet("12.5%",0*16), 
+                                          new ComboBoxDataSet("25%",1*16), 
+                                          new ComboBoxDataSet("50%",2*16), 
+                                          new ComboBoxDataSet("100%",3*16) 
             };
             comboBox_FailureLEDEliminationGainLevel.DisplayMember = "Name";
             comboBox_FailureLEDEliminationGainLevel.ValueMember = "Data";
@@ -320,7 +320,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// </summary>
         private void SendExtendData()
         {
-            ChipSM16169sRegistorConfig chip16169sReg = new ChipSM16169sRegistorConfig(_scanBdProp.StandardLedModuleProp.ScanType, _scanBdProp.SubFields, (byte)_scanBdProp.GrayDepth, _extendProperty);
+            ChipSM16169sRegistorConfig chip16169sReg = new ChipSM16169sRegistorConfig(_scanBdProp.StandardLedModuleProp.ScanType, _scanBdProp.SubFields, _scanBdProp.GrayDepth, _extendProperty);
 
             byte[] mask;
             byte[] maskSecond;
@@ -362,7 +362,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 {
                     // The three requests share this callback. Success is reported only for the
                     // last one, and any failed reply shows an error.
-                    if (((CompletePackageRequestEventArgs)e).Request.Tag == "SetRedGammaTable")
+                    if (e.Request.Tag == "SetRedGammaTable")
                     {
                         CustomMessageBox.ShowCustomMessageBox(this.ParentForm, _str_SendExtendDataSuccessd, "", MessageBoxButtons.OK, MessageBoxIconType.SUCCESSFUL);
                     }
@@ -702,7 +702,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             byte[] data = new byte[16];
             Array.Copy(reg1, 3, data, 0, 8);
             Array.Copy(reg2,3, data, 8, 8);
-            SendRegDataToScanBoard((int)0x1B000000, "", data);
+            SendRegDataToScanBoard(0x1B000000, "", data);
         }
         /// <summary>
         /// Runs SendData through the framework's async template. The reply counts as success only
@@ -741,13 +741,13 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 return new Nova.Lct.Framework.Common.ResultData()
                 {
                     ReplyPackageResult = Nova.Lct.Framework.Common.ReplyPackageResult.TimeOut,
-                    ResultMsg = tag + ((Nova.Lct.Framework.Common.ReplyPackageResult)(Nova.Lct.Framework.Common.ReplyPackageResult.TimeOut)).ToString()
+                    ResultMsg = tag + Nova.Lct.Framework.Common.ReplyPackageResult.TimeOut.ToString()
                 };
             }
             return new Nova.Lct.Framework.Common.ResultData()
             {
                 ReplyPackageResult = Nova.Lct.Framework.Common.ReplyPackageResult.Success,
-                ResultMsg = "SendData  " + tag + " success: " + ((Nova.Lct.Framework.Common.ReplyPackageResult)(Nova.Lct.Framework.Common.ReplyPackageResult.Success)).ToString()
+                ResultMsg = "SendData  " + tag + " success: " + Nova.Lct.Framework.Common.ReplyPackageResult.Success.ToString()
             };
         }
         /// <summary>
@@ -970,7 +970,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 
                     else if (e.Request.Tag == "SetConfigSwipErrorPointWrite1")
                     {
-                        ChipSM16169sRegistorConfig chip16169sReg = new ChipSM16169sRegistorConfig(_scanBdProp.StandardLedModuleProp.ScanType, _scanBdProp.SubFields, (byte)_scanBdProp.GrayDepth, _extendProperty);
+                        ChipSM16169sRegistorConfig chip16169sReg = new ChipSM16169sRegistorConfig(_scanBdProp.StandardLedModuleProp.ScanType, _scanBdProp.SubFields, _scanBdProp.GrayDepth, _extendProperty);
 
                         byte[] maskSecond;
                         chip16169sReg.GetMaskSecondReg(out maskSecond);
@@ -993,7 +993,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                             Thread.Sleep(50);
                             //将状态恢复原始状态
                             _scanBdProp.IsStarSwipPoint = false;
-                            ChipSM16169sRegistorConfig chip16169sReg = new ChipSM16169sRegistorConfig(_scanBdProp.StandardLedModuleProp.ScanType, _scanBdProp.SubFields, (byte)_scanBdProp.GrayDepth, _extendProperty);
+                            ChipSM16169sRegistorConfig chip16169sReg = new ChipSM16169sRegistorConfig(_scanBdProp.StandardLedModuleProp.ScanType, _scanBdProp.SubFields, _scanBdProp.GrayDepth, _extendProperty);
 
                             byte[] maskSecond;
                             chip16169sReg.GetMaskSecondReg(out maskSecond);
@@ -1026,7 +1026,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                         Thread.Sleep(50);
                         //将状态恢复原始状态
                         _scanBdProp.IsStarSwipPoint = false;
-                        ChipSM16169sRegistorConfig chip16169sReg = new ChipSM16169sRegistorConfig(_scanBdProp.StandardLedModuleProp.ScanType, _scanBdProp.SubFields, (byte)_scanBdProp.GrayDepth, _extendProperty);
+                        ChipSM16169sRegistorConfig chip16169sReg = new ChipSM16169sRegistorConfig(_scanBdProp.StandardLedModuleProp.ScanType, _scanBdProp.SubFields, _scanBdProp.GrayDepth, _extendProperty);
 
                         byte[] maskSecond;
                         chip16169sReg.GetMaskSecondReg(out maskSecond);
@@ -1694,7 +1694,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // label_BGainUnit
             // 
-            this.label_BGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_BGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_BGainUnit.AutoSize = true;
             this.label_BGainUnit.Location = new System.Drawing.Point(572, 83);
             this.label_BGainUnit.Name = "label_BGainUnit";
@@ -1704,7 +1704,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // label_GGainUnit
             // 
-            this.label_GGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_GGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_GGainUnit.AutoSize = true;
             this.label_GGainUnit.Location = new System.Drawing.Point(572, 55);
             this.label_GGainUnit.Name = "label_GGainUnit";
@@ -1714,7 +1714,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // label_RGainUnit
             // 
-            this.label_RGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_RGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_RGainUnit.AutoSize = true;
             this.label_RGainUnit.Location = new System.Drawing.Point(572, 23);
             this.label_RGainUnit.Name = "label_RGainUnit";
@@ -1724,7 +1724,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // floatNumberTextbox_BlueGain
             // 
-            this.floatNumberTextbox_BlueGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_BlueGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_BlueGain.Location = new System.Drawing.Point(522, 78);
             this.floatNumberTextbox_BlueGain.Name = "floatNumberTextbox_BlueGain";
             this.floatNumberTextbox_BlueGain.ReadOnly = true;
@@ -1735,7 +1735,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // floatNumberTextbox_GreenGain
             // 
-            this.floatNumberTextbox_GreenGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_GreenGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_GreenGain.Location = new System.Drawing.Point(521, 49);
             this.floatNumberTextbox_GreenGain.Name = "floatNumberTextbox_GreenGain";
             this.floatNumberTextbox_GreenGain.ReadOnly = true;
@@ -1746,7 +1746,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // floatNumberTextbox_RedGain
             // 
-            this.floatNumberTextbox_RedGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_RedGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_RedGain.Location = new System.Drawing.Point(522, 21);
             this.floatNumberTextbox_RedGain.Name = "floatNumberTextbox_RedGain";
             this.floatNumberTextbox_RedGain.ReadOnly = true;
@@ -1790,7 +1790,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // hScrollBar_BGain
             // 
-            this.hScrollBar_BGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_BGain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_BGain.LargeChange = 1;
             this.hScrollBar_BGain.Location = new System.Drawing.Point(40, 78);
             this.hScrollBar_BGain.Maximum = 63;
@@ -1803,7 +1803,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // hScrollBar_GGain
             // 
-            this.hScrollBar_GGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_GGain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_GGain.LargeChange = 1;
             this.hScrollBar_GGain.Location = new System.Drawing.Point(40, 50);
             this.hScrollBar_GGain.Maximum = 63;
@@ -1816,7 +1816,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // hScrollBar_RGain
             // 
-            this.hScrollBar_RGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_RGain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_RGain.LargeChange = 1;
             this.hScrollBar_RGain.Location = new System.Drawing.Point(40, 20);
             this.hScrollBar_RGain.Maximum = 63;

@@ -151,10 +151,10 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             
                 ChipRegistorConfigBase chipConfig = ChipRegistorConfigFactory.GetChipRegistorConfig(ScanBdProp);
                 // Each gain is cut to its low 8 bits before it is widened back to UInt16.
-                chipConfig.RedGain = (UInt16)((byte)(ScanBdProp.RedGain));
-                chipConfig.GreenGain = (UInt16)((byte)(ScanBdProp.GreenGain));
-                chipConfig.BlueGain = (UInt16)((byte)(ScanBdProp.BlueGain));
-                chipConfig.VRedGain = (UInt16)((byte)(ScanBdProp.VRedGain));
+                chipConfig.RedGain = (byte)(ScanBdProp.RedGain);
+                chipConfig.GreenGain = (byte)(ScanBdProp.GreenGain);
+                chipConfig.BlueGain = (byte)(ScanBdProp.BlueGain);
+                chipConfig.VRedGain = (byte)(ScanBdProp.VRedGain);
 
                 // FirstCfg is taken before FromBytes loads the mask, so it holds the plain
                 // register bytes, while configMask holds the mask.
@@ -374,9 +374,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             ExtendProperty.CopyTo(_scanBdProp.ChipPropey as ChipSM16227ExtendProperty);
 
             ChipRegistorConfigBase chipConfig = ChipRegistorConfigFactory.GetChipRegistorConfig(ScanBdProp);
-            chipConfig.RedGain = (UInt16)((byte)hScrollBar_RGain.Value);
-            chipConfig.GreenGain = (UInt16)((byte)hScrollBar_GGain.Value);
-            chipConfig.BlueGain = (UInt16)((byte)hScrollBar_BGain.Value);
+            chipConfig.RedGain = (byte)hScrollBar_RGain.Value;
+            chipConfig.GreenGain = (byte)hScrollBar_GGain.Value;
+            chipConfig.BlueGain = (byte)hScrollBar_BGain.Value;
             chipConfig.VRedGain = chipConfig.RedGain;
             // Green and blue follow the sliders, and VRed always copies red.
             byte[] firstRegData = chipConfig.ToBytes();
@@ -619,7 +619,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // lookups below valid.
             if (Value < hScrollBar_RGain.Minimum || Value > hScrollBar_RGain.Maximum )
             {
-                Value = (int)0;
+                Value = 0;
             }
             hScrollBar_RGain.Value = Value;
             hScrollBar_GGain.Value = Value;

@@ -304,10 +304,10 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.GetScanBordData();
 
             ChipRegistorConfigBase registerConfig = ChipRegistorConfigFactory.GetChipRegistorConfig(ScanBdProp);
-            registerConfig.RedGain = (ushort)((byte)ScanBdProp.RedGain);
-            registerConfig.GreenGain = (ushort)((byte)ScanBdProp.GreenGain);
-            registerConfig.BlueGain = (ushort)((byte)ScanBdProp.BlueGain);
-            registerConfig.VRedGain = (ushort)((byte)ScanBdProp.VRedGain);
+            registerConfig.RedGain = (byte)ScanBdProp.RedGain;
+            registerConfig.GreenGain = (byte)ScanBdProp.GreenGain;
+            registerConfig.BlueGain = (byte)ScanBdProp.BlueGain;
+            registerConfig.VRedGain = (byte)ScanBdProp.VRedGain;
             byte[] mask1 = null;
             byte[] mask2 = null;
             // This is the group-two image without the mask. Its bytes are ORed into mask1 by
@@ -576,14 +576,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             PackageRequestWriteData request
                   = new PackageRequestWriteData(
                           SelectedPortName,
-                          (byte)0xFE,
-                          (byte)0xFF,
-                          (byte)0x01,
-                          (byte)0xFF,
-                          (ushort)0xFFFF,
+                          0xFE,
+                          0xFF,
+                          0x01,
+                          0xFF,
+                          0xFFFF,
                           hignAddr,
                           lowAddr,
-                          (byte)0x00,
+                          0x00,
                           CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                           "SendRemoveDeadPixels",
                           false,
@@ -711,10 +711,10 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 (this.ScanBdProp.ChipPropey as ChipSM16237ExtendProperty).IsAdvancedMode = !ExtendProperty.IsAdvancedMode;
             }
             ChipRegistorConfigBase registerConfig = ChipRegistorConfigFactory.GetChipRegistorConfig(ScanBdProp);
-            registerConfig.RedGain = (ushort)((byte)this.hScrollBar_RGain.Value);
-            registerConfig.GreenGain = (ushort)((byte)this.hScrollBar_GGain.Value);
-            registerConfig.BlueGain = (ushort)((byte)this.hScrollBar_BGain.Value);
-            registerConfig.VRedGain = (ushort)((byte)this.hScrollBar_RGain.Value);
+            registerConfig.RedGain = (byte)this.hScrollBar_RGain.Value;
+            registerConfig.GreenGain = (byte)this.hScrollBar_GGain.Value;
+            registerConfig.BlueGain = (byte)this.hScrollBar_BGain.Value;
+            registerConfig.VRedGain = (byte)this.hScrollBar_RGain.Value;
             byte[] mask1 = null;
             byte[] mask2 = null;
             byte[] temp = registerConfig.ToBytesSecondReg();
@@ -1020,10 +1020,10 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             ExtendProperty.VRedRegValueConfigSecond = ExtendProperty.RedRegValueConfigSecond;
             this.ExtendProperty.CopyTo(this._scanBdProp.ChipPropey as ChipSM16237ExtendProperty);
             ChipRegistorConfigBase registerConfig = ChipRegistorConfigFactory.GetChipRegistorConfig(ScanBdProp);
-            registerConfig.RedGain = (ushort)((byte)ScanBdProp.RedGain);
-            registerConfig.GreenGain = (ushort)((byte)ScanBdProp.GreenGain);
-            registerConfig.BlueGain = (ushort)((byte)ScanBdProp.BlueGain);
-            registerConfig.VRedGain = (ushort)((byte)ScanBdProp.VRedGain);
+            registerConfig.RedGain = (byte)ScanBdProp.RedGain;
+            registerConfig.GreenGain = (byte)ScanBdProp.GreenGain;
+            registerConfig.BlueGain = (byte)ScanBdProp.BlueGain;
+            registerConfig.VRedGain = (byte)ScanBdProp.VRedGain;
             byte[] mask2 = null;
             registerConfig.GetMaskSecondReg(out mask2);
             PackageRequestWriteData request
@@ -1219,27 +1219,27 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 if (crystalButton_EnhancedMode1.ButtonBorderStyle == Nova.Control.Button.ButtonBorderStyleType.Groove)
                 {
-                    info.RedGain = (ushort)7;
-                    info.GreenGain = (ushort)7;
-                    info.BlueGain = (ushort)7;
+                    info.RedGain = 7;
+                    info.GreenGain = 7;
+                    info.BlueGain = 7;
                 }
                 else if (crystalButton_EnhancedMode2.ButtonBorderStyle == Nova.Control.Button.ButtonBorderStyleType.Groove)
                 {
-                    info.RedGain = (ushort)30;
-                    info.GreenGain = (ushort)30;
-                    info.BlueGain = (ushort)30;
+                    info.RedGain = 30;
+                    info.GreenGain = 30;
+                    info.BlueGain = 30;
                 }
                 else if (crystalButton_EnhancedMode3.ButtonBorderStyle == Nova.Control.Button.ButtonBorderStyleType.Groove)
                 {
-                    info.RedGain = (ushort)4;
-                    info.GreenGain = (ushort)4;
-                    info.BlueGain = (ushort)4;
+                    info.RedGain = 4;
+                    info.GreenGain = 4;
+                    info.BlueGain = 4;
                 }
                 else
                 {
-                    info.RedGain = (ushort)31;
-                    info.GreenGain = (ushort)31;
-                    info.BlueGain = (ushort)31;
+                    info.RedGain = 31;
+                    info.GreenGain = 31;
+                    info.BlueGain = 31;
                 }
             }
             else
@@ -1604,7 +1604,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // hScrollBar_RGain
             // 
-            this.hScrollBar_RGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_RGain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_RGain.LargeChange = 1;
             this.hScrollBar_RGain.Location = new System.Drawing.Point(40, 31);
             this.hScrollBar_RGain.Maximum = 31;
@@ -1616,7 +1616,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // hScrollBar_GGain
             // 
-            this.hScrollBar_GGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_GGain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_GGain.LargeChange = 1;
             this.hScrollBar_GGain.Location = new System.Drawing.Point(40, 78);
             this.hScrollBar_GGain.Maximum = 31;
@@ -1628,7 +1628,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // hScrollBar_BGain
             // 
-            this.hScrollBar_BGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_BGain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_BGain.LargeChange = 1;
             this.hScrollBar_BGain.Location = new System.Drawing.Point(40, 123);
             this.hScrollBar_BGain.Maximum = 31;
@@ -1673,7 +1673,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // floatNumberTextbox_RedGain
             // 
-            this.floatNumberTextbox_RedGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_RedGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_RedGain.Enabled = false;
             this.floatNumberTextbox_RedGain.Location = new System.Drawing.Point(559, 32);
             this.floatNumberTextbox_RedGain.Name = "floatNumberTextbox_RedGain";
@@ -1683,7 +1683,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // floatNumberTextbox_GreenGain
             // 
-            this.floatNumberTextbox_GreenGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_GreenGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_GreenGain.Enabled = false;
             this.floatNumberTextbox_GreenGain.Location = new System.Drawing.Point(558, 77);
             this.floatNumberTextbox_GreenGain.Name = "floatNumberTextbox_GreenGain";
@@ -1693,7 +1693,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // floatNumberTextbox_BlueGain
             // 
-            this.floatNumberTextbox_BlueGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_BlueGain.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_BlueGain.Enabled = false;
             this.floatNumberTextbox_BlueGain.Location = new System.Drawing.Point(558, 120);
             this.floatNumberTextbox_BlueGain.Name = "floatNumberTextbox_BlueGain";
@@ -1703,7 +1703,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // label_RGainUnit
             // 
-            this.label_RGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_RGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_RGainUnit.AutoSize = true;
             this.label_RGainUnit.Location = new System.Drawing.Point(609, 34);
             this.label_RGainUnit.Name = "label_RGainUnit";
@@ -1713,7 +1713,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // label_GGainUnit
             // 
-            this.label_GGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_GGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_GGainUnit.AutoSize = true;
             this.label_GGainUnit.Location = new System.Drawing.Point(609, 83);
             this.label_GGainUnit.Name = "label_GGainUnit";
@@ -1723,7 +1723,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // label_BGainUnit
             // 
-            this.label_BGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_BGainUnit.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label_BGainUnit.AutoSize = true;
             this.label_BGainUnit.Location = new System.Drawing.Point(609, 128);
             this.label_BGainUnit.Name = "label_BGainUnit";
@@ -1733,7 +1733,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // crystalButton_DefaultCurrent
             // 
-            this.crystalButton_DefaultCurrent.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_DefaultCurrent.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_DefaultCurrent.AutoEllipsis = true;
             this.crystalButton_DefaultCurrent.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_DefaultCurrent.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -1767,7 +1767,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // groupBox_Gain
             // 
-            this.groupBox_Gain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox_Gain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_Gain.Controls.Add(this.checkBox_GainSynchronous);
             this.groupBox_Gain.Controls.Add(this.crystalButton_DefaultCurrent);
             this.groupBox_Gain.Controls.Add(this.label_BGainUnit);
@@ -2264,7 +2264,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // label__B
             // 
-            this.label__B.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label__B.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label__B.AutoSize = true;
             this.label__B.Location = new System.Drawing.Point(566, 72);
             this.label__B.Name = "label__B";
@@ -2274,7 +2274,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // label__G
             // 
-            this.label__G.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label__G.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label__G.AutoSize = true;
             this.label__G.Location = new System.Drawing.Point(566, 44);
             this.label__G.Name = "label__G";
@@ -2284,7 +2284,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // label__R
             // 
-            this.label__R.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label__R.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label__R.AutoSize = true;
             this.label__R.Location = new System.Drawing.Point(566, 15);
             this.label__R.Name = "label__R";
@@ -2316,7 +2316,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // floatNumberTextbox_B
             // 
-            this.floatNumberTextbox_B.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_B.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_B.Enabled = false;
             this.floatNumberTextbox_B.Location = new System.Drawing.Point(507, 68);
             this.floatNumberTextbox_B.Name = "floatNumberTextbox_B";
@@ -2327,7 +2327,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // floatNumberTextbox_G
             // 
-            this.floatNumberTextbox_G.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_G.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_G.Enabled = false;
             this.floatNumberTextbox_G.Location = new System.Drawing.Point(507, 39);
             this.floatNumberTextbox_G.Name = "floatNumberTextbox_G";
@@ -2338,7 +2338,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // floatNumberTextbox_R
             // 
-            this.floatNumberTextbox_R.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.floatNumberTextbox_R.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.floatNumberTextbox_R.Enabled = false;
             this.floatNumberTextbox_R.Location = new System.Drawing.Point(507, 10);
             this.floatNumberTextbox_R.Name = "floatNumberTextbox_R";
@@ -2382,7 +2382,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // hScrollBar_B
             // 
-            this.hScrollBar_B.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_B.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_B.LargeChange = 1;
             this.hScrollBar_B.Location = new System.Drawing.Point(56, 68);
             this.hScrollBar_B.Maximum = 31;
@@ -2395,7 +2395,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // hScrollBar_G
             // 
-            this.hScrollBar_G.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_G.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_G.LargeChange = 1;
             this.hScrollBar_G.Location = new System.Drawing.Point(56, 40);
             this.hScrollBar_G.Maximum = 31;
@@ -2408,7 +2408,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // hScrollBar_R
             // 
-            this.hScrollBar_R.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar_R.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar_R.LargeChange = 1;
             this.hScrollBar_R.Location = new System.Drawing.Point(56, 10);
             this.hScrollBar_R.Maximum = 31;

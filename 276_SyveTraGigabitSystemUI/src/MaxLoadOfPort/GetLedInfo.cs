@@ -194,12 +194,12 @@ namespace SyveTra.GigabitSystem.UI.MaxLoadOfPort
             List<ScanBoardRegionInfo> rectTempList = new List<ScanBoardRegionInfo>();
             foreach (var item in ledTmp.GetScannerOfSpecifyPort(senderIndex, portIndex))
             {
-                Rectangle curr = new Rectangle((int)item.X, (int)item.Y, (int)item.Width, (int)item.Height);
+                Rectangle curr = new Rectangle(item.X, item.Y, item.Width, item.Height);
 
                 bool flag = false;
                 for (int i = 0; i < rectTempList.Count; i++)
                 {
-                    Rectangle temp = new Rectangle((int)rectTempList[i].X, (int)rectTempList[i].Y, (int)rectTempList[i].Width, (int)rectTempList[i].Height);
+                    Rectangle temp = new Rectangle(rectTempList[i].X, rectTempList[i].Y, rectTempList[i].Width, rectTempList[i].Height);
                     // A region is dropped only if an already kept region contains it, so identical
                     // regions count once. Regions that only partly overlap are each counted in
                     // full, and a later, larger region does not remove smaller ones kept earlier.
