@@ -620,7 +620,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             List<byte> MinLightPerSubField;
             // MinLightPerSubField is computed but not used afterwards.
-            OEFileCreator.DivideSubFieldNumPerRef((LowGrayQueryMode)scanBdProp.LowGrayQuery,
+            OEFileCreator.DivideSubFieldNumPerRef(scanBdProp.LowGrayQuery,
                   scanBdProp.GrayRealize,
                   scanBdProp.GrayDepth,
                   scanBdProp.GrayMode,

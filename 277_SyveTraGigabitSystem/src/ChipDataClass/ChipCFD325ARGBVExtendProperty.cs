@@ -252,10 +252,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 return false;
             }
-            RedProperty.FirstRegValue = (ushort)((data[0] + ((ushort)data[1] << 8)));
-            GreenProperty.FirstRegValue = (ushort)((data[2] + ((ushort)data[3] << 8)));
-            BlueProperty.FirstRegValue = (ushort)((data[4] + ((ushort)data[5] << 8)));
-            VRedProperty.FirstRegValue = (ushort)((data[6] + ((ushort)data[7] << 8)));
+            RedProperty.FirstRegValue = (ushort)((data[0] + (data[1] << 8)));
+            GreenProperty.FirstRegValue = (ushort)((data[2] + (data[3] << 8)));
+            BlueProperty.FirstRegValue = (ushort)((data[4] + (data[5] << 8)));
+            VRedProperty.FirstRegValue = (ushort)((data[6] + (data[7] << 8)));
             return true;
         }
 
@@ -306,9 +306,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 return false;
             }
-            RedProperty.SecondRegValue = (ushort)((data[0] + ((ushort)data[1] << 8)));
-            GreenProperty.SecondRegValue = (ushort)((data[2] + ((ushort)data[3] << 8)));
-            BlueProperty.SecondRegValue = (ushort)((data[4] + ((ushort)data[5] << 8)));
+            RedProperty.SecondRegValue = (ushort)((data[0] + (data[1] << 8)));
+            GreenProperty.SecondRegValue = (ushort)((data[2] + (data[3] << 8)));
+            BlueProperty.SecondRegValue = (ushort)((data[4] + (data[5] << 8)));
             // The V word is not read from bytes 6 and 7. It always mirrors red after a load.
             VRedProperty.SecondRegValue = RedProperty.SecondRegValue;
             return true;
@@ -361,9 +361,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 return false;
             }
-            RedProperty.ThirdRegValue = (ushort)((data[0] + ((ushort)data[1] << 8)));
-            GreenProperty.ThirdRegValue = (ushort)((data[2] + ((ushort)data[3] << 8)));
-            BlueProperty.ThirdRegValue = (ushort)((data[4] + ((ushort)data[5] << 8)));
+            RedProperty.ThirdRegValue = (ushort)((data[0] + (data[1] << 8)));
+            GreenProperty.ThirdRegValue = (ushort)((data[2] + (data[3] << 8)));
+            BlueProperty.ThirdRegValue = (ushort)((data[4] + (data[5] << 8)));
             // As with the second group, the V word mirrors red instead of using bytes 6 and 7.
             VRedProperty.ThirdRegValue = RedProperty.ThirdRegValue;
             return true;
@@ -416,9 +416,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 return false;
             }
-            RedProperty.FourthRegValue = (ushort)((data[0] + ((ushort)data[1] << 8)));
-            GreenProperty.FourthRegValue = (ushort)((data[2] + ((ushort)data[3] << 8)));
-            BlueProperty.FourthRegValue = (ushort)((data[4] + ((ushort)data[5] << 8)));
+            RedProperty.FourthRegValue = (ushort)((data[0] + (data[1] << 8)));
+            GreenProperty.FourthRegValue = (ushort)((data[2] + (data[3] << 8)));
+            BlueProperty.FourthRegValue = (ushort)((data[4] + (data[5] << 8)));
             // The fourth group carries no V bytes, so the V word is taken from red.
             VRedProperty.FourthRegValue = RedProperty.FourthRegValue;
             return true;
@@ -515,7 +515,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Any byte other than 0x55 reads back as setting 0, mirroring the 0x55 or 0x00 written
             // by ToArray.
             FirstICDDataOutputSetting = (byte)((data[0x6f] == 0x55) ? 1 : 0);
-            LineBlankingBeginTime = (byte)(data[FourthRegisterAddr + 0x69]);
+            LineBlankingBeginTime = data[FourthRegisterAddr + 0x69];
             //必须的，否则当前芯片类型读取出来的可能不正确
             scanProperty.ChipPropey = this;
             return true;

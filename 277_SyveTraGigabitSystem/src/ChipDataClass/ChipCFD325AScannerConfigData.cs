@@ -47,7 +47,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (!isSmartMode) //简约
             {
                 bool isCustomGamma,isLowGrayQuery, isGrayRealize;
-                byte realValue = (byte)CustomTransform.RealGammaToLogicalGamma(scanBoardProp.GammaValue,
+                byte realValue = CustomTransform.RealGammaToLogicalGamma(scanBoardProp.GammaValue,
                     out isCustomGamma, out isLowGrayQuery, out isGrayRealize);
 
                 // && binds tighter than ||, so calibration always takes the custom branch, even

@@ -79,10 +79,10 @@ namespace SyveTra.GigabitSystem.UI
             this.DoubleBuffered = true;
             this.Margin = new System.Windows.Forms.Padding(0);
             moduleAutoSetParam2.ChipInfo = null;
-            moduleAutoSetParam2.DriverNumPerColor = ((byte)(1));
+            moduleAutoSetParam2.DriverNumPerColor = 1;
             moduleAutoSetParam2.IsNornalModule = true;
-            moduleAutoSetParam2.LogicalPixColsInMod = ((byte)(0));
-            moduleAutoSetParam2.LogicalPixRowsInMod = ((byte)(0));
+            moduleAutoSetParam2.LogicalPixColsInMod = 0;
+            moduleAutoSetParam2.LogicalPixRowsInMod = 0;
             moduleAutoSetParam2.NeedDiscernItem = needDiscernItem2;
             moduleAutoSetParam2.SmartSetRunType = SmartSetRunMode.SMART_DISABLE;
             moduleAutoSetParam2.TempParaData = parameterData2;
