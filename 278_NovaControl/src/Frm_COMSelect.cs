@@ -53,7 +53,7 @@ namespace Nova.Control
                 _serverProxy.EquipmentTable.Keys.CopyTo(strEqpName, 0);
                 for (int i = 0; i < strEqpName.Length; i++)
                 {
-                    if (CustomTransform.IsSystemController((int)_serverProxy.EquipmentTable[strEqpName[i]].ModuleID))
+                    if (CustomTransform.IsSystemController(_serverProxy.EquipmentTable[strEqpName[i]].ModuleID))
                     {
                         comboBox_ScreenList.Items.Add(strEqpName[i]);
                     }
