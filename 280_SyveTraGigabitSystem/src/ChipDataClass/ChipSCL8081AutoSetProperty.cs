@@ -586,14 +586,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The output list is not used afterwards in this method.
             SyveTra.GigabitSystem.Files.OEFileCreator.DivideSubFieldNumPerRef(
               scanBdProp.LowGrayQuery, scanBdProp.GrayRealize,
-              (int)scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields,
+              scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields,
               out divideSubFieldNumPerRef);
 
             // This is read after any 60 Hz recalculation, as is totalUnitNumPerSubField.
             int lightTimePerSubField = param.ChipInfo.ScanBdCap.LightTimePerSubField;
             // This writes the OE table to the fixed temporary file, replacing any earlier content.
             SyveTra.GigabitSystem.Files.OEFileCreator.SaveAsOETableFile(ConstValue.TEMP_OE_FILE,
-              scanBdProp.GrayRealize, scanBdProp.LowGrayQuery, (int)scanBdProp.GrayDepth,
+              scanBdProp.GrayRealize, scanBdProp.LowGrayQuery, scanBdProp.GrayDepth,
               scanBdProp.GrayMode, scanBdProp.SubFields);
 
             scanBdProp.TotalUnitNum = totalUnitNumPerSubField;

@@ -255,13 +255,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Exact inverse of GetSpecialGroupBytes, so a round trip preserves all 16
                 // registers. Extra bytes past 64 are ignored.
                 RedProperty.RegArray[i] = ((uint)data[i * 16] << 16) | ((uint)data[i * 16 + 1] << 24) 
-                    | ((uint)data[ i * 16 + 9] << 8) | ((uint)data[i * 16 + 8]);
+                    | ((uint)data[ i * 16 + 9] << 8) | data[i * 16 + 8];
                 GreenProperty.RegArray[i] = ((uint)data[i * 16 + 2] << 16) | ((uint)data[i * 16 + 3] << 24) 
-                    | ((uint)data[ i * 16 + 11] << 8) | ((uint)data[i * 16 + 10]);
+                    | ((uint)data[ i * 16 + 11] << 8) | data[i * 16 + 10];
                 BlueProperty.RegArray[i] = ((uint)data[i * 16 + 4] << 16) | ((uint)data[i * 16 + 5] << 24) 
-                    | ((uint)data[ i * 16 + 13] << 8) | ((uint)data[i * 16 + 12]);
+                    | ((uint)data[ i * 16 + 13] << 8) | data[i * 16 + 12];
                 VRedProperty.RegArray[i] = ((uint)data[i * 16 + 6] << 16) | ((uint)data[i * 16 + 7] << 24) 
-                    | ((uint)data[ i * 16 + 15] << 8) | ((uint)data[i * 16 + 14]);
+                    | ((uint)data[ i * 16 + 15] << 8) | data[i * 16 + 14];
             }
 
             return true;

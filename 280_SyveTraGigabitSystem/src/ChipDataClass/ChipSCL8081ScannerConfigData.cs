@@ -69,9 +69,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 else
                 {
                     //Gamma计算修正
-                    newGammaData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, tagGammaValue / 10f, ((int)scanBoardProp.GrayDepth), 1, isGammaOutLow, isGrayHighR, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
-                    newGammaData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, tagGammaValue / 10f, ((int)scanBoardProp.GrayDepth), 1, isGammaOutLow, isGrayHighR, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
-                    newGammaData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, tagGammaValue / 10f, ((int)scanBoardProp.GrayDepth), 1, isGammaOutLow, isGrayHighR, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    newGammaData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, tagGammaValue / 10f, scanBoardProp.GrayDepth, 1, isGammaOutLow, isGrayHighR, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    newGammaData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, tagGammaValue / 10f, scanBoardProp.GrayDepth, 1, isGammaOutLow, isGrayHighR, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    newGammaData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, tagGammaValue / 10f, scanBoardProp.GrayDepth, 1, isGammaOutLow, isGrayHighR, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                     // The same computed curve is copied into each channel table that exists. Each such table
                     // must be at least as long as the data, or Array.Copy throws.
                     if (scanBoardProp.RedGammaTable != null)

@@ -145,7 +145,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 // The chip type stored on the module overrides the D-signal rule, so min is 10 for
                 // that chip whether or not the D signal is used.
-                if (ChipType.ICN8181 == (ChipType)_scanBdProperty.StandardLedModuleProp.DriverChipType)
+                if (ChipType.ICN8181 == _scanBdProperty.StandardLedModuleProp.DriverChipType)
                 {
                     min = 10;
                 }
