@@ -226,7 +226,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     scanBdProp.StandardLedModuleProp.NewScanABCDCode[i] = (byte)i;
                 }
             }
-            CustomTransform.ByteToRGBCode((byte)0xE4, ref scanBdProp.StandardLedModuleProp.RGBCode);
+            CustomTransform.ByteToRGBCode(0xE4, ref scanBdProp.StandardLedModuleProp.RGBCode);
 
 
             for (int i = 0; i < scanBdProp.ColorMatrix.Length; i++)
@@ -244,10 +244,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             //无效点矫正相关参数默认为0,根据发现是矫正保留字节，读出来会发现变为37，导致逻辑显示BUG,这时候应该用0x251
             ushort defaultNoCorrectionThreshold = (0);
-            scanBdProp.RedNoCorrectionThreshold = scanBdProp.GreenNoCorrectionThreshold = scanBdProp.BlueNoCorrectionThreshold = scanBdProp.VirRedNoCorrectionThreshold = (ushort)defaultNoCorrectionThreshold;
+            scanBdProp.RedNoCorrectionThreshold = scanBdProp.GreenNoCorrectionThreshold = scanBdProp.BlueNoCorrectionThreshold = scanBdProp.VirRedNoCorrectionThreshold = defaultNoCorrectionThreshold;
             //无效点矫正相关参数默认为938,根据发现是矫正保留字节，读出来会发现变为1477，导致逻辑显示BUG,这时候应该用0x75B
             ushort defaultNoCorrectionAttenuation = (0x75B);
-            scanBdProp.RedNoCorrectionAttenuation = scanBdProp.GreenNoCorrectionAttenuation = scanBdProp.BlueNoCorrectionAttenuation = scanBdProp.VirRedNoCorrectionAttenuation = (ushort)defaultNoCorrectionAttenuation;
+            scanBdProp.RedNoCorrectionAttenuation = scanBdProp.GreenNoCorrectionAttenuation = scanBdProp.BlueNoCorrectionAttenuation = scanBdProp.VirRedNoCorrectionAttenuation = defaultNoCorrectionAttenuation;
             scanBdProp.RowChangePoint = 3;
             scanBdProp.CtrlEndPoint = 9;
             scanBdProp.LowGrayCompensation = 0;
@@ -262,7 +262,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             scanBdProp.StandardLedModuleProp.SerialColorNum = edidSerialNum;
             scanBdProp.StandardLedModuleProp.SerialDotsNumPerColor = serialDotsNumPerColor;
-            CustomTransform.ByteToRGBCode((byte)0xE4, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
+            CustomTransform.ByteToRGBCode(0xE4, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
 
             scanBdProp.IsSymmetricalOutputMode = false;
             scanBdProp.IsCloseGhostSignal = false;

@@ -111,7 +111,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public float GetBrightEfficiency(ChipTBS5266BRGBVExtendProperty extendProp)
         {
             // Reads _totalGclkNumPerScan, so GetTotalGclkUnitNumPerScan must run first.
-            float PTime = _dclkUnitCycle * 2f * extendProp.GclkFreqN * extendProp.GclkFreqDIV / (float)extendProp.GclkFreqM;
+            float PTime = _dclkUnitCycle * 2f * extendProp.GclkFreqN * extendProp.GclkFreqDIV / extendProp.GclkFreqM;
             double PRealTime = (1024 / Math.Pow(2, extendProp.RegFourteenBitFourteen * 4 + extendProp.RegZeroBitNineToEight)) - extendProp.DisTime;
             return Convert.ToSingle((_fieldPeriod - 0.1f) / _fieldPeriod * PTime * PRealTime / ((_totalGclkNumPerScan + _blankUnitNum) * _dclkUnitCycle));
         }

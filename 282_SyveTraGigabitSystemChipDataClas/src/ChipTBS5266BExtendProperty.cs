@@ -58,7 +58,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 40 to 46 set to 0.
             if (this.RegValue.Length < REGLENTH)
             {
-                var oldRegValue = ( ushort[])this.RegValue;
+                var oldRegValue = RegValue;
                 this.RegValue = new ushort[REGLENTH];
                 Array.Copy(oldRegValue, this.RegValue, oldRegValue.Length);
             }
@@ -78,7 +78,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The bad-point buffer is padded and copied the same way as RegValue.
             if (this.RemoveBadPointsRegValue.Length < REMOVEBADPOINTSREGLENGTH)
             {
-                var oldRegValue = (ushort[])this.RemoveBadPointsRegValue;
+                var oldRegValue = RemoveBadPointsRegValue;
                 this.RemoveBadPointsRegValue = new ushort[REMOVEBADPOINTSREGLENGTH];
                 Array.Copy(oldRegValue, this.RemoveBadPointsRegValue, oldRegValue.Length);
             }
@@ -128,7 +128,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.RegValue[0X0A] = UShortOperation.SetBitsValue(this.RegValue[0X0A], 10, 7, (ushort)value);
+                this.RegValue[0X0A] = UShortOperation.SetBitsValue(this.RegValue[0X0A], 10, 7, value);
             }
         }
 

@@ -403,7 +403,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         ChipTBS5266BRGBVExtendProperty extendProp = chipTBS5266RGBVExtendProperty;
                         // Effective multiplier M / (DIV * N). With dclk 12.50, M 25, N 4 and DIV
                         // 1, dclkActual is 78.125, shown as "78.13". With DIV 2 it is 39.06.
-                        float GV_DIVX = (float)(extendProp.GclkFreqM) / (float)(extendProp.GclkFreqDIV * extendProp.GclkFreqN);
+                        float GV_DIVX = extendProp.GclkFreqM / (float)(extendProp.GclkFreqDIV * extendProp.GclkFreqN);
                         float getSuggestiveGclkNumPerScan = 0f;
                         if (extendProp.IsOpenHighLightEffectiveMode)
                         {

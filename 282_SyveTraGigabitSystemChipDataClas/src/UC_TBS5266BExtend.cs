@@ -559,7 +559,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             SetNumericUpDownControlValue(this.numericUpDown_GradualTransitionOptimization3B, _extendProperty.BlueProperty.GradualTransitionOptimization3);
 
             //低功耗模式
-            comboBox_LowPowerMode.SelectedIndex = (int)_extendProperty.LowPowerMode;
+            comboBox_LowPowerMode.SelectedIndex = _extendProperty.LowPowerMode;
 
             SetNumericUpDownControlValue(this.numericUpDown_MG, _extendProperty.MG);
             this.checkBox_MGEn.Checked = _extendProperty.MGEnable;
@@ -652,14 +652,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             UInt16 AddrL = (UInt16)dataAddress;
 
             PackageRequestWriteData request = new PackageRequestWriteData(SelectedPortName,
-                (byte)0xFE,
-                (byte)0xFF,
+                0xFE,
+                0xFF,
                 1,
-                (byte)0xFF,
-                (ushort)0xFFFF,
+                0xFF,
+                0xFFFF,
                 AddrH,
                 AddrL,
-                (byte)0,
+                0,
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag,
                 false, data, data.Length, null, this.CompleteRequestSendExtendData);
             // Every write issued from this page reports back through
