@@ -164,9 +164,9 @@ namespace SyveTra.GigabitSystem.UI.BLL
 
             // Each index must fit in a byte, because the cast keeps only the low 8 bits. The card
             // index is a ushort and can reach 0xFFFF.
-            byte sNNum = (byte)scanBoardGridBindObj.ScanBoardAndModuleInfo.ScanBordInfo.SenderIndex;
-            byte portIndex = (byte)scanBoardGridBindObj.ScanBoardAndModuleInfo.ScanBordInfo.PortIndex;
-            ushort rNNum = (ushort)scanBoardGridBindObj.ScanBoardAndModuleInfo.ScanBordInfo.ConnectIndex;
+            byte sNNum = scanBoardGridBindObj.ScanBoardAndModuleInfo.ScanBordInfo.SenderIndex;
+            byte portIndex = scanBoardGridBindObj.ScanBoardAndModuleInfo.ScanBordInfo.PortIndex;
+            ushort rNNum = scanBoardGridBindObj.ScanBoardAndModuleInfo.ScanBordInfo.ConnectIndex;
             //Data[0]：模式 0:保存屏上参数  1：直接设置测试灯  255：下发维护模式
             //Data[1]：亮灭模式 EDIT定义的值
             //Data[2-4]：选择的模组所在位置编码，只有亮灭模式为EDIT选择时时有效

@@ -590,9 +590,9 @@ namespace SyveTra.GigabitSystem.UI.View
             // 
             // tabControl_LEDDisplay
             // 
-            this.tabControl_LEDDisplay.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom)
+            this.tabControl_LEDDisplay.Anchor = (((AnchorStyles.Top | AnchorStyles.Bottom)
                         | AnchorStyles.Left)
-                        | AnchorStyles.Right)));
+                        | AnchorStyles.Right);
             this.tabControl_LEDDisplay.Controls.Add(this.tabPage1);
             this.tabControl_LEDDisplay.Location = new Point(12, 12);
             this.tabControl_LEDDisplay.Name = "tabControl_LEDDisplay";
@@ -669,7 +669,7 @@ namespace SyveTra.GigabitSystem.UI.View
             // 
             // crystalButton_Mapping
             // 
-            this.crystalButton_Mapping.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
+            this.crystalButton_Mapping.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
             this.crystalButton_Mapping.AutoEllipsis = true;
             this.crystalButton_Mapping.BackColor = Color.DodgerBlue;
             this.crystalButton_Mapping.BottonActivatedColor = Color.LimeGreen;

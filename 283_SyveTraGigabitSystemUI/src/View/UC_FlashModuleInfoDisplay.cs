@@ -499,7 +499,7 @@ namespace SyveTra.GigabitSystem.UI.View
                 // lands at (64, 0).
                 rectTemp = new System.Drawing.Rectangle((_tempScanBoardInfo.X - screenOffset.X + screenRect.X),
                     (_tempScanBoardInfo.Y - screenOffset.Y + screenRect.Y),
-                    (int)_tempScanBoardInfo.Width, (int)_tempScanBoardInfo.Height);
+                    _tempScanBoardInfo.Width, _tempScanBoardInfo.Height);
 
                 // 增加格子的端口信息
                 screenGridObj.CommPortName = commPort;
@@ -684,7 +684,7 @@ namespace SyveTra.GigabitSystem.UI.View
         {
             // The completion event arrives on a thread-pool thread. The handler re-posts itself to
             // the UI thread before touching the indicator.
-            if (this is System.Windows.Forms.Control && ((System.Windows.Forms.Control)this).InvokeRequired)
+            if (this is System.Windows.Forms.Control && this.InvokeRequired)
             {
                 EventHandler a = new EventHandler(MarsScreenMonitorDataViewer_CompeleteConfigScanBoardDisplayEvent);
 
