@@ -340,7 +340,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.GclkFreqN = 4;
             scanBdProp.DrivedDclkMode = 0;
             scanBdProp.DrivedDclkModeContinuation = 1;
-            scanBdProp.FirstGclkScanAdjust = (byte)(0);
+            scanBdProp.FirstGclkScanAdjust = 0;
             // This reads the extend property that scanBdProp arrives with, because ChipPropey is
             // only replaced further down. That property must already be a
             // ChipGALVITRA2200RGBVExtendProperty, or this line throws. If the bits read from

@@ -824,12 +824,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             // 大组寄存器分组参数更改
             scanProperty.RegCgfMode = 1;
-            data[490] = (byte)0x05;
+            data[490] = 0x05;
             // 17 matches REG_LENGTH, the number of registers in each channel group.
             scanProperty.RegGroupCnt = 17;
-            data[491] = (byte)17;
-            data[492] = (byte)0x00;
-            data[493] = (byte)0x01;
+            data[491] = 17;
+            data[492] = 0x00;
+            data[493] = 0x01;
             //大组寄存器
             //大组寄存器之间用的dclk连发
             scanProperty.DrivedDclkModeContinuation = 1;

@@ -146,7 +146,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public bool UpdateParameters(ScanBoardProperty scanBdProp, float vsFreq)
         {
-            LEDModuleProperty module = (LEDModuleProperty)scanBdProp.StandardLedModuleProp;
+            LEDModuleProperty module = scanBdProp.StandardLedModuleProp;
             if (!scanBdProp.IsIrRegular)
             {
                 //扫描行位移时直接根据模组参数进行计算：
@@ -459,31 +459,31 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             byte temp = 0;
             if (gclkNumPerRef <= 2048)
             {
-                temp = (byte)(11);
+                temp = 11;
             }
             else if (gclkNumPerRef > 2048 && gclkNumPerRef <= 4096)
             {
-                temp = (byte)(12);
+                temp = 12;
             }
             else if (gclkNumPerRef > 4096 && gclkNumPerRef <= 8192)
             {
-                temp = (byte)(13);
+                temp = 13;
             }
             else if (gclkNumPerRef > 8192 && gclkNumPerRef <= 16384)
             {
-                temp = (byte)(14);
+                temp = 14;
             }
             else if (gclkNumPerRef > 16384 && gclkNumPerRef <= 32768)
             {
-                temp = (byte)(15);
+                temp = 15;
             }
             else if (gclkNumPerRef > 32768 && gclkNumPerRef <= 65536)
             {
-                temp = (byte)(16);
+                temp = 16;
             }
             else
             {
-                temp = (byte)(16);
+                temp = 16;
             }
 
             return temp;
@@ -512,15 +512,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void SendReceivedParamToReceivedParam()
         {
-            _scanBdProperty.MaxGammaValue = (int)_maxGamma;
+            _scanBdProperty.MaxGammaValue = _maxGamma;
             _scanBdProperty.TotalGclkUnitNumPerScan = (ushort)TotalGclkUnitNumPerScan;
-            _scanBdProperty.M1TranCntNum = (int)_m1TranCntNum;
-            _scanBdProperty.M2TranCntNum = (int)_m2TranCntNum;
+            _scanBdProperty.M1TranCntNum = _m1TranCntNum;
+            _scanBdProperty.M2TranCntNum = _m2TranCntNum;
             _scanBdProperty.IsEnableTranCntNum = true;
             _scanBdProperty.RefNumPerVs = _refNumPerVs;
             _scanBdProperty.GrayDepth = (byte)_grayBit;
             _scanBdProperty.GclkNumPerScan = (ushort)_gclkNumPerScan;
-            _scanBdProperty.GCLKRate = (byte)_gclkUnitCycle;
+            _scanBdProperty.GCLKRate = _gclkUnitCycle;
         }
     }
 }

@@ -183,7 +183,7 @@ namespace SyveTra.GigabitSystem.UI
                     // Candidate data clock is 125 / divisor MHz, rounded to one decimal. Divisor
                     // 64 gives "2.0" and divisor 4 gives "31.3". Divisor 63 also rounds to "2.0"
                     // and is dropped, so for equal labels the larger divisor is kept.
-                    float fDataClk = 125f / (float)i;
+                    float fDataClk = 125f / i;
                     string strDataClk = fDataClk.ToString("f1");
                     if (!this.comboBox_ShiftClock.Items.Contains(strDataClk))
                     {
@@ -426,7 +426,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 // The shown refresh rate is RefNumPerVs times the field rate, capped at 3840. For
                 // example, 80 × 60 = 4800 is shown as 3840.
-                this.numTextBox_RefreshRate.Text = ((float)_scanBdCapability.RefNumPerVs * _senderProperty.FieldRate > 3840.0 ? 3840.0f : (float)_scanBdCapability.RefNumPerVs * _senderProperty.FieldRate).ToString();
+                this.numTextBox_RefreshRate.Text = (_scanBdCapability.RefNumPerVs * _senderProperty.FieldRate > 3840.0 ? 3840.0f : _scanBdCapability.RefNumPerVs * _senderProperty.FieldRate).ToString();
                 float brightEfficiency = _scanBdCapability.BrightEfficiency >= 0f ? _scanBdCapability.BrightEfficiency : 0f;
                 label_BrightEcyValue.Text = (brightEfficiency * 100).ToString("f2") + "%";
                 this.numTextBox_GrayScale.Text = _scanBdProperty.GrayDepth.ToString();

@@ -588,8 +588,8 @@ namespace SyveTra.GigabitSystem.UI
 
             // Completion goes to CompleteRequestSendExtendData, which shows a message only for the
             // tags handled in languageDeal. An empty tag shows nothing.
-            PackageRequestWriteData wrequest = new PackageRequestWriteData(SelectedPortName, (byte)254, (byte)255,
-               (byte)1, (byte)255, ushort.MaxValue, highAddress, lowAddress, 0,
+            PackageRequestWriteData wrequest = new PackageRequestWriteData(SelectedPortName, 254, 255,
+               1, 255, ushort.MaxValue, highAddress, lowAddress, 0,
                CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, false, data, data.Length, null, CompleteRequestSendExtendData);
 
             ServerProxy.SendRequestWriteData(wrequest);
@@ -1067,7 +1067,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_DefalutValue
             // 
-            this.crystalButton_DefalutValue.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.crystalButton_DefalutValue.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.crystalButton_DefalutValue.AutoEllipsis = true;
             this.crystalButton_DefalutValue.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_DefalutValue.BottonActivatedColor = System.Drawing.Color.LimeGreen;
