@@ -156,9 +156,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
 
 
-            scanBdProp.StandardLedModuleProp.ModulePixelCols = (byte)modPixCols;
+            scanBdProp.StandardLedModuleProp.ModulePixelCols = modPixCols;
 
-            scanBdProp.StandardLedModuleProp.ModulePixelRows = (byte)modPixRows;
+            scanBdProp.StandardLedModuleProp.ModulePixelRows = modPixRows;
 
             scanBdProp.BrightPriorityMode = PriorityMode.NoPriorityMode;//亮度优先级最高是255
 
@@ -191,8 +191,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             CustomTransform.IntToDataGroupSequence(dataGroupSequence, ref scanBdProp.StandardLedModuleProp.DataGroupSequence);
 
 
-            scanBdProp.ModuleCols = (byte)1;
-            scanBdProp.ModuleRows = (byte)1;
+            scanBdProp.ModuleCols = 1;
+            scanBdProp.ModuleRows = 1;
 
             scanBdProp.Width = 128;
             scanBdProp.Height = 256;
@@ -274,7 +274,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             scanBdProp.LightTime = 25000;
 
-            scanBdProp.DclkUnitCycle = (byte)(10);
+            scanBdProp.DclkUnitCycle = 10;
             scanBdProp.DclkPhase = 2;
             scanBdProp.DclkHigh = 5;
             scanBdProp.GCLKRate = 10;

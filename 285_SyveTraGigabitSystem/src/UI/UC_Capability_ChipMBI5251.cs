@@ -1294,7 +1294,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     // If the stored DCLK cycle is not in the list, the frequency is shown as
                     // _clkAndPhase.Clock / cycle and the control is flagged invalid.
-                    float val = (float)clock / (float)dclkUnitCycle;
+                    float val = clock / (float)dclkUnitCycle;
                     comboBox_ShiftClock.Text = val.ToString("f1");
                     //下拉框中没有此速率的参数，给出提示
                     SetParametesValid(SBCapNameType.SBCAP_DCLKLevel, comboBox_ShiftClock, false);
@@ -1988,7 +1988,7 @@ namespace SyveTra.GigabitSystem.UI
                     // gives 5, and 50% of 5 = 2.5 gives 2.
                     byte dutyValue = System.Convert.ToByte((val * _scanBdProperty.DclkUnitCycle) / 100.0f);
                     //避免占空比设置成0 的情况
-                    dutyValue = (byte)Math.Min((int)dutyValue, _scanBdProperty.DclkUnitCycle - 1);
+                    dutyValue = (byte)Math.Min(dutyValue, _scanBdProperty.DclkUnitCycle - 1);
 
                     _scanBdProperty.DclkHigh = dutyValue;
                 }
@@ -2286,7 +2286,7 @@ namespace SyveTra.GigabitSystem.UI
                 //GCLK占空比（GCLK高电平时间占GCLK时钟周期的比例），（GCLK占空比在50-60%左右（这个是经验值，没有严格的要求），此时可靠性较好）。
                 int GclkDuanty = _scanBdProperty.GCLKDuty;
                 //GCLK占空比（显示转换成占百分比）
-                int GclkDan = (int)(((float)GclkDuanty / (float)_scanBdProperty.GCLKRate) * 100);
+                int GclkDan = (int)((GclkDuanty / (float)_scanBdProperty.GCLKRate) * 100);
                 foreach (int v in new int[] { 25, 50, 75 })
                 {
                     if (Convert.ToByte(((float)v * _scanBdProperty.GCLKRate) / (100)) == GclkDuanty)
@@ -2492,7 +2492,7 @@ namespace SyveTra.GigabitSystem.UI
             }
 
             //如果扫描板属性不存在，则以灰度UI值作为灰度值
-            GrayDepth = (byte)scanBdGrayDepth;      // User inputs.
+            GrayDepth = scanBdGrayDepth;      // User inputs.
         }
         #endregion
 

@@ -370,7 +370,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Always reports 1 data group and flags the data group for detection.
             _moduleAutoSetParam.NeedDiscernItem.bDataGroup = true;
-            return (byte)1;
+            return 1;
         }
         /// <summary>
         /// 取得模块级联方向
@@ -454,10 +454,10 @@ namespace SyveTra.GigabitSystem.UI
             {
                 if (checkBox_repeatTiems.Checked)
                 {
-                    return (byte)2;
+                    return 2;
                 }
             }
-            return (byte)1;
+            return 1;
         }
 
         /// <summary>
