@@ -216,9 +216,9 @@ namespace Nova.Correction.UI
         public HSI RGBtoHSI(RGB rgb)
         {
             // Channels are normalised by MAX, so values up to 1.2 × MAX map to up to 1.2.
-            double r = (double)rgb.R / (double)IntensityLimit.MAX;
-            double g = (double)rgb.G / (double)IntensityLimit.MAX;
-            double b = (double)rgb.B / (double)IntensityLimit.MAX;
+            double r = rgb.R / (double)IntensityLimit.MAX;
+            double g = rgb.G / (double)IntensityLimit.MAX;
+            double b = rgb.B / (double)IntensityLimit.MAX;
 
             double min = System.Math.Min(r, System.Math.Min(g, b));
             double max = System.Math.Max(r, System.Math.Max(g, b));
@@ -491,17 +491,17 @@ namespace Nova.Correction.UI
         private MatrixLibrary.Matrix PixelCoefToMatrix(PixelCoefs PixCofs)
         {
             MatrixLibrary.Matrix Matrix = new MatrixLibrary.Matrix(3, 3);
-            Matrix[0, 0] = (double)PixCofs.Rr;
-            Matrix[0, 1] = (double)PixCofs.Rg;
-            Matrix[0, 2] = (double)PixCofs.Rb;
+            Matrix[0, 0] = PixCofs.Rr;
+            Matrix[0, 1] = PixCofs.Rg;
+            Matrix[0, 2] = PixCofs.Rb;
 
-            Matrix[1, 0] = (double)PixCofs.Gr;
-            Matrix[1, 1] = (double)PixCofs.Gg;
-            Matrix[1, 2] = (double)PixCofs.Gb;
+            Matrix[1, 0] = PixCofs.Gr;
+            Matrix[1, 1] = PixCofs.Gg;
+            Matrix[1, 2] = PixCofs.Gb;
 
-            Matrix[2, 0] = (double)PixCofs.Br;
-            Matrix[2, 1] = (double)PixCofs.Bg;
-            Matrix[2, 2] = (double)PixCofs.Bb;
+            Matrix[2, 0] = PixCofs.Br;
+            Matrix[2, 1] = PixCofs.Bg;
+            Matrix[2, 2] = PixCofs.Bb;
             return Matrix;
         }
 

@@ -1558,7 +1558,7 @@ namespace Nova.Correction.UI
             // 
             // groupBox_rgbMatch
             // 
-            this.groupBox_rgbMatch.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right)));
+            this.groupBox_rgbMatch.Anchor = (((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right);
             this.groupBox_rgbMatch.BackColor = Color.Transparent;
             this.groupBox_rgbMatch.Controls.Add(this.tableLayoutPanel_mixColor);
             this.groupBox_rgbMatch.ForeColor = SystemColors.ControlText;
@@ -1621,7 +1621,7 @@ namespace Nova.Correction.UI
             // 
             // pictureBox_blueLum
             // 
-            this.pictureBox_blueLum.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+            this.pictureBox_blueLum.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
             this.pictureBox_blueLum.Image = Properties.Resources.BlueLum;
             this.pictureBox_blueLum.Location = new Point(32, 42);
             this.pictureBox_blueLum.Margin = new Padding(4);
@@ -1633,7 +1633,7 @@ namespace Nova.Correction.UI
             // 
             // hScrollBar_blueInLight
             // 
-            this.hScrollBar_blueInLight.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+            this.hScrollBar_blueInLight.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
             this.hScrollBar_blueInLight.LargeChange = 1;
             this.hScrollBar_blueInLight.Location = new Point(12, 15);
             this.hScrollBar_blueInLight.Maximum = 1000;
@@ -1679,7 +1679,7 @@ namespace Nova.Correction.UI
             // 
             // pictureBox_greenLum
             // 
-            this.pictureBox_greenLum.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+            this.pictureBox_greenLum.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
             this.pictureBox_greenLum.Image = Properties.Resources.GreenLum;
             this.pictureBox_greenLum.Location = new Point(32, 42);
             this.pictureBox_greenLum.Margin = new Padding(4);
@@ -1691,7 +1691,7 @@ namespace Nova.Correction.UI
             // 
             // hScrollBar_greenInLight
             // 
-            this.hScrollBar_greenInLight.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+            this.hScrollBar_greenInLight.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
             this.hScrollBar_greenInLight.LargeChange = 1;
             this.hScrollBar_greenInLight.Location = new Point(12, 15);
             this.hScrollBar_greenInLight.Maximum = 1000;
@@ -1737,7 +1737,7 @@ namespace Nova.Correction.UI
             // 
             // pictureBox_redLum
             // 
-            this.pictureBox_redLum.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+            this.pictureBox_redLum.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
             this.pictureBox_redLum.Image = Properties.Resources.RedLum;
             this.pictureBox_redLum.Location = new Point(32, 42);
             this.pictureBox_redLum.Margin = new Padding(4);
@@ -1749,7 +1749,7 @@ namespace Nova.Correction.UI
             // 
             // hScrollBar_redInLight
             // 
-            this.hScrollBar_redInLight.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+            this.hScrollBar_redInLight.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
             this.hScrollBar_redInLight.LargeChange = 1;
             this.hScrollBar_redInLight.Location = new Point(12, 16);
             this.hScrollBar_redInLight.Maximum = 1000;
@@ -1946,7 +1946,7 @@ namespace Nova.Correction.UI
             // 
             // groupBox_singleAjust
             // 
-            this.groupBox_singleAjust.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right)));
+            this.groupBox_singleAjust.Anchor = (((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right);
             this.groupBox_singleAjust.Controls.Add(this.tableLayoutPanel_manual);
             this.groupBox_singleAjust.ForeColor = SystemColors.ControlText;
             this.groupBox_singleAjust.Location = new Point(4, 4);
@@ -2005,7 +2005,7 @@ namespace Nova.Correction.UI
             // 
             // pictureBox_HSIHue
             // 
-            this.pictureBox_HSIHue.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+            this.pictureBox_HSIHue.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
             this.pictureBox_HSIHue.Image = Properties.Resources.RedHue;
             this.pictureBox_HSIHue.Location = new Point(29, 36);
             this.pictureBox_HSIHue.Margin = new Padding(4);
@@ -2017,7 +2017,7 @@ namespace Nova.Correction.UI
             // 
             // hScrollBar_hue
             // 
-            this.hScrollBar_hue.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+            this.hScrollBar_hue.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
             this.hScrollBar_hue.LargeChange = 1;
             this.hScrollBar_hue.Location = new Point(7, 9);
             this.hScrollBar_hue.Maximum = 1000;
@@ -2061,7 +2061,7 @@ namespace Nova.Correction.UI
             // 
             // pictureBox_HSISta
             // 
-            this.pictureBox_HSISta.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+            this.pictureBox_HSISta.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
             this.pictureBox_HSISta.Image = Properties.Resources.RedSta;
             this.pictureBox_HSISta.Location = new Point(29, 39);
             this.pictureBox_HSISta.Margin = new Padding(4);
@@ -2073,7 +2073,7 @@ namespace Nova.Correction.UI
             // 
             // hScrollBar_saturation
             // 
-            this.hScrollBar_saturation.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+            this.hScrollBar_saturation.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
             this.hScrollBar_saturation.LargeChange = 1;
             this.hScrollBar_saturation.Location = new Point(7, 11);
             this.hScrollBar_saturation.Maximum = 1000;
@@ -2117,7 +2117,7 @@ namespace Nova.Correction.UI
             // 
             // pictureBox_HSILum
             // 
-            this.pictureBox_HSILum.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+            this.pictureBox_HSILum.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
             this.pictureBox_HSILum.Image = Properties.Resources.RedLum;
             this.pictureBox_HSILum.Location = new Point(29, 37);
             this.pictureBox_HSILum.Margin = new Padding(4);
@@ -2129,7 +2129,7 @@ namespace Nova.Correction.UI
             // 
             // hScrollBar_intensity
             // 
-            this.hScrollBar_intensity.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+            this.hScrollBar_intensity.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
             this.hScrollBar_intensity.LargeChange = 1;
             this.hScrollBar_intensity.Location = new Point(7, 11);
             this.hScrollBar_intensity.Maximum = 1000;

@@ -123,7 +123,7 @@ namespace Nova.Correction.UI
             RemoveInvalidSteps();
             // Store a Clone, not _curIAction itself, because RefreshCurIAction overwrites
             // _curIAction on every change.
-            this._actionList.Add((Action)_curIAction.Clone());
+            this._actionList.Add(_curIAction.Clone());
             //有可能撤销操作中出了最终的步骤以外的别的进行了重新调整 所以重新记下最后一个步骤的索引
             UC_ColorManager.CurActionIndex = this._actionList.Count - 1;
         }
