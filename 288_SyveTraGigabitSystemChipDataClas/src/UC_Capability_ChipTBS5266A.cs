@@ -254,7 +254,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // Items are the doubles 1, 2, 4, 8 and 16. The register stores the index and the
                 // scan board stores the value, so index 3 gives SubFields 8.
-                comboBox_SubField.Items.Add(Math.Pow(2.0, (double)i));
+                comboBox_SubField.Items.Add(Math.Pow(2.0, i));
             }
 
             UpdateSubfieldDisplay();
@@ -262,7 +262,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ChipTBS5266ARGBVExtendProperty chip = ScanBdProperty.ChipPropey as ChipTBS5266ARGBVExtendProperty;
             if (null != chip)
             {
-                ChipTBS5266ARGBVExtendProperty extendProp = chip as ChipTBS5266ARGBVExtendProperty;
+                ChipTBS5266ARGBVExtendProperty extendProp = chip;
                 label_BrightMode.Checked = extendProp.IsOpenHighLightEffectiveMode;
             }
         }
@@ -303,7 +303,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ChipTBS5266ARGBVExtendProperty chip = ScanBdProperty.ChipPropey as ChipTBS5266ARGBVExtendProperty;
             if (null != chip)
             {
-                chipTBS5266RGBVExtendProperty = chip as ChipTBS5266ARGBVExtendProperty;
+                chipTBS5266RGBVExtendProperty = chip;
             }
 
             SetNumericUpDownControlValue(numericUpDown_GclkExpect, chipTBS5266RGBVExtendProperty.GclkExpect);
@@ -376,7 +376,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 ChipTBS5266ARGBVExtendProperty chip = ScanBdProperty.ChipPropey as ChipTBS5266ARGBVExtendProperty;
                 if (null != chip)
                 {
-                    ChipTBS5266ARGBVExtendProperty tagRGBVExtendProp = chip as ChipTBS5266ARGBVExtendProperty;
+                    ChipTBS5266ARGBVExtendProperty tagRGBVExtendProp = chip;
                     float gclkUnitNum = 0;
 
                     #region 建议时钟频率
@@ -457,7 +457,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (!bFind)
                 {
                     // 如果MAP表查找失败，使用时钟和计数器求出结果
-                    float fDClock = (float)ClkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                    float fDClock = ClkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
 
                     comboBox_ShiftClock.Text = fDClock.ToString("f2");
                 }
@@ -856,7 +856,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private void UpdateSubfieldDisplay()
         {
             comboBox_SubField.SelectedIndexChanged -= new System.EventHandler(this.comboBox_SubField_SelectedIndexChanged);
-            comboBox_SubField.SelectedIndex = (int)((ChipTBS5266ARGBVExtendProperty)_scanBdProperty.ChipPropey).Subfield;
+            comboBox_SubField.SelectedIndex = ((ChipTBS5266ARGBVExtendProperty)_scanBdProperty.ChipPropey).Subfield;
             comboBox_SubField.SelectedIndexChanged += new System.EventHandler(this.comboBox_SubField_SelectedIndexChanged);
         }
 
