@@ -37,7 +37,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)0;
+                return 0;
             }
         }
         /// <summary>
@@ -421,7 +421,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)0;
+                return 0;
             }
         }
 

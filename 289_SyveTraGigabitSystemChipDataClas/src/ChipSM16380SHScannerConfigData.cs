@@ -119,8 +119,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // screenType does not affect the result: smart mode gives 1, otherwise 0.
             if (isSmartMode)
-                return (byte) 1;
-            return (byte) 0;
+                return 1;
+            return 0;
         }
         #endregion
     }

@@ -500,9 +500,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ushort extensionword = (ushort)(dataAddr >> 16);
             ushort writeaddr = (ushort)dataAddr;
             PackageRequestWriteData request = new PackageRequestWriteData(SelectedPortName,
-                (byte)0xFE, (byte)0xFF,
-                (byte)1, (byte)0xFF,
-                (ushort)0xFFFF,
+                0xFE, 0xFF,
+                1, 0xFF,
+                0xFFFF,
                 extensionword, writeaddr, 0,
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 strTag, false, data, data.Length, null, CompleteRequestSendExtendData);
@@ -661,12 +661,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.crystalButton_SetConfig.Enabled = _extendProperty.RemoveBadPoints = this.checkBox_BadPointClear.Checked;
 
             //点检测参数
-            byte[] Bufferbyte = new byte[6] { (byte)(_extendProperty.RProp.RegValue[0x14].GetBitsValue((byte)15, (byte)0)), 
-                (byte)(_extendProperty.RProp.RegValue[0x14].GetBitsValue((byte)15, (byte)0) >> 8),
-                (byte)(_extendProperty.GProp.RegValue[0x14].GetBitsValue((byte)15, (byte)0)), 
-                (byte)(_extendProperty.GProp.RegValue[0x14].GetBitsValue((byte)15, (byte)0) >> 8),
-                (byte)(_extendProperty.BProp.RegValue[0x14].GetBitsValue((byte)15, (byte)0)), 
-                (byte)(_extendProperty.BProp.RegValue[0x14].GetBitsValue((byte)15, (byte)0) >> 8)};
+            byte[] Bufferbyte = new byte[6] { (byte)(_extendProperty.RProp.RegValue[0x14].GetBitsValue(15, 0)), 
+                (byte)(_extendProperty.RProp.RegValue[0x14].GetBitsValue(15, 0) >> 8),
+                (byte)(_extendProperty.GProp.RegValue[0x14].GetBitsValue(15, 0)), 
+                (byte)(_extendProperty.GProp.RegValue[0x14].GetBitsValue(15, 0) >> 8),
+                (byte)(_extendProperty.BProp.RegValue[0x14].GetBitsValue(15, 0)), 
+                (byte)(_extendProperty.BProp.RegValue[0x14].GetBitsValue(15, 0) >> 8)};
             // The six bytes hold register 0x14 of red, green and blue in that order, each with the
             // low byte first and then the high byte shifted down by 8.
             SendDataToScanBoard(0x1B000090, "", Bufferbyte);

@@ -109,7 +109,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipSM16380SH.智能设置
 
             if (TempCurRGBProp != null)
             {
-                CurRGBProp = TempCurRGBProp as ChipSM16380SHRGBVExtendProperty;
+                CurRGBProp = TempCurRGBProp;
             }
 
             // The "名称识别" entry of the chip group strategy picks the highest scan mode and the
@@ -576,7 +576,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipSM16380SH.智能设置
             // PointNumberPerDriver always ends equal to the final ShiftUnitNum.
             scanBdProp.PointNumberPerDriver = scanBdProp.ShiftUnitNum;//20240527合并工程调整
             // Depends on the data group and shift values set above, so it must come last.
-            scanBdProp.LogicalDataGroupNum = (int)CustomTransform.RealDataGroupToLogical(scanBdProp);
+            scanBdProp.LogicalDataGroupNum = CustomTransform.RealDataGroupToLogical(scanBdProp);
             return true;
         }
 
