@@ -203,7 +203,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // 隔行隔列使能后，灰度点数会变掉
                 int moduleNumPerRef = 0;
-                if ((DataDirectionType)moduleProp.DataDirectType == DataDirectionType.DriverWayDirectionOfColumn)
+                if (moduleProp.DataDirectType == DataDirectionType.DriverWayDirectionOfColumn)
                 {
                     moduleNumPerRef = (scanBdProperty.Width / moduleProp.ModulePixelCols);
                 }
@@ -214,9 +214,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 subFieldShiftNum = moduleNumPerRef * moduleProp.TotalPointInTable;
 
 
-                if ((ScreenDriveType)moduleProp.ScreenDriveType == ScreenDriveType.Serial_74595)//只有驱动方式是74595时才需要判断颜色类型，其他通信芯片的数据移位时不考虑颜色
+                if (moduleProp.ScreenDriveType == ScreenDriveType.Serial_74595)//只有驱动方式是74595时才需要判断颜色类型，其他通信芯片的数据移位时不考虑颜色
                 {
-                    int colorCountPerRef = (int)moduleProp.SerialColorNum;
+                    int colorCountPerRef = moduleProp.SerialColorNum;
                     // Continuing the example, 2048 with 3 serial colours becomes 6144.
                     subFieldShiftNum = colorCountPerRef * subFieldShiftNum;
                 }

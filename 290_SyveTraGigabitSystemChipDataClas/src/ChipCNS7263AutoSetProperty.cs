@@ -219,7 +219,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             else
             {
-                scanBdProp.PhysicalDataGroupNum = (byte)(32);
+                scanBdProp.PhysicalDataGroupNum = 32;
             }
             scanBdProp.ModCascadeType = modCascadeType;
             scanBdProp.DataGroupOutPutType = dataGroupOutPutType;
@@ -411,7 +411,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             OEFileCreator.SaveAsOETableFile(ConstValue.TEMP_OE_FILE,
                                  scanBdProp.GrayRealize,
                                  scanBdProp.LowGrayQuery,
-                                 (int)scanBdProp.GrayDepth,
+                                 scanBdProp.GrayDepth,
                                  scanBdProp.GrayMode,
                                  scanBdProp.SubFields);
             // The temporary OE table written just before this is built from GrayDepth, GrayMode,

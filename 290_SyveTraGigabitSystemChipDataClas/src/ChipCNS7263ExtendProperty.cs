@@ -121,7 +121,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                ushort val = (ushort)value;
+                ushort val = value;
 
                 RegisterArray[0] = RegisterArray[0].SetBitsValue(7, 7, val);
             }
@@ -206,7 +206,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     value += 127;
                 }
 
-                RegisterArray[1] = RegisterArray[1].SetBitsValue(9, 1, (ushort)value);
+                RegisterArray[1] = RegisterArray[1].SetBitsValue(9, 1, value);
             }
         }
 
@@ -234,7 +234,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                ushort val = (ushort)value;
+                ushort val = value;
                 RegisterArray[2] = RegisterArray[2].SetBitsValue(14, 12, val);
             }
         }

@@ -231,9 +231,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (data == null)
                 return false;
 
-            RedProperty.RegisterArray[i] = (UInt16)(data[0] + ((UInt16)data[1] << 8));
-            GreenProperty.RegisterArray[i] = (UInt16)(data[2] + ((UInt16)data[3] << 8));
-            BlueProperty.RegisterArray[i] = (UInt16)(data[4] + ((UInt16)data[5] << 8));
+            RedProperty.RegisterArray[i] = (UInt16)(data[0] + (data[1] << 8));
+            GreenProperty.RegisterArray[i] = (UInt16)(data[2] + (data[3] << 8));
+            BlueProperty.RegisterArray[i] = (UInt16)(data[4] + (data[5] << 8));
 
             return true;
         }

@@ -356,7 +356,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Hz.
             float portion1 = (float)((this._fieldPeriod - 0.1) / this._fieldPeriod);
             // Share of each scan's GCLK units (lit plus blank) taken by MT.
-            float portion2 = (float)MT / (float)(this._totalGclkUnitNumPerScan + scanBdProperty.BlankUnitNumPerScan);
+            float portion2 = MT / (float)(this._totalGclkUnitNumPerScan + scanBdProperty.BlankUnitNumPerScan);
 
             return portion1 * portion2;
         }
