@@ -365,7 +365,7 @@ namespace SyveTra.GigabitSystem.UI
                 // it against the BatchStateData inside _usingBatchCoefObj. None passes the list
                 // through without checks. Any other AddType value runs no check and leaves
                 // args.CurrentList unset.
-                if((int)this.AddType == (int)Models.AddType.UsingBatchCoef)
+                if(AddType == (int)Models.AddType.UsingBatchCoef)
                 {
                     if ((_currentList == null) || (_currentList.Count == 0))
                     {
@@ -1470,7 +1470,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_AddRegion
             // 
-            this.crystalButton_AddRegion.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_AddRegion.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_AddRegion.AutoEllipsis = true;
             this.crystalButton_AddRegion.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_AddRegion.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -1493,7 +1493,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_cancel
             // 
-            this.crystalButton_cancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_cancel.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_cancel.AutoEllipsis = true;
             this.crystalButton_cancel.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_cancel.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -1518,9 +1518,9 @@ namespace SyveTra.GigabitSystem.UI
             // uC_ScreenAreaAcquirer_Exmplor
             // 
             this.uC_ScreenAreaAcquirer_Exmplor.AllCommPortLedDisplayDic = null;
-            this.uC_ScreenAreaAcquirer_Exmplor.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.uC_ScreenAreaAcquirer_Exmplor.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.uC_ScreenAreaAcquirer_Exmplor.BackColor = System.Drawing.Color.AliceBlue;
             this.uC_ScreenAreaAcquirer_Exmplor.Location = new System.Drawing.Point(3, 3);
             this.uC_ScreenAreaAcquirer_Exmplor.Name = "uC_ScreenAreaAcquirer_Exmplor";

@@ -638,7 +638,7 @@ namespace SyveTra.GigabitSystem.UI
             this.crystalButton_CancelAdjust.ButtonCornorRadius = 5;
             this.crystalButton_CancelAdjust.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
             this.crystalButton_CancelAdjust.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
-            this.crystalButton_CancelAdjust.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.crystalButton_CancelAdjust.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.crystalButton_CancelAdjust.ForeColor = System.Drawing.Color.Black;
             this.crystalButton_CancelAdjust.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.crystalButton_CancelAdjust.IsButtonFoucs = false;

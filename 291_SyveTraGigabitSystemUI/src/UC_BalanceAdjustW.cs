@@ -594,7 +594,7 @@ namespace SyveTra.GigabitSystem.UI
             this.crystalButton_CancelAdjust.ButtonCornorRadius = 5;
             this.crystalButton_CancelAdjust.ButtonFreeBorderColor = Color.DimGray;
             this.crystalButton_CancelAdjust.ButtonSelectedColor = Color.LimeGreen;
-            this.crystalButton_CancelAdjust.Font = new Font("宋体", 10.5F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.crystalButton_CancelAdjust.Font = new Font("宋体", 10.5F, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.crystalButton_CancelAdjust.ForeColor = Color.Black;
             this.crystalButton_CancelAdjust.ImageAlign = ContentAlignment.MiddleLeft;
             this.crystalButton_CancelAdjust.IsButtonFoucs = false;

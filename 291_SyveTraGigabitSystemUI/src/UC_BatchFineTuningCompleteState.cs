@@ -354,8 +354,8 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // uC_AllScreenAutoColorDisplay_Example
             // 
-            this.uC_AllScreenAutoColorDisplay_Example.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.uC_AllScreenAutoColorDisplay_Example.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.uC_AllScreenAutoColorDisplay_Example.AutoChange = true;
             this.uC_AllScreenAutoColorDisplay_Example.BackColor = System.Drawing.Color.AliceBlue;
             this.uC_AllScreenAutoColorDisplay_Example.DisplayText = "观看色度计调节效果";

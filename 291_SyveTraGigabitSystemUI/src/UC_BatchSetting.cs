@@ -1142,7 +1142,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             // Asynchronous devices lock the editing controls and return before the screen list is
             // filled.
-            if (HardwareInfo.HardwareInfoList.IsAsynchronous((int)_serverProxy.EquipmentTable[selectedPort].ModuleID))
+            if (HardwareInfo.HardwareInfoList.IsAsynchronous(_serverProxy.EquipmentTable[selectedPort].ModuleID))
             {
                 this.EnabledAsynchronousUI(false);
 

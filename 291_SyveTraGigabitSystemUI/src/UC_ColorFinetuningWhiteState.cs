@@ -434,8 +434,8 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // groupBox1
             // 
-            this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox1.Controls.Add(this.radioButton_WhiteNG);
             this.groupBox1.Controls.Add(this.radioButton_WhiteOK);
             this.groupBox1.Controls.Add(this.label_WhiteTitle);
@@ -480,9 +480,9 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // groupBox_WhiteFineTuning
             // 
-            this.groupBox_WhiteFineTuning.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.groupBox_WhiteFineTuning.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_WhiteFineTuning.Enabled = false;
             this.groupBox_WhiteFineTuning.Location = new System.Drawing.Point(6, 126);
             this.groupBox_WhiteFineTuning.Name = "groupBox_WhiteFineTuning";

@@ -668,9 +668,9 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // uC_AllScreenAutoColorDisplay_Example
             // 
-            this.uC_AllScreenAutoColorDisplay_Example.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.uC_AllScreenAutoColorDisplay_Example.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.uC_AllScreenAutoColorDisplay_Example.AutoChange = true;
             this.uC_AllScreenAutoColorDisplay_Example.BackColor = System.Drawing.Color.AliceBlue;
             this.uC_AllScreenAutoColorDisplay_Example.DisplayText = "观看色度计调节效果";
@@ -682,8 +682,8 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // groupBox_CGDisplayEffect
             // 
-            this.groupBox_CGDisplayEffect.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox_CGDisplayEffect.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_CGDisplayEffect.Controls.Add(this.checkBox_IsExtand);
             this.groupBox_CGDisplayEffect.Controls.Add(this.groupBox_Extand);
             this.groupBox_CGDisplayEffect.Controls.Add(this.label_ExtendCGRemark);
@@ -709,8 +709,8 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // groupBox_Extand
             // 
-            this.groupBox_Extand.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox_Extand.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_Extand.Controls.Add(this.label_BlueExtenValue);
             this.groupBox_Extand.Controls.Add(this.label_GreenExtenValue);
             this.groupBox_Extand.Controls.Add(this.label_RedExtenValue);
@@ -825,8 +825,8 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // label_ExtendCGRemark
             // 
-            this.label_ExtendCGRemark.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_ExtendCGRemark.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.label_ExtendCGRemark.AutoEllipsis = true;
             this.label_ExtendCGRemark.Enabled = false;
             this.label_ExtendCGRemark.Location = new System.Drawing.Point(228, 56);

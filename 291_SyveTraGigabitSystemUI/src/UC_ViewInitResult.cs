@@ -71,31 +71,31 @@ namespace SyveTra.GigabitSystem.UI
 
             if (radioButton_Agreen.Checked)
             {
-                ((Dictionary<int, Coefficient>)Frm_MultiBatchControl.CommonData.ResultAdjustBatchCoef).Clear();
+                Frm_MultiBatchControl.CommonData.ResultAdjustBatchCoef.Clear();
                 // Keys are chip types. The adjust set takes the same entries as the setting set.
-                foreach (int chipType in ((Dictionary<int, Coefficient>)Frm_MultiBatchControl.CommonData.ResultBatchSettingCoef).Keys)
+                foreach (int chipType in Frm_MultiBatchControl.CommonData.ResultBatchSettingCoef.Keys)
                 {
-                    ((Dictionary<int, Coefficient>)Frm_MultiBatchControl.CommonData.ResultAdjustBatchCoef).Add(chipType,
+                    Frm_MultiBatchControl.CommonData.ResultAdjustBatchCoef.Add(chipType,
                         ((Dictionary<int, Coefficient>)Frm_MultiBatchControl.CommonData.ResultBatchSettingCoef)[chipType]);
                 }
                 // ResultBatchCoef is replaced only when a target exists; otherwise it keeps its
                 // previous contents.
                 if (Frm_MultiBatchControl.CommonData.IsHasTarget)
                 {
-                    ((Dictionary<int, Coefficient>)Frm_MultiBatchControl.CommonData.ResultBatchCoef).Clear();
-                    foreach (int chipType in ((Dictionary<int, Coefficient>)Frm_MultiBatchControl.CommonData.ResultBatchSettingCoef).Keys)
+                    Frm_MultiBatchControl.CommonData.ResultBatchCoef.Clear();
+                    foreach (int chipType in Frm_MultiBatchControl.CommonData.ResultBatchSettingCoef.Keys)
                     {
-                        ((Dictionary<int, Coefficient>)Frm_MultiBatchControl.CommonData.ResultBatchCoef).Add(chipType,
+                        Frm_MultiBatchControl.CommonData.ResultBatchCoef.Add(chipType,
                             ((Dictionary<int, Coefficient>)Frm_MultiBatchControl.CommonData.ResultBatchSettingCoef)[chipType]);
                     }
                 }
             }
-                ((Dictionary<int, Coefficient>)Frm_MultiBatchControl.CommonData.ResultAdjustBatchCoef).Clear();
+            Frm_MultiBatchControl.CommonData.ResultAdjustBatchCoef.Clear();
                 // Runs for both choices and after the branch above. ResultAdjustBatchCoef ends up
                 // holding CloneCoefficient results under the same chip-type keys.
-                foreach (int chipType in ((Dictionary<int, Coefficient>)Frm_MultiBatchControl.CommonData.ResultBatchSettingCoef).Keys)
+                foreach (int chipType in Frm_MultiBatchControl.CommonData.ResultBatchSettingCoef.Keys)
                 {
-                    ((Dictionary<int, Coefficient>)Frm_MultiBatchControl.CommonData.ResultAdjustBatchCoef).Add(chipType,
+                Frm_MultiBatchControl.CommonData.ResultAdjustBatchCoef.Add(chipType,
                        CloneCoefficient(((Dictionary<int, Coefficient>)Frm_MultiBatchControl.CommonData.ResultBatchSettingCoef)[chipType]));
                 }
 
