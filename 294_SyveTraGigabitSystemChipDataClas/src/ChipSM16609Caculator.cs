@@ -29,7 +29,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Field period in ms: at 60 Hz this is 16.67; a vsFreq of zero gives infinity.
             _fieldPeriod = 1000.0f / vsFreq;
             _dclkUnitCycle = scanBdProp.DclkUnitCycle;
-            _gclkUnitCycle = (int)scanBdProp.GCLKRate;
+            _gclkUnitCycle = scanBdProp.GCLKRate;
             // The scan type enum value is taken as the number of scan lines; a value of zero makes
             // the later divisions by _scanCount give infinity or NaN.
             _scanCount = Convert.ToInt32(scanBdProp.StandardLedModuleProp.ScanType);
@@ -98,14 +98,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // GCLK frequency ratio P2/(P1*P3); a P1 or P3 of zero makes the ratio infinite and the
             // result 0.
-            float d1 = (float)extendProp.GclkFreqP2 / (float)(extendProp.GclkFreqP1 * extendProp.GclkFreqP3);
+            float d1 = extendProp.GclkFreqP2 / (float)(extendProp.GclkFreqP1 * extendProp.GclkFreqP3);
             int d2r = UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[14], 4, 0);
             int d2g = UShortOperation.GetBitsValue(extendProp.GreenProperty.RegValue[14], 4, 0);
             ushort pown = UShortOperation.GetBitsValue(extendProp.BlueProperty.RegValue[14], 4, 0);
             int pmaxrg = Math.Max(d2r, d2g);
             // The longest low-bit section across R, G and B (bits 4..0 of register 14) sets the
             // per-line count.
-            int plbg = Math.Max((int)pown, pmaxrg);
+            int plbg = Math.Max(pown, pmaxrg);
 
             // Register 8 bits 7..0, times 4, gives the blue GCLK count; it is used again in
             // GetBrightEfficiency and GetGrayDepth.
@@ -120,7 +120,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public float GetBrightEfficiency(ChipSM16609RGBVExtendProperty extendProp)
         {
-            float d1 = (float)extendProp.GclkFreqP2 / (float)(extendProp.GclkFreqP1 * extendProp.GclkFreqP3);
+            float d1 = extendProp.GclkFreqP2 / (float)(extendProp.GclkFreqP1 * extendProp.GclkFreqP3);
 
             int b2 = UShortOperation.GetBitsValue(extendProp.BlueProperty.RegValue[8], 7, 0) * 4;
 
