@@ -156,7 +156,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Width or height is divided by module size using integer division before the cast, so
             // partial modules are dropped.
-            return (int)(directionType == DataDirectionType.ForwardDirection
+            return (directionType == DataDirectionType.ForwardDirection
                              ? cabinetRealWidth / modWidth
                              : cabinetRealHeight / modHeight) * modTotalPointInTable;
         }

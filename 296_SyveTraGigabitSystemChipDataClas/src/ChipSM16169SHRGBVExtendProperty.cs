@@ -38,7 +38,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)0;
+                return 0;
             }
         }
         /// <summary>
@@ -88,7 +88,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 return result.Item2;
             }
-            return (byte)32;
+            return 32;
         }
 
         private byte GetRegValueByRefNum(byte refNum)
@@ -98,7 +98,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 return result.Item1;
             }
-            return (byte)2;
+            return 2;
         }
 
         private List<Tuple<byte,byte>> _refNumPerVsList= new List<Tuple<byte, byte>>()

@@ -364,7 +364,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         {
                             if (stc_ShiftClockUnitCycle[i].UIValue == value)
                             {
-                                _scanBdProperty.DclkUnitCycle = (byte)stc_ShiftClockUnitCycle[i].Value;
+                                _scanBdProperty.DclkUnitCycle = stc_ShiftClockUnitCycle[i].Value;
                                 break;
                             }
                         }

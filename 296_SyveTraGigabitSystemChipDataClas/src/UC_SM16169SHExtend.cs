@@ -534,14 +534,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ushort addrTail = (ushort)(dataAddr);
 
             PackageRequestWriteData requestPackage = new PackageRequestWriteData(this.SelectedPortName,
-                                                                                (byte)0xFE,
-                                                                                (byte)0xFF,
-                                                                                (byte)0x01,
-                                                                                (byte)0xFF,
-                                                                                (ushort)0xFFFF,
+                                                                                0xFE,
+                                                                                0xFF,
+                                                                                0x01,
+                                                                                0xFF,
+                                                                                0xFFFF,
                                                                                 addrHead,
                                                                                 addrTail,
-                                                                                (byte)0x00,
+                                                                                0x00,
                                                                                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                                                                 strTag,
                                                                                 false,
@@ -848,7 +848,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (GammaTableInfo.CompareGetSelectedType(_scanBoardProperty.RedGammaTable, temprdata))
                 {
                     this.AllowSenderSingleRidge(this.popButton_GammaA);
-                    Array.Copy((Array)temprdata, (Array)this._gammaTable, temprdata.Length);
+                    Array.Copy(temprdata, _gammaTable, temprdata.Length);
                 }
                 else
                 {
@@ -856,7 +856,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     if (GammaTableInfo.CompareGetSelectedType(_scanBoardProperty.RedGammaTable, temprdata))
                     {
                         this.AllowSenderSingleRidge(this.popButton_GammaB);
-                        Array.Copy((Array)temprdata, (Array)this._gammaTable, temprdata.Length);
+                        Array.Copy(temprdata, _gammaTable, temprdata.Length);
                     }
                     else
                     {
@@ -864,7 +864,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         if (GammaTableInfo.CompareGetSelectedType(_scanBoardProperty.RedGammaTable, temprdata))
                         {
                             this.AllowSenderSingleRidge(this.popButton_GammaC);
-                            Array.Copy((Array)temprdata, (Array)this._gammaTable, temprdata.Length);
+                            Array.Copy(temprdata, _gammaTable, temprdata.Length);
                         }
                         else
                         {
@@ -872,7 +872,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                             if (GammaTableInfo.CompareGetSelectedType(_scanBoardProperty.RedGammaTable, temprdata))
                             {
                                 this.AllowSenderSingleRidge(this.popButton_GammaD);
-                                Array.Copy((Array)temprdata, (Array)this._gammaTable, temprdata.Length);
+                                Array.Copy(temprdata, _gammaTable, temprdata.Length);
                             }
                             else
                             {
@@ -880,14 +880,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                                 if (GammaTableInfo.CompareGetSelectedType(_scanBoardProperty.RedGammaTable, temprdata))
                                 {
                                     this.AllowSenderSingleRidge(this.popButton_GammaE);
-                                    Array.Copy((Array)temprdata, (Array)this._gammaTable, temprdata.Length);
+                                    Array.Copy(temprdata, _gammaTable, temprdata.Length);
                                 }
                                 else
                                 {
                                     // When no file matches, the scan board's red table is copied
                                     // instead, and no button is marked. The copy length is taken
                                     // from the last file read.
-                                    Array.Copy((Array)_scanBoardProperty.RedGammaTable, (Array)this._gammaTable, temprdata.Length);
+                                    Array.Copy(_scanBoardProperty.RedGammaTable, _gammaTable, temprdata.Length);
                                 }
                             }
                         }
@@ -1007,9 +1007,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     _scanBoardProperty.BlueGammaTable = new byte[_gammaTable.Length];
                 }
                 // The same gamma data is used for red, green and blue.
-                Array.Copy((Array)_gammaTable, 0, (Array)_scanBoardProperty.RedGammaTable, 0, _gammaTable.Length);
-                Array.Copy((Array)_gammaTable, 0, (Array)_scanBoardProperty.GreenGammaTable, 0, _gammaTable.Length);
-                Array.Copy((Array)_gammaTable, 0, (Array)_scanBoardProperty.BlueGammaTable, 0, _gammaTable.Length);
+                Array.Copy(_gammaTable, 0, _scanBoardProperty.RedGammaTable, 0, _gammaTable.Length);
+                Array.Copy(_gammaTable, 0, _scanBoardProperty.GreenGammaTable, 0, _gammaTable.Length);
+                Array.Copy(_gammaTable, 0, _scanBoardProperty.BlueGammaTable, 0, _gammaTable.Length);
             }
         }
         /// <summary>
