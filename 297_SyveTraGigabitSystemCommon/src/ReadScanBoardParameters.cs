@@ -317,7 +317,7 @@ namespace SyveTra.GigabitSystem.Common
                                       (byte)CommandRegister.CR_READ, senderAddr, (byte)DesAddrType.MT_DES_SCANBOARD, portAddr, scanBdAddr,
                                       (ushort)((RegistorAddr >> 16) & 0xffff), (ushort)(RegistorAddr & 0xffff),
                                       (byte)RegAreaAccessError.EA_OK, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
-                                      STR_TAG_ISpecialRegister, (int)dataLength, null, ReadOneScanBoardParamtersComplete);
+                                      STR_TAG_ISpecialRegister, dataLength, null, ReadOneScanBoardParamtersComplete);
             _serverProxy.SendRequestReadData(pkg);
         }
         /// <summary>
@@ -747,7 +747,7 @@ namespace SyveTra.GigabitSystem.Common
                                 len = 0x30 + _scanBdProperty.ICNumber * 4 + 4;
                             }
                             uint regAddr = (_scanBdProperty.ChipPropey as ISpecialGroupRegistor).SpecialRegisterAddr;
-                            ReadScanner_SpecialGroupRegister(e.Request.DesAddr, e.Request.PortAddr, e.Request.ScanBoardAddr, (int)len, regAddr);
+                            ReadScanner_SpecialGroupRegister(e.Request.DesAddr, e.Request.PortAddr, e.Request.ScanBoardAddr, len, regAddr);
                         }
                         else if (_scanBdProperty.ChipPropey != null && _scanBdProperty.ChipPropey is ILSChipParamRegistor)
                         {
@@ -1048,7 +1048,7 @@ namespace SyveTra.GigabitSystem.Common
                     break;
                 }
                 // A SenderIndex of 0xFF marks an entry with no sender, and it is skipped.
-                if (screenAddrList[j].SenderIndex == (byte)0xFF)
+                if (screenAddrList[j].SenderIndex == 0xFF)
                 {
                     continue;
                 }
@@ -1086,7 +1086,7 @@ namespace SyveTra.GigabitSystem.Common
                     {
                         break;
                     }
-                    if (screenAddrList[0].SenderIndex == (byte)0xFF)
+                    if (screenAddrList[0].SenderIndex == 0xFF)
                     {
                         continue;
                     }
@@ -1228,7 +1228,7 @@ namespace SyveTra.GigabitSystem.Common
                 {
                     break;
                 }
-                if (screenAddrList[j].SenderIndex == (byte)0xFF)
+                if (screenAddrList[j].SenderIndex == 0xFF)
                 {
                     continue;
                 }

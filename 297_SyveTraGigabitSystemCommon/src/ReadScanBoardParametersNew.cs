@@ -287,9 +287,9 @@ namespace SyveTra.GigabitSystem.Common
         {
             // The 32-bit register address is split into a high and a low 16-bit half. For example,
             // 0x00120034 is sent as 0x0012 and 0x0034.
-            PackageRequestReadData request = new PackageRequestReadData(_portName, (byte)254, senderAddr,
-                    (byte)1, portAddr, scanBdAddr, (UInt16)(RegistorAddr >> 16 & 0xffff),
-                    (UInt16)(RegistorAddr & 0xffff), (byte)0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, STR_TAG_ISpecialRegister, dataLength, null, new CompletePackageRequestEventHandler(ReadOneScanBoardParamtersComplete));
+            PackageRequestReadData request = new PackageRequestReadData(_portName, 254, senderAddr,
+                    1, portAddr, scanBdAddr, (UInt16)(RegistorAddr >> 16 & 0xffff),
+                    (UInt16)(RegistorAddr & 0xffff), 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, STR_TAG_ISpecialRegister, dataLength, null, new CompletePackageRequestEventHandler(ReadOneScanBoardParamtersComplete));
             _serverProxy.SendRequestReadData(request);
         }
         #endregion
@@ -455,9 +455,9 @@ namespace SyveTra.GigabitSystem.Common
                     {
                         int Len = ((ILSChipParamRegistor)_scanBDprop.ChipPropey).ReadPMDataLen;
                         uint registerAddr = ((ILSChipParamRegistor)_scanBDprop.ChipPropey).ReadPMDataRegisterAddr;
-                         PackageRequestReadData request = new PackageRequestReadData(_portName, (byte)254, e.Request.DesAddr,
-                                (byte)1, e.Request.PortAddr, e.Request.ScanBoardAddr, (UInt16)(registerAddr >> 16 & 0xffff),
-                                (UInt16)(registerAddr & 0xffff), (byte)0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, STR_TAG_ILSChipParamRegister, Len, null, new CompletePackageRequestEventHandler(ReadOneScanBoardParamtersComplete));
+                         PackageRequestReadData request = new PackageRequestReadData(_portName, 254, e.Request.DesAddr,
+                                1, e.Request.PortAddr, e.Request.ScanBoardAddr, (UInt16)(registerAddr >> 16 & 0xffff),
+                                (UInt16)(registerAddr & 0xffff), 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, STR_TAG_ILSChipParamRegister, Len, null, new CompletePackageRequestEventHandler(ReadOneScanBoardParamtersComplete));
                          _serverProxy.SendRequestReadData(request);
                     }
                     else
@@ -591,9 +591,9 @@ namespace SyveTra.GigabitSystem.Common
                     {
                         int Len = ((ILSChipParamRegistor)_scanBDprop.ChipPropey).ReadPMDataLen;
                         uint registerAddr = ((ILSChipParamRegistor)_scanBDprop.ChipPropey).ReadPMDataRegisterAddr;
-                        PackageRequestReadData request = new PackageRequestReadData(_portName, (byte)254, e.Request.DesAddr,
-                               (byte)1, e.Request.PortAddr, e.Request.ScanBoardAddr, (UInt16)(registerAddr >> 16 & 0xffff),
-                               (UInt16)(registerAddr & 0xffff), (byte)0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, STR_TAG_ILSChipParamRegister, Len, null, new CompletePackageRequestEventHandler(ReadOneScanBoardParamtersComplete));
+                        PackageRequestReadData request = new PackageRequestReadData(_portName, 254, e.Request.DesAddr,
+                               1, e.Request.PortAddr, e.Request.ScanBoardAddr, (UInt16)(registerAddr >> 16 & 0xffff),
+                               (UInt16)(registerAddr & 0xffff), 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, STR_TAG_ILSChipParamRegister, Len, null, new CompletePackageRequestEventHandler(ReadOneScanBoardParamtersComplete));
                         _serverProxy.SendRequestReadData(request);
                     }
                     else
@@ -672,7 +672,7 @@ namespace SyveTra.GigabitSystem.Common
             for (int i = 0; i < ChipICND2055ExtendProperty.RegLength; i++)
             {
                 // The VRed word is decoded first here, at offset +6 and +7.
-                tmp[i] = (ushort)data[i * 8 + 6];
+                tmp[i] = data[i * 8 + 6];
                 tmp[i] = (ushort)(tmp[i] + (ushort)((data[i * 8 + 7]) << 8));
             }
 
@@ -686,7 +686,7 @@ namespace SyveTra.GigabitSystem.Common
             tmp = new ushort[ChipICND2055ExtendProperty.RegLength];
             for (int i = 0; i < ChipICND2055ExtendProperty.RegLength; i++)
             {
-                tmp[i] = (ushort)data[i * 8];
+                tmp[i] = data[i * 8];
                 tmp[i] = (ushort)(tmp[i] + (ushort)((data[i * 8 + 1]) << 8));
             }
             (_scanBDprop.ChipPropey as ChipICND2055RGBVExtendProperty).RedProperty.IsAdvancedMode = true;
@@ -695,7 +695,7 @@ namespace SyveTra.GigabitSystem.Common
             tmp = new ushort[ChipICND2055ExtendProperty.RegLength];
             for (int i = 0; i < ChipICND2055ExtendProperty.RegLength; i++)
             {
-                tmp[i] = (ushort)data[i * 8 + 2];
+                tmp[i] = data[i * 8 + 2];
                 tmp[i] = (ushort)(tmp[i] + (ushort)((data[i * 8 + 3]) << 8));
             }
             (_scanBDprop.ChipPropey as ChipICND2055RGBVExtendProperty).GreenProperty.IsAdvancedMode = true;
@@ -704,7 +704,7 @@ namespace SyveTra.GigabitSystem.Common
             tmp = new ushort[ChipICND2055ExtendProperty.RegLength];
             for (int i = 0; i < ChipICND2055ExtendProperty.RegLength; i++)
             {
-                tmp[i] = (ushort)data[i * 8 + 4];
+                tmp[i] = data[i * 8 + 4];
                 tmp[i] = (ushort)(tmp[i] + (ushort)((data[i * 8 + 5]) << 8));
             }
             (_scanBDprop.ChipPropey as ChipICND2055RGBVExtendProperty).BlueProperty.IsAdvancedMode = true;
@@ -735,7 +735,7 @@ namespace SyveTra.GigabitSystem.Common
             tmp = new ushort[ChipICN2065ExtendProperty.RegLength];
             for (int i = 0; i < ChipICN2065ExtendProperty.RegLength; i++)
             {
-                tmp[i] = (ushort)data[i * 8];
+                tmp[i] = data[i * 8];
                 tmp[i] = (ushort)(tmp[i] + (ushort)((data[i * 8 + 1]) << 8));
             }
 
@@ -749,7 +749,7 @@ namespace SyveTra.GigabitSystem.Common
             tmp = new ushort[ChipICN2065ExtendProperty.RegLength];
             for (int i = 0; i < ChipICN2065ExtendProperty.RegLength; i++)
             {
-                tmp[i] = (ushort)data[i * 8 + 2];
+                tmp[i] = data[i * 8 + 2];
                 tmp[i] = (ushort)(tmp[i] + (ushort)((data[i * 8 + 3]) << 8));
             }
             (_scanBDprop.ChipPropey as ChipICN2065RGBVExtendProperty).GreenProperty.RegValue = tmp;
@@ -758,7 +758,7 @@ namespace SyveTra.GigabitSystem.Common
             tmp = new ushort[ChipICN2065ExtendProperty.RegLength];
             for (int i = 0; i < ChipICN2065ExtendProperty.RegLength; i++)
             {
-                tmp[i] = (ushort)data[i * 8 + 4];
+                tmp[i] = data[i * 8 + 4];
                 tmp[i] = (ushort)(tmp[i] + (ushort)((data[i * 8 + 5]) << 8));
             }
             (_scanBDprop.ChipPropey as ChipICN2065RGBVExtendProperty).BlueProperty.RegValue = tmp;
@@ -767,7 +767,7 @@ namespace SyveTra.GigabitSystem.Common
             tmp = new ushort[ChipICN2065ExtendProperty.RegLength];
             for (int i = 0; i < ChipICN2065ExtendProperty.RegLength; i++)
             {
-                tmp[i] = (ushort)data[i * 8 + 6];
+                tmp[i] = data[i * 8 + 6];
                 tmp[i] = (ushort)(tmp[i] + (ushort)((data[i * 8 + 7]) << 8));
             }
             (_scanBDprop.ChipPropey as ChipICN2065RGBVExtendProperty).VRedProperty.RegValue = tmp;
@@ -825,7 +825,7 @@ namespace SyveTra.GigabitSystem.Common
                 _scanBDprop.RefNumPerVs = (_scanBDprop.ChipPropey as ChipICND2055RGBVExtendProperty).RedProperty.Group_Num;
                 // GCLK rate = 125 / DclkUnitCycle * P / (M * N). For example, DclkUnitCycle 5, P
                 // 8, M 2 and N 2 give 25 * 8 / 4 = 50.
-                _scanBDprop.GCLKRate2055 = (float)(125.0 / _scanBDprop.DclkUnitCycle * (float)_scanBDprop.GclkFreqP / (float)(_scanBDprop.GclkFreqM * _scanBDprop.GclkFreqN));
+                _scanBDprop.GCLKRate2055 = (float)(125.0 / _scanBDprop.DclkUnitCycle * _scanBDprop.GclkFreqP / (_scanBDprop.GclkFreqM * _scanBDprop.GclkFreqN));
                 _scanBDprop.GclkNumFor2055 = (_scanBDprop.ChipPropey as ChipICND2055RGBVExtendProperty).RedProperty.GclkNum;
 
                 // The largest DCLK count per scan across the three colours, plus RowChangePoint.
@@ -873,7 +873,7 @@ namespace SyveTra.GigabitSystem.Common
                 _scanBDprop.RefNumPerVs = (_scanBDprop.ChipPropey as ChipICN2065RGBVExtendProperty).RedProperty.Group_Num;
                 // The ICN2065 values go into the same fields as the 2055 ones, so consumers do not
                 // need to know the chip type.
-                _scanBDprop.GCLKRate2055 = (float)(125.0 / _scanBDprop.DclkUnitCycle * (float)_scanBDprop.GclkFreqP / (float)(_scanBDprop.GclkFreqM * _scanBDprop.GclkFreqN));
+                _scanBDprop.GCLKRate2055 = (float)(125.0 / _scanBDprop.DclkUnitCycle * _scanBDprop.GclkFreqP / (_scanBDprop.GclkFreqM * _scanBDprop.GclkFreqN));
                 _scanBDprop.GclkNumFor2055 = (_scanBDprop.ChipPropey as ChipICN2065RGBVExtendProperty).RedProperty.GclkNum;
 
                 int Temp = (_scanBDprop.ChipPropey as ChipICN2065RGBVExtendProperty).RedProperty.DclkNumPerScanRegPart
