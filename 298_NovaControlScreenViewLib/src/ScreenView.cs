@@ -362,7 +362,7 @@ namespace Nova.Control.ScreenViewLib
                     // The grid fits, so rows stretch to fill the panel. For example, 169 px over
                     // 10 rows gives 16.9 px per row. The bar is pinned to 0 with a thumb filling
                     // the track.
-                    _height = (float)panelH / (float)_rows;
+                    _height = panelH / (float)_rows;
                     vScrollBar.LargeChange = panelH;
                     vScrollBar.Maximum = panelH - 1;
                     vScrollBar.SmallChange = 5;
@@ -387,7 +387,7 @@ namespace Nova.Control.ScreenViewLib
                 }
                 else
                 {
-                    _width = (float)panelW / (float)_columns;
+                    _width = panelW / (float)_columns;
                     hScrollBar.LargeChange = panelW;
                     hScrollBar.Maximum = panelW - 1;
                     hScrollBar.SmallChange = 5;
@@ -447,8 +447,8 @@ namespace Nova.Control.ScreenViewLib
                 }
                 // Pixel to cell: x = 250 with _width = 20 gives column 12, shown as 13. The clamp
                 // matters because a captured mouse can report points outside the panel.
-                int _col = ClampModuleIndex((int)((float)x / _width), _columns);
-                int _row = ClampModuleIndex((int)((float)y / _height), _rows);
+                int _col = ClampModuleIndex((int)(x / _width), _columns);
+                int _row = ClampModuleIndex((int)(y / _height), _rows);
 
                 // Row and column are shown 1-based.
                 toolTip.SetToolTip(this.panel_drawzone, RowText + ":" + (_row + 1).ToString() + "\n" + ColumnText + ":" + (_col + 1).ToString());
@@ -611,8 +611,8 @@ namespace Nova.Control.ScreenViewLib
                 int x = e.X + hpos;
                 int y = e.Y + vpos;
 
-                int _col = ClampModuleIndex((int)((float)x / _width), _columns);
-                int _row = ClampModuleIndex((int)((float)y / _height), _rows);
+                int _col = ClampModuleIndex((int)(x / _width), _columns);
+                int _row = ClampModuleIndex((int)(y / _height), _rows);
 
                 toolTip.SetToolTip(this.panel_drawzone, RowText + ":" + (_row + 1).ToString() + "\n" + ColumnText + ":" + (_col + 1).ToString());
                 // Returns true only when the press lands within 1 px of an edge of the current
@@ -839,8 +839,8 @@ namespace Nova.Control.ScreenViewLib
             g.SmoothingMode = SmoothingMode.HighSpeed;
             g.PixelOffsetMode = PixelOffsetMode.HighSpeed;
             g.Clear(panel_drawzone.BackColor);
-            int intwidthnum = (int)((float)bufwidth / _width);
-            int intheightnum = (int)((float)bufheight / _height);
+            int intwidthnum = (int)(bufwidth / _width);
+            int intheightnum = (int)(bufheight / _height);
 
             //计算平移值
             float hmove = _width - hPos % _width;
@@ -894,15 +894,15 @@ namespace Nova.Control.ScreenViewLib
                 float _moduleGroupHeight = _height * ModuleGroupSize.Height;
 
                 //绘制箱体组分割线
-                int intModuleGroupWidthCount = (int)((float)bufwidth / _moduleGroupWidth);
-                int intModuleGroupHeightCount = (int)((float)bufheight / _moduleGroupHeight);
+                int intModuleGroupWidthCount = (int)(bufwidth / _moduleGroupWidth);
+                int intModuleGroupHeightCount = (int)(bufheight / _moduleGroupHeight);
 
                 //如果有未排除的箱体，则多绘制一组
-                if ((int)((float)bufwidth % _moduleGroupWidth) != 0)
+                if ((int)(bufwidth % _moduleGroupWidth) != 0)
                 {
                     intModuleGroupWidthCount++;
                 }
-                if ((int)((float)bufheight % _moduleGroupHeight) != 0)
+                if ((int)(bufheight % _moduleGroupHeight) != 0)
                 {
                     intModuleGroupHeightCount++;
                 }
@@ -1272,8 +1272,8 @@ namespace Nova.Control.ScreenViewLib
             // 
             // vScrollBar
             // 
-            this.vScrollBar.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.vScrollBar.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.vScrollBar.LargeChange = 1;
             this.vScrollBar.Location = new System.Drawing.Point(252, 0);
             this.vScrollBar.Maximum = 0;
@@ -1285,8 +1285,8 @@ namespace Nova.Control.ScreenViewLib
             // 
             // hScrollBar
             // 
-            this.hScrollBar.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar.LargeChange = 1;
             this.hScrollBar.Location = new System.Drawing.Point(0, 169);
             this.hScrollBar.Maximum = 0;
@@ -1298,9 +1298,9 @@ namespace Nova.Control.ScreenViewLib
             // 
             // panel_drawzone
             // 
-            this.panel_drawzone.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.panel_drawzone.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.panel_drawzone.BackColor = System.Drawing.Color.DarkGray;
             this.panel_drawzone.Location = new System.Drawing.Point(0, 0);
             this.panel_drawzone.Name = "panel_drawzone";

@@ -278,7 +278,7 @@ namespace Nova.Control.ScreenViewLib
                     // is at least 2 here, because _isDraw is set only after SetColumnAndRow
                     // accepts positive sizes. Example: a panel 169 px high with 8 rows plus the
                     // header gives 169 / 9 ≈ 18.78 px per row.
-                    this._height = (float)this.panelH / (float)this._rows;
+                    this._height = panelH / (float)this._rows;
                     this.vScrollBar.LargeChange = this.panelH;
                     this.vScrollBar.Maximum = this.panelH - 1;
                     this.vScrollBar.SmallChange = 20;
@@ -301,7 +301,7 @@ namespace Nova.Control.ScreenViewLib
                 }
                 else
                 {
-                    this._width = (float)this.panelW / (float)this._columns;
+                    this._width = panelW / (float)this._columns;
                     this.hScrollBar.LargeChange = this.panelW;
                     this.hScrollBar.Maximum = this.panelW - 1;
                     this.hScrollBar.SmallChange = 5;
@@ -899,19 +899,19 @@ namespace Nova.Control.ScreenViewLib
 
             //计算可见的行数和列数
 
-            int columns = (int)((double)bufwidth / (double)this._width);
-            int rows = (int)((double)bufheight / (double)this._height);
+            int columns = (int)(bufwidth / (double)this._width);
+            int rows = (int)(bufheight / (double)this._height);
 
 
 
             //绘制的起始偏移
-            float columnOffset = (float)this._width - (hPos % this._width);
-            float rowOffset = (float)this._height - (vPos % this._height);
+            float columnOffset = _width - (hPos % this._width);
+            float rowOffset = _height - (vPos % this._height);
 
 
             //根据偏移量调整列数
 
-            if (bufwidth - (float)this._width * (columns - 1) + columnOffset > this._width)
+            if (bufwidth - _width * (columns - 1) + columnOffset > this._width)
             {
                 columns++;
             }
@@ -1025,16 +1025,16 @@ namespace Nova.Control.ScreenViewLib
             {
                 float groupWidth = this._width * this.ModuleGroupSize.Width;
                 float groupHeight = this._height * this.ModuleGroupSize.Height;
-                int groupColumns = (int)((double)bufwidth / (double)groupWidth);
+                int groupColumns = (int)(bufwidth / (double)groupWidth);
 
-                int groupRows = (int)((double)bufheight / (double)groupHeight);
+                int groupRows = (int)(bufheight / (double)groupHeight);
                 // This rounds up so that a partial group at the edge still gets its line.
-                if ((int)((double)bufwidth % (double)groupWidth) != 0)
+                if ((int)(bufwidth % (double)groupWidth) != 0)
                 {
                     groupColumns++;
                 }
 
-                if ((int)((double)bufheight % (double)groupHeight) != 0)
+                if ((int)(bufheight % (double)groupHeight) != 0)
                 {
                     groupRows++;
                 }
@@ -1962,8 +1962,8 @@ namespace Nova.Control.ScreenViewLib
             // 
             // hScrollBar
             // 
-            this.hScrollBar.Anchor = ((AnchorStyles) (((AnchorStyles.Bottom | AnchorStyles.Left)
-                        | AnchorStyles.Right)));
+            this.hScrollBar.Anchor = ((AnchorStyles.Bottom | AnchorStyles.Left)
+                        | AnchorStyles.Right);
             this.hScrollBar.LargeChange = 1;
             this.hScrollBar.Location = new System.Drawing.Point(0, 169);
             this.hScrollBar.Maximum = 0;
@@ -1975,8 +1975,8 @@ namespace Nova.Control.ScreenViewLib
             // 
             // vScrollBar
             // 
-            this.vScrollBar.Anchor = ((AnchorStyles) (((AnchorStyles.Top | AnchorStyles.Bottom) 
-                        | AnchorStyles.Right)));
+            this.vScrollBar.Anchor = ((AnchorStyles.Top | AnchorStyles.Bottom)
+                        | AnchorStyles.Right);
             this.vScrollBar.LargeChange = 1;
             this.vScrollBar.Location = new System.Drawing.Point(252, 0);
             this.vScrollBar.Maximum = 0;
@@ -1988,9 +1988,9 @@ namespace Nova.Control.ScreenViewLib
             // 
             // panel_drawzone
             // 
-            this.panel_drawzone.Anchor = ((AnchorStyles) ((((AnchorStyles.Top | AnchorStyles.Bottom) 
-                        | AnchorStyles.Left) 
-                        | AnchorStyles.Right)));
+            this.panel_drawzone.Anchor = (((AnchorStyles.Top | AnchorStyles.Bottom)
+                        | AnchorStyles.Left)
+                        | AnchorStyles.Right);
             this.panel_drawzone.BackColor = System.Drawing.Color.DarkGray;
             this.panel_drawzone.Location = new System.Drawing.Point(0, 0);
             this.panel_drawzone.Name = "panel_drawzone";

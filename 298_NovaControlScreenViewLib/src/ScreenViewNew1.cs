@@ -392,7 +392,7 @@ namespace Nova.Control.ScreenViewLib
                 {
                     // Content fits: rows stretch to fill the panel, e.g. 169 / 5 = 33.8 px, and
                     // the bar range equals the view so it cannot move.
-                    _height = ((float)this.panelH) / ((float)Rows);
+                    _height = panelH / ((float)Rows);
                     vScrollBar.LargeChange = this.panelH;
                     vScrollBar.Maximum = this.panelH - 1;
                     vScrollBar.SmallChange = _ModuleHeight;
@@ -415,7 +415,7 @@ namespace Nova.Control.ScreenViewLib
                 }
                 else
                 {
-                    _width = ((float)this.panelW) / ((float)Columns);
+                    _width = panelW / ((float)Columns);
                     hScrollBar.LargeChange = this.panelW;
                     hScrollBar.Maximum = this.panelW - 1;
                     hScrollBar.SmallChange = ModuleWidth;
