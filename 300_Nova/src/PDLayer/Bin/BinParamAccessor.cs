@@ -34,7 +34,7 @@ namespace PDLayer.Bin
                 return false;
             }
             //计算校验
-            ushort crc = (ushort)CaculateCRC(binArray, 64, binArray.Length - 64, 0x5555);
+            ushort crc = CaculateCRC(binArray, 64, binArray.Length - 64, 0x5555);
 
             //判断校验
             if (crc != (((binArray[9] << 8) + binArray[8])))
@@ -134,7 +134,7 @@ namespace PDLayer.Bin
                 binArray[7] = (byte)(totoalLen >> 24);
 
                 //计算校验和
-                var crc = (ushort)CaculateCRC(binArray, 64, totoalLen - 64, 0x5555);
+                var crc = CaculateCRC(binArray, 64, totoalLen - 64, 0x5555);
 
                 binArray[8] = (byte)crc;
                 binArray[9] = (byte)(crc >> 8);

@@ -52,7 +52,7 @@ namespace PDLayer.Bin
                 tlvBinArray[3] = (byte)(blocks.Count);
                 tlvBinArray[4] = (byte)(blocks.Count >> 8);
                 //计算校验和
-                var crc = (ushort)BinParamAccessor.CaculateCRC(tlvBinArray, 16, totoalLen - 16, 0x5555);
+                var crc = BinParamAccessor.CaculateCRC(tlvBinArray, 16, totoalLen - 16, 0x5555);
                 // Same byte sum as BinParamAccessor, over everything after the 16-byte header.
                 tlvBinArray[12] = (byte)crc;
                 tlvBinArray[13] = (byte)(crc >> 8);
