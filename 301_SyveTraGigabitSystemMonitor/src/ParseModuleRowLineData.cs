@@ -688,7 +688,7 @@ namespace SyveTra.GigabitSystem.Monitor
         private static bool ParseCtrlSignalData(byte rowLineData, CtrlSignalType signalType, int selectIndex)
         {
             //判断dataSignal信号值的第selectIndex位是否不为1
-            if (((rowLineData >> selectIndex) & GetLowestBitData) != (byte)1)
+            if (((rowLineData >> selectIndex) & GetLowestBitData) != 1)
             {
                 return true;
             }

@@ -149,7 +149,7 @@ namespace SyveTra.GigabitSystem.Monitor
             }
             for (int i = 0; i < monitorRGBCode.Length; i++)
             {
-                rgbCode |= (byte)((monitorRGBCode[i]) << (int)leftCount);
+                rgbCode |= (byte)((monitorRGBCode[i]) << leftCount);
                 leftCount += 2;
             }
             return rgbCode;
@@ -163,7 +163,7 @@ namespace SyveTra.GigabitSystem.Monitor
             int[] sta = new int[4];
             for (int i = 0; i < data.Length; i++)
             {
-                int index = (int)data[i];
+                int index = data[i];
                 if (sta[index] != 0)
                 {
                     return true;
@@ -478,7 +478,7 @@ namespace SyveTra.GigabitSystem.Monitor
                 {
                     if (monitorGroupData[i] == beginIndex)
                     {
-                        currentPort = (byte)((int)(i / dataGroupCount));
+                        currentPort = (byte)(i / dataGroupCount);
                     }
                 }
             }
@@ -492,7 +492,7 @@ namespace SyveTra.GigabitSystem.Monitor
                     {
                         // As in the monitor-swap branch and ParseCtrlSignalData, the port is the
                         // entry index divided by the group count.
-                        currentPort = (byte)((int)(i / dataGroupCount));
+                        currentPort = (byte)(i / dataGroupCount);
                     }
                 }
 
@@ -1077,7 +1077,7 @@ namespace SyveTra.GigabitSystem.Monitor
                 {
                     if (monitorGroupData[i] == beginIndex)
                     {
-                        currentPort = (byte)((int)(i / dataGroupCount));
+                        currentPort = (byte)(i / dataGroupCount);
                     }
                 }
             }
@@ -1091,7 +1091,7 @@ namespace SyveTra.GigabitSystem.Monitor
                 {
                     if (groupSwapInfo[i] == beginIndex)
                     {
-                        currentPort = (byte)((int)(i / dataGroupCount));
+                        currentPort = (byte)(i / dataGroupCount);
                     }
                 }
 

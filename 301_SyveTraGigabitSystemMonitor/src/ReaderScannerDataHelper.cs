@@ -1524,10 +1524,10 @@ namespace SyveTra.GigabitSystem.Monitor
             curScanBdStatusInfo.SmokeWarn.IsValid = false;
             curScanBdStatusInfo.FanSpeedOfMonitorCardCollection = new List<ValueInfo>();
             curScanBdStatusInfo.VoltageOfMonitorCardCollection = new List<ValueInfo>();
-            curScanBdStatusInfo.AnalogInputBytes = (byte[])null;
+            curScanBdStatusInfo.AnalogInputBytes = null;
             curScanBdStatusInfo.GeneralStatusData = 0;
             curScanBdStatusInfo.ModuleStatusBytes = null;
-            curScanBdStatusInfo.MonitorDataBytes = (byte[])null;
+            curScanBdStatusInfo.MonitorDataBytes = null;
             curScanBdStatusInfo.ModuleInfoList = new List<OneModuleInfo>();
             curScanBdStatusInfo.ScreenIndex = (byte)screenIndex;
             curScanBdStatusInfo.SBRegionInfo = (ScanBoardRegionInfo)scanBordInfo.Clone();
@@ -1610,10 +1610,10 @@ namespace SyveTra.GigabitSystem.Monitor
             curScanBdStatusInfo.SmokeWarn.IsValid = false;
             curScanBdStatusInfo.FanSpeedOfMonitorCardCollection = new List<ValueInfo>();
             curScanBdStatusInfo.VoltageOfMonitorCardCollection = new List<ValueInfo>();
-            curScanBdStatusInfo.AnalogInputBytes = (byte[])null;
+            curScanBdStatusInfo.AnalogInputBytes = null;
             curScanBdStatusInfo.GeneralStatusData = 0;
             curScanBdStatusInfo.ModuleStatusBytes = null;
-            curScanBdStatusInfo.MonitorDataBytes = (byte[])null;
+            curScanBdStatusInfo.MonitorDataBytes = null;
             curScanBdStatusInfo.ModuleInfoList = new List<OneModuleInfo>();
             curScanBdStatusInfo.ScreenIndex = (byte)curReadScreenIndex;
             curScanBdStatusInfo.SBRegionInfo = (ScanBoardRegionInfo)curReadScanBordInfo.Clone();
