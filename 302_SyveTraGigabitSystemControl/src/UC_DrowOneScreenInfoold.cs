@@ -1199,9 +1199,9 @@ namespace SyveTra.GigabitSystem.Control
             // 
             // panel_Rect
             // 
-            this.panel_Rect.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.panel_Rect.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
             this.panel_Rect.AutoScroll = true;
             this.panel_Rect.Location = new System.Drawing.Point(3, 3);
             this.panel_Rect.Name = "panel_Rect";
@@ -1210,7 +1210,7 @@ namespace SyveTra.GigabitSystem.Control
             // 
             // crystalButton_Reflash
             // 
-            this.crystalButton_Reflash.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_Reflash.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_Reflash.AutoEllipsis = true;
             this.crystalButton_Reflash.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_Reflash.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -1233,7 +1233,7 @@ namespace SyveTra.GigabitSystem.Control
             // 
             // groupBox_ScalingRate
             // 
-            this.groupBox_ScalingRate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox_ScalingRate.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_ScalingRate.Controls.Add(this.hScrollBar_PixelLength);
             this.groupBox_ScalingRate.Controls.Add(this.label_Value);
             this.groupBox_ScalingRate.ForeColor = System.Drawing.Color.Black;
@@ -1258,7 +1258,7 @@ namespace SyveTra.GigabitSystem.Control
             // 
             // label_Value
             // 
-            this.label_Value.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.label_Value.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.label_Value.Location = new System.Drawing.Point(124, 22);
             this.label_Value.Name = "label_Value";
             this.label_Value.Size = new System.Drawing.Size(11, 12);
@@ -1272,7 +1272,7 @@ namespace SyveTra.GigabitSystem.Control
             // 
             // groupBox_ID
             // 
-            this.groupBox_ID.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox_ID.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_ID.Controls.Add(this.textBox_ID);
             this.groupBox_ID.Location = new System.Drawing.Point(605, 50);
             this.groupBox_ID.Name = "groupBox_ID";
@@ -1302,7 +1302,7 @@ namespace SyveTra.GigabitSystem.Control
             // 
             // groupBox_setID
             // 
-            this.groupBox_setID.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox_setID.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_setID.Controls.Add(this.label_order);
             this.groupBox_setID.Controls.Add(this.label_Prefix);
             this.groupBox_setID.Controls.Add(this.textBox_setResult);
@@ -1360,7 +1360,7 @@ namespace SyveTra.GigabitSystem.Control
             // 
             // crystalButton_SetModelID
             // 
-            this.crystalButton_SetModelID.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_SetModelID.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_SetModelID.AutoEllipsis = true;
             this.crystalButton_SetModelID.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_SetModelID.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -1383,7 +1383,7 @@ namespace SyveTra.GigabitSystem.Control
             // 
             // crystalButton_Create
             // 
-            this.crystalButton_Create.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_Create.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_Create.AutoEllipsis = true;
             this.crystalButton_Create.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_Create.BottonActivatedColor = System.Drawing.Color.LimeGreen;

@@ -684,10 +684,10 @@ namespace SyveTra.GigabitSystem.Control
                             screenGridBindObj = new ScreenGridBindObj();
                             screenGridBindObj.CommPortName = commPort;
                             screenGridBindObj.ScreenIndex = currentScreenIndex;
-                            screenGridBindObj.ScreenRect = new Rectangle((int)_physicalScreenInfo.ScreenCombineInfo[j].ScreenX,
-                                (int)_physicalScreenInfo.ScreenCombineInfo[j].ScreenY,
-                                (int)_physicalScreenInfo.ScreenCombineInfo[j].ScreenWidth,
-                                (int)_physicalScreenInfo.ScreenCombineInfo[j].ScreenHeight);
+                            screenGridBindObj.ScreenRect = new Rectangle(_physicalScreenInfo.ScreenCombineInfo[j].ScreenX,
+                                _physicalScreenInfo.ScreenCombineInfo[j].ScreenY,
+                                _physicalScreenInfo.ScreenCombineInfo[j].ScreenWidth,
+                                _physicalScreenInfo.ScreenCombineInfo[j].ScreenHeight);
 
                             _curAllLedScreenRectDic[commPort].Add(screenGridBindObj);
                             break;
@@ -1002,7 +1002,7 @@ namespace SyveTra.GigabitSystem.Control
                                         rectKey = commPort + GetMonitorColorAndValue.SCANBORDADDR_SEPERATE + i + GetMonitorColorAndValue.SCANBORDADDR_SEPERATE + j + GetMonitorColorAndValue.SCANBORDADDR_SEPERATE + k;
                                         scanRectInScreenLocation = new Rectangle(_tempScanBoardInfo.X - curScreenPosition.X + screenRect.X,
                                                                 _tempScanBoardInfo.Y - curScreenPosition.Y + screenRect.Y,
-                                                                (int)_tempScanBoardInfo.Width, (int)_tempScanBoardInfo.Height);
+                                                                _tempScanBoardInfo.Width, _tempScanBoardInfo.Height);
                                         screenGridObj.CommPortName = commPort;
                                         // For simple screens, ScreenIndex holds the column k here,
                                         // not the screen index.
@@ -1034,7 +1034,7 @@ namespace SyveTra.GigabitSystem.Control
                                     rectKey = commPort + GetMonitorColorAndValue.SCANBORDADDR_SEPERATE + sBInfo.SenderIndex + GetMonitorColorAndValue.SCANBORDADDR_SEPERATE + sBInfo.PortIndex + GetMonitorColorAndValue.SCANBORDADDR_SEPERATE + sBInfo.ConnectIndex;
                                     scanRectInScreenLocation = new Rectangle(_tempScanBoardInfo.X - curScreenPosition.X + screenRect.X,
                                                                _tempScanBoardInfo.Y - curScreenPosition.Y + screenRect.Y,
-                                                               (int)_tempScanBoardInfo.Width, (int)_tempScanBoardInfo.Height);
+                                                               _tempScanBoardInfo.Width, _tempScanBoardInfo.Height);
                                     screenGridObj.CommPortName = commPort;
                                     screenGridObj.ScreenIndex = j++;
                                     screenGridObj.ScreenRect = scanRectInScreenLocation;
@@ -1064,7 +1064,7 @@ namespace SyveTra.GigabitSystem.Control
                                     rectKey = commPort + GetMonitorColorAndValue.SCANBORDADDR_SEPERATE + sBInfo.SenderIndex + GetMonitorColorAndValue.SCANBORDADDR_SEPERATE + sBInfo.PortIndex + GetMonitorColorAndValue.SCANBORDADDR_SEPERATE + sBInfo.ConnectIndex;
                                     scanRectInScreenLocation = new Rectangle(_tempScanBoardInfo.X - curScreenPosition.X + screenRect.X,
                                                                _tempScanBoardInfo.Y - curScreenPosition.Y + screenRect.Y,
-                                                               (int)_tempScanBoardInfo.Width, (int)_tempScanBoardInfo.Height);
+                                                               _tempScanBoardInfo.Width, _tempScanBoardInfo.Height);
                                     screenGridObj.CommPortName = commPort;
                                     screenGridObj.ScreenIndex = j++;
                                     screenGridObj.ScreenRect = scanRectInScreenLocation;
