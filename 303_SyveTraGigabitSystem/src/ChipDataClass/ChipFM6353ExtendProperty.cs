@@ -96,7 +96,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // Rewrites only bits 7 to 6. RegFirst raises its own change notification as well
                 // as this one.
-                RegFirst = UShortOperation.SetBitsValue(RegFirst, 7, 6, (UInt16)value);
+                RegFirst = UShortOperation.SetBitsValue(RegFirst, 7, 6, value);
                 NotifyPropertyChanged("LowAshPitsImprove");
             }
         }
@@ -187,7 +187,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegSecond = UShortOperation.SetBitsValue(RegSecond, 14, 10, (UInt16)value);
+                RegSecond = UShortOperation.SetBitsValue(RegSecond, 14, 10, value);
                 NotifyPropertyChanged("LowGrayAdjustGrade");
             }
         }
@@ -225,7 +225,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegThird = UShortOperation.SetBitsValue(RegThird, 7, 4, (UInt16)value);
+                RegThird = UShortOperation.SetBitsValue(RegThird, 7, 4, value);
                 // The notification name matches the property name, so bindings to
                 // LowGrayCompensateGrade receive this change.
                 NotifyPropertyChanged("LowGrayCompensateGrade");
@@ -252,7 +252,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegFourth = UShortOperation.SetBitsValue(RegFourth, 5, 4, (UInt16)value);
+                RegFourth = UShortOperation.SetBitsValue(RegFourth, 5, 4, value);
                 NotifyPropertyChanged("FirstLineSlantsDarkOptimization");
             }
         }

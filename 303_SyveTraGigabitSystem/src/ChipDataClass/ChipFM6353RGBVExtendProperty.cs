@@ -619,9 +619,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // Each channel's own word is decoded into its shoe-in fields: bit 0 shadow removal,
             // bits 1 to 9 gain, and bits 10 to 14 for LowGrayAdjustGrade.
-            SetSecondRegValue((ushort)RedProperty.RegSecond, RedProperty);
-            SetSecondRegValue((ushort)GreenProperty.RegSecond, GreenProperty);
-            SetSecondRegValue((ushort)BlueProperty.RegSecond, BlueProperty);
+            SetSecondRegValue(RedProperty.RegSecond, RedProperty);
+            SetSecondRegValue(GreenProperty.RegSecond, GreenProperty);
+            SetSecondRegValue(BlueProperty.RegSecond, BlueProperty);
             return true;
         }
 
@@ -650,7 +650,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 regValue = (ushort)(regValue | ConvertGainToRegGain(extendProperty.Gain) << 1);
 
                 // 再生时间
-                regValue = (ushort)(regValue | ((ushort)extendProperty.LowGrayAdjustGrade) << 10);
+                regValue = (ushort)(regValue | extendProperty.LowGrayAdjustGrade << 10);
             }
 
             return regValue;

@@ -403,8 +403,8 @@ namespace SyveTra.GigabitSystem.UI
             // write goes to one target pattern. Only the row, address and payload change between
             // calls. The call result is not checked, so a failed write still lets the caller
             // continue.
-            var pkgWriteData = new PackageRequestWriteData(SelectedPortName, (byte)254, (byte)255, 1, (byte)255, 65535, uiRowOfCluster,
-            uiAddress, (byte)0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, null, false, data, data.Length, null, null);
+            var pkgWriteData = new PackageRequestWriteData(SelectedPortName, 254, 255, 1, 255, 65535, uiRowOfCluster,
+            uiAddress, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, null, false, data, data.Length, null, null);
             ServerProxy.SendRequestWriteData(pkgWriteData);
         }
 
