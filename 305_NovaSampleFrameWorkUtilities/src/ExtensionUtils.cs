@@ -71,7 +71,7 @@ namespace Nova.SampleFrameWork.Utilities
         public static T DeepCopyByReflect<T>(this T obj)
         {
             // Casting to object lets the null test compile for an unconstrained T.
-            if ((object)obj == null)
+            if (obj == null)
                 return default(T);
 
             // 如果是字符串或值类型则直接返回
@@ -335,7 +335,7 @@ namespace Nova.SampleFrameWork.Utilities
             // The "0x" prefix is removed case-insensitively, so "0x1A" and "1a" both give 26.
             // Non-hex text throws FormatException, and values above FFFFFFFF throw
             // OverflowException.
-            return (UInt32)
+            return
                 System.Convert.ToUInt32(param.ToUpper().Replace("0X", ""), 16);
         }
 

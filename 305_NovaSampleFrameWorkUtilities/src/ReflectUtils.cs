@@ -262,7 +262,7 @@ namespace Nova.SampleFrameWork.Utilities
                 }
                 else if (pi.PropertyType == typeof(double) || pi.PropertyType == typeof(double?))
                 {
-                    fieldValue = (double)(double)((decimal)fieldValue);
+                    fieldValue = (double)((decimal)fieldValue);
                 }
                 else
                 {

@@ -59,7 +59,7 @@ namespace Nova.SampleFrameWork.Utilities.DataFileKeyCodec
             fs.Close();
 
             //Return CRC code
-            long CRCCode = (long)crc32.Value;
+            long CRCCode = crc32.Value;
             return CRCCode;
         }
 
@@ -76,7 +76,7 @@ namespace Nova.SampleFrameWork.Utilities.DataFileKeyCodec
             crc32.Crc(byData);
 
             //Return CRC code
-            long CRCCode = (long)crc32.Value;
+            long CRCCode = crc32.Value;
             return CRCCode;
         }
 

@@ -211,7 +211,7 @@ namespace Nova.SampleFrameWork.Utilities.DataFileKeyCodec
                 try
                 {
                     fDes = new FileStream(sDesFilePath, FileMode.Create, FileAccess.Write);
-                    fDes.Write(data, 0, (int)data.Length);
+                    fDes.Write(data, 0, data.Length);
                     fDes.Close();
                 }
                 catch (Exception ex)
@@ -446,7 +446,7 @@ namespace Nova.SampleFrameWork.Utilities.DataFileKeyCodec
 
                 if (DecryptData(SorData, out data, nEncryptLength))
                 {
-                    fDes.Write(data, 0, (int)data.Length);
+                    fDes.Write(data, 0, data.Length);
                     fDes.Close();
                     return true;
                 }

@@ -399,7 +399,7 @@ namespace Nova.SampleFrameWork.Utilities.Helper
                         // grid. For example, with width 64, point (3, 2) gives 131, which is
                         // written as 83 00 00 00 in Int32 mode. All grids must be at least as
                         // large as the first one, or the indexing throws.
-                        int tmp = (scannerCoordinateInfo[k][i, j][0] == -1 && scannerCoordinateInfo[k][i, j][1] == -1) ? (int)0x50FFFFFF : (int)((int)scannerCoordinateInfo[k][i, j][1] * maxValue + (int)scannerCoordinateInfo[k][i, j][0]);
+                        int tmp = (scannerCoordinateInfo[k][i, j][0] == -1 && scannerCoordinateInfo[k][i, j][1] == -1) ? 0x50FFFFFF : (int)scannerCoordinateInfo[k][i, j][1] * maxValue + (int)scannerCoordinateInfo[k][i, j][0];
                         for (int m = 0; m < eachDataByteNum; m++)
                         {
                             // Writes the value little-endian, one byte per step, shifting by m *
@@ -434,7 +434,7 @@ namespace Nova.SampleFrameWork.Utilities.Helper
                         // Same packing as the other overload, but rows are spaced by cabinetWidth
                         // instead of the grid width. For example, with cabinetWidth 128, point (3,
                         // 2) gives 259.
-                        int tmp = (scannerCoordinateInfo[k][i, j][0] == -1 && scannerCoordinateInfo[k][i, j][1] == -1) ? (int)0x50FFFFFF : (int)((int)scannerCoordinateInfo[k][i, j][1] * cabinetWidth + (int)scannerCoordinateInfo[k][i, j][0]);
+                        int tmp = (scannerCoordinateInfo[k][i, j][0] == -1 && scannerCoordinateInfo[k][i, j][1] == -1) ? 0x50FFFFFF : (int)scannerCoordinateInfo[k][i, j][1] * cabinetWidth + (int)scannerCoordinateInfo[k][i, j][0];
 
                         for (int m = 0; m < eachDataByteNum; m++)
                         {
