@@ -149,7 +149,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.EnableDirectMode = false;     //移位时钟是否分段发送
             scanBdProp.CommonIrCabinetMode = CommonIrCabinetType.CustomMode;     //通用型红外屏
             // Set to 16 to match PhysicalDataGroupNum.
-            scanBdProp.LogicalDataGroupNum = (int)(16);   //逻辑数据组数
+            scanBdProp.LogicalDataGroupNum = 16;   //逻辑数据组数
             scanBdProp.IsDExtendMode = false;    //是否扩展D地址
             scanBdProp.Is24DataGroup = false;
             scanBdProp.Is28DataGroup = false;
@@ -249,10 +249,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.VirRedNoCorrectionThreshold = threshold;
 
             /***************无修正衰减值*****************/
-            scanBdProp.RedNoCorrectionAttenuation = (ushort)0x75B; //红色数字无修正衰减
-            scanBdProp.GreenNoCorrectionAttenuation = (ushort)0x75B;    //绿色数字无修正衰减        
-            scanBdProp.BlueNoCorrectionAttenuation = (ushort)0x75B;     //蓝色数字无修正衰减
-            scanBdProp.VirRedNoCorrectionAttenuation = (ushort)0x75B;   //虚红色数字无修正衰减
+            scanBdProp.RedNoCorrectionAttenuation = 0x75B; //红色数字无修正衰减
+            scanBdProp.GreenNoCorrectionAttenuation = 0x75B;    //绿色数字无修正衰减        
+            scanBdProp.BlueNoCorrectionAttenuation = 0x75B;     //蓝色数字无修正衰减
+            scanBdProp.VirRedNoCorrectionAttenuation = 0x75B;   //虚红色数字无修正衰减
             scanBdProp.CtrlEndPoint = 0x0B;     //控制节点      
             scanBdProp.LowGrayCompensation = 0;
             scanBdProp.LowGrayQuery = LowGrayQueryMode.LowToHight;     //低灰查询方式:从低到高
@@ -411,7 +411,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ChipICND1068Info chipInfo = new ChipICND1068Info();
             // The channel count comes from a fresh ChipICND1068Info. The row count is computed
             // before the new scan type is written on the next line.
-            this.CalculateAfterScanCount(param, scanBdProp, (int)chipInfo.ChannelNumPerChip);//根据后扫描数和通道数量获取行数
+            this.CalculateAfterScanCount(param, scanBdProp, chipInfo.ChannelNumPerChip);//根据后扫描数和通道数量获取行数
             scanBdProp.StandardLedModuleProp.ScanType = param.ScanType; //扫描方式                      
 
             // The scan type is mirrored into the extended property so both agree. It is skipped

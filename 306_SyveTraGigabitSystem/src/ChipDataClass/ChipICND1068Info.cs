@@ -235,7 +235,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // Bits 6..0 of Red register 1, plus 1, give a range of 1 to 128. For example,
                     // 64 * GclkNumber 64 * 4 = 16384, minus 1 is 16383, or 32767 with fractional
                     // frequency on.
-                    int iMaxValue = (int)UShortOperation.GetBitsValue(extProp.RedProperty.RegValue[1], 6, 0) + 1;
+                    int iMaxValue = extProp.RedProperty.RegValue[1].GetBitsValue(6, 0) + 1;
                     int iGclkNum = extProp.RedProperty.GclkNumber;
                     int IMaxGammaValue = iMaxValue * iGclkNum * 4 * (extProp.FractionalFrequencyProEn ? 2 : 1) - 1;
                     if (IMaxGammaValue > 65535)
@@ -253,7 +253,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // 125 / DclkUnitCycle * P / (M * N). For example, 125 / 5 * 8 / (2 * 2) = 50. Because
             // this is float division, zeros give infinity or NaN rather than an exception.
-            return 125F / scanBdProperty.DclkUnitCycle * (((float)scanBdProperty.GclkFreqP) / ((float)(scanBdProperty.GclkFreqM * scanBdProperty.GclkFreqN)));
+            return 125F / scanBdProperty.DclkUnitCycle * (scanBdProperty.GclkFreqP / ((float)(scanBdProperty.GclkFreqM * scanBdProperty.GclkFreqN)));
         }
 
         internal int CaculateShiftUnitNum(int modWidth, int modHeight, int modTotalPointInTable, DataDirectionType directionType,
@@ -282,14 +282,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 				{
 					// Float division, so zero M or N gives infinity rather than an exception. The
 					// catch turns any other exception into 0.
-					float gclkFreq = ((float)extendProp.GclkFreqP) / ((float)(extendProp.GclkFreqM * extendProp.GclkFreqN));
+					float gclkFreq = extendProp.GclkFreqP / ((float)(extendProp.GclkFreqM * extendProp.GclkFreqN));
 					byte xStart = extendProp.RedProperty.TheFirstLineDarkCompensationTime;
 					int GclkNumber = extendProp.RedProperty.GclkNumber * 4;
 					int Slppt = UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[9], 3, 0) * 2;
 					byte blankTime = extendProp.RedProperty.BlankingTime;
 					// For example, with P = M = N = 1, xStart 10, GclkNumber 64 (so 256), Slppt 2
 					// and blank 20, the result is 288 / 1 + 1 = 289.
-					float GclkNumPerScan = ((float)(xStart + GclkNumber + Slppt + blankTime) / gclkFreq + 1);
+					float GclkNumPerScan = ((xStart + GclkNumber + Slppt + blankTime) / gclkFreq + 1);
 					return GclkNumPerScan;
 				}
 				catch { return 0; }

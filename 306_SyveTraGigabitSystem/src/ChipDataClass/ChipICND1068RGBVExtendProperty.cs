@@ -89,12 +89,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte LowGrayUniformity
         {
             // Uses register index 10, bits 7..6, in Red, Green and Blue. VRed is not written.
-            get { return (byte)UShortOperation.GetBitsValue(RedProperty.RegValue[10], (byte)7, (byte)6); }
+            get { return (byte)UShortOperation.GetBitsValue(RedProperty.RegValue[10], 7, 6); }
             set
             {
-                RedProperty.RegValue[10] = UShortOperation.SetBitsValue(RedProperty.RegValue[10], (byte)7, (byte)6, value);
-                GreenProperty.RegValue[10] = UShortOperation.SetBitsValue(GreenProperty.RegValue[10], (byte)7, (byte)6, value);
-                BlueProperty.RegValue[10] = UShortOperation.SetBitsValue(BlueProperty.RegValue[10], (byte)7, (byte)6, value);
+                RedProperty.RegValue[10] = UShortOperation.SetBitsValue(RedProperty.RegValue[10], 7, 6, value);
+                GreenProperty.RegValue[10] = UShortOperation.SetBitsValue(GreenProperty.RegValue[10], 7, 6, value);
+                BlueProperty.RegValue[10] = UShortOperation.SetBitsValue(BlueProperty.RegValue[10], 7, 6, value);
             }
         }
 
@@ -417,28 +417,28 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The cast to ushort wraps values outside 0 to 65535; for example, -1 is stored as
             // 65535. The same applies to the other three gain setters.
             set { this.RedProperty.Gain = (ushort)value; }
-            get { return (int)RedProperty.Gain; }
+            get { return RedProperty.Gain; }
         }
 
         [XmlIgnore]
         public int GreenGain
         {
             set { this.GreenProperty.Gain = (ushort)value; }
-            get { return (int)GreenProperty.Gain; }
+            get { return GreenProperty.Gain; }
         }
 
         [XmlIgnore]
         public int BlueGain
         {
             set { this.BlueProperty.Gain = (ushort)value; }
-            get { return (int)BlueProperty.Gain; }
+            get { return BlueProperty.Gain; }
         }
 
         [XmlIgnore]
         public int VRedGain
         {
             set { this.VRedProperty.Gain = (ushort)value; }
-            get { return (int)VRedProperty.Gain; }
+            get { return VRedProperty.Gain; }
         }
 
         [XmlIgnore]
@@ -561,7 +561,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ChipCommonData.RegisterCmdInfo sendPack = new ChipCommonData.RegisterCmdInfo();
             // Sends the whole 384-byte register group, all four colours, not just the gain
             // registers.
-            sendPack.Address = new RegisterAddress() { HightAddress = (ushort)(0x1B00), LowAddress = (ushort)(0) };
+            sendPack.Address = new RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0 };
             sendPack.RegisterData = GetSpecialGroupBytes();
             sendPack.RegisterType = ChipCommonData.RegisterGroupType.ColorCoefficient;
             CmdInfo.Add(sendPack);

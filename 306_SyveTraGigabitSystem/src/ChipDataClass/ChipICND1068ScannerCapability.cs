@@ -254,7 +254,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 unitFromSubFieldToFCLK2Low = _gclkUnitCycle + (_m2TranCntNum + 1);
                 unitSubSwitchSpace = 2 * (_m2TranCntNum + 1);
                 _totalGclkUintNumPerScan = (int)Math.Floor(((fieldTotalUnitNum / refNumPerVs
-                    - unitFromSubFieldToFCLK2Low) / _scanCount - unitSubSwitchSpace) / (float)(_gclkUnitCycle)
+                    - unitFromSubFieldToFCLK2Low) / _scanCount - unitSubSwitchSpace) / _gclkUnitCycle
                     - _scanBdProperty.BlankUnitNumPerScan);
                 //在刷新次数、GCLK LATCH最长周期时间的情况下，LE信号固定位置后的剩余时间可变单位时钟总数：totalGclkUintNumPerScan
                 _brightEfficiency = Convert.ToSingle(chipExtendProperty.RedProperty.GclkNumber *4 * realRefNumPerVsForM2 //在mode2五倍频情况下效率需要考虑每段90度增加Gclk
@@ -272,7 +272,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // 333 units per step. This must run last, because every earlier step assumed M2 =
                 // 3.
                 _m2TranCntNum = (int)Math.Floor((fieldTotalUnitNum - unitFromSubFieldToFCLK2Low - unitSubSwitchSpace)
-                     / (float)(unitShiftSwitchSpace)) - 1;
+                     / unitShiftSwitchSpace) - 1;
                 // Never below 3, the value the earlier steps were computed with.
                 if (_m2TranCntNum < 3)
                 {

@@ -610,7 +610,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     // A divisor not in the list, for example outside the 4 or 6 to 32 range, is
                     // shown as Clock divided by the cycle and flagged invalid.
-                    float dlcktemp = (float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                    float dlcktemp = _clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
                     comboBox_ShiftClock.Text = dlcktemp.ToString("f2");
                     SetParametesValid(SBCapNameType.PGControlChipDataTimeBase, comboBox_ShiftClock, false);
                 }
@@ -1152,7 +1152,7 @@ namespace SyveTra.GigabitSystem.UI
             // GCLK is the shown DCLK frequency times P/(M*N), and doubled when
             // FractionalFrequencyProEn is set. For example, 25.00 MHz with P=4, M=1, N=2 gives 50,
             // or 100 when doubled. M or N equal to 0 yields infinity instead of an exception.
-            float gclk = float.Parse(comboBox_ShiftClock.SelectedItem.ToString()) * ((float)_scanBdProperty.GclkFreqP / (float)(_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN));
+            float gclk = float.Parse(comboBox_ShiftClock.SelectedItem.ToString()) * (_scanBdProperty.GclkFreqP / (float)(_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN));
             ChipICND1068RGBVExtendProperty chip = _scanBdProperty.ChipPropey as ChipICND1068RGBVExtendProperty;
             if (chip != null)
             {

@@ -341,15 +341,15 @@ namespace SyveTra.GigabitSystem.UI
         private void UpdateOrdinaryUI()
         {
             //消隐等级
-            SetNumericUpDownControlValue(numericUpDown_RBlankingGrade, (int)_extendProperty.RedProperty.BlankingGrade);
-            SetNumericUpDownControlValue(numericUpDown_GBlankingGrade, (int)_extendProperty.GreenProperty.BlankingGrade);
-            SetNumericUpDownControlValue(numericUpDown_BBlankingGrade, (int)_extendProperty.BlueProperty.BlankingGrade);
+            SetNumericUpDownControlValue(numericUpDown_RBlankingGrade, _extendProperty.RedProperty.BlankingGrade);
+            SetNumericUpDownControlValue(numericUpDown_GBlankingGrade, _extendProperty.GreenProperty.BlankingGrade);
+            SetNumericUpDownControlValue(numericUpDown_BBlankingGrade, _extendProperty.BlueProperty.BlankingGrade);
             //消隐时间            
-            SetNumericUpDownControlValue(numericUpDown_RBlankingTime, (int)_extendProperty.RedProperty.BlankingTime);
-            SetNumericUpDownControlValue(numericUpDown_GBlankingTime, (int)_extendProperty.GreenProperty.BlankingTime);
-            SetNumericUpDownControlValue(numericUpDown_BBlankingTime, (int)_extendProperty.BlueProperty.BlankingTime);
+            SetNumericUpDownControlValue(numericUpDown_RBlankingTime, _extendProperty.RedProperty.BlankingTime);
+            SetNumericUpDownControlValue(numericUpDown_GBlankingTime, _extendProperty.GreenProperty.BlankingTime);
+            SetNumericUpDownControlValue(numericUpDown_BBlankingTime, _extendProperty.BlueProperty.BlankingTime);
             //低灰均匀性(横向信号同步)
-            SetNumericUpDownControlValue(numericUpDown_LowGrayUniformity, (int)_extendProperty.LowGrayUniformity);
+            SetNumericUpDownControlValue(numericUpDown_LowGrayUniformity, _extendProperty.LowGrayUniformity);
             //拍照横纹优化
             checkBox_TakePhotosOptimization.Checked = _extendProperty.TakePhotoHoriGrainOptimize == 0 ? true : false;
             //第一行偏暗补偿
@@ -357,13 +357,13 @@ namespace SyveTra.GigabitSystem.UI
             SetNumericUpDownControlValue(numericUpDown_GTheFirstLineDarkCompensation, _extendProperty.GreenProperty.TheFirstDarkCompensation);
             SetNumericUpDownControlValue(numericUpDown_BTheFirstLineDarkCompensation, _extendProperty.BlueProperty.TheFirstDarkCompensation);
             //第一行偏暗补偿时间
-            SetNumericUpDownControlValue(numericUpDown_RTheFirstLineDarkCompensationTime, (int)_extendProperty.RedProperty.TheFirstLineDarkCompensationTime);
-            SetNumericUpDownControlValue(numericUpDown_GTheFirstLineDarkCompensationTime, (int)_extendProperty.GreenProperty.TheFirstLineDarkCompensationTime);
-            SetNumericUpDownControlValue(numericUpDown_BTheFirstLineDarkCompensationTime, (int)_extendProperty.BlueProperty.TheFirstLineDarkCompensationTime);
+            SetNumericUpDownControlValue(numericUpDown_RTheFirstLineDarkCompensationTime, _extendProperty.RedProperty.TheFirstLineDarkCompensationTime);
+            SetNumericUpDownControlValue(numericUpDown_GTheFirstLineDarkCompensationTime, _extendProperty.GreenProperty.TheFirstLineDarkCompensationTime);
+            SetNumericUpDownControlValue(numericUpDown_BTheFirstLineDarkCompensationTime, _extendProperty.BlueProperty.TheFirstLineDarkCompensationTime);
             //低灰偏色补偿
-            SetNumericUpDownControlValue(numericUpDown_RLowGrayColorCompensation, (int)_extendProperty.RedProperty.LowGrayColorCompensation);
-            SetNumericUpDownControlValue(numericUpDown_GLowGrayColorCompensation, (int)_extendProperty.GreenProperty.LowGrayColorCompensation);
-            SetNumericUpDownControlValue(numericUpDown_BLowGrayColorCompensation, (int)_extendProperty.BlueProperty.LowGrayColorCompensation);
+            SetNumericUpDownControlValue(numericUpDown_RLowGrayColorCompensation, _extendProperty.RedProperty.LowGrayColorCompensation);
+            SetNumericUpDownControlValue(numericUpDown_GLowGrayColorCompensation, _extendProperty.GreenProperty.LowGrayColorCompensation);
+            SetNumericUpDownControlValue(numericUpDown_BLowGrayColorCompensation, _extendProperty.BlueProperty.LowGrayColorCompensation);
             //耦合优化模式
             comboBox_CouplingOptimizationModelR.SelectedIndex = _extendProperty.RedProperty.CouplingOptimizationMode;
             comboBox_CouplingOptimizationModelG.SelectedIndex = _extendProperty.GreenProperty.CouplingOptimizationMode;
@@ -374,32 +374,32 @@ namespace SyveTra.GigabitSystem.UI
             numericUpDown_GCouplingOptimizationOne.Maximum = maxGlck;
             numericUpDown_BCouplingOptimizationOne.Maximum = maxGlck;
             //耦合优化一
-            SetNumericUpDownControlValue(numericUpDown_RCouplingOptimizationOne, (int)_extendProperty.RedProperty.CouplingOptimizationOne);
-            SetNumericUpDownControlValue(numericUpDown_GCouplingOptimizationOne, (int)_extendProperty.GreenProperty.CouplingOptimizationOne);
-            SetNumericUpDownControlValue(numericUpDown_BCouplingOptimizationOne, (int)_extendProperty.BlueProperty.CouplingOptimizationOne);
+            SetNumericUpDownControlValue(numericUpDown_RCouplingOptimizationOne, _extendProperty.RedProperty.CouplingOptimizationOne);
+            SetNumericUpDownControlValue(numericUpDown_GCouplingOptimizationOne, _extendProperty.GreenProperty.CouplingOptimizationOne);
+            SetNumericUpDownControlValue(numericUpDown_BCouplingOptimizationOne, _extendProperty.BlueProperty.CouplingOptimizationOne);
             //耦合优化二使能
             checkBox_ROpenCircuitProtection.Checked = _extendProperty.RedProperty.CouplingOptimizationTwoEnabled;
             checkBox_GOpenCircuitProtection.Checked = _extendProperty.GreenProperty.CouplingOptimizationTwoEnabled;
             checkBox_BOpenCircuitProtection.Checked = _extendProperty.BlueProperty.CouplingOptimizationTwoEnabled;
 
             //耦合调整2-1            
-            SetNumericUpDownControlValue(numericUpDown_CouplingOptimization2_1R, (int)_extendProperty.RedProperty.CouplingOptimization2_1);
-            SetNumericUpDownControlValue(numericUpDown_CouplingOptimization2_1G, (int)_extendProperty.GreenProperty.CouplingOptimization2_1);
-            SetNumericUpDownControlValue(numericUpDown_CouplingOptimization2_1B, (int)_extendProperty.BlueProperty.CouplingOptimization2_1);
+            SetNumericUpDownControlValue(numericUpDown_CouplingOptimization2_1R, _extendProperty.RedProperty.CouplingOptimization2_1);
+            SetNumericUpDownControlValue(numericUpDown_CouplingOptimization2_1G, _extendProperty.GreenProperty.CouplingOptimization2_1);
+            SetNumericUpDownControlValue(numericUpDown_CouplingOptimization2_1B, _extendProperty.BlueProperty.CouplingOptimization2_1);
             //耦合调整2-2            
-            SetNumericUpDownControlValue(numericUpDown_CouplingOptimization2_2R, (int)_extendProperty.RedProperty.CouplingOptimization2_2);
-            SetNumericUpDownControlValue(numericUpDown_CouplingOptimization2_2G, (int)_extendProperty.GreenProperty.CouplingOptimization2_2);
-            SetNumericUpDownControlValue(numericUpDown_CouplingOptimization2_2B, (int)_extendProperty.BlueProperty.CouplingOptimization2_2);
+            SetNumericUpDownControlValue(numericUpDown_CouplingOptimization2_2R, _extendProperty.RedProperty.CouplingOptimization2_2);
+            SetNumericUpDownControlValue(numericUpDown_CouplingOptimization2_2G, _extendProperty.GreenProperty.CouplingOptimization2_2);
+            SetNumericUpDownControlValue(numericUpDown_CouplingOptimization2_2B, _extendProperty.BlueProperty.CouplingOptimization2_2);
             //慢速开启            
-            SetNumericUpDownControlValue(numericUpDown_RSlowSpeedOpen, (int)_extendProperty.RedProperty.SlowSpeedOpen);
-            SetNumericUpDownControlValue(numericUpDown_GSlowSpeedOpen, (int)_extendProperty.GreenProperty.SlowSpeedOpen);
-            SetNumericUpDownControlValue(numericUpDown_BSlowSpeedOpen, (int)_extendProperty.BlueProperty.SlowSpeedOpen);
+            SetNumericUpDownControlValue(numericUpDown_RSlowSpeedOpen, _extendProperty.RedProperty.SlowSpeedOpen);
+            SetNumericUpDownControlValue(numericUpDown_GSlowSpeedOpen, _extendProperty.GreenProperty.SlowSpeedOpen);
+            SetNumericUpDownControlValue(numericUpDown_BSlowSpeedOpen, _extendProperty.BlueProperty.SlowSpeedOpen);
             //慢速开启增强模式
             checkBox_SlowOpEnhanceMode.Checked = _extendProperty.SlowSpeedOpenEnhanceMode == 1 ? true : false;
             //拐点电压
-            SetNumericUpDownControlValue(numericUpDown_RInflectionPointVoltage, (int)_extendProperty.RedProperty.InflectionPointVoltage);
-            SetNumericUpDownControlValue(numericUpDown_GInflectionPointVoltage, (int)_extendProperty.GreenProperty.InflectionPointVoltage);
-            SetNumericUpDownControlValue(numericUpDown_BInflectionPointVoltage, (int)_extendProperty.BlueProperty.InflectionPointVoltage);
+            SetNumericUpDownControlValue(numericUpDown_RInflectionPointVoltage, _extendProperty.RedProperty.InflectionPointVoltage);
+            SetNumericUpDownControlValue(numericUpDown_GInflectionPointVoltage, _extendProperty.GreenProperty.InflectionPointVoltage);
+            SetNumericUpDownControlValue(numericUpDown_BInflectionPointVoltage, _extendProperty.BlueProperty.InflectionPointVoltage);
             //拐点电压增强模式
             checkBox_InfVoltageEnhanceMode.Checked = _extendProperty.InflectionPointVoltageEnhanceMode == 1 ? true : false;
             //黑屏节能模式            
@@ -658,15 +658,15 @@ namespace SyveTra.GigabitSystem.UI
             if (!InvokeRequired)
             {
                 string message = string.Empty;
-                if (((RecvedPackageRequestEventArgs)e).Request.AckCode == 0
-                   && ((RecvedPackageRequestEventArgs)e).Request.CommResult == CommResults.Success
-                   && ((RecvedPackageRequestEventArgs)e).Request.PackResult == PackageResults.ok
+                if (e.Request.AckCode == 0
+                   && e.Request.CommResult == CommResults.Success
+                   && e.Request.PackResult == PackageResults.ok
                     )
                 {
                     // Success needs all three checks above. A request with any other tag,
                     // including the empty tag of single-register writes, shows nothing on success
                     // but still shows the failure box.
-                    switch (((RecvedPackageRequestEventArgs)e).Request.Tag)
+                    switch (e.Request.Tag)
                     {
                         case "SendRegistorDataToHW":
                             if (!CustomTransform.GetLanguageString("SendExtendDataSuccessd", LanguageTable, out message))
@@ -742,11 +742,11 @@ namespace SyveTra.GigabitSystem.UI
             UInt16 addrH = (UInt16)(dataAddr >> 16);
             UInt16 addrL = (UInt16)(dataAddr);
             var requestData = new PackageRequestWriteData(SelectedPortName,
-                                                        (byte)0xFE,
-                                                        (byte)0xFF,
-                                                        (byte)0x01,
-                                                         (byte)0xFF, (UInt16)0xFFFF, addrH, addrL,
-                                                          (byte)0x00,
+                                                        0xFE,
+                                                        0xFF,
+                                                        0x01,
+                                                         0xFF, 0xFFFF, addrH, addrL,
+                                                          0x00,
                                                           CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag,
                                                           false, data, data.Length,
                                                           null, CompleteRequestSendExtendData);
@@ -800,17 +800,17 @@ namespace SyveTra.GigabitSystem.UI
                 // The byte is computed from blue register 14 and written to three addresses.
                 // RegValue[14] itself is not changed. The cast to byte keeps only the low eight
                 // bits.
-                SendRegDataToHW(0x1B000070, new byte[] { (byte)UShortOperation.SetBitsValue(_extendProperty.BlueProperty.RegValue[14], (byte)1, (byte)1, (UInt16)1) }, "");
-                SendRegDataToHW(0x1B000072, new byte[] { (byte)UShortOperation.SetBitsValue(_extendProperty.BlueProperty.RegValue[14], (byte)1, (byte)1, (UInt16)1) }, "");
-                SendRegDataToHW(0x1B000074, new byte[] { (byte)UShortOperation.SetBitsValue(_extendProperty.BlueProperty.RegValue[14], (byte)1, (byte)1, (UInt16)1) }, "");
+                SendRegDataToHW(0x1B000070, new byte[] { (byte)UShortOperation.SetBitsValue(_extendProperty.BlueProperty.RegValue[14], 1, 1, (UInt16)1) }, "");
+                SendRegDataToHW(0x1B000072, new byte[] { (byte)UShortOperation.SetBitsValue(_extendProperty.BlueProperty.RegValue[14], 1, 1, (UInt16)1) }, "");
+                SendRegDataToHW(0x1B000074, new byte[] { (byte)UShortOperation.SetBitsValue(_extendProperty.BlueProperty.RegValue[14], 1, 1, (UInt16)1) }, "");
             }
             else
             {
                 crystalButton_GetRidOfTheBadPoints.Enabled = false;
                 _extendProperty.RemoveBadPointsEnabled = false;
-                SendRegDataToHW(0x1B000070, new byte[] { (byte)UShortOperation.SetBitsValue(_extendProperty.BlueProperty.RegValue[14], (byte)1, (byte)1, (UInt16)0) }, "");
-                SendRegDataToHW(0x1B000072, new byte[] { (byte)UShortOperation.SetBitsValue(_extendProperty.BlueProperty.RegValue[14], (byte)1, (byte)1, (UInt16)0) }, "");
-                SendRegDataToHW(0x1B000074, new byte[] { (byte)UShortOperation.SetBitsValue(_extendProperty.BlueProperty.RegValue[14], (byte)1, (byte)1, (UInt16)0) }, "");
+                SendRegDataToHW(0x1B000070, new byte[] { (byte)UShortOperation.SetBitsValue(_extendProperty.BlueProperty.RegValue[14], 1, 1, (UInt16)0) }, "");
+                SendRegDataToHW(0x1B000072, new byte[] { (byte)UShortOperation.SetBitsValue(_extendProperty.BlueProperty.RegValue[14], 1, 1, (UInt16)0) }, "");
+                SendRegDataToHW(0x1B000074, new byte[] { (byte)UShortOperation.SetBitsValue(_extendProperty.BlueProperty.RegValue[14], 1, 1, (UInt16)0) }, "");
             }
             // 5 when enabled, 4 when disabled. Reading ScanBdProp also copies _extendProperty into
             // the property set's chip object.
