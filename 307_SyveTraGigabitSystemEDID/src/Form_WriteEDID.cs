@@ -236,8 +236,8 @@ namespace SyveTra.GigabitSystem.EDID
             PackageRequestWriteData request = TGProtocolParser.SetSender_EDIDSpace( 
             this._selectPortName,                                                              
             addr,
-            (byte)0,
-            (ushort)0,
+            0,
+            0,
             SENDER_SIMPLYCOMMAND_TIMEOUT,                                     
             PROTOCALPREFIX + SEPARATOR + "SetSender_EDIDSpace",
             false,

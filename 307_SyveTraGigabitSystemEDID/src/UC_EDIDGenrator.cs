@@ -1959,9 +1959,9 @@ namespace SyveTra.GigabitSystem.EDID
             // 
             // groupBox_Timing
             // 
-            this.groupBox_Timing.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox_Timing.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_Timing.Controls.Add(this.groupBox_AspectRatio);
             this.groupBox_Timing.Controls.Add(this.label7);
             this.groupBox_Timing.Controls.Add(this.label_PixMax);
@@ -1982,9 +1982,9 @@ namespace SyveTra.GigabitSystem.EDID
             // 
             // groupBox_AspectRatio
             // 
-            this.groupBox_AspectRatio.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox_AspectRatio.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_AspectRatio.Controls.Add(this.label_Resolution4);
             this.groupBox_AspectRatio.Controls.Add(this.label_Resolution3);
             this.groupBox_AspectRatio.Controls.Add(this.label_Resolution1);
@@ -2174,8 +2174,8 @@ namespace SyveTra.GigabitSystem.EDID
             // 
             // groupBox_StandardSelect
             // 
-            this.groupBox_StandardSelect.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox_StandardSelect.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_StandardSelect.Controls.Add(this.radioButton_Timing8);
             this.groupBox_StandardSelect.Controls.Add(this.radioButton_Timing7);
             this.groupBox_StandardSelect.Controls.Add(this.radioButton_Timing6);
@@ -2282,10 +2282,10 @@ namespace SyveTra.GigabitSystem.EDID
             // 
             // label_StandardInfo
             // 
-            this.label_StandardInfo.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_StandardInfo.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.label_StandardInfo.AutoEllipsis = true;
-            this.label_StandardInfo.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_StandardInfo.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
             this.label_StandardInfo.Location = new System.Drawing.Point(9, 3);
             this.label_StandardInfo.Name = "label_StandardInfo";
             this.label_StandardInfo.Size = new System.Drawing.Size(496, 37);
@@ -2310,9 +2310,9 @@ namespace SyveTra.GigabitSystem.EDID
             // 
             // groupBox_Descriptor
             // 
-            this.groupBox_Descriptor.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox_Descriptor.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_Descriptor.Controls.Add(this.panel_Monitor);
             this.groupBox_Descriptor.Controls.Add(this.panel_Timing);
             this.groupBox_Descriptor.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -2325,9 +2325,9 @@ namespace SyveTra.GigabitSystem.EDID
             // 
             // panel_Monitor
             // 
-            this.panel_Monitor.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.panel_Monitor.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.panel_Monitor.Controls.Add(this.groupBox_DataType);
             this.panel_Monitor.Controls.Add(this.groupBox_Name);
             this.panel_Monitor.Controls.Add(this.groupBox_RangeLimits);
@@ -2338,8 +2338,8 @@ namespace SyveTra.GigabitSystem.EDID
             // 
             // groupBox_DataType
             // 
-            this.groupBox_DataType.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left)));
+            this.groupBox_DataType.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left);
             this.groupBox_DataType.Controls.Add(this.radioButton_RangeLimits);
             this.groupBox_DataType.Controls.Add(this.radioButton_MontiorName);
             this.groupBox_DataType.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -2374,9 +2374,9 @@ namespace SyveTra.GigabitSystem.EDID
             // 
             // groupBox_Name
             // 
-            this.groupBox_Name.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox_Name.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_Name.Controls.Add(this.label_Info);
             this.groupBox_Name.Controls.Add(this.textBox_Name);
             this.groupBox_Name.Controls.Add(this.label_DispplayName);
@@ -2417,9 +2417,9 @@ namespace SyveTra.GigabitSystem.EDID
             // 
             // groupBox_RangeLimits
             // 
-            this.groupBox_RangeLimits.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox_RangeLimits.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_RangeLimits.Controls.Add(this.label_MHz);
             this.groupBox_RangeLimits.Controls.Add(this.numericUpDown_PixClk);
             this.groupBox_RangeLimits.Controls.Add(this.label_Hz);
@@ -2535,9 +2535,9 @@ namespace SyveTra.GigabitSystem.EDID
             // 
             // panel_Timing
             // 
-            this.panel_Timing.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.panel_Timing.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.panel_Timing.Controls.Add(this.numericUpDown_VSyncOffset);
             this.panel_Timing.Controls.Add(this.numericUpDown_VSyncPulseWidth);
             this.panel_Timing.Controls.Add(this.numericUpDown_HSyncPulseWidth);
@@ -2722,8 +2722,8 @@ namespace SyveTra.GigabitSystem.EDID
             // 
             // groupBox_DescriptorType
             // 
-            this.groupBox_DescriptorType.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox_DescriptorType.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_DescriptorType.Controls.Add(this.radioButton_DescriptorMonitor);
             this.groupBox_DescriptorType.Controls.Add(this.radioButton_DescriptorTiming);
             this.groupBox_DescriptorType.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -2888,10 +2888,10 @@ namespace SyveTra.GigabitSystem.EDID
             // 
             // label_Detailed
             // 
-            this.label_Detailed.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.label_Detailed.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.label_Detailed.AutoEllipsis = true;
-            this.label_Detailed.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_Detailed.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
             this.label_Detailed.Location = new System.Drawing.Point(6, 3);
             this.label_Detailed.Name = "label_Detailed";
             this.label_Detailed.Size = new System.Drawing.Size(522, 38);
