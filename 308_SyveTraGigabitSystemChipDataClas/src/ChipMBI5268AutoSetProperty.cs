@@ -251,7 +251,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // Placeholder value. The scan-type step recomputes the table points from the module
             // size or the chip channels.
-            scanBdProp.StandardLedModuleProp.TotalPointInTable = (UInt16)128;
+            scanBdProp.StandardLedModuleProp.TotalPointInTable = 128;
 
             scanBdProp.PointNumberPerDriver = 128;  // 每片芯片的点数
 
@@ -297,7 +297,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             scanBdProp.GclkNumPerScan = 129;      // 每次扫描的GCLK数目
             scanBdProp.LightTimeRatio = 100;      // 亮灭比
-            scanBdProp.ShiftUnitNum = (int)320;// 每行的单元数
+            scanBdProp.ShiftUnitNum = 320;// 每行的单元数
 
             scanBdProp.TotalUnitNum = 402;        // 理论单元总数
             scanBdProp.LightTime = 25000;         // 亮灯时间
@@ -684,11 +684,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // Per-row units are the table points times the cascaded module count. Example: 64
                 // points times 1 module column gives 64.
-                scanBdProp.ShiftUnitNum = (int)(scanBdProp.StandardLedModuleProp.TotalPointInTable * scanBdProp.ModuleCols);
+                scanBdProp.ShiftUnitNum = scanBdProp.StandardLedModuleProp.TotalPointInTable * scanBdProp.ModuleCols;
             }
             else
             {
-                scanBdProp.ShiftUnitNum = (int)(scanBdProp.StandardLedModuleProp.TotalPointInTable * scanBdProp.ModuleRows);
+                scanBdProp.ShiftUnitNum = scanBdProp.StandardLedModuleProp.TotalPointInTable * scanBdProp.ModuleRows;
             }
             // Taken before the 595 branch multiplies ShiftUnitNum, so on that drive it holds the
             // per-colour count.
@@ -701,7 +701,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // ShiftUnitNum grows by the colour count. Example: 64 with 3 colours gives 64, 64
                 // and 192.
                 scanBdProp.PointNumberPerDriver = scanBdProp.LogicalShiftUnitNum = scanBdProp.ShiftUnitNum;
-                scanBdProp.ShiftUnitNum = scanBdProp.ShiftUnitNum * (int)scanBdProp.StandardLedModuleProp.SerialColorNum;
+                scanBdProp.ShiftUnitNum = scanBdProp.ShiftUnitNum * scanBdProp.StandardLedModuleProp.SerialColorNum;
             }
 
             // 在解释异步属性中，头文件中对属性做的定义，跟实际情形有差别
@@ -747,7 +747,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, refreshRate);
 
             int totalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
-            int shiftUnitNum = (int)(scanBdProp.ShiftUnitNum);
+            int shiftUnitNum = scanBdProp.ShiftUnitNum;
 
             // 最小消隐实现不了时，降低刷新次数
             if (totalUnitNumPerSubField > shiftUnitNum)
@@ -769,7 +769,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // 修正subFieldNumPerRef
             List<byte> subFieldNumPerRef;
-            OEFileCreator.DivideSubFieldNumPerRef(scanBdProp.LowGrayQuery, scanBdProp.GrayRealize, (int)scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields, out subFieldNumPerRef);
+            OEFileCreator.DivideSubFieldNumPerRef(scanBdProp.LowGrayQuery, scanBdProp.GrayRealize, scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields, out subFieldNumPerRef);
 
             // 修正OE文件
             OEFileCreator.SaveAsOETableFile(

@@ -211,9 +211,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             set
             {
                 if (value < 2) value = 2;
-                RedProperty.RegisterArray[12] = RedProperty.RegisterArray[12].SetBitsValue(13, 7, (ushort)value);
-                GreenProperty.RegisterArray[12] = GreenProperty.RegisterArray[12].SetBitsValue(13, 7, (ushort)value);
-                BlueProperty.RegisterArray[12] = BlueProperty.RegisterArray[12].SetBitsValue(13, 7, (ushort)value);
+                RedProperty.RegisterArray[12] = RedProperty.RegisterArray[12].SetBitsValue(13, 7, value);
+                GreenProperty.RegisterArray[12] = GreenProperty.RegisterArray[12].SetBitsValue(13, 7, value);
+                BlueProperty.RegisterArray[12] = BlueProperty.RegisterArray[12].SetBitsValue(13, 7, value);
             }
         }
 
@@ -236,9 +236,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             set
             {
                 if (value < 2) value = 2;
-                RedProperty.RegisterArray[12] = RedProperty.RegisterArray[12].SetBitsValue(6, 2, (ushort)value);
-                GreenProperty.RegisterArray[12] = GreenProperty.RegisterArray[12].SetBitsValue(6, 2, (ushort)value);
-                BlueProperty.RegisterArray[12] = BlueProperty.RegisterArray[12].SetBitsValue(6, 2,(ushort)value);
+                RedProperty.RegisterArray[12] = RedProperty.RegisterArray[12].SetBitsValue(6, 2, value);
+                GreenProperty.RegisterArray[12] = GreenProperty.RegisterArray[12].SetBitsValue(6, 2, value);
+                BlueProperty.RegisterArray[12] = BlueProperty.RegisterArray[12].SetBitsValue(6, 2, value);
             }
         }
 
@@ -287,7 +287,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             set
             {
                 var temp = value;
-                VRedProperty.RegisterArray[5] = VRedProperty.RegisterArray[5].SetBitsValue(2, 0, (ushort)temp);
+                VRedProperty.RegisterArray[5] = VRedProperty.RegisterArray[5].SetBitsValue(2, 0, temp);
             }
         }
 
@@ -806,7 +806,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 regGain.RegistorValue = (byte)i;
                 // Step i maps linearly from 12.5% to 100%. Step 0 gives 0.125, step 63 gives 1.0,
                 // and step 27 gives 12.5 + 27/63 * 87.5 = 50%, i.e. 0.5.
-                regGain.CurrentGain = (12.5f + (float)((float)i / 63.0f) * (100 - 12.5f)) / (float)100;
+                regGain.CurrentGain = (12.5f + (float)(i / 63.0f) * (100 - 12.5f)) / 100;
                 currentGainStepInfo.GainStepMapping.Add(i, regGain);
             }
 

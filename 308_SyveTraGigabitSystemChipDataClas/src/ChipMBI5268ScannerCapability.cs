@@ -268,7 +268,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             _totalGclkUintNumPerScan = _tempTotalGclkUintNumPerScan - _blackingTime;
             gclkRate = _dclkUnitCycle;
             //效率计算
-            FieldTotalTime = (float)gclkNumPerScan * (float)(_extendProperty.N * _extendProperty.Div * _extendProperty.RedProperty.G) / _extendProperty.M * 2;//时钟必应时间；
+            FieldTotalTime = gclkNumPerScan * (float)(_extendProperty.N * _extendProperty.Div * _extendProperty.RedProperty.G) / _extendProperty.M * 2;//时钟必应时间；
             _brightEfficiency = ((_fieldPeriod - 0.1f) / _fieldPeriod) * FieldTotalTime / (_totalGclkUintNumPerScan + _blackingTime);
 
             _realTotalGclkUnitNumPerScan = GetRealTotalGclkNumPerScan(_scanBdProperty);

@@ -367,7 +367,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // read from the red channel only. For example, cycle 4, M 32, N 2, Div 2 and G
                     // 1 give 15.625 * 32 / 4 = 125.0.
                     float gclkFreq = (float)125 / (_scanBdProperty.DclkUnitCycle * 2) * extend.M /
-                        ((float)extend.N * extend.Div * (float)(extend.RedProperty.G));
+                        ((float)extend.N * extend.Div * extend.RedProperty.G);
                     numTextBox_gclkFreq.Text = gclkFreq.ToString("f1");
 
                     //亮度效率显示百分比
