@@ -49,7 +49,7 @@ namespace Nova.SampleFrameWork.JsParser.JsParser
             jsVm.Vm.SetValue("FloatToInt", new FloatToInt(this.OnFloatToInt));
             jsVm.Vm.SetValue("ToSingle", new ToSingle(this.OnToSingle));
             // Exposes GammaRes as a type so scripts can construct it.
-            jsVm.Vm.SetValue("GammaRes", (JsValue)(ObjectInstance)TypeReference.CreateTypeReference(jsVm.Vm, typeof(GammaRes)));
+            jsVm.Vm.SetValue("GammaRes", (JsValue)TypeReference.CreateTypeReference(jsVm.Vm, typeof(GammaRes)));
         }
 
         /// <summary>
