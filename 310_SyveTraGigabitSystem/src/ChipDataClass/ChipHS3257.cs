@@ -437,7 +437,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegistorGainMapping registorGainMap = new RegistorGainMapping();
                 registorGainMap.RegistorValue = stepIndex;
-                registorGainMap.CurrentGain = (float)stepIndex / (float)((float)currentGainStepInfo.TotalStep - 1);
+                registorGainMap.CurrentGain = stepIndex / (float)((float)currentGainStepInfo.TotalStep - 1);
                 currentGainStepInfo.GainStepMapping.Add(stepIndex, registorGainMap);
             }
 
@@ -939,7 +939,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
 
             // 配置文件转换接口，后续厂家新增配置项目请在此实现
-            data[35] = (byte)0x2f; ;
+            data[35] = 0x2f; ;
             // ShiftUnitNum is stored little-endian across bytes 50 and 51. For example, 300 is
             // written as 0x2C, 0x01.
             data[50] = (byte)scanProperty.ShiftUnitNum;

@@ -904,7 +904,7 @@ namespace SyveTra.GigabitSystem.UI
 
                     // The items are boxed bytes, so IndexOf needs a byte argument. An int would
                     // never match.
-                    int indexofGCLik = comboBox_GrayDepth.Items.IndexOf((byte)nTemp);
+                    int indexofGCLik = comboBox_GrayDepth.Items.IndexOf(nTemp);
 
                     // A depth outside 13..16 falls back to 13 without writing back, because
                     // _bInitControl is not set here.
