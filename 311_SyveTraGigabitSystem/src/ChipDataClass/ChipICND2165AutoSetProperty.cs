@@ -445,7 +445,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             scanBdProp.CurrentRisingTime = ChipCfgCurrentRisingTime.CCRT_SMOOTH;
 
-            scanBdProp.CurrentRange = (ChipCfgCurrentRange)0;
+            scanBdProp.CurrentRange = 0;
 
             scanBdProp.RedSpeedType = DriverCurrentSpeedType.DCAT_NORMAL_SPEED;
 

@@ -85,7 +85,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[26] = RegValue[26].SetBitsValue(3, 1, (ushort)value);
+                RegValue[26] = RegValue[26].SetBitsValue(3, 1, value);
             }
         }
         /// <summary>
@@ -115,7 +115,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[7] = (RegValue[7].SetBitsValue(4, 0, (ushort)value));
+                RegValue[7] = (RegValue[7].SetBitsValue(4, 0, value));
             }
         }
         /// <summary>
@@ -165,7 +165,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[18] = (RegValue[18].SetBitsValue(4, 3, (ushort)value));
+                RegValue[18] = (RegValue[18].SetBitsValue(4, 3, value));
             }
         }
         /// <summary>
@@ -179,7 +179,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[8] = (RegValue[8].SetBitsValue(4, 0, (ushort)value));
+                RegValue[8] = (RegValue[8].SetBitsValue(4, 0, value));
             }
         }
         /// <summary>
@@ -195,7 +195,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[26] = RegValue[26].SetBitsValue(3, 0, (ushort)value);
+                RegValue[26] = RegValue[26].SetBitsValue(3, 0, value);
             }
         }
         /// <summary>
@@ -224,7 +224,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[23] = RegValue[23].SetBitsValue(4, 0, (ushort)value);
+                RegValue[23] = RegValue[23].SetBitsValue(4, 0, value);
             }
         }
 
@@ -353,7 +353,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[6] = RegValue[6].SetBitsValue(7, 0, (ushort)value);
+                RegValue[6] = RegValue[6].SetBitsValue(7, 0, value);
             }
         }
         /// <summary>
@@ -368,7 +368,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[20] = RegValue[20].SetBitsValue(3, 2, (ushort)value);
+                RegValue[20] = RegValue[20].SetBitsValue(3, 2, value);
             }
         }
         /// <summary>
@@ -380,7 +380,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // The result is cast to byte, so any gain above 255 from the conversion is
                 // truncated.
-                return (byte)RegValueToCurrentGain((ushort)(RegValue[19].GetBitsValue(7, 0)));
+                return (byte)RegValueToCurrentGain(RegValue[19].GetBitsValue(7, 0));
             }
             set
             {
@@ -538,7 +538,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[13] = RegValue[13].SetBitsValue(3, 3, (ushort)value);
+                RegValue[13] = RegValue[13].SetBitsValue(3, 3, value);
             }
         }
         /// <summary>
@@ -594,7 +594,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[3] = RegValue[3].SetBitsValue(4, 0, (ushort)value);
+                RegValue[3] = RegValue[3].SetBitsValue(4, 0, value);
             }
         }
         /// <summary>
@@ -610,7 +610,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[2] = RegValue[2].SetBitsValue(4, 0, (ushort)value);
+                RegValue[2] = RegValue[2].SetBitsValue(4, 0, value);
             }
         }
         /// <summary>
@@ -624,7 +624,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[4] = RegValue[4].SetBitsValue(1, 0, (ushort)GclkFreqNToRegValue(value));
+                RegValue[4] = RegValue[4].SetBitsValue(1, 0, GclkFreqNToRegValue(value));
             }
         }
 

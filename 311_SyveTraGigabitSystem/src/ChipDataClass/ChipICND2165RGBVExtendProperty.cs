@@ -140,7 +140,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public ScanType ScanType
         {
             get { return this.RedProperty.ScanType; }
-            set { this.RGBApply(m => m.ScanType = (ScanType)value); }
+            set { this.RGBApply(m => m.ScanType = value); }
         }
 
         /// <summary>
@@ -748,20 +748,20 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // constants, and FromArray does not read them back.
             for (int index = 0; index < 3; index++)
             {
-                data[DCONEVEN + index * 2] = (byte)(0xAA);
-                data[DCONEVEN + index * 2 + 1] = (byte)(0x00);
+                data[DCONEVEN + index * 2] = 0xAA;
+                data[DCONEVEN + index * 2 + 1] = 0x00;
             }
             int DCONODD = 234;
             for (int index = 0; index < 3; index++)
             {
-                data[DCONODD + index * 2] = (byte)0xAA;
+                data[DCONODD + index * 2] = 0xAA;
                 data[DCONODD + index * 2 + 1] = 0X01;
             }
             int DCON = 245;
             for (int index = 0; index < 3; index++)
             {
-                data[DCON + index * 2] = (byte)0x55;
-                data[DCON + index * 2 + 1] = (byte)0X00;
+                data[DCON + index * 2] = 0x55;
+                data[DCON + index * 2 + 1] = 0X00;
             }
             return true;
         }

@@ -382,8 +382,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 }
 
                 //计算亮度及用效率 
-                _brightEfficiency = (float)((_fieldPeriod - _fieldWaitTime) / _fieldPeriod
-                    * ((float)extendProp.GclkNum / (float)(_totalGclkUintNumPerScan + _blackingTime) / gclkNum));
+                _brightEfficiency = (_fieldPeriod - _fieldWaitTime) / _fieldPeriod
+                    * (extendProp.GclkNum / (float)(_totalGclkUintNumPerScan + _blackingTime) / gclkNum);
             }
             catch (Exception)
             {

@@ -212,10 +212,10 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // GCLK frequency = 125 / DclkUnitCycle × P / (M × N). Example: 10 units with
                 // P/(M×N) = 2 gives 12.5 × 2 = 25.00 MHz.
-                this.textBox_gclkFreq.Text = (125 / (_scanBdProperty.DclkUnitCycle * 1.0) * ((float)_scanBdProperty.GclkFreqP / (float)(_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN))).ToString("f2");
+                this.textBox_gclkFreq.Text = (125 / (_scanBdProperty.DclkUnitCycle * 1.0) * (_scanBdProperty.GclkFreqP / (float)(_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN))).ToString("f2");
                 // The same frequency is computed again here and stored in the property, not parsed
                 // from the box, so the display rounding does not reach the stored value.
-                this._scanBdProperty.GCLKRate2055 = (float)(125d / _scanBdProperty.DclkUnitCycle * ((float)_scanBdProperty.GclkFreqP / (float)(_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN)));
+                this._scanBdProperty.GCLKRate2055 = (float)(125d / _scanBdProperty.DclkUnitCycle * (_scanBdProperty.GclkFreqP / (float)(_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN)));
                 // Visual refresh rate = refreshes per frame × sender field rate. Example: 32 × 60
                 // gives 1920 Hz.
                 this.numTextBox_RefreshRate.Text = (_scanBdProperty.RefNumPerVs * _senderProperty.FieldRate).ToString();
@@ -692,7 +692,7 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             currSbite.GclkNumberEn = true;
                             this.checkBox_SettingMySelf.Checked = true;
-                            this.numericUpDown_SettingMyself.Value = (decimal)currSbite.RedProperty.GclkNumber;
+                            this.numericUpDown_SettingMyself.Value = currSbite.RedProperty.GclkNumber;
                             GclkNumber = (int)this.numericUpDown_SettingMyself.Value;
                         }
                     }

@@ -143,7 +143,7 @@ namespace SyveTra.GigabitSystem.UI
             if (s.Count() > 0)
             {
                 var strategy = s.FirstOrDefault(x => x.Key == "ICND2055S控件最大值最小值改变行为");
-                numericUpDown_LowAshUniformityR.Maximum = numericUpDown_LowAshUniformityG.Maximum = numericUpDown_LowAshUniformityB.Maximum = (decimal)strategy.Value;
+                numericUpDown_LowAshUniformityR.Maximum = numericUpDown_LowAshUniformityG.Maximum = numericUpDown_LowAshUniformityB.Maximum = strategy.Value;
             }
         }
 
@@ -248,7 +248,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         AutoAdjustFreqType = autoFreqType,
                         IsConfigCurrentField = true,
-                        RefreshRateParam = (ChipBaseExtendPropey)_extendProperty
+                        RefreshRateParam = _extendProperty
                     }
                 );
             }
@@ -905,7 +905,7 @@ namespace SyveTra.GigabitSystem.UI
             bool isSuccess = false;
             AutoResetEvent mark = new AutoResetEvent(false);
 
-            Nova.Message.Common.PackageRequestWriteData writeData = new Nova.Message.Common.PackageRequestWriteData(this.SelectedPortName, 254, SystemAddress.SENDER_BROADCAST_ADDRESS, 1, SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, (ushort)(address >> 16), (ushort)address, 0, (int)CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, null, false, data, data.Length, null, new Nova.Message.Common.CompletePackageRequestEventHandler(
+            Nova.Message.Common.PackageRequestWriteData writeData = new Nova.Message.Common.PackageRequestWriteData(this.SelectedPortName, 254, SystemAddress.SENDER_BROADCAST_ADDRESS, 1, SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, (ushort)(address >> 16), (ushort)address, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, null, false, data, data.Length, null, new Nova.Message.Common.CompletePackageRequestEventHandler(
                 (object sender, Nova.Message.Common.CompletePackageRequestEventArgs obj) =>
                 {
                     isSuccess = false;
@@ -1040,7 +1040,7 @@ namespace SyveTra.GigabitSystem.UI
             Nova.Message.Common.PackageRequestWriteData writeData = new Nova.Message.Common.PackageRequestWriteData(
                 this.SelectedPortName, 254, 255,
                 1, 255, 0xFFFF,
-                k, s, 0, (int)CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
+                k, s, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 strTag, false, data, data.Length, null, new Nova.Message.Common.CompletePackageRequestEventHandler(CompleteRequestSendExtendData));
             this.ServerProxy.SendRequestWriteData(writeData);
         }
