@@ -401,8 +401,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             List<byte> resultDivide;
             // Subfield division must run before SubFields is overwritten below from its result
             // count.
-            Files.OEFileCreator.DivideSubFieldNumPerRef(scanBdProp.LowGrayQuery, scanBdProp.GrayRealize, (int)scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields, out resultDivide);
-            Files.OEFileCreator.SaveLookFileOE(ConstValue.TEMP_OE_FILE, scanBdProp.StandardLedModuleProp.DriverChipType, (int)scanBdProp.GrayDepth, scanBdProp.SubFields, scanBdProp.GrayRealize);
+            Files.OEFileCreator.DivideSubFieldNumPerRef(scanBdProp.LowGrayQuery, scanBdProp.GrayRealize, scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields, out resultDivide);
+            Files.OEFileCreator.SaveLookFileOE(ConstValue.TEMP_OE_FILE, scanBdProp.StandardLedModuleProp.DriverChipType, scanBdProp.GrayDepth, scanBdProp.SubFields, scanBdProp.GrayRealize);
 
             scanBdProp.LightTime = param.ChipInfo.ScanBdCap.LightTimePerSubField;
             scanBdProp.TotalLightCdfResault = param.ChipInfo.ScanBdCap.TotalLightCdfResault;

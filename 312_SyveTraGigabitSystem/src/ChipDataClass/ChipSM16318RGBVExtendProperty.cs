@@ -65,7 +65,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 byte tmpValue = (byte)VRedProperty.RegisterArray[0].GetBitsValue(3, 1);
                 return tmpValue <= 1 ? (byte)1 : tmpValue;
             }
-            set { VRedProperty.RegisterArray[0] = VRedProperty.RegisterArray[0].SetBitsValue(3, 1, (ushort)value); }
+            set { VRedProperty.RegisterArray[0] = VRedProperty.RegisterArray[0].SetBitsValue(3, 1, value); }
         }
 
         public readonly int REG_LENGTH = 7;
@@ -166,7 +166,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Only a parameter table of exactly the full length is read. Shorter or longer tables
             // are rejected without changing anything.
-            if (data.Length != (int)MaxValueInfo.MAX_PARAMETER_TABLE_LEN) return false; //参数表长度
+            if (data.Length != MaxValueInfo.MAX_PARAMETER_TABLE_LEN) return false; //参数表长度
             SMICNumber = data[148];
             scanProperty.ICNumber = data[261];
 
@@ -730,7 +730,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.RGBV,
                 RegisterData = GetSpecialGroupBytes(),
-                Address = new ChipCommonData.RegisterAddress() { HightAddress = (ushort)0x1B00, LowAddress = (ushort)0 },
+                Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0 },
             };
             registCmds.Add(gainRegisterCmd);
             return registCmds;
@@ -747,7 +747,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ScanParamRegisterReadCmd gainRegisterCmd = new ScanParamRegisterReadCmd()
             {
                 ReadParamDataLength = SpecialDataLen,  //指定需要读取的扩展属性长度
-                Address = new ChipCommonData.RegisterAddress() { HightAddress = (ushort)0x1B00, LowAddress = (ushort)0 },
+                Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0 },
             };
             readCmds.Add(gainRegisterCmd);
 

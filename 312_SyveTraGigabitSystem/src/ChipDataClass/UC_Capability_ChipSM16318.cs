@@ -213,7 +213,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // to a whole multiple of the field rate. For example, divider 8 and 1000 slots
                     // gives 15625; at 60 Hz that is 260 * 60 = 15600 Hz.
                     int iLineLoadTotal = Convert.ToInt32(125f / _scanBdProperty.GCLKRate * 1000000f / iTsPerLine);
-                    string strRefreshRate = ((int)(iLineLoadTotal / (int)_senderProperty.FieldRate) * (int)_senderProperty.FieldRate).ToString();
+                    string strRefreshRate = (iLineLoadTotal / (int)_senderProperty.FieldRate * (int)_senderProperty.FieldRate).ToString();
                     numTextBox_RefreshRate.Text = strRefreshRate;
                 }
                 else
@@ -569,7 +569,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             if (_scanBdProperty != null)
             {
-                int iGclkPhase = (int)_scanBdProperty.GCLKPhase;
+                int iGclkPhase = _scanBdProperty.GCLKPhase;
 
                 // Phase outside 0..9 would throw when assigned to the up-down control, whose
                 // maximum is 9, so it falls back to 5.

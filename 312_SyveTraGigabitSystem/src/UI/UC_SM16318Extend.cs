@@ -681,7 +681,7 @@ namespace SyveTra.GigabitSystem.UI
               PortIndex = SystemAddress.PORT_BROADCAST_ADDRESS,
               ScanBdIndex = SystemAddress.SCANBOARD_BROADCAST_ADDRESS
               },
-              (int)dstAddr,
+              dstAddr,
               tag,
               dstData);
 
