@@ -1315,7 +1315,7 @@ namespace SyveTra.GigabitSystem.Control
             List<IrRegularCabinetProperty.ModuleInIrRegularCabinet> selectModules =
                 _selectedModuleIndexList.Select(index => _curCabinetProperty.ModuleListInCabinet[index]).ToList();
 
-            var groupIndexSelected = selectModules.SelectMany(item => item.GroupInfoInCabinet).Where(item => item.groupIndex != -1).Select(item => (int)item.groupIndex).Distinct();
+            var groupIndexSelected = selectModules.SelectMany(item => item.GroupInfoInCabinet).Where(item => item.groupIndex != -1).Select(item => item.groupIndex).Distinct();
 
             // Both queries are deferred and only run in the PushNewState call at the end. By then
             // the groups below have been renumbered, so the output numbers they test are the new
@@ -2598,7 +2598,7 @@ namespace SyveTra.GigabitSystem.Control
             // gives 3, 3, 4. Shares are stored as bytes, so each must stay within 0..255.
             byte defaultRowCtrl = 0;
             int totalCrtlRow = 0;
-            moduleProperty.ModuleProperty.RowsCtrlByDataGroup = new byte[(int)moduleProperty.ModuleProperty.DataGroup];
+            moduleProperty.ModuleProperty.RowsCtrlByDataGroup = new byte[moduleProperty.ModuleProperty.DataGroup];
             if (moduleProperty.ModuleProperty.DataDirectType == DataDirectionType.Horizontal)
             {
                 defaultRowCtrl = (byte)(moduleProperty.PixelRowInCabinet / moduleProperty.ModuleProperty.DataGroup);
