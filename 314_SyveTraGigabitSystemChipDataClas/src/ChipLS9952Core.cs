@@ -78,7 +78,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public override byte ChipLibVersion
         {
-            get { return (byte)0; }
+            get { return 0; }
         }
 
         public override bool FillScanBdPropDefaultContent(ChipCommonData.AutoSetParam param, ref ScanBoardProperty scanBdProp)
@@ -141,7 +141,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.SerialDecodeRepeatTimes = EnterRepeatTimes;
 
             scanBdProp.StandardLedModuleProp.DataGroup = DataGroup;
-            CustomTransform.IntToDataGroupSequence((uint)0x76543210, ref scanBdProp.StandardLedModuleProp.DataGroupSequence);
+            CustomTransform.IntToDataGroupSequence(0x76543210, ref scanBdProp.StandardLedModuleProp.DataGroupSequence);
 
             scanBdProp.ModuleCols = 1;
             scanBdProp.ModuleRows = 1;
@@ -584,7 +584,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int nChipIp = param.ChipIP;
             // ChannelNum is set before ReadParamaters so the parameters are read with the chip's
             // channel count.
-            pPropey.ChannelNum = (int)chipInfo.ChannelNumPerChip;
+            pPropey.ChannelNum = chipInfo.ChannelNumPerChip;
             pPropey.ReadParamaters(true, pdecodeType, nChipIp);
             pPropey.Initailize(true);
             // This receives PhysicalDataGroupNum as it is at call time.
@@ -621,7 +621,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // keep their own slot; a larger value spills into the next field. The fallback
             // {0,1,2,3} packs to 0 | 4 | 32 | 192 = 0xE4, which has no case below and so maps to
             // index 0.
-            UInt32 RGBValue = (UInt32)(RGBByte[0]) | (UInt32)(RGBByte[1] << 2) | (UInt32)(RGBByte[2] << 4) | (UInt32)(RGBByte[3] << 6);
+            UInt32 RGBValue = RGBByte[0] | (UInt32)(RGBByte[1] << 2) | (UInt32)(RGBByte[2] << 4) | (UInt32)(RGBByte[3] << 6);
             switch (RGBValue)
             {
                 case 0xC6:

@@ -102,8 +102,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // This reverses ToArray: bytes 234 and 235 plus 1 give ChannelNum, and bytes 236 and
             // 237 give ShiftLenth as stored.
-            ChannelNum = (data[234] | (int)data[235] << 8) + 1;
-            ShiftLenth = (data[236] | (int)data[237] << 8);
+            ChannelNum = (data[234] | data[235] << 8) + 1;
+            ShiftLenth = (data[236] | data[237] << 8);
             scanProperty.LogicalDataGroupNum = data[34];
 
             return true;
