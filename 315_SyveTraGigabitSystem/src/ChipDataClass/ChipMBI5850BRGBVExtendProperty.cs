@@ -153,7 +153,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                BlueProperty.RegisterArray[1] = BlueProperty.RegisterArray[1].SetBitsValue(7, 0, (ushort)value);
+                BlueProperty.RegisterArray[1] = BlueProperty.RegisterArray[1].SetBitsValue(7, 0, value);
             }
         }
 
@@ -322,7 +322,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             set
             {
-                BlueProperty.RegisterArray[0] = BlueProperty.RegisterArray[0].SetBitsValue(12, 8, (ushort)(byte)(value - 1));
+                BlueProperty.RegisterArray[0] = BlueProperty.RegisterArray[0].SetBitsValue(12, 8, (byte)(value - 1));
             }
         }
 
@@ -1302,7 +1302,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.MBI579XSpecial,
                 RegisterData = GetSpecialGroupBytes(),//具体的命令数据
-                Address = new RegisterAddress() { HightAddress = (ushort)(0x1B000000 >> 16), LowAddress = (ushort)(0x1B000000 & 0xFFFF) }
+                Address = new RegisterAddress() { HightAddress = 0x1B000000 >> 16, LowAddress = 0x1B000000 & 0xFFFF }
             };
             registerCmds.Add(RGCmd);
             return registerCmds;
@@ -1314,7 +1314,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ScanParamRegisterReadCmd readcmd = new ScanParamRegisterReadCmd()
             {
                 ReadParamDataLength = SpecialDataLen,
-                Address = new RegisterAddress() { HightAddress = (ushort)(0x1B000000 >> 16), LowAddress = (ushort)(0x1B000000 & 0xFFFF) },
+                Address = new RegisterAddress() { HightAddress = 0x1B000000 >> 16, LowAddress = 0x1B000000 & 0xFFFF },
             };
             readCmds.Add(readcmd);
             return readCmds;

@@ -70,7 +70,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 bool tempB;
                 // The logical gamma is in tenths, hence the division by 10 below. tempR decides
                 // whether the stored tables are written as they are.
-                byte tempGamma = (byte)GigabitSystem.Common.CustomTransform.RealGammaToLogicalGamma(scanBoardProp.GammaValue, out tempR, out tempG, out tempB);
+                byte tempGamma = GigabitSystem.Common.CustomTransform.RealGammaToLogicalGamma(scanBoardProp.GammaValue, out tempR, out tempG, out tempB);
 
                 // && binds tighter than ||, so calibration writes the stored tables even when they
                 // are null.
@@ -86,9 +86,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 else
                 {
                     //否则先生成Gamma值，然后传入
-                    byRet = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, (double)(tempGamma / 10f), (int)scanBoardProp.GrayDepth, 1.0, tempG, tempB, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
-                    byRet = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, (double)(tempGamma / 10f), (int)scanBoardProp.GrayDepth, 1.0, tempG, tempB, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
-                    byRet = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, (double)(tempGamma / 10f), (int)scanBoardProp.GrayDepth, 1.0, tempG, tempB, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    byRet = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, (double)(tempGamma / 10f), scanBoardProp.GrayDepth, 1.0, tempG, tempB, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    byRet = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, (double)(tempGamma / 10f), scanBoardProp.GrayDepth, 1.0, tempG, tempB, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    byRet = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, (double)(tempGamma / 10f), scanBoardProp.GrayDepth, 1.0, tempG, tempB, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
 
                     //再将gamma值返回出来
                     if (scanBoardProp.RedGammaTable == null)
@@ -162,10 +162,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override byte GetSmartMode(bool isSmartMode, ScreenDriveType screenType)
         {
             // 1 when smart mode is on, else 0; screenType is not used.
-            byte temp = (byte)0x01;
+            byte temp = 0x01;
             if (!isSmartMode)
             {
-                temp = (byte)0x00;
+                temp = 0x00;
             }
             return temp;
         }
