@@ -62,7 +62,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     value = 0;
                 }
-                RegisterArray[1] = RegisterArray[1].SetBitsValue(7, 5, (ushort)value);
+                RegisterArray[1] = RegisterArray[1].SetBitsValue(7, 5, value);
             }
         }
 
@@ -78,7 +78,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegisterArray[1] = RegisterArray[1].SetBitsValue(4, 0, (ushort)value);
+                RegisterArray[1] = RegisterArray[1].SetBitsValue(4, 0, value);
             }
         }
 
@@ -94,7 +94,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegisterArray[10] = RegisterArray[10].SetBitsValue(6, 4, (ushort)value);
+                RegisterArray[10] = RegisterArray[10].SetBitsValue(6, 4, value);
             }
         }
 
@@ -193,7 +193,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegisterArray[3] = RegisterArray[3].SetBitsValue(7, 6, (ushort)value);
+                RegisterArray[3] = RegisterArray[3].SetBitsValue(7, 6, value);
             }
         }
 
@@ -209,7 +209,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegisterArray[3] = RegisterArray[3].SetBitsValue(5, 1, (ushort)value);
+                RegisterArray[3] = RegisterArray[3].SetBitsValue(5, 1, value);
             }
         }
 
@@ -225,7 +225,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegisterArray[3] = RegisterArray[3].SetBitsValue(0, 0, (ushort)value);
+                RegisterArray[3] = RegisterArray[3].SetBitsValue(0, 0, value);
             }
         }
 
@@ -241,7 +241,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegisterArray[4] = RegisterArray[4].SetBitsValue(7, 5, (ushort)value);
+                RegisterArray[4] = RegisterArray[4].SetBitsValue(7, 5, value);
             }
         }
 
@@ -257,7 +257,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegisterArray[5] = RegisterArray[5].SetBitsValue(7, 7, (ushort)value);
+                RegisterArray[5] = RegisterArray[5].SetBitsValue(7, 7, value);
             }
         }
 
@@ -273,7 +273,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegisterArray[5] = RegisterArray[5].SetBitsValue(3, 0, (ushort)value);
+                RegisterArray[5] = RegisterArray[5].SetBitsValue(3, 0, value);
             }
         }
 
@@ -304,7 +304,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegisterArray[6] = RegisterArray[6].SetBitsValue(3, 0, (ushort)value);
+                RegisterArray[6] = RegisterArray[6].SetBitsValue(3, 0, value);
             }
         }
 
@@ -335,7 +335,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegisterArray[7] = RegisterArray[7].SetBitsValue(4, 1, (ushort)value);
+                RegisterArray[7] = RegisterArray[7].SetBitsValue(4, 1, value);
             }
         }
 
@@ -419,7 +419,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // A fresh instance already has a 13-element array, so CopyTo has room to fill it.
             ChipHX8964ExtendProperty chip = new ChipHX8964ExtendProperty();
 
-            if(CopyTo((object)chip))
+            if(CopyTo(chip))
             {
                 return chip;
             }

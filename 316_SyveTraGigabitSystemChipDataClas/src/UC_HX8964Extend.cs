@@ -541,15 +541,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private void UpdateOrdinaryUI()
         {
             #region//消影等级
-            SetNumericUpDownControlValue(numUD_RVanishingLevel, (int)_extendProperty.RedProperty.ShadowLevel);
-            SetNumericUpDownControlValue(numUD_GVanishingLevel, (int)_extendProperty.GreenProperty.ShadowLevel);
-            SetNumericUpDownControlValue(numUD_BVanishingLevel, (int)_extendProperty.BlueProperty.ShadowLevel);
+            SetNumericUpDownControlValue(numUD_RVanishingLevel, _extendProperty.RedProperty.ShadowLevel);
+            SetNumericUpDownControlValue(numUD_GVanishingLevel, _extendProperty.GreenProperty.ShadowLevel);
+            SetNumericUpDownControlValue(numUD_BVanishingLevel, _extendProperty.BlueProperty.ShadowLevel);
             #endregion
 
             #region//消影时间
-            SetNumericUpDownControlValue(numUD_RVanishingTime, (int)_extendProperty.RedProperty.SettingTime);
-            SetNumericUpDownControlValue(numUD_GVanishingTime, (int)_extendProperty.GreenProperty.SettingTime);
-            SetNumericUpDownControlValue(numUD_BVanishingTime, (int)_extendProperty.BlueProperty.SettingTime);
+            SetNumericUpDownControlValue(numUD_RVanishingTime, _extendProperty.RedProperty.SettingTime);
+            SetNumericUpDownControlValue(numUD_GVanishingTime, _extendProperty.GreenProperty.SettingTime);
+            SetNumericUpDownControlValue(numUD_BVanishingTime, _extendProperty.BlueProperty.SettingTime);
             #endregion
 
             #region//节能方式
@@ -557,31 +557,31 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             #endregion
 
             #region//首行补偿等级
-            SetNumericUpDownControlValue(numUD_RFirstLineCompsLevel, (int)_extendProperty.RedProperty.FirstLineDark);
-            SetNumericUpDownControlValue(numUD_GFirstLineCompsLevel, (int)_extendProperty.GreenProperty.FirstLineDark);
-            SetNumericUpDownControlValue(numUD_BFirstLineCompsLevel, (int)_extendProperty.BlueProperty.FirstLineDark);
+            SetNumericUpDownControlValue(numUD_RFirstLineCompsLevel, _extendProperty.RedProperty.FirstLineDark);
+            SetNumericUpDownControlValue(numUD_GFirstLineCompsLevel, _extendProperty.GreenProperty.FirstLineDark);
+            SetNumericUpDownControlValue(numUD_BFirstLineCompsLevel, _extendProperty.BlueProperty.FirstLineDark);
             #endregion
 
             #region//低灰色阶优化2
-            SetNumericUpDownControlValue(numUD_RLowGreyOrderOpt2, (int)_extendProperty.RedProperty.LowGreyOrderOpt2);
-            SetNumericUpDownControlValue(numUD_GLowGreyOrderOpt2, (int)_extendProperty.GreenProperty.LowGreyOrderOpt2);
-            SetNumericUpDownControlValue(numUD_BLowGreyOrderOpt2, (int)_extendProperty.BlueProperty.LowGreyOrderOpt2);
+            SetNumericUpDownControlValue(numUD_RLowGreyOrderOpt2, _extendProperty.RedProperty.LowGreyOrderOpt2);
+            SetNumericUpDownControlValue(numUD_GLowGreyOrderOpt2, _extendProperty.GreenProperty.LowGreyOrderOpt2);
+            SetNumericUpDownControlValue(numUD_BLowGreyOrderOpt2, _extendProperty.BlueProperty.LowGreyOrderOpt2);
             #endregion
 
             #region//低灰偏色补偿
-            SetNumericUpDownControlValue(numUD_RLowGrayColorComp, (int)_extendProperty.RedProperty.LowGreyColor);
-            SetNumericUpDownControlValue(numUD_GLowGrayColorComp, (int)_extendProperty.GreenProperty.LowGreyColor);
-            SetNumericUpDownControlValue(numUD_BLowGrayColorComp, (int)_extendProperty.BlueProperty.LowGreyColor);
+            SetNumericUpDownControlValue(numUD_RLowGrayColorComp, _extendProperty.RedProperty.LowGreyColor);
+            SetNumericUpDownControlValue(numUD_GLowGrayColorComp, _extendProperty.GreenProperty.LowGreyColor);
+            SetNumericUpDownControlValue(numUD_BLowGrayColorComp, _extendProperty.BlueProperty.LowGreyColor);
             #endregion
 
             #region//耦合优化1
-            SetNumericUpDownControlValue(numUD_CouplingAdjust1, (int)_extendProperty.RedProperty.CouplingOptimizationEnOne);
+            SetNumericUpDownControlValue(numUD_CouplingAdjust1, _extendProperty.RedProperty.CouplingOptimizationEnOne);
             #endregion
 
             #region//耦合优化
-            SetNumericUpDownControlValue(numUD_RCouplingAdjust2, (int)_extendProperty.RedProperty.CouplingOptimization);
-            SetNumericUpDownControlValue(numUD_GCouplingAdjust2, (int)_extendProperty.GreenProperty.CouplingOptimization);
-            SetNumericUpDownControlValue(numUD_BCouplingAdjust2, (int)_extendProperty.BlueProperty.CouplingOptimization);
+            SetNumericUpDownControlValue(numUD_RCouplingAdjust2, _extendProperty.RedProperty.CouplingOptimization);
+            SetNumericUpDownControlValue(numUD_GCouplingAdjust2, _extendProperty.GreenProperty.CouplingOptimization);
+            SetNumericUpDownControlValue(numUD_BCouplingAdjust2, _extendProperty.BlueProperty.CouplingOptimization);
             #endregion
 
             #region//耦合优化2使能
@@ -591,9 +591,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             #endregion
 
             #region//耦合增强
-            SetNumericUpDownControlValue(numUD_RCouplingEnhan, (int)_extendProperty.RedProperty.CouplingOptimizationVo);
-            SetNumericUpDownControlValue(numUD_GCouplingEnhan, (int)_extendProperty.GreenProperty.CouplingOptimizationVo);
-            SetNumericUpDownControlValue(numUD_BCouplingEnhan, (int)_extendProperty.BlueProperty.CouplingOptimizationVo);
+            SetNumericUpDownControlValue(numUD_RCouplingEnhan, _extendProperty.RedProperty.CouplingOptimizationVo);
+            SetNumericUpDownControlValue(numUD_GCouplingEnhan, _extendProperty.GreenProperty.CouplingOptimizationVo);
+            SetNumericUpDownControlValue(numUD_BCouplingEnhan, _extendProperty.BlueProperty.CouplingOptimizationVo);
             #endregion
 
             #region//耦合增强使能
@@ -613,9 +613,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             #region //钳位模式
             checkBox_Qian1R.Checked = _extendProperty.RedProperty.QianW1;
             checkBox_Qian2R.Checked = _extendProperty.RedProperty.QianW2;
-            SetNumericUpDownControlValue(numericUpDown_AddTimeR, (int)_extendProperty.RedProperty.OuAddTime);
-            SetNumericUpDownControlValue(numericUpDown_AddTimeG, (int)_extendProperty.GreenProperty.OuAddTime);
-            SetNumericUpDownControlValue(numericUpDown_AddTimeB, (int)_extendProperty.BlueProperty.OuAddTime);
+            SetNumericUpDownControlValue(numericUpDown_AddTimeR, _extendProperty.RedProperty.OuAddTime);
+            SetNumericUpDownControlValue(numericUpDown_AddTimeG, _extendProperty.GreenProperty.OuAddTime);
+            SetNumericUpDownControlValue(numericUpDown_AddTimeB, _extendProperty.BlueProperty.OuAddTime);
             #endregion
 
             #region //节能
