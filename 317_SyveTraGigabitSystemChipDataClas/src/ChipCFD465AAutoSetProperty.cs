@@ -187,7 +187,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Every OE line entry is set to 16 rows per data group, whatever the array length.
             for (int nIndex = 0; nIndex < maxOeLine; nIndex++)
             {
-                scanBdProp.StandardLedModuleProp.RowsCtrlByDataGroup[nIndex] = (byte)(16);
+                scanBdProp.StandardLedModuleProp.RowsCtrlByDataGroup[nIndex] = 16;
             }
 
             #endregion
@@ -395,8 +395,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int nScanType = System.Convert.ToInt32(param.ScanType);
             int ChipChannelNumPerChip = chipInfo.ChannelNumPerChip;
             int DriverNumPerColor = param.DriverNumPerColor;
-            scanBdProp.Width = scanBdProp.ModuleCols * (int)scanBdProp.StandardLedModuleProp.ModulePixelCols;
-            scanBdProp.Height = scanBdProp.ModuleRows * (int)scanBdProp.StandardLedModuleProp.ModulePixelRows;
+            scanBdProp.Width = scanBdProp.ModuleCols * scanBdProp.StandardLedModuleProp.ModulePixelCols;
+            scanBdProp.Height = scanBdProp.ModuleRows * scanBdProp.StandardLedModuleProp.ModulePixelRows;
             // Byte cascade (ByRow or ByRowByRow) stacks modules vertically, so each row of modules
             // adds its own data groups; otherwise each module column does. Example: DataGroup 4
             // with 3 module rows cascaded by row gives 12 physical groups.
@@ -477,7 +477,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // distribution begins.
             RegisterAddress addr = new RegisterAddress()
             {
-                HightAddress =  (ushort)0x200, LowAddress = (ushort)0x104
+                HightAddress = 0x200, LowAddress = 0x104
             };
             ScanParamRegisterSendCmd cmd = new ScanParamRegisterSendCmd();
             cmd.Address = addr;
@@ -499,7 +499,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // When a subfield's total unit count cannot exceed the shift length there is no room
             // for display time. Refresh repeats drop to 1 and capacity is recomputed at 60, so the
             // later TotalUnitNum and LightTime reads see the updated figures.
-            if (nTotalUnitNum <= (int)nShiftUnitNum)
+            if (nTotalUnitNum <= nShiftUnitNum)
             {
                 scanBdProp.RefNumPerVs = 1;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
@@ -522,13 +522,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // both calls must receive identical gray settings.
             List<byte> subFieldNumPerRef;
             OEFileCreator.DivideSubFieldNumPerRef(scanBdProp.LowGrayQuery,
-            scanBdProp.GrayRealize, (int)scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields,
+            scanBdProp.GrayRealize, scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields,
             out subFieldNumPerRef);
 
             int nLightTimePerSubField = param.ChipInfo.ScanBdCap.LightTimePerSubField;
 
             OEFileCreator.SaveAsOETableFile(ConstValue.TEMP_OE_FILE,
-              scanBdProp.GrayRealize, scanBdProp.LowGrayQuery, (int)scanBdProp.GrayDepth, scanBdProp.GrayMode,
+              scanBdProp.GrayRealize, scanBdProp.LowGrayQuery, scanBdProp.GrayDepth, scanBdProp.GrayMode,
                     scanBdProp.SubFields, subFieldNumPerRef);
             // These values are read from ScanBdCap only after the possible recomputation above, so
             // they reflect the fallback when it happened.

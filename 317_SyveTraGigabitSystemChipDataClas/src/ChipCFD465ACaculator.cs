@@ -73,7 +73,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // The int cast comes before the division by _dclkUnitCycle, so this is integer
             // division; a zero DCLK cycle throws DivideByZeroException.
-            _totalUnitNumPerSubField = (int)((nu / (float)_scanCount - de) / 16 - (_m1TranCntNum + 1)) / _dclkUnitCycle;
+            _totalUnitNumPerSubField = (int)((nu / _scanCount - de) / 16 - (_m1TranCntNum + 1)) / _dclkUnitCycle;
 
             // A single-scan board loses another 160 units per subfield.
             if (_scanCount == 1)

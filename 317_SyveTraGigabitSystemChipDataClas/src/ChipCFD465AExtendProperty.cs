@@ -122,7 +122,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Every property below reads or writes a bit range (high bit, low bit) of a register
             // word and leaves the other bits of that word untouched.
             get { return (byte)FirstRegValue.GetBitsValue(15,14); }
-            set { FirstRegValue = FirstRegValue.SetBitsValue(15,14,(ushort)value); }
+            set { FirstRegValue = FirstRegValue.SetBitsValue(15,14, value); }
         }
 
         /// <summary>

@@ -747,23 +747,23 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // 0xDFFF sets gain to 63, scan code to 63 (64 scans), subfield code to 1 (8) and
             // LowAshImport to 3.
-            RedProperty.FirstRegValue = (ushort)(0xDFFF);
-            GreenProperty.FirstRegValue = (ushort)(0xDFFF);
-            BlueProperty.FirstRegValue = (ushort)(0xDFFF);
+            RedProperty.FirstRegValue = 0xDFFF;
+            GreenProperty.FirstRegValue = 0xDFFF;
+            BlueProperty.FirstRegValue = 0xDFFF;
             // The low byte 0x88 has bits 3..2 equal to 2, so the default gray depth is 12.
-            RedProperty.SecondRegValue = (ushort)(0xF288);
-            GreenProperty.SecondRegValue = (ushort)(0x3688);
-            BlueProperty.SecondRegValue = (ushort)(0xDE88);
-            RedProperty.ThirdRegValue = (ushort)(0xAC61);
-            GreenProperty.ThirdRegValue = (ushort)(0x9C61);
-            BlueProperty.ThirdRegValue = (ushort)(0x9C61);
-            RedProperty.FourthRegValue = (ushort)(0x100D);
-            GreenProperty.FourthRegValue = (ushort)(0x140D);
-            BlueProperty.FourthRegValue = (ushort)(0x180D);
-            RedProperty.FifthRegValue = (ushort)(0x8431);
-            GreenProperty.FifthRegValue = (ushort)(0x8431);
-            BlueProperty.FifthRegValue = (ushort)(0x8431);
-            VRedProperty.FifthRegValue = (ushort)(0x0001);
+            RedProperty.SecondRegValue = 0xF288;
+            GreenProperty.SecondRegValue = 0x3688;
+            BlueProperty.SecondRegValue = 0xDE88;
+            RedProperty.ThirdRegValue = 0xAC61;
+            GreenProperty.ThirdRegValue = 0x9C61;
+            BlueProperty.ThirdRegValue = 0x9C61;
+            RedProperty.FourthRegValue = 0x100D;
+            GreenProperty.FourthRegValue = 0x140D;
+            BlueProperty.FourthRegValue = 0x180D;
+            RedProperty.FifthRegValue = 0x8431;
+            GreenProperty.FifthRegValue = 0x8431;
+            BlueProperty.FifthRegValue = 0x8431;
+            VRedProperty.FifthRegValue = 0x0001;
         }
 
         /// <summary>

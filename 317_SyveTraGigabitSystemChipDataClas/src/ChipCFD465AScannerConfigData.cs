@@ -74,9 +74,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // All three colours get the same generated curve; only the last table is kept
                     // and copied into each colour.
-                    glist = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, gamma / 10.0f, (int)scanBoardProp.GrayDepth, 1, isGrayRealize, isdot5, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
-                    glist = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, gamma / 10.0f, (int)scanBoardProp.GrayDepth, 1, isGrayRealize, isdot5, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
-                    glist = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, gamma / 10.0f, (int)scanBoardProp.GrayDepth, 1, isGrayRealize, isdot5, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    glist = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, gamma / 10.0f, scanBoardProp.GrayDepth, 1, isGrayRealize, isdot5, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    glist = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, gamma / 10.0f, scanBoardProp.GrayDepth, 1, isGrayRealize, isdot5, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    glist = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, gamma / 10.0f, scanBoardProp.GrayDepth, 1, isGrayRealize, isdot5, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
 
 
                     // Array.Copy needs the destination tables to be non-null and at least as long

@@ -307,7 +307,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 }
                 SetNumericUpDownControlValue(numericUpDown_GCLKPhase, iPhase);
                 //占空比
-                int iOccupy = (int)(((float)_scanBdProperty.GCLKDuty / (float)_scanBdProperty.GCLKRate) * 100);
+                int iOccupy = (int)((_scanBdProperty.GCLKDuty / (float)_scanBdProperty.GCLKRate) * 100);
                 comboBoxWithTooltip_GCLKOccupy.Text = GetRealValue(iOccupy).ToString();
             }
             _bInitControl = false;
@@ -447,7 +447,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // The stored unit cycle has no entry in the list. The shown frequency is then
                     // computed from the sender clock instead of 125 MHz, and the field is marked
                     // invalid.
-                    float fShiftClock = (float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                    float fShiftClock = _clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
                     comboBox_ShiftClock.Text = fShiftClock.ToString("f1");
 
                     SetParametesValid(SBCapNameType.ShiftClock, comboBox_ShiftClock, false);
