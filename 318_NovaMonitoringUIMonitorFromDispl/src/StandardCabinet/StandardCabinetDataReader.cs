@@ -186,7 +186,7 @@ namespace Nova.Monitoring.UI.MonitorFromDisplay.StandardCabinet
                 Action action = () =>
                 {
                     //开启或关闭监控
-                    MonitorClient.Instance().SendCommand(monitorCode, (string)null, (MonitorClient.OpenMonitorHandler)null);
+                    MonitorClient.Instance().SendCommand(monitorCode, null, null);
                 };
 
                 // EndInvoke blocks until the command returns and rethrows any exception from the
