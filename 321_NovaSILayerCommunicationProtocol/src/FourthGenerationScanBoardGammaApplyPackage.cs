@@ -57,7 +57,7 @@ namespace Nova.SILayer.CommunicationProtocol
 
         public uint ProtocolWriteTag
         {
-            get { return (uint)0x6E; }
+            get { return 0x6E; }
         }
         public override ushort PackageLength
         {

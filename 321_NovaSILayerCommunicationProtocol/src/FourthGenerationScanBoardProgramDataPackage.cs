@@ -57,7 +57,7 @@ namespace Nova.SILayer.CommunicationProtocol
         /// </summary>
         public uint ProtocolReadTag
         {
-            get { return (uint)0x80000042; }
+            get { return 0x80000042; }
         }       
         #endregion
 
@@ -89,7 +89,7 @@ namespace Nova.SILayer.CommunicationProtocol
 
         public uint ProtocolWriteTag
         {
-            get { return (uint)0x42; }
+            get { return 0x42; }
         }
         #endregion
 

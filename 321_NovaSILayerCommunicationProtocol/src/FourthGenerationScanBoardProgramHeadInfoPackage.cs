@@ -66,7 +66,7 @@ namespace Nova.SILayer.CommunicationProtocol
         /// </summary>
         public uint ProtocolReadTag
         {
-            get { return (uint)0x8000005C; }
+            get { return 0x8000005C; }
         }
 
         #endregion
@@ -96,7 +96,7 @@ namespace Nova.SILayer.CommunicationProtocol
 
         public uint ProtocolWriteTag
         {
-            get { return (uint)0x5C; }
+            get { return 0x5C; }
         }
         #endregion
         public void Parse(CmdPackage rsp)

@@ -83,7 +83,7 @@ namespace Nova.SILayer.CommunicationProtocol
         }
         public uint ProtocolWriteTag
         {
-            get { return (uint)0x43; }
+            get { return 0x43; }
         }
         public override ushort PackageLength
         {

@@ -59,7 +59,7 @@ namespace Nova.SILayer.CommunicationProtocol
         }
         public uint ProtocolWriteTag
         {
-            get { return (uint)0x44; }
+            get { return 0x44; }
         }
         public override ushort PackageLength
         {

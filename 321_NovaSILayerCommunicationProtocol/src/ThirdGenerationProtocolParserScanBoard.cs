@@ -3775,7 +3775,7 @@ namespace Nova.SILayer.CommunicationProtocol
             // Each unit's registers are 8 bytes apart, starting at Config2055RegisterAddr. For
             // example, unit 3 gives base + 24. A negative unit wraps through the uint cast into a
             // very large address.
-            var addrPos = (uint)((uint)ThirdGenerationAddressMappingScanBoard.Config2055RegisterAddr + unit * 8);
+            var addrPos = (uint)(ThirdGenerationAddressMappingScanBoard.Config2055RegisterAddr + unit * 8);
 
             var highAddr = (ushort)(addrPos >> 16);
             var lowAddr = (ushort)addrPos;
