@@ -282,18 +282,18 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Eleven values, each shifted 4 bits further than the one before it, are ORed into a
             // single 64-bit word. For example, 512 << 4 = 8192, and the last term is 1 << 40. The
             // UInt64 casts keep shifts past 31 bits from being lost.
-            UInt64 scodetemp = (UInt64)1024 | ((UInt64)512 << 4) | ((UInt64)256 << (4 * 2)) | ((UInt64)128 << (4 * 3)) | ((UInt64)64 << (4 * 4)) |
+            UInt64 scodetemp = 1024 | ((UInt64)512 << 4) | ((UInt64)256 << (4 * 2)) | ((UInt64)128 << (4 * 3)) | ((UInt64)64 << (4 * 4)) |
                     ((UInt64)32 << (4 * 5)) | ((UInt64)16 << (4 * 6)) | ((UInt64)8 << (4 * 7)) | ((UInt64)4 << (4 * 8)) | ((UInt64)2 << (4 * 9)) |
                     ((UInt64)1 << (4 * 10));
             // Fm6124 decoding replaces the default ABCD sequence with its own values before the
             // encode below.
             if (scanBdProp.StandardLedModuleProp.DecType == DecodeType.Fm6124)
             {
-                scodetemp = (UInt64)542 | ((UInt64)388 << 4) | ((UInt64)258 << (4 * 2)) | ((UInt64)130 << (4 * 3)) | ((UInt64)69 << (4 * 4)) |
+                scodetemp = 542 | ((UInt64)388 << 4) | ((UInt64)258 << (4 * 2)) | ((UInt64)130 << (4 * 3)) | ((UInt64)69 << (4 * 4)) |
                             ((UInt64)37 << (4 * 5)) | ((UInt64)25 << (4 * 6)) | ((UInt64)14 << (4 * 7)) | ((UInt64)7 << (4 * 8)) | ((UInt64)3 << (4 * 9)) |
                             ((UInt64)1 << (4 * 10));
             }
-            CustomTransform.IntToABCDCode((UInt64)scodetemp, ref scanBdProp.StandardLedModuleProp.ScanABCDCode);
+            CustomTransform.IntToABCDCode(scodetemp, ref scanBdProp.StandardLedModuleProp.ScanABCDCode);
             // 新串解新增abcde新跳变方式等
             if (scanBdProp.StandardLedModuleProp.DecType == DecodeType.Fm6124)
             {
@@ -365,7 +365,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             scanBdProp.StandardLedModuleProp.SerialColorNum = serialColorNum;                              // 同行串行解码
             scanBdProp.StandardLedModuleProp.SerialDotsNumPerColor = serialDotsNumPerColor;                // 每组串行解码点数
-            CustomTransform.ByteToRGBCode((byte)6, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);        // 串行解码组内横向空间颜色映射表
+            CustomTransform.ByteToRGBCode(6, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);        // 串行解码组内横向空间颜色映射表
             scanBdProp.CabinetRotateAngle = RotateAngle.NOT_ROTATE;                                        // 像素点旋转
             scanBdProp.IsOpen5958Exchange = false;                                                         // 74HC595上升沿锁存
             scanBdProp.OperatingMode = ChipOperatingMode.MBI5037RGBEx;                                        // Driver芯片工作模式

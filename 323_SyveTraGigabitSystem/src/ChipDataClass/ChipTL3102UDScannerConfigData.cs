@@ -36,7 +36,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override void ScanBoardPropertyConfigEx(ref ScanBoardProperty scanProperty)
         {
             scanProperty.DriverFucntion = 15;
-            scanProperty.LatDelay = (int)0;
+            scanProperty.LatDelay = 0;
         }
 
         /// <summary>
@@ -71,9 +71,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // The logical gamma is in tenths: 28 gives a curve of 2.8. Each call replaces
                     // buffer, so only the blue result is returned; all three channels get the same
                     // curve.
-                    buffer = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, (double)(gam / 10f), (int)scanBoardProp.GrayDepth, 1d, isGreatZero, isLess, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
-                    buffer = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, (double)(gam / 10f), (int)scanBoardProp.GrayDepth, 1d, isGreatZero, isLess, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
-                    buffer = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, (double)(gam / 10f), (int)scanBoardProp.GrayDepth, 1d, isGreatZero, isLess, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    buffer = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, (double)(gam / 10f), scanBoardProp.GrayDepth, 1d, isGreatZero, isLess, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    buffer = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, (double)(gam / 10f), scanBoardProp.GrayDepth, 1d, isGreatZero, isLess, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    buffer = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, (double)(gam / 10f), scanBoardProp.GrayDepth, 1d, isGreatZero, isLess, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                     // Array.Copy needs each target table to exist and hold at least buffer.Length
                     // entries, or it throws.
                     if (scanBoardProp.RedGammaTable != null) Array.Copy(buffer, scanBoardProp.RedGammaTable, buffer.Length);
@@ -140,7 +140,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Smart mode maps to 1 and normal mode to 0; the screen drive type does not change the
             // result.
-            byte smartMode = (byte)1;
+            byte smartMode = 1;
             if (!isSmartMode)
             {
                 smartMode = 0;

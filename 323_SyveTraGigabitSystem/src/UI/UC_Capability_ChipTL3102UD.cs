@@ -301,7 +301,7 @@ namespace SyveTra.GigabitSystem.UI
                     // No table entry matches the stored divider, so the value is shown as Clock /
                     // divider and flagged invalid. The Text assignment on a DropDownList combo
                     // does not add a new item.
-                    float displayRate = (float)clock / (float)value;
+                    float displayRate = clock / (float)value;
                     comboBox_ShiftClock.Text = displayRate.ToString("f1");
 
                     this.SetParametesValid(SBCapNameType.ShiftClock, comboBox_ShiftClock, false);
@@ -375,7 +375,7 @@ namespace SyveTra.GigabitSystem.UI
             // PatrNumPerRef is an index into the list 1, 2, 4, 8, 16, not the multiplier itself. A
             // stored value of 5 or more makes SelectedIndex throw. The property must be a
             // ChipTL3102UDRGBVExtendProperty.
-            this.comboBox_partNumPerRef.SelectedIndex = (int)(this._scanBdProperty.ChipPropey as ChipTL3102UDRGBVExtendProperty).PatrNumPerRef;
+            this.comboBox_partNumPerRef.SelectedIndex = (_scanBdProperty.ChipPropey as ChipTL3102UDRGBVExtendProperty).PatrNumPerRef;
         }
 
         void UpdatePhaseControl()
