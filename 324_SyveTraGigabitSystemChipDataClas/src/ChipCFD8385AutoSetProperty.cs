@@ -225,8 +225,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.ModuleRows = moduleRows;
             // These sizes are placeholders; FileAutoStepScanTypeScanBoardPropContent replaces them
             // with module count times module pixels.
-            scanBdProp.Width = (ushort)(128);
-            scanBdProp.Height = (ushort)(256);
+            scanBdProp.Width = 128;
+            scanBdProp.Height = 256;
             scanBdProp.ModCascadeType = cscType;
             scanBdProp.DataGroupOutPutType = outPutMode;
             scanBdProp.IsGhostSignalNegation = isNegation;
@@ -239,7 +239,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             scanBdProp.IsIrRegular = false;
             scanBdProp.CommonIrCabinetMode = 0;
-            scanBdProp.BrightPriorityMode = (PriorityMode)ChipDefaultRegValue._CFD8385_BRIGHT_PRIORITY_MODE;
+            scanBdProp.BrightPriorityMode = ChipDefaultRegValue._CFD8385_BRIGHT_PRIORITY_MODE;
             scanBdProp.DriverFucntion = 3;
 
             scanBdProp.EnableDirectMode = false;
@@ -365,7 +365,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             //设置芯片相关数值
             scanBdProp.OperatingMode = (ChipOperatingMode)ChipDefaultRegValue._CFD8385_OPERATING_MODE;
-            scanBdProp.CurrentRisingTime = (ChipCfgCurrentRisingTime)ChipDefaultRegValue._CFD8385_CURRENT_RISING_TIME;
+            scanBdProp.CurrentRisingTime = ChipDefaultRegValue._CFD8385_CURRENT_RISING_TIME;
             scanBdProp.CurrentRange = 0;
             scanBdProp.RedSpeedType = (DriverCurrentSpeedType)ChipDefaultRegValue._CFD8385_DRIVER_SPEED_TYPE;
             scanBdProp.GreenSpeedType = (DriverCurrentSpeedType)ChipDefaultRegValue._CFD8385_DRIVER_SPEED_TYPE;
@@ -616,7 +616,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         { 
             float fieldRate = param.FieldRate;
             scanBdProp.GrayMode = (GrayModeType)ChipDefaultRegValue._CFD8385_GRAYMODE;
-            scanBdProp.GrayRealize = (GrayRealizeType)ChipDefaultRegValue._CFD8385_GRAYREALIZE;
+            scanBdProp.GrayRealize = ChipDefaultRegValue._CFD8385_GRAYREALIZE;
             // The first pass uses the field rate carried in param, which defaults to 20 Hz.
             param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, fieldRate);
 
@@ -646,7 +646,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             List<byte> divSubFieldNumPerRef = null;
             // Gray depth, mode, realize type, low-gray query and sub-field count must be final
             // before this point, because they are passed in by value.
-            OEFileCreator.DivideSubFieldNumPerRef(scanBdProp.LowGrayQuery, scanBdProp.GrayRealize, (int)scanBdProp.GrayDepth,
+            OEFileCreator.DivideSubFieldNumPerRef(scanBdProp.LowGrayQuery, scanBdProp.GrayRealize, scanBdProp.GrayDepth,
                                                     scanBdProp.GrayMode, scanBdProp.SubFields, 
                                                     out divSubFieldNumPerRef);  
             // The light time is read after any recomputation at 60 Hz, and unitPerSub is refreshed
@@ -655,7 +655,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The temporary gray table file is regenerated from the current gray settings on every
             // call.
             OEFileCreator.SaveAsOETableFile(ConstValue.TEMP_OE_FILE,
-                scanBdProp.GrayRealize, scanBdProp.LowGrayQuery, (int)scanBdProp.GrayDepth,
+                scanBdProp.GrayRealize, scanBdProp.LowGrayQuery, scanBdProp.GrayDepth,
                 scanBdProp.GrayMode, scanBdProp.SubFields);
  
             scanBdProp.TotalUnitNum = unitPerSub;

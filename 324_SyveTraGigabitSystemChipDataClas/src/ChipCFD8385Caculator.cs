@@ -219,7 +219,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The share of the field outside the wait time, times the share of each scan
             // (blanking included) spent on bright points.
             var _brightRateTime = (_fieldPeriod - _fieldWaitTime) / _fieldPeriod;
-            var _onlighting = (float)_brightGclkNumPerScan / (float)((_totalGclkNumPerScan) + _blankUnitNum);
+            var _onlighting = _brightGclkNumPerScan / (float)((_totalGclkNumPerScan) + _blankUnitNum);
             return _brightRateTime * _onlighting;
         }
 

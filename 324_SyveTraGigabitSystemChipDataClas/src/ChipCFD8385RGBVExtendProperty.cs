@@ -788,7 +788,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The gain is bits 5-0 of each colour's first register. That register also holds
             // ScanType (bits 11-6) and SubField (bits 13-12), which the setter leaves as they are.
             // Values 0-63 index the gain table.
-            get { return (int)RedProperty.FirstRegValue.GetBitsValue(5, 0); ; }
+            get { return RedProperty.FirstRegValue.GetBitsValue(5, 0); ; }
             set
             {
                 RedProperty.FirstRegValue =
@@ -798,7 +798,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnoreAttribute]
         public int GreenGain
         {
-            get { return (int)GreenProperty.FirstRegValue.GetBitsValue(5, 0); ; }
+            get { return GreenProperty.FirstRegValue.GetBitsValue(5, 0); ; }
             set
             {
                 GreenProperty.FirstRegValue =
@@ -808,7 +808,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnoreAttribute]
         public int BlueGain
         {
-            get { return (int)BlueProperty.FirstRegValue.GetBitsValue(5, 0); ; }
+            get { return BlueProperty.FirstRegValue.GetBitsValue(5, 0); ; }
             set
             {
                 BlueProperty.FirstRegValue =
@@ -968,8 +968,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // With GrayStrength on the red channel, the register calculation works one level below
             // the board's gray depth. TrueGrayDepth on the next line still receives the
             // undiminished depth.
-            int grayDepth = (int)(RedProperty.GrayStrength ? scanBdProp.GrayDepth - 1 : scanBdProp.GrayDepth);
-            TrueGrayDepth = (byte)scanBdProp.GrayDepth;
+            int grayDepth = RedProperty.GrayStrength ? scanBdProp.GrayDepth - 1 : scanBdProp.GrayDepth;
+            TrueGrayDepth = scanBdProp.GrayDepth;
             byte subFieldNums = (byte)scanBdProp.SubFields;
             // For driver types above zero with fewer than 8 subfields, the code is 16 − depth with
             // the depth clamped up to 13, so 14 gives 2. Otherwise the code is 14 − depth with the

@@ -40,7 +40,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // GrayDepth is derived from the board's gray depth, taken one bit lower when red
                 // GrayStrength is set. This block must stay identical to the one in
                 // ResetScanBdPropData, which recomputes it on save, load and restore.
-                int bitNum = _extendProperty.RedProperty.GrayStrength ? (int)_scanBdProp.GrayDepth - 1 : (int)_scanBdProp.GrayDepth;
+                int bitNum = _extendProperty.RedProperty.GrayStrength ? _scanBdProp.GrayDepth - 1 : _scanBdProp.GrayDepth;
                 if (_scanBdProp.StandardLedModuleProp.DriverTypePro > 0)
                 {
                     // With DriverTypePro above zero and fewer than 8 sub-fields, bitNum is raised
@@ -160,7 +160,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // gray depth part mirrors the ScanBdProp setter and must be kept in step with it.
             _extendProperty.ScanType = (byte)_scanBdProp.StandardLedModuleProp.ScanType;
             _extendProperty.SubField = (byte)_scanBdProp.SubFields;
-            int bitNum = _extendProperty.RedProperty.GrayStrength ? (int)_scanBdProp.GrayDepth - 1 : (int)_scanBdProp.GrayDepth;
+            int bitNum = _extendProperty.RedProperty.GrayStrength ? _scanBdProp.GrayDepth - 1 : _scanBdProp.GrayDepth;
             if (_scanBdProp.StandardLedModuleProp.DriverTypePro > 0)
             {
                 if (_extendProperty.SubField < 8)
@@ -389,21 +389,21 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // These three are assigned straight to Value, which throws when the stored strength is
             // outside the control's 0 to 31 range. The other numeric boxes go through
             // SetNumericUpDownControlValue.
-            numericUpDown_CouplingOptimizationStrengthR.Value = (decimal)_extendProperty.RedProperty.CouplingOptimizationStrength;
-            numericUpDown_CouplingOptimizationStrengthG.Value = (decimal)_extendProperty.GreenProperty.CouplingOptimizationStrength;
-            numericUpDown_CouplingOptimizationStrengthB.Value = (decimal)_extendProperty.BlueProperty.CouplingOptimizationStrength;
-            SetNumericUpDownControlValue(numericUpDown_RCoupBlankGrade, (int)_extendProperty.RedProperty.CoupBlankGrade);
-            SetNumericUpDownControlValue(numericUpDown_GCoupBlankGrade, (int)_extendProperty.GreenProperty.CoupBlankGrade);
-            SetNumericUpDownControlValue(numericUpDown_BCoupBlankGrade, (int)_extendProperty.BlueProperty.CoupBlankGrade);
+            numericUpDown_CouplingOptimizationStrengthR.Value = _extendProperty.RedProperty.CouplingOptimizationStrength;
+            numericUpDown_CouplingOptimizationStrengthG.Value = _extendProperty.GreenProperty.CouplingOptimizationStrength;
+            numericUpDown_CouplingOptimizationStrengthB.Value = _extendProperty.BlueProperty.CouplingOptimizationStrength;
+            SetNumericUpDownControlValue(numericUpDown_RCoupBlankGrade, _extendProperty.RedProperty.CoupBlankGrade);
+            SetNumericUpDownControlValue(numericUpDown_GCoupBlankGrade, _extendProperty.GreenProperty.CoupBlankGrade);
+            SetNumericUpDownControlValue(numericUpDown_BCoupBlankGrade, _extendProperty.BlueProperty.CoupBlankGrade);
             comboBox_CouplingOptimizationTimeR.SelectedIndex = _extendProperty.RedProperty.CouplingOptimizationTime;
             comboBox_CouplingOptimizationTimeG.SelectedIndex = _extendProperty.GreenProperty.CouplingOptimizationTime;
             comboBox_CouplingOptimizationTimeB.SelectedIndex = _extendProperty.BlueProperty.CouplingOptimizationTime;
             comboBox_CouplingBlankModeR.SelectedIndex = _extendProperty.RedProperty.CouplingBlankMode;
             comboBox_CouplingBlankModeG.SelectedIndex = _extendProperty.GreenProperty.CouplingBlankMode;
             comboBox_CouplingBlankModeB.SelectedIndex = _extendProperty.BlueProperty.CouplingBlankMode;
-            SetNumericUpDownControlValue(numericUpDown_RWrapBlankGrade, (int)_extendProperty.RedProperty.WrapBlankGrade);
-            SetNumericUpDownControlValue(numericUpDown_GWrapBlankGrade, (int)_extendProperty.GreenProperty.WrapBlankGrade);
-            SetNumericUpDownControlValue(numericUpDown_BWrapBlankGrade, (int)_extendProperty.BlueProperty.WrapBlankGrade);
+            SetNumericUpDownControlValue(numericUpDown_RWrapBlankGrade, _extendProperty.RedProperty.WrapBlankGrade);
+            SetNumericUpDownControlValue(numericUpDown_GWrapBlankGrade, _extendProperty.GreenProperty.WrapBlankGrade);
+            SetNumericUpDownControlValue(numericUpDown_BWrapBlankGrade, _extendProperty.BlueProperty.WrapBlankGrade);
             comboBox_LineFeedBlankModeR.SelectedIndex = _extendProperty.RedProperty.LineFeedBlankMode;
             comboBox_LineFeedBlankModeG.SelectedIndex = _extendProperty.GreenProperty.LineFeedBlankMode;
             comboBox_LineFeedBlankModeB.SelectedIndex = _extendProperty.BlueProperty.LineFeedBlankMode;
@@ -770,7 +770,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             SendRegDataToHW(0x020000EAu, _extendProperty.GetSecondGroupBytes(), "");
             SendRegDataToHW(0x02000071u, _extendProperty.GetThirdGroupBytes(), "");
             // The ratio is sent low byte first: 20 becomes { 0x14, 0x00 }.
-            SendRegDataToHW(0x02000077u, new byte[] { (byte)_extendProperty.GclkToDclkNum, (byte)(_extendProperty.GclkToDclkNum >> 8 & 255), }, "");
+            SendRegDataToHW(0x02000077u, new byte[] { _extendProperty.GclkToDclkNum, (byte)(_extendProperty.GclkToDclkNum >> 8 & 255), }, "");
 
             SendRegDataToHW(0x020000F5u, _extendProperty.GetFourthGroupBytes(), "");
             SendRegDataToHW(0x02000158u, _extendProperty.GetFifthGroupBytes(), "");
@@ -1170,7 +1170,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // crystalButton_setDefineValue
             // 
-            this.crystalButton_setDefineValue.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.crystalButton_setDefineValue.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.crystalButton_setDefineValue.AutoEllipsis = true;
             this.crystalButton_setDefineValue.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_setDefineValue.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -1193,7 +1193,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // crystalButton_Advance
             // 
-            this.crystalButton_Advance.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.crystalButton_Advance.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.crystalButton_Advance.AutoEllipsis = true;
             this.crystalButton_Advance.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_Advance.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -1217,7 +1217,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // crystalButton_Send
             // 
-            this.crystalButton_Send.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.crystalButton_Send.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.crystalButton_Send.AutoEllipsis = true;
             this.crystalButton_Send.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_Send.BottonActivatedColor = System.Drawing.Color.LimeGreen;

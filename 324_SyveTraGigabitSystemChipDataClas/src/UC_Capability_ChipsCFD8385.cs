@@ -246,7 +246,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 label_GCLKMHZ.Text = "MHz";
 
                 //ChipCFD8385扫描板，DCLK即为GCLK
-                _scanBdProperty.GCLKRate = (byte)_scanBdProperty.DclkUnitCycle;
+                _scanBdProperty.GCLKRate = _scanBdProperty.DclkUnitCycle;
 
                 //当GCLK时钟个数或频率超出限制时，使能状态设为false
                 {
@@ -468,7 +468,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 if (bHasLocateUiValue == false)
                 {
-                    float uiValue = (float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                    float uiValue = _clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
                     this.comboBox_ShiftClock.Text = uiValue.ToString("f1");
                     SetParametesValid(SBCapNameType.CapDclkFreq, comboBox_ShiftClock, false);
                 }
@@ -797,7 +797,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // and SubField below 8, the register is 16 minus a level of at least 13, so at most 3
             // (depth 12 gives 3, depth 14 gives 2). Otherwise it is 14 minus a level of at most
             // 14, so never below 0 (depth 14 gives 0, enhanced gives 1).
-            int newGrayLevel = (int)(checkBox_GrayEhanced.Checked ? _scanBdProperty.GrayDepth - 1 : _scanBdProperty.GrayDepth);
+            int newGrayLevel = checkBox_GrayEhanced.Checked ? _scanBdProperty.GrayDepth - 1 : _scanBdProperty.GrayDepth;
 
             if (_scanBdProperty.StandardLedModuleProp.DriverTypePro > 0)
             {
