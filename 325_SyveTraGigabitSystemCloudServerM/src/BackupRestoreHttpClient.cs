@@ -373,7 +373,7 @@ namespace SyveTra.GigabitSystem.CloudServerManager
                     SystemLogCtrl.Info("获取OSS地址失败");
                     throw new Exception();
                 }
-                PingBossPrivatizationOssModel json = (PingBossPrivatizationOssModel)(JObject.Parse(result)["data"]).ToObject<PingBossPrivatizationOssModel>();
+                PingBossPrivatizationOssModel json = (JObject.Parse(result)["data"]).ToObject<PingBossPrivatizationOssModel>();
 
                 ExecutePost_XHS(json.host, localFilePath, json);
                 //获取云端文件最终地址
