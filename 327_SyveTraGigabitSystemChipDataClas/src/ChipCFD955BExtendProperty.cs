@@ -39,7 +39,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// 此元素为只读元素
         /// 获取芯片库函数版本
         /// </summary>
-        public override byte ChipLibVersion { get { return (Byte)0; } }
+        public override byte ChipLibVersion { get { return 0; } }
 
         /// <summary>
         /// 容器1数据

@@ -70,7 +70,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // subfields up the depth is capped at 14 and stored as 14 minus it: depth 16 gives
                 // 14, stored as 0; depth 12 gives 2, stored as 2. This block must stay identical
                 // to the one in ResetScanBdPropData.
-                int iGrayNum = _extendProperty.RedProperty.GrayStrength ? (int)_scanBdProp.GrayDepth - 1 : (int)_scanBdProp.GrayDepth;
+                int iGrayNum = _extendProperty.RedProperty.GrayStrength ? _scanBdProp.GrayDepth - 1 : _scanBdProp.GrayDepth;
                 if (_extendProperty.SubField < 8)
                 {
                     iGrayNum = iGrayNum < 13 ? 13 : iGrayNum;
@@ -157,7 +157,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             _extendProperty.SubField = (byte)(_scanBdProp.SubFields);
             // This is the same gray-depth rule as in the ScanBdProp setter; the worked numbers are
             // there.
-            int iGrayNum = _extendProperty.RedProperty.GrayStrength ? (int)_scanBdProp.GrayDepth - 1 : (int)_scanBdProp.GrayDepth;
+            int iGrayNum = _extendProperty.RedProperty.GrayStrength ? _scanBdProp.GrayDepth - 1 : _scanBdProp.GrayDepth;
             if (_extendProperty.SubField < 8)
             {
                 iGrayNum = iGrayNum < 13 ? 13 : iGrayNum;
@@ -380,9 +380,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 return;
             }
             //低灰均匀性设置
-            SetNumericUpDownControlValue(numericUpDown_RLowAshEnhanceUniformity, (int)_extendProperty.RedProperty.LowAshEnhanceUniformity);
-            SetNumericUpDownControlValue(numericUpDown_GLowAshEnhanceUniformity, (int)_extendProperty.GreenProperty.LowAshEnhanceUniformity);
-            SetNumericUpDownControlValue(numericUpDown_BLowAshEnhanceUniformity, (int)_extendProperty.BlueProperty.LowAshEnhanceUniformity);
+            SetNumericUpDownControlValue(numericUpDown_RLowAshEnhanceUniformity, _extendProperty.RedProperty.LowAshEnhanceUniformity);
+            SetNumericUpDownControlValue(numericUpDown_GLowAshEnhanceUniformity, _extendProperty.GreenProperty.LowAshEnhanceUniformity);
+            SetNumericUpDownControlValue(numericUpDown_BLowAshEnhanceUniformity, _extendProperty.BlueProperty.LowAshEnhanceUniformity);
             SetComBoxValue(comboBox_RLowGrayCompsentionMode, _extendProperty.RedProperty.LowGrayCompsentionMode);
             SetComBoxValue(comboBox_GLowGrayCompsentionMode, _extendProperty.GreenProperty.LowGrayCompsentionMode);
             SetComBoxValue(comboBox_BLowGrayCompsentionMode, _extendProperty.BlueProperty.LowGrayCompsentionMode);
@@ -392,18 +392,18 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             SetComBoxValue(comboBox_RWrapBlankMode, _extendProperty.RedProperty.WrapBlankMode);
             SetComBoxValue(comboBox_GWrapBlankMode, _extendProperty.GreenProperty.WrapBlankMode);
             SetComBoxValue(comboBox_BWrapBlankMode, _extendProperty.BlueProperty.WrapBlankMode);
-            SetNumericUpDownControlValue(numericUpDown_RWrapBlankGrade, (int)_extendProperty.RedProperty.WrapBlankGrade);
-            SetNumericUpDownControlValue(numericUpDown_GWrapBlankGrade, (int)_extendProperty.GreenProperty.WrapBlankGrade);
-            SetNumericUpDownControlValue(numericUpDown_BWrapBlankGrade, (int)_extendProperty.BlueProperty.WrapBlankGrade);
+            SetNumericUpDownControlValue(numericUpDown_RWrapBlankGrade, _extendProperty.RedProperty.WrapBlankGrade);
+            SetNumericUpDownControlValue(numericUpDown_GWrapBlankGrade, _extendProperty.GreenProperty.WrapBlankGrade);
+            SetNumericUpDownControlValue(numericUpDown_BWrapBlankGrade, _extendProperty.BlueProperty.WrapBlankGrade);
             checkBox_RWrapBlankStrengthMode.Checked = _extendProperty.RedProperty.WrapBlankStrengthMode;
             checkBox_GWrapBlankStrengthMode.Checked = _extendProperty.GreenProperty.WrapBlankStrengthMode;
             checkBox_BWrapBlankStrengthMode.Checked = _extendProperty.BlueProperty.WrapBlankStrengthMode;
             SetComBoxValue(comboBox_RCoupBlankMode, _extendProperty.RedProperty.CoupBlankMode);
             SetComBoxValue(comboBox_GCoupBlankMode, _extendProperty.GreenProperty.CoupBlankMode);
             SetComBoxValue(comboBox_BCoupBlankMode, _extendProperty.BlueProperty.CoupBlankMode);
-            SetNumericUpDownControlValue(numericUpDown_RCoupBlankGrade, (int)_extendProperty.RedProperty.CoupBlankGrade);
-            SetNumericUpDownControlValue(numericUpDown_GCoupBlankGrade, (int)_extendProperty.GreenProperty.CoupBlankGrade);
-            SetNumericUpDownControlValue(numericUpDown_BCoupBlankGrade, (int)_extendProperty.BlueProperty.CoupBlankGrade);
+            SetNumericUpDownControlValue(numericUpDown_RCoupBlankGrade, _extendProperty.RedProperty.CoupBlankGrade);
+            SetNumericUpDownControlValue(numericUpDown_GCoupBlankGrade, _extendProperty.GreenProperty.CoupBlankGrade);
+            SetNumericUpDownControlValue(numericUpDown_BCoupBlankGrade, _extendProperty.BlueProperty.CoupBlankGrade);
             SetComBoxValue(comboBox_RCouplingOptimizationEn, _extendProperty.RedProperty.CouplingOptimizationEn);
             SetComBoxValue(comboBox_GCouplingOptimizationEn, _extendProperty.GreenProperty.CouplingOptimizationEn);
             SetComBoxValue(comboBox_BCouplingOptimizationEn, _extendProperty.BlueProperty.CouplingOptimizationEn);
@@ -728,7 +728,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             _extendProperty.GetFifthGroupBytes().CopyTo(bData, 32);
             _extendProperty.GetSixthGroupBytes().CopyTo(bData, 40);
             //获取发送数据包
-            PackageRequestWriteData sset = (PackageRequestWriteData)TGProtocolParser.SetConfigRegisterFor2200(
+            PackageRequestWriteData sset = TGProtocolParser.SetConfigRegisterFor2200(
                 SelectedPortName,
                 SystemAddress.SENDER_BROADCAST_ADDRESS,
                 SystemAddress.PORT_BROADCAST_ADDRESS,
@@ -1051,7 +1051,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // crystalButton_setDefineValue
             // 
-            this.crystalButton_setDefineValue.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.crystalButton_setDefineValue.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.crystalButton_setDefineValue.AutoEllipsis = true;
             this.crystalButton_setDefineValue.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_setDefineValue.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -1074,7 +1074,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // crystalButton_Advance
             // 
-            this.crystalButton_Advance.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.crystalButton_Advance.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.crystalButton_Advance.AutoEllipsis = true;
             this.crystalButton_Advance.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_Advance.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -1098,7 +1098,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // crystalButton_Send
             // 
-            this.crystalButton_Send.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.crystalButton_Send.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.crystalButton_Send.AutoEllipsis = true;
             this.crystalButton_Send.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_Send.BottonActivatedColor = System.Drawing.Color.LimeGreen;
