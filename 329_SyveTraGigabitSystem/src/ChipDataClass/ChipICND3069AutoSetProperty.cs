@@ -240,7 +240,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 defScanIndex = 8925707706986036190ul;
             }
             Common.CustomTransform.IntToABCDCode(defScanIndex, ref scanBdProp.StandardLedModuleProp.ScanABCDCode);
-            Common.CustomTransform.ByteToRGBCode((byte)228, ref scanBdProp.StandardLedModuleProp.RGBCode);
+            Common.CustomTransform.ByteToRGBCode(228, ref scanBdProp.StandardLedModuleProp.RGBCode);
 
             // Identity order: entry i holds i, so the scan sequence is unchanged.
             scanBdProp.StandardLedModuleProp.NewScanABCDCode = new byte[Common.MaxValue.MAX_SCAN_NEW];
@@ -295,7 +295,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             scanBdProp.StandardLedModuleProp.SerialColorNum = SerialColorNum;
             scanBdProp.StandardLedModuleProp.SerialDotsNumPerColor = SerialDotsNumPerColor;
-            Common.CustomTransform.ByteToRGBCode((byte)6, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
+            Common.CustomTransform.ByteToRGBCode(6, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
 
             // Must match ShiftUnitNum set above for the same drive type.
             if (driveType == Common.ScreenDriveType.DoubleScan)
@@ -329,9 +329,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.IsOpenLowAshCompensation = false;
             scanBdProp.LowAshCompensationOne = 0;
             scanBdProp.LowAshCompensationTwo = 0;
-            scanBdProp.GclkFreqP = (byte)7;
-            scanBdProp.GclkFreqM = (byte)2;
-            scanBdProp.GclkFreqN = (byte)4;
+            scanBdProp.GclkFreqP = 7;
+            scanBdProp.GclkFreqM = 2;
+            scanBdProp.GclkFreqN = 4;
             // A new extension property replaces any previous one on every fill. The block below
             // copies the scan type and GCLK values, so it must stay after GclkFreqP, GclkFreqM and
             // RefNumPerVs are assigned.
@@ -429,7 +429,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // Called before ScanType is written below, so scanBdProp still carries the previous
             // scan type while this runs.
-            CalculateAfterScanCount(param, scanBdProp, (int)chipInfo.ChannelNumPerChip);
+            CalculateAfterScanCount(param, scanBdProp, chipInfo.ChannelNumPerChip);
             // The extension property keeps its own copy of the scan type, so both are updated
             // together.
             scanBdProp.StandardLedModuleProp.ScanType = param.ScanType;

@@ -871,7 +871,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         else { tip = 0; }
                         break;
                 }
-                RegValue[11] = RegValue[11].SetBitsValue(7, 6, (UInt16)(tip));
+                RegValue[11] = RegValue[11].SetBitsValue(7, 6, tip);
             }
         }
 

@@ -44,16 +44,16 @@ namespace SyveTra.GigabitSystem.UI
             // The maximum of the three first coupling controls follows SubField. Stored values
             // above it are clamped down in the model, e.g. SubField 8 with a stored 12 becomes 8.
             Int32 subField = this._extendProperty.SubField;
-            this.numericUpDown_RCouplingOptimization1.Maximum = this.numericUpDown_GCouplingOptimization1.Maximum = this.numericUpDown_BCouplingOptimization1.Maximum = (Decimal)subField;
-            if ((Int32)this._extendProperty.RedProperty.CouplingToAdjustOne > subField)
+            this.numericUpDown_RCouplingOptimization1.Maximum = this.numericUpDown_GCouplingOptimization1.Maximum = this.numericUpDown_BCouplingOptimization1.Maximum = subField;
+            if (_extendProperty.RedProperty.CouplingToAdjustOne > subField)
             {
                 this._extendProperty.RedProperty.CouplingToAdjustOne = (Byte)subField;
             }
-            if ((Int32)this._extendProperty.GreenProperty.CouplingToAdjustOne > subField)
+            if (_extendProperty.GreenProperty.CouplingToAdjustOne > subField)
             {
                 this._extendProperty.GreenProperty.CouplingToAdjustOne = (Byte)subField;
             }
-            if ((Int32)this._extendProperty.BlueProperty.CouplingToAdjustOne > subField)
+            if (_extendProperty.BlueProperty.CouplingToAdjustOne > subField)
             {
                 this._extendProperty.BlueProperty.CouplingToAdjustOne = (Byte)subField;
             }
@@ -137,9 +137,9 @@ namespace SyveTra.GigabitSystem.UI
             this.checkBox_TestGainEn.Checked = this._extendProperty.BlueProperty.TestGainEn;
             // The stored value is used as the item index. It must be below the combo's item count,
             // or WinForms throws ArgumentOutOfRangeException.
-            this.comboBox_BlackScreenEnergySavingR.SelectedIndex = (Int32)this._extendProperty.RedProperty.BlackEnergySaving;
-            this.comboBox_BlackScreenEnergySavingG.SelectedIndex = (Int32)this._extendProperty.GreenProperty.BlackEnergySaving;
-            this.comboBox_BlackScreenEnergySavingB.SelectedIndex = (Int32)this._extendProperty.BlueProperty.BlackEnergySaving;
+            this.comboBox_BlackScreenEnergySavingR.SelectedIndex = _extendProperty.RedProperty.BlackEnergySaving;
+            this.comboBox_BlackScreenEnergySavingG.SelectedIndex = _extendProperty.GreenProperty.BlackEnergySaving;
+            this.comboBox_BlackScreenEnergySavingB.SelectedIndex = _extendProperty.BlueProperty.BlackEnergySaving;
             // The handler is detached while the index is set from the model, so loading values
             // does not run the user-change handler. It is re-attached straight after.
             this.comboBox_Iref.SelectedIndexChanged -= this.comboBox_IrefR_SelectedIndexChanged;
