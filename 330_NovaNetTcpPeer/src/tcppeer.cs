@@ -594,8 +594,8 @@ namespace Nova.Net.TcpPeer
                 // 创建客户端Socket
                 clientSocket =
                         new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-                clientSocket.ReceiveBufferSize = (int)DEFAULT_BUFFER_SIZE;
-                clientSocket.SendBufferSize = (int)DEFAULT_BUFFER_SIZE;
+                clientSocket.ReceiveBufferSize = DEFAULT_BUFFER_SIZE;
+                clientSocket.SendBufferSize = DEFAULT_BUFFER_SIZE;
                 //远程服务器端点
                 IPEndPoint remoteEP = new IPEndPoint(IPAddress.Parse(_remoteIp), _remotePort);
                 // 连接远程服务器
