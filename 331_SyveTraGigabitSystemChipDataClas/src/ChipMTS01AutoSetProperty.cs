@@ -172,7 +172,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             ChipMTS01Info chipInfo = new ChipMTS01Info();
             // A fresh info object is used only to get the default 16 channels per chip.
-            CalculateAfterScanCount(param, scanBdProp, (int)chipInfo.ChannelNumPerChip);
+            CalculateAfterScanCount(param, scanBdProp, chipInfo.ChannelNumPerChip);
             return true;
         }
 

@@ -1040,7 +1040,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegistorGainMapping map = new RegistorGainMapping();
                 map.RegistorValue = (byte)i;
-                map.CurrentGain = (float)i / (float)127;
+                map.CurrentGain = i / (float)127;
                 currentGain.GainStepMapping.Add(i, map);
             }
 

@@ -201,7 +201,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             float lastClock = _dclkUnitCycle + (_m1TranCntNum + 1);
             // For example, at 60 Hz with 0.1 ms wait the frame holds 125*16.567*1000 ≈ 2,070,833
             // units before the line and scan overheads are taken off.
-            int total_unit = (int)((((totalTuintPerScreen - lineChange) / (float)_scanCount - lastClock) / (float)16 - (_m1TranCntNum + 1)) / _dclkUnitCycle);
+            int total_unit = (int)((((totalTuintPerScreen - lineChange) / _scanCount - lastClock) / 16 - (_m1TranCntNum + 1)) / _dclkUnitCycle);
             if (_scanCount == 1)
             {
                 // A static board takes a further 160 units off the total.

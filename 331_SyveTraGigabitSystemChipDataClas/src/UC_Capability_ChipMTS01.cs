@@ -474,10 +474,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             _bInitControl = true;
             comboBox_partNumPerRef.Items.Clear();
-            comboBox_partNumPerRef.Items.Add(new ComboBoxDataSet("1", (object)0));
-            comboBox_partNumPerRef.Items.Add(new ComboBoxDataSet("2", (object)1));
-            comboBox_partNumPerRef.Items.Add(new ComboBoxDataSet("4", (object)2));
-            comboBox_partNumPerRef.Items.Add(new ComboBoxDataSet("8", (object)3));
+            comboBox_partNumPerRef.Items.Add(new ComboBoxDataSet("1", 0));
+            comboBox_partNumPerRef.Items.Add(new ComboBoxDataSet("2", 1));
+            comboBox_partNumPerRef.Items.Add(new ComboBoxDataSet("4", 2));
+            comboBox_partNumPerRef.Items.Add(new ComboBoxDataSet("8", 3));
             comboBox_partNumPerRef.DisplayMember = "Name";
             comboBox_partNumPerRef.ValueMember = "Data";
             #region//updateRubbish
