@@ -23,7 +23,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // The capability keeps the board it last processed, so results depend on which board
             // was updated most recently.
-            this._scanBdCap = new ChipMY9758AScannerCapability() as IScanBoardNewCapability;
+            this._scanBdCap = new ChipMY9758AScannerCapability();
             this._commonCaculator = new ChipMY9758ACaculator();
         }
 

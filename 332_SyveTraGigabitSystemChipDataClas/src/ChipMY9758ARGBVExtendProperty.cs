@@ -337,9 +337,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     value = 0x00;
                 }
-                this.RedExtendProperty.RegisterArray[1] = UShortOperation.SetBitsValue(this.RedExtendProperty.RegisterArray[1], 3, 2, (ushort)value);
-                this.BlueExtendProperty.RegisterArray[1] = UShortOperation.SetBitsValue(this.BlueExtendProperty.RegisterArray[1], 3, 2, (ushort)value);
-                this.GreenExtendProperty.RegisterArray[1] = UShortOperation.SetBitsValue(this.GreenExtendProperty.RegisterArray[1], 3, 2, (ushort)value);
+                this.RedExtendProperty.RegisterArray[1] = UShortOperation.SetBitsValue(this.RedExtendProperty.RegisterArray[1], 3, 2, value);
+                this.BlueExtendProperty.RegisterArray[1] = UShortOperation.SetBitsValue(this.BlueExtendProperty.RegisterArray[1], 3, 2, value);
+                this.GreenExtendProperty.RegisterArray[1] = UShortOperation.SetBitsValue(this.GreenExtendProperty.RegisterArray[1], 3, 2, value);
             }
         }
         //单双扫 

@@ -156,8 +156,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
            // Runs after the call above, because GrayDepth is written back through the ref
            // argument. A 16-bit depth keeps the full 0xFFFF, and any other depth uses 0xFFFE.
            scanBdProperty.MaxGammaValue = scanBdProperty.GrayDepth == 16 ? 0xFFFF : 0xFFFE;
-           scanBdProperty.TotalGclkUnitNumPerScan = (ushort)this.GetTotalGclkUnitNumPerScan(scanBdProperty);
-           this._totalGclkUintNumPerScan = (int)this.GetTotalGclkUnitNumPerScan(scanBdProperty);
+           scanBdProperty.TotalGclkUnitNumPerScan = this.GetTotalGclkUnitNumPerScan(scanBdProperty);
+           this._totalGclkUintNumPerScan = this.GetTotalGclkUnitNumPerScan(scanBdProperty);
 
 
            //清除空白行 灰度不变 开启清除空白行自增
@@ -185,7 +185,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public ushort GetTotalGclkUnitNumPerScan(ScanBoardProperty _scanBdProperty)
         {
-            ChipMY9758AExtendProperty cbep = ((ChipMY9758ARGBVExtendProperty)(_scanBdProperty.ChipPropey)).RedExtendProperty as ChipMY9758AExtendProperty;
+            ChipMY9758AExtendProperty cbep = ((ChipMY9758ARGBVExtendProperty)(_scanBdProperty.ChipPropey)).RedExtendProperty;
             if (cbep == null)
             {
                 return 0;
@@ -252,8 +252,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                                   ref scanBdProperty.GrayDepth, 20000);
 
 
-            scanBdProperty.TotalGclkUnitNumPerScan = (ushort)this.GetTotalGclkUnitNumPerScan(scanBdProperty);
-            this._totalGclkUintNumPerScan = (int)this.GetTotalGclkUnitNumPerScan(scanBdProperty);
+            scanBdProperty.TotalGclkUnitNumPerScan = this.GetTotalGclkUnitNumPerScan(scanBdProperty);
+            this._totalGclkUintNumPerScan = this.GetTotalGclkUnitNumPerScan(scanBdProperty);
 
 
             //清除空白行 灰度不变 开启清除空白行自增

@@ -22,7 +22,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // Every read reattaches _extendProperty itself as ChipPropey, so callers of the
                 // getter see the panel's live values.
-                _scanBoardProperty.ChipPropey = (ChipBaseExtendPropey)_extendProperty;
+                _scanBoardProperty.ChipPropey = _extendProperty;
                 return _scanBoardProperty;
             }
             set
@@ -69,29 +69,29 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The combo's ValueMember "Data" carries the raw register value. The "on" value
             // differs per setting: 0x03 here, 0x0F for the watchdog and 0x01 for the GCK and black
             // options.
-            _crossEliminateBind.Add(new ComboBoxDataSet(_strOpenMode[0], (object)0x00));
-            _crossEliminateBind.Add(new ComboBoxDataSet(_strOpenMode[1], (object)0x03));
+            _crossEliminateBind.Add(new ComboBoxDataSet(_strOpenMode[0], 0x00));
+            _crossEliminateBind.Add(new ComboBoxDataSet(_strOpenMode[1], 0x03));
             comboBox_CrossEliminate.DisplayMember = "Name";
             comboBox_CrossEliminate.ValueMember = "Data";
             comboBox_CrossEliminate.DataSource = _crossEliminateBind;
             comboBox_CrossEliminate.SelectedIndex = 0;
             _watchDogBinding.Clear();
-            _watchDogBinding.Add(new ComboBoxDataSet(_strOpenMode[0], (object)0x00));
-            _watchDogBinding.Add(new ComboBoxDataSet(_strOpenMode[1], (object)0x0F));
+            _watchDogBinding.Add(new ComboBoxDataSet(_strOpenMode[0], 0x00));
+            _watchDogBinding.Add(new ComboBoxDataSet(_strOpenMode[1], 0x0F));
             comboBox_WatchDog.DisplayMember = "Name";
             comboBox_WatchDog.ValueMember = "Data";
             comboBox_WatchDog.DataSource = _watchDogBinding;
             comboBox_WatchDog.SelectedIndex = 0;
             _gCKDoubFrequencyBind.Clear();
-            _gCKDoubFrequencyBind.Add(new ComboBoxDataSet(_strOpenMode[0], (object)0x00));
-            _gCKDoubFrequencyBind.Add(new ComboBoxDataSet(_strOpenMode[1], (object)0x01));
+            _gCKDoubFrequencyBind.Add(new ComboBoxDataSet(_strOpenMode[0], 0x00));
+            _gCKDoubFrequencyBind.Add(new ComboBoxDataSet(_strOpenMode[1], 0x01));
             comboBox__GCKDoubFrequency.DisplayMember = "Name";
             comboBox__GCKDoubFrequency.ValueMember = "Data";
             comboBox__GCKDoubFrequency.DataSource = _gCKDoubFrequencyBind;
             comboBox__GCKDoubFrequency.SelectedIndex = 0;
             _blackEnergySavingBind.Clear();
-            _blackEnergySavingBind.Add(new ComboBoxDataSet(_strOpenMode[0], (object)0x00));
-            _blackEnergySavingBind.Add(new ComboBoxDataSet(_strOpenMode[1], (object)0x01));
+            _blackEnergySavingBind.Add(new ComboBoxDataSet(_strOpenMode[0], 0x00));
+            _blackEnergySavingBind.Add(new ComboBoxDataSet(_strOpenMode[1], 0x01));
             comboBox_BlackEnergySaving.DisplayMember = "Name";
             comboBox_BlackEnergySaving.ValueMember = "Data";
             comboBox_BlackEnergySaving.DataSource = _blackEnergySavingBind;
@@ -99,10 +99,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             _dclkModeBind.Clear();
             str = _strdclkMode[0];
-            ComboBoxDataSet dataSet1 = new ComboBoxDataSet(str, (object)0x00);
+            ComboBoxDataSet dataSet1 = new ComboBoxDataSet(str, 0x00);
             _dclkModeBind.Add(dataSet1);
             str = _strdclkMode[1];
-            ComboBoxDataSet dataSet2 = new ComboBoxDataSet(str, (object)0x55);
+            ComboBoxDataSet dataSet2 = new ComboBoxDataSet(str, 0x55);
             _dclkModeBind.Add(dataSet2);
             comboBox_DCLKMode.DisplayMember = "Name";
             comboBox_DCLKMode.ValueMember = "Data";
@@ -112,8 +112,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             comboBox_DCLKMode.SelectedIndex = 1;
 
             _strSingleAndDoubleSelectBinding.Clear();
-            _strSingleAndDoubleSelectBinding.Add(new ComboBoxDataSet(_strSingleAndDoubleSelect[0], (object)0x00));
-            _strSingleAndDoubleSelectBinding.Add(new ComboBoxDataSet(_strSingleAndDoubleSelect[1], (object)0x01));
+            _strSingleAndDoubleSelectBinding.Add(new ComboBoxDataSet(_strSingleAndDoubleSelect[0], 0x00));
+            _strSingleAndDoubleSelectBinding.Add(new ComboBoxDataSet(_strSingleAndDoubleSelect[1], 0x01));
             comboBox_SingleAndDoubleSelect.DisplayMember = "Name";
             comboBox_SingleAndDoubleSelect.ValueMember = "Data";
             comboBox_SingleAndDoubleSelect.DataSource = _strSingleAndDoubleSelectBinding;
@@ -634,10 +634,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // data.Length is read here, so data must not be null. Every call in this class passes
             // a built array.
             PackageRequestWriteData pkRequest = new PackageRequestWriteData(SelectedPortName,
-                (byte)0xFE, (byte)0xFF,
-                (byte)0x01, (byte)0xFF,
-                (ushort)0xFFFF,
-                dataIDHigh, dataIDLow, (byte)0x00,
+                0xFE, 0xFF,
+                0x01, 0xFF,
+                0xFFFF,
+                dataIDHigh, dataIDLow, 0x00,
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag,
                 false, data, data.Length, null, new CompletePackageRequestEventHandler(CompleteRequestSendExtendData));
 
