@@ -152,7 +152,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             _extendProperty.ReadParamaters(false, decodeType);
             UpdateParamtersUI();
             // GammaValue is stored times ten: a stored 28 gives a gamma of 2.8.
-            _extendProperty.GammaValue = (float)_scanBdProperty.GammaValue / 10F;
+            _extendProperty.GammaValue = _scanBdProperty.GammaValue / 10F;
         }
 
         /// <summary>
