@@ -153,7 +153,7 @@ namespace ThermalCompensation
                         for (int i = 0; i < keys.Length; i++)
                         {
                             // Only ports whose device is a system controller are offered.
-                            if (CustomTransform.IsSystemController((int)ServerProxy.EquipmentTable[keys[i]].ModuleID))
+                            if (CustomTransform.IsSystemController(ServerProxy.EquipmentTable[keys[i]].ModuleID))
                                 this.comboBox_SerilPort.Items.Add(keys[i]);
                         }
                     }

@@ -512,7 +512,7 @@ namespace SyveTra.GigabitSystem.UI
                 // statement finds that grid through a chain of child control names; renaming any
                 // of them makes a lookup return null and the call throw.
                 uC_ScreenAreaAcquirer_scanBDSelect.CurrentScreenIndex = listView_screen.CheckedIndices[0];
-                ((RectangularGridLayout)(uC_ScreenAreaAcquirer_scanBDSelect.Controls["groupBox_screenArea"].Controls["panel_store"].Controls["uC_TopologySelect_topo"].Controls["rectangularGridLayout_scanBdLayout"] as scanBDInfoArea)).ClearAllSelectedInfo();
+                (uC_ScreenAreaAcquirer_scanBDSelect.Controls["groupBox_screenArea"].Controls["panel_store"].Controls["uC_TopologySelect_topo"].Controls["rectangularGridLayout_scanBdLayout"] as scanBDInfoArea).ClearAllSelectedInfo();
             }
         }
 
@@ -637,7 +637,7 @@ namespace SyveTra.GigabitSystem.UI
             // lblInfo
             // 
             this.lblInfo.AutoEllipsis = true;
-            this.lblInfo.Font = new System.Drawing.Font("宋体", 16F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lblInfo.Font = new System.Drawing.Font("宋体", 16F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
             this.lblInfo.ForeColor = System.Drawing.Color.YellowGreen;
             this.lblInfo.Location = new System.Drawing.Point(195, 195);
             this.lblInfo.Name = "lblInfo";
@@ -695,7 +695,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // grpMainTuoPu
             // 
-            this.grpMainTuoPu.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.grpMainTuoPu.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
             this.grpMainTuoPu.Location = new System.Drawing.Point(168, 53);
             this.grpMainTuoPu.Name = "grpMainTuoPu";
             this.grpMainTuoPu.Size = new System.Drawing.Size(508, 333);
@@ -704,7 +704,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // groupBox_screenSelect
             // 
-            this.groupBox_screenSelect.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left)));
+            this.groupBox_screenSelect.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left);
             this.groupBox_screenSelect.Controls.Add(this.splitContainer1);
             this.groupBox_screenSelect.Location = new System.Drawing.Point(0, 3);
             this.groupBox_screenSelect.Name = "groupBox_screenSelect";
