@@ -464,7 +464,7 @@ namespace SyveTra.GigabitSystem.DataBase
             public int ModulePixelCols;
             public int ModulePixelRows;
             public byte[] ABCDCode = new byte[MaxValue.MAX_SCAN];
-            public byte[] RGBCode = new byte[(int)(MaxValue.COLOR_COUNT)];
+            public byte[] RGBCode = new byte[MaxValue.COLOR_COUNT];
         }
 
         /// <summary>
