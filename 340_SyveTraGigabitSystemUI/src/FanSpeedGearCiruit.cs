@@ -90,7 +90,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // A broadcast scan board index makes every scan board on this sender port apply
                 // the setting, so no single board is addressed.
-                ScanBoardPositionNew ScanBoardPosition = new ScanBoardPositionNew() { SelectedPortName = selectedPortName, SenderIndex = (int)screenPortAddrInfo.SenderIndex, PortIndex = (int)screenPortAddrInfo.PortIndex, ScanBdIndex = (int)SystemAddress.SCANBOARD_BROADCAST_ADDRESS };  //模块索引，SCANBOARD_BROADCAST_ADDRESS为广播索引
+                ScanBoardPositionNew ScanBoardPosition = new ScanBoardPositionNew() { SelectedPortName = selectedPortName, SenderIndex = screenPortAddrInfo.SenderIndex, PortIndex = screenPortAddrInfo.PortIndex, ScanBdIndex = SystemAddress.SCANBOARD_BROADCAST_ADDRESS };  //模块索引，SCANBOARD_BROADCAST_ADDRESS为广播索引
                 // The payload is one byte holding the enum's raw value, 0x00 to 0x03. The enum
                 // numbers therefore have to stay in line with the board's gear codes.
                 ret = TGDataManager.MarsDataSend.SendCommandByScanner(serverProxy, ScanBoardPosition, TGDataManager.AddressMappingScanner.FanSpeedGearAddr, tag, new byte[] { (byte)fanSpeedGearType }, TGDataManager.SendTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, 1);
@@ -132,7 +132,7 @@ namespace SyveTra.GigabitSystem.UI
                 // does not fit in a byte, so callers must keep values within that range.
                 hotTime[1] = (byte)(highTemp*2);/*顶扫风扇自动调速起始温度*/
                 hotTime[2] = (byte)(lowTemp * 2);//顶扫风扇自动调速区间
-                ScanBoardPositionNew ScanBoardPosition = new ScanBoardPositionNew() { SelectedPortName = selectedPortName, SenderIndex = (int)screenPortAddrInfo.SenderIndex, PortIndex = (int)screenPortAddrInfo.PortIndex, ScanBdIndex = (int)SystemAddress.SCANBOARD_BROADCAST_ADDRESS };  //模块索引，SCANBOARD_BROADCAST_ADDRESS为广播索引
+                ScanBoardPositionNew ScanBoardPosition = new ScanBoardPositionNew() { SelectedPortName = selectedPortName, SenderIndex = screenPortAddrInfo.SenderIndex, PortIndex = screenPortAddrInfo.PortIndex, ScanBdIndex = SystemAddress.SCANBOARD_BROADCAST_ADDRESS };  //模块索引，SCANBOARD_BROADCAST_ADDRESS为广播索引
                 ret = TGDataManager.MarsDataSend.SendCommandByScanner(serverProxy, ScanBoardPosition, TGDataManager.AddressMappingScanner.SingleChipMicyocoSpaceAutoAddr , tag, hotTime, TGDataManager.SendTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, 1);
 
             }

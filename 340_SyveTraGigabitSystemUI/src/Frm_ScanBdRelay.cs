@@ -58,7 +58,7 @@ namespace SyveTra.GigabitSystem.UI
                 foreach (string portName in _serverProxy.EquipmentTable.Keys)
                 {
                     EquipmentInfo equipInfo = _serverProxy.EquipmentTable[portName];
-                    if (CustomTransform.IsSystemController((int)equipInfo.ModuleID))
+                    if (CustomTransform.IsSystemController(equipInfo.ModuleID))
                     {
                         comboBox_serialPort.Items.Add(portName);
                     }
