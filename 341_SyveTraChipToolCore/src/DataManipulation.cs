@@ -316,7 +316,7 @@ namespace SyveTra.ChipToolCore
                 int realchipID;
                 // The reported ChipType is the real chip resolved with driverTypePro, not the
                 // chipType passed in.
-                LCTDataContext.InitHelper.GetRealChipID((int)chipType, (int)driverTypePro, out realchipID);//获取真实的芯片型号
+                LCTDataContext.InitHelper.GetRealChipID((int)chipType, driverTypePro, out realchipID);//获取真实的芯片型号
 
                 // With no base property, chipSetInfo is left exactly as the caller passed it.
                 if (chipBaseProp != null)
@@ -336,7 +336,7 @@ namespace SyveTra.ChipToolCore
                     // HighOrLowEffective set to true means OE is active-low.
                     chipSetInfo.HighOrLowEffective.EffectiveType = chipBaseProp.HighOrLowEffective ? ChipEffectiveType.Low : ChipEffectiveType.High;
                     chipSetInfo.IsForTBS = true;
-                    chipSetInfo.RegNum = (int)chipBaseProp.CfgRegNum;
+                    chipSetInfo.RegNum = chipBaseProp.CfgRegNum;
                     // Only RegCfgMode 5 selects base mode. Every other value maps to unified mode.
                     chipSetInfo.RegConfigMode = chipBaseProp.RegCfgMode == 5 ? RegConfigMode.Signal : RegConfigMode.All;
                     // These flags are true only for the exact value 1. For example, a
@@ -540,8 +540,8 @@ namespace SyveTra.ChipToolCore
             sharedParam.IsPWMChip = param.ChipInfo.IsPWMChip;
             sharedParam.OEPolarityType = (ModuleOEPolarityType)Convert.ToInt32(param.OEPolarityType);
             sharedParam.ScanType = (ModuleScanType)Convert.ToInt32(param.ScanType);
-            sharedParam.PixRowsInMod = (int)param.PixRowsInMod;
-            sharedParam.PixColsInMod = (int)param.PixColsInMod;
+            sharedParam.PixRowsInMod = param.PixRowsInMod;
+            sharedParam.PixColsInMod = param.PixColsInMod;
             sharedParam.SerialDotsNumPerColor = param.SerialDotsNumPerColor;
             sharedParam.SerialColorNum = param.SerialColorNum;
             sharedParam.ScrDriveType = (ModuleScreenDriverType)Convert.ToInt32(param.ScrDriveType);
@@ -602,7 +602,7 @@ namespace SyveTra.ChipToolCore
             realChipType = chipType;
             try {
                 int realchipID;
-                LCTDataContext.InitHelper.GetRealChipID((int)chipType.ChipCode, (int)driverTypePro, out realchipID);//获取真实的芯片型号
+                LCTDataContext.InitHelper.GetRealChipID(chipType.ChipCode, driverTypePro, out realchipID);//获取真实的芯片型号
                 realChipType = new ChipType(realchipID, true);
             } catch (Exception ex) {
                 SystemLogCtrl.Error(String.Format("GetRealChipID异常：{0}", ex));
