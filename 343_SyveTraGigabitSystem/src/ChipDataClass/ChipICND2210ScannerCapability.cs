@@ -132,7 +132,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (!(scanBdProperty.IsIrRegular))
             {
 
-                _shiftNumPerSubField = CaculateShiftUnitNum((int)ledModuleProp.ModulePixelCols, (int)ledModuleProp.ModulePixelRows,
+                _shiftNumPerSubField = CaculateShiftUnitNum(ledModuleProp.ModulePixelCols, ledModuleProp.ModulePixelRows,
                     ledModuleProp.TotalPointInTable, ledModuleProp.DataDirectType, scanBdProperty.Width, scanBdProperty.Height);
                 if (ledModuleProp.ScreenDriveType == ScreenDriveType.Sdt_1415_6)
                 {
@@ -153,7 +153,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             _scanBdProperty = scanBdProperty;
             //同样开扫描数该数据发生改变也调用该方法
             UpdateParameters(scanBdProperty.DclkUnitCycle, scanBdProperty.GCLKRate, (int)scanBdProperty.StandardLedModuleProp.ScanType, vsFreq,
-                (int)(scanBdProperty.BlankUnitNumPerScan), (int)(scanBdProperty.SubFields),
+                scanBdProperty.BlankUnitNumPerScan, scanBdProperty.SubFields,
                 ref scanBdProperty.RefNumPerVs, ref scanBdProperty.GrayDepth);
             // Gamma limit and gclk count are read after the recalculation so they reflect the new
             // values.
@@ -249,7 +249,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 // Usable field time in microseconds times 125 units; e.g. 60 Hz and 0.1 ms wait
                 // give 125 * 16.567 * 1000 ≈ 2070833.
-                float totalUnitNumPerRef = (Convert.ToSingle((float)(125) * (_fieldPeriod - _fieldWaitTime) * 1000));
+                float totalUnitNumPerRef = (Convert.ToSingle(125 * (_fieldPeriod - _fieldWaitTime) * 1000));
                 // Divides by the DCLK cycle and subtracts a fixed 1184-unit overhead; a zero cycle
                 // makes the float result infinite and Convert throws.
                 _totalUnitNumPerSubField = Convert.ToInt32(totalUnitNumPerRef / (_dclkUnitCycle) - 1184);
@@ -269,7 +269,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     longLightTime = UShortOperation.GetBitsValue(chipPropey.RegisterList[5], 15, 8);
                     refreshGroupNum = chipPropey.RefreshGroupNum;
 
-                    float GCLKNUMPERLSB = (float)(125) / _dclkUnitCycle * ((float)this._scanBdProperty.GclkFreqP / (float)(this._scanBdProperty.GclkFreqM * this._scanBdProperty.GclkFreqN));
+                    float GCLKNUMPERLSB = (float)(125) / _dclkUnitCycle * (_scanBdProperty.GclkFreqP / (float)(this._scanBdProperty.GclkFreqM * this._scanBdProperty.GclkFreqN));
 
                     int scanCount = chipPropey.ScanCountOfChipOne + chipPropey.ScanCountOfChipTwo + chipPropey.ScanCountOfChipThree + chipPropey.ScanCountOfChipFour;
 
