@@ -645,7 +645,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessorBase
 
                     // Gray modes the gray depth does not support are skipped before any capability
                     // work is done.
-                    if (!CustomTransform.IsSupportHGHRMode((int)scanBdProperty.GrayDepth, grayMode))
+                    if (!CustomTransform.IsSupportHGHRMode(scanBdProperty.GrayDepth, grayMode))
                     {
                         continue;
                     }
@@ -709,7 +709,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessorBase
                         info.BrightnessEfficiency = scanBdCapacity.BrightEfficiency;
                         info.MaxLoadedHeight = maxLoadedHeight;
                         info.MaxLoadedWidth = maxLoadedWidth;
-                        info.MinOE = (float)scanBdCapacity.MinimumOE;
+                        info.MinOE = scanBdCapacity.MinimumOE;
                         info.Name = "";
                         info.ScanBoardProp = tempScanBoardProp;
                         info.SenderProp = sendProp;
