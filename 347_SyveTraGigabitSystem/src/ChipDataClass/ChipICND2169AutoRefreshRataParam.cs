@@ -27,7 +27,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)0;
+                return 0;
             }
         }
 
@@ -120,7 +120,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 data[i * 512 + 3] = (byte)ConfigMode;
                 data[i * 512 + 4] = (byte)(int)ChipType.Chip_ICND2055;
-                data[i * 512 + 5] = (byte)ScanCount;
+                data[i * 512 + 5] = ScanCount;
 
                 // RefreshRateParam must be a ChipICND2169RGBVExtendProperty, or the cast gives
                 // null and this throws. Its bytes must fit in the 496 bytes after offset 16 to

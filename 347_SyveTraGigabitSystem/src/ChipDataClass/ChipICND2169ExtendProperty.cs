@@ -566,9 +566,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 var regVal = (byte)UShortOperation.GetBitsValue(this.RegValue[2], 4, 0);
                 // A zero field reads as 1, so writing 0 reads back as 1.
-                return regVal > 0 ? (byte)regVal : (byte)1;
+                return regVal > 0 ? regVal : (byte)1;
             }
-            set { this.RegValue[2] = UShortOperation.SetBitsValue(this.RegValue[2], 4, 0, (ushort)value); }
+            set { this.RegValue[2] = UShortOperation.SetBitsValue(this.RegValue[2], 4, 0, value); }
         }
         #endregion
 

@@ -102,7 +102,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public override byte ChipLibVersion
         {
-            get { return (byte)0; }
+            get { return 0; }
         }
 
         public override bool IsCommonChip

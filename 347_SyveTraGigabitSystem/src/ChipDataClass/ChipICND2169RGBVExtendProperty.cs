@@ -29,7 +29,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public override byte ChipLibVersion
         {
-            get { return (byte)0; }
+            get { return 0; }
         }
 
         //R扩展位寄存器信息 
@@ -100,7 +100,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public ScanType ScanType
         {
-            get { return (ScanType)RedProperty.ScanType; }
+            get { return RedProperty.ScanType; }
             set
             {
                 RGBApply(x => x.ScanType = value);
@@ -109,7 +109,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public byte GclkFreqP
         {
-            get { return (byte)RedProperty.GclkFreqP; }
+            get { return RedProperty.GclkFreqP; }
             set
             {
                 RGBApply(x => x.GclkFreqP = value);
@@ -118,7 +118,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public byte GclkFreqM
         {
-            get { return (byte)RedProperty.GclkFreqM; }
+            get { return RedProperty.GclkFreqM; }
             set
             {
                 RGBApply(x => x.GclkFreqM = value);
@@ -127,7 +127,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public byte GclkFreqN
         {
-            get { return (byte)RedProperty.GclkFreqN; }
+            get { return RedProperty.GclkFreqN; }
             set
             {
                 RGBApply(x => x.GclkFreqN = value);
@@ -408,10 +408,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             data[0x3b] = (byte)scanProperty.SubFields;
 
             // 扫描频率
-            data[0x3c] = (byte)RedProperty.GclkFreqP;
+            data[0x3c] = RedProperty.GclkFreqP;
             // Clock divider values come from RedProperty only.
-            data[0x3d] = (byte)RedProperty.GclkFreqM;
-            data[0x3e] = (byte)RedProperty.GclkFreqN;
+            data[0x3d] = RedProperty.GclkFreqM;
+            data[0x3e] = RedProperty.GclkFreqN;
 
             // 最大增益修改
             data[0x5D] = (byte)scanProperty.MaxGammaValue;

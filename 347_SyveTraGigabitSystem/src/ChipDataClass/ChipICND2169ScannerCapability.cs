@@ -247,7 +247,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     }
                     // The share of the field not spent waiting, times GCLK count over per-scan
                     // units plus blanking, scaled back by the P/(N·M) ratio.
-                    this._brightEfficiency = (float)((_fieldPeriod - _fieldWaitTime) / _fieldPeriod * ((float)extendProp.GclkNum / (_totalGclkUintNumPerScan + _blackingTime) / tempGclkEqualTimes));
+                    this._brightEfficiency = (_fieldPeriod - _fieldWaitTime) / _fieldPeriod * ((float)extendProp.GclkNum / (_totalGclkUintNumPerScan + _blackingTime) / tempGclkEqualTimes);
                 }
             }
             catch (Exception ex)
@@ -304,7 +304,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 try
                 {
                     float gclkEqualTimes = 1;
-                    gclkEqualTimes = (float)extendProp.GclkFreqP / (float)(extendProp.GclkFreqM * extendProp.GclkFreqN);
+                    gclkEqualTimes = extendProp.GclkFreqP / (float)(extendProp.GclkFreqM * extendProp.GclkFreqN);
                     //计算DCLK_GCLK_COUNTER_per_Scan
                     float gclkPreT2OFall = UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[8], 4, 0) * 2;
                     int gclkPreT2OGven = UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[5], 7, 0) * 4;

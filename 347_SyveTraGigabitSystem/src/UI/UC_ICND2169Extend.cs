@@ -882,10 +882,10 @@ namespace SyveTra.GigabitSystem.UI
             bool isSuccess = false;
             AutoResetEvent are = new AutoResetEvent(false);
             PackageRequestWriteData dataSetWriteRequestData = new PackageRequestWriteData(SelectedPortName,
-            (byte)254, SystemAddress.SENDER_BROADCAST_ADDRESS,
-            (byte)1, SystemAddress.PORT_BROADCAST_ADDRESS,
+            254, SystemAddress.SENDER_BROADCAST_ADDRESS,
+            1, SystemAddress.PORT_BROADCAST_ADDRESS,
             SystemAddress.SCANBOARD_BROADCAST_ADDRESS, (UInt16)(address >> 16),
-            (UInt16)address, (byte)0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, null, false, data, data.Length, null, delegate (object sender, CompletePackageRequestEventArgs obj)
+            (UInt16)address, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, null, false, data, data.Length, null, delegate (object sender, CompletePackageRequestEventArgs obj)
             {
                 isSuccess = false;
                 if (obj.Request.AckCode == 0 && obj.Request.CommResult == CommResults.OK && obj.Request.PackResult == PackageResults.ok)
@@ -1028,8 +1028,8 @@ namespace SyveTra.GigabitSystem.UI
             wDataPort = (ushort)(dataAddr);
 
             PackageRequestWriteData dataSetWriteRequestData = new PackageRequestWriteData(SelectedPortName,
-            (byte)254, (byte)255,
-            (byte)1, (byte)255, (ushort)65535, wData16, wDataPort, (byte)0,
+            254, 255,
+            1, 255, 65535, wData16, wDataPort, 0,
             CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, false, data, data.Length, null, CompleteRequestSendExtendData);
             // The return value only says whether the request was queued. The outcome arrives in
             // CompleteRequestSendExtendData, matched by strTag.
