@@ -128,10 +128,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override byte DriverFunction
         {
             // The combined flags are cast to byte, so only their low eight bits are reported.
-            get { return (byte)(DriverChipFuncDeclareCtrl.MULTIPLE_SCAN_TYPE
+            get { return DriverChipFuncDeclareCtrl.MULTIPLE_SCAN_TYPE
                 | DriverChipFuncDeclareCtrl.BLANKTIME
                 | DriverChipFuncDeclareCtrl.GAMME_CORRECT_FUNC_KEY
-                | DriverChipFuncDeclareCtrl.FRAME_CHANGE_BLANK);}
+                | DriverChipFuncDeclareCtrl.FRAME_CHANGE_BLANK;
+            }
         }
 
         /// <summary>
