@@ -249,8 +249,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // * 125 ≈ 2,077,083. The M1/M2 transition time is removed, then the result is
                 // divided by the DCLK cycle.
                 sumBlankTime = (float)((125d * ((_fieldPeriod - SUBDIFF) * 1000f) - (_m1TranCntNum + 1) * 3 * _scanCount * _refreshNum * partNumPerRef - (_m1TranCntNum + 1) * _refreshNum * partNumPerRef) / dclkUnitCycle);
-                allotherTime = (float)(_shiftNumPerSubField + _blankUnitNumPerScan * _refreshNum * _scanCount * partNumPerRef + _refreshNum + _refreshNum * partNumPerRef + 8);
-                vsPeriod = (float)(2 * _scanCount * _refreshNum * partNumPerRef + 1);
+                allotherTime = _shiftNumPerSubField + _blankUnitNumPerScan * _refreshNum * _scanCount * partNumPerRef + _refreshNum + _refreshNum * partNumPerRef + 8;
+                vsPeriod = 2 * _scanCount * _refreshNum * partNumPerRef + 1;
 
                 // Example: scan 16, refresh 1, parts 16, DCLK 4, shift 256, blank 10 and M1 3 give
                 // (518,487 - 2,841) / 513 = 1005. From that, TotalLightCdfResault = 1003 * 4 * 2 -
@@ -258,7 +258,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 _totalUnitNumPerSubField = (int)((sumBlankTime - allotherTime) / vsPeriod);                  //单个时钟周期长度
 
                 _totalLightCdfResault = (_totalUnitNumPerSubField - 2) * dclkUnitCycle * 2 - 32;             //这个值是计算消隐区的关键时间
-                _totalGclkUnitNumPerScan = (int)(_totalUnitNumPerSubField - 5);
+                _totalGclkUnitNumPerScan = _totalUnitNumPerSubField - 5;
 
                 if (realType == GrayRealizeType.REALIZE_InsertSub)
                 {
@@ -374,7 +374,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             float tmp_1 = minOEOfH * minOEH * partHigh / minOEL;
             float tmp_2 = (float)(Math.Pow(2, grayBit_H) - 1) * tmp_1 + (float)(Math.Pow(2, grayBit_L) - 1) * minOEOfH;
             float tmp_3 = (float)_scanCount * _refreshNum;
-            float tmp_4 = (float)_fieldPeriod * 1000000;
+            float tmp_4 = _fieldPeriod * 1000000;
 
             float result = tmp_2 * tmp_3 / tmp_4;
             // Overrides any earlier minimum OE with the smaller of the two zone values.

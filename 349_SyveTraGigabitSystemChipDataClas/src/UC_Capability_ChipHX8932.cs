@@ -533,7 +533,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // Each entry is 125 divided by the unit cycle, from 32 down to 4, rounded to
                     // one decimal. For example, 32 gives "3.9" and 5 gives "25.0". When two cycles
                     // round to the same text, only the first one added, the larger cycle, is kept.
-                    tempClock = 125.0f / (float)i;
+                    tempClock = 125.0f / i;
                     sTempClock = tempClock.ToString("f1");
                     if (!cb_ShiftClock.Items.Contains(sTempClock))
                     {
@@ -572,7 +572,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (!valid)
                 {
                     //如果选中的值是自动获取的值，则无效，只显示不能修改
-                    float clock = (float)ClkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                    float clock = ClkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
                     this.cb_ShiftClock.Text = clock.ToString("f1");
                     SetParametesValid(SBCapNameType.ShiftClock, this.cb_ShiftClock, false);
                 }
@@ -730,34 +730,34 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (this._grayRealizeType == GrayRealizeType.Alternate4Line)//如果是行交替的话，行周期是18,20,24,28,30,36,40,48,52,56
             {
 
-                cb_partNumPerRef.Items.Add((int)18);
-                cb_partNumPerRef.Items.Add((int)20);
-                cb_partNumPerRef.Items.Add((int)24);
-                cb_partNumPerRef.Items.Add((int)28);
-                cb_partNumPerRef.Items.Add((int)30);
-                cb_partNumPerRef.Items.Add((int)36);
-                cb_partNumPerRef.Items.Add((int)40);
-                cb_partNumPerRef.Items.Add((int)48);
-                cb_partNumPerRef.Items.Add((int)52);
-                cb_partNumPerRef.Items.Add((int)56);
+                cb_partNumPerRef.Items.Add(18);
+                cb_partNumPerRef.Items.Add(20);
+                cb_partNumPerRef.Items.Add(24);
+                cb_partNumPerRef.Items.Add(28);
+                cb_partNumPerRef.Items.Add(30);
+                cb_partNumPerRef.Items.Add(36);
+                cb_partNumPerRef.Items.Add(40);
+                cb_partNumPerRef.Items.Add(48);
+                cb_partNumPerRef.Items.Add(52);
+                cb_partNumPerRef.Items.Add(56);
             }
             else
             {
-                cb_partNumPerRef.Items.Add((int)16);
-                cb_partNumPerRef.Items.Add((int)20);
-                cb_partNumPerRef.Items.Add((int)24);
-                cb_partNumPerRef.Items.Add((int)28);
-                cb_partNumPerRef.Items.Add((int)32);
-                cb_partNumPerRef.Items.Add((int)36);
-                cb_partNumPerRef.Items.Add((int)40);
-                cb_partNumPerRef.Items.Add((int)44);
-                cb_partNumPerRef.Items.Add((int)48);
-                cb_partNumPerRef.Items.Add((int)52);
-                cb_partNumPerRef.Items.Add((int)56);
-                cb_partNumPerRef.Items.Add((int)64);
-                cb_partNumPerRef.Items.Add((int)80);
-                cb_partNumPerRef.Items.Add((int)128);
-                cb_partNumPerRef.Items.Add((int)160);
+                cb_partNumPerRef.Items.Add(16);
+                cb_partNumPerRef.Items.Add(20);
+                cb_partNumPerRef.Items.Add(24);
+                cb_partNumPerRef.Items.Add(28);
+                cb_partNumPerRef.Items.Add(32);
+                cb_partNumPerRef.Items.Add(36);
+                cb_partNumPerRef.Items.Add(40);
+                cb_partNumPerRef.Items.Add(44);
+                cb_partNumPerRef.Items.Add(48);
+                cb_partNumPerRef.Items.Add(52);
+                cb_partNumPerRef.Items.Add(56);
+                cb_partNumPerRef.Items.Add(64);
+                cb_partNumPerRef.Items.Add(80);
+                cb_partNumPerRef.Items.Add(128);
+                cb_partNumPerRef.Items.Add(160);
             }
              
 
@@ -1069,16 +1069,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 this.cb_partNumPerRef.Items.Clear();
                 if (_grayRealizeType == GrayRealizeType.Alternate4Line)//如果是行交替的话，行周期是18,20,24,28,30,36,40,48,52,56
                 {
-                    cb_partNumPerRef.Items.Add((int)18);
-                    cb_partNumPerRef.Items.Add((int)20);
-                    cb_partNumPerRef.Items.Add((int)24);
-                    cb_partNumPerRef.Items.Add((int)28);
-                    cb_partNumPerRef.Items.Add((int)30);
-                    cb_partNumPerRef.Items.Add((int)36);
-                    cb_partNumPerRef.Items.Add((int)40);
-                    cb_partNumPerRef.Items.Add((int)48);
-                    cb_partNumPerRef.Items.Add((int)52);
-                    cb_partNumPerRef.Items.Add((int)56);
+                    cb_partNumPerRef.Items.Add(18);
+                    cb_partNumPerRef.Items.Add(20);
+                    cb_partNumPerRef.Items.Add(24);
+                    cb_partNumPerRef.Items.Add(28);
+                    cb_partNumPerRef.Items.Add(30);
+                    cb_partNumPerRef.Items.Add(36);
+                    cb_partNumPerRef.Items.Add(40);
+                    cb_partNumPerRef.Items.Add(48);
+                    cb_partNumPerRef.Items.Add(52);
+                    cb_partNumPerRef.Items.Add(56);
                 }
                 else
                 {
@@ -1169,7 +1169,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 try
                 {
                     GrayLightScale grayValue = (GrayLightScale)this.comboBox_GrayScale.SelectedValue;
-                    this._grayBits = (byte)grayValue.GrayBit;
+                    this._grayBits = grayValue.GrayBit;
                     this._grayMode = grayValue.GrayMode;
 
                     this._scanBdProperty.GrayMode = this._grayMode;
@@ -1192,7 +1192,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             //选中的灰度
             GrayLightScale grayValue = (GrayLightScale)(this.comboBox_GrayScale.SelectedValue);
-            this._grayBits = (byte)grayValue.GrayBit;
+            this._grayBits = grayValue.GrayBit;
             this._grayMode = grayValue.GrayMode;
             //10bit和36行不支持同时设置
             if (this._grayBits == 10 && subFileldIndex == 36)
@@ -1229,7 +1229,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (numCtrl != null)
             {
                 bool isOutofRange = false;
-                NumericUpDown numUpDwCtrl = numCtrl as NumericUpDown;
+                NumericUpDown numUpDwCtrl = numCtrl;
 
                 //判断上边界是否越界
                 if (realValue > maxValue)
