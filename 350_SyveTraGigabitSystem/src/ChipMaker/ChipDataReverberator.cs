@@ -260,7 +260,7 @@ namespace SyveTra.GigabitSystem.ChipMaker
                 ChipType chipType = new ChipType(chipModel.MainID, Convert.ToBoolean(chipModel.IsCabinetToolChip));
                 // The name is registered before the instances are created, ahead of the
                 // ChipTypeHelper.ChipName call below.
-                ChipTypeHelper.ChipDic2Byte[(int)chipType] = ((BaseChipInfo)chipModel).Text;
+                ChipTypeHelper.ChipDic2Byte[(int)chipType] = chipModel.Text;
 
                 //1,芯片的属性文件枚举
                 if (propeyType != null)

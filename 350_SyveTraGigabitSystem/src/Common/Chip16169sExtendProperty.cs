@@ -142,13 +142,13 @@ namespace SyveTra.GigabitSystem.Common
             }
 
             Gain = GetBitsValue(bytes[0], 0, 6);
-            LowGayCompensationEnhance = GetBitsValue(bytes[0], 6, 1) == (byte)0x1;
+            LowGayCompensationEnhance = GetBitsValue(bytes[0], 6, 1) == 0x1;
             // The two depths are the only results: a clear bit gives 14, a set bit gives 13.
-            GrayDepth = GetBitsValue(bytes[0], 7, 1) == (byte)0x0 ? (byte)14 : (byte)13;
+            GrayDepth = GetBitsValue(bytes[0], 7, 1) == 0x0 ? (byte)14 : (byte)13;
             // Four bits plus one, so this ScanType is always 1 to 16.
             ScanType = (ScanType)(GetBitsValue(bytes[1], 0, 4) + 1);
             SubFields = ValueToSubFields(GetBitsValue(bytes[1], 5, 2));
-            IsClearGhostEnable = GetBitsValue(bytes[1], 7, 1) == (byte)0x01;
+            IsClearGhostEnable = GetBitsValue(bytes[1], 7, 1) == 0x01;
         }
 
         /// <summary>
@@ -165,9 +165,9 @@ namespace SyveTra.GigabitSystem.Common
             // false.
             ShadowVoltage = GetBitsValue(bytes[0], 0, 3);
             OpenTestGrade = (byte)(GetBitsValue(bytes[0], 3, 3) + 1);
-            FailureLEDElimination = GetBitsValue(bytes[1], 3, 1) == (byte)0x1;
+            FailureLEDElimination = GetBitsValue(bytes[1], 3, 1) == 0x1;
             LowGayCompensation = GetBitsValue(bytes[1], 4, 3);
-            GrayHorizontalStripesEliminateLow = GetBitsValue(bytes[1], 7, 1) == (byte)0x1;
+            GrayHorizontalStripesEliminateLow = GetBitsValue(bytes[1], 7, 1) == 0x1;
         }
 
         /// <summary>

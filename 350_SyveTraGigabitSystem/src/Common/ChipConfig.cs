@@ -86,7 +86,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
             //判断类型是否支持
-            int type = (int)data[0];
+            int type = data[0];
             // Both type checks run before any field is written, so a rejected frame leaves this
             // configuration unchanged.
             if (!ChipTypeHelper.IsDefined(type))
@@ -372,7 +372,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
             //判断类型是否支持
-            int type = (int)data[0];
+            int type = data[0];
             if (!ChipTypeHelper.IsDefined(type))
             {
                 return false;
@@ -672,7 +672,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
             //判断类型是否支持
-            int type = (int)data[0];
+            int type = data[0];
             if (!ChipTypeHelper.IsDefined(type))
             {
                 return false;
@@ -724,14 +724,14 @@ namespace SyveTra.GigabitSystem.Common
             // The frame is fixed and does not depend on the current gains.
             data[2] = 0xFF;
 
-            data[3] = (byte)0x00;
-            data[4] = (byte)0x83;
-            data[5] = (byte)0x00;
-            data[6] = (byte)0x88;
-            data[7] = (byte)0x00;
-            data[8] = (byte)0x88;
-            data[9] = (byte)0x00;
-            data[10] = (byte)0x83;
+            data[3] = 0x00;
+            data[4] = 0x83;
+            data[5] = 0x00;
+            data[6] = 0x88;
+            data[7] = 0x00;
+            data[8] = 0x88;
+            data[9] = 0x00;
+            data[10] = 0x83;
 
             return true;
         }
@@ -827,7 +827,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
             //判断类型是否支持
-            int type = (int)data[0];
+            int type = data[0];
             if (!ChipTypeHelper.IsDefined(type))
             {
                 return false;
@@ -879,14 +879,14 @@ namespace SyveTra.GigabitSystem.Common
             // The frame is fixed and does not depend on the current gains.
             data[2] = 0xFF;
 
-            data[3] = (byte)0x40;
-            data[4] = (byte)0x61;
-            data[5] = (byte)0x40;
-            data[6] = (byte)0x61;
-            data[7] = (byte)0x40;
-            data[8] = (byte)0x61;
-            data[9] = (byte)0x40;
-            data[10] = (byte)0x61;
+            data[3] = 0x40;
+            data[4] = 0x61;
+            data[5] = 0x40;
+            data[6] = 0x61;
+            data[7] = 0x40;
+            data[8] = 0x61;
+            data[9] = 0x40;
+            data[10] = 0x61;
 
             return true;
         }
@@ -946,7 +946,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
             //判断类型是否支持
-            int type = (int)data[0];
+            int type = data[0];
             if (!ChipTypeHelper.IsDefined(type))
             {
                 return false;
@@ -976,14 +976,14 @@ namespace SyveTra.GigabitSystem.Common
             data[2] = 0xFF;
 
             // The frame is fixed and does not depend on any property of this instance.
-            data[3] = (byte)0x6B;
-            data[4] = (byte)0x7D;
-            data[5] = (byte)0x6B;
-            data[6] = (byte)0xF1;
-            data[7] = (byte)0x6B;
-            data[8] = (byte)0xED;
-            data[9] = (byte)0x6B;
-            data[10] = (byte)0x7D;
+            data[3] = 0x6B;
+            data[4] = 0x7D;
+            data[5] = 0x6B;
+            data[6] = 0xF1;
+            data[7] = 0x6B;
+            data[8] = 0xED;
+            data[9] = 0x6B;
+            data[10] = 0x7D;
 
             return true;
         }
@@ -1104,7 +1104,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
             //判断类型是否支持
-            int type = (int)data[0];
+            int type = data[0];
             if (!ChipTypeHelper.IsDefined(type))
             {
                 return false;
@@ -1177,14 +1177,14 @@ namespace SyveTra.GigabitSystem.Common
             // its base.
             data[2] = 0xFC;
 
-            data[3] = (byte)0x00;
-            data[4] = (byte)0xC4;
-            data[5] = (byte)0x00;
-            data[6] = (byte)0xC4;
-            data[7] = (byte)0x00;
-            data[8] = (byte)0xC4;
-            data[9] = (byte)0x00;
-            data[10] = (byte)0xC4;
+            data[3] = 0x00;
+            data[4] = 0xC4;
+            data[5] = 0x00;
+            data[6] = 0xC4;
+            data[7] = 0x00;
+            data[8] = 0xC4;
+            data[9] = 0x00;
+            data[10] = 0xC4;
 
             return true;
         }
@@ -1323,7 +1323,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
             //判断类型是否支持
-            int type = (int)data[0];
+            int type = data[0];
             if (!ChipTypeHelper.IsDefined(type))
             {
                 return false;
@@ -1351,10 +1351,10 @@ namespace SyveTra.GigabitSystem.Common
             byte blueValue = (byte)((data[7]) & 0x7F);
             byte vredValue = (byte)((data[9]) & 0x7F);
 
-            this.RedGain = (byte)(redValue);
-            this.GreenGain = (byte)(greenValue);
-            this.BlueGain = (byte)(blueValue);
-            this.VRedGain = (byte)(vredValue );
+            this.RedGain = redValue;
+            this.GreenGain = greenValue;
+            this.BlueGain = blueValue;
+            this.VRedGain = vredValue;
 
             // The full register values are kept so that GetMask resends them exactly as received
             // and ToBytes with only the threshold bits replaced.

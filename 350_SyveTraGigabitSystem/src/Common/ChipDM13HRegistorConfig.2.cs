@@ -167,21 +167,21 @@ namespace SyveTra.GigabitSystem.Common
 
             data[0] = ((byte)this._configChipType);
             // Only the header bytes 0x0B 0xFC are set; all four mask registers are zero.
-            data[1] = (byte)0x0B;
-            data[2] = (byte)0xFC;
+            data[1] = 0x0B;
+            data[2] = 0xFC;
 
-            data[3] = (byte)0;
-            data[4] = (byte)0;
+            data[3] = 0;
+            data[4] = 0;
 
-            data[5] = (byte)0;
-            data[6] = (byte)0;
+            data[5] = 0;
+            data[6] = 0;
 
-            data[7] = (byte)0;
-            data[8] = (byte)0;
+            data[7] = 0;
+            data[8] = 0;
 
-            data[9] = (byte)0;
+            data[9] = 0;
 
-            data[10] = (byte)0;
+            data[10] = 0;
 
             return true;
         }

@@ -626,31 +626,31 @@ namespace SyveTra.GigabitSystem.Common
         private bool _isOpenTest = false;
         private byte _openTestGrade = 0;
         //减2026要求
-        private ushort _redRegValueConfigFirst = (ushort)0x7F39;
+        private ushort _redRegValueConfigFirst = 0x7F39;
         /// <summary>
         /// The first register word defaults to the same value on all four channels.
         /// </summary>
-        private ushort _greenRegValueConfigFirst = (ushort)0x7F39;
-        private ushort _blueRegValueConfigFirst = (ushort)0x7F39;
-        private ushort _vRedRegValueConfigFirst = (ushort)0x7F39;
+        private ushort _greenRegValueConfigFirst = 0x7F39;
+        private ushort _blueRegValueConfigFirst = 0x7F39;
+        private ushort _vRedRegValueConfigFirst = 0x7F39;
 
         /// <summary>
         /// The second register word defaults differ per channel: red and V_Red share one value,
         /// green and blue share another.
         /// </summary>
-        private ushort _redRegValueConfigSecond = (ushort)0xF401;
-        private ushort _greenRegValueConfigSecond = (ushort)0xE401;
-        private ushort _blueRegValueConfigSecond = (ushort)0xE401;
-        private ushort _vRedRegValueConfigSecond = (ushort)0xF401;
+        private ushort _redRegValueConfigSecond = 0xF401;
+        private ushort _greenRegValueConfigSecond = 0xE401;
+        private ushort _blueRegValueConfigSecond = 0xE401;
+        private ushort _vRedRegValueConfigSecond = 0xF401;
 
         /// <summary>
         /// The third register word defaults to the same value on all four channels, which is also
         /// the default of the shared third word in the base class.
         /// </summary>
-        private ushort _redRegValueConfigThird = (ushort)0x7900;
-        private ushort _greenRegValueConfigThird = (ushort)0x7900;
-        private ushort _blueRegValueConfigThird = (ushort)0x7900;
-        private ushort _vRedRegValueConfigThird = (ushort)0x7900;
+        private ushort _redRegValueConfigThird = 0x7900;
+        private ushort _greenRegValueConfigThird = 0x7900;
+        private ushort _blueRegValueConfigThird = 0x7900;
+        private ushort _vRedRegValueConfigThird = 0x7900;
 
         /// <summary>
         /// Each colour has its own full 16159 settings object, so the same tuning fields can differ

@@ -2123,7 +2123,7 @@ namespace SyveTra.GigabitSystem.Common
                 float Freqparam = ((((ForteenRegValue & 0x1F) * 2)
                     + ((SixteenRegValue & 0xF) * 2)
                     + ((FifteenRegValue & 0x1F) * 2)
-                    + (int)((EightRegValue & 0xFF) * 4)) / gclkpn) + 1;
+                    + (EightRegValue & 0xFF) * 4) / gclkpn) + 1;
 
 
             // When the register already holds M, only the clock count is refreshed.
@@ -2148,7 +2148,7 @@ namespace SyveTra.GigabitSystem.Common
                     Freqparam = ((((ForteenRegValue & 0x1F) * 2)
                     + ((SixteenRegValue & 0xF) * 2)
                     + ((FifteenRegValue & 0x1F) * 2)
-                    + (int)((EightRegValue & 0xFF) * 4)) / gclkpn) + 1;
+                    + (EightRegValue & 0xFF) * 4) / gclkpn) + 1;
 
                     DclkNumPerScanRegPart = (int)Freqparam;
                 }
@@ -2181,7 +2181,7 @@ namespace SyveTra.GigabitSystem.Common
             float Freqparam = ((((ForteenRegValue & 0x1F) * 2)
                 + ((SixteenRegValue & 0xF) * 2)
                 + ((FifteenRegValue & 0x1F) * 2)
-                + (int)((EightRegValue & 0xFF) * 4)) / gclkpn) + 1;
+                + (EightRegValue & 0xFF) * 4) / gclkpn) + 1;
 
             if ((byte)(FiveRegValue & 0x1f) == GclkFreqP)
             {
@@ -2201,7 +2201,7 @@ namespace SyveTra.GigabitSystem.Common
                     Freqparam = ((((ForteenRegValue & 0x1F) * 2)
                     + ((SixteenRegValue & 0xF) * 2)
                     + ((FifteenRegValue & 0x1F) * 2)
-                    + (int)((EightRegValue & 0xFF) * 4)) / gclkpn) + 1;
+                    + (EightRegValue & 0xFF) * 4) / gclkpn) + 1;
 
                     DclkNumPerScanRegPart = (int)Freqparam;
                 }
@@ -2236,7 +2236,7 @@ namespace SyveTra.GigabitSystem.Common
             float Freqparam = ((((ForteenRegValue & 0x1F) * 2)
             + ((SixteenRegValue & 0xF) * 2)
             + ((FifteenRegValue & 0x1F) * 2)
-            + (int)((EightRegValue & 0xFF) * 4)) / gclkpn) + 1;
+            + (EightRegValue & 0xFF) * 4) / gclkpn) + 1;
 
             // A field code of 3 counts as a match for N = 4, so a 4 already stored as 3 does not
             // trigger a rewrite.
@@ -2263,7 +2263,7 @@ namespace SyveTra.GigabitSystem.Common
                     Freqparam = ((((ForteenRegValue & 0x1F) * 2)
                     + ((SixteenRegValue & 0xF) * 2)
                     + ((FifteenRegValue & 0x1F) * 2)
-                    + (int)((EightRegValue & 0xFF) * 4)) / gclkpn) + 1;
+                    + (EightRegValue & 0xFF) * 4) / gclkpn) + 1;
 
                     DclkNumPerScanRegPart = (int)Freqparam;
                 }
@@ -2291,7 +2291,7 @@ namespace SyveTra.GigabitSystem.Common
                     Freqparam = ((((ForteenRegValue & 0x1F) * 2)
                     + ((SixteenRegValue & 0xF) * 2)
                     + ((FifteenRegValue & 0x1F) * 2)
-                    + (int)((EightRegValue & 0xFF) * 4)) / gclkpn) + 1;
+                    + (EightRegValue & 0xFF) * 4) / gclkpn) + 1;
 
                     DclkNumPerScanRegPart = (int)Freqparam;
                 }
@@ -2316,7 +2316,7 @@ namespace SyveTra.GigabitSystem.Common
             float Freqparam = ((((ForteenRegValue & 0x1F) * 2)
             + ((SixteenRegValue & 0xF) * 2)
             + ((FifteenRegValue & 0x1F) * 2)
-            + (int)((EightRegValue & 0xFF) * 4)) / gclkpn) + 1;
+            + (EightRegValue & 0xFF) * 4) / gclkpn) + 1;
 
             if ((ushort)((EightRegValue & 0xFF) * 4) == GclkNum)
             {
@@ -2342,7 +2342,7 @@ namespace SyveTra.GigabitSystem.Common
                     Freqparam = ((((ForteenRegValue & 0x1F) * 2)
                     + ((SixteenRegValue & 0xF) * 2)
                     + ((FifteenRegValue & 0x1F) * 2)
-                    + (int)((EightRegValue & 0xFF) * 4)) / gclkpn) + 1;
+                    + (EightRegValue & 0xFF) * 4) / gclkpn) + 1;
                     DclkNumPerScanRegPart = (int)Freqparam;
                 }
 
@@ -2373,7 +2373,7 @@ namespace SyveTra.GigabitSystem.Common
             float Freqparam = ((((ForteenRegValue & 0x1F) * 2)
                 + ((SixteenRegValue & 0xF) * 2)
                 + ((FifteenRegValue & 0x1F) * 2)
-                + (int)((NineRegValue & 0xFF) * 4)) / gclkpn) + 1;
+                + (NineRegValue & 0xFF) * 4) / gclkpn) + 1;
 
             if ((ushort)((NineRegValue & 0xFF) * 4) == GclkNum)
             {
@@ -2399,7 +2399,7 @@ namespace SyveTra.GigabitSystem.Common
                     Freqparam = ((((ForteenRegValue & 0x1F) * 2)
                     + ((SixteenRegValue & 0xF) * 2)
                     + ((FifteenRegValue & 0x1F) * 2)
-                    + (int)((NineRegValue & 0xFF) * 4)) / gclkpn) + 1;
+                    + (NineRegValue & 0xFF) * 4) / gclkpn) + 1;
                     DclkNumPerScanRegPart = (int)Freqparam;
                 }
 
@@ -2418,7 +2418,7 @@ namespace SyveTra.GigabitSystem.Common
                 DclkNumPerScanRegPart =(int)(((((ForteenRegValue & 0x1F) * 2)
                 + ((SixteenRegValue & 0xF) * 2)
                 + ((FifteenRegValue & 0x1F) * 2)
-                + (int)((NineRegValue & 0xFF) * 4)) / gclkpn) + 1);
+                + (NineRegValue & 0xFF) * 4) / gclkpn) + 1);
             }
 
             return isConvert;
@@ -2577,7 +2577,7 @@ namespace SyveTra.GigabitSystem.Common
             DclkNumPerScanRegPart = (int)(((((ForteenRegValue & 0x1F) * 2) +
                 ((FifteenRegValue1 & 0xF) * 2)
                 + ((FifteenRegValue & 0x1F) * 2)
-                + (int)((EightRegValue & 0xFF) * 4)) / gclkpn) + 1);
+                + (EightRegValue & 0xFF) * 4) / gclkpn) + 1);
 
             return isConvert;
         }
@@ -3116,7 +3116,7 @@ namespace SyveTra.GigabitSystem.Common
             else
             {
                 gainValue1 = (float)0.6953125 * gain + 38;
-                gainValue = (ushort)(0.6953125 * (float)gain + 38);
+                gainValue = (ushort)(0.6953125 * gain + 38);
                 if (gainValue1 - gainValue > 0.0001)
                     gainValue++;
             }

@@ -33,7 +33,7 @@ namespace SyveTra.GigabitSystem.Common
         }
 
         //! gray level Detail Selection
-        public byte _graySelect = (byte)0;
+        public byte _graySelect = 0;
         public byte GraySelect
         {
             get { return _graySelect; }
@@ -59,7 +59,7 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// Setting the rate through the property rewrites _partNumPerRef to the count it maps to.
         /// </summary>
-        protected byte _mutiRate = (byte)0x03;
+        protected byte _mutiRate = 0x03;
         //inner use only
         protected byte MutiRate
         {
@@ -186,7 +186,7 @@ namespace SyveTra.GigabitSystem.Common
 
             byte[] firstReg = new byte[DATA_LEN];
             firstReg[0] = (byte)_configChipType;
-            firstReg[1] = (byte)0xFF;
+            firstReg[1] = 0xFF;
             firstReg[2] = 0xFF;
 
             ushort regValue = 0x55;
@@ -245,7 +245,7 @@ namespace SyveTra.GigabitSystem.Common
 
             // IsDefined is tested first, so Parse only ever receives the decimal text of a defined
             // chip type value.
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -444,7 +444,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 return false;
             }
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
 
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
@@ -502,7 +502,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] ThirdReg = new byte[DATA_LEN_THIRD_REG];
             ThirdReg[0] = (byte)_configChipType;
-            ThirdReg[1] = (byte)0xFF;
+            ThirdReg[1] = 0xFF;
             ThirdReg[2] = 0xFF;
 
 
@@ -596,7 +596,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -646,7 +646,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] FourReg = new byte[DATA_LEN_SPECIAL_REG];
             FourReg[0] = (byte)_configChipType;
-            FourReg[1] = (byte)0xFF;
+            FourReg[1] = 0xFF;
             FourReg[2] = 0xFF;
 
 
@@ -740,7 +740,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -781,7 +781,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] FiveReg = new byte[DATA_LEN_SPECIAL_REG];
             FiveReg[0] = (byte)_configChipType;
-            FiveReg[1] = (byte)0xFF;
+            FiveReg[1] = 0xFF;
             FiveReg[2] = 0xFF;
 
             ushort regValue = 0x403;
@@ -869,7 +869,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -910,7 +910,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] SixReg = new byte[DATA_LEN_SPECIAL_REG];
             SixReg[0] = (byte)_configChipType;
-            SixReg[1] = (byte)0xFF;
+            SixReg[1] = 0xFF;
             SixReg[2] = 0xFF;
 
             ushort regValue = 0x50C;
@@ -1000,7 +1000,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -1041,7 +1041,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] SevenReg = new byte[DATA_LEN_SPECIAL_REG];
             SevenReg[0] = (byte)_configChipType;
-            SevenReg[1] = (byte)0xFF;
+            SevenReg[1] = 0xFF;
             SevenReg[2] = 0xFF;
 
 
@@ -1132,7 +1132,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -1173,7 +1173,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] EightReg = new byte[DATA_LEN_SPECIAL_REG];
             EightReg[0] = (byte)_configChipType;
-            EightReg[1] = (byte)0xFF;
+            EightReg[1] = 0xFF;
             EightReg[2] = 0xFF;
 
 
@@ -1264,7 +1264,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -1304,7 +1304,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] NineReg = new byte[DATA_LEN_SPECIAL_REG];
             NineReg[0] = (byte)_configChipType;
-            NineReg[1] = (byte)0xFF;
+            NineReg[1] = 0xFF;
             NineReg[2] = 0xFF;
 
             ushort regValue = 0x820;
@@ -1394,7 +1394,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -1435,7 +1435,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] TenReg = new byte[DATA_LEN_SPECIAL_REG];
             TenReg[0] = (byte)_configChipType;
-            TenReg[1] = (byte)0xFF;
+            TenReg[1] = 0xFF;
             TenReg[2] = 0xFF;
 
 
@@ -1477,8 +1477,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             ushort regValue = 0x908;
 
 
@@ -1526,7 +1526,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -1567,7 +1567,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] ElevenReg = new byte[DATA_LEN_SPECIAL_REG];
             ElevenReg[0] = (byte)_configChipType;
-            ElevenReg[1] = (byte)0xFF;
+            ElevenReg[1] = 0xFF;
             ElevenReg[2] = 0xFF;
 
 
@@ -1609,7 +1609,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
+            data[1] = 0xFF;
             data[2] = 0xFF;
             ushort regValue = 0xa08;
 
@@ -1658,7 +1658,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -1699,7 +1699,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] TwelveReg = new byte[DATA_LEN_SPECIAL_REG];
             TwelveReg[0] = (byte)_configChipType;
-            TwelveReg[1] = (byte)0xFF;
+            TwelveReg[1] = 0xFF;
             TwelveReg[2] = 0xFF;
 
 
@@ -1741,8 +1741,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             ushort regValue = 0xb80;
 
             regValue = _chipExtend.RedProperty.TwelveRegValue;
@@ -1790,7 +1790,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -1831,7 +1831,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] ThirteenReg = new byte[DATA_LEN_SPECIAL_REG];
             ThirteenReg[0] = (byte)_configChipType;
-            ThirteenReg[1] = (byte)0xFF;
+            ThirteenReg[1] = 0xFF;
             ThirteenReg[2] = 0xFF;
 
 
@@ -1920,7 +1920,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -1961,7 +1961,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] ForteenReg = new byte[DATA_LEN_SPECIAL_REG];
             ForteenReg[0] = (byte)_configChipType;
-            ForteenReg[1] = (byte)0xFF;
+            ForteenReg[1] = 0xFF;
             ForteenReg[2] = 0xFF;
 
 
@@ -2052,7 +2052,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -2093,7 +2093,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] FifteenReg = new byte[DATA_LEN_SPECIAL_REG];
             FifteenReg[0] = (byte)_configChipType;
-            FifteenReg[1] = (byte)0xFF;
+            FifteenReg[1] = 0xFF;
             FifteenReg[2] = 0xFF;
 
             ushort regValue = 0xe04;
@@ -2183,7 +2183,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -2224,7 +2224,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] SixteenReg = new byte[DATA_LEN_SPECIAL_REG];
             SixteenReg[0] = (byte)_configChipType;
-            SixteenReg[1] = (byte)0xFF;
+            SixteenReg[1] = 0xFF;
             SixteenReg[2] = 0xFF;
 
             ushort regValue = 0xF01;
@@ -2314,7 +2314,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -2355,7 +2355,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] SeveteenReg = new byte[DATA_LEN_SPECIAL_REG];
             SeveteenReg[0] = (byte)_configChipType;
-            SeveteenReg[1] = (byte)0xFF;
+            SeveteenReg[1] = 0xFF;
             SeveteenReg[2] = 0xFF;
 
             ushort regValue = 0x1042;
@@ -2443,7 +2443,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -2485,7 +2485,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] EightReg = new byte[DATA_LEN_SPECIAL_REG];
             EightReg[0] = (byte)_configChipType;
-            EightReg[1] = (byte)0xFF;
+            EightReg[1] = 0xFF;
             EightReg[2] = 0xFF;
 
             ushort regValue = 0x1121;
@@ -2526,8 +2526,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             ushort regValue = 0x1121;
 
 
@@ -2575,7 +2575,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -2617,7 +2617,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] NineReg = new byte[DATA_LEN_SPECIAL_REG];
             NineReg[0] = (byte)_configChipType;
-            NineReg[1] = (byte)0xFF;
+            NineReg[1] = 0xFF;
             NineReg[2] = 0xFF;
 
             ushort regValue = 0x1201;
@@ -2707,7 +2707,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -2749,7 +2749,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] TenReg = new byte[DATA_LEN_SPECIAL_REG];
             TenReg[0] = (byte)_configChipType;
-            TenReg[1] = (byte)0xFF;
+            TenReg[1] = 0xFF;
             TenReg[2] = 0xFF;
 
             ushort regValue = 0x1308;
@@ -2790,8 +2790,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             ushort regValue = 0x1308;
 
 
@@ -2839,7 +2839,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -2880,7 +2880,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] SeveteenReg = new byte[DATA_LEN_SPECIAL_REG];
             SeveteenReg[0] = (byte)_configChipType;
-            SeveteenReg[1] = (byte)0xFF;
+            SeveteenReg[1] = 0xFF;
             SeveteenReg[2] = 0xFF;
 
 
@@ -2971,7 +2971,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -3012,7 +3012,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] EightReg = new byte[DATA_LEN_SPECIAL_REG];
             EightReg[0] = (byte)_configChipType;
-            EightReg[1] = (byte)0xFF;
+            EightReg[1] = 0xFF;
             EightReg[2] = 0xFF;
 
             ushort regValue = 0x1500;
@@ -3102,7 +3102,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -3143,7 +3143,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] SeveteenReg = new byte[DATA_LEN_SPECIAL_REG];
             SeveteenReg[0] = (byte)_configChipType;
-            SeveteenReg[1] = (byte)0xFF;
+            SeveteenReg[1] = 0xFF;
             SeveteenReg[2] = 0xFF;
 
             ushort regValue = 0x1600;
@@ -3231,7 +3231,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -3272,7 +3272,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] TenReg = new byte[DATA_LEN_SPECIAL_REG];
             TenReg[0] = (byte)_configChipType;
-            TenReg[1] = (byte)0xFF;
+            TenReg[1] = 0xFF;
             TenReg[2] = 0xFF;
 
             ushort regValue = 0x17F0;
@@ -3313,8 +3313,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             ushort regValue = 0x17F0;
 
 
@@ -3362,7 +3362,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -3403,7 +3403,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] SeveteenReg = new byte[DATA_LEN_SPECIAL_REG];
             SeveteenReg[0] = (byte)_configChipType;
-            SeveteenReg[1] = (byte)0xFF;
+            SeveteenReg[1] = 0xFF;
             SeveteenReg[2] = 0xFF;
 
             ushort regValue = 0x181F;
@@ -3491,7 +3491,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -3532,7 +3532,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] SixReg = new byte[DATA_LEN_SPECIAL_REG];
             SixReg[0] = (byte)_configChipType;
-            SixReg[1] = (byte)0xFF;
+            SixReg[1] = 0xFF;
             SixReg[2] = 0xFF;
 
             ushort regValue = 0x1900;
@@ -3624,7 +3624,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -3665,7 +3665,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] EightReg = new byte[DATA_LEN_SPECIAL_REG];
             EightReg[0] = (byte)_configChipType;
-            EightReg[1] = (byte)0xFF;
+            EightReg[1] = 0xFF;
             EightReg[2] = 0xFF;
             ushort regValue = 0x1A1F;
 
@@ -3754,7 +3754,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -3795,7 +3795,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] EightReg = new byte[DATA_LEN_SPECIAL_REG];
             EightReg[0] = (byte)_configChipType;
-            EightReg[1] = (byte)0xFF;
+            EightReg[1] = 0xFF;
             EightReg[2] = 0xFF;
             ushort regValue = 0x1B10;
 
@@ -3884,7 +3884,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -3926,7 +3926,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] NineReg = new byte[DATA_LEN_SPECIAL_REG];
             NineReg[0] = (byte)_configChipType;
-            NineReg[1] = (byte)0xFF;
+            NineReg[1] = 0xFF;
             NineReg[2] = 0xFF;
 
             ushort regValue = 0x1CD0;
@@ -3991,8 +3991,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             ushort regValue = 0x1CD0;
             ushort RedGainValue = (byte)RedGain;
             ushort GreenGainValue = (byte)GreenGain;
@@ -4049,7 +4049,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -4129,7 +4129,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] Reg = new byte[DATA_LEN_SPECIAL_REG];
             Reg[0] = (byte)_configChipType;
-            Reg[1] = (byte)0xFF;
+            Reg[1] = 0xFF;
             Reg[2] = 0xFF;
             ushort regValue = 0x1D0A;
 
@@ -4169,8 +4169,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             ushort regValue = 0x1D0A;
 
 
@@ -4218,7 +4218,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -4259,7 +4259,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] Reg = new byte[DATA_LEN_SPECIAL_REG];
             Reg[0] = (byte)_configChipType;
-            Reg[1] = (byte)0xFF;
+            Reg[1] = 0xFF;
             Reg[2] = 0xFF;
             ushort regValue = 0x1E42;
 
@@ -4299,8 +4299,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             ushort regValue = 0x1E42;
 
 
@@ -4348,7 +4348,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -4389,7 +4389,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] Reg = new byte[DATA_LEN_SPECIAL_REG];
             Reg[0] = (byte)_configChipType;
-            Reg[1] = (byte)0xFF;
+            Reg[1] = 0xFF;
             Reg[2] = 0xFF;
             ushort regValue = 0x1F04;
 
@@ -4429,8 +4429,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             ushort regValue = 0x1F04;
 
 
@@ -4478,7 +4478,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -4520,7 +4520,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] Reg = new byte[DATA_LEN_SPECIAL_REG];
             Reg[0] = (byte)_configChipType;
-            Reg[1] = (byte)0xFF;
+            Reg[1] = 0xFF;
             Reg[2] = 0xFF;
             ushort regValue = 0x2008;
 
@@ -4560,8 +4560,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             ushort regValue = 0x2008;
 
 
@@ -4609,7 +4609,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -4650,7 +4650,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] Reg = new byte[DATA_LEN_SPECIAL_REG];
             Reg[0] = (byte)_configChipType;
-            Reg[1] = (byte)0xFF;
+            Reg[1] = 0xFF;
             Reg[2] = 0xFF;
             ushort regValue = 0x2101;
 
@@ -4690,8 +4690,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             ushort regValue = 0x2101;
 
 
@@ -4739,7 +4739,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -4780,7 +4780,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] Reg = new byte[DATA_LEN_SPECIAL_REG];
             Reg[0] = (byte)_configChipType;
-            Reg[1] = (byte)0xFF;
+            Reg[1] = 0xFF;
             Reg[2] = 0xFF;
             ushort regValue = 0x221C;
 
@@ -4820,8 +4820,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             ushort regValue = 0x221C;
 
 
@@ -4870,7 +4870,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -4912,7 +4912,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] Reg = new byte[DATA_LEN_SPECIAL_REG];
             Reg[0] = (byte)_configChipType;
-            Reg[1] = (byte)0xFF;
+            Reg[1] = 0xFF;
             Reg[2] = 0xFF;
             ushort regValue = 0x7000;
 
@@ -4951,8 +4951,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             ushort regValue = 0x7000;
 
 
@@ -4999,7 +4999,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -5040,7 +5040,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] Reg = new byte[DATA_LEN_SPECIAL_REG];
             Reg[0] = (byte)_configChipType;
-            Reg[1] = (byte)0xFF;
+            Reg[1] = 0xFF;
             Reg[2] = 0xFF;
             ushort regValue = 0x7100;
 
@@ -5080,8 +5080,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             ushort regValue = 0x7100;
 
 
@@ -5128,7 +5128,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -5169,7 +5169,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] Reg = new byte[DATA_LEN_SPECIAL_REG];
             Reg[0] = (byte)_configChipType;
-            Reg[1] = (byte)0xFF;
+            Reg[1] = 0xFF;
             Reg[2] = 0xFF;
             ushort regValue = 0x7200;
 
@@ -5209,8 +5209,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             ushort regValue = 0x7200;
 
 
@@ -5257,7 +5257,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -5298,7 +5298,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] Reg = new byte[DATA_LEN_SPECIAL_REG];
             Reg[0] = (byte)_configChipType;
-            Reg[1] = (byte)0xFF;
+            Reg[1] = 0xFF;
             Reg[2] = 0xFF;
             ushort regValue = 0x7300;
 
@@ -5338,8 +5338,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             ushort regValue = 0x7300;
 
 
@@ -5386,7 +5386,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -5428,7 +5428,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] Reg = new byte[DATA_LEN_SPECIAL_REG];
             Reg[0] = (byte)_configChipType;
-            Reg[1] = (byte)0xFF;
+            Reg[1] = 0xFF;
             Reg[2] = 0xFF;
             ushort regValue = 0x7400;
 
@@ -5466,8 +5466,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             ushort regValue = 0x7400;
 
 
@@ -5514,7 +5514,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -5556,7 +5556,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] Reg = new byte[DATA_LEN_SPECIAL_REG];
             Reg[0] = (byte)_configChipType;
-            Reg[1] = (byte)0xFF;
+            Reg[1] = 0xFF;
             Reg[2] = 0xFF;
             ushort regValue = 0xF000;
 
@@ -5595,8 +5595,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             ushort regValue = 0xF000;
 
 
@@ -5643,7 +5643,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -5684,7 +5684,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] Reg = new byte[DATA_LEN_SPECIAL_REG];
             Reg[0] = (byte)_configChipType;
-            Reg[1] = (byte)0xFF;
+            Reg[1] = 0xFF;
             Reg[2] = 0xFF;
             ushort regValue = 0xF100;
 
@@ -5722,8 +5722,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             ushort regValue = 0xF100;
 
 
@@ -5770,7 +5770,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -5811,7 +5811,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] Reg = new byte[DATA_LEN_SPECIAL_REG];
             Reg[0] = (byte)_configChipType;
-            Reg[1] = (byte)0xFF;
+            Reg[1] = 0xFF;
             Reg[2] = 0xFF;
             ushort regValue = 0xf200;
 
@@ -5850,8 +5850,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             ushort regValue = 0xf200;
 
             regValue = _chipExtend.RedProperty.FortyThreeRegValue;
@@ -5898,7 +5898,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -5939,7 +5939,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] Reg = new byte[DATA_LEN_SPECIAL_REG];
             Reg[0] = (byte)_configChipType;
-            Reg[1] = (byte)0xFF;
+            Reg[1] = 0xFF;
             Reg[2] = 0xFF;
             ushort regValue = 0xf300;
 
@@ -5978,8 +5978,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             ushort regValue = 0xf300;
 
             regValue = _chipExtend.RedProperty.FortyFourRegValue;
@@ -6025,7 +6025,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -6066,7 +6066,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] Reg = new byte[DATA_LEN_SPECIAL_REG];
             Reg[0] = (byte)_configChipType;
-            Reg[1] = (byte)0xFF;
+            Reg[1] = 0xFF;
             Reg[2] = 0xFF;
             ushort regValue = 0xf400;
 
@@ -6105,8 +6105,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             ushort regValue = 0xf400;
 
 
@@ -6153,7 +6153,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -6194,7 +6194,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] Reg = new byte[DATA_LEN_SPECIAL_REG];
             Reg[0] = (byte)_configChipType;
-            Reg[1] = (byte)0xFF;
+            Reg[1] = 0xFF;
             Reg[2] = 0xFF;
             ushort regValue = 0xf500;
 
@@ -6233,8 +6233,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             ushort regValue = 0xf500;
 
 
@@ -6281,7 +6281,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;
@@ -6322,7 +6322,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] Reg = new byte[DATA_LEN_SPECIAL_REG];
             Reg[0] = (byte)_configChipType;
-            Reg[1] = (byte)0xFF;
+            Reg[1] = 0xFF;
             Reg[2] = 0xFF;
             ushort regValue = 0x2300;
 
@@ -6361,8 +6361,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN_SPECIAL_REG];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             ushort regValue = 0xf500;
 
 
@@ -6409,7 +6409,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;

@@ -274,7 +274,7 @@ namespace SyveTra.GigabitSystem.Common
             // failure IsAdvancedMode is left as it was.
             if ((data == null) || (data.Length != DATA_LEN)) { return false; }
 
-            int intChipType = (int)data[0];     //data[0]参数为参考芯片
+            int intChipType = data[0];     //data[0]参数为参考芯片
             if (ChipTypeHelper.IsDefined(intChipType) == false)
             {
                 return false;
@@ -629,7 +629,7 @@ namespace SyveTra.GigabitSystem.Common
         public override bool FromBytesSecondReg(byte[] data)
         {
             if ((data == null) || (data.Length != DATA_LEN_SECOND_REG)) { return false; }
-            int intChipType = (int)data[0];     //data[0]参数为参考芯片
+            int intChipType = data[0];     //data[0]参数为参考芯片
             if (ChipTypeHelper.IsDefined(intChipType) == false)
             {
                 return false;
@@ -879,7 +879,7 @@ namespace SyveTra.GigabitSystem.Common
         public override bool FromBytesThirdReg(byte[] data)
         {
             if ((data == null) || (data.Length != DATA_LEN_THIRD_REG)) { return false; }
-            int intChipType = (int)data[0];     //data[0]参数为参考芯片
+            int intChipType = data[0];     //data[0]参数为参考芯片
             if (ChipTypeHelper.IsDefined(intChipType) == false)
             {
                 return false;
@@ -1057,7 +1057,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             // Nothing in this method changes IsAdvancedMode. The Vled word is only stored raw.
             if ((data == null) || (data.Length != DATA_LEN_SPECIAL_REG)) { return false; }
-            int intChipType = (int)data[0];     //data[0]参数为参考芯片
+            int intChipType = data[0];     //data[0]参数为参考芯片
             if (ChipTypeHelper.IsDefined(intChipType) == false)
             {
                 return false;

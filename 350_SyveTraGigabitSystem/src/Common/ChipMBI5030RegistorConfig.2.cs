@@ -91,10 +91,10 @@ namespace SyveTra.GigabitSystem.Common
             UInt16 data2 = 0;
             UInt16 data3 = 0;
 
-            data0 = (UInt16)(((UInt16)data[4] << 8) + (UInt16)data[3]);
-            data1 = (UInt16)(((UInt16)data[6] << 8) + (UInt16)data[5]);
-            data2 = (UInt16)(((UInt16)data[8] << 8) + (UInt16)data[7]);
-            data3 = (UInt16)(((UInt16)data[10] << 8) + (UInt16)data[9]);
+            data0 = (UInt16)((data[4] << 8) + data[3]);
+            data1 = (UInt16)((data[6] << 8) + data[5]);
+            data2 = (UInt16)((data[8] << 8) + data[7]);
+            data3 = (UInt16)((data[10] << 8) + data[9]);
 
             // The shift and the mask undo the bits 4-9 placement used by ToBytes.
             byte rRaw = (byte)((data0 >> 4) & 0x3F);

@@ -249,8 +249,8 @@ namespace SyveTra.GigabitSystem.Common
             // The mask block uses the same layout as ToBytes, with a different header in bytes
             // 1–2.
             data[0] = ((byte)this._configChipType);
-            data[1] = (byte)0xC0;
-            data[2] = (byte)0xFC;
+            data[1] = 0xC0;
+            data[2] = 0xFC;
 
             // The mask word carries the grade and the extended flag bits of each colour, but no
             // gain bits.

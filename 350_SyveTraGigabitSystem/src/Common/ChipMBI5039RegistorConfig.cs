@@ -174,10 +174,10 @@ namespace SyveTra.GigabitSystem.Common
             // Header bytes here are swapped relative to ToBytes, and each register mask is 0x3D40.
             data[1] = 0xC0;
             data[2] = 0x3F;
-            data[3] |= (byte)0x40; data[4] = 0x3D;
-            data[5] |= (byte)0x40; data[6] = 0x3D;
-            data[7] |= (byte)0x40; data[8] = 0x3D;
-            data[9] |= (byte)0x40; data[10] = 0x3D;
+            data[3] |= 0x40; data[4] = 0x3D;
+            data[5] |= 0x40; data[6] = 0x3D;
+            data[7] |= 0x40; data[8] = 0x3D;
+            data[9] |= 0x40; data[10] = 0x3D;
 
             return true;
         }

@@ -69,7 +69,7 @@ namespace SyveTra.GigabitSystem.Common
             ushort configReg = 0;
             // All colours share the fixed 0x8400 part and bit 0 for ghost clearing. Only bits 4–9
             // differ between them.
-            configReg = (ushort)0x8400;
+            configReg = 0x8400;
             if (_isClearGhost)
             {
                 configReg++;
@@ -172,8 +172,8 @@ namespace SyveTra.GigabitSystem.Common
             data = new byte[DATA_LEN];
             data[0] = (byte)_configChipType;
             // Bitwise complement of the pair ToBytes writes at bytes 1–2.
-            data[1] = (byte)0x0F;
-            data[2] = (byte)0xFC;
+            data[1] = 0x0F;
+            data[2] = 0xFC;
             ushort cfgReg = 0;
             cfgReg = GetMaskData(ColorType.Red);
             data[3] = (byte)(cfgReg);  //LSB REG1
@@ -199,7 +199,7 @@ namespace SyveTra.GigabitSystem.Common
             // Bit 10 is always set. Low-ash optimization adds bit 2, plus bit 14 for red, bit 15
             // for blue, both for VRed and neither for green. Example: VRed with both options gives
             // 0xC405.
-            ushort mask = (ushort)0x0400;
+            ushort mask = 0x0400;
             if (_lowAshOptimization)
             {
                 if (colorType == ColorType.Red)

@@ -155,10 +155,10 @@ namespace SyveTra.GigabitSystem.Common
             {
                 // BitConverter follows host byte order. On a little-endian host the low byte comes
                 // first, the same order the other branch packs by hand and FromBytes reads.
-                byte[] byteRed = BitConverter.GetBytes((ushort)_chipExtend.RedRegValueConfigFirst);
-                byte[] byteGreen = BitConverter.GetBytes((ushort)_chipExtend.GreenRegValueConfigFirst);
-                byte[] byteBlue = BitConverter.GetBytes((ushort)_chipExtend.BlueRegValueConfigFirst);
-                byte[] byteVRed = BitConverter.GetBytes((ushort)_chipExtend.VRedRegValueConfigFirst);
+                byte[] byteRed = BitConverter.GetBytes(_chipExtend.RedRegValueConfigFirst);
+                byte[] byteGreen = BitConverter.GetBytes(_chipExtend.GreenRegValueConfigFirst);
+                byte[] byteBlue = BitConverter.GetBytes(_chipExtend.BlueRegValueConfigFirst);
+                byte[] byteVRed = BitConverter.GetBytes(_chipExtend.VRedRegValueConfigFirst);
 
                 // Advanced mode sends the stored raw register words unchanged, with both header
                 // bytes 0xFF.
@@ -228,7 +228,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int type = (int)data[0];
+            int type = data[0];
             if (!ChipTypeHelper.IsDefined(type))
             {
                 return false;
@@ -324,10 +324,10 @@ namespace SyveTra.GigabitSystem.Common
                 dataReturn[1] = 0xFF;
                 dataReturn[2] = 0xFF;
 
-                byte[] byteRed = BitConverter.GetBytes((ushort)_chipExtend.RedRegValueConfigFirst);
-                byte[] byteGreen = BitConverter.GetBytes((ushort)_chipExtend.GreenRegValueConfigFirst);
-                byte[] byteBlue = BitConverter.GetBytes((ushort)_chipExtend.BlueRegValueConfigFirst);
-                byte[] byteVRed = BitConverter.GetBytes((ushort)_chipExtend.VRedRegValueConfigFirst);
+                byte[] byteRed = BitConverter.GetBytes(_chipExtend.RedRegValueConfigFirst);
+                byte[] byteGreen = BitConverter.GetBytes(_chipExtend.GreenRegValueConfigFirst);
+                byte[] byteBlue = BitConverter.GetBytes(_chipExtend.BlueRegValueConfigFirst);
+                byte[] byteVRed = BitConverter.GetBytes(_chipExtend.VRedRegValueConfigFirst);
 
                 dataReturn[3] = byteRed[0];
                 dataReturn[4] = byteRed[1];
@@ -417,10 +417,10 @@ namespace SyveTra.GigabitSystem.Common
 
             if (_chipExtend.IsAdvancedMode)
             {
-                byte[] byteRed = BitConverter.GetBytes((ushort)_chipExtend.RedRegValueConfigSecond);
-                byte[] byteGreen = BitConverter.GetBytes((ushort)_chipExtend.GreenRegValueConfigSecond);
-                byte[] byteBlue = BitConverter.GetBytes((ushort)_chipExtend.BlueRegValueConfigSecond);
-                byte[] byteVRed = BitConverter.GetBytes((ushort)_chipExtend.VRedRegValueConfigSecond);
+                byte[] byteRed = BitConverter.GetBytes(_chipExtend.RedRegValueConfigSecond);
+                byte[] byteGreen = BitConverter.GetBytes(_chipExtend.GreenRegValueConfigSecond);
+                byte[] byteBlue = BitConverter.GetBytes(_chipExtend.BlueRegValueConfigSecond);
+                byte[] byteVRed = BitConverter.GetBytes(_chipExtend.VRedRegValueConfigSecond);
 
                 result[3] = byteRed[0];
                 result[4] = byteRed[1];
@@ -479,10 +479,10 @@ namespace SyveTra.GigabitSystem.Common
 
             if (_chipExtend.IsAdvancedMode)
             {
-                byte[] byteRed = BitConverter.GetBytes((ushort)_chipExtend.RedRegValueConfigSecond);
-                byte[] byteGreen = BitConverter.GetBytes((ushort)_chipExtend.GreenRegValueConfigSecond);
-                byte[] byteBlue = BitConverter.GetBytes((ushort)_chipExtend.BlueRegValueConfigSecond);
-                byte[] byteVRed = BitConverter.GetBytes((ushort)_chipExtend.VRedRegValueConfigSecond);
+                byte[] byteRed = BitConverter.GetBytes(_chipExtend.RedRegValueConfigSecond);
+                byte[] byteGreen = BitConverter.GetBytes(_chipExtend.GreenRegValueConfigSecond);
+                byte[] byteBlue = BitConverter.GetBytes(_chipExtend.BlueRegValueConfigSecond);
+                byte[] byteVRed = BitConverter.GetBytes(_chipExtend.VRedRegValueConfigSecond);
 
                 dataReturn[3] = byteRed[0];
                 dataReturn[4] = byteRed[1];
@@ -587,7 +587,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int type = (int)data[0];
+            int type = data[0];
             if (!ChipTypeHelper.IsDefined(type))
             {
                 return false;
@@ -707,10 +707,10 @@ namespace SyveTra.GigabitSystem.Common
                 // Advanced mode sends all four third-register words as zero, and this method sets
                 // no advanced-mode flag in byte 9.
                 ushort redThird = 0;
-                byte[] byteRed = BitConverter.GetBytes((ushort)(redThird));
-                byte[] byteGreen = BitConverter.GetBytes((ushort)(redThird));
-                byte[] byteBlue = BitConverter.GetBytes((ushort)(redThird));
-                byte[] byteVRed = BitConverter.GetBytes((ushort)(redThird));
+                byte[] byteRed = BitConverter.GetBytes(redThird);
+                byte[] byteGreen = BitConverter.GetBytes(redThird);
+                byte[] byteBlue = BitConverter.GetBytes(redThird);
+                byte[] byteVRed = BitConverter.GetBytes(redThird);
 
                 result[3] = byteRed[0];
                 result[4] = byteRed[1];
@@ -733,10 +733,10 @@ namespace SyveTra.GigabitSystem.Common
                 _chipExtend.RedRegValueConfigThird = UShortOperation.SetBitsValue(_chipExtend.RedRegValueConfigThird, 10, 10, _chipExtend.RedProperty.GrayscaleUniformitySettingEn ? (byte)0x00 : (byte)0x01);
                 _chipExtend.GreenRegValueConfigThird = UShortOperation.SetBitsValue(_chipExtend.GreenRegValueConfigThird, 10, 10, _chipExtend.GreenProperty.GrayscaleUniformitySettingEn ? (byte)0x00 : (byte)0x01);
                 _chipExtend.BlueRegValueConfigThird = UShortOperation.SetBitsValue(_chipExtend.BlueRegValueConfigThird, 10, 10, _chipExtend.BlueProperty.GrayscaleUniformitySettingEn ? (byte)0x00 : (byte)0x01);
-                byte[] byteRed = BitConverter.GetBytes((ushort)(_chipExtend.RedRegValueConfigThird));
-                byte[] byteGreen = BitConverter.GetBytes((ushort)(_chipExtend.GreenRegValueConfigThird));
-                byte[] byteBlue = BitConverter.GetBytes((ushort)(_chipExtend.BlueRegValueConfigThird));
-                byte[] byteVRed = BitConverter.GetBytes((ushort)(_chipExtend.VRedRegValueConfigThird));
+                byte[] byteRed = BitConverter.GetBytes(_chipExtend.RedRegValueConfigThird);
+                byte[] byteGreen = BitConverter.GetBytes(_chipExtend.GreenRegValueConfigThird);
+                byte[] byteBlue = BitConverter.GetBytes(_chipExtend.BlueRegValueConfigThird);
+                byte[] byteVRed = BitConverter.GetBytes(_chipExtend.VRedRegValueConfigThird);
 
                 result[3] = byteRed[0];
                 result[4] = byteRed[1];
@@ -765,10 +765,10 @@ namespace SyveTra.GigabitSystem.Common
 
             if (_chipExtend.IsAdvancedMode)
             {
-                byte[] byteRed = BitConverter.GetBytes((ushort)(_chipExtend.RedRegValueConfigThird));
-                byte[] byteGreen = BitConverter.GetBytes((ushort)(_chipExtend.GreenRegValueConfigThird));
-                byte[] byteBlue = BitConverter.GetBytes((ushort)(_chipExtend.BlueRegValueConfigThird));
-                byte[] byteVRed = BitConverter.GetBytes((ushort)(_chipExtend.VRedRegValueConfigThird));
+                byte[] byteRed = BitConverter.GetBytes(_chipExtend.RedRegValueConfigThird);
+                byte[] byteGreen = BitConverter.GetBytes(_chipExtend.GreenRegValueConfigThird);
+                byte[] byteBlue = BitConverter.GetBytes(_chipExtend.BlueRegValueConfigThird);
+                byte[] byteVRed = BitConverter.GetBytes(_chipExtend.VRedRegValueConfigThird);
 
                 dataReturn[3] = byteRed[0];
                 dataReturn[4] = byteRed[1];
@@ -789,21 +789,21 @@ namespace SyveTra.GigabitSystem.Common
                 vData = _chipExtend.RedRegValueConfigThird;
                 vData = UShortOperation.SetBitsValue(vData, 10, 10, _chipExtend.RedProperty.GrayscaleUniformitySettingEn ? (byte)0x00 : (byte)0x01);
 
-                byte[] byteRed = BitConverter.GetBytes((ushort)(vData));
+                byte[] byteRed = BitConverter.GetBytes(vData);
 
                 vData = _chipExtend.GreenRegValueConfigThird;
                 vData = UShortOperation.SetBitsValue(vData, 10, 10, _chipExtend.GreenProperty.GrayscaleUniformitySettingEn ? (byte)0x00 : (byte)0x01);
 
-                byte[] byteGreen = BitConverter.GetBytes((ushort)(vData));
+                byte[] byteGreen = BitConverter.GetBytes(vData);
 
                 vData = _chipExtend.BlueRegValueConfigThird;
                 vData = UShortOperation.SetBitsValue(vData, 10, 10, _chipExtend.BlueProperty.GrayscaleUniformitySettingEn ? (byte)0x00 : (byte)0x01);
 
-                byte[] byteBlue = BitConverter.GetBytes((ushort)(vData));
+                byte[] byteBlue = BitConverter.GetBytes(vData);
 
                 vData = _chipExtend.VRedRegValueConfigThird;
 
-                byte[] byteVRed = BitConverter.GetBytes((ushort)(vData));
+                byte[] byteVRed = BitConverter.GetBytes(vData);
 
                 dataReturn[3] = byteRed[0];
                 dataReturn[4] = byteRed[1];
@@ -839,7 +839,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int type = (int)data[0];
+            int type = data[0];
             if (!ChipTypeHelper.IsDefined(type))
             {
                 return false;

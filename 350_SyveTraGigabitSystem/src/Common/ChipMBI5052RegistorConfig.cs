@@ -131,7 +131,7 @@ namespace SyveTra.GigabitSystem.Common
             byte[] bytesNew = new byte[DATA_LEN];
 
             bytesNew[0] = (byte)(this._configChipType);
-            bytesNew[1] = (byte)(0x3F);
+            bytesNew[1] = 0x3F;
             bytesNew[2] = 0x00; //no check
 
             ushort mask = 0x0000;
@@ -205,10 +205,10 @@ namespace SyveTra.GigabitSystem.Common
             ushort reg4 = 0;
             ushort reg5 = 0;
             ushort reg6 = 0;
-            reg3 = (ushort)(((ushort)data[4] << 8) + (ushort)data[3]);
-            reg4 = (ushort)(((ushort)data[6] << 8) + (ushort)data[5]);
-            reg5 = (ushort)(((ushort)data[8] << 8) + (ushort)data[7]);
-            reg6 = (ushort)(((ushort)data[10] << 8) + (ushort)data[9]);
+            reg3 = (ushort)((data[4] << 8) + data[3]);
+            reg4 = (ushort)((data[6] << 8) + data[5]);
+            reg5 = (ushort)((data[8] << 8) + data[7]);
+            reg6 = (ushort)((data[10] << 8) + data[9]);
 
             int tScan = 0;
             // The scan value is the 4-bit field plus one. An undefined ScanType makes the method
@@ -222,7 +222,7 @@ namespace SyveTra.GigabitSystem.Common
             else
             {
                 this._scanType =
-                    (ScanType)Enum.Parse(typeof(ScanType), ((int)(tScan + 1)).ToString());
+                    (ScanType)Enum.Parse(typeof(ScanType), (tScan + 1).ToString());
             }
 
             // Both rate bits are read back through the MutiRate setter, which also refreshes
@@ -270,11 +270,11 @@ namespace SyveTra.GigabitSystem.Common
             data = new byte[DATA_LEN];
 
             data[0] = (byte)this._configChipType;
-            data[1] = (byte)(0xC0);
-            data[2] = (byte)(0xFF);
+            data[1] = 0xC0;
+            data[2] = 0xFF;
 
             ushort mask = 0x0000;
-            mask = (ushort)((ushort)(((ushort)this._scanType - 1) << 8));
+            mask = (ushort)(((ushort)this._scanType - 1) << 8);
             mask = (ushort)(mask | (this._mutiRate << 6));
 
             if (this._isClearGhost == true)

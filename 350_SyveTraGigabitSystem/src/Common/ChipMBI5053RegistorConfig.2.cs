@@ -63,11 +63,11 @@ namespace SyveTra.GigabitSystem.Common
             }
             else if (partNumPerRef <= 2)
             {
-                mutiByte = (byte)0x2;
+                mutiByte = 0x2;
             }
             else
             {
-                mutiByte = (byte)0x3;
+                mutiByte = 0x3;
             }
             return mutiByte;
         }
@@ -90,8 +90,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] data = new byte[DATA_LEN];
             data[0] = (byte)this._configChipType;
-            data[1] = (byte)0x3F;
-            data[2] = (byte)0x00;
+            data[1] = 0x3F;
+            data[2] = 0x00;
 
             UInt16 regValue = 0;
             // Five bits span bits 8-12, and bit 15 holds the ghost flag. For example, scan 32 is
@@ -107,10 +107,10 @@ namespace SyveTra.GigabitSystem.Common
             {
                 regValue &= 0x7FFF;
             }
-            byte rTemp = (byte)((byte)(RedGain >> 2));
-            byte gTemp = (byte)((byte)(GreenGain >> 2));
-            byte bTemp = (byte)((byte)(BlueGain >> 2));
-            byte virailTemp = (byte)((byte)(VRedGain >> 2));
+            byte rTemp = (byte)(RedGain >> 2);
+            byte gTemp = (byte)(GreenGain >> 2);
+            byte bTemp = (byte)(BlueGain >> 2);
+            byte virailTemp = (byte)(VRedGain >> 2);
 
             // Only the 6-bit gain changes between colours, and the shared high bits stay the same
             // in every word.
@@ -168,7 +168,7 @@ namespace SyveTra.GigabitSystem.Common
 
             this.MutiRate = (byte)((r >> 6) & 0x3);
             byte isClearGhostTemp = (byte)((r >> 15) & 0x1);
-            if (isClearGhostTemp == (byte)0x1)
+            if (isClearGhostTemp == 0x1)
             {
                 this._isClearGhost = true;
             }
@@ -199,30 +199,30 @@ namespace SyveTra.GigabitSystem.Common
             data = new byte[DATA_LEN];
             data[0] = (byte)this._configChipType;
             // These mask header bytes are the complement of ToBytes' 0x3F and 0x00.
-            data[1] = (byte)0xC0;
-            data[2] = (byte)0xFF;
+            data[1] = 0xC0;
+            data[2] = 0xFF;
 
             UInt16 maskTemp = 0;
             UInt16 scanTypeTemp = (UInt16)((UInt16)((int)_scanType - 1) & 0x1f);
             maskTemp = (UInt16)(scanTypeTemp << 8);
-            maskTemp = (UInt16)((UInt16)(maskTemp) | (_mutiRate << 6));
+            maskTemp = (UInt16)(maskTemp | (_mutiRate << 6));
             if (this._isClearGhost)
             {
-                maskTemp |= (UInt16)0x8000;
+                maskTemp |= 0x8000;
             }
             else
             {
-                maskTemp &= (UInt16)0x7FFF;
+                maskTemp &= 0x7FFF;
             }
 
             data[3] = (byte)(maskTemp & 0xff);
             data[4] = (byte)((maskTemp >> 8) & 0xff);
-            data[5] = (byte)data[3];
-            data[6] = (byte)data[4];
-            data[7] = (byte)data[3];
-            data[8] = (byte)data[4];
-            data[9] = (byte)data[3];
-            data[10] = (byte)data[4];
+            data[5] = data[3];
+            data[6] = data[4];
+            data[7] = data[3];
+            data[8] = data[4];
+            data[9] = data[3];
+            data[10] = data[4];
             return true;
         }
 

@@ -67,10 +67,10 @@ namespace SyveTra.GigabitSystem.Common
             nRegConfig[2] = 0x00;
             ushort byInfoA = 0;
 
-            var nRedGain = (ushort)this.RedGain;
-            var nGreenGain = (ushort)this.GreenGain;
-            var nBlueGain = (ushort)this.BlueGain;
-            var nVRedGain = (ushort)this.VRedGain;
+            var nRedGain = RedGain;
+            var nGreenGain = GreenGain;
+            var nBlueGain = BlueGain;
+            var nVRedGain = VRedGain;
 
             byInfoA = (ushort)(nRedGain & 0x3F);
             nRegConfig[3] = (byte)byInfoA;

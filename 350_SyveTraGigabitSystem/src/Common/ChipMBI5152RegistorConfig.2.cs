@@ -623,7 +623,7 @@ namespace SyveTra.GigabitSystem.Common
             // compensation, and GetLowGrayCompensate2En reads a set bit back as false.
             if (!extend.LowGrayCompensate2En)
             {
-                dummyData |= (ushort)(0x0001 << 0); //不开启第二次低灰补偿
+                dummyData |= 0x0001 << 0; //不开启第二次低灰补偿
             }
 
             // Bit 4 is cleared first because every base word already has it set; the result then

@@ -229,14 +229,14 @@ namespace SyveTra.GigabitSystem.Common
                 // In advanced mode the stored raw register-0 words are sent as they are. Byte 9 is
                 // set to 1 so that FromBytes reads the frame back as advanced.
                 data[1] = 0xff;
-                data[2] = (byte)0xff;
+                data[2] = 0xff;
                 data[3] = (byte)RedChip5153Extend.RedRegValueConfigFirst;
                 data[4] = (byte)(RedChip5153Extend.RedRegValueConfigFirst >> 8);
                 data[5] = (byte)GreenChip5153Extend.GreenRegValueConfigFirst;
                 data[6] = (byte)(GreenChip5153Extend.GreenRegValueConfigFirst >> 8);
                 data[7] = (byte)BlueChip5153Extend.BlueRegValueConfigFirst;
                 data[8] = (byte)(BlueChip5153Extend.BlueRegValueConfigFirst >> 8);
-                data[9] = (byte)0x01;
+                data[9] = 0x01;
                 data[10] = (byte)(VRedChip5153Extend.VRedRegValueConfigFirst >> 8);
             }
             // The ghost-clear flag lives in bit 15 of the red, green and blue words, so it
@@ -471,7 +471,7 @@ namespace SyveTra.GigabitSystem.Common
             else
             {
                 data[1] = 0xff;
-                data[2] = (byte)0xff;
+                data[2] = 0xff;
                 int partNum = PartNumToMutiRate(PartNumPerRef);
                 // Bit 1 of the rate code goes to bit 6 of the low byte. Bit 0 of the code goes
                 // into register 1 (see GetMaskSecondReg).
@@ -486,7 +486,7 @@ namespace SyveTra.GigabitSystem.Common
                 data[6] = (byte)((GreenChip5153Extend.GreenRegValueConfigFirst >> 8) | mutiScan);
                 data[7] = (byte)((byte)(BlueChip5153Extend.BlueRegValueConfigFirst  )| mutiRate);
                 data[8] = (byte)((BlueChip5153Extend.BlueRegValueConfigFirst >> 8) | mutiScan);
-                data[9] = (byte)0x01;
+                data[9] = 0x01;
                 data[10] = (byte)(VRedChip5153Extend.VRedRegValueConfigFirst >> 8);
                
             }
@@ -751,13 +751,13 @@ namespace SyveTra.GigabitSystem.Common
             else
             {
                 data[3] = (byte)(RedChip5153Extend.RedRegValueConfigThird );
-                data[4] = (byte)((byte)(RedChip5153Extend.RedRegValueConfigThird >> 8));
+                data[4] = (byte)(RedChip5153Extend.RedRegValueConfigThird >> 8);
                 data[5] = (byte)(GreenChip5153Extend.GreenRegValueConfigThird );
-                data[6] = (byte)((byte)(GreenChip5153Extend.GreenRegValueConfigThird >> 8));
+                data[6] = (byte)(GreenChip5153Extend.GreenRegValueConfigThird >> 8);
                 data[7] = (byte)(BlueChip5153Extend.BlueRegValueConfigThird );
-                data[8] = (byte)((byte)(BlueChip5153Extend.BlueRegValueConfigThird >> 8));
+                data[8] = (byte)(BlueChip5153Extend.BlueRegValueConfigThird >> 8);
                 data[9] = (byte)(VRedChip5153Extend.VRedRegValueConfigThird);
-                data[10] =(byte)((byte)(VRedChip5153Extend.VRedRegValueConfigThird >> 8));
+                data[10] = (byte)(VRedChip5153Extend.VRedRegValueConfigThird >> 8);
             }
 
             return true;

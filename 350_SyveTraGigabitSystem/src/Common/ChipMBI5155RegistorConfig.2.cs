@@ -266,7 +266,7 @@ namespace SyveTra.GigabitSystem.Common
                 tmp = vRedGainTmp & 0x3F | tmp & 0xFFC0;
 
                 // Bit 0 of the vRed word stays clear so the block reads back as normal mode.
-                output[9] = (byte)0;
+                output[9] = 0;
                 output[10] = (byte)(tmp >> 8);
             }
 
@@ -491,7 +491,7 @@ namespace SyveTra.GigabitSystem.Common
                 data[8] = (byte)(BlueChip5155Extend.BlueRegValueConfigFirst >> 8);
 
 
-                data[9] = (byte)(1);
+                data[9] = 1;
                 data[10] = (byte)(VRedChip5155Extend.VRedRegValueConfigFirst >> 8);
             }
             // Overwrites the low 3 bits of byte 10 with the gamma preset in both modes, after the
@@ -915,7 +915,7 @@ namespace SyveTra.GigabitSystem.Common
             ushort data = 0x200;//固定为2
             if (colorType == ColorType.Blue || colorType == ColorType.Green)
             {
-                data = (ushort)0x200;
+                data = 0x200;
             }
 
             // Bit10

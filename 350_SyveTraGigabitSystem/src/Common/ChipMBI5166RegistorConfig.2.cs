@@ -138,8 +138,8 @@ namespace SyveTra.GigabitSystem.Common
 
             data[0] = (byte)this._configChipType;
 
-            data[1] = (byte)0xff;
-            data[2] = (byte)0xff;
+            data[1] = 0xff;
+            data[2] = 0xff;
 
             UInt16 tmpMask = GetExtendPropertyData(_extendProperty.RedProperty);
 

@@ -18,8 +18,8 @@ namespace SyveTra.GigabitSystem.Common
 
             byte[] bytes = new byte[DATA_LEN];
             bytes[0] = (byte)(this._configChipType);
-            bytes[1] = (byte)(0x03); //unlcok
-            bytes[2] = (byte)(0x00);
+            bytes[1] = 0x03; //unlcok
+            bytes[2] = 0x00;
 
             byte rGain;
             byte gGain;
@@ -152,10 +152,10 @@ namespace SyveTra.GigabitSystem.Common
             ushort reg2 = 0;
             ushort reg3 = 0;
             ushort reg4 = 0;
-            reg1 = (ushort)(((ushort)data[4] << 8) + (ushort)data[3]);
-            reg2 = (ushort)(((ushort)data[6] << 8) + (ushort)data[5]);
-            reg3 = (ushort)(((ushort)data[8] << 8) + (ushort)data[7]);
-            reg4 = (ushort)(((ushort)data[10] << 8) + (ushort)data[9]);
+            reg1 = (ushort)((data[4] << 8) + data[3]);
+            reg2 = (ushort)((data[6] << 8) + data[5]);
+            reg3 = (ushort)((data[8] << 8) + data[7]);
+            reg4 = (ushort)((data[10] << 8) + data[9]);
 
             // Codes decode to fixed gains rather than the values originally set: 0 gives 31, 1
             // gives 63, 2 gives 95 and 3 gives 255. A gain of 50 written reads back as 63.
@@ -233,20 +233,20 @@ namespace SyveTra.GigabitSystem.Common
             data = new byte[DATA_LEN];
 
             data[0] = (byte)(this._configChipType);
-            data[1] = (byte)(0xfc);
-            data[2] = (byte)(0xff);
+            data[1] = 0xfc;
+            data[2] = 0xff;
 
-            data[3] = (byte)(0x68);
-            data[4] = (byte)(0x71);
+            data[3] = 0x68;
+            data[4] = 0x71;
 
-            data[5] = (byte)(0x68);
-            data[6] = (byte)(0x71);
+            data[5] = 0x68;
+            data[6] = 0x71;
 
-            data[7] = (byte)(0x68);
-            data[8] = (byte)(0x71);
+            data[7] = 0x68;
+            data[8] = 0x71;
 
-            data[9] = (byte)(0x68);
-            data[10] = (byte)(0x71);
+            data[9] = 0x68;
+            data[10] = 0x71;
 
             return true;
         }

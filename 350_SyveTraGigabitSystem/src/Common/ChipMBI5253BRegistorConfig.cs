@@ -1703,7 +1703,7 @@ namespace SyveTra.GigabitSystem.Common
             byte[] ret = new byte[6];
             for (int i = 0; i < ret.Length; i++)
             {
-                ret[i] = (byte)1;
+                ret[i] = 1;
             }
 
             ushort data2RedReg, data2GreenReg, data2BlueReg, data2VRedReg;

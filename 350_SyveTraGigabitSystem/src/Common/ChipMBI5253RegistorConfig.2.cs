@@ -143,7 +143,7 @@ namespace SyveTra.GigabitSystem.Common
 
                 mask = (ushort)((vredRdata & levelByOneMask) | (mask & 0xFFC0));
                 data[9] = (byte)mask;
-                data[10] = (byte)(byte)(mask >> 8);
+                data[10] = (byte)(mask >> 8);
             }
             else
             {

@@ -720,8 +720,8 @@ namespace SyveTra.GigabitSystem.Common
                 // one, bits 10..11 MutiRate and bits 12..13 the gray code. C# binds << tighter
                 // than |, so each field is shifted before the OR. Example: scan value 16, MutiRate
                 // 2, GraySelect 16 and GCLK on give 0x01E0 | 0x0800 | 0x0010 = 0x09F0.
-                valueTemp = (ushort)((valueTemp & 0x0000) | colorBit << 5 | (ushort)(MutiRate & 0x03) << 10 | (ushort)enbleGclkMultiValue << 4
-                    | (ushort)graySelectTemp << 12);
+                valueTemp = (ushort)((valueTemp & 0x0000) | colorBit << 5 | (ushort)(MutiRate & 0x03) << 10 | enbleGclkMultiValue << 4
+                    | graySelectTemp << 12);
 
                 // Calling this mask also rewrites the stored red special word. Bits 4..13 are
                 // cleared and refilled from the GCLK flag, scan type, MutiRate and GraySelect.
@@ -832,7 +832,7 @@ namespace SyveTra.GigabitSystem.Common
             ushort value = 0x0000;
             if (colorType == ColorType.Red)
             {
-                value = ((ushort)0x4000);
+                value = 0x4000;
                 if (extend.RedProperty.LowAshImprovementThrid)
                 {
                     value = (ushort)(value | 0x0400);
@@ -845,7 +845,7 @@ namespace SyveTra.GigabitSystem.Common
             else if (colorType == ColorType.VRed)
             {
                 //没有区分开根据芯片资料说明只有红向下兼容同芯片
-                value = ((ushort)0x4000);
+                value = 0x4000;
                 if (extend.VRedProperty.LowAshImprovementThrid)
                 {
                     value = (ushort)(value | 0x0400);
@@ -862,7 +862,7 @@ namespace SyveTra.GigabitSystem.Common
             }
             else if (colorType == ColorType.Green)
             {
-                value = ((ushort)0x8000);
+                value = 0x8000;
                 if (extend.GreenProperty.LowAshImprovementThrid)
                 {
                     value = (ushort)(value | 0x0400);
@@ -874,7 +874,7 @@ namespace SyveTra.GigabitSystem.Common
             }
             else
             {
-                value = ((ushort)0xC000);
+                value = 0xC000;
                 if (extend.BlueProperty.LowAshImprovementThrid)
                 {
                     value = (ushort)(value | 0x0400);

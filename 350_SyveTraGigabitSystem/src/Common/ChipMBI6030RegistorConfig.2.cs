@@ -145,7 +145,7 @@ namespace SyveTra.GigabitSystem.Common
             data[2] = 0xFF;
             // The top five bits are always set. A cascade number below 3 makes the field -1, which
             // sets all bits through the sign extension.
-            ushort redCmd = (ushort)0xF800;
+            ushort redCmd = 0xF800;
             redCmd |= (ushort)(GclkCycle << 10);
             // Example: cascade 24 with cycle 1 gives 0xF800 | 0x0400 | 7 = 0xFC07.
             redCmd |= (ushort)((_cascadeNumber / 3 - 1));

@@ -62,14 +62,14 @@ namespace SyveTra.GigabitSystem.Common
             ushort configReg = 0;
             // Starting from zero, the increment sets bit 0 (ghost clearing) and adding 2 sets bit
             // 1 (Normal). Example: ghost clearing only, with RedGain 128, gives 0x0201.
-            configReg = (ushort)0x0000;
+            configReg = 0x0000;
             if (_isClearGhost)
             {
                 configReg++;
             }
             if (_chipOperatingMode == ChipOperatingMode.Normal)
             {
-                configReg += (ushort)0x02;
+                configReg += 0x02;
             }
 
             byte brightness_r = (byte)(RedGain >> 2);
@@ -169,8 +169,8 @@ namespace SyveTra.GigabitSystem.Common
             data = new byte[DATA_LEN];
             data[0] = (byte)_configChipType;
             // Bitwise complement of the pair ToBytes writes at bytes 1–2.
-            data[1] = (byte)0x0F;
-            data[2] = (byte)0xFC;
+            data[1] = 0x0F;
+            data[2] = 0xFC;
             ushort cfgReg = 0;
             // The mask word holds only bits 0 and 1, never brightness bits, and is copied to all
             // four colours.
@@ -180,7 +180,7 @@ namespace SyveTra.GigabitSystem.Common
             }
             if (_chipOperatingMode == ChipOperatingMode.Normal)
             {
-                cfgReg += (ushort)0x02;
+                cfgReg += 0x02;
             }
 
             data[3] = (byte)cfgReg;  //LSB REG1

@@ -183,21 +183,21 @@ namespace SyveTra.GigabitSystem.Common
 
             data[0] = ((byte)this._configChipType);
             // Only the header is set; all four mask registers are zero.
-            data[1] = (byte)0xFC;//可以清除余晖
+            data[1] = 0xFC;//可以清除余晖
             data[2] = 0x00;
 
-            data[3] = (byte)0;
-            data[4] = (byte)0;
+            data[3] = 0;
+            data[4] = 0;
 
-            data[5] = (byte)0;
-            data[6] = (byte)0;
+            data[5] = 0;
+            data[6] = 0;
 
-            data[7] = (byte)0;
-            data[8] = (byte)0;
+            data[7] = 0;
+            data[8] = 0;
 
-            data[9] = (byte)0;
+            data[9] = 0;
 
-            data[10] = (byte)0;
+            data[10] = 0;
 
             return true;
         }

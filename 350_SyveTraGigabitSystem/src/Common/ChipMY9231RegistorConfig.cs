@@ -85,7 +85,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int intValue = (int)data[0];
+            int intValue = data[0];
             if (!ChipTypeHelper.IsDefined(intValue))
             {
                 return false;

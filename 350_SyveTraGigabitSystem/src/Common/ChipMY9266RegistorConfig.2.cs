@@ -208,7 +208,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 return false;
             }
-            int chipType = (int)data[0];
+            int chipType = data[0];
             if (!ChipTypeHelper.IsDefined(chipType))
             {
                 return false;

@@ -148,7 +148,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] configRegisVal = new byte[DATA_LEN];          // 芯片配置寄存器值
             configRegisVal[0] = (byte)_configChipType;
-            configRegisVal[1] = (byte)(0xfc);
+            configRegisVal[1] = 0xfc;
             configRegisVal[2] = 0x00;
 
             // 一次配置
@@ -192,19 +192,19 @@ namespace SyveTra.GigabitSystem.Common
             byte vredTmp = (byte)(VRedGain >> 2);
 
             getValue = (ushort)(((redTmp & 0x3f) << 2) | getValue);     //红色像素输出脉宽调制
-            configRegisVal[3] = (byte)((byte)getValue);
-            configRegisVal[4] = (byte)((byte)(getValue >> 8));
+            configRegisVal[3] = (byte)getValue;
+            configRegisVal[4] = (byte)(getValue >> 8);
             // Masking with 0xff03 clears the previous colour's gain bits before the next one is
             // ORed in, leaving the shared scan and ghost bits intact.
             getValue = (ushort)(((greenTmp & 0x3f) << 2) | getValue & 0xff03);     //绿色像素输出脉宽调制
-            configRegisVal[5] = (byte)((byte)getValue);
-            configRegisVal[6] = (byte)((byte)(getValue >> 8));
+            configRegisVal[5] = (byte)getValue;
+            configRegisVal[6] = (byte)(getValue >> 8);
             getValue = (ushort)(((blueTmp & 0x3f) << 2) | getValue & 0xff03);     //蓝色像素输出脉宽调制
-            configRegisVal[7] = (byte)((byte)getValue);
-            configRegisVal[8] = (byte)((byte)(getValue >> 8));
+            configRegisVal[7] = (byte)getValue;
+            configRegisVal[8] = (byte)(getValue >> 8);
             getValue = (ushort)(((vredTmp & 0x3f) << 2) | getValue & 0xff03);     //红色像素输出脉宽调制
-            configRegisVal[9] = (byte)((byte)getValue);
-            configRegisVal[10] = (byte)((byte)(getValue >> 8));
+            configRegisVal[9] = (byte)getValue;
+            configRegisVal[10] = (byte)(getValue >> 8);
 
             return configRegisVal;
         }
@@ -222,7 +222,7 @@ namespace SyveTra.GigabitSystem.Common
             }
 
             // 转换芯片类型
-            int chipType = (int)data[0];
+            int chipType = data[0];
             if (!ChipTypeHelper.IsDefined(chipType))
             {
                 return false;

@@ -207,7 +207,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 return false;
             }
-            int chipType = (int)data[0];
+            int chipType = data[0];
             if (!ChipTypeHelper.IsDefined(chipType))
             {
                 return false;
@@ -367,7 +367,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 return false;
             }
-            int chipType = (int)data[0];
+            int chipType = data[0];
             if (!ChipTypeHelper.IsDefined(chipType))
             {
                 return false;

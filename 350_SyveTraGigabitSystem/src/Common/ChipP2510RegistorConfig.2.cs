@@ -96,16 +96,16 @@ namespace SyveTra.GigabitSystem.Common
             UInt16 data2 = 0;
             UInt16 data3 = 0;
 
-            data0 = (UInt16)(((UInt16)data[4] << 8) + (UInt16)(data[3]));
-            data1 = (UInt16)(((UInt16)data[6] << 8) + (UInt16)(data[5]));
-            data2 = (UInt16)(((UInt16)data[8] << 8) + (UInt16)(data[7]));
-            data3 = (UInt16)(((UInt16)data[10] << 8) + (UInt16)(data[9]));
+            data0 = (UInt16)((data[4] << 8) + data[3]);
+            data1 = (UInt16)((data[6] << 8) + data[5]);
+            data2 = (UInt16)((data[8] << 8) + data[7]);
+            data3 = (UInt16)((data[10] << 8) + data[9]);
 
             // Only bits 0-5 are read back. Whatever the frame holds in higher bits is discarded.
-            byte rRaw = (byte)(((UInt16)data0) & 0x3F);
-            byte gRaw = (byte)(((UInt16)data1) & 0x3F);
-            byte bRaw = (byte)(((UInt16)data2) & 0x3F);
-            byte vrRaw = (byte)(((UInt16)data3) & 0x3F);
+            byte rRaw = (byte)(data0 & 0x3F);
+            byte gRaw = (byte)(data1 & 0x3F);
+            byte bRaw = (byte)(data2 & 0x3F);
+            byte vrRaw = (byte)(data3 & 0x3F);
 
             //<1> MBIT检修 含有特殊的灰度编码处理，不需要额外操作
             //<2> FPGA网格屏 网格屏直接下发灰度编码，不需要额外操作

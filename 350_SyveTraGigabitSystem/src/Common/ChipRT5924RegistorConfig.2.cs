@@ -111,8 +111,8 @@ namespace SyveTra.GigabitSystem.Common
 
             data = new byte[DATA_LEN];
             data[0] = (byte)this._configChipType;
-            data[1] = (byte) 0xFF;
-            data[2] = (byte) 0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
 
             #region 解析掩码数据
        

@@ -92,10 +92,10 @@ namespace SyveTra.GigabitSystem.Common
             UInt16 data2 = 0;
             UInt16 data3 = 0;
 
-            data0 = (UInt16)(((UInt16)data[4] << 8) + (UInt16)(data[3]));
-            data1 = (UInt16)(((UInt16)data[6] << 8) + (UInt16)(data[5]));
-            data2 = (UInt16)(((UInt16)data[8] << 8) + (UInt16)(data[7]));
-            data3 = (UInt16)(((UInt16)data[10] << 8) + (UInt16)(data[9]));
+            data0 = (UInt16)((data[4] << 8) + data[3]);
+            data1 = (UInt16)((data[6] << 8) + data[5]);
+            data2 = (UInt16)((data[8] << 8) + data[7]);
+            data3 = (UInt16)((data[10] << 8) + data[9]);
 
             // Shifting right by 4 reverses the placement done in ToBytes. Bits 0-3 and 10-15 are
             // ignored.

@@ -81,16 +81,16 @@ namespace SyveTra.GigabitSystem.Common
             byte[] bytes = new byte[DATA_LEN];
             //加锁
             bytes[0] = (byte)(this._configChipType);
-            bytes[1] = (byte)(0xFC); //unlcok
-            bytes[2] = (byte)(0x00); //no check
+            bytes[1] = 0xFC; //unlcok
+            bytes[2] = 0x00; //no check
 
             //第一条延伸指令
             //解锁
-            bytes[3] = (byte)(0xfc);
-            bytes[4] = (byte)(0xc0);
+            bytes[3] = 0xfc;
+            bytes[4] = 0xc0;
             //no check
-            bytes[5] = (byte)(0xfc);
-            bytes[6] = (byte)(0x00);
+            bytes[5] = 0xfc;
+            bytes[6] = 0x00;
 
             // Bytes 7-8 repeat the header in bytes 1-2.
             bytes[7] = bytes[1];
@@ -245,10 +245,10 @@ namespace SyveTra.GigabitSystem.Common
             ushort reg2 = 0;
             ushort reg3 = 0;
             ushort reg4 = 0;
-            reg1 = (ushort)(((ushort)data[10] << 8) + (ushort)data[9]);
-            reg2 = (ushort)(((ushort)data[12] << 8) + (ushort)data[11]);
-            reg3 = (ushort)(((ushort)data[14] << 8) + (ushort)data[13]);
-            reg4 = (ushort)(((ushort)data[16] << 8) + (ushort)data[15]);
+            reg1 = (ushort)((data[10] << 8) + data[9]);
+            reg2 = (ushort)((data[12] << 8) + data[11]);
+            reg3 = (ushort)((data[14] << 8) + data[13]);
+            reg4 = (ushort)((data[16] << 8) + data[15]);
 
             int tScan = 0;
             // The scan value is the 3-bit field plus one. If that is not a defined ScanType, the
@@ -262,7 +262,7 @@ namespace SyveTra.GigabitSystem.Common
             else
             {
                 this._scanType =
-                    (ScanType)Enum.Parse(typeof(ScanType), ((int)(tScan + 1)).ToString());
+                    (ScanType)Enum.Parse(typeof(ScanType), (tScan + 1).ToString());
             }
 
             int tIL = 0;
@@ -359,14 +359,14 @@ namespace SyveTra.GigabitSystem.Common
             }
 
             data[0] = (byte)(this._configChipType);
-            data[1] = (byte)(0x03);
-            data[2] = (byte)(0xFF);
+            data[1] = 0x03;
+            data[2] = 0xFF;
 
-            data[3] = (byte)(0x03);
-            data[4] = (byte)(0x3F);
+            data[3] = 0x03;
+            data[4] = 0x3F;
 
-            data[5] = (byte)(0x03);
-            data[6] = (byte)(0xFF);
+            data[5] = 0x03;
+            data[6] = 0xFF;
 
             data[7] = data[1];
             data[8] = data[2];
@@ -386,11 +386,11 @@ namespace SyveTra.GigabitSystem.Common
             data[2] = 0x00;
             //第一条延伸指令
             //解锁
-            data[3] = (byte)(0x00);
-            data[4] = (byte)(0x00);
+            data[3] = 0x00;
+            data[4] = 0x00;
             //no check
-            data[5] = (byte)(0x00);
-            data[6] = (byte)(0xC0);
+            data[5] = 0x00;
+            data[6] = 0xC0;
 
             data[7] = data[1];
             data[8] = data[2];

@@ -269,7 +269,7 @@ namespace SyveTra.GigabitSystem.Common
             // The ghost-clear bit 15 is set in every colour word, not only in the red one.
             if (_isClearGhost)
             {
-                cmd = (UInt16)0x8000;
+                cmd = 0x8000;
             }
             // VRed reuses the red settings, since the extend property has no separate vred fields.
             if ((colorType == ColorType.Red) || (colorType == ColorType.VRed))

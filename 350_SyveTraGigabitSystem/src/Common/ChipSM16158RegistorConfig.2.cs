@@ -128,14 +128,14 @@ namespace SyveTra.GigabitSystem.Common
             // Advanced mode writes all 16 bits of each raw word.
             if (!this._extendProperty.IsAdvancedMode)
             {
-                data[1] = (byte)0x3F;
-                data[2] = (byte)0x00;
+                data[1] = 0x3F;
+                data[2] = 0x00;
 
                 UInt16 regValue = 0;
-                byte rTemp = (byte)((byte)(RedGain >> 2));
-                byte gTemp = (byte)((byte)(GreenGain >> 2));
-                byte bTemp = (byte)((byte)(BlueGain >> 2));
-                byte virailTemp = (byte)((byte)(VRedGain >> 2));
+                byte rTemp = (byte)(RedGain >> 2);
+                byte gTemp = (byte)(GreenGain >> 2);
+                byte bTemp = (byte)(BlueGain >> 2);
+                byte virailTemp = (byte)(VRedGain >> 2);
 
                 // Each later colour masks with 0xFFC0, and the high bits here are zero, so every
                 // word carries only its own gain.
@@ -157,8 +157,8 @@ namespace SyveTra.GigabitSystem.Common
             }
             else
             {
-                data[1] = (byte)0xFF;
-                data[2] = (byte)0xFF;
+                data[1] = 0xFF;
+                data[2] = 0xFF;
                 data[3] = (byte)this.ExtendProperty.RedRegValueConfigFirst; ;
                 data[4] = (byte)(this.ExtendProperty.RedRegValueConfigFirst >> 8);
                 data[5] = (byte)this.ExtendProperty.GreenRegValueConfigFirst;
@@ -241,8 +241,8 @@ namespace SyveTra.GigabitSystem.Common
             data[0] = (byte)this._configChipType;
             if (!this.ExtendProperty.IsAdvancedMode)
             {
-                data[1] = (byte)0xC0;
-                data[2] = (byte)0xFF;
+                data[1] = 0xC0;
+                data[2] = 0xFF;
 
                 maskTemp = GetDataFromExtend(this.ExtendProperty, ColorType.Red);
                 data[3] = (byte)(maskTemp & 0xff);
@@ -262,8 +262,8 @@ namespace SyveTra.GigabitSystem.Common
             }
             else
             {
-                data[1] = (byte)0xFF;
-                data[2] = (byte)0xFF;
+                data[1] = 0xFF;
+                data[2] = 0xFF;
                 data[3] = (byte)this.ExtendProperty.RedRegValueConfigFirst; ;
                 data[4] = (byte)(this.ExtendProperty.RedRegValueConfigFirst >> 8);
                 data[5] = (byte)this.ExtendProperty.GreenRegValueConfigFirst;
@@ -293,8 +293,8 @@ namespace SyveTra.GigabitSystem.Common
 
             if (!this.ExtendProperty.IsAdvancedMode)
             {
-                data[1] = (byte)0xFF;
-                data[2] = (byte)0xFF;
+                data[1] = 0xFF;
+                data[2] = 0xFF;
 
                 UInt16 maskTemp = 0;
 
@@ -316,8 +316,8 @@ namespace SyveTra.GigabitSystem.Common
             }
             else
             {
-                data[1] = (byte)0xFF;
-                data[2] = (byte)0xFF;
+                data[1] = 0xFF;
+                data[2] = 0xFF;
                 data[3] = (byte)this.ExtendProperty.RedRegValueConfigSecond; ;
                 data[4] = (byte)(this.ExtendProperty.RedRegValueConfigSecond >> 8);
                 data[5] = (byte)this.ExtendProperty.GreenRegValueConfigSecond;
@@ -484,7 +484,7 @@ namespace SyveTra.GigabitSystem.Common
                 value = (UInt16)(value | (extend.RDimInterval << 3));
                 // Compensation is assumed to fit bits 0-2 and the interval bits 3-4. Larger values
                 // would run into the neighbouring fields.
-                value |= (UInt16)(extend.RDimCompensation);
+                value |= extend.RDimCompensation;
             }
             else if (colorType == ColorType.Green)
             {
@@ -494,7 +494,7 @@ namespace SyveTra.GigabitSystem.Common
                     value |= 0x20;
                 }
                 value = (UInt16)(value | (extend.GDimInterval << 3));
-                value |= (UInt16)(extend.GDimCompensation);
+                value |= extend.GDimCompensation;
             }
             else if (colorType == ColorType.Blue)
             {
@@ -504,7 +504,7 @@ namespace SyveTra.GigabitSystem.Common
                     value |= 0x20;
                 }
                 value = (UInt16)(value | (extend.BDimInterval << 3));
-                value |= (UInt16)(extend.BDimCompensation);
+                value |= extend.BDimCompensation;
             }
             return value;
         }

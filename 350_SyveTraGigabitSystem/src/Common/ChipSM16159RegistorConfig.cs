@@ -193,7 +193,7 @@ namespace SyveTra.GigabitSystem.Common
             }
 
             //枚举类型为自身芯片，不支持解析其他芯片数据
-            int chipTypeTemp = (int)data[0];
+            int chipTypeTemp = data[0];
             // Byte 0 must name this chip type. Data from any other chip is refused so its bit
             // layout is never read as this one.
             if (!ChipTypeHelper.IsDefined(chipTypeTemp))
@@ -416,7 +416,7 @@ namespace SyveTra.GigabitSystem.Common
             }
 
             //枚举类型为自身芯片，不支持解析其他芯片数据
-            int chipTypeTemp = (int)data[0];
+            int chipTypeTemp = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeTemp))
             {
                 return false;
@@ -554,7 +554,7 @@ namespace SyveTra.GigabitSystem.Common
             }
 
             //枚举类型为自身芯片，不支持解析其他芯片数据
-            int chipTypeTemp = (int)data[0];
+            int chipTypeTemp = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeTemp))
             {
                 return false;

@@ -68,7 +68,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
             UInt16 data0 = 0;
-            data0 = (UInt16)(((UInt16)data[4] << 8) + (UInt16)(data[3]));
+            data0 = (UInt16)((data[4] << 8) + data[3]);
             // Bit 15 is the high bit of data[4]; it is set when GetMask used 0x83 there.
             if ((data0 & 0x8000) != 0)
             {

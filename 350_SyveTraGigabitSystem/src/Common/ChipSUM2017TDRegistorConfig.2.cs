@@ -92,7 +92,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipTypeData = (int)data[0];
+            int chipTypeData = data[0];
             if (!ChipTypeHelper.IsDefined(chipTypeData))
             {
                 return false;

@@ -60,8 +60,8 @@ namespace SyveTra.GigabitSystem.Common
             // bytes 3-10.
             byte[] subData = new byte[DATA_LEN];
             subData[0] = (byte)_configChipType;
-            subData[1] = (byte)0x1F;
-            subData[2] = (byte)0x00;
+            subData[1] = 0x1F;
+            subData[2] = 0x00;
             // In normal mode the words are built from the gain values. In advanced mode the stored
             // raw register words are sent.
             if (!_extend.IsAdvancedMode)
@@ -89,8 +89,8 @@ namespace SyveTra.GigabitSystem.Common
             else
             {
                 // In advanced mode both bytes are 0xFF.
-                subData[1] = (byte)0xFF;
-                subData[2] = (byte)0xFF;
+                subData[1] = 0xFF;
+                subData[2] = 0xFF;
                 subData[3] = (byte)Extend.RedRegValueConfigFirst;
                 subData[4] = (byte)(Extend.RedRegValueConfigFirst >> 8);
                 subData[5] = (byte)Extend.GreenRegValueConfigFirst;
@@ -191,8 +191,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN];
             data[0] = (byte)_configChipType;
-            data[1] = (byte)0xFF;
-            data[2] = (byte)0xFF;
+            data[1] = 0xFF;
+            data[2] = 0xFF;
             // In normal mode the mask covers the vanishing, compensation, constant and ghost bits
             // of each colour word.
             if (!_extend.IsAdvancedMode)
@@ -212,8 +212,8 @@ namespace SyveTra.GigabitSystem.Common
             }
             else
             {
-                data[1] = (byte)0xFF;
-                data[2] = (byte)0xFF;
+                data[1] = 0xFF;
+                data[2] = 0xFF;
                 data[3] = (byte)Extend.RedRegValueConfigFirst;
                 data[4] = (byte)(Extend.RedRegValueConfigFirst >> 8);
                 data[5] = (byte)Extend.GreenRegValueConfigFirst;

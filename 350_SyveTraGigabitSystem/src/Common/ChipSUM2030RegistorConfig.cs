@@ -295,26 +295,26 @@ namespace SyveTra.GigabitSystem.Common
             byte valueVR = (byte)(this.VRedGain >> 2);
 
             //data03-04
-            halfWordData = (ushort)(((int)valueR & 0x3f) | halfWordData);
+            halfWordData = (ushort)((valueR & 0x3f) | halfWordData);
             // Example: a scan type value of 8, rate code 2 and RedGain 200 give 0x0380 | 0x1000 |
             // 0x32 = 0x13B2, so data[3] = 0xB2 and data[4] = 0x13.
             data[3] = (byte)(halfWordData);
             data[4] = (byte)((halfWordData >> 8));
 
             //data05-06
-            halfWordData = (ushort)(((int)valueG & 0x3f) | (halfWordData & ~0x3f));
+            halfWordData = (ushort)((valueG & 0x3f) | (halfWordData & ~0x3f));
             // Only the gain bits differ between colours. The & ~0x3f drops the previous colour's
             // gain and keeps the scan and rate bits.
             data[5] = (byte)(halfWordData);
             data[6] = (byte)((halfWordData >> 8));
 
             //data07-08
-            halfWordData = (ushort)(((int)valueB & 0x3f) | (halfWordData & ~0x3f));
+            halfWordData = (ushort)((valueB & 0x3f) | (halfWordData & ~0x3f));
             data[7] = (byte)(halfWordData);
             data[8] = (byte)((halfWordData >> 8));
 
             //data09-10
-            halfWordData = (ushort)(((int)valueVR & 0x3f) | (halfWordData & ~0x3f));
+            halfWordData = (ushort)((valueVR & 0x3f) | (halfWordData & ~0x3f));
             data[9] = (byte)(halfWordData);
             data[10] = (byte)((halfWordData >> 8));
             return data;
@@ -457,10 +457,10 @@ namespace SyveTra.GigabitSystem.Common
 
                 // In the default layout, each word's odd-index byte is 0x93, or 0xd3 with
                 // open-circuit protection. Its even-index byte is the ghost byte for that colour.
-                byte hValue = (byte)0x93;
+                byte hValue = 0x93;
                 if (this._extendProperty.IsOpenCircuitProtection)
                 {
-                    hValue = (byte)0xd3;
+                    hValue = 0xd3;
                 }
                 byte lValue = GetGhostCtrlData( LEDColorType.Red, this._isClearGhost);
                 data[3] = hValue;
@@ -568,16 +568,16 @@ namespace SyveTra.GigabitSystem.Common
             data[0] =(byte)this._configChipType; 
             if (this.ExtendProperty.IsCustomSecondChipReg == false)
             {
-                data[1] = (byte)(0xFF);
-                data[2] = (byte)(0x00);
+                data[1] = 0xFF;
+                data[2] = 0x00;
 
-                byte hValue = (byte)0x93;
+                byte hValue = 0x93;
                 if (this._extendProperty.IsOpenCircuitProtection)
                 {
-                    hValue = (byte)0xd3;
+                    hValue = 0xd3;
                 }
                 data[3] = hValue;
-                data[4] = (byte)0x1A;
+                data[4] = 0x1A;
 
                 data[5] = data[3];
                 data[6] = data[4];
@@ -588,10 +588,10 @@ namespace SyveTra.GigabitSystem.Common
             }
             else
             {
-                data[1] = (byte)(0x00);
-                data[2] = (byte)(0x00);
-                data[3] =(byte)0xD3;
-                data[4] = (byte)0x1A;
+                data[1] = 0x00;
+                data[2] = 0x00;
+                data[3] = 0xD3;
+                data[4] = 0x1A;
 
                 data[5] = data[3];
                 data[6] = data[4];

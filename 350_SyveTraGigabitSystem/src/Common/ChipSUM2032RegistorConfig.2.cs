@@ -222,7 +222,7 @@ namespace SyveTra.GigabitSystem.Common
             }
             if (extend.IsOpenCircuitProtection)
             {
-                retData |=(UInt16)0x0040;
+                retData |= 0x0040;
             }
             return  retData;
 
@@ -278,7 +278,7 @@ namespace SyveTra.GigabitSystem.Common
             }
             else
             {
-                retData = (UInt16)data;
+                retData = data;
             }
             return retData;
         }

@@ -227,10 +227,10 @@ namespace SyveTra.GigabitSystem.Common
                 scanTypeIndex = scanTypeIndex & 0x1F;
 
                 //设置红色寄存器的值
-                _extendProperty.RedRegValueConfigFirst = (ushort)((_extendProperty.RedRegValueConfigFirst & 0xE000) |(byte) redGainData | ((byte)scanTypeIndex << 6) | (this._mutiRate << 11));//设置红色寄存器的值
-                _extendProperty.GreenRegValueConfigFirst = (ushort)((_extendProperty.GreenRegValueConfigFirst  & 0xE000) |(byte) greenGainData | ((byte)scanTypeIndex << 6) | (this._mutiRate << 11));//设置绿色寄存器的值
-                _extendProperty.BlueRegValueConfigFirst = (ushort)((_extendProperty.BlueRegValueConfigFirst  & 0xE000) |(byte) blueGainData | ((byte)scanTypeIndex << 6) | (this._mutiRate << 11));//设置蓝色寄存器的值
-                _extendProperty.VRedRegValueConfigFirst = (ushort)((_extendProperty.VRedRegValueConfigFirst & 0xE000) | (byte)vRedGainData | ((byte)scanTypeIndex << 6) | (this._mutiRate << 11));//设置充红寄存器的值
+                _extendProperty.RedRegValueConfigFirst = (ushort)((_extendProperty.RedRegValueConfigFirst & 0xE000) | redGainData | ((byte)scanTypeIndex << 6) | (this._mutiRate << 11));//设置红色寄存器的值
+                _extendProperty.GreenRegValueConfigFirst = (ushort)((_extendProperty.GreenRegValueConfigFirst  & 0xE000) | greenGainData | ((byte)scanTypeIndex << 6) | (this._mutiRate << 11));//设置绿色寄存器的值
+                _extendProperty.BlueRegValueConfigFirst = (ushort)((_extendProperty.BlueRegValueConfigFirst  & 0xE000) | blueGainData | ((byte)scanTypeIndex << 6) | (this._mutiRate << 11));//设置蓝色寄存器的值
+                _extendProperty.VRedRegValueConfigFirst = (ushort)((_extendProperty.VRedRegValueConfigFirst & 0xE000) | vRedGainData | ((byte)scanTypeIndex << 6) | (this._mutiRate << 11));//设置充红寄存器的值
 
                 data[3] = (byte)_extendProperty.RedRegValueConfigFirst;
                 data[4] = (byte)(_extendProperty.RedRegValueConfigFirst >> 8);
@@ -247,11 +247,11 @@ namespace SyveTra.GigabitSystem.Common
             {
                 // This must run after data[9] is filled, or the gain bits would overwrite the
                 // flag.
-                data[9] |= (byte)0x01;//拓展模式
+                data[9] |= 0x01;//拓展模式
             }
             else
             {
-                data[9] &= (byte)0xFE;//标准模式
+                data[9] &= 0xFE;//标准模式
             }
             return data;
         }
@@ -270,7 +270,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipType = (int)data[0];
+            int chipType = data[0];
             if (!ChipTypeHelper.IsDefined(chipType))
             {
                 return false;
@@ -365,7 +365,7 @@ namespace SyveTra.GigabitSystem.Common
             if (!_extendProperty.IsAdvancedMode)
             {
                 // These header bytes differ from those in ToBytes (0x3F, 0x00) for standard mode.
-                data[1] = (byte)0xC0;
+                data[1] = 0xC0;
                 data[2] = 0xFF;
 
                 ushort regConfigData = 0;
@@ -420,11 +420,11 @@ namespace SyveTra.GigabitSystem.Common
             //判断是否开启新的扩展模式
             if (_extendProperty.IsAdvancedMode)
             {
-                data[9] |= (byte)0x01;//拓展模式
+                data[9] |= 0x01;//拓展模式
             }
             else
             {
-                data[9] &= (byte)0xFE;//标准模式
+                data[9] &= 0xFE;//标准模式
             }
 
             return true;
@@ -462,19 +462,19 @@ namespace SyveTra.GigabitSystem.Common
                 data[1] = 0xFF;
                 data[2] = 0xFF;
                 //获取配置寄存器值
-                ushort regValueOther = (ushort)GetSeconedCofgRgData(LEDColorType.Red, this._extendProperty);
+                ushort regValueOther = GetSeconedCofgRgData(LEDColorType.Red, this._extendProperty);
                 data[3] = (byte)regValueOther;
                 data[4] = (byte)(regValueOther >> 8);
                 //获取配置寄存器值
-                regValueOther = (ushort)GetSeconedCofgRgData(LEDColorType.Green, this._extendProperty);
+                regValueOther = GetSeconedCofgRgData(LEDColorType.Green, this._extendProperty);
                 data[5] = (byte)regValueOther;
                 data[6] = (byte)(regValueOther >> 8);
                 //获取配置寄存器值
-                regValueOther = (ushort)GetSeconedCofgRgData(LEDColorType.Blue, this._extendProperty);
+                regValueOther = GetSeconedCofgRgData(LEDColorType.Blue, this._extendProperty);
                 data[7] = (byte)regValueOther;
                 data[8] = (byte)(regValueOther >> 8);
                 //获取配置寄存器值
-                regValueOther = (ushort)GetSeconedCofgRgData(LEDColorType.VRed, this._extendProperty);
+                regValueOther = GetSeconedCofgRgData(LEDColorType.VRed, this._extendProperty);
                 data[9] = (byte)regValueOther;
                 data[10] = (byte)(regValueOther >> 8);
             }
@@ -506,7 +506,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 return false;
             }
-            int chipType = (int)data[0];
+            int chipType = data[0];
             if (!ChipTypeHelper.IsDefined(chipType))
             {
                 return false;
@@ -597,35 +597,35 @@ namespace SyveTra.GigabitSystem.Common
                 data[2] = 0xFF;
 
                 ushort regValueThird = 0x0000;
-                regValueThird = (ushort)GetThirdCofgRgData(LEDColorType.Red, this._extendProperty);
+                regValueThird = GetThirdCofgRgData(LEDColorType.Red, this._extendProperty);
                 data[3] = (byte)regValueThird;
                 data[4] = (byte)(regValueThird >> 8);
 
-                regValueThird = (ushort)GetThirdCofgRgData(LEDColorType.Green, this._extendProperty);
+                regValueThird = GetThirdCofgRgData(LEDColorType.Green, this._extendProperty);
                 data[5] = (byte)regValueThird;
                 data[6] = (byte)(regValueThird >> 8);
 
-                regValueThird = (ushort)GetThirdCofgRgData(LEDColorType.Blue, this._extendProperty);
+                regValueThird = GetThirdCofgRgData(LEDColorType.Blue, this._extendProperty);
                 data[7] = (byte)regValueThird;
                 data[8] = (byte)(regValueThird >> 8);
 
-                regValueThird = (ushort)GetThirdCofgRgData(LEDColorType.VRed, this._extendProperty);
+                regValueThird = GetThirdCofgRgData(LEDColorType.VRed, this._extendProperty);
                 data[9] = (byte)regValueThird;
                 data[10] = (byte)(regValueThird >> 8);
 
                 //工作模式
                 if (_extendProperty.IsDoubleRate)
                 {
-                    data[3] |= (byte)0x04;
-                    data[5] |= (byte)0x04;
-                    data[7] |= (byte)0x04;
+                    data[3] |= 0x04;
+                    data[5] |= 0x04;
+                    data[7] |= 0x04;
                     
                 }
                 else
                 {
-                    data[3] &= (byte)0xFB;
-                    data[5] &= (byte)0xFB;
-                    data[7] &= (byte)0xFB;
+                    data[3] &= 0xFB;
+                    data[5] &= 0xFB;
+                    data[7] &= 0xFB;
                 }
             }
             else
@@ -647,11 +647,11 @@ namespace SyveTra.GigabitSystem.Common
             //判断是否开启新的扩展模式
             if (_extendProperty.IsAdvancedMode)
             {
-                data[9] |= (byte)0x01;//拓展模式
+                data[9] |= 0x01;//拓展模式
             }
             else
             {
-                data[9] &= (byte)0xFE;//标准模式
+                data[9] &= 0xFE;//标准模式
             }
             return data;
         }
@@ -681,7 +681,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipType = (int)data[0];
+            int chipType = data[0];
             if (!ChipTypeHelper.IsDefined(chipType))
             {
                 return false;
@@ -792,7 +792,7 @@ namespace SyveTra.GigabitSystem.Common
                 //保护使能
                 if (extend.RedProperty.OpenCircuitProtection)
                 {
-                    regConfig |= (byte)0x40;
+                    regConfig |= 0x40;
                 }
                 //补偿时长
                 regConfig = (ushort)(regConfig | ((extend.RedProperty.CompensationLevel & 0x01) << 5));
@@ -823,7 +823,7 @@ namespace SyveTra.GigabitSystem.Common
                 //保护使能
                 if (extend.GreenProperty.OpenCircuitProtection)
                 {
-                    regConfig |= (byte)0x40;
+                    regConfig |= 0x40;
                 }
                 //补偿时长
                 regConfig = (ushort)(regConfig | ((extend.GreenProperty.CompensationLevel & 0x01) << 5));
@@ -852,7 +852,7 @@ namespace SyveTra.GigabitSystem.Common
                 //保护使能
                 if (extend.BlueProperty.OpenCircuitProtection)
                 {
-                    regConfig |= (byte)0x40;
+                    regConfig |= 0x40;
                 }
                 //补偿时长
                 regConfig = (ushort)(regConfig | ((extend.BlueProperty.CompensationLevel & 0x01) << 5));
@@ -1003,7 +1003,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int chipType = (int)data[0];
+            int chipType = data[0];
             if (!ChipTypeHelper.IsDefined(chipType))
             {
                 return false;

@@ -79,7 +79,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int intvalue = (int)data[0];
+            int intvalue = data[0];
             if (!ChipTypeHelper.IsDefined(intvalue))
             {
                 return false;

@@ -159,7 +159,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 // The division happens in float before the cast to double, so 28 becomes 2.8f, and
                 // the exact double value may differ slightly from 2.8.
-                GammaTableInfo.CountGammaCurve(out gammaArray, (double)(gamma / 10f), (int)scanBoardProp.GrayDepth, 1,
+                GammaTableInfo.CountGammaCurve(out gammaArray, (double)(gamma / 10f), scanBoardProp.GrayDepth, 1,
                     isLowlightcwz,
                     isLowlightycwz,
                     scanBoardProp.LowGrayQuery,
@@ -198,7 +198,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 // This overload has no maxGammaY argument; the curve ceiling is fixed at 65535,
                 // the 16-bit maximum.
-                GammaTableInfo.CountGammaCurve(out gammaArray, (double)(gamma / 10f), (int)scanBoardProp.GrayDepth, 1,
+                GammaTableInfo.CountGammaCurve(out gammaArray, (double)(gamma / 10f), scanBoardProp.GrayDepth, 1,
                     isLowlightcwz,
                     isLowlightycwz,
                     scanBoardProp.LowGrayQuery,
@@ -250,7 +250,7 @@ namespace SyveTra.GigabitSystem.Common
                 }
                 else
                 {
-                    GammaTableInfo.CountGammaCurve(out gammaArray, (double)(gamma / 10f), (int)scanBoardProp.GrayDepth, 1,
+                    GammaTableInfo.CountGammaCurve(out gammaArray, (double)(gamma / 10f), scanBoardProp.GrayDepth, 1,
                    isLowlightcwz,
                    isLowlightycwz,
                    scanBoardProp.LowGrayQuery,
@@ -287,7 +287,7 @@ namespace SyveTra.GigabitSystem.Common
             // In 22-bit mode both the depth and the ceiling change: the depth goes to 18 and the
             // ceiling to 262143, which is 2^18 - 1. Otherwise the ceiling is 65535, which is 2^16
             // - 1.
-            int graydepth = isOpen22Bit == false ? (int)scanBoardProp.GrayDepth : 18;
+            int graydepth = isOpen22Bit == false ? scanBoardProp.GrayDepth : 18;
             int graymaxValue = isOpen22Bit == false ? 65535 : 262143;
             try
             {            
@@ -347,7 +347,7 @@ namespace SyveTra.GigabitSystem.Common
                 dc.input_source_bit = videoSource; //VIDEO_BIT
                 // This is 18 in 22-bit mode and the board's GrayDepth otherwise. The condition
                 // below may then replace it with the graydepth argument.
-                dc.panel_bit_depth = scanBoardProp.Enable22BitModel ? 18 : (int)scanBoardProp.GrayDepth;  //默认12bit，但如果FormParam.g_GrayDepth=12bit会有色彩不均匀的问题
+                dc.panel_bit_depth = scanBoardProp.Enable22BitModel ? 18 : scanBoardProp.GrayDepth;  //默认12bit，但如果FormParam.g_GrayDepth=12bit会有色彩不均匀的问题
                 if (newusedata == 0 && scanBoardProp.Enable22BitModel == false && EffectiveType != ChipEffectiveType.CCS53KSTBS)
                 {
                     dc.panel_bit_depth = graydepth;

@@ -166,8 +166,8 @@ namespace SyveTra.GigabitSystem.Common
 
             data[0] = (byte)this._configChipType;
 
-            data[1] = (byte)0xc0;
-            data[2] = (byte)0xff;
+            data[1] = 0xc0;
+            data[2] = 0xff;
 
             // The mask word is the extended word without any gain bits, repeated for all four
             // colours.
@@ -220,7 +220,7 @@ namespace SyveTra.GigabitSystem.Common
         private void GetFromBytesData(UInt16 data)
         {
             // Bits 9–10 hold the grade, mapped 0–3 to Grade1–Grade4.
-            int tmpThresholdGrade = (int)((data >> 9) & 0x03);
+            int tmpThresholdGrade = (data >> 9) & 0x03;
 
             switch (tmpThresholdGrade)
             {

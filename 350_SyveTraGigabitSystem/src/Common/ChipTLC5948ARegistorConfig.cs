@@ -101,7 +101,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int intvalue = (int)data[0];
+            int intvalue = data[0];
             if (!ChipTypeHelper.IsDefined(intvalue))
             {
                 return false;
@@ -114,18 +114,18 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            _extend.GlobalBrightRed = (int)data[3] & 0x7F;
-            _extend.GlobalBrightGreen = (int)data[5] & 0x7F;
-            _extend.GlobalBrightBlue = (int)data[7] & 0x7F;
+            _extend.GlobalBrightRed = data[3] & 0x7F;
+            _extend.GlobalBrightGreen = data[5] & 0x7F;
+            _extend.GlobalBrightBlue = data[7] & 0x7F;
 
             // The raw word is rebuilt from the high byte and the 7-bit low part; bit 7 is dropped,
             // so it does not round-trip the forced bit.
-            _extend.RedRegValueConfigFirst = (ushort)((data[4] << 8) + ((int)data[3] & 0x7F));
-            _extend.GreenRegValueConfigFirst = (ushort)((data[6] << 8) + ((int)data[5] & 0x7F));
-            _extend.BlueRegValueConfigFirst = (ushort)((data[8] << 8) + ((int)data[7] & 0x7F));
+            _extend.RedRegValueConfigFirst = (ushort)((data[4] << 8) + (data[3] & 0x7F));
+            _extend.GreenRegValueConfigFirst = (ushort)((data[6] << 8) + (data[5] & 0x7F));
+            _extend.BlueRegValueConfigFirst = (ushort)((data[8] << 8) + (data[7] & 0x7F));
 
             // Virtual red is never read back and is reset to 0xFFFF.
-            _extend.VRedRegValueConfigFirst = (ushort)0xFFFF;
+            _extend.VRedRegValueConfigFirst = 0xFFFF;
 
             return true;
         }
@@ -223,7 +223,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            int intvalue = (int)data[0];
+            int intvalue = data[0];
             if (!ChipTypeHelper.IsDefined(intvalue))
             {
                 return false;

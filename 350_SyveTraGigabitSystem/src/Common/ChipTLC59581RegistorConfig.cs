@@ -360,7 +360,7 @@ namespace SyveTra.GigabitSystem.Common
             //低功耗模式
             if (_chipTLC59581Extend.PowerSavingModeSettings)
             {
-                secondReg |= (byte)0x0020;
+                secondReg |= 0x0020;
             }
             //设置空行
             secondReg |= (((uint)_chipTLC59581Extend.EdgeSetGCLK) << 6);
@@ -408,7 +408,7 @@ namespace SyveTra.GigabitSystem.Common
             data[3] = (byte)(secondReg);
 
             secondReg = secondReg >> 16;
-            secondReg |= (uint)_chipTLC59581Extend.BlueInterference ;
+            secondReg |= _chipTLC59581Extend.BlueInterference;
             secondReg |= (((uint)(_chipTLC59581Extend.GreenInterference)) << 4);
             secondReg |= (((uint)(_chipTLC59581Extend.RedInterference)) << 8);
 
@@ -418,7 +418,7 @@ namespace SyveTra.GigabitSystem.Common
 
             // Bits 13-14 are forced on in the top word, above the red negative-voltage field at
             // bits 10-11.
-            secondReg |= (uint)(0x3 << 13);
+            secondReg |= 0x3 << 13;
 
             data[0] = (byte)(secondReg >> 8);
             data[1] = (byte)(secondReg);

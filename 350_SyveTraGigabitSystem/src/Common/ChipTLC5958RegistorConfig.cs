@@ -336,7 +336,7 @@ namespace SyveTra.GigabitSystem.Common
             if (_chipTLC5958Extend.TimingControl)
             {
                 // 0x010 is bit 4, which is the bit the decoder reads as timing control.
-                firstReg |= (byte)0x010;
+                firstReg |= 0x010;
             }
 
             //降ASH
@@ -378,17 +378,17 @@ namespace SyveTra.GigabitSystem.Common
             //低功耗模式
             if (_chipTLC5958Extend.PowerSavingModeSettings)
             {
-                secondReg |= (byte)0x0020;
+                secondReg |= 0x0020;
             }
             //设置空行
             if (_chipTLC5958Extend.EdgeSetGCLK)
             {
-                secondReg |= (byte)0x0040;
+                secondReg |= 0x0040;
             }
             //消0缩短充电
             if (_chipTLC5958Extend.ChargingMode)
             {
-                secondReg |= (byte)0x80;
+                secondReg |= 0x80;
             }
             //B通道折叠
             if (_chipTLC5958Extend.BlueInhibitoryControlEMI)

@@ -594,7 +594,7 @@ namespace SyveTra.GigabitSystem.Common
             for (int i = 0; i < _scanBoardInfoList.Count; i++)
             {
                 ScanBoardRegionInfo scanBoardRegionInfo = _scanBoardInfoList[i];
-                Rectangle scanBoardRect = new Rectangle(scanBoardRegionInfo.X - orgLocation.X + offSetX, scanBoardRegionInfo.Y - orgLocation.Y + offSetY, (int)scanBoardRegionInfo.Width, (int)scanBoardRegionInfo.Height);
+                Rectangle scanBoardRect = new Rectangle(scanBoardRegionInfo.X - orgLocation.X + offSetX, scanBoardRegionInfo.Y - orgLocation.Y + offSetY, scanBoardRegionInfo.Width, scanBoardRegionInfo.Height);
                 if (areaRect.IntersectsWith(scanBoardRect))
                 {
                     ret.Add((ScanBoardRegionInfo)scanBoardRegionInfo.Clone());
@@ -616,7 +616,7 @@ namespace SyveTra.GigabitSystem.Common
             for (int i = 0; i < _scanBoardInfoList.Count; i++)
             {
                 ScanBoardRegionInfo scanBoardRegionInfo = _scanBoardInfoList[i];
-                Rectangle scanBoardRect = new Rectangle(scanBoardRegionInfo.X - orgLocation.X, scanBoardRegionInfo.Y - orgLocation.Y, (int)scanBoardRegionInfo.Width, (int)scanBoardRegionInfo.Height);
+                Rectangle scanBoardRect = new Rectangle(scanBoardRegionInfo.X - orgLocation.X, scanBoardRegionInfo.Y - orgLocation.Y, scanBoardRegionInfo.Width, scanBoardRegionInfo.Height);
                 if (areaRect.IntersectsWith(scanBoardRect))
                 {
                     ret.Add((ScanBoardRegionInfo)scanBoardRegionInfo.Clone());
@@ -796,13 +796,13 @@ namespace SyveTra.GigabitSystem.Common
                     {
 
                         var item = senderAreaInfos[j];
-                        Rectangle senderRectangle = new Rectangle((int)item.X, (int)item.Y, (int)item.Width, (int)item.Height);
+                        Rectangle senderRectangle = new Rectangle(item.X, item.Y, item.Width, item.Height);
                         for (int k = 0; k < senderAreaInfos.Count; k++)
                         {
                             var kitem = senderAreaInfos[k];
                             if (j != k && item.SenderIndex == kitem.SenderIndex && item.PortIndex == kitem.PortIndex)
                             {
-                                Rectangle senderRectangle2 = new Rectangle((int)kitem.X, (int)kitem.Y, (int)(kitem.Width), (int)kitem.Height);
+                                Rectangle senderRectangle2 = new Rectangle(kitem.X, kitem.Y, kitem.Width, kitem.Height);
                                 //先判断矩形是否相交，在判断相交的矩形是否X Y相等，也就是同一个矩形只保留一个
                                 //一个矩形包含另外一个矩形，移除被包含的矩形，只保留包含整个的矩形
                                 if (senderRectangle.Contains(senderRectangle2))
@@ -838,14 +838,14 @@ namespace SyveTra.GigabitSystem.Common
                     var senderList = senderAreaInfos.FindAll(c => c.SenderIndex == screenPortAddrInfoList[i].SenderIndex && c.PortIndex == screenPortAddrInfoList[i].PortIndex);
                     for (int n = 0; n < senderList.Count; n++)
                     {
-                        Rectangle senderRectangle = new Rectangle((int)senderList[n].X, (int)senderList[n].Y, (int)senderList[n].Width, (int)senderList[n].Height);
+                        Rectangle senderRectangle = new Rectangle(senderList[n].X, senderList[n].Y, senderList[n].Width, senderList[n].Height);
                         List<ScanBoardRegionInfo> rowScans = new List<ScanBoardRegionInfo>();
 
 
                         for (int m = 0; m < _scanBoardInfoList.Count; m++)
                         {
                             ScanBoardRegionInfo scannerInfo = _scanBoardInfoList[m];
-                            Rectangle scannerRectangle = new Rectangle((int)scannerInfo.X, (int)scannerInfo.Y, (int)scannerInfo.Width, (int)scannerInfo.Height);
+                            Rectangle scannerRectangle = new Rectangle(scannerInfo.X, scannerInfo.Y, scannerInfo.Width, scannerInfo.Height);
                             // Takes boards from the whole list whose rectangle lies fully inside
                             // this area, whatever their port. Boards with sender 255 and default
                             // regions are skipped.
@@ -889,7 +889,7 @@ namespace SyveTra.GigabitSystem.Common
                             if (n < senderList.Count - 1)
                             {
                                 var itemNext = senderList[n + 1];
-                                Rectangle senderRectangle2 = new Rectangle((int)itemNext.X, (int)itemNext.Y, (int)itemNext.Width, (int)itemNext.Height);
+                                Rectangle senderRectangle2 = new Rectangle(itemNext.X, itemNext.Y, itemNext.Width, itemNext.Height);
                                 // currentHeight advances by this area's height only when the next
                                 // area neither contains nor is contained by it.
                                 if (!(senderRectangle2.Contains(senderRectangle) || senderRectangle.Contains(senderRectangle2)))

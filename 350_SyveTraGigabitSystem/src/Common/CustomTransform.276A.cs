@@ -96,7 +96,7 @@ namespace SyveTra.GigabitSystem.Common
                 {
                     moduleID = port.ModuleID;
                 }
-                portDic[i] = GetPortNumber((int)moduleID);
+                portDic[i] = GetPortNumber(moduleID);
             }
             return portDic;
         }

@@ -43,7 +43,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 return 0;
             }
-            return GetPortNumber((int)serverProxy.EquipmentTable[portName].ModuleID);
+            return GetPortNumber(serverProxy.EquipmentTable[portName].ModuleID);
         }
 
         /// <summary>

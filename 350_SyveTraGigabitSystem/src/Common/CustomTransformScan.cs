@@ -359,7 +359,7 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         public static int GetSerialDecodeDefalutBlankTime(ScanType scanType, byte repeatTimes)
         {
-            return GetSerialDecodeDefalutBlankTime((int)scanType, (int)repeatTimes);
+            return GetSerialDecodeDefalutBlankTime((int)scanType, repeatTimes);
         }
 
         /// <summary>

@@ -131,7 +131,7 @@ namespace SyveTra.GigabitSystem.Common
                 List<int> oneModuelMoves = new List<int>();
                 w.GroupInfoInCabinet.ForEach(groupAndConnect =>
                 {
-                    Tuple<int, int> module = new Tuple<int, int>(groupAndConnect.groupIndex, (int)groupAndConnect.connectIndex);
+                    Tuple<int, int> module = new Tuple<int, int>(groupAndConnect.groupIndex, groupAndConnect.connectIndex);
                     int move = 0;
                     if (cabinetPumpInfo.PumpGroupsMoves.ContainsKey(module))
                     {

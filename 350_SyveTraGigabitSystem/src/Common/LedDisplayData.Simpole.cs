@@ -579,7 +579,7 @@ namespace SyveTra.GigabitSystem.Common
         public StandardLEDDisplayInfo ConverSimpleScreenToStandardScreen()
         {
             StandardLEDDisplayInfo screenSeries = new StandardLEDDisplayInfo();
-            screenSeries.SetScreenPosition(new Point((int)this.X, (int)this.Y));
+            screenSeries.SetScreenPosition(new Point(X, Y));
             screenSeries.SetScreenSbColsAndRows(this.ScanBdCols, this.ScanBdRows);
             screenSeries.IsOpen18Bit = this.IsOpen18Bit;
             screenSeries.IsOpenClearview = this.IsOpenClearview;
@@ -749,7 +749,7 @@ namespace SyveTra.GigabitSystem.Common
                 ScanBoardRegionInfo curScanBd = _scanBoardInfoList[i];
                 // Entries whose SenderIndex is 0xFF are skipped, so they are never handed out
                 // during this walk.
-                if (curScanBd.SenderIndex == (byte)0xFF)
+                if (curScanBd.SenderIndex == 0xFF)
                 {
                     continue;
                 }
@@ -812,7 +812,7 @@ namespace SyveTra.GigabitSystem.Common
             for (int i = lastIndex + 1; i < _scanBoardInfoList.Count; i++)
             {
                 ScanBoardRegionInfo curScanBd = _scanBoardInfoList[i];
-                if (curScanBd.SenderIndex == (byte)0xFF)
+                if (curScanBd.SenderIndex == 0xFF)
                 {
                     continue;
                 }
@@ -1002,13 +1002,13 @@ namespace SyveTra.GigabitSystem.Common
                 ScanBoardRegionInfo scanBdInfo = _scanBoardInfoList[i];
                 // The sum is worked out in int and then cut to 16 bits. X 10 with offset -20
                 // becomes 65526.
-                int scanBdNewX = (int)scanBdInfo.X + xOffset;
-                int scanBdNewY = (int)scanBdInfo.Y + yOffset;
+                int scanBdNewX = scanBdInfo.X + xOffset;
+                int scanBdNewY = scanBdInfo.Y + yOffset;
                 scanBdInfo.X = (UInt16)scanBdNewX;
                 scanBdInfo.Y = (UInt16)scanBdNewY;
             }
-            X = (UInt16)((int)X + offsetX);
-            Y = (UInt16)((int)Y + offsetY);
+            X = (UInt16)(X + offsetX);
+            Y = (UInt16)(Y + offsetY);
 
             // Always reports success.
             return true;
@@ -1026,7 +1026,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 ScanBoardRegionInfo scanBoardInfo = _scanBoardInfoList[i];
                 // A board marked with sender 0xFF never matches, even when 0xFF is asked for.
-                if (scanBoardInfo.SenderIndex != (byte)0xFF &&
+                if (scanBoardInfo.SenderIndex != 0xFF &&
                     scanBoardInfo.SenderIndex == senderIndex &&
                     scanBoardInfo.PortIndex == portIndex)
                 {

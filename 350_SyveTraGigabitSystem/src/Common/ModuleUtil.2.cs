@@ -129,8 +129,8 @@ namespace SyveTra.GigabitSystem.Common
                     for (int k = 0; k < moduleProperty.TotalPointInTable; k++)
                     {
                         Point point = new Point();
-                        point.X = (int)moduleProperty.PointTableData[indexInPointTable];
-                        point.Y = (int)moduleProperty.PointTableData[indexInPointTable + 1];
+                        point.X = moduleProperty.PointTableData[indexInPointTable];
+                        point.Y = moduleProperty.PointTableData[indexInPointTable + 1];
                         // The pair (255, 255) marks an empty table slot. It is skipped without
                         // using up a scan point, so nPointIndex counts only the real points, in
                         // table order. This matches the order in which

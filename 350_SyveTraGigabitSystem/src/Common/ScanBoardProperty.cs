@@ -268,7 +268,7 @@ namespace SyveTra.GigabitSystem.Common
         public int M2TranCntNum = 3;
         public bool IsConnectSmartModule = true;
         public bool IsNoSmartModule = true;
-        public int[] ColorMatrix = new int[(int)MaxValue.COLORMATRIX_LENGTH];
+        public int[] ColorMatrix = new int[MaxValue.COLORMATRIX_LENGTH];
         public ushort GclkNumPerScan = 4096;
         /// <summary>
         /// CopyTo copies exactly MAX_MULTIPLE_CHIP_TABLELEN bytes, so these arrays must keep that
@@ -717,7 +717,7 @@ namespace SyveTra.GigabitSystem.Common
             byte[] data = new byte[MaxValueInfo.MAX_PARAMETER_TABLE_LEN];
             for (var i = 0; i < data.Length; i++)
             {
-                data[i] = (byte)0xff;
+                data[i] = 0xff;
             }
 
             #region 组织参数表数据
@@ -857,12 +857,12 @@ namespace SyveTra.GigabitSystem.Common
             // stay below 16 to fit.
             if (IsIrRegular == true)
             {
-                data[33] = (byte)0x1;
+                data[33] = 0x1;
 
             }
             else
             {
-                data[33] = (byte)0x0;
+                data[33] = 0x0;
             }
 
             if (CommonIrCabinetMode != CommonIrCabinetType.None)
@@ -957,11 +957,11 @@ namespace SyveTra.GigabitSystem.Common
             {
                 if (CustomTransform.CheckMouduleInfoValid(StandardLedModuleProp.NewScanABCDCode, StandardLedModuleProp.ScanType))
                 {
-                    StandardLedModuleProp.LineBias = CustomTransform.GetLineBias((byte[])StandardLedModuleProp.NewScanABCDCode, (int)StandardLedModuleProp.ScanType, false, true);
+                    StandardLedModuleProp.LineBias = CustomTransform.GetLineBias(StandardLedModuleProp.NewScanABCDCode, (int)StandardLedModuleProp.ScanType, false, true);
                 }
                 else
                 {
-                    StandardLedModuleProp.LineBias = CustomTransform.GetLineBias((byte[])StandardLedModuleProp.ScanABCDCode, (int)StandardLedModuleProp.ScanType, false, false);
+                    StandardLedModuleProp.LineBias = CustomTransform.GetLineBias(StandardLedModuleProp.ScanABCDCode, (int)StandardLedModuleProp.ScanType, false, false);
                 }
 
                 if (StandardLedModuleProp.DecType == DecodeType.HybridScan)
@@ -1250,7 +1250,7 @@ namespace SyveTra.GigabitSystem.Common
                 data[121] = 0;
             }
 
-            data[122] = (byte)(OpenEMCFunValue);
+            data[122] = OpenEMCFunValue;
             data[123] = (byte)SpecialFrameRate.StartRefNumPerVs;
             data[124] = (byte)SpecialFrameRate.StartSubFields;
             data[125] = (byte)SpecialFrameRate.EndRefNumPerVs;
@@ -1472,7 +1472,7 @@ namespace SyveTra.GigabitSystem.Common
                                     byte[] cfgdatats;
 
                                     ChipSM16169sRegistorConfig sm16169sRegBase = (regBase as ChipSM16169sRegistorConfig);
-                                    cfgdatats = (byte[])sm16169sRegBase.GetRGBvRegValueConfigDefault();
+                                    cfgdatats = sm16169sRegBase.GetRGBvRegValueConfigDefault();
 
                                     //第二寄存器单独处理
                                     data[106] = cfgdatats[5];
@@ -1525,7 +1525,7 @@ namespace SyveTra.GigabitSystem.Common
                         // no mask.
                         if (chiptype == ChipType.Chip_ISA2020)
                         {
-                            data[141] = (byte)refValue[3];
+                            data[141] = refValue[3];
                         }
                     }
                 }
@@ -2191,7 +2191,7 @@ namespace SyveTra.GigabitSystem.Common
             // blocks; data[356] is set after it.
             if (StandardLedModuleProp.DriverChipType == ChipType.Chip_MBI5253)
             {
-                ChipMBI5253RegistorConfig tempregistor = new ChipMBI5253RegistorConfig(StandardLedModuleProp.ScanType, (byte)GrayDepth, SubFields, IsClearGhost, ChipPropey as Chip5253RGBExtendPropety);
+                ChipMBI5253RegistorConfig tempregistor = new ChipMBI5253RegistorConfig(StandardLedModuleProp.ScanType, GrayDepth, SubFields, IsClearGhost, ChipPropey as Chip5253RGBExtendPropety);
                 tempregistor.UpdateScanBoardSendData(ref data);
 
                 data[356] = ReduceHighContrast;
@@ -2316,11 +2316,11 @@ namespace SyveTra.GigabitSystem.Common
             // 0x55 means upload on, and FromArray compares with 0x55 only.
             if (AutoCorrectLightUpload == true)
             {
-                data[467] = (byte)(0x55);
+                data[467] = 0x55;
             }
             else
             {
-                data[467] = (byte)(0x05);
+                data[467] = 0x05;
             }
 
             data[469] = 0;
@@ -2440,7 +2440,7 @@ namespace SyveTra.GigabitSystem.Common
                 }
             }
 
-            data[360] = (byte)DisplayMode;
+            data[360] = DisplayMode;
 
             data[368] = StandardLedModuleProp.ChipNumber;
 
@@ -4064,8 +4064,8 @@ namespace SyveTra.GigabitSystem.Common
                 LowGrayQuery = LowGrayQueryMode.Line;
             }
 
-            LowGrayCompensation = (byte)(data[180]);
-            AddrExtend = (byte)(data[181]);
+            LowGrayCompensation = data[180];
+            AddrExtend = data[181];
 
             if (data[182] == 0x05)
             {
@@ -4176,7 +4176,7 @@ namespace SyveTra.GigabitSystem.Common
             if (StandardLedModuleProp.DriverChipType == ChipType.Chip_MBI5253)
             {
                 // MBI5253 reads its register settings through the register config in one call.
-                ChipMBI5253RegistorConfig tempregistor = new ChipMBI5253RegistorConfig(StandardLedModuleProp.ScanType, (byte)GrayDepth, SubFields, IsClearGhost, ChipPropey as Chip5253RGBExtendPropety);
+                ChipMBI5253RegistorConfig tempregistor = new ChipMBI5253RegistorConfig(StandardLedModuleProp.ScanType, GrayDepth, SubFields, IsClearGhost, ChipPropey as Chip5253RGBExtendPropety);
 
                 tempregistor.UpdateInfoByScanBoardData(data);
 
@@ -4340,8 +4340,8 @@ namespace SyveTra.GigabitSystem.Common
             }
 
 
-            this.M1TranCntNum = (int)(data[322]);
-            this.M2TranCntNum = (int)(data[323]);
+            this.M1TranCntNum = data[322];
+            this.M2TranCntNum = data[323];
 
             this.RealPhysicalGroupNum = data[470];
 
@@ -4543,9 +4543,9 @@ namespace SyveTra.GigabitSystem.Common
 
 
                 temp[59] = (byte)this.SubFields;
-                temp[60] = (byte)this.GclkFreqP;
-                temp[61] = (byte)this.GclkFreqM;
-                temp[62] = (byte)this.GclkFreqN;
+                temp[60] = GclkFreqP;
+                temp[61] = GclkFreqM;
+                temp[62] = GclkFreqN;
 
                 (ChipPropey as ChipICND2055RGBVExtendProperty).RedProperty.GclkFreqP = this.GclkFreqP;
                 (ChipPropey as ChipICND2055RGBVExtendProperty).RedProperty.GclkFreqM = this.GclkFreqM;
@@ -4568,11 +4568,11 @@ namespace SyveTra.GigabitSystem.Common
                 // The default 4096 gives 0x00, 0x10 for temp[79] and temp[80].
                 data = ConvertToBytes(this.TotalGclkUnitNumPerScan, 2);//用于9下发行周期
 
-                temp[79] = (byte)data[0];//掉电保存问题
-                temp[80] = (byte)data[1];//掉电保存问题
+                temp[79] = data[0];//掉电保存问题
+                temp[80] = data[1];//掉电保存问题
 
 
-                ChipICND2055RegistorConfig regBase = new ChipICND2055RegistorConfig(this.StandardLedModuleProp.ScanType, (byte)this.GrayDepth,
+                ChipICND2055RegistorConfig regBase = new ChipICND2055RegistorConfig(this.StandardLedModuleProp.ScanType, GrayDepth,
                     this.SubFields, this.IsClearGhost, this.ChipPropey as ChipICND2055RGBVExtendProperty);
 
                 // ThreeRegValue for each colour is a little-endian word from ConfigValue bytes 3
@@ -4615,9 +4615,9 @@ namespace SyveTra.GigabitSystem.Common
                 temp[39] = (byte)(this.RefNumPerVs);//掉电保存问题
                 temp[40] = (byte)((this.RefNumPerVs >> 8));//掉电保存问题
 
-                temp[60] = (byte)this.GclkFreqP;
-                temp[61] = (byte)this.GclkFreqM;
-                temp[62] = (byte)this.GclkFreqN;
+                temp[60] = GclkFreqP;
+                temp[61] = GclkFreqM;
+                temp[62] = GclkFreqN;
 
                 (ChipPropey as ChipICN2065RGBVExtendProperty).RedProperty.GclkFreqP = this.GclkFreqP;
                 (ChipPropey as ChipICN2065RGBVExtendProperty).RedProperty.GclkFreqM = this.GclkFreqM;
@@ -4641,7 +4641,7 @@ namespace SyveTra.GigabitSystem.Common
 
                 this.GclkNumFor2055 = (ChipPropey as ChipICN2065RGBVExtendProperty).RedProperty.GclkNum;
 
-                ChipICN2065RegistorConfig regBase = new ChipICN2065RegistorConfig(this.StandardLedModuleProp.ScanType, (byte)this.GrayDepth,
+                ChipICN2065RegistorConfig regBase = new ChipICN2065RegistorConfig(this.StandardLedModuleProp.ScanType, GrayDepth,
                     this.SubFields, this.IsClearGhost, this.ChipPropey as ChipICN2065RGBVExtendProperty);
 
                 byte[] ConfigValue = regBase.ToBytesThirdReg();

@@ -60,8 +60,8 @@ namespace SyveTra.GigabitSystem.Common
             }
             // Words are little-endian, low byte first: data[0] = 0x34 and data[1] = 0x12 give ID
             // 0x1234.
-            SenderMuduleID = (ushort)((((int)data[1]) << 8) | ((int)data[0]));
-            Version = (ushort)(((int)data[33] << 8) | ((int)data[32]));
+            SenderMuduleID = (ushort)((data[1] << 8) | data[0]);
+            Version = (ushort)((data[33] << 8) | data[32]);
 
             // A caller can replace the dictionary through the setter. When it is null or empty,
             // rebuild it so the indexer writes below work and enum values not set below read
@@ -207,7 +207,7 @@ namespace SyveTra.GigabitSystem.Common
             int addsum = 0;
             byte value1 = data[33];
             byte value2 = data[32];
-            ushort sumcode = (ushort)((((int)data[95]) << 8) | ((int)data[94]));
+            ushort sumcode = (ushort)((data[95] << 8) | data[94]);
             for (int i = 0; i < 60; i++)
             {
                 addsum += data[(34 + i)];

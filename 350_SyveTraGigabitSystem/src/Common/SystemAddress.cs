@@ -8,34 +8,34 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// 上位机(终端)地址: the source address of every request, 254 as the builders pass it
         /// </summary>
-        public static readonly byte TERMINAL_DEVICE_ADDRESS = (byte)0xFE;
+        public static readonly byte TERMINAL_DEVICE_ADDRESS = 0xFE;
 
         /// <summary>
         /// The device-type byte of a request addressed through the sending card to a receiving
         /// card behind one of its ports (1, as the scanner builders pass it)
         /// </summary>
-        public static readonly byte DEFAULT_SENDCARD_ADDRESS_ON_TERMINAL = (byte)0x01;
+        public static readonly byte DEFAULT_SENDCARD_ADDRESS_ON_TERMINAL = 0x01;
 
         /// <summary>
         /// ACE发送卡广播地址
         /// </summary>
-        public static readonly byte SENDER_BROADCAST_ADDRESS = (byte)0xFF;
+        public static readonly byte SENDER_BROADCAST_ADDRESS = 0xFF;
 
         /// <summary>
         ///ACE HUB55端口号广播地址
         /// </summary>
-        public static readonly byte PORT_BROADCAST_ADDRESS = (byte)0xFF;
+        public static readonly byte PORT_BROADCAST_ADDRESS = 0xFF;
 
         /// <summary>
         /// 扫描板广播地址
         /// </summary>
-        public static readonly ushort SCANBOARD_BROADCAST_ADDRESS = (ushort)0xFFFF;
+        public static readonly ushort SCANBOARD_BROADCAST_ADDRESS = 0xFFFF;
 
         /// <summary>
         /// 全局广播地址 (the name the correction helpers of 025 use; the broadcast byte the other
         /// addresses use)
         /// </summary>
-        public static readonly byte GLOBAL_BROADCAST_ADDRESS = (byte)0xFF;
+        public static readonly byte GLOBAL_BROADCAST_ADDRESS = 0xFF;
 
         /// <summary>
         /// The tag (request label) of the MY9348 virtual-chip extended register write (0x1B000000)

@@ -179,8 +179,8 @@ namespace SyveTra.GigabitSystem.Common
             {
                 // Bytes 1–2 form the little-endian value 0x003F, the same bits as the 6-bit gains.
                 // GetMask's normal branch uses 0xFFC0, its complement.
-                temp[1] = (byte)0X3F;
-                temp[2] = (byte)0X00;
+                temp[1] = 0X3F;
+                temp[2] = 0X00;
                 UInt16 tempValue = 0;
                 tempValue = (UInt16)(RedGain & 0X3F);
                 temp[3] = (byte)tempValue;
@@ -191,15 +191,15 @@ namespace SyveTra.GigabitSystem.Common
                 tempValue = (UInt16)(BlueGain & 0X3F);
                 temp[7] = (byte)tempValue;
                 temp[8] = (byte)(tempValue >> 8);
-                temp[9] = (byte)0X00;
-                temp[10] = (byte)0X00;
+                temp[9] = 0X00;
+                temp[10] = 0X00;
             }
             else
             {
                 UInt16 tempValue = 0x00;
 
-                temp[1] = (byte)0XFF;
-                temp[2] = (byte)0XFF;
+                temp[1] = 0XFF;
+                temp[2] = 0XFF;
 
                 if (_scanType == (ScanType)0xFF)
                 {
@@ -233,8 +233,8 @@ namespace SyveTra.GigabitSystem.Common
 
                 // In advanced mode the VRed slot carries 0x0001. FromBytes reads bit 0 of that
                 // word to restore IsAdvancedMode for red, green and blue.
-                temp[9] = (byte)0X01;
-                temp[10] = (byte)0X00;
+                temp[9] = 0X01;
+                temp[10] = 0X00;
             }
 
             return temp;
@@ -345,8 +345,8 @@ namespace SyveTra.GigabitSystem.Common
             if (!_extendProperty.RedProperty.IsAdvancedMode)
             {
                 // 0xFFC0 covers every bit except the 6 gain bits that ToBytes writes.
-                data[1] = (byte)0XC0;
-                data[2] = (byte)0XFF;
+                data[1] = 0XC0;
+                data[2] = 0XFF;
 
                 // Forces green and blue to follow red before encoding, which matches how FromBytes
                 // decodes the flag.
@@ -365,13 +365,13 @@ namespace SyveTra.GigabitSystem.Common
                 data[7] = (byte)tempValue;
                 data[8] = (byte)(tempValue >> 8);
 
-                data[9] = (byte)0X00;
-                data[10] = (byte)0X00;
+                data[9] = 0X00;
+                data[10] = 0X00;
             }
             else
             {
-                data[1] = (byte)0XFF;
-                data[2] = (byte)0XFF;
+                data[1] = 0XFF;
+                data[2] = 0XFF;
 
 
                 tempValue = (UInt16)(PartNumToMutiRate(PartNumPerRef) << 13);
@@ -391,8 +391,8 @@ namespace SyveTra.GigabitSystem.Common
                 data[7] = (byte)_extendProperty.BlueProperty.RegValueConfigFirst;
                 data[8] = (byte)(_extendProperty.BlueProperty.RegValueConfigFirst >> 8);
 
-                data[9] = (byte)0X01;
-                data[10] = (byte)0X00;
+                data[9] = 0X01;
+                data[10] = 0X00;
             }
             return true;
         }
@@ -452,8 +452,8 @@ namespace SyveTra.GigabitSystem.Common
 
             if (!_extendProperty.RedProperty.IsAdvancedMode)
             {
-                data[1] = (byte)0XFF;
-                data[2] = (byte)0XFF;
+                data[1] = 0XFF;
+                data[2] = 0XFF;
                 UInt16 tempValue = 0x00;
 
                 // Open test is encoded from red's setting for every channel, as FromBytesSecondReg
@@ -481,8 +481,8 @@ namespace SyveTra.GigabitSystem.Common
             }
             else
             {
-                data[1] = (byte)0XFF;
-                data[2] = (byte)0XFF;
+                data[1] = 0XFF;
+                data[2] = 0XFF;
 
                 data[3] = (byte)_extendProperty.RedProperty.RegValueConfigSecond;
                 data[4] = (byte)(_extendProperty.RedProperty.RegValueConfigSecond >> 8);
@@ -533,8 +533,8 @@ namespace SyveTra.GigabitSystem.Common
 
             if (!_extendProperty.RedProperty.IsAdvancedMode)
             {
-                data[1] = (byte)0XFF;
-                data[2] = (byte)0XFF;
+                data[1] = 0XFF;
+                data[2] = 0XFF;
                 UInt16 tempValue = 0x00;
 
 
@@ -564,8 +564,8 @@ namespace SyveTra.GigabitSystem.Common
             }
             else
             {
-                data[1] = (byte)0XFF;
-                data[2] = (byte)0XFF;
+                data[1] = 0XFF;
+                data[2] = 0XFF;
 
                 data[3] = (byte)_extendProperty.RedProperty.RegValueConfigThird;
                 data[4] = (byte)(_extendProperty.RedProperty.RegValueConfigThird >> 8);
@@ -724,8 +724,8 @@ namespace SyveTra.GigabitSystem.Common
 
             if (!_extendProperty.RedProperty.IsAdvancedMode)
             {
-                data[1] = (byte)0XFF;
-                data[2] = (byte)0XFF;
+                data[1] = 0XFF;
+                data[2] = 0XFF;
                 UInt16 tempValue = 0x00;
 
 
@@ -747,8 +747,8 @@ namespace SyveTra.GigabitSystem.Common
             }
             else
             {
-                data[1] = (byte)0XFF;
-                data[2] = (byte)0XFF;
+                data[1] = 0XFF;
+                data[2] = 0XFF;
 
                 data[3] = (byte)_extendProperty.RedProperty.RegValueConfigForth;
                 data[4] = (byte)(_extendProperty.RedProperty.RegValueConfigForth >> 8);
@@ -950,8 +950,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = new byte[DATA_LEN];
             data[0] = (byte)ChipType.Chip_SM16169S;
-            data[1] = (byte)0XFF;
-            data[2] = (byte)0XFF;
+            data[1] = 0XFF;
+            data[2] = 0XFF;
             Array.Copy(ExtendProperty.GetRGBvRegValueConfigFirst(), 0, data, 3, 8);
             return true;
         }
@@ -968,8 +968,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] data = new byte[DATA_LEN];
             data[0] = (byte)ChipType.Chip_SM16169S;
-            data[1] = (byte)0X3F;
-            data[2] = (byte)0X00;
+            data[1] = 0X3F;
+            data[2] = 0X00;
             // Pushes the current gains into the extend property before serializing, so the words
             // include them.
             ExtendProperty.RedProperty.Gain = (byte)RedGain;
@@ -1005,8 +1005,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             byte[] data = new byte[DATA_LEN_SECOND_REG];
             data[0] = (byte)ChipType.Chip_SM16169S;
-            data[1] = (byte)0XFF;
-            data[2] = (byte)0XFF;
+            data[1] = 0XFF;
+            data[2] = 0XFF;
             Array.Copy(ExtendProperty.GetRGBvRegValueConfigSecond(), 0, data, 3, 8);
             return data;
         }

@@ -196,77 +196,77 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         private void SetVirtualMap()
         {
-            if (_virtualMap == (int)135)
+            if (_virtualMap == 135)
             {
                 _subpixelLightPointMode = SubpixelLightPointMode.LINE_4;
                 return;
             }
 
-            if (_virtualMap == (int)129)
+            if (_virtualMap == 129)
             {
                 _subpixelLightPointMode = SubpixelLightPointMode.VIRTUAL_3BYTE_4_BIT_SHIFT;
                 return;
             }
 
-            if (_virtualMap == (int)130)
+            if (_virtualMap == 130)
             {
                 _subpixelLightPointMode = SubpixelLightPointMode.VIRTUAL_3BYTE_3_BIT_LEFT_SHIFT;
                 return;
             }
 
-            if (_virtualMap == (int)140)
+            if (_virtualMap == 140)
             {
                 _subpixelLightPointMode = SubpixelLightPointMode.VIRTUAL_6BYTE_3_BIT_LEFT_SHIFT;
                 return;
             }
-            if (_virtualMap == (int)141)
+            if (_virtualMap == 141)
             {
                 _subpixelLightPointMode = SubpixelLightPointMode.VIRTUAL_6BYTE_3_BIT_RIGHT_SHIFT;
                 return;
             }
 
-            if (_virtualMap == (int)131)
+            if (_virtualMap == 131)
             {
                 _subpixelLightPointMode = SubpixelLightPointMode.VIRTUAL_3BYTE_3_BIT_RIGHT_SHIFT;
                 return;
             }
-            if (_virtualMap == (int)132)
+            if (_virtualMap == 132)
             {
                 _subpixelLightPointMode = SubpixelLightPointMode.DOT_4;
                 return;
             }
 
-            if (_virtualMap == (int)133)
+            if (_virtualMap == 133)
             {
                 _subpixelLightPointMode = SubpixelLightPointMode.VIRTUAL_3BYTE_4BIT_RIGHT_SHIFT;
                 return;
             }
 
-            if (_virtualMap == (int)134)
+            if (_virtualMap == 134)
             {
                 _subpixelLightPointMode = SubpixelLightPointMode.VIRTUAL_8BYTE_3_BIT_RIGHT_SHIFT;
                 return;
             }
 
-            if (_virtualMap == (int)136)
+            if (_virtualMap == 136)
             {
                 _subpixelLightPointMode = SubpixelLightPointMode.VIRTUAL_6BYTE_4BIT_RIGHT_SHIFT;
                 return;
             }
             
-            if (_virtualMap == (int)137)
+            if (_virtualMap == 137)
             {
                 _subpixelLightPointMode = SubpixelLightPointMode.VIRTUAL_3BYTE_4BIT_LEFT_SHIFT;
                 return;
             }
 
-            if (_virtualMap == (int)138)
+            if (_virtualMap == 138)
             {
                 _subpixelLightPointMode = SubpixelLightPointMode.VIRTUAL_6BYTE_4BIT_LEFT_SHIFT;
                 return;
             }
 
-            if (_virtualMap == (int)139)
+            if (_virtualMap == 139)
             {
                 _subpixelLightPointMode = SubpixelLightPointMode.VIRTUAL_8BYTE_3_BIT_LEFT_SHIFT;
                 return;

@@ -381,7 +381,7 @@ namespace SyveTra.GigabitSystem.RebuidCommon
         /// <summary>
         /// 获取或设置8个字节的色彩矩阵参数
         /// </summary>
-        public int[] ColorMatrix = new int[(int)MaxValue.COLORMATRIX_LENGTH];
+        public int[] ColorMatrix = new int[MaxValue.COLORMATRIX_LENGTH];
 
         /// <summary>
         /// 获取或设置鬼影清除模式
@@ -395,15 +395,15 @@ namespace SyveTra.GigabitSystem.RebuidCommon
         /// <summary>
         /// 生成红色校正灰度值对应的gamma值表格
         /// </summary>
-        public byte[] RedGammaTable = new Byte[(int)MaxValue.GAMMAVALUE_COUNT];
+        public byte[] RedGammaTable = new Byte[MaxValue.GAMMAVALUE_COUNT];
         /// <summary>
         /// 生成绿色校正灰度值对应的gamma值表格
         /// </summary>
-        public byte[] GreenGammaTable = new Byte[(int)MaxValue.GAMMAVALUE_COUNT];
+        public byte[] GreenGammaTable = new Byte[MaxValue.GAMMAVALUE_COUNT];
         /// <summary>
         /// 生成蓝色校正灰度值对应的gamma值表格
         /// </summary>
-        public byte[] BlueGammaTable = new Byte[(int)MaxValue.GAMMAVALUE_COUNT];
+        public byte[] BlueGammaTable = new Byte[MaxValue.GAMMAVALUE_COUNT];
 
         /// <summary>
         /// 获取或设置整体灰度
@@ -560,11 +560,11 @@ namespace SyveTra.GigabitSystem.RebuidCommon
         /// <summary>
         /// 获取或设置子场划分
         /// </summary>
-        public byte[] SubFieldPart = new byte[(int)MaxValue.MAX_SUBFIELDPART_COUNT];
+        public byte[] SubFieldPart = new byte[MaxValue.MAX_SUBFIELDPART_COUNT];
         /// <summary>
         /// 获取或设置OE数据
         /// </summary>
-        public byte[] OEData = new byte[(int)MaxValue.MAX_OETABLE_LENGHT];
+        public byte[] OEData = new byte[MaxValue.MAX_OETABLE_LENGHT];
         /// <summary>
         /// 获取或设置单次扫描总逻辑和移位个数
         /// </summary>
@@ -1403,10 +1403,10 @@ namespace SyveTra.GigabitSystem.RebuidCommon
             // MAX_MULTIPLE_CHIP_TABLELEN bytes. Both source and target arrays must be at least
             // that long, or Array.Copy throws an ArgumentException. A source array replaced by a
             // longer one is cut at that length.
-            Array.Copy(RamAData, NewScanBoardProperty.RamAData, (int)MaxValue.MAX_MULTIPLE_CHIP_TABLELEN);
-            Array.Copy(RamBData, NewScanBoardProperty.RamBData, (int)MaxValue.MAX_MULTIPLE_CHIP_TABLELEN);
-            Array.Copy(RamCData, NewScanBoardProperty.RamCData, (int)MaxValue.MAX_MULTIPLE_CHIP_TABLELEN);
-            Array.Copy(RamDData, NewScanBoardProperty.RamDData, (int)MaxValue.MAX_MULTIPLE_CHIP_TABLELEN);
+            Array.Copy(RamAData, NewScanBoardProperty.RamAData, MaxValue.MAX_MULTIPLE_CHIP_TABLELEN);
+            Array.Copy(RamBData, NewScanBoardProperty.RamBData, MaxValue.MAX_MULTIPLE_CHIP_TABLELEN);
+            Array.Copy(RamCData, NewScanBoardProperty.RamCData, MaxValue.MAX_MULTIPLE_CHIP_TABLELEN);
+            Array.Copy(RamDData, NewScanBoardProperty.RamDData, MaxValue.MAX_MULTIPLE_CHIP_TABLELEN);
             NewScanBoardProperty.RedBright = RedBright;
             NewScanBoardProperty.RedGain = RedGain;
             NewScanBoardProperty.RedGammaTable = new byte[RedGammaTable.Length];

@@ -195,7 +195,7 @@ namespace Nova.DMLayer.Object
                 return false;
             }
 
-            DecodeParamCbb destObj = (DecodeParamCbb)obj;
+            DecodeParamCbb destObj = obj;
 
             destObj.ABCDCode = this.ABCDCode;
             destObj.DecodACfgPhase = this.DecodACfgPhase;
