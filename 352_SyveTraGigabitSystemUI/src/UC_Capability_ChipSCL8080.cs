@@ -459,7 +459,7 @@ namespace SyveTra.GigabitSystem.UI
                         // A zero divisor would divide by zero, so 12.5 is shown instead.
                         if (_scanBdProperty.DclkUnitCycle > 0)
                         {
-                            shiftClockFre = (float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                            shiftClockFre = _clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
                         }
                         comboBox_ShiftClock.Text = shiftClockFre.ToString("f1");
 
