@@ -254,8 +254,8 @@ namespace Nova.Net.TcpPeer
                 BitConverter.GetBytes(checkKeepAlive).CopyTo(inOptionValues, 0);
                 // With the defaults, probing starts after 30000 ms of idle time and repeats every
                 // 5000 ms.
-                BitConverter.GetBytes((uint)checkAliveStartTime).CopyTo(inOptionValues, Marshal.SizeOf(dummy));
-                BitConverter.GetBytes((uint)checkAliveInterval).CopyTo(inOptionValues, Marshal.SizeOf(dummy) * 2);
+                BitConverter.GetBytes(checkAliveStartTime).CopyTo(inOptionValues, Marshal.SizeOf(dummy));
+                BitConverter.GetBytes(checkAliveInterval).CopyTo(inOptionValues, Marshal.SizeOf(dummy) * 2);
 
 				#region 数据字符串
 				string resultStr = "";
