@@ -44,7 +44,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                         }
 
                         var equpment = SelectedEquipmentManager.Instance.SelectedEquipmentList[0];
-                        var request = new SelfTestWriteRequestV1((int)equpment.OutputId, (int)equpment.Index,
+                        var request = new SelfTestWriteRequestV1(equpment.OutputId, equpment.Index,
                             package.TagAddr, package.DataFour, package.Offset, SelectedEquipmentManager.Instance.IsBroadcast);
                         // This call uses the selection's connection device with a 30-second
                         // timeout, while the overload taking a list uses the first equipment's IP
@@ -75,7 +75,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                         {
                             var sendLength = FourthGenerationScanBoardAccessor.Instance.SendDataWithOffsetAndDevice(package.DataFour,
                                       package.TagAddr, (ushort)package.ScanBoardIndex,
-                                      1024, package.Timeout, "", (byte)0, package.Offset);
+                                      1024, package.Timeout, "", 0, package.Offset);
 
                             // A broadcast gets no per-device length check, so it counts as success
                             // whenever the call returns without throwing.
@@ -144,7 +144,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                             return false;
                         }
                         var equpment = listEquipment[0];
-                        var request = new SelfTestWriteRequestV1((int)equpment.OutputId, (int)equpment.Index,
+                        var request = new SelfTestWriteRequestV1(equpment.OutputId, equpment.Index,
                             package.TagAddr, package.DataFour, package.Offset, isBroadcast);
                         result = XxControllerSelfTestToolController.Instance.WriteV1(listEquipment[0].IpAddress, request, 30 * 1000);
                         break;
@@ -219,9 +219,9 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                         // A value of -1 means the caller left the value unset, so the selected
                         // equipment's port and board indices are filled in; other values are kept.
                         if (package.PortIndex == -1)
-                            package.PortIndex = (int)equpment.OutputId;
+                            package.PortIndex = equpment.OutputId;
                         if (package.ScanBoardIndex == -1)
-                            package.ScanBoardIndex = (int)equpment.Index;
+                            package.ScanBoardIndex = equpment.Index;
                         var data = MXDataHelpher.GetData(package);
                         // The cast of the null-conditional chain to int throws when the equipment
                         // is not an MxControllerEquipment or has no CabinetInfo, and the catch
@@ -275,8 +275,8 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                 {
                     case EquipmentConnectionMode.MX:
                     case EquipmentConnectionMode.XT:
-                        package.PortIndex = (int)equipment.OutputId;
-                        package.ScanBoardIndex = (int)equipment.Index;
+                        package.PortIndex = equipment.OutputId;
+                        package.ScanBoardIndex = equipment.Index;
                         recvData = Convert.FromBase64String(XxControllerSelfTestToolController.Instance.GetV1(equipment.IpAddress, MXDataHelpher.GetData(package)));
                         break;
                     case EquipmentConnectionMode.FourthGeneration:
@@ -317,8 +317,8 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                 {
                     case EquipmentConnectionMode.MX:
                     case EquipmentConnectionMode.XT:
-                        package.PortIndex = (int)equipment.OutputId;
-                        package.ScanBoardIndex = (int)equipment.Index;
+                        package.PortIndex = equipment.OutputId;
+                        package.ScanBoardIndex = equipment.Index;
                         recvData = Convert.FromBase64String(XxControllerSelfTestToolController.Instance.GetV1(equipment.IpAddress, MXDataHelpher.GetData(package)));
                         break;
                     case EquipmentConnectionMode.FourthGeneration:
@@ -400,7 +400,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
             // mode.
             var equpment = SelectedEquipmentManager.Instance.SelectedEquipmentList[0];
 
-            var tempPackage = new SelfTestReadRequestV1((int)equpment.OutputId, (int)equpment.Index, (uint)address, length, 0);
+            var tempPackage = new SelfTestReadRequestV1(equpment.OutputId, equpment.Index, (uint)address, length, 0);
             var data = XxControllerSelfTestToolController.Instance.GetV1(equpment.IpAddress, tempPackage);
             // A null reply gives null instead of throwing.
             if (data != null)
@@ -422,7 +422,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
 
             // This always uses the self-test controller path, whatever the connection mode, and
             // exceptions are not caught.
-            var tempPackage = new SelfTestReadRequestV1((int)equipment.OutputId, (int)equipment.Index, (uint)address, length, 0);
+            var tempPackage = new SelfTestReadRequestV1(equipment.OutputId, equipment.Index, (uint)address, length, 0);
             var data = XxControllerSelfTestToolController.Instance.GetV1(equipment.IpAddress, tempPackage);
             if (data != null)
                 recvData = Convert.FromBase64String(data);

@@ -144,7 +144,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
             }
             // This polls without a specific device and returns the poll result, so a card that
             // does not come back makes the reboot report false.
-            result = NormalSingleton<PollingScannerAccessor>.Instance.CheckOneScannerState(15, 1000, 1000, (AbstractEquipment)null);
+            result = NormalSingleton<PollingScannerAccessor>.Instance.CheckOneScannerState(15, 1000, 1000, null);
             return result;
         }
         /// <summary>
@@ -526,11 +526,11 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                 // 210 and 2,0,1 → 201. The fourth entry is not compared.
                 if (RGBCodetemp[0] == 1 && RGBCodetemp[1] == 2 && RGBCodetemp[2] == 0)
                 {
-                    datas[92] = (byte)210;
+                    datas[92] = 210;
                 }
                 else if (RGBCodetemp[0] == 2 && RGBCodetemp[1] == 0 && RGBCodetemp[2] == 1)
                 {
-                    datas[92] = (byte)201;
+                    datas[92] = 201;
                 }
             }
 
@@ -654,9 +654,9 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                 }
             }
 
-            datas[153] = (byte)1;
+            datas[153] = 1;
             
-            datas[155] = (byte)scan.Scanboard02Info.RotationDegree;
+            datas[155] = scan.Scanboard02Info.RotationDegree;
 
             //修正阈值
             if (scan.ConstData.CabinetConstructionInfo.PropertySet.FourthCorrectParameter.CorrectionThreshold.Enable)
@@ -682,7 +682,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
             datas[183] = scan.Scanboard02Info.GroupExchangeEn ? (byte)0x01 : (byte)0x00;
             // Byte 181 is assigned after byte 183; the order has no effect because the offsets
             // differ.
-            datas[181] = (byte)0x05;     // 测试D线重影          
+            datas[181] = 0x05;     // 测试D线重影          
             datas[220] = (byte)scan.ConstData.CapabilityParam.Mbi515xDhT;
             if (scan.ConstData.CabinetConstructionInfo != null && scan.ConstData.CabinetConstructionInfo.ModuleInfos != null &&
                 scan.ConstData.CabinetConstructionInfo.ModuleInfos.Length > 0
@@ -695,11 +695,11 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                 datas[223] = (byte)((RGBCodetemp[0]) | (RGBCodetemp[1] << 2) | (RGBCodetemp[2] << 4) | (RGBCodetemp[3] << 6));
                 if (RGBCodetemp[0] == 1 && RGBCodetemp[1] == 2 && RGBCodetemp[2] == 0)
                 {
-                    datas[223] = (byte)210;
+                    datas[223] = 210;
                 }
                 else if (RGBCodetemp[0] == 2 && RGBCodetemp[1] == 0 && RGBCodetemp[2] == 1)
                 {
-                    datas[223] = (byte)201;
+                    datas[223] = 201;
                 }
             }
             // For Serial595 with a non-zero colour count, the field holds ShiftUnitCount divided
@@ -762,7 +762,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
             }
 
             datas[251] = scan.ConstData.CabinetConstructionInfo.IsLargePayLoad ? (byte)0x10 : (byte)0x00;
-            datas[261] = (byte)scan.ConstData.CapabilityParam.ICNumber;
+            datas[261] = scan.ConstData.CapabilityParam.ICNumber;
 
             datas[304] = 0x00;
             //自动算Tnoe参数
@@ -780,7 +780,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
             datas[325] = (byte)(((scan.ConstData.CapabilityParam.AutoLightTimePerSubFieldNew) >> 8 & 0xff));
             datas[470] = (byte)scan.ConstData.CabinetConstructionInfo.RealDataGroupCount;
 
-            datas[492] = (byte)scan.ConstData.CapabilityParam.Driver24BitEn;
+            datas[492] = scan.ConstData.CapabilityParam.Driver24BitEn;
 
             if (scan.Scanboard02Info.FifthConfigRegister != null)
             {
@@ -885,8 +885,8 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                 data[51] = (byte)(T_Len >> 8);
                 data[93] = (byte)(scan.ConstData.CapabilityParam.MaxGamma);
                 data[94] = (byte)(scan.ConstData.CapabilityParam.MaxGamma >> 8);
-                data[130] = (byte)0x00;
-                data[142] = (byte)0xff;
+                data[130] = 0x00;
+                data[142] = 0xff;
                 data[60] = (byte)(search(arry) * scan.ConstData.CabinetConstructionInfo.ModuleInfos[0].DataGroupDriverChipNumPairArray[0].DriverChipNum);
             }
 
@@ -913,7 +913,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                 data[60] = (byte)((GclkBeforeChannelConstBright >> 8) & 0xff);
                 data[59] = (byte)((GclkBeforeChannelConstBright) & 0xff);
 
-                data[363] = (byte)0x00;
+                data[363] = 0x00;
 
             }
         }
@@ -1093,7 +1093,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
             byte[] hexArray = new byte[IcRamString.Length / 2];
             for (int i = 0; i < hexArray.Length; i++)
             {
-                hexArray[i] = (byte)(System.Convert.ToByte(IcRamString.Substring(i * 2, 2), 16));
+                hexArray[i] = System.Convert.ToByte(IcRamString.Substring(i * 2, 2), 16);
             }
             // Each group of 4 bytes is reversed. For example, "11223344" becomes 44 33 22 11. The
             // byte count must be a multiple of 4, or this indexes past the end and throws.
@@ -1148,7 +1148,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
             byte[] hexArray = new byte[IcRamString.Length / 2];
             for (int i = 0; i < hexArray.Length; i++)
             {
-                hexArray[i] = (byte)(System.Convert.ToByte(IcRamString.Substring(i * 2, 2), 16));
+                hexArray[i] = System.Convert.ToByte(IcRamString.Substring(i * 2, 2), 16);
             }
             for (int i = 0; i < hexArray.Length; i += 4)
             {
@@ -1375,7 +1375,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                         data[3 + 13 * i + 10] = (byte)fmi.Height;
                         data[3 + 13 * i + 11] = (byte)(fmi.Height >> 8);
                         //flash分组
-                        data[3 + 13 * i + 12] = (byte)fmi.GroupNum;
+                        data[3 + 13 * i + 12] = fmi.GroupNum;
                         i++;
                     }
                 }

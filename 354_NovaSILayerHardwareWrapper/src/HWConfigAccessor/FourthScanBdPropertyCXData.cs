@@ -671,7 +671,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                 readRequestDataLen = ((dataLen / 16) + 1) * 16;
             }
 
-            var readRequest = new SelfTestReadRequestV1((int)equipment.OutputId, (int)equipment.Index, address, readRequestDataLen, offset);
+            var readRequest = new SelfTestReadRequestV1(equipment.OutputId, equipment.Index, address, readRequestDataLen, offset);
             var ret = Singleton.NormalSingleton<XxControllerSelfTestToolController>.Instance.GetV1(equipment.IpAddress, readRequest);
 
             byte[] readData = new byte[dataLen];

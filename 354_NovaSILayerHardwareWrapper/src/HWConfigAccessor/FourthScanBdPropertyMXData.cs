@@ -154,7 +154,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                     data[398] &= 0x00;
                     // The byte is cleared first, so only level + 8 remains; level 5 gives 0x0D.
                     // The byte cast wraps for levels above 247.
-                    data[398] |= (byte)((byte)(decodeChipParams.ShadowEliminationLevel + 0x08)); //8-23级消隐
+                    data[398] |= (byte)(decodeChipParams.ShadowEliminationLevel + 0x08); //8-23级消隐
 
                     var item = new ScanParamRegisterSendCmd();
                     item.Address = new ScanBoardRegisterAddress() { HightAddress = 0x200, LowAddress = 0x18E };
@@ -167,7 +167,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                 {
                     // This path ORs 0x10 and the level onto whatever Scanboard02Data already holds
                     // at byte 398, without clearing it first. Level 3 on a zero byte gives 0x13.
-                    data[398] |= (byte)0x10;
+                    data[398] |= 0x10;
                     data[398] |= (byte)decodeChipParams.ShadowEliminationLevel;
 
                     var item = new ScanParamRegisterSendCmd();
@@ -447,7 +447,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                         flashdata[16 * index + 10] = (byte)(item.Width >> 8);
                         flashdata[16 * index + 11] = (byte)item.Height;
                         flashdata[16 * index + 12] = (byte)(item.Height >> 8);
-                        flashdata[16 * index + 13] = (byte)item.GroupNum;
+                        flashdata[16 * index + 13] = item.GroupNum;
                         index++;
                     }
                 }
@@ -685,7 +685,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                 // wait ReadFlashTopCX uses.
                 var addr = Convert.ToUInt32("0x03002000", 16);
                 var sleeptime = Convert.ToInt32("0x400", 16);
-                var selfTestReadRequestV1 = new SelfTestReadRequestV1((int)equipment.OutputId, (int)equipment.Index, addr, sleeptime, 0, ((MxControllerEquipment)equipment).CabinetInfo.OutputCardID);
+                var selfTestReadRequestV1 = new SelfTestReadRequestV1(equipment.OutputId, equipment.Index, addr, sleeptime, 0, ((MxControllerEquipment)equipment).CabinetInfo.OutputCardID);
                 // The reply is a Base64 string. A null reply yields a null result.
                 var res1 = Singleton.NormalSingleton<XxControllerSelfTestToolController>.Instance.GetV1(equipment.IpAddress, selfTestReadRequestV1, 150000);
 
@@ -696,8 +696,8 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                 }
                 if (data == null)
                     return null;
-                flash.TopOInfoValidL = (ushort)data[0];
-                flash.TopOInfoValidH = (ushort)data[1];
+                flash.TopOInfoValidL = data[0];
+                flash.TopOInfoValidH = data[1];
                 // Data without the 0x02, 0x05 marker is not parsed.
                 if (flash.TopOInfoValidL != 0x02 || flash.TopOInfoValidH != 0x05)
                     return null;
@@ -759,7 +759,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                     return null;
                 var addr = (uint)112;
                 var sleeptime = 1024;
-                var selfTestReadRequestV1 = new SelfTestReadRequestV1((int)equipment.OutputId, (int)equipment.Index, addr, sleeptime, 0, 0);
+                var selfTestReadRequestV1 = new SelfTestReadRequestV1(equipment.OutputId, equipment.Index, addr, sleeptime, 0, 0);
                 var res1 = Singleton.NormalSingleton<XxControllerSelfTestToolController>.Instance.GetV1(equipment.IpAddress, selfTestReadRequestV1, 150000);
 
                 byte[] data = null;
@@ -856,8 +856,8 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
 
                 if (res1 == null)
                     return null;
-                flash.TopOInfoValidL = (ushort)res1[0];
-                flash.TopOInfoValidH = (ushort)res1[1];
+                flash.TopOInfoValidL = res1[0];
+                flash.TopOInfoValidH = res1[1];
                 if (flash.TopOInfoValidL != 0x02 || flash.TopOInfoValidH != 0x05)
                     return null;
                 GetFlashEntityMX(flash, res1);

@@ -127,15 +127,15 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                         // 0x61 to 0x69 normally and 0x7F to 0x87 for XBit. The first three writes
                         // take the 8-bit table, the next three the 10-bit table and the last three
                         // the 12-bit table.
-                        NormalSingleton<FourthScanBdPropertyCXData>.Instance.SendData(RGammaInfo.ToByte(), (isXBit?(uint)0x7F:(uint)0x61));
-                        NormalSingleton<FourthScanBdPropertyCXData>.Instance.SendData(RGammaInfo.ToByte(), (isXBit ? (uint)0x80 : (uint)0x62 ));
-                        NormalSingleton<FourthScanBdPropertyCXData>.Instance.SendData(RGammaInfo.ToByte(), (isXBit ? (uint)0x81 : (uint)0x63 ));
-                        NormalSingleton<FourthScanBdPropertyCXData>.Instance.SendData(GGammaInfo.ToByte(), (isXBit ? (uint)0x82 : (uint)0x64 ));
-                        NormalSingleton<FourthScanBdPropertyCXData>.Instance.SendData(GGammaInfo.ToByte(), (isXBit ? (uint)0x83 : (uint)0x65 ));
-                        NormalSingleton<FourthScanBdPropertyCXData>.Instance.SendData(GGammaInfo.ToByte(), (isXBit ? (uint)0x84 : (uint)0x66 ));
-                        NormalSingleton<FourthScanBdPropertyCXData>.Instance.SendData(BGammaInfo.ToByte(), (isXBit ? (uint)0x85 : (uint)0x67 ));
-                        NormalSingleton<FourthScanBdPropertyCXData>.Instance.SendData(BGammaInfo.ToByte(), (isXBit ? (uint)0x86 : (uint)0x68 ));
-                        NormalSingleton<FourthScanBdPropertyCXData>.Instance.SendData(BGammaInfo.ToByte(), (isXBit ? (uint)0x87 : (uint)0x69 ));
+                        NormalSingleton<FourthScanBdPropertyCXData>.Instance.SendData(RGammaInfo.ToByte(), (isXBit? 0x7F : (uint)0x61));
+                        NormalSingleton<FourthScanBdPropertyCXData>.Instance.SendData(RGammaInfo.ToByte(), (isXBit ? 0x80 : (uint)0x62 ));
+                        NormalSingleton<FourthScanBdPropertyCXData>.Instance.SendData(RGammaInfo.ToByte(), (isXBit ? 0x81 : (uint)0x63 ));
+                        NormalSingleton<FourthScanBdPropertyCXData>.Instance.SendData(GGammaInfo.ToByte(), (isXBit ? 0x82 : (uint)0x64 ));
+                        NormalSingleton<FourthScanBdPropertyCXData>.Instance.SendData(GGammaInfo.ToByte(), (isXBit ? 0x83 : (uint)0x65 ));
+                        NormalSingleton<FourthScanBdPropertyCXData>.Instance.SendData(GGammaInfo.ToByte(), (isXBit ? 0x84 : (uint)0x66 ));
+                        NormalSingleton<FourthScanBdPropertyCXData>.Instance.SendData(BGammaInfo.ToByte(), (isXBit ? 0x85 : (uint)0x67 ));
+                        NormalSingleton<FourthScanBdPropertyCXData>.Instance.SendData(BGammaInfo.ToByte(), (isXBit ? 0x86 : (uint)0x68 ));
+                        NormalSingleton<FourthScanBdPropertyCXData>.Instance.SendData(BGammaInfo.ToByte(), (isXBit ? 0x87 : (uint)0x69 ));
 
                         FourthGenerationScanBoardGammaApplyPackage CmdPackage = new FourthGenerationScanBoardGammaApplyPackage(0, 3);
 

@@ -166,7 +166,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                 // 0x80 in byte 4 and 0x02 in byte 5.
                 singleParaBytes[5] <<= 1;
 
-                singleParaBytes[6] = (byte)(moduleParam.GCLKRate);
+                singleParaBytes[6] = moduleParam.GCLKRate;
                 if (moduleParam.IsEnableTranCntNum)
                 {
                     // Byte 7 flags whether the M1/M2 transfer counts in bytes 8 and 9 apply.

@@ -130,14 +130,14 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
             string strIp = equipment.IpAddress;
             if (SelectedEquipmentManager.Instance.IsUServer)
             {
-                SelfTestReadUServer request = new SelfTestReadUServer((int)equipment.OutputId, (int)equipment.Index, (int)address, ((MxControllerEquipment)equipment).CabinetInfo.OutputCardID, dataLen);
+                SelfTestReadUServer request = new SelfTestReadUServer(equipment.OutputId, equipment.Index, (int)address, ((MxControllerEquipment)equipment).CabinetInfo.OutputCardID, dataLen);
 
                 strの接收数据 = UServerService.Instance.GetData(strIp, request);
                 return (strの接收数据 != null && strの接收数据.Length > 0);
             }
             else if (SelectedEquipmentManager.Instance.IsXCenter)
             {
-                SelfTestReadRequestCard request = new SelfTestReadRequestCard((int)equipment.OutputId, (int)equipment.Index, address, dataLen, 0, ((MxControllerEquipment)equipment).CabinetInfo.OutputCardID);
+                SelfTestReadRequestCard request = new SelfTestReadRequestCard(equipment.OutputId, equipment.Index, address, dataLen, 0, ((MxControllerEquipment)equipment).CabinetInfo.OutputCardID);
                 strの接收数据 = XCenterService.Instance.ReadData(strIp, request);
                 return (strの接收数据 != null && strの接收数据.Length > 0);
             }
@@ -150,12 +150,12 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                 // request, which has a 150000 timeout.
                 if (XxControllerHwController.Instance.GetHwVersion(item))
                 {
-                    SelfTestReadRequestCard request = new SelfTestReadRequestCard((int)equipment.OutputId, (int)equipment.Index, address, dataLen, 0, ((MxControllerEquipment)equipment).CabinetInfo.OutputCardID);
+                    SelfTestReadRequestCard request = new SelfTestReadRequestCard(equipment.OutputId, equipment.Index, address, dataLen, 0, ((MxControllerEquipment)equipment).CabinetInfo.OutputCardID);
                     strの接收数据 = XxControllerSelfTestToolController.Instance.GetCardV1(equipment.IpAddress, request);
                 }
                 else
                 {
-                      SelfTestReadRequestV1 request = new SelfTestReadRequestV1((int)equipment.OutputId, (int)equipment.Index, address, dataLen, 0, 0);
+                      SelfTestReadRequestV1 request = new SelfTestReadRequestV1(equipment.OutputId, equipment.Index, address, dataLen, 0, 0);
                     strの接收数据 = XxControllerSelfTestToolController.Instance.GetV1(equipment.IpAddress, request, 150000);
                 }
                 if (strの接收数据 != null && strの接收数据.Length > 0)
@@ -179,7 +179,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
 
         private bool ReadCXScannerData(AbstractEquipment equipment, uint address = 0xa0, ushort dataLen = 0x100)
         {
-            SelfTestReadRequestV1 request = new SelfTestReadRequestV1((int)equipment.OutputId, (int)equipment.Index, address, dataLen,0,0);
+            SelfTestReadRequestV1 request = new SelfTestReadRequestV1(equipment.OutputId, equipment.Index, address, dataLen,0,0);
             string strの接收数据 = XxControllerSelfTestToolController.Instance.GetV1(equipment.IpAddress, request, 150000);
             if (strの接收数据 != null && strの接收数据.Length > 0)
             {

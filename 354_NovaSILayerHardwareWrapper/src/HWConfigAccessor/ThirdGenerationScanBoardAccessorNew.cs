@@ -297,7 +297,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
         public List<PackageBase> GetImageEngine22BitSendPackages(ScanBoardObjectAccessParams accessParam, AllScanBoardObjectSendParam sendData, ScanBoardPosition scanBd)
         {
             List<PackageBase> retList = new List<PackageBase>();
-            PackageRequestWriteData set22BitEnablePack = ThirdGenerationProtocolParserScanBoard.SetScannerxBitEnable(_selectPortName, (byte)scanBd.SenderIndex, (byte)scanBd.PortIndex, (ushort)scanBd.ScanBdIndex, 1000, "", false, (byte)100, BeginRequestDealing, null);
+            PackageRequestWriteData set22BitEnablePack = ThirdGenerationProtocolParserScanBoard.SetScannerxBitEnable(_selectPortName, (byte)scanBd.SenderIndex, (byte)scanBd.PortIndex, (ushort)scanBd.ScanBdIndex, 1000, "", false, 100, BeginRequestDealing, null);
             OutputDebugInfo("SendAllScanDBSendParams : 关闭22bit");
             retList.Add(set22BitEnablePack);
 
@@ -683,7 +683,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
             para.DelayMillisecond = delayMillisecond;
             // The replay address joins the two 16-bit halves as (HighAddr << 16) + LowAddr; for
             // example, HighAddr 0x0400 and LowAddr 0x0010 give 0x04000010.
-            para.ScanBdAddr = (uint)((((PackageBase)writePack).HighAddr) << 16) + ((PackageBase)writePack).LowAddr;
+            para.ScanBdAddr = (uint)((writePack.HighAddr) << 16) + writePack.LowAddr;
             para.OverMillisecond = overMillisecond;
 
             if (writePack is PackageRequestWriteData)
