@@ -48,7 +48,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Register 9 holds a different field, bits 3-0, which ShadowBeginEliminationTime uses.
             get { return (byte)(UShortOperation.GetBitsValue(RegValue[7], 3, 0)); }
-            set { RegValue[7] = UShortOperation.SetBitsValue(RegValue[7], 3, 0, (ushort)value); }
+            set { RegValue[7] = UShortOperation.SetBitsValue(RegValue[7], 3, 0, value); }
         }
         
         /// <summary>
@@ -75,7 +75,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Bits 3-0 of register 8 are also the low bits of
             // TheFirstLineSlantsDarkCompensationTime, so writing either one changes the other.
             get { return (byte)UShortOperation.GetBitsValue(RegValue[8], 3, 0); }
-            set { RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 3, 0, (ushort)value); }
+            set { RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 3, 0, value); }
         }
        
         /// <summary>
@@ -84,7 +84,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte LowGrayDisplayEnhance
         {
             get { return (byte)UShortOperation.GetBitsValue(RegValue[29], 2, 0); }
-            set { RegValue[29] = UShortOperation.SetBitsValue(RegValue[29], 2, 0, (ushort)value); }
+            set { RegValue[29] = UShortOperation.SetBitsValue(RegValue[29], 2, 0, value); }
         }
 
         /// <summary>
@@ -104,7 +104,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Takes the whole low byte of register 6.
             get { return (byte)UShortOperation.GetBitsValue(RegValue[6], 7, 0); }
-            set { RegValue[6] = UShortOperation.SetBitsValue(RegValue[6], 7, 0, (ushort)(value)); }
+            set { RegValue[6] = UShortOperation.SetBitsValue(RegValue[6], 7, 0, value); }
         }
        
         /// <summary>
@@ -113,7 +113,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte CouplingStrengthAdjust
         {
             get { return (byte)UShortOperation.GetBitsValue(RegValue[26], 3, 0); }
-            set { RegValue[26] = UShortOperation.SetBitsValue(RegValue[26], 3, 0, (ushort)value); }
+            set { RegValue[26] = UShortOperation.SetBitsValue(RegValue[26], 3, 0, value); }
         }
         
         /// <summary>
@@ -132,7 +132,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte DarkBlockCouplingOptimization
         {
             get { return (byte)UShortOperation.GetBitsValue(RegValue[25], 3, 0); }
-            set { RegValue[25] = UShortOperation.SetBitsValue(RegValue[25], 3, 0, (ushort)value); }
+            set { RegValue[25] = UShortOperation.SetBitsValue(RegValue[25], 3, 0, value); }
         }
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // OpenSpeed, QuickTurnOff and ConstantCurrentInflectionPoint are single bits 6, 4 and
             // 2 of register 23. Only 0 and 1 are meaningful.
             get { return (byte)UShortOperation.GetBitsValue(RegValue[23], 6, 6); }
-            set { RegValue[23] = UShortOperation.SetBitsValue(RegValue[23], 6, 6, (ushort)value); }
+            set { RegValue[23] = UShortOperation.SetBitsValue(RegValue[23], 6, 6, value); }
         }
 
        /// <summary>
@@ -152,7 +152,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
        public byte QuickTurnOff
         {
             get { return (byte)UShortOperation.GetBitsValue(RegValue[23], 4, 4); }
-            set { RegValue[23] = UShortOperation.SetBitsValue(RegValue[23], 4, 4, (ushort)value); }
+            set { RegValue[23] = UShortOperation.SetBitsValue(RegValue[23], 4, 4, value); }
         }
         
         /// <summary>
@@ -170,7 +170,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte ConstantCurrentInflectionPoint
         {
             get { return (byte)UShortOperation.GetBitsValue(RegValue[23], 2, 2); }
-            set { RegValue[23] = UShortOperation.SetBitsValue(RegValue[23], 2, 2, (ushort)value); }
+            set { RegValue[23] = UShortOperation.SetBitsValue(RegValue[23], 2, 2, value); }
         }
         
         /// <summary>
@@ -264,7 +264,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Bits 4-0 of register 8 overlap PreChargeTime's bits 3-0.
             get { return (byte)UShortOperation.GetBitsValue(RegValue[8], 4, 0); }
-            set { RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 4, 0, (ushort)value); }
+            set { RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 4, 0, value); }
         }
         
         /// <summary>
@@ -273,7 +273,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte ShadowBeginEliminationTime
         {
             get { return (byte)(UShortOperation.GetBitsValue(RegValue[9], 3, 0) ); }
-            set { RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], 3, 0, (ushort)value); }
+            set { RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], 3, 0, value); }
         }
 
         /// <summary>
@@ -318,7 +318,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Takes the whole low byte of register 5.
             get { return (byte)(UShortOperation.GetBitsValue(RegValue[5], 7, 0)); }
-            set { RegValue[5] = UShortOperation.SetBitsValue(RegValue[5], 7, 0, (ushort)value); }
+            set { RegValue[5] = UShortOperation.SetBitsValue(RegValue[5], 7, 0, value); }
         }
 
         #region implement from ICopyable

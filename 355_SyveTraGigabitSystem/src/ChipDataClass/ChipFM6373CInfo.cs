@@ -52,7 +52,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)16;
+                return 16;
             }
         }
 

@@ -292,7 +292,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     }
                     // Example: a 60 Hz field with a 0.1 wait gives 0.994. SubField 64 with total
                     // plus blanking of 256 gives 256/256/2 = 0.5, so about 0.497 overall.
-                    this._brightEfficiency = (this._fieldPeriod - this.fieldWaitTime) / this._fieldPeriod * ((float)(theRGBVExtendProp.SubField * 4) / (float)(this._totalGclkUintNumPerScan + this._blackingTime) / 2f);//效率Bright efficiency = (the drive chip subfield*4/ the actual scanning line number +blackdots) /2
+                    this._brightEfficiency = (this._fieldPeriod - this.fieldWaitTime) / this._fieldPeriod * (theRGBVExtendProp.SubField * 4 / (float)(this._totalGclkUintNumPerScan + this._blackingTime) / 2f);//效率Bright efficiency = (the drive chip subfield*4/ the actual scanning line number +blackdots) /2
                     
                 }
             }

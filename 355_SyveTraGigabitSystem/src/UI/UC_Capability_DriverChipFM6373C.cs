@@ -307,7 +307,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     // When the unit cycle is not in the list, the panel shows ClkAndPhase.Clock /
                     // DclkUnitCycle and marks the clock invalid.
-                    float tmpClk = ((float)ClkAndPhase.Clock / (float)(_scanBdProperty.DclkUnitCycle));
+                    float tmpClk = (ClkAndPhase.Clock / (float)(_scanBdProperty.DclkUnitCycle));
                     comboBox_ShiftClock.Text = tmpClk.ToString("f1");
                     SetParametesValid(SBCapNameType.SBNTYPE_DCLK, this.comboBox_ShiftClock, false);
                 }

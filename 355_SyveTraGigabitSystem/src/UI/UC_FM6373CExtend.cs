@@ -690,7 +690,7 @@ namespace SyveTra.GigabitSystem.UI
             ushort addr = (ushort)dataAddr;
             // strTag travels with the request and is what CompleteRequestSendExtendData switches
             // on, so it must match one of the tags there.
-            PackageRequestWriteData request = new PackageRequestWriteData(this.SelectedPortName, 0xFE, 0xFF, 0x01, 0xFF, 0xFFFF, highAddr, addr, (byte)0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, false, data, data.Length, null, this.CompleteRequestSendExtendData);
+            PackageRequestWriteData request = new PackageRequestWriteData(this.SelectedPortName, 0xFE, 0xFF, 0x01, 0xFF, 0xFFFF, highAddr, addr, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, false, data, data.Length, null, this.CompleteRequestSendExtendData);
             this.ServerProxy.SendRequestWriteData(request);
         }
 
@@ -2086,7 +2086,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // crystalButton_DefalutValue
             // 
-            this.crystalButton_DefalutValue.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.crystalButton_DefalutValue.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.crystalButton_DefalutValue.AutoEllipsis = true;
             this.crystalButton_DefalutValue.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_DefalutValue.BottonActivatedColor = System.Drawing.Color.LimeGreen;
