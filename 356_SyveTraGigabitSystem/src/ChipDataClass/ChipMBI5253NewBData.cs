@@ -481,7 +481,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             #endregion
 
             //亮度效率             
-            _brightEfficiency = ((_fieldPeriod - 0.1f) / _fieldPeriod) * brightGclkNumPerScan / ((float)_totalGclkUintNumPerScan + (float)_blackingTime);
+            _brightEfficiency = ((_fieldPeriod - 0.1f) / _fieldPeriod) * brightGclkNumPerScan / (_totalGclkUintNumPerScan + (float)_blackingTime);
             //亮度效率计算完毕
         }
 

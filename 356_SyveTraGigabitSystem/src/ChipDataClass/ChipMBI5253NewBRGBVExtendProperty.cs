@@ -233,9 +233,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RedProperty.RegisterArray[4] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(RedProperty.RegisterArray[4], 11, 9, (UInt16)(byte)(value / 4));
-                GreenProperty.RegisterArray[4] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[4], 11, 9, (UInt16)(byte)(value / 4));
-                BlueProperty.RegisterArray[4] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[4], 11, 9, (UInt16)(byte)(value / 4));
+                RedProperty.RegisterArray[4] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(RedProperty.RegisterArray[4], 11, 9, (byte)(value / 4));
+                GreenProperty.RegisterArray[4] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[4], 11, 9, (byte)(value / 4));
+                BlueProperty.RegisterArray[4] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[4], 11, 9, (byte)(value / 4));
             }
 
         }
@@ -283,7 +283,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // Inverted single bit: bit 0 means depth 14 and bit 1 means depth 13.
                 byte area = (byte)SyveTra.GigabitSystem.ChipDataClass.UShortOperation.GetBitsValue(RedProperty.RegisterArray[0], 7, 7); //0 14 ； 1 13
-                return (byte)((byte)(1 - (byte)area) + 13);
+                return (byte)((byte)(1 - area) + 13);
             }
             set
             {
@@ -419,8 +419,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             xbuff[3] = (byte)(GreenProperty.RegisterArray[i] >> 8);
             xbuff[4] = (byte)BlueProperty.RegisterArray[i];
             xbuff[5] = (byte)(BlueProperty.RegisterArray[i] >> 8);
-            xbuff[6] = (byte)0;
-            xbuff[7] = (byte)0;
+            xbuff[6] = 0;
+            xbuff[7] = 0;
 
             if (value)
             {
@@ -447,10 +447,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             for (int i = 0; i < REG_LENGTH; i++)
             {
                 // Little-endian: the low byte comes first, then the high byte shifted by 8.
-                RedProperty.RegisterArray[i] = (UInt16)(data[i * 8] + ((UInt16)data[i * 8 + 1] << 8));
-                GreenProperty.RegisterArray[i] = (UInt16)(data[i * 8 + 2] + ((UInt16)data[i * 8 + 3] << 8));
-                BlueProperty.RegisterArray[i] = (UInt16)(data[i * 8 + 4] + ((UInt16)data[i * 8 + 5] << 8));
-                VRedProperty.RegisterArray[i] = (UInt16)(data[i * 8 + 6] + ((UInt16)data[i * 8 + 7] << 8));
+                RedProperty.RegisterArray[i] = (UInt16)(data[i * 8] + (data[i * 8 + 1] << 8));
+                GreenProperty.RegisterArray[i] = (UInt16)(data[i * 8 + 2] + (data[i * 8 + 3] << 8));
+                BlueProperty.RegisterArray[i] = (UInt16)(data[i * 8 + 4] + (data[i * 8 + 5] << 8));
+                VRedProperty.RegisterArray[i] = (UInt16)(data[i * 8 + 6] + (data[i * 8 + 7] << 8));
             }
             // Raw loading bypasses the IsGammaDllMode setter, so the flag is resynced from the
             // register bit here.

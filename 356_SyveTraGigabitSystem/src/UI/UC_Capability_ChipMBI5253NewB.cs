@@ -717,8 +717,8 @@ namespace SyveTra.GigabitSystem.UI
                     _scanBdProperty.DclkHighRatio = (byte)value;
                     // The high time is the duty share of the DCLK period, capped at one unit below
                     // the period. For example 50% of 10 gives 5, and 75% of 4 gives 3.
-                    byte val = Convert.ToByte((float)value * (float)_scanBdProperty.DclkUnitCycle / 100);
-                    val = (byte)Math.Min((int)val, (_scanBdProperty.DclkUnitCycle - 1));
+                    byte val = Convert.ToByte((float)value * _scanBdProperty.DclkUnitCycle / 100);
+                    val = (byte)Math.Min(val, (_scanBdProperty.DclkUnitCycle - 1));
                     _scanBdProperty.DclkHigh = val;
                 }
             }

@@ -313,9 +313,9 @@ namespace SyveTra.GigabitSystem.UI
 
             // ScrollBar.Value throws ArgumentOutOfRangeException if the stored gain step lies
             // outside the bar's Minimum..Maximum.
-            hScrollBar_RGain.Value = (int)_extendProperty.RedProperty.CurrentGain;
-            hScrollBar_GGain.Value = (int)_extendProperty.GreenProperty.CurrentGain;
-            hScrollBar_BGain.Value = (int)_extendProperty.BlueProperty.CurrentGain;
+            hScrollBar_RGain.Value = _extendProperty.RedProperty.CurrentGain;
+            hScrollBar_GGain.Value = _extendProperty.GreenProperty.CurrentGain;
+            hScrollBar_BGain.Value = _extendProperty.BlueProperty.CurrentGain;
             // Setting Value in code does not raise the Scroll event, so the handlers are called
             // directly to refresh the gain display. They must tolerate a null sender and null
             // args.

@@ -448,9 +448,9 @@ namespace SyveTra.GigabitSystem.UI
         private void InitialGain() {
             // ScrollBar.Value throws if the stored gain is outside the bar's Minimum..Maximum. The
             // cast to int drops any fraction.
-            this.hScrollBar_RGain.Value = (int)(this._extendProperty.RedProperty.CurrentGain);
-            this.hScrollBar_GGain.Value = (int)(this._extendProperty.GreenProperty.CurrentGain);
-            this.hScrollBar_BGain.Value = (int)(this._extendProperty.BlueProperty.CurrentGain);
+            this.hScrollBar_RGain.Value = _extendProperty.RedProperty.CurrentGain;
+            this.hScrollBar_GGain.Value = _extendProperty.GreenProperty.CurrentGain;
+            this.hScrollBar_BGain.Value = _extendProperty.BlueProperty.CurrentGain;
 
             // The handlers ignore sender and e, so null is passed just to fill the three gain text
             // boxes from the bar positions.
@@ -522,7 +522,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             using(Frm_SetTime frmMBIINFO = new Frm_SetTime()) {
                 frmMBIINFO.LineOccation = this._scanBdProp.RowChangePoint;
-                frmMBIINFO.DHT = (int)_scanBdProp.MBI515xDhT;
+                frmMBIINFO.DHT = _scanBdProp.MBI515xDhT;
                 frmMBIINFO.CtrlEndPoint = _scanBdProp.CtrlEndPoint;
                 frmMBIINFO.StartPosition = FormStartPosition.CenterScreen;
                 // On cancel the card parameters are left untouched. Only the row change point and
