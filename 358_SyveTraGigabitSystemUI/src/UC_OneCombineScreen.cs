@@ -522,7 +522,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // The scroll value is divided by 100, so the starting 20 gives 0.2 and the minimum 1
             // gives 0.01.
-            dragRectangleGridLayout_Screen.LengthForOnePixel = (float)hScrollBar_PixelLength.Value / 100f;
+            dragRectangleGridLayout_Screen.LengthForOnePixel = hScrollBar_PixelLength.Value / 100f;
             label_Value.Text = dragRectangleGridLayout_Screen.LengthForOnePixel.ToString();
         }
 
