@@ -264,7 +264,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         case "SetRegConfigData":
                             {
                                 message = CustomTransform.GetLanguageStringDefault("SendExtendDataSuccessd", this.LanguageTable, "发送成功！");
-                                Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox((Form)this.ParentForm, message, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Success);
+                                Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(ParentForm, message, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Success);
                             }
                             break;
                     }
@@ -272,7 +272,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 else
                 {
                     message = CustomTransform.GetLanguageStringDefault("SendExtendDataFault", this.LanguageTable, "发送失败！");
-                    Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox((Form)this.ParentForm, message, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Error);
+                    Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(ParentForm, message, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Error);
                 }
             }
         }
