@@ -343,7 +343,7 @@ namespace Nova.Windows.Forms
             // ControlWidth=8 that gives (5, 2). A ControlWidth of zero throws
             // DivideByZeroException.
             int ptNo = _distributeInfo.K * _distributeInfo.M * c + _distributeInfo.M * b + a;
-            Point cp = new Point(ptNo % _distributeInfo.ControlWidth, (int)ptNo / _distributeInfo.ControlWidth);
+            Point cp = new Point(ptNo % _distributeInfo.ControlWidth, ptNo / _distributeInfo.ControlWidth);
 
             return cp;
         }
@@ -355,7 +355,7 @@ namespace Nova.Windows.Forms
             // The offset is added to the index before wrapping, so it can move a point onto the
             // next row. For example, with ControlWidth=8, index 7 plus offset 1 becomes (0, 1).
             int ptNo = _distributeInfo.K * _distributeInfo.M * c + _distributeInfo.M * b + a + lightPointOffset;
-            Point cp = new Point(ptNo % _distributeInfo.ControlWidth, (int)ptNo / _distributeInfo.ControlWidth);
+            Point cp = new Point(ptNo % _distributeInfo.ControlWidth, ptNo / _distributeInfo.ControlWidth);
 
             return cp;
         }
