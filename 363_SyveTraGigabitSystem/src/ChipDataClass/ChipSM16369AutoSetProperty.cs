@@ -289,7 +289,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             scanBdProp.StandardLedModuleProp.SerialColorNum = serialColorNum;
             scanBdProp.StandardLedModuleProp.SerialDotsNumPerColor = serialDotsNumPerColor;
-            CustomTransform.ByteToRGBCode((byte)6, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
+            CustomTransform.ByteToRGBCode(6, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
             if (screenType == ScreenDriveType.RGBCommonly)
             {
                 scanBdProp.LogicalShiftUnitNum = 512;
@@ -463,7 +463,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // example, 128x64 pixels with 4 groups and 32 scan gives 8192/128 = 64 points.
                 int dataGroup = scanBdProp.StandardLedModuleProp.DataGroup * scanType;
                 totalPoints = scanBdProp.StandardLedModuleProp.ModulePixelCols * scanBdProp.StandardLedModuleProp.ModulePixelRows;
-                scanBdProp.StandardLedModuleProp.TotalPointInTable = (int)(totalPoints / dataGroup);
+                scanBdProp.StandardLedModuleProp.TotalPointInTable = totalPoints / dataGroup;
             }
             else
             {
@@ -558,12 +558,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             List<byte> refNumPerVs;
             // The refNumPerVs output is not used afterwards.
             OEFileCreator.DivideSubFieldNumPerRef(scanBdProp.LowGrayQuery, scanBdProp.GrayRealize,
-                (int)scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields, out refNumPerVs);
+                scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields, out refNumPerVs);
 
             int lightTime = param.ChipInfo.ScanBdCap.LightTimePerSubField;
             // Writes the OE table to the temporary file from the gray settings chosen above.
             OEFileCreator.SaveAsOETableFile(ConstValue.TEMP_OE_FILE, scanBdProp.GrayRealize,
-                scanBdProp.LowGrayQuery, (int)scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields);
+                scanBdProp.LowGrayQuery, scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields);
 
             scanBdProp.TotalUnitNum = total;
             scanBdProp.LightTime = lightTime;

@@ -53,8 +53,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Each info instance creates its own capability and calculator; the getters only ever
             // return these instances.
-            this._scanBdCap = new ChipSM16369ScannerCapability() as DefChipInterface.IScanBoardNewCapability;
-            this._commonCaculator = new ChipSM16369Caculator() as DefChipInterface.ICommonCaculator;
+            this._scanBdCap = new ChipSM16369ScannerCapability();
+            this._commonCaculator = new ChipSM16369Caculator();
         }
 
         #region 计算全黑时间

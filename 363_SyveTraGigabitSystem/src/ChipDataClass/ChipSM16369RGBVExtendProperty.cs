@@ -50,9 +50,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get { return RegValueToMutiRate((byte)RedExtendProperty.RegisterArray[0].GetBitsValue(14, 13)); }
             set
             {
-                RedExtendProperty.RegisterArray[0] = RedExtendProperty.RegisterArray[0].SetBitsValue(14, 13, (ushort)MutiRateToRegValue(value));
-                GreenExtendProperty.RegisterArray[0] = GreenExtendProperty.RegisterArray[0].SetBitsValue(14, 13, (ushort)MutiRateToRegValue(value));
-                BlueExtendProperty.RegisterArray[0] = BlueExtendProperty.RegisterArray[0].SetBitsValue(14, 13, (ushort)MutiRateToRegValue(value));
+                RedExtendProperty.RegisterArray[0] = RedExtendProperty.RegisterArray[0].SetBitsValue(14, 13, MutiRateToRegValue(value));
+                GreenExtendProperty.RegisterArray[0] = GreenExtendProperty.RegisterArray[0].SetBitsValue(14, 13, MutiRateToRegValue(value));
+                BlueExtendProperty.RegisterArray[0] = BlueExtendProperty.RegisterArray[0].SetBitsValue(14, 13, MutiRateToRegValue(value));
             }
         }
 

@@ -183,15 +183,15 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else if (value > this.numericUpDown_lineOccation.Maximum)
                 {
-                    this.numericUpDown_lineOccation.Value = (decimal)this.numericUpDown_lineOccation.Maximum;
+                    this.numericUpDown_lineOccation.Value = numericUpDown_lineOccation.Maximum;
                 }
                 else if (value < this.numericUpDown_lineOccation.Minimum)
                 {
-                    this.numericUpDown_lineOccation.Value = (decimal)this.numericUpDown_lineOccation.Minimum;
+                    this.numericUpDown_lineOccation.Value = numericUpDown_lineOccation.Minimum;
                 }
                 else
                 {
-                    this.numericUpDown_lineOccation.Value = (decimal)value;
+                    this.numericUpDown_lineOccation.Value = value;
                 }
             }
         }
@@ -213,15 +213,15 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else if (value > this.numericUpDown_lineBlank.Maximum)
                 {
-                    this.numericUpDown_lineBlank.Value = (decimal)this.numericUpDown_lineBlank.Maximum;
+                    this.numericUpDown_lineBlank.Value = numericUpDown_lineBlank.Maximum;
                 }
                 else if (value < this.numericUpDown_lineBlank.Minimum)
                 {
-                    this.numericUpDown_lineBlank.Value = (decimal)this.numericUpDown_lineBlank.Minimum;
+                    this.numericUpDown_lineBlank.Value = numericUpDown_lineBlank.Minimum;
                 }
                 else
                 {
-                    this.numericUpDown_lineBlank.Value = (decimal)value;
+                    this.numericUpDown_lineBlank.Value = value;
                 }
             }
         }
@@ -243,15 +243,15 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else if (value > this.numericUpDown_ctrlEndPoint.Maximum)
                 {
-                    this.numericUpDown_ctrlEndPoint.Value = (decimal)this.numericUpDown_ctrlEndPoint.Maximum;
+                    this.numericUpDown_ctrlEndPoint.Value = numericUpDown_ctrlEndPoint.Maximum;
                 }
                 else if (value < this.numericUpDown_ctrlEndPoint.Minimum)
                 {
-                    this.numericUpDown_ctrlEndPoint.Value = (decimal)this.numericUpDown_ctrlEndPoint.Minimum;
+                    this.numericUpDown_ctrlEndPoint.Value = numericUpDown_ctrlEndPoint.Minimum;
                 }
                 else
                 {
-                    this.numericUpDown_ctrlEndPoint.Value = (decimal)value;
+                    this.numericUpDown_ctrlEndPoint.Value = value;
                 }
             }
         }
@@ -275,15 +275,15 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else if (value > this.numericUpDown_LineBlankVoltage.Maximum)
                 {
-                    this.numericUpDown_LineBlankVoltage.Value = (decimal)this.numericUpDown_LineBlankVoltage.Maximum;
+                    this.numericUpDown_LineBlankVoltage.Value = numericUpDown_LineBlankVoltage.Maximum;
                 }
                 else if (value < this.numericUpDown_LineBlankVoltage.Minimum)
                 {
-                    this.numericUpDown_LineBlankVoltage.Value = (decimal)this.numericUpDown_LineBlankVoltage.Minimum;
+                    this.numericUpDown_LineBlankVoltage.Value = numericUpDown_LineBlankVoltage.Minimum;
                 }
                 else
                 {
-                    this.numericUpDown_LineBlankVoltage.Value = (decimal)value;
+                    this.numericUpDown_LineBlankVoltage.Value = value;
                 }
             }
         }
@@ -305,15 +305,15 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else if (value > this.numericUpDown_StartScan1.Maximum)
                 {
-                    this.numericUpDown_StartScan1.Value = (decimal)this.numericUpDown_StartScan1.Maximum;
+                    this.numericUpDown_StartScan1.Value = numericUpDown_StartScan1.Maximum;
                 }
                 else if (value < this.numericUpDown_StartScan1.Minimum)
                 {
-                    this.numericUpDown_StartScan1.Value = (decimal)this.numericUpDown_StartScan1.Minimum;
+                    this.numericUpDown_StartScan1.Value = numericUpDown_StartScan1.Minimum;
                 }
                 else
                 {
-                    this.numericUpDown_StartScan1.Value = (decimal)value;
+                    this.numericUpDown_StartScan1.Value = value;
                 }
             }
         }
@@ -335,15 +335,15 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else if (value > this.numericUpDown_StartScan2.Maximum)
                 {
-                    this.numericUpDown_StartScan2.Value = (decimal)this.numericUpDown_StartScan2.Maximum;
+                    this.numericUpDown_StartScan2.Value = numericUpDown_StartScan2.Maximum;
                 }
                 else if (value < this.numericUpDown_StartScan2.Minimum)
                 {
-                    this.numericUpDown_StartScan2.Value = (decimal)this.numericUpDown_StartScan2.Minimum;
+                    this.numericUpDown_StartScan2.Value = numericUpDown_StartScan2.Minimum;
                 }
                 else
                 {
-                    this.numericUpDown_StartScan2.Value = (decimal)value;
+                    this.numericUpDown_StartScan2.Value = value;
                 }
             }
         }
@@ -367,15 +367,15 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else if (value > this.numericUpDown_ctrlEndPoint1.Maximum)
                 {
-                    this.numericUpDown_ctrlEndPoint1.Value = (decimal)this.numericUpDown_ctrlEndPoint1.Maximum;
+                    this.numericUpDown_ctrlEndPoint1.Value = numericUpDown_ctrlEndPoint1.Maximum;
                 }
                 else if (value < this.numericUpDown_ctrlEndPoint1.Minimum)
                 {
-                    this.numericUpDown_ctrlEndPoint1.Value = (decimal)this.numericUpDown_ctrlEndPoint1.Minimum;
+                    this.numericUpDown_ctrlEndPoint1.Value = numericUpDown_ctrlEndPoint1.Minimum;
                 }
                 else
                 {
-                    this.numericUpDown_ctrlEndPoint1.Value = (decimal)value;
+                    this.numericUpDown_ctrlEndPoint1.Value = value;
                 }
             }
         }
@@ -397,15 +397,15 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else if (value > this.numericUpDown_lineOccation1.Maximum)
                 {
-                    this.numericUpDown_lineOccation1.Value = (decimal)this.numericUpDown_lineOccation1.Maximum;
+                    this.numericUpDown_lineOccation1.Value = numericUpDown_lineOccation1.Maximum;
                 }
                 else if (value < this.numericUpDown_lineOccation1.Minimum)
                 {
-                    this.numericUpDown_lineOccation1.Value = (decimal)this.numericUpDown_lineOccation1.Minimum;
+                    this.numericUpDown_lineOccation1.Value = numericUpDown_lineOccation1.Minimum;
                 }
                 else
                 {
-                    this.numericUpDown_lineOccation1.Value = (decimal)value;
+                    this.numericUpDown_lineOccation1.Value = value;
                 }
             }
         }
@@ -427,15 +427,15 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else if (value > this.numericUpDown_EliminateMode.Maximum)
                 {
-                    this.numericUpDown_EliminateMode.Value = (decimal)this.numericUpDown_EliminateMode.Maximum;
+                    this.numericUpDown_EliminateMode.Value = numericUpDown_EliminateMode.Maximum;
                 }
                 else if (value < this.numericUpDown_EliminateMode.Minimum)
                 {
-                    this.numericUpDown_EliminateMode.Value = (decimal)this.numericUpDown_EliminateMode.Minimum;
+                    this.numericUpDown_EliminateMode.Value = numericUpDown_EliminateMode.Minimum;
                 }
                 else
                 {
-                    this.numericUpDown_EliminateMode.Value = (decimal)value;
+                    this.numericUpDown_EliminateMode.Value = value;
                 }
             }
         }
@@ -457,15 +457,15 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else if (value > this.numericUpDown_EliminatePotential.Maximum)
                 {
-                    this.numericUpDown_EliminatePotential.Value = (decimal)this.numericUpDown_EliminatePotential.Maximum;
+                    this.numericUpDown_EliminatePotential.Value = numericUpDown_EliminatePotential.Maximum;
                 }
                 else if (value < this.numericUpDown_EliminatePotential.Minimum)
                 {
-                    this.numericUpDown_EliminatePotential.Value = (decimal)this.numericUpDown_EliminatePotential.Minimum;
+                    this.numericUpDown_EliminatePotential.Value = numericUpDown_EliminatePotential.Minimum;
                 }
                 else
                 {
-                    this.numericUpDown_EliminatePotential.Value = (decimal)value;
+                    this.numericUpDown_EliminatePotential.Value = value;
                 }
             }
         }
@@ -502,15 +502,15 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else if (value > this.numericUpDown_ShadowEliminationPotentialLevel.Maximum)
                 {
-                    this.numericUpDown_ShadowEliminationPotentialLevel.Value = (decimal)this.numericUpDown_ShadowEliminationPotentialLevel.Maximum;
+                    this.numericUpDown_ShadowEliminationPotentialLevel.Value = numericUpDown_ShadowEliminationPotentialLevel.Maximum;
                 }
                 else if (value < this.numericUpDown_ShadowEliminationPotentialLevel.Minimum)
                 {
-                    this.numericUpDown_ShadowEliminationPotentialLevel.Value = (decimal)this.numericUpDown_ShadowEliminationPotentialLevel.Minimum;
+                    this.numericUpDown_ShadowEliminationPotentialLevel.Value = numericUpDown_ShadowEliminationPotentialLevel.Minimum;
                 }
                 else
                 {
-                    this.numericUpDown_ShadowEliminationPotentialLevel.Value = (decimal)value;
+                    this.numericUpDown_ShadowEliminationPotentialLevel.Value = value;
                 }
             }
         }
@@ -534,15 +534,15 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else if (value > this.numericUpDown_TDelayNum.Maximum)
                 {
-                    this.numericUpDown_TDelayNum.Value = (decimal)this.numericUpDown_TDelayNum.Maximum;
+                    this.numericUpDown_TDelayNum.Value = numericUpDown_TDelayNum.Maximum;
                 }
                 else if (value < this.numericUpDown_TDelayNum.Minimum)
                 {
-                    this.numericUpDown_TDelayNum.Value = (decimal)this.numericUpDown_TDelayNum.Minimum;
+                    this.numericUpDown_TDelayNum.Value = numericUpDown_TDelayNum.Minimum;
                 }
                 else
                 {
-                    this.numericUpDown_TDelayNum.Value = (decimal)value;
+                    this.numericUpDown_TDelayNum.Value = value;
                 }
             }
         }
@@ -617,9 +617,9 @@ namespace SyveTra.GigabitSystem.UI
                 // Loads through SetNumericUpDownControlValue instead of the clamping properties.
                 // The ValueChanged handlers below write the control value straight back to the
                 // scan board.
-                SetNumericUpDownControlValue(numericUpDown_LineBlankVoltage, (int)_scanBdProperty.LineBlankVoltage);
-                SetNumericUpDownControlValue(numericUpDown_StartScan1, (int)_scanBdProperty.StartScan1);
-                SetNumericUpDownControlValue(numericUpDown_StartScan2, (int)_scanBdProperty.StartScan2);
+                SetNumericUpDownControlValue(numericUpDown_LineBlankVoltage, _scanBdProperty.LineBlankVoltage);
+                SetNumericUpDownControlValue(numericUpDown_StartScan1, _scanBdProperty.StartScan1);
+                SetNumericUpDownControlValue(numericUpDown_StartScan2, _scanBdProperty.StartScan2);
             }
             else
             {
@@ -691,7 +691,7 @@ namespace SyveTra.GigabitSystem.UI
                     // Setting Checked raises CheckedChanged, which writes the same value straight
                     // back to ShadowEliminationEnhancedEnable.
                     CheckBox_ShadowEliminationEnhancedEnableValue = _scanBdProperty.ShadowEliminationEnhancedEnable;
-                    SetNumericUpDownControlValue(numericUpDown_ShadowEliminationPotentialLevel, (int)_scanBdProperty.ShadowEliminationPotentialLevel);
+                    SetNumericUpDownControlValue(numericUpDown_ShadowEliminationPotentialLevel, _scanBdProperty.ShadowEliminationPotentialLevel);
                 }
                 else
                 {
@@ -952,15 +952,15 @@ namespace SyveTra.GigabitSystem.UI
             // ValueChanged fires even if the value is unchanged.
             if (_scanBdProperty.LineScanTime > numericUpDown_TDelayNum.Maximum)
             {
-                numericUpDown_TDelayNum.Value = (decimal)numericUpDown_TDelayNum.Maximum;
+                numericUpDown_TDelayNum.Value = numericUpDown_TDelayNum.Maximum;
             }
             else if (_scanBdProperty.LineScanTime < numericUpDown_TDelayNum.Minimum)
             {
-                numericUpDown_TDelayNum.Value = (decimal)(int)numericUpDown_TDelayNum.Minimum;
+                numericUpDown_TDelayNum.Value = (int)numericUpDown_TDelayNum.Minimum;
             }
             else
             {
-                numericUpDown_TDelayNum.Value = (decimal)_scanBdProperty.LineScanTime;
+                numericUpDown_TDelayNum.Value = _scanBdProperty.LineScanTime;
             }
         }
 
@@ -998,7 +998,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 int maxValue = 300;
                 // 可解码的最小blank = [1024 + ((2D + TPn +2)*8)]/8/D
-                int init_line_blank = (int)(( 1024 + ((2*_scanBdProperty.GCLKRate + _scanBdProperty.LineScanTime + 2)*8))/8/_scanBdProperty.GCLKRate);
+                int init_line_blank = (1024 + ((2 * _scanBdProperty.GCLKRate + _scanBdProperty.LineScanTime + 2) * 8)) / 8 / _scanBdProperty.GCLKRate;
                 int minValue = init_line_blank;
                 bool validate = false;
                 // Only moves the limits. The value shown is whatever the control clamps to, and
@@ -1023,7 +1023,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // Same minimum-blank formula as SetLineBlankValueRange. It has to stay identical
                 // in all four places, or the three D7266 ranges disagree.
-                int init_line_blank = (int)((1024 + ((2 * _scanBdProperty.GCLKRate + _scanBdProperty.LineScanTime + 2) * 8)) / 8 / _scanBdProperty.GCLKRate);
+                int init_line_blank = (1024 + ((2 * _scanBdProperty.GCLKRate + _scanBdProperty.LineScanTime + 2) * 8)) / 8 / _scanBdProperty.GCLKRate;
                 int minValue = init_line_blank;
 
                 // The afterglow end must come at least one unit before the end of the blank, and
@@ -1049,7 +1049,7 @@ namespace SyveTra.GigabitSystem.UI
             if (_scanBdProperty != null && _scanBdProperty.StandardLedModuleProp.DecType == DecodeType.D7266)
             {
                 int minValue = 0;
-                int init_line_blank = (int)((1024 + ((2 * _scanBdProperty.GCLKRate + _scanBdProperty.LineScanTime + 2) * 8)) / 8 / _scanBdProperty.GCLKRate);
+                int init_line_blank = (1024 + ((2 * _scanBdProperty.GCLKRate + _scanBdProperty.LineScanTime + 2) * 8)) / 8 / _scanBdProperty.GCLKRate;
                 int init_control = init_line_blank;
                 // The row change point may go up to CtrlEndPoint minus the minimum blank. For
                 // example, 21-18 gives 0..3. A negative result collapses the range, as described
@@ -1463,7 +1463,7 @@ namespace SyveTra.GigabitSystem.UI
                 // marked invalid. For example, 125/3 shows "41.7".
                 if (!bFound)
                 {
-                    float maxClock = (float)realClock / (float)dclkUnitCycle;
+                    float maxClock = realClock / (float)dclkUnitCycle;
                     comboBox_ShiftClock.Text = maxClock.ToString("f1");
                     SetParametesValid(SBCapNameType.SB_CAP_SHIFT_CLOCK, this.comboBox_ShiftClock, false);
 
@@ -1692,7 +1692,7 @@ namespace SyveTra.GigabitSystem.UI
         private void InitialLineMomentRange()
         {
             int minValue = 0;
-            int init_line_blank = (int)((1024 + ((2 * _scanBdProperty.GCLKRate + _scanBdProperty.LineScanTime + 2) * 8)) / 8 / _scanBdProperty.GCLKRate);
+            int init_line_blank = (1024 + ((2 * _scanBdProperty.GCLKRate + _scanBdProperty.LineScanTime + 2) * 8)) / 8 / _scanBdProperty.GCLKRate;
             int init_control = init_line_blank;
             int maxValue = _scanBdProperty.CtrlEndPoint - init_control ;
 
@@ -2543,7 +2543,7 @@ namespace SyveTra.GigabitSystem.UI
                 int gclkDuty = _scanBdProperty.GCLKDuty;
                 // GCLK duty as a percentage of the GCLK divider, truncated. For example, 4/8 gives
                 // 50.
-                int gpulckOccupy = (int)((float)gclkDuty / (float)(_scanBdProperty.GCLKRate) * 100);
+                int gpulckOccupy = (int)(gclkDuty / (float)(_scanBdProperty.GCLKRate) * 100);
                 foreach (int v in new int[] { 25, 50, 75 })
                 {
                     if (Convert.ToByte(((float)v * _scanBdProperty.GCLKRate) / (100)) == gclkDuty)
@@ -2800,7 +2800,7 @@ namespace SyveTra.GigabitSystem.UI
                             bool isLowGrayU;
                             bool isLowGrayM;
                             bool isAvoid0;
-                            byte realGamma = (byte)(28);
+                            byte realGamma = 28;
                             realGamma = CustomTransform.RealGammaToLogicalGamma(_scanBdProperty.GammaValue, out isLowGrayU, out isLowGrayM, out isAvoid0);
 
                             // Gamma文件保存在临时文件中

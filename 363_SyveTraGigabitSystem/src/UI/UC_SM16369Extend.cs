@@ -144,7 +144,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // The display text is the level number from 1 to 4, and the stored value is the
                 // register code from 0 to 3. For example, "3" maps to byte 2.
-                ComboBoxDataSet cbData = new ComboBoxDataSet((i + 1).ToString(), (Object)(byte)i);
+                ComboBoxDataSet cbData = new ComboBoxDataSet((i + 1).ToString(), (byte)i);
                 // One ComboBoxDataSet instance is shared by all three lists. Only the lists are
                 // separate, so each combo box keeps its own selection.
                 _rEnergySavingMode.Add(cbData);
@@ -290,11 +290,11 @@ namespace SyveTra.GigabitSystem.UI
             #region 节能模式：5Fh[3:2] b'00 level 1，b'01 level 2,b'10 level 3, b'11 level 4
             // SelectedValue is matched against the boxed byte Data. EnergySavingMode needs to stay
             // a byte in the range 0 to 3 to find an entry.
-            comboBox_rEnergySavingMode.SelectedValue = (Object)extendProperty.RedExtendProperty.EnergySavingMode;
+            comboBox_rEnergySavingMode.SelectedValue = extendProperty.RedExtendProperty.EnergySavingMode;
 
-            comboBox_gEnergySavingMode.SelectedValue = (Object)(extendProperty.GreenExtendProperty.EnergySavingMode);
+            comboBox_gEnergySavingMode.SelectedValue = extendProperty.GreenExtendProperty.EnergySavingMode;
 
-            comboBox_bEnergySavingMode.SelectedValue = (Object)(extendProperty.BlueExtendProperty.EnergySavingMode);
+            comboBox_bEnergySavingMode.SelectedValue = extendProperty.BlueExtendProperty.EnergySavingMode;
 
             #endregion
             #region 十字架消除：EEH[6:4]
