@@ -52,11 +52,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             set
             {
                 this.RedProperty.RegisterArray[16] =
-                    UShortOperation.SetBitsValue(RedProperty.RegisterArray[16], 7, 6, (ushort)value);
+                    UShortOperation.SetBitsValue(RedProperty.RegisterArray[16], 7, 6, value);
                 this.GreenProperty.RegisterArray[16] =
-                    UShortOperation.SetBitsValue(GreenProperty.RegisterArray[16], 7, 6, (ushort)value); ;
+                    UShortOperation.SetBitsValue(GreenProperty.RegisterArray[16], 7, 6, value); ;
                 this.BlueProperty.RegisterArray[16] =
-                    UShortOperation.SetBitsValue(BlueProperty.RegisterArray[16], 7, 6, (ushort)value); ;              
+                    UShortOperation.SetBitsValue(BlueProperty.RegisterArray[16], 7, 6, value); ;              
             }
         }
 
@@ -194,9 +194,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.RedProperty.RegisterArray[5] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[5], 4, 0, (ushort)value);
-                this.GreenProperty.RegisterArray[5] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[5], 4, 0, (ushort)value);
-                this.BlueProperty.RegisterArray[5] = UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[5], 4, 0, (ushort)value);
+                this.RedProperty.RegisterArray[5] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[5], 4, 0, value);
+                this.GreenProperty.RegisterArray[5] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[5], 4, 0, value);
+                this.BlueProperty.RegisterArray[5] = UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[5], 4, 0, value);
             }
         }
 
@@ -216,9 +216,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.RedProperty.RegisterArray[4] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[4], 4, 0, (ushort)value);
-                this.GreenProperty.RegisterArray[4] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[4], 4, 0, (ushort)value);
-                this.BlueProperty.RegisterArray[4] = UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[4], 4, 0, (ushort)value);
+                this.RedProperty.RegisterArray[4] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[4], 4, 0, value);
+                this.GreenProperty.RegisterArray[4] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[4], 4, 0, value);
+                this.BlueProperty.RegisterArray[4] = UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[4], 4, 0, value);
             }
         }
 
@@ -234,9 +234,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.RedProperty.RegisterArray[6] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[6], 1, 0, (ushort)GclkFreqNToRegValue(value));
-                this.GreenProperty.RegisterArray[6] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[6], 1, 0, (ushort)GclkFreqNToRegValue(value));
-                this.BlueProperty.RegisterArray[6] = UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[6], 1, 0, (ushort)GclkFreqNToRegValue(value));
+                this.RedProperty.RegisterArray[6] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[6], 1, 0, GclkFreqNToRegValue(value));
+                this.GreenProperty.RegisterArray[6] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[6], 1, 0, GclkFreqNToRegValue(value));
+                this.BlueProperty.RegisterArray[6] = UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[6], 1, 0, GclkFreqNToRegValue(value));
             }
         }
 
@@ -325,9 +325,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.RedProperty.RegisterArray[19] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[19], 3, 3, (ushort)value);
-                this.GreenProperty.RegisterArray[19] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[19], 3, 3, (ushort)value);
-                this.BlueProperty.RegisterArray[19] = UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[19], 3, 3, (ushort)value);
+                this.RedProperty.RegisterArray[19] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[19], 3, 3, value);
+                this.GreenProperty.RegisterArray[19] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[19], 3, 3, value);
+                this.BlueProperty.RegisterArray[19] = UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[19], 3, 3, value);
             }
         }
         /// <summary>

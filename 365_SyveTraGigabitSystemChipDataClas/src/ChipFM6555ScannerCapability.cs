@@ -434,11 +434,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 //理想满点个数
                 float fregCoefficient = 1;
 
-                fregCoefficient = (float)chipExtendProp.GclkFreqP / (float)(chipExtendProp.GclkFreqN * chipExtendProp.GclkFreqM);
+                fregCoefficient = chipExtendProp.GclkFreqP / (float)(chipExtendProp.GclkFreqN * chipExtendProp.GclkFreqM);
 
                 // Efficiency is the usable fraction of the frame times the ratio of lit GCLKs to
                 // total clocks per scan line, corrected by the GCLK frequency ratio P/(N*M).
-                this._brightEfficiency = Convert.ToSingle((this._fieldPeriod - this._fieldWaitTime) / this._fieldPeriod * ((float)chipExtendProp.GclkNum / (float)(this._totalGclkUintNumPerScan + this._blackingTime) / fregCoefficient));
+                this._brightEfficiency = Convert.ToSingle((this._fieldPeriod - this._fieldWaitTime) / this._fieldPeriod * (chipExtendProp.GclkNum / (float)(this._totalGclkUintNumPerScan + this._blackingTime) / fregCoefficient));
             }
             catch (Exception e)
             {
@@ -458,7 +458,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 try
                 {
                     //每行对应的时钟周期
-                    float gclkVelocityForScan = (float)extendProp.GclkFreqP / (float)(extendProp.GclkFreqM * extendProp.GclkFreqN);
+                    float gclkVelocityForScan = extendProp.GclkFreqP / (float)(extendProp.GclkFreqM * extendProp.GclkFreqN);
 
                     //1611的算法,即用新的，所有芯片用新算法
                     int regDclkNumPerScan = ((int)((UShortOperation.GetBitsValue(extendProp.RedProperty.RegisterArray[14], 4, 0) * 2
