@@ -20,7 +20,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // (16.667 - 0.1) * 125000 ≈ 2070833.
             Single fieldPeriodIncludeWait = (Single)((Single)125.0 * (_fieldPeriod - _fieldWaitTime) * 1000);
             Single shiftNumPerSubFieldIncludeIcWaitTime = (Single)(29 + (_shiftUnitNumPerSubField + 8)) * _dclkUnitCycle + 4 * (_m1TranCntNum + 1);
-            Single Gclk1TranCntNum_Gclk2 = (Single)(_dclkUnitCycle + (_m1TranCntNum + 1));
+            Single Gclk1TranCntNum_Gclk2 = _dclkUnitCycle + (_m1TranCntNum + 1);
             Single fTemp = ((fieldPeriodIncludeWait - shiftNumPerSubFieldIncludeIcWaitTime) / _scanCount - Gclk1TranCntNum_Gclk2) / 16 - (_m1TranCntNum + 1);
             // If _scanCount or _dclkUnitCycle is zero, the float result is infinite or NaN and the
             // int cast gives an unspecified value, so UpdateCalParameters must run first.
@@ -56,7 +56,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             Single RefNumPerVsIncludeWaitTime = (Single)125.0 * (_fieldPeriod - _fieldWaitTime) * 1000;
             Single shiftNumPerSubFieldIncludeIcWaitTime = (Single)(15 + _vsDelay) * _dclkUnitCycle + 3 * (_m2TranCntNum + 1);
-            Single Gclk_TranCntNum_Gclk2 =(Single)(_dclkUnitCycle + _m2TranCntNum + 1);
+            Single Gclk_TranCntNum_Gclk2 = _dclkUnitCycle + _m2TranCntNum + 1;
             Single t3 = 2 * (_m2TranCntNum + 1);
 
             // Divides by _refNumPerVs and _scanCount and uses _vsDelay, so GetRefNumPerVs and
@@ -88,7 +88,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             Single fieldPeriodInlcudeWaitTime = (Single)125.0 * (_fieldPeriod - 0.1f) * 1000;
             Single vsDelaicludeInvalidRead = (Single)(15 + _vsDelay) * _dclkUnitCycle;
             Single term3 = (Single)(_totalGclkUnitNumPerScan + _blankUnitNum) * _dclkUnitCycle * _scanCount * _refNumPerVs;
-            Single term4 = (Single)(_refNumPerVs * _dclkUnitCycle);
+            Single term4 = _refNumPerVs * _dclkUnitCycle;
             Single tern5 = (Single)((2 * _scanCount + 1) * _refNumPerVs) + 3;
 
             Single word9_wordnum = (fieldPeriodInlcudeWaitTime - vsDelaicludeInvalidRead - term3 - term4) / tern5 - 1;

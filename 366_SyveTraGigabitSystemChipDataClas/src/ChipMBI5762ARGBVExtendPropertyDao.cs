@@ -134,9 +134,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get => (byte)GreenProperty.RegValue[0].GetBitsValue(14, 10);
             set
             {
-                GreenProperty.RegValue[0] = GreenProperty.RegValue[0].SetBitsValue(14, 10,(ushort)( value));
-                GreenProperty.RegValue100[3] = GreenProperty.RegValue100[3].SetBitsValue(14, 10, (ushort)(value));
-                GreenProperty.RegValue100[20] = GreenProperty.RegValue100[20].SetBitsValue(14, 10, (ushort)(value));
+                GreenProperty.RegValue[0] = GreenProperty.RegValue[0].SetBitsValue(14, 10, value);
+                GreenProperty.RegValue100[3] = GreenProperty.RegValue100[3].SetBitsValue(14, 10, value);
+                GreenProperty.RegValue100[20] = GreenProperty.RegValue100[20].SetBitsValue(14, 10, value);
             }
         }
 

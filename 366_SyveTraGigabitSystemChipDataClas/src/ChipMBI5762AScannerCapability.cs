@@ -142,7 +142,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 _shiftNumPerSubField = CommonCaculator.CaculateShiftUnitNum(standardModProp.ModulePixelCols, standardModProp.ModulePixelRows, standardModProp.TotalPointInTable, standardModProp.DataDirectType, scanBdProp.Width, scanBdProp.Height);
                 if (standardModProp.ScreenDriveType == ScreenDriveType.Chipless)
                 {
-                    int serialColoeNum = (int)standardModProp.SerialColorNum;
+                    int serialColoeNum = standardModProp.SerialColorNum;
                     // Without driver chips, each serial color is shifted separately.
                     _shiftNumPerSubField = serialColoeNum * _shiftNumPerSubField;
 
@@ -187,7 +187,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             _gclkNumPerScan = _calculator.GetGclkNumPerScan(extendProp);
             _brightEfficiency = _calculator.GetBrightEfficiency();
             _m2TranCntNum = _calculator.GetM2TranCntNum();
-            _grayScale = (Byte)(scanBdProperty.GrayDepth);
+            _grayScale = scanBdProperty.GrayDepth;
             // Subtraction binds tighter than the shift, so this is 65535 << (16 - _grayScale).
             // GrayDepth 14 gives 262140.
             scanBdProperty.MaxGammaValue = 65535 << 16 - _grayScale;

@@ -238,7 +238,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 }
                 // The refresh rate is RefNumPerVs × field rate, truncated toward zero for display.
                 // For example, 32 × 60 = 1920 Hz.
-                float refreshRate = (float)_scanBdProperty.RefNumPerVs * _senderProperty.FieldRate;
+                float refreshRate = _scanBdProperty.RefNumPerVs * _senderProperty.FieldRate;
                 string displayRate = ((int)(refreshRate)).ToString();
                 textBox_RefreshRate.Text = displayRate;
                 // DLL frequency = DCLK × M. For example, 15.6 MHz × 16 = 249.6 MHz. When the shift
@@ -607,7 +607,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             if (ComboBox_GrayScaleEnhanceMode.SelectedIndex != -1)
             {
-                int mode = (int)ComboBox_GrayScaleEnhanceMode.SelectedIndex;
+                int mode = ComboBox_GrayScaleEnhanceMode.SelectedIndex;
                 bool flag = mode == 1 ? true : false;
                 (_scanBdProperty.ChipPropey as ChipMBI5762ARGBVExtendPropertyDao).GrayScaleEnhanceMode = flag;
             }
@@ -643,7 +643,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             if (ComboBox_NTimesRefreshFun.SelectedIndex != -1)
             {
-                int mode = (int)ComboBox_NTimesRefreshFun.SelectedIndex;
+                int mode = ComboBox_NTimesRefreshFun.SelectedIndex;
                 (_scanBdProperty.ChipPropey as ChipMBI5762ARGBVExtendPropertyDao).NTimesRefreshFun = mode == 1 ? true : false;
             }
         }
@@ -678,7 +678,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // The stored code is the list index, not M itself: 12→0, 14→1, 16→2, 18→3 and
                 // 20→7.
-                int mode = (int)ComboBox_CoefficientM.SelectedIndex;
+                int mode = ComboBox_CoefficientM.SelectedIndex;
                 if (mode == 4)
                 {
                     mode = 7;
@@ -711,7 +711,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             if (ComboBox_DLLRange.SelectedIndex != -1)
             {
-                int mode = (int)ComboBox_DLLRange.SelectedIndex;
+                int mode = ComboBox_DLLRange.SelectedIndex;
                 (_scanBdProperty.ChipPropey as ChipMBI5762ARGBVExtendPropertyDao).DLLRange = mode == 1 ? true : false;
             }
         }

@@ -252,7 +252,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipMBI5762A.智能设置
             {
                 // Every fifth element gets 0x7FF and the rest 0. When the array holds a 4x4 matrix
                 // row by row, indexes 0, 5, 10 and 15 form its diagonal.
-                scanBdProp.ColorMatrix[i] = (i % 5 == 0 ? 0x7FF : (short)0); // 111 1111 1111
+                scanBdProp.ColorMatrix[i] = (i % 5 == 0 ? 0x7FF : 0); // 111 1111 1111
             }
 
             ushort zeroBrightLineThreshold = 0x00;
