@@ -260,8 +260,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // The first SubFieldPart entry is the only one used. An empty array throws and
                 // makes the method return false.
-                UpdateParameters((int)scanBdProp.DclkUnitCycle, scanBdProp.RefNumPerVs,
-                    (int)scanBdProp.StandardLedModuleProp.ScanType, (int)scanBdProp.GrayDepth, scanBdProp.GrayMode,
+                UpdateParameters(scanBdProp.DclkUnitCycle, scanBdProp.RefNumPerVs,
+                    (int)scanBdProp.StandardLedModuleProp.ScanType, scanBdProp.GrayDepth, scanBdProp.GrayMode,
                     vsFreq, scanBdProp.GrayRealize, scanBdProp.LowGrayQuery, scanBdProp.BlankUnitNumPerScan,
                     scanBdProp.SubFields, scanBdProp.SubFieldPart[0], scanBdProp.ShiftUnitNum, ref scanBdProp);
                 // Transfer counting is always turned off, and both counts are set to 3, the

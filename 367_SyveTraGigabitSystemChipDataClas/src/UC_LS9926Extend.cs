@@ -1092,7 +1092,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // crystalButton_LoadTestData
             // 
-            this.crystalButton_LoadTestData.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_LoadTestData.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_LoadTestData.AutoEllipsis = true;
             this.crystalButton_LoadTestData.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_LoadTestData.BottonActivatedColor = System.Drawing.Color.LimeGreen;
