@@ -144,7 +144,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte ShadowEliminationTime
         {
             get { return (byte)UShortOperation.GetBitsValue(RegValue[7], 4, 0); }
-            set { RegValue[7] = UShortOperation.SetBitsValue(RegValue[7], 4, 0, (ushort)value); }
+            set { RegValue[7] = UShortOperation.SetBitsValue(RegValue[7], 4, 0, value); }
         }
 
         /// <summary>
@@ -184,7 +184,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte TheFirstLineSlantsDarkCompensationTime
         {
             get { return (byte)UShortOperation.GetBitsValue(RegValue[8], 4, 0); }
-            set { RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 4, 0, (ushort)value); }
+            set { RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 4, 0, value); }
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte CrossCouplingToAdjust
         {
             get { return (byte)UShortOperation.GetBitsValue(RegValue[6], 7, 0); }
-            set { RegValue[6] = UShortOperation.SetBitsValue(RegValue[6], 7, 0, (ushort)value); }
+            set { RegValue[6] = UShortOperation.SetBitsValue(RegValue[6], 7, 0, value); }
         }
 
         /// <summary>
@@ -221,7 +221,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte CouplingToAdjust
         {
             get { return (byte)UShortOperation.GetBitsValue(RegValue[21], 4, 0); }
-            set { RegValue[21] = UShortOperation.SetBitsValue(RegValue[21], 4, 0, (ushort)value); }
+            set { RegValue[21] = UShortOperation.SetBitsValue(RegValue[21], 4, 0, value); }
         }
 
         /// <summary>
@@ -257,7 +257,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte KneeVoltage
         {
             get { return (byte)UShortOperation.GetBitsValue(RegValue[18], 3, 2); }
-            set { RegValue[18] = UShortOperation.SetBitsValue(RegValue[18], 3, 2, (ushort)value); }
+            set { RegValue[18] = UShortOperation.SetBitsValue(RegValue[18], 3, 2, value); }
         }
 
         /// <summary>
@@ -352,7 +352,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte ShadowBeginEliminationTime
         {
             get { return (byte)UShortOperation.GetBitsValue(RegValue[9], 3, 0); }
-            set { RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], 3, 0, (ushort)value); }
+            set { RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], 3, 0, value); }
         }
 
         /// <summary>
@@ -372,7 +372,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 }
                 else
                 {
-                    RegValue[4] = UShortOperation.SetBitsValue(RegValue[4], 9, 7, (ushort)value);
+                    RegValue[4] = UShortOperation.SetBitsValue(RegValue[4], 9, 7, value);
                 }
             }
         }
@@ -392,7 +392,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte BeginTime
         {
             get { return (byte)UShortOperation.GetBitsValue(RegValue[9], 3, 0); }
-            set { RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], 3, 0, (ushort)value); }
+            set { RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], 3, 0, value); }
         }
 
         /// <summary>
@@ -547,7 +547,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte ChangeVer
         {
             get { return (byte)UShortOperation.GetBitsValue(RegValue[11], 7, 5); }
-            set { RegValue[11] = UShortOperation.SetBitsValue(RegValue[11], 7, 5, (ushort)value); }
+            set { RegValue[11] = UShortOperation.SetBitsValue(RegValue[11], 7, 5, value); }
         }
 
         /// <summary>

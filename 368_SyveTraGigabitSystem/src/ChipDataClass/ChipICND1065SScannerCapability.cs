@@ -138,9 +138,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             LEDModuleProperty moduleProp = scanBdProperty.StandardLedModuleProp;
             if (!scanBdProperty.IsIrRegular)
             {
-                _shiftNumPerSubField = CaculateShiftUnitNum((int)moduleProp.ModulePixelCols
-                                                          , (int)moduleProp.ModulePixelRows
-                                                          , (int)moduleProp.TotalPointInTable
+                _shiftNumPerSubField = CaculateShiftUnitNum(moduleProp.ModulePixelCols
+                                                          , moduleProp.ModulePixelRows
+                                                          , moduleProp.TotalPointInTable
                                                           , moduleProp.DataDirectType
                                                           , scanBdProperty.Width
                                                           , scanBdProperty.Height);
@@ -206,7 +206,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int refpervs = scanBoardProp.RefNumPerVs;
                 // ChipPropey is cast with as, so a different property type throws a
                 // NullReferenceException here.
-                int gclkperref = (scanBoardProp.ChipPropey as ChipICND1065SRGBVExtendProperty).RedProperty.GclkNum * (int)4;
+                int gclkperref = (scanBoardProp.ChipPropey as ChipICND1065SRGBVExtendProperty).RedProperty.GclkNum * 4;
                 // The result is clamped to 65535 so it fits in 16 bits. For example, 128 refreshes
                 // * 512 = 65536 is reported as 65535.
                 if (refpervs * gclkperref >= 65536)
@@ -264,7 +264,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ChipICND1065SRGBVExtendProperty extendProp = (_scanBdProperty.ChipPropey as ChipICND1065SRGBVExtendProperty);
             extendProp.RefNumPerVs = (ushort)refNumPerVs;
             double gclkFreq = (125.0 / _scanBdProperty.DclkUnitCycle)
-                              * ((float)_scanBdProperty.GclkFreqP / (float)(_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN));
+                              * (_scanBdProperty.GclkFreqP / (float)(_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN));
 
             // Efficiency is the fraction of the frame spent lighting:
             // subfields*4*refreshes*scans*vsFreq divided by the GCLK frequency in Hz (125 MHz /
@@ -292,7 +292,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     extendProp = (ChipICND1065SRGBVExtendProperty)_scanBdProperty.ChipPropey;
                 }
                 extendProp.NumToSubFiled = (ushort)this._scanCount;// 场扫描按数
-                float GclkFreq = (float)extendProp.GclkFreqP / ((float)extendProp.GclkFreqN * extendProp.GclkFreqM);
+                float GclkFreq = extendProp.GclkFreqP / ((float)extendProp.GclkFreqN * extendProp.GclkFreqM);
                 _gclkUnitCycle = _dclkUnitCycle;
                 double roundUpGclkFreq = Math.Round((double)extendProp.GclkFreqP / extendProp.GclkFreqM / extendProp.GclkFreqN,4);
                 int gclkUnitPerScan = _chipCaculator.GetMaxGCLKNumPerScan(roundUpGclkFreq, extendProp, _scanBdProperty);
@@ -383,7 +383,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 try //容错 - 若数值时间计算出错 返回0
                 {
-                    gclkFreq = (float)((float)extendProp.GclkFreqP / ((float)extendProp.GclkFreqM * extendProp.GclkFreqN));
+                    gclkFreq = (float)(extendProp.GclkFreqP / ((float)extendProp.GclkFreqM * extendProp.GclkFreqN));
                     redCycle = (int)((extendProp.RedProperty.TheFirstLineSlantsDarkCompensationTime + 32 * Math.Pow(2, extendProp.RedProperty.GclkNum) +
                             extendProp.RedProperty.ShadowBeginEliminationTime + extendProp.RedProperty.ShadowEliminationTime) / gclkFreq + _scanBdProperty.BlankUnitNumPerScan + 1);
                     greenCycle = (int)((extendProp.GreenProperty.TheFirstLineSlantsDarkCompensationTime + 32 * Math.Pow(2, extendProp.GreenProperty.GclkNum) +

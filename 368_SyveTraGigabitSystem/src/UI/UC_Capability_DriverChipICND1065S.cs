@@ -197,7 +197,7 @@ namespace SyveTra.GigabitSystem.UI
                 _scanBdProperty.GclkNumPerScan = (ushort)grayScale;
                 _scanBdCapability._gclkNumPerScan = (ushort)grayScale; 
                 _gclkNumPerScan = _scanBdCapability._gclkNumPerScan;
-                _scanBdProperty.GrayDepth = (byte)(commonCaculator.GetGrayScaleByGclkNumPerRef(_scanBdProperty, 0));
+                _scanBdProperty.GrayDepth = commonCaculator.GetGrayScaleByGclkNumPerRef(_scanBdProperty, 0);
                 textBox_GrayDepth.Text = _scanBdProperty.GrayDepth.ToString();
 
                 if (_scanBdProperty.ChipPropey is ChipICND1065SRGBVExtendProperty)
@@ -224,11 +224,11 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (_scanBdProperty != null)
             {
-                ((ComboBox)comboBox_Phase).Items.Clear();
+                comboBox_Phase.Items.Clear();
                 // One phase entry per unit cycle: 0 to DclkUnitCycle - 1.
                 for (byte i = 0; i < _scanBdProperty.DclkUnitCycle; i++)
                 {
-                    ((ComboBox)comboBox_Phase).Items.Add((i).ToString());
+                    comboBox_Phase.Items.Add((i).ToString());
                 }
             }
         }
@@ -246,7 +246,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     minDclk = 6;
                 }
-                ((ComboBox)comboBox_ShiftClock).Items.Clear();
+                comboBox_ShiftClock.Items.Clear();
                 // The map table belongs to this control and is rebuilt here, so it always matches
                 // the items of this control's combo.
                 stc_ShiftClockUnitCycle.Clear();
@@ -258,9 +258,9 @@ namespace SyveTra.GigabitSystem.UI
                     float shiftClock = 125.0f / i;
                     string ss = shiftClock.ToString("f1");
 
-                    if (!(((ComboBox)comboBox_ShiftClock).Items.Contains(ss)))
+                    if (!(comboBox_ShiftClock.Items.Contains(ss)))
                     {
-                        ((ComboBox)comboBox_ShiftClock).Items.Add(ss);
+                        comboBox_ShiftClock.Items.Add(ss);
 
                         //建立表格对应的bytevalue存储
                         ShiftClockMapTable si = new ShiftClockMapTable();
@@ -280,24 +280,24 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void IntialPartNumPerRef()
         {
-            ((ComboBox)comboBox_partNumPerRef).Items.Clear();
-            ((ComboBox)comboBox_partNumPerRef).Items.Add(1);
-            ((ComboBox)comboBox_partNumPerRef).Items.Add(2);
-            ((ComboBox)comboBox_partNumPerRef).Items.Add(4);
-            ((ComboBox)comboBox_partNumPerRef).Items.Add(8);
-            ((ComboBox)comboBox_partNumPerRef).Items.Add(16);
+            comboBox_partNumPerRef.Items.Clear();
+            comboBox_partNumPerRef.Items.Add(1);
+            comboBox_partNumPerRef.Items.Add(2);
+            comboBox_partNumPerRef.Items.Add(4);
+            comboBox_partNumPerRef.Items.Add(8);
+            comboBox_partNumPerRef.Items.Add(16);
             if (_scanBdProperty != null)
             {
                 try
                 {
-                    int index = ((ComboBox)comboBox_partNumPerRef).Items.IndexOf(_scanBdProperty.SubFields);
+                    int index = comboBox_partNumPerRef.Items.IndexOf(_scanBdProperty.SubFields);
                     if (index != -1)
                     {
-                        ((ComboBox)comboBox_partNumPerRef).SelectedIndex = index;  //屏显刷新倍率
+                        comboBox_partNumPerRef.SelectedIndex = index;  //屏显刷新倍率
                     }
                     else
                     {
-                        ((ComboBox)comboBox_partNumPerRef).SelectedIndex = 0;
+                        comboBox_partNumPerRef.SelectedIndex = 0;
                     }
                 }
                 catch (Exception)
@@ -306,7 +306,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                ((ComboBox)comboBox_partNumPerRef).SelectedIndex = 0;
+                comboBox_partNumPerRef.SelectedIndex = 0;
             }
         }
 
@@ -478,7 +478,7 @@ namespace SyveTra.GigabitSystem.UI
             _bInitControl = true;
             if (_scanBdProperty != null)
             {
-                ((ComboBox)comboBox_Phase).Text = _scanBdProperty.DclkPhase.ToString();
+                comboBox_Phase.Text = _scanBdProperty.DclkPhase.ToString();
                 // The phase must be below DclkUnitCycle, because the phase list holds 0 to
                 // DclkUnitCycle - 1.
                 if (_scanBdProperty.DclkPhase >= _scanBdProperty.DclkUnitCycle)
@@ -502,7 +502,7 @@ namespace SyveTra.GigabitSystem.UI
             if (_scanBdProperty != null)
             {
                 int ratio = _scanBdProperty.DclkHighRatio;
-                ((ComboBox)comboBox_Occupy).Text = ratio.ToString();
+                comboBox_Occupy.Text = ratio.ToString();
                 // The duty cycle is valid only from 25 to 75 percent.
                 if (ratio > 75 || ratio < 25)
                 {
@@ -554,7 +554,7 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             if (stc_ShiftClockUnitCycle[i].UIValue == shiftClock)
                             {
-                                _scanBdProperty.DclkUnitCycle = (byte)stc_ShiftClockUnitCycle[i].Value;
+                                _scanBdProperty.DclkUnitCycle = stc_ShiftClockUnitCycle[i].Value;
                                 break;
                             }
                         }
@@ -565,7 +565,7 @@ namespace SyveTra.GigabitSystem.UI
                         InitPhaseControl();
                         if (currentindex < 0 || currentindex >= _scanBdProperty.DclkUnitCycle)
                         {
-                            comboBox_Phase.SelectedIndex = ((ComboBox)comboBox_Phase).Items.Count - 1;
+                            comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
                         else
                         {
