@@ -161,7 +161,7 @@ namespace SyveTra.GigabitSystem.UI
                 textBox_ShiftClock.Text = "160";
                 // The shift clock is fixed at 160 MHz and GCLK is that divided by GCKF, so GCKF 3
                 // shows 53.3.
-                textBox_GclkFreq.Text = (160f / (float)ext.GCKF).ToString("f1");
+                textBox_GclkFreq.Text = (160f / ext.GCKF).ToString("f1");
                 // Frame rate times refresh multiplier, so 60 Hz with 32 shows 1920.
                 textBox_VisionRefreshRate.Text = (_senderProperty.FieldRate * ext.RefreshRate).ToString();
                 // The scan count follows the module's pixel rows, truncated to a byte.
