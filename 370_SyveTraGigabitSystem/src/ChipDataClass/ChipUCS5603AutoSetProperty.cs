@@ -286,10 +286,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             UInt64 scanCode;
             // One scan code per hex digit, 0 to F. The 1921_1008 decoder uses a repeating pattern
             // instead.
-            scanCode = (UInt64)0xFEDCBA9876543210;
+            scanCode = 0xFEDCBA9876543210;
             if (scanBdProp.StandardLedModuleProp.DecType == DecodeType.DecType1921_1008)
             {
-                scanCode = (UInt64)0x7BDE7BDE7BDE7BDE;
+                scanCode = 0x7BDE7BDE7BDE7BDE;
             }
             CustomTransform.IntToABCDCode(scanCode, ref scanBdProp.StandardLedModuleProp.ScanABCDCode);
 
@@ -348,7 +348,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             scanBdProp.StandardLedModuleProp.SerialColorNum = byColorNum;
             scanBdProp.StandardLedModuleProp.SerialDotsNumPerColor = byDotNumPerColor;//连扫点数
-            CustomTransform.ByteToRGBCode((byte)0x06, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
+            CustomTransform.ByteToRGBCode(0x06, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
 
             // ShiftUnitNum must already be set (2048), since the non-Eyio branch copies it. Eyio
             // uses a fixed 512.

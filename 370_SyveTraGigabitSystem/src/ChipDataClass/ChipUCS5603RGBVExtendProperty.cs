@@ -286,7 +286,7 @@ using System.ComponentModel.Composition;
                 mapping.RegistorValue = (byte)i;
                 // The float division keeps the fractional step. Integer division would collapse
                 // steps 1 to 14 to zero.
-                mapping.CurrentGain = (6.25f + ((float)i / 15.0f) * 93.75f) / 100f;
+                mapping.CurrentGain = (6.25f + (i / 15.0f) * 93.75f) / 100f;
                 info.GainStepMapping.Add(i, mapping);
             }
             return info;

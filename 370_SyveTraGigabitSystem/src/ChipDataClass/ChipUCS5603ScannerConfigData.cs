@@ -87,9 +87,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // All three colour files use the same gamma, so only the last result is kept
                     // and copied into every colour table. The gamma is held in tenths, so 28
                     // becomes 2.8.
-                    gammaValue = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE,  gammaV / 10f, grayDepth, 1, halfInterMode, sameStatus, (LowGrayQueryMode)scanBoardProp.LowGrayQuery, (GrayRealizeType)scanBoardProp.GrayRealize);
-                    gammaValue = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE,  gammaV / 10f, grayDepth, 1, halfInterMode, sameStatus, (LowGrayQueryMode)scanBoardProp.LowGrayQuery, (GrayRealizeType)scanBoardProp.GrayRealize);
-                    gammaValue = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE,  gammaV / 10f, grayDepth, 1, halfInterMode, sameStatus, (LowGrayQueryMode)scanBoardProp.LowGrayQuery, (GrayRealizeType)scanBoardProp.GrayRealize);
+                    gammaValue = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE,  gammaV / 10f, grayDepth, 1, halfInterMode, sameStatus, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    gammaValue = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE,  gammaV / 10f, grayDepth, 1, halfInterMode, sameStatus, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
+                    gammaValue = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE,  gammaV / 10f, grayDepth, 1, halfInterMode, sameStatus, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                     // Array.Copy copies gammaValue.Length entries, so each colour table must be at
                     // least that long or Copy throws.
                     Array.Copy(gammaValue, scanBoardProp.RedGammaTable, gammaValue.Length);

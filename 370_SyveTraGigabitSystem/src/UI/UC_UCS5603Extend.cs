@@ -129,14 +129,14 @@ namespace SyveTra.GigabitSystem.UI
             UInt16 addrLow16Bit = ((UInt16)(dataAddr & 0xFFFFu));
             PackageRequestWriteData pkgWriteRegData = new PackageRequestWriteData(
                                                                     SelectedPortName,
-                                                                    (byte)0xFE,
-                                                                    (byte)0xFF,
-                                                                    (byte)1,
-                                                                    (byte)0xFF,
-                                                                    (UInt16)0xFFFF,
+                                                                    0xFE,
+                                                                    0xFF,
+                                                                    1,
+                                                                    0xFF,
+                                                                    0xFFFF,
                                                                     addrHigh16Bit,
                                                                     addrLow16Bit,
-                                                                    (byte)0,
+                                                                    0,
                                                                     CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                                                     strTag,
                                                                     false,
@@ -170,7 +170,7 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             tipInfo = "发送成功！";
                         }
-                        CustomMessageBox.ShowCustomMessageBox(this.ParentForm as Form, tipInfo, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
+                        CustomMessageBox.ShowCustomMessageBox(ParentForm, tipInfo, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
                     }
 
 
@@ -183,7 +183,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         tipInfo = "发送失败！";
                     }
-                    CustomMessageBox.ShowCustomMessageBox(this.ParentForm as Form, tipInfo, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
+                    CustomMessageBox.ShowCustomMessageBox(ParentForm, tipInfo, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
 
                 }
 
