@@ -716,7 +716,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 mapping.RegistorValue = (byte)i;
                 // The gain runs linearly from 0.125 at step 0 to 1.0 at step 63, in steps of 87.5
                 // / 63 percent. For example, step 27 gives (12.5 + 37.5) / 100 = 0.5.
-                mapping.CurrentGain = ((12.5f+(float)i/(float)0x3F*87.5f)/100f);
+                mapping.CurrentGain = ((12.5f+ i / (float)0x3F*87.5f)/100f);
                 resValue.GainStepMapping.Add(i, mapping);
             }
             return resValue;

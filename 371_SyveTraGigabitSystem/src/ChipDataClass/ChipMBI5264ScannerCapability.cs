@@ -334,7 +334,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Sums the compensation and transition times, the second break-up number, the low
                 // 5 bits of red register 7, and 20. It divides by the M/(N×Div) clock ratio and
                 // doubles the result.
-                int result = (int)((extProp.CompsentionTime + extProp.GradientTransitionOptimizationTime + breakUpNum2 + UShortOperation.GetBitsValue(extProp.RedProperty.RegisterArray[7], 4, 0) + 20) / ((float)extProp.M / (float)(extProp.N * extProp.Div)) * 2);
+                int result = (int)((extProp.CompsentionTime + extProp.GradientTransitionOptimizationTime + breakUpNum2 + UShortOperation.GetBitsValue(extProp.RedProperty.RegisterArray[7], 4, 0) + 20) / (extProp.M / (float)(extProp.N * extProp.Div)) * 2);
                 return result;
             }
             catch
@@ -360,10 +360,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             _chipCaculator.GetBreakUpNumber(scanBoardProp, out breakUpNum1, out breakUpNum2);//样品拆分数量
 
-            float dclk = (float)125 / (float)(scanBoardProp.DclkUnitCycle * 2);
+            float dclk = 125 / (float)(scanBoardProp.DclkUnitCycle * 2);
             float outLatch = dclk * extProp.M / (extProp.N * extProp.Div);
-            float grayAgainTimeOn = (float)extProp.CompsentionTime/ (float)(outLatch) * 1000 / 80;
-            float otherTime = (float)breakUpNum2 / ((float)extProp.M / (float)(extProp.N * extProp.Div)) * 2;
+            float grayAgainTimeOn = extProp.CompsentionTime / (float)(outLatch) * 1000 / 80;
+            float otherTime = breakUpNum2 / (extProp.M / (float)(extProp.N * extProp.Div)) * 2;
 
             // Scales the break-up time by the usable fraction of the field, then divides by the
             // GCLK total plus blanking. If that sum is zero, the result is infinity or NaN.
@@ -413,7 +413,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 ChipMBI5264RGBVExtendProperty extProp = scanBoardProp.ChipPropey as ChipMBI5264RGBVExtendProperty;
                 // Uses M and N from the board's extension but Div from the stored copy, so a stale
                 // copy affects the rate. Division by zero is caught and returns 0.
-                int result = (int)((float)(scanBoardProp.DclkUnitCycle * extProp.M) / (float)(extProp.N * _extendProperty.Div));
+                int result = (int)(scanBoardProp.DclkUnitCycle * extProp.M / (float)(extProp.N * _extendProperty.Div));
                 return result;
             }
             catch

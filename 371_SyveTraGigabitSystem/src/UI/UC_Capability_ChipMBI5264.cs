@@ -1184,7 +1184,7 @@ namespace SyveTra.GigabitSystem.UI
                 // invalid. Example: clock 125 with cycle 70 gives 1.79.
                 if (!isFind)
                 {
-                    float value = (float)frequency / (float)unitCycle;
+                    float value = frequency / (float)unitCycle;
 
                     comboBox_ShiftClock.Text = value.ToString("f2");
                     SetParametesValid(SBCapNameType.DCLKFrequency, comboBox_ShiftClock, false);
@@ -2162,7 +2162,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     this.numTextBox_GrayScale.Visible = false;
                     this.comboBox_GrayDepth.Visible = true;
-                    _scanBdProperty.GrayDepth = (byte)(bitValue);
+                    _scanBdProperty.GrayDepth = bitValue;
                 }
             }
             else
@@ -2171,7 +2171,7 @@ namespace SyveTra.GigabitSystem.UI
                 this.comboBox_GrayDepth.Visible = true;
                 checkBox_GrayEhanced.Enabled = false;
                 checkBox_GrayEhanced.Checked = false;
-                _scanBdProperty.GrayDepth = (byte)(bitValue);
+                _scanBdProperty.GrayDepth = bitValue;
             }
         }
         #endregion

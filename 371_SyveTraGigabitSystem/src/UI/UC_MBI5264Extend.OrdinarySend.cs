@@ -178,7 +178,7 @@ namespace SyveTra.GigabitSystem.UI
             crystalButton_SetConfig.Enabled = _extendProperty.FailureLEDElimination;
 
             // The stored gains are cast to int because the gain control works in whole numbers.
-            uC_ChipCurrentGain1.SetCurrentGain((int)_extendProperty.RedGain, (int)_extendProperty.GreenGain, (int)_extendProperty.BlueGain);
+            uC_ChipCurrentGain1.SetCurrentGain(_extendProperty.RedGain, _extendProperty.GreenGain, _extendProperty.BlueGain);
         }
 
         private void crystalButton_SetTime_Click(object sender, EventArgs e)
@@ -192,7 +192,7 @@ namespace SyveTra.GigabitSystem.UI
                 // The dialog starts from the scan board's current timing. Only the row change
                 // point and DHT are written back; CtrlEndPoint is shown but never stored.
                 frm.LineOccation = _scanBdProp.RowChangePoint;
-                frm.DHT = (int)_scanBdProp.MBI515xDhT;
+                frm.DHT = _scanBdProp.MBI515xDhT;
                 frm.CtrlEndPoint = _scanBdProp.CtrlEndPoint;
                 frm.StartPosition = FormStartPosition.CenterScreen;
 
