@@ -189,7 +189,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // stores 2 and reads back 2.5, but if the register later holds 3, it reads 3.
                 return (byte)UShortOperation.GetBitsValue(RegValue[4], 7, 3) == (byte)_couplingOptimizationCoefficient ?
                     _couplingOptimizationCoefficient :
-                    (decimal)UShortOperation.GetBitsValue(RegValue[4], 7, 3);
+                    RegValue[4].GetBitsValue(7, 3);
             }
             set
             {
@@ -363,7 +363,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             set
             {
                 // Bits 4..0 of register 7 also fall inside the GammaSmoothB field.
-                RegValue[7] = UShortOperation.SetBitsValue(RegValue[7],4, 0, (ushort)(value));
+                RegValue[7] = UShortOperation.SetBitsValue(RegValue[7],4, 0, value);
             }
         }
         /// <summary>
@@ -433,7 +433,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[12] = UShortOperation.SetBitsValue(RegValue[12], 4, 0, (ushort)(value));
+                RegValue[12] = UShortOperation.SetBitsValue(RegValue[12], 4, 0, value);
             }
         }
 
@@ -479,7 +479,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 2, 1, (ushort)value);
+                RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 2, 1, value);
             }
         }
         /// <summary>
@@ -509,7 +509,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             set
             {
                 // The field is six bits wide, so the threshold range is 0..63.
-                RegValue[16] = UShortOperation.SetBitsValue(RegValue[16], 5, 0, (ushort)value);
+                RegValue[16] = UShortOperation.SetBitsValue(RegValue[16], 5, 0, value);
             }
         }
         /// <summary>
@@ -524,7 +524,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], 7, 5,(ushort) value);
+                RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], 7, 5, value);
             }
         }
 
@@ -540,7 +540,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], 4, 0, (ushort)value);
+                RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], 4, 0, value);
             }
         }
         /// <summary>
@@ -569,7 +569,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[11] = UShortOperation.SetBitsValue(RegValue[11],4, 0, (ushort)value);
+                RegValue[11] = UShortOperation.SetBitsValue(RegValue[11],4, 0, value);
             }
         }
 

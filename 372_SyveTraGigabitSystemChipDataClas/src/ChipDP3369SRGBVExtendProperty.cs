@@ -212,19 +212,19 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// 红色本体亮度
         /// </summary>
         public byte WithourResistantRedGainOne
-        { get { return (byte)UShortOperation.GetBitsValue(VRedProperty.RegValue[7], 7, 0); } set { VRedProperty.RegValue[7] = UShortOperation.SetBitsValue(VRedProperty.RegValue[7], 7, 0, (ushort)value); } }
+        { get { return (byte)UShortOperation.GetBitsValue(VRedProperty.RegValue[7], 7, 0); } set { VRedProperty.RegValue[7] = UShortOperation.SetBitsValue(VRedProperty.RegValue[7], 7, 0, value); } }
 
         /// <summary>
         /// 绿色本体亮度
         /// </summary>
         public byte WithourResistantGreenGainOne
-        { get { return (byte)UShortOperation.GetBitsValue(VRedProperty.RegValue[8], 7, 0); } set { VRedProperty.RegValue[8] = UShortOperation.SetBitsValue(VRedProperty.RegValue[8], 7, 0, (ushort)value); } }
+        { get { return (byte)UShortOperation.GetBitsValue(VRedProperty.RegValue[8], 7, 0); } set { VRedProperty.RegValue[8] = UShortOperation.SetBitsValue(VRedProperty.RegValue[8], 7, 0, value); } }
 
         /// <summary>
         /// 蓝色本体亮度
         /// </summary>
         public byte WithourResistantBlueGainOne
-        { get { return (byte)UShortOperation.GetBitsValue(VRedProperty.RegValue[9], 7, 0); } set { VRedProperty.RegValue[9] = UShortOperation.SetBitsValue(VRedProperty.RegValue[9], 7, 0, (ushort)value); } }
+        { get { return (byte)UShortOperation.GetBitsValue(VRedProperty.RegValue[9], 7, 0); } set { VRedProperty.RegValue[9] = UShortOperation.SetBitsValue(VRedProperty.RegValue[9], 7, 0, value); } }
         #endregion
 
         #region 芯片特有参数
@@ -529,7 +529,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             SetRegDefaultValue(18, 0x1500);
             SetRegDefaultValue(19, 0x1600);
             //Vred方式 高级模式寄存器为2 本体为0
-            VRedProperty.RegValue[0] = (ushort)(2);
+            VRedProperty.RegValue[0] = 2;
         }
 
         private void SetRegDefaultValue(int index, ushort val)
@@ -575,19 +575,19 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// 红色亮度坏点移除
         /// </summary>
         public byte RomoveBadPointsRedGain
-        { get { return (byte)UShortOperation.GetBitsValue(VRedProperty.RegValue[1], 7, 0); } set { VRedProperty.RegValue[1] = UShortOperation.SetBitsValue(VRedProperty.RegValue[1], 7, 0, (ushort)value); } }
+        { get { return (byte)UShortOperation.GetBitsValue(VRedProperty.RegValue[1], 7, 0); } set { VRedProperty.RegValue[1] = UShortOperation.SetBitsValue(VRedProperty.RegValue[1], 7, 0, value); } }
 
         /// <summary>
         /// 绿色亮度坏点移除
         /// </summary>
         public byte RomoveBadPointsGreenGain
-        { get { return (byte)UShortOperation.GetBitsValue(VRedProperty.RegValue[2], 7, 0); } set { VRedProperty.RegValue[2] = UShortOperation.SetBitsValue(VRedProperty.RegValue[2], 7, 0, (ushort)value); } }
+        { get { return (byte)UShortOperation.GetBitsValue(VRedProperty.RegValue[2], 7, 0); } set { VRedProperty.RegValue[2] = UShortOperation.SetBitsValue(VRedProperty.RegValue[2], 7, 0, value); } }
 
         /// <summary>
         /// 蓝色亮度坏点移除
         /// </summary>
         public byte RomoveBadPointsBlueGain
-        { get { return (byte)UShortOperation.GetBitsValue(VRedProperty.RegValue[3], 7, 0); } set { VRedProperty.RegValue[3] = UShortOperation.SetBitsValue(VRedProperty.RegValue[3], 7, 0, (ushort)value); } }
+        { get { return (byte)UShortOperation.GetBitsValue(VRedProperty.RegValue[3], 7, 0); } set { VRedProperty.RegValue[3] = UShortOperation.SetBitsValue(VRedProperty.RegValue[3], 7, 0, value); } }
 
         //Gamma系数缩放控制
         [XmlIgnore]

@@ -328,7 +328,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 SetParametesValid(SBCapNameType.BrightEfficiency, this.label_BrightEcyValue, brightEfectiency < 1);///20161216   问题4：效率超过100%应改为提示效率大于1变红
 
                 this.label_HighGrayIndependentRefreshRange.Text = string.Format("(<=" + (ScanBdProperty.ChipPropey as ChipDP3369SRGBVExtendProperty).AsynchronousMaxRefresh + ")" + "");
-                this.numericUpDown_HighGrayIndependentRefresh.Maximum = (Decimal)((ScanBdProperty.ChipPropey as ChipDP3369SRGBVExtendProperty).AsynchronousMaxRefresh);
+                this.numericUpDown_HighGrayIndependentRefresh.Maximum = (ScanBdProperty.ChipPropey as ChipDP3369SRGBVExtendProperty).AsynchronousMaxRefresh;
                 // Modes 1 and 3 copy the user's refresh value into the property on every
                 // recomputation.
                 if ((ScanBdProperty.ChipPropey as ChipDP3369SRGBVExtendProperty).HighGrayIndependentRefresh == 0x03||
@@ -835,9 +835,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // (_gclkfFrequencyCoefficient + 1)). Both fields must still hold the old values, which
             // is why callers update them only after this call. Example: c = 4, cycle 10, R 0 gives
             // 5 / 0.4 / 12.5 = 1.0.
-            decimal singleR = (extendData.RedProperty.CouplingOptimizationCoefficient + 1) / 0.4m / ((125.0m / (decimal)_dclkUnitCycle) * (_gclkfFrequencyCoefficient+1));
-            decimal singleG = (extendData.GreenProperty.CouplingOptimizationCoefficient + 1) / 0.4m / ((125.0m / (decimal)_dclkUnitCycle) * (_gclkfFrequencyCoefficient+1));
-            decimal singleB = (extendData.BlueProperty.CouplingOptimizationCoefficient + 1) / 0.4m / ((125.0m / (decimal)_dclkUnitCycle) * (_gclkfFrequencyCoefficient+1));
+            decimal singleR = (extendData.RedProperty.CouplingOptimizationCoefficient + 1) / 0.4m / ((125.0m / _dclkUnitCycle) * (_gclkfFrequencyCoefficient+1));
+            decimal singleG = (extendData.GreenProperty.CouplingOptimizationCoefficient + 1) / 0.4m / ((125.0m / _dclkUnitCycle) * (_gclkfFrequencyCoefficient+1));
+            decimal singleB = (extendData.BlueProperty.CouplingOptimizationCoefficient + 1) / 0.4m / ((125.0m / _dclkUnitCycle) * (_gclkfFrequencyCoefficient+1));
             // The time is floored at 0.5 before conversion, so no coefficient ends below the one
             // that 0.5 yields at the new clock.
             singleR = Math.Max(singleR, 0.5m);
@@ -846,9 +846,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Re-expresses the same time at the new cycle and divider. Continuing the example with
             // new cycle 20 and r 0: 0.4 × 1.0 × 6.25 − 1 = 1.5. A cycle of zero in either the
             // field or the argument throws DivideByZeroException.
-            extendData.RedProperty.CouplingOptimizationCoefficient = 0.4m * singleR * (125.0m / (decimal)dclkUnitCycle) * (r+1) - 1;
-            extendData.GreenProperty.CouplingOptimizationCoefficient = 0.4m * singleG * (125.0m / (decimal)dclkUnitCycle) * (r+1) - 1;
-            extendData.BlueProperty.CouplingOptimizationCoefficient = 0.4m * singleB * (125.0m / (decimal)dclkUnitCycle) * (r+1) - 1;
+            extendData.RedProperty.CouplingOptimizationCoefficient = 0.4m * singleR * (125.0m / dclkUnitCycle) * (r+1) - 1;
+            extendData.GreenProperty.CouplingOptimizationCoefficient = 0.4m * singleG * (125.0m / dclkUnitCycle) * (r+1) - 1;
+            extendData.BlueProperty.CouplingOptimizationCoefficient = 0.4m * singleB * (125.0m / dclkUnitCycle) * (r+1) - 1;
         }
 
         #region 数据时钟 移位时钟 周期 相位 占空比 GCLKR R
@@ -1077,7 +1077,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 label_HighGrayIndependentRefreshRange.Visible = true;
                 // The maximum is set before the stored value is applied, so the value meets this
                 // chip's bound rather than the designer default of 128.
-                this.numericUpDown_HighGrayIndependentRefresh.Maximum = (Decimal)((ScanBdProperty.ChipPropey as ChipDP3369SRGBVExtendProperty).AsynchronousMaxRefresh);//changed20170331
+                this.numericUpDown_HighGrayIndependentRefresh.Maximum = (ScanBdProperty.ChipPropey as ChipDP3369SRGBVExtendProperty).AsynchronousMaxRefresh;//changed20170331
                 SetNumericUpDownControlValue(this.numericUpDown_HighGrayIndependentRefresh, ((ScanBdProperty.ChipPropey as ChipDP3369SRGBVExtendProperty).DisplayRefreshRate));
                 //20170331 changed 
                 this.numericUpDown_HighGrayIndependentRefresh.Refresh();

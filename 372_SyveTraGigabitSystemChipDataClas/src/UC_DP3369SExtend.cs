@@ -290,7 +290,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 numericUp.Value = this._extendProperty.LineGraydepth;
             }
-            numericUp.Maximum = (decimal)this._extendProperty.LineGraydepth;
+            numericUp.Maximum = _extendProperty.LineGraydepth;
         }
 
         private void SetCurrentGain2()
