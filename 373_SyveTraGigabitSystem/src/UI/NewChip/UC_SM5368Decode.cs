@@ -97,7 +97,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         {
             // The spin box only accepts 1 to 16 and throws outside that range, so the register
             // must stay below 64 (64 reads as level 17).
-            numericUpDown_ShadowEliminationVoltage.Value = (decimal)DecodeChipProperty.ShadowEliminationVoltage;
+            numericUpDown_ShadowEliminationVoltage.Value = DecodeChipProperty.ShadowEliminationVoltage;
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
             // SaveDecodeParam was never called.
             SaveBlankPattern();
 
-            byte[] setData = new byte[] { (byte)DecodeChipProperty.Registor };
+            byte[] setData = new byte[] { DecodeChipProperty.Registor };
 
             if (setData != null)
             {
@@ -126,14 +126,14 @@ namespace SyveTra.GigabitSystem.UI.NewChip
                 // as GetDecodeParamSendList. The tag must match the one checked in
                 // CompleteRequestDealing.
                 PackageRequestWriteData req = new PackageRequestWriteData(SelectedPortName,
-                    (byte)254,
+                    254,
                     SystemAddress.SENDER_BROADCAST_ADDRESS,
-                    (byte)1,
+                    1,
                     SystemAddress.PORT_BROADCAST_ADDRESS,
                     SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-                    (ushort)512,
-                    (ushort)398,
-                    (byte)0,
+                    512,
+                    398,
+                    0,
                     CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                     "SetRegConfigData", false, setData, setData.Length, null,
                     new CompletePackageRequestEventHandler(CompleteRequestDealing));
