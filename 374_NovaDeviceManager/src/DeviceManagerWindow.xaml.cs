@@ -725,7 +725,7 @@ namespace Nova.DeviceManager
             // When a filter hides some rows and brush reading is not complete, select-all is
             // disabled and cleared so it cannot act on rows that are out of view. The cast expects
             // ItemSourceAll to be an ObservableCollection<object>.
-            if (EquipmentList.ItemsCount != ((ObservableCollection<object>)EquipmentList.ItemSourceAll).Count && !_viewModel.IsBrushReadComplete)
+            if (EquipmentList.ItemsCount != EquipmentList.ItemSourceAll.Count && !_viewModel.IsBrushReadComplete)
             {
                 cb_Header.IsEnabled = false;
                 cb_Header.IsChecked = false;

@@ -305,7 +305,7 @@ namespace Nova.DeviceManager
             btnClear.IsEnabled = false;
             // minNum is in minutes; converts to milliseconds, e.g. 2 minutes gives 2 * 60 * 1000 =
             // 120000 ms. The manual controls are disabled while the timer runs.
-            _viewModel.GetEquipmentMonitorInfo().StartRefreshErrorBitTimer((int)(minNum.Value * (decimal)(60) * (decimal)(1000)));
+            _viewModel.GetEquipmentMonitorInfo().StartRefreshErrorBitTimer((int)(minNum.Value * 60 * 1000));
         }
 
         private void chkAutoRefresh_Unchecked(object sender, RoutedEventArgs e)

@@ -770,7 +770,7 @@ namespace Nova.DeviceManager
                             {
                                 TreeViewItem nodeOFLeafNode = GetSelectedTreeViewItemParent(item) as TreeViewItem;
                                 TextBlock textBlock1 = FindVisualChild<TextBlock>(nodeOFLeafNode);
-                                TreeViewItem node = GetSelectedTreeViewItemParent(nodeOFLeafNode as TreeViewItem) as TreeViewItem;
+                                TreeViewItem node = GetSelectedTreeViewItemParent(nodeOFLeafNode) as TreeViewItem;
                                 TextBlock textBlock = FindVisualChild<TextBlock>(node);
                                 selectedDevice = textBlock.Text + "/" + textBlock1.Text + "/" + textBlock2.Text;
 

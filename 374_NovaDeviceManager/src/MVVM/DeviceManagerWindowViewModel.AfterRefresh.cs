@@ -658,7 +658,7 @@ namespace Nova.DeviceManager.MVVM
                         //参数依次为：设备的Flash地址、长度、接收卡本地索引(从0开始)
                         addrs = Nova.SampleFrameWork.Common.NormalSingleton<Nova.SILayer.HardwareWrapper.HWConfigAccessor.FourthGenerationScanBoardAccessor>.Instance.
                                 ReadDataWithOffsetAndDevice(55u,
-                                (ushort)32, 0xC0, (ushort)equipment.Index);
+                                32, 0xC0, (ushort)equipment.Index);
                         //表是控制柜名称
                         if (addrs != null && addrs.Length > 0)
                         {
@@ -713,7 +713,7 @@ namespace Nova.DeviceManager.MVVM
             foreach (EquipPortModel port in EquipPorts)
             {
                 //只判定当前分页中的数据
-                if (((List<object>)dataGridPort.ItemSourceBeforePage).Contains(port))
+                if (dataGridPort.ItemSourceBeforePage.Contains(port))
                 {
                     if (!port.IsSelected)
                     {
@@ -741,7 +741,7 @@ namespace Nova.DeviceManager.MVVM
             foreach (EquipPortModel port in EquipPorts)
             {
                 //不属于当前分页的数据取消选择
-                if (!((List<object>)dataGridPort.ItemSourceBeforePage).Contains(port))
+                if (!dataGridPort.ItemSourceBeforePage.Contains(port))
                 {
                     port.IsSelected = false;
                 }
@@ -765,7 +765,7 @@ namespace Nova.DeviceManager.MVVM
             foreach (EquipPortModel port in EquipPorts)
             {
                 //只判定当前分页中的数据
-                if (((List<object>)dataGridPort.ItemSourceBeforePage).Contains(port))
+                if (dataGridPort.ItemSourceBeforePage.Contains(port))
                 {
                     port.IsSelected = flag;
                 }
@@ -798,7 +798,7 @@ namespace Nova.DeviceManager.MVVM
             if (!_equipmentManagerModel.EquipmentModelList.ToList().Exists(r => r.IsSelected == true)) //当前有设备被选中则不覆盖原来的选择
             {
                 //判断当前显示的数据中第一个数据是否在当前设备集合中
-                if (DeviceManagerWindow.Instance.EquipmentList.ItemSourceBeforePage != null && ((List<object>)DeviceManagerWindow.Instance.EquipmentList.ItemSourceBeforePage).Contains(equipmentUIModel))
+                if (DeviceManagerWindow.Instance.EquipmentList.ItemSourceBeforePage != null && DeviceManagerWindow.Instance.EquipmentList.ItemSourceBeforePage.Contains(equipmentUIModel))
                 {
                     // The first row added to an empty selection is selected only if it is on the
                     // current page. For rows A and B added in turn, A becomes selected and B is

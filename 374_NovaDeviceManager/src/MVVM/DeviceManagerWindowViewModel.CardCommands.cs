@@ -455,7 +455,7 @@ namespace Nova.DeviceManager.MVVM
                     while (progress <= 90 && isSuccess)
                     {
                         progress += 7;
-                        EquipmentUIModel EquipmentUI = equipmentUIModel as EquipmentUIModel;
+                        EquipmentUIModel EquipmentUI = equipmentUIModel;
                         EquipmentUI.Percent = progress;
                         EquipmentUI.IsSuccess = isSuccess;
                         ThreadNewUtils.Delay(1 * 1000, 8);
@@ -550,11 +550,11 @@ namespace Nova.DeviceManager.MVVM
                     }
                     // The row shows rebootSuccess, the final outcome, then 101 after 20 seconds as
                     // the closing state.
-                    EquipmentUIModel EquipmentUI = equipmentUIModel as EquipmentUIModel;
+                    EquipmentUIModel EquipmentUI = equipmentUIModel;
                     EquipmentUI.IsSuccess = rebootSuccess;
                     EquipmentUI.Percent = 100;
                     ThreadNewUtils.Delay(1 * 1000, 20);
-                    EquipmentUI = equipmentUIModel as EquipmentUIModel;
+                    EquipmentUI = equipmentUIModel;
                     EquipmentUI.IsSuccess = rebootSuccess;
                     EquipmentUI.Percent = 101;
                 }
@@ -670,7 +670,7 @@ namespace Nova.DeviceManager.MVVM
                     case EquipmentConnectionMode.XxMrv200C:
                         // Reads self-test item 0xAC of the card at its output and index; the reply
                         // arrives Base64 encoded.
-                        SelfTestReadRequestV1 findWay = new SelfTestReadRequestV1((int)selectEquipment.OutputId, (int)selectEquipment.Index, 0xAC, 1, -1);
+                        SelfTestReadRequestV1 findWay = new SelfTestReadRequestV1(selectEquipment.OutputId, selectEquipment.Index, 0xAC, 1, -1);
                         string msg = Singleton.NormalSingleton<XxControllerSelfTestToolController>.Instance.GetV1(selectEquipment.IpAddress, findWay);
                         byte[] value;
                         if (msg != null)
@@ -685,7 +685,7 @@ namespace Nova.DeviceManager.MVVM
                             return;
                         }
 
-                        SetLocate(equipmentUIModel as EquipmentUIModel, selectEquipment, value);
+                        SetLocate(equipmentUIModel, selectEquipment, value);
                         break;
                     default:
                         NovaMessageBox.Show(ModeBase.GetLangStrEx("当前箱体不支持此功能", "Device_NoSupportTip"), NovaMessageBoxImage.Warning);
@@ -745,12 +745,12 @@ namespace Nova.DeviceManager.MVVM
                                                                    // 16-bit MappingDic values for that port, each low
                                                                    // byte first; for example 0x0123 becomes 0x23, 0x01.
                                                                    byte[] data = new byte[] { 1, 2, output.Key, 255,
-                                                                   (byte)MappingDic[(byte)output.Key][0],
-                                                                   (byte)(MappingDic[(byte)output.Key][0]>>8),
-                                                                   (byte)MappingDic[(byte)output.Key][1],
-                                                                   (byte)(MappingDic[(byte)output.Key][1]>>8),
-                                                                   (byte)MappingDic[(byte)output.Key][2],
-                                                                   (byte)(MappingDic[(byte)output.Key][2]>>8)};
+                                                                   (byte)MappingDic[output.Key][0],
+                                                                   (byte)(MappingDic[output.Key][0]>>8),
+                                                                   (byte)MappingDic[output.Key][1],
+                                                                   (byte)(MappingDic[output.Key][1]>>8),
+                                                                   (byte)MappingDic[output.Key][2],
+                                                                   (byte)(MappingDic[output.Key][2]>>8)};
                                                                    // Written to tag 0x007A for only the cards on that
                                                                    // port, without broadcast.
                                                                    ScanBoardAccessor.SendScanBoardParameters.Instance.Accessor.SendBinData(new PackageRequestV4() { DataFour = data, Offset = -1, TagAddr = 0x007A }.ToBinPackage(), false, output.Value, false);
@@ -782,7 +782,7 @@ namespace Nova.DeviceManager.MVVM
                                                            // Mapping off for XxMrv200C writes a fixed payload
                                                            // to tag 0x007A, addressed by the first selected
                                                            // card's output and index.
-                                                           selfTestWriteRequest = new BRARARIO.ControllerMode.XxController.SelfTestWriteRequestV1((int)equipment.OutputId, (int)equipment.Index, 0x007A, new byte[] { 0, 1, 0, 0, 0xFF, 0, 0xFF, 0, 0xFF, 0 }, -1, Singleton.NormalSingleton<SelectedEquipmentManager>.Instance.IsBroadcast, 0);
+                                                           selfTestWriteRequest = new BRARARIO.ControllerMode.XxController.SelfTestWriteRequestV1(equipment.OutputId, equipment.Index, 0x007A, new byte[] { 0, 1, 0, 0, 0xFF, 0, 0xFF, 0, 0xFF, 0 }, -1, Singleton.NormalSingleton<SelectedEquipmentManager>.Instance.IsBroadcast, 0);
                                                            Singleton.NormalSingleton<XxControllerSelfTestToolController>.Instance.WriteV1(Singleton.NormalSingleton<SelectedEquipmentManager>.Instance.ConnectionDevice, selfTestWriteRequest);
                                                            break;
                                                        case EquipmentConnectionMode.XxMrv35:

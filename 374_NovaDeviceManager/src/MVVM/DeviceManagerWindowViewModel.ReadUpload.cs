@@ -66,7 +66,7 @@ namespace Nova.DeviceManager.MVVM
             //如果是关闭定位闪烁
             if (data[0] == 0)
             {
-                SelfTestWriteRequestV1 selfTestWriteRequestV1 = new SelfTestWriteRequestV1((int)selectEquipment.OutputId, (int)selectEquipment.Index, 172u, new byte[1] { 1 });
+                SelfTestWriteRequestV1 selfTestWriteRequestV1 = new SelfTestWriteRequestV1(selectEquipment.OutputId, selectEquipment.Index, 172u, new byte[1] { 1 });
                 ret = Singleton.NormalSingleton<XxControllerSelfTestToolController>.Instance.WriteV1(selectEquipment.IpAddress, selfTestWriteRequestV1);
                 if (ret)
                 {
@@ -75,7 +75,7 @@ namespace Nova.DeviceManager.MVVM
             }
             else
             {
-                SelfTestWriteRequestV1 selfTestWriteRequestV1 = new SelfTestWriteRequestV1((int)selectEquipment.OutputId, (int)selectEquipment.Index, 172u, new byte[1] { 0 });
+                SelfTestWriteRequestV1 selfTestWriteRequestV1 = new SelfTestWriteRequestV1(selectEquipment.OutputId, selectEquipment.Index, 172u, new byte[1] { 0 });
                 ret = Singleton.NormalSingleton<XxControllerSelfTestToolController>.Instance.WriteV1(selectEquipment.IpAddress, selfTestWriteRequestV1);
                 if (ret)
                 {
@@ -118,7 +118,7 @@ namespace Nova.DeviceManager.MVVM
                 }
                 // Reads one byte from tag 172 on the first card of the port. That card's state
                 // decides the new state for the whole port.
-                var t = new SelfTestReadRequestV1((int)equipments[0].OutputId, (int)equipments[0].Index,
+                var t = new SelfTestReadRequestV1(equipments[0].OutputId, equipments[0].Index,
                     172u, 1);
                 var getData = Singleton.NormalSingleton<XxControllerSelfTestToolController>.Instance.GetV1(equipments[0].IpAddress, t);
                 byte[] data = null;
