@@ -690,7 +690,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override byte GetSmartMode(bool isSmartMode, ScreenDriveType screenType)
         {
             // 1 when smart mode is on, otherwise 0. screenType does not affect the result.
-            byte smartMode = (byte)1;
+            byte smartMode = 1;
             if (!isSmartMode)
             {
                 //不使用SMART,发送0
