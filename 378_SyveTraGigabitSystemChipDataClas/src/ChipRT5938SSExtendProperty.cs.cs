@@ -69,12 +69,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(RegisterArray[0], (byte)8, (byte)6);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[0], 8, 6);
             }
 
             set
             {
-                RegisterArray[0] = UShortOperation.SetBitsValue(RegisterArray[0], (byte)8, (byte)6, value);
+                RegisterArray[0] = UShortOperation.SetBitsValue(RegisterArray[0], 8, 6, value);
             }
         }
 
@@ -82,12 +82,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return UShortOperation.GetBitsValue(RegisterArray[0], (byte)9, (byte)9) > 0 ? true : false;
+                return UShortOperation.GetBitsValue(RegisterArray[0], 9, 9) > 0 ? true : false;
             }
 
             set
             {
-                RegisterArray[0] = UShortOperation.SetBitsValue(RegisterArray[0], (byte)9, (byte)9, value ? (ushort)1 : (ushort)0);
+                RegisterArray[0] = UShortOperation.SetBitsValue(RegisterArray[0], 9, 9, value ? (ushort)1 : (ushort)0);
             }
         }
         /// <summary>
@@ -97,12 +97,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(RegisterArray[0], (byte)11, (byte)10);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[0], 11, 10);
             }
 
             set
             {
-                RegisterArray[0] = UShortOperation.SetBitsValue(RegisterArray[0], (byte)11, (byte)10, value);
+                RegisterArray[0] = UShortOperation.SetBitsValue(RegisterArray[0], 11, 10, value);
             }
         }
 
@@ -110,12 +110,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(RegisterArray[0], (byte)13, (byte)12);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[0], 13, 12);
             }
 
             set
             {
-                RegisterArray[0] = UShortOperation.SetBitsValue(RegisterArray[0], (byte)13, (byte)12, value);
+                RegisterArray[0] = UShortOperation.SetBitsValue(RegisterArray[0], 13, 12, value);
             }
         }
 
@@ -123,12 +123,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return UShortOperation.GetBitsValue(RegisterArray[0], (byte)14, (byte)14) > 0 ? true : false;
+                return UShortOperation.GetBitsValue(RegisterArray[0], 14, 14) > 0 ? true : false;
             }
 
             set
             {
-                RegisterArray[0] = UShortOperation.SetBitsValue(RegisterArray[0], (byte)14, (byte)14, value ? (ushort)1 : (ushort)0);
+                RegisterArray[0] = UShortOperation.SetBitsValue(RegisterArray[0], 14, 14, value ? (ushort)1 : (ushort)0);
             }
         }
 
@@ -136,12 +136,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return UShortOperation.GetBitsValue(RegisterArray[0], (byte)15, (byte)15) > 0 ? true : false;
+                return UShortOperation.GetBitsValue(RegisterArray[0], 15, 15) > 0 ? true : false;
             }
 
             set
             {
-                RegisterArray[0] = UShortOperation.SetBitsValue(RegisterArray[0], (byte)15, (byte)15, value ? (ushort)1 : (ushort)0);
+                RegisterArray[0] = UShortOperation.SetBitsValue(RegisterArray[0], 15, 15, value ? (ushort)1 : (ushort)0);
             }
         }
 
@@ -152,12 +152,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(RegisterArray[0], (byte)5, (byte)0);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[0], 5, 0);
             }
 
             set
             {
-                RegisterArray[0] = UShortOperation.SetBitsValue(RegisterArray[0], (byte)5, (byte)0, value);
+                RegisterArray[0] = UShortOperation.SetBitsValue(RegisterArray[0], 5, 0, value);
             }
         }
     }

@@ -149,7 +149,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             _m1TranCntNum = 3;
             _m2TranCntNum = 3;
-            _dclkUnitCycle = (byte)_scanBdProperty.DclkUnitCycle;
+            _dclkUnitCycle = _scanBdProperty.DclkUnitCycle;
             _refNumPerVs = _scanBdProperty.RefNumPerVs;
             _scanCount = (int)_scanBdProperty.StandardLedModuleProp.ScanType;
             _grayDepth = _scanBdProperty.GrayDepth;
