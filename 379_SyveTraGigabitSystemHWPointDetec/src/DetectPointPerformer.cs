@@ -1286,12 +1286,12 @@ namespace SyveTra.GigabitSystem.HWPointDetect
                 // PointTableData holds X, Y byte pairs, one per shift position, and must have even
                 // length or the second index runs past the end. For example, {3, 0, 255, 255}
                 // gives (3, 0) and (255, 255), where the second marks a position with no LED.
-                for (int j = 0; j < (int)scanBdParams.ScanBdProp.StandardLedModuleProp.PointTableData.Length; j++)
+                for (int j = 0; j < scanBdParams.ScanBdProp.StandardLedModuleProp.PointTableData.Length; j++)
                 {
                     Point point = new Point(0, 0);
-                    point.X = (int)scanBdParams.ScanBdProp.StandardLedModuleProp.PointTableData[j];
+                    point.X = scanBdParams.ScanBdProp.StandardLedModuleProp.PointTableData[j];
                     j++;
-                    point.Y = (int)scanBdParams.ScanBdProp.StandardLedModuleProp.PointTableData[j];
+                    point.Y = scanBdParams.ScanBdProp.StandardLedModuleProp.PointTableData[j];
                     scanBdParams.ScanBdRunLineList.Add(point);
                 }
             }
@@ -1752,12 +1752,12 @@ namespace SyveTra.GigabitSystem.HWPointDetect
                 {
                     scanBdParams.ScanBdRunLineList.Clear();
                 }
-                for (int j = 0; j < (int)scanBdParams.ScanBdProp.StandardLedModuleProp.PointTableData.Length; j++)
+                for (int j = 0; j < scanBdParams.ScanBdProp.StandardLedModuleProp.PointTableData.Length; j++)
                 {
                     Point point = new Point(0, 0);
-                    point.X = (int)scanBdParams.ScanBdProp.StandardLedModuleProp.PointTableData[j];
+                    point.X = scanBdParams.ScanBdProp.StandardLedModuleProp.PointTableData[j];
                     j++;
-                    point.Y = (int)scanBdParams.ScanBdProp.StandardLedModuleProp.PointTableData[j];
+                    point.Y = scanBdParams.ScanBdProp.StandardLedModuleProp.PointTableData[j];
                     scanBdParams.ScanBdRunLineList.Add(point);
                 }
             }
@@ -1867,7 +1867,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
             //发送读取打开大屏的信息
             PackageRequestReadData packRRdPara = new PackageRequestReadData(_selectedPortName, SystemAddress.TERMINAL_DEVICE_ADDRESS,
                 curScanBd.SenderIndex, SystemAddress.DEFAULT_SENDCARD_ADDRESS_ON_TERMINAL, curScanBd.PortIndex, curScanBd.ConnectIndex,
-                (ushort)PARAS_LEN, 0, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
+                PARAS_LEN, 0, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 SEND_READ_SCANNER_PARAMETERS, PARAS_LEN, null,
                 CompleteRequestDealing);
             _serverProxy.SendRequestReadData(packRRdPara);
@@ -1881,7 +1881,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
                     {
                         PackageRequestReadData packRRdPara1 = new PackageRequestReadData(_selectedPortName, SystemAddress.TERMINAL_DEVICE_ADDRESS,
                         curScanBd.SenderIndex, SystemAddress.DEFAULT_SENDCARD_ADDRESS_ON_TERMINAL, curScanBd.PortIndex, curScanBd.ConnectIndex,
-                        (ushort)PARAS_LEN, 141, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
+                        PARAS_LEN, 141, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                         SEND_READ_CHIP_CONFIG_COMPLETE, 8, null,
                         CompleteRequestDealing);
                         _serverProxy.SendRequestReadData(packRRdPara1);
@@ -1891,7 +1891,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
                     {
                         PackageRequestReadData packRRdPara2 = new PackageRequestReadData(_selectedPortName, SystemAddress.TERMINAL_DEVICE_ADDRESS,
                         curScanBd.SenderIndex, SystemAddress.DEFAULT_SENDCARD_ADDRESS_ON_TERMINAL, curScanBd.PortIndex, curScanBd.ConnectIndex,
-                        (ushort)PARAS_LEN, 234, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
+                        PARAS_LEN, 234, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                         SEND_READ_CHIP_CONFIG_COMPLETE, 8, null,
                         CompleteRequestDealing);
                         _serverProxy.SendRequestReadData(packRRdPara2);
@@ -1901,7 +1901,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
                     {
                         PackageRequestReadData packRRdPara3 = new PackageRequestReadData(_selectedPortName, SystemAddress.TERMINAL_DEVICE_ADDRESS,
                         curScanBd.SenderIndex, SystemAddress.DEFAULT_SENDCARD_ADDRESS_ON_TERMINAL, curScanBd.PortIndex, curScanBd.ConnectIndex,
-                        (ushort)PARAS_LEN, 113, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
+                        PARAS_LEN, 113, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                         SEND_READ_CHIP_CONFIG_COMPLETE, 8, null,
                         CompleteRequestDealing);
                         _serverProxy.SendRequestReadData(packRRdPara3);
@@ -1943,7 +1943,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
             //发送读取打开大屏的信息
             PackageRequestReadData packRRdPara = new PackageRequestReadData(_selectedPortName, SystemAddress.TERMINAL_DEVICE_ADDRESS,
                 curScanBd.SenderIndex, SystemAddress.DEFAULT_SENDCARD_ADDRESS_ON_TERMINAL, curScanBd.PortIndex, curScanBd.ConnectIndex,
-                (ushort)PARAS_LEN, 0, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
+                PARAS_LEN, 0, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 SEND_READ_PARAMETERS, PARAS_LEN, null,
                 CompleteRequestDealing);
             _serverProxy.SendRequestReadData(packRRdPara);
@@ -1955,7 +1955,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
             ushort moduleCols = (ushort)scanBdParams.ScanBdProp.StandardLedModuleProp.ModulePixelCols;
             ushort moduleRows = (ushort)scanBdParams.ScanBdProp.StandardLedModuleProp.ModulePixelRows;
             int scanCount = (int)scanBdParams.ScanBdProp.StandardLedModuleProp.ScanType;
-            int dataGroup = (int)scanBdParams.ScanBdProp.StandardLedModuleProp.DataGroup;
+            int dataGroup = scanBdParams.ScanBdProp.StandardLedModuleProp.DataGroup;
 
             int totalPointInTable = scanBdParams.ScanBdProp.StandardLedModuleProp.TotalPointInTable;
             // Reads two bytes per point, X then Y: 256 points read 512 bytes.
@@ -2357,7 +2357,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
             // then the RAM table file for chip type values up to 255, then the special IC data. If
             // none applies, the 256-byte buffer allocated here is returned.
             byte[] changedRamCData = new byte[256];
-            bool isExistRamC = ((SyveTra.ChipToolChainDIP.IChipDomainDataSupportsBase)ChipDomainHWCore.DataSP).IsChipDomainChipType((int)chipType);
+            bool isExistRamC = ChipDomainHWCore.DataSP.IsChipDomainChipType((int)chipType);
             ChipSpecialICDataBase specialIC = ChipDataMaker.GetChipSpecialICDataBase(chipType);
             IDictionary<string, byte[]> ramTableDict = isExistRamC ? ChipDomainHWCore.DataSP.GetRamTable((int)chipType) : null;
             if (isExistRamC)
@@ -2640,10 +2640,10 @@ namespace SyveTra.GigabitSystem.HWPointDetect
             {
                 if (_detectConfigParams.IsUseCurrentGain)
                 {
-                    chipRegConfig.RedGain = (ushort)_detectConfigParams.RedGain;
-                    chipRegConfig.GreenGain = (ushort)_detectConfigParams.GreenGain;
-                    chipRegConfig.BlueGain = (ushort)_detectConfigParams.BlueGain;
-                    chipRegConfig.VRedGain = (ushort)_detectConfigParams.VRedGain;
+                    chipRegConfig.RedGain = _detectConfigParams.RedGain;
+                    chipRegConfig.GreenGain = _detectConfigParams.GreenGain;
+                    chipRegConfig.BlueGain = _detectConfigParams.BlueGain;
+                    chipRegConfig.VRedGain = _detectConfigParams.VRedGain;
                 }
                 else
                 {
@@ -3868,17 +3868,17 @@ namespace SyveTra.GigabitSystem.HWPointDetect
 
                 if (detectParams.IsUseCurrentGain)
                 {
-                    chipRegConfig.RedGain = (ushort)detectParams.RedGain;
-                    chipRegConfig.GreenGain = (ushort)detectParams.GreenGain;
-                    chipRegConfig.BlueGain = (ushort)detectParams.BlueGain;
-                    chipRegConfig.VRedGain = (ushort)detectParams.VRedGain;
+                    chipRegConfig.RedGain = detectParams.RedGain;
+                    chipRegConfig.GreenGain = detectParams.GreenGain;
+                    chipRegConfig.BlueGain = detectParams.BlueGain;
+                    chipRegConfig.VRedGain = detectParams.VRedGain;
                 }
                 else
                 {
                     chipRegConfig.RedGain = (ushort)detectParams.ScanBProperty.RedGain;
-                    chipRegConfig.GreenGain = (ushort)detectParams.GreenGain;
-                    chipRegConfig.BlueGain = (ushort)detectParams.BlueGain;
-                    chipRegConfig.VRedGain = (ushort)detectParams.VRedGain;
+                    chipRegConfig.GreenGain = detectParams.GreenGain;
+                    chipRegConfig.BlueGain = detectParams.BlueGain;
+                    chipRegConfig.VRedGain = detectParams.VRedGain;
                 }
 
                 byte[] sendThreshold = chipRegConfig.ToBytes();

@@ -21,7 +21,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
             // integer scan count.
             int oneModriverPoint = scanBdParams.ScanBdProp.ShiftUnitNum;
             int scanType = (int)scanBdParams.ScanBdProp.StandardLedModuleProp.ScanType;
-            int dataGroupNum = (int)scanBdParams.ScanBdProp.LogicalDataGroupNum;
+            int dataGroupNum = scanBdParams.ScanBdProp.LogicalDataGroupNum;
             int oneReadLen = GetOneScanReadLen(oneModriverPoint);
             int readLen = CalculateReadLen(oneReadLen, scanType, dataGroupNum);
             return readLen;
@@ -99,7 +99,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
                 {
                     // Integer division: if logicalDataGroupNum is smaller than doorCount this
                     // becomes 0 and the following division throws.
-                    int onePortGroupCount = (int)(logicalDataGroupNum / doorCount);
+                    int onePortGroupCount = logicalDataGroupNum / doorCount;
                     int tempMutiple = lineData.GroupIndex / onePortGroupCount;//对应口上
                     newGroup = lineData.GroupIndex % onePortGroupCount;
                     // Example: 16 groups on 2 ports gives 8 per port; group 11 is on port 1 as
@@ -120,7 +120,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
                 int tempGroup = 0;
                 if (doorCount != 1)
                 {
-                    int onePortGroupCount = (int)(logicalDataGroupNum / doorCount);
+                    int onePortGroupCount = logicalDataGroupNum / doorCount;
                     int tempMutiple = lineData.GroupIndex / onePortGroupCount;//对应口上
                     newGroup = lineData.GroupIndex % onePortGroupCount;
                     // Ports are numbered from the right, so port 0 lands in the right-most column.
@@ -136,7 +136,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
             else if (ScanBdProp.ModCascadeType == ModuleCascadeDiretion.UpToDownAndRightToLeft)
             {
                 //计算出点的偏移值基础坐标点，引导卡接口数，还有一个行的偏移值，行的偏移值
-                int curGroup = (int)lineData.GroupIndex / phyDataGroup;
+                int curGroup = lineData.GroupIndex / phyDataGroup;
                 int offsetX = curGroup * moduleCols;
                 errorPoint.X += offsetX;
                 // Example: phyDataGroup 2, 16 rows per group, group 5 at scan 3 gives column 2 and
@@ -148,7 +148,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
             else
             {
                 //计算出点的偏移值基础坐标点，引导卡接口数，还有一个行的偏移值，行的偏移值
-                int curGroup = (int)lineData.GroupIndex / phyDataGroup;
+                int curGroup = lineData.GroupIndex / phyDataGroup;
                 int offsetX = curGroup * moduleCols;
                 errorPoint.X += offsetX;
                 int offsetY = UnitPixelRows * (lineData.GroupIndex % phyDataGroup) + lineData.ScanIndex;

@@ -64,10 +64,10 @@ namespace SyveTra.GigabitSystem.HWPointDetect
                 // Pushes the new gains down to the chip object when one is present.
                 if (_isSystemSupport && _chipGain != null)
                 {
-                    _chipGain.RedGain = (int)_gainInfo.RedGain;
-                    _chipGain.BlueGain = (int)_gainInfo.BlueGain;
-                    _chipGain.GreenGain = (int)_gainInfo.GreenGain;
-                    _chipGain.VRedGain = (int)_gainInfo.VRedGain;
+                    _chipGain.RedGain = _gainInfo.RedGain;
+                    _chipGain.BlueGain = _gainInfo.BlueGain;
+                    _chipGain.GreenGain = _gainInfo.GreenGain;
+                    _chipGain.VRedGain = _gainInfo.VRedGain;
                 }
             }
         }
@@ -214,7 +214,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
             _isChipDomainChip = false;
             // Chip-domain chips take their gain, detection and special register interfaces from
             // the extended property alone; the numbered register groups stay null for them.
-            if (((IChipDomainDataSupportsBase)ChipDomainHWCore.DataSP).IsChipDomainChipType((int)chipType))
+            if (ChipDomainHWCore.DataSP.IsChipDomainChipType((int)chipType))
             {
                 _isSystemSupport = extendProperty != null;
                 if (_isSystemSupport)
@@ -235,7 +235,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
             else
             {
                 ChipInfoBase chipInfo = ChipDataMaker.GetChipInfo(chipType);
-                bool isChipDomainType = ((IChipDomainDataSupportsBase)ChipDomainHWCore.DataSP).IsChipDomainChipType((int)chipType);
+                bool isChipDomainType = ChipDomainHWCore.DataSP.IsChipDomainChipType((int)chipType);
                 _isSystemSupport = chipInfo != null;
                 if (_isSystemSupport)
                 {
@@ -259,7 +259,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
 
                     if (isChipDomainType)
                     {
-                        if (((IChipDomainDataSupportsBase)ChipDomainHWCore.DataSP).IsChipSupportPointDetect((int)chipType))
+                        if (ChipDomainHWCore.DataSP.IsChipSupportPointDetect((int)chipType))
                         {
                             // Missing detection parameters are created with defaults before being
                             // copied into this object's fields.
@@ -298,7 +298,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
             _chipType = chipType;
             // This constructor reads chip properties from the scan board instead of the chip
             // maker, so settings held on the board are used.
-            if (((IChipDomainDataSupportsBase)ChipDomainHWCore.DataSP).IsChipDomainChipType((int)chipType))
+            if (ChipDomainHWCore.DataSP.IsChipDomainChipType((int)chipType))
             {
                 ChipBaseExtendPropey chipPropey = ChipDomainHWCore.DataSP.GetExtendProperty((int)chipType);
                 IsSystemSupport = chipPropey != null;
@@ -319,7 +319,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
             {
                 ChipType chipId = scanBoardProp.StandardLedModuleProp.DriverChipType;
                 ChipInfoBase chipInfo = ChipDataMaker.GetChipInfo(chipId);
-                bool isChipDomainType = ((IChipDomainDataSupportsBase)ChipDomainHWCore.DataSP).IsChipDomainChipType((int)chipId);
+                bool isChipDomainType = ChipDomainHWCore.DataSP.IsChipDomainChipType((int)chipId);
 
                 IsSystemSupport = chipInfo != null;
                 if (IsSystemSupport)

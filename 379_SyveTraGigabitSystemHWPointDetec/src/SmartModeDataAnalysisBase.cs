@@ -244,8 +244,8 @@ namespace SyveTra.GigabitSystem.HWPointDetect
 
                     if (ld != null && ld.FlashTopMsg != null)
                     {
-                        Rectangle rFlashArea = new Rectangle((int)ld.FlashTopMsg.StartXOfThisFlash
-                                , (int)ld.FlashTopMsg.StartYOfThisFlash
+                        Rectangle rFlashArea = new Rectangle(ld.FlashTopMsg.StartXOfThisFlash
+                                , ld.FlashTopMsg.StartYOfThisFlash
                                 , ld.FlashTopMsg.PixelColsOfThisFlash
                                 , ld.FlashTopMsg.PixelRowsOfThisFlash);
 
