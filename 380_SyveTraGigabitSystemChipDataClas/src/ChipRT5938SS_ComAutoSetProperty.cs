@@ -122,7 +122,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             //每扫描线字节数的偏移量
             scanBdProp.CtrlEndPoint = 24;
             //扫描IC低灰补偿比特
-            scanBdProp.LowGrayCompensation = (byte)0;
+            scanBdProp.LowGrayCompensation = 0;
 
             //获取芯片特殊属性参数
             scanBdProp.ChipPropey = GetChipExtendProperty();
@@ -164,7 +164,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override bool FileAutoStepScanTypeScanBoardPropContent(AutoSetParam param, ref ScanBoardProperty scanBdProp)
         {
             ChipRT5938SS_ComInfo chipRT5938SS = new ChipRT5938SS_ComInfo();
-            CalculateAfterScanCount(param, scanBdProp, (int)chipRT5938SS.ChannelNumPerChip);
+            CalculateAfterScanCount(param, scanBdProp, chipRT5938SS.ChannelNumPerChip);
             return true;
         }
 

@@ -80,11 +80,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(RegisterArray[0], (byte)8, (byte)6);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[0], 8, 6);
             }
             set
             {
-                RegisterArray[0] = (ushort)UShortOperation.SetBitsValue(RegisterArray[0], (byte)8, (byte)6, value);
+                RegisterArray[0] = RegisterArray[0].SetBitsValue(8, 6, value);
             }
         }
 
@@ -96,11 +96,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return ((byte)UShortOperation.GetBitsValue(RegisterArray[0], (byte)9, (byte)9) <= 0) ? true : false;
+                return ((byte)UShortOperation.GetBitsValue(RegisterArray[0], 9, 9) <= 0) ? true : false;
             }
             set
             {   //1消隐关闭0消隐使能  默认开启
-                RegisterArray[0] = (ushort)UShortOperation.SetBitsValue(RegisterArray[0], (byte)9, (byte)9, (ushort)((value == true) ? 0 : 1));
+                RegisterArray[0] = RegisterArray[0].SetBitsValue(9, 9, (ushort)((value == true) ? 0 : 1));
             }
         }
 
@@ -112,11 +112,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(RegisterArray[0], (byte)11, (byte)10);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[0], 11, 10);
             }
             set
             {
-                RegisterArray[0] = (ushort)UShortOperation.SetBitsValue(RegisterArray[0], (byte)11, (byte)10, value);
+                RegisterArray[0] = RegisterArray[0].SetBitsValue(11, 10, value);
             }
         }
 
@@ -124,11 +124,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(RegisterArray[0], (byte)13, (byte)12);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[0], 13, 12);
             }
             set
             {
-                RegisterArray[0] = (ushort)UShortOperation.SetBitsValue(RegisterArray[0], (byte)13, (byte)12, value);
+                RegisterArray[0] = RegisterArray[0].SetBitsValue(13, 12, value);
             }
         }
 
@@ -136,11 +136,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return ((byte)UShortOperation.GetBitsValue(RegisterArray[0], (byte)14, (byte)14) <= 0) ? false : true;
+                return ((byte)UShortOperation.GetBitsValue(RegisterArray[0], 14, 14) <= 0) ? false : true;
             }
             set
             {
-                RegisterArray[0] = (ushort)UShortOperation.SetBitsValue(RegisterArray[0], (byte)14, (byte)14, (ushort)(value ? 1 : 0));
+                RegisterArray[0] = RegisterArray[0].SetBitsValue(14, 14, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -148,11 +148,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return ((byte)UShortOperation.GetBitsValue(RegisterArray[0], (byte)15, (byte)15) <= 0) ? false : true;
+                return ((byte)UShortOperation.GetBitsValue(RegisterArray[0], 15, 15) <= 0) ? false : true;
             }
             set
             {
-                RegisterArray[0] =(ushort) UShortOperation.SetBitsValue(RegisterArray[0], (byte)15, (byte)15, (ushort)(value ? 1 : 0));
+                RegisterArray[0] = RegisterArray[0].SetBitsValue(15, 15, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -164,11 +164,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(RegisterArray[0], (byte)5, (byte)0);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[0], 5, 0);
             }
             set
             {
-                RegisterArray[0] = UShortOperation.SetBitsValue(RegisterArray[0], (byte)5, (byte)0, value);
+                RegisterArray[0] = UShortOperation.SetBitsValue(RegisterArray[0], 5, 0, value);
             }
         }
         

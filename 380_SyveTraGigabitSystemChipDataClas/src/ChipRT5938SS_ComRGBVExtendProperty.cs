@@ -54,11 +54,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return ((byte)UShortOperation.GetBitsValue(this.VRedProperty.RegisterArray[0], (byte)0, (byte)0) <= 0) ? false : true;
+                return ((byte)UShortOperation.GetBitsValue(this.VRedProperty.RegisterArray[0], 0, 0) <= 0) ? false : true;
             }
             set
             {
-                this.VRedProperty.RegisterArray[0] = (ushort)UShortOperation.SetBitsValue(this.VRedProperty.RegisterArray[0], (byte)0, (byte)0, (ushort)((value == true) ? 1 : 0));
+                this.VRedProperty.RegisterArray[0] = this.VRedProperty.RegisterArray[0].SetBitsValue(0, 0, (ushort)((value == true) ? 1 : 0));
             }
         }
 

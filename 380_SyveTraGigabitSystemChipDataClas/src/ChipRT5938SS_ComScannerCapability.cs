@@ -290,8 +290,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             //更新参数
             scanBdProp.IsEnableTranCntNum = true;
-            UpdateParameters((int)scanBdProp.DclkUnitCycle, scanBdProp.RefNumPerVs, (int)scanBdProp.StandardLedModuleProp.ScanType,
-                        (int)scanBdProp.GrayDepth, scanBdProp.GrayMode, 
+            UpdateParameters(scanBdProp.DclkUnitCycle, scanBdProp.RefNumPerVs, (int)scanBdProp.StandardLedModuleProp.ScanType,
+                        scanBdProp.GrayDepth, scanBdProp.GrayMode, 
                         vsFreq, scanBdProp.GrayRealize, scanBdProp.LowGrayQuery, scanBdProp.BlankUnitNumPerScan, scanBdProp.SubFields);
             //保存到属性表
             scanBdProp.M1TranCntNum = _m1TranCntNum;

@@ -386,7 +386,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // The cycle count is outside the list, so frequency is worked out from the
                     // clock value instead and the control is marked invalid. A DclkUnitCycle of
                     // zero would make this divide by zero in float arithmetic and show Infinity.
-                    float value = ((float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle);
+                    float value = (_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle);
                     this.comboBox_ShiftClock.Text = value.ToString("f1");
                     SetParametesValid(SBCapNameType.ShiftClock, this.comboBox_ShiftClock, false);
                 }

@@ -349,7 +349,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     && e.Request.CommResult == Nova.IO.Port.CommResults.OK
                     && e.Request.PackResult == PackageResults.ok)
                 {
-                    if ((string)e.Request.Tag == "SendExtendData")
+                    if (e.Request.Tag == "SendExtendData")
                     {
                         if (!CustomTransform.GetLanguageString("SendExtendDataSuccessd", this.LanguageTable, out msg))
                         {
@@ -659,7 +659,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // crystalButton_DefaultValue
             // 
-            this.crystalButton_DefaultValue.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.crystalButton_DefaultValue.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.crystalButton_DefaultValue.AutoEllipsis = true;
             this.crystalButton_DefaultValue.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_DefaultValue.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -682,7 +682,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // crystalButton_Advance
             // 
-            this.crystalButton_Advance.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.crystalButton_Advance.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.crystalButton_Advance.AutoEllipsis = true;
             this.crystalButton_Advance.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_Advance.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -706,7 +706,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             // crystalButton_Send
             // 
-            this.crystalButton_Send.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.crystalButton_Send.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.crystalButton_Send.AutoEllipsis = true;
             this.crystalButton_Send.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_Send.BottonActivatedColor = System.Drawing.Color.LimeGreen;
