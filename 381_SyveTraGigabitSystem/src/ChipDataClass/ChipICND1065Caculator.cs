@@ -93,26 +93,26 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // The clock ratio is P / M / N rounded to 4 places. For example, P = 8, M = 2, N =
                 // 2 gives 2.0, so a dark compensation of 20 adds 10 clocks.
-                double pllClockOfGclk = Math.Round((double)extendProperty.GclkFreqP / (double)extendProperty.GclkFreqM / extendProperty.GclkFreqN, 4);
+                double pllClockOfGclk = Math.Round(extendProperty.GclkFreqP / (double)extendProperty.GclkFreqM / extendProperty.GclkFreqN, 4);
 
                 // The sum is truncated toward zero when cast to int.
                 gclkNumPerScan = (int)((extendProperty.TheFirstSweepDarkCompensation / pllClockOfGclk)
                                         + shadowTime
-                                        + (double)extendProperty.ShadowEliminationTime / pllClockOfGclk
-                                        + (double)extendProperty.BeginTime / pllClockOfGclk);
+                                        + extendProperty.ShadowEliminationTime / pllClockOfGclk
+                                        + extendProperty.BeginTime / pllClockOfGclk);
                 // With up to four sub-fields, 256 clocks are valid and bright per scan; with more,
                 // 128.
-                validGclkNumPerScan = (int)(512 / 2);
-                brightGclkNumPerScan = (int)(512 / 2);
+                validGclkNumPerScan = 512 / 2;
+                brightGclkNumPerScan = 512 / 2;
             }
             else
             {
-                double pllClockOfGclk = Math.Round((double)extendProperty.GclkFreqP / (double)extendProperty.GclkFreqM / extendProperty.GclkFreqN, 4);
+                double pllClockOfGclk = Math.Round(extendProperty.GclkFreqP / (double)extendProperty.GclkFreqM / extendProperty.GclkFreqN, 4);
 
                 gclkNumPerScan = (int)((extendProperty.TheFirstSweepDarkCompensation / pllClockOfGclk)
                                         + shadowTime
-                                        + (double)extendProperty.ShadowEliminationTime / pllClockOfGclk
-                                        + (double)extendProperty.BeginTime / pllClockOfGclk);
+                                        + extendProperty.ShadowEliminationTime / pllClockOfGclk
+                                        + extendProperty.BeginTime / pllClockOfGclk);
                 validGclkNumPerScan = 128;
                 brightGclkNumPerScan = 128;
             }

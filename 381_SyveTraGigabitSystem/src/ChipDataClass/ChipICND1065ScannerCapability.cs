@@ -353,7 +353,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 // This clamps a negative cluster count to 0. A refresh count of 0 stops the
                 // calculation before the division by it below.
-                _refNumPerVs = Math.Max(0, (int)tempRefNumPerVs);
+                _refNumPerVs = Math.Max(0, tempRefNumPerVs);
 
 
 
@@ -401,7 +401,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // This is the shift clock rate in Hz, from the 125 MHz base divided by the DCLK
                 // cycle and scaled by the P/(M*N) GCLK ratio. If M or N is zero, this divides by
                 // zero.
-                double lswClk = (125.0 / _scanBdProperty.DclkUnitCycle) * ((float)_scanBdProperty.GclkFreqP / (float)(_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN) * 1000000);
+                double lswClk = (125.0 / _scanBdProperty.DclkUnitCycle) * (_scanBdProperty.GclkFreqP / (float)(_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN) * 1000000);
                 _brightEfficiency = (float)(shiftNum * _refNumPerVs * extenprop.NumToSubFiled * _vsFreq / lswClk);
             }
             catch (Exception)

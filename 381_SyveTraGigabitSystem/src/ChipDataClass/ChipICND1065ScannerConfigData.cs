@@ -46,7 +46,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // UpDataExtendParam stores it unchanged. The two methods deliberately differ by one.
             if (scanProperty.ChipPropey != null && scanProperty.ChipPropey is ChipICND1065RGBVExtendProperty)
             {
-               ((ChipICND1065RGBVExtendProperty)scanProperty.ChipPropey).ScanType = (ScanType)(scanProperty.StandardLedModuleProp.ScanType - 1);
+               ((ChipICND1065RGBVExtendProperty)scanProperty.ChipPropey).ScanType = scanProperty.StandardLedModuleProp.ScanType - 1;
             }
         }
 

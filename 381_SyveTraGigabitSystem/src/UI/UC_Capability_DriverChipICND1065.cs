@@ -23,17 +23,17 @@ namespace SyveTra.GigabitSystem.UI
 
         //PN
         private PMNRStruct[] PMNRStruct8Data = new PMNRStruct[11] {
-                                                              new PMNRStruct(){ R = (float)1,P = 4,M = 4,N = 1},
+                                                              new PMNRStruct(){ R = 1,P = 4,M = 4,N = 1},
                                                               new PMNRStruct(){ R = (float)1.5,P = 6,M = 4,N = 1} ,
-                                                              new PMNRStruct(){ R = (float)2,P =4,M = 2,N = 1 },
+                                                              new PMNRStruct(){ R = 2,P =4,M = 2,N = 1 },
                                                               new PMNRStruct(){ R= (float)2.5,P =5,M = 2,N = 1},
                                                               new PMNRStruct(){ R = (float)3.5,P =7,M = 2,N =1},//3.5
-                                                              new PMNRStruct(){ R =(float)4,P =8,M = 2,N =1},
+                                                              new PMNRStruct(){ R =4,P =8,M = 2,N =1},
                                                               new PMNRStruct(){ R = (float)4.5,P=9,M=2,N=1},
-                                                              new PMNRStruct(){ R = (float)5,P=10,M=2,N=1},
+                                                              new PMNRStruct(){ R = 5,P=10,M=2,N=1},
                                                               new PMNRStruct(){ R = (float)5.5,P=11,M=2,N=1},
-                                                              new PMNRStruct(){ R = (float)6,P=12,M=2,N=1},
-                                                              new PMNRStruct(){ R = (float)3,P=6,M=2,N=1},
+                                                              new PMNRStruct(){ R = 6,P=12,M=2,N=1},
+                                                              new PMNRStruct(){ R = 3,P=6,M=2,N=1},
                                                      };
 
        /// <summary>
@@ -42,15 +42,15 @@ namespace SyveTra.GigabitSystem.UI
        /// </summary>
        private PMNRStruct[] PMNRStruct16Data = new PMNRStruct[10]{
                                                             new PMNRStruct(){ R = (float)0.875,P=7,M=8,N=1},   //0.875
-                                                            new PMNRStruct(){ R = (float)1,  P=4,M=4,N=1},
+                                                            new PMNRStruct(){ R = 1,  P=4,M=4,N=1},
                                                             new PMNRStruct(){ R = (float)1.25,P=5,M=4,N=1 },//1.25
                                                             new PMNRStruct(){ R = (float)1.5,P=6,M=4,N=1},
                                                             new PMNRStruct(){ R =(float)1.75,P=7,M=4,N=1},//1.75
-                                                            new PMNRStruct(){ R= (float)2,P=4,M=2,N=1 },
+                                                            new PMNRStruct(){ R= 2,P=4,M=2,N=1 },
                                                             new PMNRStruct(){ R = (float)2.5,P=5,M=2,N=1},
-                                                            new PMNRStruct(){ R=(float)3,P=6,M=2,N=1},
+                                                            new PMNRStruct(){ R=3,P=6,M=2,N=1},
                                                             new PMNRStruct(){ R = (float)3.5,P=7,M=2,N=1},
-                                                            new PMNRStruct(){ R = (float)4,P=8,M=2,N=1},
+                                                            new PMNRStruct(){ R = 4,P=8,M=2,N=1},
                                                     };
         protected int _gclkNumPerScan;
 
@@ -536,7 +536,7 @@ namespace SyveTra.GigabitSystem.UI
                     // A unit cycle that is not in the list is still shown, computed from the clock
                     // value, but it is marked invalid. _clkAndPhase must be set before this point
                     // or this line throws.
-                    float realvalue = (float)_clkAndPhase.Clock / ((float)_scanBdProperty.DclkUnitCycle);
+                    float realvalue = _clkAndPhase.Clock / ((float)_scanBdProperty.DclkUnitCycle);
                     this.comboBox_ShiftClock.Text = realvalue.ToString("f1");
                     this.SetParametesValid(SBCapNameType.ShiftClock, this.comboBox_ShiftClock, false);
                 }
@@ -587,7 +587,7 @@ namespace SyveTra.GigabitSystem.UI
 
             if (_scanBdProperty != null)
             {
-                int value = ((int)_scanBdProperty.DclkHighRatio);
+                int value = _scanBdProperty.DclkHighRatio;
                 this.comboBox_Occupy.Text = (value).ToString();
                 // Duty cycle must lie between 25 and 75 percent, matching the range label beside
                 // the box.

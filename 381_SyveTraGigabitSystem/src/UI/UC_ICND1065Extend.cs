@@ -526,12 +526,12 @@ namespace SyveTra.GigabitSystem.UI
 
             PackageRequestWriteData pkg = new PackageRequestWriteData(
                 this.SelectedPortName,
-                (byte)0xFE,
-                (byte)0xFF,
-                (byte)1,
-                (byte)0xFF, (ushort)0xFFFF,
+                0xFE,
+                0xFF,
+                1,
+                0xFF, 0xFFFF,
                 regHighAddr, regLowAddr,
-                (byte)0,
+                0,
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 strTag, false, data, data.Length, null, CompleteRequestSendExtendData);
             base.ServerProxy.SendRequestWriteData(pkg);
