@@ -147,7 +147,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             get
             {
-                return (IScanBoardNewCapability)_chipInfo.ScanBdCap;
+                return _chipInfo.ScanBdCap;
             }
         }
         #endregion
@@ -391,7 +391,7 @@ namespace SyveTra.GigabitSystem.UI
                 for (int i = maxUnitCycle; i >= minUnitCycle; i--)
                 {
 
-                    float CLK = 125.0f / (float)i;
+                    float CLK = 125.0f / i;
                     string clkStr = CLK.ToString("f1");
                     if (!comboBox_ShiftClock.Items.Contains(clkStr))
                     {
@@ -501,7 +501,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     // A unit cycle missing from the table is still displayed as clock divided by
                     // unit cycle, but marked invalid.
-                    float f = (float)CLK / (float)DCLK;
+                    float f = CLK / (float)DCLK;
                     comboBox_ShiftClock.Text = f.ToString("f1");
                     SetParametesValid(SBCapNameType.DclkRate, comboBox_ShiftClock, false);
                 }
@@ -537,7 +537,7 @@ namespace SyveTra.GigabitSystem.UI
                 int t = 0;
                 for (int i = maxUnitCycle; i >= minUnitCycle; i--)
                 {
-                    float CLK = 125.0f / (float)i;
+                    float CLK = 125.0f / i;
                     string clkStr = CLK.ToString("f1");
                     if (!comboBox_gclkFreq.Items.Contains(clkStr))
                     {
@@ -1029,7 +1029,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 // Grey clock duty as a percentage of GCLKRate cycles. For example, duty 5 of rate
                 // 10 gives 50. GetRealValue then snaps it to 25, 50 or 75.
-                int occupy = (int)((float)reverveDuty / (float)_scanBdProperty.GCLKRate * 100.0f);
+                int occupy = (int)(reverveDuty / (float)_scanBdProperty.GCLKRate * 100.0f);
                 foreach (int v in new int[] { 25, 50, 75 })
                 {
                     if (Convert.ToByte(((float)v * _scanBdProperty.GCLKRate) / (100)) == reverveDuty)
