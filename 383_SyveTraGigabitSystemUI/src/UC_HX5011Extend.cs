@@ -408,13 +408,13 @@ namespace SyveTra.GigabitSystem.UI
 
             PackageRequestWriteData request = new PackageRequestWriteData(
                 SelectedPortName,
-                (byte)254,
+                254,
                 SystemAddress.SENDER_BROADCAST_ADDRESS,
-                (byte)1,
+                1,
                 SystemAddress.PORT_BROADCAST_ADDRESS,
                 SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                 (UInt16)(address >> 16), (UInt16)(address),
-                (byte)0,
+                0,
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 null, false, data, data.Length, null,
                 (sender, obj) =>
