@@ -165,8 +165,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // Width, Height, PhysicalDataGroupNum and TotalPointInTable are placeholders.
             // FileAutoStepScanTypeScanBoardPropContent recomputes them from the module counts.
-            scanBdProp.Width = (ushort)(128);
-            scanBdProp.Height = (ushort)(256);
+            scanBdProp.Width = 128;
+            scanBdProp.Height = 256;
             scanBdProp.PhysicalDataGroupNum = 16;
             scanBdProp.ModCascadeType = _ModuleCascadeDiretion;
             scanBdProp.DataGroupOutPutType = _DataGroupOutPutType;
@@ -605,11 +605,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ChipCFD304Info chipInfo = new ChipCFD304Info();
             if (IsNornalModule)
             {//正常模块
-                TotalPointInTable = (int)param.TotalPointInTable;
+                TotalPointInTable = param.TotalPointInTable;
             }
             else
             {//平分模块
-                TotalPointInTable = (int)chipInfo.ChannelNumPerChip * param.DriverNumPerColor;
+                TotalPointInTable = chipInfo.ChannelNumPerChip * param.DriverNumPerColor;
             }
             return true;
         }

@@ -33,7 +33,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Works on a clone, so edits stay local until SaveDataParam copies them back. If
                 // ChipPropey is not a ChipCFD304RGBVExtendProperty, the cast yields null and Clone
                 // throws.
-                this._extendProperty = (ChipCFD304RGBVExtendProperty)((_scanBdProp.ChipPropey as ChipCFD304RGBVExtendProperty) as ChipCFD304RGBVExtendProperty).Clone();
+                this._extendProperty = (ChipCFD304RGBVExtendProperty)(_scanBdProp.ChipPropey as ChipCFD304RGBVExtendProperty).Clone();
                 _extendProperty.SubField = (byte)_scanBdProp.SubFields;
                 // Stored as 16 minus the board's gray depth; for example, a board depth of 14
                 // gives 2.
@@ -270,7 +270,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Splits the 32-bit address; 0x1B000000 gives chipWY 0x1B00 and register 0x0000.
             ushort chipWY = (ushort)(dataAddr >> 16);
             ushort chipRegAddr = (ushort)dataAddr;
-            Nova.Message.Common.PackageRequestWriteData request = new Nova.Message.Common.PackageRequestWriteData(this.SelectedPortName, 0xFE, 0xFF, (byte)1, 0xFF, 0xFFFF,
+            Nova.Message.Common.PackageRequestWriteData request = new Nova.Message.Common.PackageRequestWriteData(this.SelectedPortName, 0xFE, 0xFF, 1, 0xFF, 0xFFFF,
                 chipWY, chipRegAddr, 0x00, SyveTra.GigabitSystem.Common.CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, false, data, data.Length, null, CompleteRequestSendExtendData);
             ServerProxy.SendRequestWriteData(request);
         }

@@ -428,7 +428,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             if (_scanBdProperty != null)
             {
-                int temp                                            = (int)_scanBdProperty.DclkHighRatio;
+                int temp                                            = _scanBdProperty.DclkHighRatio;
                 this.comboBox_Occupy.Text                           = temp.ToString();
 
                 if (temp > 75 || temp < 25)
@@ -539,7 +539,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                         // 计算实际值
                         byte actualValue                                = Convert.ToByte((inputData * _scanBdProperty.DclkUnitCycle) / 100f);
-                        actualValue                                     = (byte)Math.Min((int)actualValue, (_scanBdProperty.DclkUnitCycle - 1));          // 上个小语句可能导致超出范围，因此需要当前进行校验。
+                        actualValue                                     = (byte)Math.Min(actualValue, (_scanBdProperty.DclkUnitCycle - 1));          // 上个小语句可能导致超出范围，因此需要当前进行校验。
                         this._scanBdProperty.DclkHigh                   = actualValue;          // 此实际值小于周期
                     }
                 }
@@ -563,7 +563,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.numericUpDown_CouplingOptimizationSettingR                                 .Items.Add("SCK4");
             this.numericUpDown_CouplingOptimizationSettingR                                 .Items.Add("SCK1/2");
 
-            this.numericUpDown_CouplingOptimizationSettingR.SelectedIndex = (int)(_scanBdProperty.ChipPropey as ChipCFD304RGBVExtendProperty).GrayTime;
+            this.numericUpDown_CouplingOptimizationSettingR.SelectedIndex = (_scanBdProperty.ChipPropey as ChipCFD304RGBVExtendProperty).GrayTime;
         }
 		
 		private void numericUpDown_CouplingOptimizationSettingR_ValueChanged(object sender, EventArgs e)
@@ -583,7 +583,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The index is the SubFields value: 0 is 8bit and 1 is 7bit.
             this.comboBox_partNumPerRef.Items.Add("8bit");
             this.comboBox_partNumPerRef.Items.Add("7bit");
-            this.comboBox_partNumPerRef.SelectedIndex = (int)(_scanBdProperty.ChipPropey as ChipCFD304RGBVExtendProperty).SubField;
+            this.comboBox_partNumPerRef.SelectedIndex = (_scanBdProperty.ChipPropey as ChipCFD304RGBVExtendProperty).SubField;
         }
         /// <summary>
         /// 根据模组属性，更新子场数
