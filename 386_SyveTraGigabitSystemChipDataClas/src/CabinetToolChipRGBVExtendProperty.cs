@@ -738,10 +738,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             // The open thresholds are set per colour, while the short threshold takes the single
             // grade range.
-            cabinetParam.RThresholdGradeOfOpen = (int)lctParam.ROpenThresholdRange;
-            cabinetParam.GThresholdGradeOfOpen = (int)lctParam.GOpenThresholdRange;
-            cabinetParam.BThresholdGradeOfOpen = (int)lctParam.BOpenThresholdRange;
-            cabinetParam.RThresholdGradeOfShort = (int)lctParam.ThresholdGradeRange;
+            cabinetParam.RThresholdGradeOfOpen = lctParam.ROpenThresholdRange;
+            cabinetParam.GThresholdGradeOfOpen = lctParam.GOpenThresholdRange;
+            cabinetParam.BThresholdGradeOfOpen = lctParam.BOpenThresholdRange;
+            cabinetParam.RThresholdGradeOfShort = lctParam.ThresholdGradeRange;
             // Threshold support is on when either flag is set.
             cabinetParam.IsSupportThreshold = lctParam.IsUseThresholdRange || lctParam.IsUseThreshold;
 
