@@ -19,7 +19,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
         public ChipDomainChipProperty()
         {
             if (MLCore.IsChipSelected)
-                ChipType = (ChipType)(int)MLCore.SelectedChipId;
+                ChipType = (ChipType)MLCore.SelectedChipId;
 
             //兼容老版本
             UsePointsDetectParams = true;
@@ -394,7 +394,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
 
             // The maximum gray value is read back little-endian from the same bytes that ToArray
             // writes.
-            int maxGammaValue = (int)((data[93]) | (data[94] << 8));
+            int maxGammaValue = (data[93]) | (data[94] << 8);
             scanProperty.SubFields = data[59];
 
             scanProperty.GclkFreqP = data[60];

@@ -295,7 +295,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
                 // Efficiency equals the lit share of the field times the configured gray clocks
                 // over the clocks per scan, including blanking, divided by the frequency
                 // coefficient.
-                _brightEfficiency = (float)((_fieldPeriod - _fieldWaitTime) / _fieldPeriod * (gclkNumPerScan / (float)(_totalGclkUintNumPerScan + _blackingTime) / tempFrequencyCoef));
+                _brightEfficiency = (_fieldPeriod - _fieldWaitTime) / _fieldPeriod * (gclkNumPerScan / (float)(_totalGclkUintNumPerScan + _blackingTime) / tempFrequencyCoef);
 
 
                 Console.WriteLine($"_brightEfficiency:Gclknum：{gclkNumPerScan}\r\n" +

@@ -31,9 +31,9 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
             // are outside the forward mapping's output and subtract 42.
             if (regValue <= 127 && regValue >= 42) gain = (ushort)(regValue - 42);
             else if (regValue >= 170 && regValue <= 255) gain = (ushort)(regValue - 84);
-            else if (regValue > 255) gain = (ushort)171;
+            else if (regValue > 255) gain = 171;
             else if (regValue > 127 && regValue < 170) gain = (ushort)(regValue - 42);
-            else gain = (ushort)0;
+            else gain = 0;
             return gain;
         }
     }

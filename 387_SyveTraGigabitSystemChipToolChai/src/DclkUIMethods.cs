@@ -96,7 +96,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
                 if (!isContain)
                 {   // 兼容异常时使用
                     // A divider outside the table shows Clock / DclkUnitCycle to one decimal.
-                    float clockUI = (float)ClkAndPhase.Clock / (float)MLCore.MLScanBoardProperty.DclkUnitCycle;
+                    float clockUI = ClkAndPhase.Clock / (float)MLCore.MLScanBoardProperty.DclkUnitCycle;
                     cb.Text = clockUI.ToString("f1");
                     return;
                 }

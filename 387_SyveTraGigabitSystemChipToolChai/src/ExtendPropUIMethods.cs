@@ -86,12 +86,12 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
 
             // The Items lists must be filled before SelectedIndex is set, because an index past
             // Count throws.
-            comboBox_RSlowlyOpen.SelectedIndex = (int)MLCore.GetChipPropertyValue("params_extendproperty/SlowlyOpeningR");
-            comboBox_GSlowlyOpen.SelectedIndex = (int)MLCore.GetChipPropertyValue("params_extendproperty/SlowlyOpeningG");
-            comboBox_BSlowlyOpen.SelectedIndex = (int)MLCore.GetChipPropertyValue("params_extendproperty/SlowlyOpeningB");
-            comboBox_RKneeVoltage.SelectedIndex = (int)MLCore.GetChipPropertyValue("params_extendproperty/KneeVoltageR");
-            comboBox_GKneeVoltage.SelectedIndex = (int)MLCore.GetChipPropertyValue("params_extendproperty/KneeVoltageG");
-            comboBox_BKneeVoltage.SelectedIndex = (int)MLCore.GetChipPropertyValue("params_extendproperty/KneeVoltageB");
+            comboBox_RSlowlyOpen.SelectedIndex = MLCore.GetChipPropertyValue("params_extendproperty/SlowlyOpeningR");
+            comboBox_GSlowlyOpen.SelectedIndex = MLCore.GetChipPropertyValue("params_extendproperty/SlowlyOpeningG");
+            comboBox_BSlowlyOpen.SelectedIndex = MLCore.GetChipPropertyValue("params_extendproperty/SlowlyOpeningB");
+            comboBox_RKneeVoltage.SelectedIndex = MLCore.GetChipPropertyValue("params_extendproperty/KneeVoltageR");
+            comboBox_GKneeVoltage.SelectedIndex = MLCore.GetChipPropertyValue("params_extendproperty/KneeVoltageG");
+            comboBox_BKneeVoltage.SelectedIndex = MLCore.GetChipPropertyValue("params_extendproperty/KneeVoltageB");
             comboBox_BlackScreenEnergySaving.SelectedIndex = MLCore.GetChipPropertyValue<ushort>("params_extendproperty/EnergySavingMode");
             comboBox_DisplayMode.SelectedIndex = MLCore.GetChipPropertyValue<int>("params_extendproperty/DisplayMode");
 
@@ -255,13 +255,13 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
 
             UC_ChipCurrentGain uC_ChipCurrentGain = MLCore.GetControl<UC_ChipCurrentGain>("container_extendcurrentgain", "control_ChipCurrentGain");
 
-            numericUpDown_RShadowEliminationLevel.Value = (decimal)MLCore.GetChipPropertyValue("params_extendproperty/ShadowEliminationLevelR");
-            numericUpDown_GShadowEliminationLevel.Value = (decimal)MLCore.GetChipPropertyValue("params_extendproperty/ShadowEliminationLevelG");
-            numericUpDown_BShadowEliminationLevel.Value = (decimal)MLCore.GetChipPropertyValue("params_extendproperty/ShadowEliminationLevelB");
-            numericUpDown_RShadowEliminationTime.Value = (decimal)MLCore.GetChipPropertyValue("params_extendproperty/ShadowEliminationTimeR");
-            numericUpDown_GShadowEliminationTime.Value = (decimal)MLCore.GetChipPropertyValue("params_extendproperty/ShadowEliminationTimeG");
-            numericUpDown_BShadowEliminationTime.Value = (decimal)MLCore.GetChipPropertyValue("params_extendproperty/ShadowEliminationTimeB");
-            numericUpDown_LowAshUniformity.Value = (decimal)MLCore.GetChipPropertyValue("params_extendproperty/LowAshUniformity");
+            numericUpDown_RShadowEliminationLevel.Value = MLCore.GetChipPropertyValue("params_extendproperty/ShadowEliminationLevelR");
+            numericUpDown_GShadowEliminationLevel.Value = MLCore.GetChipPropertyValue("params_extendproperty/ShadowEliminationLevelG");
+            numericUpDown_BShadowEliminationLevel.Value = MLCore.GetChipPropertyValue("params_extendproperty/ShadowEliminationLevelB");
+            numericUpDown_RShadowEliminationTime.Value = MLCore.GetChipPropertyValue("params_extendproperty/ShadowEliminationTimeR");
+            numericUpDown_GShadowEliminationTime.Value = MLCore.GetChipPropertyValue("params_extendproperty/ShadowEliminationTimeG");
+            numericUpDown_BShadowEliminationTime.Value = MLCore.GetChipPropertyValue("params_extendproperty/ShadowEliminationTimeB");
+            numericUpDown_LowAshUniformity.Value = MLCore.GetChipPropertyValue("params_extendproperty/LowAshUniformity");
 
             // The enable flags count as on only for an exact value of 1. Any other nonzero value
             // loads as unchecked and is then saved back as 0.
@@ -269,46 +269,46 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
             checkBox_GFineTuning.Checked = (MLCore.GetChipPropertyValue("params_extendproperty/FineTuningTheFirstSweepDarkCompensationEnableG") == 1);
             checkBox_BFineTuning.Checked = (MLCore.GetChipPropertyValue("params_extendproperty/FineTuningTheFirstSweepDarkCompensationEnableB") == 1);
 
-            numericUpDown_RLowGrayFirstLineDarkCompsentionUp.Value = (decimal)MLCore.GetChipPropertyValue("params_extendproperty/TheFirstSweepDarkCompensationUpR");
-            numericUpDown_GLowGrayFirstLineDarkCompsentionUp.Value = (decimal)MLCore.GetChipPropertyValue("params_extendproperty/TheFirstSweepDarkCompensationUpG");
-            numericUpDown_BLowGrayFirstLineDarkCompsentionUp.Value = (decimal)MLCore.GetChipPropertyValue("params_extendproperty/TheFirstSweepDarkCompensationUpB");
+            numericUpDown_RLowGrayFirstLineDarkCompsentionUp.Value = MLCore.GetChipPropertyValue("params_extendproperty/TheFirstSweepDarkCompensationUpR");
+            numericUpDown_GLowGrayFirstLineDarkCompsentionUp.Value = MLCore.GetChipPropertyValue("params_extendproperty/TheFirstSweepDarkCompensationUpG");
+            numericUpDown_BLowGrayFirstLineDarkCompsentionUp.Value = MLCore.GetChipPropertyValue("params_extendproperty/TheFirstSweepDarkCompensationUpB");
 
             // The Down compensation values are read as ushort here but written back as byte on
             // save. A stored value above 255 would not survive a load and save round trip
             // unchanged.
-            numericUpDown_RLowGrayFirstLineDarkCompsentionDown.Value = (decimal)MLCore.GetChipPropertyValue<ushort>("params_extendproperty/FineTuningTheFirstSweepDarkCompensationDownR");
-            numericUpDown_GLowGrayFirstLineDarkCompsentionDown.Value = (decimal)MLCore.GetChipPropertyValue<ushort>("params_extendproperty/FineTuningTheFirstSweepDarkCompensationDownG");
-            numericUpDown_BLowGrayFirstLineDarkCompsentionDown.Value = (decimal)MLCore.GetChipPropertyValue<ushort>("params_extendproperty/FineTuningTheFirstSweepDarkCompensationDownB");
+            numericUpDown_RLowGrayFirstLineDarkCompsentionDown.Value = MLCore.GetChipPropertyValue<ushort>("params_extendproperty/FineTuningTheFirstSweepDarkCompensationDownR");
+            numericUpDown_GLowGrayFirstLineDarkCompsentionDown.Value = MLCore.GetChipPropertyValue<ushort>("params_extendproperty/FineTuningTheFirstSweepDarkCompensationDownG");
+            numericUpDown_BLowGrayFirstLineDarkCompsentionDown.Value = MLCore.GetChipPropertyValue<ushort>("params_extendproperty/FineTuningTheFirstSweepDarkCompensationDownB");
 
 
-            numericUpDown_RLowAshColorCompensation.Value = (decimal)MLCore.GetChipPropertyValue("params_extendproperty/LowAshColorCompensationR");
-            numericUpDown_GLowAshColorCompensation.Value = (decimal)MLCore.GetChipPropertyValue("params_extendproperty/LowAshColorCompensationG");
-            numericUpDown_BLowAshColorCompensation.Value = (decimal)MLCore.GetChipPropertyValue("params_extendproperty/LowAshColorCompensationB");
+            numericUpDown_RLowAshColorCompensation.Value = MLCore.GetChipPropertyValue("params_extendproperty/LowAshColorCompensationR");
+            numericUpDown_GLowAshColorCompensation.Value = MLCore.GetChipPropertyValue("params_extendproperty/LowAshColorCompensationG");
+            numericUpDown_BLowAshColorCompensation.Value = MLCore.GetChipPropertyValue("params_extendproperty/LowAshColorCompensationB");
 
-            numericUpDown_RLowGrayFirstLineDarkCompsentionTime.Value = (decimal)MLCore.GetChipPropertyValue("params_extendproperty/TheFirstLineSlantsDarkCompensationTimeR");
-            numericUpDown_GLowGrayFirstLineDarkCompsentionTime.Value = (decimal)MLCore.GetChipPropertyValue("params_extendproperty/TheFirstLineSlantsDarkCompensationTimeG");
-            numericUpDown_BLowGrayFirstLineDarkCompsentionTime.Value = (decimal)MLCore.GetChipPropertyValue("params_extendproperty/TheFirstLineSlantsDarkCompensationTimeB");
+            numericUpDown_RLowGrayFirstLineDarkCompsentionTime.Value = MLCore.GetChipPropertyValue("params_extendproperty/TheFirstLineSlantsDarkCompensationTimeR");
+            numericUpDown_GLowGrayFirstLineDarkCompsentionTime.Value = MLCore.GetChipPropertyValue("params_extendproperty/TheFirstLineSlantsDarkCompensationTimeG");
+            numericUpDown_BLowGrayFirstLineDarkCompsentionTime.Value = MLCore.GetChipPropertyValue("params_extendproperty/TheFirstLineSlantsDarkCompensationTimeB");
 
-            numericUpDown_RCouplingOptimizationSecond.Value = (decimal)MLCore.GetChipPropertyValue("params_extendproperty/CrossCouplingToAdjust2R");
-            numericUpDown_GCouplingOptimizationSecond.Value = (decimal)MLCore.GetChipPropertyValue("params_extendproperty/CrossCouplingToAdjust2G");
-            numericUpDown_BCouplingOptimizationSecond.Value = (decimal)MLCore.GetChipPropertyValue("params_extendproperty/CrossCouplingToAdjust2B");
+            numericUpDown_RCouplingOptimizationSecond.Value = MLCore.GetChipPropertyValue("params_extendproperty/CrossCouplingToAdjust2R");
+            numericUpDown_GCouplingOptimizationSecond.Value = MLCore.GetChipPropertyValue("params_extendproperty/CrossCouplingToAdjust2G");
+            numericUpDown_BCouplingOptimizationSecond.Value = MLCore.GetChipPropertyValue("params_extendproperty/CrossCouplingToAdjust2B");
 
             checkBox_REnableCouplingToAdjust.Checked = (MLCore.GetChipPropertyValue("params_extendproperty/EnableCouplingToAdjustR") == 1);
             checkBox_GEnableCouplingToAdjust.Checked = (MLCore.GetChipPropertyValue("params_extendproperty/EnableCouplingToAdjustG") == 1);
             checkBox_BEnableCouplingToAdjust.Checked = (MLCore.GetChipPropertyValue("params_extendproperty/EnableCouplingToAdjustB") == 1);
 
-            numericUpDown_RCouplingOptimizationFirst.Value = (decimal)MLCore.GetChipPropertyValue("params_extendproperty/CrossCouplingToAdjust1R");
-            numericUpDown_GCouplingOptimizationFirst.Value = (decimal)MLCore.GetChipPropertyValue("params_extendproperty/CrossCouplingToAdjust1G");
-            numericUpDown_BCouplingOptimizationFirst.Value = (decimal)MLCore.GetChipPropertyValue("params_extendproperty/CrossCouplingToAdjust1B");
+            numericUpDown_RCouplingOptimizationFirst.Value = MLCore.GetChipPropertyValue("params_extendproperty/CrossCouplingToAdjust1R");
+            numericUpDown_GCouplingOptimizationFirst.Value = MLCore.GetChipPropertyValue("params_extendproperty/CrossCouplingToAdjust1G");
+            numericUpDown_BCouplingOptimizationFirst.Value = MLCore.GetChipPropertyValue("params_extendproperty/CrossCouplingToAdjust1B");
             checkBox_CouplingEnhancedMode.Checked = MLCore.GetChipPropertyValue("params_extendproperty/CouplingEnhancedMode") == 1;
-            comboBox_RSlowlyOpen.SelectedIndex = (int)MLCore.GetChipPropertyValue("params_extendproperty/SlowlyOpeningR");
-            comboBox_GSlowlyOpen.SelectedIndex = (int)MLCore.GetChipPropertyValue("params_extendproperty/SlowlyOpeningG");
-            comboBox_BSlowlyOpen.SelectedIndex = (int)MLCore.GetChipPropertyValue("params_extendproperty/SlowlyOpeningB");
-            comboBox_RKneeVoltage.SelectedIndex = (int)MLCore.GetChipPropertyValue("params_extendproperty/KneeVoltageR");
-            comboBox_GKneeVoltage.SelectedIndex = (int)MLCore.GetChipPropertyValue("params_extendproperty/KneeVoltageG");
-            comboBox_BKneeVoltage.SelectedIndex = (int)MLCore.GetChipPropertyValue("params_extendproperty/KneeVoltageB");
-            comboBox_BlackScreenEnergySaving.SelectedIndex = (int)MLCore.GetChipPropertyValue("params_extendproperty/EnergySavingMode");
-            comboBox_DisplayMode.SelectedIndex = (int)MLCore.GetChipPropertyValue("params_extendproperty/DisplayMode");
+            comboBox_RSlowlyOpen.SelectedIndex = MLCore.GetChipPropertyValue("params_extendproperty/SlowlyOpeningR");
+            comboBox_GSlowlyOpen.SelectedIndex = MLCore.GetChipPropertyValue("params_extendproperty/SlowlyOpeningG");
+            comboBox_BSlowlyOpen.SelectedIndex = MLCore.GetChipPropertyValue("params_extendproperty/SlowlyOpeningB");
+            comboBox_RKneeVoltage.SelectedIndex = MLCore.GetChipPropertyValue("params_extendproperty/KneeVoltageR");
+            comboBox_GKneeVoltage.SelectedIndex = MLCore.GetChipPropertyValue("params_extendproperty/KneeVoltageG");
+            comboBox_BKneeVoltage.SelectedIndex = MLCore.GetChipPropertyValue("params_extendproperty/KneeVoltageB");
+            comboBox_BlackScreenEnergySaving.SelectedIndex = MLCore.GetChipPropertyValue("params_extendproperty/EnergySavingMode");
+            comboBox_DisplayMode.SelectedIndex = MLCore.GetChipPropertyValue("params_extendproperty/DisplayMode");
             //是否开启去除坏点选择框控制
             enableToRemoveBadPoints.Checked = (MLCore.GetChipPropertyValue("params_extendproperty/EnableToRemoveBadPoints") == 1);
             crystalButton_GetRidOfTheBadPoints.Enabled = enableToRemoveBadPoints.Checked;
@@ -316,7 +316,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
             // The gain is taken straight from the ChipGain properties here. SetCurrentGain below
             // first converts the chip's RedGain, GreenGain and BlueGain through GetStepCurrentGain
             // instead.
-            uC_ChipCurrentGain.SetCurrentGain((int)MLCore.GetChipPropertyValue("params_extendproperty/ChipGainR"), (int)MLCore.GetChipPropertyValue("params_extendproperty/ChipGainG"), (int)MLCore.GetChipPropertyValue("params_extendproperty/ChipGainB"));
+            uC_ChipCurrentGain.SetCurrentGain(MLCore.GetChipPropertyValue("params_extendproperty/ChipGainR"), MLCore.GetChipPropertyValue("params_extendproperty/ChipGainG"), MLCore.GetChipPropertyValue("params_extendproperty/ChipGainB"));
         }
 
         /// <summary>
@@ -461,7 +461,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
             // another and are not chained to each other's result.
             if (checkBox.Checked)
             {
-                checkBox.SendDataToHW(0x1B000000, "SendSpecialRegToHW", ((ISpecialGroupRegistor)MLCore.CurrentCDP).GetSpecialGroupBytes());
+                checkBox.SendDataToHW(0x1B000000, "SendSpecialRegToHW", MLCore.CurrentCDP.GetSpecialGroupBytes());
                 checkBox.SendDataToHW(0x0100009E, "RemovePointResetCmd", new byte[] { 0x02 });
             }
         }
@@ -477,7 +477,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
             // instead.
             SaveDataParam();
 
-            var data = ((ISpecialGroupRegistor)MLCore.CurrentCDP).GetSpecialGroupBytes();
+            var data = MLCore.CurrentCDP.GetSpecialGroupBytes();
             // data.Length is read before the null test below, so a null byte array throws here
             // before the guard is reached.
             Console.WriteLine(string.Format("SendRegDataLength/Regvaluelength：{0}\r\n", data.Length));
@@ -490,7 +490,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
                 // The group bytes are fetched a second time for the actual send, not taken from
                 // data. The logged array and the sent array therefore both depend on
                 // GetSpecialGroupBytes returning the same content on each call.
-                crystalButton.SendDataToHW(0x1B000000, "SendSpecialRegToHW", ((ISpecialGroupRegistor)MLCore.CurrentCDP).GetSpecialGroupBytes());
+                crystalButton.SendDataToHW(0x1B000000, "SendSpecialRegToHW", MLCore.CurrentCDP.GetSpecialGroupBytes());
             }
         }
 

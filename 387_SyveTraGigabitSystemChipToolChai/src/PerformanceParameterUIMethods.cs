@@ -184,7 +184,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
 
                     for (int item = 0; item < 4; item++)
                     {
-                        defaultGrayclock = (float)(7 + 1 * item);
+                        defaultGrayclock = 7 + 1 * item;
                         comboBox_GrayClockPMN.Items.Add(defaultGrayclock);
                     }
                 }

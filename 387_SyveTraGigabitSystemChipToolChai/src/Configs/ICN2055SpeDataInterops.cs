@@ -21,7 +21,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML.Configs
                 // 扫描模式
                 c.AddInteropFunc("params_extendproperty/ScanType",
                     (acc, val) => acc.SetRegisterValue("RGB", 02, 00, 05, val - 1),
-                    (acc) => Convert.ToByte((ushort)acc.GetRegisterValue("R", 02, 00, 05) + 1));
+                    (acc) => Convert.ToByte(acc.GetRegisterValue("R", 02, 00, 05) + 1));
 
                 // 每秒扫描场数
                 c.AddInteropFunc("params_extendproperty/Refresh", (acc, val) =>
@@ -32,7 +32,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML.Configs
                 },
                 (acc) =>
                 {
-                    byte RefreshNum = Convert.ToByte((ushort)acc.GetRegisterValue("R", 03, 00, 06) + 1);
+                    byte RefreshNum = Convert.ToByte(acc.GetRegisterValue("R", 03, 00, 06) + 1);
                     return RefreshNum;
                 });
 
@@ -47,7 +47,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML.Configs
                 {
                     // Reverses the setter: 255 reads back as 1 and any other value as 256 / reg. A
                     // register of 0 would divide by zero here.
-                    byte SubFields = Convert.ToByte((ushort)acc.GetRegisterValue("R", 07, 00, 07) == 255 ? 1 : 256 / (ushort)acc.GetRegisterValue("R", 07, 00, 07));
+                    byte SubFields = Convert.ToByte(acc.GetRegisterValue("R", 07, 00, 07) == 255 ? 1 : 256 / acc.GetRegisterValue("R", 07, 00, 07));
                     return SubFields;
                 });
 
@@ -63,7 +63,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML.Configs
                 {
                     // Reads back the count in quarters times 4, so register 128 gives 512; any
                     // remainder from the division in the setter is lost.
-                    ushort GclkNum = (ushort)((ushort)acc.GetRegisterValue("R", 07, 00, 07) * 4);
+                    ushort GclkNum = (ushort)(acc.GetRegisterValue("R", 07, 00, 07) * 4);
                     return GclkNum;
                 });
 
@@ -87,14 +87,14 @@ namespace SyveTra.GigabitSystem.ChipToolChainML.Configs
                 {
                     // Register values of 0 and 1 both read as 1, so the P divider is never
                     // reported below 1.
-                    ushort gclkFreqP = Convert.ToUInt16((ushort)acc.GetRegisterValue("R", 05, 00, 04) > 1 ? acc.GetRegisterValue("R", 05, 00, 04) : 1);
+                    ushort gclkFreqP = Convert.ToUInt16(acc.GetRegisterValue("R", 05, 00, 04) > 1 ? acc.GetRegisterValue("R", 05, 00, 04) : 1);
                     return gclkFreqP;
                 });
 
                 c.AddInteropFunc("params_extendproperty/GclkFreqM", (acc, val) => acc.SetRegisterValue("RGB", 04, 00, 04, val), (acc) =>
                 {
                     // Same floor as P: 0 and 1 both read as 1.
-                    ushort gclkFreqM = Convert.ToUInt16((ushort)acc.GetRegisterValue("R", 04, 00, 04) > 1 ? acc.GetRegisterValue("R", 04, 00, 04) : 1);
+                    ushort gclkFreqM = Convert.ToUInt16(acc.GetRegisterValue("R", 04, 00, 04) > 1 ? acc.GetRegisterValue("R", 04, 00, 04) : 1);
                     return gclkFreqM;
                 });
 
@@ -103,7 +103,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML.Configs
                 {
                     // Raw 3 is reported as 4, so writing 4 gives register 3 and reads back as 4;
                     // writing 3 also reads back as 4.
-                    ushort gclkFreqN = (ushort)((ushort)acc.GetRegisterValue("R", 06, 00, 01) != 3 ? (ushort)acc.GetRegisterValue("R", 06, 00, 01) : 4);
+                    ushort gclkFreqN = (ushort)(acc.GetRegisterValue("R", 06, 00, 01) != 3 ? acc.GetRegisterValue("R", 06, 00, 01) : 4);
                     return gclkFreqN;
                 });
 

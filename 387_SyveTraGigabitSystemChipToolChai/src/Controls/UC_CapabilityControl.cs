@@ -67,9 +67,9 @@ namespace SyveTra.GigabitSystem.ChipToolChainML.Controls
             // 
             // container_Panel
             // 
-            this.container_Panel.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.container_Panel.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
             this.container_Panel.AutoScroll = true;
             this.container_Panel.Controls.Add(this.groupBox_GrayClock);
             this.container_Panel.Controls.Add(this.groupBox_DataClock);

@@ -302,11 +302,11 @@ namespace SyveTra.GigabitSystem.ChipToolChainML.Controls
             // 
             // tabControl_ChipVersionList
             // 
-            this.tabControl_ChipVersionList.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.tabControl_ChipVersionList.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
             this.tabControl_ChipVersionList.Controls.Add(this.tabPage_VersionManage);
-            this.tabControl_ChipVersionList.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.tabControl_ChipVersionList.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.tabControl_ChipVersionList.Location = new System.Drawing.Point(3, 3);
             this.tabControl_ChipVersionList.Name = "tabControl_ChipVersionList";
             this.tabControl_ChipVersionList.SelectedIndex = 0;
@@ -320,7 +320,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML.Controls
             this.tabPage_VersionManage.Controls.Add(this.label_currentExComponentVerInfo);
             this.tabPage_VersionManage.Controls.Add(this.groupBox_LocalImport);
             this.tabPage_VersionManage.Controls.Add(this.groupBox_CloudImport);
-            this.tabPage_VersionManage.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.tabPage_VersionManage.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.tabPage_VersionManage.Location = new System.Drawing.Point(4, 22);
             this.tabPage_VersionManage.Name = "tabPage_VersionManage";
             this.tabPage_VersionManage.Padding = new System.Windows.Forms.Padding(3);
@@ -332,7 +332,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML.Controls
             // label_ImportRes
             // 
             this.label_ImportRes.AutoSize = true;
-            this.label_ImportRes.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_ImportRes.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label_ImportRes.Location = new System.Drawing.Point(19, 569);
             this.label_ImportRes.Name = "label_ImportRes";
             this.label_ImportRes.Size = new System.Drawing.Size(101, 12);
@@ -342,7 +342,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML.Controls
             // label_componentVer
             // 
             this.label_componentVer.AutoSize = true;
-            this.label_componentVer.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_componentVer.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label_componentVer.Location = new System.Drawing.Point(225, 16);
             this.label_componentVer.Name = "label_componentVer";
             this.label_componentVer.Size = new System.Drawing.Size(29, 12);
@@ -353,7 +353,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML.Controls
             // label_currentExComponentVerInfo
             // 
             this.label_currentExComponentVerInfo.AutoSize = true;
-            this.label_currentExComponentVerInfo.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_currentExComponentVerInfo.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label_currentExComponentVerInfo.Location = new System.Drawing.Point(12, 16);
             this.label_currentExComponentVerInfo.Name = "label_currentExComponentVerInfo";
             this.label_currentExComponentVerInfo.Size = new System.Drawing.Size(161, 12);
@@ -363,10 +363,10 @@ namespace SyveTra.GigabitSystem.ChipToolChainML.Controls
             // 
             // groupBox_LocalImport
             // 
-            this.groupBox_LocalImport.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox_LocalImport.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_LocalImport.Controls.Add(this.crystalButton_LocalImport);
-            this.groupBox_LocalImport.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.groupBox_LocalImport.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.groupBox_LocalImport.Location = new System.Drawing.Point(14, 43);
             this.groupBox_LocalImport.Name = "groupBox_LocalImport";
             this.groupBox_LocalImport.Size = new System.Drawing.Size(533, 70);
@@ -384,7 +384,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML.Controls
             this.crystalButton_LocalImport.ButtonCornorRadius = 5;
             this.crystalButton_LocalImport.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
             this.crystalButton_LocalImport.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
-            this.crystalButton_LocalImport.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.crystalButton_LocalImport.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.crystalButton_LocalImport.ForeColor = System.Drawing.Color.Black;
             this.crystalButton_LocalImport.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.crystalButton_LocalImport.IsButtonFoucs = false;
@@ -398,16 +398,16 @@ namespace SyveTra.GigabitSystem.ChipToolChainML.Controls
             // 
             // groupBox_CloudImport
             // 
-            this.groupBox_CloudImport.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.groupBox_CloudImport.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
             this.groupBox_CloudImport.Controls.Add(this.crystalButton_Download);
             this.groupBox_CloudImport.Controls.Add(this.label_NoSupport);
             this.groupBox_CloudImport.Controls.Add(this.listBox_ChipType);
             this.groupBox_CloudImport.Controls.Add(this.label_ChipType);
             this.groupBox_CloudImport.Controls.Add(this.listBox_ChipVersion);
             this.groupBox_CloudImport.Controls.Add(this.label_ChipVersion);
-            this.groupBox_CloudImport.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.groupBox_CloudImport.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.groupBox_CloudImport.Location = new System.Drawing.Point(14, 119);
             this.groupBox_CloudImport.Name = "groupBox_CloudImport";
             this.groupBox_CloudImport.Size = new System.Drawing.Size(533, 442);
@@ -417,7 +417,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML.Controls
             // 
             // crystalButton_Download
             // 
-            this.crystalButton_Download.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.crystalButton_Download.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.crystalButton_Download.AutoEllipsis = true;
             this.crystalButton_Download.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_Download.BottonActivatedColor = System.Drawing.Color.LimeGreen;
@@ -426,7 +426,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML.Controls
             this.crystalButton_Download.ButtonCornorRadius = 5;
             this.crystalButton_Download.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
             this.crystalButton_Download.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
-            this.crystalButton_Download.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.crystalButton_Download.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.crystalButton_Download.ForeColor = System.Drawing.Color.Black;
             this.crystalButton_Download.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.crystalButton_Download.IsButtonFoucs = false;
@@ -441,7 +441,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML.Controls
             // label_NoSupport
             // 
             this.label_NoSupport.AutoSize = true;
-            this.label_NoSupport.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_NoSupport.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label_NoSupport.Location = new System.Drawing.Point(211, 209);
             this.label_NoSupport.Name = "label_NoSupport";
             this.label_NoSupport.Size = new System.Drawing.Size(89, 12);
@@ -451,9 +451,9 @@ namespace SyveTra.GigabitSystem.ChipToolChainML.Controls
             // 
             // listBox_ChipType
             // 
-            this.listBox_ChipType.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-            | System.Windows.Forms.AnchorStyles.Left)));
-            this.listBox_ChipType.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.listBox_ChipType.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left);
+            this.listBox_ChipType.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.listBox_ChipType.FormattingEnabled = true;
             this.listBox_ChipType.ItemHeight = 12;
             this.listBox_ChipType.Location = new System.Drawing.Point(22, 57);
@@ -465,7 +465,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML.Controls
             // label_ChipType
             // 
             this.label_ChipType.AutoSize = true;
-            this.label_ChipType.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_ChipType.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label_ChipType.Location = new System.Drawing.Point(19, 22);
             this.label_ChipType.Name = "label_ChipType";
             this.label_ChipType.Size = new System.Drawing.Size(53, 12);
@@ -474,9 +474,9 @@ namespace SyveTra.GigabitSystem.ChipToolChainML.Controls
             // 
             // listBox_ChipVersion
             // 
-            this.listBox_ChipVersion.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-            | System.Windows.Forms.AnchorStyles.Left)));
-            this.listBox_ChipVersion.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.listBox_ChipVersion.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left);
+            this.listBox_ChipVersion.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.listBox_ChipVersion.FormattingEnabled = true;
             this.listBox_ChipVersion.ItemHeight = 12;
             this.listBox_ChipVersion.Location = new System.Drawing.Point(299, 57);
@@ -487,7 +487,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML.Controls
             // label_ChipVersion
             // 
             this.label_ChipVersion.AutoSize = true;
-            this.label_ChipVersion.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_ChipVersion.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label_ChipVersion.Location = new System.Drawing.Point(297, 22);
             this.label_ChipVersion.Name = "label_ChipVersion";
             this.label_ChipVersion.Size = new System.Drawing.Size(53, 12);
