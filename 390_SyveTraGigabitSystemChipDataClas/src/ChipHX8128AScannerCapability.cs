@@ -107,9 +107,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 // Throws if ChipPropey is not the extended HX8128 property; the catch below then
                 // leaves earlier results unchanged.
-                float CurPNRatio = (float)(((ScanBoardProperty)_scanBdProperty).ChipPropey as ChipHX8128RGBVExtendProperty).P / (float)
-                    ((((ScanBoardProperty)_scanBdProperty).ChipPropey as ChipHX8128RGBVExtendProperty).M * (((ScanBoardProperty)_scanBdProperty).ChipPropey as ChipHX8128RGBVExtendProperty).N);
-                float PixelGCLKRatioMax = 125.0f / (float)_scanBdProperty.DclkUnitCycle;
+                float CurPNRatio = (_scanBdProperty.ChipPropey as ChipHX8128RGBVExtendProperty).P / (float)
+                    ((_scanBdProperty.ChipPropey as ChipHX8128RGBVExtendProperty).M * (_scanBdProperty.ChipPropey as ChipHX8128RGBVExtendProperty).N);
+                float PixelGCLKRatioMax = 125.0f / _scanBdProperty.DclkUnitCycle;
                 // 125 cycles per microsecond across the field period less the wait time: 60 Hz
                 // gives about 125*(16.667-0.08)*1000, roughly 2,073,000 cycles.
                 fASICDownloadDataTime = Convert.ToSingle((125.0f * (_fieldPeriod - _fieldWaitTime) * 1000.0f));
@@ -134,7 +134,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 else
                 {
                     // SubField 3 gives 128 refs per VS.
-                    _refNumPerVs = 32 * ((((ScanBoardProperty)_scanBdProperty).ChipPropey as ChipHX8128RGBVExtendProperty).SubField + 1);
+                    _refNumPerVs = 32 * ((_scanBdProperty.ChipPropey as ChipHX8128RGBVExtendProperty).SubField + 1);
                     _refNumPerVs = Math.Max(0, _refNumPerVs);
                 }
                 #endregion

@@ -31,7 +31,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             // Gray depths other than 13 to 16 keep the default ratio of 64.
             int ratio = 64;
-            switch (scanBdProp != null ? (int)scanBdProp.GrayDepth : 0)
+            switch (scanBdProp != null ? scanBdProp.GrayDepth : 0)
             {
                 case 13:
                     ratio = 64;
@@ -48,7 +48,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             // Divides P by M and then by N, so the result is P/(M*N); with P=2, M=1, N=1 the count
             // below is halved.
-            float CurPNRatio = (float)extendProp.P / (float)extendProp.M / extendProp.N; // P多路复用后的时钟延迟为P/M/N
+            float CurPNRatio = extendProp.P / (float)extendProp.M / extendProp.N; // P多路复用后的时钟延迟为P/M/N
             // The term ratio/(SubField+1) uses integer division before the sum; for ratio 256 and
             // SubField 3 it adds 64.
             return (int)((12 + extendProp.RedProperty.CouplingBeginTime + extendProp.RedProperty.FirstLineDarkTime +

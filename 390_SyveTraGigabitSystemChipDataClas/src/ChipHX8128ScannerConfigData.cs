@@ -62,7 +62,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     int[] gammaTable;
                     // The generated table is converted once and copied into all three colours, so
                     // every channel gets the same curve.
-                    if (GenerateGammaTable(scanBoardProp, HDEnableMode.HDEnableHXDefault, false, out gammaTable, (object)0))
+                    if (GenerateGammaTable(scanBoardProp, HDEnableMode.HDEnableHXDefault, false, out gammaTable, 0))
                     {
                         createdGammaTableValue = GammaTableInfo.GetGammaTableValue(gammaTable);
                         // Copies into existing arrays; each board table must be at least as long
@@ -80,7 +80,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 int[] gammaTable;
                 // Smart mode always regenerates the tables, ignoring the 254 and 255 gamma values.
-                if (GenerateGammaTable(scanBoardProp, HDEnableMode.HDEnableHXDefault, false, out gammaTable, (object)0))
+                if (GenerateGammaTable(scanBoardProp, HDEnableMode.HDEnableHXDefault, false, out gammaTable, 0))
                 {
                     createdGammaTableValue = GammaTableInfo.GetGammaTableValue(gammaTable);
                 }

@@ -546,7 +546,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // A unit cycle not in the map is shown as ClkAndPhase.Clock divided by the
                     // cycle and marked invalid; this needs ClkAndPhase set before.
-                    float cTemp = (float)_clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
+                    float cTemp = _clkAndPhase.Clock / (float)_scanBdProperty.DclkUnitCycle;
                     cb_ShiftClock.Text = cTemp.ToString("f1");
                     SetParametesValid(SBCapNameType.ShiftClock, this.cb_ShiftClock, false);
                 }
@@ -602,7 +602,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             _bInitControl = true;
             if (_scanBdProperty != null)
             {
-                int occupy = (int)(_scanBdProperty.DclkHighRatio);
+                int occupy = _scanBdProperty.DclkHighRatio;
                 cb_Occupy.Text = occupy.ToString();
                 if (occupy > 75 || occupy < 25)
                 {
@@ -811,7 +811,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // The stored GrayDepth is used as an index into the gray depth list, so it must lie
             // within 0..3 for the items 13 to 16.
-            this.TB_GrayScale.SelectedIndex = (int)this.extendProp.GrayDepth;
+            this.TB_GrayScale.SelectedIndex = extendProp.GrayDepth;
             _scanBdProperty.GrayDepth = Convert.ToByte(TB_GrayScale.SelectedItem);
         }
 

@@ -492,49 +492,49 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void UpdateOrdinaryUI()
         {            
-            SetNumericUpDownControlValue(numUD_RVanishingLevel, (int)_extendProperty.RedProperty.ShadowLevel);
-            SetNumericUpDownControlValue(numUD_GVanishingLevel, (int)_extendProperty.GreenProperty.ShadowLevel);
-            SetNumericUpDownControlValue(numUD_BVanishingLevel, (int)_extendProperty.BlueProperty.ShadowLevel);
+            SetNumericUpDownControlValue(numUD_RVanishingLevel, _extendProperty.RedProperty.ShadowLevel);
+            SetNumericUpDownControlValue(numUD_GVanishingLevel, _extendProperty.GreenProperty.ShadowLevel);
+            SetNumericUpDownControlValue(numUD_BVanishingLevel, _extendProperty.BlueProperty.ShadowLevel);
 
-            SetNumericUpDownControlValue(numUD_RVanishingTime, (int)_extendProperty.RedProperty.VaniaBeginTime);
-            SetNumericUpDownControlValue(numUD_GVanishingTime, (int)_extendProperty.GreenProperty.VaniaBeginTime);
-            SetNumericUpDownControlValue(numUD_BVanishingTime, (int)_extendProperty.BlueProperty.VaniaBeginTime);
+            SetNumericUpDownControlValue(numUD_RVanishingTime, _extendProperty.RedProperty.VaniaBeginTime);
+            SetNumericUpDownControlValue(numUD_GVanishingTime, _extendProperty.GreenProperty.VaniaBeginTime);
+            SetNumericUpDownControlValue(numUD_BVanishingTime, _extendProperty.BlueProperty.VaniaBeginTime);
 
             checkBox_RSavePowerMode.Checked = _extendProperty.RedProperty.SavePowerMode;
 
-            SetNumericUpDownControlValue(numericUpDown_FirstLineCompsTimeR, (int)_extendProperty.RedProperty.FirstLineDarkTime);
-            SetNumericUpDownControlValue(numericUpDown_FirstLineCompsTimeG, (int)_extendProperty.GreenProperty.FirstLineDarkTime);
-            SetNumericUpDownControlValue(numericUpDown_FirstLineCompsTimeB, (int)_extendProperty.BlueProperty.FirstLineDarkTime);
+            SetNumericUpDownControlValue(numericUpDown_FirstLineCompsTimeR, _extendProperty.RedProperty.FirstLineDarkTime);
+            SetNumericUpDownControlValue(numericUpDown_FirstLineCompsTimeG, _extendProperty.GreenProperty.FirstLineDarkTime);
+            SetNumericUpDownControlValue(numericUpDown_FirstLineCompsTimeB, _extendProperty.BlueProperty.FirstLineDarkTime);
 
-            SetNumericUpDownControlValue(numUD_RFirstLineCompsLevel, (int)_extendProperty.RedProperty.FirstLineDarkLevel);
-            SetNumericUpDownControlValue(numUD_GFirstLineCompsLevel, (int)_extendProperty.GreenProperty.FirstLineDarkLevel);
-            SetNumericUpDownControlValue(numUD_BFirstLineCompsLevel, (int)_extendProperty.BlueProperty.FirstLineDarkLevel);
+            SetNumericUpDownControlValue(numUD_RFirstLineCompsLevel, _extendProperty.RedProperty.FirstLineDarkLevel);
+            SetNumericUpDownControlValue(numUD_GFirstLineCompsLevel, _extendProperty.GreenProperty.FirstLineDarkLevel);
+            SetNumericUpDownControlValue(numUD_BFirstLineCompsLevel, _extendProperty.BlueProperty.FirstLineDarkLevel);
 
 
-            SetNumericUpDownControlValue(numUD_RLowGreyOrderOpt2, (int)_extendProperty.RedProperty.LowGreyColorOptimize);
+            SetNumericUpDownControlValue(numUD_RLowGreyOrderOpt2, _extendProperty.RedProperty.LowGreyColorOptimize);
 
-            SetNumericUpDownControlValue(numUD_RLowGrayColorComp, (int)_extendProperty.RedProperty.LowGreyColor);
-            SetNumericUpDownControlValue(numUD_GLowGrayColorComp, (int)_extendProperty.GreenProperty.LowGreyColor);
-            SetNumericUpDownControlValue(numUD_BLowGrayColorComp, (int)_extendProperty.BlueProperty.LowGreyColor);
+            SetNumericUpDownControlValue(numUD_RLowGrayColorComp, _extendProperty.RedProperty.LowGreyColor);
+            SetNumericUpDownControlValue(numUD_GLowGrayColorComp, _extendProperty.GreenProperty.LowGreyColor);
+            SetNumericUpDownControlValue(numUD_BLowGrayColorComp, _extendProperty.BlueProperty.LowGreyColor);
 
-            SetNumericUpDownControlValue(numUD_CouplingAdjust1, (int)_extendProperty.RedProperty.CouplingOptimizationEnOne);
+            SetNumericUpDownControlValue(numUD_CouplingAdjust1, _extendProperty.RedProperty.CouplingOptimizationEnOne);
             
-            SetNumericUpDownControlValue(numUD_RCouplingAdjust2, (int)_extendProperty.RedProperty.CouplingOptimization);
-            SetNumericUpDownControlValue(numUD_GCouplingAdjust2, (int)_extendProperty.GreenProperty.CouplingOptimization);
-            SetNumericUpDownControlValue(numUD_BCouplingAdjust2, (int)_extendProperty.BlueProperty.CouplingOptimization);
+            SetNumericUpDownControlValue(numUD_RCouplingAdjust2, _extendProperty.RedProperty.CouplingOptimization);
+            SetNumericUpDownControlValue(numUD_GCouplingAdjust2, _extendProperty.GreenProperty.CouplingOptimization);
+            SetNumericUpDownControlValue(numUD_BCouplingAdjust2, _extendProperty.BlueProperty.CouplingOptimization);
 
             checkBox_REnableCouplingToAdjust.Checked = _extendProperty.RedProperty.CouplingOptimizationTwoEnAdd;
             checkBox_GEnableCouplingToAdjust.Checked = _extendProperty.GreenProperty.CouplingOptimizationTwoEnAdd;
             checkBox_BEnableCouplingToAdjust.Checked = _extendProperty.BlueProperty.CouplingOptimizationTwoEnAdd;
 
 
-            SetNumericUpDownControlValue(numUD_RCouplingEnhan, (int)_extendProperty.RedProperty.CouplingOptimizationVo);
-            SetNumericUpDownControlValue(numUD_GCouplingEnhan, (int)_extendProperty.GreenProperty.CouplingOptimizationVo);
-            SetNumericUpDownControlValue(numUD_BCouplingEnhan, (int)_extendProperty.BlueProperty.CouplingOptimizationVo);
+            SetNumericUpDownControlValue(numUD_RCouplingEnhan, _extendProperty.RedProperty.CouplingOptimizationVo);
+            SetNumericUpDownControlValue(numUD_GCouplingEnhan, _extendProperty.GreenProperty.CouplingOptimizationVo);
+            SetNumericUpDownControlValue(numUD_BCouplingEnhan, _extendProperty.BlueProperty.CouplingOptimizationVo);
 
-            SetNumericUpDownControlValue(numericUpDown_RCouplingBeginTime, (int)_extendProperty.RedProperty.CouplingBeginTime);
-            SetNumericUpDownControlValue(numericUpDown_GCouplingBeginTime, (int)_extendProperty.GreenProperty.CouplingBeginTime);
-            SetNumericUpDownControlValue(numericUpDown_BCouplingBeginTime, (int)_extendProperty.BlueProperty.CouplingBeginTime);
+            SetNumericUpDownControlValue(numericUpDown_RCouplingBeginTime, _extendProperty.RedProperty.CouplingBeginTime);
+            SetNumericUpDownControlValue(numericUpDown_GCouplingBeginTime, _extendProperty.GreenProperty.CouplingBeginTime);
+            SetNumericUpDownControlValue(numericUpDown_BCouplingBeginTime, _extendProperty.BlueProperty.CouplingBeginTime);
             
             checkBox_REnableCouplingEnhan.Checked = _extendProperty.RedProperty.CouplingOptimizationEn;
             checkBox_GEnableCouplingEnhan.Checked = _extendProperty.GreenProperty.CouplingOptimizationEn;
