@@ -407,7 +407,7 @@ namespace Nova.Monitoring.MarsDataAcquisition
                                     // with LedInfoDic[port], so both lists must stay the same
                                     // length and order. Add throws if two entries on one port
                                     // share an index.
-                                    displayInfoList.LedStandards[item.Key].Add((int)physicalDisplay.CurConfigLedInfoIndexDic[item.Key][i], standardInfo);
+                                    displayInfoList.LedStandards[item.Key].Add(physicalDisplay.CurConfigLedInfoIndexDic[item.Key][i], standardInfo);
                                     // continue moves to the next entry so a standard entry is
                                     // never also added to the complex table.
                                     continue;
@@ -421,7 +421,7 @@ namespace Nova.Monitoring.MarsDataAcquisition
                             ComplexLEDDisplayInfo complexInfo = item.Value[i] as ComplexLEDDisplayInfo;
                             // The same parallel-index rule as the standard table applies here,
                             // with the same throw on a duplicate index.
-                            displayInfoList.LedComplex[item.Key].Add((int)physicalDisplay.CurConfigLedInfoIndexDic[item.Key][i], complexInfo);
+                            displayInfoList.LedComplex[item.Key].Add(physicalDisplay.CurConfigLedInfoIndexDic[item.Key][i], complexInfo);
                         }
                     }
                 }
