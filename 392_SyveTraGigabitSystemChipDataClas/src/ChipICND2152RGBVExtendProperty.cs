@@ -228,7 +228,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                VRedProperty.RegValue[0] = UShortOperation.SetBitsValue(VRedProperty.RegValue[0], 7, 4, (ushort)value);
+                VRedProperty.RegValue[0] = UShortOperation.SetBitsValue(VRedProperty.RegValue[0], 7, 4, value);
             }
         }
         public byte RemoveBadPointsGreenGain
@@ -239,7 +239,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                VRedProperty.RegValue[0] = UShortOperation.SetBitsValue(VRedProperty.RegValue[0], 11, 8, (ushort)value);
+                VRedProperty.RegValue[0] = UShortOperation.SetBitsValue(VRedProperty.RegValue[0], 11, 8, value);
             }
         }
         public byte RemoveBadPointsBlueGain
@@ -250,7 +250,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                VRedProperty.RegValue[0] = UShortOperation.SetBitsValue(VRedProperty.RegValue[0], 15, 12, (ushort)value);
+                VRedProperty.RegValue[0] = UShortOperation.SetBitsValue(VRedProperty.RegValue[0], 15, 12, value);
             }
         }
 

@@ -606,7 +606,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 }
                 this.SetNumericUpDownControlValue(this.numericUpDown_GCLKPhase, phaseDefaultValue);
                 // 灰度占空比
-                int gclkDuty = (int)(((float)this._scanBdProperty.GCLKDuty / (float)this._scanBdProperty.GCLKRate) * 100);
+                int gclkDuty = (int)((_scanBdProperty.GCLKDuty / (float)this._scanBdProperty.GCLKRate) * 100);
                 //取实际值
                 this.comboBoxWithTooltip_GCLKOccupy.Text = GetRealValue(gclkDuty).ToString();
             }
