@@ -124,10 +124,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProperty.M1TranCntNum = 3;
             scanBdProperty.M2TranCntNum = 3;
             // SubFields is passed as partNumPerRef.
-            bool result = UpdateParameters((int)scanBdProperty.DclkUnitCycle,
+            bool result = UpdateParameters(scanBdProperty.DclkUnitCycle,
                                            scanBdProperty.RefNumPerVs,
                                            (int)scanBdProperty.StandardLedModuleProp.ScanType,
-                                           (int)scanBdProperty.GrayDepth,
+                                           scanBdProperty.GrayDepth,
                                            vsFreq,
                                            scanBdProperty.BlankUnitNumPerScan,
                                            scanBdProperty.SubFields,
