@@ -83,15 +83,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.My9262GrayEnhanced = false;
             scanBdProp.MBI515xDeltaT = 0xC;
             scanBdProp.IsStarSwipPoint = false;
-            scanBdProp.GammaValue = (byte)28;
-            scanBdProp.Brightness = (byte)255;
-            scanBdProp.RedBright = (byte)255;
-            scanBdProp.GreenBright = (byte)255;
-            scanBdProp.BlueBright = (byte)255;
-            scanBdProp.VRedBright = (byte)255;
+            scanBdProp.GammaValue = 28;
+            scanBdProp.Brightness = 255;
+            scanBdProp.RedBright = 255;
+            scanBdProp.GreenBright = 255;
+            scanBdProp.BlueBright = 255;
+            scanBdProp.VRedBright = 255;
             scanBdProp.StandardLedModuleProp.ScreenDriveType = drvType;
             scanBdProp.Enable18BitModel = false;	  //是否打开18灰度
-            scanBdProp.DclkHighRatio = (byte)50;
+            scanBdProp.DclkHighRatio = 50;
             scanBdProp.LowAshCompensationOne5253 = 0x40;
             scanBdProp.LowAshCompensationTwo5253 = 0x40;
             scanBdProp.LowAshCompensationOne = 0x00;
@@ -177,9 +177,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // decoding; for other decode types they keep whatever scanBdProp already held.
             if (Common.DecodeType.LS9739 == scanBdProp.StandardLedModuleProp.DecType)
             {
-                scanBdProp.LineBlankVoltage = (byte)0x002;
-                scanBdProp.StartScan1 = (byte)0x00f;	 //9739第一扫描板起始芯片
-                scanBdProp.StartScan2 = (byte)0x01f;	 //9739第二扫描板起始芯片
+                scanBdProp.LineBlankVoltage = 0x002;
+                scanBdProp.StartScan1 = 0x00f;	 //9739第一扫描板起始芯片
+                scanBdProp.StartScan2 = 0x01f;	 //9739第二扫描板起始芯片
             }
             scanBdProp.GclkNumPerScan = 138;			  // GCKL
             scanBdProp.LightTimeRatio = 100;
@@ -253,7 +253,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.CtrlEndPoint = 24; //低灰数据控制点
             scanBdProp.LowGrayCompensation = 0;
             scanBdProp.LowGrayQuery = LowGrayQueryMode.T8888;
-            scanBdProp.AddrExtend = (byte)0;
+            scanBdProp.AddrExtend = 0;
             scanBdProp.TwentyDataGroupEnable = false;
             scanBdProp.GroupSwapEnable = false;
             // GroupSwapInfo maps each group to itself, so with GroupSwapEnable false the output

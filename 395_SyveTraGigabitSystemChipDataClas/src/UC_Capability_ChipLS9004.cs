@@ -83,11 +83,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.Load+= (s, e) => { OpCapValueChanged(); };
 
             //移位时钟
-            ((System.Windows.Forms.ComboBox)this.comboBox_ShiftClock).
+            comboBox_ShiftClock.
               SelectedIndexChanged += (s, e) => { WhenCBShiftClockSelectedIndexChanged(); };
 
             //最高刷新率
-            ((System.Windows.Forms.ComboBox)this.comboBox_MaxRefresh).
+            comboBox_MaxRefresh.
               SelectedIndexChanged += (s, e) => { WhenCBMaxRefershSelectedIndexChanged(); };
 
             //IC芯片总数
@@ -302,11 +302,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int nIndex = 0;
 
                 #region 计算下拉框数据
-                ((System.Windows.Forms.ComboBox)this.comboBox_MaxRefresh).Items.Clear();
+                comboBox_MaxRefresh.Items.Clear();
                 //加载下拉框枚举字符串
                 foreach (int item in lsData.MaxRefreshRateList)
                 {
-                    ((System.Windows.Forms.ComboBox)this.comboBox_MaxRefresh).Items.Add(item.ToString());
+                    comboBox_MaxRefresh.Items.Add(item.ToString());
                 }
                 #endregion
 
@@ -325,7 +325,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 //没有找到时选择最后一项
                 if (nIndex == lsData.MaxRefreshRateList.Count)
                 {
-                    ((System.Windows.Forms.ComboBox)this.comboBox_MaxRefresh).SelectedIndex = nIndex - 1;
+                    comboBox_MaxRefresh.SelectedIndex = nIndex - 1;
                 }
                 else
                 {
@@ -443,11 +443,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     #region 最高刷新率
                     int nRefreshRateIndex = 0;
                     //加载下拉框枚举字符串
-                    ((System.Windows.Forms.ComboBox)this.comboBox_MaxRefresh).Items.Clear();
+                    comboBox_MaxRefresh.Items.Clear();
 
                     foreach (int item in extendProperty.MaxRefreshRateList)
                     {
-                        ((System.Windows.Forms.ComboBox)this.comboBox_MaxRefresh).Items.Add(item.ToString());
+                        comboBox_MaxRefresh.Items.Add(item.ToString());
                     }
 
                     foreach (int item in extendProperty.MaxRefreshRateList)

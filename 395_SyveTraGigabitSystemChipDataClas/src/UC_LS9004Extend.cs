@@ -189,7 +189,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 InitCurrentGain();
 
                 this.textBox_Frame.Text = extendProp.FriedFreuquance.ToString();
-                this.numericUpDown_sysClkAndPhase.Value = (decimal)extendProp.SystemClock;
+                this.numericUpDown_sysClkAndPhase.Value = extendProp.SystemClock;
 
                 this.numericUpDown_Conpensate.Value = SU.ToDecimal(extendProp.CompensateValue);
                 // Any non-zero pass-through mode counts as on.
@@ -579,7 +579,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // The RO scale is kept both as its own field and in the combined update with the
             // current fixed value.
-            if ((object)this.extendProperty == null || this._isChangeValue == true)
+            if (extendProperty == null || this._isChangeValue == true)
                 return;
 
             double ro = (double)this.numericUpDown_ROScale.Value;
@@ -694,7 +694,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (this.extendProperty != null && this._isChangeValue == false)
             {
                 // The gain values are truncated to integers before they are applied.
-                this.extendProperty.UpdateCurrent((int)obj.RedGain, (int)obj.GreenGain, (int)obj.BlueGain);
+                this.extendProperty.UpdateCurrent(obj.RedGain, obj.GreenGain, obj.BlueGain);
             }
         }
 
