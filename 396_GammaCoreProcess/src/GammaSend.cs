@@ -45,7 +45,7 @@ namespace GammaCoreProcess
                             if (slave != null)
                             {
                                 _ports.Add(new KeyValuePair<string, ScreenPortAddrInfo>(commPort,
-                                    new ScreenPortAddrInfo { SenderIndex = (byte)slave.SlaveSenderIndex, PortIndex = (byte)slave.SlavePortIndex }));
+                                    new ScreenPortAddrInfo { SenderIndex = slave.SlaveSenderIndex, PortIndex = slave.SlavePortIndex }));
                             }
                         }
                     }
