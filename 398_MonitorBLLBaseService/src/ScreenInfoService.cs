@@ -319,7 +319,7 @@ namespace Monitor.BLL.BaseService
                         SystemSenderInfo systemSendInfo = new SystemSenderInfo()
                         {
                             Address = oneitem,
-                            ModelID = (int)senderInfo.ModuleID,
+                            ModelID = senderInfo.ModuleID,
                             SenderName = senderInfo.SenderName
                         };
                         list.Add(systemSendInfo);

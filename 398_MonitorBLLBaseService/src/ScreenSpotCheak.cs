@@ -92,12 +92,12 @@ namespace Monitor.BLL.BaseService
             {
                 // The bounds check above only compares against the count, so ScreenIndex is
                 // assumed non-negative when it is cast to int here.
-                _checklist = screeninfo.LEDDisplayInfoList[(int)address.ScreenIndex];
+                _checklist = screeninfo.LEDDisplayInfoList[address.ScreenIndex];
                 // The chip type stays at its default value if the lookup does not fill it; the
                 // config is fetched with that value anyway.
                 ChipType chippye = default(ChipType);
                 _fixscreenGet.GetScreenChipType(address, out chippye);
-                _configParams = _spotAccesser.GetSpotCheckConfig(address.Com, (int)address.ScreenIndex, _checklist.VirtualMode, chippye);
+                _configParams = _spotAccesser.GetSpotCheckConfig(address.Com, address.ScreenIndex, _checklist.VirtualMode, chippye);
                 _spotAccesser.InitAccesser(address.Com);
                 if (_configParams != null) return true;
             }

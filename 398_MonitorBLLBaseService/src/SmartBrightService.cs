@@ -275,7 +275,7 @@ namespace Monitor.BLL.BaseService
                 foreach (var group in groups)
                 {
                     ScreenAdjustAddress screenAdjustAddress = new ScreenAdjustAddress();
-                    screenAdjustAddress.SenderbroadcastAddress = new HWAccesserCommon.SenderAddress(group.Key, (byte)0xFF);
+                    screenAdjustAddress.SenderbroadcastAddress = new HWAccesserCommon.SenderAddress(group.Key, 0xFF);
                     screenAdjustAddress.SendPorts = this.GetSendPortsByScreen(group.ToList());
 
                     screenAdjustAddresss.Add(screenAdjustAddress);

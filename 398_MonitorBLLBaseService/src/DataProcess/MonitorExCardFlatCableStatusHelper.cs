@@ -817,19 +817,19 @@ namespace Monitor.BLL.BaseService.DataProcess
                 //rgb 0代表r,1代表g,2代表b,3代表虚拟r
                 if (RGBFlag == 0 && rgbIndexInfo.RIndex == -1)
                 {
-                    rgbIndexInfo.RIndex = (int)index;
+                    rgbIndexInfo.RIndex = index;
                 }
                 else if (RGBFlag == 1 && rgbIndexInfo.GIndex == -1)
                 {
-                    rgbIndexInfo.GIndex = (int)index;
+                    rgbIndexInfo.GIndex = index;
                 }
                 else if (RGBFlag == 2 && rgbIndexInfo.BIndex == -1)
                 {
-                    rgbIndexInfo.BIndex = (int)index;
+                    rgbIndexInfo.BIndex = index;
                 }
                 else if (RGBFlag == 3 && rgbIndexInfo.VRIndex == -1)
                 {
-                    rgbIndexInfo.VRIndex = (int)index;
+                    rgbIndexInfo.VRIndex = index;
                 }
                 else
                 {

@@ -180,7 +180,7 @@ namespace Monitor.BLL.BaseService.SmartBright
             {
                 // Example: a period of 30 and a read count of 5 give 150 seconds, which is within
                 // range. A result of 20 would be raised to 90.
-                _autoAdjustmentInterval = (int)(smartBrightFeatures.AutoAdjustPeriod * smartBrightFeatures.AutoBrightReadLuxCnt);
+                _autoAdjustmentInterval = smartBrightFeatures.AutoAdjustPeriod * smartBrightFeatures.AutoBrightReadLuxCnt;
             }
             if (_autoAdjustmentInterval < SmartBrightSetting.DEFAULT_AUTO_BRIHT_INTERVAL_MIN)
             { _autoAdjustmentInterval = SmartBrightSetting.DEFAULT_AUTO_BRIHT_INTERVAL_MIN; }
