@@ -153,7 +153,7 @@ namespace Monitor.BLL.Common
             // Only the same instance is equal. Two instances holding the same Value and IsValid
             // are not. The casts to object make this a plain reference comparison.
             if (obj != null && obj is VoltageValue)
-            { return (object)(obj as VoltageValue) == (object)this; }
+            { return obj as VoltageValue == this; }
             else
             { return false; }
         }
@@ -346,7 +346,7 @@ namespace Monitor.BLL.Common
         {
             // Equality is by reference only, which matches the identity-based hash.
             if (obj != null && obj is TemperatureValue)
-            { return (object)(obj as TemperatureValue) == (object)this; }
+            { return obj as TemperatureValue == this; }
             else
             { return false; }
         }
@@ -535,7 +535,7 @@ namespace Monitor.BLL.Common
         public override bool Equals(object obj)
         {
             if (obj != null && obj is HumidityValue)
-            { return (object)(obj as HumidityValue) == (object)this; }
+            { return obj as HumidityValue == this; }
             else
             { return false; }
         }
