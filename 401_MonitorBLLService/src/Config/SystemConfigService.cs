@@ -27,7 +27,7 @@ namespace Monitor.BLL.Service.Config
         /// The default constructor takes the database service from the container and the shared
         /// provider service.
         /// </summary>
-        public SystemConfigService() : this(Ioc.Ioc.Get<IMonitorDBService>(), (IConfigProviderService)SystemConfigProviderService.Service)
+        public SystemConfigService() : this(Ioc.Ioc.Get<IMonitorDBService>(), SystemConfigProviderService.Service)
         {
 
         }

@@ -79,7 +79,7 @@ namespace Monitor.BLL.Service.Strategy
                 Com = inr[0],
                 SenderIndex = byte.Parse(inr[1]),
                 PortIndex = byte.Parse(inr[2]),
-                FunctionIndex = (ushort)byte.Parse(inr[3])
+                FunctionIndex = byte.Parse(inr[3])
             };
         }
     }
