@@ -49,7 +49,7 @@ namespace Monitor.HWAccesser
             List <LinkState> relinkstate = new List<LinkState>();
             // Every LinkList entry of every returned port status is flattened in order into one
             // list; true maps to Linked.
-            if (sp.GetSenderPortLinkStateByComSenderIndex(sender.Com, (int)sender.SenderIndex, (List<SenderPortStatus> state) =>
+            if (sp.GetSenderPortLinkStateByComSenderIndex(sender.Com, sender.SenderIndex, (List<SenderPortStatus> state) =>
             {
                 if (state != null && state.Count > 0)
                 {
