@@ -41,7 +41,7 @@ namespace Monitor.HWAccesser.Common.SmartBright
 
         public HWReadDate GetReadData()
         {
-            return new HWReadDate(0x0200004E, (ushort)1);
+            return new HWReadDate(0x0200004E, 1);
         }
     }
 }

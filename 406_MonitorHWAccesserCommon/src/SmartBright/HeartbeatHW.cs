@@ -25,7 +25,7 @@ namespace Monitor.HWAccesser.Common.SmartBright
 
         public HWReadDate GetReadData()
         {
-            var read = new HWReadDate(0x0200003F, (ushort)1);
+            var read = new HWReadDate(0x0200003F, 1);
             return read;
         }
 
