@@ -307,8 +307,8 @@ namespace Monitor.Manager.BasicsControls
         private void OpreateData(OpreationCard opreate)
         {
             CardInformation card = new CardInformation();
-            card.CardType = ((CardInformation)opreate).CardType;
-            card.Screen = ((CardInformation)opreate).Screen;
+            card.CardType = opreate.CardType;
+            card.Screen = opreate.Screen;
             if (opreate.OpreateType == Opreate.Add)
             {
                 MenuOperation.AddScreenConfig(opreate.ID, card);
