@@ -187,9 +187,9 @@ namespace Monitor.View.Configure.UC_Config {
             // When current gain is enabled, each gain must have a value, because .Value is read
             // directly. When it is disabled, the sliders keep their previous positions.
             if (model.IsUseCurrentGain) {
-                RedSlider.ThumbFirst = (double) model.RedGain.Value;
-                GreenSlider.ThumbFirst = (double) model.GreenGain.Value;
-                BlueSlider.ThumbFirst = (double) model.BlueGain.Value;
+                RedSlider.ThumbFirst = model.RedGain.Value;
+                GreenSlider.ThumbFirst = model.GreenGain.Value;
+                BlueSlider.ThumbFirst = model.BlueGain.Value;
             }
         }
 
