@@ -23,9 +23,9 @@ namespace Monitor.View.DataConvert.Config
             result.RefreshCategory = GetRefreshCategory(screenConfig.PeriodType);
             // RefreshPeriod is in seconds and is split into hours, minutes and seconds, e.g. 3725
             // gives 1 h, 2 min, 5 s.
-            result.RefreshPeriodHour = (int)(screenConfig.RefreshPeriod / 3600);
-            result.RefreshPeriodMin = (int)((screenConfig.RefreshPeriod % 3600) / 60);
-            result.RefreshPeriodSecond = (int)((screenConfig.RefreshPeriod % 3600) % 60);
+            result.RefreshPeriodHour = screenConfig.RefreshPeriod / 3600;
+            result.RefreshPeriodMin = (screenConfig.RefreshPeriod % 3600) / 60;
+            result.RefreshPeriodSecond = (screenConfig.RefreshPeriod % 3600) % 60;
             // CycleConfigs is passed by reference, so edits on the screen reach the service
             // object.
             result.CycleConfigs = screenConfig.CycleConfigs;
