@@ -13,7 +13,7 @@ namespace Monitor.Common
 
         public T GetItem(string key)
         {
-            T cacheItem = (T) default(T);
+            T cacheItem = default;
             // Returns default(T), null for reference types, when the key is absent.
             if (_cacheMap.ContainsKey(key))
             {
@@ -38,7 +38,7 @@ namespace Monitor.Common
 
         public void DeleteItem(T item)
         {
-            T temp = (T)default(T);
+            T temp = default;
             // Removal goes by Key only, so any item with a matching key removes the stored one.
             _cacheMap.TryRemove(item.Key, out temp);
         }
