@@ -81,7 +81,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="fileName"></param>
         public void UpdateLanguage(string fileName, Font font)
         {
-            MultiLanguageUtils.UpdateLanguage(fileName, (System.Windows.Forms.Control)this);
+            MultiLanguageUtils.UpdateLanguage(fileName, this);
             //文字大小也需要更新
             FontAdjuster.UpdateCtrlFont(this, font);
         }

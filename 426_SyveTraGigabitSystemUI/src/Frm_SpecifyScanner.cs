@@ -94,13 +94,13 @@ namespace SyveTra.GigabitSystem.UI
 
         public void UpdateLanguage(string fileName, Font font)
         {
-            MultiLanguageUtils.UpdateLanguage(fileName, (System.Windows.Forms.Control)this);
+            MultiLanguageUtils.UpdateLanguage(fileName, this);
             //获取对应文字的
             MultiLanguageUtils.ReadLanguageResource(fileName, "LoadProgramsForm_String", out _langTable);
             //设置字体大小
             FontAdjuster.UpdateCtrlFont(this, font);
             // Attach runs after the font has been applied, so it starts from the updated fonts.
-            _fontAdjuster.Attach((System.Windows.Forms.Control)this);
+            _fontAdjuster.Attach(this);
 
             _showInfo.TipContentFont = font;
             _showInfo.TipTitleFont = font;

@@ -441,7 +441,7 @@ namespace SyveTra.GigabitSystem.UI
                         else
                         {
                             // 首先重置备选波特率
-                            _currentBaudRate = (ServerComBaudRateType)0;
+                            _currentBaudRate = 0;
                         }
                         // The handshake is resent even if the rate change is refused, so the
                         // time-bounded retry chain keeps running until it gives up.

@@ -62,7 +62,7 @@ namespace SyveTra.GigabitSystem.UI
                 // The scanner board address is widened to ushort so the refresh-all loop can step
                 // it past the last board with ++scanBoardAddr without wrapping back to zero as a
                 // byte would.
-                ushort scanBoardAddr = (ushort)e.Request.ScanBoardAddr;
+                ushort scanBoardAddr = e.Request.ScanBoardAddr;
 
                 // A reply counts as a success only when the package completed, the transfer
                 // succeeded and the ack code is 0. Any other result goes down the failure path.
@@ -406,7 +406,7 @@ namespace SyveTra.GigabitSystem.UI
                                 VersionDetailInfo detail = new VersionDetailInfo();
                                 detail.SenderIndex = e.Request.DesAddr;
                                 detail.PortIndex = e.Request.PortAddr;
-                                detail.ScanIndex = (ushort)e.Request.ScanBoardAddr;
+                                detail.ScanIndex = e.Request.ScanBoardAddr;
                                 _scanerFPGAVersionInfo[version].VersionDetailInfo.Add(detail);
                             }
                             else
@@ -419,7 +419,7 @@ namespace SyveTra.GigabitSystem.UI
                                 VersionDetailInfo detail = new VersionDetailInfo();
                                 detail.SenderIndex = e.Request.DesAddr;
                                 detail.PortIndex = e.Request.PortAddr;
-                                detail.ScanIndex = (ushort)e.Request.ScanBoardAddr;
+                                detail.ScanIndex = e.Request.ScanBoardAddr;
                                 info.VersionDetailInfo.Add(detail);
                                 _scanerFPGAVersionInfo.Add(version, info);
                                 // After this call the remarks reply continues the board walk, so

@@ -571,7 +571,7 @@ namespace SyveTra.GigabitSystem.UI
 		private void ReadScanCardModle(byte addr)
 		{
 			PackageRequestReadData request = TGProtocolParser.ReadScanCardModle(_portName, addr,
-				(byte)0x00, 0x00, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, PROTOCALPREFIX + SEPARATOR + "ReadScanCardModle",
+                0x00, 0x00, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, PROTOCALPREFIX + SEPARATOR + "ReadScanCardModle",
 				new BeginPackageRequestEventHandler(ReadBeginRequest),
 				new CompletePackageRequestEventHandler(ReadCompleteRequest));
 			this._lctServerProxy.SendRequestReadData(request);
