@@ -52,9 +52,9 @@ namespace SyveTra.GigabitSystem.Monitor
                         // The length is capped at the topology area size, and the second read
                         // fetches only the bytes beyond the first 256.
                         if (needReadlen > AddressMapping.LightPlankFlashTopologyOccupancy)
-                            needReadlen = (int)AddressMapping.LightPlankFlashTopologyOccupancy;
+                            needReadlen = AddressMapping.LightPlankFlashTopologyOccupancy;
 
-                        requestdata = PackageReadPackage(readaddress, AddressMapping.LightPlankFlashTopologyAddr + (uint)256, needReadlen - 256, 1000);  //专用 监控帧
+                        requestdata = PackageReadPackage(readaddress, AddressMapping.LightPlankFlashTopologyAddr + 256, needReadlen - 256, 1000);  //专用 监控帧
                         var Data1 = ServerProxy.ServiceProxyExpansion.ReadDataSynchronize(Proxy, requestdata);
 
                         if (ServerProxy.ServiceProxyExpansion.RequestResultVerify(Data1.Result))

@@ -99,9 +99,9 @@ namespace SyveTra.GigabitSystem.Monitor
             {
                 Address = address,
                 COM = readaddress.COM,
-                SenderIndex = (int) readaddress.SenderIndex,
-                PortIndex = (int) readaddress.PortIndex,
-                ConnextIndex = (int) readaddress.ConnectIndex,
+                SenderIndex = readaddress.SenderIndex,
+                PortIndex = readaddress.PortIndex,
+                ConnextIndex = readaddress.ConnectIndex,
                 Device = DeviceType.ScanDB,
                 MaxWaitTime = timeout,
                 ReadLength = length
@@ -331,9 +331,9 @@ namespace SyveTra.GigabitSystem.Monitor
             SdkReadRequestData resultData = proxy.ReadDataSynchronize(new SdkReadRequestData()
             {
                 COM = readaddress.COM,
-                SenderIndex = (int)readaddress.SenderIndex,
-                PortIndex = (int)readaddress.PortIndex,
-                ConnextIndex = (int)readaddress.ConnectIndex,
+                SenderIndex = readaddress.SenderIndex,
+                PortIndex = readaddress.PortIndex,
+                ConnextIndex = readaddress.ConnectIndex,
                 Device = DeviceType.ScanDB,
                 MaxWaitTime = 1000,
                 ReadLength = 512,

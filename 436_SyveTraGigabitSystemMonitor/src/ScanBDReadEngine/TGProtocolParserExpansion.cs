@@ -36,7 +36,7 @@ namespace ScanBDReadEngine
             int beginIndex = 0;
 
             //解析模块的温度信息
-            beginIndex = (int)(AddressMapping.Scanner_TempInfoOfScanCardhAddr - AddressMapping.Scanner_AllMonitorDataAddr);
+            beginIndex = AddressMapping.Scanner_TempInfoOfScanCardhAddr - AddressMapping.Scanner_AllMonitorDataAddr;
             // Temperature is a flag field followed by a magnitude field; the flag carries both the
             // valid bit and the sign bit.
             ParseDataByLength(monitorData, beginIndex, AddressMapping.Scanner_TempValidOfScanCardOccupancy, out tempVal);
@@ -52,7 +52,7 @@ namespace ScanBDReadEngine
             }
             //解析模块的湿度信息
             int humidityVal = 0;
-            beginIndex = (int)(AddressMapping.Scanner_HumiOfScanCardAddr - AddressMapping.Scanner_AllMonitorDataAddr);
+            beginIndex = AddressMapping.Scanner_HumiOfScanCardAddr - AddressMapping.Scanner_AllMonitorDataAddr;
             ParseDataByLength(monitorData, beginIndex, AddressMapping.Scanner_HumiOfScanCardOccupancy, out humidityVal);
             humidityInfoInScanCard.IsValid = InfoIsValid(humidityVal);
             // Bit 7 is the valid flag, so only the low 7 bits hold the humidity, e.g. 0xB2 gives
@@ -60,7 +60,7 @@ namespace ScanBDReadEngine
             humidityInfoInScanCard.Value = humidityVal & DeleteValidParamter;
             //解析模块的电压信息
             int voltageVal = 0;
-            beginIndex = (int)(AddressMapping.Scanner_VoltageOfScanCardAddr - AddressMapping.Scanner_AllMonitorDataAddr);
+            beginIndex = AddressMapping.Scanner_VoltageOfScanCardAddr - AddressMapping.Scanner_AllMonitorDataAddr;
             ParseDataByLength(monitorData, beginIndex, AddressMapping.Scanner_VoltageOfScanCardOccupancy, out voltageVal);
             voltageInfoInScanCard.IsValid = InfoIsValid(voltageVal);
             // Low 7 bits are tenths of a volt, e.g. 0xB2 gives valid and 5.0.
