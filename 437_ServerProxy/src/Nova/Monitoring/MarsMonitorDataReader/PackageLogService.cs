@@ -168,7 +168,7 @@ namespace Nova.Monitoring.MarsMonitorDataReader
             NotifyTypes nt = default(NotifyTypes);
             string ss = string.Empty;
             ParsePackageInfo(package, out nt, out ss);
-            sb.Append(_prase.ParseOneGetPackageDescription(request, (int)package.PackageType, (int)package.DeviceType, package.HighAddr, package.LowAddr) + ",");
+            sb.Append(_prase.ParseOneGetPackageDescription(request, (int)package.PackageType, package.DeviceType, package.HighAddr, package.LowAddr) + ",");
             // The reply text is read as comma-separated fields counted from the end: the last is
             // data, the second from last is the actual length, and the fourth from last is the
             // requested length.
