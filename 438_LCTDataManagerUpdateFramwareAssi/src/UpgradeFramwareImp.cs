@@ -884,7 +884,7 @@ namespace LCT.DataManager.UpdateFramwareAssist
             {
                 // The dialog has to run on the UI thread. Invoke carries its bool answer back to
                 // the waiting worker thread.
-                return (bool)_formImpl.Invoke((Func<bool>)delegate () { return SelectDeviceAddrEvent(sender, args); });
+                return (bool)_formImpl.Invoke(delegate () { return SelectDeviceAddrEvent(sender, args); });
             }
 
             // In single mode the request is always pinned to the port chosen when this object was
