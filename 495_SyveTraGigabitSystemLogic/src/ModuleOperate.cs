@@ -215,7 +215,7 @@ namespace SyveTra.GigabitSystem.UI
                 var t = tempValidPoints[i].Y;
                 // The start column is ceil((width-n-1)/2). For example, width 8 with n=3 starts at
                 // 2 and uses columns 2, 3, 4; width 7 with n=3 also starts at 2.
-                tindex = (int)(width - tempValidPoints.Count - 1) / 2 + ((width - tempValidPoints.Count - 1) % 2 == 0 ? 0 : 1) + i;
+                tindex = (width - tempValidPoints.Count - 1) / 2 + ((width - tempValidPoints.Count - 1) % 2 == 0 ? 0 : 1) + i;
                 tempValidPoints[i] = new Point(tindex, t);
             }
 
@@ -287,7 +287,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         // This is how many used points go at each end before one virtual point;
                         // for example 7 used and 2 virtual gives floor(7/3) = 2.
-                        double tres = (double)usePoint / (double)(virtualPoint + 1);
+                        double tres = usePoint / (double)(virtualPoint + 1);
                         int ires = (int)Math.Floor(tres);
                         int tIndex = pointList.Count;
                         if (tIndex != 0)
@@ -395,7 +395,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         // The mirror case: how many virtual points go at each end before one used
                         // point.
-                        double tres = (double)virtualPoint / (double)(usePoint + 1);
+                        double tres = virtualPoint / (double)(usePoint + 1);
                         int ires = (int)Math.Floor(tres);
                         int tIndex = pointList.Count;
                         if (tIndex != 0)
@@ -516,10 +516,10 @@ namespace SyveTra.GigabitSystem.UI
             int yOffset = orignalHeight - yMouldeHeight;
 
             //总宽度除以选中模块宽度
-            double xRatio = (double)targetWidth / (double)xMouldeWidth;
+            double xRatio = targetWidth / (double)xMouldeWidth;
 
             //总高度除以选中模块高度
-            double yRatio = (double)targetHeight / (double)yMouldeHeight;
+            double yRatio = targetHeight / (double)yMouldeHeight;
 
             List<Vector<double>[,]> outputCoordinates = new List<Vector<double>[,]>();
 
