@@ -1004,7 +1004,7 @@ private void panel_drawZone_MouseWheel(object sender, MouseEventArgs e)
                         // the label is Ysn + 1, and with vpos 0 the first row reads 1.
                         SizeF size = e.Graphics.MeasureString(((Ysn + i) + 2).ToString(), _font);
                         // Each label is centred vertically in its row.
-                        float y = (float)i * _height + _height / 2 - size.Height / 2 + beginy;
+                        float y = i * _height + _height / 2 - size.Height / 2 + beginy;
 
                         e.Graphics.DrawString(((Ysn + i) + 2).ToString(), _font, _brush, 0, y);
                     }
@@ -1030,7 +1030,7 @@ private void panel_drawZone_MouseWheel(object sender, MouseEventArgs e)
                     {
                         SizeF size = e.Graphics.MeasureString(((Xsn + i) + 2).ToString(), _font);
                         // Each label is centred horizontally in its column.
-                        float x = (float)i * _width + _width / 2 - size.Width / 2 + beginx;
+                        float x = i * _width + _width / 2 - size.Width / 2 + beginx;
                         
                         e.Graphics.DrawString(((Xsn + i) + 2).ToString(), _font, _brush, x, 0);
                     }
@@ -1247,8 +1247,8 @@ private void panel_drawZone_MouseWheel(object sender, MouseEventArgs e)
             //             
             // hScrollBar
             //             
-            this.hScrollBar.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.hScrollBar.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.hScrollBar.LargeChange = 1;
             this.hScrollBar.Location = new System.Drawing.Point(18, 204);
             this.hScrollBar.Maximum = 0;
@@ -1259,8 +1259,8 @@ private void panel_drawZone_MouseWheel(object sender, MouseEventArgs e)
             //             
             // vScrollBar
             //             
-            this.vScrollBar.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.vScrollBar.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.vScrollBar.LargeChange = 1;
             this.vScrollBar.Location = new System.Drawing.Point(283, 16);
             this.vScrollBar.Maximum = 0;
@@ -1271,8 +1271,8 @@ private void panel_drawZone_MouseWheel(object sender, MouseEventArgs e)
             //             
             // panel_top
             //             
-            this.panel_top.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.panel_top.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.panel_top.Location = new System.Drawing.Point(18, 0);
             this.panel_top.Name = "panel_top";
             this.panel_top.Size = new System.Drawing.Size(265, 16);
@@ -1280,8 +1280,8 @@ private void panel_drawZone_MouseWheel(object sender, MouseEventArgs e)
             //             
             // panel_left
             //             
-            this.panel_left.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-                        | System.Windows.Forms.AnchorStyles.Left)));
+            this.panel_left.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left);
             this.panel_left.Location = new System.Drawing.Point(0, 16);
             this.panel_left.Name = "panel_left";
             this.panel_left.Size = new System.Drawing.Size(18, 188);
@@ -1289,9 +1289,9 @@ private void panel_drawZone_MouseWheel(object sender, MouseEventArgs e)
             //             
             // panel_drawZone
             //             
-            this.panel_drawZone.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-                        | System.Windows.Forms.AnchorStyles.Left) 
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.panel_drawZone.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.panel_drawZone.BackColor = System.Drawing.SystemColors.ActiveBorder;
             this.panel_drawZone.Location = new System.Drawing.Point(18, 16);
             this.panel_drawZone.Name = "panel_drawZone";
