@@ -184,9 +184,9 @@ namespace SyveTra.GigabitSystem.UI.NewChip
             }
             PackageRequestWriteData request = new PackageRequestWriteData(
                 SelectedPortName,
-                (byte)254,
+                254,
                 SystemAddress.SENDER_BROADCAST_ADDRESS,
-                (byte)1,                                    // 客户端数据通道
+                1,                                    // 客户端数据通道
                 SystemAddress.PORT_BROADCAST_ADDRESS,       // 向所有的端口发送
                 SystemAddress.SCANBOARD_BROADCAST_ADDRESS,  // 向所有扫描板发送
                 (ushort)(address >> 16),                    // 寄存器组地址高16位
