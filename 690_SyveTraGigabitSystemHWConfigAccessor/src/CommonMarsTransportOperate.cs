@@ -287,7 +287,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 Com = selectedPortName,
                 Sender = senderIndex,
                 Port = portIndex,
-                Scanner = ((ushort)(int)connectIndex)
+                Scanner = ((ushort)connectIndex)
             }, Internal, excutCount)
           .Then(result =>
           {
@@ -348,7 +348,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 Com = selectedPortName,
                 Sender = senderIndex,
                 Port = portIndex,
-                Scanner = ((ushort)(int)connectIndex)
+                Scanner = ((ushort)connectIndex)
             }, Internal, excutCount)
           .Then(result =>
           {

@@ -467,7 +467,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             {
                 return 2;
             }
-            return CustomTransform.GetPortNumber((int)einfo.ModuleID);
+            return CustomTransform.GetPortNumber(einfo.ModuleID);
         }
         private CoaxialType GetSenderCoaxialType(EquipmentInfo einfo)
         {
@@ -518,7 +518,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         isReadMore = true;
                         bytemorecount = item.LinkList.Count - 16;
                     }
-                    PackageRequestReadData senderReq = new PackageRequestReadData(item.Com, 0xFE, (byte)item.SenderIndex, (byte)0x00, 0x00, 0x0000, fristaddress, secondaddress, _packLockID, 1000, tag, LinkStateLength, null, ReadComplate);
+                    PackageRequestReadData senderReq = new PackageRequestReadData(item.Com, 0xFE, (byte)item.SenderIndex, 0x00, 0x00, 0x0000, fristaddress, secondaddress, _packLockID, 1000, tag, LinkStateLength, null, ReadComplate);
 
                     // The callback fires when the request flagged IsLast completes. For the final
                     // entry that is the main read, unless an extra read follows. In that case the
@@ -546,7 +546,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         // The extra read asks for bytemorecount / 4 + 1 units, and each returned
                         // byte gives four flags. For 20 ports, 4 / 4 + 1 = 2 bytes give 8 flags,
                         // and MoreLinkPort = 4 keeps only the first four.
-                        PackageRequestReadData senderReq1 = new PackageRequestReadData(item.Com, 0xFE, (byte)item.SenderIndex, (byte)0x00, 0x00, 0x0000, 0x201, 0x000, _packLockID, 1000, "ReadMoreLinkTag", bytemorecount / 4 + 1, null, ReadComplate);
+                        PackageRequestReadData senderReq1 = new PackageRequestReadData(item.Com, 0xFE, (byte)item.SenderIndex, 0x00, 0x00, 0x0000, 0x201, 0x000, _packLockID, 1000, "ReadMoreLinkTag", bytemorecount / 4 + 1, null, ReadComplate);
                         senderReq1.UserToken = new LinkStateUserToken()
                         {
                             MoreLinkPort = bytemorecount,
