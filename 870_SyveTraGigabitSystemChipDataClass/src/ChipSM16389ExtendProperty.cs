@@ -46,7 +46,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte BlankingGrade1
         {
             get { return (byte)UShortOperation.GetBitsValue(RegisterArray[25], 4, 0); }
-            set { RegisterArray[25] = UShortOperation.SetBitsValue(RegisterArray[25], 4, 0, (ushort)value); }
+            set { RegisterArray[25] = UShortOperation.SetBitsValue(RegisterArray[25], 4, 0, value); }
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte BlankingTime1
         {
             get { return (byte)UShortOperation.GetBitsValue(RegisterArray[13], 4, 0); }
-            set { RegisterArray[13] = UShortOperation.SetBitsValue(RegisterArray[13], 4, 0, (ushort)value); }
+            set { RegisterArray[13] = UShortOperation.SetBitsValue(RegisterArray[13], 4, 0, value); }
         }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte BlankingGrade2
         {
             get { return (byte)UShortOperation.GetBitsValue(RegisterArray[27], 4, 0); }
-            set { RegisterArray[27] = UShortOperation.SetBitsValue(RegisterArray[27], 4, 0, (ushort)value); }
+            set { RegisterArray[27] = UShortOperation.SetBitsValue(RegisterArray[27], 4, 0, value); }
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte BlankingGrade3
         {
             get { return (byte)UShortOperation.GetBitsValue(RegisterArray[28], 4, 0); }
-            set { RegisterArray[28] = UShortOperation.SetBitsValue(RegisterArray[28], 4, 0, (ushort)value); }
+            set { RegisterArray[28] = UShortOperation.SetBitsValue(RegisterArray[28], 4, 0, value); }
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte FirstLineDarkCompensationGrade
         {
             get { return (byte)UShortOperation.GetBitsValue(RegisterArray[26], 4, 0); }
-            set { RegisterArray[26] = UShortOperation.SetBitsValue(RegisterArray[26], 4, 0, (ushort)value); }
+            set { RegisterArray[26] = UShortOperation.SetBitsValue(RegisterArray[26], 4, 0, value); }
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte FirstLineCompensation
         {
             get { return (byte)UShortOperation.GetBitsValue(RegisterArray[14], 4, 0); }
-            set { RegisterArray[14] = UShortOperation.SetBitsValue(RegisterArray[14], 4, 0, (ushort)value); }
+            set { RegisterArray[14] = UShortOperation.SetBitsValue(RegisterArray[14], 4, 0, value); }
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte LowGrayOptimize1
         {
             get { return (byte)UShortOperation.GetBitsValue(RegisterArray[21], 6, 4); }
-            set { RegisterArray[21] = UShortOperation.SetBitsValue(RegisterArray[21], 6, 4, (ushort)value); }
+            set { RegisterArray[21] = UShortOperation.SetBitsValue(RegisterArray[21], 6, 4, value); }
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte LowGrayOptimize2
         {
             get { return (byte)UShortOperation.GetBitsValue(RegisterArray[20], 6, 4); }
-            set { RegisterArray[20] = UShortOperation.SetBitsValue(RegisterArray[20], 6, 4, (ushort)value); }
+            set { RegisterArray[20] = UShortOperation.SetBitsValue(RegisterArray[20], 6, 4, value); }
         }
 
         /// <summary>
@@ -136,7 +136,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte LowGrayAcrossStripeOptimize
         {
             get { return (byte)UShortOperation.GetBitsValue(RegisterArray[21], 3, 2); }
-            set { RegisterArray[21] = UShortOperation.SetBitsValue(RegisterArray[21], 3, 2, (ushort)value); }
+            set { RegisterArray[21] = UShortOperation.SetBitsValue(RegisterArray[21], 3, 2, value); }
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte LowGrayHomogeneity
         {
             get { return (byte)UShortOperation.GetBitsValue(RegisterArray[11], 3, 2); }
-            set { RegisterArray[11] = UShortOperation.SetBitsValue(RegisterArray[11], 3, 2, (ushort)value); }
+            set { RegisterArray[11] = UShortOperation.SetBitsValue(RegisterArray[11], 3, 2, value); }
         }
 
         /// <summary>
@@ -163,7 +163,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte CouplingGrade
         {
             get { return (byte)UShortOperation.GetBitsValue(RegisterArray[21], 1, 0); }
-            set { RegisterArray[21] = UShortOperation.SetBitsValue(RegisterArray[21], 1, 0, (ushort)value); }
+            set { RegisterArray[21] = UShortOperation.SetBitsValue(RegisterArray[21], 1, 0, value); }
         }
 
         /// <summary>
@@ -172,7 +172,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte CouplingOptimize1
         {
             get { return (byte)UShortOperation.GetBitsValue(RegisterArray[29], 4, 0); }
-            set { RegisterArray[29] = UShortOperation.SetBitsValue(RegisterArray[29], 4, 0, (ushort)value); }
+            set { RegisterArray[29] = UShortOperation.SetBitsValue(RegisterArray[29], 4, 0, value); }
         }
 
         /// <summary>
@@ -181,7 +181,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte CouplingOptimize2
         {
             get { return (byte)UShortOperation.GetBitsValue(RegisterArray[30], 4, 0); }
-            set { RegisterArray[30] = UShortOperation.SetBitsValue(RegisterArray[30], 4, 0, (ushort)value); }
+            set { RegisterArray[30] = UShortOperation.SetBitsValue(RegisterArray[30], 4, 0, value); }
         }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte EnergyPattern
         {
             get { return (byte)UShortOperation.GetBitsValue(RegisterArray[11], 5, 4); }
-            set { RegisterArray[11] = UShortOperation.SetBitsValue(RegisterArray[11], 5, 4, (ushort)value); }
+            set { RegisterArray[11] = UShortOperation.SetBitsValue(RegisterArray[11], 5, 4, value); }
         }
 
         /// <summary>
@@ -199,7 +199,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte EliminateOpenCrossGrade
         {
             get { return (byte)UShortOperation.GetBitsValue(RegisterArray[20], 2, 0); }
-            set { RegisterArray[20] = UShortOperation.SetBitsValue(RegisterArray[20], 2, 0, (ushort)value); }
+            set { RegisterArray[20] = UShortOperation.SetBitsValue(RegisterArray[20], 2, 0, value); }
         }
 
         /// <summary>
