@@ -113,7 +113,7 @@ namespace Nova.Base.SplashToWPF
             {
                 return null;
             }
-            return (Rect)owner.Dispatcher.Invoke(new Func<Rect>(() => new Rect(owner.Left, owner.Top, owner.ActualWidth, owner.ActualHeight)));
+            return owner.Dispatcher.Invoke(new Func<Rect>(() => new Rect(owner.Left, owner.Top, owner.ActualWidth, owner.ActualHeight)));
         }
     }
 }
