@@ -40,10 +40,10 @@ namespace Chip_ICND2069S_Pro.SupportFrequency
             new PMNRStruct {R = (float) 10/2, P = 10, M = 1, N = 2},
             new PMNRStruct {R = (float) 11/2, P = 11, M = 1, N = 2},
             new PMNRStruct {R = (float) 12/2, P = 12, M = 1, N = 2},
-            new PMNRStruct {R =  7, P = 7, M = 1, N = 1},
-            new PMNRStruct {R =  8, P = 8, M = 1, N = 1},
-            new PMNRStruct {R =  9, P = 9, M = 1, N = 1},
-            new PMNRStruct {R =  10, P = 10, M = 1, N = 1},
+            new PMNRStruct {R = 7, P = 7, M = 1, N = 1},
+            new PMNRStruct {R = 8, P = 8, M = 1, N = 1},
+            new PMNRStruct {R = 9, P = 9, M = 1, N = 1},
+            new PMNRStruct {R = 10, P = 10, M = 1, N = 1},
         };
 
         /// <summary>

@@ -367,8 +367,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // green, blue, extra red, giving eight bytes.
             byte[] list = new byte[]
             {
-                (byte) ErrRedGain,  8, (byte) ErrGreenGain,  8, (byte) ErrBlueGain,  8,
-                (byte) ErrVRedGain,  8
+                (byte) ErrRedGain, 8, (byte) ErrGreenGain, 8, (byte) ErrBlueGain, 8,
+                (byte) ErrVRedGain, 8
             };
             return list;
         }
@@ -648,7 +648,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // The read length matches the 104 bytes that FromSpecialGroupBytes expects.
                     ReadParamDataLength = SpecialDataLen,
-                    Address = new Common.RegisterAddress() {HightAddress =  0x1B00, LowAddress = 0x0000},
+                    Address = new Common.RegisterAddress() {HightAddress = 0x1B00, LowAddress = 0x0000},
                 }
             };
             return readCmds;
