@@ -368,7 +368,10 @@ namespace SyveTra.GigabitSystem.UI
                         return;
                     }
                 }
-                pollAutoResetEvent.Dispose();
+                else
+                {
+                    pollAutoResetEvent.Dispose();
+                }
                 // Success is reported both after a passed poll and when no promise was returned.
                 resultAction(new ResultData { ReplyPackageResult = ReplyPackageResult.Success, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Success") + "！" });
 
@@ -514,7 +517,10 @@ namespace SyveTra.GigabitSystem.UI
                             Thread.Sleep(wateTime);
                         }
                     }
-                    pollAutoResetEvent.Dispose();
+                    else
+                    {
+                        pollAutoResetEvent.Dispose();
+                    }
                     #endregion
                 }
                 resultActions(new ResultData { ReplyPackageResult = ReplyPackageResult.Success, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Success") + "！" });
@@ -682,7 +688,10 @@ namespace SyveTra.GigabitSystem.UI
                             return;
                         }
                     }
-                    pollAutoResetEvent.Dispose();
+                    else
+                    {
+                        pollAutoResetEvent.Dispose();
+                    }
                     #endregion
                 }
                 if (resultActions != null)

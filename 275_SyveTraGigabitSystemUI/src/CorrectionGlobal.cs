@@ -448,7 +448,10 @@ namespace SyveTra.GigabitSystem.UI
                         return;
                     }
                 }
-                pollAutoResetEvent.Dispose();
+                else
+                {
+                    pollAutoResetEvent.Dispose();
+                }
 
                 resultAction(new ResultData()
                 {
@@ -753,7 +756,10 @@ namespace SyveTra.GigabitSystem.UI
                             return;
                         }
                     }
-                    pollAutoResetEvent.Dispose();
+                    else
+                    {
+                        pollAutoResetEvent.Dispose();
+                    }
 
                     // A positive delayTime adds a pause after each function's successful poll,
                     // including the last one. Zero or less skips it.
