@@ -45,6 +45,30 @@ namespace Tests.ChipFM6356
         }
 
         [Fact]
+        public void ExtendParamsAreUpdatedForAnFM6356Module()
+        {
+            var scan = new ScanBoardProperty();
+            scan.StandardLedModuleProp.DriverChipType = ChipType.Chip_FM6356;
+            var chip = new UpdateCountingChip();
+            scan.ChipPropey = chip;
+
+            Assert.Same(scan, new ChipFM6356ScannerConfigData().UpDataExtendParam(scan));
+
+            Assert.Equal(1, chip.Updates);
+        }
+
+        private class UpdateCountingChip : ChipFM6356RGBVExtendProperty
+        {
+            public int Updates;
+
+            public override bool UpdateParamer(ScanBoardProperty scanBoardProperty)
+            {
+                Updates++;
+                return base.UpdateParamer(scanBoardProperty);
+            }
+        }
+
+        [Fact]
         public void CapabilityFitsTheRefreshesIntoTheFrame()
         {
             var scan = Board();

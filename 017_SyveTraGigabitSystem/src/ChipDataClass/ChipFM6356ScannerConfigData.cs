@@ -174,9 +174,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns>扫描板属性</returns>
         public override ScanBoardProperty UpDataExtendParam(ScanBoardProperty scanBoardProperty)
         {
-            // Only MBI5352 modules update the extended property, which is expected to be a
+            // Only FM6356 modules update the extended property, which is expected to be a
             // ChipFM6356RGBVExtendProperty.
-            if (scanBoardProperty.StandardLedModuleProp.DriverChipType==(int)DriverChipType.MBI5352)
+            if (scanBoardProperty.StandardLedModuleProp.DriverChipType == ChipType.Chip_FM6356)
             {
                 ChipFM6356RGBVExtendProperty sbp = scanBoardProperty.ChipPropey as ChipFM6356RGBVExtendProperty;
                 sbp.UpdateParamer(scanBoardProperty);                
