@@ -37,6 +37,26 @@ namespace Tests.ChipSM16259
         }
 
         [Fact]
+        public void ScanTypeStepOnSerialDriveKeepsThePerColourPointCount()
+        {
+            var param = new AutoSetParam { IsNornalModule = true, ScanType = ScanType.Scan_16 };
+            var scan = new ScanBoardProperty { ModuleCols = 2, ModuleRows = 2 };
+            var module = scan.StandardLedModuleProp;
+            module.ModulePixelCols = 64;
+            module.ModulePixelRows = 32;
+            module.DataGroup = 2;
+            module.ScreenDriveType = ScreenDriveType.SerialDrive;
+            module.SerialColorNum = 3;
+
+            Assert.True(new ChipSM16259AutoSetProperty().FileAutoStepScanTypeScanBoardPropContent(param, ref scan));
+
+            // 2048 pixels over 2 groups of 16 scans: 64 points a module, 128 over two modules; three colours shift 384.
+            Assert.Equal(384, scan.ShiftUnitNum);
+            Assert.Equal(128, scan.LogicalShiftUnitNum);
+            Assert.Equal(128, scan.PointNumberPerDriver);
+        }
+
+        [Fact]
         public void RegisterGroupsGoToTheParameterTableAndBack()
         {
             var chip = new ChipSM16259RGBVExtendProperty();

@@ -530,16 +530,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             if (scanBdProp.StandardLedModuleProp.ScreenDriveType == ScreenDriveType.SerialDrive)
             {
-                // Must read ShiftUnitNum before the next line multiplies it; LogicalShiftUnitNum
-                // keeps the per-color count.
+                // Must read ShiftUnitNum before the next line multiplies it; PointNumberPerDriver
+                // and LogicalShiftUnitNum keep the per-color count. Example: ShiftUnitNum 128
+                // with SerialColorNum 3 gives 384, and the other two stay 128.
                 scanBdProp.PointNumberPerDriver = scanBdProp.LogicalShiftUnitNum = scanBdProp.ShiftUnitNum;
                 scanBdProp.ShiftUnitNum = scanBdProp.ShiftUnitNum * scanBdProp.StandardLedModuleProp.SerialColorNum;
             }
-
-            // Runs after the serial branch, so for SerialDrive PointNumberPerDriver ends up as the
-            // multiplied ShiftUnitNum, not the per-color value assigned just above. Example:
-            // ShiftUnitNum 128 with SerialColorNum 3 gives 384 here.
-            scanBdProp.PointNumberPerDriver = scanBdProp.ShiftUnitNum;
+            else
+            {
+                scanBdProp.PointNumberPerDriver = scanBdProp.ShiftUnitNum;
+            }
             // Logical group count is derived from the finished property, so it must run after
             // PhysicalDataGroupNum and the drive-type branch above have been set.
             scanBdProp.LogicalDataGroupNum = CustomTransform.RealDataGroupToLogical(scanBdProp);
