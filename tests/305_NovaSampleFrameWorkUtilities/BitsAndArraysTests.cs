@@ -47,6 +47,15 @@ namespace Tests.NovaSampleFrameWorkUtilities
         }
 
         [Fact]
+        public void DataWithWholeBlocksEncryptedDecryptsBack()
+        {
+            var data = new byte[3000];
+            Assert.True(DataFileKeyCodecUtils.EncryptData(data, out byte[] encrypted, 1024));
+            Assert.True(DataFileKeyCodecUtils.DecryptData(encrypted, out byte[] decrypted, 1024));
+            Assert.Equal(data, decrypted);
+        }
+
+        [Fact]
         public void DecimalForDecimalPropertyIsRoundedToDecimalDigit()
         {
             PropertyInfo pi = typeof(Row).GetProperty(nameof(Row.Price));

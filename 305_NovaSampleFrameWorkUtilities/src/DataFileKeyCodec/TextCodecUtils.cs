@@ -565,7 +565,8 @@ namespace Nova.SampleFrameWork.Utilities.DataFileKeyCodec
             byte[] pData = new byte[nLeftSize];
             byte[] byEncryptData = EncryptData(pData, nLeftSize);
             //经过加密后所有数据实际的大小
-            return (nTempSize * (_noEncryptBlockSize + 8) + byEncryptData.Length);
+            //余下为0时不加密，也没有补齐的块
+            return (nTempSize * (_noEncryptBlockSize + 8) + (nLeftSize > 0 ? byEncryptData.Length : 0));
         }
     }
 }
