@@ -114,10 +114,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns>序列化是否数据是否成功</returns>
         public override bool ToArray(ScanBoardProperty scanProperty,ref byte[] data)
         {
-            if (null == data || data.Length > 399)
-                return true;
+            if (null == data || data.Length <= 399)
+                return false;
 
-            return false;
+            return true;
         }
 
         /// <summary>

@@ -39,5 +39,16 @@ namespace Tests.FM7239Decode
             Assert.Equal(1, copy.LineBlankPattern);
             Assert.False(copy.FromDecodeChipSpecialGroupBytes(new byte[8]));
         }
+
+        [Fact]
+        public void ToArrayReportsSuccessForAFullTableAndFailureForNone()
+        {
+            var param = new ChipFM7239DecodeParam();
+            var data = new byte[512];
+            byte[] none = null;
+
+            Assert.True(param.ToArray(null, ref data));
+            Assert.False(param.ToArray(null, ref none));
+        }
     }
 }
