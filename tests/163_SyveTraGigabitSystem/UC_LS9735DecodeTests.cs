@@ -64,5 +64,16 @@ namespace Tests.LS9735Decode
 
             Assert.Equal(voltage, param.EliminationVoltage);
         }
+
+        [Fact]
+        public void ToArrayReportsSuccessForAFullTableAndFailureForNone()
+        {
+            var param = new ChipLS9735DecodeParam();
+            var data = new byte[512];
+            byte[] none = null;
+
+            Assert.True(param.ToArray(null, ref data));
+            Assert.False(param.ToArray(null, ref none));
+        }
     }
 }

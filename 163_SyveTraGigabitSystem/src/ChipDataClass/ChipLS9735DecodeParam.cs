@@ -347,14 +347,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         /// <param name="scanProperty">屏体属性</param>
         /// <param name="data"></param>
-        /// <returns>返回转换的结果，如果为false则转换成功，如果为true则转换失败</returns>
+        /// <returns>返回转换的结果，如果为true则转换成功，如果为false则转换失败</returns>
         public override bool ToArray(ScanBoardProperty scanProperty, ref byte[] data)
         {
-            if (data == null || data.Length > 399)
+            if (data == null || data.Length <= 399)
             {
-                return true;
+                return false;
             }
-            return false;
+            return true;
         }
 
         /// <summary>
