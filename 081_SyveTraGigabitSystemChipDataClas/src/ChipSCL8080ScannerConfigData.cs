@@ -50,8 +50,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         /// <summary>
         /// The return value is null when the red table is written directly. Otherwise the generated
-        /// table is also copied into RedGammaTable, which must already exist and be at least as
-        /// long.
+        /// table is also copied into RedGammaTable when that table exists, which must then be at
+        /// least as long.
         /// </summary>
         public override byte[] GetGammaTableCreateFile(bool isSmartMode, bool isInCalibration, string filename,
             ScanBoardProperty scanBoardProp)
@@ -74,7 +74,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     bytesGammaTable = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, gammaValue / 10.0f,
                       scanBoardProp.GrayDepth, 1.0, isRedBrightnessFirst, isBlueAccurate, scanBoardProp.LowGrayQuery,scanBoardProp.GrayRealize);
-                    Array.Copy(bytesGammaTable, scanBoardProp.RedGammaTable, bytesGammaTable.Length);
+                    if (scanBoardProp.RedGammaTable != null)
+                        Array.Copy(bytesGammaTable, scanBoardProp.RedGammaTable, bytesGammaTable.Length);
                 }
             }
             else

@@ -109,5 +109,15 @@ namespace Tests.ChipSCL8080
             Assert.Equal((ushort)33346, regs.RedProperty.RegValueConfigSecond);
             Assert.Equal((ushort)10, regs.GreenProperty.RegValueConfigThird);
         }
+
+        [Fact]
+        public void NormalGammaWithoutARedTableStillBuildsTheCurve()
+        {
+            var scan = new ScanBoardProperty { GammaValue = 22, GrayDepth = 12, RedGammaTable = null };
+
+            byte[] table = new ChipSCL8080ScannerConfigData().GetGammaTableCreateFile(false, false, ConstValue.TEMP_GAMMA_FILE, scan);
+
+            Assert.NotEmpty(table);
+        }
     }
 }
