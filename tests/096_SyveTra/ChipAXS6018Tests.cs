@@ -82,5 +82,17 @@ namespace Tests.ChipAXS6018
             var small = new byte[368];
             Assert.False(chip.ToArray(scan, ref small));
         }
+
+        [Fact]
+        public void CloneKeepsItsOwnRegisters()
+        {
+            var chip = new ChipAXS6018RGBVExtendProperty();
+            chip.SetChipRegisterDefaultValue();
+            var copy = (ChipAXS6018RGBVExtendProperty)chip.Clone();
+
+            copy.GammaGBright = (byte)(chip.GammaGBright ^ 1);
+
+            Assert.NotEqual(copy.GammaGBright, chip.GammaGBright);
+        }
     }
 }

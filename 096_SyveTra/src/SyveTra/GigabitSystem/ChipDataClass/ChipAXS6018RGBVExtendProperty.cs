@@ -918,14 +918,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 return false;
             }
             ChipAXS6018RGBVExtendProperty temp = (ChipAXS6018RGBVExtendProperty)obj;
-            // Assigns array references, not copies. Afterwards both objects share the same
-            // register bytes, so a setter on one changes the other, and that includes clones.
-            temp.FirstRegData = this.FirstRegData;
-            temp.SecondRegData = this.SecondRegData;
-            temp.ThirdRegData = this.ThirdRegData;
-            temp.FourthRegData = this.FourthRegData;
-            temp.FifthRegData = this.FifthRegData;
-            temp.SixthRegData = this.SixthRegData;
+            // Each register array is copied, so the target and any clone keep their own bytes.
+            temp.FirstRegData = (byte[])this.FirstRegData.Clone();
+            temp.SecondRegData = (byte[])this.SecondRegData.Clone();
+            temp.ThirdRegData = (byte[])this.ThirdRegData.Clone();
+            temp.FourthRegData = (byte[])this.FourthRegData.Clone();
+            temp.FifthRegData = (byte[])this.FifthRegData.Clone();
+            temp.SixthRegData = (byte[])this.SixthRegData.Clone();
             return true;
         }
 

@@ -69,8 +69,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     gamma = GammaFileCreator.GammaInts2Bytes(dataArr);
                     if (gamma != null && gamma.Length != 0)
                     {
-                        // Copies into the existing red table, so that table must be at least as
+                        // A missing table is created first; an existing one must be at least as
                         // long as the converted bytes.
+                        if (scanBoardProp.RedGammaTable == null) scanBoardProp.RedGammaTable = new byte[gamma.Length];
                         Array.Copy(gamma, scanBoardProp.RedGammaTable, gamma.Length);
                     }
                 }
@@ -80,6 +81,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     gamma = GammaFileCreator.GammaInts2Bytes(dataArrG);
                     if (gamma != null && gamma.Length != 0)
                     {
+                        if (scanBoardProp.GreenGammaTable == null) scanBoardProp.GreenGammaTable = new byte[gamma.Length];
                         Array.Copy(gamma, scanBoardProp.GreenGammaTable, gamma.Length);
                     }
                 }
@@ -90,6 +92,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     gamma = GammaFileCreator.GammaInts2Bytes(dataArrB);
                     if (gamma != null && gamma.Length != 0)
                     {
+                        if (scanBoardProp.BlueGammaTable == null) scanBoardProp.BlueGammaTable = new byte[gamma.Length];
                         Array.Copy(gamma, scanBoardProp.BlueGammaTable, gamma.Length);
                     }
                 }
