@@ -686,10 +686,9 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                 _grayLevelR1 = value;
                 UCPropertyNotify?.Invoke(new List<UCPropertyNotifyModel>() { new UCPropertyNotifyModel() { Index = 0x11, RGBType = RGBType.R, StartBitIndex = 5, EndBitIndex = 0, Value = value } });
                 // Rebuilds the level from the register bits rather than the field just set.
-                // Example: 44 + 0*64 + 0*128 + 1*256 = 300. The byte cast drops anything at 256
-                // and above. This reads RegisterList directly, so it throws if the table is not
-                // loaded.
-                _grayLevelR = (byte)(UIntOperation.GetBitsValue(RegisterList[0x11].R, 5, 0) + UIntOperation.GetBitsValue(RegisterList[0x14].R, 3, 3) * 64 + UIntOperation.GetBitsValue(RegisterList[0x15].R, 2, 2) * 128 + UIntOperation.GetBitsValue(RegisterList[0x16].R, 2, 2) * 256);
+                // Example: 44 + 0*64 + 0*128 + 1*256 = 300. This reads RegisterList directly, so
+                // it throws if the table is not loaded.
+                _grayLevelR = (int)(UIntOperation.GetBitsValue(RegisterList[0x11].R, 5, 0) + UIntOperation.GetBitsValue(RegisterList[0x14].R, 3, 3) * 64 + UIntOperation.GetBitsValue(RegisterList[0x15].R, 2, 2) * 128 + UIntOperation.GetBitsValue(RegisterList[0x16].R, 4, 4) * 256);
                 RaisePropertyChanged("GrayLevelR");
             }
         }
@@ -703,7 +702,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                     return;
                 _grayLevelR2 = value;
                 UCPropertyNotify?.Invoke(new List<UCPropertyNotifyModel>() { new UCPropertyNotifyModel() { Index = 0x14, RGBType = RGBType.R, StartBitIndex = 3, EndBitIndex = 3, Value = value } });
-                _grayLevelR = (byte)(UIntOperation.GetBitsValue(RegisterList[0x11].R, 5, 0) + UIntOperation.GetBitsValue(RegisterList[0x14].R, 3, 3) * 64 + UIntOperation.GetBitsValue(RegisterList[0x15].R, 2, 2) * 128 + UIntOperation.GetBitsValue(RegisterList[0x16].R, 2, 2) * 256);
+                _grayLevelR = (int)(UIntOperation.GetBitsValue(RegisterList[0x11].R, 5, 0) + UIntOperation.GetBitsValue(RegisterList[0x14].R, 3, 3) * 64 + UIntOperation.GetBitsValue(RegisterList[0x15].R, 2, 2) * 128 + UIntOperation.GetBitsValue(RegisterList[0x16].R, 4, 4) * 256);
                 RaisePropertyChanged("GrayLevelR");
             }
         }
@@ -717,7 +716,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                     return;
                 _grayLevelR3 = value;
                 UCPropertyNotify?.Invoke(new List<UCPropertyNotifyModel>() { new UCPropertyNotifyModel() { Index = 0x15, RGBType = RGBType.R, StartBitIndex = 2, EndBitIndex = 2, Value = value } });
-                _grayLevelR = (byte)(UIntOperation.GetBitsValue(RegisterList[0x11].R, 5, 0) + UIntOperation.GetBitsValue(RegisterList[0x14].R, 3, 3) * 64 + UIntOperation.GetBitsValue(RegisterList[0x15].R, 2, 2) * 128 + UIntOperation.GetBitsValue(RegisterList[0x16].R, 2, 2) * 256);
+                _grayLevelR = (int)(UIntOperation.GetBitsValue(RegisterList[0x11].R, 5, 0) + UIntOperation.GetBitsValue(RegisterList[0x14].R, 3, 3) * 64 + UIntOperation.GetBitsValue(RegisterList[0x15].R, 2, 2) * 128 + UIntOperation.GetBitsValue(RegisterList[0x16].R, 4, 4) * 256);
                 RaisePropertyChanged("GrayLevelR");
             }
         }
@@ -730,10 +729,9 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                 if (_grayLevelR4 == value)
                     return;
                 _grayLevelR4 = value;
-                // This writes bit 4 of 0x16, but line 689 reads bit 2 back when it rebuilds the
-                // level.
+                // Bit 4 of 0x16 is the 256 step; the rebuild reads it back from there.
                 UCPropertyNotify?.Invoke(new List<UCPropertyNotifyModel>() { new UCPropertyNotifyModel() { Index = 0x16, RGBType = RGBType.R, StartBitIndex = 4, EndBitIndex = 4, Value = value } });
-                _grayLevelR = (byte)(UIntOperation.GetBitsValue(RegisterList[0x11].R, 5, 0) + UIntOperation.GetBitsValue(RegisterList[0x14].R, 3, 3) * 64 + UIntOperation.GetBitsValue(RegisterList[0x15].R, 2, 2) * 128 + UIntOperation.GetBitsValue(RegisterList[0x16].R, 2, 2) * 256);
+                _grayLevelR = (int)(UIntOperation.GetBitsValue(RegisterList[0x11].R, 5, 0) + UIntOperation.GetBitsValue(RegisterList[0x14].R, 3, 3) * 64 + UIntOperation.GetBitsValue(RegisterList[0x15].R, 2, 2) * 128 + UIntOperation.GetBitsValue(RegisterList[0x16].R, 4, 4) * 256);
                 RaisePropertyChanged("GrayLevelR");
             }
         }
@@ -764,7 +762,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                     return;
                 _grayLevelG1 = value;
                 UCPropertyNotify?.Invoke(new List<UCPropertyNotifyModel>() { new UCPropertyNotifyModel() { Index = 0x11, RGBType = RGBType.G, StartBitIndex = 5, EndBitIndex = 0, Value = value } });
-                _grayLevelG = (byte)(UIntOperation.GetBitsValue(RegisterList[0x11].G, 5, 0) + UIntOperation.GetBitsValue(RegisterList[0x14].G, 3, 3) * 64 + UIntOperation.GetBitsValue(RegisterList[0x15].G, 2, 2) * 128 + UIntOperation.GetBitsValue(RegisterList[0x16].G, 2, 2) * 256);
+                _grayLevelG = (int)(UIntOperation.GetBitsValue(RegisterList[0x11].G, 5, 0) + UIntOperation.GetBitsValue(RegisterList[0x14].G, 3, 3) * 64 + UIntOperation.GetBitsValue(RegisterList[0x15].G, 2, 2) * 128 + UIntOperation.GetBitsValue(RegisterList[0x16].G, 4, 4) * 256);
                 RaisePropertyChanged("GrayLevelG");
             }
         }
@@ -778,7 +776,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                     return;
                 _grayLevelG2 = value;
                 UCPropertyNotify?.Invoke(new List<UCPropertyNotifyModel>() { new UCPropertyNotifyModel() { Index = 0x14, RGBType = RGBType.G, StartBitIndex = 3, EndBitIndex = 3, Value = value } });
-                _grayLevelG = (byte)(UIntOperation.GetBitsValue(RegisterList[0x11].G, 5, 0) + UIntOperation.GetBitsValue(RegisterList[0x14].G, 3, 3) * 64 + UIntOperation.GetBitsValue(RegisterList[0x15].G, 2, 2) * 128 + UIntOperation.GetBitsValue(RegisterList[0x16].G, 2, 2) * 256);
+                _grayLevelG = (int)(UIntOperation.GetBitsValue(RegisterList[0x11].G, 5, 0) + UIntOperation.GetBitsValue(RegisterList[0x14].G, 3, 3) * 64 + UIntOperation.GetBitsValue(RegisterList[0x15].G, 2, 2) * 128 + UIntOperation.GetBitsValue(RegisterList[0x16].G, 4, 4) * 256);
                 RaisePropertyChanged("GrayLevelG");
             }
         }
