@@ -46,6 +46,23 @@ namespace Tests.ChipMBI6353
         }
 
         [Fact]
+        public void ExtendPageShowsTheNamesOfTheVoltageAndFboItems()
+        {
+            var page = new UC_MBI6353Extend { ScanBdProp = new ScanBoardProperty { ChipPropey = new ChipMBI6353RGBVExtendProperty() } };
+            using (var form = new Form())
+            {
+                form.Controls.Add(page);
+                form.Show();
+                foreach (string name in new[] { "comboBox_RVL", "comboBox_BVH", "comboBox_GFboSenseLocation" })
+                {
+                    var box = Field<ComboBox>(page, name);
+                    Assert.Equal(((ComboBoxDataSet)box.Items[0]).Name, box.GetItemText(box.Items[0]));
+                }
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void CapabilityPageTakesThePllSettingsFromTheChipTable()
         {
             var chip = new ChipMBI6353RGBVExtendProperty { ScanType = 3 };

@@ -433,12 +433,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 			comboBox_RVH.DataSource = InitKneeVoUp();
 			comboBox_GVH.DataSource = InitKneeVoUp();
 			comboBox_BVH.DataSource = InitKneeVoUp();
-			comboBox_RVL.DisplayMember = comboBox_GVL.DisplayMember = comboBox_BVL.DisplayMember = "Name1";
+			comboBox_RVH.DisplayMember = comboBox_GVH.DisplayMember = comboBox_BVH.DisplayMember = "Name";
 
 			comboBox_RFboSenseLocation.DataSource = InitFBOlocation();
 			comboBox_GFboSenseLocation.DataSource = InitFBOlocation();
 			comboBox_BFboSenseLocation.DataSource = InitFBOlocation();
-			comboBox_RFboSenseLocation.DisplayMember = comboBox_GFboSenseLocation.DisplayMember = comboBox_BFboSenseLocation.DisplayMember = "Name2";
+			comboBox_RFboSenseLocation.DisplayMember = comboBox_GFboSenseLocation.DisplayMember = comboBox_BFboSenseLocation.DisplayMember = "Name";
 		}
 		// 下限电压
 		private List<ComboBoxDataSet> InitKneeDown()
