@@ -174,22 +174,24 @@ namespace SyveTra.GigabitSystem.UI
                     continue;
                 }
 
-                // This table is rebuilt from the points themselves, discarding the one built
-                // above: each distinct DG gets a number in order of first appearance, so DGs
-                // 5,2,5,7 become 0,1,0,2.
-                var groupIndexs = cabinetInfo.ModuleListInCabinet[i].ModuleProperty.IrregularPointInfoArray.GroupBy(s => s.DG);
-
-                dicDG_View = new Dictionary<int, int>();
-                int ii = 0;
-                foreach (var item in groupIndexs)
+                // Only when no slot holds a group is the table built from the points themselves:
+                // each distinct DG gets a number in order of first appearance, so DGs 5,2,5,7
+                // become 0,1,0,2.
+                if (dicDG_View.Count == 0)
                 {
-                    dicDG_View.Add(item.Key, ii);
-                    ii++;
+                    var groupIndexs = cabinetInfo.ModuleListInCabinet[i].ModuleProperty.IrregularPointInfoArray.GroupBy(s => s.DG);
+
+                    int ii = 0;
+                    foreach (var item in groupIndexs)
+                    {
+                        dicDG_View.Add(item.Key, ii);
+                        ii++;
+                    }
                 }
 
                 for (int j = 0; j < cabinetInfo.ModuleListInCabinet[i].ModuleProperty.IrregularPointInfoArray.Length; j++)
                 {
-                    // Every point's DG is a key here, so all points are renumbered.
+                    // Points whose DG is not a key keep their value, as in ModuleGroupToRealGroup.
                     if (dicDG_View.ContainsKey(cabinetInfo.ModuleListInCabinet[i].ModuleProperty.IrregularPointInfoArray[j].DG))////该点属于生效组
                     {
                         cabinetInfo.ModuleListInCabinet[i].ModuleProperty.IrregularPointInfoArray[j].DG = dicDG_View[cabinetInfo.ModuleListInCabinet[i].ModuleProperty.IrregularPointInfoArray[j].DG];
