@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
@@ -33,6 +34,40 @@ namespace Tests.ChipMBI5850
                 expected[i] &= 0x7F;
             }
             Assert.Equal(expected, write.Data);
+        }
+
+        [Theory]
+        [InlineData(typeof(UC_MBI5850Extend))]
+        [InlineData(typeof(Frm_CustomScan))]
+        public void ChipGridRefusesTypedValuesAboveAByte(Type typeInPart)
+        {
+            Type gridType = typeInPart.Assembly.GetType("SyveTra.GigabitSystem.Control.CHIPDataGridView");
+            using (var grid = (System.Windows.Forms.DataGridView)Activator.CreateInstance(gridType))
+            using (var cell = new System.Windows.Forms.TextBox { Text = "300" })
+            {
+                gridType.GetMethod("AddColsAndRows", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, null);
+                var values = new byte[grid.RowCount];
+                values[0] = 7;
+                gridType.GetMethod("SetAllValue").Invoke(grid, new object[] { values });
+                grid.CurrentCell = grid[0, 0];
+                gridType.GetMethod("CellTextChange", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { cell, EventArgs.Empty });
+                grid[0, 0].Value = cell.Text;
+
+                Assert.Equal((byte)7, ((byte[])gridType.GetMethod("GetAllValue").Invoke(grid, null))[0]);
+            }
+        }
+
+        [Fact]
+        public void ChipGridReadsRowsNeverSetAsZero()
+        {
+            Type gridType = typeof(UC_MBI5850Extend).Assembly.GetType("SyveTra.GigabitSystem.Control.CHIPDataGridView");
+            using (var grid = (System.Windows.Forms.DataGridView)Activator.CreateInstance(gridType))
+            {
+                gridType.GetMethod("AddColsAndRows", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, null);
+                gridType.GetMethod("SetAllValue").Invoke(grid, new object[] { new byte[] { 7 } });
+
+                Assert.Equal(new byte[] { 7, 0 }, ((byte[])gridType.GetMethod("GetAllValue").Invoke(grid, null)).Take(2));
+            }
         }
     }
 }

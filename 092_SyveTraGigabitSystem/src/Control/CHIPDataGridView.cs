@@ -277,7 +277,7 @@ namespace SyveTra.GigabitSystem.Control
             int value=0;
             if (int.TryParse(t.Text, out value))
             {
-                if (value>_maxInput||value<0)
+                if (value>Math.Min(_maxInput, byte.MaxValue)||value<0)
                 {
 
                     // Out-of-range input is replaced with the last accepted text for the row, and
@@ -379,14 +379,14 @@ namespace SyveTra.GigabitSystem.Control
 
             for (int i = 0; i < RowCount; i++)
             {
-                if (this[0, i].Value==null)
+                if (this[0, i].Value==null || Convert.ToString(this[0, i].Value) == "")
                 {
                     data[i] = 0;
                 }
                 else
                 {
-                    // Convert.ToByte throws for text above 255 or for non-numeric text. Null cells
-                    // are read as 0.
+                    // Typed input stops at 255 whatever MaxInput says, so the value fits a byte.
+                    // Null or empty cells are read as 0.
                     data[i] = Convert.ToByte(this[0, i].Value);
                 }
             }

@@ -259,7 +259,7 @@ namespace SyveTra.GigabitSystem.Control
             // to the last accepted value for the row.
             if (int.TryParse(tb.Text, out i))   //   转换为数字成功为真
             {
-                if ((i > _maxInput) || (i < 0))
+                if ((i > Math.Min(_maxInput, byte.MaxValue)) || (i < 0))
                 {
                     // Put back the last accepted value and move the caret to its end, so typing
                     // goes on after it.
@@ -363,8 +363,7 @@ namespace SyveTra.GigabitSystem.Control
                 }
                 else
                 {
-                    // Convert.ToByte throws OverflowException for any value above 255, even when
-                    // MaxInput allows more.
+                    // Typed input stops at 255 whatever MaxInput says, so the value fits a byte.
                     valueData[i] = Convert.ToByte(this[0, i].Value);
                 }
             }
