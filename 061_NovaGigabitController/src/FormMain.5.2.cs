@@ -600,9 +600,8 @@ namespace Nova.GigabitController
             // every module switch, so it adds a pause each time.
             GC.Collect();
 
-            // Several later checks overwrite this result instead of combining with it, so the last
-            // module checked decides the outcome. For example, if the function card refuses to
-            // close (false) but the point-detect form allows it (true), the method returns true.
+            // Each later check can only turn this result false, so one module that refuses to
+            // close (e.g. the function card while loading a program) makes the method return false.
             bool result = true;
 
             // Config and reload views are only hidden, so their state survives a switch. Most
@@ -715,7 +714,7 @@ namespace Nova.GigabitController
                 if (null != _frmPointDetect && !_frmPointDetect.IsDisposed)
                 {
                     _frmPointDetect.Close();
-                    result = _frmPointDetect.IsAllowCloseWin;
+                    result &= _frmPointDetect.IsAllowCloseWin;
                 }
             }
 
@@ -724,7 +723,7 @@ namespace Nova.GigabitController
                 if (null != _frmStroeSetting && !_frmStroeSetting.IsDisposed)
                 {
                     _frmStroeSetting.Close();
-                    result = _frmStroeSetting.IsAllowCloseWin;
+                    result &= _frmStroeSetting.IsAllowCloseWin;
                 }
             }
             if (curDisplayModule != CurDisplayModule.ProfessorSetting)
@@ -778,10 +777,10 @@ namespace Nova.GigabitController
                 )
             {
                 // A nonzero ImagequalityEditPID means an editor process is recorded. Its close
-                // result replaces everything decided above.
+                // result joins everything decided above.
                 if (Global.ImagequalityEditPID != 0)
                 {
-                    result = CloseImageQuilty();
+                    result &= CloseImageQuilty();
                 }
             }
             return result;

@@ -459,7 +459,7 @@ namespace Nova.GigabitController
                 if (this._frmPointDetect != null&& !this._frmPointDetect.IsDisposed)
                 {
                     this._frmPointDetect.Close();
-                    bResult = this._frmPointDetect.IsAllowCloseWin;
+                    bResult &= this._frmPointDetect.IsAllowCloseWin;
                 }
             }
             if (curDisplayModule != CurDisplayModule.PicturePrestore)
@@ -467,7 +467,7 @@ namespace Nova.GigabitController
                 if (this._frmStroeSetting != null && !this._frmStroeSetting.IsDisposed)
                 {
                     this._frmStroeSetting.Close();
-                    bResult = this._frmStroeSetting.IsAllowCloseWin;
+                    bResult &= this._frmStroeSetting.IsAllowCloseWin;
                 }
             }
             if (curDisplayModule != CurDisplayModule.ProfessorSetting)
@@ -500,7 +500,7 @@ namespace Nova.GigabitController
                 }
             }
             // For these modules an open image-quality editor is closed too, and its result
-            // replaces bResult. ScreenConfig and PingBossConfig are absent from this list, so
+            // joins bResult. ScreenConfig and PingBossConfig are absent from this list, so
             // opening them leaves the editor running.
             if (curDisplayModule == CurDisplayModule.CombineManager
                 || curDisplayModule == CurDisplayModule.FuncCard
@@ -521,7 +521,7 @@ namespace Nova.GigabitController
             {
                 if (Lct.Framework.Global.Global.ImagequalityEditPID != 0)
                 {
-                    bResult = CloseImageQuilty();
+                    bResult &= CloseImageQuilty();
                 }
             }
             return bResult;

@@ -247,6 +247,29 @@ namespace Tests.NovaGigabitController.MenuJoins
         }
 
         /// <summary>
+        /// 专家设置 while the function-card window loads a program: that window refuses to close (its message is closed
+        /// here), so the expert window stays closed, though the prestore window closed after it would let it open.
+        /// </summary>
+        [Fact]
+        public void AFunctionCardLoadingAProgramKeepsTheNextModuleClosed()
+        {
+            Handler("toolStripButton_functionCard_Click");
+            Form funcCard = (Form)Get("_frmFuncCard");
+            FieldInfo loading = funcCard.GetType().GetField("_isLoadProgram", Flags);
+            loading.SetValue(funcCard, true);
+            Set("_frmStroeSetting", new FrmStoreSetting());
+            try
+            {
+                Open("ToolStripMenuItem_expertConfigure_Click", "Form_ProfessorSetting");
+                Assert.False(((Form)Get("_frmProfessor")).Visible);
+            }
+            finally
+            {
+                loading.SetValue(funcCard, false);
+            }
+        }
+
+        /// <summary>
         /// Demo mode has no screen yet: the multi-batch window says so and closes, the module-ID item opens nothing.
         /// </summary>
         [Fact]
