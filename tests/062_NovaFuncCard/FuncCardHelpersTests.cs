@@ -40,6 +40,13 @@ namespace Tests.NovaFuncCard
         }
 
         [Fact]
+        public void TheSetTemperatureHumidityTagNamesTheSetDeviceCommand()
+        {
+            // Not the monitor page's read, whose replies that page takes by this tag.
+            Assert.Equal("FuncCard_SetOutDevice", StaticTag.GetInterfaceStringFromTag(StaticTag.OutDevicePage_SetemAndHumDevice));
+        }
+
+        [Fact]
         public void SystemTimeIsReadFromTheReplyBytes()
         {
             byte[] buf = new byte[18];

@@ -326,7 +326,7 @@ namespace Nova.FuncCard.UI
         /// <summary>
         /// 外接设备页：设置温湿度外设
         /// </summary>
-        public static string OutDevicePage_SetemAndHumDevice = StaticTag.FrmTag + CommonProtocalTagSeperate + "FuncCard_ReadMonitorCardAllInfo";
+        public static string OutDevicePage_SetemAndHumDevice = StaticTag.FrmTag + CommonProtocalTagSeperate + "FuncCard_SetOutDevice";
 
         /// <summary>
         /// 关屏管理页：设置功能卡的时间

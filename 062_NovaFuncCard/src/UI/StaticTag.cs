@@ -36,7 +36,7 @@ namespace Nova.FuncCard.UI
         /// <summary>
         /// 外部设备窗口-设置温湿度        
         /// </summary>
-        public static string OutDevicePage_SetemAndHumDevice = string.Format("{0}{1}{2}", FrmTag, CommonProtocalTagSeperate, "FuncCard_ReadMonitorCardAllInfo");
+        public static string OutDevicePage_SetemAndHumDevice = string.Format("{0}{1}{2}", FrmTag, CommonProtocalTagSeperate, "FuncCard_SetOutDevice");
         /// <summary>
         /// 电源管理窗口-写功能卡时钟        
         /// </summary>
