@@ -1478,9 +1478,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                                       DeviceTypes.Sender, SendType.WriteData, null, false));
                 }
 
-                // Success is reported as soon as the packets are queued, before they are actually
-                // sent, and for every card rather than only the last one.
-                InvokeCallBack(WriteConfigRes.Succeed);
+                // Success is reported once, for the last card, as soon as its packets are queued,
+                // before they are actually sent.
+                if (isLastOne)
+                {
+                    InvokeCallBack(WriteConfigRes.Succeed);
+                }
 
             }
         }

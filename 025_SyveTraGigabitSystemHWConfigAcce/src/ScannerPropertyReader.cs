@@ -790,9 +790,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         gamma.ToArray(bArrScanBdProperty);
 
                         _scanBdProperty.LowGrayXbitClose = gamma.LowGrayXbitClose;  //  关3Xbit设置大于0.4FS的ABCD低灰打开
-                        _scanBdProperty.LowGrayXbitOpen = gamma.LowGrayXbitClose;//    开3Xbit设置大于0.4FS的ABCD低灰打开
-                        _scanBdProperty.LowPayXbitClose = gamma.LowGrayXbitClose;//    关3Xbit设置大于0.4FS的ABCD流心打开
-                        _scanBdProperty.LowPayXbitOpen = gamma.LowGrayXbitClose;//     开3Xbit设置大于0.4FS的ABCD流心打开
+                        _scanBdProperty.LowGrayXbitOpen = gamma.LowGrayXbitOpen;//    开3Xbit设置大于0.4FS的ABCD低灰打开
+                        _scanBdProperty.LowPayXbitClose = gamma.LowPayXbitClose;//    关3Xbit设置大于0.4FS的ABCD流心打开
+                        _scanBdProperty.LowPayXbitOpen = gamma.LowPayXbitOpen;//     开3Xbit设置大于0.4FS的ABCD流心打开
                         GetWhiteBrightValue(pack.DesAddr, pack.PortAddr, pack.ScanBoardAddr);
                     }
                     else if (strTag == "GetWhiteBrightValue")

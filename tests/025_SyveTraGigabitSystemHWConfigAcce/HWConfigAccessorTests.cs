@@ -723,6 +723,21 @@ namespace Tests.HWConfigAccessor
         }
 
         [Fact]
+        public void AFullRead_TakesEachLowGrayValueFromItsOwnByte()
+        {
+            var card = new CardMemory("COM1", 1);
+            card.Preset(0, 0, 0, (uint)AddressMapping.ScannerSoftSpace + 0x1E0, new byte[] { 1, 2, 3, 4 });
+            var reader = new ScannerPropertyReader(card, "COM1");
+            var done = new AutoResetEvent(false);
+
+            // An empty card ends the read at its module run line, well after the low-gray step.
+            reader.ReadScanBdInfo(new ScanBoardPosition { SenderIndex = 0, PortIndex = 0, ScanBdIndex = 0 }, info => done.Set());
+            Assert.True(done.WaitOne(5000));
+            var prop = (ScanBoardProperty)typeof(ScannerPropertyReader).GetField("_scanBdProperty", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(reader);
+            Assert.Equal(new byte[] { 1, 2, 3, 4 }, new[] { prop.LowGrayXbitClose, prop.LowPayXbitClose, prop.LowGrayXbitOpen, prop.LowPayXbitOpen });
+        }
+
+        [Fact]
         public void SenderModuleIDs_OfTwoSendersThatBothRefuse_AreReportedAsOneTimeOut()
         {
             var card = new CardMemory("COM1", 2) { AckCode = 1 };
@@ -735,6 +750,26 @@ namespace Tests.HWConfigAccessor
             byte[] read;
             new ScanBoradParamAccessor(card).ReadParamFromScanBorad("COM1", 0, 0, 0, 0, 1, out read);
             Assert.Equal(new List<SendModuleIDMatchType> { SendModuleIDMatchType.TimeOut }, results);
+        }
+    }
+
+    public class ScannerPropertyWriteTests
+    {
+        [Fact]
+        public void AWriteToTwoCards_ReportsSuccessOnce_AfterTheLastCard()
+        {
+            System.IO.Directory.CreateDirectory(ConstValue.TEMP_FOLDER);
+            var card = new CardMemory("COM1", 1);
+            var results = new List<WriteConfigRes>();
+            var accessor = new ScannerPropertyAccessor(card, new ScanBoardProperty(), "COM1", 0, new ChipInherentProperty().ChipInherentPropertyDict,
+                false, null, res => results.Add(res))
+            { threadSend = new SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ThreadNew.ThreadSend { serverProxy = card } };
+            var send = typeof(ScannerPropertyAccessor).GetMethod("SendParametersToScanBoardGroupNew", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+
+            send.Invoke(accessor, new object[] { false, false, (byte)0, (byte)0, (ushort)0, false, false, ScanBoardDataType.All, false });
+            Assert.Empty(results);
+            send.Invoke(accessor, new object[] { false, false, (byte)0, (byte)0, (ushort)1, true, false, ScanBoardDataType.All, false });
+            Assert.Equal(new List<WriteConfigRes> { WriteConfigRes.Succeed }, results);
         }
     }
 
