@@ -263,10 +263,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // The getter reports on only when the low byte equals 0x1C exactly, which means
-                // bits 4, 3 and 2 are set and every other bit is clear. The setter touches only
-                // bits 4 and 2.
-                return (RegValue[13] & 0xff) == 0x1C ? (byte)1 : (byte)0;
+                // The getter reports on when bits 4 and 2 are both set, the two bits the setter
+                // writes; the other bits of register 13 are not looked at.
+                return (RegValue[13] & 0x14) == 0x14 ? (byte)1 : (byte)0;
             }
             set
             {

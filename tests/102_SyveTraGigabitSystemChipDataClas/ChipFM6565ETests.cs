@@ -47,5 +47,19 @@ namespace Tests.ChipFM6565E
 
             Assert.Equal(chip.RegValue, copy.RegValue);
         }
+
+        [Fact]
+        public void DynamicEnergySavingReadsBackWhatWasSet()
+        {
+            // bit 3 of register 13 is clear and bit 0 is set
+            var chip = new ChipFM6565EExtendProperty();
+            chip.RegValue[13] = 0x1301;
+
+            chip.DynamicEnergySaving = 1;
+            Assert.Equal(1, (int)chip.DynamicEnergySaving);
+            chip.DynamicEnergySaving = 0;
+            Assert.Equal(0, (int)chip.DynamicEnergySaving);
+            Assert.Equal(0x1301, chip.RegValue[13]);
+        }
     }
 }
