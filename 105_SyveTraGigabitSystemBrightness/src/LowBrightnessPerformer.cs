@@ -323,7 +323,7 @@ namespace SyveTra.GigabitSystem.Brightness
                 // 25 ms delay, not this wait.
                 Thread.Sleep(1000);
 
-                if (_sendLowBrightInfo == null || _sendLowBrightInfo.ScanBoardProp == null)
+                if (_sendLowBrightInfo != null && _sendLowBrightInfo.ScanBoardProp != null)
                 {
                     SendScanBdProp(null);
                 }

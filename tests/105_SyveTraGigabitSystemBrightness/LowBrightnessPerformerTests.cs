@@ -53,6 +53,18 @@ namespace Tests.Brightness
         }
 
         [Fact]
+        public void RecordingCarriesTheCardParametersRightAfterTheLock()
+        {
+            var performer = new LowBrightnessPerformer(null) { IsRecordNoSend = true };
+            List<LowBrightRecordNoSendParams> records;
+            Assert.True(performer.GetLowBrightRecordNoSendParams(new List<OneLowBrightnessInfo> { Mode("low", 30) }, out records));
+
+            ScanBdRecordNoSendParams parameters = records[0].ScanBdRDNoSendParamsList[1];
+            Assert.Equal(0x02000000u, parameters.ScanBdAddr);   // the card's normal parameter block
+            Assert.Equal(255, parameters.ParamsData.Length);
+        }
+
+        [Fact]
         public void RecordingWithoutModesFails()
         {
             List<LowBrightRecordNoSendParams> records;
