@@ -150,8 +150,8 @@ namespace SyveTra.GigabitSystem.UI
             // Hooked up at load rather than in the designer so the segments are drawn on the
             // picture box behind the brightness boxes.
             pictureBox1.Paint += new PaintEventHandler(DehumidificationStrategySet_Paint);
-            PutUIDataToDehumidStrategySetUI();
             InitDisplay();
+            PutUIDataToDehumidStrategySetUI();
         }
 
         /// <summary>
