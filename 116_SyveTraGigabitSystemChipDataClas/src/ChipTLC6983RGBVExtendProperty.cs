@@ -452,16 +452,17 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
         }
 
+        private int mVRedGain = 0;
         [XmlIgnore]
         public int VRedGain
         {
             get
             {
-                return ExtendProperty.BGain;
+                return mVRedGain;
             }
             set
             {
-                ExtendProperty.BGain = (byte)value;
+                mVRedGain = value;
             }
         }
 

@@ -85,6 +85,18 @@ namespace Tests.ChipTLC6983
             Assert.Equal(saved.GetSpecialGroupBytes(), write.Data);
         }
 
+        [Fact]
+        public void VRedGainKeepsItsOwnValueAndLeavesTheBlueGain()
+        {
+            var chip = Chip();
+            chip.BlueGain = 100;
+
+            chip.VRedGain = 60;
+
+            Assert.Equal(100, chip.BlueGain);
+            Assert.Equal(60, chip.VRedGain);
+        }
+
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
