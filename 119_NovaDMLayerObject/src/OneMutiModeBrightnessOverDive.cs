@@ -36,9 +36,9 @@ namespace Nova.DMLayer.Object
 
         #region IDeepCopyReferenceType
         /// <summary>
-        /// ModeName is copied. The target is given the same BrightnessOverDive instance, so
-        /// later edits on either side show on both. Nothing is assigned if either side's value is
-        /// null.
+        /// ModeName is copied. The BrightnessOverDive values are copied into the target's own
+        /// instance, so later edits on either side stay apart. Nothing is copied if either side's
+        /// value is null.
         /// </summary>
         public bool CopyTo(OneMutiModeBrightnessOverDive obj)
         {
@@ -48,7 +48,7 @@ namespace Nova.DMLayer.Object
             obj.ModeName = this.ModeName;
             if (obj.BrightnessOverDive != null && this.BrightnessOverDive != null)
             {
-                obj.BrightnessOverDive = this.BrightnessOverDive;
+                this.BrightnessOverDive.CopyTo(obj.BrightnessOverDive);
             }
             return true;
         }
@@ -56,7 +56,7 @@ namespace Nova.DMLayer.Object
 
         #region IDeepCloneable
         /// <summary>
-        /// The clone has this object's ModeName and shares its BrightnessOverDive with this object.
+        /// The clone has this object's ModeName and its own copy of this object's BrightnessOverDive.
         /// </summary>
         public OneMutiModeBrightnessOverDive Clone()
         {

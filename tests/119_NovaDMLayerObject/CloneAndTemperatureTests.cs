@@ -55,6 +55,19 @@ namespace Tests.NovaDMLayerObject
         }
 
         [Fact]
+        public void ModeOverdriveCloneIsItsOwnCopy()
+        {
+            var mode = new OneMutiModeBrightnessOverDive { ModeName = "60Hz" };
+            mode.BrightnessOverDive.BrightnessPre = 10;
+
+            var copy = mode.Clone();
+            copy.BrightnessOverDive.BrightnessPre = 20;
+
+            Assert.Equal(10, mode.BrightnessOverDive.BrightnessPre);
+            Assert.Equal(20, copy.BrightnessOverDive.BrightnessPre);
+        }
+
+        [Fact]
         public void ReceiverCard02InfoCloneKeepsTimingRegisters()
         {
             var info = new ReceiverCard02Info

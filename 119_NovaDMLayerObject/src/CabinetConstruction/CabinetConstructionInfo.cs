@@ -1039,11 +1039,6 @@ namespace Nova.DMLayer.Object.CabinetConstruction
             }
 
             //确保扫描数组的长度相同
-            moduleInfo.ScanABCDCode = new uint[32];
-
-            // The line above replaces the input's ScanABCDCode with 32 zeros before this copy.
-            // NewScanABCDCode therefore always comes out as 32 zero bytes, and the ModuleInfo
-            // passed in loses its previous scan code.
             moduleInCabinetObject.Module.NewScanABCDCode = new byte[moduleInfo.ScanABCDCode.Length];
             for (int i = 0; i < moduleInfo.ScanABCDCode.Length; i++)
             {

@@ -211,8 +211,9 @@ namespace Nova.DMLayer.Object.CabinetPropertySet
 
         /// <summary>
         /// 箱体型号类型：bit1 bit0， 00单网线 01综合模组网线 10单数据线
+        /// Written after portNum, whose setter replaces it, so a loaded file keeps it.
         /// </summary>
-        [JsonProperty(PropertyName = "modelType")]
+        [JsonProperty(PropertyName = "modelType", Order = 1)]
         public int ModelType { get; set; }
 
 
@@ -572,12 +573,10 @@ namespace Nova.DMLayer.Object.CabinetPropertySet
             other.MinimumVoltage = MinimumVoltage;
             other.MaximumVoltage = MaximumVoltage;
             other.Weight = Weight;
-            other.ModelType = ModelType;
-            // PortNum is assigned after ModelType, so when the target's port count differs from
-            // this one, its setter replaces the ModelType copied on the line above. A fresh target
-            // starts with port count 0, so copying ModelType 2 with PortNum 3 leaves the target's
-            // ModelType at 1. If the order is swapped, the copied ModelType always wins.
+            // PortNum is assigned before ModelType, since its setter replaces ModelType when the
+            // port count changes; the copied ModelType then always wins.
             other.PortNum = PortNum;
+            other.ModelType = ModelType;
             other.MaxModulesPerPort = MaxModulesPerPort;
             other.MaxModulesPerPower = MaxModulesPerPower;
             return true;
