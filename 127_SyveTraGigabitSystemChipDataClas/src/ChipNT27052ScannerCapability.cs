@@ -165,7 +165,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // GCLK totals are taken from the blue channel's settings.
             _totalGclkUintNumPerScan = _calculator.GetTotalGclkUnitNumPerScan(extendRGBVProperty.BlueProperty, extendRGBVProperty);
             //判断设置的GCLK数量是否足够驱动
-            Checked = _totalGclkUintNumPerScan > _totalGclkUintNumScanPer;
+            Checked = _totalGclkUintNumPerScan >= _gclkNumPerRef;
             _brightEfficiency = _calculator.GetBrightEfficiency(extendRGBVProperty);
             _m2TranCntNum = _calculator.GetM2TranCntNum();
         }

@@ -141,5 +141,27 @@ namespace Tests.ChipNT27052
             float fifteen = calc.GetGclkNumPerScan(new ChipNT27052ExtendProperty(), rgb);
             Assert.Equal(2048f, sixteen - fifteen);
         }
+
+        [Fact]
+        public void CapabilityIsUncheckedWhenAScanHasFewerGclksThanTheChipNeeds()
+        {
+            var chip = new ChipNT27052RGBVExtendProperty();
+            chip.SetChipRegisterDefaultValue();
+            chip.GrayScale = 0;
+            chip.Subfiled = 0;
+            var cap = new ChipNT27052ScannerCapability();
+            var scan = new ScanBoardProperty { ChipPropey = chip, IsIrRegular = true, ShiftUnitNum = 64, BlankUnitNumPerScan = 0, RefNumPerVs = 16, DclkUnitCycle = 8 };
+            scan.StandardLedModuleProp.ScanType = ScanType.SixtyFourScan;
+
+            Assert.True(cap.UpdateParameters(scan, 60f));
+            // 16-bit gray at 16 refreshes needs about 410 GCLKs a scan; a 60 Hz field leaves about 250.
+            Assert.InRange(cap.TotalGclkUnitNumPerScan, 1, cap.GclkNumPerRef - 1);
+            Assert.False(cap.Checked);
+
+            scan.DclkUnitCycle = 2;
+            Assert.True(cap.UpdateParameters(scan, 60f));
+            Assert.True(cap.TotalGclkUnitNumPerScan >= cap.GclkNumPerRef);
+            Assert.True(cap.Checked);
+        }
     }
 }
