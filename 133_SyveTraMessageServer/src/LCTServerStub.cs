@@ -1073,9 +1073,14 @@ namespace SyveTra.Message.Server
                         NotifyTypes notifyType = notifyStr.Notify;
                         String info = notifyStr.Info;
 
-                        int count = _wndTable.Count;
-                        WndSession[] wnds = new WndSession[count];
-                        _wndTable.Values.CopyTo(wnds, 0);
+                        int count;
+                        WndSession[] wnds;
+                        lock (_wndTableObj)
+                        {
+                            count = _wndTable.Count;
+                            wnds = new WndSession[count];
+                            _wndTable.Values.CopyTo(wnds, 0);
+                        }
 
                         Boolean isSendOnly = false;
                         switch (notifyStr.Notify)
@@ -1144,7 +1149,12 @@ namespace SyveTra.Message.Server
                                 else
                                 {
 
-                                    if (_wndTable.ContainsKey(wnd.WndHandle) && _wndTable[wnd.WndHandle].ClientName == "-Lite")
+                                    bool isLite;
+                                    lock (_wndTableObj)
+                                    {
+                                        isLite = _wndTable.ContainsKey(wnd.WndHandle) && _wndTable[wnd.WndHandle].ClientName == "-Lite";
+                                    }
+                                    if (isLite)
                                     {
                                         logger.InfoFormat("客户端【{0}】是LCT Lite", wnd.WndHandle);
 
@@ -1185,7 +1195,10 @@ namespace SyveTra.Message.Server
                                 {
                                     logger.InfoFormat("发送消息>>>客户端【始终失败({2})】客户端【{0}】名称【{1}】移除客户端", wnd.WndHandle, wnd.ClientName, MAXCOUNT);
                                     SendCommand(wnd.WndHandle, wnd.WndName, (int)NotifyTypes.removeRegisterNotify, "", ref _cds);
-                                    _wndTable.Remove(wnd.WndHandle);
+                                    lock (_wndTableObj)
+                                    {
+                                        _wndTable.Remove(wnd.WndHandle);
+                                    }
                                 }
 
                                 if (_bTeminate)
@@ -1456,14 +1469,17 @@ namespace SyveTra.Message.Server
                         if (!_wndTable.ContainsKey(wndSession.WndHandle)) _wndTable.Add(wndSession.WndHandle, wndSession);
                     }
 
-                    if (_wndTable != null && _wndTable.Count > 0)
+                    lock (_wndTableObj)
                     {
-                        foreach (var item in _wndTable)
+                        if (_wndTable != null && _wndTable.Count > 0)
                         {
-                            logger.DebugFormat("服务端缓存的客户端句柄【{0}】，客户端【{1}】，名称【{2}】，错误数量【{3}】",
-                                item.Key, item.Value.WndName, item.Value.ClientName, item.Value.ErrCounter);
-                        }
+                            foreach (var item in _wndTable)
+                            {
+                                logger.DebugFormat("服务端缓存的客户端句柄【{0}】，客户端【{1}】，名称【{2}】，错误数量【{3}】",
+                                    item.Key, item.Value.WndName, item.Value.ClientName, item.Value.ErrCounter);
+                            }
 
+                        }
                     }
 
                     String info = SerializationEquipmentTable2(cds.dwData) + PackageBase.PACKAGE_SEPARATOR + this._commonVer;

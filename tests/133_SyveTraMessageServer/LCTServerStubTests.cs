@@ -144,5 +144,26 @@ namespace Tests.MessageServer
             Receive(1034, MessageIDs.endSpecialPacke, "", 5 << 16);
             Assert.True(_processor.AllowCurrReconnect);
         }
+
+        [Fact]
+        public void NotifyThread_WaitsForTheClientTable_WhileARegistrationHoldsIt()
+        {
+            object tableLock = Field("_wndTableObj").GetValue(_stub);
+            var queue = (ConcurrentQueue<NotifyStruct>)Field("_notifyQueue").GetValue(_stub);
+            var notify = (ThreadStart)Delegate.CreateDelegate(typeof(ThreadStart), _stub,
+                typeof(LCTServerStub).GetMethod("NotifyThreadFun", BindingFlags.NonPublic | BindingFlags.Instance));
+            lock (tableLock)
+            {
+                new Thread(notify) { IsBackground = true }.Start();
+                queue.Enqueue(new NotifyStruct(NotifyTypes.EquipmentChangeNotify, "", Client));
+                queue.Enqueue(new NotifyStruct(NotifyTypes.EquipmentChangeNotify, "", Client));
+                for (int i = 0; i < 150 && queue.Count == 2; i++) Thread.Sleep(20);
+                Thread.Sleep(500);
+                // The thread took the first notice and waits to copy the table, so the second stays queued.
+                Assert.Single(queue);
+            }
+            for (int i = 0; i < 150 && !queue.IsEmpty; i++) Thread.Sleep(20);
+            Assert.Empty(queue);
+        }
     }
 }
