@@ -650,7 +650,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 (Object sender, CompletePackageRequestEventArgs obj) =>
                 {
                     isSuccess = false;
-                    if (!(obj.Request.AckCode != 0 && obj.Request.CommResult != CommResults.Success) || obj.Request.PackResult == PackageResults.ok)
+                    if (obj.Request.AckCode == 0 && obj.Request.CommResult == CommResults.Success && obj.Request.PackResult == PackageResults.ok)
                     {
                         isSuccess = true;
                     }

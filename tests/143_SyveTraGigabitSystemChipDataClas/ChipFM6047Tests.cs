@@ -1,5 +1,10 @@
+using System.Reflection;
+using Nova.IO.Port;
+using Nova.Message.Common;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
+using SyveTra.Message.Client;
+using Tests.UINewChip094;
 using Xunit;
 
 namespace Tests.ChipFM6047
@@ -69,6 +74,38 @@ namespace Tests.ChipFM6047
                 AutoSetStepType.Content_EndScanType, AutoSetStepType.Content_PointDistribute,
                 AutoSetStepType.Content_EndPointDistribute, AutoSetStepType.FillScannerProperty_End,
             }, steps.ToArray());
+        }
+    }
+
+    /// <summary>
+    /// Completes each write at once with a good package and a zero ack code but a timed-out transfer.
+    /// </summary>
+    internal class TimedOutWriteProxy : RecordingProxy, ILCTServerBaseProxy
+    {
+        public new bool SendRequestWriteData(PackageRequestWriteData pack)
+        {
+            base.SendRequestWriteData(pack);
+            pack.PackResult = PackageResults.ok;
+            pack.CommResult = CommResults.TimeOut;
+            pack.OnCompletePackageRequest(this, new CompletePackageRequestEventArgs(pack));
+            return true;
+        }
+    }
+
+    [Collection("WinForms")]
+    public class UC_FM6047ExtendTests
+    {
+        [Fact]
+        public void WriteWhoseTransferTimesOutIsNotReportedAsSent()
+        {
+            var proxy = new TimedOutWriteProxy();
+            var page = new UC_FM6047Extend { ServerProxy = proxy, SelectedPortName = "COM3" };
+            var send = typeof(UC_FM6047Extend).GetMethod("SendSynchronizeCmd", BindingFlags.Instance | BindingFlags.NonPublic);
+
+            var sent = (bool)send.Invoke(page, new object[] { 0x02000093u, new byte[] { 0x55 } });
+
+            Assert.Single(proxy.Writes);
+            Assert.False(sent);
         }
     }
 }
