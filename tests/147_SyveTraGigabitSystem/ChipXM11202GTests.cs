@@ -34,5 +34,17 @@ namespace Tests.ChipXM11202G
             Assert.Equal(new[] { (byte)(chip.ConfigRegisterNum & 0xFF), (byte)(chip.ConfigRegisterNum >> 8) }, proxy.Writes[0].Data);
             Assert.Equal(chip.GetSpecialGroupBytes(), proxy.Writes[1].Data);
         }
+
+        [Fact]
+        public void SmallGclkCountGivesTheLowestDepthNotAHigherOne()
+        {
+            var chip = new ChipXM11202GRGBVExtendProperty();
+            chip.RegisterArray[24] = UlongOperation.SetBitsValue(chip.RegisterArray[24], 39, 32, 0x10);
+            chip.RegisterArray[21] = UlongOperation.SetBitsValue(chip.RegisterArray[21], 39, 32, 1);
+            var board = new ScanBoardProperty { ChipPropey = chip };
+
+            // 0x1000 * 1 = 4096 clocks: below the 13-bit range (8192), so no more than 13 bits
+            Assert.Equal(13, new ChipXM11202GCaculator().GetGrayScaleByGclkNumPerRef(board, 0));
+        }
     }
 }

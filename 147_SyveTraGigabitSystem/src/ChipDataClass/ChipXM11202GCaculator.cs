@@ -26,9 +26,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Bits 39..32 of registers 24 and 25 form a 16-bit high/low count, multiplied by the
             // byte from register 21. Example: 0x04, 0x00 and 8 give 1024 * 8 = 8192.
             Int32 gclkNum = ((Byte)UlongOperation.GetBitsValue(chipPop.RegisterArray[24], 39, 32) << 8 | (Byte)UlongOperation.GetBitsValue(chipPop.RegisterArray[25], 39, 32)) * (Byte)UlongOperation.GetBitsValue(chipPop.RegisterArray[21], 39, 32);
-            Byte grayScale = 15;
-            // Depth is 16 above 32768, 15 above 16384, 14 above 8192 and 13 above 4096; counts of
-            // 4096 or less keep the default of 15, not a lower depth.
+            Byte grayScale = 13;
+            // Depth is 16 above 32768, 15 above 16384, 14 above 8192 and 13 at 8192 or less.
             if (gclkNum > 32768)
                 grayScale = 16;
             else if (gclkNum > 16384 && gclkNum <= 32768)
