@@ -844,10 +844,9 @@ namespace SyveTra.GigabitSystem.UI
                 myFilePath = Path.GetDirectoryName(sfd.FileName);
                 int index = sfd.FileName.LastIndexOf(".");
                 int length = sfd.FileName.Length;
-                // Keeps the five characters before the last dot plus the extension, so
-                // "D:\cal\Test3.txt" gives "Test3.txt". A name with fewer than five characters
-                // before the dot, or with no dot, makes Substring throw.
-                myFileName = sfd.FileName.Substring(index - 5, length - index + 5);
+                // Keeps the whole file name with its extension, so "D:\cal\Test3.txt" gives
+                // "Test3.txt" and "D:\cal\Test12.txt" gives "Test12.txt".
+                myFileName = Path.GetFileName(sfd.FileName);
                 // The label joins directory and name without a separator. The send reads
                 // myFilePath and myFileName, not this text.
                 label_LoadFirstFile.Text = myFilePath + myFileName;
@@ -879,10 +878,10 @@ namespace SyveTra.GigabitSystem.UI
                     int number = (int)numericUpDown_FileNumber.Value;//文件数目
                     string FileName;
 
-                    // The start number is the single character at index 4 of the trimmed name, so
-                    // "Test3.txt" gives 3. Only one digit is read. A non-digit throws
+                    // The start number is everything between "Test" and the extension, so
+                    // "Test3.txt" gives 3 and "Test12.txt" gives 12. A non-digit throws
                     // FormatException, which is not caught here.
-                    int indexNumber = int.Parse(myFileName.Substring(4, 1));
+                    int indexNumber = int.Parse(myFileName.Substring(4, index - 4));
                     int ControlNumber = indexNumber;
                     for (int i = indexNumber; i < indexNumber + number; i++)
                     {
