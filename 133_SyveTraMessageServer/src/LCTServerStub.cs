@@ -1467,10 +1467,7 @@ namespace SyveTra.Message.Server
                     {
                         wndSession = new WndSession(cds.dwData, wndName, clientName);
                         if (!_wndTable.ContainsKey(wndSession.WndHandle)) _wndTable.Add(wndSession.WndHandle, wndSession);
-                    }
 
-                    lock (_wndTableObj)
-                    {
                         if (_wndTable != null && _wndTable.Count > 0)
                         {
                             foreach (var item in _wndTable)

@@ -842,8 +842,6 @@ namespace SyveTra.GigabitSystem.UI
             if (sfd.ShowDialog() == DialogResult.OK)
             {
                 myFilePath = Path.GetDirectoryName(sfd.FileName);
-                int index = sfd.FileName.LastIndexOf(".");
-                int length = sfd.FileName.Length;
                 // Keeps the whole file name with its extension, so "D:\cal\Test3.txt" gives
                 // "Test3.txt" and "D:\cal\Test12.txt" gives "Test12.txt".
                 myFileName = Path.GetFileName(sfd.FileName);
