@@ -1038,15 +1038,15 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         public void SetTargetType(RGBCIEType rgbCieType, bool isUseCustom)
         {
-            // _lastRGBType is assigned before the Custom check below, so that check tests the
-            // newly requested type.
-            this._lastRGBType = rgbCieType;
+            // _lastRGBType is assigned after the Custom check below, so that check tests the
+            // previous type.
             RGBCIE cie = InherentRGBCIE.GetRGBCIE(rgbCieType, D65Lum, D65Cx, D65Cy);
             //判定是否上一个目标中是否已经修改过，修改后的转换存放到自定义RGBCIE中；否则是一个新的目标则自定义为null;
             if (_lastRGBType == RGBCIEType.Custom)
             {
                 this._targetRGBCIE.CopyTo(_customRGBCIE);
             }
+            this._lastRGBType = rgbCieType;
             //表示如果要更新目标色域是否要根据自定义的设置那么如果已经设置要采用自定义的目标项。
             if (isUseCustom && _customRGBCIE != null)
             {

@@ -1224,18 +1224,18 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="isUseCustom"></param>
         public void SetTargetType(RGBCIEType rgbCieType, bool isUseCustom)
         {
-            _lastRGBType = rgbCieType;
             // Built before the branches so the non-custom and first-custom paths share it. It uses
             // the current D65Lum and the fixed D65 white chromaticity.
             RGBCIE rgbcie = InherentRGBCIE.GetRGBCIE(rgbCieType, D65Lum, D65Cx, D65Cy);
 
 
-            // When switching to Custom, the current target is copied into _customRGBCIE before the
-            // target is replaced.
+            // When the previous type was Custom, the current (edited) target is copied into
+            // _customRGBCIE before the target is replaced.
             if (_lastRGBType == RGBCIEType.Custom)
             {
                 _targetRGBCIE.CopyTo(_customRGBCIE);
             }
+            _lastRGBType = rgbCieType;
 
             // isUseCustom takes precedence over the requested type. The first time Custom is
             // chosen with no saved custom gamut, the inherent gamut becomes the custom one.

@@ -258,6 +258,25 @@ namespace Tests.SyveTraGigabitSystemUI176
         }
 
         /// <summary>
+        /// Custom chosen, its red point edited, then PAL and Custom again: the edited custom gamut comes back.
+        /// </summary>
+        [Fact]
+        public void CustomGamutEditsAreKeptAcrossATypeSwitch()
+        {
+            WithShippedDefaultBlock(() =>
+            {
+                UC_OneScr_ColorRestore_VM model = new UC_OneScr_ColorRestore_VM(action => action(null));
+                model.SetTargetType(RGBCIEType.Custom);
+                model.TargetRGBCIE.RLed.Cx = 0.61;
+
+                model.SetTargetType(RGBCIEType.PAL);
+                model.SetTargetType(RGBCIEType.Custom);
+
+                Assert.Equal(0.61, model.TargetRGBCIE.RLed.Cx, 4);
+            });
+        }
+
+        /// <summary>
         /// setting → expertConfigure on a 2 x 1 screen of COM99 (the demo controller, the cards' flash as the program ships
         /// it): 配置色域 shows the original gamut of the shipped default block (CommonData\DefaultRGBCIE.bin; the page is
         /// made only where CommonData\DefaultColorRestore.bin is read); PAL chosen returns (bounded: with an all-zero
