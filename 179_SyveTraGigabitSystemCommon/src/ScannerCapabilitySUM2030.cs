@@ -152,17 +152,14 @@ namespace SyveTra.GigabitSystem.Common
 
             UpdateParameters(scanBdProperty.StandardLedModuleProp.DriverChipType, scanBdProperty.DclkUnitCycle, scanBdProperty.GCLKRate, (int)(scanBdProperty.StandardLedModuleProp.ScanType), vsFreq, scanBdProperty.BlankUnitNumPerScan, scanBdProperty.SubFields, ref scanBdProperty.RefNumPerVs, ref scanBdProperty.GrayDepth);
 
-            // The value is copied to the board before the MBI adjustment below, so only the value
-            // held in the capability is decremented.
-            scanBdProperty.TotalGclkUnitNumPerScan = (ushort)TotalGclkUnitNumPerScan;
-
-
             ChipType chiptype=scanBdProperty.StandardLedModuleProp.DriverChipType;
             // MBI5050、5052、5051、5053 最后一个gclk是预驱动自加，正常跑时驱动芯片要从gclk_128个时钟开始触发（从1开始计数），所以总刷新 = 参数值0-1 = 2051. 2013/12/25
             if (chiptype == ChipType.Chip_MBI5050 || chiptype == ChipType.Chip_MBI5052 || chiptype == ChipType.Chip_MBI5051 || chiptype == ChipType.Chip_MBI5053)
             {
                 _totalGclkUintNumPerScan--;
             }
+            // The board gets the value after the MBI adjustment above, like the capability.
+            scanBdProperty.TotalGclkUnitNumPerScan = (ushort)TotalGclkUnitNumPerScan;
             if (scanBdProperty.IsOpenClearBlankLine)
             {
                 scanBdProperty.IsEnableTranCntNum = true;

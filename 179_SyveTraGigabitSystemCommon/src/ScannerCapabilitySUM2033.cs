@@ -74,8 +74,8 @@ namespace SyveTra.GigabitSystem.Common
             int gclkUnitReduction = 0;
             if ( chipType == ChipType.Chip_MBI5050 || chipType == ChipType.Chip_MBI5052 ||
                 chipType == ChipType.Chip_MBI5051 || chipType == ChipType.Chip_MBI5053) {
-                // For the MBI505x chips the per-scan clock total held here is reduced by one
-                // after the recalculation below; the board gets the full count, as in the base class.
+                // For the MBI505x chips the per-scan clock total is reduced by one after the
+                // recalculation below, and the board gets the reduced count, as in the base class.
                 gclkUnitReduction = 1;
             }
 
@@ -103,11 +103,11 @@ namespace SyveTra.GigabitSystem.Common
                               scanBdProperty.BlankUnitNumPerScan, scanBdProperty.SubFields, ref scanBdProperty.RefNumPerVs,
                               ref scanBdProperty.GrayDepth );
 
-            // The cast to ushort silently truncates totals above 65535 or below zero.
-            scanBdProperty.TotalGclkUnitNumPerScan = (ushort)TotalGclkUnitNumPerScan;
             if ( _refNumPerVs > 0 ) {
                 _totalGclkUintNumPerScan -= gclkUnitReduction;
             }
+            // The cast to ushort silently truncates totals above 65535 or below zero.
+            scanBdProperty.TotalGclkUnitNumPerScan = (ushort)TotalGclkUnitNumPerScan;
 
             // These overwrite the values written above with the counts produced by this
             // calculation.

@@ -192,5 +192,20 @@ namespace Tests.ScanBoardCapability179
             fresh.UpdateParameters(freshProp, 60);
             Assert.Equal(fresh.TotalUnitNumPerSubField, capability.TotalUnitNumPerSubField);
         }
+
+        [Fact]
+        public void MBI505xBoardGetsTheGclkTotalLessThePreDriverClock()
+        {
+            // The pre-driver adds the last GCLK itself, so the board and the capability both hold
+            // the computed total less one.
+            var capability = new ScannerCapability5052();
+            var scanBdProp = new ScanBoardProperty();
+            scanBdProp.StandardLedModuleProp.DriverChipType = ChipType.Chip_MBI5052;
+            scanBdProp.StandardLedModuleProp.ScanType = ScanType.Scan_16;
+
+            Assert.True(capability.UpdateParameters(scanBdProp, 60));
+            Assert.True(capability.TotalGclkUnitNumPerScan > 0);
+            Assert.Equal(capability.TotalGclkUnitNumPerScan, scanBdProp.TotalGclkUnitNumPerScan);
+        }
     }
 }
