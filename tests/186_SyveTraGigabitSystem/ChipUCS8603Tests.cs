@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Nova.Message.Common;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
@@ -98,6 +99,14 @@ namespace Tests.ChipUCS8603
             var proxy = new AckProxy("COM7") { Refuse = w => AckProxy.Address(w) == 0x020000EA };
             Assert.Equal("发送失败！", Send(proxy));
             Assert.Equal(new uint[] { 0x0200008D, 0x020000EA }, proxy.Writes.Select(AckProxy.Address).ToArray());
+        }
+
+        [Fact]
+        public void AWriteThatThePacketRefusesReportsAFailure()
+        {
+            var proxy = new AckProxy("COM7") { WriteResult = w => PackageResults.timeOut };
+            Assert.Equal("发送失败！", Send(proxy));
+            Assert.Single(proxy.Writes);
         }
 
         [Fact]

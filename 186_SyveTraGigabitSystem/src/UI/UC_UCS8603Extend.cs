@@ -386,11 +386,10 @@ namespace SyveTra.GigabitSystem.UI
                                                                           delegate(object sender, CompletePackageRequestEventArgs obj)
                                                                           {
                                                                               isSuccess = false;
-                                                                              // Any one of the three results being OK counts as
-                                                                              // success.
+                                                                              // Only all three results being OK count as success.
                                                                               if ((obj.Request.AckCode == AckCodes.OK)
-                                                                                  || (obj.Request.CommResult == Nova.IO.Port.CommResults.OK)
-                                                                                  || obj.Request.PackResult == PackageResults.ok)
+                                                                                  && (obj.Request.CommResult == Nova.IO.Port.CommResults.OK)
+                                                                                  && obj.Request.PackResult == PackageResults.ok)
                                                                               {
                                                                                   isSuccess = true;
                                                                               }
