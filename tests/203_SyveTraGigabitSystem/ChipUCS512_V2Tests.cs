@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Nova.Message.Common;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
@@ -95,6 +96,31 @@ namespace Tests.ChipUCS512_V2
             Assert.Equal(new uint[] { 0x0200008D, 0x020000EA, 0x02000190 }, proxy.Writes.Select(AckProxy.Address).ToArray());
             Assert.Equal(new byte[] { 200, 0, 127, 0, 127, 0, 127, 0 }, proxy.Writes[1].Data);
             Assert.Equal(new byte[] { 0x40 }, proxy.Writes[2].Data);   // field mode 1 in bits 7-6
+        }
+
+        [Fact]
+        public void PresetRateLoadedAfterACustomOneIsListedAndSelected()
+        {
+            using (var page = new UC_Capability_ChipUCS512_V2())
+            {
+                page.ScanBdProperty = new ScanBoardProperty { ChipPropey = Chip(), GCLKDuty = 1, GCLKRate = 1, DclkUnitCycle = 244 };
+                page.ScanBdProperty = new ScanBoardProperty { ChipPropey = Chip(), GCLKDuty = 0, GCLKRate = 1, DclkUnitCycle = 244 };   // 500: 250 Kbps
+
+                var shift = (ComboBox)page.GetType().GetField("comboBox_ShiftClock", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+                Assert.Equal(4, shift.Items.Count);
+                Assert.Equal(1, shift.SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void AWriteWhosePackageFailsIsAFailure()
+        {
+            var proxy = new AckProxy("COM7") { WriteResult = w => PackageResults.failure };
+            using (var page = new UC_UCS512_V2Extend { ServerProxy = proxy, SelectedPortName = "COM7" })
+            {
+                Assert.False((bool)page.GetType().GetMethod("SendSynchronizeCmd", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(page, new object[] { 0x0200008Du, new byte[] { 1 } }));
+            }
         }
     }
 }

@@ -184,11 +184,11 @@ namespace SyveTra.GigabitSystem.UI
         public virtual void UpdateParameters()
         {
             UpdateLanguage();
-            // Order matters: InitDiplayMode sets the checkbox from BTLEn before MyCheckboxVisible
-            // and UpdateShiftClock read it, and it adds the display-mode items before
-            // updataDisplayMode selects one.
-            InitClockControl();
+            // Order matters: InitDiplayMode sets the checkbox from BTLEn before InitClockControl,
+            // MyCheckboxVisible and UpdateShiftClock read it, and it adds the display-mode items
+            // before updataDisplayMode selects one.
             InitDiplayMode();
+            InitClockControl();
             MyCheckboxVisible(checkBox_myBTL.Checked);
             UpdateShiftClock();
             updataDisplayMode();

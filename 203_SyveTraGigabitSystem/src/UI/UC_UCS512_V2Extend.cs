@@ -567,11 +567,11 @@ namespace SyveTra.GigabitSystem.UI
                                                                                 {
                                                                                     isSuccess = false;
 
-                                                                                    // Any one of a zero ack code, a complete comm result
-                                                                                    // or a complete package result counts as success.
+                                                                                    // Only a zero ack code with a complete comm result
+                                                                                    // and a complete package result counts as success.
                                                                                     if (obj.Request.AckCode == 0
-                                                                                        || obj.Request.CommResult == CommResults.RESULT_COMPLETE
-                                                                                        || obj.Request.PackResult == PackageResults.ok)
+                                                                                        && obj.Request.CommResult == CommResults.RESULT_COMPLETE
+                                                                                        && obj.Request.PackResult == PackageResults.ok)
                                                                                     {
                                                                                         isSuccess = true;
                                                                                     }
