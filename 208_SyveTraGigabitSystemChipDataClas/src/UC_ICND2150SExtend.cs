@@ -793,11 +793,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     isSuccess = false;
 
-                    // Any one of a zero ack code, an OK comm result or an OK pack result counts as
+                    // Only a zero ack code with an OK comm result and an OK pack result counts as
                     // success.
                     if (obj.Request.AckCode == 0
-                        || obj.Request.CommResult == Nova.IO.Port.CommResults.OK
-                        || obj.Request.PackResult == PackageResults.ok)
+                        && obj.Request.CommResult == Nova.IO.Port.CommResults.OK
+                        && obj.Request.PackResult == PackageResults.ok)
                     {
                         isSuccess = true;
                     }

@@ -1,9 +1,13 @@
+using System.Reflection;
+using Nova.Message.Common;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
+using Tests.LCTCommandManager;
 using Xunit;
 
 namespace Tests.ChipICND2150S
 {
+    [Collection("WinForms")]
     public class ChipICND2150STests
     {
         [Fact]
@@ -55,6 +59,17 @@ namespace Tests.ChipICND2150S
             Assert.Equal(256, valid);
             Assert.Equal(256, bright);
             Assert.Equal(13, caculator.GetGrayScaleByGclkNumPerRef(null, 8000));
+        }
+
+        [Fact]
+        public void AWriteWhosePackageFailsIsAFailure()
+        {
+            var proxy = new AckProxy("COM7") { WriteResult = w => PackageResults.failure };
+            using (var page = new UC_ICND2150SExtend { ServerProxy = proxy, SelectedPortName = "COM7" })
+            {
+                Assert.False((bool)page.GetType().GetMethod("SendSynchronizeCmd", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(page, new object[] { 0x0200008Du, new byte[] { 1 } }));
+            }
         }
     }
 }
