@@ -188,6 +188,21 @@ namespace Tests.ScanBoardAccess
         }
 
         [Fact]
+        public void OlderBinaryCabinetSizesComeBackAsStored()
+        {
+            // Weight 12.50, power 100.00, voltage 5.00, width 50.50, height 40.25: whole part, then hundredths.
+            byte[] data = { 12, 50, 100, 0, 5, 0, 50, 50, 40, 25 };
+            var card = new ReceiverCard { NcpSpace = CovertOperate.ConvertDataToNcpSpaceByBin(data) };
+
+            CovertOperate.UpdateSoftWareInfoToCard(card);
+
+            var set = card.ConstData.CabinetConstructionInfo.PropertySet;
+            Assert.Equal(12.5f, set.Weight);
+            Assert.Equal(50.5f, set.WidthPhysicalSize);
+            Assert.Equal(40.2f, set.HeightPhysicalSize);   // the card keeps tenths
+        }
+
+        [Fact]
         public void RefreshRateSetsArePackedIntoTheirRateSlots()
         {
             var sets = new List<AutoRateParameters>

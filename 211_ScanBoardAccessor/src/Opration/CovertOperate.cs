@@ -440,8 +440,8 @@ namespace ScanBoardAccessor.Opration
             var mode = new NcPSoftSpaceMode();
             mode.CabinetWeight = (ushort)(RestoreByteArray(data, 0) * 100);
             mode.CabinetPower = (ushort)(RestoreByteArray(data, 2) * 100);
-            mode.CabinetWidth = (ushort)(RestoreByteArray(data, 6) * 100);
-            mode.CabinetHigh = (ushort)(RestoreByteArray(data, 8) * 100);
+            mode.CabinetWidth = (ushort)(RestoreByteArray(data, 6) * 10);
+            mode.CabinetHigh = (ushort)(RestoreByteArray(data, 8) * 10);
             mode.CabinetSpacing = 1000;
             return mode;
         }
