@@ -5,6 +5,7 @@ using Nova.Message.Common;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.LCTCommandManager;
 using SyveTra.LCTCommandManager.Manager;
+using SyveTra.Message.Client;
 using Xunit;
 
 namespace Tests.LCTCommandManager
@@ -120,6 +121,27 @@ namespace Tests.LCTCommandManager
 
             Assert.Equal(OrderResults.Success, Wait(h => commander.SendBright(10, h)));
             Assert.Equal(new[] { "0/0", "0/1", "1/0" }, proxy.Writes.Select(w => w.DesAddr + "/" + w.PortAddr).OrderBy(p => p).ToArray());
+        }
+
+        [Fact]
+        public void ReadingTheFirstCardLeavesTheSaveOnEveryBroadcastAddress()
+        {
+            // The block at 0x02000000 is both the sender's link status (port 0 linked at byte 0x1F) and the card's property.
+            byte[] block = new byte[512];
+            block[0x1F] = 0x01;
+            AckProxy proxy = new AckProxy("COM1") { Answer = addr => addr == 0x02000000u ? block : null };
+            proxy.Table["COM1"].EquipmentInfoList = new List<EquipmentInfo> { new EquipmentInfo() };
+            CommandCommander commander = new CommandCommander(proxy, Display());
+            ManualResetEvent read = new ManualResetEvent(false), bright = new ManualResetEvent(false);
+            commander.ReadScanBoardProperty(args => read.Set());
+            Assert.True(read.WaitOne(10000));
+            commander.ReadBright(args => bright.Set());
+            Assert.True(bright.WaitOne(10000));
+            Assert.Contains(proxy.Reads, r => AckProxy.Address(r) == 0x02000001u && r.ScanBoardAddr == 0);
+
+            Assert.Equal(OrderResults.Success, Wait(h => commander.SendSaveParameters(h)));
+            Assert.Equal(2, proxy.Writes.Count);
+            Assert.All(proxy.Writes, w => Assert.Equal(SystemAddress.SCANBOARD_BROADCAST_ADDRESS, w.ScanBoardAddr));
         }
 
         [Fact]

@@ -77,9 +77,9 @@ namespace SyveTra.LCTCommandManager.Manager
                     var firstScanner = FirstLinkedScanner();
                     if (null != firstScanner)
                     {
-                        // This changes the returned address object, so later reads through the
-                        // same object target scan index 0.
-                        firstScanner.ScanIndex = 0;
+                        // Scan index 0 is set on a copy, so the shared broadcast address keeps
+                        // its scan index.
+                        firstScanner = new ScannerAddr(firstScanner.PortName, firstScanner.SenderIndex, firstScanner.PortIndex, 0);
                         var response = _serverProxy.ReadScannerData(firstScanner, r_brightDataReadStruct);
                         if (Assistant.VerifyRequestPackageIsOk(response, false))
                         {
