@@ -131,9 +131,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // that into false.
                 ushort t_codeCycle = (scanBdProperty.ChipPropey as ChipTA8028RGBVExtendProperty).CodeCycle;
                 // The field period less a 0.1 ms margin, in ns, minus 128 code cycles, is divided
-                // by the code cycle and multiplied by 48. At 60 Hz with CodeCycle 136: (16.567e6 −
-                // 17408) / 136 × 48 ≈ 5.84 million.
-                _maxLoadedPixels = (int)(((_fieldPeriod - 0.1f)  * 1000000 - (128 * t_codeCycle)) / t_codeCycle * 48);
+                // by 48 code cycles. At 60 Hz with CodeCycle 136: (16.567e6 − 17408) / (136 × 48)
+                // ≈ 2535.
+                _maxLoadedPixels = (int)(((_fieldPeriod - 0.1f)  * 1000000 - (128 * t_codeCycle)) / (t_codeCycle * 48));
                 // The ushort cast keeps only the low 16 bits, so the value wraps once
                 // _maxLoadedPixels - 3 exceeds 65535.
                 scanBdProperty.TotalGclkUnitNumPerScan = (ushort)(_maxLoadedPixels-3);
