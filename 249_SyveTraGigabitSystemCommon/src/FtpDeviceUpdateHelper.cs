@@ -48,8 +48,7 @@ namespace SyveTra.GigabitSystem.Common
         /// <param name="getResultHandle"></param>
         public static void GetIsViableUpdate(string sn, PackageDescription updateJson, Action<ResultBase> getResultHandle)
         {
-            // Both callbacks build IsSucess = true, so only ErrorCode and Description tell the
-            // caller whether the package version is usable.
+            // IsSucess is true from the success callback and false from the failure callback.
             operation.GetIsViableUpdate(sn, updateJson, (result) =>
             {
                 if (getResultHandle != null)
@@ -69,7 +68,7 @@ namespace SyveTra.GigabitSystem.Common
                     getResultHandle(new ResultBase
                     {
                         Sn = result.Sn,
-                        IsSucess = true,
+                        IsSucess = false,
                         ErrorCode = result.ErrorCode,
                         Description = result.Description
                     });

@@ -28,5 +28,14 @@ namespace Tests.GigabitSystemCommon249
             Assert.Equal(100, state.obj.progress);
             Assert.Equal(3, state.obj.stage);
         }
+
+        [Fact]
+        public void AFailedUpdatePackageCheckComesBackAsAFailure()
+        {
+            ResultBase result = null;
+            FtpDeviceUpdateHelper.GetIsViableUpdate("SN249-offline", new NovcFtp.PackageDescription(), r => result = r);
+            Assert.False(result.IsSucess);
+            Assert.Equal(PlayerDevice.NotConnected, result.ErrorCode);
+        }
     }
 }
