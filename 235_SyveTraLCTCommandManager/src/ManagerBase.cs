@@ -131,9 +131,10 @@ namespace SyveTra.LCTCommandManager
                                 && oneLink.LinkList.Count > oneScanner.PortIndex && oneLink.LinkList[oneScanner.PortIndex]));
                     if (canUseList != null && canUseList.Count() > 0)
                     {
-                        // The first match in broadcast list order is returned, so the master ports
-                        // of a port are preferred over its backup ports.
-                        result = canUseList.First();
+                        // A copy of the first match in broadcast list order is returned, so the master
+                        // ports of a port are preferred over its backup ports and callers may change it.
+                        var first = canUseList.First();
+                        result = new ScannerAddr(first.PortName, first.SenderIndex, first.PortIndex, first.ScanIndex);
                     }
                 }
                 // The event is set even when no status came back, so an empty reply yields null

@@ -77,9 +77,9 @@ namespace SyveTra.LCTCommandManager.Manager
                     var firstScanner = FirstLinkedScanner();
                     if (null != firstScanner)
                     {
-                        // Scan index 0 is set on a copy, so the shared broadcast address keeps
-                        // its scan index.
-                        firstScanner = new ScannerAddr(firstScanner.PortName, firstScanner.SenderIndex, firstScanner.PortIndex, 0);
+                        // The returned address is a copy, so the broadcast address keeps its
+                        // scan index.
+                        firstScanner.ScanIndex = 0;
                         var response = _serverProxy.ReadScannerData(firstScanner, r_brightDataReadStruct);
                         if (Assistant.VerifyRequestPackageIsOk(response, false))
                         {

@@ -149,8 +149,8 @@ namespace SyveTra.LCTCommandManager.Manager
                     var firstScanner = FirstLinkedScanner();
                     if (null != firstScanner)
                     {
-                        // Scan index 0 is set on a copy, as in the brightness read.
-                        firstScanner = new ScannerAddr(firstScanner.PortName, firstScanner.SenderIndex, firstScanner.PortIndex, 0);
+                        // Set on the returned copy, as in the brightness read.
+                        firstScanner.ScanIndex = 0;
                         var response = _serverProxy.ReadScannerData(firstScanner, r_ReadColorAdjustEnable);
                         var response2 = _serverProxy.ReadScannerData(firstScanner, r_ReadScanner_ColorRestore);
 

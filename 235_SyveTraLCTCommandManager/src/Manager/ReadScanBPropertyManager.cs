@@ -43,13 +43,13 @@ namespace SyveTra.LCTCommandManager.Manager
                 {
                     try
                     {
-                    // Only the first linked scanner is read, at scan index 0 on a copy of the
-                    // returned address; the shared broadcast address keeps its scan index.
+                    // Only the first linked scanner is read. Its ScanIndex is set to 0 on the
+                    // returned copy of its broadcast address.
                     ScannerAddr scannerAddr = FirstLinkedScanner();
 
                     if (scannerAddr != null)
                     {
-                        scannerAddr = new ScannerAddr(scannerAddr.PortName, scannerAddr.SenderIndex, scannerAddr.PortIndex, 0);
+                        scannerAddr.ScanIndex = 0;
                         PackageBase package = ServerProxyHelper.ReadScannerData(_serverProxy, scannerAddr, r_SBDataReadStruct);
                         if (SyveTra.GigabitSystem.Assistant.Assistant.VerifyRequestPackageIsOk(package, false) && package is PackageRequestReadData)
                         {
