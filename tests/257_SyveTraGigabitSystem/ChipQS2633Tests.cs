@@ -1,5 +1,8 @@
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.UI;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Tests.ChipQS2633
@@ -63,6 +66,24 @@ namespace Tests.ChipQS2633
             read.FromArray(data, ref scan);
             Assert.Equal(12, read.SerieConnICNumPerGroupPowerSupply);
             Assert.False(read.FromArray(new byte[100], ref scan));
+        }
+
+        [Fact]
+        public void FourHundredKiloHertzIsStoredAsTheLongCycleAndReadBack()
+        {
+            var chip = new ChipQS2633RGBVExtendProperty();
+            var scan = new ScanBoardProperty { DclkUnitCycle = 125, ChipPropey = chip };
+            var page = new UC_Capability_ChipQS2633 { ScanBdProperty = scan };
+            var clock = (ComboBox)typeof(UC_Capability_ChipQS2633).GetField("comboBox_ShiftClock", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+
+            clock.SelectedIndex = 0;
+            // Setting the sender reloads the page from scan and recomputes the capability.
+            page.SenderProperty = new SenderProperty();
+
+            // 125000 / 400 = 312 ticks of 8 ns: 57 with the +255 flag.
+            Assert.Equal(new[] { 57, 128 }, new int[] { scan.DclkUnitCycle, scan.GCLKRate });
+            Assert.Equal(312, chip.BaudRate);
+            Assert.Equal("400.00", clock.Text);
         }
 
         [Fact]

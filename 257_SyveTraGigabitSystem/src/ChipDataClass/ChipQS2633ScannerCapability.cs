@@ -87,7 +87,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 LEDModuleProperty moduleProp = scanBdProperty.StandardLedModuleProp;
                 _scanCount = (int)scanBdProperty.StandardLedModuleProp.ScanType;
 
-                _dclkUnitCycle = scanBdProperty.DclkUnitCycle;
+                // GCLKRate 128 marks a cycle above 255 stored less 255, as for 400 kHz (312).
+                _dclkUnitCycle = (ushort)(scanBdProperty.GCLKRate == 128 ? scanBdProperty.DclkUnitCycle + 255 : scanBdProperty.DclkUnitCycle);
                 _fieldPeriod = 1000f / vsFreq;
                 ChipQS2633RGBVExtendProperty chipProp = scanBdProperty.ChipPropey as ChipQS2633RGBVExtendProperty;
                 // If the chip property is some other type, _totalUnitNumPerSubField keeps its

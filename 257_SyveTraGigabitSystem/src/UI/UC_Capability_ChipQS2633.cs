@@ -377,7 +377,9 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         if (stc_ShiftClockUnitCycle[i].UIValue == clockSelect)
                         {
-                            byte ut = stc_ShiftClockUnitCycle[i].Value;
+                            // The unit cycle counts 8 ns ticks, 125000 / kHz. The table's byte
+                            // Value cannot hold the 312 of 400 kHz, so it is taken from the rate.
+                            int ut = (int)(125000 / stc_ShiftClockUnitCycle[i].UIValue);
                             if (ut > 255)
                             {
                                 _scanBdProperty.DclkUnitCycle = (byte)(ut - 255);
@@ -385,7 +387,7 @@ namespace SyveTra.GigabitSystem.UI
                             }
                             else
                             {
-                                _scanBdProperty.DclkUnitCycle = ut;
+                                _scanBdProperty.DclkUnitCycle = (byte)ut;
                                 _scanBdProperty.GCLKRate = 0;
                             }
                             break;
@@ -419,7 +421,7 @@ namespace SyveTra.GigabitSystem.UI
                 bool isFind = false;
                 for (int i = 0; i < stc_ShiftClockUnitCycle.Count; i++)
                 {
-                    if (stc_ShiftClockUnitCycle[i].Value == u)
+                    if ((int)(125000 / stc_ShiftClockUnitCycle[i].UIValue) == u)
                     {
                         comboBox_ShiftClock.Text = stc_ShiftClockUnitCycle[i].UIValue.ToString("f2");
                         isFind = true;
