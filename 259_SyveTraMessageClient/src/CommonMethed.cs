@@ -36,7 +36,7 @@ namespace SyveTra.Message.Client
         /// 二进制串行化算法
         /// </summary>
         /// <returns></returns>
-        public static bool DesrializeBinary<T>(T obj,string str) 
+        public static bool DesrializeBinary<T>(ref T obj,string str) 
         {            
             try
             {

@@ -34,5 +34,16 @@ namespace Tests.SyveTraMessageClient
         {
             Assert.Null(CommonMethed.DeserializeXml<EquipmentInfoMsg>("<?xml version=\"1.0\"?><EquipmentInfoMsg><CommPort>"));
         }
+
+        [Fact]
+        public void BinaryPayloadIsHandedBackToTheCaller()
+        {
+            var stream = new System.IO.MemoryStream();
+            new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, "COM3");
+            string text = null;
+
+            Assert.True(CommonMethed.DesrializeBinary(ref text, System.Convert.ToBase64String(stream.ToArray())));
+            Assert.Equal("COM3", text);
+        }
     }
 }
