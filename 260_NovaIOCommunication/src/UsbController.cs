@@ -566,7 +566,8 @@ namespace Nova.IO.Communication
             // Data and then the 13-byte status block are read in order. Only the status read's
             // result decides between error and delivery.
             ec = _reader.Read(_readData, this._timeout, out realBytesWrite);
-            ec = _reader.Read(_statusBuffer, this._timeout, out realBytesWrite);
+            int statusBytesRead = 0;
+            ec = _reader.Read(_statusBuffer, this._timeout, out statusBytesRead);
             if (ec != ErrorCode.None)
             {
                 _isHaveError = true;
