@@ -66,6 +66,17 @@ namespace Tests.ChipHB200B
             Assert.Equal(0x44, saved.HB200B_T0H);
         }
 
+        [Fact]
+        public void CapabilityPageTakesTheSenderFirstAndShowsTheGrayDepthInBits()
+        {
+            var page = new UC_Capability_ChipHB200B { SenderProperty = new SenderProperty() };
+            page.ScanBdProperty = new ScanBoardProperty { GrayDepth = 14, DclkUnitCycle = 125, ChipPropey = new ChipHB200BRGBVExtendProperty() };
+
+            page.UpdateParameters();
+
+            Assert.Equal("14Bit", Field<TextBox>(page, "comboBox_GrayLevel").Text);
+        }
+
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);

@@ -39,7 +39,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 _scanBdProperty = value;
                 // Setting either property reloads the controls and then recalculates the
-                // capability, so both must be readable by then.
+                // capability; each step waits until the properties it reads are set.
                 UpdateParameters();
                 UpdateCapability();
             }
@@ -96,7 +96,12 @@ namespace SyveTra.GigabitSystem.UI
             }
 
             this.MyCheckboxVisible(this.checkBox_myBTL.Checked);
-            this.comboBox_GrayLevel.Text = _scanBdProperty.GrayDepth.ToString(); 
+            // The steps below read the scan board property, so they wait until it is set.
+            if (_scanBdProperty == null)
+            {
+                return;
+            }
+            this.comboBox_GrayLevel.Text = GrayScaleToString(_scanBdProperty.GrayDepth); 
             // InitClockControl must run before UpdateShiftClock, because it rebuilds the preset
             // table that UpdateShiftClock searches. UpdateShiftClock sets _myclkUnitCycle, which
             // the following period, range and value steps read.
