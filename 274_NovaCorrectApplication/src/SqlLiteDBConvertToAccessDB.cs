@@ -22,8 +22,8 @@ namespace Nova.Correct.Application
 
        public SqlLiteDBConvertToAccessDB()
        {
-          // _filePath is static and empty and is never set here, so this constructor builds a
-          // connection string with an empty data source.
+          // _filePath is static and is never set here: it holds the path last given to the other
+          // constructor, and is empty (an empty data source) before any such call.
           conn_str = string.Format(_connectStr, _filePath);
           InitDB();
        }
@@ -35,6 +35,7 @@ namespace Nova.Correct.Application
        {
            // The path is wrapped in single quotes so that it may contain spaces or semicolons.
            conn_str = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source='" + db_path + "'";
+           _filePath = db_path;
             InitDB();
        }
        /// <summary>
