@@ -833,8 +833,7 @@ namespace SyveTra.GigabitSystem.UI
             // The short pause follows the per-port software flags and comes before the sender
             // acceleration command.
             Thread.Sleep(50);
-            // Always turns acceleration on; the onOff argument is not passed through here.
-            SenderSpeedUpInstruct(serverProxy, commPort, screenPortInfos, true);
+            SenderSpeedUpInstruct(serverProxy, commPort, screenPortInfos, onOff);
         }
 #endif
     }

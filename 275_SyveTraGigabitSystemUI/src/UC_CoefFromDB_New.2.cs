@@ -295,9 +295,6 @@ namespace SyveTra.GigabitSystem.UI
             #region 获取文件类型
 
             EnumFileType FileType = IsAllowedExtension(fileName);
-            // The detected type is kept for the upload-time readers, which choose between Access
-            // and SQLite by this value.
-            _fileType = FileType;
             if (FileType == EnumFileType.ENUM_TYPE_UNKNOW || FileType == EnumFileType.ENUM_TYPE_CORRECTION_DIRECTORY)
             {
                 return false;
@@ -312,12 +309,16 @@ namespace SyveTra.GigabitSystem.UI
             }
             else if (FileType == EnumFileType.ENUM_TYPE_COEF)
             {
-                _dataBasePassWord = "<COEF_DB_PASSWORD>";
+                password = "<COEF_DB_PASSWORD>";
                 // This type is rejected here, so the Access readers are reached only if _fileType
-                // is set to it some other way.
+                // is set to it some other way. A rejected file leaves the type and password of the
+                // database already loaded.
                 return false;
             }
 
+            // The detected type is kept for the upload-time readers, which choose between Access
+            // and SQLite by this value.
+            _fileType = FileType;
             // This overwrites the password passed in, so the caller's value is never used.
             password = _dataBasePassWord;
 
@@ -720,7 +721,7 @@ namespace SyveTra.GigabitSystem.UI
                     writeCoefficientInfo.BaseX = sbPosInScreen.X;
                     writeCoefficientInfo.BaseY = sbPosInScreen.Y;
                     writeCoefficientInfo.areaRect = areaRect; 
-                    writeCoefficientInfo.Coefficient = coefsInfo.Coefficients;
+                    writeCoefficientInfo.Coefficient = coefsInfo?.Coefficients;
                     writeCoefficientInfo.EnptyCoefsPoint = emptyList;
                     _readCoefsInfoList.Add(writeCoefficientInfo);
                 }

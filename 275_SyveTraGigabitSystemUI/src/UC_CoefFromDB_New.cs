@@ -351,7 +351,6 @@ namespace SyveTra.GigabitSystem.UI
             // Create*Accessor methods later choose the reader and password from it, so it must
             // match the file in textBox_databaseName.
             EnumFileType eType = IsAllowedExtension(fileName);
-            _fileType = eType;
 
             if (eType == EnumFileType.Err || eType == EnumFileType.Err)
             {
@@ -369,11 +368,13 @@ namespace SyveTra.GigabitSystem.UI
                 else if (eType == EnumFileType.Access)
                 {
                     // MDB files are rejected here: false is returned before any accessor is
-                    // created and before _fullScreenAccessor is touched.
-                    _dataBasePassWord = "<mdb-password>";
+                    // created and before _fullScreenAccessor, _fileType or _dataBasePassWord is
+                    // touched, so the database already loaded keeps its reader and password.
+                    password = "<mdb-password>";
                     return false;
                 }
 
+                _fileType = eType;
                 password = _dataBasePassWord;
                 //设置文件访问对象
                 CreateDBObject(eType);
@@ -859,7 +860,8 @@ namespace SyveTra.GigabitSystem.UI
                 if (coefType == SyveTra.GigabitSystem.Common.CoefType.common)
                 {
                     // Runs on a thread-pool thread. Each area is read in turn, and the first
-                    // failure ends the loop with a single error report.
+                    // failure ends the loop with a single error report. A failed read leaves
+                    // coefInfo null until that report below.
                     res = _cabinetScreenAccssor.ReadCoefficients(this._cabinetID,
                         selectedRectInSB.X, selectedRectInSB.Y,
                         selectedRectInSB.Width + selectedRectInSB.X - 1,
@@ -870,7 +872,7 @@ namespace SyveTra.GigabitSystem.UI
                     CoefficientInfo.BaseX = pointSBInScreen.X;
                     CoefficientInfo.BaseY = pointSBInScreen.Y;
                     CoefficientInfo.areaRect = reformedSelectedRectangle;
-                    CoefficientInfo.Coefficient = coefInfo.Coefficients;
+                    CoefficientInfo.Coefficient = coefInfo?.Coefficients;
                     CoefficientInfo.EnptyCoefsPoint = emptyCoefList;
 
                     _readCoefsInfoList.Add(CoefficientInfo);

@@ -457,11 +457,10 @@ namespace SyveTra.GigabitSystem.UI
                             e.EventRes = ReplyPackageResult.ParameterError;
                             return;
                         }
-                        this.ReadCoefsFromHW(this._ledDisplayList, this._currentScreenIndex, scrnRlt);
-                        // The wait handle is reset after ReadCoefsFromHW has already been started.
-                        // A completion that signals before this reset is lost, and the wait then
-                        // times out after 3000 ms.
+                        // The wait handle is reset before the read starts, so a completion that
+                        // signals at once is not lost.
                         this._waitRequestCoefMetux.Reset(); 
+                        this.ReadCoefsFromHW(this._ledDisplayList, this._currentScreenIndex, scrnRlt);
                         if (!this._waitRequestCoefMetux.WaitOne(3000, false))
                         {
                             e.EventRes = ReplyPackageResult.Failed;

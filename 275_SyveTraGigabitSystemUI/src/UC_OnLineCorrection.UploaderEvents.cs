@@ -687,11 +687,11 @@ namespace SyveTra.GigabitSystem.UI
             _isSupportNewHWCoefs = e.IsSupportNewHWCoefs;
             _isSupportCompressCoefs = e.IsSupportCompressCoefs;
 
-            // Releases the worker thread blocked in WaitOne for this group. The result is then
-            // processed through the same path as the video link.
-            _autoUploading.Set();
-
+            // The result is processed through the same path as the video link. Only then is the
+            // worker thread blocked in WaitOne for this group released, so it sees the error flag.
             DviUploader_CoefUploadCompleted(sender, e);
+
+            _autoUploading.Set();
         }
 
         private void SerUploader_CoefUploadPercentChanged(object sender, CoefUploadPercentChangedEventArgs e)

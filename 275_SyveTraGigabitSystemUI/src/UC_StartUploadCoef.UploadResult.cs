@@ -1100,6 +1100,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (uploadGrayRes != ReplyPackageResult.Success)
                     {
                         ShowCustomMessageBox(ParentForm, Frm_CorrectionConfig.GetLanguageInfo("UploadGrayDcaleGrayscaleError") + uploadGrayRes.ToString(), string.Empty, MessageBoxButtons.OK, MessageBoxIconType.Information);
+                        SetCorrectionModeSwitch(false);
                         return;
                     }
                 }

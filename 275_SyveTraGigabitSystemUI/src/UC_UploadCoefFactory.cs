@@ -233,7 +233,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         if (unrightfulDt.Rows.Count > 0)
                         {
-                            Rigth = true;
+                            Rigth = unrightfulDt.Rows.Count > changedCount;
 
                             StartLocation = new Point(0, 0);
 
@@ -252,16 +252,15 @@ namespace SyveTra.GigabitSystem.UI
                     }));
 
                     // The dialog sets Rigth inside the synchronous Invoke, so it is read here only
-                    // after the UI thread has run the check. Any reported row returns false and
-                    // leaves _ledDisplayInfo unchanged, even a row flagged "0" that only changes
-                    // an ID.
+                    // after the UI thread has run the check. A row flagged "1" returns false and
+                    // leaves _ledDisplayInfo unchanged; rows flagged "0" only list the ID changes.
                     if (Rigth)
                     {
                         return false;
                     }
 
                     // The edits were made on the clone, so the display info is replaced only when
-                    // every checked cabinet matched the file.
+                    // every checked cabinet matched the file in size.
                     _ledDisplayInfo = cplxLedDisplayInfo;
                     ResetData();
 
@@ -373,7 +372,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         if (unrightfulDt.Rows.Count > 0)
                         {
-                            Rigth = true;
+                            Rigth = unrightfulDt.Rows.Count > changedCount;
 
                             string LangContent = string.Empty;
                             if (!CustomTransform.GetLanguageString("CabinetIDNotMatch", Frm_CorrectionConfig.HsLangTable, out LangContent))
@@ -390,8 +389,8 @@ namespace SyveTra.GigabitSystem.UI
                         }
                     }));
 
-                    // As in the complex branch, any row in the table, size mismatch or ID-only
-                    // change, discards the edited clone and reports failure.
+                    // As in the complex branch, a size mismatch or missing cabinet discards the
+                    // edited clone and reports failure; ID-only changes are applied.
                     if (Rigth)
                     {
                         return false;

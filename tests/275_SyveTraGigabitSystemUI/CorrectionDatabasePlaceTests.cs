@@ -72,5 +72,60 @@ namespace Tests.SyveTraGigabitSystemUI275
                 File.Delete(file);
             }
         }
+
+        /// <summary>
+        /// 数据库 with an SQLite database open (its type and password), then 浏览 with an Access file (header 0, 1): the
+        /// file is refused and the open database keeps the type and password its reads take.
+        /// </summary>
+        [Fact]
+        public void RefusedAccessFile_LeavesTheOpenDatabasesTypeAndPassword()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "access_" + Guid.NewGuid().ToString("N") + ".mdb");
+            File.WriteAllBytes(file, new byte[] { 0, 1, 0, 0 });
+            try
+            {
+                using (UC_CoefFromDB_New source = new UC_CoefFromDB_New())
+                {
+                    var password = typeof(UC_CoefFromDB_New).GetField("_dataBasePassWord", CorrectionWindow.Flags);
+                    password.SetValue(source, "<sqlite-password>");
+
+                    Assert.False(source.GetDatabaseInfo(file, "", out _, out _, out _, out _, out _, out _));
+
+                    Assert.Equal("Sqlite", typeof(UC_CoefFromDB_New).GetField("_fileType", CorrectionWindow.Flags).GetValue(source).ToString());
+                    Assert.Equal("<sqlite-password>", password.GetValue(source));
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// A cabinet database's common coefficients read for an area the cabinet file does not give (here: not open): the
+        /// read ends with an error report, not a NullReferenceException on the reading thread.
+        /// </summary>
+        [Fact]
+        public void CabinetReadThatFails_IsReportedAsAnError()
+        {
+            using (UC_CoefFromDB_New source = new UC_CoefFromDB_New())
+            {
+                Assert.NotEqual(IntPtr.Zero, source.Handle);
+                var create = typeof(UC_CoefFromDB_New).GetMethod("CreateDBObject", CorrectionWindow.Flags);
+                create.Invoke(source, new[] { Enum.Parse(create.GetParameters()[0].ParameterType, "Sqlite") });
+                typeof(UC_CoefFromDB_New).GetField("_cabinetID", CorrectionWindow.Flags).SetValue(source, "CAB1");
+                typeof(UC_CoefFromDB_New).GetField("_readCoefsInfoList", CorrectionWindow.Flags).SetValue(source, new List<SyveTra.GigabitSystem.Common.WriteCoefficientInfo>());
+                typeof(UC_CoefFromDB_New).GetField("_readSbSelectedAreaList", CorrectionWindow.Flags).SetValue(source, new List<SyveTra.GigabitSystem.UI.ScanBoardSelectedAreaInfo>
+                {
+                    new SyveTra.GigabitSystem.UI.ScanBoardSelectedAreaInfo(new SyveTra.GigabitSystem.Common.ScanBoardRegionInfo(), new List<System.Drawing.Rectangle> { new System.Drawing.Rectangle(0, 0, 4, 2) }, System.Drawing.Point.Empty)
+                });
+                List<ReadCoefsError> reported = new List<ReadCoefsError>();
+                source.CompletedGetCoefsEvent += (sender, e) => reported.Add(e.Result);
+
+                typeof(UC_CoefFromDB_New).GetMethod("ReadCabinetCoefsCallBack", CorrectionWindow.Flags).Invoke(source, new object[] { SyveTra.GigabitSystem.Common.CoefType.common });
+
+                Assert.NotEqual(ReadCoefsError.SUCCEED, Assert.Single(reported));
+            }
+        }
     }
 }

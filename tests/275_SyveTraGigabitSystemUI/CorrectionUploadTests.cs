@@ -125,5 +125,25 @@ namespace Tests.SyveTraGigabitSystemUI275
             }, @"Scanner\200");
             File.Delete(file);
         }
+
+        /// <summary>
+        /// An upload through the HTTP converter in groups: the first group's request fails and the last group's succeeds,
+        /// as the request thread reports them. The run stays failed.
+        /// </summary>
+        [Fact]
+        public void HttpUpload_WithAFailedGroup_IsNotSuccessfulWhenTheLastGroupSucceeds()
+        {
+            Type type = typeof(Frm_CorrectionConfig).Assembly.GetType("SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData.AnalysisDataByHttp");
+            object upload = Activator.CreateInstance(type, CorrectionWindow.Flags, null, new object[] { null, null, "192.168.0.10:5201", (byte)0 }, null);
+            var requests = (UI275::SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread.ThreadHttpRequest)type.GetField("_threadHttpRequest", CorrectionWindow.Flags).GetValue(upload);
+            var report = requests.GetType().GetMethod("OnHttpRequestResultChanged", CorrectionWindow.Flags);
+
+            report.Invoke(requests, new object[] { requests, new UI275::SyveTra.GigabitSystem.UI.HttpRequestResultChangedEventArgs(false) });
+            report.Invoke(requests, new object[] { requests, new UI275::SyveTra.GigabitSystem.UI.HttpRequestResultChangedEventArgs(true) });
+            bool succeeded = (bool)type.GetField("_result", CorrectionWindow.Flags).GetValue(upload);
+            type.GetMethod("ThreadStop", CorrectionWindow.Flags).Invoke(upload, null);
+
+            Assert.False(succeeded);
+        }
     }
 }

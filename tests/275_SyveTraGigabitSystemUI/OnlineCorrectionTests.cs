@@ -85,6 +85,33 @@ namespace Tests.SyveTraGigabitSystemUI275
         }
 
         /// <summary>
+        /// A coefficient group sent over the serial port fails: the upload thread waiting for it goes on only once the
+        /// failure is handled, so it sees the error and sends no further group.
+        /// </summary>
+        [Fact]
+        public void SerialGroupThatFails_IsHandledBeforeTheUploadGoesOn()
+        {
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            using (UC_OnLineCorrection page = new UC_OnLineCorrection())
+            {
+                Assert.NotEqual(IntPtr.Zero, page.Handle);
+                var uploading = (System.Threading.AutoResetEvent)typeof(UC_OnLineCorrection).GetField("_autoUploading", flags).GetValue(page);
+                var error = typeof(UC_OnLineCorrection).GetField("_isUpdateDataError", flags);
+                bool? seen = null;
+                var upload = new System.Threading.Thread(() => { uploading.WaitOne(); seen = (bool)error.GetValue(page); });
+                upload.Start();
+                var failed = new CoefUploadCompletedEventArgs(0, CoefOperationResult.CommunicationError, false, false, SyveTra.GigabitSystem.Common.CoefType.common, UploadMode.SerialPort);
+                new System.Threading.Thread(() => typeof(UC_OnLineCorrection).GetMethod("SerialPortUploader_CoefUploadCompleted", flags).Invoke(page, new object[] { null, failed })).Start();
+
+                // The page's thread handles the result; it is pumped only after the upload thread has had a second to go on.
+                upload.Join(1000);
+                DemoScreenConfig.WaitFor(() => !upload.IsAlive);
+
+                Assert.True(seen);
+            }
+        }
+
+        /// <summary>
         /// 在线校正's 开始 on 127.0.0.1 and a free port, a client connected; act asks (command, data, file sent through
         /// the file port or null) and gets the reply, the window's messages pumped meanwhile; requests the server sends
         /// meanwhile go to notified.

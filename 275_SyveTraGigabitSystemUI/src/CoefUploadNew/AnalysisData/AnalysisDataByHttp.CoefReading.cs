@@ -223,6 +223,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 // starts false, so success needs at least one successful HTTP report.
                 _isDispose = false;
                 _result = false;
+                _resultHttp = true;
                 _resultPackage = true;
                 _resultEncapsulation = true;                
                 //三色系数下载时，要分批解析系数 否则数据太大，传输存在问题--- 分为MaxCount批，每批下载everyCount个箱体系数

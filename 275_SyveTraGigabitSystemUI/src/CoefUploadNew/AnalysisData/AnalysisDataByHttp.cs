@@ -39,6 +39,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
     private bool _result = false;
     private bool _resultPackage = true;
     private bool _resultEncapsulation = true;
+    private bool _resultHttp = true;
     private bool _isDispose = false;
     /// <summary>
     /// This is the default failure text. It is shown when a run fails and no stage has reported a
@@ -203,16 +204,17 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
     /// <param name="args"></param>
     private void HttpRequestResult(object sender, HttpRequestResultChangedEventArgs args)
     {
-      // The latest HTTP result wins: a success after an earlier failure sets _result back to true.
-      // The failure text is still kept in _resultMsg. No HTTP result event during a run leaves
-      // _result false, so the run fails with the generic message.
+      // A success counts only if no earlier request of the run failed, so a failed group is not
+      // hidden by the success of the last one. No HTTP result event during a run leaves _result
+      // false, so the run fails with the generic message.
       if (args.ResultData)
       {
-        _result = true;
+        _result = _resultHttp;
       }
       else
       {
         _result = false;
+        _resultHttp = false;
         _resultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "《" + Frm_CorrectionConfig.GetLanguageInfo("HttpRequestFailed") + "》！";
       }
     }
@@ -233,6 +235,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         // The per-run flags are reset, but _isStopped and _resultMsg are not.
         _isDispose = false;
         _result = false;
+        _resultHttp = true;
         _resultPackage = true;
         _resultEncapsulation = true;
         // This is the number of groups, rounded up. For example, 25 areas with a group size of 10
