@@ -452,30 +452,35 @@ namespace SyveTra.GigabitSystem.UI
             // themselves.
             Task.Factory.StartNew(() =>
             {
-
-                if (SendReduCommand(senderList, isRedu))
+                try
                 {
-                    if (!CustomTransform.GetLanguageString("SetSuccessStr", _hsLangTable, out msg))
+                    if (SendReduCommand(senderList, isRedu))
                     {
-                        msg = "设置成功";
-                    }
-                    ShowMessageBox(msg, MessageBoxButtons.OK, MessageBoxIconType.Information);
+                        if (!CustomTransform.GetLanguageString("SetSuccessStr", _hsLangTable, out msg))
+                        {
+                            msg = "设置成功";
+                        }
+                        ShowMessageBox(msg, MessageBoxButtons.OK, MessageBoxIconType.Information);
 
+                    }
+                    else
+                    {
+                        if (!CustomTransform.GetLanguageString("SetFailStr", _hsLangTable, out msg))
+                        {
+                            msg = "设置失败";
+                        }
+                        ShowMessageBox(msg, MessageBoxButtons.OK, MessageBoxIconType.Information);
+
+
+                    }
+                    // SetRedu is set after a failed run as well as a successful one, so it records
+                    // only that a write was attempted.
+                    this.SetRedu = true;
                 }
-                else
+                finally
                 {
-                    if (!CustomTransform.GetLanguageString("SetFailStr", _hsLangTable, out msg))
-                    {
-                        msg = "设置失败";
-                    }
-                    ShowMessageBox(msg, MessageBoxButtons.OK, MessageBoxIconType.Information);
-
-
+                    CloseProcessForm();
                 }
-                // SetRedu is set after a failed run as well as a successful one, so it records
-                // only that a write was attempted.
-                this.SetRedu = true;
-                CloseProcessForm();
             });
 
 

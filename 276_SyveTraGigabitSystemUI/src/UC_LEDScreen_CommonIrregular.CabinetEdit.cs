@@ -639,11 +639,21 @@ namespace SyveTra.GigabitSystem.UI
 
                             // The cabinet just below the block goes above it: with block 4..6 it
                             // goes from 7 to 4 and the block becomes 5..7. If there is no such
-                            // cabinet the block still shifts by one.
+                            // cabinet the block already ends the chain and cannot move down.
                             DragRectGridInfo dragRect = dragRectangleGridLayout_Screen.CurGridInfoList.Find(p => p.SenderIndex == topDragRectangleGrid.SenderIndex && p.PortIndex == topDragRectangleGrid.PortIndex && p.ConnectIndex == topDragRectangleGrid.ConnectIndex + 1);
                             if (dragRect != null)
                             {
                                 dragRect.ConnectIndex -= (ushort)dragRectangleGridLayout_Screen.CurSelectedGridInfoList.Count;
+                            }
+                            else
+                            {
+                                string message;
+                                if (!CustomTransform.GetLanguageString("pro_lastAccept", _hsLangTable, out message))
+                                {
+                                    message = "已经为末接收卡，不能移动！";
+                                }
+                                CustomMessageBox.ShowCustomMessageBox(ParentForm, message, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
+                                return;
                             }
 
                             for (int i = 0; i < dragRectangleGridLayout_Screen.CurSelectedGridInfoList.Count; i++)

@@ -86,6 +86,33 @@ namespace Tests.SyveTraGigabitSystemUI276
             }
         }
 
+        /// <summary>
+        /// 通用异形屏's 下移 on port 1's chain 1, 2, 3: cabinet 2 swaps with 3; the cabinet then last is told it cannot
+        /// move (the box answered) and keeps its number, so the chain has no gap.
+        /// </summary>
+        [Fact]
+        public void IrregularMoveDownOfThePortsLastCabinetLeavesTheChainAsItIs()
+        {
+            using (var boxes = new System.Windows.Forms.Timer() { Interval = 100 })
+            using (var page = new UC_LEDScreen_CommonIrregular(LEDDisplyType.CommonIrregularType))
+            {
+                AnswerNo(boxes);
+                var layout = Field<Nova.ComplexControl.ComplexDragScreenRectangleGrid>(page, "dragRectangleGridLayout_Screen");
+                for (ushort i = 1; i <= 3; i++)
+                {
+                    layout.AddGrid("", 1, 1, i, false, System.Drawing.Color.Empty, new System.Drawing.Rectangle(i * 128, 0, 128, 64), null);
+                }
+                var moveDown = typeof(UC_LEDScreen_CommonIrregular).GetMethod("button_cabinetDown_Click", Flags);
+                layout.CurSelectedGridInfoList.Add(layout.CurGridInfoList[1]);
+                moveDown.Invoke(page, new object[] { null, System.EventArgs.Empty });
+                Assert.Equal(new[] { 1, 3, 2 }, layout.CurGridInfoList.Select(g => (int)g.ConnectIndex));
+
+                moveDown.Invoke(page, new object[] { null, System.EventArgs.Empty });
+                boxes.Stop();
+                Assert.Equal(new[] { 1, 3, 2 }, layout.CurGridInfoList.Select(g => (int)g.ConnectIndex));
+            }
+        }
+
         [Fact]
         public void LS9918CompensationAndMinimumPulseWaitUntilTheTypedTextIsANumber()
         {

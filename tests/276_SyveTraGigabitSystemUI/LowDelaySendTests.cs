@@ -106,6 +106,27 @@ namespace Tests.SyveTraGigabitSystemUI276
             Assert.Equal(VedioSelectMode.Frequency, presenter.VedioSelect);
         }
 
+        /// <summary>
+        /// The sending cards' primary/backup dialog: a write that throws (no message server here) still closes the
+        /// progress dialog, so the send returns by itself.
+        /// </summary>
+        [Fact]
+        public void ReduSendThatThrows_ClosesItsProgressDialog()
+        {
+            bool forced = false;
+            using (var dialog = new Form_SelectReduToSender(null, "COM3", 1, "Sender"))
+            using (var watchdog = new System.Windows.Forms.Timer() { Interval = 5000 })
+            {
+                Assert.NotEqual(IntPtr.Zero, dialog.Handle);
+                watchdog.Tick += (s, e) => { forced = true; watchdog.Stop(); Field<Form>(dialog, "_processForm").Close(); };
+                watchdog.Start();
+                var senders = new List<SenderPortInfo> { new SenderPortInfo { SenderIndex = 0, PortCount = 4 } };
+                typeof(Form_SelectReduToSender).GetMethod("SendRedu", Flags).Invoke(dialog, new object[] { senders, false });
+                watchdog.Stop();
+                Assert.False(forced);
+            }
+        }
+
         private static void SetLowDelay(byte value)
         {
             byte[] flash = File.Exists(LowDelayFlash) ? File.ReadAllBytes(LowDelayFlash) : new byte[0];

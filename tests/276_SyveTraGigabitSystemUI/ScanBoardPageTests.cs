@@ -379,5 +379,48 @@ namespace Tests.SyveTraGigabitSystemUI276
                 Assert.False(chip.BPrechargeFun);
             }
         }
+
+        /// <summary>
+        /// MBI5125's extend page: noise "Mode 1" (value 0) picked for green or for blue is taken by the other two
+        /// colours.
+        /// </summary>
+        [Theory]
+        [InlineData("G")]
+        [InlineData("B")]
+        public void MBI5125NoiseModeOneForGreenOrBlue_IsTakenByTheOtherTwoColours(string colour)
+        {
+            using (var page = new UI276::SyveTra.GigabitSystem.UI.ExtendCapability.UC_MBI5125Extend())
+            {
+                var chip = new Chip5125RGBVExtendPropey();
+                page.ExtendProperty = chip;
+                chip.RedProperty.SettingNoise = chip.GreenProperty.SettingNoise = chip.BlueProperty.SettingNoise = 2;
+                (colour == "G" ? chip.GreenProperty : chip.BlueProperty).SettingNoise = 0;
+                page.GetType().GetMethod("comboBox_" + colour + "SettingNoise_SelectedIndexChanged", Flags).Invoke(page, new object[] { null, EventArgs.Empty });
+                Assert.Equal(new[] { 0, 0, 0 }, new[] { chip.RedProperty.SettingNoise, chip.GreenProperty.SettingNoise, chip.BlueProperty.SettingNoise });
+            }
+        }
+
+        /// <summary>
+        /// SM16169s's extend page: with dead-pixel removal ticked, a failed first (initial register) write is reported
+        /// and the set button is usable again.
+        /// </summary>
+        [Fact]
+        public void SM16169sInitialRegisterWriteFailed_ReEnablesTheSetButton()
+        {
+            var card = new ScanBoardProperty();
+            card.ChipPropey = new Chip16169sRGBExtendProperty();
+            var proxy = new Tests.ScanBdRelay.WriteProxy { Result = Nova.Message.Common.PackageResults.timeOut };
+            using (var boxes = new System.Windows.Forms.Timer() { Interval = 100 })
+            using (var page = new UI276::SyveTra.GigabitSystem.UI.ExtendCapability.UC_SM16169sExtend(card, proxy, "COM3"))
+            {
+                Assert.NotEqual(IntPtr.Zero, page.Handle);
+                AnswerNo(boxes);
+                Field<CheckBox>(page, "checkBox_FailureLEDElimination").Checked = true;
+                page.GetType().GetMethod("crystalButton_SetConfig_Click", Flags).Invoke(page, new object[] { null, EventArgs.Empty });
+                Pump(() => Field<Control>(page, "crystalButton_SetConfig").Enabled, 200);
+                boxes.Stop();
+                Assert.True(Field<Control>(page, "crystalButton_SetConfig").Enabled);
+            }
+        }
     }
 }

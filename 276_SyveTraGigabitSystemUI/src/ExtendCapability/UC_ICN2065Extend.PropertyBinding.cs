@@ -21,7 +21,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         }
 
         string[] EnergySavingModeStr = new string[2] { "显示优先", "节能优先" };
-        string[] DisplayModeStr = new string[2] { "去帧间隔模式", "帧同步模式" };
+        string[] DisplayModeStr = new string[2] { "帧同步模式", "去帧间隔模式" };
         string[] numTextBox_GrayScaleStr = new string[6];
 
 
@@ -95,10 +95,10 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             comboBox_EnergySavingMode.Items.Add(EnergySavingModeStr[0]);
             comboBox_EnergySavingMode.Items.Add(EnergySavingModeStr[1]);
-            // DisplayModeStr[1] is added first, so combo index 0 shows the second string and index
-            // 1 the first. UpdateDisplayMode depends on this: DisplayMode 0 selects index 0.
-            comboBox_DisplayMode.Items.Add(DisplayModeStr[1]);
+            // Combo index 0 shows frame-sync mode and index 1 frame-gap removal, in the order the
+            // language update adds them. UpdateDisplayMode depends on this: DisplayMode 0 selects index 0.
             comboBox_DisplayMode.Items.Add(DisplayModeStr[0]);
+            comboBox_DisplayMode.Items.Add(DisplayModeStr[1]);
         }
 
         private void PropertyBind()

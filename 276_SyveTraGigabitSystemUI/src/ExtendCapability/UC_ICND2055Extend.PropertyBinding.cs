@@ -106,7 +106,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// <summary>节能模式控制选项</summary>
         private string[] EnergySavingModeStr = { "显示优先", "节能优先" };
         /// <summary>同步显示控制选项</summary>
-        private string[] DisplayModeStr = { "去帧间隔模式", "帧同步模式" };
+        private string[] DisplayModeStr = { "帧同步模式", "去帧间隔模式" };
         /// <summary>灰阶级别选项</summary>
         private string[] numTextBox_GrayScaleStr = new string[6];
         /// <summary>Gamma表，512B</summary>

@@ -803,13 +803,13 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 }
                 else if (color == Color.Green)
                 {
-                    this._extendProperty.GreenProperty.SettingNoise = nioseNum;
+                    this._extendProperty.BlueProperty.SettingNoise = nioseNum;
                     this._extendProperty.RedProperty.SettingNoise = nioseNum;
                 }
                 else if (color == Color.Blue)
                 {
                     this._extendProperty.RedProperty.SettingNoise = nioseNum;
-                    this._extendProperty.BlueProperty.SettingNoise = nioseNum;
+                    this._extendProperty.GreenProperty.SettingNoise = nioseNum;
                 }
             }
             else

@@ -870,8 +870,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                     null,
                     delegate(object sndr, CompletePackageRequestEventArgs e) 
                     {
-                        // This anonymous callback is not marshalled to the UI thread, unlike
-                        // CompleteRequestDealing.
+                        // This anonymous callback is not marshalled to the UI thread. A failure
+                        // goes to CompleteRequestDealing, which marshals, reports it and
+                        // re-enables the button.
                         if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.RESULT_OK && e.Request.PackResult == PackageResults.ok)
                         {
                             byte[] data = new byte[1];
@@ -880,12 +881,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                         }
                         else
                         {
-                            CustomMessageBox.ShowCustomMessageBox(
-                                this.ParentForm, 
-                                _str_SetDataFault, 
-                                "", 
-                                MessageBoxButtons.OK, 
-                                MessageBoxIconType.ERROR);
+                            CompleteRequestDealing(sndr, e);
                         }
                     }
                     );
