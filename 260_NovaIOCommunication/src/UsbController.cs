@@ -566,7 +566,7 @@ namespace Nova.IO.Communication
             // Data and then the 13-byte status block are read in order. Only the status read's
             // result decides between error and delivery.
             ec = _reader.Read(_readData, this._timeout, out realBytesWrite);
-            int statusBytesRead = 0;
+            int statusBytesRead;
             ec = _reader.Read(_statusBuffer, this._timeout, out statusBytesRead);
             if (ec != ErrorCode.None)
             {

@@ -101,7 +101,6 @@ namespace SyveTra.GigabitSystem.UI
             {
                 return;
             }
-            this.comboBox_GrayLevel.Text = GrayScaleToString(_scanBdProperty.GrayDepth); 
             // InitClockControl must run before UpdateShiftClock, because it rebuilds the preset
             // table that UpdateShiftClock searches. UpdateShiftClock sets _myclkUnitCycle, which
             // the following period, range and value steps read.
